@@ -1,0 +1,13 @@
+using System;
+
+namespace Quavonix.Contract.Logons.Security {
+
+    public interface IAuthenticationProvider {
+        /// <summary>
+        /// The LogonRequest subtype this provider handles; Authenticate is passed requests of this
+        /// type.
+        /// </summary>
+        Type LogonRequestType { get; }
+        WirelessUserIdentity Authenticate(LogonRequest logonRequest);
+    }
+}

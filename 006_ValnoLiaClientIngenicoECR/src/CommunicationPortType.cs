@@ -1,0 +1,20 @@
+namespace ValnoLia.Client.IngenicoECR
+{
+    /// <summary>
+    /// Communication port type
+    /// </summary>
+    public enum CommunicationPortType
+    {
+        /// <summary>
+        /// Values start at 1, so a default (zero) value matches neither port type.
+        /// </summary>
+        COMPort = 1,
+        HID = 2,
+    }
+
+    /// <summary>
+    /// Data received event handler
+    /// </summary>
+    /// <param name="data">Received data</param>
+    internal delegate void DataReceived(byte[] data);
+}

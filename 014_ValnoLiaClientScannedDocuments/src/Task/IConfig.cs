@@ -1,0 +1,7 @@
+namespace ValnoLia.Client.ScannedDocuments.Task
+{
+    internal interface IConfig
+    {
+        object GetConfigurationParameter(string parameterName);
+    }
+}

@@ -1,0 +1,4 @@
+namespace cfg.core
+{
+    public delegate void RowEventDelegate(string name, ref object value);
+}

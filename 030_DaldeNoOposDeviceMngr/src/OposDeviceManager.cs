@@ -1,0 +1,123 @@
+using DaldeNo.Opos.Device;
+using MelreVex.Wireless.Client;
+using FW.Mvvm;
+using FW.Mvvm.Enum;
+using FW.Mvvm.ValueConverters;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using Quavonix.Opos.Launcher;
+
+namespace DaldeNo.Opos.DeviceMngr
+{
+    public static class OposDeviceManagerInst
+    {
+        public static void ShowScanner()
+        {
+            OposDeviceManager.ShowMeScanner();
+        }
+    }
+
+    public static class OposDeviceManager
+    {
+        public static OposDevicesVm AllVm;
+        public static OposDevicesVm ScannerOnlyVm;
+
+        /// <summary>
+        /// Pinpad must be added before Scanner, because OposDevicesVm treats index 0 as the pinpad
+        /// when two devices are present.
+        /// </summary>
+        static OposDeviceManager()
+        {
+            Pinpad = new OposPinPad();
+            Scanner = new OposScanner();
+
+            var Devices = new List<OposDeviceModel>();
+            Devices.Add(Pinpad);
+            Devices.Add(Scanner);
+
+            // Both view models wrap the same Scanner instance, so its connection state is shared
+            // between the two dialogs.
+            ScannerOnlyVm = new OposDevicesVm(new List<OposDeviceModel>
+            {
+            Scanner});
+
+            AllVm = new OposDevicesVm(Devices);
+
+            OposDeviceLauncher.Scanner += OposDeviceLauncher_Scanner;
+        }
+
+        public static bool KeepConnected { get; set; }
+
+        public static OposPinPad Pinpad { get; set; }
+
+        public static OposScanner Scanner { get; set; }
+
+        private static void OposDeviceLauncher_Scanner(object sender, LaunchScannerArgs args)
+        {
+            OposDeviceManager.ShowMeScanner();
+        }
+
+        /// <summary>
+        /// Shows the dialog only when the pinpad is not already known to be connected, and
+        /// remembers the result in KeepConnected.
+        /// </summary>
+        public static bool CheckConnected()
+        {
+            if (OposDeviceManager.KeepConnected) 
+                if (Pinpad.Connected) 
+                    return true;
+
+            OposDeviceManager.ShowMeAll();
+            OposDeviceManager.KeepConnected = OposDeviceManager.Pinpad.Connected;
+
+            // return true if connected
+            return Pinpad.Connected;
+        }
+
+        public static void ShowMeAll(bool allowConnect = true)
+        {
+            if (Cryptography.OposConfig.ShowDeviceManager)
+            {
+                OposDevicesView window = new OposDevicesView(AllVm);
+                AllVm.AllowConnect = allowConnect;
+                // The window is modal, so KeepConnected is read only after the user closes it.
+                window .ShowDialog();
+                KeepConnected = Pinpad.Connected;
+            }
+        }
+
+        public static void ShowMeScanner()
+        {
+            if (Cryptography.OposConfig.ShowDeviceManager)
+            {
+                OposDevicesView window = new OposDevicesView(ScannerOnlyVm);
+                ScannerOnlyVm.AllowConnect = true;
+                window.ShowDialog();
+            }
+        }
+
+        public static bool ConnectPinPad()
+        {
+            // Refreshes the pinpad state first so the dialog opens only when it is really
+            // disconnected.
+            OposDeviceManager.Pinpad.CheckConnected();
+            if (OposDeviceManager.Pinpad.Connected) return true;
+            OposDeviceManager.ShowMeAll();
+            return Pinpad.Connected;
+        }
+
+        public static void Disconnect(bool force = false)
+        {
+            AllVm.Disconnect(true);
+        }
+
+        /// <summary>
+        /// A null AllVm counts as connected.
+        /// </summary>
+        public static bool Connected()
+        {
+            return AllVm == null || AllVm.AnyConnected;
+        }
+    }
+}

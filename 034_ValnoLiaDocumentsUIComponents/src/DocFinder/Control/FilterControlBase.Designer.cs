@@ -1,0 +1,23 @@
+namespace ValnoLia.Documents.UI.Components.DocFinder.Control
+{
+	partial class FilterControlBase
+	{
+		private System.ComponentModel.IContainer components = null;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Load += new System.EventHandler(this.FilterControlBase_Load);
+		}
+	}
+}

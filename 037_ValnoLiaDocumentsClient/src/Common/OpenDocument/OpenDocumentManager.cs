@@ -1,0 +1,18 @@
+using System;
+using ValnoLia.Documents;
+
+namespace ValnoLia.Documents.Client.Common.OpenDocument
+{
+    public class OpenDocumentManager
+    {
+        /// <summary>
+        /// Loads the document with the given id through the open-document facade.
+        /// </summary>
+        public static WirelessDocument OpenDocument(Guid id)
+        {
+            WirelessDocument doc;
+            doc = OpenDocumentFacade.OpenDocument(id);
+            return doc;
+        }
+    }
+}

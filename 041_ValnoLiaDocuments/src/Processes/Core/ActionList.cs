@@ -1,0 +1,79 @@
+using System;
+using System.ComponentModel;
+using ValnoLia.Document.Base;
+using ClientCommon;
+using ValnoLia.Document.Base.Security;
+
+namespace ValnoLia.Documents.Processes.Core
+{
+    [Serializable]
+    public sealed class ActionList : BusinessListBase<ActionList, Action>
+    {
+        private readonly Process _process;
+
+        /// <summary>
+        /// The list allows adding, editing and removing items through data binding.
+        /// </summary>
+        private ActionList()
+        {
+            AllowNew = true;
+            AllowEdit = true;
+            AllowRemove = true;
+        }
+
+        public Process Process
+        {
+            get { return _process; }
+        }
+
+        /// <summary>
+        /// Linear search by id; returns null when no item matches.
+        /// </summary>
+        public Action this[Guid id]
+        {
+            get
+            {
+                foreach (Action item in Items)
+                {
+                    if (item.ID.Equals(id))
+                    {
+                        return item;
+                    }
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Removes only the first match and does nothing when the id is absent.
+        /// </summary>
+        public void Remove(Guid id)
+        {
+            foreach (Action item in Items)
+            {
+                if (item.ID.Equals(id))
+                {
+                    Remove(item);
+                    return;
+                }
+            }
+        }
+
+        public bool IsSaveable
+        {
+            get { return (IsValid && IsDirty); }
+        }
+
+        /// <summary>
+        /// The new action is built as a child of this list's process and added before being handed
+        /// back to the binding source.
+        /// </summary>
+        protected override void OnAddingNew(AddingNewEventArgs e)
+        {
+            base.OnAddingNew(e);
+            var item = new Action(_process, true);
+            Add(item);
+            e.NewObject = item;
+        }
+    }
+}

@@ -1,0 +1,74 @@
+namespace ValnoLia.Documents.Processes
+{
+    /// <summary>
+    /// Enumerator indicated document type.
+    /// </summary>
+    public enum DocumentTypes
+    {
+        /// <summary>
+        /// The values are not in declaration order, and 7, 15 and 19 are unused. Numbers are
+        /// matched by value, so existing ones must not be reassigned.
+        /// </summary>
+        Unknown = -1, 
+        Ordering = 0,
+        Approving = 1,
+        Receiving = 2,
+        Billing = 3,
+        ReturnRequest = 8,
+        ReturnApproval = 9,
+        ReturnShipping = 10,
+        VendorCredit = 11,
+        VendorInvoice = 12,
+        ReturnReceive = 13,
+        InvCount = 14,
+        InvReconciliation = 16,
+        /// <summary>
+        /// The adjustment types take 5 and 6, and SaleReturn takes 4, between the ordering and
+        /// return groups.
+        /// </summary>
+        InvAdjustmentAdd = 5,
+        InvAdjustmentSub = 6,
+        StockMaintenance = 17,
+        SaleShippment = 18,
+        SaleReturn = 4,
+        ST_Request = 20,
+        ST_Approval = 21,
+        ST_Shipping = 22,
+        ST_Receiving = 23,
+        InvoicingCustomerRequest = 24,
+        InvoicingCustomerInvoice = 25,
+        RMAReconciliation = 26,
+        RMACredit = 27,
+        RMAExchange = 28,
+        RMAPayment = 29,
+        RMARepair = 30,
+        DownloadCommissions = 31,
+        ImportReconcilePost = 32,
+        ResearchExportAppeals = 33,
+        IdooPlaceOrder = 34,
+        ReceiveItems = 35,
+        IdooReceiveItems = 36,
+        IdooVerifyOrder = 37,
+        AlfacommPlaceOrder = 38,
+        TechMobilePlaceOrder = 39
+    }
+}
+
+namespace ValnoLia.Documents
+{
+    /// <summary>
+    /// Status for documents
+    /// </summary>
+    public enum DocumentStatus
+    {
+        /// <summary>
+        /// Unknown is 0, so an int status left unset reads as Unknown.
+        /// </summary>
+        Unknown = 0,
+        Draft = 1,
+        Open = 2,
+        PartialClosed = 3,
+        Closed = 4,
+        Voided = 5
+    }
+}

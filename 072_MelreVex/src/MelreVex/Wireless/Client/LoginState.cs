@@ -1,0 +1,11 @@
+namespace MelreVex.Wireless.Client
+{
+    /// <summary>
+    /// Values start at 1, so a default zero is neither state.
+    /// </summary>
+    public enum LoginState
+    {
+        Login = 1,
+        Logoff = 2
+    }
+}

@@ -1,0 +1,66 @@
+using System.Windows.Forms;
+using ValnoLia.Common.Logger;
+using MelreVex.Common;
+using MelreVex.Common.Data;
+using MelreVex.Common.Security;
+using MelreVex.Wireless;
+using MelreVex.Wireless.Client;
+using MelreVex.Wireless.Service;
+using MelreVex.Wireless.Service.ServicePlan;
+using VisualButton;
+using MelreVex.Wireless.Business.Dictionaries;
+using ValnoLia.Client.FormPlus;
+using DaldeNo.Api.ServiceInventory;
+
+namespace WirelessClient.Manage.Inventory
+{
+    /// <summary>
+    /// Numeric codes identify inventory movement kinds, so existing values must keep their numbers.
+    /// </summary>
+    public enum TRANSFER_CODE 
+    {
+        Receiving = 1,
+        Sale = 2, 
+        StoreTransfer = 3,
+        ReturnToVendor = 4, 
+        CustomerReturn = 5, 
+        LoanAPhone = 6,
+        InventoryAdjustment = 7
+    }
+
+    /// <summary>
+    /// Selects the mode an inventory form opens in; values are implicit, so inserting one renumbers
+    /// those after it.
+    /// </summary>
+    public enum InitializeParameter 
+    {
+        Menu, RTVShipping, RTVReceiving, IAAdd, IASubtract, STShipping, STReceivingDisallow, STReceivingAllow,
+        ProductManager, CashRegister, Activation, StockMaintenance, CashRegisterReturn, FRU
+    }
+    
+    public enum INVENTORY_TYPE
+    {
+        Standard = 1,
+        Serial = 2,
+        NonInventory = 3
+    }
+
+    public enum PARTICIPANT_TYPE
+    {
+        None = 0,
+        Store =1,
+        Vendor = 2,
+        Customer = 3
+
+    }
+    /// <summary>
+    /// None is 0, single select is 1 and multiple select is 2.
+    /// </summary>
+    public enum SelectModeState
+    {
+        None,
+        SingleSelectMode,//1
+        
+        MultySelectMode//2
+    }
+}

@@ -1,0 +1,14 @@
+using MelreVex.Wireless.Client;
+using MelreVex.Wireless.Service;
+using MelreVex.Wireless;
+using ValnoLia.Common.Logger;
+using MelreVex.Common.Data;
+using System.Data;
+
+namespace WirelessClient.Manage.Products
+{
+    /// <summary>
+    /// Receives the product row the user selected.
+    /// </summary>
+    public delegate void OnSelectProductRowDelegate(DataRow v_DataRow);
+}

@@ -1,0 +1,714 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Windows.Forms;
+using MelreVex.Wireless.Client;
+using MelreVex.Wireless.UIP;
+using MelreVex.Wireless.Contracts.CommissionTools;
+using MelreVex.Wireless.Contracts.Sales;
+using System.Collections.Generic;
+using Infragistics.Win.UltraWinGrid;
+using MelreVex.Wireless.Business2.ServicePlanManagements;
+using ValnoLia.Service.Contract.Service.Report;
+using ValnoLia.Service.Contract.Service.Report.Carrier;
+using wrDataAccessLibrary.DataAccess;
+using MelreVex.Wireless.Business2.CommissionTools;
+
+namespace WirelessClient.Manage.Commissions
+{
+	/// <summary>
+	/// Summary description for CommissionReconciliation.
+	/// </summary>
+	public partial class CommissionReconciliation : WirelessBaseForm
+	{
+        /// <summary>
+        /// Runs only when the user has the permission item for at least one store. Clears the
+        /// grid's active and selected rows before the reload, then builds the search from the
+        /// filters: each Specified flag is set from its own filter, so an unselected filter is left
+        /// out of the search.
+        /// </summary>
+        public void getActivationCommissions()
+        {
+            if (applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new wscommon.UserAccessControl.ItemSignature("M014A005"), false).Length > 0)
+            {
+                if (_ugCommissions.ActiveRow != null)
+                    _ugCommissions.ActiveRow.Activated = false;
+
+                foreach (UltraGridRow row in _ugCommissions.Selected.Rows)
+                    row.Selected = false;
+
+                GetCommissionInputMsg getCommissionInputMsg = new GetCommissionInputMsg();
+
+                getCommissionInputMsg.StoreIDSpecified = IsStoreSelected;
+
+                if (getCommissionInputMsg.StoreIDSpecified)
+                    getCommissionInputMsg.StoreID = ApplicationClient.GetCurrentStoreIdentityByStoreID(SelectedStore.Identity);
+
+                getCommissionInputMsg.CarrierIDSpecified = IsCarrierSelect;
+
+                if (getCommissionInputMsg.CarrierIDSpecified)
+                    getCommissionInputMsg.CarrierID = SelectedCarrier.Identity;
+
+                getCommissionInputMsg.ContractItemIDSpecified = IsCommissionItemSelected;
+
+                if (getCommissionInputMsg.ContractItemIDSpecified)
+                    getCommissionInputMsg.ContractItemID = SelectedCommissionItem.ID;
+
+                getCommissionInputMsg.ContractTypeIDSpecified = false;
+                getCommissionInputMsg.CommissionTypeIDSpecified = false;
+                getCommissionInputMsg.DealerCodeIDSpecified = IsCarrierDealerCodeSelected;
+
+                if (getCommissionInputMsg.DealerCodeIDSpecified)
+                    getCommissionInputMsg.DealerCodeID = SelectedCarrierDealerCode.Identity;
+
+                getCommissionInputMsg.DateFromSpecified = txtDateFrom.Value != null;
+                
+                if (getCommissionInputMsg.DateFromSpecified)
+                    getCommissionInputMsg.DateFrom = txtDateFrom.DateTime;
+                
+                getCommissionInputMsg.DateToSpecified = txtDateTo.Value != null;
+
+                if (getCommissionInputMsg.DateToSpecified)
+                    getCommissionInputMsg.DateTo = txtDateTo.DateTime;
+
+                if(IsCommissionReceivingStatusSelected)
+                	{
+                		getCommissionInputMsg.CommissionReceived = SelectedCommissionReceivingStatus.Identity;
+                	}
+
+                getCommissionInputMsg.ShowZero = chk_ShowZero.Checked ? 1 : 0;
+
+                dataset.vw_acActivationCommissions.Clear();
+
+                using (DataSet commissionData = ServicePlanManager.Instance.SearchCommissions(getCommissionInputMsg))
+                {
+                    // The result table is renamed so Merge fills vw_acActivationCommissions
+                    // instead of adding a new table.
+                    commissionData.Tables[0].TableName = "vw_acActivationCommissions";
+                    dataset.Merge(commissionData);
+                }
+
+                LoadCommissions();
+            }
+        }
+		
+		#region EventMatchingFinished
+		// Declare the event.
+		private event EventHandler MatchingFinished;
+		#endregion
+		/// <summary>
+		/// Saves the original receipt status and payment of each row before matching changes them,
+		/// then matches, counts and lists unmatched lines. Listeners of MatchingFinished are called
+		/// once and then removed, and this happens whether or not records were found.
+		/// </summary>
+		private void LoadCommissions()
+		{
+			_iMatchCount = dataset.vw_acActivationCommissions.Rows.Count;
+			_iFilterMatchCount = _iMatchCount;
+			if (_iMatchCount == 0)
+			{
+				System.Windows.Forms.MessageBox.Show(ResManager.GetString(ResourceMessage.NoRecordsFound), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MatchingFinished(this, new EventArgs());
+				MatchingFinished = null;
+				return;
+			}
+			else
+			{
+				UpdateGridInfo();
+				foreach (UltraGridRow row in _ugCommissions.Rows)
+				{
+					row.Cells["oldReceivedStatus"].Value = row.Cells["CommissionReceived"].Value.ToString();
+					row.Cells["oldCommissionPayment"].Value = row.Cells["CommissionPayments"].Value.ToString();
+				}
+				getMatchCommission();
+				GetDataCount();
+				getUnMatchCommission();
+				
+			}
+			MatchingFinished(this, new EventArgs());
+			MatchingFinished = null;
+		}
+
+
+		public void getMatchCommission()
+		{
+			#region  Cleaning all columns for reload
+			// Clears each commission type column before matching so totals from an earlier run are
+			// not added to; types of kind Other are told apart by their identity in the column
+			// name.
+			try
+			{
+				foreach (ReconciliationTemplateCommissionType commission in SelectedTemplate.CommissionTypesSettings)
+				{
+					string commissionName = string.Empty;
+
+					if (commission.Commission.Identity == CommissionTypeDictionary.Other.Identity)
+						commissionName = string.Format("xl{0}{1}", commission.Commission.Name, commission.Identity);
+					else
+						commissionName = string.Format("xl{0}", commission.Commission.Name);
+
+					foreach (UltraGridRow row in _ugCommissions.Rows)
+					{
+						row.Cells[commissionName].Value = string.Empty;
+					}
+				}
+			}
+			catch
+			{
+			}
+			#endregion
+
+			try
+			{
+				//Comparing Fields
+				int MinTrue=0;
+				bool ck_RecordType=false;
+				bool ck_AccountName=false;
+				bool ck_PhoneNumber=false;
+				bool ck_ESN=false;
+				bool ck_SIM=false;
+				bool ck_ReferenceID=false;
+				
+				string txtRecordType=string.Empty;
+				string txtAccountName=string.Empty;
+				string txtPhoneNumber=string.Empty;
+				string txtESN=string.Empty;
+				string txtSIM=string.Empty;
+				string txtReferenceID=string.Empty;
+				string txtNote=string.Empty;
+				
+				ck_RecordType = SelectedTemplate.IsRecordType;
+				txtRecordType = SelectedTemplate.RecordType;
+
+				ck_AccountName=SelectedTemplate.IsAccountName;
+				txtAccountName = SelectedTemplate.AccountName;
+
+				ck_PhoneNumber=SelectedTemplate.IsPhoneNumber;
+				txtPhoneNumber = SelectedTemplate.PhoneNumber;
+
+				ck_ESN=SelectedTemplate.IsESN;
+				txtESN = SelectedTemplate.ESN;
+
+				ck_SIM=SelectedTemplate.IsSIM;
+				txtSIM = SelectedTemplate.SIM;
+
+				ck_ReferenceID=SelectedTemplate.IsReferenceID;
+				txtReferenceID = SelectedTemplate.ReferenceID;
+
+				txtNote = SelectedTemplate.Note;
+				#region  Count True Checkbox count
+				if(ck_RecordType)MinTrue++;
+				if(ck_AccountName)MinTrue++;
+				if(ck_PhoneNumber)MinTrue++;
+				if(ck_ESN)MinTrue++;
+				if(ck_SIM)MinTrue++;
+				if(ck_ReferenceID)MinTrue++;
+				#endregion
+				
+				// When SIM and ESN are both checked and read the same import column, only one of
+				// them can score, so one match is taken off the required count.
+				if((txtSIM == txtESN)&(ck_SIM&ck_ESN))
+					MinTrue--;
+
+				//Adding Fields
+				if (_data.Tables[0].Columns["IsMatched"] == null)
+				{
+					_data.Tables[0].Columns.Add("IsMatched");
+				}
+				if (_data.Tables[0].Columns["UnmachedType"] == null)
+				{
+					_data.Tables[0].Columns.Add("UnmachedType");
+				}
+				
+				if (_data.Tables[0].Columns["MatchedId"] == null)
+				{
+					_data.Tables[0].Columns.Add("MatchedId");
+				}
+				
+				int match_true =0;
+				foreach ( DataRow drarow in _data.Tables[0].Rows)
+				{
+					foreach (UltraGridRow row in _ugCommissions.Rows)
+					{
+						#region  Match Record Type
+						if(ck_RecordType && txtRecordType!="")
+						{
+							// Template column settings are 1-based spreadsheet column numbers, so
+							// 1 is subtracted to index the imported row; a non-numeric setting
+							// throws and ends matching in the catch below.
+							string s_import_type = drarow[Convert.ToInt32(txtRecordType) -1].ToString().ToLower();
+							string s_ugrecord_type = row.Cells["RecordType"].Value.ToString().ToLower(); ;
+							ReconciliationTemplateCommissionItem template = null ;
+
+
+							foreach (ReconciliationTemplateCommissionItem commissionItem in SelectedTemplate.CommissionsSettings)
+							{
+								if (commissionItem.IsCheck && s_import_type == commissionItem.Description.ToLower())
+								{
+									template = commissionItem;
+									break;
+								}
+								if (!commissionItem.IsCheck && s_import_type == commissionItem.CommissionItem.Name.ToLower())
+								{
+									template = commissionItem;
+									break;
+								}
+							}
+							
+							// The imported record type is resolved through the template's
+							// commission items, by custom description when IsCheck is set,
+							// otherwise by item name, and must equal the grid's RecordType ID.
+							if (template != null &&
+								s_ugrecord_type != null && s_ugrecord_type.Trim() != string.Empty &&
+								template.CommissionItem.ID == Convert.ToInt32(s_ugrecord_type))
+							{
+								match_true++;
+							}
+						}
+ 						#endregion						
+						#region  Match Account Name
+						if(ck_AccountName&&txtAccountName!="")
+						{
+							int i = drarow[Convert.ToInt32(txtAccountName) -1].ToString().Replace(",", " ").IndexOf(' ');
+							int j = drarow[Convert.ToInt32(txtAccountName) -1].ToString().Replace(",", " ").LastIndexOf(' ');
+							int k = drarow[Convert.ToInt32(txtAccountName) -1].ToString().Replace(",", " ").LastIndexOf('.');
+
+							string importedName = "";
+							// A middle initial is dropped before comparing, for example "John E.
+							// Doe": the first space is at 4 and the last at 7 with the dot at 6,
+							// so 3 characters from the first space are removed, giving "John Doe".
+							if (j - i == 3 && j - k == 1) // imported name is a what in the form of:     John E. Doe
+								importedName = drarow[Convert.ToInt32(txtAccountName) -1].ToString().Replace(",", " ").Remove(i, 3);
+							else
+								importedName = drarow[Convert.ToInt32(txtAccountName) -1].ToString().Replace(",", " ");
+
+
+							i = -1;
+							j = -1;
+							k = -1;
+							
+							i = row.Cells["CustomerName"].Value.ToString().Replace(",", " ").IndexOf(' ');
+							j = row.Cells["CustomerName"].Value.ToString().Replace(",", " ").LastIndexOf(' ');
+							k = row.Cells["CustomerName"].Value.ToString().Replace(",", " ").LastIndexOf('.');
+
+							string CustomerName = "";
+							if (j - i == 3 && j - k == 1) // CustomerName in db is a what in the form of:     John E. Doe
+								CustomerName = row.Cells["CustomerName"].Value.ToString().Replace(",", " ").ToLower().Remove(i, 3);
+							else
+								CustomerName = row.Cells["CustomerName"].Value.ToString().Replace(",", " ").ToLower();
+							
+							string[] txtName = importedName.Split(' ');
+							// Two-part names also match in reverse order, so "Smith John" matches
+							// "john smith".
+							if (txtName.Length == 2) // comparison for names consisting of : John[space]Smith
+							{
+								if ((txtName[0].ToString() + " " + txtName[1].ToString()).ToLower() == CustomerName && CustomerName != "")
+								{
+									match_true++;
+								}
+								else if ((txtName[1].ToString() + " " + txtName[0].ToString()).ToLower() == CustomerName && CustomerName != "")
+								{
+									match_true++;
+								}
+							}
+							else if (txtName.Length > 2)
+							{
+								if ((importedName.ToLower() == CustomerName) && (CustomerName != ""))
+								{
+									match_true++;
+								}
+							}
+							else if (txtName[0].ToString().Replace(",", " ").ToLower() == CustomerName && CustomerName != "")
+							{
+								match_true++;
+							}
+						}
+
+
+						#endregion
+						#region  Match Phone Number
+						if(ck_PhoneNumber&&txtPhoneNumber!="" && row.Cells["CellPhoneNumber"].Value.ToString()!="")
+						{
+							// Phone numbers are compared with brackets, dashes and spaces removed,
+							// so "(555) 123-4567" equals "5551234567".
+							if((drarow[Convert.ToInt32(txtPhoneNumber) -1].ToString().Replace(")", "").Replace("(", "").Replace("-", "").Replace(" ", "") == row.Cells["CellPhoneNumber"].Value.ToString().Replace(")", "").Replace("(", "").Replace("-", "").Replace(" ", "")) && row.Cells["CellPhoneNumber"].Value.ToString()!="")
+								match_true++;
+						}
+
+
+
+						#endregion
+						#region  Match ESN
+						if(ck_ESN&&txtESN!="")
+						{
+							if(drarow[Convert.ToInt32(txtESN) -1].ToString().ToLower() == (row.Cells["ESN"].Value.ToString().ToLower())&&row.Cells["ESN"].Value.ToString()!="")
+								match_true++;
+							else if(ck_SIM && txtSIM != "" && txtSIM == txtESN &&
+								drarow[Convert.ToInt32(txtSIM) -1].ToString().ToLower() == (row.Cells["SIM"].Value.ToString().ToLower())&&row.Cells["SIM"].Value.ToString()!="")
+								match_true++;
+						}
+						#endregion
+						#region  Match SIM
+						// SIM is checked on its own only when it does not share the ESN column;
+						// the shared case is handled under ESN.
+						if((ck_SIM && txtSIM != "" && txtSIM != txtESN && ck_ESN) || (ck_SIM && txtSIM != "" && !ck_ESN))
+						{
+							if(drarow[Convert.ToInt32(txtSIM) -1].ToString().ToLower().Trim() == (row.Cells["SIM"].Value.ToString().ToLower().Trim())&&row.Cells["SIM"].Value.ToString().Trim()!=string.Empty)
+								match_true++;
+						}
+						#endregion
+
+						#region  Match ReferenceID
+						if(ck_ReferenceID && txtReferenceID != string.Empty && drarow[Convert.ToInt32(txtReferenceID) -1].ToString().Trim() == (row.Cells["RatePlan"].Value.ToString().Trim()))
+							match_true++;
+						#endregion
+
+						// A line matches only when every checked field agreed; the score is reset
+						// for each grid row, so it counts one import line against one grid row.
+						if(match_true== MinTrue && drarow["UnmachedType"].ToString()!= "Multiple Line")
+						{
+							#region  Match To True
+							// A second grid row matching an import line already matched marks the
+							// line as Multiple Line and undoes the first match: the earlier row
+							// loses this line's payment, its imported values and its receipt
+							// status, and is coloured unmatched.
+							if(drarow["IsMatched"].ToString() == "1")
+							{
+								//going for Dclare duplicate Record found later on
+								drarow["IsMatched"] = 0;
+								drarow["UnmachedType"] = "Multiple Line";
+								int i = 0;
+								foreach (UltraGridRow row1 in _ugCommissions.Rows)
+								{
+									Trace.WriteLine(i);
+									i++;
+									// The earlier row is found through the ReferenceID saved in
+									// MatchedId when it was first matched.
+									if(row1.Cells["ReferenceID"].Value.ToString() == drarow["MatchedId"].ToString())
+									{
+										//check if the marked duplicate currently record is blank to row import color as a unmatched line
+										row1.Appearance.BackColor = UG_COLOR_ROW_UNMATCHED;
+
+										decimal lDecCommision = CommissionReconciliationHelper.GetCommissionsTotalFromOriginal(SelectedTemplate, row1);
+										row1.Cells["CommissionPayments"].Value = Convert.ToDecimal(row1.Cells["CommissionPayments"].Value) - lDecCommision;
+										row1.Cells["CommissionReceived"].Value = "";
+										row1.Cells["xlRecordType"].Value = "";
+										row1.Cells["xlCustomerName"].Value = "";
+										row1.Cells["xlPhoneNumber"].Value = "";
+										row1.Cells["xlESN"].Value = "";
+										row1.Cells["xlSIM"].Value = "";
+										row1.Cells["xlReferenceId"].Value = "";
+
+										CommissionReconciliationHelper.ResetCommissionsInOriginalToZero(SelectedTemplate, row1);
+
+										row1.Cells["xlNote"].Value = "";
+									}
+								}
+							}
+							else
+							{
+					
+								drarow["IsMatched"] = "1";
+								drarow["MatchedId"] = row.Cells["ReferenceID"].Value;
+								
+								// Payments add onto what the row already shows, so several import
+								// lines matching one row build up a total.
+								double iPayment = 0;//Avoiding Possible Null Exception
+								
+								iPayment = (double)CommissionReconciliationHelper.GetCommissionsTotal(SelectedTemplate, drarow);
+								
+								if(row.Cells["CommissionPayments"].Value.ToString()=="")
+									row.Cells["CommissionPayments"].Value = 0;
+								iPayment = iPayment + Convert.ToDouble(row.Cells["CommissionPayments"].Value);
+								row.Cells["CommissionPayments"].Value = iPayment.ToString();
+					
+								// Colour order matters: zero is tested first, then equal, over and
+								// under the expected amount, with negative totals coloured as
+								// chargebacks.
+								if(iPayment==0)
+								{
+									row.Appearance.BackColor = UG_COLOR_NOT_RECEIVED;
+								}
+								else if(Convert.ToDouble(row.Cells["ExpectedCommissions"].Value) == iPayment && iPayment != 0)
+								{
+									row.Appearance.BackColor = UG_COLOR_ROW_RECEVEDINFULL;
+								}
+								else if(Convert.ToDouble(row.Cells["ExpectedCommissions"].Value) < iPayment &&  iPayment > 0)
+								{
+									row.Appearance.BackColor = UG_COLOR_ROW_OVERRECEVED;
+								}
+								else if(Convert.ToDouble(row.Cells["ExpectedCommissions"].Value) > iPayment && iPayment > 0)
+								{
+									row.Appearance.BackColor = UG_COLOR_ROW_PARTIALLY_RECEIVED;
+								}
+								else if(iPayment < 0)
+								{
+									row.Appearance.BackColor =  UG_COLOR_ROW_RECEIVED_CHARGEBACK;
+								}
+								else
+								{
+									row.Appearance.BackColor = UG_COLOR_ROW_UNMATCHED;
+								}
+				
+
+				
+								// Receipt status follows the template rules; a not-received result
+								// from the Commission amount alone clears the status set just
+								// before it.
+								if(getReceivedCommission(Convert.ToDouble(row.Cells["ExpectedCommissions"].Value), iPayment))
+								{
+									row.Cells["CommissionReceived"].Value = "Received";
+								}
+
+								if(getNotReceivedCommission((double)CommissionReconciliationHelper.GetSingleCommission(-1,CommissionTypeDictionary.Commission, SelectedTemplate, drarow)))
+								{
+									row.Cells["CommissionReceived"].Value = "";
+								}
+
+								if(txtRecordType != "")
+									row.Cells["xlRecordType"].Value = drarow[Convert.ToInt32(txtRecordType)-1].ToString();
+								else
+									row.Cells["xlRecordType"].Value = "0";
+								
+								if(txtAccountName !="")
+									row.Cells["xlCustomerName"].Value = drarow[Convert.ToInt32(txtAccountName) -1].ToString();
+								else
+									row.Cells["xlCustomerName"].Value = "0";
+								if(txtPhoneNumber !="")
+									row.Cells["xlPhoneNumber"].Value = drarow[Convert.ToInt32(txtPhoneNumber) -1].ToString();
+								else
+									row.Cells["xlPhoneNumber"].Value = "";
+								if(txtESN !="")
+									row.Cells["xlESN"].Value = drarow[Convert.ToInt32(txtESN) -1].ToString();
+								else
+									row.Cells["xlESN"].Value = "";
+								if(txtSIM !="")
+									row.Cells["xlSIM"].Value = drarow[Convert.ToInt32(txtSIM) -1].ToString();
+								else
+									row.Cells["xlSIM"].Value = "";
+								if(txtReferenceID !="")
+									row.Cells["xlReferenceId"].Value = drarow[Convert.ToInt32(txtReferenceID) -1].ToString();
+								else
+									row.Cells["xlReferenceId"].Value = "";
+								
+								foreach (ReconciliationTemplateCommissionType commission in SelectedTemplate.CommissionTypesSettings)
+								{
+									string commissionName = string.Empty;
+
+									if (commission.Commission.Identity == CommissionTypeDictionary.Other.Identity)
+										commissionName = string.Format("xl{0}{1}", commission.Commission.Name, commission.Identity);
+									else
+										commissionName = string.Format("xl{0}", commission.Commission.Name);
+
+									if(commission.CollNumber != string.Empty)
+									{
+										if(commission.CollNumber != string.Empty)
+										{
+											// Per-type amounts also build up on the row; an empty
+											// cell counts as 0, for example an existing 10.00 plus
+											// an imported 5.50 shows 15.50.
+											string sExisting_COmm = Convert.ToString(row.Cells[commissionName].Value);
+											decimal sImported_Comm = CommissionReconciliationHelper.GetSingleCommission(commission.Identity, commission.Commission, SelectedTemplate, drarow);
+
+
+											decimal dDisplay_Val = (string.IsNullOrEmpty(sExisting_COmm)? 0 : decimal.Parse(sExisting_COmm)) + sImported_Comm;
+
+											row.Cells[commissionName].Value = dDisplay_Val.ToString();
+										}
+										else
+										{
+											row.Cells[commissionName].Value = "0";
+										}
+									}
+								}
+
+								if(txtNote !="")
+									row.Cells["xlNote"].Value = drarow[Convert.ToInt32(txtNote) -1].ToString();
+								else
+									row.Cells["xlNote"].Value = "";
+							}
+						}
+						else
+						{
+							//Change Back Unmatch Rows If They were not Dublicate
+							if(drarow["UnmachedType"].ToString()!= "Multiple Line" && drarow["IsMatched"].ToString()!= "1" && drarow["UnmachedType"].ToString()!= "Dublicate Line")
+							{
+								drarow["IsMatched"] = 0;
+								drarow["UnmachedType"]="Not found";
+							}
+							// Only rows not yet coloured by a match are painted unmatched, so a
+							// row matched by an earlier import line keeps its colour.
+							if(row.Appearance.BackColor==Color.Empty || row.Appearance.BackColor==Color.White)
+							{
+								row.Appearance.BackColor=UG_COLOR_ROW_UNMATCHED;
+							}
+						}
+						match_true =0;
+						#endregion
+					}
+				}
+				// The unmatched grid shows the import table, which getUnMatchCommission later
+				// trims to unmatched lines.
+				_ugCommissionsUnmatched.DataSource = _data;
+			}
+			catch(Exception exp)
+			{
+                ApplicationClient.WriteExceptionToLog(exp);
+				System.Windows.Forms.MessageBox.Show(exp.Message);
+				
+			}
+		}
+
+		/// <summary>
+		/// Removes matched import lines and counts what is left; IsMatched holds "1" only for lines
+		/// still matched.
+		/// </summary>
+		public void getUnMatchCommission()
+		{
+			for (var i = 0; i < _data.Tables[0].Rows.Count; i++)
+			{
+				if(_data.Tables[0].Rows[i].ItemArray[_data.Tables[0].Rows[i].Table.Columns["IsMatched"].Ordinal].ToString()=="1") //row matched -- delete it
+				{
+					_data.Tables[0].Rows[i].Delete();
+				}
+			}
+			// Deleted rows stay in the table, so the index loop stays valid, until AcceptChanges
+			// removes them before counting.
+			_data.AcceptChanges();
+			_iUnmatchedCount = _data.Tables[0].Rows.Count;
+			UpdateGridInfo();
+		}
+		private void UpdateGridInfo()
+		{
+			this._rbtnShowAll.Text = "Total Records (" + _iMatchCount.ToString() + ")";
+			this._lblUnmatchedCount.Text = "Unmatched Records (" + _iUnmatchedCount.ToString() + ")";
+		}
+		//partial receive rules
+		public bool getReceivedCommission(double dExpCommissionValue, double dPaymentCommissionValue)//recevied
+		{
+			bool retValue=false;//initialyz
+			if(SelectedTemplate.ReceivedStatus == ReceivedStatusRuleType.Paidinfull)///receive in full
+			{
+				if(Convert.ToDecimal(dExpCommissionValue).Equals(Convert.ToDecimal(dPaymentCommissionValue)))//receiver amount = expectation amount
+				{
+					retValue=true;
+				}
+			}
+			if(SelectedTemplate.ReceivedStatus == ReceivedStatusRuleType.ReceiveLess)//reve less or
+			{
+				if(dExpCommissionValue < dPaymentCommissionValue)
+				{
+					retValue=true;
+				}
+			}
+			if(SelectedTemplate.ReceivedStatus == ReceivedStatusRuleType.Receivemore)//recieve more or
+			{
+				if(dPaymentCommissionValue < dExpCommissionValue && dPaymentCommissionValue > 0)
+				{
+					retValue=true;
+				}
+			}
+			if(SelectedTemplate.ReceivedStatus == ReceivedStatusRuleType.Anything)//received anyway
+			{
+				if(dPaymentCommissionValue > 0 )//received amount more then 0
+				{
+					retValue=true;
+				}
+			}
+			if(SelectedTemplate.ReceivedStatus == ReceivedStatusRuleType.ReceiveFullWhatEver)//received in full and aything more
+			{
+				if(dPaymentCommissionValue >= dExpCommissionValue)//received amount more the expectation amount
+				{
+					retValue=true;
+				}
+			}
+			if(SelectedTemplate.ReceivedStatus == ReceivedStatusRuleType.ReceiveCahrgeBack)
+			{
+				retValue=false;
+			}
+			return retValue;
+		}
+
+		//partial receive rules
+		public bool getNotReceivedCommission(double dPaymentCommissionValue)//not recevied
+		{
+			bool retValue = false;
+			if(SelectedTemplate.NotReceivedStatus == NotReceivedStatusRuleType.Chargeback)//chargeback
+			{
+				if(dPaymentCommissionValue <0)
+				{
+					retValue = true;
+				}
+			}
+			if(SelectedTemplate.NotReceivedStatus == NotReceivedStatusRuleType.NotReceived)//not receive amount
+			{
+				if(dPaymentCommissionValue == 0)//receive amount equal 0
+				{
+					retValue = true;
+				}
+			}
+			if(SelectedTemplate.NotReceivedStatus == NotReceivedStatusRuleType.ReceiveLess)//less
+			{
+				if(dPaymentCommissionValue <= 0)//receive amount less then 0
+				{
+					retValue = true;
+				}
+			}
+			return retValue;
+		}		
+
+		#region Infragistics controls
+		private void dgCommissions_InitializeLayout(object sender, InitializeLayoutEventArgs e)
+		{
+		}
+
+		private void _ugCommissions_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+		{
+			//Hiding columns that we don't want to be displayed
+			e.Layout.Bands[0].Columns["ServiceDate"].Hidden = true;
+			e.Layout.Bands[0].Columns["CancelDate"].Hidden = true;
+			e.Layout.Bands[0].Columns["CarrierCodeId"].Hidden = true;
+			e.Layout.Bands[0].Columns["EmployeeName"].Hidden = true;
+			e.Layout.Bands[0].Columns["EmployeeName"].Header.Caption = "Employee Name";
+			e.Layout.Bands[0].Columns["EmployeeName"].Header.VisiblePosition = e.Layout.Bands[0].Columns.Count-1;
+			e.Layout.Bands[0].Columns["EmployeeName"].Width = 150;
+			e.Layout.Bands[0].Columns["RecordTypeName"].Hidden = true;
+
+			// display the record type value as text not as number
+			Infragistics.Win.ValueList recordTypeValueList = new Infragistics.Win.ValueList();
+			var recordTypes = new CommissionItemDictionary();
+			ValueListHelper.FillValueListItemsCollection(recordTypeValueList.ValueListItems, recordTypes, ValueListHelper.AdditionalElementType.None, "ID");
+			e.Layout.Bands[0].Columns["RecordType"].ValueList = recordTypeValueList;
+
+			e.Layout.Bands[0].Columns["lineCount"].Hidden = true;
+
+			//Swithing columns
+			e.Layout.Bands[0].Columns["CommissionReceived"].Header.VisiblePosition = e.Layout.Bands[0].Columns["CommissionPayments"].Header.VisiblePosition + 1;
+			e.Layout.Bands[0].Columns["ContractTypeID"].Hidden = true;
+			e.Layout.Bands[0].Columns["ContractTermID"].Hidden = true;
+			e.Layout.Bands[0].Columns["ContractType"].Header.Caption = "Contract Type";
+			e.Layout.Bands[0].Columns["ContractTerm"].Header.Caption = "Contract Term";
+
+
+			// Store IDs are shown by store nickname through this value list, taken as the first
+			// list in the layout.
+			Infragistics.Win.ValueList buddySiteList = new Infragistics.Win.ValueList();
+			foreach (DataRow row in ApplicationClient.dataset.stores.Rows)
+			{
+				Infragistics.Win.ValueListItem buddySite = new Infragistics.Win.ValueListItem();
+				buddySite.DataValue = Convert.ToInt32(row["ID"]);
+				buddySite.DisplayText = Convert.ToString(row["Nick"]);
+				buddySiteList.ValueListItems.Add(buddySite);
+			}
+			this._ugCommissions.DisplayLayout.ValueLists.Add(buddySiteList);
+
+			e.Layout.Bands[0].Columns["PlanOptionID"].Hidden = true;
+
+			e.Layout.Bands[0].Columns["DealerCode"].Header.Caption = "Dealer Code";
+			this._ugCommissions.DisplayLayout.Bands[0].Columns["StoreID"].ValueList = this._ugCommissions.DisplayLayout.ValueLists[0];
+		}
+		#endregion
+	}
+}

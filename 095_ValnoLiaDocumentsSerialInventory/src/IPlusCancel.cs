@@ -1,0 +1,10 @@
+using DaldeNo.Api.Items;
+using wireless.client.common.logging.model;
+
+namespace ValnoLia.Documents.SerialInventoryScanner
+{
+    /// <summary>
+    /// Handlers receive the detail of the scanned line that was cancelled.
+    /// </summary>
+    public delegate void OnСancelDelegate(WirelessDetail detail);
+}

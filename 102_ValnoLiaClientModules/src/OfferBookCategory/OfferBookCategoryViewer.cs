@@ -1,0 +1,315 @@
+namespace ValnoLia.Client.Modules.OfferBookCategory
+{
+    using DaldeNo.Api;
+    using ValnoLia.Documents.UI;
+    using ValnoLia.Documents.UI.Core;
+    using ValnoLia.Modules.Contract.OfferBookCategory;
+    using Infragistics.Win.UltraWinGrid;
+    using Infragistics.Win.UltraWinToolbars;
+    using System;
+    using System.Collections;
+    using System.Data;
+    using System.Windows.Forms;
+    using MelreVex.Wireless.Client;
+    using ValnoLia.Documents.UI.Components.Document;
+
+    // Token: 0x02000073 RID: 115
+    internal partial class OfferBookCategoryViewer : OrdinaryViewerBase
+    {
+
+        // Token: 0x040002D0 RID: 720
+
+        public System.Collections.ArrayList list = new System.Collections.ArrayList();
+
+        // Token: 0x04000274 RID: 628
+
+        private WirelessSvcClient<IOfferBookCategory> catalog;
+
+        // Token: 0x04000275 RID: 629
+        private bool wasSaved;
+
+        // Token: 0x04000276 RID: 630
+
+        private bool _allowClosing;
+
+        // Token: 0x04000277 RID: 631
+
+        private GridHelper _gridHelperCategory;
+
+        // Token: 0x06000201 RID: 513 RVA: 0x00099F9B File Offset: 0x0009819B
+        public OfferBookCategoryViewer()
+        {
+            InitializeComponent();
+            this.catalog = GetCatalogService();
+            this._gridHelperCategory = new GridHelper(gridCategories);
+        }
+
+        // Token: 0x1700008B RID: 139
+        // (get) Token: 0x06000209 RID: 521 RVA: 0x0009A097 File Offset: 0x00098297
+        public OfferBookCategoryDocument Document
+        {
+            get
+            {
+                return base.Document as OfferBookCategoryDocument;
+            }
+        }
+
+        // Token: 0x06000203 RID: 515 RVA: 0x0009A070 File Offset: 0x00098270
+        private WirelessSvcClient<IOfferBookCategory> GetCatalogService()
+        {
+            var catalogService = WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<IOfferBookCategory>();
+            return catalogService;
+        }
+
+        // Token: 0x06000205 RID: 517 RVA: 0x0009A4E4 File Offset: 0x000986E4
+        private void OfferBookCategoryViewer_Load(object sender, System.EventArgs e)
+        {
+            base.FindForm().Text = Resources.OfferBookCategoryCaption;
+
+            OfferBook_ProductCategorySchema ds = this.catalog.ServiceOperation<OfferBook_ProductCategorySchema>(o => o.GetData());
+            // The loaded data is merged into the document so later change checks have a baseline
+            // to compare with.
+            this.Document.Merge(ds);
+
+            // The grid is bound to the same schema object that Save and WasUpdated cast back from
+            // DataSource, so DataSource must stay an OfferBook_ProductCategorySchema.
+            this.gridCategories.DataSource = ds;
+            // With this permission level, the Delete tool is disabled and given a tooltip
+            // explaining why.
+            if (WirelessClient.ApplicationClient.ItemPermission("M008F002F003") != wscommon.Accessible.None)
+            {
+                this.toolbarsManagerCategories.Tools["Delete"].SharedProps.Enabled = false;
+                this.toolbarsManagerCategories.Tools["Delete"].SharedProps.ToolTipText = Resources.FeatureCanNotBeDeleted;
+            }
+            // With this permission level, new rows cannot be added and existing code and name
+            // cells cannot be edited.
+            if (WirelessClient.ApplicationClient.ItemPermission("M008F002F002") != wscommon.Accessible.None)
+            {
+                this.gridCategories.DisplayLayout.Override.AllowAddNew = AllowAddNew.No;
+                this.gridCategories.DisplayLayout.Bands[0].Columns["CategoryCode"].CellActivation = Activation.NoEdit;
+                this.gridCategories.DisplayLayout.Bands[0].Columns["CategoryName"].CellActivation = Activation.NoEdit;
+            }
+
+            // The handler is attached to the host form at load time because the viewer is a
+            // control and has no form until it is loaded.
+            base.FindForm().FormClosing += this.OfferBookCategoryViewer_FormClosing;
+        }
+
+        // Token: 0x06000221 RID: 545 RVA: 0x0009B078 File Offset: 0x00099278
+        private void SelectCategoryRow(string categoryName)
+        {
+            foreach (UltraGridRow row in this.gridCategories.Rows)
+            {
+                // Compares against the "Name" column exactly, case-sensitive. A null cell converts
+                // to an empty string.
+                bool flag = Convert.ToString(row.Cells["Name"].Value).Equals(categoryName);
+                if (flag)
+                {
+                    this._gridHelperCategory.SelectRow(row);
+                    // Only the first matching row is selected.
+                    break;
+                }
+            }
+        }
+
+        // Token: 0x06000223 RID: 547 RVA: 0x0009B130 File Offset: 0x00099330
+        private bool Save()
+        {
+            OfferBook_ProductCategorySchema ds = (OfferBook_ProductCategorySchema)this.gridCategories.DataSource;
+            try
+            {
+                string saveResult = this.catalog.ServiceOperation<string>(o => o.SaveData(ds));
+                // The service returns an empty string on success. Any other text is shown as a
+                // uniqueness or required-field message.
+                if (saveResult == "")
+                {
+                    System.Windows.Forms.MessageBox.Show(Resources.FeaturesSavedSuccssfully, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    System.Windows.Forms.MessageBox.Show("Unique Category Code and Category Name are required", WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                // Service errors go to the shared handler, and the method still returns true.
+                WorkspaceCore.HandleException(ex);
+            }
+            return true;
+        }
+
+        // Token: 0x06000225 RID: 549 RVA: 0x000037FE File Offset: 0x000019FE
+        private void CheckSave()
+        {
+        }
+
+        // Token: 0x0600022C RID: 556 RVA: 0x0009B39C File Offset: 0x0009959C
+        private void toolbarsManagerCategories_ToolClick(object sender, ToolClickEventArgs e)
+        {
+            bool flag = e.Tool.Key == "Delete";
+            if (flag)
+            {
+                UltraGridRow row = this._gridHelperCategory.GetRowOnSelection();
+                bool flag2 = row == null;
+                if (!flag2)
+                {
+                    try
+                    {
+                        // A row added in the grid but not yet saved has no integer ID, so this
+                        // cast throws and the catch branch removes the row locally after one
+                        // confirmation, without asking the service.
+                        _ = (int)row.Cells["ID"].Value;
+                    }
+                    catch
+                    {
+                        bool flag3 = MessageBox.Show(Resources.FeaturesDeleteCategoryConfirmation, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No;
+                        if (!flag3)
+                        {
+                            this._gridHelperCategory.SelectRow(row);
+                            this.gridCategories.DeleteSelectedRows(false);
+                        }
+                        return;
+                    }
+                    bool recordExists = false;
+                    // full data bafore deleteting
+                    DataSet ds = new DataSet();
+
+                    // The categories are fetched again so the service judges the delete against
+                    // its current data rather than the grid's edited copy.
+                    OfferBook_ProductCategorySchema ds1 = this.catalog.ServiceOperation<OfferBook_ProductCategorySchema>(o => o.GetData());
+                    this.Document.Merge(ds1);
+                    ds = ds1;
+
+                    this._gridHelperCategory.SelectRow(row);
+                    foreach (UltraGridRow aRow in this.gridCategories.Selected.Rows.All)
+                    {
+                        // Rows are matched by grid position, so this assumes the fresh data lists
+                        // categories in the same order as the grid.
+                        ds.Tables["ProductCategory"].Rows[aRow.Index].Delete();
+                    }
+                    ds1 = (OfferBook_ProductCategorySchema)ds;
+                    // The service answers with the text "False" when the category cannot be
+                    // deleted; any other answer lets the user confirm the delete.
+                    if (this.catalog.ServiceOperation<string>(o => o.TryToDeleteData(ds1)) == "False")
+                    {
+                        recordExists = true;
+                    }
+                    if (recordExists)
+                    {
+                        System.Windows.Forms.MessageBox.Show(Resources.FeaturesCanNotDeleteCategory, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
+
+                    bool flag4 = MessageBox.Show(Resources.FeaturesDeleteCategoryConfirmation, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No;
+                    if (!flag4)
+                    {
+                        // The row is selected again because the message boxes may have moved focus
+                        // or selection, and DeleteSelectedRows acts only on the selection.
+                        this._gridHelperCategory.SelectRow(row);
+                        this.gridCategories.DeleteSelectedRows(false);
+                    }
+                }
+            }
+        }
+
+        // Token: 0x06000231 RID: 561 RVA: 0x0009BAC8 File Offset: 0x00099CC8
+        private void gridCategories_MouseDown(object sender, MouseEventArgs e)
+        {
+            bool flag = e.Button == MouseButtons.Right;
+            if (flag)
+            {
+                // Right-click selects the row under the mouse, so the context menu's Delete acts
+                // on that row.
+                this._gridHelperCategory.SelectRowUnderCursor(e.Location);
+            }
+        }
+
+        // Token: 0x06000233 RID: 563 RVA: 0x00003F4E File Offset: 0x0000214E
+        private void gridCategories_CellChange(object sender, CellEventArgs e)
+        {
+            // Commits the cell edit to the data source at once, so WasUpdated sees the change even
+            // while the cell is still being edited.
+            this.gridCategories.UpdateData();
+            // Any edit after a save means there are unsaved changes again.
+            this.wasSaved = false;
+        }
+
+        // Token: 0x06000235 RID: 565 RVA: 0x00006FB1 File Offset: 0x000051B1
+        private void buttonSave_Click(object sender, System.EventArgs e)
+        {
+            this.Save();
+            this.wasSaved = true;
+        }
+
+        // Token: 0x06000236 RID: 566 RVA: 0x0009BB20 File Offset: 0x00099D20
+        private void buttonSaveClose_Click(object sender, System.EventArgs e)
+        {
+            // Save always returns true here, so the form always closes after saving.
+            bool flag = !this.Save();
+            if (!flag)
+            {
+                this._allowClosing = true;
+                base.FindForm().Close();
+            }
+        }
+
+        // Token: 0x06000237 RID: 567 RVA: 0x0009BB50 File Offset: 0x00099D50
+        private void buttonClose_Click(object sender, System.EventArgs e)
+        {
+            // The save prompt appears only when there are pending changes and no Save has been
+            // pressed since the last edit.
+            bool flag = this.WasUpdated() && !this.wasSaved;
+            if (flag)
+            {
+                DialogResult result = MessageBox.Show(Resources.FeaturesSaveConfirmation, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                bool flag2 = result == DialogResult.Cancel;
+                if (flag2)
+                {
+                    // Cancel leaves the form open without saving.
+                    return;
+                }
+                bool flag3 = result == DialogResult.Yes;
+                if (flag3)
+                {
+                    // Answering No skips saving and closes anyway.
+                    this.Save();
+                }
+            }
+            this._allowClosing = true;
+            base.FindForm().Close();
+        }
+
+        // Token: 0x06000238 RID: 568 RVA: 0x0009BBB4 File Offset: 0x00099DB4
+        private bool WasUpdated()
+        {
+            new OfferBook_ProductCategorySchema();
+            OfferBook_ProductCategorySchema ds = (OfferBook_ProductCategorySchema)this.gridCategories.DataSource;
+            // The grid data is merged into the document without preserving changes, so GetChanges
+            // on the document reports the grid's pending edits.
+            this.Document.Merge(ds, false);
+            this.Document.HasChanges();
+            // GetChanges returns null when there are no added, modified or deleted rows.
+            bool flag = (OfferBook_ProductCategorySchema)this.Document.GetChanges() == null;
+            return !flag;
+        }
+
+        // Token: 0x06000239 RID: 569 RVA: 0x00003FD8 File Offset: 0x000021D8
+        private void OfferBookCategoryViewer_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // This flag is set only by the Close and Save&Close buttons just before they close the
+            // form.
+            bool allowClosing = this._allowClosing;
+            if (!allowClosing)
+            {
+                // Closing from the window frame is routed through the Close button logic, which
+                // asks about unsaved changes and then sets _allowClosing before calling Close
+                // again. This first close is always cancelled, so the second call is the one that
+                // completes.
+                this.buttonClose_Click(sender, System.EventArgs.Empty);
+                e.Cancel = true;
+            }
+        }
+
+
+}
+}

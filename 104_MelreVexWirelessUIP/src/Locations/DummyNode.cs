@@ -1,0 +1,39 @@
+namespace MelreVex.Wireless.UIP.Locations
+{
+	using Infragistics.Win.UltraWinTree;
+
+	public class DummyNode : UltraTreeNode
+	{
+		/// <summary>
+		/// Created only through CreateDummyNode, and always with empty text.
+		/// </summary>
+		private DummyNode() : base(string.Empty)
+		{
+		}
+
+		public static DummyNode CreateDummyNode()
+		{
+			return new DummyNode();
+		}
+
+		/// <summary>
+		/// Any object whose type is a subclass of DummyNode compares equal. Null never does.
+		/// </summary>
+		public override bool Equals(object obj)
+		{
+			if ( obj == null) 
+				return false;
+
+			if ( obj.GetType().IsSubclassOf( typeof(DummyNode)) )
+				return true;
+			else
+				return false;
+		}
+
+		public override int GetHashCode()
+		{
+			return base.GetHashCode ();
+		}
+
+	}
+}

@@ -1,0 +1,3 @@
+namespace MelreVex.Wireless.UIP.Locations
+{
+}

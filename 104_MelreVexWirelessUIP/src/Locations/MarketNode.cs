@@ -1,0 +1,78 @@
+namespace MelreVex.Wireless.UIP.Locations
+{
+	using System;
+	using System.Collections;
+	using System.Windows.Forms;
+	using wscommon; 
+	using MelreVex.Wireless.Business;
+	using MelreVex.Wireless.Client;
+	using Infragistics.Win.UltraWinTree;
+
+	public class MarketNode : BaseNode
+	{
+		public MarketNode( LocationItem locationItem, bool isCreateScore) : base( locationItem.DisplayName,new UltraTreeNodeTagObject(locationItem), locationItem.ID, isCreateScore )
+		{
+			SetImage( StoreImages.Market ); 
+		}
+
+		protected override void InitContextMenu()
+		{
+			if( this.Control == null ) 
+				return;
+			_menuItems = new ArrayList();
+
+			// Each menu item appears only with full permission for that action.
+			if( AllowAddNode )				
+				_menuItems.Add(new PublicMenuItem( GetParent(this).GetLocalizedString("popupMenuCreateDistrict"), new System.EventHandler(menuItem_CreateDistrict)));
+
+			if( AllowDeleteNode )
+				_menuItems.Add(new PublicMenuItem( GetParent(this).GetLocalizedString("popupMenuDeleteRegion"), PublicMenuItem.ImageType.Delete, new System.EventHandler(menuItem_DeleteMarket)));
+		}
+		private void menuItem_CreateDistrict( object sender, EventArgs e )
+		{
+			CreatedLocationForm LocationForm=new CreatedLocationForm( this );
+			// The create form is opened with its active-status option hidden.
+			LocationForm.VisibleActiveStatus =false;
+			LocationForm.Show();
+		}
+
+		private void menuItem_DeleteMarket	( object sender, EventArgs e )
+		{
+			// A node with child nodes cannot be deleted. The user gets an error and nothing is
+			// removed.
+			if ( 0 < Nodes.Count )
+			{
+				MessageBox.Show( ResManager.GetString( ResourceMessage.CMessage_DeleteLocationNamedLocations, "District" ),
+					ResManager.DefaultMessageCaption,
+					MessageBoxButtons.OK, 
+					MessageBoxIcon.Error );
+				return;
+			}
+			if ( MessageBox.Show( ResManager.GetString( ResourceMessage.CMessage_DeleteLocation, "Region" ),
+				ResManager.DefaultMessageCaption,
+				MessageBoxButtons.OKCancel,
+				MessageBoxIcon.Question ) == DialogResult.OK )
+			{
+				ExplorerLocation explorerLocation = Control.Parent.Parent as ExplorerLocation;
+				if(explorerLocation != null)
+				{
+					explorerLocation.DeleteLocation(this);	
+				}
+			}
+		}
+
+		/// <summary>
+		/// Built on first request once the node is in a tree, then reused.
+		/// </summary>
+		public override MenuItem[] GetContextMenuItems()
+		{
+			if(_menuItems == null)
+				InitContextMenu();
+			return (MenuItem[]) _menuItems.ToArray(typeof (MenuItem));
+		}
+
+		protected override void ContextMenuFire() { }
+
+		private ArrayList _menuItems;
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelreVex.Wireless.UIP.ServicePlanManagements
+{
+	/// <summary>
+	/// Signature for carrier selection changes carrying SelectedCarrierChangedEventArgs.
+	/// </summary>
+	public delegate void SelectedCarrierChangedEventHandler (object sender, SelectedCarrierChangedEventArgs e);
+}

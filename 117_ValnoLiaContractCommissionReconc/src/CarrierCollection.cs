@@ -1,0 +1,13 @@
+using System;
+using System.ComponentModel;
+
+namespace ValnoLia.Contract.CommissionReconciliationManager
+{
+	/// <summary>
+	/// BindingList of carriers.
+	/// </summary>
+	[Serializable]
+	public class CarrierCollection : BindingList<Carrier>
+	{
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.ComponentModel;
+
+namespace ValnoLia.Contract.CommissionReconciliationManager
+{
+	/// <summary>
+	/// BindingList so a bound grid sees additions and removals as they happen.
+	/// </summary>
+	[Serializable]
+	public class MatchedCollection : BindingList<MatchedLine>
+	{
+
+    }
+}
