@@ -24,7 +24,7 @@ namespace ValnoLia.Client.IngenicoECR
     ///    </list>
     /// </summary>
     ///
-    public abstract class IngenicoECR : Interfaces.IPinPadApi, IDisposable
+    public abstract partial class IngenicoECR : Interfaces.IPinPadApi, IDisposable
     {
         #region Declarations
 

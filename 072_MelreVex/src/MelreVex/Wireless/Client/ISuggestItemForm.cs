@@ -5,26 +5,6 @@ using MelreVex.Wireless.Business.Sales;
 namespace MelreVex.Wireless.Client
 {
     /// <summary>
-    /// One suggested item picked for a sale; serialBatchID is nullable, so an item may carry no
-    /// batch.
-    /// </summary>
-    public delegate void SuggestItemsSelectedHandler(
-            int serialID, 
-            int productID, 
-            string productName, 
-            string packName,   
-            string serialNumber, 
-            string manfPN, 
-            int count,
-            decimal cost,
-            string brand,
-            string model,
-            string imei,
-            int policyTypeID,
-            int? serialBatchID                   
-        );
-
-    /// <summary>
     /// Choice form for serialized stock; call an Initialize overload before Show, and read Canceled
     /// after it closes.
     /// </summary>
