@@ -5,7 +5,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 namespace RALDATIA.Helper
 {
-    public class SerializeHelper {
+    public static class SerializeHelper {
 
         public static object FromBinary(byte[] buffer)
         {
@@ -34,7 +34,7 @@ namespace RALDATIA.Helper
             }
         }
 
-        public static byte[] ToBinary(object o)
+        public static byte[] ToBinary(this object o)
         {
             MemoryStream mStream = null;
             byte[] buffer = null;

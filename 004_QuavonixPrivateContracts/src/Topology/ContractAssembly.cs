@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using ServiceStack;
 using ServiceStack.Text;
 
 namespace Quavonix.Private.Contracts.Topology

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Security.Cryptography;
+using ServiceStack;
 using ServiceStack.Text;
 
 namespace Quavonix.Private.Contracts.Topology {

@@ -6,6 +6,7 @@ using Quavonix.Private.Contracts.Topology;
 using RALDATIA.Helper;
 using FW.Log;
 using RALDATIA.Wcf;
+using ServiceStack;
 using ServiceStack.Text;
 using System.Linq;
 using System.Reflection;
