@@ -3,8 +3,6 @@ using System.Xml.Serialization;
 using System.Xml;
 using System.Globalization;
 using ValnoLia.Document.Base;
-using ValnoLia.Document.Base.Core;
-using ValnoLia.Document.Base.Validation;
 using System.ComponentModel;
 using ValnoLia.Documents.Data;
 using System.IO;

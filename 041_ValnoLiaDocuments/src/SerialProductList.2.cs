@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 
 using ValnoLia.Document.Base;
-using ValnoLia.Document.Base.Core;
-using ValnoLia.Document.Base.Validation;
-using ValnoLia.Document.Base.Configuration;
 using ValnoLia.Documents.Data;
 
 namespace ValnoLia.Documents

@@ -1,4 +1,3 @@
-using ValnoLia.Client.Interfaces;
 using ValnoLia.Client.Launcher;
 using ValnoLia.Client.BillPayment.Services;
 using ValnoLia.Documents.UI.Service;

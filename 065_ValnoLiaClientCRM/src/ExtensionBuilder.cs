@@ -4,7 +4,6 @@ using System.ComponentModel.Composition.Hosting;
 using System.IO;
 using System.Reflection;
 using ValnoLia.Contract.Extensions.DocumentFramework.CRM;
-using ValnoLia.Documents.Client.Common.Extensions;
 using ValnoLia.Contract.Extensions.Wireless.UIP.Activation;
 
 namespace ValnoLia.Client.CRM

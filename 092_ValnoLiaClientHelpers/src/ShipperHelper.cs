@@ -1,10 +1,4 @@
-using MelreVex.Framework.Common;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business.QUAVONIX;
-using MelreVex.Wireless.Business.Dictionaries;
-using MelreVex.Wireless.Business.Inventory;
-using MelreVex.Wireless.OperationalDataStore.Business.History;
-using MelreVex.Wireless.Utility;
 
 namespace ValnoLia.Client.Helpers 
 {

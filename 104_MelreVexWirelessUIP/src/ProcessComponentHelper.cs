@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 
-using MelreVex.Wireless.Contract.Exchange.Interfaces.ProcessComponents;
 
 namespace MelreVex.Wireless.UIP
 {

@@ -1,5 +1,4 @@
 using System;
-using MelreVex.Wireless.Sales.Data.TransferObjects;
 namespace ValnoLia.ProductCatalogService.Contract
 {
     [global::System.Serializable()]

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Xml;
 
-using ValnoLia.Document.Base.Core;
 using ValnoLia.Documents.ORMProcessors;
 
 namespace ValnoLia.Documents.Processes.PurchaseOrder

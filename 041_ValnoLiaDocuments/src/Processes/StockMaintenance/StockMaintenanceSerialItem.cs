@@ -1,8 +1,6 @@
 using System;
 
 using ValnoLia.Document.Base;
-using ValnoLia.Document.Base.Core;
-using ValnoLia.Document.Base.Validation;
 
 using ValnoLia.Documents.ORMProcessors;
 using ValnoLia.Documents.Data;

@@ -1,4 +1,3 @@
-using ValnoLia.Contract.ComissionReconciliation.Product;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;

@@ -2,8 +2,6 @@ using System.Management;
 using MelreVex.Common;
 using MelreVex.Wireless;
 using System.Windows.Forms;
-using WirelessClient.Manage.Options;
-using ValnoLia.Client.FormPlus;
 
 
 namespace WirelessClient.CommonLibrary

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using MelreVex.Data;
-using MelreVex.Wireless.UsersSecurity;
 
 namespace MelreVex.Wireless.Client
 {    

@@ -1,6 +1,5 @@
 using System.Management;
 using MelreVex.Common;
-using MelreVex.Common.Security;
 using WirelessClient.CommonLibrary;
 namespace WirelessClient.CommonLibrary.Permissions
 {

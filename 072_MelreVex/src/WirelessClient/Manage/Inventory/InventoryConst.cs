@@ -1,16 +1,7 @@
 using System.Windows.Forms;
-using ValnoLia.Common.Logger;
 using MelreVex.Common;
-using MelreVex.Common.Data;
-using MelreVex.Common.Security;
 using MelreVex.Wireless;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Service;
-using MelreVex.Wireless.Service.ServicePlan;
-using VisualButton;
-using MelreVex.Wireless.Business.Dictionaries;
-using ValnoLia.Client.FormPlus;
-using DaldeNo.Api.ServiceInventory;
 
 namespace WirelessClient.Manage.Inventory
 {

@@ -1,8 +1,5 @@
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Service;
 using MelreVex.Wireless;
-using ValnoLia.Common.Logger;
-using MelreVex.Common.Data;
 using System.Data;
 
 namespace WirelessClient.Manage.Products

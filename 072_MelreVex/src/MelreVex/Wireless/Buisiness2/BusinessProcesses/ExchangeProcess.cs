@@ -1,7 +1,4 @@
 using System;
-using MelreVex.Wireless.Documents.Activation.ExchangeActivation;
-using wireless.contract.business.proxy;
-using wireless.contract.business.data.SalesService;
 
 namespace MelreVex.Wireless.Buisiness2.BusinessProcesses
 {

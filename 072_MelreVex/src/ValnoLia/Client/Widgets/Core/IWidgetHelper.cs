@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Wireless.Business.UsersSecurity;
 
 namespace ValnoLia.Client.Widgets.Core
 {

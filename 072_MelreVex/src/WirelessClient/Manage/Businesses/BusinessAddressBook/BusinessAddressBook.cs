@@ -2,7 +2,6 @@ using System.Data;
 using System.Windows.Forms;
 using MelreVex.Wireless;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Service;
 
 namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 {

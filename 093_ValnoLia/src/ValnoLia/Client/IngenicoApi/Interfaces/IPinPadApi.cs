@@ -1,6 +1,4 @@
 using System;
-using ValnoLia.Client.IngenicoApi.Ingenico;
-using ValnoLia.Common.API.Centro;
 using System.Collections.Generic;
 
 namespace ValnoLia.Client.IngenicoApi.Interfaces
