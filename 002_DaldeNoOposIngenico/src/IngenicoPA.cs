@@ -6,7 +6,7 @@ using System.Threading;
 using ValnoLia.Client.IngenicoApi;
 using ValnoLia.Client.IngenicoECR;
 using RALDATIA.Helper;
-using Opos.Lib.Signat;
+using ValnoLia.Client.IngenicoApi.Uia;
 using OposLineDisplay_CCO;
 using OposMSR_CCO;
 using OposPINPad_CCO;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using ValnoLia.Client.IngenicoECR;
 using RALDATIA.Helper;
-using Opos.Lib.Signat;
+using ValnoLia.Client.IngenicoApi.Uia;
 using OposLineDisplay_CCO;
 using OposMSR_CCO;
 using OposPINPad_CCO;

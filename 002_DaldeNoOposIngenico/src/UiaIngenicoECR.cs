@@ -4,7 +4,7 @@ using System.Windows.Threading;
 using ValnoLia.Client.IngenicoApi;
 using ValnoLia.Client.IngenicoECR;
 using ValnoLia.Client.IngenicoECR.Interfaces;
-using Opos.Lib.Signat;
+using ValnoLia.Client.IngenicoApi.Uia;
 using System.Globalization;
 using MelreVex.Wireless.Client.Cryptography;
 using System.Threading;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Media;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ExcelHelper
 {

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.IO;
 using System.Reflection;
-using Excel;
+using Excel = Microsoft.Office.Interop.Excel;
 using ValnoLia.Documents.UI;
 using ExcelHelper;
 using System.Data;

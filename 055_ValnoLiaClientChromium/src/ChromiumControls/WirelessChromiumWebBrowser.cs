@@ -1,9 +1,7 @@
 using ValnoLia.Client.Chromium.Handler;
 using CefSharp;
 using CefSharp.Handler;
-using CefSharp.Internals;
 using CefSharp.ModelBinding;
-using CefSharp.Web;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using CefSharp.WinForms;

@@ -1,7 +1,6 @@
 using ValnoLia.Common;
 using ValnoLia.Werp.Server.Service;
 using CefSharp;
-using CefSharp.Web;
 using CefSharp.WinForms;
 using Coupons;
 using DataAccess;

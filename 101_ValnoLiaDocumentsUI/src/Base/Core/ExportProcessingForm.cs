@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using WirelessClient;
 using ValnoLia.Documents.UI.Core;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ValnoLia.Documents.UI.Base.Core
 {

@@ -35,6 +35,7 @@ using MelreVex.Wireless.Client.CommonLibrary.Exceptions;
 using MelreVex.Wireless.UIP;
 
 using MelreVex.Wireless.Client.UIP; 
+using Excel = Microsoft.Office.Interop.Excel;
 #endregion
 
 namespace WirelessClient.Manage.Commissions

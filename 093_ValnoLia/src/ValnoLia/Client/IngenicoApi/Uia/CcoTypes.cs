@@ -1,5 +1,4 @@
 using ValnoLia.Common.API.Centro;
-using UsbLibrary;
 
 namespace ValnoLia.Client.IngenicoApi.Uia
 {

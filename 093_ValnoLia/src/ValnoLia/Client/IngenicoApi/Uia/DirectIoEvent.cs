@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ValnoLia.Client.IngenicoApi.Ingenico;
 using ValnoLia.Common.API.Centro;
-using UsbLibrary;
 
 namespace ValnoLia.Client.IngenicoApi.Uia
 {
