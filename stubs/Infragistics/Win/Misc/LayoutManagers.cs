@@ -1,0 +1,167 @@
+// Stand-in for the Infragistics WinForms controls (not the original library): the flow and grid-bag
+// layout managers, components that place the child controls of the container they are given.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win.Layout;
+
+namespace Infragistics.Win.Misc
+{
+    /// <summary>Keeps a layout manager's container and lays it out whenever the container lays itself out.</summary>
+    internal sealed class ContainerLayoutHook
+    {
+        private readonly Action<Control> layout;
+        private Control container;
+
+        public ContainerLayoutHook(Action<Control> layout)
+        {
+            this.layout = layout;
+        }
+
+        public Control Container
+        {
+            get => container;
+            set
+            {
+                if (container != null)
+                    container.Layout -= OnContainerLayout;
+                container = value;
+                if (container != null)
+                {
+                    container.Layout += OnContainerLayout;
+                    container.PerformLayout();
+                }
+            }
+        }
+
+        private void OnContainerLayout(object sender, LayoutEventArgs e)
+        {
+            layout(container);
+        }
+    }
+
+    /// <summary>Places the visible child controls one after another, wrapping at the container's edge.</summary>
+    public partial class UltraFlowLayoutManager : Component
+    {
+        private readonly ContainerLayoutHook hook;
+
+        public UltraFlowLayoutManager()
+        {
+            hook = new ContainerLayoutHook(LayoutContainer);
+        }
+
+        public UltraFlowLayoutManager(IContainer container) : this()
+        {
+            container?.Add(this);
+        }
+
+        public Control ContainerControl
+        {
+            get => hook.Container;
+            set => hook.Container = value;
+        }
+
+        public DefaultableFlowLayoutAlignment HorizontalAlignment { get; set; }
+
+        public DefaultableFlowLayoutAlignment VerticalAlignment { get; set; }
+
+        public Orientation Orientation { get; set; } = Orientation.Horizontal;
+
+        public Margins Margins { get; } = new Margins();
+
+        private void LayoutContainer(Control container)
+        {
+            Rectangle area = container.DisplayRectangle;
+            int x = area.Left + Margins.Left, y = area.Top + Margins.Top, line = 0;
+            foreach (Control child in container.Controls)
+            {
+                if (!child.Visible)
+                    continue;
+                if (Orientation == Orientation.Horizontal)
+                {
+                    if (x > area.Left + Margins.Left && x + child.Width > area.Right - Margins.Right)
+                    {
+                        x = area.Left + Margins.Left;
+                        y += line;
+                        line = 0;
+                    }
+                    child.Location = new Point(x + child.Margin.Left, y + child.Margin.Top);
+                    x += child.Width + child.Margin.Horizontal;
+                    line = Math.Max(line, child.Height + child.Margin.Vertical);
+                }
+                else
+                {
+                    if (y > area.Top + Margins.Top && y + child.Height > area.Bottom - Margins.Bottom)
+                    {
+                        y = area.Top + Margins.Top;
+                        x += line;
+                        line = 0;
+                    }
+                    child.Location = new Point(x + child.Margin.Left, y + child.Margin.Top);
+                    y += child.Height + child.Margin.Vertical;
+                    line = Math.Max(line, child.Width + child.Margin.Horizontal);
+                }
+            }
+        }
+    }
+
+    /// <summary>Places each child control in the grid cell its GridBagConstraint names; cells share the room equally.</summary>
+    public partial class UltraGridBagLayoutManager : Component
+    {
+        private readonly ContainerLayoutHook hook;
+
+        private readonly Dictionary<Control, GridBagConstraint> constraints = new Dictionary<Control, GridBagConstraint>();
+
+        public UltraGridBagLayoutManager()
+        {
+            hook = new ContainerLayoutHook(LayoutContainer);
+        }
+
+        public UltraGridBagLayoutManager(IContainer container) : this()
+        {
+            container?.Add(this);
+        }
+
+        public Control ContainerControl
+        {
+            get => hook.Container;
+            set => hook.Container = value;
+        }
+
+        public void SetGridBagConstraint(Control control, GridBagConstraint constraint)
+        {
+            constraints[control] = constraint;
+            ContainerControl?.PerformLayout();
+        }
+
+        private void LayoutContainer(Control container)
+        {
+            int columns = 0, rows = 0;
+            foreach (GridBagConstraint c in constraints.Values)
+            {
+                columns = Math.Max(columns, c.OriginX + 1);
+                rows = Math.Max(rows, c.OriginY + 1);
+            }
+            if (columns == 0)
+                return;
+            Rectangle area = container.DisplayRectangle;
+            int cellWidth = area.Width / columns, cellHeight = area.Height / rows;
+            foreach (KeyValuePair<Control, GridBagConstraint> pair in constraints)
+            {
+                if (pair.Key.Parent != container)
+                    continue;
+                GridBagConstraint c = pair.Value;
+                var cell = new Rectangle(area.Left + c.OriginX * cellWidth, area.Top + c.OriginY * cellHeight, cellWidth, cellHeight);
+                pair.Key.Bounds = Rectangle.FromLTRB(cell.Left + c.Insets.Left, cell.Top + c.Insets.Top,
+                    cell.Right - c.Insets.Right, cell.Bottom - c.Insets.Bottom);
+            }
+        }
+    }
+
+    /// <summary>A panel laid out in a grid-bag manner.</summary>
+    public partial class UltraGridBagLayoutPanel : Panel
+    {
+    }
+}

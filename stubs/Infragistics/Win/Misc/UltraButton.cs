@@ -1,0 +1,110 @@
+// Stand-in for the Infragistics WinForms controls (not the original library): UltraButton and
+// UltraDropDownButton, shown by a WinForms Button with their Appearance applied.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.Misc
+{
+    /// <summary>Base of the Misc buttons.</summary>
+    public abstract partial class UltraButtonBase : Button
+    {
+        private readonly AppearanceHolder appearance;
+        private UIElementButtonStyle buttonStyle;
+        private bool acceptsFocus = true;
+
+        protected UltraButtonBase()
+        {
+            appearance = new AppearanceHolder(ApplyAppearance);
+        }
+
+        public Appearance Appearance
+        {
+            get => appearance.Value;
+            set => appearance.Value = value;
+        }
+
+        public UIElementButtonStyle ButtonStyle
+        {
+            get => buttonStyle;
+            set
+            {
+                buttonStyle = value;
+                FlatStyle = value == UIElementButtonStyle.Flat || value == UIElementButtonStyle.FlatBorderless
+                    ? FlatStyle.Flat : FlatStyle.Standard;
+                if (value == UIElementButtonStyle.FlatBorderless)
+                    FlatAppearance.BorderSize = 0;
+            }
+        }
+
+        /// <summary>False keeps the button from taking the focus when clicked or tabbed to.</summary>
+        public bool AcceptsFocus
+        {
+            get => acceptsFocus;
+            set
+            {
+                acceptsFocus = value;
+                SetStyle(ControlStyles.Selectable, value);
+            }
+        }
+
+        public bool ShowFocusRect { get; set; } = true;
+
+        public bool ShowOutline { get; set; } = true;
+
+        public bool AutoRepeat { get; set; }
+
+        public Size ImageSize { get; set; }
+
+        public bool UseAppStyling { get; set; } = true;
+
+        public DefaultableBoolean UseOsThemes { get; set; }
+
+        public bool SupportThemes { get; set; } = true;
+
+        public DefaultableBoolean UseFlatMode { get; set; }
+
+        public DefaultableBoolean UseHotTracking { get; set; }
+
+        public string StyleSetName { get; set; }
+
+        public Color BackColorInternal
+        {
+            get => BackColor;
+            set => BackColor = value;
+        }
+
+        protected override bool ShowFocusCues => ShowFocusRect && base.ShowFocusCues;
+
+        private void ApplyAppearance()
+        {
+            Appearance a = appearance.Value;
+            a.ApplyTo(this);
+            if (!a.BackColor.IsEmpty)
+                UseVisualStyleBackColor = false;
+            TextAlign = a.GetTextAlign(TextAlign);
+            Image image = a.GetImage(ImageList);
+            if (image != null || a.Image == null)
+                Image = image;
+            ImageAlign = a.GetImageAlign(ImageAlign);
+            Invalidate();
+        }
+    }
+
+    public partial class UltraButton : UltraButtonBase
+    {
+    }
+
+    /// <summary>A button that opens a popup (a toolbars manager's popup menu named by PopupItemKey).</summary>
+    public partial class UltraDropDownButton : UltraButtonBase
+    {
+        public string PopupItemKey { get; set; }
+
+        public IPopupItemProvider PopupItemProvider { get; set; }
+    }
+
+    /// <summary>Base of Infragistics controls drawn by the stand-in.</summary>
+    public partial class ControlBase : Control
+    {
+    }
+}

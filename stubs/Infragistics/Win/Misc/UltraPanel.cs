@@ -1,0 +1,85 @@
+// Stand-in for the Infragistics WinForms controls (not the original library): UltraPanel, a WinForms
+// Panel whose child controls sit in its ClientArea.
+using System;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinScrollBar;
+
+namespace Infragistics.Win.Misc
+{
+    public partial class UltraPanel : Panel
+    {
+        private readonly AppearanceHolder appearance;
+        private readonly Panel clientArea = new Panel { Dock = DockStyle.Fill };
+        private UIElementBorderStyle borderStyle;
+
+        public UltraPanel()
+        {
+            appearance = new AppearanceHolder(ApplyAppearance);
+            clientArea.DoubleClick += (s, e) => DoubleClickClient?.Invoke(this, e);
+            Controls.Add(clientArea);
+        }
+
+        /// <summary>The panel that holds the child controls.</summary>
+        public Panel ClientArea => clientArea;
+
+        public Appearance Appearance
+        {
+            get => appearance.Value;
+            set => appearance.Value = value;
+        }
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = UltraLabel.ToBorderStyle(value);
+            }
+        }
+
+        public override bool AutoScroll
+        {
+            get => clientArea.AutoScroll;
+            set => clientArea.AutoScroll = value;
+        }
+
+        public ScrollBarLook ScrollBarLook { get; set; } = new ScrollBarLook();
+
+        public bool UseAppStyling { get; set; } = true;
+
+        public DefaultableBoolean UseOsThemes { get; set; }
+
+        public DefaultableBoolean UseFlatMode { get; set; }
+
+        public string StyleSetName { get; set; }
+
+        /// <summary>Raised when the client area is double-clicked.</summary>
+        public event EventHandler DoubleClickClient;
+
+        public void BeginUpdate()
+        {
+            SuspendLayout();
+        }
+
+        public void EndUpdate()
+        {
+            ResumeLayout(true);
+        }
+
+        private void ApplyAppearance()
+        {
+            Appearance a = appearance.Value;
+            a.ApplyTo(this);
+            if (!a.BackColor.IsEmpty)
+                clientArea.BackColor = a.BackColor;
+            if (a.ImageBackground != null)
+            {
+                BackgroundImage = a.ImageBackground;
+                BackgroundImageLayout = a.ImageBackgroundStyle == ImageBackgroundStyle.Stretched ? ImageLayout.Stretch
+                    : a.ImageBackgroundStyle == ImageBackgroundStyle.Centered ? ImageLayout.Center : ImageLayout.Tile;
+            }
+            Invalidate(true);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for the Infragistics WinForms controls (not the original library): UltraCalcManager, the
+// component that evaluates formulas of the controls on a form; the project sets its containing
+// control only, and no control gives it formulas.
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinCalcManager
+{
+    public partial class UltraCalcManager : Component
+    {
+        public UltraCalcManager()
+        {
+        }
+
+        public UltraCalcManager(IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public Control ContainingControl { get; set; }
+    }
+}
