@@ -1,0 +1,281 @@
+// Stand-in for the Infragistics WinForms grid (not the original library): UltraGridColumn, its header
+// and the keyed column collection of a band.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>A column of a band: bound to a property of the band's list items, or unbound (values kept by the cells).</summary>
+    public partial class UltraGridColumn
+    {
+        private bool hidden;
+        private int width = 100;
+        private string format;
+        private ColumnStyle style;
+        private Activation cellActivation = Activation.AllowEdit;
+        private IValueList valueList;
+
+        public UltraGridColumn(string key)
+        {
+            Key = key;
+            Header = new ColumnHeader(this);
+        }
+
+        public UltraGridColumn(string key, int index, bool isBound) : this(key)
+        {
+        }
+
+        public string Key { get; set; }
+        public UltraGridBand Band { get; internal set; }
+        public int Index => Band == null ? -1 : Band.Columns.IndexOf(this);
+        public ColumnHeader Header { get; }
+        public object Tag { get; set; }
+
+        /// <summary>The property of the list items the column reads and writes; null for an unbound column.</summary>
+        internal PropertyDescriptor Property { get; set; }
+        public bool IsBound => Property != null;
+
+        public Type DataType
+        {
+            get => dataType ?? Property?.PropertyType ?? typeof(string);
+            set => dataType = value;
+        }
+        private Type dataType;
+
+        public bool Hidden
+        {
+            get => hidden;
+            set { hidden = value; Changed(); }
+        }
+
+        public int Width
+        {
+            get => width;
+            set { width = value; Changed(); }
+        }
+
+        public int MinWidth { get; set; }
+        public int MaxWidth { get; set; }
+
+        public string Format
+        {
+            get => format;
+            set { format = value; Changed(); }
+        }
+
+        public IFormatProvider FormatInfo { get; set; }
+
+        public ColumnStyle Style
+        {
+            get => style;
+            set { style = value; Changed(); }
+        }
+
+        public Activation CellActivation
+        {
+            get => cellActivation;
+            set { cellActivation = value; Changed(); }
+        }
+
+        public IValueList ValueList
+        {
+            get => valueList;
+            set { valueList = value; Changed(); }
+        }
+
+        public Appearance CellAppearance { get; set; } = new Appearance();
+        public Appearance CellButtonAppearance { get; set; } = new Appearance();
+        public CellDisplayStyle CellDisplayStyle { get; set; }
+        public CellClickAction CellClickAction { get; set; }
+        public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
+        public DefaultableBoolean CellMultiLine { get; set; }
+        public DefaultableBoolean AutoEdit { get; set; }
+        public DefaultableBoolean TabStop { get; set; }
+        public string MaskInput { get; set; }
+        public DefaultableBoolean UseEditorMaskSettings { get; set; }
+        public int MaxLength { get; set; }
+        public Nullable Nullable { get; set; }
+        public string NullText { get; set; }
+        public object DefaultCellValue { get; set; }
+        public object MinValue { get; set; }
+        public object MaxValue { get; set; }
+        public System.Windows.Forms.CharacterCasing CharacterCasing { get; set; }
+        public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }
+        public int TabIndex { get; set; }
+        public Infragistics.Win.AutoCompleteMode AutoCompleteMode { get; set; }
+        public ColumnAutoSizeMode AutoSizeMode { get; set; }
+        public bool ProportionalResize { get; set; }
+        public DefaultableBoolean FilterClearButtonVisible { get; set; }
+        public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
+        public EmbeddableEditorBase Editor { get; set; }
+        public Component EditorComponent { get; set; }
+
+        public SortIndicator SortIndicator
+        {
+            get => sortIndicator;
+            set
+            {
+                sortIndicator = value;
+                Band?.SortedColumns.SetSort(this, value);
+            }
+        }
+        internal SortIndicator sortIndicator;
+
+        public bool IsVisibleInLayout => !Hidden && (Band == null || !Band.Hidden);
+
+        public void PerformAutoResize()
+        {
+            Band?.Layout?.Grid?.AutoSizeColumn(this);
+        }
+
+        public void PerformAutoResize(PerformAutoSizeType type)
+        {
+            PerformAutoResize();
+        }
+
+        internal object DefaultValue()
+        {
+            if (DefaultCellValue != null)
+                return DefaultCellValue;
+            return null;
+        }
+
+        internal void Changed()
+        {
+            Band?.Layout?.Grid?.LayoutChanged();
+        }
+
+        public override string ToString() => Key;
+    }
+
+    /// <summary>The header of a column: caption and position.</summary>
+    public partial class ColumnHeader
+    {
+        private string caption;
+        private int visiblePosition;
+
+        internal ColumnHeader(UltraGridColumn column)
+        {
+            Column = column;
+        }
+
+        public UltraGridColumn Column { get; }
+        public UltraGridBand Band => Column.Band;
+
+        public string Caption
+        {
+            get => caption ?? Column.Key;
+            set { caption = value; Column.Changed(); }
+        }
+
+        public int VisiblePosition
+        {
+            get => visiblePosition;
+            set { visiblePosition = value; Column.Changed(); }
+        }
+
+        public bool Fixed { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
+        public string ToolTipText { get; set; }
+        public bool Selected { get; set; }
+    }
+
+    /// <summary>Position and span of a column in a row layout (kept for the layout designer settings).</summary>
+    public partial class RowLayoutColumnInfo
+    {
+        public int OriginX { get; set; }
+        public int OriginY { get; set; }
+        public int SpanX { get; set; }
+        public int SpanY { get; set; }
+        public Size PreferredCellSize { get; set; }
+        public Size PreferredLabelSize { get; set; }
+    }
+
+    /// <summary>The columns of a band, by index and key.</summary>
+    public partial class ColumnsCollection : IEnumerable<UltraGridColumn>, IEnumerable
+    {
+        private readonly List<UltraGridColumn> items = new List<UltraGridColumn>();
+
+        internal ColumnsCollection(UltraGridBand band)
+        {
+            Band = band;
+        }
+
+        public UltraGridBand Band { get; }
+        public int Count => items.Count;
+        public UltraGridColumn this[int index] => items[index];
+
+        public UltraGridColumn this[string key]
+        {
+            get
+            {
+                var column = Find(key);
+                if (column == null)
+                    throw new ArgumentException("Key not found: " + key, nameof(key));
+                return column;
+            }
+        }
+
+        internal UltraGridColumn Find(string key)
+        {
+            foreach (var column in items)
+                if (string.Equals(column.Key, key, StringComparison.OrdinalIgnoreCase))
+                    return column;
+            return null;
+        }
+
+        public bool Exists(string key) => Find(key) != null;
+        public int IndexOf(UltraGridColumn column) => items.IndexOf(column);
+        public int IndexOf(string key) => items.IndexOf(Find(key));
+        public bool Contains(UltraGridColumn column) => items.Contains(column);
+
+        public UltraGridColumn Add(string key)
+        {
+            return Add(key, key);
+        }
+
+        public UltraGridColumn Add(string key, string caption)
+        {
+            var column = new UltraGridColumn(key);
+            column.Header.Caption = caption;
+            column.Header.VisiblePosition = items.Count;
+            Attach(column);
+            return column;
+        }
+
+        public UltraGridColumn Add() => Add("Column" + items.Count);
+
+        public void AddRange(object[] columns)
+        {
+            foreach (UltraGridColumn column in columns)
+                Attach(column);
+        }
+
+        internal void Attach(UltraGridColumn column)
+        {
+            column.Band = Band;
+            items.Add(column);
+            column.Changed();
+        }
+
+        public void Remove(UltraGridColumn column)
+        {
+            if (items.Remove(column))
+                column.Changed();
+        }
+
+        public void Remove(string key) => Remove(Find(key));
+
+        public void ClearUnbound()
+        {
+            items.RemoveAll(c => !c.IsBound);
+            Band?.Layout?.Grid?.LayoutChanged();
+        }
+
+        public IEnumerator<UltraGridColumn> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
+    }
+}

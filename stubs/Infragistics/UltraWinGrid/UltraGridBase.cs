@@ -1,0 +1,1394 @@
+// Stand-in for the Infragistics WinForms grid (not the original library): UltraGridBase and UltraGrid,
+// a DataGridView (virtual mode) showing the root band of the bound DataSource; the grid's model (bands,
+// columns, rows, cells, selection, active row and cell) is kept here and the view reads and writes it.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public partial class UltraGridBase : Control, ISupportInitialize
+    {
+        private readonly DataGridView view;
+        private UltraGridLayout layout;
+        private object dataSource;
+        private string dataMember = string.Empty;
+        private RowsCollection rows;
+        private IBindingList hookedList;
+        private List<UltraGridRow> visibleRows = new List<UltraGridRow>();
+        private UltraGridRow activeRow;
+        private UltraGridCell activeCell;
+        private bool initializing;
+        private int updateCount;
+        private bool layoutDirty;
+        private bool syncing;
+        private UltraGridUIElement gridElement;
+
+        public UltraGridBase()
+        {
+            layout = new UltraGridLayout(this);
+            Selected = new Selected(this);
+            KeyActionMappings = new GridKeyActionMappings();
+            ActiveRowScrollRegion = new RowScrollRegion(this);
+            ActiveColScrollRegion = new ColScrollRegion(this);
+            layout.RowScrollRegions.Add(ActiveRowScrollRegion);
+            view = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                VirtualMode = true,
+                AutoGenerateColumns = false,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                AllowUserToResizeRows = false,
+                BackgroundColor = SystemColors.Window,
+                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2,
+            };
+            view.CellValueNeeded += OnViewCellValueNeeded;
+            view.CellValuePushed += OnViewCellValuePushed;
+            view.CellFormatting += OnViewCellFormatting;
+            view.CurrentCellChanged += OnViewCurrentCellChanged;
+            view.SelectionChanged += OnViewSelectionChanged;
+            view.CellBeginEdit += OnViewCellBeginEdit;
+            view.CellValidating += OnViewCellValidating;
+            view.CellEndEdit += OnViewCellEndEdit;
+            view.CurrentCellDirtyStateChanged += OnViewCurrentCellDirtyStateChanged;
+            view.CellContentClick += OnViewCellContentClick;
+            view.CellClick += OnViewCellClick;
+            view.CellDoubleClick += OnViewCellDoubleClick;
+            view.ColumnHeaderMouseClick += OnViewColumnHeaderMouseClick;
+            view.ColumnWidthChanged += OnViewColumnWidthChanged;
+            view.DataError += OnViewDataError;
+            view.EditingControlShowing += OnViewEditingControlShowing;
+            view.KeyDown += (s, e) => HandleKeyDown(e);
+            view.KeyUp += (s, e) => OnKeyUp(e);
+            view.KeyPress += (s, e) => OnKeyPress(e);
+            view.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
+            view.MouseDown += (s, e) => OnMouseDown(e);
+            view.MouseUp += (s, e) => OnMouseUp(e);
+            view.MouseMove += (s, e) => OnMouseMove(e);
+            view.MouseClick += (s, e) => OnMouseClick(e);
+            view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
+            view.Click += (s, e) => OnClick(e);
+            view.DoubleClick += (s, e) => OnDoubleClick(e);
+            Controls.Add(view);
+        }
+
+        /// <summary>The DataGridView that shows the grid.</summary>
+        internal DataGridView View => view;
+
+        public UltraGridLayout DisplayLayout => layout;
+        public Selected Selected { get; }
+        public GridKeyActionMappings KeyActionMappings { get; }
+        public RowScrollRegion ActiveRowScrollRegion { get; }
+        public ColScrollRegion ActiveColScrollRegion { get; }
+        public UpdateMode UpdateMode { get; set; } = UpdateMode.OnRowChangeOrLostFocus;
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public bool UseFlatMode { get; set; }
+        public AlphaBlendMode AlphaBlendMode { get; set; }
+        public bool ExitEditModeOnLeave { get; set; } = true;
+        public object ImageList { get; set; }
+
+        /// <summary>The rows of the root band.</summary>
+        public RowsCollection Rows => rows ?? (rows = new RowsCollection(RootBand(), null, null));
+
+        internal UltraGridUIElement GridUIElement => gridElement ?? (gridElement = new UltraGridUIElement(this));
+
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                dataSource = value;
+                Rebind();
+            }
+        }
+
+        public string DataMember
+        {
+            get => dataMember;
+            set
+            {
+                dataMember = value ?? string.Empty;
+                Rebind();
+            }
+        }
+
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            this.dataSource = dataSource;
+            this.dataMember = dataMember ?? string.Empty;
+            Rebind();
+        }
+
+        public void SetDataBinding(object dataSource, string dataMember, bool hideNewColumns)
+        {
+            SetDataBinding(dataSource, dataMember);
+        }
+
+        public void DataBind() => Rebind();
+
+        /// <summary>The state the grid is in: InEdit while a cell is edited.</summary>
+        public UltraGridState CurrentState
+        {
+            get
+            {
+                var state = UltraGridState.None;
+                if (view.IsCurrentCellInEditMode)
+                    state |= UltraGridState.InEdit;
+                return state;
+            }
+        }
+
+        public UltraGridRow ActiveRow
+        {
+            get => activeRow;
+            set => SetActiveRow(value, true);
+        }
+
+        public UltraGridCell ActiveCell
+        {
+            get => activeCell;
+            set
+            {
+                if (value == null)
+                {
+                    SetActiveCell(null);
+                    return;
+                }
+                SetActiveRow(value.Row, false);
+                SetActiveCell(value);
+                SyncCurrentCell();
+            }
+        }
+
+        public void BeginInit()
+        {
+            initializing = true;
+        }
+
+        public void EndInit()
+        {
+            initializing = false;
+            Rebind();
+        }
+
+        public void BeginUpdate()
+        {
+            updateCount++;
+        }
+
+        public void EndUpdate()
+        {
+            if (updateCount > 0)
+                updateCount--;
+            if (updateCount == 0 && layoutDirty)
+                ApplyLayout();
+        }
+
+        public void EndUpdate(bool invalidate) => EndUpdate();
+
+        /// <summary>Starts the layout over: bands and columns are made again from the data source.</summary>
+        public void ResetDisplayLayout()
+        {
+            layout.Grid = null;
+            layout = new UltraGridLayout(this);
+            layout.RowScrollRegions.Add(ActiveRowScrollRegion);
+            Rebind();
+        }
+
+        /// <summary>Commits the cell being edited and the active row's changes to the data source.</summary>
+        public void UpdateData()
+        {
+            CommitEdit();
+            foreach (var row in Rows)
+                if (row.DataChanged)
+                    row.Update();
+        }
+
+        public bool PerformAction(UltraGridAction action) => PerformAction(action, false, false);
+
+        /// <summary>Does what the action names on the active cell or row; false when it could not.</summary>
+        public bool PerformAction(UltraGridAction action, bool shift, bool control)
+        {
+            var args = new BeforeUltraGridPerformActionEventArgs(action);
+            BeforePerformAction?.Invoke(this, args);
+            if (args.Cancel)
+                return false;
+            switch (action)
+            {
+                case UltraGridAction.EnterEditMode:
+                case UltraGridAction.EnterEditModeAndDropdown:
+                case UltraGridAction.ReEnterEditMode:
+                case UltraGridAction.CellEditEnter:
+                case UltraGridAction.SetEditMode:
+                    SyncCurrentCell();
+                    return view.CurrentCell != null && view.BeginEdit(true);
+                case UltraGridAction.ExitEditMode:
+                case UltraGridAction.CloseDropdown:
+                    return CommitEdit();
+                case UltraGridAction.UndoCell:
+                    return view.CancelEdit() && view.EndEdit();
+                case UltraGridAction.ExitEditModeAndEndRowUpdate:
+                case UltraGridAction.CommitRow:
+                case UltraGridAction.Update:
+                case UltraGridAction.SaveGridData:
+                    UpdateData();
+                    return true;
+                case UltraGridAction.ExitEditModeAndEnterAddNewMode:
+                case UltraGridAction.AddNewRow:
+                    CommitEdit();
+                    return RootBand().AddNew() != null;
+                case UltraGridAction.DeleteRows:
+                    return DeleteRows(Selected.Rows.ToArray(), true);
+                case UltraGridAction.DeactivateCell:
+                    CommitEdit();
+                    SetActiveCell(null);
+                    return true;
+                case UltraGridAction.DeselectAllRows:
+                    Selected.Rows.Clear();
+                    return true;
+                case UltraGridAction.SelectAll:
+                    Selected.Rows.AddRange(visibleRows.ToArray());
+                    return true;
+                case UltraGridAction.ToggleCellSel:
+                case UltraGridAction.SelectCurrentCell:
+                    if (activeCell != null)
+                        activeCell.Selected = action == UltraGridAction.SelectCurrentCell || !activeCell.Selected;
+                    return activeCell != null;
+                case UltraGridAction.ExpandRow:
+                    if (activeRow != null)
+                        activeRow.Expanded = true;
+                    return activeRow != null;
+                case UltraGridAction.ScrollRowIntoView:
+                    SyncCurrentCell();
+                    return activeRow != null;
+                case UltraGridAction.FirstRowInGrid:
+                    return MoveToRow(0);
+                case UltraGridAction.LastRowInGrid:
+                    return MoveToRow(visibleRows.Count - 1);
+                case UltraGridAction.NextRow:
+                case UltraGridAction.BelowRow:
+                case UltraGridAction.ActivateNextRow:
+                case UltraGridAction.NextRowByTab:
+                    return MoveToRow(CurrentVisibleIndex() + 1);
+                case UltraGridAction.PrevRow:
+                    return MoveToRow(CurrentVisibleIndex() - 1);
+                case UltraGridAction.BelowCell:
+                    return MoveToCell(CurrentVisibleIndex() + 1, CurrentColumnPosition());
+                case UltraGridAction.AboveCell:
+                    return MoveToCell(CurrentVisibleIndex() - 1, CurrentColumnPosition());
+                case UltraGridAction.FirstCellInRow:
+                case UltraGridAction.FirstColumn:
+                    return MoveToCell(CurrentVisibleIndex(), 0);
+                case UltraGridAction.LastCellInRow:
+                    return MoveToCell(CurrentVisibleIndex(), view.ColumnCount - 1);
+                case UltraGridAction.FirstCellInGrid:
+                case UltraGridAction.FirstCellInView:
+                    return MoveToCell(0, 0);
+                case UltraGridAction.LastCellInView:
+                    return MoveToCell(visibleRows.Count - 1, view.ColumnCount - 1);
+                case UltraGridAction.LastRowFirstCell:
+                    return MoveToCell(visibleRows.Count - 1, 0);
+                case UltraGridAction.NextCell:
+                case UltraGridAction.NextCellByTab:
+                case UltraGridAction.NextCellInBand:
+                case UltraGridAction.NextActiveCell:
+                case UltraGridAction.ActivateNextCellNoWrap:
+                case UltraGridAction.ActivateNonAutoEditCell:
+                case UltraGridAction.CommitAndAdvanceActiveCell:
+                    return MoveByCell(1, action != UltraGridAction.ActivateNextCellNoWrap);
+                case UltraGridAction.PrevCell:
+                case UltraGridAction.PrevCellByTab:
+                    return MoveByCell(-1, true);
+                case UltraGridAction.ActivateCell:
+                    SyncCurrentCell();
+                    return activeCell != null;
+                default:
+                    return false;
+            }
+        }
+
+        // ---- events ----
+
+        public event InitializeLayoutEventHandler InitializeLayout;
+        public event InitializeRowEventHandler InitializeRow;
+        public event InitializeTemplateAddRowEventHandler InitializeTemplateAddRow;
+        public event CancelableCellEventHandler BeforeCellActivate;
+        public event EventHandler AfterCellActivate;
+        public event CancelEventHandler BeforeCellDeactivate;
+        public event RowEventHandler BeforeRowActivate;
+        public event RowEventHandler AfterRowActivate;
+        public event CancelEventHandler BeforeRowDeactivate;
+        public event BeforeCellUpdateEventHandler BeforeCellUpdate;
+        public event CellEventHandler AfterCellUpdate;
+        public event CellEventHandler AfterCellCancelUpdate;
+        public event CellEventHandler CellChange;
+        public event CellDataErrorEventHandler CellDataError;
+        public event ErrorEventHandler Error;
+        public event CellEventHandler ClickCellButton;
+        public event ClickCellEventHandler ClickCell;
+        public event DoubleClickCellEventHandler DoubleClickCell;
+        public event DoubleClickRowEventHandler DoubleClickRow;
+        public event CancelableCellEventHandler BeforeCellListDropDown;
+        public event CellEventHandler AfterCellListCloseUp;
+        public event CellEventHandler CellListSelect;
+        public event CancelEventHandler BeforeEnterEditMode;
+        public event EventHandler AfterEnterEditMode;
+        public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+        public event EventHandler AfterExitEditMode;
+        public event AfterSelectChangeEventHandler AfterSelectChange;
+        public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
+        public event EventHandler AfterRowsDeleted;
+        public event RowEventHandler AfterRowInsert;
+        public event CancelableRowEventHandler BeforeRowUpdate;
+        public event RowEventHandler AfterRowUpdate;
+        public event CancelableRowEventHandler BeforeRowCancelUpdate;
+        public event CancelableRowEventHandler BeforeRowExpanded;
+        public event RowEventHandler AfterRowExpanded;
+        public event BeforeRowResizeEventHandler BeforeRowResize;
+        public event RowEventHandler AfterRowResize;
+        public event RowScrollRegionEventHandler AfterRowRegionSize;
+        public event RowScrollRegionEventHandler AfterRowRegionScroll;
+        public event ColScrollRegionEventHandler AfterColRegionSize;
+        public event ColScrollRegionEventHandler AfterColRegionScroll;
+        public event AfterColPosChangedEventHandler AfterColPosChanged;
+        public event AfterRowFilterChangedEventHandler AfterRowFilterChanged;
+        public event FilterCellValueChangedEventHandler FilterCellValueChanged;
+        public event BeforeColumnChooserDisplayedEventHandler BeforeColumnChooserDisplayed;
+        public event SummaryValueChangedEventHandler SummaryValueChanged;
+        public event BeforeUltraGridPerformActionEventHandler BeforePerformAction;
+        public event UIElementEventHandler MouseEnterElement;
+
+        // ---- binding ----
+
+        internal UltraGridBand RootBand()
+        {
+            if (layout.Bands.Count == 0)
+                layout.Bands.Add(new UltraGridBand(ListName() ?? "Band 0", -1));
+            return layout.Bands[0];
+        }
+
+        private string ListName()
+        {
+            if (dataSource == null)
+                return null;
+            return ListBindingHelper.GetListName(dataSource, null) is string name && name.Length > 0 ? name : dataSource.GetType().Name;
+        }
+
+        /// <summary>The list the DataSource and DataMember name (the first table of a DataSet without a member).</summary>
+        internal static IList ResolveList(object source, string member)
+        {
+            if (source == null)
+                return null;
+            if (source is DataSet set && string.IsNullOrEmpty(member))
+                return set.Tables.Count > 0 ? set.Tables[0].DefaultView : null;
+            return ResolveChildList(ListBindingHelper.GetList(source, member ?? string.Empty));
+        }
+
+        internal static IList ResolveChildList(object value)
+        {
+            switch (value)
+            {
+                case null:
+                    return null;
+                case IList list:
+                    return list;
+                case IListSource source:
+                    return source.GetList();
+                case IEnumerable items:
+                    return new ArrayList(items.Cast<object>().ToList());
+                default:
+                    return new ArrayList { value };
+            }
+        }
+
+        private void Rebind()
+        {
+            if (initializing)
+                return;
+            updateCount++;
+            try
+            {
+                Unhook();
+                var list = ResolveList(dataSource, dataMember);
+                var band = RootBand();
+                if (list != null)
+                {
+                    var properties = ListBindingHelper.GetListItemProperties(list);
+                    band.Bind(properties);
+                    BindChildBands(band, list, properties, new List<PropertyDescriptor>(), 1);
+                }
+                rows = new RowsCollection(band, null, list);
+                activeRow = null;
+                activeCell = null;
+                Selected.ClearAll();
+                if (list != null)
+                    InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(layout));
+                rows.SetList(list);
+                Hook(list as IBindingList);
+            }
+            finally
+            {
+                updateCount--;
+            }
+            ApplyLayout();
+        }
+
+        private void BindChildBands(UltraGridBand parent, IList list, PropertyDescriptorCollection properties, List<PropertyDescriptor> path, int depth)
+        {
+            if (depth > 4)
+                return;
+            foreach (PropertyDescriptor property in properties)
+            {
+                if (!UltraGridBand.IsChildList(property))
+                    continue;
+                var band = layout.Bands.Find(property.Name);
+                if (band == null)
+                {
+                    band = new UltraGridBand(property.Name, parent.Index);
+                    layout.Bands.Add(band);
+                }
+                band.ParentIndex = parent.Index;
+                band.ParentProperty = property;
+                var childPath = new List<PropertyDescriptor>(path) { property };
+                PropertyDescriptorCollection childProperties;
+                try
+                {
+                    childProperties = ListBindingHelper.GetListItemProperties(list, childPath.ToArray());
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
+                band.Bind(childProperties);
+                BindChildBands(band, list, childProperties, childPath, depth + 1);
+            }
+        }
+
+        private void Hook(IBindingList list)
+        {
+            hookedList = list;
+            if (list != null)
+                list.ListChanged += OnListChanged;
+        }
+
+        private void Unhook()
+        {
+            if (hookedList != null)
+                hookedList.ListChanged -= OnListChanged;
+            hookedList = null;
+        }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (rows == null)
+                return;
+            switch (e.ListChangedType)
+            {
+                case ListChangedType.ItemChanged:
+                    var row = rows.GetRowWithListIndex(e.NewIndex);
+                    if (row != null)
+                    {
+                        FireInitializeRow(row, true);
+                        RowChanged(row);
+                    }
+                    break;
+                case ListChangedType.PropertyDescriptorAdded:
+                case ListChangedType.PropertyDescriptorDeleted:
+                case ListChangedType.PropertyDescriptorChanged:
+                    Rebind();
+                    break;
+                default:
+                    rows.Sync();
+                    if (activeRow != null && !rows.Contains(activeRow) && activeRow.ParentRow == null)
+                        SetActiveRow(null, false);
+                    Selected.RemoveMissing();
+                    RowsChanged();
+                    break;
+            }
+        }
+
+        internal void FireInitializeRow(UltraGridRow row, bool reInitialize)
+        {
+            InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, reInitialize));
+        }
+
+        /// <summary>Adds an item to the band's list (root band: the bound list; child band: the active row's child list).</summary>
+        internal UltraGridRow AddNewRow(UltraGridBand band)
+        {
+            RowsCollection target;
+            if (band.Index == 0 || band.ParentProperty == null)
+                target = Rows;
+            else
+            {
+                var parent = activeRow;
+                while (parent != null && parent.Band != band.ParentBand)
+                    parent = parent.ParentRow;
+                if (parent == null)
+                    return null;
+                target = parent.ChildBands[band].Rows;
+            }
+            var list = target.List;
+            if (list == null)
+                return null;
+            object item;
+            if (list is IBindingList bindingList && bindingList.AllowNew)
+            {
+                item = bindingList.AddNew();
+                if (item is IEditableObject editable)
+                    editable.EndEdit();
+            }
+            else
+            {
+                var type = ListBindingHelper.GetListItemType(list);
+                item = Activator.CreateInstance(type);
+                list.Add(item);
+            }
+            target.Sync();
+            var row = target.FirstOrDefault(r => RowsCollection.SameItem(r.ListObject, item));
+            if (row == null)
+                return null;
+            foreach (var column in band.Columns)
+                if (column.DefaultCellValue != null)
+                    row.Cells[column].Store(column.DefaultCellValue);
+            row.IsAddRow = true;
+            RowsChanged();
+            AfterRowInsert?.Invoke(this, new RowEventArgs(row));
+            SetActiveRow(row, true);
+            return row;
+        }
+
+        /// <summary>Deletes rows after BeforeRowsDeleted (which may cancel or turn off the prompt); then AfterRowsDeleted.</summary>
+        internal bool DeleteRows(UltraGridRow[] toDelete, bool displayPrompt)
+        {
+            if (toDelete.Length == 0)
+                return false;
+            var args = new BeforeRowsDeletedEventArgs(toDelete, displayPrompt);
+            BeforeRowsDeleted?.Invoke(this, args);
+            if (args.Cancel)
+                return false;
+            if (args.DisplayPromptMsg && MessageBox.Show(this,
+                    "You have selected " + toDelete.Length + " row(s) for deletion.\nChoose Yes to delete the row(s) or No to exit.",
+                    "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
+                return false;
+            CancelEdit();
+            foreach (var row in toDelete)
+            {
+                Selected.Rows.RemoveSilently(row);
+                if (row == activeRow)
+                    SetActiveRow(null, false);
+                row.ParentCollection.RemoveItem(row);
+            }
+            AfterRowsDeleted?.Invoke(this, EventArgs.Empty);
+            RowsChanged();
+            return true;
+        }
+
+        internal void OnRowUpdated(UltraGridRow row)
+        {
+            AfterRowUpdate?.Invoke(this, new RowEventArgs(row));
+        }
+
+        /// <summary>Stores a value the user or the code gives a cell: BeforeCellUpdate, store, AfterCellUpdate.</summary>
+        internal bool UpdateCell(UltraGridCell cell, object value)
+        {
+            var args = new BeforeCellUpdateEventArgs(cell, value);
+            BeforeCellUpdate?.Invoke(this, args);
+            if (args.Cancel)
+            {
+                AfterCellCancelUpdate?.Invoke(this, new CellEventArgs(cell));
+                return false;
+            }
+            try
+            {
+                cell.Store(value);
+            }
+            catch (Exception ex)
+            {
+                var errorArgs = new CellDataErrorEventArgs(false);
+                CellDataError?.Invoke(this, errorArgs);
+                if (errorArgs.RaiseErrorEvent)
+                    RaiseError("Unable to update the data value: " + ex.Message, ex);
+                return false;
+            }
+            AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
+            if (UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
+                cell.Row.Update();
+            return true;
+        }
+
+        private void RaiseError(string text, Exception exception)
+        {
+            var args = new ErrorEventArgs(text, exception);
+            Error?.Invoke(this, args);
+        }
+
+        // ---- active row / cell ----
+
+        private void SetActiveRow(UltraGridRow row, bool syncView)
+        {
+            if (row == activeRow)
+            {
+                if (syncView)
+                    SyncCurrentCell();
+                return;
+            }
+            if (activeRow != null)
+            {
+                var deactivate = new CancelEventArgs();
+                BeforeRowDeactivate?.Invoke(this, deactivate);
+                if (deactivate.Cancel)
+                {
+                    SyncCurrentCell();
+                    return;
+                }
+                if (activeRow.DataChanged && UpdateMode != UpdateMode.OnUpdate)
+                    activeRow.Update();
+            }
+            if (row != null)
+                BeforeRowActivate?.Invoke(this, new RowEventArgs(row));
+            activeRow = row;
+            if (activeCell != null && activeCell.Row != row)
+                activeCell = null;
+            if (row != null)
+                AfterRowActivate?.Invoke(this, new RowEventArgs(row));
+            if (syncView)
+                SyncCurrentCell();
+        }
+
+        private void SetActiveCell(UltraGridCell cell)
+        {
+            if (cell == activeCell)
+                return;
+            if (activeCell != null)
+            {
+                var deactivate = new CancelEventArgs();
+                BeforeCellDeactivate?.Invoke(this, deactivate);
+                if (deactivate.Cancel)
+                    return;
+            }
+            if (cell != null)
+            {
+                var activate = new CancelableCellEventArgs(cell);
+                BeforeCellActivate?.Invoke(this, activate);
+                if (activate.Cancel)
+                    return;
+            }
+            activeCell = cell;
+            if (cell != null)
+                AfterCellActivate?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Moves the view's current cell to the active cell (or the active row's first cell).</summary>
+        private void SyncCurrentCell()
+        {
+            if (syncing || layoutDirty && updateCount > 0)
+                return;
+            syncing = true;
+            try
+            {
+                var index = activeRow == null ? -1 : visibleRows.IndexOf(activeRow);
+                if (index < 0 || view.ColumnCount == 0)
+                {
+                    if (activeRow == null)
+                        view.CurrentCell = null;
+                    return;
+                }
+                var columnIndex = activeCell == null ? -1 : ViewColumnIndex(activeCell.Column);
+                if (columnIndex < 0)
+                    columnIndex = view.CurrentCell != null ? view.CurrentCell.ColumnIndex : FirstVisibleViewColumn();
+                if (columnIndex < 0)
+                    return;
+                view.CurrentCell = view.Rows[index].Cells[columnIndex];
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            finally
+            {
+                syncing = false;
+            }
+        }
+
+        private int FirstVisibleViewColumn()
+        {
+            foreach (DataGridViewColumn column in view.Columns)
+                if (column.Visible)
+                    return column.Index;
+            return -1;
+        }
+
+        private int ViewColumnIndex(UltraGridColumn column)
+        {
+            foreach (DataGridViewColumn viewColumn in view.Columns)
+                if (viewColumn.Tag == column)
+                    return viewColumn.Index;
+            return -1;
+        }
+
+        private int CurrentVisibleIndex() => activeRow == null ? -1 : visibleRows.IndexOf(activeRow);
+        private int CurrentColumnPosition() => view.CurrentCell?.ColumnIndex ?? 0;
+
+        private bool MoveToRow(int index)
+        {
+            if (index < 0 || index >= visibleRows.Count)
+                return false;
+            CommitEdit();
+            SetActiveRow(visibleRows[index], true);
+            return true;
+        }
+
+        private bool MoveToCell(int rowIndex, int columnIndex)
+        {
+            if (rowIndex < 0 || rowIndex >= visibleRows.Count || columnIndex < 0 || columnIndex >= view.ColumnCount)
+                return false;
+            CommitEdit();
+            var row = visibleRows[rowIndex];
+            SetActiveRow(row, false);
+            SetActiveCell(row.Cells[(UltraGridColumn)view.Columns[columnIndex].Tag]);
+            SyncCurrentCell();
+            return true;
+        }
+
+        private bool MoveByCell(int step, bool wrap)
+        {
+            var rowIndex = Math.Max(CurrentVisibleIndex(), 0);
+            var columnIndex = CurrentColumnPosition() + step;
+            if (columnIndex >= view.ColumnCount)
+            {
+                if (!wrap)
+                    return false;
+                columnIndex = 0;
+                rowIndex++;
+            }
+            else if (columnIndex < 0)
+            {
+                if (!wrap)
+                    return false;
+                columnIndex = view.ColumnCount - 1;
+                rowIndex--;
+            }
+            return MoveToCell(rowIndex, columnIndex);
+        }
+
+        internal int VisibleIndexOf(UltraGridRow row) => visibleRows.IndexOf(row);
+
+        internal bool IsCellInEdit(UltraGridCell cell) => cell == activeCell && view.IsCurrentCellInEditMode;
+
+        /// <summary>The text in the editor of the cell being edited.</summary>
+        internal string EditText => view.EditingControl?.Text;
+
+        private bool CommitEdit()
+        {
+            if (!view.IsCurrentCellInEditMode)
+                return true;
+            return view.EndEdit();
+        }
+
+        private void CancelEdit()
+        {
+            if (view.IsCurrentCellInEditMode)
+            {
+                view.CancelEdit();
+                view.EndEdit();
+            }
+        }
+
+        // ---- view ----
+
+        /// <summary>A band's settings changed; the view is laid out again (once the grid is not being set up).</summary>
+        internal void LayoutChanged()
+        {
+            if (initializing || updateCount > 0)
+            {
+                layoutDirty = true;
+                return;
+            }
+            ApplyLayout();
+        }
+
+        internal void SortChanged(UltraGridBand band)
+        {
+            if (band.Index == 0 && rows != null)
+            {
+                rows.ApplySort();
+                LayoutChanged();
+            }
+        }
+
+        /// <summary>Rows were added, removed, hidden or reordered.</summary>
+        internal void RowsChanged()
+        {
+            if (initializing || updateCount > 0)
+            {
+                layoutDirty = true;
+                return;
+            }
+            RefreshRows();
+        }
+
+        internal void RowChanged(UltraGridRow row)
+        {
+            if (syncing || initializing)
+                return;
+            var index = visibleRows.IndexOf(row);
+            if (index >= 0 && index < view.RowCount)
+                view.InvalidateRow(index);
+        }
+
+        internal void AutoSizeColumn(UltraGridColumn column)
+        {
+            var index = ViewColumnIndex(column);
+            if (index >= 0)
+            {
+                view.AutoResizeColumn(index, DataGridViewAutoSizeColumnMode.AllCells);
+                column.Width = view.Columns[index].Width;
+            }
+        }
+
+        private void ApplyLayout()
+        {
+            layoutDirty = false;
+            var band = RootBand();
+            var over = layout.Override;
+            syncing = true;
+            try
+            {
+                view.CancelEdit();
+                view.Columns.Clear();
+                var columns = band.Columns.Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList();
+                foreach (var column in columns)
+                    view.Columns.Add(MakeViewColumn(column, band));
+                var fill = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns;
+                if (layout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && view.Columns.Count > 0)
+                    view.Columns[view.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                foreach (DataGridViewColumn viewColumn in view.Columns)
+                    if (fill)
+                        viewColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                view.ColumnHeadersVisible = band.ColHeadersVisible && view.Columns.Count > 0;
+                view.RowHeadersVisible = Resolve(band.Override.RowSelectors, over.RowSelectors, true);
+                view.ReadOnly = !Resolve(band.Override.AllowUpdate, over.AllowUpdate, true);
+                var click = band.Override.CellClickAction != CellClickAction.Default ? band.Override.CellClickAction : over.CellClickAction;
+                view.SelectionMode = click == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
+                var selectType = band.Override.SelectTypeRow != SelectType.Default ? band.Override.SelectTypeRow : over.SelectTypeRow;
+                view.MultiSelect = selectType != SelectType.Single && selectType != SelectType.None;
+                view.EditMode = click == CellClickAction.Edit || click == CellClickAction.EditAndSelectText
+                    ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditOnKeystrokeOrF2;
+                if (over.DefaultRowHeight > 0)
+                    view.RowTemplate.Height = over.DefaultRowHeight;
+                if (layout.Appearance.BackColor != Color.Empty)
+                    view.BackgroundColor = layout.Appearance.BackColor;
+                ApplyAppearance(view.ColumnHeadersDefaultCellStyle, over.HeaderAppearance);
+                ApplyAppearance(view.DefaultCellStyle, over.RowAppearance);
+                ApplyAppearance(view.DefaultCellStyle, over.CellAppearance);
+                ApplyAppearance(view.AlternatingRowsDefaultCellStyle, over.RowAlternateAppearance);
+                if (over.SelectedRowAppearance.BackColor != Color.Empty)
+                    view.DefaultCellStyle.SelectionBackColor = over.SelectedRowAppearance.BackColor;
+                if (over.SelectedRowAppearance.ForeColor != Color.Empty)
+                    view.DefaultCellStyle.SelectionForeColor = over.SelectedRowAppearance.ForeColor;
+            }
+            finally
+            {
+                syncing = false;
+            }
+            RefreshRows();
+        }
+
+        private static bool Resolve(DefaultableBoolean bandValue, DefaultableBoolean layoutValue, bool defaultValue)
+        {
+            if (bandValue != DefaultableBoolean.Default)
+                return bandValue == DefaultableBoolean.True;
+            if (layoutValue != DefaultableBoolean.Default)
+                return layoutValue == DefaultableBoolean.True;
+            return defaultValue;
+        }
+
+        private static void ApplyAppearance(DataGridViewCellStyle style, Appearance appearance)
+        {
+            if (appearance == null)
+                return;
+            if (appearance.BackColor != Color.Empty)
+                style.BackColor = appearance.BackColor;
+            if (appearance.ForeColor != Color.Empty)
+                style.ForeColor = appearance.ForeColor;
+            switch (appearance.TextHAlign)
+            {
+                case HAlign.Left:
+                    style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                    break;
+                case HAlign.Center:
+                    style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                    break;
+                case HAlign.Right:
+                    style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    break;
+            }
+        }
+
+        private DataGridViewColumn MakeViewColumn(UltraGridColumn column, UltraGridBand band)
+        {
+            DataGridViewColumn viewColumn;
+            var type = System.Nullable.GetUnderlyingType(column.DataType) ?? column.DataType;
+            if (column.Style == ColumnStyle.CheckBox || column.Style == ColumnStyle.Default && type == typeof(bool) && column.ValueList == null)
+                viewColumn = new DataGridViewCheckBoxColumn { ThreeState = type != typeof(bool) };
+            else if (column.Style == ColumnStyle.Button || column.Style == ColumnStyle.EditButton)
+                viewColumn = new DataGridViewButtonColumn();
+            else if (column.ValueList is ValueList list && list.ValueListItems.Count > 0)
+            {
+                var combo = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
+                foreach (ValueListItem item in list.ValueListItems)
+                    if (!combo.Items.Contains(item.DisplayText))
+                        combo.Items.Add(item.DisplayText);
+                viewColumn = combo;
+            }
+            else
+                viewColumn = new DataGridViewTextBoxColumn { ValueType = type == typeof(object) ? null : type };
+            viewColumn.Name = column.Key;
+            viewColumn.HeaderText = column.Header.Caption;
+            viewColumn.Tag = column;
+            if (column.Width > 0)
+                viewColumn.Width = column.Width;
+            if (column.MinWidth > 0)
+                viewColumn.MinimumWidth = column.MinWidth;
+            viewColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
+            viewColumn.ReadOnly = column.CellActivation != Activation.AllowEdit
+                || band.Override.AllowUpdate == DefaultableBoolean.False;
+            if (!string.IsNullOrEmpty(column.Format))
+                viewColumn.DefaultCellStyle.Format = column.Format;
+            if (column.NullText != null)
+                viewColumn.DefaultCellStyle.NullValue = column.NullText;
+            ApplyAppearance(viewColumn.DefaultCellStyle, column.CellAppearance);
+            ApplyAppearance(viewColumn.HeaderCell.Style, column.Header.Appearance);
+            viewColumn.Frozen = column.Header.Fixed;
+            if (column.SortIndicator == SortIndicator.Ascending)
+                viewColumn.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
+            else if (column.SortIndicator == SortIndicator.Descending)
+                viewColumn.HeaderCell.SortGlyphDirection = SortOrder.Descending;
+            return viewColumn;
+        }
+
+        private void RefreshRows()
+        {
+            syncing = true;
+            try
+            {
+                visibleRows = rows == null ? new List<UltraGridRow>() : rows.Where(r => !r.Hidden).ToList();
+                if (view.IsCurrentCellInEditMode)
+                    view.CancelEdit();
+                view.RowCount = 0;
+                view.RowCount = visibleRows.Count;
+                view.ClearSelection();
+                foreach (var row in Selected.Rows)
+                {
+                    var index = visibleRows.IndexOf(row);
+                    if (index >= 0)
+                        view.Rows[index].Selected = true;
+                }
+                view.Invalidate();
+            }
+            finally
+            {
+                syncing = false;
+            }
+            if (activeRow != null)
+                SyncCurrentCell();
+            else
+            {
+                syncing = true;
+                try
+                {
+                    view.CurrentCell = null;
+                }
+                catch (InvalidOperationException)
+                {
+                }
+                finally
+                {
+                    syncing = false;
+                }
+            }
+        }
+
+        internal void SyncSelectionToView()
+        {
+            if (syncing)
+                return;
+            syncing = true;
+            try
+            {
+                for (var i = 0; i < visibleRows.Count && i < view.RowCount; i++)
+                    view.Rows[i].Selected = Selected.Rows.Contains(visibleRows[i]);
+            }
+            finally
+            {
+                syncing = false;
+            }
+        }
+
+        internal void OnSelectionChanged(Type type)
+        {
+            SyncSelectionToView();
+            AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(type));
+        }
+
+        private UltraGridCell ViewCell(int rowIndex, int columnIndex)
+        {
+            if (rowIndex < 0 || rowIndex >= visibleRows.Count || columnIndex < 0 || columnIndex >= view.ColumnCount)
+                return null;
+            return visibleRows[rowIndex].Cells[(UltraGridColumn)view.Columns[columnIndex].Tag];
+        }
+
+        private void OnViewCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell == null)
+                return;
+            var value = cell.Value;
+            if (view.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn || view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
+                e.Value = cell.Text;
+            else if (value is DBNull)
+                e.Value = null;
+            else
+                e.Value = value;
+        }
+
+        private void OnViewCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell == null)
+                return;
+            object value = e.Value;
+            var list = cell.ValueList ?? cell.Column.ValueList;
+            if (list != null && value is string text)
+            {
+                var index = -1;
+                var dataValue = list.GetValue(text, ref index);
+                if (index >= 0)
+                    value = dataValue;
+            }
+            UpdateCell(cell, value);
+        }
+
+        private void OnViewCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= visibleRows.Count || e.ColumnIndex < 0)
+                return;
+            var row = visibleRows[e.RowIndex];
+            ApplyAppearance(e.CellStyle, row.Appearance);
+            var cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell != null && cell.HasAppearance)
+                ApplyAppearance(e.CellStyle, cell.Appearance);
+        }
+
+        private void OnViewCurrentCellChanged(object sender, EventArgs e)
+        {
+            if (syncing)
+                return;
+            var current = view.CurrentCell;
+            if (current == null)
+                return;
+            var cell = ViewCell(current.RowIndex, current.ColumnIndex);
+            if (cell == null)
+                return;
+            SetActiveRow(cell.Row, false);
+            SetActiveCell(cell);
+        }
+
+        private void OnViewSelectionChanged(object sender, EventArgs e)
+        {
+            if (syncing)
+                return;
+            var selectedRows = new List<UltraGridRow>();
+            foreach (DataGridViewRow viewRow in view.SelectedRows)
+                if (viewRow.Index < visibleRows.Count)
+                    selectedRows.Add(visibleRows[viewRow.Index]);
+            selectedRows.Sort((a, b) => visibleRows.IndexOf(a).CompareTo(visibleRows.IndexOf(b)));
+            if (Selected.Rows.SetFromView(selectedRows))
+                AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+        }
+
+        private void OnViewCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            var cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell == null || cell.Activation != Activation.AllowEdit)
+            {
+                e.Cancel = true;
+                return;
+            }
+            var args = new CancelEventArgs();
+            BeforeEnterEditMode?.Invoke(this, args);
+            e.Cancel = args.Cancel;
+            if (!e.Cancel)
+                AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void OnViewCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            if (syncing || !view.IsCurrentCellInEditMode)
+                return;
+            var args = new BeforeExitEditModeEventArgs(false, false);
+            BeforeExitEditMode?.Invoke(this, args);
+            e.Cancel = args.Cancel;
+        }
+
+        private void OnViewCellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (!syncing)
+                AfterExitEditMode?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void OnViewCurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (syncing || !view.IsCurrentCellDirty || activeCell == null)
+                return;
+            if (view.CurrentCell is DataGridViewCheckBoxCell || view.CurrentCell is DataGridViewComboBoxCell)
+                view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            CellChange?.Invoke(this, new CellEventArgs(activeCell));
+            if (view.CurrentCell is DataGridViewComboBoxCell)
+                CellListSelect?.Invoke(this, new CellEventArgs(activeCell));
+        }
+
+        private void OnViewCellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn))
+                return;
+            var cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell != null && cell.Activation != Activation.Disabled)
+                ClickCellButton?.Invoke(this, new CellEventArgs(cell));
+        }
+
+        private void OnViewCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell != null)
+                ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
+        }
+
+        private void OnViewCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= visibleRows.Count)
+                return;
+            var cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell != null)
+                DoubleClickCell?.Invoke(this, new DoubleClickCellEventArgs(cell));
+            DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(visibleRows[e.RowIndex]));
+        }
+
+        private void OnViewColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left || e.ColumnIndex < 0)
+                return;
+            var column = (UltraGridColumn)view.Columns[e.ColumnIndex].Tag;
+            var action = column.Band.Override.HeaderClickAction != HeaderClickAction.Default
+                ? column.Band.Override.HeaderClickAction : layout.Override.HeaderClickAction;
+            if (action != HeaderClickAction.SortSingle && action != HeaderClickAction.SortMulti)
+                return;
+            CommitEdit();
+            var descending = column.SortIndicator == SortIndicator.Ascending;
+            if (action == HeaderClickAction.SortSingle || (ModifierKeys & Keys.Control) == 0)
+            {
+                foreach (var sorted in column.Band.SortedColumns.ToList())
+                    sorted.sortIndicator = SortIndicator.None;
+                column.Band.SortedColumns.Clear();
+            }
+            column.Band.SortedColumns.Add(column, descending);
+        }
+
+        private void OnViewColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            if (!syncing && e.Column.Tag is UltraGridColumn column && e.Column.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill)
+            {
+                syncing = true;
+                column.Width = e.Column.Width;
+                syncing = false;
+            }
+        }
+
+        private void OnViewDataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+            var args = new CellDataErrorEventArgs(false);
+            CellDataError?.Invoke(this, args);
+            if (args.RaiseErrorEvent)
+                RaiseError("Unable to update the data value: " + e.Exception?.Message, e.Exception);
+            e.Cancel = args.StayInEditMode;
+            if (!args.StayInEditMode && args.RestoreOriginalValue)
+                view.CancelEdit();
+        }
+
+        private void OnViewEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyDown -= OnEditingControlKeyDown;
+            e.Control.KeyDown += OnEditingControlKeyDown;
+            if (activeCell != null && e.Control is TextBox box)
+            {
+                box.MaxLength = activeCell.Column.MaxLength > 0 ? activeCell.Column.MaxLength : 32767;
+                box.CharacterCasing = activeCell.Column.CharacterCasing;
+            }
+        }
+
+        private void OnEditingControlKeyDown(object sender, KeyEventArgs e)
+        {
+            HandleKeyDown(e);
+        }
+
+        /// <summary>Raises KeyDown, then does the action of the first key mapping that matches the key and the grid's state.</summary>
+        private void HandleKeyDown(KeyEventArgs e)
+        {
+            OnKeyDown(e);
+            if (e.Handled)
+                return;
+            var state = CurrentState;
+            foreach (var mapping in KeyActionMappings)
+            {
+                if (mapping.KeyCode != e.KeyCode)
+                    continue;
+                if ((state & mapping.StateRequired) != mapping.StateRequired || (state & mapping.StateDisallowed) != 0)
+                    continue;
+                var special = (e.Alt ? SpecialKeys.Alt : 0) | (e.Control ? SpecialKeys.Ctrl : 0) | (e.Shift ? SpecialKeys.Shift : 0);
+                if ((special & mapping.SpecialKeysRequired) != mapping.SpecialKeysRequired || (special & mapping.SpecialKeysDisallowed) != 0)
+                    continue;
+                PerformAction(mapping.ActionCode, e.Shift, e.Control);
+                e.Handled = true;
+                return;
+            }
+            if (e.KeyCode == Keys.Delete && !view.IsCurrentCellInEditMode && Selected.Rows.Count > 0)
+            {
+                var band = RootBand();
+                if (Resolve(band.Override.AllowDelete, layout.Override.AllowDelete, true))
+                {
+                    DeleteRows(Selected.Rows.ToArray(), true);
+                    e.Handled = true;
+                }
+            }
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (ExitEditModeOnLeave)
+                CommitEdit();
+            if (UpdateMode == UpdateMode.OnRowChangeOrLostFocus || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
+                activeRow?.Update();
+            base.OnLeave(e);
+        }
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            view.Enabled = Enabled;
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            view.Font = Font;
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            view.Focus();
+        }
+
+        public override string Text
+        {
+            get => base.Text;
+            set => base.Text = value;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Unhook();
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>The grid control: UltraGridBase shown with its caption.</summary>
+    public partial class UltraGrid : UltraGridBase
+    {
+    }
+
+    /// <summary>The element tree of the grid: ElementFromPoint answers the row and cell under a point of the grid.</summary>
+    public partial class UltraGridUIElement : UIElement
+    {
+        private readonly UltraGridBase grid;
+
+        internal UltraGridUIElement(UltraGridBase grid) : base(null, grid, Rectangle.Empty, null)
+        {
+            this.grid = grid;
+        }
+
+        public UIElement LastElementEntered
+        {
+            get
+            {
+                var point = grid.PointToClient(Cursor.Position);
+                return ElementFromPoint(point);
+            }
+        }
+
+        public new UIElement ElementFromPoint(Point point)
+        {
+            Rect = grid.ClientRectangle;
+            var view = grid.View;
+            var hit = view.HitTest(point.X - view.Left, point.Y - view.Top);
+            if (hit.RowIndex >= 0 && hit.RowIndex < grid.View.RowCount)
+            {
+                var row = grid.Rows.GetRowAtVisibleIndex(hit.RowIndex);
+                if (row == null)
+                    return this;
+                var rowRect = view.GetRowDisplayRectangle(hit.RowIndex, false);
+                var rowElement = new RowUIElement(this, row, rowRect);
+                if (hit.Type == DataGridViewHitTestType.RowHeader)
+                    return new RowSelectorUIElement(rowElement, row, rowRect);
+                if (hit.ColumnIndex >= 0 && view.Columns[hit.ColumnIndex].Tag is UltraGridColumn column)
+                    return new CellUIElement(rowElement, row.Cells[column], view.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false));
+                return rowElement;
+            }
+            if (hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex >= 0 && view.Columns[hit.ColumnIndex].Tag is UltraGridColumn headerColumn)
+                return new HeaderUIElement(this, headerColumn, view.GetCellDisplayRectangle(hit.ColumnIndex, -1, false));
+            return this;
+        }
+    }
+
+    public partial class RowUIElement : UIElement
+    {
+        internal RowUIElement(UIElement parent, UltraGridRow row, Rectangle rect) : base(parent, parent.Control, rect, row)
+        {
+            Row = row;
+        }
+
+        public UltraGridRow Row { get; }
+    }
+
+    public partial class RowSelectorUIElement : UIElement
+    {
+        internal RowSelectorUIElement(UIElement parent, UltraGridRow row, Rectangle rect) : base(parent, parent.Control, rect, row)
+        {
+        }
+    }
+
+    public partial class CellUIElement : UIElement
+    {
+        internal CellUIElement(UIElement parent, UltraGridCell cell, Rectangle rect) : base(parent, parent.Control, rect, cell)
+        {
+            Cell = cell;
+        }
+
+        public UltraGridCell Cell { get; }
+    }
+
+    public partial class HeaderUIElement : UIElement
+    {
+        internal HeaderUIElement(UIElement parent, UltraGridColumn column, Rectangle rect) : base(parent, parent.Control, rect, column)
+        {
+        }
+    }
+}
