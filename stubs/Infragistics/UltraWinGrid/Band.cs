@@ -4,10 +4,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public partial class UltraGridBand
+    public partial class UltraGridBand : KeyedSubObjectBase
     {
         private bool hidden;
 
@@ -18,9 +19,9 @@ namespace Infragistics.Win.UltraWinGrid
             Columns = new ColumnsCollection(this);
             SortedColumns = new SortedColumnsCollection(this);
             Override = new UltraGridOverride();
+            ColumnFilters = new ColumnFiltersCollection(this);
         }
 
-        public string Key { get; set; }
         internal int ParentIndex { get; set; }
         public UltraGridLayout Layout { get; internal set; }
         public int Index => Layout == null ? 0 : Layout.Bands.IndexOf(this);
@@ -45,6 +46,12 @@ namespace Infragistics.Win.UltraWinGrid
         public string AddButtonCaption { get; set; }
         public Appearance HeaderAppearance { get; set; } = new Appearance();
         public string SummaryFooterCaption { get; set; }
+        public bool CardView { get; set; }
+        public CardSettings CardSettings { get; } = new CardSettings();
+        public BandHeader Header { get; } = new BandHeader();
+        public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }
+        public int ColHeaderLines { get; set; } = 1;
+        public ColumnFiltersCollection ColumnFilters { get; }
 
         /// <summary>Adds a row to the band's list (the root list of the grid) and makes it the active row.</summary>
         public UltraGridRow AddNew()
@@ -133,6 +140,12 @@ namespace Infragistics.Win.UltraWinGrid
             items.Add(band);
         }
 
+        public void AddRange(UltraGridBand[] bands)
+        {
+            foreach (var band in bands)
+                Add(band);
+        }
+
         internal void Clear() => items.Clear();
 
         public IEnumerator<UltraGridBand> GetEnumerator() => items.GetEnumerator();
@@ -190,5 +203,23 @@ namespace Infragistics.Win.UltraWinGrid
 
         public IEnumerator<UltraGridColumn> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
+    }
+}
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>The caption of a band.</summary>
+    public partial class BandHeader
+    {
+        public string Caption { get; set; }
+    }
+
+    /// <summary>How a band in card view shows its cards.</summary>
+    public partial class CardSettings
+    {
+        public int Width { get; set; }
+        public int MaxCardAreaCols { get; set; }
+        public bool ShowCaption { get; set; } = true;
+        public CardScrollbars CardScrollbars { get; set; }
     }
 }

@@ -4,12 +4,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using Infragistics.Shared;
 using System.Drawing;
 
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>A column of a band: bound to a property of the band's list items, or unbound (values kept by the cells).</summary>
-    public partial class UltraGridColumn
+    public partial class UltraGridColumn : KeyedSubObjectBase
     {
         private bool hidden;
         private int width = 100;
@@ -24,15 +25,22 @@ namespace Infragistics.Win.UltraWinGrid
             Header = new ColumnHeader(this);
         }
 
-        public UltraGridColumn(string key, int index, bool isBound) : this(key)
+        public UltraGridColumn(string key, int index) : this(key)
         {
         }
 
-        public string Key { get; set; }
+        /// <summary>The designer's form: key, position, value list index, sort position, sort direction and hidden.</summary>
+        public UltraGridColumn(string key, int index, int? valueListIndex, int sortIndex, SortIndicator sortIndicator, bool hidden) : this(key)
+        {
+            sortIndicator0 = sortIndicator;
+            this.hidden = hidden;
+        }
+
+        internal SortIndicator sortIndicator0;
         public UltraGridBand Band { get; internal set; }
+        public UltraGridLayout Layout => Band?.Layout;
         public int Index => Band == null ? -1 : Band.Columns.IndexOf(this);
         public ColumnHeader Header { get; }
-        public object Tag { get; set; }
 
         /// <summary>The property of the list items the column reads and writes; null for an unbound column.</summary>
         internal PropertyDescriptor Property { get; set; }
@@ -112,6 +120,16 @@ namespace Infragistics.Win.UltraWinGrid
         public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
         public EmbeddableEditorBase Editor { get; set; }
         public Component EditorComponent { get; set; }
+        public System.Windows.Forms.Control EditorControl { get; set; }
+        public DefaultableBoolean AllowRowFiltering { get; set; }
+        public FilterOperandStyle FilterOperandStyle { get; set; }
+        public FilterOperatorDropDownItems FilterOperatorDropDownItems { get; set; }
+        public FilterOperatorDefaultValue FilterOperatorDefaultValue { get; set; }
+        public IComparer SortComparer { get; set; }
+        public int MinLength { get; set; }
+        public char PromptChar { get; set; } = '_';
+        public string Formula { get; set; }
+        public Case Case { get; set; }
 
         public SortIndicator SortIndicator
         {
@@ -246,7 +264,22 @@ namespace Infragistics.Win.UltraWinGrid
             return column;
         }
 
-        public UltraGridColumn Add() => Add("Column" + items.Count);
+        public UltraGridColumn Add(UltraGridColumn column)
+        {
+            Attach(column);
+            return column;
+        }
+
+        public UltraGridColumn Insert(int index, string key)
+        {
+            var column = new UltraGridColumn(key) { Band = Band };
+            column.Header.VisiblePosition = index;
+            items.Insert(Math.Min(Math.Max(index, 0), items.Count), column);
+            column.Changed();
+            return column;
+        }
+
+        public bool Contains(string key) => Exists(key);
 
         public void AddRange(object[] columns)
         {
@@ -258,6 +291,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             column.Band = Band;
             items.Add(column);
+            if (column.sortIndicator0 == SortIndicator.Ascending || column.sortIndicator0 == SortIndicator.Descending)
+                Band.SortedColumns.Add(column, column.sortIndicator0 == SortIndicator.Descending);
+            column.sortIndicator0 = SortIndicator.None;
             column.Changed();
         }
 

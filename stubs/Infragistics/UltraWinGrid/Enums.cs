@@ -100,9 +100,13 @@ namespace Infragistics.Win.UltraWinGrid
         Update
     }
     public enum RowFilterMode { AllRowsInBand }
+    public enum Case { Unchanged, Upper }
+    public enum SiblingRow { First, Next, Previous }
+    public enum CardScrollbars { None }
+    public enum PropertyIds { DataSource }
     public enum RefreshRow { ReloadData }
     public enum ChildRow { First }
     [System.Flags] public enum SpecialRowSeparator { TemplateAddRow = 1 }
     [System.Flags] public enum FilterOperatorDropDownItems { None = 0 }
-    [System.Flags] public enum UltraGridState { None = 0, EditMode = 1, Filter = 2, InEdit = 4 }
+    [System.Flags] public enum UltraGridState { None = 0, Default = 0, EditMode = 1, Filter = 2, InEdit = 4 }
 }

@@ -161,7 +161,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool CancellingEditOperation { get; }
     }
 
-    public partial class ErrorEventArgs : EventArgs
+    public partial class ErrorEventArgs : CancelEventArgs
     {
         public ErrorEventArgs(string errorText, Exception exception)
         {
@@ -171,7 +171,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public string ErrorText { get; set; }
         public Exception Exception { get; }
-        public bool Cancel { get; set; }
     }
 
     public partial class RowScrollRegionEventArgs : EventArgs

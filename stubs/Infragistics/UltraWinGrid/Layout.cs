@@ -35,7 +35,7 @@ namespace Infragistics.Win.UltraWinGrid
         public AddNewBox AddNewBox { get; } = new AddNewBox();
         public EmptyRowSettings EmptyRowSettings { get; } = new EmptyRowSettings();
         public RowScrollRegionsCollection RowScrollRegions { get; } = new RowScrollRegionsCollection();
-        public UIElement UIElement => Grid?.GridUIElement;
+        public UltraGridUIElement UIElement => Grid?.GridUIElement;
 
         public Appearance Appearance { get; set; } = new Appearance();
         public Appearance CaptionAppearance { get; set; } = new Appearance();

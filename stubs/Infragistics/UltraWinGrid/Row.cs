@@ -38,7 +38,24 @@ namespace Infragistics.Win.UltraWinGrid
         public bool IsGroupByRow => false;
         public bool IsAddRow { get; internal set; }
         public bool IsTemplateAddRow => false;
-        public bool IsFilteredOut => false;
+        public bool IsUnmodifiedTemplateAddRow => false;
+        public bool IsFilterRow => false;
+        public bool IsEmptyRow => false;
+        public bool IsFilteredOut => !Band.ColumnFilters.Accepts(this);
+        /// <summary>True once the row's item was removed from the bound list.</summary>
+        public bool IsDeleted { get; internal set; }
+        public bool IsExpanded => Expanded;
+        public int RowSpacingAfter { get; set; }
+        public int RowSpacingBefore { get; set; }
+        public string ToolTipText { get; set; }
+
+        /// <summary>The activation of the row's cells that set none of their own.</summary>
+        public Activation Activation
+        {
+            get => activation ?? Activation.AllowEdit;
+            set { activation = value; Grid?.RowChanged(this); }
+        }
+        internal Activation? activation;
         public bool IsActiveRow => Grid != null && Grid.ActiveRow == this;
         public bool DataChanged { get; internal set; }
         public bool Expanded { get; set; }
@@ -92,6 +109,23 @@ namespace Infragistics.Win.UltraWinGrid
                     return band.Rows[0];
             return null;
         }
+
+        /// <summary>The first, next or previous row of the same rows collection (null past the ends).</summary>
+        public UltraGridRow GetSibling(SiblingRow sibling, bool spanBands)
+        {
+            var index = ParentCollection.IndexOf(this);
+            switch (sibling)
+            {
+                case SiblingRow.First:
+                    return ParentCollection.Count > 0 ? ParentCollection[0] : null;
+                case SiblingRow.Next:
+                    return index >= 0 && index + 1 < ParentCollection.Count ? ParentCollection[index + 1] : null;
+                default:
+                    return index > 0 ? ParentCollection[index - 1] : null;
+            }
+        }
+
+        public UIElement GetUIElement() => Grid?.GridUIElement.RowElement(this);
 
         public void ExpandAll() => Expanded = true;
         public void CollapseAll() => Expanded = false;
@@ -166,6 +200,54 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand Band => Column.Band;
         public object Tag { get; set; }
         public bool Hidden { get; set; }
+        public bool Disposed => Row.IsDeleted;
+        public CellDisplayStyle CellDisplayStyle { get; set; }
+        public Appearance ButtonAppearance { get; set; } = new Appearance();
+        public IValueList ValueListResolved => (IValueList)ValueList ?? Column.ValueList;
+        public Component EditorComponentResolved => EditorComponent ?? Column.EditorComponent;
+        public Component EditorComponent { get; set; }
+
+        /// <summary>The style of this cell; the column's unless one was set for the cell.</summary>
+        public ColumnStyle Style
+        {
+            get => style ?? Column.Style;
+            set { style = value; Row.Grid?.RowChanged(Row); }
+        }
+        private ColumnStyle? style;
+
+        /// <summary>The editor the cell edits with: its own, the column's, the column's editor component's, or the grid's text editor.</summary>
+        public EmbeddableEditorBase EditorResolved
+        {
+            get
+            {
+                var editor = Editor ?? Column.Editor ?? (EditorComponentResolved as IProvidesEmbeddableEditor)?.Editor
+                    ?? (textEditor ?? (textEditor = new CellTextEditor()));
+                editor.EditCell = this;
+                return editor;
+            }
+        }
+        private CellTextEditor textEditor;
+
+        public bool CanEnterEditMode => Activation == Activation.AllowEdit && !Hidden && !Column.Hidden
+            && Row.Grid != null && !Row.Grid.View.ReadOnly;
+
+        public int SelStart
+        {
+            get => Row.Grid?.EditTextBox?.SelectionStart ?? 0;
+            set { var box = Row.Grid?.EditTextBox; if (box != null) box.SelectionStart = value; }
+        }
+
+        public int SelLength
+        {
+            get => Row.Grid?.EditTextBox?.SelectionLength ?? 0;
+            set { var box = Row.Grid?.EditTextBox; if (box != null) box.SelectionLength = value; }
+        }
+
+        public void SelectAll() => Row.Grid?.EditTextBox?.SelectAll();
+
+        public UIElement GetUIElement() => Row.Grid?.GridUIElement.CellElement(this);
+
+        public UIElement GetUIElement(RowScrollRegion rowScrollRegion, ColScrollRegion colScrollRegion) => GetUIElement();
         public string ToolTipText { get; set; }
         public ValueList ValueList { get; set; }
         public EmbeddableEditorBase Editor { get; set; }
@@ -182,7 +264,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public Activation Activation
         {
-            get => activation ?? Column.CellActivation;
+            get => activation ?? Row.activation ?? Column.CellActivation;
             set { activation = value; Row.Grid?.RowChanged(Row); }
         }
 
@@ -204,6 +286,8 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 var value = Value;
+                if (IsInEditMode && Row.Grid.EditText != null)
+                    return Row.Grid.EditText;
                 if (value == null || value is DBNull)
                     return Column.NullText ?? string.Empty;
                 var list = ValueList ?? Column.ValueList;
@@ -345,6 +429,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public bool Exists(string key) => row.Band.Columns.Exists(key);
+        public bool HasCell(string key) => row.Band.Columns.Exists(key);
+        public int IndexOf(string key) => row.Band.Columns.IndexOf(key);
         internal bool Created(UltraGridColumn column) => cells.ContainsKey(column);
         internal IEnumerable<UltraGridCell> CreatedCells => cells.Values;
 
@@ -376,7 +462,10 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow this[int index] => items[index];
         public int IndexOf(UltraGridRow row) => items.IndexOf(row);
         public bool Contains(UltraGridRow row) => items.Contains(row);
-        public int VisibleRowCount => items.Count(r => !r.Hidden);
+        public int VisibleRowCount => items.Count(r => !r.Hidden && !r.IsFilteredOut);
+        public int FilteredInRowCount => items.Count(r => !r.IsFilteredOut);
+        public ColumnFiltersCollection ColumnFilters => Band.ColumnFilters;
+        public object GetItem(int index) => items[index];
         public UltraGridRow TemplateAddRow => null;
         public UltraGridFilterRow FilterRow => null;
         public bool IsRootRowsCollection => ParentRow == null;
@@ -396,7 +485,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow GetRowAtVisibleIndex(int visibleIndex)
         {
-            var visible = items.Where(r => !r.Hidden).ToList();
+            var visible = items.Where(r => !r.Hidden && !r.IsFilteredOut).ToList();
             return visibleIndex >= 0 && visibleIndex < visible.Count ? visible[visibleIndex] : null;
         }
 
@@ -438,27 +527,41 @@ namespace Infragistics.Win.UltraWinGrid
                 items.Clear();
                 return;
             }
-            var old = items.ToList();
+            var old = new Dictionary<object, UltraGridRow>(IdentityComparer.Instance);
+            foreach (var row in items)
+                if (row.ListObject != null)
+                    old[Identity(row.ListObject)] = row;
             var added = new List<UltraGridRow>();
             items.Clear();
             foreach (var item in List)
             {
-                var row = old.FirstOrDefault(r => SameItem(r.ListObject, item));
-                if (row == null)
+                var identity = Identity(item);
+                if (identity != null && old.TryGetValue(identity, out var row))
+                {
+                    old.Remove(identity);
+                    row.ListObject = item;
+                }
+                else
                 {
                     row = new UltraGridRow(this, item);
                     added.Add(row);
                 }
-                else
-                {
-                    old.Remove(row);
-                    row.ListObject = item;
-                }
                 items.Add(row);
             }
+            foreach (var row in old.Values)
+                row.IsDeleted = true;
             ApplySort();
             foreach (var row in added)
                 Grid?.FireInitializeRow(row, false);
+        }
+
+        private static object Identity(object item) => item is DataRowView view ? view.Row : item;
+
+        private sealed class IdentityComparer : IEqualityComparer<object>
+        {
+            internal static readonly IdentityComparer Instance = new IdentityComparer();
+            public new bool Equals(object x, object y) => ReferenceEquals(x, y);
+            public int GetHashCode(object obj) => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
         }
 
         internal void ApplySort()
@@ -508,6 +611,7 @@ namespace Infragistics.Win.UltraWinGrid
             else if (List != null && !List.IsFixedSize && !List.IsReadOnly)
                 List.Remove(row.ListObject);
             items.Remove(row);
+            row.IsDeleted = true;
         }
 
         internal void AddRow(UltraGridRow row) => items.Add(row);

@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinGrid
 {
@@ -24,22 +25,21 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal void ClearAll()
         {
-            Rows.Items.Clear();
-            Cells.Items.Clear();
-            Columns.Items.Clear();
+            Rows.SetItems(new UltraGridRow[0]);
+            Cells.SetItems(new UltraGridCell[0]);
+            Columns.SetItems(new ColumnHeader[0]);
         }
 
         internal void RemoveMissing()
         {
-            Rows.Items.RemoveAll(r => !r.ParentCollection.Contains(r));
-            Cells.Items.RemoveAll(c => !c.Row.ParentCollection.Contains(c.Row));
+            Rows.RemoveAll(r => r.IsDeleted);
+            Cells.RemoveAll(c => c.Row.IsDeleted);
         }
     }
 
     /// <summary>Base of the selected-object collections.</summary>
-    public abstract partial class SelectedCollectionBase<T> : IEnumerable<T>, IEnumerable
+    public abstract partial class SelectedCollectionBase<T> : SparseCollectionBase, IEnumerable<T>
     {
-        internal readonly List<T> Items = new List<T>();
         internal readonly UltraGridBase Grid;
 
         internal SelectedCollectionBase(UltraGridBase grid)
@@ -49,11 +49,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal abstract Type ItemType { get; }
 
-        public int Count => Items.Count;
-        public T this[int index] => Items[index];
-        public T[] All => Items.ToArray();
+        public T this[int index] => (T)Items[index];
+        public new T[] All => Items.Cast<T>().ToArray();
         public bool Contains(T item) => Items.Contains(item);
-        public T GetItem(int index) => Items[index];
+        public new T GetItem(int index) => (T)Items[index];
 
         public void Add(T item)
         {
@@ -92,8 +91,15 @@ namespace Infragistics.Win.UltraWinGrid
             Grid.OnSelectionChanged(ItemType);
         }
 
-        public IEnumerator<T> GetEnumerator() => Items.ToList().GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+        internal void RemoveAll(Predicate<T> match) => Items.RemoveAll(o => match((T)o));
+        internal void SetItems(IEnumerable<T> items)
+        {
+            Items.Clear();
+            Items.AddRange(items.Cast<object>());
+        }
+
+        public new IEnumerator<T> GetEnumerator() => Items.Cast<T>().ToList().GetEnumerator();
+        IEnumerator<T> IEnumerable<T>.GetEnumerator() => GetEnumerator();
     }
 
     public partial class SelectedRowsCollection : SelectedCollectionBase<UltraGridRow>
@@ -109,8 +115,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (rows.Count == Items.Count && rows.All(Items.Contains))
                 return false;
-            Items.Clear();
-            Items.AddRange(rows);
+            SetItems(rows);
             return true;
         }
     }
@@ -143,6 +148,14 @@ namespace Infragistics.Win.UltraWinGrid
             StateDisallowed = stateDisallowed;
             StateRequired = stateRequired;
             SpecialKeysDisallowed = specialKeysDisallowed;
+        }
+
+        public GridKeyActionMapping(Keys keyCode, UltraGridAction actionCode) : this(keyCode, actionCode, 0, 0, 0, 0)
+        {
+        }
+
+        public void Dispose()
+        {
         }
 
         public UltraGridAction ActionCode { get; set; }

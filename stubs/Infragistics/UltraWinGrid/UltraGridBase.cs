@@ -93,6 +93,10 @@ namespace Infragistics.Win.UltraWinGrid
         public AlphaBlendMode AlphaBlendMode { get; set; }
         public bool ExitEditModeOnLeave { get; set; } = true;
         public object ImageList { get; set; }
+        public bool SupportThemes { get; set; } = true;
+        public bool FlatMode { get; set; }
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        public LayoutsCollection Layouts { get; } = new LayoutsCollection();
 
         /// <summary>The rows of the root band.</summary>
         public RowsCollection Rows => rows ?? (rows = new RowsCollection(RootBand(), null, null));
@@ -106,6 +110,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 dataSource = value;
                 Rebind();
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(this, nameof(PropertyIds.DataSource)));
             }
         }
 
@@ -323,7 +328,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event EventHandler AfterCellActivate;
         public event CancelEventHandler BeforeCellDeactivate;
         public event RowEventHandler BeforeRowActivate;
-        public event RowEventHandler AfterRowActivate;
+        public event EventHandler AfterRowActivate;
         public event CancelEventHandler BeforeRowDeactivate;
         public event BeforeCellUpdateEventHandler BeforeCellUpdate;
         public event CellEventHandler AfterCellUpdate;
@@ -364,6 +369,23 @@ namespace Infragistics.Win.UltraWinGrid
         public event SummaryValueChangedEventHandler SummaryValueChanged;
         public event BeforeUltraGridPerformActionEventHandler BeforePerformAction;
         public event UIElementEventHandler MouseEnterElement;
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void OnBeforeCellActivate(CancelableCellEventArgs e) => BeforeCellActivate?.Invoke(this, e);
+        protected virtual void OnAfterCellActivate() => AfterCellActivate?.Invoke(this, EventArgs.Empty);
+        protected virtual void OnBeforeCellDeactivate(CancelEventArgs e) => BeforeCellDeactivate?.Invoke(this, e);
+        protected virtual void OnBeforeRowActivate(RowEventArgs e) => BeforeRowActivate?.Invoke(this, e);
+        protected virtual void OnAfterRowActivate() => AfterRowActivate?.Invoke(this, EventArgs.Empty);
+        protected virtual void OnBeforeRowDeactivate(CancelEventArgs e) => BeforeRowDeactivate?.Invoke(this, e);
+        protected virtual void OnBeforeCellUpdate(BeforeCellUpdateEventArgs e) => BeforeCellUpdate?.Invoke(this, e);
+        protected virtual void OnAfterCellUpdate(CellEventArgs e) => AfterCellUpdate?.Invoke(this, e);
+        protected virtual void OnCellChange(CellEventArgs e) => CellChange?.Invoke(this, e);
+        protected virtual void OnCellDataError(CellDataErrorEventArgs e) => CellDataError?.Invoke(this, e);
+        protected virtual void OnClickCellButton(CellEventArgs e) => ClickCellButton?.Invoke(this, e);
+        protected virtual void OnAfterCellListCloseUp(CellEventArgs e) => AfterCellListCloseUp?.Invoke(this, e);
+        protected virtual void OnAfterRowUpdate(RowEventArgs e) => AfterRowUpdate?.Invoke(this, e);
+        protected virtual void OnAfterRowsDeleted() => AfterRowsDeleted?.Invoke(this, EventArgs.Empty);
+        protected virtual void OnInitializeTemplateAddRow(InitializeTemplateAddRowEventArgs e) => InitializeTemplateAddRow?.Invoke(this, e);
 
         // ---- binding ----
 
@@ -585,21 +607,21 @@ namespace Infragistics.Win.UltraWinGrid
                     SetActiveRow(null, false);
                 row.ParentCollection.RemoveItem(row);
             }
-            AfterRowsDeleted?.Invoke(this, EventArgs.Empty);
+            OnAfterRowsDeleted();
             RowsChanged();
             return true;
         }
 
         internal void OnRowUpdated(UltraGridRow row)
         {
-            AfterRowUpdate?.Invoke(this, new RowEventArgs(row));
+            OnAfterRowUpdate(new RowEventArgs(row));
         }
 
         /// <summary>Stores a value the user or the code gives a cell: BeforeCellUpdate, store, AfterCellUpdate.</summary>
         internal bool UpdateCell(UltraGridCell cell, object value)
         {
             var args = new BeforeCellUpdateEventArgs(cell, value);
-            BeforeCellUpdate?.Invoke(this, args);
+            OnBeforeCellUpdate(args);
             if (args.Cancel)
             {
                 AfterCellCancelUpdate?.Invoke(this, new CellEventArgs(cell));
@@ -612,12 +634,12 @@ namespace Infragistics.Win.UltraWinGrid
             catch (Exception ex)
             {
                 var errorArgs = new CellDataErrorEventArgs(false);
-                CellDataError?.Invoke(this, errorArgs);
+                OnCellDataError(errorArgs);
                 if (errorArgs.RaiseErrorEvent)
                     RaiseError("Unable to update the data value: " + ex.Message, ex);
                 return false;
             }
-            AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
+            OnAfterCellUpdate(new CellEventArgs(cell));
             if (UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
                 cell.Row.Update();
             return true;
@@ -631,35 +653,39 @@ namespace Infragistics.Win.UltraWinGrid
 
         // ---- active row / cell ----
 
-        private void SetActiveRow(UltraGridRow row, bool syncView)
+        private void SetActiveRow(UltraGridRow row, bool syncView) => OnActiveRowChange(row, syncView);
+
+        /// <summary>Makes the row the active row (BeforeRowDeactivate, BeforeRowActivate, AfterRowActivate); true when it is.</summary>
+        protected virtual bool OnActiveRowChange(UltraGridRow row, bool syncView)
         {
             if (row == activeRow)
             {
                 if (syncView)
                     SyncCurrentCell();
-                return;
+                return true;
             }
             if (activeRow != null)
             {
                 var deactivate = new CancelEventArgs();
-                BeforeRowDeactivate?.Invoke(this, deactivate);
+                OnBeforeRowDeactivate(deactivate);
                 if (deactivate.Cancel)
                 {
                     SyncCurrentCell();
-                    return;
+                    return false;
                 }
                 if (activeRow.DataChanged && UpdateMode != UpdateMode.OnUpdate)
                     activeRow.Update();
             }
             if (row != null)
-                BeforeRowActivate?.Invoke(this, new RowEventArgs(row));
+                OnBeforeRowActivate(new RowEventArgs(row));
             activeRow = row;
             if (activeCell != null && activeCell.Row != row)
                 activeCell = null;
             if (row != null)
-                AfterRowActivate?.Invoke(this, new RowEventArgs(row));
+                OnAfterRowActivate();
             if (syncView)
                 SyncCurrentCell();
+            return true;
         }
 
         private void SetActiveCell(UltraGridCell cell)
@@ -669,20 +695,20 @@ namespace Infragistics.Win.UltraWinGrid
             if (activeCell != null)
             {
                 var deactivate = new CancelEventArgs();
-                BeforeCellDeactivate?.Invoke(this, deactivate);
+                OnBeforeCellDeactivate(deactivate);
                 if (deactivate.Cancel)
                     return;
             }
             if (cell != null)
             {
                 var activate = new CancelableCellEventArgs(cell);
-                BeforeCellActivate?.Invoke(this, activate);
+                OnBeforeCellActivate(activate);
                 if (activate.Cancel)
                     return;
             }
             activeCell = cell;
             if (cell != null)
-                AfterCellActivate?.Invoke(this, EventArgs.Empty);
+                OnAfterCellActivate();
         }
 
         /// <summary>Moves the view's current cell to the active cell (or the active row's first cell).</summary>
@@ -783,6 +809,29 @@ namespace Infragistics.Win.UltraWinGrid
 
         /// <summary>The text in the editor of the cell being edited.</summary>
         internal string EditText => view.EditingControl?.Text;
+
+        internal TextBox EditTextBox => view.EditingControl as TextBox;
+
+        /// <summary>Deletes the selected rows (BeforeRowsDeleted may cancel or turn off the prompt).</summary>
+        public bool DeleteSelectedRows() => DeleteSelectedRows(true);
+
+        public bool DeleteSelectedRows(bool displayPrompt)
+        {
+            var toDelete = Selected.Rows.ToArray();
+            if (toDelete.Length == 0 && activeRow != null)
+                toDelete = new[] { activeRow };
+            return DeleteRows(toDelete, displayPrompt);
+        }
+
+        /// <summary>Shows the grid's rows in a print preview.</summary>
+        public void PrintPreview()
+        {
+            using (var document = new GridPrintDocument(this))
+            using (var dialog = new PrintPreviewDialog { Document = document })
+                dialog.ShowDialog(FindForm());
+        }
+
+        internal IList<UltraGridRow> VisibleRows => visibleRows;
 
         private bool CommitEdit()
         {
@@ -978,7 +1027,7 @@ namespace Infragistics.Win.UltraWinGrid
             syncing = true;
             try
             {
-                visibleRows = rows == null ? new List<UltraGridRow>() : rows.Where(r => !r.Hidden).ToList();
+                visibleRows = rows == null ? new List<UltraGridRow>() : rows.Where(r => !r.Hidden && !r.IsFilteredOut).ToList();
                 if (view.IsCurrentCellInEditMode)
                     view.CancelEdit();
                 view.RowCount = 0;
@@ -1149,7 +1198,7 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             if (view.CurrentCell is DataGridViewCheckBoxCell || view.CurrentCell is DataGridViewComboBoxCell)
                 view.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            CellChange?.Invoke(this, new CellEventArgs(activeCell));
+            OnCellChange(new CellEventArgs(activeCell));
             if (view.CurrentCell is DataGridViewComboBoxCell)
                 CellListSelect?.Invoke(this, new CellEventArgs(activeCell));
         }
@@ -1160,7 +1209,7 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             var cell = ViewCell(e.RowIndex, e.ColumnIndex);
             if (cell != null && cell.Activation != Activation.Disabled)
-                ClickCellButton?.Invoke(this, new CellEventArgs(cell));
+                OnClickCellButton(new CellEventArgs(cell));
         }
 
         private void OnViewCellClick(object sender, DataGridViewCellEventArgs e)
@@ -1214,7 +1263,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             e.ThrowException = false;
             var args = new CellDataErrorEventArgs(false);
-            CellDataError?.Invoke(this, args);
+            OnCellDataError(args);
             if (args.RaiseErrorEvent)
                 RaiseError("Unable to update the data value: " + e.Exception?.Message, e.Exception);
             e.Cancel = args.StayInEditMode;
@@ -1226,11 +1275,30 @@ namespace Infragistics.Win.UltraWinGrid
         {
             e.Control.KeyDown -= OnEditingControlKeyDown;
             e.Control.KeyDown += OnEditingControlKeyDown;
+            if (e.Control is ComboBox combo)
+            {
+                combo.DropDown -= OnEditingComboDropDown;
+                combo.DropDown += OnEditingComboDropDown;
+                combo.DropDownClosed -= OnEditingComboDropDownClosed;
+                combo.DropDownClosed += OnEditingComboDropDownClosed;
+            }
             if (activeCell != null && e.Control is TextBox box)
             {
                 box.MaxLength = activeCell.Column.MaxLength > 0 ? activeCell.Column.MaxLength : 32767;
                 box.CharacterCasing = activeCell.Column.CharacterCasing;
             }
+        }
+
+        private void OnEditingComboDropDown(object sender, EventArgs e)
+        {
+            if (activeCell != null)
+                BeforeCellListDropDown?.Invoke(this, new CancelableCellEventArgs(activeCell));
+        }
+
+        private void OnEditingComboDropDownClosed(object sender, EventArgs e)
+        {
+            if (activeCell != null)
+                OnAfterCellListCloseUp(new CellEventArgs(activeCell));
         }
 
         private void OnEditingControlKeyDown(object sender, KeyEventArgs e)
@@ -1334,6 +1402,24 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        internal UIElement RowElement(UltraGridRow row)
+        {
+            var index = grid.VisibleRows.IndexOf(row);
+            var rect = index >= 0 && index < grid.View.RowCount ? grid.View.GetRowDisplayRectangle(index, false) : Rectangle.Empty;
+            return new RowUIElement(this, row, rect);
+        }
+
+        internal UIElement CellElement(UltraGridCell cell)
+        {
+            var index = grid.VisibleRows.IndexOf(cell.Row);
+            var rowElement = (RowUIElement)RowElement(cell.Row);
+            var rect = Rectangle.Empty;
+            foreach (DataGridViewColumn column in grid.View.Columns)
+                if (column.Tag == cell.Column && index >= 0 && index < grid.View.RowCount)
+                    rect = grid.View.GetCellDisplayRectangle(column.Index, index, false);
+            return new CellUIElement(rowElement, cell, rect);
+        }
+
         public new UIElement ElementFromPoint(Point point)
         {
             Rect = grid.ClientRectangle;
@@ -1389,6 +1475,82 @@ namespace Infragistics.Win.UltraWinGrid
     {
         internal HeaderUIElement(UIElement parent, UltraGridColumn column, Rectangle rect) : base(parent, parent.Control, rect, column)
         {
+        }
+    }
+}
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>Layouts kept by a grid besides its DisplayLayout.</summary>
+    public partial class LayoutsCollection : IEnumerable<UltraGridLayout>, IEnumerable
+    {
+        private readonly List<UltraGridLayout> items = new List<UltraGridLayout>();
+
+        public int Count => items.Count;
+        public UltraGridLayout this[int index] => items[index];
+        public void Clear() => items.Clear();
+        public IEnumerator<UltraGridLayout> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
+    }
+
+    /// <summary>Prints the grid's shown rows as a table of the shown columns.</summary>
+    internal sealed class GridPrintDocument : System.Drawing.Printing.PrintDocument
+    {
+        private readonly UltraGridBase grid;
+        private int next;
+
+        internal GridPrintDocument(UltraGridBase grid)
+        {
+            this.grid = grid;
+        }
+
+        protected override void OnBeginPrint(System.Drawing.Printing.PrintEventArgs e)
+        {
+            next = 0;
+            base.OnBeginPrint(e);
+        }
+
+        protected override void OnPrintPage(System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            base.OnPrintPage(e);
+            var columns = grid.View.Columns.Cast<DataGridViewColumn>().Select(c => (UltraGridColumn)c.Tag).ToList();
+            var bounds = e.MarginBounds;
+            var width = columns.Count == 0 ? bounds.Width : bounds.Width / columns.Count;
+            var font = grid.Font;
+            var height = (int)font.GetHeight(e.Graphics) + 4;
+            var y = bounds.Top;
+            using (var bold = new Font(font, FontStyle.Bold))
+            {
+                for (var i = 0; i < columns.Count; i++)
+                    e.Graphics.DrawString(columns[i].Header.Caption, bold, Brushes.Black, new RectangleF(bounds.Left + i * width, y, width, height));
+            }
+            y += height;
+            var rows = grid.VisibleRows;
+            while (next < rows.Count && y + height <= bounds.Bottom)
+            {
+                for (var i = 0; i < columns.Count; i++)
+                    e.Graphics.DrawString(rows[next].Cells[columns[i]].Text, font, Brushes.Black, new RectangleF(bounds.Left + i * width, y, width, height));
+                y += height;
+                next++;
+            }
+            e.HasMorePages = next < rows.Count;
+        }
+    }
+
+    /// <summary>The text editor grid cells edit with when no other editor is set: its value is the text being edited.</summary>
+    public partial class CellTextEditor : EditorWithText
+    {
+        public override object Value
+        {
+            get => EditCell != null && EditCell.IsInEditMode ? EditCell.Row.Grid.EditText : EditCell?.Value;
+            set
+            {
+                var box = EditCell?.Row.Grid?.View.EditingControl;
+                if (EditCell != null && EditCell.IsInEditMode && box != null)
+                    box.Text = Convert.ToString(value);
+                else if (EditCell != null)
+                    EditCell.Value = value;
+            }
         }
     }
 }
