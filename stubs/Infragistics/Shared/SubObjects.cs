@@ -92,6 +92,20 @@ namespace Infragistics.Shared
         }
     }
 
+    /// <summary>Which property of which object changed (PropId is the owner's property id, e.g. a grid's PropertyIds value).</summary>
+    public partial class PropChangeInfo
+    {
+        public PropChangeInfo(object source, object propId)
+        {
+            Source = source;
+            PropId = propId;
+        }
+
+        public object Source { get; }
+
+        public object PropId { get; }
+    }
+
     /// <summary>Replaces the strings a control shows (captions, tool tips) by the application's own.</summary>
     public partial class ResourceCustomizer
     {

@@ -13,6 +13,7 @@ namespace Infragistics.Win
         public abstract Color BackColor { get; set; }
         public abstract Color ForeColor { get; set; }
         public abstract object Image { get; set; }
+        public abstract FontData FontData { get; }
     }
 
     /// <summary>Holds the visual settings; controls of the stand-in read them when they paint or apply.</summary>
@@ -58,7 +59,7 @@ namespace Infragistics.Win
         public BackHatchStyle BackHatchStyle { get => _backHatchStyle; set => Set(ref _backHatchStyle, value); }
         private short _alphaLevel;
         public short AlphaLevel { get => _alphaLevel; set => Set(ref _alphaLevel, value); }
-        public FontData FontData => fontData;
+        public override FontData FontData => fontData;
         private object _image;
         public override object Image { get => _image; set => Set(ref _image, value); }
         private Alpha _imageAlpha;

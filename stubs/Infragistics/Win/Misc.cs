@@ -3,6 +3,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Infragistics.Shared;
 
 namespace Infragistics.Win
 {
@@ -60,15 +61,12 @@ namespace Infragistics.Win
     /// <summary>Says which property of a control or sub-object changed.</summary>
     public partial class PropertyChangedEventArgs : EventArgs
     {
-        public PropertyChangedEventArgs(object source, string propertyName)
+        public PropertyChangedEventArgs(PropChangeInfo changeInfo)
         {
-            Source = source;
-            PropertyName = propertyName;
+            ChangeInfo = changeInfo;
         }
 
-        public object Source { get; }
-
-        public string PropertyName { get; }
+        public PropChangeInfo ChangeInfo { get; }
     }
 
     public delegate void PropertyChangedEventHandler(object sender, PropertyChangedEventArgs e);

@@ -117,6 +117,18 @@ namespace Infragistics.Win
     {
     }
 
+    /// <summary>The element of a cell or control that an editor shows its value in.</summary>
+    public partial class EditorWithTextUIElement : UIElement
+    {
+        internal EditorWithTextUIElement(UIElement parent, Control control, Rectangle rect, object context, EmbeddableEditorBase editor)
+            : base(parent, control, rect, context)
+        {
+            Editor = editor;
+        }
+
+        public EmbeddableEditorBase Editor { get; }
+    }
+
     public partial class UIElementEventArgs : EventArgs
     {
         public UIElementEventArgs(UIElement element)

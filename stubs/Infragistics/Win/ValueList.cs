@@ -36,6 +36,9 @@ namespace Infragistics.Win
 
         public ValueListSortStyle SortStyle { get; set; }
 
+        /// <summary>How the list's drop-down draws its items.</summary>
+        public System.Windows.Forms.DrawMode DrawMode { get; set; }
+
         public int ItemCount => items.Count;
 
         public ValueListItem FindByDataValue(object dataValue)
@@ -120,6 +123,9 @@ namespace Infragistics.Win
         }
 
         public Appearance Appearance { get; set; } = new Appearance();
+
+        /// <summary>The list object the item was made from when the list is filled from data.</summary>
+        public object ListObject { get; internal set; }
 
         /// <summary>The value list that holds this item, if any.</summary>
         internal ValueList ValueList { get; set; }

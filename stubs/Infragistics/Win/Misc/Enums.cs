@@ -12,12 +12,12 @@ namespace Infragistics.Win.Misc
 
     public enum GroupBoxExpansionIndicator { Default, None, Near }
 
-    public enum GroupBoxHeaderClickAction { Default, None, ToggleExpansion, ToggleExpansionState }
+    public enum GroupBoxHeaderClickAction { Default, None, ToggleExpansion, ToggleExpansionState, ExpandCollapse }
 
     /// <summary>Where the header is; values cast from numbers in designer code keep their numbers.</summary>
     public enum GroupBoxHeaderPosition { Default = 0, RightBottom = 10 }
 
-    public enum GroupBoxVerticalTextOrientation { Default }
+    public enum GroupBoxVerticalTextOrientation { Default, Rotated270Degrees }
 
     public enum GroupBoxViewStyle { Default, Office2003, Windows7 }
 }

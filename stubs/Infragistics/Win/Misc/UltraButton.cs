@@ -66,6 +66,11 @@ namespace Infragistics.Win.Misc
 
         public DefaultableBoolean UseHotTracking { get; set; }
 
+        public AlphaBlendMode AlphaBlendMode { get; set; }
+
+        /// <summary>The colour drawn transparent in the button's images.</summary>
+        public Color ImageTransparentColor { get; set; }
+
         public string StyleSetName { get; set; }
 
         public Color BackColorInternal

@@ -45,6 +45,12 @@ namespace Infragistics.Win.Misc
 
         public DefaultableBoolean UseOsThemes { get; set; }
 
+        public Color BackColorInternal
+        {
+            get => BackColor;
+            set => BackColor = value;
+        }
+
         /// <summary>The header height: the room the caption takes at the top.</summary>
         internal int HeaderHeight => Font.Height + 6;
 

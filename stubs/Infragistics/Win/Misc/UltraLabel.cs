@@ -45,6 +45,8 @@ namespace Infragistics.Win.Misc
 
         public DefaultableBoolean UseFlatMode { get; set; }
 
+        public DefaultableBoolean UseHotTracking { get; set; }
+
         public string StyleSetName { get; set; }
 
         public Color BackColorInternal
