@@ -31,7 +31,7 @@ namespace Infragistics.Win.Misc
             set => headerAppearance.Value = value;
         }
 
-        public new GroupBoxBorderStyle BorderStyle { get; set; }
+        public GroupBoxBorderStyle BorderStyle { get; set; }
 
         public GroupBoxCaptionAlignment CaptionAlignment { get; set; }
 
