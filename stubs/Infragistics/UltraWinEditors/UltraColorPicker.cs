@@ -1,0 +1,70 @@
+// Stand-in for the Infragistics WinForms controls (not the original library): UltraColorPicker, a
+// colour swatch with a button that opens the WinForms ColorDialog.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    public partial class UltraColorPicker : UserControl
+    {
+        private readonly Panel swatch = new Panel { Dock = DockStyle.Fill, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+        private readonly Button button = new Button { Dock = DockStyle.Right, Width = 22, Text = "...", TabStop = false };
+        private Color color = Color.Empty;
+        private Color defaultColor = Color.Empty;
+
+        public UltraColorPicker()
+        {
+            Controls.Add(swatch);
+            Controls.Add(button);
+            button.Click += (s, e) => PickColor();
+            swatch.Click += (s, e) => PickColor();
+            Height = 21;
+            ShowColor();
+        }
+
+        /// <summary>The chosen colour.</summary>
+        public Color Color
+        {
+            get => color;
+            set
+            {
+                if (color == value)
+                    return;
+                color = value;
+                ShowColor();
+                ColorChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>The colour shown while Color is empty.</summary>
+        public Color DefaultColor
+        {
+            get => defaultColor;
+            set { defaultColor = value; ShowColor(); }
+        }
+
+        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
+
+        public bool UseAppStyling { get; set; }
+
+        public DefaultableBoolean UseOsThemes { get; set; }
+
+        public event EventHandler ColorChanged;
+
+        private void ShowColor()
+        {
+            Color shown = color.IsEmpty ? defaultColor : color;
+            swatch.BackColor = shown.IsEmpty ? SystemColors.Window : shown;
+        }
+
+        private void PickColor()
+        {
+            using (var dialog = new ColorDialog { Color = color.IsEmpty ? (defaultColor.IsEmpty ? Color.Black : defaultColor) : color, FullOpen = true })
+            {
+                if (dialog.ShowDialog(FindForm()) == DialogResult.OK)
+                    Color = dialog.Color;
+            }
+        }
+    }
+}
