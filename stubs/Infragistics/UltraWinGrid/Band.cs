@@ -212,6 +212,7 @@ namespace Infragistics.Win.UltraWinGrid
     public partial class BandHeader
     {
         public string Caption { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
     }
 
     /// <summary>How a band in card view shows its cards.</summary>

@@ -30,7 +30,11 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>The designer's form: key, position, value list index, sort position, sort direction and hidden.</summary>
-        public UltraGridColumn(string key, int index, int? valueListIndex, int sortIndex, SortIndicator sortIndicator, bool hidden) : this(key)
+        public UltraGridColumn(string key, int index, object valueList) : this(key)
+        {
+        }
+
+        public UltraGridColumn(string key, int index, object valueList, int sortIndex, SortIndicator sortIndicator, bool hidden) : this(key)
         {
             sortIndicator0 = sortIndicator;
             this.hidden = hidden;
@@ -103,6 +107,9 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean AutoEdit { get; set; }
         public DefaultableBoolean TabStop { get; set; }
         public string MaskInput { get; set; }
+        public Infragistics.Win.UltraWinMaskedEdit.MaskMode MaskDisplayMode { get; set; }
+        public Infragistics.Win.UltraWinMaskedEdit.MaskMode MaskDataMode { get; set; }
+        public Infragistics.Win.UltraWinMaskedEdit.MaskMode MaskClipMode { get; set; }
         public DefaultableBoolean UseEditorMaskSettings { get; set; }
         public int MaxLength { get; set; }
         public Nullable Nullable { get; set; }
@@ -197,8 +204,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool Fixed { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
-        public string ToolTipText { get; set; }
-        public bool Selected { get; set; }
+        public HeaderCheckBoxVisibility CheckBoxVisibility { get; set; }
+        public HeaderCheckBoxSynchronization CheckBoxSynchronization { get; set; }
+        public HeaderCheckBoxAlignment CheckBoxAlignment { get; set; }
     }
 
     /// <summary>Position and span of a column in a row layout (kept for the layout designer settings).</summary>
@@ -210,6 +218,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int SpanY { get; set; }
         public Size PreferredCellSize { get; set; }
         public Size PreferredLabelSize { get; set; }
+        public LabelPosition LabelPosition { get; set; }
     }
 
     /// <summary>The columns of a band, by index and key.</summary>

@@ -1,5 +1,9 @@
 // Stand-in for the Infragistics WinForms controls (not the original library): what the grid needs of an
-// embeddable editor (added here by the grid until the core has it): the cell it edits and its edit state.
+// embeddable editor besides the core's (added here by the grid): the cell it edits, leaving edit mode,
+// the BeforeEnterEditMode event and the text selection while editing.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 
 namespace Infragistics.Win
@@ -9,14 +13,39 @@ namespace Infragistics.Win
         /// <summary>The grid cell the editor was last resolved for.</summary>
         internal UltraGridCell EditCell { get; set; }
 
-        public bool IsInEditMode => EditCell != null && EditCell.IsInEditMode;
+        /// <summary>Raised before the editor starts editing a grid cell; cancel keeps the cell out of edit mode.</summary>
+        public event CancelEventHandler BeforeEnterEditMode;
 
-        /// <summary>Leaves edit mode of the cell being edited, keeping (applyChanges) or dropping the edit.</summary>
+        internal bool RaiseBeforeEnterEditMode()
+        {
+            var args = new CancelEventArgs();
+            BeforeEnterEditMode?.Invoke(this, args);
+            return !args.Cancel;
+        }
+
+        /// <summary>Leaves edit mode of the grid cell being edited, keeping (applyChanges) or dropping the edit.</summary>
         public bool ExitEditMode(bool forceExit, bool applyChanges)
         {
-            if (!IsInEditMode)
+            if (!IsInEditMode || EditCell?.Row.Grid == null)
                 return false;
             return EditCell.Row.Grid.PerformAction(applyChanges ? UltraGridAction.ExitEditMode : UltraGridAction.UndoCell);
+        }
+
+        /// <summary>The text being edited (the cell's text when not editing).</summary>
+        public object CurrentEditText => EditControl != null ? EditControl.Text : EditCell?.Text;
+
+        public int TextLength => CurrentEditText?.ToString().Length ?? 0;
+
+        public int SelectionStart
+        {
+            get => (EditControl as TextBoxBase)?.SelectionStart ?? 0;
+            set { if (EditControl is TextBoxBase box) box.SelectionStart = value; }
+        }
+
+        public int SelectionLength
+        {
+            get => (EditControl as TextBoxBase)?.SelectionLength ?? 0;
+            set { if (EditControl is TextBoxBase box) box.SelectionLength = value; }
         }
     }
 }

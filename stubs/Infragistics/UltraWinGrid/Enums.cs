@@ -10,7 +10,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum HeaderClickAction { Default, Select, SortMulti, SortSingle }
     public enum AutoFitStyle { None, ResizeAllColumns, ExtendLastColumn }
     public enum ViewStyle { SingleBand, MultiBand }
-    public enum TabNavigation { NextCell, NextControl, NextControlOnLastCell }
+    public enum TabNavigation { NextCell, NextControl, NextControlOnLastCell, NextRow }
     public enum RowSizing { Default, Fixed, Free, Synchronized, AutoFixed, AutoFree, Sychronized }
     public enum ExcludeFromColumnChooser { Default, True, False }
     public enum RowLayoutStyle { None, ColumnLayout }
@@ -104,6 +104,12 @@ namespace Infragistics.Win.UltraWinGrid
     public enum SiblingRow { First, Next, Previous }
     public enum CardScrollbars { None }
     public enum PropertyIds { DataSource }
+    public enum RowArea { Outside, Record, Cell, CellArea, RowSelectorArea, Scrolling }
+    public enum ErrorType { Data }
+    public enum LabelPosition { Default, None }
+    public enum HeaderCheckBoxVisibility { Default, Never, Always }
+    public enum HeaderCheckBoxSynchronization { Default, None, RowsCollection }
+    public enum HeaderCheckBoxAlignment { Default, Center }
     public enum RefreshRow { ReloadData }
     public enum ChildRow { First }
     [System.Flags] public enum SpecialRowSeparator { TemplateAddRow = 1 }

@@ -108,8 +108,14 @@ namespace Infragistics.Win.UltraWinGrid
 
     public partial class DoubleClickRowEventArgs : EventArgs
     {
-        public DoubleClickRowEventArgs(UltraGridRow row) { Row = row; }
+        public DoubleClickRowEventArgs(UltraGridRow row, RowArea rowArea)
+        {
+            Row = row;
+            RowArea = rowArea;
+        }
+
         public UltraGridRow Row { get; }
+        public RowArea RowArea { get; }
     }
 
     public partial class BeforeRowsDeletedEventArgs : CancelEventArgs
@@ -169,6 +175,15 @@ namespace Infragistics.Win.UltraWinGrid
             Exception = exception;
         }
 
+        public ErrorEventArgs(string errorText, DataErrorInfo dataErrorInfo) : this(errorText, dataErrorInfo.Exception)
+        {
+            DataErrorInfo = dataErrorInfo;
+            ErrorType = ErrorType.Data;
+        }
+
+        public DataErrorInfo DataErrorInfo { get; }
+        public ErrorType ErrorType { get; }
+
         public string ErrorText { get; set; }
         public Exception Exception { get; }
     }
@@ -193,12 +208,44 @@ namespace Infragistics.Win.UltraWinGrid
 
     public partial class FilterCellValueChangedEventArgs : EventArgs
     {
-        public FilterCellValueChangedEventArgs(UltraGridColumn column) { Column = column; }
+        public FilterCellValueChangedEventArgs(UltraGridFilterCell filterCell) { FilterCell = filterCell; }
+        public UltraGridFilterCell FilterCell { get; }
+    }
+
+    /// <summary>A cell of the filter row: the value typed to filter a column by.</summary>
+    public partial class UltraGridFilterCell
+    {
+        internal UltraGridFilterCell(UltraGridColumn column, object value)
+        {
+            Column = column;
+            Value = value;
+        }
+
         public UltraGridColumn Column { get; }
+        public object Value { get; }
     }
 
     public partial class BeforeColumnChooserDisplayedEventArgs : CancelEventArgs
     {
+        public BeforeColumnChooserDisplayedEventArgs(ColumnChooserDialog dialog) { Dialog = dialog; }
+        public ColumnChooserDialog Dialog { get; }
+    }
+
+    /// <summary>What failed when a value could not be stored in a cell.</summary>
+    public partial class DataErrorInfo
+    {
+        internal DataErrorInfo(UltraGridCell cell, object invalidValue, Exception exception)
+        {
+            Cell = cell;
+            Row = cell?.Row;
+            InvalidValue = invalidValue;
+            Exception = exception;
+        }
+
+        public UltraGridCell Cell { get; }
+        public UltraGridRow Row { get; }
+        public object InvalidValue { get; }
+        public Exception Exception { get; }
     }
 
     public partial class AfterColPosChangedEventArgs : EventArgs

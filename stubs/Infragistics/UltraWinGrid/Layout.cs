@@ -233,6 +233,10 @@ namespace Infragistics.Win.UltraWinGrid
     {
         internal RowScrollRegion(UltraGridBase grid) { Grid = grid; }
         internal UltraGridBase Grid { get; }
+
+        public void Scroll(RowScrollAction action) => Grid.ScrollRows(action);
+
+        public void ScrollRowIntoView(UltraGridRow row) => Grid.ScrollRowIntoView(row);
     }
 
     /// <summary>A scroll region of columns; the stand-in's grid has one.</summary>

@@ -111,6 +111,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>The first, next or previous row of the same rows collection (null past the ends).</summary>
+        public UltraGridRow GetSibling(SiblingRow sibling) => GetSibling(sibling, false);
+
         public UltraGridRow GetSibling(SiblingRow sibling, bool spanBands)
         {
             var index = ParentCollection.IndexOf(this);
@@ -174,6 +176,8 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The value of a column for this row.</summary>
         public object GetCellValue(UltraGridColumn column) => Cells[column].Value;
 
+        public object GetCellValue(string key) => Cells[key].Value;
+
         public string GetCellText(UltraGridColumn column) => Cells[column].Text;
 
         internal bool HasCell(UltraGridColumn column) => cells != null && cells.Created(column);
@@ -221,12 +225,13 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 var editor = Editor ?? Column.Editor ?? (EditorComponentResolved as IProvidesEmbeddableEditor)?.Editor
-                    ?? (textEditor ?? (textEditor = new CellTextEditor()));
+                    ?? (textEditor ?? (textEditor = new EditorWithText()));
                 editor.EditCell = this;
+                Row.Grid?.Host(editor);
                 return editor;
             }
         }
-        private CellTextEditor textEditor;
+        private EditorWithText textEditor;
 
         public bool CanEnterEditMode => Activation == Activation.AllowEdit && !Hidden && !Column.Hidden
             && Row.Grid != null && !Row.Grid.View.ReadOnly;
@@ -431,6 +436,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Exists(string key) => row.Band.Columns.Exists(key);
         public bool HasCell(string key) => row.Band.Columns.Exists(key);
         public int IndexOf(string key) => row.Band.Columns.IndexOf(key);
+        public int IndexOf(UltraGridCell cell) => cell.Row == row ? row.Band.Columns.IndexOf(cell.Column) : -1;
         internal bool Created(UltraGridColumn column) => cells.ContainsKey(column);
         internal IEnumerable<UltraGridCell> CreatedCells => cells.Values;
 
@@ -465,7 +471,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int VisibleRowCount => items.Count(r => !r.Hidden && !r.IsFilteredOut);
         public int FilteredInRowCount => items.Count(r => !r.IsFilteredOut);
         public ColumnFiltersCollection ColumnFilters => Band.ColumnFilters;
-        public object GetItem(int index) => items[index];
+        public UltraGridRow GetItem(int index) => items[index];
         public UltraGridRow TemplateAddRow => null;
         public UltraGridFilterRow FilterRow => null;
         public bool IsRootRowsCollection => ParentRow == null;

@@ -28,6 +28,8 @@ namespace Infragistics.Win.UltraWinGrid
         private bool layoutDirty;
         private bool syncing;
         private UltraGridUIElement gridElement;
+        private EmbeddableEditorBase editingEditor;
+        private readonly HashSet<EmbeddableEditorBase> hostedEditors = new HashSet<EmbeddableEditorBase>();
 
         public UltraGridBase()
         {
@@ -61,6 +63,11 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellClick += OnViewCellClick;
             view.CellDoubleClick += OnViewCellDoubleClick;
             view.ColumnHeaderMouseClick += OnViewColumnHeaderMouseClick;
+            view.CellMouseClick += OnViewCellMouseClick;
+            view.Scroll += OnViewScroll;
+            view.ColumnDisplayIndexChanged += OnViewColumnDisplayIndexChanged;
+            view.RowHeightChanged += OnViewRowHeightChanged;
+            view.SizeChanged += (s, e) => AfterRowRegionSize?.Invoke(this, new RowScrollRegionEventArgs(ActiveRowScrollRegion));
             view.ColumnWidthChanged += OnViewColumnWidthChanged;
             view.DataError += OnViewDataError;
             view.EditingControlShowing += OnViewEditingControlShowing;
@@ -110,7 +117,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 dataSource = value;
                 Rebind();
-                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(this, nameof(PropertyIds.DataSource)));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(new Infragistics.Shared.PropChangeInfo(this, PropertyIds.DataSource)));
             }
         }
 
@@ -636,19 +643,13 @@ namespace Infragistics.Win.UltraWinGrid
                 var errorArgs = new CellDataErrorEventArgs(false);
                 OnCellDataError(errorArgs);
                 if (errorArgs.RaiseErrorEvent)
-                    RaiseError("Unable to update the data value: " + ex.Message, ex);
+                    Error?.Invoke(this, new ErrorEventArgs("Unable to update the data value: " + ex.Message, new DataErrorInfo(cell, value, ex)));
                 return false;
             }
             OnAfterCellUpdate(new CellEventArgs(cell));
             if (UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
                 cell.Row.Update();
             return true;
-        }
-
-        private void RaiseError(string text, Exception exception)
-        {
-            var args = new ErrorEventArgs(text, exception);
-            Error?.Invoke(this, args);
         }
 
         // ---- active row / cell ----
@@ -812,6 +813,19 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal TextBox EditTextBox => view.EditingControl as TextBox;
 
+        /// <summary>Lets an editor the grid's cells resolve ask to edit the cell of an element.</summary>
+        internal void Host(EmbeddableEditorBase editor)
+        {
+            if (!hostedEditors.Add(editor))
+                return;
+            editor.EnterEditModeRequested += (s, element) =>
+            {
+                if (element?.GetContext(typeof(UltraGridCell)) is UltraGridCell cell && cell.Row.Grid == this)
+                    ActiveCell = cell;
+                PerformAction(UltraGridAction.EnterEditMode);
+            };
+        }
+
         /// <summary>Deletes the selected rows (BeforeRowsDeleted may cancel or turn off the prompt).</summary>
         public bool DeleteSelectedRows() => DeleteSelectedRows(true);
 
@@ -832,6 +846,36 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         internal IList<UltraGridRow> VisibleRows => visibleRows;
+
+        internal void ScrollRows(RowScrollAction action)
+        {
+            if (view.RowCount == 0)
+                return;
+            view.FirstDisplayedScrollingRowIndex = action == RowScrollAction.FirstRow ? 0 : view.RowCount - 1;
+            AfterRowRegionScroll?.Invoke(this, new RowScrollRegionEventArgs(ActiveRowScrollRegion));
+        }
+
+        internal void ScrollRowIntoView(UltraGridRow row)
+        {
+            var index = visibleRows.IndexOf(row);
+            if (index < 0 || index >= view.RowCount)
+                return;
+            var shown = view.DisplayedRowCount(false);
+            if (index < view.FirstDisplayedScrollingRowIndex || index >= view.FirstDisplayedScrollingRowIndex + Math.Max(shown, 1))
+                view.FirstDisplayedScrollingRowIndex = index;
+        }
+
+        /// <summary>Shows the column chooser (after BeforeColumnChooserDisplayed, which may cancel it).</summary>
+        internal void ShowColumnChooser()
+        {
+            using (var dialog = new ColumnChooserDialog(this))
+            {
+                var args = new BeforeColumnChooserDisplayedEventArgs(dialog);
+                BeforeColumnChooserDisplayed?.Invoke(this, args);
+                if (!args.Cancel)
+                    dialog.ShowDialog(FindForm());
+            }
+        }
 
         private bool CommitEdit()
         {
@@ -1172,7 +1216,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             var args = new CancelEventArgs();
             BeforeEnterEditMode?.Invoke(this, args);
-            e.Cancel = args.Cancel;
+            e.Cancel = args.Cancel || !cell.EditorResolved.RaiseBeforeEnterEditMode();
             if (!e.Cancel)
                 AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
         }
@@ -1188,6 +1232,11 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (editingEditor != null)
+            {
+                editingEditor.EditControl = null;
+                editingEditor = null;
+            }
             if (!syncing)
                 AfterExitEditMode?.Invoke(this, EventArgs.Empty);
         }
@@ -1226,7 +1275,7 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = ViewCell(e.RowIndex, e.ColumnIndex);
             if (cell != null)
                 DoubleClickCell?.Invoke(this, new DoubleClickCellEventArgs(cell));
-            DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(visibleRows[e.RowIndex]));
+            DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(visibleRows[e.RowIndex], e.ColumnIndex < 0 ? RowArea.RowSelectorArea : RowArea.Cell));
         }
 
         private void OnViewColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -1249,6 +1298,54 @@ namespace Infragistics.Win.UltraWinGrid
             column.Band.SortedColumns.Add(column, descending);
         }
 
+        private void OnViewCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex != -1 || e.ColumnIndex != -1 || e.Button != MouseButtons.Left)
+                return;
+            var style = layout.Override.RowSelectorHeaderStyle;
+            if (style == RowSelectorHeaderStyle.ColumnChooserButton || layout.ColumnChooserEnabled == DefaultableBoolean.True)
+                ShowColumnChooser();
+        }
+
+        private void OnViewScroll(object sender, ScrollEventArgs e)
+        {
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
+                AfterRowRegionScroll?.Invoke(this, new RowScrollRegionEventArgs(ActiveRowScrollRegion));
+            else
+                AfterColRegionScroll?.Invoke(this, new ColScrollRegionEventArgs(ActiveColScrollRegion));
+        }
+
+        private void OnViewColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            if (syncing || !(e.Column.Tag is UltraGridColumn column))
+                return;
+            syncing = true;
+            try
+            {
+                foreach (DataGridViewColumn viewColumn in view.Columns)
+                    if (viewColumn.Tag is UltraGridColumn moved)
+                        moved.Header.VisiblePosition = viewColumn.DisplayIndex;
+            }
+            finally
+            {
+                syncing = false;
+            }
+            AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs(new[] { column }));
+        }
+
+        private void OnViewRowHeightChanged(object sender, DataGridViewRowEventArgs e)
+        {
+            if (syncing || e.Row.Index < 0 || e.Row.Index >= visibleRows.Count)
+                return;
+            var row = visibleRows[e.Row.Index];
+            var args = new BeforeRowResizeEventArgs(row, e.Row.Height);
+            BeforeRowResize?.Invoke(this, args);
+            if (args.Cancel)
+                return;
+            row.Height = e.Row.Height;
+            AfterRowResize?.Invoke(this, new RowEventArgs(row));
+        }
+
         private void OnViewColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
             if (!syncing && e.Column.Tag is UltraGridColumn column && e.Column.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill)
@@ -1265,7 +1362,8 @@ namespace Infragistics.Win.UltraWinGrid
             var args = new CellDataErrorEventArgs(false);
             OnCellDataError(args);
             if (args.RaiseErrorEvent)
-                RaiseError("Unable to update the data value: " + e.Exception?.Message, e.Exception);
+                Error?.Invoke(this, new ErrorEventArgs("Unable to update the data value: " + e.Exception?.Message,
+                    new DataErrorInfo(ViewCell(e.RowIndex, e.ColumnIndex), view.EditingControl?.Text, e.Exception)));
             e.Cancel = args.StayInEditMode;
             if (!args.StayInEditMode && args.RestoreOriginalValue)
                 view.CancelEdit();
@@ -1275,6 +1373,13 @@ namespace Infragistics.Win.UltraWinGrid
         {
             e.Control.KeyDown -= OnEditingControlKeyDown;
             e.Control.KeyDown += OnEditingControlKeyDown;
+            e.Control.TextChanged -= OnEditingControlTextChanged;
+            e.Control.TextChanged += OnEditingControlTextChanged;
+            if (activeCell != null)
+            {
+                editingEditor = activeCell.EditorResolved;
+                editingEditor.EditControl = e.Control;
+            }
             if (e.Control is ComboBox combo)
             {
                 combo.DropDown -= OnEditingComboDropDown;
@@ -1287,6 +1392,12 @@ namespace Infragistics.Win.UltraWinGrid
                 box.MaxLength = activeCell.Column.MaxLength > 0 ? activeCell.Column.MaxLength : 32767;
                 box.CharacterCasing = activeCell.Column.CharacterCasing;
             }
+        }
+
+        private void OnEditingControlTextChanged(object sender, EventArgs e)
+        {
+            if (editingEditor != null && editingEditor.EditControl == sender)
+                editingEditor.OnValueChanged();
         }
 
         private void OnEditingComboDropDown(object sender, EventArgs e)
@@ -1537,20 +1648,4 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    /// <summary>The text editor grid cells edit with when no other editor is set: its value is the text being edited.</summary>
-    public partial class CellTextEditor : EditorWithText
-    {
-        public override object Value
-        {
-            get => EditCell != null && EditCell.IsInEditMode ? EditCell.Row.Grid.EditText : EditCell?.Value;
-            set
-            {
-                var box = EditCell?.Row.Grid?.View.EditingControl;
-                if (EditCell != null && EditCell.IsInEditMode && box != null)
-                    box.Text = Convert.ToString(value);
-                else if (EditCell != null)
-                    EditCell.Value = value;
-            }
-        }
-    }
 }
