@@ -204,6 +204,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool Fixed { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
+        public string ToolTipText { get; set; }
         public HeaderCheckBoxVisibility CheckBoxVisibility { get; set; }
         public HeaderCheckBoxSynchronization CheckBoxSynchronization { get; set; }
         public HeaderCheckBoxAlignment CheckBoxAlignment { get; set; }

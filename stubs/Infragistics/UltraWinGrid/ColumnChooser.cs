@@ -10,7 +10,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         internal ColumnChooserDialog(UltraGridBase grid)
         {
-            Text = Resources.GetString("ColumnChooserDialogCaption", "Column Chooser");
+            Text = "Column Chooser";
             StartPosition = FormStartPosition.CenterParent;
             FormBorderStyle = FormBorderStyle.SizableToolWindow;
             Width = 240;

@@ -1044,6 +1044,7 @@ namespace Infragistics.Win.UltraWinGrid
                 viewColumn = new DataGridViewTextBoxColumn { ValueType = type == typeof(object) ? null : type };
             viewColumn.Name = column.Key;
             viewColumn.HeaderText = column.Header.Caption;
+            viewColumn.ToolTipText = column.Header.ToolTipText ?? string.Empty;
             viewColumn.Tag = column;
             if (column.Width > 0)
                 viewColumn.Width = column.Width;
@@ -1572,14 +1573,18 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
+    /// <summary>The element of a cell; its child element shows the cell's editor text.</summary>
     public partial class CellUIElement : UIElement
     {
         internal CellUIElement(UIElement parent, UltraGridCell cell, Rectangle rect) : base(parent, parent.Control, rect, cell)
         {
             Cell = cell;
+            new EditorWithTextUIElement(this, parent.Control, rect, cell, cell.EditorResolved);
         }
 
         public UltraGridCell Cell { get; }
+        public UltraGridColumn Column => Cell.Column;
+        public new IList<UIElement> ChildElements => base.ChildElements;
     }
 
     public partial class HeaderUIElement : UIElement
