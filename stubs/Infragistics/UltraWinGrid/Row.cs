@@ -27,6 +27,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow ParentRow => ParentCollection.ParentRow;
         public object ListObject { get; internal set; }
         internal UltraGridBase Grid => Band.Layout?.Grid;
+        internal bool Initializing { get; set; }
 
         public int Index => ParentCollection.IndexOf(this);
         public int ListIndex => ParentCollection.List == null ? -1 : ParentCollection.List.IndexOf(ListObject);

@@ -29,6 +29,7 @@ namespace Infragistics.Win.UltraWinGrid
         private bool syncing;
         private UltraGridUIElement gridElement;
         private EmbeddableEditorBase editingEditor;
+        private string lastEditText;
         private readonly HashSet<EmbeddableEditorBase> hostedEditors = new HashSet<EmbeddableEditorBase>();
 
         public UltraGridBase()
@@ -543,9 +544,20 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>Raises InitializeRow, not again for a row whose InitializeRow is running (its handler may change the row).</summary>
         internal void FireInitializeRow(UltraGridRow row, bool reInitialize)
         {
-            InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, reInitialize));
+            if (row.Initializing)
+                return;
+            row.Initializing = true;
+            try
+            {
+                InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, reInitialize));
+            }
+            finally
+            {
+                row.Initializing = false;
+            }
         }
 
         /// <summary>Adds an item to the band's list (root band: the bound list; child band: the active row's child list).</summary>
@@ -1246,11 +1258,16 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (syncing || !view.IsCurrentCellDirty || activeCell == null)
                 return;
-            if (view.CurrentCell is DataGridViewCheckBoxCell || view.CurrentCell is DataGridViewComboBoxCell)
+            if (view.CurrentCell is DataGridViewCheckBoxCell)
+            {
+                OnCellChange(new CellEventArgs(activeCell));
                 view.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            OnCellChange(new CellEventArgs(activeCell));
-            if (view.CurrentCell is DataGridViewComboBoxCell)
+            }
+            else if (view.CurrentCell is DataGridViewComboBoxCell)
+            {
+                view.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 CellListSelect?.Invoke(this, new CellEventArgs(activeCell));
+            }
         }
 
         private void OnViewCellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -1380,6 +1397,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 editingEditor = activeCell.EditorResolved;
                 editingEditor.EditControl = e.Control;
+                lastEditText = e.Control.Text;
             }
             if (e.Control is ComboBox combo)
             {
@@ -1395,10 +1413,16 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>The user typed in the cell's editor: the editor's ValueChanged, then CellChange.</summary>
         private void OnEditingControlTextChanged(object sender, EventArgs e)
         {
-            if (editingEditor != null && editingEditor.EditControl == sender)
-                editingEditor.OnValueChanged();
+            var text = ((Control)sender).Text;
+            if (editingEditor == null || editingEditor.EditControl != sender || text == lastEditText)
+                return;
+            lastEditText = text;
+            editingEditor.OnValueChanged();
+            if (activeCell != null)
+                OnCellChange(new CellEventArgs(activeCell));
         }
 
         private void OnEditingComboDropDown(object sender, EventArgs e)
