@@ -105,7 +105,7 @@ namespace Infragistics.Win.UltraWinGrid
         public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
         public DefaultableBoolean CellMultiLine { get; set; }
         public DefaultableBoolean AutoEdit { get; set; }
-        public DefaultableBoolean TabStop { get; set; }
+        public bool TabStop { get; set; } = true;
         public string MaskInput { get; set; }
         public Infragistics.Win.UltraWinMaskedEdit.MaskMode MaskDisplayMode { get; set; }
         public Infragistics.Win.UltraWinMaskedEdit.MaskMode MaskDataMode { get; set; }

@@ -32,9 +32,9 @@ namespace Infragistics.Win
         }
 
         /// <summary>The text being edited (the cell's text when not editing).</summary>
-        public object CurrentEditText => EditControl != null ? EditControl.Text : EditCell?.Text;
+        public string CurrentEditText => EditControl != null ? EditControl.Text : EditCell?.Text;
 
-        public int TextLength => CurrentEditText?.ToString().Length ?? 0;
+        public int TextLength => CurrentEditText?.Length ?? 0;
 
         public int SelectionStart
         {

@@ -222,7 +222,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public UltraGridColumn Column { get; }
-        public object Value { get; }
+        public object Value { get; set; }
     }
 
     public partial class BeforeColumnChooserDisplayedEventArgs : CancelEventArgs

@@ -42,7 +42,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance SplitterBarHorizontalAppearance { get; set; } = new Appearance();
         public Appearance SplitterBarVerticalAppearance { get; set; } = new Appearance();
         public ScrollBarLook ScrollBarLook { get; set; } = new ScrollBarLook();
-        public bool CaptionVisible { get; set; }
+        public DefaultableBoolean CaptionVisible { get; set; }
         public DefaultableBoolean ColumnChooserEnabled { get; set; }
         public UIElementBorderStyle BorderStyle { get; set; }
         public UIElementBorderStyle BorderStyleCaption { get; set; }

@@ -84,6 +84,18 @@ namespace Infragistics.Win.UltraWinGrid
             view.Click += (s, e) => OnClick(e);
             view.DoubleClick += (s, e) => OnDoubleClick(e);
             Controls.Add(view);
+            caption = new Label { Dock = DockStyle.Top, Visible = false, TextAlign = ContentAlignment.MiddleCenter, Height = 20, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
+            Controls.Add(caption);
+        }
+
+        private readonly Label caption;
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            caption.Text = Text;
+            caption.Visible = layout.CaptionVisible == DefaultableBoolean.True
+                || layout.CaptionVisible == DefaultableBoolean.Default && !string.IsNullOrEmpty(Text);
         }
 
         /// <summary>The DataGridView that shows the grid.</summary>
@@ -989,14 +1001,17 @@ namespace Infragistics.Win.UltraWinGrid
                     view.RowTemplate.Height = over.DefaultRowHeight;
                 if (layout.Appearance.BackColor != Color.Empty)
                     view.BackgroundColor = layout.Appearance.BackColor;
+                view.EnableHeadersVisualStyles = over.HeaderAppearance.BackColor == Color.Empty;
                 ApplyAppearance(view.ColumnHeadersDefaultCellStyle, over.HeaderAppearance);
-                ApplyAppearance(view.DefaultCellStyle, over.RowAppearance);
-                ApplyAppearance(view.DefaultCellStyle, over.CellAppearance);
-                ApplyAppearance(view.AlternatingRowsDefaultCellStyle, over.RowAlternateAppearance);
-                if (over.SelectedRowAppearance.BackColor != Color.Empty)
-                    view.DefaultCellStyle.SelectionBackColor = over.SelectedRowAppearance.BackColor;
-                if (over.SelectedRowAppearance.ForeColor != Color.Empty)
-                    view.DefaultCellStyle.SelectionForeColor = over.SelectedRowAppearance.ForeColor;
+                ApplyAppearance(view.ColumnHeadersDefaultCellStyle, band.Override.HeaderAppearance);
+                var headerFont = over.HeaderAppearance.FontData.CreateFont(Font);
+                if (headerFont != null)
+                    view.ColumnHeadersDefaultCellStyle.Font = headerFont;
+                ApplyAppearance(view.RowHeadersDefaultCellStyle, over.RowSelectorAppearance);
+                caption.Text = Text;
+                caption.Visible = layout.CaptionVisible == DefaultableBoolean.True
+                    || layout.CaptionVisible == DefaultableBoolean.Default && !string.IsNullOrEmpty(Text);
+                ApplyAppearance(caption, layout.CaptionAppearance);
             }
             finally
             {
@@ -1036,6 +1051,17 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        private static void ApplyAppearance(Label label, Appearance appearance)
+        {
+            if (appearance.BackColor != Color.Empty)
+                label.BackColor = appearance.BackColor;
+            if (appearance.ForeColor != Color.Empty)
+                label.ForeColor = appearance.ForeColor;
+            var font = appearance.FontData.CreateFont(label.Parent?.Font);
+            if (font != null)
+                label.Font = font;
+        }
+
         private DataGridViewColumn MakeViewColumn(UltraGridColumn column, UltraGridBand band)
         {
             DataGridViewColumn viewColumn;
@@ -1069,7 +1095,9 @@ namespace Infragistics.Win.UltraWinGrid
                 viewColumn.DefaultCellStyle.Format = column.Format;
             if (column.NullText != null)
                 viewColumn.DefaultCellStyle.NullValue = column.NullText;
-            ApplyAppearance(viewColumn.DefaultCellStyle, column.CellAppearance);
+            var cellFont = column.CellAppearance.FontData.CreateFont(Font);
+            if (cellFont != null)
+                viewColumn.DefaultCellStyle.Font = cellFont;
             ApplyAppearance(viewColumn.HeaderCell.Style, column.Header.Appearance);
             viewColumn.Frozen = column.Header.Fixed;
             if (column.SortIndicator == SortIndicator.Ascending)
@@ -1181,15 +1209,41 @@ namespace Infragistics.Win.UltraWinGrid
             UpdateCell(cell, value);
         }
 
+        /// <summary>Paints a cell with the appearances that apply to it, from the layout's defaults to the cell's own.</summary>
         private void OnViewCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex < 0 || e.RowIndex >= visibleRows.Count || e.ColumnIndex < 0)
                 return;
             var row = visibleRows[e.RowIndex];
-            ApplyAppearance(e.CellStyle, row.Appearance);
             var cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            var over = layout.Override;
+            var bandOver = row.Band.Override;
+            ApplyAppearance(e.CellStyle, over.RowAppearance);
+            ApplyAppearance(e.CellStyle, bandOver.RowAppearance);
+            if (e.RowIndex % 2 == 1)
+            {
+                ApplyAppearance(e.CellStyle, over.RowAlternateAppearance);
+                ApplyAppearance(e.CellStyle, bandOver.RowAlternateAppearance);
+            }
+            ApplyAppearance(e.CellStyle, over.CellAppearance);
+            ApplyAppearance(e.CellStyle, bandOver.CellAppearance);
+            if (cell != null)
+                ApplyAppearance(e.CellStyle, cell.Column.CellAppearance);
+            ApplyAppearance(e.CellStyle, row.Appearance);
+            ApplyAppearance(e.CellStyle, row.CellAppearance);
             if (cell != null && cell.HasAppearance)
                 ApplyAppearance(e.CellStyle, cell.Appearance);
+            if (row == activeRow)
+                ApplyAppearance(e.CellStyle, over.ActiveRowAppearance);
+            if (cell != null && cell == activeCell)
+                ApplyAppearance(e.CellStyle, over.ActiveCellAppearance);
+            if (cell != null && cell.Activation == Activation.Disabled)
+                e.CellStyle.ForeColor = SystemColors.GrayText;
+            var selected = over.SelectedRowAppearance;
+            if (selected.BackColor != Color.Empty)
+                e.CellStyle.SelectionBackColor = selected.BackColor;
+            if (selected.ForeColor != Color.Empty)
+                e.CellStyle.SelectionForeColor = selected.ForeColor;
         }
 
         private void OnViewCurrentCellChanged(object sender, EventArgs e)
@@ -1498,12 +1552,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             base.OnGotFocus(e);
             view.Focus();
-        }
-
-        public override string Text
-        {
-            get => base.Text;
-            set => base.Text = value;
         }
 
         protected override void Dispose(bool disposing)
