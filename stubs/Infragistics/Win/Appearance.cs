@@ -62,6 +62,8 @@ namespace Infragistics.Win
         public override FontData FontData => fontData;
         private object _image;
         public override object Image { get => _image; set => Set(ref _image, value); }
+        private Alpha _themedElementAlpha;
+        public Alpha ThemedElementAlpha { get => _themedElementAlpha; set => Set(ref _themedElementAlpha, value); }
         private Alpha _imageAlpha;
         public Alpha ImageAlpha { get => _imageAlpha; set => Set(ref _imageAlpha, value); }
         private HAlign _imageHAlign;

@@ -62,6 +62,9 @@ namespace Infragistics.Win
 
         internal IList<UIElement> ChildElements => childElements;
 
+        /// <summary>The element the mouse entered last (kept on a control's main element).</summary>
+        public UIElement LastElementEntered { get; internal set; }
+
         public object GetContext()
         {
             return Context;

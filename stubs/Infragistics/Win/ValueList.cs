@@ -41,6 +41,15 @@ namespace Infragistics.Win
 
         public int ItemCount => items.Count;
 
+        /// <summary>The index of the item picked last from the list (-1 when none).</summary>
+        public int SelectedItemIndex { get; set; } = -1;
+
+        public ValueListItem SelectedItem
+        {
+            get => SelectedItemIndex >= 0 && SelectedItemIndex < items.Count ? items[SelectedItemIndex] : null;
+            set => SelectedItemIndex = value == null ? -1 : items.IndexOf(value);
+        }
+
         public ValueListItem FindByDataValue(object dataValue)
         {
             foreach (ValueListItem item in items)
@@ -71,11 +80,6 @@ namespace Infragistics.Win
             }
             index = -1;
             return null;
-        }
-
-        public object GetValue(int index)
-        {
-            return index >= 0 && index < items.Count ? items[index].DataValue : null;
         }
 
         public ValueList Clone()
@@ -178,18 +182,13 @@ namespace Infragistics.Win
         public void Clear()
         {
             Items.Clear();
+            owner.SelectedItemIndex = -1;
             owner.OnItemsChanged();
         }
 
         public bool Contains(ValueListItem item)
         {
             return Items.Contains(item);
-        }
-
-        public void Remove(ValueListItem item)
-        {
-            Items.Remove(item);
-            owner.OnItemsChanged();
         }
 
         IEnumerator<ValueListItem> IEnumerable<ValueListItem>.GetEnumerator()
