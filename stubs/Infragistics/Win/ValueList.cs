@@ -191,6 +191,15 @@ namespace Infragistics.Win
             return Items.Contains(item);
         }
 
+        /// <summary>Removes an item (the editors' RemoveAt uses it).</summary>
+        internal void Remove(ValueListItem item)
+        {
+            Items.Remove(item);
+            if (owner.SelectedItemIndex >= Items.Count)
+                owner.SelectedItemIndex = -1;
+            owner.OnItemsChanged();
+        }
+
         IEnumerator<ValueListItem> IEnumerable<ValueListItem>.GetEnumerator()
         {
             foreach (object item in Items.ToArray())
