@@ -20,6 +20,7 @@ namespace Infragistics.Win
     public partial class Appearance : AppearanceBase
     {
         private readonly FontData fontData;
+        private bool appliedBackColor, appliedForeColor;
 
         public Appearance()
         {
@@ -111,6 +112,11 @@ namespace Infragistics.Win
             set => ImageVAlign = ParseEnum(value, VAlign.Default);
         }
 
+        public void ResetForeColor()
+        {
+            ForeColor = Color.Empty;
+        }
+
         /// <summary>Raised when a property changes, so the control that shows it can repaint.</summary>
         internal event EventHandler Changed;
 
@@ -179,10 +185,17 @@ namespace Infragistics.Win
         {
             if (control == null)
                 return;
+            // A colour this appearance set earlier and has since reset goes back to the control's default.
             if (!BackColor.IsEmpty)
                 control.BackColor = BackColor;
+            else if (appliedBackColor)
+                control.ResetBackColor();
             if (!ForeColor.IsEmpty)
                 control.ForeColor = ForeColor;
+            else if (appliedForeColor)
+                control.ResetForeColor();
+            appliedBackColor = !BackColor.IsEmpty;
+            appliedForeColor = !ForeColor.IsEmpty;
             Font font = fontData.CreateFont(control.Font);
             if (font != null)
                 control.Font = font;

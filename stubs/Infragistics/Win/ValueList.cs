@@ -169,6 +169,14 @@ namespace Infragistics.Win
             return item;
         }
 
+        public ValueListItem Insert(int index, object dataValue, string displayText)
+        {
+            var item = new ValueListItem(dataValue, displayText) { ValueList = owner };
+            Items.Insert(index, item);
+            owner.OnItemsChanged();
+            return item;
+        }
+
         public void AddRange(ValueListItem[] items)
         {
             foreach (ValueListItem item in items)
@@ -191,8 +199,7 @@ namespace Infragistics.Win
             return Items.Contains(item);
         }
 
-        /// <summary>Removes an item (the editors' RemoveAt uses it).</summary>
-        internal void Remove(ValueListItem item)
+        public void Remove(ValueListItem item)
         {
             Items.Remove(item);
             if (owner.SelectedItemIndex >= Items.Count)
