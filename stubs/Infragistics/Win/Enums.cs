@@ -51,7 +51,7 @@ namespace Infragistics.Win
         Office2010Button, VisualStudio2005Button, WindowsVista, WindowsVistaButton, WindowsXP, WindowsXPCommandButton
     }
 
-    public enum ButtonDisplayStyle { Always, Never, OnMouseEnter, OnCellActivate, OnRowActivate }
+    public enum ButtonDisplayStyle { Always, Never }
 
     public enum EmbeddableElementDisplayStyle { Default, Standard, Flat, Office2000, Office2007 }
 

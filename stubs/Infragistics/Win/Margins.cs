@@ -16,5 +16,7 @@ namespace Infragistics.Win
     /// <summary>Something that shows a keyed popup (a toolbars manager's popup menus) for a drop-down button.</summary>
     public partial interface IPopupItemProvider
     {
+        /// <summary>Shows the popup with the given key at a screen point; false when there is none.</summary>
+        bool ShowPopup(string popupItemKey, System.Windows.Forms.Control owner, System.Drawing.Point screenLocation);
     }
 }

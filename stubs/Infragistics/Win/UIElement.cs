@@ -10,8 +10,6 @@ using Infragistics.Shared;
 
 namespace Infragistics.Win
 {
-    public enum ScrollButton { Left, Right, Up, Down }
-
     [Flags]
     public enum UIElementButtonState { None = 0, Enabled = 1, Selected = 2 }
 

@@ -106,6 +106,14 @@ namespace Infragistics.Win.Misc
         public string PopupItemKey { get; set; }
 
         public IPopupItemProvider PopupItemProvider { get; set; }
+
+        /// <summary>A click opens the popup below the button.</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (PopupItemProvider != null && !string.IsNullOrEmpty(PopupItemKey))
+                PopupItemProvider.ShowPopup(PopupItemKey, this, PointToScreen(new Point(0, Height)));
+        }
     }
 
     /// <summary>Base of Infragistics controls drawn by the stand-in.</summary>
