@@ -102,33 +102,6 @@ namespace Infragistics.Win
 
         public event EventHandler ValueChanged;
 
-        /// <summary>Raised before a cell enters edit mode with this editor; cancel to keep it from editing.</summary>
-        public event CancelEventHandler BeforeEnterEditMode;
-
-        /// <summary>The text being typed while in edit mode (empty otherwise).</summary>
-        public string CurrentEditText => EditControl?.Text ?? string.Empty;
-
-        public int SelectionStart
-        {
-            get => (EditControl as TextBoxBase)?.SelectionStart ?? 0;
-            set
-            {
-                if (EditControl is TextBoxBase box)
-                    box.SelectionStart = value;
-            }
-        }
-
-        public int SelectionLength
-        {
-            get => (EditControl as TextBoxBase)?.SelectionLength ?? 0;
-            set
-            {
-                if (EditControl is TextBoxBase box)
-                    box.SelectionLength = value;
-            }
-        }
-
-
         /// <summary>Asks the hosting control to put the element's cell in edit mode.</summary>
         internal event EventHandler<UIElement> EnterEditModeRequested;
 
@@ -143,14 +116,6 @@ namespace Infragistics.Win
             if (selectAll && EditControl is TextBoxBase box)
                 box.SelectAll();
             return IsInEditMode;
-        }
-
-        /// <summary>Called by the hosting control before edit mode; true when a handler cancelled it.</summary>
-        internal bool OnBeforeEnterEditMode()
-        {
-            var args = new CancelEventArgs();
-            BeforeEnterEditMode?.Invoke(this, args);
-            return args.Cancel;
         }
 
         /// <summary>Called by the hosting control when the edited text changes.</summary>

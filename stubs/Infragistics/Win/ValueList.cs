@@ -169,14 +169,6 @@ namespace Infragistics.Win
             return item;
         }
 
-        public ValueListItem Insert(int index, object dataValue, string displayText)
-        {
-            var item = new ValueListItem(dataValue, displayText) { ValueList = owner };
-            Items.Insert(index, item);
-            owner.OnItemsChanged();
-            return item;
-        }
-
         public void AddRange(ValueListItem[] items)
         {
             foreach (ValueListItem item in items)
