@@ -12,6 +12,9 @@ namespace Infragistics.Win
     {
         string GetText(object dataValue, ref int index);
         object GetValue(string text, ref int index);
+
+        /// <summary>The index of the item picked last (-1 when none).</summary>
+        int SelectedItemIndex { get; set; }
     }
 
     public partial class ValueList : KeyedSubObjectBase, IValueList
