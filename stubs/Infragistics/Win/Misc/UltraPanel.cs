@@ -19,6 +19,12 @@ namespace Infragistics.Win.Misc
             Controls.Add(clientArea);
         }
 
+        /// <summary>Controls added to the panel itself go into its client area.</summary>
+        protected override ControlCollection CreateControlsInstance()
+        {
+            return new ClientAreaRedirect(this);
+        }
+
         /// <summary>The panel that holds the child controls.</summary>
         public Panel ClientArea => clientArea;
 
@@ -71,15 +77,31 @@ namespace Infragistics.Win.Misc
         {
             Appearance a = appearance.Value;
             a.ApplyTo(this);
-            if (!a.BackColor.IsEmpty)
-                clientArea.BackColor = a.BackColor;
             if (a.ImageBackground != null)
             {
-                BackgroundImage = a.ImageBackground;
-                BackgroundImageLayout = a.ImageBackgroundStyle == ImageBackgroundStyle.Stretched ? ImageLayout.Stretch
+                clientArea.BackgroundImage = a.ImageBackground;
+                clientArea.BackgroundImageLayout = a.ImageBackgroundStyle == ImageBackgroundStyle.Stretched ? ImageLayout.Stretch
                     : a.ImageBackgroundStyle == ImageBackgroundStyle.Centered ? ImageLayout.Center : ImageLayout.Tile;
             }
             Invalidate(true);
+        }
+
+        private sealed class ClientAreaRedirect : ControlCollection
+        {
+            private readonly UltraPanel panel;
+
+            public ClientAreaRedirect(UltraPanel panel) : base(panel)
+            {
+                this.panel = panel;
+            }
+
+            public override void Add(Control value)
+            {
+                if (panel.clientArea == null || value == panel.clientArea)
+                    base.Add(value);
+                else
+                    panel.clientArea.Controls.Add(value);
+            }
         }
     }
 }
