@@ -28,7 +28,7 @@ namespace Infragistics.Win.UltraWinGrid
         public ColumnsCollection Columns { get; }
         public SortedColumnsCollection SortedColumns { get; }
         public UltraGridOverride Override { get; }
-        public UltraGridBand ParentBand => Layout != null && ParentIndex >= 0 && ParentIndex < Layout.Bands.Count ? Layout.Bands[ParentIndex] : null;
+        internal UltraGridBand ParentBand => Layout != null && ParentIndex >= 0 && ParentIndex < Layout.Bands.Count ? Layout.Bands[ParentIndex] : null;
 
         /// <summary>The column of the parent band whose values are this band's child lists.</summary>
         internal PropertyDescriptor ParentProperty { get; set; }

@@ -78,7 +78,6 @@ namespace Infragistics.Win.UltraWinGrid
             set { format = value; Changed(); }
         }
 
-        public IFormatProvider FormatInfo { get; set; }
 
         public ColumnStyle Style
         {
@@ -314,12 +313,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public void Remove(string key) => Remove(Find(key));
-
-        public void ClearUnbound()
-        {
-            items.RemoveAll(c => !c.IsBound);
-            Band?.Layout?.Grid?.LayoutChanged();
-        }
 
         public IEnumerator<UltraGridColumn> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();

@@ -90,14 +90,12 @@ namespace Infragistics.Win.UltraWinGrid
 
     public partial class InitializeRowEventArgs : EventArgs
     {
-        public InitializeRowEventArgs(UltraGridRow row, bool reInitialize)
+        public InitializeRowEventArgs(UltraGridRow row)
         {
             Row = row;
-            ReInitialize = reInitialize;
         }
 
         public UltraGridRow Row { get; }
-        public bool ReInitialize { get; }
     }
 
     public partial class InitializeTemplateAddRowEventArgs : EventArgs
@@ -132,14 +130,12 @@ namespace Infragistics.Win.UltraWinGrid
 
     public partial class BeforeRowResizeEventArgs : CancelEventArgs
     {
-        public BeforeRowResizeEventArgs(UltraGridRow row, int newHeight)
+        public BeforeRowResizeEventArgs(UltraGridRow row)
         {
             Row = row;
-            NewHeight = newHeight;
         }
 
         public UltraGridRow Row { get; }
-        public int NewHeight { get; set; }
     }
 
     public partial class InitializeLayoutEventArgs : EventArgs
@@ -157,14 +153,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public partial class BeforeExitEditModeEventArgs : CancelEventArgs
     {
-        public BeforeExitEditModeEventArgs(bool forceExit, bool cancellingEditOperation)
-        {
-            ForceExit = forceExit;
-            CancellingEditOperation = cancellingEditOperation;
-        }
-
-        public bool ForceExit { get; }
-        public bool CancellingEditOperation { get; }
     }
 
     public partial class ErrorEventArgs : CancelEventArgs
@@ -250,8 +238,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public partial class AfterColPosChangedEventArgs : EventArgs
     {
-        public AfterColPosChangedEventArgs(UltraGridColumn[] columns) { ColumnHeaders = columns; }
-        public UltraGridColumn[] ColumnHeaders { get; }
+
     }
 
     public partial class SummaryValueChangedEventArgs : EventArgs

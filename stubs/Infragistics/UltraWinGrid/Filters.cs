@@ -114,11 +114,11 @@ namespace Infragistics.Win.UltraWinGrid
             CompareValue = compareValue;
         }
 
-        public FilterComparisionOperator ComparisionOperator { get; }
-        public object CompareValue { get; }
+        internal FilterComparisionOperator ComparisionOperator { get; }
+        internal object CompareValue { get; }
 
         /// <summary>Equals: the cell's value, or its shown text, equals the compare value.</summary>
-        public bool MeetsCriteria(UltraGridCell cell)
+        internal bool MeetsCriteria(UltraGridCell cell)
         {
             var value = cell.Value;
             if (CompareValue == null || CompareValue is DBNull)

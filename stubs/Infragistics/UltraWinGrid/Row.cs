@@ -22,7 +22,7 @@ namespace Infragistics.Win.UltraWinGrid
             ListObject = listObject;
         }
 
-        public RowsCollection ParentCollection { get; }
+        internal RowsCollection ParentCollection { get; }
         public UltraGridBand Band => ParentCollection.Band;
         public UltraGridRow ParentRow => ParentCollection.ParentRow;
         public object ListObject { get; internal set; }
@@ -31,12 +31,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         public int Index => ParentCollection.IndexOf(this);
         public int ListIndex => ParentCollection.List == null ? -1 : ParentCollection.List.IndexOf(ListObject);
-        public int VisibleIndex => Grid == null ? -1 : Grid.VisibleIndexOf(this);
         public CellsCollection Cells => cells ?? (cells = new CellsCollection(this));
         public ChildBandsCollection ChildBands => childBands ?? (childBands = new ChildBandsCollection(this));
 
-        public bool IsDataRow => true;
-        public bool IsGroupByRow => false;
         public bool IsAddRow { get; internal set; }
         public bool IsTemplateAddRow => false;
         public bool IsUnmodifiedTemplateAddRow => false;
@@ -101,8 +98,6 @@ namespace Infragistics.Win.UltraWinGrid
             return Grid.ActiveRow == this;
         }
 
-        public bool HasChild() => ChildBands.Count > 0 && ChildBands.Cast<UltraGridChildBand>().Any(b => b.Rows.Count > 0);
-
         public UltraGridRow GetChild(ChildRow child)
         {
             foreach (UltraGridChildBand band in ChildBands)
@@ -157,14 +152,6 @@ namespace Infragistics.Win.UltraWinGrid
             return true;
         }
 
-        public void CancelUpdate()
-        {
-            if (ListObject is IEditableObject editable)
-                editable.CancelEdit();
-            DataChanged = false;
-            Refresh();
-        }
-
         public void Refresh() => Grid?.RowChanged(this);
 
         /// <summary>ReloadData: reads the bound item again and raises InitializeRow.</summary>
@@ -178,8 +165,6 @@ namespace Infragistics.Win.UltraWinGrid
         public object GetCellValue(UltraGridColumn column) => Cells[column].Value;
 
         public object GetCellValue(string key) => Cells[key].Value;
-
-        public string GetCellText(UltraGridColumn column) => Cells[column].Text;
 
         internal bool HasCell(UltraGridColumn column) => cells != null && cells.Created(column);
 
@@ -324,11 +309,9 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public bool IsActiveCell => Row.Grid != null && Row.Grid.ActiveCell == this;
-
         public bool Activated
         {
-            get => IsActiveCell;
+            get => Row.Grid != null && Row.Grid.ActiveCell == this;
             set { if (value) Activate(); }
         }
 
@@ -392,15 +375,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DataChanged = false;
             OriginalValue = null;
-        }
-
-        public void CancelUpdate()
-        {
-            if (DataChanged)
-            {
-                Store(OriginalValue);
-                AcceptChanges();
-            }
         }
 
         public override string ToString() => Text;
@@ -475,10 +449,9 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow GetItem(int index) => items[index];
         public UltraGridRow TemplateAddRow => null;
         public UltraGridFilterRow FilterRow => null;
-        public bool IsRootRowsCollection => ParentRow == null;
         internal UltraGridBase Grid => Band.Layout?.Grid;
 
-        public UltraGridRow GetRowWithListIndex(int listIndex)
+        internal UltraGridRow GetRowWithListIndex(int listIndex)
         {
             if (List == null || listIndex < 0 || listIndex >= List.Count)
                 return null;
@@ -486,8 +459,6 @@ namespace Infragistics.Win.UltraWinGrid
             return items.FirstOrDefault(r => SameItem(r.ListObject, item));
         }
 
-        public UltraGridRow[] GetAllNonGroupByRows() => items.ToArray();
-        public UltraGridRow[] GetFilteredInNonGroupByRows() => items.Where(r => !r.IsFilteredOut).ToArray();
         public UltraGridRow[] All => items.ToArray();
 
         public UltraGridRow GetRowAtVisibleIndex(int visibleIndex)

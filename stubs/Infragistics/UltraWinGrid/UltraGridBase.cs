@@ -564,7 +564,7 @@ namespace Infragistics.Win.UltraWinGrid
             row.Initializing = true;
             try
             {
-                InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, reInitialize));
+                InitializeRow?.Invoke(this, new InitializeRowEventArgs(row));
             }
             finally
             {
@@ -1292,7 +1292,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (syncing || !view.IsCurrentCellInEditMode)
                 return;
-            var args = new BeforeExitEditModeEventArgs(false, false);
+            var args = new BeforeExitEditModeEventArgs();
             BeforeExitEditMode?.Invoke(this, args);
             e.Cancel = args.Cancel;
         }
@@ -1402,7 +1402,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 syncing = false;
             }
-            AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs(new[] { column }));
+            AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs());
         }
 
         private void OnViewRowHeightChanged(object sender, DataGridViewRowEventArgs e)
@@ -1410,7 +1410,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (syncing || e.Row.Index < 0 || e.Row.Index >= visibleRows.Count)
                 return;
             var row = visibleRows[e.Row.Index];
-            var args = new BeforeRowResizeEventArgs(row, e.Row.Height);
+            var args = new BeforeRowResizeEventArgs(row);
             BeforeRowResize?.Invoke(this, args);
             if (args.Cancel)
                 return;
