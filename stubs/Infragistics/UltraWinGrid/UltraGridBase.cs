@@ -27,6 +27,7 @@ namespace Infragistics.Win.UltraWinGrid
         private int updateCount;
         private bool layoutDirty;
         private bool syncing;
+        private bool viewAdding;
         private UltraGridUIElement gridElement;
         private EmbeddableEditorBase editingEditor;
         private string lastEditText;
@@ -739,7 +740,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Moves the view's current cell to the active cell (or the active row's first cell).</summary>
         private void SyncCurrentCell()
         {
-            if (syncing || layoutDirty && updateCount > 0)
+            if (syncing || viewAdding || layoutDirty && updateCount > 0)
                 return;
             syncing = true;
             try
@@ -942,6 +943,11 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Rows were added, removed, hidden or reordered.</summary>
         internal void RowsChanged()
         {
+            if (viewAdding)
+            {
+                visibleRows = VisibleRootRows();
+                return;
+            }
             if (initializing || updateCount > 0)
             {
                 layoutDirty = true;
@@ -991,6 +997,7 @@ namespace Infragistics.Win.UltraWinGrid
                 view.ColumnHeadersVisible = band.ColHeadersVisible && view.Columns.Count > 0;
                 view.RowHeadersVisible = Resolve(band.Override.RowSelectors, over.RowSelectors, true);
                 view.ReadOnly = !Resolve(band.Override.AllowUpdate, over.AllowUpdate, true);
+                view.AllowUserToAddRows = CanAddFromView(band);
                 var click = band.Override.CellClickAction != CellClickAction.Default ? band.Override.CellClickAction : over.CellClickAction;
                 view.SelectionMode = click == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
                 var selectType = band.Override.SelectTypeRow != SelectType.Default ? band.Override.SelectTypeRow : over.SelectTypeRow;
@@ -1112,11 +1119,24 @@ namespace Infragistics.Win.UltraWinGrid
             syncing = true;
             try
             {
-                visibleRows = rows == null ? new List<UltraGridRow>() : rows.Where(r => !r.Hidden && !r.IsFilteredOut).ToList();
+                visibleRows = VisibleRootRows();
                 if (view.IsCurrentCellInEditMode)
                     view.CancelEdit();
-                view.RowCount = 0;
-                view.RowCount = visibleRows.Count;
+                var firstShown = view.FirstDisplayedScrollingRowIndex;
+                view.Rows.Clear();
+                var count = visibleRows.Count + (view.AllowUserToAddRows ? 1 : 0);
+                if (count > view.RowCount)
+                    view.RowCount = count;
+                if (firstShown > 0 && firstShown < view.RowCount)
+                {
+                    try
+                    {
+                        view.FirstDisplayedScrollingRowIndex = firstShown;
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                }
                 view.ClearSelection();
                 foreach (var row in Selected.Rows)
                 {
@@ -1192,21 +1212,71 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Value = value;
         }
 
-        private void OnViewCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        private List<UltraGridRow> VisibleRootRows() =>
+            rows == null ? new List<UltraGridRow>() : rows.Where(r => !r.Hidden && !r.IsFilteredOut).ToList();
+
+        /// <summary>True when the band's AllowAddNew lets the user add rows and its list can take new items.</summary>
+        private bool CanAddFromView(UltraGridBand band)
         {
-            var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-            if (cell == null)
+            var allow = band.Override.AllowAddNew != AllowAddNew.Default ? band.Override.AllowAddNew : layout.Override.AllowAddNew;
+            if (allow == AllowAddNew.Default || allow == AllowAddNew.No || view.ReadOnly)
+                return false;
+            var list = rows?.List;
+            if (list == null)
+                return false;
+            return list is IBindingList bindingList ? bindingList.AllowNew : !list.IsFixedSize && !list.IsReadOnly;
+        }
+
+        /// <summary>The user typed in the view's new row: an item is added to the list and the value stored in it.</summary>
+        private void AddRowFromView(DataGridViewCellValueEventArgs e)
+        {
+            UltraGridRow row;
+            viewAdding = true;
+            try
+            {
+                row = AddNewRow(RootBand());
+            }
+            finally
+            {
+                viewAdding = false;
+            }
+            if (row == null)
                 return;
-            object value = e.Value;
+            visibleRows.Remove(row);
+            visibleRows.Insert(Math.Min(e.RowIndex, visibleRows.Count), row);
+            activeRow = row;
+            var cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell != null)
+            {
+                activeCell = cell;
+                UpdateCell(cell, ValueFromView(cell, e.Value));
+            }
+        }
+
+        private static object ValueFromView(UltraGridCell cell, object value)
+        {
             var list = cell.ValueList ?? cell.Column.ValueList;
             if (list != null && value is string text)
             {
                 var index = -1;
                 var dataValue = list.GetValue(text, ref index);
                 if (index >= 0)
-                    value = dataValue;
+                    return dataValue;
             }
-            UpdateCell(cell, value);
+            return value;
+        }
+
+        private void OnViewCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.RowIndex >= visibleRows.Count && e.ColumnIndex >= 0)
+            {
+                AddRowFromView(e);
+                return;
+            }
+            var cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell == null)
+                return;
+            UpdateCell(cell, ValueFromView(cell, e.Value));
         }
 
         /// <summary>Paints a cell with the appearances that apply to it, from the layout's defaults to the cell's own.</summary>
@@ -1275,6 +1345,11 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
+            if (e.RowIndex >= visibleRows.Count && e.ColumnIndex >= 0)
+            {
+                e.Cancel = ((UltraGridColumn)view.Columns[e.ColumnIndex].Tag).CellActivation != Activation.AllowEdit;
+                return;
+            }
             var cell = ViewCell(e.RowIndex, e.ColumnIndex);
             if (cell == null || cell.Activation != Activation.AllowEdit)
             {
