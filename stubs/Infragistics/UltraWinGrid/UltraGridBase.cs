@@ -475,6 +475,8 @@ namespace Infragistics.Win.UltraWinGrid
                     InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(layout));
                 rows.SetList(list);
                 Hook(list as IBindingList);
+                if (list != null)
+                    CurrentBindingContext();
             }
             finally
             {
@@ -707,11 +709,46 @@ namespace Infragistics.Win.UltraWinGrid
             activeRow = row;
             if (activeCell != null && activeCell.Row != row)
                 activeCell = null;
+            SyncCurrencyManager(row);
             if (row != null)
                 OnAfterRowActivate();
             if (syncView)
                 SyncCurrentCell();
             return true;
+        }
+
+        /// <summary>The binding context (the first read makes it, which makes the view bind again: not a user's move).</summary>
+        private BindingContext CurrentBindingContext()
+        {
+            var wasSyncing = syncing;
+            syncing = true;
+            try
+            {
+                return BindingContext;
+            }
+            finally
+            {
+                syncing = wasSyncing;
+            }
+        }
+
+        /// <summary>Moves the position of the data source's currency manager to the active root row's item.</summary>
+        private void SyncCurrencyManager(UltraGridRow row)
+        {
+            if (row == null || row.ParentRow != null || dataSource == null || viewAdding)
+                return;
+            try
+            {
+                if (CurrentBindingContext()?[dataSource, dataMember] is CurrencyManager manager && manager.List == rows?.List)
+                {
+                    var index = row.ListIndex;
+                    if (index >= 0 && index < manager.Count && manager.Position != index)
+                        manager.Position = index;
+                }
+            }
+            catch (ArgumentException)
+            {
+            }
         }
 
         private void SetActiveCell(UltraGridCell cell)
@@ -1609,6 +1646,21 @@ namespace Infragistics.Win.UltraWinGrid
             if (UpdateMode == UpdateMode.OnRowChangeOrLostFocus || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
                 activeRow?.Update();
             base.OnLeave(e);
+        }
+
+        /// <summary>The view binds again when the binding context changes; that is no move of the user.</summary>
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            var wasSyncing = syncing;
+            syncing = true;
+            try
+            {
+                base.OnBindingContextChanged(e);
+            }
+            finally
+            {
+                syncing = wasSyncing;
+            }
         }
 
         protected override void OnEnabledChanged(EventArgs e)
