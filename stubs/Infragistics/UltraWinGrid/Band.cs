@@ -60,7 +60,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>Binds the band's columns to the item properties of its list: matching keys are kept, new ones added.</summary>
-        internal void Bind(PropertyDescriptorCollection properties)
+        internal void Bind(PropertyDescriptorCollection properties, bool hideNewColumns)
         {
             foreach (UltraGridColumn column in Columns)
                 column.Property = null;
@@ -73,6 +73,7 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     column = new UltraGridColumn(property.Name);
                     column.Header.VisiblePosition = Columns.Count;
+                    column.Hidden = hideNewColumns;
                     Columns.Attach(column);
                 }
                 column.Property = property;

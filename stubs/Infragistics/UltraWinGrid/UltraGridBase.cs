@@ -152,10 +152,23 @@ namespace Infragistics.Win.UltraWinGrid
             Rebind();
         }
 
+        /// <summary>Binds to the list; columns of the data that the layout has not got are added hidden when hideNewColumns.</summary>
         public void SetDataBinding(object dataSource, string dataMember, bool hideNewColumns)
         {
-            SetDataBinding(dataSource, dataMember);
+            this.dataSource = dataSource;
+            this.dataMember = dataMember ?? string.Empty;
+            this.hideNewColumns = hideNewColumns;
+            try
+            {
+                Rebind();
+            }
+            finally
+            {
+                this.hideNewColumns = false;
+            }
         }
+
+        private bool hideNewColumns;
 
         public void DataBind() => Rebind();
 
@@ -464,7 +477,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (list != null)
                 {
                     var properties = ListBindingHelper.GetListItemProperties(list);
-                    band.Bind(properties);
+                    band.Bind(properties, hideNewColumns);
                     BindChildBands(band, list, properties, new List<PropertyDescriptor>(), 1);
                 }
                 rows = new RowsCollection(band, null, list);
@@ -511,7 +524,7 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     continue;
                 }
-                band.Bind(childProperties);
+                band.Bind(childProperties, hideNewColumns);
                 BindChildBands(band, list, childProperties, childPath, depth + 1);
             }
         }
@@ -1661,6 +1674,8 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 syncing = wasSyncing;
             }
+            if (activeRow != null)
+                SyncCurrentCell();
         }
 
         protected override void OnEnabledChanged(EventArgs e)
