@@ -129,7 +129,7 @@ namespace Infragistics.Win.UltraWinGrid
         public void CollapseAll() => Expanded = false;
 
         /// <summary>Removes the row's item from the bound list, after BeforeRowsDeleted.</summary>
-        public bool Delete() => Delete(true);
+        public bool Delete() => Delete(false);
 
         public bool Delete(bool displayPrompt)
         {

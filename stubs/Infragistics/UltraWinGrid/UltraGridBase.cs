@@ -53,37 +53,37 @@ namespace Infragistics.Win.UltraWinGrid
                 EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2,
             };
             view.CellValueNeeded += OnViewCellValueNeeded;
-            view.CellValuePushed += OnViewCellValuePushed;
+            view.CellValuePushed += (s, e) => InViewEvent(() => OnViewCellValuePushed(s, e));
             view.CellFormatting += OnViewCellFormatting;
-            view.CurrentCellChanged += OnViewCurrentCellChanged;
-            view.SelectionChanged += OnViewSelectionChanged;
-            view.CellBeginEdit += OnViewCellBeginEdit;
-            view.CellValidating += OnViewCellValidating;
-            view.CellEndEdit += OnViewCellEndEdit;
-            view.CurrentCellDirtyStateChanged += OnViewCurrentCellDirtyStateChanged;
-            view.CellContentClick += OnViewCellContentClick;
-            view.CellClick += OnViewCellClick;
-            view.CellDoubleClick += OnViewCellDoubleClick;
-            view.ColumnHeaderMouseClick += OnViewColumnHeaderMouseClick;
-            view.CellMouseClick += OnViewCellMouseClick;
-            view.Scroll += OnViewScroll;
-            view.ColumnDisplayIndexChanged += OnViewColumnDisplayIndexChanged;
-            view.RowHeightChanged += OnViewRowHeightChanged;
+            view.CurrentCellChanged += (s, e) => InViewEvent(() => OnViewCurrentCellChanged(s, e));
+            view.SelectionChanged += (s, e) => InViewEvent(() => OnViewSelectionChanged(s, e));
+            view.CellBeginEdit += (s, e) => InViewEvent(() => OnViewCellBeginEdit(s, e));
+            view.CellValidating += (s, e) => InViewEvent(() => OnViewCellValidating(s, e));
+            view.CellEndEdit += (s, e) => InViewEvent(() => OnViewCellEndEdit(s, e));
+            view.CurrentCellDirtyStateChanged += (s, e) => InViewEvent(() => OnViewCurrentCellDirtyStateChanged(s, e));
+            view.CellContentClick += (s, e) => InViewEvent(() => OnViewCellContentClick(s, e));
+            view.CellClick += (s, e) => InViewEvent(() => OnViewCellClick(s, e));
+            view.CellDoubleClick += (s, e) => InViewEvent(() => OnViewCellDoubleClick(s, e));
+            view.ColumnHeaderMouseClick += (s, e) => InViewEvent(() => OnViewColumnHeaderMouseClick(s, e));
+            view.CellMouseClick += (s, e) => InViewEvent(() => OnViewCellMouseClick(s, e));
+            view.Scroll += (s, e) => InViewEvent(() => OnViewScroll(s, e));
+            view.ColumnDisplayIndexChanged += (s, e) => InViewEvent(() => OnViewColumnDisplayIndexChanged(s, e));
+            view.RowHeightChanged += (s, e) => InViewEvent(() => OnViewRowHeightChanged(s, e));
             view.SizeChanged += (s, e) => AfterRowRegionSize?.Invoke(this, new RowScrollRegionEventArgs(ActiveRowScrollRegion));
-            view.ColumnWidthChanged += OnViewColumnWidthChanged;
-            view.DataError += OnViewDataError;
-            view.EditingControlShowing += OnViewEditingControlShowing;
-            view.KeyDown += (s, e) => HandleKeyDown(e);
-            view.KeyUp += (s, e) => OnKeyUp(e);
-            view.KeyPress += (s, e) => OnKeyPress(e);
-            view.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
-            view.MouseDown += (s, e) => OnMouseDown(e);
-            view.MouseUp += (s, e) => OnMouseUp(e);
-            view.MouseMove += (s, e) => OnMouseMove(e);
-            view.MouseClick += (s, e) => OnMouseClick(e);
-            view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
-            view.Click += (s, e) => OnClick(e);
-            view.DoubleClick += (s, e) => OnDoubleClick(e);
+            view.ColumnWidthChanged += (s, e) => InViewEvent(() => OnViewColumnWidthChanged(s, e));
+            view.DataError += (s, e) => InViewEvent(() => OnViewDataError(s, e));
+            view.EditingControlShowing += (s, e) => InViewEvent(() => OnViewEditingControlShowing(s, e));
+            view.KeyDown += (s, e) => InViewEvent(() => HandleKeyDown(e));
+            view.KeyUp += (s, e) => InViewEvent(() => OnKeyUp(e));
+            view.KeyPress += (s, e) => InViewEvent(() => OnKeyPress(e));
+            view.PreviewKeyDown += (s, e) => InViewEvent(() => OnPreviewKeyDown(e));
+            view.MouseDown += (s, e) => InViewEvent(() => OnMouseDown(e));
+            view.MouseUp += (s, e) => InViewEvent(() => OnMouseUp(e));
+            view.MouseMove += (s, e) => InViewEvent(() => OnMouseMove(e));
+            view.MouseClick += (s, e) => InViewEvent(() => OnMouseClick(e));
+            view.MouseDoubleClick += (s, e) => InViewEvent(() => OnMouseDoubleClick(e));
+            view.Click += (s, e) => InViewEvent(() => OnClick(e));
+            view.DoubleClick += (s, e) => InViewEvent(() => OnDoubleClick(e));
             Controls.Add(view);
             caption = new Label { Dock = DockStyle.Top, Visible = false, TextAlign = ContentAlignment.MiddleCenter, Height = 20, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
             Controls.Add(caption);
@@ -978,8 +978,53 @@ namespace Infragistics.Win.UltraWinGrid
                 layoutDirty = true;
                 return;
             }
+            if (viewEventDepth > 0)
+            {
+                pendingLayout = true;
+                return;
+            }
             ApplyLayout();
         }
+
+        /// <summary>Runs a handler of a view event; layout and row changes it causes reach the view after the event.</summary>
+        private void InViewEvent(Action handler)
+        {
+            viewEventDepth++;
+            try
+            {
+                handler();
+            }
+            finally
+            {
+                viewEventDepth--;
+                if (viewEventDepth == 0 && (pendingLayout || pendingRows) && !pendingPosted)
+                {
+                    if (IsHandleCreated)
+                    {
+                        pendingPosted = true;
+                        BeginInvoke((Action)ApplyPending);
+                    }
+                    else
+                        ApplyPending();
+                }
+            }
+        }
+
+        private void ApplyPending()
+        {
+            pendingPosted = false;
+            var layoutToo = pendingLayout;
+            pendingLayout = pendingRows = false;
+            if (layoutToo)
+                ApplyLayout();
+            else
+                RefreshRows();
+        }
+
+        private int viewEventDepth;
+        private bool pendingLayout;
+        private bool pendingRows;
+        private bool pendingPosted;
 
         internal void SortChanged(UltraGridBand band)
         {
@@ -1001,6 +1046,11 @@ namespace Infragistics.Win.UltraWinGrid
             if (initializing || updateCount > 0)
             {
                 layoutDirty = true;
+                return;
+            }
+            if (viewEventDepth > 0)
+            {
+                pendingRows = true;
                 return;
             }
             RefreshRows();
@@ -1593,7 +1643,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>The user typed in the cell's editor: the editor's ValueChanged, then CellChange.</summary>
-        private void OnEditingControlTextChanged(object sender, EventArgs e)
+        private void OnEditingControlTextChanged(object sender, EventArgs e) => InViewEvent(() => EditingTextChanged(sender));
+
+        private void EditingTextChanged(object sender)
         {
             var text = ((Control)sender).Text;
             if (editingEditor == null || editingEditor.EditControl != sender || text == lastEditText)
@@ -1618,7 +1670,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnEditingControlKeyDown(object sender, KeyEventArgs e)
         {
-            HandleKeyDown(e);
+            InViewEvent(() => HandleKeyDown(e));
         }
 
         /// <summary>Raises KeyDown, then does the action of the first key mapping that matches the key and the grid's state.</summary>
