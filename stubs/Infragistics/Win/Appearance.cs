@@ -223,7 +223,7 @@ namespace Infragistics.Win
         private DefaultableBoolean _underline;
         public DefaultableBoolean Underline { get => _underline; set { _underline = value; owner?.OnFontChanged(); } }
         private DefaultableBoolean _strikeout;
-        public DefaultableBoolean Strikeout { get => _strikeout; set { _strikeout = value; owner?.OnFontChanged(); } }
+        internal DefaultableBoolean Strikeout { get => _strikeout; set { _strikeout = value; owner?.OnFontChanged(); } }
 
         public string BoldAsString
         {

@@ -50,8 +50,6 @@ namespace Infragistics.Win.Misc
 
         public bool ShowFocusRect { get; set; } = true;
 
-        public bool ShowOutline { get; set; } = true;
-
         public bool AutoRepeat { get; set; }
 
         public Size ImageSize { get; set; }
