@@ -98,6 +98,14 @@ namespace Infragistics.Win.UltraWinGrid
             return Grid.ActiveRow == this;
         }
 
+        public UltraGridRow GetChild(ChildRow child, UltraGridBand band)
+        {
+            foreach (UltraGridChildBand childBand in ChildBands)
+                if (childBand.Band == band && childBand.Rows.Count > 0)
+                    return childBand.Rows[0];
+            return null;
+        }
+
         public UltraGridRow GetChild(ChildRow child)
         {
             foreach (UltraGridChildBand band in ChildBands)
@@ -409,6 +417,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public bool Exists(string key) => row.Band.Columns.Exists(key);
+        public object[] All => this.Cast<object>().ToArray();
         public bool HasCell(string key) => row.Band.Columns.Exists(key);
         public int IndexOf(string key) => row.Band.Columns.IndexOf(key);
         public int IndexOf(UltraGridCell cell) => cell.Row == row ? row.Band.Columns.IndexOf(cell.Column) : -1;

@@ -185,7 +185,7 @@ namespace Infragistics.Win.UltraWinDataSource
         }
 
         /// <summary>Adds a row with the given values, in column order.</summary>
-        public UltraDataRow Add(object[] values)
+        public UltraDataRow Add(params object[] values)
         {
             var row = new UltraDataRow(this);
             row.SetValues(values);

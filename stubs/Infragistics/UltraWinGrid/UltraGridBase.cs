@@ -488,8 +488,7 @@ namespace Infragistics.Win.UltraWinGrid
                     InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(layout));
                 rows.SetList(list);
                 Hook(list as IBindingList);
-                if (list != null)
-                    CurrentBindingContext();
+                HookCurrencyManager();
             }
             finally
             {
@@ -745,6 +744,39 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>Follows the data source's currency manager: moving its position activates that item's row.</summary>
+        private void HookCurrencyManager()
+        {
+            if (currencyManager != null)
+                currencyManager.PositionChanged -= OnCurrencyPositionChanged;
+            currencyManager = null;
+            if (dataSource == null || rows?.List == null)
+                return;
+            try
+            {
+                currencyManager = CurrentBindingContext()?[dataSource, dataMember] as CurrencyManager;
+            }
+            catch (ArgumentException)
+            {
+            }
+            if (currencyManager != null && currencyManager.List == rows.List)
+                currencyManager.PositionChanged += OnCurrencyPositionChanged;
+            else
+                currencyManager = null;
+        }
+
+        private void OnCurrencyPositionChanged(object sender, EventArgs e)
+        {
+            if (followingCurrency || currencyManager == null || rows == null)
+                return;
+            var row = rows.GetRowWithListIndex(currencyManager.Position);
+            if (row != null && row != activeRow)
+                SetActiveRow(row, true);
+        }
+
+        private CurrencyManager currencyManager;
+        private bool followingCurrency;
+
         /// <summary>Moves the position of the data source's currency manager to the active root row's item.</summary>
         private void SyncCurrencyManager(UltraGridRow row)
         {
@@ -752,11 +784,21 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             try
             {
-                if (CurrentBindingContext()?[dataSource, dataMember] is CurrencyManager manager && manager.List == rows?.List)
+                if (currencyManager != null)
                 {
                     var index = row.ListIndex;
-                    if (index >= 0 && index < manager.Count && manager.Position != index)
-                        manager.Position = index;
+                    if (index >= 0 && index < currencyManager.Count && currencyManager.Position != index)
+                    {
+                        followingCurrency = true;
+                        try
+                        {
+                            currencyManager.Position = index;
+                        }
+                        finally
+                        {
+                            followingCurrency = false;
+                        }
+                    }
                 }
             }
             catch (ArgumentException)
@@ -1728,6 +1770,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (activeRow != null)
                 SyncCurrentCell();
+            HookCurrencyManager();
         }
 
         protected override void OnEnabledChanged(EventArgs e)
@@ -1751,7 +1794,11 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void Dispose(bool disposing)
         {
             if (disposing)
+            {
                 Unhook();
+                if (currencyManager != null)
+                    currencyManager.PositionChanged -= OnCurrencyPositionChanged;
+            }
             base.Dispose(disposing);
         }
     }
