@@ -103,7 +103,7 @@ namespace Infragistics.Win.UltraWinGrid
         public CellClickAction CellClickAction { get; set; }
         public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
         public DefaultableBoolean CellMultiLine { get; set; }
-        public DefaultableBoolean AutoEdit { get; set; }
+        public bool AutoEdit { get; set; } = true;
         public bool TabStop { get; set; } = true;
         public string MaskInput { get; set; }
         public Infragistics.Win.UltraWinMaskedEdit.MaskMode MaskDisplayMode { get; set; }
