@@ -1346,7 +1346,9 @@ namespace Infragistics.Win.UltraWinGrid
             if (cell == null)
                 return;
             var value = cell.Value;
-            if (view.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn || view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
+            if (view.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn combo)
+                e.Value = combo.Items.Contains(cell.Text) ? cell.Text : null;
+            else if (view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
                 e.Value = cell.Text;
             else if (value is DBNull)
                 e.Value = null;
@@ -1645,9 +1647,12 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>A value the user typed could not be parsed or stored: CellDataError, then Error (painting problems are dropped).</summary>
         private void OnViewDataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             e.ThrowException = false;
+            if ((e.Context & (DataGridViewDataErrorContexts.Parsing | DataGridViewDataErrorContexts.Commit)) == 0)
+                return;
             var args = new CellDataErrorEventArgs(false);
             OnCellDataError(args);
             if (args.RaiseErrorEvent)
