@@ -432,9 +432,12 @@ namespace Infragistics.Win.UltraWinGrid
 
         private string ListName()
         {
-            if (dataSource == null)
+            var list = rows?.List ?? ResolveList(dataSource, dataMember);
+            if (list is DataView view && view.Table != null)
+                return view.Table.TableName;
+            if (list == null)
                 return null;
-            return ListBindingHelper.GetListName(dataSource, null) is string name && name.Length > 0 ? name : dataSource.GetType().Name;
+            return ListBindingHelper.GetListName(list, null) is string name && name.Length > 0 ? name : list.GetType().Name;
         }
 
         /// <summary>The list the DataSource and DataMember name (the first table of a DataSet without a member).</summary>
