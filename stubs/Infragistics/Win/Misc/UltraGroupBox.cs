@@ -54,6 +54,13 @@ namespace Infragistics.Win.Misc
         /// <summary>The header height: the room the caption takes at the top.</summary>
         internal int HeaderHeight => Font.Height + 6;
 
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            if (appearance.HasValue)
+                AppearancePainter.PaintBackground(e.Graphics, ClientRectangle, appearance.Value, Enabled);
+        }
+
         private void ApplyAppearance(Appearance a)
         {
             a.ApplyTo(this);

@@ -55,6 +55,13 @@ namespace Infragistics.Win.Misc
             set => BackColor = value;
         }
 
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            if (appearance.HasValue)
+                AppearancePainter.PaintBackground(e.Graphics, ClientRectangle, appearance.Value, Enabled);
+        }
+
         internal static BorderStyle ToBorderStyle(UIElementBorderStyle style)
         {
             switch (style)

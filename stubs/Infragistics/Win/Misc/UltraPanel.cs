@@ -16,6 +16,11 @@ namespace Infragistics.Win.Misc
         {
             appearance = new AppearanceHolder(ApplyAppearance);
             clientArea.DoubleClick += (s, e) => DoubleClickClient?.Invoke(this, e);
+            clientArea.Paint += (s, e) =>
+            {
+                if (appearance.HasValue)
+                    AppearancePainter.PaintBackground(e.Graphics, clientArea.ClientRectangle, appearance.Value, Enabled);
+            };
             Controls.Add(clientArea);
         }
 
@@ -77,12 +82,6 @@ namespace Infragistics.Win.Misc
         {
             Appearance a = appearance.Value;
             a.ApplyTo(this);
-            if (a.ImageBackground != null)
-            {
-                clientArea.BackgroundImage = a.ImageBackground;
-                clientArea.BackgroundImageLayout = a.ImageBackgroundStyle == ImageBackgroundStyle.Stretched ? ImageLayout.Stretch
-                    : a.ImageBackgroundStyle == ImageBackgroundStyle.Centered ? ImageLayout.Center : ImageLayout.Tile;
-            }
             Invalidate(true);
         }
 
