@@ -21,6 +21,24 @@ namespace Infragistics.Win.UltraWinEditors
                 upDown.TextAlign = align.Value;
         }
 
+        /// <summary>The WinForms border that shows an element border style best.</summary>
+        public static BorderStyle ToBorderStyle(UIElementBorderStyle style)
+        {
+            switch (style)
+            {
+                case UIElementBorderStyle.Default: return BorderStyle.Fixed3D;
+                case UIElementBorderStyle.None: return BorderStyle.None;
+                case UIElementBorderStyle.Inset:
+                case UIElementBorderStyle.InsetSoft:
+                case UIElementBorderStyle.Raised:
+                case UIElementBorderStyle.RaisedSoft:
+                case UIElementBorderStyle.Etched:
+                case UIElementBorderStyle.Bump:
+                    return BorderStyle.Fixed3D;
+                default: return BorderStyle.FixedSingle;
+            }
+        }
+
         public static HorizontalAlignment? ToHorizontal(HAlign align)
         {
             switch (align)

@@ -138,6 +138,18 @@ namespace Infragistics.Win.UltraWinEditors
 
         public MaskedEditTabNavigation TabNavigation { get; set; }
 
+        private UIElementBorderStyle borderStyle;
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = EditorLook.ToBorderStyle(value);
+            }
+        }
+
         public DefaultableBoolean UseOsThemes { get; set; }
 
         public bool AlwaysInEditMode { get; set; }

@@ -16,6 +16,7 @@ namespace Infragistics.Win.UltraWinEditors
         private string displayMember = string.Empty;
         private string valueMember = string.Empty;
         private Infragistics.Win.DropDownStyle dropDownStyle = Infragistics.Win.DropDownStyle.Default;
+        private Infragistics.Win.AutoCompleteMode autoCompleteMode;
         private bool syncing;
         private bool readOnly;
         private int initializing;
@@ -96,6 +97,25 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 dropDownStyle = value;
                 base.DropDownStyle = value == Infragistics.Win.DropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+            }
+        }
+
+        /// <summary>How typed text is completed from the items.</summary>
+        public new Infragistics.Win.AutoCompleteMode AutoCompleteMode
+        {
+            get => autoCompleteMode;
+            set
+            {
+                autoCompleteMode = value;
+                switch (value)
+                {
+                    case Infragistics.Win.AutoCompleteMode.Append: base.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append; break;
+                    case Infragistics.Win.AutoCompleteMode.Suggest: base.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest; break;
+                    case Infragistics.Win.AutoCompleteMode.SuggestAppend: base.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend; break;
+                    default: base.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.None; break;
+                }
+                if (base.AutoCompleteMode != System.Windows.Forms.AutoCompleteMode.None)
+                    base.AutoCompleteSource = AutoCompleteSource.ListItems;
             }
         }
 
@@ -283,7 +303,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public bool SupportThemes { get; set; }
 
-        public bool UseFlatMode { get; set; }
+        public DefaultableBoolean UseFlatMode { get; set; }
 
         public bool ShowOverflowIndicator { get; set; }
 

@@ -24,6 +24,18 @@ namespace Infragistics.Win.UltraWinEditors
             Text = text;
         }
 
+        private Infragistics.Win.DropDownStyle dropDownStyle;
+
+        public new Infragistics.Win.DropDownStyle DropDownStyle
+        {
+            get => dropDownStyle;
+            set
+            {
+                dropDownStyle = value;
+                base.DropDownStyle = value == Infragistics.Win.DropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+            }
+        }
+
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
 
         public bool SupportThemes { get; set; }

@@ -120,6 +120,18 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
         public MaskedEditTabNavigation TabNavigation { get; set; }
 
+        private UIElementBorderStyle borderStyle;
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = EditorLook.ToBorderStyle(value);
+            }
+        }
+
         public DefaultableBoolean UseOsThemes { get; set; }
 
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }

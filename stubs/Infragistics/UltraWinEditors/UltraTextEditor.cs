@@ -61,6 +61,18 @@ namespace Infragistics.Win.UltraWinEditors
             set => nullTextAppearance.Value = value;
         }
 
+        private UIElementBorderStyle borderStyle;
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = EditorLook.ToBorderStyle(value);
+            }
+        }
+
         public DefaultableBoolean UseOsThemes { get; set; }
 
         public bool SupportThemes { get; set; }
@@ -76,6 +88,11 @@ namespace Infragistics.Win.UltraWinEditors
             get => ScrollBars;
             set => ScrollBars = value;
         }
+
+        private EditorWithText editor;
+
+        /// <summary>The embeddable editor the control edits with.</summary>
+        public EmbeddableEditorBase Editor => editor ?? (editor = new EditorWithText());
 
         public event EventHandler ValueChanged;
         public event EditorButtonEventHandler EditorButtonClick;
