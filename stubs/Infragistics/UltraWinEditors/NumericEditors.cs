@@ -160,6 +160,16 @@ namespace Infragistics.Win.UltraWinEditors
             set => appearance.Value = value;
         }
 
+        public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            var args = new BeforeExitEditModeEventArgs(false, false);
+            BeforeExitEditMode?.Invoke(this, args);
+            e.Cancel |= args.Cancel;
+            base.OnValidating(e);
+        }
+
         public event EditorButtonEventHandler EditorButtonClick;
         public event SpinButtonClickEventHandler EditorSpinButtonClick;
         public event ValidationErrorEventHandler ValidationError;

@@ -44,6 +44,13 @@ namespace Infragistics.Win.UltraWinEditors
             set { defaultColor = value; ShowColor(); }
         }
 
+        /// <summary>The colour as an object (a Color).</summary>
+        public object Value
+        {
+            get => Color;
+            set => Color = value is Color c ? c : Color.Empty;
+        }
+
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
 
         public bool UseAppStyling { get; set; }

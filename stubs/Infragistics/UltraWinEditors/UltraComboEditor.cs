@@ -235,6 +235,8 @@ namespace Infragistics.Win.UltraWinEditors
             base.OnDropDown(e);
             if (cancel.Cancel || readOnly)
                 BeginInvoke((MethodInvoker)(() => DroppedDown = false));
+            else
+                AfterDropDown?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
@@ -318,6 +320,28 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public AutoSuggestFilterMode AutoSuggestFilterMode { get; set; }
+
+        /// <summary>True while the editor has the focus.</summary>
+        public bool IsInEditMode => ContainsFocus;
+
+        public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            var args = new BeforeExitEditModeEventArgs(false, false);
+            BeforeExitEditMode?.Invoke(this, args);
+            e.Cancel |= args.Cancel;
+            base.OnValidating(e);
+        }
+
+        public event EventHandler AfterDropDown;
+        public event EventHandler AfterCloseUp;
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            base.OnDropDownClosed(e);
+            AfterCloseUp?.Invoke(this, EventArgs.Empty);
+        }
 
         public event EventHandler ValueChanged;
         public event EventHandler SelectionChanged;

@@ -1,5 +1,7 @@
 // Stand-in for the Infragistics WinForms controls (not the original library): UltraFontNameEditor, a
 // WinForms ComboBox listing the installed font families.
+using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -34,6 +36,42 @@ namespace Infragistics.Win.UltraWinEditors
                 dropDownStyle = value;
                 base.DropDownStyle = value == Infragistics.Win.DropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
             }
+        }
+
+        /// <summary>The font name shown.</summary>
+        [Bindable(true)]
+        public object Value
+        {
+            get => Text;
+            set => Text = value?.ToString() ?? string.Empty;
+        }
+
+        /// <summary>True while the editor has the focus.</summary>
+        public bool IsInEditMode => ContainsFocus;
+
+        public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            var args = new BeforeExitEditModeEventArgs(false, false);
+            BeforeExitEditMode?.Invoke(this, args);
+            e.Cancel |= args.Cancel;
+            base.OnValidating(e);
+        }
+
+        public event EventHandler AfterDropDown;
+        public event EventHandler AfterCloseUp;
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            base.OnDropDownClosed(e);
+            AfterCloseUp?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnDropDown(EventArgs e)
+        {
+            base.OnDropDown(e);
+            AfterDropDown?.Invoke(this, EventArgs.Empty);
         }
 
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
