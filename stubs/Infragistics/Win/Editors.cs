@@ -154,26 +154,6 @@ namespace Infragistics.Win
         {
         }
 
-        public int SelectionStart
-        {
-            get => (EditControl as TextBoxBase)?.SelectionStart ?? 0;
-            set
-            {
-                if (EditControl is TextBoxBase box)
-                    box.SelectionStart = value;
-            }
-        }
-
-        public int SelectionLength
-        {
-            get => (EditControl as TextBoxBase)?.SelectionLength ?? 0;
-            set
-            {
-                if (EditControl is TextBoxBase box)
-                    box.SelectionLength = value;
-            }
-        }
-
         /// <summary>Replaces the text being edited.</summary>
         public void SetText(string text)
         {
