@@ -279,6 +279,10 @@ namespace Infragistics.Win.UltraWinEditors
     {
         private readonly List<EditorButtonBase> buttons = new List<EditorButtonBase>();
 
+        internal EditorButtonsCollection() : this(null)
+        {
+        }
+
         internal EditorButtonsCollection(EditorButtonHost host)
         {
             Host = host;

@@ -12,6 +12,7 @@ namespace Infragistics.Win.UltraWinEditors
         private readonly AppearanceHolder checkedAppearance;
         private readonly AppearanceHolder hotTrackingAppearance;
         private EditCheckStyle style;
+        private CheckState reportedState;
 
         public UltraCheckEditor()
         {
@@ -65,6 +66,21 @@ namespace Infragistics.Win.UltraWinEditors
         protected override void OnCheckStateChanged(EventArgs e)
         {
             base.OnCheckStateChanged(e);
+            RaiseIfChanged();
+        }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            RaiseIfChanged();
+        }
+
+        /// <summary>Raises AfterCheckStateChanged once per change (WinForms and Mono report a change through different hooks).</summary>
+        private void RaiseIfChanged()
+        {
+            if (CheckState == reportedState)
+                return;
+            reportedState = CheckState;
             ApplyLook();
             AfterCheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
