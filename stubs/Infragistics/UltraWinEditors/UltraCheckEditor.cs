@@ -55,6 +55,9 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event CheckEditor.AfterCheckStateChangedHandler AfterCheckStateChanged;
 
+        /// <summary>Raised when Checked changes.</summary>
+        public event EventHandler CheckedValueChanged;
+
         private void ApplyLook()
         {
             if (appearance.HasValue)
@@ -83,6 +86,7 @@ namespace Infragistics.Win.UltraWinEditors
             reportedState = CheckState;
             ApplyLook();
             AfterCheckStateChanged?.Invoke(this, EventArgs.Empty);
+            CheckedValueChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }
