@@ -121,6 +121,8 @@ namespace Infragistics.Win.UltraWinEditors
     public partial class DropDownEditorButton : EditorButtonBase
     {
         private ToolStripDropDown dropDown;
+        private ToolStripControlHost dropDownItem;
+        private bool droppedDown;
 
         public DropDownEditorButton()
         {
@@ -136,7 +138,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Raised when the button is clicked, before the drop-down opens.</summary>
         public event EditorButtonEventHandler Click;
 
-        public bool IsDroppedDown => dropDown != null && dropDown.Visible;
+        public bool IsDroppedDown => droppedDown;
 
         internal override string DefaultCaption => "\u25BC";
 
@@ -163,12 +165,22 @@ namespace Infragistics.Win.UltraWinEditors
             if (host != null && host.OnBeforeDropDown(this))
                 return;
             Control owner = host?.Owner;
-            dropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty, Margin = Padding.Empty };
-            var item = new ToolStripControlHost(Control) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, Size = Control.Size };
-            dropDown.Items.Add(item);
+            if (dropDown == null || dropDownItem.Control != Control)
+            {
+                dropDown?.Dispose();
+                dropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty, Margin = Padding.Empty };
+                dropDownItem = new ToolStripControlHost(Control) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
+                dropDown.Items.Add(dropDownItem);
+                dropDown.Closed += (s, e) =>
+                {
+                    droppedDown = false;
+                    Host?.OnCloseUp(this);
+                };
+            }
+            dropDownItem.Size = Control.Size;
             dropDown.Size = Control.Size;
-            dropDown.Closed += (s, e) => OnClosed(item);
             Control.Visible = true;
+            droppedDown = true;
             if (owner != null)
                 dropDown.Show(owner, new Point(0, owner.Height));
             else
@@ -178,20 +190,8 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Closes the drop-down.</summary>
         public void CloseUp()
         {
-            dropDown?.Close();
-        }
-
-        private void OnClosed(ToolStripControlHost item)
-        {
-            ToolStripDropDown closed = dropDown;
-            dropDown = null;
-            if (closed != null)
-            {
-                // Give the control back so it can be shown again.
-                closed.Items.Remove(item);
-                closed.Dispose();
-            }
-            Host?.OnCloseUp(this);
+            if (droppedDown)
+                dropDown?.Close();
         }
     }
 

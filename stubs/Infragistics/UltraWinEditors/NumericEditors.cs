@@ -182,8 +182,10 @@ namespace Infragistics.Win.UltraWinEditors
 
         private void ApplyLimits()
         {
-            decimal min = ToLimit(minValue, decimal.MinValue);
-            decimal max = ToLimit(maxValue, MaskMaximum());
+            decimal maskMax = MaskMaximum();
+            bool signed = maskInput.Length == 0 || maskInput.IndexOf('-') >= 0;
+            decimal min = ToLimit(minValue, signed ? (maskMax == decimal.MaxValue ? decimal.MinValue : -maskMax) : 0m);
+            decimal max = ToLimit(maxValue, maskMax);
             if (min > max)
                 min = max;
             base.Minimum = min;

@@ -23,6 +23,7 @@ namespace Infragistics.Win.UltraWinEditors
         public UltraDateTimeEditor()
         {
             appearance = new AppearanceHolder(() => EditorLook.Apply(this, appearance.Value));
+            base.Value = DateTime.Today;
             lastValue = base.Value;
             ApplyFormat();
         }
@@ -130,7 +131,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             if (string.IsNullOrEmpty(mask) || mask.StartsWith("{", StringComparison.Ordinal))
                 return null;
-            string format = mask.Replace("dd", "dd").Replace("yyyy", "yyyy");
+            string format = mask;
             int time = format.IndexOf(':');
             if (time < 0)
                 return format.Replace("mm", "MM");
