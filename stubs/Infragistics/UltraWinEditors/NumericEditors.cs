@@ -326,13 +326,6 @@ namespace Infragistics.Win.UltraWinEditors
                 OnValueChanged(EventArgs.Empty);
         }
 
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-        }
     }
 
     /// <summary>Edits an integer or a double (NumericType).</summary>

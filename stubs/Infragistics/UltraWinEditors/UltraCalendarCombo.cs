@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinSchedule
 {
-    public partial class UltraCalendarCombo : DateTimePicker
+    public partial class UltraCalendarCombo : DateTimePicker, ISupportInitialize
     {
         private bool readOnly;
         private bool setting;
@@ -76,6 +76,14 @@ namespace Infragistics.Win.UltraWinSchedule
             }
             lastValue = base.Value;
             base.OnValueChanged(eventargs);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public partial class UltraCheckEditor : CheckBox
+    public partial class UltraCheckEditor : CheckBox, ISupportInitialize
     {
         private readonly AppearanceHolder appearance;
         private readonly AppearanceHolder checkedAppearance;
@@ -87,6 +87,14 @@ namespace Infragistics.Win.UltraWinEditors
             ApplyLook();
             AfterCheckStateChanged?.Invoke(this, EventArgs.Empty);
             CheckedValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

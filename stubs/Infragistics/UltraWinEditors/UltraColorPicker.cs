@@ -1,12 +1,13 @@
 // Stand-in for the Infragistics WinForms controls (not the original library): UltraColorPicker, a
 // colour swatch with a button that opens the WinForms ColorDialog.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public partial class UltraColorPicker : UserControl
+    public partial class UltraColorPicker : UserControl, ISupportInitialize
     {
         private readonly Panel swatch = new Panel { Dock = DockStyle.Fill, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
         private readonly Button button = new Button { Dock = DockStyle.Right, Width = 22, Text = "...", TabStop = false };
@@ -72,6 +73,14 @@ namespace Infragistics.Win.UltraWinEditors
                 if (dialog.ShowDialog(FindForm()) == DialogResult.OK)
                     Color = dialog.Color;
             }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public partial class UltraControlContainerEditor : Component
+    public partial class UltraControlContainerEditor : Component, ISupportInitialize
     {
         public UltraControlContainerEditor()
         {
@@ -19,5 +19,13 @@ namespace Infragistics.Win.UltraWinEditors
         public Control ContainingControl { get; set; }
 
         public string Name { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public partial class UltraFontNameEditor : ComboBox
+    public partial class UltraFontNameEditor : ComboBox, ISupportInitialize
     {
         public UltraFontNameEditor()
         {
@@ -77,5 +77,13 @@ namespace Infragistics.Win.UltraWinEditors
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
 
         public bool SupportThemes { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 }
