@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public partial class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
+    public partial class UltraDateTimeEditor : DateTimePicker, ISupportInitialize, IProvidesEmbeddableEditor
     {
         private readonly AppearanceHolder appearance;
         private EditorButtonHost buttons;
@@ -244,6 +244,11 @@ namespace Infragistics.Win.UltraWinEditors
         {
             Focus();
         }
+
+        private DateTimeEditor editor;
+
+        /// <summary>The embeddable editor a grid column that edits with this control uses.</summary>
+        EmbeddableEditorBase IProvidesEmbeddableEditor.Editor => editor ?? (editor = new DateTimeEditor());
 
         public event EditorButtonEventHandler EditorButtonClick;
         public event CancelEventHandler BeforeDropDown;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public partial class UltraTextEditor : TextBox, ISupportInitialize
+    public partial class UltraTextEditor : TextBox, ISupportInitialize, IProvidesEmbeddableEditor
     {
         private readonly AppearanceHolder appearance;
         private readonly AppearanceHolder nullTextAppearance;
@@ -93,6 +93,15 @@ namespace Infragistics.Win.UltraWinEditors
 
         /// <summary>The embeddable editor the control edits with.</summary>
         public EmbeddableEditorBase Editor => editor ?? (editor = new EditorWithText());
+
+        /// <summary>
+        /// Raises EditorButtonClick for a button shown elsewhere on the editor's behalf (a grid cell
+        /// that edits with this control); context is what the button was clicked in.
+        /// </summary>
+        internal void RaiseEditorButtonClick(EditorButtonBase button, object context)
+        {
+            EditorButtonClick?.Invoke(this, new EditorButtonEventArgs(button, context));
+        }
 
         public event EventHandler ValueChanged;
         public event EditorButtonEventHandler EditorButtonClick;
