@@ -81,7 +81,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Makes the WinForms control that shows the button.</summary>
         internal virtual Control CreateControl()
         {
-            var button = new Button { FlatStyle = FlatStyle.Standard, TabStop = false };
+            var button = new EditorButtonControl();
             button.Click += (s, e) => Host?.OnButtonClick(this);
             return button;
         }
@@ -95,12 +95,8 @@ namespace Infragistics.Win.UltraWinEditors
             if (appearance.HasValue)
             {
                 appearance.Value.ApplyTo(control);
-                if (control is ButtonBase buttonBase)
-                {
-                    Image image = appearance.Value.GetImage(null);
-                    if (image != null)
-                        buttonBase.Image = image;
-                }
+                if (control is EditorButtonControl button)
+                    button.Image = appearance.Value.GetImage(null);
             }
         }
     }
@@ -140,11 +136,11 @@ namespace Infragistics.Win.UltraWinEditors
 
         public bool IsDroppedDown => droppedDown;
 
-        internal override string DefaultCaption => "\u25BC";
-
         internal override Control CreateControl()
         {
-            var button = new Button { FlatStyle = FlatStyle.Standard, TabStop = false };
+            var button = new EditorButtonControl();
+            if (string.IsNullOrEmpty(Text))
+                button.Arrow = ArrowDirection.Down;
             button.Click += (s, e) =>
             {
                 Click?.Invoke(Host?.Owner, new EditorButtonEventArgs(this, null));
@@ -258,8 +254,8 @@ namespace Infragistics.Win.UltraWinEditors
         internal override Control CreateControl()
         {
             var panel = new Panel { TabStop = false };
-            var up = new Button { Text = "\u25B2", TabStop = false, Dock = DockStyle.Top, FlatStyle = FlatStyle.Standard };
-            var down = new Button { Text = "\u25BC", TabStop = false, Dock = DockStyle.Fill, FlatStyle = FlatStyle.Standard };
+            var up = new EditorButtonControl { Arrow = ArrowDirection.Up, Dock = DockStyle.Top };
+            var down = new EditorButtonControl { Arrow = ArrowDirection.Down, Dock = DockStyle.Fill };
             panel.Resize += (s, e) => up.Height = panel.Height / 2;
             up.Click += (s, e) => Host?.OnSpin(this, SpinButtonItem.PreviousItem);
             down.Click += (s, e) => Host?.OnSpin(this, SpinButtonItem.NextItem);
@@ -383,6 +379,8 @@ namespace Infragistics.Win.UltraWinEditors
                 button.ApplyTo(control);
                 control.Dock = dock;
                 control.Width = button.Width > 0 ? button.Width : Math.Max(18, TextRenderer.MeasureText(control.Text ?? string.Empty, control.Font).Width + 8);
+                if (!(control is CheckBox))
+                    control.BackColor = button.Appearance.BackColor.IsEmpty ? SystemColors.Control : button.Appearance.BackColor;
                 control.Cursor = Cursors.Default;
                 shown.Add(control);
                 Owner.Controls.Add(control);

@@ -39,6 +39,19 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        /// <summary>After a text box has painted itself: draws the null text, greyed, while the box is empty and unfocused.</summary>
+        public static void PaintNullText(TextBoxBase box, string nullText, ref Message m)
+        {
+            const int WM_PAINT = 0x000F;
+            if (m.Msg != WM_PAINT || string.IsNullOrEmpty(nullText) || box.TextLength > 0 || box.Focused || !box.IsHandleCreated)
+                return;
+            using (System.Drawing.Graphics g = box.CreateGraphics())
+            {
+                TextRenderer.DrawText(g, nullText, box.Font, box.ClientRectangle, System.Drawing.SystemColors.GrayText,
+                    TextFormatFlags.Left | TextFormatFlags.Top | TextFormatFlags.EndEllipsis);
+            }
+        }
+
         public static HorizontalAlignment? ToHorizontal(HAlign align)
         {
             switch (align)

@@ -10,7 +10,7 @@ namespace Infragistics.Win.UltraWinEditors
     public partial class UltraColorPicker : UserControl, ISupportInitialize
     {
         private readonly Panel swatch = new Panel { Dock = DockStyle.Fill, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
-        private readonly Button button = new Button { Dock = DockStyle.Right, Width = 22, Text = "...", TabStop = false };
+        private readonly EditorButtonControl button = new EditorButtonControl { Dock = DockStyle.Right, Width = 22, Text = "..." };
         private Color color = Color.Empty;
         private Color defaultColor = Color.Empty;
 

@@ -195,9 +195,16 @@ namespace Infragistics.Win.UltraWinEditors
             if (valueList == null)
                 return;
             ComboBox.ObjectCollection shown = base.Items;
-            bool same = shown.Count == valueList.ValueListItems.Count;
+            var wanted = new System.Collections.Generic.List<ValueListItem>(valueList.ValueListItems);
+            if (valueList.SortStyle != ValueListSortStyle.None)
+            {
+                wanted.Sort((a, b) => string.Compare(a.DisplayText, b.DisplayText, StringComparison.CurrentCultureIgnoreCase));
+                if (valueList.SortStyle == ValueListSortStyle.Descending)
+                    wanted.Reverse();
+            }
+            bool same = shown.Count == wanted.Count;
             for (int i = 0; same && i < shown.Count; i++)
-                same = ReferenceEquals(shown[i], valueList.ValueListItems[i]);
+                same = ReferenceEquals(shown[i], wanted[i]);
             if (same)
                 return;
             object selected = base.SelectedItem;
@@ -206,7 +213,7 @@ namespace Infragistics.Win.UltraWinEditors
             try
             {
                 shown.Clear();
-                foreach (ValueListItem item in valueList.ValueListItems)
+                foreach (ValueListItem item in wanted)
                     shown.Add(item);
             }
             finally
@@ -315,7 +322,7 @@ namespace Infragistics.Win.UltraWinEditors
             set
             {
                 valueList.SortStyle = value;
-                Sorted = value == ValueListSortStyle.Ascending;
+                SyncItems();
             }
         }
 

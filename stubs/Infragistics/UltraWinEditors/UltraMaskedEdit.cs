@@ -271,6 +271,13 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             return result.ToString();
         }
 
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (string.IsNullOrEmpty(Mask))
+                EditorLook.PaintNullText(this, NullText, ref m);
+        }
+
         public void BeginInit()
         {
         }

@@ -52,7 +52,7 @@ namespace Infragistics.Win.UltraWinEditors
             set => appearance.Value = value;
         }
 
-        /// <summary>The text meant for an empty editor (kept; WinForms TextBox does not draw it).</summary>
+        /// <summary>The greyed text shown while the editor is empty and unfocused.</summary>
         public string NullText { get; set; }
 
         public Appearance NullTextAppearance
@@ -127,6 +127,12 @@ namespace Infragistics.Win.UltraWinEditors
         {
             base.OnLeave(e);
             AfterExitEditMode?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            EditorLook.PaintNullText(this, NullText, ref m);
         }
 
         public void BeginInit()
