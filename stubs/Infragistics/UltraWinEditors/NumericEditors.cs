@@ -19,6 +19,7 @@ namespace Infragistics.Win.UltraWinEditors
         private bool isNull;
         private bool nullable;
         private bool settingValue;
+        private bool editing;
 
         public delegate void ValidationErrorEventHandler(object sender, ValidationErrorEventArgs e);
 
@@ -112,7 +113,14 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        public string FormatString { get; set; }
+        private string formatString;
+
+        /// <summary>A .NET number format ("C2", "P", "$#####0.00" ...) the value is shown with while not being edited.</summary>
+        public string FormatString
+        {
+            get => formatString;
+            set { formatString = value; UpdateEditText(); }
+        }
 
         public bool Nullable
         {
@@ -291,7 +299,42 @@ namespace Infragistics.Win.UltraWinEditors
                 Text = string.Empty;
                 return;
             }
+            if (!editing && !string.IsNullOrEmpty(FormatString))
+            {
+                string shown;
+                try
+                {
+                    shown = ConvertOut(base.Value) is IFormattable value ? value.ToString(FormatString, CultureInfo.CurrentCulture) : null;
+                }
+                catch (FormatException)
+                {
+                    shown = null;
+                }
+                if (shown != null)
+                {
+                    ChangingText = true;
+                    Text = shown;
+                    return;
+                }
+            }
             base.UpdateEditText();
+        }
+
+        /// <summary>While the user edits, the plain number shows; FormatString applies otherwise.</summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            editing = true;
+            base.OnEnter(e);
+            UpdateEditText();
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (UserEdit)
+                ValidateEditText();
+            editing = false;
+            base.OnLeave(e);
+            UpdateEditText();
         }
 
         protected override void ValidateEditText()
@@ -357,7 +400,6 @@ namespace Infragistics.Win.UltraWinEditors
             switch (numericType)
             {
                 case NumericType.Double: return (double)value;
-                case NumericType.Decimal: return value;
                 case NumericType.Currency: return value;
                 default: return (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, Math.Round(value)));
             }
@@ -391,7 +433,7 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>The kind of number an UltraNumericEditor edits.</summary>
-    public enum NumericType { Integer, Double, Decimal, Currency }
+    public enum NumericType { Integer, Double, Currency }
 
     public partial class ValidationErrorEventArgs : EventArgs
     {

@@ -184,7 +184,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             switch (mode)
             {
                 case MaskMode.IncludeLiterals: return MaskFormat.IncludeLiterals;
-                case MaskMode.IncludePromptChars: return MaskFormat.IncludePrompt;
                 case MaskMode.IncludeBoth: return MaskFormat.IncludePromptAndLiterals;
                 default: return MaskFormat.ExcludePromptAndLiterals;
             }
@@ -287,8 +286,9 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         }
     }
 
-    public enum MaskMode { Raw, IncludeLiterals, IncludePromptChars, IncludeBoth }
+    public enum MaskMode { Raw, IncludeLiterals, IncludeBoth }
 
+    /// <summary>What Tab does in a masked editor: leave the control (the default) or move between its sections.</summary>
     public enum MaskedEditTabNavigation { NextControl, PrevNext }
 
     public enum EditAsType { UseFormatMode, String, Integer, NonNegativeInt32, Numeric, Currency, Text, AnyEditorDisplayText }

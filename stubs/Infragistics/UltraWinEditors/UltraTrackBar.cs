@@ -210,7 +210,7 @@ namespace Infragistics.Win.UltraWinEditors
 
     public enum TickmarkType { Major, Minor }
 
-    public enum TrackClickAction { SmallChange, LargeChange, MoveToPoint }
+    public enum TrackClickAction { SmallChange, LargeChange }
 
-    public enum TrackBarViewStyle { Default, Standard, Office2010 }
+    public enum TrackBarViewStyle { Default, Office2010 }
 }
