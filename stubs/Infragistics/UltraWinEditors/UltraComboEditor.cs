@@ -18,6 +18,7 @@ namespace Infragistics.Win.UltraWinEditors
         private Infragistics.Win.DropDownStyle dropDownStyle = Infragistics.Win.DropDownStyle.Default;
         private Infragistics.Win.AutoCompleteMode autoCompleteMode;
         private bool syncing;
+        private object pendingValue;
         private bool readOnly;
         private int initializing;
 
@@ -79,6 +80,7 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 SyncItems();
                 ValueListItem item = value == null || value is DBNull ? null : valueList.FindByDataValue(value);
+                pendingValue = item == null && value != null && !(value is DBNull) ? value : null;
                 if (item != null)
                 {
                     base.SelectedItem = item;
@@ -220,7 +222,13 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 EndUpdate();
             }
-            if (selected != null && shown.Contains(selected))
+            ValueListItem pending = pendingValue == null ? null : valueList.FindByDataValue(pendingValue);
+            if (pending != null)
+            {
+                pendingValue = null;
+                base.SelectedItem = pending;
+            }
+            else if (selected != null && shown.Contains(selected))
                 base.SelectedItem = selected;
             else if (base.DropDownStyle != ComboBoxStyle.DropDownList)
                 Text = text;
@@ -248,6 +256,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (base.SelectedIndex >= 0)
+                pendingValue = null;
             base.OnSelectedIndexChanged(e);
             SelectionChanged?.Invoke(this, EventArgs.Empty);
             ValueChanged?.Invoke(this, EventArgs.Empty);
