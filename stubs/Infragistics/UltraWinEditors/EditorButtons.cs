@@ -134,7 +134,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Raised when the button is clicked, before the drop-down opens.</summary>
         public event EditorButtonEventHandler Click;
 
-        public bool IsDroppedDown => droppedDown;
+        internal bool IsDroppedDown => droppedDown;
 
         internal override Control CreateControl()
         {
@@ -204,7 +204,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
         }
 
-        public CheckState CheckState
+        internal CheckState CheckState
         {
             get => checkState;
             set
@@ -300,26 +300,12 @@ namespace Infragistics.Win.UltraWinEditors
             return buttons.Count - 1;
         }
 
-        public void Remove(EditorButtonBase button)
-        {
-            if (buttons.Remove(button))
-            {
-                button.Collection = null;
-                Host?.Refresh();
-            }
-        }
-
         public void Clear()
         {
             foreach (EditorButtonBase button in buttons)
                 button.Collection = null;
             buttons.Clear();
             Host?.Refresh();
-        }
-
-        public bool Exists(string key)
-        {
-            return this[key] != null;
         }
 
         public IEnumerator GetEnumerator()

@@ -353,7 +353,7 @@ namespace Infragistics.Win.UltraWinEditors
             if (!decimal.TryParse(text, NumberStyles.Number | NumberStyles.AllowCurrencySymbol, CultureInfo.CurrentCulture, out decimal number)
                 || number < base.Minimum || number > base.Maximum)
             {
-                var e = new ValidationErrorEventArgs(text);
+                var e = new ValidationErrorEventArgs();
                 ValidationError?.Invoke(this, e);
                 if (e.Beep)
                     System.Media.SystemSounds.Beep.Play();
@@ -437,13 +437,6 @@ namespace Infragistics.Win.UltraWinEditors
 
     public partial class ValidationErrorEventArgs : EventArgs
     {
-        public ValidationErrorEventArgs(string invalidText)
-        {
-            InvalidText = invalidText;
-        }
-
-        public string InvalidText { get; }
-
         public bool RetainFocus { get; set; } = true;
 
         public bool Beep { get; set; } = true;

@@ -16,7 +16,6 @@ namespace Infragistics.Win.UltraWinEditors
         private readonly List<RadioButton> buttons = new List<RadioButton>();
         private int checkedIndex = -1;
         private int itemSpacingVertical;
-        private int itemSpacingHorizontal;
         private int textIndentation;
         private UIElementBorderStyle borderStyle;
 
@@ -70,12 +69,6 @@ namespace Infragistics.Win.UltraWinEditors
         {
             get => itemSpacingVertical;
             set { itemSpacingVertical = value; LayoutButtons(); }
-        }
-
-        public int ItemSpacingHorizontal
-        {
-            get => itemSpacingHorizontal;
-            set { itemSpacingHorizontal = value; LayoutButtons(); }
         }
 
         public int TextIndentation
@@ -150,7 +143,7 @@ namespace Infragistics.Win.UltraWinEditors
                 Size size = button.GetPreferredSize(Size.Empty);
                 if (y > Padding.Top + 2 && y + size.Height > ClientSize.Height)
                 {
-                    x += columnWidth + Math.Max(8, itemSpacingHorizontal);
+                    x += columnWidth + 8;
                     y = Padding.Top + 2;
                     columnWidth = 0;
                 }
