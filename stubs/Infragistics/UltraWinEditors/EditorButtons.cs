@@ -81,7 +81,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Makes the WinForms control that shows the button.</summary>
         internal virtual Control CreateControl()
         {
-            var button = new Button { FlatStyle = FlatStyle.Standard, TabStop = false };
+            var button = new EditorButtonControl();
             button.Click += (s, e) => Host?.OnButtonClick(this);
             return button;
         }
@@ -95,12 +95,8 @@ namespace Infragistics.Win.UltraWinEditors
             if (appearance.HasValue)
             {
                 appearance.Value.ApplyTo(control);
-                if (control is ButtonBase buttonBase)
-                {
-                    Image image = appearance.Value.GetImage(null);
-                    if (image != null)
-                        buttonBase.Image = image;
-                }
+                if (control is EditorButtonControl button)
+                    button.Image = appearance.Value.GetImage(null);
             }
         }
     }
@@ -121,6 +117,8 @@ namespace Infragistics.Win.UltraWinEditors
     public partial class DropDownEditorButton : EditorButtonBase
     {
         private ToolStripDropDown dropDown;
+        private ToolStripControlHost dropDownItem;
+        private bool droppedDown;
 
         public DropDownEditorButton()
         {
@@ -136,13 +134,13 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Raised when the button is clicked, before the drop-down opens.</summary>
         public event EditorButtonEventHandler Click;
 
-        public bool IsDroppedDown => dropDown != null && dropDown.Visible;
-
-        internal override string DefaultCaption => "\u25BC";
+        internal bool IsDroppedDown => droppedDown;
 
         internal override Control CreateControl()
         {
-            var button = new Button { FlatStyle = FlatStyle.Standard, TabStop = false };
+            var button = new EditorButtonControl();
+            if (string.IsNullOrEmpty(Text))
+                button.Arrow = ArrowDirection.Down;
             button.Click += (s, e) =>
             {
                 Click?.Invoke(Host?.Owner, new EditorButtonEventArgs(this, null));
@@ -163,12 +161,22 @@ namespace Infragistics.Win.UltraWinEditors
             if (host != null && host.OnBeforeDropDown(this))
                 return;
             Control owner = host?.Owner;
-            dropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty, Margin = Padding.Empty };
-            var item = new ToolStripControlHost(Control) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, Size = Control.Size };
-            dropDown.Items.Add(item);
+            if (dropDown == null || dropDownItem.Control != Control)
+            {
+                dropDown?.Dispose();
+                dropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty, Margin = Padding.Empty };
+                dropDownItem = new ToolStripControlHost(Control) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
+                dropDown.Items.Add(dropDownItem);
+                dropDown.Closed += (s, e) =>
+                {
+                    droppedDown = false;
+                    Host?.OnCloseUp(this);
+                };
+            }
+            dropDownItem.Size = Control.Size;
             dropDown.Size = Control.Size;
-            dropDown.Closed += (s, e) => OnClosed(item);
             Control.Visible = true;
+            droppedDown = true;
             if (owner != null)
                 dropDown.Show(owner, new Point(0, owner.Height));
             else
@@ -178,20 +186,8 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Closes the drop-down.</summary>
         public void CloseUp()
         {
-            dropDown?.Close();
-        }
-
-        private void OnClosed(ToolStripControlHost item)
-        {
-            ToolStripDropDown closed = dropDown;
-            dropDown = null;
-            if (closed != null)
-            {
-                // Give the control back so it can be shown again.
-                closed.Items.Remove(item);
-                closed.Dispose();
-            }
-            Host?.OnCloseUp(this);
+            if (droppedDown)
+                dropDown?.Close();
         }
     }
 
@@ -208,7 +204,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
         }
 
-        public CheckState CheckState
+        internal CheckState CheckState
         {
             get => checkState;
             set
@@ -258,8 +254,8 @@ namespace Infragistics.Win.UltraWinEditors
         internal override Control CreateControl()
         {
             var panel = new Panel { TabStop = false };
-            var up = new Button { Text = "\u25B2", TabStop = false, Dock = DockStyle.Top, FlatStyle = FlatStyle.Standard };
-            var down = new Button { Text = "\u25BC", TabStop = false, Dock = DockStyle.Fill, FlatStyle = FlatStyle.Standard };
+            var up = new EditorButtonControl { Arrow = ArrowDirection.Up, Dock = DockStyle.Top };
+            var down = new EditorButtonControl { Arrow = ArrowDirection.Down, Dock = DockStyle.Fill };
             panel.Resize += (s, e) => up.Height = panel.Height / 2;
             up.Click += (s, e) => Host?.OnSpin(this, SpinButtonItem.PreviousItem);
             down.Click += (s, e) => Host?.OnSpin(this, SpinButtonItem.NextItem);
@@ -278,6 +274,10 @@ namespace Infragistics.Win.UltraWinEditors
     public partial class EditorButtonsCollection : IEnumerable
     {
         private readonly List<EditorButtonBase> buttons = new List<EditorButtonBase>();
+
+        internal EditorButtonsCollection() : this(null)
+        {
+        }
 
         internal EditorButtonsCollection(EditorButtonHost host)
         {
@@ -300,26 +300,12 @@ namespace Infragistics.Win.UltraWinEditors
             return buttons.Count - 1;
         }
 
-        public void Remove(EditorButtonBase button)
-        {
-            if (buttons.Remove(button))
-            {
-                button.Collection = null;
-                Host?.Refresh();
-            }
-        }
-
         public void Clear()
         {
             foreach (EditorButtonBase button in buttons)
                 button.Collection = null;
             buttons.Clear();
             Host?.Refresh();
-        }
-
-        public bool Exists(string key)
-        {
-            return this[key] != null;
         }
 
         public IEnumerator GetEnumerator()
@@ -379,6 +365,8 @@ namespace Infragistics.Win.UltraWinEditors
                 button.ApplyTo(control);
                 control.Dock = dock;
                 control.Width = button.Width > 0 ? button.Width : Math.Max(18, TextRenderer.MeasureText(control.Text ?? string.Empty, control.Font).Width + 8);
+                if (!(control is CheckBox))
+                    control.BackColor = button.Appearance.BackColor.IsEmpty ? SystemColors.Control : button.Appearance.BackColor;
                 control.Cursor = Cursors.Default;
                 shown.Add(control);
                 Owner.Controls.Add(control);

@@ -21,6 +21,37 @@ namespace Infragistics.Win.UltraWinEditors
                 upDown.TextAlign = align.Value;
         }
 
+        /// <summary>The WinForms border that shows an element border style best.</summary>
+        public static BorderStyle ToBorderStyle(UIElementBorderStyle style)
+        {
+            switch (style)
+            {
+                case UIElementBorderStyle.Default: return BorderStyle.Fixed3D;
+                case UIElementBorderStyle.None: return BorderStyle.None;
+                case UIElementBorderStyle.Inset:
+                case UIElementBorderStyle.InsetSoft:
+                case UIElementBorderStyle.Raised:
+                case UIElementBorderStyle.RaisedSoft:
+                case UIElementBorderStyle.Etched:
+                case UIElementBorderStyle.Bump:
+                    return BorderStyle.Fixed3D;
+                default: return BorderStyle.FixedSingle;
+            }
+        }
+
+        /// <summary>After a text box has painted itself: draws the null text, greyed, while the box is empty and unfocused.</summary>
+        public static void PaintNullText(TextBoxBase box, string nullText, ref Message m)
+        {
+            const int WM_PAINT = 0x000F;
+            if (m.Msg != WM_PAINT || string.IsNullOrEmpty(nullText) || box.TextLength > 0 || box.Focused || !box.IsHandleCreated)
+                return;
+            using (System.Drawing.Graphics g = box.CreateGraphics())
+            {
+                TextRenderer.DrawText(g, nullText, box.Font, box.ClientRectangle, System.Drawing.SystemColors.GrayText,
+                    TextFormatFlags.Left | TextFormatFlags.Top | TextFormatFlags.EndEllipsis);
+            }
+        }
+
         public static HorizontalAlignment? ToHorizontal(HAlign align)
         {
             switch (align)

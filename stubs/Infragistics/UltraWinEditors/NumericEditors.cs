@@ -19,6 +19,7 @@ namespace Infragistics.Win.UltraWinEditors
         private bool isNull;
         private bool nullable;
         private bool settingValue;
+        private bool editing;
 
         public delegate void ValidationErrorEventHandler(object sender, ValidationErrorEventArgs e);
 
@@ -112,7 +113,14 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        public string FormatString { get; set; }
+        private string formatString;
+
+        /// <summary>A .NET number format ("C2", "P", "$#####0.00" ...) the value is shown with while not being edited.</summary>
+        public string FormatString
+        {
+            get => formatString;
+            set { formatString = value; UpdateEditText(); }
+        }
 
         public bool Nullable
         {
@@ -138,6 +146,18 @@ namespace Infragistics.Win.UltraWinEditors
 
         public MaskedEditTabNavigation TabNavigation { get; set; }
 
+        private UIElementBorderStyle borderStyle;
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = EditorLook.ToBorderStyle(value);
+            }
+        }
+
         public DefaultableBoolean UseOsThemes { get; set; }
 
         public bool AlwaysInEditMode { get; set; }
@@ -146,6 +166,16 @@ namespace Infragistics.Win.UltraWinEditors
         {
             get => appearance.Value;
             set => appearance.Value = value;
+        }
+
+        public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            var args = new BeforeExitEditModeEventArgs(false, false);
+            BeforeExitEditMode?.Invoke(this, args);
+            e.Cancel |= args.Cancel;
+            base.OnValidating(e);
         }
 
         public event EditorButtonEventHandler EditorButtonClick;
@@ -160,8 +190,10 @@ namespace Infragistics.Win.UltraWinEditors
 
         private void ApplyLimits()
         {
-            decimal min = ToLimit(minValue, decimal.MinValue);
-            decimal max = ToLimit(maxValue, MaskMaximum());
+            decimal maskMax = MaskMaximum();
+            bool signed = maskInput.Length == 0 || maskInput.IndexOf('-') >= 0;
+            decimal min = ToLimit(minValue, signed ? (maskMax == decimal.MaxValue ? decimal.MinValue : -maskMax) : 0m);
+            decimal max = ToLimit(maxValue, maskMax);
             if (min > max)
                 min = max;
             base.Minimum = min;
@@ -267,7 +299,42 @@ namespace Infragistics.Win.UltraWinEditors
                 Text = string.Empty;
                 return;
             }
+            if (!editing && !string.IsNullOrEmpty(FormatString))
+            {
+                string shown;
+                try
+                {
+                    shown = ConvertOut(base.Value) is IFormattable value ? value.ToString(FormatString, CultureInfo.CurrentCulture) : null;
+                }
+                catch (FormatException)
+                {
+                    shown = null;
+                }
+                if (shown != null)
+                {
+                    ChangingText = true;
+                    Text = shown;
+                    return;
+                }
+            }
             base.UpdateEditText();
+        }
+
+        /// <summary>While the user edits, the plain number shows; FormatString applies otherwise.</summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            editing = true;
+            base.OnEnter(e);
+            UpdateEditText();
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (UserEdit)
+                ValidateEditText();
+            editing = false;
+            base.OnLeave(e);
+            UpdateEditText();
         }
 
         protected override void ValidateEditText()
@@ -286,7 +353,7 @@ namespace Infragistics.Win.UltraWinEditors
             if (!decimal.TryParse(text, NumberStyles.Number | NumberStyles.AllowCurrencySymbol, CultureInfo.CurrentCulture, out decimal number)
                 || number < base.Minimum || number > base.Maximum)
             {
-                var e = new ValidationErrorEventArgs(text);
+                var e = new ValidationErrorEventArgs();
                 ValidationError?.Invoke(this, e);
                 if (e.Beep)
                     System.Media.SystemSounds.Beep.Play();
@@ -302,13 +369,6 @@ namespace Infragistics.Win.UltraWinEditors
                 OnValueChanged(EventArgs.Empty);
         }
 
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-        }
     }
 
     /// <summary>Edits an integer or a double (NumericType).</summary>
@@ -340,7 +400,6 @@ namespace Infragistics.Win.UltraWinEditors
             switch (numericType)
             {
                 case NumericType.Double: return (double)value;
-                case NumericType.Decimal: return value;
                 case NumericType.Currency: return value;
                 default: return (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, Math.Round(value)));
             }
@@ -374,17 +433,10 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>The kind of number an UltraNumericEditor edits.</summary>
-    public enum NumericType { Integer, Double, Decimal, Currency }
+    public enum NumericType { Integer, Double, Currency }
 
     public partial class ValidationErrorEventArgs : EventArgs
     {
-        public ValidationErrorEventArgs(string invalidText)
-        {
-            InvalidText = invalidText;
-        }
-
-        public string InvalidText { get; }
-
         public bool RetainFocus { get; set; } = true;
 
         public bool Beep { get; set; } = true;

@@ -6,12 +6,13 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public partial class UltraCheckEditor : CheckBox
+    public partial class UltraCheckEditor : CheckBox, ISupportInitialize
     {
         private readonly AppearanceHolder appearance;
         private readonly AppearanceHolder checkedAppearance;
         private readonly AppearanceHolder hotTrackingAppearance;
         private EditCheckStyle style;
+        private CheckState reportedState;
 
         public UltraCheckEditor()
         {
@@ -54,6 +55,9 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event CheckEditor.AfterCheckStateChangedHandler AfterCheckStateChanged;
 
+        /// <summary>Raised when Checked changes.</summary>
+        public event EventHandler CheckedValueChanged;
+
         private void ApplyLook()
         {
             if (appearance.HasValue)
@@ -65,8 +69,32 @@ namespace Infragistics.Win.UltraWinEditors
         protected override void OnCheckStateChanged(EventArgs e)
         {
             base.OnCheckStateChanged(e);
+            RaiseIfChanged();
+        }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            RaiseIfChanged();
+        }
+
+        /// <summary>Raises AfterCheckStateChanged once per change (WinForms and Mono report a change through different hooks).</summary>
+        private void RaiseIfChanged()
+        {
+            if (CheckState == reportedState)
+                return;
+            reportedState = CheckState;
             ApplyLook();
             AfterCheckStateChanged?.Invoke(this, EventArgs.Empty);
+            CheckedValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

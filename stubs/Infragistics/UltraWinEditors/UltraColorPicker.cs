@@ -1,15 +1,16 @@
 // Stand-in for the Infragistics WinForms controls (not the original library): UltraColorPicker, a
 // colour swatch with a button that opens the WinForms ColorDialog.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public partial class UltraColorPicker : UserControl
+    public partial class UltraColorPicker : UserControl, ISupportInitialize
     {
         private readonly Panel swatch = new Panel { Dock = DockStyle.Fill, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
-        private readonly Button button = new Button { Dock = DockStyle.Right, Width = 22, Text = "...", TabStop = false };
+        private readonly EditorButtonControl button = new EditorButtonControl { Dock = DockStyle.Right, Width = 22, Text = "..." };
         private Color color = Color.Empty;
         private Color defaultColor = Color.Empty;
 
@@ -44,6 +45,13 @@ namespace Infragistics.Win.UltraWinEditors
             set { defaultColor = value; ShowColor(); }
         }
 
+        /// <summary>The colour as an object (a Color).</summary>
+        public object Value
+        {
+            get => Color;
+            set => Color = value is Color c ? c : Color.Empty;
+        }
+
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
 
         public bool UseAppStyling { get; set; }
@@ -65,6 +73,14 @@ namespace Infragistics.Win.UltraWinEditors
                 if (dialog.ShowDialog(FindForm()) == DialogResult.OK)
                     Color = dialog.Color;
             }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

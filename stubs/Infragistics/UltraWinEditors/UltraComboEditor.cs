@@ -16,7 +16,9 @@ namespace Infragistics.Win.UltraWinEditors
         private string displayMember = string.Empty;
         private string valueMember = string.Empty;
         private Infragistics.Win.DropDownStyle dropDownStyle = Infragistics.Win.DropDownStyle.Default;
+        private Infragistics.Win.AutoCompleteMode autoCompleteMode;
         private bool syncing;
+        private object pendingValue;
         private bool readOnly;
         private int initializing;
 
@@ -78,6 +80,7 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 SyncItems();
                 ValueListItem item = value == null || value is DBNull ? null : valueList.FindByDataValue(value);
+                pendingValue = item == null && value != null && !(value is DBNull) ? value : null;
                 if (item != null)
                 {
                     base.SelectedItem = item;
@@ -96,6 +99,25 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 dropDownStyle = value;
                 base.DropDownStyle = value == Infragistics.Win.DropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+            }
+        }
+
+        /// <summary>How typed text is completed from the items.</summary>
+        public new Infragistics.Win.AutoCompleteMode AutoCompleteMode
+        {
+            get => autoCompleteMode;
+            set
+            {
+                autoCompleteMode = value;
+                switch (value)
+                {
+                    case Infragistics.Win.AutoCompleteMode.Append: base.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append; break;
+                    case Infragistics.Win.AutoCompleteMode.Suggest: base.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest; break;
+                    case Infragistics.Win.AutoCompleteMode.SuggestAppend: base.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend; break;
+                    default: base.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.None; break;
+                }
+                if (base.AutoCompleteMode != System.Windows.Forms.AutoCompleteMode.None)
+                    base.AutoCompleteSource = AutoCompleteSource.ListItems;
             }
         }
 
@@ -175,9 +197,16 @@ namespace Infragistics.Win.UltraWinEditors
             if (valueList == null)
                 return;
             ComboBox.ObjectCollection shown = base.Items;
-            bool same = shown.Count == valueList.ValueListItems.Count;
+            var wanted = new System.Collections.Generic.List<ValueListItem>(valueList.ValueListItems);
+            if (valueList.SortStyle != ValueListSortStyle.None)
+            {
+                wanted.Sort((a, b) => string.Compare(a.DisplayText, b.DisplayText, StringComparison.CurrentCultureIgnoreCase));
+                if (valueList.SortStyle == ValueListSortStyle.Descending)
+                    wanted.Reverse();
+            }
+            bool same = shown.Count == wanted.Count;
             for (int i = 0; same && i < shown.Count; i++)
-                same = ReferenceEquals(shown[i], valueList.ValueListItems[i]);
+                same = ReferenceEquals(shown[i], wanted[i]);
             if (same)
                 return;
             object selected = base.SelectedItem;
@@ -186,14 +215,20 @@ namespace Infragistics.Win.UltraWinEditors
             try
             {
                 shown.Clear();
-                foreach (ValueListItem item in valueList.ValueListItems)
+                foreach (ValueListItem item in wanted)
                     shown.Add(item);
             }
             finally
             {
                 EndUpdate();
             }
-            if (selected != null && shown.Contains(selected))
+            ValueListItem pending = pendingValue == null ? null : valueList.FindByDataValue(pendingValue);
+            if (pending != null)
+            {
+                pendingValue = null;
+                base.SelectedItem = pending;
+            }
+            else if (selected != null && shown.Contains(selected))
                 base.SelectedItem = selected;
             else if (base.DropDownStyle != ComboBoxStyle.DropDownList)
                 Text = text;
@@ -215,10 +250,14 @@ namespace Infragistics.Win.UltraWinEditors
             base.OnDropDown(e);
             if (cancel.Cancel || readOnly)
                 BeginInvoke((MethodInvoker)(() => DroppedDown = false));
+            else
+                AfterDropDown?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (base.SelectedIndex >= 0)
+                pendingValue = null;
             base.OnSelectedIndexChanged(e);
             SelectionChanged?.Invoke(this, EventArgs.Empty);
             ValueChanged?.Invoke(this, EventArgs.Empty);
@@ -283,7 +322,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public bool SupportThemes { get; set; }
 
-        public bool UseFlatMode { get; set; }
+        public DefaultableBoolean UseFlatMode { get; set; }
 
         public bool ShowOverflowIndicator { get; set; }
 
@@ -293,11 +332,33 @@ namespace Infragistics.Win.UltraWinEditors
             set
             {
                 valueList.SortStyle = value;
-                Sorted = value == ValueListSortStyle.Ascending;
+                SyncItems();
             }
         }
 
         public AutoSuggestFilterMode AutoSuggestFilterMode { get; set; }
+
+        /// <summary>True while the editor has the focus.</summary>
+        public bool IsInEditMode => ContainsFocus;
+
+        public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            var args = new BeforeExitEditModeEventArgs(false, false);
+            BeforeExitEditMode?.Invoke(this, args);
+            e.Cancel |= args.Cancel;
+            base.OnValidating(e);
+        }
+
+        public event EventHandler AfterDropDown;
+        public event EventHandler AfterCloseUp;
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            base.OnDropDownClosed(e);
+            AfterCloseUp?.Invoke(this, EventArgs.Empty);
+        }
 
         public event EventHandler ValueChanged;
         public event EventHandler SelectionChanged;

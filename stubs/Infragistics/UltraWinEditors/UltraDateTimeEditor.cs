@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public partial class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
+    public partial class UltraDateTimeEditor : DateTimePicker, ISupportInitialize, IProvidesEmbeddableEditor
     {
         private readonly AppearanceHolder appearance;
         private EditorButtonHost buttons;
@@ -23,6 +23,7 @@ namespace Infragistics.Win.UltraWinEditors
         public UltraDateTimeEditor()
         {
             appearance = new AppearanceHolder(() => EditorLook.Apply(this, appearance.Value));
+            base.Value = DateTime.Today;
             lastValue = base.Value;
             ApplyFormat();
         }
@@ -130,7 +131,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             if (string.IsNullOrEmpty(mask) || mask.StartsWith("{", StringComparison.Ordinal))
                 return null;
-            string format = mask.Replace("dd", "dd").Replace("yyyy", "yyyy");
+            string format = mask;
             int time = format.IndexOf(':');
             if (time < 0)
                 return format.Replace("mm", "MM");
@@ -243,6 +244,11 @@ namespace Infragistics.Win.UltraWinEditors
         {
             Focus();
         }
+
+        private DateTimeEditor editor;
+
+        /// <summary>The embeddable editor a grid column that edits with this control uses.</summary>
+        EmbeddableEditorBase IProvidesEmbeddableEditor.Editor => editor ?? (editor = new DateTimeEditor());
 
         public event EditorButtonEventHandler EditorButtonClick;
         public event CancelEventHandler BeforeDropDown;

@@ -120,6 +120,18 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
         public MaskedEditTabNavigation TabNavigation { get; set; }
 
+        private UIElementBorderStyle borderStyle;
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = EditorLook.ToBorderStyle(value);
+            }
+        }
+
         public DefaultableBoolean UseOsThemes { get; set; }
 
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
@@ -172,7 +184,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             switch (mode)
             {
                 case MaskMode.IncludeLiterals: return MaskFormat.IncludeLiterals;
-                case MaskMode.IncludePromptChars: return MaskFormat.IncludePrompt;
                 case MaskMode.IncludeBoth: return MaskFormat.IncludePromptAndLiterals;
                 default: return MaskFormat.ExcludePromptAndLiterals;
             }
@@ -259,6 +270,13 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             return result.ToString();
         }
 
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (string.IsNullOrEmpty(Mask))
+                EditorLook.PaintNullText(this, NullText, ref m);
+        }
+
         public void BeginInit()
         {
         }
@@ -268,8 +286,9 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         }
     }
 
-    public enum MaskMode { Raw, IncludeLiterals, IncludePromptChars, IncludeBoth }
+    public enum MaskMode { Raw, IncludeLiterals, IncludeBoth }
 
+    /// <summary>What Tab does in a masked editor: leave the control (the default) or move between its sections.</summary>
     public enum MaskedEditTabNavigation { NextControl, PrevNext }
 
     public enum EditAsType { UseFormatMode, String, Integer, NonNegativeInt32, Numeric, Currency, Text, AnyEditorDisplayText }

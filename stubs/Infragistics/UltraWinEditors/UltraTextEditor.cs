@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public partial class UltraTextEditor : TextBox, ISupportInitialize
+    public partial class UltraTextEditor : TextBox, ISupportInitialize, IProvidesEmbeddableEditor
     {
         private readonly AppearanceHolder appearance;
         private readonly AppearanceHolder nullTextAppearance;
@@ -52,13 +52,25 @@ namespace Infragistics.Win.UltraWinEditors
             set => appearance.Value = value;
         }
 
-        /// <summary>The text meant for an empty editor (kept; WinForms TextBox does not draw it).</summary>
+        /// <summary>The greyed text shown while the editor is empty and unfocused.</summary>
         public string NullText { get; set; }
 
         public Appearance NullTextAppearance
         {
             get => nullTextAppearance.Value;
             set => nullTextAppearance.Value = value;
+        }
+
+        private UIElementBorderStyle borderStyle;
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = EditorLook.ToBorderStyle(value);
+            }
         }
 
         public DefaultableBoolean UseOsThemes { get; set; }
@@ -75,6 +87,20 @@ namespace Infragistics.Win.UltraWinEditors
         {
             get => ScrollBars;
             set => ScrollBars = value;
+        }
+
+        private EditorWithText editor;
+
+        /// <summary>The embeddable editor the control edits with.</summary>
+        public EmbeddableEditorBase Editor => editor ?? (editor = new EditorWithText());
+
+        /// <summary>
+        /// Raises EditorButtonClick for a button shown elsewhere on the editor's behalf (a grid cell
+        /// that edits with this control); context is what the button was clicked in.
+        /// </summary>
+        internal void RaiseEditorButtonClick(EditorButtonBase button, object context)
+        {
+            EditorButtonClick?.Invoke(this, new EditorButtonEventArgs(button, context));
         }
 
         public event EventHandler ValueChanged;
@@ -101,6 +127,12 @@ namespace Infragistics.Win.UltraWinEditors
         {
             base.OnLeave(e);
             AfterExitEditMode?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            EditorLook.PaintNullText(this, NullText, ref m);
         }
 
         public void BeginInit()
