@@ -151,8 +151,12 @@ namespace Infragistics.Win.UltraWinGrid
         public Type Type { get; }
     }
 
-    public partial class BeforeExitEditModeEventArgs : CancelEventArgs
+    /// <summary>The grid's BeforeExitEditMode arguments (handlers written for the editors' arguments bind too).</summary>
+    public partial class BeforeExitEditModeEventArgs : Infragistics.Win.BeforeExitEditModeEventArgs
     {
+        public BeforeExitEditModeEventArgs(bool forceExit, bool cancellingEditOperation) : base(forceExit, cancellingEditOperation)
+        {
+        }
     }
 
     public partial class ErrorEventArgs : CancelEventArgs

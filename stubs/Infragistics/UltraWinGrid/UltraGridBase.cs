@@ -1514,7 +1514,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (syncing || !view.IsCurrentCellInEditMode)
                 return;
-            var args = new BeforeExitEditModeEventArgs();
+            var args = new BeforeExitEditModeEventArgs(false, false);
             BeforeExitEditMode?.Invoke(this, args);
             e.Cancel = args.Cancel;
         }
@@ -1779,6 +1779,13 @@ namespace Infragistics.Win.UltraWinGrid
             if (activeRow != null)
                 SyncCurrentCell();
             HookCurrencyManager();
+        }
+
+        /// <summary>The view shows the grid's context menu.</summary>
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            view.ContextMenuStrip = ContextMenuStrip;
         }
 
         protected override void OnEnabledChanged(EventArgs e)
