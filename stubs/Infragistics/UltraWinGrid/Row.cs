@@ -56,7 +56,24 @@ namespace Infragistics.Win.UltraWinGrid
         internal Activation? activation;
         public bool IsActiveRow => Grid != null && Grid.ActiveRow == this;
         public bool DataChanged { get; internal set; }
-        public bool Expanded { get; set; }
+        /// <summary>Whether the row's child rows are shown under it (multi-band view).</summary>
+        public bool Expanded
+        {
+            get => expanded;
+            set
+            {
+                if (expanded == value)
+                    return;
+                expanded = value;
+                Grid?.RowsChanged();
+            }
+        }
+        private bool expanded;
+
+        internal bool HasChildRows => Band.ChildBands().Any() && ChildBands.Cast<UltraGridChildBand>().Any(b => !b.Band.Hidden && b.Rows.Count > 0);
+
+        /// <summary>How many bands down from the root the row is.</summary>
+        internal int Depth => ParentRow == null ? 0 : ParentRow.Depth + 1;
         public Appearance Appearance { get; set; } = new Appearance();
         public Appearance CellAppearance { get; set; } = new Appearance();
         public Appearance RowSelectorAppearance { get; set; } = new Appearance();

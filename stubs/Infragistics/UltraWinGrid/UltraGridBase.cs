@@ -55,6 +55,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellValueNeeded += OnViewCellValueNeeded;
             view.CellValuePushed += (s, e) => InViewEvent(() => OnViewCellValuePushed(s, e));
             view.CellFormatting += OnViewCellFormatting;
+            view.RowPostPaint += OnViewRowPostPaint;
             view.CurrentCellChanged += (s, e) => InViewEvent(() => OnViewCurrentCellChanged(s, e));
             view.SelectionChanged += (s, e) => InViewEvent(() => OnViewSelectionChanged(s, e));
             view.CellBeginEdit += (s, e) => InViewEvent(() => OnViewCellBeginEdit(s, e));
@@ -301,8 +302,8 @@ namespace Infragistics.Win.UltraWinGrid
                         activeCell.Selected = action == UltraGridAction.SelectCurrentCell || !activeCell.Selected;
                     return activeCell != null;
                 case UltraGridAction.ExpandRow:
-                    if (activeRow != null)
-                        activeRow.Expanded = true;
+                    if (activeRow != null && !activeRow.Expanded)
+                        ToggleExpanded(activeRow);
                     return activeRow != null;
                 case UltraGridAction.ScrollRowIntoView:
                     SyncCurrentCell();
@@ -1336,11 +1337,69 @@ namespace Infragistics.Win.UltraWinGrid
             AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(type));
         }
 
-        private UltraGridCell ViewCell(int rowIndex, int columnIndex)
+        /// <summary>The cell shown at a view position: a root row's cell of the column, or a child row's cell at the same position.</summary>
+        internal UltraGridCell ViewCell(int rowIndex, int columnIndex)
         {
             if (rowIndex < 0 || rowIndex >= visibleRows.Count || columnIndex < 0 || columnIndex >= view.ColumnCount)
                 return null;
-            return visibleRows[rowIndex].Cells[(UltraGridColumn)view.Columns[columnIndex].Tag];
+            var row = visibleRows[rowIndex];
+            var column = (UltraGridColumn)view.Columns[columnIndex].Tag;
+            if (row.Band == column.Band)
+                return row.Cells[column];
+            var position = view.Columns[columnIndex].DisplayIndex;
+            var childColumns = row.Band.Columns.Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList();
+            return position < childColumns.Count ? row.Cells[childColumns[position]] : null;
+        }
+
+        private bool MultiBand => layout.ViewStyle == ViewStyle.MultiBand;
+
+        /// <summary>The rows the view shows: the root rows and, in a multi-band view, the child rows of expanded rows.</summary>
+        private void AddShownRows(IEnumerable<UltraGridRow> source, List<UltraGridRow> shown)
+        {
+            foreach (var row in source)
+            {
+                if (row.Hidden || row.IsFilteredOut)
+                    continue;
+                shown.Add(row);
+                if (MultiBand && row.Expanded)
+                    foreach (UltraGridChildBand child in row.ChildBands)
+                        if (!child.Band.Hidden)
+                            AddShownRows(child.Rows, shown);
+            }
+        }
+
+        /// <summary>Draws the expansion indicator (+ or -) in the row selector of a row with child rows.</summary>
+        private void OnViewRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            if (!MultiBand || !view.RowHeadersVisible || e.RowIndex < 0 || e.RowIndex >= visibleRows.Count)
+                return;
+            var row = visibleRows[e.RowIndex];
+            if (!row.HasChildRows)
+                return;
+            var box = new Rectangle(e.RowBounds.Left + 4 + 8 * row.Depth, e.RowBounds.Top + (e.RowBounds.Height - 9) / 2, 9, 9);
+            e.Graphics.FillRectangle(SystemBrushes.Window, box);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, box);
+            e.Graphics.DrawLine(SystemPens.ControlText, box.Left + 2, box.Top + 4, box.Right - 2, box.Top + 4);
+            if (!row.Expanded)
+                e.Graphics.DrawLine(SystemPens.ControlText, box.Left + 4, box.Top + 2, box.Left + 4, box.Bottom - 2);
+        }
+
+        /// <summary>A click on a row selector of a row with child rows expands or collapses it.</summary>
+        private void ToggleExpanded(UltraGridRow row)
+        {
+            if (!MultiBand || !row.HasChildRows)
+                return;
+            if (!row.Expanded)
+            {
+                var args = new CancelableRowEventArgs(row);
+                BeforeRowExpanded?.Invoke(this, args);
+                if (args.Cancel)
+                    return;
+                row.Expanded = true;
+                AfterRowExpanded?.Invoke(this, new RowEventArgs(row));
+            }
+            else
+                row.Expanded = false;
         }
 
         private void OnViewCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
@@ -1359,8 +1418,13 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Value = value;
         }
 
-        private List<UltraGridRow> VisibleRootRows() =>
-            rows == null ? new List<UltraGridRow>() : rows.Where(r => !r.Hidden && !r.IsFilteredOut).ToList();
+        private List<UltraGridRow> VisibleRootRows()
+        {
+            var shown = new List<UltraGridRow>();
+            if (rows != null)
+                AddShownRows(rows, shown);
+            return shown;
+        }
 
         /// <summary>True when the band's AllowAddNew lets the user add rows and its list can take new items.</summary>
         private bool CanAddFromView(UltraGridBand band)
@@ -1434,6 +1498,8 @@ namespace Infragistics.Win.UltraWinGrid
             var row = visibleRows[e.RowIndex];
             var cell = ViewCell(e.RowIndex, e.ColumnIndex);
             var over = layout.Override;
+            if (row.ParentRow != null && view.Columns[e.ColumnIndex].DisplayIndex == 0)
+                e.CellStyle.Padding = new Padding(16 * row.Depth, 0, 0, 0);
             var bandOver = row.Band.Override;
             ApplyAppearance(e.CellStyle, over.RowAppearance);
             ApplyAppearance(e.CellStyle, bandOver.RowAppearance);
@@ -1594,6 +1660,11 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.ColumnIndex == -1 && e.RowIndex >= 0 && e.RowIndex < visibleRows.Count && e.Button == MouseButtons.Left)
+            {
+                ToggleExpanded(visibleRows[e.RowIndex]);
+                return;
+            }
             if (e.RowIndex != -1 || e.ColumnIndex != -1 || e.Button != MouseButtons.Left)
                 return;
             var style = layout.Override.RowSelectorHeaderStyle;
@@ -1865,17 +1936,16 @@ namespace Infragistics.Win.UltraWinGrid
             Rect = grid.ClientRectangle;
             var view = grid.View;
             var hit = view.HitTest(point.X - view.Left, point.Y - view.Top);
-            if (hit.RowIndex >= 0 && hit.RowIndex < grid.View.RowCount)
+            if (hit.RowIndex >= 0 && hit.RowIndex < grid.VisibleRows.Count)
             {
-                var row = grid.Rows.GetRowAtVisibleIndex(hit.RowIndex);
-                if (row == null)
-                    return this;
+                var row = grid.VisibleRows[hit.RowIndex];
                 var rowRect = view.GetRowDisplayRectangle(hit.RowIndex, false);
                 var rowElement = new RowUIElement(this, row, rowRect);
                 if (hit.Type == DataGridViewHitTestType.RowHeader)
                     return new RowSelectorUIElement(rowElement, row, rowRect);
-                if (hit.ColumnIndex >= 0 && view.Columns[hit.ColumnIndex].Tag is UltraGridColumn column)
-                    return new CellUIElement(rowElement, row.Cells[column], view.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false));
+                var cell = grid.ViewCell(hit.RowIndex, hit.ColumnIndex);
+                if (cell != null)
+                    return new CellUIElement(rowElement, cell, view.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false));
                 return rowElement;
             }
             if (hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex >= 0 && view.Columns[hit.ColumnIndex].Tag is UltraGridColumn headerColumn)
