@@ -426,6 +426,8 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (!cells.TryGetValue(column, out var cell))
                 {
+                    if (column.Band != row.Band)
+                        throw new ArgumentException("The column " + column.Key + " is not a column of the row's band.", nameof(column));
                     cell = new UltraGridCell(row, column);
                     cells[column] = cell;
                 }
