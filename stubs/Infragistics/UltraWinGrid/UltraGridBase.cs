@@ -1149,7 +1149,9 @@ namespace Infragistics.Win.UltraWinGrid
                 var selectType = band.Override.SelectTypeRow != SelectType.Default ? band.Override.SelectTypeRow : over.SelectTypeRow;
                 view.MultiSelect = selectType != SelectType.Single && selectType != SelectType.None;
                 view.EditMode = click == CellClickAction.Edit || click == CellClickAction.EditAndSelectText
-                    ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditOnKeystrokeOrF2;
+                    ? DataGridViewEditMode.EditOnEnter
+                    : click == CellClickAction.RowSelect || click == CellClickAction.CellSelect
+                        ? DataGridViewEditMode.EditProgrammatically : DataGridViewEditMode.EditOnKeystrokeOrF2;
                 if (over.DefaultRowHeight > 0)
                     view.RowTemplate.Height = over.DefaultRowHeight;
                 if (layout.Appearance.BackColor != Color.Empty)
@@ -1621,11 +1623,17 @@ namespace Infragistics.Win.UltraWinGrid
                 OnClickCellButton(new CellEventArgs(cell));
         }
 
+        /// <summary>ClickCell; a column whose own CellClickAction is Edit puts the clicked cell in edit mode.</summary>
         private void OnViewCellClick(object sender, DataGridViewCellEventArgs e)
         {
             var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-            if (cell != null)
-                ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
+            if (cell == null)
+                return;
+            ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
+            var action = cell.Column.CellClickAction;
+            if ((action == CellClickAction.Edit || action == CellClickAction.EditAndSelectText) && !view.IsCurrentCellInEditMode
+                && view.CurrentCell != null && view.CurrentCell.RowIndex == e.RowIndex && view.CurrentCell.ColumnIndex == e.ColumnIndex)
+                view.BeginEdit(action == CellClickAction.EditAndSelectText);
         }
 
         private void OnViewCellDoubleClick(object sender, DataGridViewCellEventArgs e)
