@@ -107,8 +107,8 @@ namespace Infragistics.Win.UltraWinGrid
     public enum RowArea { Outside, Record, Cell, CellArea, RowSelectorArea, Scrolling }
     public enum ErrorType { Data }
     public enum LabelPosition { Default, None }
-    public enum HeaderCheckBoxVisibility { Default, Never, Always }
-    public enum HeaderCheckBoxSynchronization { Default, None, RowsCollection }
+    public enum HeaderCheckBoxVisibility { Default, Always }
+    public enum HeaderCheckBoxSynchronization { Default, RowsCollection }
     public enum HeaderCheckBoxAlignment { Default, Center }
     public enum RefreshRow { ReloadData }
     public enum ChildRow { First }
