@@ -167,6 +167,8 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Commits pending edits of the row to its bound item.</summary>
         public bool Update()
         {
+            if (DataChanged && Grid != null && !Grid.OnRowUpdating(this))
+                return false;
             if (ListObject is IEditableObject editable)
                 editable.EndEdit();
             var wasChanged = DataChanged;

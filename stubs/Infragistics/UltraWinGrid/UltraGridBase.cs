@@ -662,6 +662,14 @@ namespace Infragistics.Win.UltraWinGrid
             return true;
         }
 
+        /// <summary>BeforeRowUpdate; false when a handler cancels the update.</summary>
+        internal bool OnRowUpdating(UltraGridRow row)
+        {
+            var args = new CancelableRowEventArgs(row);
+            BeforeRowUpdate?.Invoke(this, args);
+            return !args.Cancel;
+        }
+
         internal void OnRowUpdated(UltraGridRow row)
         {
             OnAfterRowUpdate(new RowEventArgs(row));
