@@ -142,8 +142,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         public MaskMode MaskDisplayMode { get; set; }
 
-        public MaskMode MaskClipMode { get; set; }
-
         public MaskedEditTabNavigation TabNavigation { get; set; }
 
         private UIElementBorderStyle borderStyle;

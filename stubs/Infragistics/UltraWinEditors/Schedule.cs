@@ -21,11 +21,6 @@ namespace Infragistics.Win.UltraWinSchedule
             Owners = new OwnersCollection();
         }
 
-        public UltraCalendarInfo(IContainer container) : this()
-        {
-            container?.Add(this);
-        }
-
         public AppointmentsCollection Appointments { get; }
 
         public OwnersCollection Owners { get; }
@@ -74,10 +69,6 @@ namespace Infragistics.Win.UltraWinSchedule
 
         /// <summary>The owner that appointments without an owner key belong to.</summary>
         internal Owner Unassigned { get; } = new Owner(string.Empty, string.Empty);
-
-        public int Count => owners.Count;
-
-        public Owner this[int index] => owners[index];
 
         public Owner this[string key] => owners.Find(o => string.Equals(o.Key, key, StringComparison.OrdinalIgnoreCase));
 
@@ -164,10 +155,6 @@ namespace Infragistics.Win.UltraWinSchedule
         {
             this.owner = owner;
         }
-
-        public int Count => appointments.Count;
-
-        public Appointment this[int index] => appointments[index];
 
         public Appointment Add(DateTime startDateTime, DateTime endDateTime, string subject)
         {

@@ -100,10 +100,6 @@ namespace Infragistics.Win.UltraWinSchedule.CalendarCombo
     {
         private readonly List<DateButton> buttons = new List<DateButton>();
 
-        public int Count => buttons.Count;
-
-        public DateButton this[int index] => buttons[index];
-
         public void Add(DateButton button)
         {
             buttons.Add(button);

@@ -54,16 +54,6 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        public new int SelectedIndex
-        {
-            get => base.SelectedIndex;
-            set
-            {
-                SyncItems();
-                base.SelectedIndex = value;
-            }
-        }
-
         /// <summary>The selected item's DataValue; the typed text when nothing is selected in a DropDown style editor.</summary>
         [Bindable(true)]
         public object Value

@@ -11,14 +11,12 @@ namespace Infragistics.Win.UltraWinEditors
     public partial class UltraDateTimeEditor : DateTimePicker, ISupportInitialize, IProvidesEmbeddableEditor
     {
         private readonly AppearanceHolder appearance;
-        private EditorButtonHost buttons;
         private bool isNull;
         private bool nullable = true;
         private bool readOnly;
         private bool setting;
         private DateTime lastValue;
         private string formatString;
-        private string maskInput;
 
         public UltraDateTimeEditor()
         {
@@ -99,13 +97,6 @@ namespace Infragistics.Win.UltraWinEditors
             set { formatString = value; ApplyFormat(); }
         }
 
-        /// <summary>An input mask such as "mm/dd/yyyy" or "hh:mm tt".</summary>
-        public string MaskInput
-        {
-            get => maskInput;
-            set { maskInput = value; ApplyFormat(); }
-        }
-
         private void ApplyFormat()
         {
             if (isNull)
@@ -114,7 +105,7 @@ namespace Infragistics.Win.UltraWinEditors
                 CustomFormat = " ";
                 return;
             }
-            string format = !string.IsNullOrEmpty(formatString) ? formatString : MaskToFormat(maskInput);
+            string format = formatString;
             if (string.IsNullOrEmpty(format))
             {
                 Format = DateTimePickerFormat.Short;
@@ -126,20 +117,6 @@ namespace Infragistics.Win.UltraWinEditors
             CustomFormat = format;
         }
 
-        /// <summary>Turns an input mask into a format: mm/dd/yyyy dates, hh:mm times.</summary>
-        private static string MaskToFormat(string mask)
-        {
-            if (string.IsNullOrEmpty(mask) || mask.StartsWith("{", StringComparison.Ordinal))
-                return null;
-            string format = mask;
-            int time = format.IndexOf(':');
-            if (time < 0)
-                return format.Replace("mm", "MM");
-            int split = format.LastIndexOf(' ', Math.Max(0, time));
-            if (split < 0)
-                return format;
-            return format.Substring(0, split).Replace("mm", "MM") + format.Substring(split);
-        }
 
         protected override void OnValueChanged(EventArgs eventargs)
         {
@@ -204,23 +181,6 @@ namespace Infragistics.Win.UltraWinEditors
             AfterExitEditMode?.Invoke(this, EventArgs.Empty);
         }
 
-        private EditorButtonHost Buttons
-        {
-            get
-            {
-                if (buttons == null)
-                {
-                    buttons = new EditorButtonHost(this);
-                    buttons.ButtonClick += (s, e) => EditorButtonClick?.Invoke(this, e);
-                }
-                return buttons;
-            }
-        }
-
-        public EditorButtonsCollection ButtonsRight => Buttons.ButtonsRight;
-
-        public EditorButtonsCollection ButtonsLeft => Buttons.ButtonsLeft;
-
         public Appearance Appearance
         {
             get => appearance.Value;
@@ -250,7 +210,6 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>The embeddable editor a grid column that edits with this control uses.</summary>
         EmbeddableEditorBase IProvidesEmbeddableEditor.Editor => editor ?? (editor = new DateTimeEditor());
 
-        public event EditorButtonEventHandler EditorButtonClick;
         public event CancelEventHandler BeforeDropDown;
         public event EventHandler AfterDropDown;
         public event EventHandler AfterCloseUp;

@@ -17,7 +17,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         private EditorButtonHost buttons;
         private string inputMask = string.Empty;
         private MaskMode dataMode = MaskMode.Raw;
-        private MaskMode displayMode = MaskMode.IncludeLiterals;
 
         public UltraMaskedEdit()
         {
@@ -42,12 +41,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         {
             get => dataMode;
             set { dataMode = value; ApplyModes(); }
-        }
-
-        public MaskMode DisplayMode
-        {
-            get => displayMode;
-            set => displayMode = value;
         }
 
         public EditAsType EditAs { get; set; }
@@ -162,8 +155,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         }
 
         public EditorButtonsCollection ButtonsLeft => Buttons.ButtonsLeft;
-
-        public EditorButtonsCollection ButtonsRight => Buttons.ButtonsRight;
 
         public event EventHandler ValueChanged;
         public event EditorButtonEventHandler EditorButtonClick;
