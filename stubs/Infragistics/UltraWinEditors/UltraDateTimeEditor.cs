@@ -1,6 +1,6 @@
 // Stand-in for the Infragistics WinForms controls (not the original library): UltraDateTimeEditor, a
-// WinForms DateTimePicker with an object Value that may be null (shown blank), a format string or
-// input mask, read-only mode and the drop-down / edit-mode events.
+// WinForms DateTimePicker with an object Value that may be null (shown blank), a format string,
+// read-only mode and the drop-down / edit-mode events.
 using System;
 using System.ComponentModel;
 using System.Drawing;
