@@ -1,0 +1,325 @@
+// Stand-in for the Infragistics WinForms controls (not the original library): UltraToolbarsManager,
+// a component holding tools and toolbars; its toolbars show as ToolStrips / MenuStrips in the
+// UltraToolbarsDockAreas of the container it docks within, and clicking a tool raises ToolClick.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinToolbars
+{
+    public partial interface IUltraComponent
+    {
+        bool Visible { get; set; }
+    }
+
+    public partial class UltraToolbarsManager : Component, ISupportInitialize, IUltraComponent
+    {
+        private readonly List<UltraToolbarsDockArea> areas = new List<UltraToolbarsDockArea>();
+        private Appearance appearance;
+        private Control dockWithinContainer;
+        private ShortcutFilter shortcutFilter;
+        private int suspendCount;
+        private int openDropDowns;
+        private bool dirty;
+        private bool rebuildPosted;
+        private bool componentVisible = true;
+
+        public UltraToolbarsManager()
+        {
+            Tools = new ToolsCollection(this);
+            Toolbars = new ToolbarsCollection(this);
+            ToolbarSettings = new ToolbarSettings();
+            MenuSettings = new MenuSettings();
+        }
+
+        public UltraToolbarsManager(IContainer container) : this()
+        {
+            container?.Add(this);
+        }
+
+        /// <summary>The root tool of each key.</summary>
+        public ToolsCollection Tools { get; }
+
+        public ToolbarsCollection Toolbars { get; }
+
+        public ToolbarSettings ToolbarSettings { get; }
+
+        public MenuSettings MenuSettings { get; }
+
+        public Appearance Appearance
+        {
+            get => appearance ?? (appearance = new Appearance());
+            set { appearance = value; OnStructureChanged(); }
+        }
+
+        /// <summary>The form or control whose edges the toolbars dock to.</summary>
+        public Control DockWithinContainer
+        {
+            get => dockWithinContainer;
+            set
+            {
+                if (dockWithinContainer != null)
+                    dockWithinContainer.HandleCreated -= ContainerHandleCreated;
+                dockWithinContainer = value;
+                if (value != null)
+                {
+                    value.HandleCreated += ContainerHandleCreated;
+                    if (shortcutFilter == null)
+                    {
+                        shortcutFilter = new ShortcutFilter(this);
+                        Application.AddMessageFilter(shortcutFilter);
+                    }
+                }
+                OnStructureChanged();
+            }
+        }
+
+        public Type DockWithinContainerBaseType { get; set; }
+
+        public ImageList ImageListSmall { get; set; }
+
+        public ImageList ImageListLarge { get; set; }
+
+        public Size ImageSizeSmall { get; set; } = new Size(16, 16);
+
+        public Size ImageSizeLarge { get; set; } = new Size(32, 32);
+
+        public bool UseLargeImagesOnToolbar { get; set; }
+
+        public bool LockToolbars { get; set; }
+
+        public bool MdiMergeable { get; set; }
+
+        public bool ShowQuickCustomizeButton { get; set; }
+
+        public int ShowFullMenusDelay { get; set; }
+
+        public int DesignerFlags { get; set; }
+
+        public AlphaBlendMode AlphaBlendMode { get; set; }
+
+        public ToolbarStyle Style { get; set; }
+
+        bool IUltraComponent.Visible
+        {
+            get => componentVisible;
+            set => componentVisible = value;
+        }
+
+        public event ToolClickEventHandler ToolClick;
+
+        public event BeforeToolDropdownEventHandler BeforeToolDropdown;
+
+        public event ToolDropdownEventHandler AfterToolCloseup;
+
+        public event ToolEventHandler ToolValueChanged;
+
+        public event ToolEventHandler AfterToolActivate;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public event BeforeToolbarListDropdownEventHandler BeforeToolbarListDropdown;
+
+        public event CancelableToolEventHandler BeforeDisplayMoreItemsDialog;
+
+        public event EventHandler AfterCustomizeDialogClosed;
+
+        public void BeginInit() => suspendCount++;
+
+        public void EndInit()
+        {
+            if (suspendCount > 0)
+                suspendCount--;
+            if (suspendCount == 0)
+                Rebuild();
+        }
+
+        public void BeginUpdate() => suspendCount++;
+
+        public void EndUpdate() => EndInit();
+
+        /// <summary>Raises the click events of a tool instance: the tool's own, then the manager's.</summary>
+        internal void RaiseToolClick(ToolBase tool)
+        {
+            var e = new ToolClickEventArgs(tool);
+            tool.RaiseOwnToolClick(e);
+            ToolClick?.Invoke(this, e);
+        }
+
+        internal void RaiseBeforeToolDropdown(BeforeToolDropdownEventArgs e) => BeforeToolDropdown?.Invoke(this, e);
+
+        internal void RaiseAfterToolCloseup(ToolBase tool)
+        {
+            if (openDropDowns > 0)
+                openDropDowns--;
+            AfterToolCloseup?.Invoke(this, new ToolDropdownEventArgs(tool));
+            if (openDropDowns == 0 && dirty)
+                PostRebuild();
+        }
+
+        internal void RaiseToolValueChanged(ToolBase tool) => ToolValueChanged?.Invoke(this, new ToolEventArgs(tool));
+
+        internal void RaiseAfterToolActivate(ToolBase tool) => AfterToolActivate?.Invoke(this, new ToolEventArgs(tool));
+
+        internal void DropDownOpened() => openDropDowns++;
+
+        internal void AddArea(UltraToolbarsDockArea area)
+        {
+            if (!areas.Contains(area))
+                areas.Add(area);
+            OnStructureChanged();
+        }
+
+        internal void RemoveArea(UltraToolbarsDockArea area) => areas.Remove(area);
+
+        /// <summary>Tools were added, removed or moved: the strips are built again (at once when nothing shows yet).</summary>
+        internal void OnStructureChanged()
+        {
+            dirty = true;
+            if (suspendCount > 0)
+                return;
+            if (areas.Any(a => a.IsHandleCreated) || (dockWithinContainer != null && dockWithinContainer.IsHandleCreated))
+                PostRebuild();
+            else
+                Rebuild();
+        }
+
+        /// <summary>Properties of the tools of a key (all keys when null) changed: their items are updated in place.</summary>
+        internal void OnToolPropertiesChanged(string key)
+        {
+            if (suspendCount > 0 || dirty)
+                return;
+            foreach (var area in areas)
+                foreach (Control control in area.Controls)
+                    if (control is ToolStrip strip)
+                        UpdateItems(strip.Items, key, strip is MenuStrip ? ToolPlace.MenuBar : ToolPlace.Toolbar);
+        }
+
+        private static void UpdateItems(ToolStripItemCollection items, string key, ToolPlace place)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                if (item.Tag is ToolBase tool && (key == null || string.Equals(tool.Key, key, StringComparison.OrdinalIgnoreCase)))
+                    tool.UpdateItem(item, place);
+                if (item is ToolStripDropDownItem dropDown && dropDown.HasDropDownItems)
+                    UpdateItems(dropDown.DropDownItems, key, ToolPlace.Menu);
+            }
+        }
+
+        private void PostRebuild()
+        {
+            if (rebuildPosted || openDropDowns > 0)
+                return;
+            var control = areas.FirstOrDefault(a => a.IsHandleCreated) ?? (dockWithinContainer?.IsHandleCreated == true ? dockWithinContainer : null);
+            if (control == null)
+            {
+                Rebuild();
+                return;
+            }
+            rebuildPosted = true;
+            control.BeginInvoke((Action)(() =>
+            {
+                rebuildPosted = false;
+                if (dirty && openDropDowns == 0)
+                    Rebuild();
+            }));
+        }
+
+        private void ContainerHandleCreated(object sender, EventArgs e) => RebuildIfDirty();
+
+        internal void RebuildIfDirty()
+        {
+            if (dirty)
+                Rebuild();
+        }
+
+        /// <summary>Builds every toolbar's strip into the dock area of its position.</summary>
+        internal void Rebuild()
+        {
+            if (suspendCount > 0 || IsDisposed)
+                return;
+            dirty = false;
+            EnsureAreas();
+            foreach (var area in areas.ToList())
+                area.Rebuild();
+        }
+
+        internal bool IsDisposed { get; private set; }
+
+        /// <summary>Adds a dock area to the container for each position that has visible toolbars but no area.</summary>
+        private void EnsureAreas()
+        {
+            if (dockWithinContainer == null)
+                return;
+            foreach (var position in Toolbars.Where(t => t.Visible).Select(t => t.AreaPosition).Distinct().ToList())
+            {
+                if (areas.Any(a => a.DockedPosition == position))
+                    continue;
+                var area = new UltraToolbarsDockArea { DockedPosition = position };
+                areas.Add(area);
+                area.Manager = this;
+                dockWithinContainer.Controls.Add(area);
+            }
+        }
+
+        internal IEnumerable<UltraToolbar> ToolbarsAt(DockedPosition position) =>
+            Toolbars.Where(t => t.Visible && t.AreaPosition == position).OrderBy(t => t.DockedRow).ThenBy(t => t.DockedColumn);
+
+        /// <summary>Clicks the enabled, visible tool whose Shortcut is these keys, when the container's form has the focus.</summary>
+        private bool ProcessShortcut(Keys keys)
+        {
+            var form = dockWithinContainer?.FindForm();
+            if (form == null || !form.ContainsFocus || !form.Enabled)
+                return false;
+            if (form.IsMdiContainer == false && form.MdiParent == null && Form.ActiveForm != null && Form.ActiveForm != form)
+                return false;
+            foreach (var tool in Tools)
+            {
+                if (tool.SharedProps.Shortcut != Shortcut.None && (Keys)tool.SharedProps.Shortcut == keys
+                    && tool.SharedProps.Enabled && tool.SharedProps.Visible)
+                {
+                    tool.PerformClick();
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && !IsDisposed)
+            {
+                IsDisposed = true;
+                if (shortcutFilter != null)
+                    Application.RemoveMessageFilter(shortcutFilter);
+                if (dockWithinContainer != null)
+                    dockWithinContainer.HandleCreated -= ContainerHandleCreated;
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>Sees key presses before the focused control, for the tools' shortcuts.</summary>
+        private sealed class ShortcutFilter : IMessageFilter
+        {
+            private const int WmKeyDown = 0x100;
+            private const int WmSysKeyDown = 0x104;
+            private readonly UltraToolbarsManager manager;
+
+            public ShortcutFilter(UltraToolbarsManager manager)
+            {
+                this.manager = manager;
+            }
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg != WmKeyDown && m.Msg != WmSysKeyDown)
+                    return false;
+                var keys = (Keys)(m.WParam.ToInt64() & 0xFFFF) | Control.ModifierKeys;
+                return manager.ProcessShortcut(keys);
+            }
+        }
+    }
+}
