@@ -32,7 +32,13 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>The properties shared by every instance of this key: the root tool's when there is one.</summary>
         public SharedProps SharedProps => Root.sharedProps;
 
+        /// <summary>The same as SharedProps.</summary>
+        public SharedProps SharedPropsInternal => SharedProps;
+
         public InstanceProps InstanceProps { get; private set; }
+
+        /// <summary>The tools of a popup menu tool; null for other tools.</summary>
+        public virtual ToolsCollection Tools => null;
 
         public bool IsActiveTool { get; set; }
 

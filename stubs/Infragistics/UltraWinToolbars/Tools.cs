@@ -91,9 +91,46 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         /// <summary>The tools of the menu, shared by every instance of the key (the root's).</summary>
-        public ToolsCollection Tools => Root is PopupMenuTool root ? root.tools : tools;
+        public override ToolsCollection Tools => Root is PopupMenuTool root ? root.tools : tools;
 
         public event BeforeToolDropdownEventHandler BeforeToolDropdown;
+
+        /// <summary>Shows the menu at the mouse position.</summary>
+        public void ShowPopup() => ShowPopup(Cursor.Position);
+
+        /// <summary>Shows the menu at a screen position.</summary>
+        public void ShowPopup(Point screenLocation)
+        {
+            var menu = CreateContextMenu();
+            if (menu != null)
+                menu.Show(screenLocation);
+        }
+
+        /// <summary>A context menu with this popup's tools, filled again (after BeforeToolDropdown) each time it opens.</summary>
+        internal ContextMenuStrip CreateContextMenu()
+        {
+            var holder = new ToolStripMenuItem();
+            var menu = new ContextMenuStrip();
+            menu.Opening += (s, e) =>
+            {
+                if (!RaiseBeforeDropdown())
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                FillDropDown(holder, 0);
+                menu.Items.Clear();
+                foreach (var item in holder.DropDownItems.Cast<ToolStripItem>().ToList())
+                    menu.Items.Add(item);
+                e.Cancel = menu.Items.Count == 0;
+                if (!e.Cancel)
+                    ToolbarsManager?.DropDownOpened();
+            };
+            menu.Closed += (s, e) => ToolbarsManager?.RaiseAfterToolCloseup(this);
+            // An empty strip does not open; a hidden item lets Opening fill it.
+            menu.Items.Add(new ToolStripMenuItem { Visible = false });
+            return menu;
+        }
 
         internal override void ClearInstanceEvents() => BeforeToolDropdown = null;
 
@@ -110,7 +147,8 @@ namespace Infragistics.Win.UltraWinToolbars
                 }
                 FillDropDown(item, 0);
                 e.Cancel = !item.DropDownItems.Cast<ToolStripItem>().Any(i => i.Available || i.Visible);
-                ToolbarsManager?.DropDownOpened();
+                if (!e.Cancel)
+                    ToolbarsManager?.DropDownOpened();
             };
             item.DropDown.Closed += (s, e) => ToolbarsManager?.RaiseAfterToolCloseup(this);
             // A menu with no items opens no drop-down; its click still tells the code it was asked to drop down.
@@ -162,6 +200,103 @@ namespace Infragistics.Win.UltraWinToolbars
         }
     }
 
+    /// <summary>A drop-down list of a ValueList's items: ToolStripComboBox; picking one sets Value and raises ToolValueChanged.</summary>
+    public partial class ComboBoxTool : ToolBase
+    {
+        private ValueList valueList;
+        private object value;
+
+        public ComboBoxTool(string key) : base(key)
+        {
+        }
+
+        /// <summary>The items, shared by every instance of the key.</summary>
+        public ValueList ValueList
+        {
+            get
+            {
+                var root = (ComboBoxTool)Root;
+                return root.valueList ?? (root.valueList = new ValueList());
+            }
+            set
+            {
+                ((ComboBoxTool)Root).valueList = value;
+                ToolbarsManager?.OnStructureChanged();
+            }
+        }
+
+        /// <summary>The DataValue of the selected item (shared by every instance of the key).</summary>
+        public object Value
+        {
+            get => ((ComboBoxTool)Root).value;
+            set
+            {
+                var root = (ComboBoxTool)Root;
+                if (Equals(root.value, value))
+                    return;
+                root.value = value;
+                NotifyChanged();
+                ToolbarsManager?.RaiseToolValueChanged(this);
+            }
+        }
+
+        /// <summary>The index of Value in the ValueList, -1 when none.</summary>
+        public int SelectedIndex
+        {
+            get
+            {
+                int index = 0;
+                foreach (ValueListItem item in ValueList.ValueListItems)
+                {
+                    if (Equals(item.DataValue, Value))
+                        return index;
+                    index++;
+                }
+                return -1;
+            }
+            set => Value = value >= 0 && value < ValueList.ValueListItems.Count ? ValueList.ValueListItems[value].DataValue : null;
+        }
+
+        internal override ToolStripItem CreateItem(ToolPlace place)
+        {
+            var combo = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            combo.SelectedIndexChanged += (s, e) =>
+            {
+                if (combo.Tag == null || combo.ComboBox.Tag != null)
+                    return;
+                SelectedIndex = combo.SelectedIndex;
+            };
+            return combo;
+        }
+
+        internal override void UpdateItem(ToolStripItem item, ToolPlace place)
+        {
+            var combo = (ToolStripComboBox)item;
+            // ComboBox.Tag marks an update from here, so the combo's own event does not set the value back.
+            combo.ComboBox.Tag = this;
+            try
+            {
+                combo.Items.Clear();
+                foreach (ValueListItem listItem in ValueList.ValueListItems)
+                    combo.Items.Add(listItem.DisplayText ?? Convert.ToString(listItem.DataValue));
+                combo.SelectedIndex = SelectedIndex;
+            }
+            finally
+            {
+                combo.ComboBox.Tag = null;
+            }
+            combo.Visible = SharedProps.Visible;
+            combo.Enabled = SharedProps.Enabled;
+            combo.ToolTipText = SharedProps.ToolTipText;
+            int width = InstanceProps.Width > 0 ? InstanceProps.Width : SharedProps.Width;
+            if (width > 0)
+            {
+                combo.AutoSize = false;
+                combo.Width = width;
+            }
+        }
+    }
+
     /// <summary>Text shown on a toolbar: ToolStripLabel.</summary>
     public partial class LabelTool : ToolBase
     {
@@ -189,6 +324,9 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         public bool CanSetWidth { get; set; }
+
+        /// <summary>The Name of the hosted control, as the designer records it.</summary>
+        public string ControlName { get; set; }
 
         public VerticalDisplayStyle VerticalDisplayStyle { get; set; }
 

@@ -107,6 +107,13 @@ namespace Infragistics.Win.UltraWinToolbars
             Changed();
         }
 
+        internal void Move(ToolBase tool, int index)
+        {
+            list.Remove(tool);
+            list.Insert(Math.Min(Math.Max(index, 0), list.Count), tool);
+            Changed();
+        }
+
         public void CopyTo(IKeyedSubObject[] array, int index)
         {
             foreach (var tool in list)
@@ -148,6 +155,14 @@ namespace Infragistics.Win.UltraWinToolbars
             var instance = root.CloneInstance();
             instance.Tag = null;
             Add(instance);
+            return instance;
+        }
+
+        /// <summary>Inserts an instance of the manager's tool of this key at an index and returns it.</summary>
+        public ToolBase InsertTool(int index, string key)
+        {
+            var instance = AddTool(key);
+            Move(instance, index);
             return instance;
         }
     }

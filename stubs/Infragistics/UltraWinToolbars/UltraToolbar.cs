@@ -30,6 +30,15 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public ToolsCollection Tools { get; }
 
+        /// <summary>The same as Tools.</summary>
+        public ToolsCollection NonInheritedTools => Tools;
+
+        public bool ShowInToolbarList { get; set; } = true;
+
+        public System.Drawing.Size FloatingSize { get; set; }
+
+        public System.Drawing.Point FloatingLocation { get; set; }
+
         public ToolbarSettings Settings { get; }
 
         public object Tag { get; set; }
@@ -96,6 +105,10 @@ namespace Infragistics.Win.UltraWinToolbars
             strip.Dock = dock;
             strip.Text = Text;
             strip.Items.Clear();
+            var owner = ToolbarsManager;
+            strip.Enabled = owner == null || owner.Enabled;
+            if (owner?.Cursor != null)
+                strip.Cursor = owner.Cursor;
             var place = IsMainMenuBar ? ToolPlace.MenuBar : ToolPlace.Toolbar;
             foreach (var tool in Tools.ToList())
             {
@@ -133,6 +146,14 @@ namespace Infragistics.Win.UltraWinToolbars
         public int Count => list.Count;
 
         public UltraToolbar this[int index] => list[index];
+
+        public UltraToolbar GetItem(int index) => list[index];
+
+        public void Clear()
+        {
+            foreach (var toolbar in list.ToList())
+                Remove(toolbar);
+        }
 
         public UltraToolbar this[string key]
         {

@@ -15,6 +15,22 @@ namespace Infragistics.Win.UltraWinToolbars
         bool Visible { get; set; }
     }
 
+    /// <summary>The manager's mini toolbar: its tools and row count are kept.</summary>
+    public partial class MiniToolbar
+    {
+        public MiniToolbar()
+        {
+            Tools = new ToolsCollection(this);
+        }
+
+        public ToolsCollection Tools { get; }
+
+        /// <summary>The same as Tools.</summary>
+        public ToolsCollection NonInheritedTools => Tools;
+
+        public int ToolRowCount { get; set; }
+    }
+
     public partial class UltraToolbarsManager : Component, ISupportInitialize, IUltraComponent
     {
         private readonly List<UltraToolbarsDockArea> areas = new List<UltraToolbarsDockArea>();
@@ -26,6 +42,10 @@ namespace Infragistics.Win.UltraWinToolbars
         private bool dirty;
         private bool rebuildPosted;
         private bool componentVisible = true;
+        private bool visible = true;
+        private bool enabled = true;
+        private Cursor cursor;
+        private readonly Dictionary<Control, ContextMenuStrip> contextMenus = new Dictionary<Control, ContextMenuStrip>();
 
         public UltraToolbarsManager()
         {
@@ -102,6 +122,59 @@ namespace Infragistics.Win.UltraWinToolbars
         public AlphaBlendMode AlphaBlendMode { get; set; }
 
         public ToolbarStyle Style { get; set; }
+
+        public bool ShowShortcutsInToolTips { get; set; }
+
+        public bool AlwaysShowFullMenus { get; set; }
+
+        public DefaultableBoolean AlwaysShowMenusExpanded { get; set; }
+
+        public bool UseLargeImagesOnMenu { get; set; }
+
+        public bool Office2007UICompatibility { get; set; }
+
+        /// <summary>Names where customized settings would be kept.</summary>
+        public string SettingsKey { get; set; }
+
+        public MiniToolbar MiniToolbar { get; } = new MiniToolbar();
+
+        /// <summary>Shows or hides every toolbar of the manager.</summary>
+        public bool Visible
+        {
+            get => visible;
+            set { visible = value; OnStructureChanged(); }
+        }
+
+        /// <summary>Enables or disables every toolbar of the manager.</summary>
+        public bool Enabled
+        {
+            get => enabled;
+            set { enabled = value; OnStructureChanged(); }
+        }
+
+        public Cursor Cursor
+        {
+            get => cursor;
+            set { cursor = value; OnStructureChanged(); }
+        }
+
+        /// <summary>Makes the popup menu tool of this key the control's context menu (none for an empty key).</summary>
+        public void SetContextMenuUltra(Control control, string popupMenuKey)
+        {
+            if (control == null)
+                return;
+            if (contextMenus.TryGetValue(control, out var old))
+            {
+                if (control.ContextMenuStrip == old)
+                    control.ContextMenuStrip = null;
+                contextMenus.Remove(control);
+            }
+            if (string.IsNullOrEmpty(popupMenuKey) || !(Tools.Find(popupMenuKey) is PopupMenuTool popup))
+                return;
+            var menu = popup.CreateContextMenu();
+            contextMenus[control] = menu;
+            control.ContextMenuStrip = menu;
+        }
 
         bool IUltraComponent.Visible
         {
@@ -266,7 +339,7 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         internal IEnumerable<UltraToolbar> ToolbarsAt(DockedPosition position) =>
-            Toolbars.Where(t => t.Visible && t.AreaPosition == position).OrderBy(t => t.DockedRow).ThenBy(t => t.DockedColumn);
+            Toolbars.Where(t => visible && t.Visible && t.AreaPosition == position).OrderBy(t => t.DockedRow).ThenBy(t => t.DockedColumn);
 
         /// <summary>Clicks the enabled, visible tool whose Shortcut is these keys, when the container's form has the focus.</summary>
         private bool ProcessShortcut(Keys keys)
