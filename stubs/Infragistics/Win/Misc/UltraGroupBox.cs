@@ -31,7 +31,7 @@ namespace Infragistics.Win.Misc
             set => headerAppearance.Value = value;
         }
 
-        public new GroupBoxBorderStyle BorderStyle { get; set; }
+        public GroupBoxBorderStyle BorderStyle { get; set; }
 
         public GroupBoxCaptionAlignment CaptionAlignment { get; set; }
 
@@ -44,6 +44,12 @@ namespace Infragistics.Win.Misc
         public bool UseAppStyling { get; set; } = true;
 
         public DefaultableBoolean UseOsThemes { get; set; }
+
+        public Color BackColorInternal
+        {
+            get => BackColor;
+            set => BackColor = value;
+        }
 
         /// <summary>The header height: the room the caption takes at the top.</summary>
         internal int HeaderHeight => Font.Height + 6;
