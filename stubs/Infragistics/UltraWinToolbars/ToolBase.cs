@@ -35,6 +35,9 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>The same as SharedProps.</summary>
         public SharedProps SharedPropsInternal => SharedProps;
 
+        /// <summary>The same as SharedProps.AppearancesSmall.</summary>
+        public ToolAppearances SharedPropsAppearancesSmall => SharedProps.AppearancesSmall;
+
         public InstanceProps InstanceProps { get; private set; }
 
         /// <summary>The tools of a popup menu tool; null for other tools.</summary>
@@ -256,6 +259,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public bool Spring { get; set; }
 
         public int MinWidth { get; set; }
+
+        public int MaxWidth { get; set; }
 
         public ToolAppearances AppearancesSmall { get; }
 

@@ -28,6 +28,14 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolClickEventArgs(ToolBase tool) : base(tool)
         {
         }
+
+        /// <summary>For a click on an item of a list tool; the item is kept as given.</summary>
+        public ToolClickEventArgs(ToolBase tool, object listToolItem) : base(tool)
+        {
+            ListToolItem = listToolItem;
+        }
+
+        public object ListToolItem { get; }
     }
 
     public partial class CancelableToolEventArgs : CancelEventArgs

@@ -48,6 +48,12 @@ namespace Infragistics.Win.UltraWinToolbars
         {
         }
 
+        public StateButtonTool(string key, string customizerCaption) : base(key)
+        {
+            if (!string.IsNullOrEmpty(customizerCaption))
+                SharedProps.CustomizerCaption = customizerCaption;
+        }
+
         /// <summary>Shared by every instance of the key.</summary>
         public bool Checked
         {

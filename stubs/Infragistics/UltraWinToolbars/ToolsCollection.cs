@@ -60,6 +60,10 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public int IndexOf(ToolBase tool) => list.IndexOf(tool);
 
+        public int IndexOf(string key) => list.FindIndex(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase));
+
+        public bool Contains(string key) => Exists(key);
+
         public int Add(ToolBase tool)
         {
             if (tool == null)

@@ -15,6 +15,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
     public enum UltraExplorerBarStyle
     {
         ExplorerBar,
+        Listbar,
         Office2007Taskbar
     }
 
@@ -152,6 +153,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
     public partial class ExplorerBarGroupSettings
     {
         public DefaultableBoolean AllowDrag { get; set; }
+
+        public DefaultableBoolean HotTracking { get; set; }
 
         public DefaultableBoolean AllowEdit { get; set; }
 

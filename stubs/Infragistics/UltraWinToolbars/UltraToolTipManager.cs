@@ -104,6 +104,24 @@ namespace Infragistics.Win.UltraWinToolTip
             }
         }
 
+        /// <summary>False stops every tooltip of this manager from showing.</summary>
+        public bool Enabled
+        {
+            get => toolTip.Active;
+            set
+            {
+                toolTip.Active = value;
+                if (!value)
+                    HideToolTip();
+            }
+        }
+
+        /// <summary>The icon of tooltips whose info names none (Default).</summary>
+        public ToolTipImage ToolTipImage { get; set; }
+
+        /// <summary>The title of tooltips whose info has none.</summary>
+        public string ToolTipTitle { get; set; }
+
         /// <summary>The form or control the tooltips belong to.</summary>
         public Control ContainingControl { get; set; }
 
@@ -184,8 +202,11 @@ namespace Infragistics.Win.UltraWinToolTip
 
         private void ShowTitleAndIcon(UltraToolTipInfo info)
         {
-            toolTip.ToolTipTitle = info.ToolTipTitle ?? string.Empty;
-            toolTip.ToolTipIcon = string.IsNullOrEmpty(info.ToolTipTitle) ? ToolTipIcon.None : info.Icon;
+            string title = string.IsNullOrEmpty(info.ToolTipTitle) ? ToolTipTitle : info.ToolTipTitle;
+            var icon = info.ToolTipImage == ToolTipImage.Default ? new UltraToolTipInfo { ToolTipImage = ToolTipImage }.Icon : info.Icon;
+            toolTip.ToolTipTitle = title ?? string.Empty;
+            // A WinForms tooltip shows its icon only beside a title.
+            toolTip.ToolTipIcon = string.IsNullOrEmpty(title) ? ToolTipIcon.None : icon;
         }
 
         private void Apply(Control control, UltraToolTipInfo info)

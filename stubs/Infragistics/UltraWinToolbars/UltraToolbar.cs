@@ -9,7 +9,18 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-    public partial class UltraToolbar
+    /// <summary>Base of the toolbars: holds the tool instances.</summary>
+    public abstract partial class UltraToolbarBase
+    {
+        protected UltraToolbarBase()
+        {
+            Tools = new ToolsCollection(this);
+        }
+
+        public ToolsCollection Tools { get; }
+    }
+
+    public partial class UltraToolbar : UltraToolbarBase
     {
         private string text;
         private bool visible = true;
@@ -22,13 +33,10 @@ namespace Infragistics.Win.UltraWinToolbars
         public UltraToolbar(string key)
         {
             Key = key ?? string.Empty;
-            Tools = new ToolsCollection(this);
             Settings = new ToolbarSettings();
         }
 
         public string Key { get; }
-
-        public ToolsCollection Tools { get; }
 
         /// <summary>The same as Tools.</summary>
         public ToolsCollection NonInheritedTools => Tools;

@@ -31,7 +31,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public int ToolRowCount { get; set; }
     }
 
-    public partial class UltraToolbarsManager : Component, ISupportInitialize, IUltraComponent
+    public partial class UltraToolbarsManager : Component, ISupportInitialize, IUltraComponent, IPopupItemProvider
     {
         private readonly List<UltraToolbarsDockArea> areas = new List<UltraToolbarsDockArea>();
         private Appearance appearance;
@@ -156,6 +156,15 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             get => cursor;
             set { cursor = value; OnStructureChanged(); }
+        }
+
+        /// <summary>Shows the popup menu tool of this key under a control (for a drop-down button); false when there is none.</summary>
+        internal bool ShowPopup(string popupMenuKey, Control under)
+        {
+            if (string.IsNullOrEmpty(popupMenuKey) || !(Tools.Find(popupMenuKey) is PopupMenuTool popup) || under == null)
+                return false;
+            popup.ShowPopup(under.PointToScreen(new Point(0, under.Height)));
+            return true;
         }
 
         /// <summary>Makes the popup menu tool of this key the control's context menu (none for an empty key).</summary>
