@@ -146,7 +146,7 @@ namespace Infragistics.Win.UltraWinToolbars
             if (item is ToolStripMenuItem menuItem && SharedProps.Shortcut != Shortcut.None)
                 menuItem.ShortcutKeyDisplayString = new KeysConverter().ConvertToString((Keys)SharedProps.Shortcut);
 
-            ToolAppearances.ApplyTo(item, manager?.Appearance, toolbar?.Settings.AppearanceOrNull,
+            ToolAppearances.ApplyTo(item, toolbar?.Settings.ToolAppearanceOrNull,
                                     place == ToolPlace.Menu ? manager?.MenuSettings.ToolAppearanceOrNull : null,
                                     (large ? SharedProps.AppearancesLarge : SharedProps.AppearancesSmall).AppearanceOrNull,
                                     InstanceProps.AppearancesSmall.AppearanceOrNull);

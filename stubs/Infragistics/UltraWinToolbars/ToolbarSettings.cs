@@ -65,6 +65,8 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         internal Appearance AppearanceOrNull => appearance;
+
+        internal Appearance ToolAppearanceOrNull => toolAppearance;
     }
 
     public partial class MenuSettings

@@ -128,7 +128,9 @@ namespace Infragistics.Win.UltraWinToolbars
                 strip.Items.Add(item);
             }
             var manager = ToolbarsManager;
-            ToolAppearances.ApplyTo(strip, manager?.ToolbarSettings.AppearanceOrNull, Settings.AppearanceOrNull);
+            ToolAppearances.ApplyTo(strip, manager?.AppearanceOrNull, manager?.ToolbarSettings.AppearanceOrNull, Settings.AppearanceOrNull);
+            if (manager != null && !IsMainMenuBar)
+                strip.ImageScalingSize = manager.UseLargeImagesOnToolbar ? manager.ImageSizeLarge : manager.ImageSizeSmall;
             var padding = strip.Padding;
             strip.Padding = new Padding(Settings.PaddingLeft > 0 ? Settings.PaddingLeft : padding.Left,
                                         Settings.PaddingTop > 0 ? Settings.PaddingTop : padding.Top,

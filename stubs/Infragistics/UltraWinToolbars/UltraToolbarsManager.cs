@@ -75,6 +75,8 @@ namespace Infragistics.Win.UltraWinToolbars
             set { appearance = value; OnStructureChanged(); }
         }
 
+        internal Appearance AppearanceOrNull => appearance;
+
         /// <summary>The form or control whose edges the toolbars dock to.</summary>
         public Control DockWithinContainer
         {
@@ -257,7 +259,10 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal void RemoveArea(UltraToolbarsDockArea area) => areas.Remove(area);
 
-        /// <summary>Tools were added, removed or moved: the strips are built again (at once when nothing shows yet).</summary>
+        /// <summary>
+        /// Tools were added, removed or moved: the strips are built again once the code is done
+        /// (posted to the message loop), or when the dock areas get their window handles.
+        /// </summary>
         internal void OnStructureChanged()
         {
             dirty = true;
@@ -265,8 +270,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 return;
             if (areas.Any(a => a.IsHandleCreated) || (dockWithinContainer != null && dockWithinContainer.IsHandleCreated))
                 PostRebuild();
-            else
-                Rebuild();
         }
 
         /// <summary>Properties of the tools of a key (all keys when null) changed: their items are updated in place.</summary>
@@ -297,10 +300,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 return;
             var control = areas.FirstOrDefault(a => a.IsHandleCreated) ?? (dockWithinContainer?.IsHandleCreated == true ? dockWithinContainer : null);
             if (control == null)
-            {
-                Rebuild();
                 return;
-            }
             rebuildPosted = true;
             control.BeginInvoke((Action)(() =>
             {
