@@ -160,12 +160,12 @@ namespace Infragistics.Win.UltraWinToolbars
             set { cursor = value; OnStructureChanged(); }
         }
 
-        /// <summary>Shows the popup menu tool of this key under a control (for a drop-down button); false when there is none.</summary>
-        internal bool ShowPopup(string popupMenuKey, Control under)
+        /// <summary>Shows the popup menu tool of this key at a screen point (for a drop-down button); false when there is none.</summary>
+        public bool ShowPopup(string popupItemKey, Control owner, Point screenLocation)
         {
-            if (string.IsNullOrEmpty(popupMenuKey) || !(Tools.Find(popupMenuKey) is PopupMenuTool popup) || under == null)
+            if (string.IsNullOrEmpty(popupItemKey) || !(Tools.Find(popupItemKey) is PopupMenuTool popup))
                 return false;
-            popup.ShowPopup(under.PointToScreen(new Point(0, under.Height)));
+            popup.ShowPopup(screenLocation);
             return true;
         }
 
