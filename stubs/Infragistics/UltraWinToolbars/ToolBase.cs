@@ -93,6 +93,21 @@ namespace Infragistics.Win.UltraWinToolbars
         {
         }
 
+        /// <summary>Makes and fills the item that shows this instance; pointing at it makes the tool active.</summary>
+        internal ToolStripItem BuildItem(ToolPlace place)
+        {
+            var item = CreateItem(place);
+            item.Tag = this;
+            item.MouseEnter += (s, e) =>
+            {
+                IsActiveTool = true;
+                ToolbarsManager?.RaiseAfterToolActivate(this);
+            };
+            item.MouseLeave += (s, e) => IsActiveTool = false;
+            UpdateItem(item, place);
+            return item;
+        }
+
         /// <summary>Makes the WinForms item that shows this instance.</summary>
         internal abstract ToolStripItem CreateItem(ToolPlace place);
 

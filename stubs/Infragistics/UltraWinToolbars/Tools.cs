@@ -124,7 +124,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     e.Cancel = true;
                     return;
                 }
-                FillDropDown(holder, 0);
+                FillDropDown(holder);
                 menu.Items.Clear();
                 foreach (var item in holder.DropDownItems.Cast<ToolStripItem>().ToList())
                     menu.Items.Add(item);
@@ -143,7 +143,7 @@ namespace Infragistics.Win.UltraWinToolbars
         internal override ToolStripItem CreateItem(ToolPlace place)
         {
             ToolStripDropDownItem item = place == ToolPlace.Toolbar ? new ToolStripDropDownButton() : (ToolStripDropDownItem)new ToolStripMenuItem();
-            FillDropDown(item, 0);
+            FillDropDown(item);
             item.DropDown.Opening += (s, e) =>
             {
                 if (!RaiseBeforeDropdown())
@@ -151,7 +151,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     e.Cancel = true;
                     return;
                 }
-                FillDropDown(item, 0);
+                FillDropDown(item);
                 e.Cancel = !item.DropDownItems.Cast<ToolStripItem>().Any(i => i.Available || i.Visible);
                 if (!e.Cancel)
                     ToolbarsManager?.DropDownOpened();
@@ -178,26 +178,33 @@ namespace Infragistics.Win.UltraWinToolbars
             return !e.Cancel;
         }
 
-        internal void FillDropDown(ToolStripDropDownItem item, int depth)
+        [ThreadStatic]
+        private static int fillDepth;
+
+        /// <summary>Fills a drop-down with one item per tool of the menu (nested menus too, to a limited depth).</summary>
+        internal void FillDropDown(ToolStripDropDownItem item)
         {
             item.DropDownItems.Clear();
-            if (depth > 16)
+            if (fillDepth > 16)
                 return;
-            foreach (var tool in Tools.ToList())
+            fillDepth++;
+            try
             {
-                if (tool is MdiWindowListTool listTool)
+                foreach (var tool in Tools.ToList())
                 {
-                    listTool.AddWindowItems(item);
-                    continue;
+                    if (tool is MdiWindowListTool listTool)
+                    {
+                        listTool.AddWindowItems(item);
+                        continue;
+                    }
+                    if (tool.InstanceProps.IsFirstInGroup && item.DropDownItems.Count > 0)
+                        item.DropDownItems.Add(new ToolStripSeparator());
+                    item.DropDownItems.Add(tool.BuildItem(ToolPlace.Menu));
                 }
-                if (tool.InstanceProps.IsFirstInGroup && item.DropDownItems.Count > 0)
-                    item.DropDownItems.Add(new ToolStripSeparator());
-                var child = tool.CreateItem(ToolPlace.Menu);
-                child.Tag = tool;
-                if (child is ToolStripDropDownItem childDropDown && tool is PopupMenuTool popup)
-                    popup.FillDropDown(childDropDown, depth + 1);
-                tool.UpdateItem(child, ToolPlace.Menu);
-                item.DropDownItems.Add(child);
+            }
+            finally
+            {
+                fillDepth--;
             }
             // Keeps the drop-down openable when its tools show nothing yet (a window list, tools
             // filled by BeforeToolDropdown), so that opening it fills it again.

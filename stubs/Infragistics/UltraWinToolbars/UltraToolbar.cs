@@ -122,10 +122,7 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 if (tool.InstanceProps.IsFirstInGroup && strip.Items.Count > 0)
                     strip.Items.Add(new ToolStripSeparator());
-                var item = tool.CreateItem(place);
-                item.Tag = tool;
-                tool.UpdateItem(item, place);
-                strip.Items.Add(item);
+                strip.Items.Add(tool.BuildItem(place));
             }
             var manager = ToolbarsManager;
             ToolAppearances.ApplyTo(strip, manager?.AppearanceOrNull, manager?.ToolbarSettings.AppearanceOrNull, Settings.AppearanceOrNull);
