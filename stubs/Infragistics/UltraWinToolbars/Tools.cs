@@ -329,10 +329,24 @@ namespace Infragistics.Win.UltraWinToolbars
         {
         }
 
-        /// <summary>The hosted control (the root's when this instance has none).</summary>
+        /// <summary>
+        /// The hosted control: this instance's, else the root's, else the control named ControlName
+        /// inside the container the manager docks within.
+        /// </summary>
         public Control Control
         {
-            get => control ?? (Root is ControlContainerTool root && root != this ? root.control : null);
+            get
+            {
+                var root = Root as ControlContainerTool;
+                var found = control ?? root?.control;
+                if (found != null)
+                    return found;
+                string name = !string.IsNullOrEmpty(ControlName) ? ControlName : root?.ControlName;
+                var container = ToolbarsManager?.DockWithinContainer;
+                if (string.IsNullOrEmpty(name) || container == null)
+                    return null;
+                return container.Controls.Find(name, true).FirstOrDefault();
+            }
             set { control = value; ToolbarsManager?.OnStructureChanged(); }
         }
 

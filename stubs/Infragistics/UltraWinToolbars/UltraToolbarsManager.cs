@@ -33,6 +33,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public partial class UltraToolbarsManager : Component, ISupportInitialize, IUltraComponent, IPopupItemProvider
     {
+        private static readonly List<UltraToolbarsManager> live = new List<UltraToolbarsManager>();
         private readonly List<UltraToolbarsDockArea> areas = new List<UltraToolbarsDockArea>();
         private Appearance appearance;
         private Control dockWithinContainer;
@@ -51,6 +52,8 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             Tools = new ToolsCollection(this);
             Toolbars = new ToolbarsCollection(this);
+            lock (live)
+                live.Add(this);
             ToolbarSettings = new ToolbarSettings();
             MenuSettings = new MenuSettings();
         }
@@ -356,25 +359,34 @@ namespace Infragistics.Win.UltraWinToolbars
             var form = dockWithinContainer?.FindForm();
             if (form == null || !form.ContainsFocus || !form.Enabled)
                 return false;
-            if (form.IsMdiContainer == false && form.MdiParent == null && Form.ActiveForm != null && Form.ActiveForm != form)
-                return false;
-            foreach (var tool in Tools)
+            // The active MDI child's own toolbars come first.
+            var child = form.IsMdiContainer ? form.ActiveMdiChild : null;
+            if (child != null && child.ContainsFocus)
             {
-                if (tool.SharedProps.Shortcut != Shortcut.None && (Keys)tool.SharedProps.Shortcut == keys
-                    && tool.SharedProps.Enabled && tool.SharedProps.Visible)
-                {
-                    tool.PerformClick();
-                    return true;
-                }
+                UltraToolbarsManager[] others;
+                lock (live)
+                    others = live.Where(m => m != this && m.dockWithinContainer?.FindForm() == child).ToArray();
+                if (others.Any(m => m.ShortcutTool(keys) != null))
+                    return false;
             }
-            return false;
+            var tool = ShortcutTool(keys);
+            if (tool == null)
+                return false;
+            tool.PerformClick();
+            return true;
         }
+
+        private ToolBase ShortcutTool(Keys keys) =>
+            Tools.FirstOrDefault(t => t.SharedProps.Shortcut != Shortcut.None && (Keys)t.SharedProps.Shortcut == keys
+                                      && t.SharedProps.Enabled && t.SharedProps.Visible);
 
         protected override void Dispose(bool disposing)
         {
             if (disposing && !IsDisposed)
             {
                 IsDisposed = true;
+                lock (live)
+                    live.Remove(this);
                 if (shortcutFilter != null)
                     Application.RemoveMessageFilter(shortcutFilter);
                 if (dockWithinContainer != null)
