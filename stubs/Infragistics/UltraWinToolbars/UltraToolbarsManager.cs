@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
@@ -268,6 +269,7 @@ namespace Infragistics.Win.UltraWinToolbars
         /// </summary>
         internal void OnStructureChanged()
         {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(new PropChangeInfo(this, "Toolbars")));
             dirty = true;
             if (suspendCount > 0)
                 return;
@@ -278,6 +280,7 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>Properties of the tools of a key (all keys when null) changed: their items are updated in place.</summary>
         internal void OnToolPropertiesChanged(string key)
         {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(new PropChangeInfo(key != null ? (object)Tools.Find(key) ?? this : this, "Tools")));
             if (suspendCount > 0 || dirty)
                 return;
             foreach (var area in areas)
