@@ -117,6 +117,9 @@ namespace Infragistics.Win.UltraWinToolbars
             var manager = ToolbarsManager;
             item.Text = EffectiveCaption;
             item.ToolTipText = SharedProps.ToolTipText;
+            if (manager != null && manager.ShowShortcutsInToolTips && SharedProps.Shortcut != Shortcut.None)
+                item.ToolTipText = (string.IsNullOrEmpty(item.ToolTipText) ? EffectiveCaption.Replace("&", "") : item.ToolTipText)
+                                   + " (" + new KeysConverter().ConvertToString((Keys)SharedProps.Shortcut) + ")";
             item.Visible = SharedProps.Visible;
             item.Enabled = SharedProps.Enabled;
             int width = InstanceProps.Width > 0 ? InstanceProps.Width : SharedProps.Width;
