@@ -77,6 +77,7 @@ namespace Infragistics.Win.UltraWinToolTip
     {
         private readonly WinToolTip toolTip = new WinToolTip();
         private readonly Dictionary<Control, UltraToolTipInfo> infos = new Dictionary<Control, UltraToolTipInfo>();
+        private readonly Dictionary<Control, UltraToolTipInfo> inherited = new Dictionary<Control, UltraToolTipInfo>();
         private ToolTipDisplayStyle displayStyle;
         private Control shownOn;
 
@@ -84,7 +85,7 @@ namespace Infragistics.Win.UltraWinToolTip
         {
             toolTip.Popup += (s, e) =>
             {
-                if (e.AssociatedControl != null && infos.TryGetValue(e.AssociatedControl, out var info))
+                if (e.AssociatedControl != null && (infos.TryGetValue(e.AssociatedControl, out var info) || inherited.TryGetValue(e.AssociatedControl, out info)))
                     ShowTitleAndIcon(info);
             };
         }
@@ -209,9 +210,17 @@ namespace Infragistics.Win.UltraWinToolTip
             toolTip.ToolTipIcon = string.IsNullOrEmpty(title) ? ToolTipIcon.None : icon;
         }
 
+        /// <summary>Gives the control and the controls inside it (an editor's text box ...) the tooltip text.</summary>
         private void Apply(Control control, UltraToolTipInfo info)
         {
             toolTip.SetToolTip(control, info.IsShown ? info.ToolTipText : null);
+            foreach (Control child in control.Controls)
+            {
+                if (infos.ContainsKey(child))
+                    continue;
+                inherited[child] = info;
+                Apply(child, info);
+            }
         }
 
         protected override void Dispose(bool disposing)
