@@ -1,0 +1,271 @@
+// Stand-in for the Infragistics WinForms controls (not the original library): UltraTabControl,
+// a System.Windows.Forms.TabControl whose keyed UltraTabs show UltraTabPageControls, with the
+// controls of a shared page shown on whichever page is selected.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinTabControl
+{
+    public partial class UltraTabControl : TabControl, ISupportInitialize
+    {
+        private readonly UltraTabsCollection tabs;
+        private UltraTabSharedControlsPage sharedControlsPage;
+        private UltraTabControlStyle style;
+        private UltraTab lastSelected;
+        private int initLevel;
+        private bool syncing;
+        private bool selectingFromCode;
+
+        public UltraTabControl()
+        {
+            tabs = new UltraTabsCollection(this);
+        }
+
+        public event SelectedTabChangingEventHandler SelectedTabChanging;
+        public event SelectedTabChangedEventHandler SelectedTabChanged;
+        public event ActiveTabChangingEventHandler ActiveTabChanging;
+        public event ActiveTabChangedEventHandler ActiveTabChanged;
+
+        public UltraTabsCollection Tabs => tabs;
+
+        public UltraTabSharedControlsPage SharedControlsPage
+        {
+            get => sharedControlsPage;
+            set
+            {
+                sharedControlsPage = value;
+                ShowSharedControls();
+            }
+        }
+
+        /// <summary>The controls of the shared page, wherever they are shown at the moment.</summary>
+        public Control.ControlCollection SharedControls => sharedControlsPage?.Controls;
+
+        public UltraTabControlStyle Style
+        {
+            get => style;
+            set
+            {
+                style = value;
+                if (value == UltraTabControlStyle.Wizard)
+                {
+                    // A wizard shows no tab headers; pages are chosen by code.
+                    Appearance = TabAppearance.FlatButtons;
+                    ItemSize = new Size(0, 1);
+                    SizeMode = TabSizeMode.Fixed;
+                }
+            }
+        }
+
+        public UltraTab SelectedTab
+        {
+            get
+            {
+                var page = base.SelectedTab as UltraTabPageControl;
+                return page?.Tab;
+            }
+            set => SelectTab(value);
+        }
+
+        public UltraTab ActiveTab
+        {
+            get => SelectedTab;
+            set => SelectTab(value);
+        }
+
+        public ViewStyle ViewStyle { get; set; }
+        public bool SupportThemes { get; set; } = true;
+        //TODO public DefaultableBoolean UseOsThemes { get; set; }
+        public Margins TabPageMargins { get; } = new Margins();
+        public Size TabPadding { get; set; }
+        public Size TabSize { get; set; }
+        public Infragistics.Win.UltraWinTabs.TabOrientation TabOrientation { get; set; }
+
+        public void BeginInit()
+        {
+            initLevel++;
+        }
+
+        public void EndInit()
+        {
+            if (initLevel > 0)
+                initLevel--;
+            if (initLevel == 0)
+                SyncPages();
+        }
+
+        protected override Control.ControlCollection CreateControlsInstance()
+        {
+            return new UltraTabControlControls(this);
+        }
+
+        internal void SelectTab(UltraTab tab)
+        {
+            if (tab == null || tab.Control != this || SelectedTab == tab)
+                return;
+            if (!RaiseChanging(tab))
+                return;
+            if (!tab.Visible)
+                return;
+            selectingFromCode = true;
+            try
+            {
+                base.SelectedTab = tab.TabPage;
+            }
+            finally
+            {
+                selectingFromCode = false;
+            }
+        }
+
+        private bool RaiseChanging(UltraTab tab)
+        {
+            if (syncing)
+                return true;
+            var changing = new SelectedTabChangingEventArgs(tab);
+            SelectedTabChanging?.Invoke(this, changing);
+            if (changing.Cancel)
+                return false;
+            var activeChanging = new ActiveTabChangingEventArgs(tab);
+            ActiveTabChanging?.Invoke(this, activeChanging);
+            return !activeChanging.Cancel;
+        }
+
+        protected override void OnSelecting(TabControlCancelEventArgs e)
+        {
+            if (!syncing && !selectingFromCode && e.TabPage is UltraTabPageControl page && page.Tab != null)
+            {
+                if (!RaiseChanging(page.Tab))
+                    e.Cancel = true;
+            }
+            base.OnSelecting(e);
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (syncing)
+                return;
+            base.OnSelectedIndexChanged(e);
+            ShowSharedControls();
+            RaiseChanged();
+        }
+
+        private void RaiseChanged()
+        {
+            var tab = SelectedTab;
+            if (tab == lastSelected)
+                return;
+            var previous = lastSelected;
+            lastSelected = tab;
+            SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(tab, previous));
+            ActiveTabChanged?.Invoke(this, new ActiveTabChangedEventArgs(tab));
+        }
+
+        /// <summary>Shows the pages of the visible tabs, in the order of Tabs.</summary>
+        internal void SyncPages()
+        {
+            if (initLevel > 0 || syncing)
+                return;
+            var wanted = new List<TabPage>();
+            foreach (UltraTab tab in tabs)
+            {
+                if (tab.Visible)
+                    wanted.Add(tab.EnsurePage());
+            }
+            bool same = wanted.Count == TabPages.Count;
+            for (int i = 0; same && i < wanted.Count; i++)
+                same = TabPages[i] == wanted[i];
+            if (!same)
+            {
+                var selected = SelectedTab;
+                syncing = true;
+                SuspendLayout();
+                try
+                {
+                    for (int i = TabPages.Count - 1; i >= 0; i--)
+                    {
+                        if (!wanted.Contains(TabPages[i]))
+                            TabPages.RemoveAt(i);
+                    }
+                    for (int i = 0; i < wanted.Count; i++)
+                    {
+                        int at = TabPages.IndexOf(wanted[i]);
+                        if (at == i)
+                            continue;
+                        if (at >= 0)
+                            TabPages.RemoveAt(at);
+                        TabPages.Insert(i, wanted[i]);
+                    }
+                    if (selected != null && selected.Visible)
+                        base.SelectedTab = selected.TabPage;
+                    else if (TabPages.Count > 0)
+                        base.SelectedIndex = 0;
+                }
+                finally
+                {
+                    syncing = false;
+                    ResumeLayout();
+                }
+            }
+            ShowSharedControls();
+            RaiseChanged();
+        }
+
+        /// <summary>Moves the controls of the shared page onto the selected page.</summary>
+        private void ShowSharedControls()
+        {
+            if (sharedControlsPage == null)
+                return;
+            var page = base.SelectedTab;
+            foreach (Control control in sharedControlsPage.SharedList)
+            {
+                if (control.IsDisposed)
+                    continue;
+                if (page == null)
+                {
+                    if (control.Parent != sharedControlsPage)
+                        sharedControlsPage.Controls.Add(control);
+                }
+                else if (control.Parent != page && (control.Parent == sharedControlsPage || control.Parent is UltraTabPageControl))
+                {
+                    page.Controls.Add(control);
+                    control.BringToFront();
+                }
+            }
+        }
+
+        /// <summary>Accepts the shared controls page besides the tab pages.</summary>
+        private sealed class UltraTabControlControls : TabControl.ControlCollection
+        {
+            private readonly UltraTabControl owner;
+
+            public UltraTabControlControls(UltraTabControl owner) : base(owner)
+            {
+                this.owner = owner;
+            }
+
+            public override void Add(Control value)
+            {
+                if (value is UltraTabSharedControlsPage shared)
+                {
+                    if (owner.SharedControlsPage == null)
+                        owner.SharedControlsPage = shared;
+                    return;
+                }
+                base.Add(value);
+            }
+        }
+    }
+
+    /// <summary>The space between the tab control's edge and its pages.</summary>
+    public partial class Margins
+    {
+        public int Left { get; set; }
+        public int Top { get; set; }
+        public int Right { get; set; }
+        public int Bottom { get; set; }
+    }
+}

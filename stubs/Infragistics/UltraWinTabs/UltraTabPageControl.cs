@@ -1,0 +1,26 @@
+// Stand-in for the Infragistics WinForms controls (not the original library): UltraTabPageControl,
+// the page of one UltraTab (a TabPage), and UltraTabSharedControlsPage, whose controls show on
+// every page of the tab control.
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinTabControl
+{
+    public partial class UltraTabPageControl : TabPage
+    {
+        /// <summary>The tab whose page this is.</summary>
+        public UltraTab Tab { get; internal set; }
+    }
+
+    public partial class UltraTabSharedControlsPage : Panel
+    {
+        internal readonly List<Control> SharedList = new List<Control>();
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (!SharedList.Contains(e.Control))
+                SharedList.Add(e.Control);
+        }
+    }
+}
