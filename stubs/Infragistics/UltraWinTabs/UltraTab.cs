@@ -3,18 +3,27 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinTabControl
 {
-    public partial class UltraTab
+    public partial class UltraTab : KeyedSubObjectBase
     {
         private UltraTabPageControl tabPage;
         private string text = string.Empty;
         private bool visible = true;
         private bool enabled = true;
+        private Appearance appearance;
 
         public UltraTab()
         {
+        }
+
+        /// <summary>Makes the tab with its own page when <paramref name="createTabPage"/> is true.</summary>
+        public UltraTab(bool createTabPage)
+        {
+            if (createTabPage)
+                TabPage = new UltraTabPageControl();
         }
 
         public UltraTab(string key, string text)
@@ -23,11 +32,19 @@ namespace Infragistics.Win.UltraWinTabControl
             Text = text;
         }
 
-        public string Key { get; set; }
-        public object Tag { get; set; }
-
         /// <summary>The tab control the tab belongs to, null until added.</summary>
-        public UltraTabControl Control { get; internal set; }
+        public UltraTabControl TabControl { get; internal set; }
+
+        /// <summary>How the tab's header looks; its page takes the colours and font.</summary>
+        public Appearance Appearance
+        {
+            get => appearance ?? (appearance = new Appearance());
+            set
+            {
+                appearance = value;
+                appearance?.ApplyTo(tabPage);
+            }
+        }
 
         public string Text
         {
@@ -55,8 +72,9 @@ namespace Infragistics.Win.UltraWinTabControl
                     tabPage.Tab = this;
                     tabPage.Text = text;
                     tabPage.Enabled = enabled;
+                    appearance?.ApplyTo(tabPage);
                 }
-                Control?.SyncPages();
+                TabControl?.SyncPages();
             }
         }
 
@@ -68,7 +86,7 @@ namespace Infragistics.Win.UltraWinTabControl
                 if (visible == value)
                     return;
                 visible = value;
-                Control?.SyncPages();
+                TabControl?.SyncPages();
             }
         }
 
@@ -83,15 +101,15 @@ namespace Infragistics.Win.UltraWinTabControl
             }
         }
 
-        public int Index => Control == null ? -1 : Control.Tabs.IndexOf(this);
+        public int Index => TabControl == null ? -1 : TabControl.Tabs.IndexOf(this);
 
         public bool Selected
         {
-            get => Control != null && Control.SelectedTab == this;
+            get => TabControl != null && TabControl.SelectedTab == this;
             set
             {
                 if (value)
-                    Control?.SelectTab(this);
+                    TabControl?.SelectTab(this);
             }
         }
 
@@ -111,9 +129,8 @@ namespace Infragistics.Win.UltraWinTabControl
         public override string ToString() => text;
     }
 
-    public partial class UltraTabsCollection : IEnumerable
+    public partial class UltraTabsCollection : KeyedSubObjectsCollectionBase, IEnumerable<UltraTab>
     {
-        private readonly List<UltraTab> items = new List<UltraTab>();
         private readonly UltraTabControl owner;
 
         internal UltraTabsCollection(UltraTabControl owner)
@@ -121,31 +138,17 @@ namespace Infragistics.Win.UltraWinTabControl
             this.owner = owner;
         }
 
-        public int Count => items.Count;
-
-        public UltraTab this[int index] => items[index];
+        public UltraTab this[int index] => (UltraTab)Items[index];
 
         public UltraTab this[string key]
         {
             get
             {
-                foreach (var tab in items)
-                {
-                    if (string.Equals(tab.Key, key, StringComparison.OrdinalIgnoreCase))
-                        return tab;
-                }
-                throw new ArgumentException("No tab has the key '" + key + "'.", nameof(key));
+                int index = IndexOf(key);
+                if (index < 0)
+                    throw new ArgumentException("No tab has the key '" + key + "'.", nameof(key));
+                return (UltraTab)Items[index];
             }
-        }
-
-        public bool Exists(string key)
-        {
-            foreach (var tab in items)
-            {
-                if (string.Equals(tab.Key, key, StringComparison.OrdinalIgnoreCase))
-                    return true;
-            }
-            return false;
         }
 
         public UltraTab Add(string key, string text)
@@ -163,34 +166,41 @@ namespace Infragistics.Win.UltraWinTabControl
             owner.SyncPages();
         }
 
-        public int IndexOf(UltraTab tab) => items.IndexOf(tab);
-
         public void Remove(UltraTab tab)
         {
-            if (!items.Remove(tab))
+            if (!Items.Remove(tab))
                 return;
-            tab.Control = null;
+            tab.TabControl = null;
             if (tab.TabPage != null && owner.TabPages.Contains(tab.TabPage))
                 owner.TabPages.Remove(tab.TabPage);
             owner.SyncPages();
         }
 
+        public void RemoveAt(int index)
+        {
+            Remove(this[index]);
+        }
+
         public void Clear()
         {
-            foreach (var tab in items.ToArray())
+            foreach (UltraTab tab in Items.ToArray())
                 Remove(tab);
         }
 
         private void Attach(UltraTab tab)
         {
-            if (tab.Control != null && tab.Control != owner)
-                tab.Control.Tabs.Remove(tab);
-            if (items.Contains(tab))
+            if (tab.TabControl != null && tab.TabControl != owner)
+                tab.TabControl.Tabs.Remove(tab);
+            if (Items.Contains(tab))
                 return;
-            items.Add(tab);
-            tab.Control = owner;
+            Items.Add(tab);
+            tab.TabControl = owner;
         }
 
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        public new IEnumerator<UltraTab> GetEnumerator()
+        {
+            foreach (UltraTab tab in Items.ToArray())
+                yield return tab;
+        }
     }
 }

@@ -18,6 +18,7 @@ namespace Infragistics.Win.UltraWinTabControl
         private int initLevel;
         private bool syncing;
         private bool selectingFromCode;
+        private Appearance clientAreaAppearance;
 
         public UltraTabControl()
         {
@@ -78,7 +79,62 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public ViewStyle ViewStyle { get; set; }
         public bool SupportThemes { get; set; } = true;
-        //TODO public DefaultableBoolean UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public DefaultableBoolean ShowTabListButton { get; set; }
+        public UIElementButtonStyle TabButtonStyle { get; set; }
+        public AlphaBlendMode AlphaBlendMode { get; set; }
+        public Infragistics.Win.UltraWinTabs.TabLayoutStyle TabLayoutStyle { get; set; }
+        public int TabsPerRow { get; set; }
+
+        /// <summary>Colours and font of the page area; applied to every page.</summary>
+        public Appearance ClientAreaAppearance
+        {
+            get => clientAreaAppearance ?? (clientAreaAppearance = new Appearance());
+            set
+            {
+                clientAreaAppearance = value;
+                foreach (TabPage page in TabPages)
+                    value?.ApplyTo(page);
+            }
+        }
+
+        public Appearance TabHeaderAreaAppearance { get; set; } = new Appearance();
+        public Appearance ActiveTabAppearance { get; set; } = new Appearance();
+
+        /// <summary>The key-to-action mappings; Ctrl+Tab and Ctrl+Shift+Tab go to the next and previous tab.</summary>
+        public List<KeyActionMappingBase> KeyActionMappings { get; } = new List<KeyActionMappingBase>
+        {
+            new TabKeyActionMapping(Keys.Tab, SpecialKeys.Ctrl, 1),
+            new TabKeyActionMapping(Keys.Tab, SpecialKeys.CtrlShift, -1),
+            new TabKeyActionMapping(Keys.PageDown, SpecialKeys.Ctrl, 1),
+            new TabKeyActionMapping(Keys.PageUp, SpecialKeys.Ctrl, -1)
+        };
+
+        /// <summary>The visible tabs, in display order.</summary>
+        public List<UltraTab> VisibleTabs
+        {
+            get
+            {
+                var visible = new List<UltraTab>();
+                foreach (UltraTab tab in tabs)
+                {
+                    if (tab.Visible)
+                        visible.Add(tab);
+                }
+                return visible;
+            }
+        }
+
+        /// <summary>The first tab shown in the header row.</summary>
+        public UltraTab FirstDisplayedTab
+        {
+            get
+            {
+                var visible = VisibleTabs;
+                return visible.Count > 0 ? visible[0] : null;
+            }
+        }
         public Margins TabPageMargins { get; } = new Margins();
         public Size TabPadding { get; set; }
         public Size TabSize { get; set; }
@@ -97,6 +153,40 @@ namespace Infragistics.Win.UltraWinTabControl
                 SyncPages();
         }
 
+        /// <summary>Ctrl+Tab, Ctrl+PageDown and their reverse do what KeyActionMappings says, nothing when unmapped.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            if ((keyData & Keys.Control) != 0 && (key == Keys.Tab || key == Keys.PageDown || key == Keys.PageUp))
+            {
+                var special = SpecialKeys.Ctrl;
+                if ((keyData & Keys.Shift) != 0)
+                    special |= SpecialKeys.Shift;
+                if ((keyData & Keys.Alt) != 0)
+                    special |= SpecialKeys.Alt;
+                foreach (var mapping in KeyActionMappings)
+                {
+                    if (mapping is TabKeyActionMapping tabMapping && mapping.KeyCode == key && mapping.SpecialKeysRequired == special)
+                    {
+                        SelectNeighbour(tabMapping.Step);
+                        break;
+                    }
+                }
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private void SelectNeighbour(int step)
+        {
+            var visible = VisibleTabs;
+            if (visible.Count == 0)
+                return;
+            int at = visible.IndexOf(SelectedTab);
+            int next = ((at < 0 ? 0 : at + step) % visible.Count + visible.Count) % visible.Count;
+            SelectTab(visible[next]);
+        }
+
         protected override Control.ControlCollection CreateControlsInstance()
         {
             return new UltraTabControlControls(this);
@@ -104,7 +194,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
         internal void SelectTab(UltraTab tab)
         {
-            if (tab == null || tab.Control != this || SelectedTab == tab)
+            if (tab == null || tab.TabControl != this || SelectedTab == tab)
                 return;
             if (!RaiseChanging(tab))
                 return;
@@ -173,7 +263,10 @@ namespace Infragistics.Win.UltraWinTabControl
             foreach (UltraTab tab in tabs)
             {
                 if (tab.Visible)
+                {
                     wanted.Add(tab.EnsurePage());
+                    clientAreaAppearance?.ApplyTo(tab.TabPage);
+                }
             }
             bool same = wanted.Count == TabPages.Count;
             for (int i = 0; same && i < wanted.Count; i++)
@@ -260,6 +353,17 @@ namespace Infragistics.Win.UltraWinTabControl
         }
     }
 
+    internal sealed class TabKeyActionMapping : KeyActionMappingBase
+    {
+        public TabKeyActionMapping(Keys keyCode, SpecialKeys specialKeysRequired, int step) : base(keyCode, specialKeysRequired)
+        {
+            Step = step;
+        }
+
+        /// <summary>+1 for the next tab, -1 for the previous one.</summary>
+        public int Step { get; }
+    }
+
     /// <summary>The space between the tab control's edge and its pages.</summary>
     public partial class Margins
     {
@@ -267,5 +371,6 @@ namespace Infragistics.Win.UltraWinTabControl
         public int Top { get; set; }
         public int Right { get; set; }
         public int Bottom { get; set; }
+        public bool ForceSerialization { get; set; }
     }
 }

@@ -10,6 +10,9 @@ namespace Infragistics.Win.UltraWinTabControl
     {
         /// <summary>The tab whose page this is.</summary>
         public UltraTab Tab { get; internal set; }
+
+        /// <summary>The tab control the page's tab belongs to.</summary>
+        public UltraTabControl TabControl => Tab?.TabControl ?? Parent as UltraTabControl;
     }
 
     public partial class UltraTabSharedControlsPage : Panel
