@@ -61,7 +61,7 @@ namespace Infragistics.Win.UltraWinTabControl
             }
         }
 
-        public UltraTab SelectedTab
+        public new UltraTab SelectedTab
         {
             get
             {

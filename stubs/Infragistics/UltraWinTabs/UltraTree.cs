@@ -458,7 +458,7 @@ namespace Infragistics.Win.UltraWinTree
         /// <summary>A copy of the selected nodes.</summary>
         public object[] All => items.ToArray();
 
-        public bool Contains(UltraTreeNode node) => items.Contains(node);
+        public bool Contains(UltraTreeNode node) => items.Exists(n => ReferenceEquals(n, node));
 
         /// <summary>Forgets the selection (the nodes stay in the tree).</summary>
         public void Clear() => items.Clear();
@@ -467,7 +467,7 @@ namespace Infragistics.Win.UltraWinTree
 
         internal void AddRange(IEnumerable<UltraTreeNode> nodes) => items.AddRange(nodes);
 
-        internal void Remove(UltraTreeNode node) => items.Remove(node);
+        internal void Remove(UltraTreeNode node) => items.RemoveAll(n => ReferenceEquals(n, node));
 
         public IEnumerator<UltraTreeNode> GetEnumerator() => ((IEnumerable<UltraTreeNode>)items.ToArray()).GetEnumerator();
 

@@ -43,6 +43,9 @@ namespace Infragistics.Win.UltraWinTree
         /// <summary>Any value the application keeps with the node.</summary>
         public object DataKey { get; set; }
 
+        /// <summary>Whether the node is in the TreeView's collection (not hidden).</summary>
+        internal bool Shown { get; set; }
+
         /// <summary>The collection the node is in (also while hidden).</summary>
         internal TreeNodesCollection ParentCollection { get; set; }
 
@@ -300,17 +303,27 @@ namespace Infragistics.Win.UltraWinTree
             return -1;
         }
 
-        public int IndexOf(UltraTreeNode node) => all.IndexOf(node);
+        /// <summary>The node's position (by reference: nodes may override Equals).</summary>
+        public int IndexOf(UltraTreeNode node)
+        {
+            for (int i = 0; i < all.Count; i++)
+            {
+                if (ReferenceEquals(all[i], node))
+                    return i;
+            }
+            return -1;
+        }
 
-        public bool Contains(UltraTreeNode node) => all.Contains(node);
+        public bool Contains(UltraTreeNode node) => IndexOf(node) >= 0;
 
         public void Remove(UltraTreeNode node)
         {
-            if (!all.Remove(node))
+            int index = IndexOf(node);
+            if (index < 0)
                 return;
+            all.RemoveAt(index);
             node.ParentCollection = null;
-            if (inner.Contains(node))
-                inner.Remove(node);
+            Hide(node);
             Tree?.OnNodeRemoved(node);
         }
 
@@ -324,6 +337,7 @@ namespace Infragistics.Win.UltraWinTree
             foreach (var node in all.ToArray())
             {
                 node.ParentCollection = null;
+                node.Shown = false;
             }
             all.Clear();
             inner.Clear();
@@ -333,23 +347,38 @@ namespace Infragistics.Win.UltraWinTree
         /// <summary>Shows or hides the node in the TreeView, keeping the collection's order.</summary>
         internal void UpdateShown(UltraTreeNode node)
         {
-            bool shown = inner.Contains(node);
-            if (node.Visible == shown)
+            if (node.Visible == node.Shown)
                 return;
             if (!node.Visible)
             {
-                inner.Remove(node);
+                Hide(node);
                 return;
             }
             int position = 0;
             foreach (var other in all)
             {
-                if (other == node)
+                if (ReferenceEquals(other, node))
                     break;
-                if (other.Visible)
+                if (other.Shown)
                     position++;
             }
             inner.Insert(Math.Min(position, inner.Count), node);
+            node.Shown = true;
+        }
+
+        private void Hide(UltraTreeNode node)
+        {
+            if (!node.Shown)
+                return;
+            for (int i = 0; i < inner.Count; i++)
+            {
+                if (ReferenceEquals(inner[i], node))
+                {
+                    inner.RemoveAt(i);
+                    break;
+                }
+            }
+            node.Shown = false;
         }
 
         private int SortedIndex(UltraTreeNode node)
