@@ -22,14 +22,12 @@ namespace Infragistics.Win.UltraWinTabControl
 
     public partial class SelectedTabChangedEventArgs : EventArgs
     {
-        public SelectedTabChangedEventArgs(UltraTab tab, UltraTab previousSelectedTab)
+        public SelectedTabChangedEventArgs(UltraTab tab)
         {
             Tab = tab;
-            PreviousSelectedTab = previousSelectedTab;
         }
 
         public UltraTab Tab { get; }
-        public UltraTab PreviousSelectedTab { get; }
     }
 
     public partial class ActiveTabChangingEventArgs : CancelEventArgs

@@ -170,7 +170,6 @@ namespace Infragistics.Win.UltraWinTree
     public enum SortType
     {
         Default,
-        None,
         Ascending,
         Descending
     }
@@ -178,7 +177,6 @@ namespace Infragistics.Win.UltraWinTree
     public enum ShowExpansionIndicator
     {
         Default,
-        Always,
         Never,
         CheckOnExpand
     }

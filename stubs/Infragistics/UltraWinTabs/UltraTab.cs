@@ -26,12 +26,6 @@ namespace Infragistics.Win.UltraWinTabControl
                 TabPage = new UltraTabPageControl();
         }
 
-        public UltraTab(string key, string text)
-        {
-            Key = key;
-            Text = text;
-        }
-
         /// <summary>The tab control the tab belongs to, null until added.</summary>
         public UltraTabControl TabControl { get; internal set; }
 
@@ -149,14 +143,6 @@ namespace Infragistics.Win.UltraWinTabControl
                     throw new ArgumentException("No tab has the key '" + key + "'.", nameof(key));
                 return (UltraTab)Items[index];
             }
-        }
-
-        public UltraTab Add(string key, string text)
-        {
-            var tab = new UltraTab(key, text);
-            Attach(tab);
-            owner.SyncPages();
-            return tab;
         }
 
         public void AddRange(UltraTab[] tabs)

@@ -248,9 +248,8 @@ namespace Infragistics.Win.UltraWinTabControl
             var tab = SelectedTab;
             if (tab == lastSelected)
                 return;
-            var previous = lastSelected;
             lastSelected = tab;
-            SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(tab, previous));
+            SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(tab));
             ActiveTabChanged?.Invoke(this, new ActiveTabChangedEventArgs(tab));
         }
 

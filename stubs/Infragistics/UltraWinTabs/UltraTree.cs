@@ -31,7 +31,6 @@ namespace Infragistics.Win.UltraWinTree
         public event AfterNodeSelectEventHandler AfterSelect;
         public new event BeforeNodeChangedEventHandler BeforeExpand;
         public new event AfterNodeChangedEventHandler AfterExpand;
-        public new event BeforeNodeChangedEventHandler BeforeCollapse;
         public new event AfterNodeChangedEventHandler AfterCollapse;
         public event BeforeNodeChangedEventHandler BeforeActivate;
         public event AfterNodeChangedEventHandler AfterActivate;
@@ -383,14 +382,6 @@ namespace Infragistics.Win.UltraWinTree
         {
             base.OnAfterExpand(e);
             AfterExpand?.Invoke(this, new NodeEventArgs(e.Node as UltraTreeNode));
-        }
-
-        protected override void OnBeforeCollapse(TreeViewCancelEventArgs e)
-        {
-            base.OnBeforeCollapse(e);
-            var args = new CancelableNodeEventArgs(e.Node as UltraTreeNode);
-            BeforeCollapse?.Invoke(this, args);
-            e.Cancel |= args.Cancel;
         }
 
         protected override void OnAfterCollapse(TreeViewEventArgs e)

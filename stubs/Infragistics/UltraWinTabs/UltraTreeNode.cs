@@ -220,7 +220,7 @@ namespace Infragistics.Win.UltraWinTree
         }
 
         /// <summary>The node that owns the collection; null for the tree's root nodes.</summary>
-        public UltraTreeNode ParentNode { get; }
+        internal UltraTreeNode ParentNode { get; }
 
         internal UltraTree Tree => tree ?? ParentNode?.Control;
 
@@ -279,7 +279,7 @@ namespace Infragistics.Win.UltraWinTree
                 Add(node);
         }
 
-        public UltraTreeNode Insert(int index, UltraTreeNode node)
+        internal UltraTreeNode Insert(int index, UltraTreeNode node)
         {
             node.ParentCollection?.Remove(node);
             if (index < 0 || index > all.Count)
@@ -313,8 +313,6 @@ namespace Infragistics.Win.UltraWinTree
             }
             return -1;
         }
-
-        public bool Contains(UltraTreeNode node) => IndexOf(node) >= 0;
 
         public void Remove(UltraTreeNode node)
         {
