@@ -35,9 +35,18 @@ namespace Infragistics.Win.UltraWinTabControl
             get => appearance ?? (appearance = new Appearance());
             set
             {
+                if (appearance != null)
+                    appearance.Changed -= OnAppearanceChanged;
                 appearance = value;
+                if (appearance != null)
+                    appearance.Changed += OnAppearanceChanged;
                 appearance?.ApplyTo(tabPage);
             }
+        }
+
+        private void OnAppearanceChanged(object sender, EventArgs e)
+        {
+            appearance?.ApplyTo(tabPage);
         }
 
         public string Text

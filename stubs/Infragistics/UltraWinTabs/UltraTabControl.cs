@@ -93,10 +93,19 @@ namespace Infragistics.Win.UltraWinTabControl
             get => clientAreaAppearance ?? (clientAreaAppearance = new Appearance());
             set
             {
+                if (clientAreaAppearance != null)
+                    clientAreaAppearance.Changed -= OnClientAreaAppearanceChanged;
                 clientAreaAppearance = value;
-                foreach (TabPage page in TabPages)
-                    value?.ApplyTo(page);
+                if (clientAreaAppearance != null)
+                    clientAreaAppearance.Changed += OnClientAreaAppearanceChanged;
+                OnClientAreaAppearanceChanged(this, EventArgs.Empty);
             }
+        }
+
+        private void OnClientAreaAppearanceChanged(object sender, EventArgs e)
+        {
+            foreach (TabPage page in TabPages)
+                clientAreaAppearance?.ApplyTo(page);
         }
 
         public Appearance TabHeaderAreaAppearance { get; set; } = new Appearance();
@@ -303,7 +312,11 @@ namespace Infragistics.Win.UltraWinTabControl
                 }
             }
             ShowSharedControls();
-            RaiseChanged();
+            // The first selection (while the control is set up) is no change the handlers hear of.
+            if (lastSelected == null)
+                lastSelected = SelectedTab;
+            else
+                RaiseChanged();
         }
 
         /// <summary>Moves the controls of the shared page onto the selected page.</summary>

@@ -74,9 +74,18 @@ namespace Infragistics.Win.UltraWinTree
             get => appearance ?? (Appearance = new Appearance());
             set
             {
+                if (appearance != null)
+                    appearance.Changed -= OnOwnAppearanceChanged;
                 appearance = value;
+                if (appearance != null)
+                    appearance.Changed += OnOwnAppearanceChanged;
                 appearance?.ApplyTo(this);
             }
+        }
+
+        private void OnOwnAppearanceChanged(object sender, EventArgs e)
+        {
+            appearance?.ApplyTo(this);
         }
 
         public UltraTreeColumnSettings ColumnSettings { get; } = new UltraTreeColumnSettings();
