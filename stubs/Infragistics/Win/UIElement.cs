@@ -10,8 +10,6 @@ using Infragistics.Shared;
 
 namespace Infragistics.Win
 {
-    public enum ScrollButton { Left, Right, Up, Down }
-
     [Flags]
     public enum UIElementButtonState { None = 0, Enabled = 1, Selected = 2 }
 
@@ -61,6 +59,9 @@ namespace Infragistics.Win
         }
 
         internal IList<UIElement> ChildElements => childElements;
+
+        /// <summary>The element the mouse entered last (kept on a control's main element).</summary>
+        public UIElement LastElementEntered { get; internal set; }
 
         public object GetContext()
         {
