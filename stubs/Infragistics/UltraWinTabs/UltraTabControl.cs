@@ -375,14 +375,4 @@ namespace Infragistics.Win.UltraWinTabControl
         /// <summary>+1 for the next tab, -1 for the previous one.</summary>
         public int Step { get; }
     }
-
-    /// <summary>The space between the tab control's edge and its pages.</summary>
-    public partial class Margins
-    {
-        public int Left { get; set; }
-        public int Top { get; set; }
-        public int Right { get; set; }
-        public int Bottom { get; set; }
-        public bool ForceSerialization { get; set; }
-    }
 }
