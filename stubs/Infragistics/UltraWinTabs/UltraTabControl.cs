@@ -19,6 +19,8 @@ namespace Infragistics.Win.UltraWinTabControl
         private bool syncing;
         private bool selectingFromCode;
         private Appearance clientAreaAppearance;
+        private Infragistics.Win.UltraWinTabs.TabOrientation tabOrientation;
+        private Infragistics.Win.UltraWinTabs.TabLayoutStyle tabLayoutStyle;
 
         public UltraTabControl()
         {
@@ -84,7 +86,15 @@ namespace Infragistics.Win.UltraWinTabControl
         public DefaultableBoolean ShowTabListButton { get; set; }
         public UIElementButtonStyle TabButtonStyle { get; set; }
         public AlphaBlendMode AlphaBlendMode { get; set; }
-        public Infragistics.Win.UltraWinTabs.TabLayoutStyle TabLayoutStyle { get; set; }
+        public Infragistics.Win.UltraWinTabs.TabLayoutStyle TabLayoutStyle
+        {
+            get => tabLayoutStyle;
+            set
+            {
+                tabLayoutStyle = value;
+                Multiline = value == Infragistics.Win.UltraWinTabs.TabLayoutStyle.MultiRowSizeToFit;
+            }
+        }
         public int TabsPerRow { get; set; }
 
         /// <summary>Colours and font of the page area; applied to every page.</summary>
@@ -147,7 +157,15 @@ namespace Infragistics.Win.UltraWinTabControl
         public Margins TabPageMargins { get; } = new Margins();
         public Size TabPadding { get; set; }
         public Size TabSize { get; set; }
-        public Infragistics.Win.UltraWinTabs.TabOrientation TabOrientation { get; set; }
+        public Infragistics.Win.UltraWinTabs.TabOrientation TabOrientation
+        {
+            get => tabOrientation;
+            set
+            {
+                tabOrientation = value;
+                Alignment = value == Infragistics.Win.UltraWinTabs.TabOrientation.BottomLeft ? TabAlignment.Bottom : TabAlignment.Top;
+            }
+        }
 
         public void BeginInit()
         {
