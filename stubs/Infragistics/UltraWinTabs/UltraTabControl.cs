@@ -39,13 +39,33 @@ namespace Infragistics.Win.UltraWinTabControl
             get => sharedControlsPage;
             set
             {
+                var previous = sharedControlsPage;
                 sharedControlsPage = value;
+                if (value != null)
+                    value.Owner = this;
+                if (previous != null && value != null && previous != value)
+                {
+                    // Controls given to the page made before this one move to this one.
+                    foreach (Control control in previous.SharedList.ToArray())
+                    {
+                        if (!control.IsDisposed)
+                            value.Controls.Add(control);
+                    }
+                }
                 ShowSharedControls();
             }
         }
 
-        /// <summary>The controls of the shared page, wherever they are shown at the moment.</summary>
-        public Control.ControlCollection SharedControls => sharedControlsPage?.Controls;
+        /// <summary>The controls shown on every page (those of the shared page, made when first needed).</summary>
+        public Control.ControlCollection SharedControls
+        {
+            get
+            {
+                if (sharedControlsPage == null)
+                    SharedControlsPage = new UltraTabSharedControlsPage();
+                return sharedControlsPage.Controls;
+            }
+        }
 
         public UltraTabControlStyle Style
         {
@@ -338,7 +358,7 @@ namespace Infragistics.Win.UltraWinTabControl
         }
 
         /// <summary>Moves the controls of the shared page onto the selected page.</summary>
-        private void ShowSharedControls()
+        internal void ShowSharedControls()
         {
             if (sharedControlsPage == null)
                 return;
@@ -376,6 +396,16 @@ namespace Infragistics.Win.UltraWinTabControl
                 {
                     if (owner.SharedControlsPage == null)
                         owner.SharedControlsPage = shared;
+                    return;
+                }
+                if (value is UltraTabPageControl page)
+                {
+                    if (page.Parent == owner)
+                        return;
+                    base.Add(value);
+                    // A page whose tab is already in the control goes where Tabs says (or away if hidden).
+                    if (page.Tab != null && page.Tab.TabControl == owner)
+                        owner.SyncPages();
                     return;
                 }
                 base.Add(value);

@@ -19,11 +19,15 @@ namespace Infragistics.Win.UltraWinTabControl
     {
         internal readonly List<Control> SharedList = new List<Control>();
 
+        /// <summary>The tab control whose shared page this is.</summary>
+        internal UltraTabControl Owner { get; set; }
+
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
             if (!SharedList.Contains(e.Control))
                 SharedList.Add(e.Control);
+            Owner?.ShowSharedControls();
         }
     }
 }
