@@ -88,6 +88,12 @@ namespace Infragistics.Win.UltraWinTree
             appearance?.ApplyTo(this);
         }
 
+        /// <summary>The application's images, which appearances name by index or key.</summary>
+        public new ImageList ImageList { get; set; }
+
+        /// <summary>The images the TreeView shows beside nodes (made by the tree).</summary>
+        internal ImageList NodeImages => nodeImages;
+
         public UltraTreeColumnSettings ColumnSettings { get; } = new UltraTreeColumnSettings();
         public SelectionBehavior SelectionBehavior { get; set; }
         public ViewStyle ViewStyle { get; set; }
@@ -225,7 +231,7 @@ namespace Infragistics.Win.UltraWinTree
             if (nodeImages != null)
                 return;
             nodeImages = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
-            ImageList = nodeImages;
+            base.ImageList = nodeImages;
         }
 
         /// <summary>Shows the node's first left image, or its appearance's image.</summary>
@@ -233,11 +239,19 @@ namespace Infragistics.Win.UltraWinTree
         {
             Image image = null;
             if (node.LeftImages.Count > 0)
-                image = node.LeftImages[0] as Image;
+            {
+                object first = node.LeftImages[0];
+                if (first is Image own)
+                    image = own;
+                else if (ImageList != null && first is int index && index >= 0 && index < ImageList.Images.Count)
+                    image = ImageList.Images[index];
+                else if (ImageList != null && first is string key && ImageList.Images.ContainsKey(key))
+                    image = ImageList.Images[key];
+            }
             if (image == null)
             {
                 var look = ResolveNodeAppearance(node, o => o.NodeAppearance, a => a.Image != null);
-                image = look?.Image as Image;
+                image = look?.GetImage(ImageList);
             }
             if (image == null)
             {

@@ -442,9 +442,10 @@ namespace Infragistics.Win.UltraWinTree
                 Rectangle text = node.Bounds;
                 if (text.Contains(point))
                     return new NodeTextUIElement(this, text, node);
-                int imageWidth = tree.ImageList?.ImageSize.Width ?? 0;
+                var images = tree.NodeImages;
+                int imageWidth = images?.ImageSize.Width ?? 0;
                 if (imageWidth > 0 && !string.IsNullOrEmpty(node.ImageKey) && point.X < text.Left && point.X >= text.Left - imageWidth - 4)
-                    return new ImageUIElement(this, tree.ImageList.Images[node.ImageKey]);
+                    return new ImageUIElement(this, images.Images[node.ImageKey]);
                 return this;
             }
         }
