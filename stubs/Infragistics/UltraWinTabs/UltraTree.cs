@@ -245,8 +245,8 @@ namespace Infragistics.Win.UltraWinTree
                     image = own;
                 else if (ImageList != null && first is int index && index >= 0 && index < ImageList.Images.Count)
                     image = ImageList.Images[index];
-                else if (ImageList != null && first is string key && ImageList.Images.ContainsKey(key))
-                    image = ImageList.Images[key];
+                else if (ImageList != null && first is string imageKey && ImageList.Images.ContainsKey(imageKey))
+                    image = ImageList.Images[imageKey];
             }
             if (image == null)
             {
