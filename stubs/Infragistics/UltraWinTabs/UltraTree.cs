@@ -33,7 +33,6 @@ namespace Infragistics.Win.UltraWinTree
         public new event AfterNodeChangedEventHandler AfterExpand;
         public new event AfterNodeChangedEventHandler AfterCollapse;
         public event BeforeNodeChangedEventHandler BeforeActivate;
-        public event AfterNodeChangedEventHandler AfterActivate;
         public new event BeforeCheckEventHandler BeforeCheck;
         public new event AfterNodeChangedEventHandler AfterCheck;
         public event BeforeNodeDeleteChangedEventHandler BeforeDelete;
@@ -387,7 +386,6 @@ namespace Infragistics.Win.UltraWinTree
             selectedNodes.Clear();
             if (e.Node is UltraTreeNode node)
                 selectedNodes.Add(node);
-            AfterActivate?.Invoke(this, new NodeEventArgs(e.Node as UltraTreeNode));
             var now = new SelectedNodesCollection();
             now.AddRange(selectedNodes);
             AfterSelect?.Invoke(this, new SelectEventArgs(now));
@@ -472,7 +470,7 @@ namespace Infragistics.Win.UltraWinTree
         /// <summary>A copy of the selected nodes.</summary>
         public object[] All => items.ToArray();
 
-        public bool Contains(UltraTreeNode node) => items.Exists(n => ReferenceEquals(n, node));
+        internal bool Contains(UltraTreeNode node) => items.Exists(n => ReferenceEquals(n, node));
 
         /// <summary>Forgets the selection (the nodes stay in the tree).</summary>
         public void Clear() => items.Clear();

@@ -175,7 +175,7 @@ namespace Infragistics.Win.UltraWinTree
     }
 
     /// <summary>The images left of a node's text.</summary>
-    public partial class LeftImagesCollection : IEnumerable
+    public partial class LeftImagesCollection
     {
         private readonly List<object> items = new List<object>();
         private readonly UltraTreeNode owner;
@@ -201,8 +201,6 @@ namespace Infragistics.Win.UltraWinTree
             items.Clear();
             owner.RefreshImage();
         }
-
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
     /// <summary>The nodes directly under a tree or a node, found by index or key; hidden ones included.</summary>
