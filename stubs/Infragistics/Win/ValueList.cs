@@ -12,6 +12,9 @@ namespace Infragistics.Win
     {
         string GetText(object dataValue, ref int index);
         object GetValue(string text, ref int index);
+
+        /// <summary>The index of the item picked last (-1 when none).</summary>
+        int SelectedItemIndex { get; set; }
     }
 
     public partial class ValueList : KeyedSubObjectBase, IValueList
@@ -165,14 +168,6 @@ namespace Infragistics.Win
         {
             item.ValueList = owner;
             Items.Add(item);
-            owner.OnItemsChanged();
-            return item;
-        }
-
-        public ValueListItem Insert(int index, object dataValue, string displayText)
-        {
-            var item = new ValueListItem(dataValue, displayText) { ValueList = owner };
-            Items.Insert(index, item);
             owner.OnItemsChanged();
             return item;
         }
