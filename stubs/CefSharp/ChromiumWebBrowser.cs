@@ -75,6 +75,11 @@ namespace CefSharp.WinForms
             _browser.MainFrame.ExecuteJavaScriptAsync(script);
         }
 
+        /// <summary>Pastes into the page's focused element; there is no page content to paste into.</summary>
+        public void Paste()
+        {
+        }
+
         private void Navigate(string address, string title)
         {
             if (string.IsNullOrEmpty(address))
