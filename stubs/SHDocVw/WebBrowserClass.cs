@@ -31,8 +31,6 @@ namespace SHDocVw
 
     public enum OLECMDEXECOPT
     {
-        OLECMDEXECOPT_DODEFAULT,
-        OLECMDEXECOPT_PROMPTUSER,
         OLECMDEXECOPT_DONTPROMPTUSER
     }
 
