@@ -44,8 +44,11 @@ namespace SHDocVw
         private int _historyIndex = -1;
         private int _navigation;
 
-        /// <summary>The page shown: an mshtml document (HTMLDocument, IHTMLDocument2...), null before the first load.</summary>
-        public object Document => CurrentDocument;
+        /// <summary>
+        /// The page shown: an mshtml document (HTMLDocument, IHTMLDocument2...), null before the first
+        /// load. Dynamic, as callers pass it straight to methods taking IHTMLDocument2.
+        /// </summary>
+        public dynamic Document => CurrentDocument;
 
         internal mshtml.Document CurrentDocument { get; private set; }
 
@@ -113,7 +116,11 @@ namespace SHDocVw
         /// <summary>Drops the load under way; the page shown stays.</summary>
         internal void Stop()
         {
-            Interlocked.Increment(ref _navigation);
+            lock (_history)
+            {
+                _navigation++;
+            }
+
             if (Busy)
             {
                 Busy = false;
@@ -165,7 +172,12 @@ namespace SHDocVw
 
         private void Load(string url, byte[] postData, string headers, bool addToHistory)
         {
-            var navigation = Interlocked.Increment(ref _navigation);
+            int navigation;
+            lock (_history)
+            {
+                navigation = ++_navigation;
+            }
+
             var context = SynchronizationContext.Current;
             Busy = true;
             ReadyState = tagREADYSTATE.READYSTATE_LOADING;
@@ -173,32 +185,43 @@ namespace SHDocVw
 
             Task.Run(() => LoadDocument(url, postData, headers, 0)).ContinueWith(task =>
             {
-                void Complete() => OnLoaded(navigation, url, task, addToHistory);
+                // The state changes at once, so a caller polling ReadyState sees the page loaded;
+                // the events follow on the thread that navigated.
+                Action raise;
+                lock (_history)
+                {
+                    if (navigation != _navigation)
+                    {
+                        return;
+                    }
+
+                    raise = Apply(url, task, addToHistory);
+                }
+
                 if (context != null)
                 {
-                    context.Post(_ => Complete(), null);
+                    context.Post(_ => raise(), null);
                 }
                 else
                 {
-                    Complete();
+                    raise();
                 }
             });
         }
 
-        private void OnLoaded(int navigation, string url, Task<mshtml.Document> task, bool addToHistory)
+        /// <summary>Takes the loaded page (or the failure) as the browser's state; returns the raising of its events.</summary>
+        private Action Apply(string url, Task<mshtml.Document> task, bool addToHistory)
         {
-            if (navigation != _navigation)
-            {
-                return;
-            }
-
-            Busy = false;
             if (task.IsFaulted)
             {
+                var statusCode = StatusCode(task.Exception?.GetBaseException());
                 ReadyState = CurrentDocument == null ? tagREADYSTATE.READYSTATE_UNINITIALIZED : tagREADYSTATE.READYSTATE_COMPLETE;
-                ProgressChange?.Invoke(-1, 100);
-                NavigateError?.Invoke(url, StatusCode(task.Exception?.GetBaseException()));
-                return;
+                Busy = false;
+                return () =>
+                {
+                    ProgressChange?.Invoke(-1, 100);
+                    NavigateError?.Invoke(url, statusCode);
+                };
             }
 
             CurrentDocument = task.Result;
@@ -214,12 +237,18 @@ namespace SHDocVw
                 _historyIndex = _history.Count - 1;
             }
 
-            NavigateComplete2?.Invoke(url);
+            var canGoBack = _historyIndex > 0;
+            var canGoForward = _historyIndex < _history.Count - 1;
             ReadyState = tagREADYSTATE.READYSTATE_COMPLETE;
-            ProgressChange?.Invoke(-1, 100);
-            DocumentComplete?.Invoke(url);
-            CommandStateChange?.Invoke(CommandNavigateBack, _historyIndex > 0);
-            CommandStateChange?.Invoke(CommandNavigateForward, _historyIndex < _history.Count - 1);
+            Busy = false;
+            return () =>
+            {
+                NavigateComplete2?.Invoke(url);
+                ProgressChange?.Invoke(-1, 100);
+                DocumentComplete?.Invoke(url);
+                CommandStateChange?.Invoke(CommandNavigateBack, canGoBack);
+                CommandStateChange?.Invoke(CommandNavigateForward, canGoForward);
+            };
         }
 
         /// <summary>The HTTP status of a refused request; otherwise the error's code.</summary>
