@@ -284,7 +284,7 @@ namespace mshtml
             return RemoveAttribute(strAttributeName);
         }
 
-        /// <summary>A link goes to its address; a submit button submits its form.</summary>
+        /// <summary>No script runs, so only links (go to their address) and submit buttons (submit their form) act.</summary>
         public virtual void click()
         {
         }
@@ -347,7 +347,7 @@ namespace mshtml
             set => SetAttribute("name", value);
         }
 
-        /// <summary>The form this field belongs to: its form attribute's id, or the form around it.</summary>
+        /// <summary>The form around this field.</summary>
         protected FormElement Form()
         {
             return Ancestor("FORM") as FormElement;

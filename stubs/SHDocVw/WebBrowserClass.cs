@@ -58,6 +58,7 @@ namespace SHDocVw
 
         internal bool Busy { get; private set; }
 
+        /// <summary>Kept as set: every browser object of the stand-in takes the navigations handed to it.</summary>
         internal bool RegisterAsBrowser { get; set; }
 
         /// <summary>Asked first; true cancels the navigation. Arguments: url, flags, target frame, post data, headers.</summary>
