@@ -6,9 +6,9 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlSaveAsAccessMode { xlNoChange }
     public enum XlTextParsingType { xlDelimited }
     public enum XlTextQualifier { xlTextQualifierDoubleQuote }
-    public enum XlColumnDataType { xlGeneralFormat, xlTextFormat }
+    public enum XlColumnDataType { xlTextFormat }
     public enum XlSearchOrder { xlByRows }
-    public enum XlSearchDirection { xlNext, xlPrevious }
+    public enum XlSearchDirection { xlPrevious }
     public enum XlRangeValueDataType { xlRangeValueDefault }
     public enum XlReferenceStyle { xlR1C1 }
     public enum XlPlatform { xlWindows }

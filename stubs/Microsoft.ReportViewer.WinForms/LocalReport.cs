@@ -60,11 +60,6 @@ namespace Microsoft.Reporting.WinForms
             Values.Add(value);
         }
 
-        public ReportParameter(string name, string[] values) : this(name)
-        {
-            Values.AddRange(values);
-        }
-
         public string Name { get; set; }
         public List<string> Values { get; }
     }
@@ -106,8 +101,8 @@ namespace Microsoft.Reporting.WinForms
             MimeType = mimeType;
         }
 
-        public string Name { get; }
-        public string LocalizedName { get; }
+        internal string Name { get; }
+        internal string LocalizedName { get; }
         internal string FileExtension { get; }
         internal string MimeType { get; }
     }
@@ -124,7 +119,7 @@ namespace Microsoft.Reporting.WinForms
             ReportPath = reportPath;
         }
 
-        public string ReportPath { get; }
+        internal string ReportPath { get; }
         public IList<ReportDataSource> DataSources { get; } = new ReportDataSourceCollection();
     }
 

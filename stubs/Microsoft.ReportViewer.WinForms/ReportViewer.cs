@@ -74,7 +74,7 @@ namespace Microsoft.Reporting.WinForms
             Extension = extension;
         }
 
-        public RenderingExtension Extension { get; }
+        internal RenderingExtension Extension { get; }
     }
 
     public delegate void ExportEventHandler(object sender, ReportExportEventArgs e);
