@@ -153,7 +153,8 @@ namespace Microsoft.Reporting.WinForms
         internal static readonly RenderingExtension[] Extensions =
         {
             new RenderingExtension("EXCELOPENXML", "Excel", "xlsx", "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet"),
-            new RenderingExtension("CSV", "CSV (comma delimited)", "csv", "text/csv")
+            new RenderingExtension("CSV", "CSV (comma delimited)", "csv", "text/csv"),
+            new RenderingExtension("PDF", "PDF", "pdf", "application/pdf")
         };
 
         /// <summary>Raised for each subreport of the definition when the report is processed.</summary>
@@ -238,8 +239,8 @@ namespace Microsoft.Reporting.WinForms
 
         /// <summary>
         /// The report's rows in the given format: "EXCELOPENXML" (or "Excel") gives a workbook with one
-        /// sheet per data source, "CSV" the data sources one after another. Other formats are not
-        /// rendered by the stand-in.
+        /// sheet per data source, "CSV" the data sources one after another, "PDF" the title and the
+        /// rows as lines of text. Other formats are not rendered by the stand-in.
         /// </summary>
         public byte[] Render(string format, string deviceInfo, out string mimeType, out string encoding, out string fileNameExtension, out string[] streams, out Warning[] warnings)
         {
@@ -251,7 +252,42 @@ namespace Microsoft.Reporting.WinForms
             warnings = new Warning[0];
 
             var tables = ProcessData();
-            return extension.Name == "CSV" ? RenderCsv(tables) : RenderWorkbook(tables);
+            switch (extension.Name)
+            {
+                case "CSV": return RenderCsv(tables);
+                case "PDF": return TextPdf.Write(TextLines(Title, tables));
+                default: return RenderWorkbook(tables);
+            }
+        }
+
+        /// <summary>The report's name: its display name, else the definition's name without namespace and extension.</summary>
+        internal string Title
+        {
+            get
+            {
+                if (!string.IsNullOrEmpty(DisplayName))
+                    return DisplayName;
+                var name = ReportEmbeddedResource;
+                if (string.IsNullOrEmpty(name))
+                    return "Report";
+                name = name.EndsWith(".rdlc", StringComparison.OrdinalIgnoreCase) ? name.Substring(0, name.Length - 5) : name;
+                return name.Substring(name.LastIndexOf('.') + 1);
+            }
+        }
+
+        /// <summary>The title, then each table: its name, its column names and its rows, values apart by " | ".</summary>
+        internal static List<string> TextLines(string title, List<DataTable> tables)
+        {
+            var lines = new List<string> { title, string.Empty };
+            foreach (var table in tables)
+            {
+                lines.Add(table.TableName);
+                lines.Add(string.Join(" | ", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
+                foreach (DataRow row in table.Rows)
+                    lines.Add(string.Join(" | ", row.ItemArray.Select(v => v == null || v is DBNull ? string.Empty : Convert.ToString(v))));
+                lines.Add(string.Empty);
+            }
+            return lines;
         }
 
         internal static RenderingExtension FindExtension(string format)

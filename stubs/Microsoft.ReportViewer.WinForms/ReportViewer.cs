@@ -258,8 +258,8 @@ namespace Microsoft.Reporting.WinForms
             using (var document = new PrintDocument())
             using (var dialog = new System.Windows.Forms.PrintDialog { Document = document, UseEXDialog = true })
             {
-                document.DocumentName = ReportTitle();
-                var lines = TextLines();
+                document.DocumentName = _localReport.Title;
+                var lines = LocalReport.TextLines(_localReport.Title, _shown);
                 int next = 0;
                 document.BeginPrint += (s, e) => next = 0;
                 document.PrintPage += (s, e) =>
@@ -295,7 +295,7 @@ namespace Microsoft.Reporting.WinForms
             {
                 dialog.DefaultExt = extension.FileExtension;
                 dialog.Filter = extension.LocalizedName + "|*." + extension.FileExtension;
-                dialog.FileName = ReportTitle() + "." + extension.FileExtension;
+                dialog.FileName = _localReport.Title + "." + extension.FileExtension;
                 var result = dialog.ShowDialog(FindForm());
                 if (result == DialogResult.OK)
                     File.WriteAllBytes(dialog.FileName, _localReport.Render(extension.Name));
@@ -316,21 +316,10 @@ namespace Microsoft.Reporting.WinForms
             RefreshReport();
         }
 
-        private string ReportTitle()
-        {
-            if (!string.IsNullOrEmpty(_localReport.DisplayName))
-                return _localReport.DisplayName;
-            var name = _localReport.ReportEmbeddedResource;
-            if (string.IsNullOrEmpty(name))
-                return "Report";
-            name = name.EndsWith(".rdlc", StringComparison.OrdinalIgnoreCase) ? name.Substring(0, name.Length - 5) : name;
-            return name.Substring(name.LastIndexOf('.') + 1);
-        }
-
         private void Show(List<DataTable> tables)
         {
             _shown = tables;
-            _title.Text = ReportTitle();
+            _title.Text = _localReport.Title;
             if (_showParameterPrompts)
             {
                 var parameters = _localReport.GetParameters().Where(p => p.Values.Count > 0)
@@ -380,20 +369,6 @@ namespace Microsoft.Reporting.WinForms
             if (value == null || !Uri.IsWellFormedUriString(value, UriKind.Absolute))
                 return;
             Hyperlink?.Invoke(this, new HyperlinkEventArgs(value));
-        }
-
-        private List<string> TextLines()
-        {
-            var lines = new List<string> { ReportTitle(), string.Empty };
-            foreach (var table in _shown)
-            {
-                lines.Add(table.TableName);
-                lines.Add(string.Join(" | ", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
-                foreach (DataRow row in table.Rows)
-                    lines.Add(string.Join(" | ", row.ItemArray.Select(v => v == null || v is DBNull ? string.Empty : Convert.ToString(v))));
-                lines.Add(string.Empty);
-            }
-            return lines;
         }
     }
 }
