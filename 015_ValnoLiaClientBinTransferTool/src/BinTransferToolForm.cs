@@ -36,6 +36,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinToolbars;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 #endregion
 

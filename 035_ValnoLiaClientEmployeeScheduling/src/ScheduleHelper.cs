@@ -15,6 +15,7 @@ using ValnoLia.EmployeeScheduling.Contract.Schedule;
 using ValnoLia.EmployeeScheduling.Contract.ConflictSchema;
 using ValnoLia.EmployeeScheduling.Contract.SEventSchema;
 using Infragistics.Win;
+using ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle;
 
 
 namespace ValnoLia.Client.EmployeeScheduling

@@ -18,6 +18,7 @@ using ValnoLia.Documents.Library;
 using System.Diagnostics.CodeAnalysis;
 using ValnoLia.Base.Contract.Enum;
 using ValnoLia.ItemManager;
+using BeforeExitEditModeEventArgs = Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs;
 
 
 namespace ValnoLia.Client.BinRuleManager

@@ -21,6 +21,7 @@ using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.Client.Common.DocumentEnvirounment;
 
 using ValnoLia.Contract.Extensions.DocumentFramework.BinRuleManager;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 
 namespace ValnoLia.Client.BinRuleManager

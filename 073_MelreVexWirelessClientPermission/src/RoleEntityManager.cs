@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using MelreVex.Permissions.PermissionEntitys;
-using Infragistics.Shared.Serialization;
 using WirelessClient;
 
 namespace MelreVex.Wireless.Client.PermissionsEngine

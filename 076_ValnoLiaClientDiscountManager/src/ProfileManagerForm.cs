@@ -14,6 +14,7 @@ using ValnoLia.Documents.UI.Core;
 using wscommon;
 using ValnoLia.Client.DiscountManager.ProfileEditors;
 using ValnoLia.Documents.UI.Dictionaries;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 #endregion Using
 
 namespace ValnoLia.Client.DiscountManager

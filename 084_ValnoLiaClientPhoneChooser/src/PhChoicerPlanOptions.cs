@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinTabs;
 using WirelessClient;
 using wscommon;
 using System.Windows.Forms;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace ValnoLia.Client.PhoneChooser
 {

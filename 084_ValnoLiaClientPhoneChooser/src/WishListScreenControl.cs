@@ -15,7 +15,6 @@ using System.Linq;
 using Documents = ValnoLia.Documents.UI.Components.Document;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
-using Infragistics.Win.AppStylistSupport;
 using System.Collections.Generic;
 
 namespace ValnoLia.Client.PhoneChooser

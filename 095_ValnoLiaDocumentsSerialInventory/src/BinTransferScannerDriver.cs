@@ -24,6 +24,8 @@ using DaldeNo.Api;
 using ValnoLia.Documents.SerialInventoryScanner.Properties;
 using System.Drawing;
 using ValnoLia.SerialInventoryScanner.Contract.DataContracts;
+using Infragistics.Win;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace ValnoLia.Documents.SerialInventoryScanner
 {

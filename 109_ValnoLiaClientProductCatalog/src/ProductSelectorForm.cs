@@ -16,6 +16,7 @@ using ValnoLia.Documents.Processes.ReturnToVendor;
 using ValnoLia.Documents.Processes.StockMaintenance;
 using ValnoLia.Documents.Processes.Invoicing;
 using ValnoLia.Documents.Processes.StoreTransfer;
+using Appearance = Infragistics.Win.Appearance;
 
 namespace ValnoLia.Client.ProductCatalog
 {

@@ -3,6 +3,7 @@ using ValnoLia.Documents.UI;
 using ValnoLia.Contract.POSClosing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace ValnoLia.Client.POSClosing.Close
 {

@@ -7,6 +7,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 #pragma warning disable 1591
 

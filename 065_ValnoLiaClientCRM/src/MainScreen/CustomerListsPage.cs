@@ -15,6 +15,7 @@ using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Controls;
 using ValnoLia.Contract.Extensions.DocumentFramework.CRM;
+using Infragistics.Shared;
 
 namespace ValnoLia.Client.CRM.MainScreen
 {

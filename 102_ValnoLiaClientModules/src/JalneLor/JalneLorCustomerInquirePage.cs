@@ -15,7 +15,6 @@ using ValnoLia.Documents.Client.Common;
 using ValnoLia.Documents.Controls.Base;
 using ValnoLia.Documents.Model.Client.JournalRecords;
 using ValnoLia.Documents.Model.Client.PropertyNames;
-using Infragistics.Win.Printing;
 using ValnoLia.Modules.Contract.JalneLor;
 using System.Resources;
 using ValnoLia.Documents.Client.Common.Base;

@@ -13,7 +13,6 @@ using ValnoLia.Documents.Client.Common;
 using ValnoLia.Documents.Controls.Base;
 using ValnoLia.Documents.Model.Client.JournalRecords;
 using ValnoLia.Documents.Model.Client.PropertyNames;
-using Infragistics.Win.Printing;
 
 namespace ValnoLia.Client.Modules.JalneLor
 {

@@ -15,6 +15,7 @@ using BusinessBase;
 using MelreVex.Wireless.Client;
 using ValnoLia.Localization;
 using System.Text.RegularExpressions;
+using BeforeExitEditModeEventArgs = Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs;
 namespace MelreVex.Wireless.UIP.Locations {
     public partial class LocationDateControl : LocalizationUserControlBase {
         private BusinessBase.FLCollection DictContactInformationType {

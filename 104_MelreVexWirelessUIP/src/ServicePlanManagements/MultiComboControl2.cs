@@ -8,6 +8,7 @@ using System.Text;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
+using ToolTip = System.Windows.Forms.ToolTip;
 
 namespace MelreVex.Wireless.UIP.ServicePlanManagements
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.CalcEngine;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.Contract.SelectDocuments;
 using ValnoLia.Documents.UI.Components.Document;

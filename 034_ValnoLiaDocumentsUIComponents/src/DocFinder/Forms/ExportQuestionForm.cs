@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Infragistics.Win.CalcEngine;
 using ValnoLia.Documents.Contract.SelectDocuments;
 using ValnoLia.Documents.UI.Components.Document.PO;
 using MelreVex.Wireless.Client;

@@ -33,7 +33,6 @@ using System.IO;
 using WirelessClient.Manage.Products;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using ValnoLia.Document.Base;
 using ValnoLia.Documents.UI.Core;
 using MelreVex.Wireless.Business.Dictionaries;

@@ -8,6 +8,8 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using ValnoLia.Documents.Client.Common;
 using MelreVex.Wireless.Business;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace ValnoLia.Documents.UI.Components.Document.Sale
 {

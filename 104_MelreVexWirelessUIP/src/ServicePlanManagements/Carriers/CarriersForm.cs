@@ -42,7 +42,6 @@ using ValnoLia.Contract.ComissionReconciliation.Builder;
 using MelreVex.Wireless.Common.Types;
 using MelreVex.Wireless.Data.Dto.Dictionaries;
 using MelreVex.Wireless.Dictionaries.Interface.BusinessContracts._2._0._0._2108;
-using Infragistics.Shared.Serialization;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTabControl;

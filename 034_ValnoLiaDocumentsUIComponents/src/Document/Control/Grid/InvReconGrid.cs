@@ -13,6 +13,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ValnoLia.Documents.UI.Enums;
 using ValnoLia.Documents.Contract;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 {

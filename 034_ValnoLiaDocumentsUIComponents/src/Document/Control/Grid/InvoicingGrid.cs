@@ -21,6 +21,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
 using MelreVex.Wireless.Client;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 {

@@ -41,6 +41,8 @@ using MelreVex.Wireless.Client;
 using ValnoLia.Documents.Processes.SalesOrder;
 using System.Linq;
 using ProductInventoryType = ValnoLia.Documents.UI.Dictionaries.DictionarySource.ProductInventoryType;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 {

@@ -19,6 +19,8 @@ using ValnoLia.Documents.UI.WarningServices.DocumentOwner;
 using ValnoLia.ProductCatalogService.Contract;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 {

@@ -72,7 +72,6 @@ using MelreVex.Wireless.UIP.ServicePlanManagements;
 using ww;
 
 
-using Infragistics.Documents.Excel;
 using ValnoLia.Catalog.Contract;
 using ValnoLia.Service.Contract.Client;
 using ValnoLia.Contract.Extensions.Wireless.UIP.VendorManagement;

@@ -13,6 +13,8 @@ namespace MelreVex.Manage.Product
     using MelreVex.Business;
     using MelreVex.Wireless.Client;
     using wscommon;
+    using BeforeExitEditModeEventArgs = Infragistics.Win.BeforeExitEditModeEventArgs;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
     #region ProductEditor
 

@@ -163,6 +163,7 @@ using Industry.Client.ProductCatalogFG.Pricing;
 using Modules.PhysicalGoods.Products.Warranties;
 using Client.CSR.UserControls.PlanPriceDetails.ViewModels;
 using Ts.Entities.Product;
+using BeforeExitEditModeEventArgs = Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs;
 namespace MelreVex.Manage.Product
 {
     /// <summary>

@@ -19,7 +19,6 @@ using MelreVex.Wireless.Client.ComponentInterfaces;
 using MelreVex.Wireless.Client.Data;
 using MelreVex.Wireless.Client.Synchronization;
 
-using Infragistics.Shared.Serialization;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;

@@ -28,6 +28,7 @@ using MelreVex.Client.ProductCatalog;
 using System.Security.Policy;
 using BusinessBase;
 using wscommon;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 #endregion
 

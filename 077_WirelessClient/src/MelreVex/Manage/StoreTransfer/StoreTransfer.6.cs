@@ -12,7 +12,6 @@ using MelreVex.Wireless.Operation.Sales.PricesWithoutPermission;
 using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using Infragistics.Win;
-using Infragistics.Win.UIElementDrawFilters;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;

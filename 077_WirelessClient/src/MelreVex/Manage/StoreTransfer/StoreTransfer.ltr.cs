@@ -14,6 +14,7 @@ using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Client.Sales;
 using UIP = MelreVex.Wireless.Client.UIP;
 using ExchangeType = MelreVex.Wireless.Business.Exchange.ExchangeType;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 
 namespace MelreVex.Manage.StoreTransfer

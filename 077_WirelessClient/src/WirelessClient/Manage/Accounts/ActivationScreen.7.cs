@@ -33,7 +33,6 @@ using MelreVex.Wireless.Client.WirelessSystemDomain;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinSchedule.Picker;
 using Infragistics.Win.UltraWinTree;
 using WW.Common.Data;
 using WW.Common.Excel;

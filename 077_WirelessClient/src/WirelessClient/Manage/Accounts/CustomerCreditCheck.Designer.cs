@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
-using Infragistics.Shared.Serialization;
 using Infragistics.Win.UltraWinGrid;
 using ValnoLia.Client.Common;
 using System.Drawing.Design;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using Infragistics.Win.UltraWinComboBox;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;

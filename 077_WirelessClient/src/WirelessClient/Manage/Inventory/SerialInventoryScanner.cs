@@ -27,6 +27,7 @@ using MelreVex.Wireless.Client.Services.SelectServices;
 using MelreVex.Wireless.Client.Controlling;
 
 using System.Linq;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace WirelessClient.Manage.Inventory
 {

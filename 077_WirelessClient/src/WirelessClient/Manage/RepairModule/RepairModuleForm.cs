@@ -28,6 +28,7 @@ using Infragistics.Win.UltraWinToolbars;
 using mshtml;
 using wscommon;
 using Customer = MelreVex.Wireless.Business.Dictionaries.Customer;
+using Activation = Infragistics.Win.UltraWinGrid.Activation;
 
 namespace WirelessClient.Manage.RepairModule
 {

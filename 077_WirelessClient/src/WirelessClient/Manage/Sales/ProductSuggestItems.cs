@@ -12,7 +12,6 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 
 using ValnoLia.BinAndGradeCodes.Contract;
 using MelreVex.Wireless.Business.Entities.Product;

@@ -72,6 +72,8 @@ using MelreVex.Contract.TradeIn.Message;
 using Client.Module.Prepaid.Interfaces;
 using ValnoLia.Client.Modules.DelaySaleSchemaDialog;
 using ValnoLia.Client.Modules.DelaySaleDialog;
+using Activation = Infragistics.Win.UltraWinGrid.Activation;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace MelreVex.Wireless.Client.Sales
 {

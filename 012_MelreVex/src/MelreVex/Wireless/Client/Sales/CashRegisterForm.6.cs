@@ -144,6 +144,7 @@ using ValnoLia.Client.Cashier.Services.Common;
 using ValnoLia.Service.Contract.Contracts;
 using MelreVex.Service.Contracts.ReportSetting.Entities;
 using MelreVex.Wireless.Documents.Sales;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace MelreVex.Wireless.Client.Sales
 {

@@ -58,7 +58,6 @@ using ValnoLia.Modules.Contract.JobSales.Model;
 using ValnoLia.Modules.Contract.JobSales.Model.Warranty;
 using ValnoLia.Modules.Contract.Offers;
 using ValnoLia.Modules.Contract.TradeIn;
-using Infragistics.Win.Printing;
 using Wireless.Business.Common;
 using Wireless.Client.Toolkit;
 using Newtonsoft.Json;

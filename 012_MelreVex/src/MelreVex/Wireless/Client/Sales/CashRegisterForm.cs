@@ -63,6 +63,7 @@ using wscommon.Extensions;
 using wscommon.UserControls;
 using wscommon.UserControls.Dialogs;
 using Application = System.Windows.Forms.Application;
+using ToolTip = System.Windows.Forms.ToolTip;
 
 namespace MelreVex.Wireless.Client.Sales;
 

@@ -3,6 +3,7 @@ using System.Drawing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace WirelessClient.Manage.Admin.UserManagement
 {

@@ -32,6 +32,7 @@ using MelreVex.Wireless.Business2.Commissions;
 using System.Globalization;
 using ValnoLia.Documents.UI.Dictionaries;
 using System.Text;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace WirelessClient.Manage.Admin.UserManagement
 {
