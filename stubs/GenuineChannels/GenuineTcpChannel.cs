@@ -5,6 +5,7 @@ using System.Collections;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.Remoting.Messaging;
+using System.Text.RegularExpressions;
 using Belikov.GenuineChannels.DotNetRemotingLayer;
 using Belikov.GenuineChannels.TransportContext;
 
@@ -16,10 +17,14 @@ namespace Belikov.GenuineChannels.GenuineTcp
     /// System.Runtime.Remoting TcpChannel, with the client sink providers given here; the server
     /// listens with a TcpChannel too. The creation properties are kept as the transport context's
     /// parameters; "MaxInvocationTime" (milliseconds) becomes the TCP channel's call time-out.
+    /// A URL whose port follows a slash after the host ("gtcp://host/:port/objectUri", what a base
+    /// URL ending in "/" gives when the port is appended after it) is read as
+    /// "gtcp://host:port/objectUri".
     /// </summary>
     public class GenuineTcpChannel : BasicChannelWithSecurity, IChannelSender
     {
         private const string TcpScheme = "tcp";
+        private static readonly Regex SlashBeforePort = new Regex(@"^(\w+://[^/:]+)/:(\d+)(/.*)?$", RegexOptions.Compiled);
 
         private readonly TcpTransportContext _transportContext;
         private readonly Hashtable _tcpSinks = Hashtable.Synchronized(new Hashtable(StringComparer.OrdinalIgnoreCase));
@@ -70,7 +75,7 @@ namespace Belikov.GenuineChannels.GenuineTcp
             objectURI = null;
             if (!IsOwnUrl(url))
                 return null;
-            return GenuineUtility.ParseUrl(url, out objectURI);
+            return GenuineUtility.ParseUrl(Normalize(url), out objectURI);
         }
 
         /// <summary>
@@ -83,7 +88,7 @@ namespace Belikov.GenuineChannels.GenuineTcp
             if (url == null || !IsOwnUrl(url))
                 return null;
 
-            string hostUrl = GenuineUtility.ParseUrl(url, out objectURI);
+            string hostUrl = GenuineUtility.ParseUrl(Normalize(url), out objectURI);
             _transportContext.KnownHosts.GetOrAdd(hostUrl);
             return new GenuineMessageSink(this, ToTcpUrl(hostUrl));
         }
@@ -125,6 +130,17 @@ namespace Belikov.GenuineChannels.GenuineTcp
                 return null;
             int schemeEnd = url.IndexOf("://", StringComparison.Ordinal);
             return schemeEnd < 0 ? TcpScheme + "://" + url : TcpScheme + url.Substring(schemeEnd);
+        }
+
+        /// <summary>
+        /// "scheme://host/:port/rest" becomes "scheme://host:port/rest"; other URLs stay as they are.
+        /// </summary>
+        internal static string Normalize(string url)
+        {
+            if (url == null)
+                return null;
+            Match match = SlashBeforePort.Match(url);
+            return match.Success ? match.Groups[1].Value + ":" + match.Groups[2].Value + match.Groups[3].Value : url;
         }
 
         private bool IsOwnUrl(string url)
@@ -176,7 +192,7 @@ namespace Belikov.GenuineChannels.GenuineTcp
         {
             var uri = msg.Properties["__Uri"] as string;
             if (uri != null && uri.IndexOf("://", StringComparison.Ordinal) > 0)
-                msg.Properties["__Uri"] = GenuineTcpChannel.ToTcpUrl(uri);
+                msg.Properties["__Uri"] = GenuineTcpChannel.ToTcpUrl(GenuineTcpChannel.Normalize(uri));
         }
     }
 }
