@@ -1,5 +1,4 @@
 using System.Runtime.Remoting;
-using GenuineChannels;
 
 namespace WirelessClient
 {

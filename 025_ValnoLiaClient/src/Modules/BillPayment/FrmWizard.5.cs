@@ -10,7 +10,6 @@ using GridActivation = Infragistics.Win.UltraWinGrid.Activation;
 using Newtonsoft.Json;
 using pkg.utils;
 using SimpleInjector;
-using SimpleInjector.Packaging;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

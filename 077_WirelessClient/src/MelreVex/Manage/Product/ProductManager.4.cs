@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Growl.Connector;
 using Infragistics.Win.UltraWinGrid;
 using Newtonsoft.Json;
 using WirelessClient;

@@ -20,7 +20,6 @@ using MelreVex.Wireless.Documents.Devices;
 using MelreVex.Wireless.Documents.Sales;
 using MelreVex.Wireless.WirelessClientService;
 using ValnoLia.Client.Opos;
-using Nst.Word;
 using System.Threading;
 using Language = ValnoLia.Documents.Language;
 

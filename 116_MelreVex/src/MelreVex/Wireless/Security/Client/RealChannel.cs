@@ -18,12 +18,6 @@ using Diagnostics = System.Diagnostics;
 using Belikov.GenuineChannels;
 using Belikov.GenuineChannels.GenuineTcp;
 using Belikov.GenuineChannels.GenuineExceptions;
-using Belikov.GenuineChannels.Logging;
-using Belikov.GenuineChannels.BroadcastEngine;
-using Belikov.GenuineChannels.Messaging;
-using Belikov.GenuineChannels.Notifying;
-using Belikov.GenuineChannels.Receiving;
-using Belikov.GenuineChannels.Security;
 using Belikov.GenuineChannels.TransportContext;
 
 namespace MelreVex.Wireless.Security.Client
