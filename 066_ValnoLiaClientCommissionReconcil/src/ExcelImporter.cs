@@ -2,12 +2,10 @@ using System;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using wireless.client.common;
 using WirelessClient;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Runtime;
 using MelreVex.Wireless;
-using MelreVex.Wireless.DataViews;
 
 namespace ValnoLia.Client.CommissionReconciliationTransactionLoader
 {

@@ -4,7 +4,6 @@ namespace MelreVex.Wireless.UIP
 {
 	using System.Collections;
 	using Infragistics.Win.UltraWinGrid;
-	using MelreVex.Wireless.UIP.Properties;
 
 	public sealed class UltraWinGridHelper
 	{

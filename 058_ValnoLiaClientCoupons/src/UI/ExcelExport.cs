@@ -8,7 +8,6 @@ namespace ValnoLia.Client.Coupons.UI
 {
     using System.Collections.Generic;
 
-    using MelreVex.Wireless.Business2.ServiceV2108;
 
     using Excel = Microsoft.Office.Interop.Excel;
 

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using WW.Controls;
-using WW.Threading;
 
 namespace WirelessClient
 {

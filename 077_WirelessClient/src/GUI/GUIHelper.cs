@@ -14,10 +14,6 @@ using Infragistics.Win.UltraWinTabControl;
 
 using WirelessClient;
 
-using MelreVex.Wireless.Common;
-using MelreVex.Wireless.Business.Chain;
-using MelreVex.Wireless.Common.StaticFacade;
-using TransportFacade;
 namespace GUI
 {
 	/// <summary>

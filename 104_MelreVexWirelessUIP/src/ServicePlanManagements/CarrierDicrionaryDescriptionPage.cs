@@ -8,16 +8,8 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
 
-using MelreVex.Infra.Common;
-using MelreVex.Infra.Utility;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business2.Organizations;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
-using MelreVex.Wireless.Business2.BusinessOperation;
-using MelreVex.Wireless.Business2.PhysicalInventories;
-using MelreVex.Wireless.Business2.Orders;
-using MelreVex.Wireless.Business2.Lookups;
-using MelreVex.Wireless.Business2.Security;
 
 using WirelessClient;
 

@@ -6,9 +6,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
 
 using DaldeNo.Api;
-using Quavonix.CustApp;
-using Quavonix.Gui;
-using ValnoLia.BinAndGradeCodes.Contract;
 
 namespace ValnoLia.Client.BinAndGradeCodes
 {

@@ -1,16 +1,9 @@
-using RALDATIA.Helper.UI;
 using System;
 
 using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid;
 using WirelessClient.Framework;
-using wireless.gateway;
-using wireless.common;
-using wireless.common.AsyncUserControl;
-using wireless.common.Common;
-using wireless.common.sharedlib.Common;
-using wireless.contract.business;
 using WirelessClient.Manage.Products;
 
 namespace WirelessClient.Manage.Inventory

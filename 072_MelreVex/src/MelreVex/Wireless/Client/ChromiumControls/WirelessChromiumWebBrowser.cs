@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Chromium;
 using Chromium.Event;
 using Chromium.WebBrowser;
-using Client.Common.Resources;
 
 namespace MelreVex.Wireless.Client.ChromiumControls
 {

@@ -1,4 +1,3 @@
-using ValnoLia.Common.API.Centro;
 
 namespace ValnoLia.Client.IngenicoApi.Uia
 {

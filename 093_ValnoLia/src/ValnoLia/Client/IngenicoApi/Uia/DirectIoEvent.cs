@@ -1,7 +1,5 @@
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ValnoLia.Client.IngenicoApi.Ingenico;
-using ValnoLia.Common.API.Centro;
 
 namespace ValnoLia.Client.IngenicoApi.Uia
 {
