@@ -410,6 +410,22 @@ namespace mshtml
 
         public bool IsChecked => GetAttribute("checked") != null;
 
+        public bool @checked
+        {
+            get => IsChecked;
+            set
+            {
+                if (value)
+                {
+                    SetAttribute("checked", "checked");
+                }
+                else
+                {
+                    removeAttribute("checked", 0);
+                }
+            }
+        }
+
         /// <summary>Selecting the text has no visible effect without a display.</summary>
         public void select()
         {
@@ -558,6 +574,12 @@ namespace mshtml
         public void submit()
         {
             Submit(null);
+        }
+
+        public string method
+        {
+            get => GetAttribute("method") ?? "get";
+            set => SetAttribute("method", value);
         }
 
         /// <summary>

@@ -114,6 +114,8 @@ namespace mshtml
 
         string value { get; set; }
 
+        bool @checked { get; set; }
+
         object onchange { get; }
 
         void select();
@@ -140,6 +142,8 @@ namespace mshtml
     public interface IHTMLFormElement
     {
         string name { get; set; }
+
+        string method { get; set; }
 
         void submit();
     }

@@ -111,7 +111,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UpdateMode UpdateMode { get; set; } = UpdateMode.OnRowChangeOrLostFocus;
         public bool UseAppStyling { get; set; } = true;
         public DefaultableBoolean UseOsThemes { get; set; }
-        public bool UseFlatMode { get; set; }
+        public DefaultableBoolean UseFlatMode { get; set; }
         public AlphaBlendMode AlphaBlendMode { get; set; }
         public bool ExitEditModeOnLeave { get; set; } = true;
         public object ImageList { get; set; }

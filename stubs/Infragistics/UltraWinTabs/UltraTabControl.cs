@@ -76,7 +76,7 @@ namespace Infragistics.Win.UltraWinTabControl
                 if (value == UltraTabControlStyle.Wizard)
                 {
                     // A wizard shows no tab headers; pages are chosen by code.
-                    Appearance = TabAppearance.FlatButtons;
+                    base.Appearance = TabAppearance.FlatButtons;
                     ItemSize = new Size(0, 1);
                     SizeMode = TabSizeMode.Fixed;
                 }
@@ -103,6 +103,8 @@ namespace Infragistics.Win.UltraWinTabControl
         public bool SupportThemes { get; set; } = true;
         public DefaultableBoolean UseOsThemes { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
+        /// <summary>The control's own appearance; the pages take ClientAreaAppearance.</summary>
+        public new Appearance Appearance { get; set; } = new Appearance();
         public DefaultableBoolean ShowTabListButton { get; set; }
         public UIElementButtonStyle TabButtonStyle { get; set; }
         public AlphaBlendMode AlphaBlendMode { get; set; }

@@ -67,6 +67,18 @@ namespace Infragistics.Win.UltraWinTree
         /// <summary>Named appearances the application shares between levels and nodes.</summary>
         public AppearancesCollection Appearances { get; } = new AppearancesCollection();
 
+        /// <summary>Any border but None shows as the TreeView's single line.</summary>
+        public new UIElementBorderStyle BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = value == UIElementBorderStyle.None ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+            }
+        }
+        private UIElementBorderStyle borderStyle;
+
         /// <summary>Colours and font of the tree's background and text.</summary>
         public Appearance Appearance
         {

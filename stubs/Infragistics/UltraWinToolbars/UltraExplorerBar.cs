@@ -29,13 +29,15 @@ namespace Infragistics.Win.UltraWinExplorerBar
     {
         Default,
         Button,
-        StateButton
+        StateButton,
+        ImageWithTextTile
     }
 
     public enum GroupStyle
     {
         Default,
-        Office2007
+        Office2007,
+        Office2007ButtonForm
     }
 
     public enum StateButtonCheckStyle

@@ -11,7 +11,7 @@ using Infragistics.Shared;
 namespace Infragistics.Win
 {
     [Flags]
-    public enum UIElementButtonState { None = 0, Enabled = 1, Selected = 2 }
+    public enum UIElementButtonState { None = 0, Enabled = 1, Selected = 2, Hot = 4, HotTrackEnabled = 8, Disabled = 16, HotSelected = Hot | Selected }
 
     /// <summary>A rectangle of a control that shows one thing (a context object such as a row or cell).</summary>
     public partial class UIElement
