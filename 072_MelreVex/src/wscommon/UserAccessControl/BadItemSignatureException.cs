@@ -1,0 +1,8 @@
+using System;
+
+namespace wscommon.UserAccessControl
+{
+    public class BadItemSignatureException : Exception
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace wscommon.UserAccessControl
+{
+    public class PermissionManager
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace wscommon
+{
+    public class InsertMessage : RequestMessage
+    {
+    }
+}

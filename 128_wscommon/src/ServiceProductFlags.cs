@@ -1,0 +1,10 @@
+using System;
+
+namespace wscommon
+{
+    [Flags]
+    public enum ServiceProductFlags
+    {
+        None = 0
+    }
+}

@@ -1,0 +1,6 @@
+namespace wscommon
+{
+    public static class Utils
+    {
+    }
+}
