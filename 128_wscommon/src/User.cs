@@ -1,6 +1,0 @@
-namespace wscommon
-{
-    public class User
-    {
-    }
-}
