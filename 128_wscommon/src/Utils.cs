@@ -20,7 +20,7 @@ namespace wscommon
         /// Splits an external service info text into its four parts; throws FormatException when
         /// the text is not in the format.
         /// </summary>
-        public static void ParseExtServiceinfo(string extServiceInfo, ref string serviceCode, ref string sku, ref ServiceProductFlags flags, ref string serviceInfo)
+        public static void ParseExtServiceinfo(string extServiceInfo, out string serviceCode, out string sku, out ServiceProductFlags flags, out string serviceInfo)
         {
             ExternalServiceInfo info = new ExternalServiceInfo(extServiceInfo);
             serviceCode = info.ServiceCode;
