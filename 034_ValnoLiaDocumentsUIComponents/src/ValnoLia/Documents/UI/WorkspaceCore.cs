@@ -10,7 +10,7 @@ namespace ValnoLia.Documents.UI
     /// client's configuration parameters, the main (MDI parent) form that every documents screen
     /// opens in, and the common handler for the errors that the screens catch. The values are read
     /// from the running client, so they follow the current login. The members that need the client
-    /// itself (ApplicationClient, Config) are in WorkspaceCore.Client.cs.
+    /// itself are in the other WorkspaceCore.*.cs files, one per part of the client they read.
     /// </summary>
     public static partial class WorkspaceCore
     {
