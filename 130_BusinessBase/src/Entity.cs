@@ -6,19 +6,28 @@ namespace BusinessBase
 {
 	/// <summary>
 	/// Base of the business entities carried in an <see cref="FLCollection"/>: holds the values
-	/// by name and tracks the change state (new, modified, deleted) until it is accepted.
+	/// by name (<see cref="GetValue"/>, <see cref="SetValue"/>) and tracks the change state
+	/// (new, modified, deleted) until the changes are accepted or rolled back.
 	/// </summary>
 	[Serializable]
-	public abstract class Entity
+	public abstract class Entity : IEditableObject, INotifyPropertyChanged
 	{
 		private Hashtable _values = new Hashtable();
+		// The values as they were when the entity was loaded or last accepted; RollBackChanges
+		// goes back to them.
+		private Hashtable _originalValues = new Hashtable();
 		private ItemStateEnum _itemState = ItemStateEnum.New;
+		private ItemStateEnum _originalState = ItemStateEnum.New;
 
+		[NonSerialized]
+		private Hashtable _editValues;
+		[NonSerialized]
+		private ItemStateEnum _editState;
 		[NonSerialized]
 		private FLCollection _ownerCollection;
 
 		/// <summary>
-		/// A new entity is in the state New until it is accepted.
+		/// A new entity is in the state New until its changes are accepted.
 		/// </summary>
 		protected Entity()
 		{
@@ -27,7 +36,14 @@ namespace BusinessBase
 		/// <summary>
 		/// Raised after one of the entity's values changed.
 		/// </summary>
+		[field: NonSerialized]
 		public event EntityChangedEventHandler ItemChanged;
+
+		/// <summary>
+		/// Raised after one of the entity's values changed, for data binding.
+		/// </summary>
+		[field: NonSerialized]
+		public event PropertyChangedEventHandler PropertyChanged;
 
 		/// <summary>
 		/// The change state since the entity was loaded or last accepted.
@@ -47,6 +63,21 @@ namespace BusinessBase
 			get { return _ownerCollection; }
 		}
 
+		/// <summary>
+		/// The key that identifies the entity in its collection (<see cref="FLCollection.GetItem"/>)
+		/// and in a <see cref="ForeignKey"/> to it: by default the value of its ID property, or
+		/// null when it has none.
+		/// </summary>
+		[Browsable(false)]
+		public virtual object PrimaryKey
+		{
+			get
+			{
+				PropertyDescriptor id = TypeDescriptor.GetProperties(this)["ID"];
+				return id == null ? null : id.GetValue(this);
+			}
+		}
+
 		internal void SetOwner(FLCollection owner)
 		{
 			_ownerCollection = owner;
@@ -62,7 +93,7 @@ namespace BusinessBase
 
 		/// <summary>
 		/// Stores a value by name. A value that differs from the one held marks the entity
-		/// Modified and raises <see cref="ItemChanged"/>.
+		/// Modified and raises <see cref="ItemChanged"/> and <see cref="PropertyChanged"/>.
 		/// </summary>
 		protected void SetValue(string valueName, object newValue)
 		{
@@ -75,12 +106,15 @@ namespace BusinessBase
 		}
 
 		/// <summary>
-		/// Raises <see cref="ItemChanged"/> and tells the owner collection.
+		/// Raises <see cref="ItemChanged"/> and <see cref="PropertyChanged"/>, and tells the owner
+		/// collection.
 		/// </summary>
 		protected virtual void OnItemChanged(string valueName, object newValue, object oldValue)
 		{
 			if (ItemChanged != null)
 				ItemChanged(this, valueName, newValue, oldValue);
+			if (PropertyChanged != null)
+				PropertyChanged(this, new PropertyChangedEventArgs(valueName));
 			if (_ownerCollection != null)
 				_ownerCollection.OnEntityChanged(this, valueName, newValue, oldValue);
 		}
@@ -94,11 +128,71 @@ namespace BusinessBase
 		}
 
 		/// <summary>
-		/// Makes the current values the unchanged ones: the state goes back to None.
+		/// Makes the current values the unchanged ones: the state goes back to None and a later
+		/// <see cref="RollBackChanges"/> returns to them.
 		/// </summary>
 		public virtual void AcceptChanges()
 		{
+			_originalValues = (Hashtable)_values.Clone();
 			_itemState = ItemStateEnum.None;
+			_originalState = ItemStateEnum.None;
 		}
+
+		/// <summary>
+		/// Puts back the values and the state the entity had when it was loaded or last accepted.
+		/// </summary>
+		public virtual void RollBackChanges()
+		{
+			Hashtable current = _values;
+			_values = (Hashtable)_originalValues.Clone();
+			_itemState = _originalState;
+			foreach (DictionaryEntry value in current)
+			{
+				if (!object.Equals(value.Value, _values[value.Key]))
+					OnItemChanged((string)value.Key, _values[value.Key], value.Value);
+			}
+		}
+
+		#region IEditableObject Members
+
+		/// <summary>
+		/// Starts an edit that <see cref="CancelEdit"/> can undo; a second call while editing is
+		/// ignored.
+		/// </summary>
+		public virtual void BeginEdit()
+		{
+			if (_editValues != null)
+				return;
+			_editValues = (Hashtable)_values.Clone();
+			_editState = _itemState;
+		}
+
+		/// <summary>
+		/// Undoes the values changed since <see cref="BeginEdit"/>.
+		/// </summary>
+		public virtual void CancelEdit()
+		{
+			if (_editValues == null)
+				return;
+			Hashtable current = _values;
+			_values = _editValues;
+			_itemState = _editState;
+			_editValues = null;
+			foreach (DictionaryEntry value in current)
+			{
+				if (!object.Equals(value.Value, _values[value.Key]))
+					OnItemChanged((string)value.Key, _values[value.Key], value.Value);
+			}
+		}
+
+		/// <summary>
+		/// Keeps the values changed since <see cref="BeginEdit"/>.
+		/// </summary>
+		public virtual void EndEdit()
+		{
+			_editValues = null;
+		}
+
+		#endregion
 	}
 }

@@ -21,6 +21,15 @@ namespace BusinessBase
 		}
 
 		/// <summary>
+		/// A reference to a loaded entity; the key is the entity's own key.
+		/// </summary>
+		public ForeignKey(Entity parent)
+		{
+			_parent = parent;
+			_foreignKeyID = parent == null ? null : parent.PrimaryKey;
+		}
+
+		/// <summary>
 		/// A reference by key value, with the referenced entity.
 		/// </summary>
 		public ForeignKey(object foreignKeyID, Entity parent)
@@ -45,6 +54,14 @@ namespace BusinessBase
 		{
 			get { return _parent; }
 			set { _parent = value; }
+		}
+
+		/// <summary>
+		/// The key value as text.
+		/// </summary>
+		public override string ToString()
+		{
+			return _foreignKeyID == null ? string.Empty : _foreignKeyID.ToString();
 		}
 	}
 }
