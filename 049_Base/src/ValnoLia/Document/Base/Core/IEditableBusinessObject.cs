@@ -22,5 +22,8 @@ namespace ValnoLia.Document.Base.Core {
 
         /// <summary>Sets the collection the child object belongs to.</summary>
         void SetParent(IEditableCollection parent);
+
+        /// <summary>The edit level of its parent collection when the child was added to it.</summary>
+        int EditLevelAdded { get; set; }
     }
 }
