@@ -31,7 +31,8 @@ namespace ValnoLia.Document.Base {
         /// <summary>
         /// The children removed from the collection, kept until the collection is saved.
         /// </summary>
-        protected List<C> DeletedList {
+        [Browsable(false)]
+        public List<C> DeletedList {
             get {
                 if (_deletedList == null)
                     _deletedList = new List<C>();

@@ -18,6 +18,8 @@ namespace ValnoLia.Document.Base.Core {
         [NotUndoable]
         private bool _isChild;
         [NotUndoable]
+        private bool _isFull;
+        [NotUndoable]
         private bool _bindingEdit;
         [NotUndoable]
         private int _editLevelAdded;
@@ -145,6 +147,22 @@ namespace ValnoLia.Document.Base.Core {
         protected void MarkClean() {
             _isDirty = false;
             OnUnknownPropertyChanged();
+        }
+
+        /// <summary>
+        /// Whether the object holds all its data (it was loaded or built in full), not a
+        /// summary of it.
+        /// </summary>
+        [Browsable(false)]
+        public bool IsFull {
+            get { return _isFull; }
+        }
+
+        /// <summary>
+        /// Marks the object as holding all its data.
+        /// </summary>
+        protected void MarkFull() {
+            _isFull = true;
         }
 
         /// <summary>
