@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Runtime.Serialization;
 using ValnoLia.Document.Base.Core;
 
 namespace ValnoLia.Document.Base {
@@ -154,6 +155,16 @@ namespace ValnoLia.Document.Base {
 
         void IEditableCollection.RemoveChild(IEditableBusinessObject child) {
             Remove((C)child);
+        }
+
+        // The children's link to their collection is not serialized: a copy (Clone) links its
+        // own children to itself.
+        [OnDeserialized]
+        private void OnDeserializedHandler(StreamingContext context) {
+            foreach (C child in this)
+                child.SetParent(this);
+            foreach (C child in DeletedList)
+                child.SetParent(this);
         }
 
         #endregion

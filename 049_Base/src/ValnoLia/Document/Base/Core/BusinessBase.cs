@@ -198,8 +198,6 @@ namespace ValnoLia.Document.Base.Core {
         }
 
         void IEditableBusinessObject.SetParent(IEditableCollection parent) {
-            if (!IsChild)
-                throw new InvalidOperationException("Only a child object has a parent collection.");
             _parent = parent;
         }
 
