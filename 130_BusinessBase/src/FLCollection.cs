@@ -389,8 +389,10 @@ namespace BusinessBase
 
 		PropertyDescriptorCollection ITypedList.GetItemProperties(PropertyDescriptor[] listAccessors)
 		{
+			// Only the browsable properties are shown: the entity's own state (ItemState,
+			// OwnerCollection, PrimaryKey) is not a column.
 			if (listAccessors == null || listAccessors.Length == 0)
-				return TypeDescriptor.GetProperties(_itemType);
+				return TypeDescriptor.GetProperties(_itemType, BrowsableOnly);
 			// A child list (e.g. "Serials") shows the properties of the type its property holds,
 			// read from the first entity that has one.
 			PropertyDescriptor last = listAccessors[listAccessors.Length - 1];
@@ -400,8 +402,10 @@ namespace BusinessBase
 				if (child is ITypedList)
 					return ((ITypedList)child).GetItemProperties(null);
 			}
-			return TypeDescriptor.GetProperties(last.PropertyType);
+			return TypeDescriptor.GetProperties(last.PropertyType, BrowsableOnly);
 		}
+
+		private static readonly Attribute[] BrowsableOnly = new Attribute[] { BrowsableAttribute.Yes };
 
 		string ITypedList.GetListName(PropertyDescriptor[] listAccessors)
 		{
