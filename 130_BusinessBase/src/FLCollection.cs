@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Runtime.Serialization;
 
 namespace BusinessBase
 {
@@ -269,6 +270,15 @@ namespace BusinessBase
 			_items.Clear();
 			_deletedItems.Clear();
 			OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+		}
+
+		// The entities' link to their list is not serialized: a list read back (e.g. from the
+		// server's answer) links its entities to itself.
+		[OnDeserialized]
+		private void OnDeserializedHandler(StreamingContext context)
+		{
+			foreach (Entity item in _items)
+				item.SetOwner(this);
 		}
 
 		internal void OnEntityChanged(Entity sender, string valueName, object newValue, object oldValue)
