@@ -122,7 +122,7 @@ namespace BusinessBase
 		/// <summary>
 		/// Marks the entity for deletion; the delete travels with the next save.
 		/// </summary>
-		public void Delete()
+		internal void Delete()
 		{
 			_itemState |= ItemStateEnum.Deleted;
 		}

@@ -42,14 +42,6 @@ namespace BusinessBase
 		public event ListChangedEventHandler ListChanged;
 
 		/// <summary>
-		/// The type of the entities in the list.
-		/// </summary>
-		public Type ItemType
-		{
-			get { return _itemType; }
-		}
-
-		/// <summary>
 		/// The entity this list belongs to, when it is the child list of an entity.
 		/// </summary>
 		public Entity Owner
