@@ -31,7 +31,6 @@ using WirelessClient;
 using ValnoLia.Client.BinRuleManager;
 using WirelessClient.Manage.Inventory;
 using Infragistics.Win;
-using wscommon = MelreVex.Wireless.WirelessCommon;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinDataSource;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using WW.Common.Data;
 using wsdata = WW.Common.Data.WirelessDataSet;
-using wscommon = WW.Common.Base;
 using System.Runtime.CompilerServices;
 
 namespace ValnoLia.Client.PosPrinter

@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Text;
 using System.Data;
-using Config;
 using WirelessClient;
 using wscommon;
 using MelreVex.Wireless.Business;

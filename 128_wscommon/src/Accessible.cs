@@ -26,6 +26,7 @@ namespace wscommon
 
         // Names of AccessAllowed.
         Yes = AccessAllowed,
+        Accessible = AccessAllowed,
         Allowed = AccessAllowed,
         Allow = AccessAllowed,
         YES = AccessAllowed,

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Controls;
 using System.Windows.Markup;
 
-using wscommon = WW.Common.Data.WirelessCommon;
 using wsadmin = WW.Common.Data.WirelessAdmin;
 using WW.Common.Data;
 using MelreVex.Wireless.Client;

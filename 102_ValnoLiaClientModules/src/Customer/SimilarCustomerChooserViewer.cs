@@ -24,7 +24,6 @@ using ValnoLia.Documents.UI.Controls;
 using ValnoLia.Documents.Client.Common;
 
 using PresentationService = MelreVex.Wireless.Client.Client.ClientObjectAPI.Customer.PresentationService.CustomerPresentation;
-using wscommon = WW.Common.Message;
 
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Localization;

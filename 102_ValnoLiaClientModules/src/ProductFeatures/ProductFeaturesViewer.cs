@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using MelreVex.Wireless;
-using ValnoLia.Documents.UI.WorkspaceCore;
+using WorkspaceCore = ValnoLia.Documents.UI.WorkspaceCore;
 using ValnoLia.Documents.UI.MessageBoxUtils;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Components.Document;

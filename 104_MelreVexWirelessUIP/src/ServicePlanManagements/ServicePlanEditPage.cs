@@ -9,7 +9,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using ValnoLia.Documents.UI.Core;
-using wscommon = WirelessClient.Common;
 
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Business2;

@@ -3,7 +3,7 @@ using System.Threading;
 using System.Globalization;
 using System.Windows.Forms;
 using System.Linq;
-using ValnoLia.Documents.UI.WorkspaceCore;
+using WorkspaceCore = ValnoLia.Documents.UI.WorkspaceCore;
 using ValnoLia.Documents.UI.Dictionaries;
 using ValnoLia.Contract.CommissionReconciliationManager;
 using ValnoLia.Client.CommissionReconciliationManager.Properties;

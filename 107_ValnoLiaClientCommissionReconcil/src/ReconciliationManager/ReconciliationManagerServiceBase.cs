@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using ValnoLia.Common;
 using ValnoLia.Documents.UI.Core;
-using ValnoLia.Documents.UI.WorkspaceCore;
 using ValnoLia.Contract.CommissionReconciliationManager;
 using Infragistics.Win.UltraWinDataSource;
 using ValnoLia.Documents.UI.Dictionaries;

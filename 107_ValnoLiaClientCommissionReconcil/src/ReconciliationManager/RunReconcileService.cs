@@ -4,7 +4,7 @@ using System.Threading;
 using System.Globalization;
 using Infragistics.Win.UltraWinEditors;
 using ValnoLia.Common;
-using ValnoLia.Documents.UI.WorkspaceCore;
+using WorkspaceCore = ValnoLia.Documents.UI.WorkspaceCore;
 using ValnoLia.Contract.CommissionReconciliationManager;
 using MelreVex.Wireless;
 

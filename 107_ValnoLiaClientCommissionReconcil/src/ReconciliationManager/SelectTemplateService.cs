@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using ValnoLia.Documents.UI.WorkspaceCore;
+using WorkspaceCore = ValnoLia.Documents.UI.WorkspaceCore;
 using WirelessClient;
 using ValnoLia.Documents.UI.Components;
 

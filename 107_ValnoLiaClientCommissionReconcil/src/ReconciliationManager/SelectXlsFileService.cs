@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using ValnoLia.Documents.UI.WorkspaceCore;
 
 namespace ValnoLia.Client.CommissionReconciliationManager.ReconciliationManager
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using ValnoLia.Documents.UI.WorkspaceCore;
 using ValnoLia.Contract.CommissionReconciliationManager;
 
 namespace ValnoLia.Client.CommissionReconciliationManager.ReconciliationManager

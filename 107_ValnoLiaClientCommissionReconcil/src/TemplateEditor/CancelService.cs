@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using ValnoLia.Documents.UI.Core;
-using ValnoLia.Documents.UI.WorkspaceCore;
 using ValnoLia.Documents.UI.Dictionaries;
 using ValnoLia.Contract.CommissionReconciliationManager;
 using Infragistics.Win.UltraWinEditors;

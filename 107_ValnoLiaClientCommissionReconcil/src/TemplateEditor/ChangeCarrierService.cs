@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using ValnoLia.Documents.UI.Core;
-using ValnoLia.Documents.UI.WorkspaceCore;
+using WorkspaceCore = ValnoLia.Documents.UI.WorkspaceCore;
 using ValnoLia.Documents.UI.Dictionaries;
 using ValnoLia.Contract.CommissionReconciliationManager;
 using Infragistics.Win.UltraWinEditors;

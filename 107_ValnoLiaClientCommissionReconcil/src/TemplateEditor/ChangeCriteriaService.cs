@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ValnoLia.Documents.UI.WorkspaceCore;
+using WorkspaceCore = ValnoLia.Documents.UI.WorkspaceCore;
 using ValnoLia.Contract.CommissionReconciliationManager;
 using Infragistics.Win.UltraWinEditors;
 using Excel = Microsoft.Office.Interop.Excel;

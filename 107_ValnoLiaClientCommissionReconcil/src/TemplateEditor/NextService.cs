@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ValnoLia.Documents.UI.WorkspaceCore;
+using WorkspaceCore = ValnoLia.Documents.UI.WorkspaceCore;
 using Infragistics.Win.UltraWinTabControl;
 
 namespace ValnoLia.Client.CommissionReconciliationManager.TemplateEditor

@@ -56,7 +56,7 @@ namespace cfg.core
             so_typeIndexer = new object();
             try
             {
-                Assembly ass = Assembly.Load("wireless.configuration, Version=1.0.0.0");
+                Assembly ass = typeof(TypeManager).Assembly;
                 RegisterAllTypes(ass);
             }
             catch { }

@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using ValnoLia.Documents.UI.Core;
 using DataSource = WW.Common.Data.WirelessDataSet;
 using Wireless = MelreVex.Wireless.Business2;
-using wscommon = wireless.contract.business.v2108.DataTypes;
 
 namespace ValnoLia.Client.Modules.BillPayment
 {

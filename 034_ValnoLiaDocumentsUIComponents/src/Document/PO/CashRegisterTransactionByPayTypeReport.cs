@@ -214,7 +214,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 			catch (Exception ex)
 			{
 				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
-				this.WorkspaceCore.HandleException(ex);
+				WorkspaceCore.HandleException(ex);
 			}
 		}
 

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using wscommon = wireless.common;
-using WorkspaceCore = ValnoLia.Documents.UI.Components.Core.WorkspaceCore;
 using Microsoft.Reporting.WinForms;
 using wireless.client.common;
 

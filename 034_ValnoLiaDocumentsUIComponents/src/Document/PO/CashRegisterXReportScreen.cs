@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Resources;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using wscommon = wireless.common;
 
 using MelreVex.Wireless.Forms;
 using MelreVex.Wireless.Documents.Slips;

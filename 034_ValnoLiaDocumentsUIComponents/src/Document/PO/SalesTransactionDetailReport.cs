@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinEditors;
 using Microsoft.Reporting.WinForms;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Dictionaries;
-using wscommon = wireless.client.common;
 
 #endregion
 

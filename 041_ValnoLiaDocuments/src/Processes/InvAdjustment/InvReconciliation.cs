@@ -72,7 +72,7 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
             _undefined = new InvUndefinedProducts(this);
         }
 
-        private InvReconciliation(Document.Base.Core.WirelessDocument parentDoc)
+        private InvReconciliation(WirelessDocument parentDoc)
             : this()
         {
             CopyHeader(parentDoc);

@@ -44,7 +44,6 @@ using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Business2.DispatchingLib;
 using MelreVex.Wireless.Business2.ServiceManagements;
 using WirelessClient;
-using wscommon = MelreVex.Wireless.Client.Common.ClientCommon;
 using WirelessCommon = MelreVex.Wireless.Business2.Common;
 using WirelessSystemDomain = MelreVex.Wireless.Client.WirelessSystemDomain;
 using MelreVex.Wireless.Data;

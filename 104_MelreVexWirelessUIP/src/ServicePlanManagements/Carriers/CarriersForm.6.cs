@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using wscommon = wireless.contract.common;
 using wswebdocuments = wireless.contract.webdocuments;
 using wsbusiness2 = wireless.contract.business;
 using wsbusiness2wp = wireless.contract.business.wp;

@@ -12,7 +12,6 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
     using MelreVex.Wireless.Business2.ServicePlanManagements;
     
     using MelreVex.Wireless.Client;
-    using wscommon = MelreVex.Wireless.Client.Common;
 
     /// <summary>
     /// Static UI actions for a carrier's commission types. Each pair is an "Allowed" check and an

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using MelreVex.Wireless.Client;
-using wscommon = MelreVex.SFA.WirelessCommon;
 using MelreVex.Wireless.Client.Services;
 
 using ValnoLia.Documents.UI.Core;

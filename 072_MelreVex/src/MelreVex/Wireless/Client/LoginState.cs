@@ -6,6 +6,10 @@ namespace MelreVex.Wireless.Client
     public enum LoginState
     {
         Login = 1,
-        Logoff = 2
+        Logoff = 2,
+        BeginLogin = 3,
+        Success = Login,
+        Initialized = Login,
+        OffLine = Logoff
     }
 }

@@ -11,7 +11,6 @@ using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.BusinessAddressBook;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Businesses.Product.VendorProductCodeControl;
-using MelreVex.Wireless.Client.Config;
 using MelreVex.Wireless.Client.Reporting.Uis;
 using MelreVex.Wireless.Client.Utility;
 using MelreVex.Wireless.Client.Vendor;

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using wscommon = WirelessClient.CommonLibrary;
 
 using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Client;

@@ -15,7 +15,7 @@ namespace MelreVex.Manage.StoreTransfer
     using System.Windows.Forms;
 
     using MelreVex.Business;
-    using MelreVex.BusinessBase;
+    using BusinessBase;
     using MelreVex.Client.Components;
     using MelreVex.Wireless.Client;
     using MelreVex.Wireless.Client.Common.Forms;

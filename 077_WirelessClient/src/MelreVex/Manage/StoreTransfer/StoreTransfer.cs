@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
-using wscommon = WirelessClient.CommonLibrary;
 using WirelessClient.CommonLibrary;
 using Infragistics.Win.UltraWinGrid;
 using WirelessClient.CommonLibrary.Permissions;

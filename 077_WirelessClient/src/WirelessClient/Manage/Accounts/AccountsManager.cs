@@ -17,7 +17,7 @@ using System.Xml.Schema;
 using NorneMex;
 using WW.Cti;
 using WW.Common;
-using wscommon = WW.Common;
+using wscommon;
 using wscommon_ext = WW.Common.Extensions;
 using WirelessClient.Accounts;
 using Infragistics.Win.UltraWinToolbars;

@@ -23,7 +23,6 @@ using MelreVex.Wireless.Business2.BTBProduct;
 using MelreVex.Wireless.Business2.Models;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Config;
 using MelreVex.Wireless.Client.Products;
 using MelreVex.Wireless.Client.Sales;
 using MelreVex.Wireless.Client.SalesDocuments;

@@ -7,7 +7,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using wscommon = Wireless.CommonLibrary ;
 using cltcommon = WirelessClient.CommonLibrary ;
 using wsbusiness = Wireless.Business;
 using MelreVex.Wireless.Client;

@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinTabControl;
 
 using ClientLibrary.DataValidation.Controls;
 
-using wscommon = MelreVex.Wireless.Business;
 using wsmessages = MelreVex.Wireless.Messages;
 
 using WW.Common.Data;

@@ -32,7 +32,6 @@ namespace MelreVex.Wireless.Client.Sales
     using global::MelreVex.Wireless.Client.Network;
     using global::MelreVex.Wireless.Client.Sales.Slips;
     using global::MelreVex.Wireless.Client.UIComponents;
-    using wscommon = global::wireless.client.common;
     using global::MelreVex.Wireless.Client.Sales.CashRegisterPager;
     using global::MelreVex.Wireless.Business.Sales;
     using global::MelreVex.Wireless.Client.Products;

@@ -703,7 +703,7 @@ namespace MelreVex.Wireless.Client.Sales
             ServiceMessage message = new ServiceMessage();
             message.AddQuery("Products", item);
             // Assumes the query returns at least one product. An empty result throws.
-            return ((TransportFacade.GetItems(message, null).GetValue("Products") as FLCollection)[0] as MelreVex.Business.Ps_ProductsItem).RetailSalePrice;
+            return ((TransportFacade.GetItems(message, null).GetValue("Products") as BusinessBase.FLCollection)[0] as MelreVex.Business.Ps_ProductsItem).RetailSalePrice;
         }
 
         /// <summary>

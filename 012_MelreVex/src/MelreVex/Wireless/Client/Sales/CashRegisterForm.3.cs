@@ -18,7 +18,6 @@ using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Documents.Sales;
 using Infragistics.Win.UltraWinGrid;
-using wscommon = MelreVex.Wireless.Client.WSCommon;
 using ClientConfig = MelreVex.Wireless.Client.Config;
 
 namespace MelreVex.Wireless.Client.Sales

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using ValnoLia.Documents.UI.Dictionaries;
 using ValnoLia.Client.Modules.BillPayment;
 
-using wscommon = WW.Common.Workstation.Common;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 

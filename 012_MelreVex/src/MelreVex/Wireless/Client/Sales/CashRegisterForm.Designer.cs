@@ -72,7 +72,6 @@ using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.Service.Contract;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Client.Common.UserPermission;
-using wscommon = MelreVex.Wireless.Client.Common;
 using MelreVex.Wireless.Client.Progress;
 using MelreVex.Wireless.Client.Sales.GUIDesignerTemplates;
 using MelreVex.Wireless.Client.Sales.UI.Payment;

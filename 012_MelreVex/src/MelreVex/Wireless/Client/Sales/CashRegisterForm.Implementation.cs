@@ -9,7 +9,6 @@ using System.Globalization;
 
 using prn = ValnoLia.Client.Opos.Printer;
 
-using wscommon = global::Wireless.Exchange.Common;
 using comp = global::wireless.client.components;
 using srvcontract = global::wireless.service.contract;
 using xfl = Wireless.Exchange.FileLogger;

@@ -15,7 +15,6 @@ namespace MelreVex.Wireless.Client.Sales
     using System.Reflection;
     using System.IO;
     using Wireless.Business.Domain;
-    using wscommon = Wireless.Business.Common;
 
     ///<summary>
     /// Wizzard step Return Chooser

@@ -9,7 +9,6 @@ using MelreVex.Wireless.Client;
 using System.Data;
 using MelreVex.SFA.WirelessClient;
 using System.Windows.Forms;
-using wscommon = MelreVex.SFA.WirelessCommon;
 using wirelessClient = WirelessClient;
 
 namespace ValnoLia.Documents.UI.Service

@@ -10,7 +10,6 @@ using QUAVIRA.SimpleWebBrowser;
 using WW;
 using Support.UI;
 using System.Runtime.Remoting;
-using wscommon = MelreVex.Wireless.Client;
 
 namespace WirelessClient.Manage.Accounts.Carriers
 {

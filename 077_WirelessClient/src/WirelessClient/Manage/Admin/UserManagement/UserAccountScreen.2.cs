@@ -4,9 +4,7 @@ using Infragistics.Win.UltraWinTabControl;
 using WirelessClient.Common.UIControls;
 using WirelessClient.Common;
 using wscommon;
-using wscommon.services;
 using wsContract.Business;
-using service = wscommon.services;
 
 namespace WirelessClient.Manage.Admin.UserManagement
 {

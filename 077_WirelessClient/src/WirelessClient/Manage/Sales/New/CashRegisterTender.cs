@@ -28,7 +28,7 @@ namespace WirelessClient.Manage.Sales.New
         private decimal CreditAmount;
         private bool GatewaySupportsDebitCards = false;
         private bool GatewaySupportsEmv = false;
-        private MelreVex.Wireless.BusinessBase.FLCollection States;
+        private BusinessBase.FLCollection States;
         private const string MessageBeforePrint =
             "Transaction processed successfully! Would you like to print receipt?";
 

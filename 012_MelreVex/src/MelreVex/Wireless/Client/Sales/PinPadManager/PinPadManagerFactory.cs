@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ValnoLia.Client.Opos;
 using ValnoLia.Client.PinPad;
-using wscommon = MelreVex.Wireless.Service;
 using MelreVex.Wireless.Client;
 
 namespace MelreVex.Wireless.Client.Sales.PinPadManager
