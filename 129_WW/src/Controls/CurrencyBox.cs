@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace WW.Controls
+{
+    public class CurrencyBox : TextBox
+    {
+    }
+}
