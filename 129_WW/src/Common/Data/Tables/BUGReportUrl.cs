@@ -1,0 +1,85 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+
+namespace WW.Common.Data
+{
+    public partial class WirelessDataSet
+    {
+        /// <summary>The "BUGReportUrl" table.</summary>
+        [Serializable]
+        public partial class BUGReportUrlDataTable : TypedTableBase<BUGReportUrlRow>
+        {
+
+            public BUGReportUrlDataTable()
+            {
+                TableName = "BUGReportUrl";
+                BeginInit();
+                InitClass();
+                EndInit();
+            }
+
+            public int Count
+            {
+                get { return Rows.Count; }
+            }
+
+            public BUGReportUrlRow this[int index]
+            {
+                get { return (BUGReportUrlRow)Rows[index]; }
+            }
+
+            public BUGReportUrlRow NewBUGReportUrlRow()
+            {
+                return (BUGReportUrlRow)NewRow();
+            }
+
+            public void AddBUGReportUrlRow(BUGReportUrlRow row)
+            {
+                Rows.Add(row);
+            }
+
+            public override DataTable Clone()
+            {
+                BUGReportUrlDataTable clone = (BUGReportUrlDataTable)base.Clone();
+                clone.InitVars();
+                return clone;
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new BUGReportUrlDataTable();
+            }
+
+            internal void InitVars()
+            {
+            }
+
+            private void InitClass()
+            {
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new BUGReportUrlRow(builder);
+            }
+
+            protected override Type GetRowType()
+            {
+                return typeof(BUGReportUrlRow);
+            }
+        }
+
+        /// <summary>A row of the "BUGReportUrl" table.</summary>
+        public partial class BUGReportUrlRow : DataRow
+        {
+            private readonly BUGReportUrlDataTable tableBUGReportUrl;
+
+            internal BUGReportUrlRow(DataRowBuilder builder)
+                : base(builder)
+            {
+                tableBUGReportUrl = (BUGReportUrlDataTable)Table;
+            }
+        }
+    }
+}

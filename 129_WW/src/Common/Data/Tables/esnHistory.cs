@@ -1,0 +1,85 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+
+namespace WW.Common.Data
+{
+    public partial class WirelessDataSet
+    {
+        /// <summary>The "esnHistory" table.</summary>
+        [Serializable]
+        public partial class esnHistoryDataTable : TypedTableBase<esnHistoryRow>
+        {
+
+            public esnHistoryDataTable()
+            {
+                TableName = "esnHistory";
+                BeginInit();
+                InitClass();
+                EndInit();
+            }
+
+            public int Count
+            {
+                get { return Rows.Count; }
+            }
+
+            public esnHistoryRow this[int index]
+            {
+                get { return (esnHistoryRow)Rows[index]; }
+            }
+
+            public esnHistoryRow NewesnHistoryRow()
+            {
+                return (esnHistoryRow)NewRow();
+            }
+
+            public void AddesnHistoryRow(esnHistoryRow row)
+            {
+                Rows.Add(row);
+            }
+
+            public override DataTable Clone()
+            {
+                esnHistoryDataTable clone = (esnHistoryDataTable)base.Clone();
+                clone.InitVars();
+                return clone;
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new esnHistoryDataTable();
+            }
+
+            internal void InitVars()
+            {
+            }
+
+            private void InitClass()
+            {
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new esnHistoryRow(builder);
+            }
+
+            protected override Type GetRowType()
+            {
+                return typeof(esnHistoryRow);
+            }
+        }
+
+        /// <summary>A row of the "esnHistory" table.</summary>
+        public partial class esnHistoryRow : DataRow
+        {
+            private readonly esnHistoryDataTable tableesnHistory;
+
+            internal esnHistoryRow(DataRowBuilder builder)
+                : base(builder)
+            {
+                tableesnHistory = (esnHistoryDataTable)Table;
+            }
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+
+namespace WW.Common.Data
+{
+    public partial class WirelessDataSet
+    {
+        /// <summary>The "sl_SaleReceiptItemTaxReport" table.</summary>
+        [Serializable]
+        public partial class sl_SaleReceiptItemTaxReportDataTable : TypedTableBase<sl_SaleReceiptItemTaxReportRow>
+        {
+
+            public sl_SaleReceiptItemTaxReportDataTable()
+            {
+                TableName = "sl_SaleReceiptItemTaxReport";
+                BeginInit();
+                InitClass();
+                EndInit();
+            }
+
+            public int Count
+            {
+                get { return Rows.Count; }
+            }
+
+            public sl_SaleReceiptItemTaxReportRow this[int index]
+            {
+                get { return (sl_SaleReceiptItemTaxReportRow)Rows[index]; }
+            }
+
+            public sl_SaleReceiptItemTaxReportRow Newsl_SaleReceiptItemTaxReportRow()
+            {
+                return (sl_SaleReceiptItemTaxReportRow)NewRow();
+            }
+
+            public void Addsl_SaleReceiptItemTaxReportRow(sl_SaleReceiptItemTaxReportRow row)
+            {
+                Rows.Add(row);
+            }
+
+            public override DataTable Clone()
+            {
+                sl_SaleReceiptItemTaxReportDataTable clone = (sl_SaleReceiptItemTaxReportDataTable)base.Clone();
+                clone.InitVars();
+                return clone;
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new sl_SaleReceiptItemTaxReportDataTable();
+            }
+
+            internal void InitVars()
+            {
+            }
+
+            private void InitClass()
+            {
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new sl_SaleReceiptItemTaxReportRow(builder);
+            }
+
+            protected override Type GetRowType()
+            {
+                return typeof(sl_SaleReceiptItemTaxReportRow);
+            }
+        }
+
+        /// <summary>A row of the "sl_SaleReceiptItemTaxReport" table.</summary>
+        public partial class sl_SaleReceiptItemTaxReportRow : DataRow
+        {
+            private readonly sl_SaleReceiptItemTaxReportDataTable tablesl_SaleReceiptItemTaxReport;
+
+            internal sl_SaleReceiptItemTaxReportRow(DataRowBuilder builder)
+                : base(builder)
+            {
+                tablesl_SaleReceiptItemTaxReport = (sl_SaleReceiptItemTaxReportDataTable)Table;
+            }
+        }
+    }
+}
