@@ -52,6 +52,10 @@ namespace WirelessClient
 		/// caller's check of the same screen do not both show the message.
 		/// </summary>
 		private string deniedSignatureReported;
+
+		private bool isGenerating;
+
+		private bool windowLocked;
 		#endregion
 
 		#region Public Variables
@@ -149,14 +153,6 @@ namespace WirelessClient
 		/// checks.
 		/// </summary>
 		public string Signature { get; set; } = string.Empty;
-
-		/// <summary>
-		/// The child currently shown by DoModal, or null.
-		/// </summary>
-		public Form ModalChildForm
-		{
-			get { return modalChildForm; }
-		}
 		#endregion
 
 		#region Permissions
@@ -425,11 +421,97 @@ namespace WirelessClient
 
 		#region Reports
 		/// <summary>
-		/// Report screens override this to fetch and show their report; a screen without a report
-		/// does nothing.
+		/// Starts building the screen's report: the screen shows the wait cursor and a second
+		/// request is ignored until FinishGenerated is called.
+		/// </summary>
+		protected void GenerateReport()
+		{
+			if (isGenerating)
+			{
+				return;
+			}
+
+			isGenerating = true;
+			this.Cursor = Cursors.WaitCursor;
+			try
+			{
+				StartGetReport();
+			}
+			catch (Exception ex)
+			{
+				ApplicationClient.WriteExceptionToLog(ex);
+				FinishGenerated();
+			}
+		}
+
+		/// <summary>
+		/// Report screens override this to fetch and show their report, and call FinishGenerated
+		/// when it is shown or has failed; the base screen has no report and finishes at once.
 		/// </summary>
 		protected virtual void StartGetReport()
 		{
+			FinishGenerated();
+		}
+
+		/// <summary>
+		/// Ends the report building started by GenerateReport. It may be called from the thread
+		/// that received the answer.
+		/// </summary>
+		protected void FinishGenerated()
+		{
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new MethodInvoker(FinishGenerated));
+				return;
+			}
+
+			isGenerating = false;
+			this.Cursor = Cursors.Default;
+		}
+		#endregion
+
+		#region Busy window
+		/// <summary>
+		/// Marks the screen busy while an operation that must not be interrupted runs: the wait
+		/// cursor is shown and the user cannot close the screen until UnlockWindow.
+		/// </summary>
+		protected void LockWindow()
+		{
+			windowLocked = true;
+			this.UseWaitCursor = true;
+		}
+
+		/// <summary>
+		/// Ends LockWindow; calling it on a screen that is not locked does nothing.
+		/// </summary>
+		protected void UnlockWindow()
+		{
+			windowLocked = false;
+			this.UseWaitCursor = false;
+		}
+
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			// Only the user is kept from closing a locked screen; Windows shutdown, the MDI
+			// parent closing and the code itself still close it.
+			if (windowLocked && e.CloseReason == CloseReason.UserClosing)
+			{
+				e.Cancel = true;
+			}
+			base.OnFormClosing(e);
+		}
+		#endregion
+
+		#region External services
+		/// <summary>
+		/// True when the company has the external service (for example "BILLPAYMENT_RETINT")
+		/// installed.
+		/// </summary>
+		protected bool IsExternalServiceInstalled(string serviceCode)
+		{
+			ApplicationClient client = applicationClient ?? ApplicationClient.Instance;
+			return client.workingWithExternalServices != null
+				&& client.workingWithExternalServices.isServiceInstalled(serviceCode);
 		}
 		#endregion
 
