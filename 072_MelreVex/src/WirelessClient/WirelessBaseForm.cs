@@ -243,10 +243,28 @@ namespace WirelessClient
 		/// </summary>
 		public bool SendRequest(Delegate callback, string message)
 		{
+			return SendRequest(callback, message, false);
+		}
+
+		/// <summary>
+		/// As SendRequest(callback, message); with inThisThread the request goes to the server on
+		/// the calling thread (whatever the manager's IsMultiThreaded says), otherwise the manager
+		/// sends it as it is set up to. The callback still arrives through the main form's
+		/// message loop.
+		/// </summary>
+		public bool SendRequest(Delegate callback, string message, bool inThisThread)
+		{
 			try
 			{
 				ApplicationClient client = applicationClient ?? ApplicationClient.Instance;
-				client.cltCommunicationManager.Request(callback, message);
+				if (inThisThread)
+				{
+					client.cltCommunicationManager.RequestInThisThread(callback, message);
+				}
+				else
+				{
+					client.cltCommunicationManager.Request(callback, message);
+				}
 			}
 			catch (Exception ex)
 			{
@@ -411,11 +429,14 @@ namespace WirelessClient
 		}
 
 		/// <summary>
-		/// True when the screen's dataset holds changes that were not accepted yet.
+		/// True when the screen holds edits the user has not saved; the form manager then keeps
+		/// the screen open instead of hiding it. Screens that edit data override it. The base
+		/// screen's dataset is no guide: rows merged in from the server's answers stay in the
+		/// Added state, so DataSet.HasChanges() is true on any screen that has loaded data.
 		/// </summary>
 		public virtual bool HasChanges()
 		{
-			return dataset_internal != null && dataset_internal.HasChanges();
+			return false;
 		}
 		#endregion
 
