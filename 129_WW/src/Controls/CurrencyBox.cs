@@ -1,9 +1,26 @@
 using System;
-using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
 
 namespace WW.Controls
 {
-    public class CurrencyBox : TextBox
+    /// <summary>
+    /// An amount-of-money editor: the currency editor with a reset to its default amount.
+    /// </summary>
+    public class CurrencyBox : UltraCurrencyEditor
     {
+        /// <summary>
+        /// Puts the editor back to its default value: empty when it accepts no value, else zero.
+        /// </summary>
+        public void ResetValue()
+        {
+            if (Nullable)
+            {
+                ValueObject = null;
+            }
+            else
+            {
+                Value = 0m;
+            }
+        }
     }
 }

@@ -6,13 +6,22 @@ namespace WW.Common.Data
 {
     public partial class WirelessDataSet
     {
+        private activation_detailsDataTable tableactivation_details;
+        private activation_notesDataTable tableactivation_notes;
         private BUGReportUrlDataTable tableBUGReportUrl;
         private BusinessAddressBookDataTable tableBusinessAddressBook;
-        private BusinessTypesDataTable tableBusinessTypes;
         private BusinessesAndTypesDataTable tableBusinessesAndTypes;
+        private BusinessTypesDataTable tableBusinessTypes;
         private CardEmvDataDataTable tableCardEmvData;
+        private carrierDataTable tablecarrier;
         private CashRegisterZReport_DepositsbyCarrierDataTable tableCashRegisterZReport_DepositsbyCarrier;
         private ControlRequirementsDataTable tableControlRequirements;
+        private crtPaymentStatesDictionaryDataTable tablecrtPaymentStatesDictionary;
+        private cs_NoteTypeDataTable tablecs_NoteType;
+        private customersDataTable tablecustomers;
+        private es_ePinsProductListDataTable tablees_ePinsProductList;
+        private es_WirelessPrePaidTransactionsDataTable tablees_WirelessPrePaidTransactions;
+        private esnHistoryDataTable tableesnHistory;
         private Fruit_FeatureTypeDataTable tableFruit_FeatureType;
         private Fruit_LineTypesDataTable tableFruit_LineTypes;
         private Fruit_PlanTypesDataTable tableFruit_PlanTypes;
@@ -21,18 +30,6 @@ namespace WW.Common.Data
         private LocationLogoDataTable tableLocationLogo;
         private PackageSignaturesDataTable tablePackageSignatures;
         private PaymentTypeDataTable tablePaymentType;
-        private ReceiptCouponsDataTable tableReceiptCoupons;
-        private SYS_user_fingersDataTable tableSYS_user_fingers;
-        private SYS_usersDataTable tableSYS_users;
-        private activation_detailsDataTable tableactivation_details;
-        private activation_notesDataTable tableactivation_notes;
-        private carrierDataTable tablecarrier;
-        private crtPaymentStatesDictionaryDataTable tablecrtPaymentStatesDictionary;
-        private cs_NoteTypeDataTable tablecs_NoteType;
-        private customersDataTable tablecustomers;
-        private es_WirelessPrePaidTransactionsDataTable tablees_WirelessPrePaidTransactions;
-        private es_ePinsProductListDataTable tablees_ePinsProductList;
-        private esnHistoryDataTable tableesnHistory;
         private ps_CategoriesDataTable tableps_Categories;
         private ps_DepartmentsDataTable tableps_Departments;
         private ps_DepartmentsByStoreDataTable tableps_DepartmentsByStore;
@@ -41,6 +38,7 @@ namespace WW.Common.Data
         private ps_ServicePlanOptionsDataTable tableps_ServicePlanOptions;
         private ps_ServicePlansDataTable tableps_ServicePlans;
         private ps_TaxCodesDataTable tableps_TaxCodes;
+        private ReceiptCouponsDataTable tableReceiptCoupons;
         private referralsDataTable tablereferrals;
         private simCardHistoryDataTable tablesimCardHistory;
         private sl_CashRegisterGatewayDataTable tablesl_CashRegisterGateway;
@@ -49,8 +47,8 @@ namespace WW.Common.Data
         private sl_ExternalServiceResponcesDataTable tablesl_ExternalServiceResponces;
         private sl_GatewayTypeDataTable tablesl_GatewayType;
         private sl_RegisterListDataTable tablesl_RegisterList;
-        private sl_SaleReceiptItemTaxReportDataTable tablesl_SaleReceiptItemTaxReport;
         private sl_SaleReceiptItemsDataTable tablesl_SaleReceiptItems;
+        private sl_SaleReceiptItemTaxReportDataTable tablesl_SaleReceiptItemTaxReport;
         private sl_SaleReceiptPaymentsDataTable tablesl_SaleReceiptPayments;
         private sl_SalesCommissionProfilesDataTable tablesl_SalesCommissionProfiles;
         private sl_SalesCommissionRuleTiersDataTable tablesl_SalesCommissionRuleTiers;
@@ -59,6 +57,7 @@ namespace WW.Common.Data
         private spCashRegisterZReport_SalesDataTable tablespCashRegisterZReport_Sales;
         private spCashRegisterZReport_SalesTotalsDataTable tablespCashRegisterZReport_SalesTotals;
         private spOLRBinListDataTable tablespOLRBinList;
+        private spOLRCashRegister_BatchInfoDataTable tablespOLRCashRegister_BatchInfo;
         private spOLRCashRegisterDenominationDataTable tablespOLRCashRegisterDenomination;
         private spOLRCashRegisterTransactionByPaymentTypeDataTable tablespOLRCashRegisterTransactionByPaymentType;
         private spOLRCashRegisterXReport_CouponsDataTable tablespOLRCashRegisterXReport_Coupons;
@@ -67,15 +66,20 @@ namespace WW.Common.Data
         private spOLRCashRegisterXReport_LogDataTable tablespOLRCashRegisterXReport_Log;
         private spOLRCashRegisterXReport_PaysDataTable tablespOLRCashRegisterXReport_Pays;
         private spOLRCashRegisterXReport_SalesDataTable tablespOLRCashRegisterXReport_Sales;
+        private spOLRCashRegisterZ_Report_new_TransactionsDataTable tablespOLRCashRegisterZ_Report_new_Transactions;
         private spOLRCashRegisterZReport_ClosingPaysDataTable tablespOLRCashRegisterZReport_ClosingPays;
         private spOLRCashRegisterZReport_LogDataTable tablespOLRCashRegisterZReport_Log;
         private spOLRCashRegisterZReport_TaxDataTable tablespOLRCashRegisterZReport_Tax;
-        private spOLRCashRegisterZ_Report_new_TransactionsDataTable tablespOLRCashRegisterZ_Report_new_Transactions;
-        private spOLRCashRegister_BatchInfoDataTable tablespOLRCashRegister_BatchInfo;
         private spOLRInventoryOverviewReportDataTable tablespOLRInventoryOverviewReport;
         private spSalesReceipts_GetListDataTable tablespSalesReceipts_GetList;
         private storesDataTable tablestores;
+        private SYS_user_fingersDataTable tableSYS_user_fingers;
+        private SYS_usersDataTable tableSYS_users;
         private tblActivationCommissionHistoryDataTable tabletblActivationCommissionHistory;
+        private vw_acActivationCommissionsDataTable tablevw_acActivationCommissions;
+        private vw_acActivationServicePlanOptionsDataTable tablevw_acActivationServicePlanOptions;
+        private vw_account_activationsDataTable tablevw_account_activations;
+        private vw_activation_detailsDataTable tablevw_activation_details;
         private vw_BoostProductDescriptionDataTable tablevw_BoostProductDescription;
         private vw_CarriersGroupsPlansDataTable tablevw_CarriersGroupsPlans;
         private vw_CustomerSalesHistoryDataTable tablevw_CustomerSalesHistory;
@@ -83,20 +87,16 @@ namespace WW.Common.Data
         private vw_DepartmentsCategoriesProductsDataTable tablevw_DepartmentsCategoriesProducts;
         private vw_EPinsSoldDataTable tablevw_EPinsSold;
         private vw_MasterDealdersDataTable tablevw_MasterDealders;
+        private vw_productsDataTable tablevw_products;
         private vw_SaleCommissionRuleListDataTable tablevw_SaleCommissionRuleList;
         private vw_SalesPersonRecordsDataTable tablevw_SalesPersonRecords;
         private vw_SalesReceiptsHeaderDataTable tablevw_SalesReceiptsHeader;
         private vw_SalesReceiptsItemsDataTable tablevw_SalesReceiptsItems;
         private vw_SerialItemInventoryLookupDataTable tablevw_SerialItemInventoryLookup;
         private vw_TaxByStoreDataTable tablevw_TaxByStore;
-        private vw_acActivationCommissionsDataTable tablevw_acActivationCommissions;
-        private vw_acActivationServicePlanOptionsDataTable tablevw_acActivationServicePlanOptions;
-        private vw_account_activationsDataTable tablevw_account_activations;
-        private vw_activation_detailsDataTable tablevw_activation_details;
-        private vw_productsDataTable tablevw_products;
         private vw_user_ItemPermissionsDataTable tablevw_user_ItemPermissions;
-        private vw_user_StorePermissionsDataTable tablevw_user_StorePermissions;
         private vw_user_profileDataTable tablevw_user_profile;
+        private vw_user_StorePermissionsDataTable tablevw_user_StorePermissions;
         private ww_CustomerSignatureDataTable tableww_CustomerSignature;
         private ww_DBInfoDataTable tableww_DBInfo;
         private ww_DisclaimersDataTable tableww_Disclaimers;
@@ -104,6 +104,18 @@ namespace WW.Common.Data
         private ww_ExternalServicePropertiesDataTable tableww_ExternalServiceProperties;
         private ww_ExternalServicesDataTable tableww_ExternalServices;
         private ww_MyCompanyDataTable tableww_MyCompany;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public activation_detailsDataTable activation_details
+        {
+            get { return tableactivation_details; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public activation_notesDataTable activation_notes
+        {
+            get { return tableactivation_notes; }
+        }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public BUGReportUrlDataTable BUGReportUrl
@@ -118,21 +130,27 @@ namespace WW.Common.Data
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public BusinessTypesDataTable BusinessTypes
-        {
-            get { return tableBusinessTypes; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public BusinessesAndTypesDataTable BusinessesAndTypes
         {
             get { return tableBusinessesAndTypes; }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public BusinessTypesDataTable BusinessTypes
+        {
+            get { return tableBusinessTypes; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public CardEmvDataDataTable CardEmvData
         {
             get { return tableCardEmvData; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public carrierDataTable carrier
+        {
+            get { return tablecarrier; }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -145,6 +163,42 @@ namespace WW.Common.Data
         public ControlRequirementsDataTable ControlRequirements
         {
             get { return tableControlRequirements; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public crtPaymentStatesDictionaryDataTable crtPaymentStatesDictionary
+        {
+            get { return tablecrtPaymentStatesDictionary; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public cs_NoteTypeDataTable cs_NoteType
+        {
+            get { return tablecs_NoteType; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public customersDataTable customers
+        {
+            get { return tablecustomers; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public es_ePinsProductListDataTable es_ePinsProductList
+        {
+            get { return tablees_ePinsProductList; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public es_WirelessPrePaidTransactionsDataTable es_WirelessPrePaidTransactions
+        {
+            get { return tablees_WirelessPrePaidTransactions; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public esnHistoryDataTable esnHistory
+        {
+            get { return tableesnHistory; }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -196,78 +250,6 @@ namespace WW.Common.Data
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public ReceiptCouponsDataTable ReceiptCoupons
-        {
-            get { return tableReceiptCoupons; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public SYS_user_fingersDataTable SYS_user_fingers
-        {
-            get { return tableSYS_user_fingers; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public SYS_usersDataTable SYS_users
-        {
-            get { return tableSYS_users; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public activation_detailsDataTable activation_details
-        {
-            get { return tableactivation_details; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public activation_notesDataTable activation_notes
-        {
-            get { return tableactivation_notes; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public carrierDataTable carrier
-        {
-            get { return tablecarrier; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public crtPaymentStatesDictionaryDataTable crtPaymentStatesDictionary
-        {
-            get { return tablecrtPaymentStatesDictionary; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public cs_NoteTypeDataTable cs_NoteType
-        {
-            get { return tablecs_NoteType; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public customersDataTable customers
-        {
-            get { return tablecustomers; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public es_WirelessPrePaidTransactionsDataTable es_WirelessPrePaidTransactions
-        {
-            get { return tablees_WirelessPrePaidTransactions; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public es_ePinsProductListDataTable es_ePinsProductList
-        {
-            get { return tablees_ePinsProductList; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public esnHistoryDataTable esnHistory
-        {
-            get { return tableesnHistory; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ps_CategoriesDataTable ps_Categories
         {
             get { return tableps_Categories; }
@@ -313,6 +295,12 @@ namespace WW.Common.Data
         public ps_TaxCodesDataTable ps_TaxCodes
         {
             get { return tableps_TaxCodes; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ReceiptCouponsDataTable ReceiptCoupons
+        {
+            get { return tableReceiptCoupons; }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -364,15 +352,15 @@ namespace WW.Common.Data
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public sl_SaleReceiptItemTaxReportDataTable sl_SaleReceiptItemTaxReport
-        {
-            get { return tablesl_SaleReceiptItemTaxReport; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public sl_SaleReceiptItemsDataTable sl_SaleReceiptItems
         {
             get { return tablesl_SaleReceiptItems; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public sl_SaleReceiptItemTaxReportDataTable sl_SaleReceiptItemTaxReport
+        {
+            get { return tablesl_SaleReceiptItemTaxReport; }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -424,6 +412,12 @@ namespace WW.Common.Data
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public spOLRCashRegister_BatchInfoDataTable spOLRCashRegister_BatchInfo
+        {
+            get { return tablespOLRCashRegister_BatchInfo; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public spOLRCashRegisterDenominationDataTable spOLRCashRegisterDenomination
         {
             get { return tablespOLRCashRegisterDenomination; }
@@ -472,6 +466,12 @@ namespace WW.Common.Data
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public spOLRCashRegisterZ_Report_new_TransactionsDataTable spOLRCashRegisterZ_Report_new_Transactions
+        {
+            get { return tablespOLRCashRegisterZ_Report_new_Transactions; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public spOLRCashRegisterZReport_ClosingPaysDataTable spOLRCashRegisterZReport_ClosingPays
         {
             get { return tablespOLRCashRegisterZReport_ClosingPays; }
@@ -487,18 +487,6 @@ namespace WW.Common.Data
         public spOLRCashRegisterZReport_TaxDataTable spOLRCashRegisterZReport_Tax
         {
             get { return tablespOLRCashRegisterZReport_Tax; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public spOLRCashRegisterZ_Report_new_TransactionsDataTable spOLRCashRegisterZ_Report_new_Transactions
-        {
-            get { return tablespOLRCashRegisterZ_Report_new_Transactions; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public spOLRCashRegister_BatchInfoDataTable spOLRCashRegister_BatchInfo
-        {
-            get { return tablespOLRCashRegister_BatchInfo; }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -520,9 +508,45 @@ namespace WW.Common.Data
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public SYS_user_fingersDataTable SYS_user_fingers
+        {
+            get { return tableSYS_user_fingers; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public SYS_usersDataTable SYS_users
+        {
+            get { return tableSYS_users; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public tblActivationCommissionHistoryDataTable tblActivationCommissionHistory
         {
             get { return tabletblActivationCommissionHistory; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public vw_acActivationCommissionsDataTable vw_acActivationCommissions
+        {
+            get { return tablevw_acActivationCommissions; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public vw_acActivationServicePlanOptionsDataTable vw_acActivationServicePlanOptions
+        {
+            get { return tablevw_acActivationServicePlanOptions; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public vw_account_activationsDataTable vw_account_activations
+        {
+            get { return tablevw_account_activations; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public vw_activation_detailsDataTable vw_activation_details
+        {
+            get { return tablevw_activation_details; }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -568,6 +592,12 @@ namespace WW.Common.Data
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public vw_productsDataTable vw_products
+        {
+            get { return tablevw_products; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public vw_SaleCommissionRuleListDataTable vw_SaleCommissionRuleList
         {
             get { return tablevw_SaleCommissionRuleList; }
@@ -604,51 +634,21 @@ namespace WW.Common.Data
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public vw_acActivationCommissionsDataTable vw_acActivationCommissions
-        {
-            get { return tablevw_acActivationCommissions; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public vw_acActivationServicePlanOptionsDataTable vw_acActivationServicePlanOptions
-        {
-            get { return tablevw_acActivationServicePlanOptions; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public vw_account_activationsDataTable vw_account_activations
-        {
-            get { return tablevw_account_activations; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public vw_activation_detailsDataTable vw_activation_details
-        {
-            get { return tablevw_activation_details; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public vw_productsDataTable vw_products
-        {
-            get { return tablevw_products; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public vw_user_ItemPermissionsDataTable vw_user_ItemPermissions
         {
             get { return tablevw_user_ItemPermissions; }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public vw_user_StorePermissionsDataTable vw_user_StorePermissions
-        {
-            get { return tablevw_user_StorePermissions; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public vw_user_profileDataTable vw_user_profile
         {
             get { return tablevw_user_profile; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public vw_user_StorePermissionsDataTable vw_user_StorePermissions
+        {
+            get { return tablevw_user_StorePermissions; }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -695,20 +695,38 @@ namespace WW.Common.Data
 
         partial void InitTables()
         {
+            tableactivation_details = new activation_detailsDataTable();
+            Tables.Add(tableactivation_details);
+            tableactivation_notes = new activation_notesDataTable();
+            Tables.Add(tableactivation_notes);
             tableBUGReportUrl = new BUGReportUrlDataTable();
             Tables.Add(tableBUGReportUrl);
             tableBusinessAddressBook = new BusinessAddressBookDataTable();
             Tables.Add(tableBusinessAddressBook);
-            tableBusinessTypes = new BusinessTypesDataTable();
-            Tables.Add(tableBusinessTypes);
             tableBusinessesAndTypes = new BusinessesAndTypesDataTable();
             Tables.Add(tableBusinessesAndTypes);
+            tableBusinessTypes = new BusinessTypesDataTable();
+            Tables.Add(tableBusinessTypes);
             tableCardEmvData = new CardEmvDataDataTable();
             Tables.Add(tableCardEmvData);
+            tablecarrier = new carrierDataTable();
+            Tables.Add(tablecarrier);
             tableCashRegisterZReport_DepositsbyCarrier = new CashRegisterZReport_DepositsbyCarrierDataTable();
             Tables.Add(tableCashRegisterZReport_DepositsbyCarrier);
             tableControlRequirements = new ControlRequirementsDataTable();
             Tables.Add(tableControlRequirements);
+            tablecrtPaymentStatesDictionary = new crtPaymentStatesDictionaryDataTable();
+            Tables.Add(tablecrtPaymentStatesDictionary);
+            tablecs_NoteType = new cs_NoteTypeDataTable();
+            Tables.Add(tablecs_NoteType);
+            tablecustomers = new customersDataTable();
+            Tables.Add(tablecustomers);
+            tablees_ePinsProductList = new es_ePinsProductListDataTable();
+            Tables.Add(tablees_ePinsProductList);
+            tablees_WirelessPrePaidTransactions = new es_WirelessPrePaidTransactionsDataTable();
+            Tables.Add(tablees_WirelessPrePaidTransactions);
+            tableesnHistory = new esnHistoryDataTable();
+            Tables.Add(tableesnHistory);
             tableFruit_FeatureType = new Fruit_FeatureTypeDataTable();
             Tables.Add(tableFruit_FeatureType);
             tableFruit_LineTypes = new Fruit_LineTypesDataTable();
@@ -725,30 +743,6 @@ namespace WW.Common.Data
             Tables.Add(tablePackageSignatures);
             tablePaymentType = new PaymentTypeDataTable();
             Tables.Add(tablePaymentType);
-            tableReceiptCoupons = new ReceiptCouponsDataTable();
-            Tables.Add(tableReceiptCoupons);
-            tableSYS_user_fingers = new SYS_user_fingersDataTable();
-            Tables.Add(tableSYS_user_fingers);
-            tableSYS_users = new SYS_usersDataTable();
-            Tables.Add(tableSYS_users);
-            tableactivation_details = new activation_detailsDataTable();
-            Tables.Add(tableactivation_details);
-            tableactivation_notes = new activation_notesDataTable();
-            Tables.Add(tableactivation_notes);
-            tablecarrier = new carrierDataTable();
-            Tables.Add(tablecarrier);
-            tablecrtPaymentStatesDictionary = new crtPaymentStatesDictionaryDataTable();
-            Tables.Add(tablecrtPaymentStatesDictionary);
-            tablecs_NoteType = new cs_NoteTypeDataTable();
-            Tables.Add(tablecs_NoteType);
-            tablecustomers = new customersDataTable();
-            Tables.Add(tablecustomers);
-            tablees_WirelessPrePaidTransactions = new es_WirelessPrePaidTransactionsDataTable();
-            Tables.Add(tablees_WirelessPrePaidTransactions);
-            tablees_ePinsProductList = new es_ePinsProductListDataTable();
-            Tables.Add(tablees_ePinsProductList);
-            tableesnHistory = new esnHistoryDataTable();
-            Tables.Add(tableesnHistory);
             tableps_Categories = new ps_CategoriesDataTable();
             Tables.Add(tableps_Categories);
             tableps_Departments = new ps_DepartmentsDataTable();
@@ -765,6 +759,8 @@ namespace WW.Common.Data
             Tables.Add(tableps_ServicePlans);
             tableps_TaxCodes = new ps_TaxCodesDataTable();
             Tables.Add(tableps_TaxCodes);
+            tableReceiptCoupons = new ReceiptCouponsDataTable();
+            Tables.Add(tableReceiptCoupons);
             tablereferrals = new referralsDataTable();
             Tables.Add(tablereferrals);
             tablesimCardHistory = new simCardHistoryDataTable();
@@ -781,10 +777,10 @@ namespace WW.Common.Data
             Tables.Add(tablesl_GatewayType);
             tablesl_RegisterList = new sl_RegisterListDataTable();
             Tables.Add(tablesl_RegisterList);
-            tablesl_SaleReceiptItemTaxReport = new sl_SaleReceiptItemTaxReportDataTable();
-            Tables.Add(tablesl_SaleReceiptItemTaxReport);
             tablesl_SaleReceiptItems = new sl_SaleReceiptItemsDataTable();
             Tables.Add(tablesl_SaleReceiptItems);
+            tablesl_SaleReceiptItemTaxReport = new sl_SaleReceiptItemTaxReportDataTable();
+            Tables.Add(tablesl_SaleReceiptItemTaxReport);
             tablesl_SaleReceiptPayments = new sl_SaleReceiptPaymentsDataTable();
             Tables.Add(tablesl_SaleReceiptPayments);
             tablesl_SalesCommissionProfiles = new sl_SalesCommissionProfilesDataTable();
@@ -801,6 +797,8 @@ namespace WW.Common.Data
             Tables.Add(tablespCashRegisterZReport_SalesTotals);
             tablespOLRBinList = new spOLRBinListDataTable();
             Tables.Add(tablespOLRBinList);
+            tablespOLRCashRegister_BatchInfo = new spOLRCashRegister_BatchInfoDataTable();
+            Tables.Add(tablespOLRCashRegister_BatchInfo);
             tablespOLRCashRegisterDenomination = new spOLRCashRegisterDenominationDataTable();
             Tables.Add(tablespOLRCashRegisterDenomination);
             tablespOLRCashRegisterTransactionByPaymentType = new spOLRCashRegisterTransactionByPaymentTypeDataTable();
@@ -817,24 +815,34 @@ namespace WW.Common.Data
             Tables.Add(tablespOLRCashRegisterXReport_Pays);
             tablespOLRCashRegisterXReport_Sales = new spOLRCashRegisterXReport_SalesDataTable();
             Tables.Add(tablespOLRCashRegisterXReport_Sales);
+            tablespOLRCashRegisterZ_Report_new_Transactions = new spOLRCashRegisterZ_Report_new_TransactionsDataTable();
+            Tables.Add(tablespOLRCashRegisterZ_Report_new_Transactions);
             tablespOLRCashRegisterZReport_ClosingPays = new spOLRCashRegisterZReport_ClosingPaysDataTable();
             Tables.Add(tablespOLRCashRegisterZReport_ClosingPays);
             tablespOLRCashRegisterZReport_Log = new spOLRCashRegisterZReport_LogDataTable();
             Tables.Add(tablespOLRCashRegisterZReport_Log);
             tablespOLRCashRegisterZReport_Tax = new spOLRCashRegisterZReport_TaxDataTable();
             Tables.Add(tablespOLRCashRegisterZReport_Tax);
-            tablespOLRCashRegisterZ_Report_new_Transactions = new spOLRCashRegisterZ_Report_new_TransactionsDataTable();
-            Tables.Add(tablespOLRCashRegisterZ_Report_new_Transactions);
-            tablespOLRCashRegister_BatchInfo = new spOLRCashRegister_BatchInfoDataTable();
-            Tables.Add(tablespOLRCashRegister_BatchInfo);
             tablespOLRInventoryOverviewReport = new spOLRInventoryOverviewReportDataTable();
             Tables.Add(tablespOLRInventoryOverviewReport);
             tablespSalesReceipts_GetList = new spSalesReceipts_GetListDataTable();
             Tables.Add(tablespSalesReceipts_GetList);
             tablestores = new storesDataTable();
             Tables.Add(tablestores);
+            tableSYS_user_fingers = new SYS_user_fingersDataTable();
+            Tables.Add(tableSYS_user_fingers);
+            tableSYS_users = new SYS_usersDataTable();
+            Tables.Add(tableSYS_users);
             tabletblActivationCommissionHistory = new tblActivationCommissionHistoryDataTable();
             Tables.Add(tabletblActivationCommissionHistory);
+            tablevw_acActivationCommissions = new vw_acActivationCommissionsDataTable();
+            Tables.Add(tablevw_acActivationCommissions);
+            tablevw_acActivationServicePlanOptions = new vw_acActivationServicePlanOptionsDataTable();
+            Tables.Add(tablevw_acActivationServicePlanOptions);
+            tablevw_account_activations = new vw_account_activationsDataTable();
+            Tables.Add(tablevw_account_activations);
+            tablevw_activation_details = new vw_activation_detailsDataTable();
+            Tables.Add(tablevw_activation_details);
             tablevw_BoostProductDescription = new vw_BoostProductDescriptionDataTable();
             Tables.Add(tablevw_BoostProductDescription);
             tablevw_CarriersGroupsPlans = new vw_CarriersGroupsPlansDataTable();
@@ -849,6 +857,8 @@ namespace WW.Common.Data
             Tables.Add(tablevw_EPinsSold);
             tablevw_MasterDealders = new vw_MasterDealdersDataTable();
             Tables.Add(tablevw_MasterDealders);
+            tablevw_products = new vw_productsDataTable();
+            Tables.Add(tablevw_products);
             tablevw_SaleCommissionRuleList = new vw_SaleCommissionRuleListDataTable();
             Tables.Add(tablevw_SaleCommissionRuleList);
             tablevw_SalesPersonRecords = new vw_SalesPersonRecordsDataTable();
@@ -861,22 +871,12 @@ namespace WW.Common.Data
             Tables.Add(tablevw_SerialItemInventoryLookup);
             tablevw_TaxByStore = new vw_TaxByStoreDataTable();
             Tables.Add(tablevw_TaxByStore);
-            tablevw_acActivationCommissions = new vw_acActivationCommissionsDataTable();
-            Tables.Add(tablevw_acActivationCommissions);
-            tablevw_acActivationServicePlanOptions = new vw_acActivationServicePlanOptionsDataTable();
-            Tables.Add(tablevw_acActivationServicePlanOptions);
-            tablevw_account_activations = new vw_account_activationsDataTable();
-            Tables.Add(tablevw_account_activations);
-            tablevw_activation_details = new vw_activation_detailsDataTable();
-            Tables.Add(tablevw_activation_details);
-            tablevw_products = new vw_productsDataTable();
-            Tables.Add(tablevw_products);
             tablevw_user_ItemPermissions = new vw_user_ItemPermissionsDataTable();
             Tables.Add(tablevw_user_ItemPermissions);
-            tablevw_user_StorePermissions = new vw_user_StorePermissionsDataTable();
-            Tables.Add(tablevw_user_StorePermissions);
             tablevw_user_profile = new vw_user_profileDataTable();
             Tables.Add(tablevw_user_profile);
+            tablevw_user_StorePermissions = new vw_user_StorePermissionsDataTable();
+            Tables.Add(tablevw_user_StorePermissions);
             tableww_CustomerSignature = new ww_CustomerSignatureDataTable();
             Tables.Add(tableww_CustomerSignature);
             tableww_DBInfo = new ww_DBInfoDataTable();
@@ -895,6 +895,16 @@ namespace WW.Common.Data
 
         partial void InitVars()
         {
+            tableactivation_details = (activation_detailsDataTable)Tables["activation_details"];
+            if (tableactivation_details != null)
+            {
+                tableactivation_details.InitVars();
+            }
+            tableactivation_notes = (activation_notesDataTable)Tables["activation_notes"];
+            if (tableactivation_notes != null)
+            {
+                tableactivation_notes.InitVars();
+            }
             tableBUGReportUrl = (BUGReportUrlDataTable)Tables["BUGReportUrl"];
             if (tableBUGReportUrl != null)
             {
@@ -905,20 +915,25 @@ namespace WW.Common.Data
             {
                 tableBusinessAddressBook.InitVars();
             }
-            tableBusinessTypes = (BusinessTypesDataTable)Tables["BusinessTypes"];
-            if (tableBusinessTypes != null)
-            {
-                tableBusinessTypes.InitVars();
-            }
             tableBusinessesAndTypes = (BusinessesAndTypesDataTable)Tables["BusinessesAndTypes"];
             if (tableBusinessesAndTypes != null)
             {
                 tableBusinessesAndTypes.InitVars();
             }
+            tableBusinessTypes = (BusinessTypesDataTable)Tables["BusinessTypes"];
+            if (tableBusinessTypes != null)
+            {
+                tableBusinessTypes.InitVars();
+            }
             tableCardEmvData = (CardEmvDataDataTable)Tables["CardEmvData"];
             if (tableCardEmvData != null)
             {
                 tableCardEmvData.InitVars();
+            }
+            tablecarrier = (carrierDataTable)Tables["carrier"];
+            if (tablecarrier != null)
+            {
+                tablecarrier.InitVars();
             }
             tableCashRegisterZReport_DepositsbyCarrier = (CashRegisterZReport_DepositsbyCarrierDataTable)Tables["CashRegisterZReport_DepositsbyCarrier"];
             if (tableCashRegisterZReport_DepositsbyCarrier != null)
@@ -929,6 +944,36 @@ namespace WW.Common.Data
             if (tableControlRequirements != null)
             {
                 tableControlRequirements.InitVars();
+            }
+            tablecrtPaymentStatesDictionary = (crtPaymentStatesDictionaryDataTable)Tables["crtPaymentStatesDictionary"];
+            if (tablecrtPaymentStatesDictionary != null)
+            {
+                tablecrtPaymentStatesDictionary.InitVars();
+            }
+            tablecs_NoteType = (cs_NoteTypeDataTable)Tables["cs_NoteType"];
+            if (tablecs_NoteType != null)
+            {
+                tablecs_NoteType.InitVars();
+            }
+            tablecustomers = (customersDataTable)Tables["customers"];
+            if (tablecustomers != null)
+            {
+                tablecustomers.InitVars();
+            }
+            tablees_ePinsProductList = (es_ePinsProductListDataTable)Tables["es_ePinsProductList"];
+            if (tablees_ePinsProductList != null)
+            {
+                tablees_ePinsProductList.InitVars();
+            }
+            tablees_WirelessPrePaidTransactions = (es_WirelessPrePaidTransactionsDataTable)Tables["es_WirelessPrePaidTransactions"];
+            if (tablees_WirelessPrePaidTransactions != null)
+            {
+                tablees_WirelessPrePaidTransactions.InitVars();
+            }
+            tableesnHistory = (esnHistoryDataTable)Tables["esnHistory"];
+            if (tableesnHistory != null)
+            {
+                tableesnHistory.InitVars();
             }
             tableFruit_FeatureType = (Fruit_FeatureTypeDataTable)Tables["Fruit_FeatureType"];
             if (tableFruit_FeatureType != null)
@@ -970,66 +1015,6 @@ namespace WW.Common.Data
             {
                 tablePaymentType.InitVars();
             }
-            tableReceiptCoupons = (ReceiptCouponsDataTable)Tables["ReceiptCoupons"];
-            if (tableReceiptCoupons != null)
-            {
-                tableReceiptCoupons.InitVars();
-            }
-            tableSYS_user_fingers = (SYS_user_fingersDataTable)Tables["SYS_user_fingers"];
-            if (tableSYS_user_fingers != null)
-            {
-                tableSYS_user_fingers.InitVars();
-            }
-            tableSYS_users = (SYS_usersDataTable)Tables["SYS_users"];
-            if (tableSYS_users != null)
-            {
-                tableSYS_users.InitVars();
-            }
-            tableactivation_details = (activation_detailsDataTable)Tables["activation_details"];
-            if (tableactivation_details != null)
-            {
-                tableactivation_details.InitVars();
-            }
-            tableactivation_notes = (activation_notesDataTable)Tables["activation_notes"];
-            if (tableactivation_notes != null)
-            {
-                tableactivation_notes.InitVars();
-            }
-            tablecarrier = (carrierDataTable)Tables["carrier"];
-            if (tablecarrier != null)
-            {
-                tablecarrier.InitVars();
-            }
-            tablecrtPaymentStatesDictionary = (crtPaymentStatesDictionaryDataTable)Tables["crtPaymentStatesDictionary"];
-            if (tablecrtPaymentStatesDictionary != null)
-            {
-                tablecrtPaymentStatesDictionary.InitVars();
-            }
-            tablecs_NoteType = (cs_NoteTypeDataTable)Tables["cs_NoteType"];
-            if (tablecs_NoteType != null)
-            {
-                tablecs_NoteType.InitVars();
-            }
-            tablecustomers = (customersDataTable)Tables["customers"];
-            if (tablecustomers != null)
-            {
-                tablecustomers.InitVars();
-            }
-            tablees_WirelessPrePaidTransactions = (es_WirelessPrePaidTransactionsDataTable)Tables["es_WirelessPrePaidTransactions"];
-            if (tablees_WirelessPrePaidTransactions != null)
-            {
-                tablees_WirelessPrePaidTransactions.InitVars();
-            }
-            tablees_ePinsProductList = (es_ePinsProductListDataTable)Tables["es_ePinsProductList"];
-            if (tablees_ePinsProductList != null)
-            {
-                tablees_ePinsProductList.InitVars();
-            }
-            tableesnHistory = (esnHistoryDataTable)Tables["esnHistory"];
-            if (tableesnHistory != null)
-            {
-                tableesnHistory.InitVars();
-            }
             tableps_Categories = (ps_CategoriesDataTable)Tables["ps_Categories"];
             if (tableps_Categories != null)
             {
@@ -1069,6 +1054,11 @@ namespace WW.Common.Data
             if (tableps_TaxCodes != null)
             {
                 tableps_TaxCodes.InitVars();
+            }
+            tableReceiptCoupons = (ReceiptCouponsDataTable)Tables["ReceiptCoupons"];
+            if (tableReceiptCoupons != null)
+            {
+                tableReceiptCoupons.InitVars();
             }
             tablereferrals = (referralsDataTable)Tables["referrals"];
             if (tablereferrals != null)
@@ -1110,15 +1100,15 @@ namespace WW.Common.Data
             {
                 tablesl_RegisterList.InitVars();
             }
-            tablesl_SaleReceiptItemTaxReport = (sl_SaleReceiptItemTaxReportDataTable)Tables["sl_SaleReceiptItemTaxReport"];
-            if (tablesl_SaleReceiptItemTaxReport != null)
-            {
-                tablesl_SaleReceiptItemTaxReport.InitVars();
-            }
             tablesl_SaleReceiptItems = (sl_SaleReceiptItemsDataTable)Tables["sl_SaleReceiptItems"];
             if (tablesl_SaleReceiptItems != null)
             {
                 tablesl_SaleReceiptItems.InitVars();
+            }
+            tablesl_SaleReceiptItemTaxReport = (sl_SaleReceiptItemTaxReportDataTable)Tables["sl_SaleReceiptItemTaxReport"];
+            if (tablesl_SaleReceiptItemTaxReport != null)
+            {
+                tablesl_SaleReceiptItemTaxReport.InitVars();
             }
             tablesl_SaleReceiptPayments = (sl_SaleReceiptPaymentsDataTable)Tables["sl_SaleReceiptPayments"];
             if (tablesl_SaleReceiptPayments != null)
@@ -1160,6 +1150,11 @@ namespace WW.Common.Data
             {
                 tablespOLRBinList.InitVars();
             }
+            tablespOLRCashRegister_BatchInfo = (spOLRCashRegister_BatchInfoDataTable)Tables["spOLRCashRegister_BatchInfo"];
+            if (tablespOLRCashRegister_BatchInfo != null)
+            {
+                tablespOLRCashRegister_BatchInfo.InitVars();
+            }
             tablespOLRCashRegisterDenomination = (spOLRCashRegisterDenominationDataTable)Tables["spOLRCashRegisterDenomination"];
             if (tablespOLRCashRegisterDenomination != null)
             {
@@ -1200,6 +1195,11 @@ namespace WW.Common.Data
             {
                 tablespOLRCashRegisterXReport_Sales.InitVars();
             }
+            tablespOLRCashRegisterZ_Report_new_Transactions = (spOLRCashRegisterZ_Report_new_TransactionsDataTable)Tables["spOLRCashRegisterZ_Report_new_Transactions"];
+            if (tablespOLRCashRegisterZ_Report_new_Transactions != null)
+            {
+                tablespOLRCashRegisterZ_Report_new_Transactions.InitVars();
+            }
             tablespOLRCashRegisterZReport_ClosingPays = (spOLRCashRegisterZReport_ClosingPaysDataTable)Tables["spOLRCashRegisterZReport_ClosingPays"];
             if (tablespOLRCashRegisterZReport_ClosingPays != null)
             {
@@ -1214,16 +1214,6 @@ namespace WW.Common.Data
             if (tablespOLRCashRegisterZReport_Tax != null)
             {
                 tablespOLRCashRegisterZReport_Tax.InitVars();
-            }
-            tablespOLRCashRegisterZ_Report_new_Transactions = (spOLRCashRegisterZ_Report_new_TransactionsDataTable)Tables["spOLRCashRegisterZ_Report_new_Transactions"];
-            if (tablespOLRCashRegisterZ_Report_new_Transactions != null)
-            {
-                tablespOLRCashRegisterZ_Report_new_Transactions.InitVars();
-            }
-            tablespOLRCashRegister_BatchInfo = (spOLRCashRegister_BatchInfoDataTable)Tables["spOLRCashRegister_BatchInfo"];
-            if (tablespOLRCashRegister_BatchInfo != null)
-            {
-                tablespOLRCashRegister_BatchInfo.InitVars();
             }
             tablespOLRInventoryOverviewReport = (spOLRInventoryOverviewReportDataTable)Tables["spOLRInventoryOverviewReport"];
             if (tablespOLRInventoryOverviewReport != null)
@@ -1240,10 +1230,40 @@ namespace WW.Common.Data
             {
                 tablestores.InitVars();
             }
+            tableSYS_user_fingers = (SYS_user_fingersDataTable)Tables["SYS_user_fingers"];
+            if (tableSYS_user_fingers != null)
+            {
+                tableSYS_user_fingers.InitVars();
+            }
+            tableSYS_users = (SYS_usersDataTable)Tables["SYS_users"];
+            if (tableSYS_users != null)
+            {
+                tableSYS_users.InitVars();
+            }
             tabletblActivationCommissionHistory = (tblActivationCommissionHistoryDataTable)Tables["tblActivationCommissionHistory"];
             if (tabletblActivationCommissionHistory != null)
             {
                 tabletblActivationCommissionHistory.InitVars();
+            }
+            tablevw_acActivationCommissions = (vw_acActivationCommissionsDataTable)Tables["vw_acActivationCommissions"];
+            if (tablevw_acActivationCommissions != null)
+            {
+                tablevw_acActivationCommissions.InitVars();
+            }
+            tablevw_acActivationServicePlanOptions = (vw_acActivationServicePlanOptionsDataTable)Tables["vw_acActivationServicePlanOptions"];
+            if (tablevw_acActivationServicePlanOptions != null)
+            {
+                tablevw_acActivationServicePlanOptions.InitVars();
+            }
+            tablevw_account_activations = (vw_account_activationsDataTable)Tables["vw_account_activations"];
+            if (tablevw_account_activations != null)
+            {
+                tablevw_account_activations.InitVars();
+            }
+            tablevw_activation_details = (vw_activation_detailsDataTable)Tables["vw_activation_details"];
+            if (tablevw_activation_details != null)
+            {
+                tablevw_activation_details.InitVars();
             }
             tablevw_BoostProductDescription = (vw_BoostProductDescriptionDataTable)Tables["vw_BoostProductDescription"];
             if (tablevw_BoostProductDescription != null)
@@ -1280,6 +1300,11 @@ namespace WW.Common.Data
             {
                 tablevw_MasterDealders.InitVars();
             }
+            tablevw_products = (vw_productsDataTable)Tables["vw_products"];
+            if (tablevw_products != null)
+            {
+                tablevw_products.InitVars();
+            }
             tablevw_SaleCommissionRuleList = (vw_SaleCommissionRuleListDataTable)Tables["vw_SaleCommissionRuleList"];
             if (tablevw_SaleCommissionRuleList != null)
             {
@@ -1310,45 +1335,20 @@ namespace WW.Common.Data
             {
                 tablevw_TaxByStore.InitVars();
             }
-            tablevw_acActivationCommissions = (vw_acActivationCommissionsDataTable)Tables["vw_acActivationCommissions"];
-            if (tablevw_acActivationCommissions != null)
-            {
-                tablevw_acActivationCommissions.InitVars();
-            }
-            tablevw_acActivationServicePlanOptions = (vw_acActivationServicePlanOptionsDataTable)Tables["vw_acActivationServicePlanOptions"];
-            if (tablevw_acActivationServicePlanOptions != null)
-            {
-                tablevw_acActivationServicePlanOptions.InitVars();
-            }
-            tablevw_account_activations = (vw_account_activationsDataTable)Tables["vw_account_activations"];
-            if (tablevw_account_activations != null)
-            {
-                tablevw_account_activations.InitVars();
-            }
-            tablevw_activation_details = (vw_activation_detailsDataTable)Tables["vw_activation_details"];
-            if (tablevw_activation_details != null)
-            {
-                tablevw_activation_details.InitVars();
-            }
-            tablevw_products = (vw_productsDataTable)Tables["vw_products"];
-            if (tablevw_products != null)
-            {
-                tablevw_products.InitVars();
-            }
             tablevw_user_ItemPermissions = (vw_user_ItemPermissionsDataTable)Tables["vw_user_ItemPermissions"];
             if (tablevw_user_ItemPermissions != null)
             {
                 tablevw_user_ItemPermissions.InitVars();
             }
-            tablevw_user_StorePermissions = (vw_user_StorePermissionsDataTable)Tables["vw_user_StorePermissions"];
-            if (tablevw_user_StorePermissions != null)
-            {
-                tablevw_user_StorePermissions.InitVars();
-            }
             tablevw_user_profile = (vw_user_profileDataTable)Tables["vw_user_profile"];
             if (tablevw_user_profile != null)
             {
                 tablevw_user_profile.InitVars();
+            }
+            tablevw_user_StorePermissions = (vw_user_StorePermissionsDataTable)Tables["vw_user_StorePermissions"];
+            if (tablevw_user_StorePermissions != null)
+            {
+                tablevw_user_StorePermissions.InitVars();
             }
             tableww_CustomerSignature = (ww_CustomerSignatureDataTable)Tables["ww_CustomerSignature"];
             if (tableww_CustomerSignature != null)

@@ -10,6 +10,7 @@ namespace WW.Common.Data
         [Serializable]
         public partial class BUGReportUrlDataTable : TypedTableBase<BUGReportUrlRow>
         {
+            private DataColumn columnUrl;
 
             public BUGReportUrlDataTable()
             {
@@ -17,6 +18,11 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn UrlColumn
+            {
+                get { return columnUrl; }
             }
 
             public int Count
@@ -53,10 +59,13 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnUrl = Columns["Url"];
             }
 
             private void InitClass()
             {
+                columnUrl = new DataColumn("Url", typeof(string), null, MappingType.Element);
+                Columns.Add(columnUrl);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +88,22 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableBUGReportUrl = (BUGReportUrlDataTable)Table;
+            }
+
+            public string Url
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableBUGReportUrl.UrlColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Url' in table 'BUGReportUrl' is DBNull.", e);
+                    }
+                }
+                set { this[tableBUGReportUrl.UrlColumn] = value; }
             }
         }
     }

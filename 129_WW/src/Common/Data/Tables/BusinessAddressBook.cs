@@ -10,6 +10,9 @@ namespace WW.Common.Data
         [Serializable]
         public partial class BusinessAddressBookDataTable : TypedTableBase<BusinessAddressBookRow>
         {
+            private DataColumn columnActive;
+            private DataColumn columnBAN;
+            private DataColumn columnShortName;
 
             public BusinessAddressBookDataTable()
             {
@@ -17,6 +20,21 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn ActiveColumn
+            {
+                get { return columnActive; }
+            }
+
+            public DataColumn BANColumn
+            {
+                get { return columnBAN; }
+            }
+
+            public DataColumn ShortNameColumn
+            {
+                get { return columnShortName; }
             }
 
             public int Count
@@ -53,10 +71,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnActive = Columns["Active"];
+                columnBAN = Columns["BAN"];
+                columnShortName = Columns["ShortName"];
             }
 
             private void InitClass()
             {
+                columnActive = new DataColumn("Active", typeof(bool), null, MappingType.Element);
+                Columns.Add(columnActive);
+                columnBAN = new DataColumn("BAN", typeof(string), null, MappingType.Element);
+                Columns.Add(columnBAN);
+                columnShortName = new DataColumn("ShortName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnShortName);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +106,59 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableBusinessAddressBook = (BusinessAddressBookDataTable)Table;
+            }
+
+            public bool Active
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[tableBusinessAddressBook.ActiveColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Active' in table 'BusinessAddressBook' is DBNull.", e);
+                    }
+                }
+                set { this[tableBusinessAddressBook.ActiveColumn] = value; }
+            }
+
+            public string BAN
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableBusinessAddressBook.BANColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'BAN' in table 'BusinessAddressBook' is DBNull.", e);
+                    }
+                }
+                set { this[tableBusinessAddressBook.BANColumn] = value; }
+            }
+
+            public string ShortName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableBusinessAddressBook.ShortNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ShortName' in table 'BusinessAddressBook' is DBNull.", e);
+                    }
+                }
+                set { this[tableBusinessAddressBook.ShortNameColumn] = value; }
+            }
+
+            public bool IsActiveNull()
+            {
+                return IsNull(tableBusinessAddressBook.ActiveColumn);
             }
         }
     }

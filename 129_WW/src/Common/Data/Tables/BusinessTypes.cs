@@ -10,6 +10,7 @@ namespace WW.Common.Data
         [Serializable]
         public partial class BusinessTypesDataTable : TypedTableBase<BusinessTypesRow>
         {
+            private DataColumn columnID;
 
             public BusinessTypesDataTable()
             {
@@ -17,6 +18,11 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn IDColumn
+            {
+                get { return columnID; }
             }
 
             public int Count
@@ -39,6 +45,11 @@ namespace WW.Common.Data
                 Rows.Add(row);
             }
 
+            public BusinessTypesRow FindByID(int ID)
+            {
+                return (BusinessTypesRow)Rows.Find(new object[] { ID });
+            }
+
             public override DataTable Clone()
             {
                 BusinessTypesDataTable clone = (BusinessTypesDataTable)base.Clone();
@@ -53,10 +64,16 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnID = Columns["ID"];
             }
 
             private void InitClass()
             {
+                columnID = new DataColumn("ID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnID);
+                Constraints.Add(new UniqueConstraint("BusinessTypes_Key", new DataColumn[] { columnID }, true));
+                columnID.AllowDBNull = false;
+                columnID.Unique = true;
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +96,22 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableBusinessTypes = (BusinessTypesDataTable)Table;
+            }
+
+            public int ID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tableBusinessTypes.IDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ID' in table 'BusinessTypes' is DBNull.", e);
+                    }
+                }
+                set { this[tableBusinessTypes.IDColumn] = value; }
             }
         }
     }

@@ -10,6 +10,9 @@ namespace WW.Common.Data
         [Serializable]
         public partial class CardEmvDataDataTable : TypedTableBase<CardEmvDataRow>
         {
+            private DataColumn columnSaleReceiptPaymentID;
+            private DataColumn columnEmvDataSetPropertyName;
+            private DataColumn columnEmvDataSetPropertyValue;
 
             public CardEmvDataDataTable()
             {
@@ -17,6 +20,21 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn SaleReceiptPaymentIDColumn
+            {
+                get { return columnSaleReceiptPaymentID; }
+            }
+
+            public DataColumn EmvDataSetPropertyNameColumn
+            {
+                get { return columnEmvDataSetPropertyName; }
+            }
+
+            public DataColumn EmvDataSetPropertyValueColumn
+            {
+                get { return columnEmvDataSetPropertyValue; }
             }
 
             public int Count
@@ -53,10 +71,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnSaleReceiptPaymentID = Columns["SaleReceiptPaymentID"];
+                columnEmvDataSetPropertyName = Columns["EmvDataSetPropertyName"];
+                columnEmvDataSetPropertyValue = Columns["EmvDataSetPropertyValue"];
             }
 
             private void InitClass()
             {
+                columnSaleReceiptPaymentID = new DataColumn("SaleReceiptPaymentID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnSaleReceiptPaymentID);
+                columnEmvDataSetPropertyName = new DataColumn("EmvDataSetPropertyName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnEmvDataSetPropertyName);
+                columnEmvDataSetPropertyValue = new DataColumn("EmvDataSetPropertyValue", typeof(string), null, MappingType.Element);
+                Columns.Add(columnEmvDataSetPropertyValue);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +106,54 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableCardEmvData = (CardEmvDataDataTable)Table;
+            }
+
+            public int SaleReceiptPaymentID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tableCardEmvData.SaleReceiptPaymentIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'SaleReceiptPaymentID' in table 'CardEmvData' is DBNull.", e);
+                    }
+                }
+                set { this[tableCardEmvData.SaleReceiptPaymentIDColumn] = value; }
+            }
+
+            public string EmvDataSetPropertyName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableCardEmvData.EmvDataSetPropertyNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'EmvDataSetPropertyName' in table 'CardEmvData' is DBNull.", e);
+                    }
+                }
+                set { this[tableCardEmvData.EmvDataSetPropertyNameColumn] = value; }
+            }
+
+            public string EmvDataSetPropertyValue
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableCardEmvData.EmvDataSetPropertyValueColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'EmvDataSetPropertyValue' in table 'CardEmvData' is DBNull.", e);
+                    }
+                }
+                set { this[tableCardEmvData.EmvDataSetPropertyValueColumn] = value; }
             }
         }
     }

@@ -10,6 +10,8 @@ namespace WW.Common.Data
         [Serializable]
         public partial class LocalizationLabelsDataTable : TypedTableBase<LocalizationLabelsRow>
         {
+            private DataColumn columnCaption;
+            private DataColumn columnReferenceCaption;
 
             public LocalizationLabelsDataTable()
             {
@@ -17,6 +19,16 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn CaptionColumn
+            {
+                get { return columnCaption; }
+            }
+
+            public DataColumn ReferenceCaptionColumn
+            {
+                get { return columnReferenceCaption; }
             }
 
             public int Count
@@ -53,10 +65,16 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnCaption = Columns["Caption"];
+                columnReferenceCaption = Columns["ReferenceCaption"];
             }
 
             private void InitClass()
             {
+                columnCaption = new DataColumn("Caption", typeof(string), null, MappingType.Element);
+                Columns.Add(columnCaption);
+                columnReferenceCaption = new DataColumn("ReferenceCaption", typeof(string), null, MappingType.Element);
+                Columns.Add(columnReferenceCaption);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +97,38 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableLocalizationLabels = (LocalizationLabelsDataTable)Table;
+            }
+
+            public string Caption
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableLocalizationLabels.CaptionColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Caption' in table 'LocalizationLabels' is DBNull.", e);
+                    }
+                }
+                set { this[tableLocalizationLabels.CaptionColumn] = value; }
+            }
+
+            public string ReferenceCaption
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableLocalizationLabels.ReferenceCaptionColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ReferenceCaption' in table 'LocalizationLabels' is DBNull.", e);
+                    }
+                }
+                set { this[tableLocalizationLabels.ReferenceCaptionColumn] = value; }
             }
         }
     }

@@ -10,6 +10,7 @@ namespace WW.Common.Data
         [Serializable]
         public partial class PackageSignaturesDataTable : TypedTableBase<PackageSignaturesRow>
         {
+            private DataColumn columnSignature;
 
             public PackageSignaturesDataTable()
             {
@@ -17,6 +18,11 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn SignatureColumn
+            {
+                get { return columnSignature; }
             }
 
             public int Count
@@ -53,10 +59,13 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnSignature = Columns["Signature"];
             }
 
             private void InitClass()
             {
+                columnSignature = new DataColumn("Signature", typeof(string), null, MappingType.Element);
+                Columns.Add(columnSignature);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +88,27 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablePackageSignatures = (PackageSignaturesDataTable)Table;
+            }
+
+            public string Signature
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablePackageSignatures.SignatureColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Signature' in table 'PackageSignatures' is DBNull.", e);
+                    }
+                }
+                set { this[tablePackageSignatures.SignatureColumn] = value; }
+            }
+
+            public bool IsSignatureNull()
+            {
+                return IsNull(tablePackageSignatures.SignatureColumn);
             }
         }
     }

@@ -10,6 +10,9 @@ namespace WW.Common.Data
         [Serializable]
         public partial class SYS_usersDataTable : TypedTableBase<SYS_usersRow>
         {
+            private DataColumn columnusername;
+            private DataColumn columnFirstName;
+            private DataColumn columnLastName;
 
             public SYS_usersDataTable()
             {
@@ -17,6 +20,21 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn usernameColumn
+            {
+                get { return columnusername; }
+            }
+
+            public DataColumn FirstNameColumn
+            {
+                get { return columnFirstName; }
+            }
+
+            public DataColumn LastNameColumn
+            {
+                get { return columnLastName; }
             }
 
             public int Count
@@ -39,6 +57,11 @@ namespace WW.Common.Data
                 Rows.Add(row);
             }
 
+            public SYS_usersRow FindByusername(string username)
+            {
+                return (SYS_usersRow)Rows.Find(new object[] { username });
+            }
+
             public override DataTable Clone()
             {
                 SYS_usersDataTable clone = (SYS_usersDataTable)base.Clone();
@@ -53,10 +76,22 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnusername = Columns["username"];
+                columnFirstName = Columns["FirstName"];
+                columnLastName = Columns["LastName"];
             }
 
             private void InitClass()
             {
+                columnusername = new DataColumn("username", typeof(string), null, MappingType.Element);
+                Columns.Add(columnusername);
+                columnFirstName = new DataColumn("FirstName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnFirstName);
+                columnLastName = new DataColumn("LastName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnLastName);
+                Constraints.Add(new UniqueConstraint("SYS_users_Key", new DataColumn[] { columnusername }, true));
+                columnusername.AllowDBNull = false;
+                columnusername.Unique = true;
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +114,64 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableSYS_users = (SYS_usersDataTable)Table;
+            }
+
+            public string username
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableSYS_users.usernameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'username' in table 'SYS_users' is DBNull.", e);
+                    }
+                }
+                set { this[tableSYS_users.usernameColumn] = value; }
+            }
+
+            public string FirstName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableSYS_users.FirstNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'FirstName' in table 'SYS_users' is DBNull.", e);
+                    }
+                }
+                set { this[tableSYS_users.FirstNameColumn] = value; }
+            }
+
+            public string LastName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableSYS_users.LastNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'LastName' in table 'SYS_users' is DBNull.", e);
+                    }
+                }
+                set { this[tableSYS_users.LastNameColumn] = value; }
+            }
+
+            public bool IsFirstNameNull()
+            {
+                return IsNull(tableSYS_users.FirstNameColumn);
+            }
+
+            public bool IsLastNameNull()
+            {
+                return IsNull(tableSYS_users.LastNameColumn);
             }
         }
     }

@@ -10,6 +10,8 @@ namespace WW.Common.Data
         [Serializable]
         public partial class carrierDataTable : TypedTableBase<carrierRow>
         {
+            private DataColumn columnId;
+            private DataColumn columncarriername;
 
             public carrierDataTable()
             {
@@ -17,6 +19,16 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn IdColumn
+            {
+                get { return columnId; }
+            }
+
+            public DataColumn carriernameColumn
+            {
+                get { return columncarriername; }
             }
 
             public int Count
@@ -53,10 +65,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnId = Columns["Id"];
+                columncarriername = Columns["carriername"];
             }
 
             private void InitClass()
             {
+                columnId = new DataColumn("Id", typeof(int), null, MappingType.Element);
+                Columns.Add(columnId);
+                columncarriername = new DataColumn("carriername", typeof(string), null, MappingType.Element);
+                Columns.Add(columncarriername);
+                Constraints.Add(new UniqueConstraint("carrier_Key", new DataColumn[] { columnId }, true));
+                columnId.AllowDBNull = false;
+                columnId.Unique = true;
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +100,48 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablecarrier = (carrierDataTable)Table;
+            }
+
+            public int Id
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablecarrier.IdColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Id' in table 'carrier' is DBNull.", e);
+                    }
+                }
+                set { this[tablecarrier.IdColumn] = value; }
+            }
+
+            public string carriername
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablecarrier.carriernameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'carriername' in table 'carrier' is DBNull.", e);
+                    }
+                }
+                set { this[tablecarrier.carriernameColumn] = value; }
+            }
+
+            public bool IsIdNull()
+            {
+                return IsNull(tablecarrier.IdColumn);
+            }
+
+            public void SetIdNull()
+            {
+                this[tablecarrier.IdColumn] = Convert.DBNull;
             }
         }
     }

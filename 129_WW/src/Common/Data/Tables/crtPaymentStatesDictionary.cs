@@ -10,6 +10,8 @@ namespace WW.Common.Data
         [Serializable]
         public partial class crtPaymentStatesDictionaryDataTable : TypedTableBase<crtPaymentStatesDictionaryRow>
         {
+            private DataColumn columnStateName;
+            private DataColumn columnStateID;
 
             public crtPaymentStatesDictionaryDataTable()
             {
@@ -17,6 +19,16 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn StateNameColumn
+            {
+                get { return columnStateName; }
+            }
+
+            public DataColumn StateIDColumn
+            {
+                get { return columnStateID; }
             }
 
             public int Count
@@ -53,10 +65,16 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnStateName = Columns["StateName"];
+                columnStateID = Columns["StateID"];
             }
 
             private void InitClass()
             {
+                columnStateName = new DataColumn("StateName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnStateName);
+                columnStateID = new DataColumn("StateID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnStateID);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +97,38 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablecrtPaymentStatesDictionary = (crtPaymentStatesDictionaryDataTable)Table;
+            }
+
+            public string StateName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablecrtPaymentStatesDictionary.StateNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'StateName' in table 'crtPaymentStatesDictionary' is DBNull.", e);
+                    }
+                }
+                set { this[tablecrtPaymentStatesDictionary.StateNameColumn] = value; }
+            }
+
+            public int StateID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablecrtPaymentStatesDictionary.StateIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'StateID' in table 'crtPaymentStatesDictionary' is DBNull.", e);
+                    }
+                }
+                set { this[tablecrtPaymentStatesDictionary.StateIDColumn] = value; }
             }
         }
     }

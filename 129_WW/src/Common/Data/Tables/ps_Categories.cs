@@ -10,6 +10,9 @@ namespace WW.Common.Data
         [Serializable]
         public partial class ps_CategoriesDataTable : TypedTableBase<ps_CategoriesRow>
         {
+            private DataColumn columnID;
+            private DataColumn columnCategoryName;
+            private DataColumn columnDepartmentCode;
 
             public ps_CategoriesDataTable()
             {
@@ -17,6 +20,21 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn IDColumn
+            {
+                get { return columnID; }
+            }
+
+            public DataColumn CategoryNameColumn
+            {
+                get { return columnCategoryName; }
+            }
+
+            public DataColumn DepartmentCodeColumn
+            {
+                get { return columnDepartmentCode; }
             }
 
             public int Count
@@ -53,10 +71,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnID = Columns["ID"];
+                columnCategoryName = Columns["CategoryName"];
+                columnDepartmentCode = Columns["DepartmentCode"];
             }
 
             private void InitClass()
             {
+                columnID = new DataColumn("ID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnID);
+                columnCategoryName = new DataColumn("CategoryName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnCategoryName);
+                columnDepartmentCode = new DataColumn("DepartmentCode", typeof(string), null, MappingType.Element);
+                Columns.Add(columnDepartmentCode);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +106,54 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableps_Categories = (ps_CategoriesDataTable)Table;
+            }
+
+            public int ID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tableps_Categories.IDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ID' in table 'ps_Categories' is DBNull.", e);
+                    }
+                }
+                set { this[tableps_Categories.IDColumn] = value; }
+            }
+
+            public string CategoryName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableps_Categories.CategoryNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'CategoryName' in table 'ps_Categories' is DBNull.", e);
+                    }
+                }
+                set { this[tableps_Categories.CategoryNameColumn] = value; }
+            }
+
+            public string DepartmentCode
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableps_Categories.DepartmentCodeColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'DepartmentCode' in table 'ps_Categories' is DBNull.", e);
+                    }
+                }
+                set { this[tableps_Categories.DepartmentCodeColumn] = value; }
             }
         }
     }

@@ -10,6 +10,8 @@ namespace WW.Common.Data
         [Serializable]
         public partial class ps_DepartmentsDataTable : TypedTableBase<ps_DepartmentsRow>
         {
+            private DataColumn columnID;
+            private DataColumn columnDepartmentName;
 
             public ps_DepartmentsDataTable()
             {
@@ -17,6 +19,16 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn IDColumn
+            {
+                get { return columnID; }
+            }
+
+            public DataColumn DepartmentNameColumn
+            {
+                get { return columnDepartmentName; }
             }
 
             public int Count
@@ -53,10 +65,16 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnID = Columns["ID"];
+                columnDepartmentName = Columns["DepartmentName"];
             }
 
             private void InitClass()
             {
+                columnID = new DataColumn("ID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnID);
+                columnDepartmentName = new DataColumn("DepartmentName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnDepartmentName);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +97,38 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableps_Departments = (ps_DepartmentsDataTable)Table;
+            }
+
+            public int ID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tableps_Departments.IDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ID' in table 'ps_Departments' is DBNull.", e);
+                    }
+                }
+                set { this[tableps_Departments.IDColumn] = value; }
+            }
+
+            public string DepartmentName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableps_Departments.DepartmentNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'DepartmentName' in table 'ps_Departments' is DBNull.", e);
+                    }
+                }
+                set { this[tableps_Departments.DepartmentNameColumn] = value; }
             }
         }
     }

@@ -10,6 +10,7 @@ namespace WW.Common.Data
         [Serializable]
         public partial class ps_ServicePlansDataTable : TypedTableBase<ps_ServicePlansRow>
         {
+            private DataColumn columnID;
 
             public ps_ServicePlansDataTable()
             {
@@ -17,6 +18,11 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn IDColumn
+            {
+                get { return columnID; }
             }
 
             public int Count
@@ -53,10 +59,13 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnID = Columns["ID"];
             }
 
             private void InitClass()
             {
+                columnID = new DataColumn("ID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnID);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +88,22 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableps_ServicePlans = (ps_ServicePlansDataTable)Table;
+            }
+
+            public int ID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tableps_ServicePlans.IDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ID' in table 'ps_ServicePlans' is DBNull.", e);
+                    }
+                }
+                set { this[tableps_ServicePlans.IDColumn] = value; }
             }
         }
     }

@@ -10,6 +10,9 @@ namespace WW.Common.Data
         [Serializable]
         public partial class sl_ExternalServiceResponcesDataTable : TypedTableBase<sl_ExternalServiceResponcesRow>
         {
+            private DataColumn columnPropertyValue;
+            private DataColumn columnPropertyName;
+            private DataColumn columnServiceIcon;
 
             public sl_ExternalServiceResponcesDataTable()
             {
@@ -17,6 +20,21 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn PropertyValueColumn
+            {
+                get { return columnPropertyValue; }
+            }
+
+            public DataColumn PropertyNameColumn
+            {
+                get { return columnPropertyName; }
+            }
+
+            public DataColumn ServiceIconColumn
+            {
+                get { return columnServiceIcon; }
             }
 
             public int Count
@@ -53,10 +71,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnPropertyValue = Columns["PropertyValue"];
+                columnPropertyName = Columns["PropertyName"];
+                columnServiceIcon = Columns["ServiceIcon"];
             }
 
             private void InitClass()
             {
+                columnPropertyValue = new DataColumn("PropertyValue", typeof(string), null, MappingType.Element);
+                Columns.Add(columnPropertyValue);
+                columnPropertyName = new DataColumn("PropertyName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnPropertyName);
+                columnServiceIcon = new DataColumn("ServiceIcon", typeof(byte[]), null, MappingType.Element);
+                Columns.Add(columnServiceIcon);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +106,59 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablesl_ExternalServiceResponces = (sl_ExternalServiceResponcesDataTable)Table;
+            }
+
+            public string PropertyValue
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablesl_ExternalServiceResponces.PropertyValueColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'PropertyValue' in table 'sl_ExternalServiceResponces' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_ExternalServiceResponces.PropertyValueColumn] = value; }
+            }
+
+            public string PropertyName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablesl_ExternalServiceResponces.PropertyNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'PropertyName' in table 'sl_ExternalServiceResponces' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_ExternalServiceResponces.PropertyNameColumn] = value; }
+            }
+
+            public byte[] ServiceIcon
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte[])this[tablesl_ExternalServiceResponces.ServiceIconColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ServiceIcon' in table 'sl_ExternalServiceResponces' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_ExternalServiceResponces.ServiceIconColumn] = value; }
+            }
+
+            public bool IsServiceIconNull()
+            {
+                return IsNull(tablesl_ExternalServiceResponces.ServiceIconColumn);
             }
         }
     }

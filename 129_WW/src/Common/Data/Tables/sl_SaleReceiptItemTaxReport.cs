@@ -10,6 +10,8 @@ namespace WW.Common.Data
         [Serializable]
         public partial class sl_SaleReceiptItemTaxReportDataTable : TypedTableBase<sl_SaleReceiptItemTaxReportRow>
         {
+            private DataColumn columnTaxID;
+            private DataColumn columnTaxShortName;
 
             public sl_SaleReceiptItemTaxReportDataTable()
             {
@@ -17,6 +19,16 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn TaxIDColumn
+            {
+                get { return columnTaxID; }
+            }
+
+            public DataColumn TaxShortNameColumn
+            {
+                get { return columnTaxShortName; }
             }
 
             public int Count
@@ -53,10 +65,16 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnTaxID = Columns["TaxID"];
+                columnTaxShortName = Columns["TaxShortName"];
             }
 
             private void InitClass()
             {
+                columnTaxID = new DataColumn("TaxID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnTaxID);
+                columnTaxShortName = new DataColumn("TaxShortName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnTaxShortName);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +97,38 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablesl_SaleReceiptItemTaxReport = (sl_SaleReceiptItemTaxReportDataTable)Table;
+            }
+
+            public int TaxID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablesl_SaleReceiptItemTaxReport.TaxIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'TaxID' in table 'sl_SaleReceiptItemTaxReport' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_SaleReceiptItemTaxReport.TaxIDColumn] = value; }
+            }
+
+            public string TaxShortName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablesl_SaleReceiptItemTaxReport.TaxShortNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'TaxShortName' in table 'sl_SaleReceiptItemTaxReport' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_SaleReceiptItemTaxReport.TaxShortNameColumn] = value; }
             }
         }
     }

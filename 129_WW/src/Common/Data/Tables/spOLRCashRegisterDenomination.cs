@@ -10,6 +10,9 @@ namespace WW.Common.Data
         [Serializable]
         public partial class spOLRCashRegisterDenominationDataTable : TypedTableBase<spOLRCashRegisterDenominationRow>
         {
+            private DataColumn columnNominal;
+            private DataColumn columnQuantity;
+            private DataColumn columnNominalAmount;
 
             public spOLRCashRegisterDenominationDataTable()
             {
@@ -17,6 +20,21 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn NominalColumn
+            {
+                get { return columnNominal; }
+            }
+
+            public DataColumn QuantityColumn
+            {
+                get { return columnQuantity; }
+            }
+
+            public DataColumn NominalAmountColumn
+            {
+                get { return columnNominalAmount; }
             }
 
             public int Count
@@ -53,10 +71,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnNominal = Columns["Nominal"];
+                columnQuantity = Columns["Quantity"];
+                columnNominalAmount = Columns["NominalAmount"];
             }
 
             private void InitClass()
             {
+                columnNominal = new DataColumn("Nominal", typeof(decimal), null, MappingType.Element);
+                Columns.Add(columnNominal);
+                columnQuantity = new DataColumn("Quantity", typeof(int), null, MappingType.Element);
+                Columns.Add(columnQuantity);
+                columnNominalAmount = new DataColumn("NominalAmount", typeof(decimal), null, MappingType.Element);
+                Columns.Add(columnNominalAmount);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +106,54 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablespOLRCashRegisterDenomination = (spOLRCashRegisterDenominationDataTable)Table;
+            }
+
+            public decimal Nominal
+            {
+                get
+                {
+                    try
+                    {
+                        return (decimal)this[tablespOLRCashRegisterDenomination.NominalColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Nominal' in table 'spOLRCashRegisterDenomination' is DBNull.", e);
+                    }
+                }
+                set { this[tablespOLRCashRegisterDenomination.NominalColumn] = value; }
+            }
+
+            public int Quantity
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablespOLRCashRegisterDenomination.QuantityColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Quantity' in table 'spOLRCashRegisterDenomination' is DBNull.", e);
+                    }
+                }
+                set { this[tablespOLRCashRegisterDenomination.QuantityColumn] = value; }
+            }
+
+            public decimal NominalAmount
+            {
+                get
+                {
+                    try
+                    {
+                        return (decimal)this[tablespOLRCashRegisterDenomination.NominalAmountColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'NominalAmount' in table 'spOLRCashRegisterDenomination' is DBNull.", e);
+                    }
+                }
+                set { this[tablespOLRCashRegisterDenomination.NominalAmountColumn] = value; }
             }
         }
     }

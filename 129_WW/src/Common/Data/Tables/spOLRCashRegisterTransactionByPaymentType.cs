@@ -10,6 +10,8 @@ namespace WW.Common.Data
         [Serializable]
         public partial class spOLRCashRegisterTransactionByPaymentTypeDataTable : TypedTableBase<spOLRCashRegisterTransactionByPaymentTypeRow>
         {
+            private DataColumn columnCheckNumber;
+            private DataColumn columnAmount;
 
             public spOLRCashRegisterTransactionByPaymentTypeDataTable()
             {
@@ -17,6 +19,16 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn CheckNumberColumn
+            {
+                get { return columnCheckNumber; }
+            }
+
+            public DataColumn AmountColumn
+            {
+                get { return columnAmount; }
             }
 
             public int Count
@@ -53,10 +65,16 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnCheckNumber = Columns["CheckNumber"];
+                columnAmount = Columns["Amount"];
             }
 
             private void InitClass()
             {
+                columnCheckNumber = new DataColumn("CheckNumber", typeof(string), null, MappingType.Element);
+                Columns.Add(columnCheckNumber);
+                columnAmount = new DataColumn("Amount", typeof(decimal), null, MappingType.Element);
+                Columns.Add(columnAmount);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +97,38 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablespOLRCashRegisterTransactionByPaymentType = (spOLRCashRegisterTransactionByPaymentTypeDataTable)Table;
+            }
+
+            public string CheckNumber
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablespOLRCashRegisterTransactionByPaymentType.CheckNumberColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'CheckNumber' in table 'spOLRCashRegisterTransactionByPaymentType' is DBNull.", e);
+                    }
+                }
+                set { this[tablespOLRCashRegisterTransactionByPaymentType.CheckNumberColumn] = value; }
+            }
+
+            public decimal Amount
+            {
+                get
+                {
+                    try
+                    {
+                        return (decimal)this[tablespOLRCashRegisterTransactionByPaymentType.AmountColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Amount' in table 'spOLRCashRegisterTransactionByPaymentType' is DBNull.", e);
+                    }
+                }
+                set { this[tablespOLRCashRegisterTransactionByPaymentType.AmountColumn] = value; }
             }
         }
     }

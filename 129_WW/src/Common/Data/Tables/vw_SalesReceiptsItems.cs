@@ -10,6 +10,10 @@ namespace WW.Common.Data
         [Serializable]
         public partial class vw_SalesReceiptsItemsDataTable : TypedTableBase<vw_SalesReceiptsItemsRow>
         {
+            private DataColumn columnTransactionID;
+            private DataColumn columnProductType;
+            private DataColumn columnIsFinancing;
+            private DataColumn columnFinancingProgramID;
 
             public vw_SalesReceiptsItemsDataTable()
             {
@@ -17,6 +21,26 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn TransactionIDColumn
+            {
+                get { return columnTransactionID; }
+            }
+
+            public DataColumn ProductTypeColumn
+            {
+                get { return columnProductType; }
+            }
+
+            public DataColumn IsFinancingColumn
+            {
+                get { return columnIsFinancing; }
+            }
+
+            public DataColumn FinancingProgramIDColumn
+            {
+                get { return columnFinancingProgramID; }
             }
 
             public int Count
@@ -53,10 +77,22 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnTransactionID = Columns["TransactionID"];
+                columnProductType = Columns["ProductType"];
+                columnIsFinancing = Columns["IsFinancing"];
+                columnFinancingProgramID = Columns["FinancingProgramID"];
             }
 
             private void InitClass()
             {
+                columnTransactionID = new DataColumn("TransactionID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnTransactionID);
+                columnProductType = new DataColumn("ProductType", typeof(string), null, MappingType.Element);
+                Columns.Add(columnProductType);
+                columnIsFinancing = new DataColumn("IsFinancing", typeof(bool), null, MappingType.Element);
+                Columns.Add(columnIsFinancing);
+                columnFinancingProgramID = new DataColumn("FinancingProgramID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnFinancingProgramID);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +115,75 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablevw_SalesReceiptsItems = (vw_SalesReceiptsItemsDataTable)Table;
+            }
+
+            public int TransactionID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablevw_SalesReceiptsItems.TransactionIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'TransactionID' in table 'vw_SalesReceiptsItems' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_SalesReceiptsItems.TransactionIDColumn] = value; }
+            }
+
+            public string ProductType
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablevw_SalesReceiptsItems.ProductTypeColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ProductType' in table 'vw_SalesReceiptsItems' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_SalesReceiptsItems.ProductTypeColumn] = value; }
+            }
+
+            public bool IsFinancing
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[tablevw_SalesReceiptsItems.IsFinancingColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'IsFinancing' in table 'vw_SalesReceiptsItems' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_SalesReceiptsItems.IsFinancingColumn] = value; }
+            }
+
+            public int FinancingProgramID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablevw_SalesReceiptsItems.FinancingProgramIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'FinancingProgramID' in table 'vw_SalesReceiptsItems' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_SalesReceiptsItems.FinancingProgramIDColumn] = value; }
+            }
+
+            public bool IsFinancingProgramIDNull()
+            {
+                return IsNull(tablevw_SalesReceiptsItems.FinancingProgramIDColumn);
             }
         }
     }

@@ -10,6 +10,11 @@ namespace WW.Common.Data
         [Serializable]
         public partial class vw_TaxByStoreDataTable : TypedTableBase<vw_TaxByStoreRow>
         {
+            private DataColumn columnAccountNumberWithName;
+            private DataColumn columnIsAccountInherited;
+            private DataColumn columnTaxID;
+            private DataColumn columnStoreID;
+            private DataColumn columnTaxValue;
 
             public vw_TaxByStoreDataTable()
             {
@@ -17,6 +22,31 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn AccountNumberWithNameColumn
+            {
+                get { return columnAccountNumberWithName; }
+            }
+
+            public DataColumn IsAccountInheritedColumn
+            {
+                get { return columnIsAccountInherited; }
+            }
+
+            public DataColumn TaxIDColumn
+            {
+                get { return columnTaxID; }
+            }
+
+            public DataColumn StoreIDColumn
+            {
+                get { return columnStoreID; }
+            }
+
+            public DataColumn TaxValueColumn
+            {
+                get { return columnTaxValue; }
             }
 
             public int Count
@@ -53,10 +83,25 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnAccountNumberWithName = Columns["AccountNumberWithName"];
+                columnIsAccountInherited = Columns["IsAccountInherited"];
+                columnTaxID = Columns["TaxID"];
+                columnStoreID = Columns["StoreID"];
+                columnTaxValue = Columns["TaxValue"];
             }
 
             private void InitClass()
             {
+                columnAccountNumberWithName = new DataColumn("AccountNumberWithName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnAccountNumberWithName);
+                columnIsAccountInherited = new DataColumn("IsAccountInherited", typeof(bool), null, MappingType.Element);
+                Columns.Add(columnIsAccountInherited);
+                columnTaxID = new DataColumn("TaxID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnTaxID);
+                columnStoreID = new DataColumn("StoreID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnStoreID);
+                columnTaxValue = new DataColumn("TaxValue", typeof(double), null, MappingType.Element);
+                Columns.Add(columnTaxValue);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +124,91 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablevw_TaxByStore = (vw_TaxByStoreDataTable)Table;
+            }
+
+            public string AccountNumberWithName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablevw_TaxByStore.AccountNumberWithNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'AccountNumberWithName' in table 'vw_TaxByStore' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_TaxByStore.AccountNumberWithNameColumn] = value; }
+            }
+
+            public bool IsAccountInherited
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[tablevw_TaxByStore.IsAccountInheritedColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'IsAccountInherited' in table 'vw_TaxByStore' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_TaxByStore.IsAccountInheritedColumn] = value; }
+            }
+
+            public int TaxID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablevw_TaxByStore.TaxIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'TaxID' in table 'vw_TaxByStore' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_TaxByStore.TaxIDColumn] = value; }
+            }
+
+            public int StoreID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablevw_TaxByStore.StoreIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'StoreID' in table 'vw_TaxByStore' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_TaxByStore.StoreIDColumn] = value; }
+            }
+
+            public double TaxValue
+            {
+                get
+                {
+                    try
+                    {
+                        return (double)this[tablevw_TaxByStore.TaxValueColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'TaxValue' in table 'vw_TaxByStore' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_TaxByStore.TaxValueColumn] = value; }
+            }
+
+            public bool IsAccountNumberWithNameNull()
+            {
+                return IsNull(tablevw_TaxByStore.AccountNumberWithNameColumn);
             }
         }
     }

@@ -10,6 +10,12 @@ namespace WW.Common.Data
         [Serializable]
         public partial class vw_account_activationsDataTable : TypedTableBase<vw_account_activationsRow>
         {
+            private DataColumn columnincludedMinutes;
+            private DataColumn columnStoreID;
+            private DataColumn columnphoneNumber;
+            private DataColumn columnactivationDate;
+            private DataColumn columnChangeDate;
+            private DataColumn columncancelDate;
 
             public vw_account_activationsDataTable()
             {
@@ -17,6 +23,36 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn includedMinutesColumn
+            {
+                get { return columnincludedMinutes; }
+            }
+
+            public DataColumn StoreIDColumn
+            {
+                get { return columnStoreID; }
+            }
+
+            public DataColumn phoneNumberColumn
+            {
+                get { return columnphoneNumber; }
+            }
+
+            public DataColumn activationDateColumn
+            {
+                get { return columnactivationDate; }
+            }
+
+            public DataColumn ChangeDateColumn
+            {
+                get { return columnChangeDate; }
+            }
+
+            public DataColumn cancelDateColumn
+            {
+                get { return columncancelDate; }
             }
 
             public int Count
@@ -53,10 +89,28 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnincludedMinutes = Columns["includedMinutes"];
+                columnStoreID = Columns["StoreID"];
+                columnphoneNumber = Columns["phoneNumber"];
+                columnactivationDate = Columns["activationDate"];
+                columnChangeDate = Columns["ChangeDate"];
+                columncancelDate = Columns["cancelDate"];
             }
 
             private void InitClass()
             {
+                columnincludedMinutes = new DataColumn("includedMinutes", typeof(int), null, MappingType.Element);
+                Columns.Add(columnincludedMinutes);
+                columnStoreID = new DataColumn("StoreID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnStoreID);
+                columnphoneNumber = new DataColumn("phoneNumber", typeof(string), null, MappingType.Element);
+                Columns.Add(columnphoneNumber);
+                columnactivationDate = new DataColumn("activationDate", typeof(global::System.DateTime), null, MappingType.Element);
+                Columns.Add(columnactivationDate);
+                columnChangeDate = new DataColumn("ChangeDate", typeof(global::System.DateTime), null, MappingType.Element);
+                Columns.Add(columnChangeDate);
+                columncancelDate = new DataColumn("cancelDate", typeof(global::System.DateTime), null, MappingType.Element);
+                Columns.Add(columncancelDate);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +133,112 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablevw_account_activations = (vw_account_activationsDataTable)Table;
+            }
+
+            public int includedMinutes
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablevw_account_activations.includedMinutesColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'includedMinutes' in table 'vw_account_activations' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_account_activations.includedMinutesColumn] = value; }
+            }
+
+            public int StoreID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablevw_account_activations.StoreIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'StoreID' in table 'vw_account_activations' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_account_activations.StoreIDColumn] = value; }
+            }
+
+            public string phoneNumber
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablevw_account_activations.phoneNumberColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'phoneNumber' in table 'vw_account_activations' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_account_activations.phoneNumberColumn] = value; }
+            }
+
+            public global::System.DateTime activationDate
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[tablevw_account_activations.activationDateColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'activationDate' in table 'vw_account_activations' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_account_activations.activationDateColumn] = value; }
+            }
+
+            public global::System.DateTime ChangeDate
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[tablevw_account_activations.ChangeDateColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ChangeDate' in table 'vw_account_activations' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_account_activations.ChangeDateColumn] = value; }
+            }
+
+            public global::System.DateTime cancelDate
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[tablevw_account_activations.cancelDateColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'cancelDate' in table 'vw_account_activations' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_account_activations.cancelDateColumn] = value; }
+            }
+
+            public bool IsincludedMinutesNull()
+            {
+                return IsNull(tablevw_account_activations.includedMinutesColumn);
+            }
+
+            public bool IsphoneNumberNull()
+            {
+                return IsNull(tablevw_account_activations.phoneNumberColumn);
             }
         }
     }

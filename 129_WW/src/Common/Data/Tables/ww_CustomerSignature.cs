@@ -10,6 +10,7 @@ namespace WW.Common.Data
         [Serializable]
         public partial class ww_CustomerSignatureDataTable : TypedTableBase<ww_CustomerSignatureRow>
         {
+            private DataColumn columnCustomerSignature;
 
             public ww_CustomerSignatureDataTable()
             {
@@ -17,6 +18,11 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn CustomerSignatureColumn
+            {
+                get { return columnCustomerSignature; }
             }
 
             public int Count
@@ -53,10 +59,13 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnCustomerSignature = Columns["CustomerSignature"];
             }
 
             private void InitClass()
             {
+                columnCustomerSignature = new DataColumn("CustomerSignature", typeof(byte[]), null, MappingType.Element);
+                Columns.Add(columnCustomerSignature);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +88,22 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableww_CustomerSignature = (ww_CustomerSignatureDataTable)Table;
+            }
+
+            public byte[] CustomerSignature
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte[])this[tableww_CustomerSignature.CustomerSignatureColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'CustomerSignature' in table 'ww_CustomerSignature' is DBNull.", e);
+                    }
+                }
+                set { this[tableww_CustomerSignature.CustomerSignatureColumn] = value; }
             }
         }
     }

@@ -10,6 +10,9 @@ namespace WW.Common.Data
         [Serializable]
         public partial class ww_ExternalServicePropertiesDataTable : TypedTableBase<ww_ExternalServicePropertiesRow>
         {
+            private DataColumn columnServiceCode;
+            private DataColumn columnPropertyName;
+            private DataColumn columnPropertyValue;
 
             public ww_ExternalServicePropertiesDataTable()
             {
@@ -17,6 +20,21 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn ServiceCodeColumn
+            {
+                get { return columnServiceCode; }
+            }
+
+            public DataColumn PropertyNameColumn
+            {
+                get { return columnPropertyName; }
+            }
+
+            public DataColumn PropertyValueColumn
+            {
+                get { return columnPropertyValue; }
             }
 
             public int Count
@@ -53,10 +71,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnServiceCode = Columns["ServiceCode"];
+                columnPropertyName = Columns["PropertyName"];
+                columnPropertyValue = Columns["PropertyValue"];
             }
 
             private void InitClass()
             {
+                columnServiceCode = new DataColumn("ServiceCode", typeof(string), null, MappingType.Element);
+                Columns.Add(columnServiceCode);
+                columnPropertyName = new DataColumn("PropertyName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnPropertyName);
+                columnPropertyValue = new DataColumn("PropertyValue", typeof(string), null, MappingType.Element);
+                Columns.Add(columnPropertyValue);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +106,59 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableww_ExternalServiceProperties = (ww_ExternalServicePropertiesDataTable)Table;
+            }
+
+            public string ServiceCode
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableww_ExternalServiceProperties.ServiceCodeColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ServiceCode' in table 'ww_ExternalServiceProperties' is DBNull.", e);
+                    }
+                }
+                set { this[tableww_ExternalServiceProperties.ServiceCodeColumn] = value; }
+            }
+
+            public string PropertyName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableww_ExternalServiceProperties.PropertyNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'PropertyName' in table 'ww_ExternalServiceProperties' is DBNull.", e);
+                    }
+                }
+                set { this[tableww_ExternalServiceProperties.PropertyNameColumn] = value; }
+            }
+
+            public string PropertyValue
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableww_ExternalServiceProperties.PropertyValueColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'PropertyValue' in table 'ww_ExternalServiceProperties' is DBNull.", e);
+                    }
+                }
+                set { this[tableww_ExternalServiceProperties.PropertyValueColumn] = value; }
+            }
+
+            public bool IsServiceCodeNull()
+            {
+                return IsNull(tableww_ExternalServiceProperties.ServiceCodeColumn);
             }
         }
     }

@@ -10,6 +10,9 @@ namespace WW.Common.Data
         [Serializable]
         public partial class ww_MyCompanyDataTable : TypedTableBase<ww_MyCompanyRow>
         {
+            private DataColumn columnCompanyLegalName;
+            private DataColumn columnFullName;
+            private DataColumn columnEmail;
 
             public ww_MyCompanyDataTable()
             {
@@ -17,6 +20,21 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn CompanyLegalNameColumn
+            {
+                get { return columnCompanyLegalName; }
+            }
+
+            public DataColumn FullNameColumn
+            {
+                get { return columnFullName; }
+            }
+
+            public DataColumn EmailColumn
+            {
+                get { return columnEmail; }
             }
 
             public int Count
@@ -53,10 +71,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnCompanyLegalName = Columns["CompanyLegalName"];
+                columnFullName = Columns["FullName"];
+                columnEmail = Columns["Email"];
             }
 
             private void InitClass()
             {
+                columnCompanyLegalName = new DataColumn("CompanyLegalName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnCompanyLegalName);
+                columnFullName = new DataColumn("FullName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnFullName);
+                columnEmail = new DataColumn("Email", typeof(string), null, MappingType.Element);
+                Columns.Add(columnEmail);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +106,59 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableww_MyCompany = (ww_MyCompanyDataTable)Table;
+            }
+
+            public string CompanyLegalName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableww_MyCompany.CompanyLegalNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'CompanyLegalName' in table 'ww_MyCompany' is DBNull.", e);
+                    }
+                }
+                set { this[tableww_MyCompany.CompanyLegalNameColumn] = value; }
+            }
+
+            public string FullName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableww_MyCompany.FullNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'FullName' in table 'ww_MyCompany' is DBNull.", e);
+                    }
+                }
+                set { this[tableww_MyCompany.FullNameColumn] = value; }
+            }
+
+            public string Email
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableww_MyCompany.EmailColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Email' in table 'ww_MyCompany' is DBNull.", e);
+                    }
+                }
+                set { this[tableww_MyCompany.EmailColumn] = value; }
+            }
+
+            public bool IsEmailNull()
+            {
+                return IsNull(tableww_MyCompany.EmailColumn);
             }
         }
     }
