@@ -78,7 +78,7 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
-                columnActive = new DataColumn("Active", typeof(bool), null, MappingType.Element);
+                columnActive = new DataColumn("Active", typeof(string), null, MappingType.Element);
                 Columns.Add(columnActive);
                 columnBAN = new DataColumn("BAN", typeof(string), null, MappingType.Element);
                 Columns.Add(columnBAN);
@@ -108,13 +108,13 @@ namespace WW.Common.Data
                 tableBusinessAddressBook = (BusinessAddressBookDataTable)Table;
             }
 
-            public bool Active
+            public string Active
             {
                 get
                 {
                     try
                     {
-                        return (bool)this[tableBusinessAddressBook.ActiveColumn];
+                        return (string)this[tableBusinessAddressBook.ActiveColumn];
                     }
                     catch (InvalidCastException e)
                     {

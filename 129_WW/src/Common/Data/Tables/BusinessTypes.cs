@@ -11,6 +11,7 @@ namespace WW.Common.Data
         public partial class BusinessTypesDataTable : TypedTableBase<BusinessTypesRow>
         {
             private DataColumn columnID;
+            private DataColumn columnTypeName;
 
             public BusinessTypesDataTable()
             {
@@ -23,6 +24,11 @@ namespace WW.Common.Data
             public DataColumn IDColumn
             {
                 get { return columnID; }
+            }
+
+            public DataColumn TypeNameColumn
+            {
+                get { return columnTypeName; }
             }
 
             public int Count
@@ -65,12 +71,15 @@ namespace WW.Common.Data
             internal void InitVars()
             {
                 columnID = Columns["ID"];
+                columnTypeName = Columns["TypeName"];
             }
 
             private void InitClass()
             {
                 columnID = new DataColumn("ID", typeof(int), null, MappingType.Element);
                 Columns.Add(columnID);
+                columnTypeName = new DataColumn("TypeName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnTypeName);
                 Constraints.Add(new UniqueConstraint("BusinessTypes_Key", new DataColumn[] { columnID }, true));
                 columnID.AllowDBNull = false;
                 columnID.Unique = true;
@@ -112,6 +121,22 @@ namespace WW.Common.Data
                     }
                 }
                 set { this[tableBusinessTypes.IDColumn] = value; }
+            }
+
+            public string TypeName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableBusinessTypes.TypeNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'TypeName' in table 'BusinessTypes' is DBNull.", e);
+                    }
+                }
+                set { this[tableBusinessTypes.TypeNameColumn] = value; }
             }
         }
     }

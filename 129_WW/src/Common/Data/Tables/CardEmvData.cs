@@ -78,7 +78,7 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
-                columnSaleReceiptPaymentID = new DataColumn("SaleReceiptPaymentID", typeof(int), null, MappingType.Element);
+                columnSaleReceiptPaymentID = new DataColumn("SaleReceiptPaymentID", typeof(string), null, MappingType.Element);
                 Columns.Add(columnSaleReceiptPaymentID);
                 columnEmvDataSetPropertyName = new DataColumn("EmvDataSetPropertyName", typeof(string), null, MappingType.Element);
                 Columns.Add(columnEmvDataSetPropertyName);
@@ -108,13 +108,13 @@ namespace WW.Common.Data
                 tableCardEmvData = (CardEmvDataDataTable)Table;
             }
 
-            public int SaleReceiptPaymentID
+            public string SaleReceiptPaymentID
             {
                 get
                 {
                     try
                     {
-                        return (int)this[tableCardEmvData.SaleReceiptPaymentIDColumn];
+                        return (string)this[tableCardEmvData.SaleReceiptPaymentIDColumn];
                     }
                     catch (InvalidCastException e)
                     {

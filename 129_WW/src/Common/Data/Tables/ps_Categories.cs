@@ -82,7 +82,7 @@ namespace WW.Common.Data
                 Columns.Add(columnID);
                 columnCategoryName = new DataColumn("CategoryName", typeof(string), null, MappingType.Element);
                 Columns.Add(columnCategoryName);
-                columnDepartmentCode = new DataColumn("DepartmentCode", typeof(string), null, MappingType.Element);
+                columnDepartmentCode = new DataColumn("DepartmentCode", typeof(int), null, MappingType.Element);
                 Columns.Add(columnDepartmentCode);
             }
 
@@ -140,13 +140,13 @@ namespace WW.Common.Data
                 set { this[tableps_Categories.CategoryNameColumn] = value; }
             }
 
-            public string DepartmentCode
+            public int DepartmentCode
             {
                 get
                 {
                     try
                     {
-                        return (string)this[tableps_Categories.DepartmentCodeColumn];
+                        return (int)this[tableps_Categories.DepartmentCodeColumn];
                     }
                     catch (InvalidCastException e)
                     {

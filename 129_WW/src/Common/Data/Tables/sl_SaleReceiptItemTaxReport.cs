@@ -12,6 +12,7 @@ namespace WW.Common.Data
         {
             private DataColumn columnTaxID;
             private DataColumn columnTaxShortName;
+            private DataColumn columnTaxAmount;
 
             public sl_SaleReceiptItemTaxReportDataTable()
             {
@@ -29,6 +30,11 @@ namespace WW.Common.Data
             public DataColumn TaxShortNameColumn
             {
                 get { return columnTaxShortName; }
+            }
+
+            public DataColumn TaxAmountColumn
+            {
+                get { return columnTaxAmount; }
             }
 
             public int Count
@@ -67,6 +73,7 @@ namespace WW.Common.Data
             {
                 columnTaxID = Columns["TaxID"];
                 columnTaxShortName = Columns["TaxShortName"];
+                columnTaxAmount = Columns["TaxAmount"];
             }
 
             private void InitClass()
@@ -75,6 +82,8 @@ namespace WW.Common.Data
                 Columns.Add(columnTaxID);
                 columnTaxShortName = new DataColumn("TaxShortName", typeof(string), null, MappingType.Element);
                 Columns.Add(columnTaxShortName);
+                columnTaxAmount = new DataColumn("TaxAmount", typeof(decimal), null, MappingType.Element);
+                Columns.Add(columnTaxAmount);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -129,6 +138,22 @@ namespace WW.Common.Data
                     }
                 }
                 set { this[tablesl_SaleReceiptItemTaxReport.TaxShortNameColumn] = value; }
+            }
+
+            public decimal TaxAmount
+            {
+                get
+                {
+                    try
+                    {
+                        return (decimal)this[tablesl_SaleReceiptItemTaxReport.TaxAmountColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'TaxAmount' in table 'sl_SaleReceiptItemTaxReport' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_SaleReceiptItemTaxReport.TaxAmountColumn] = value; }
             }
         }
     }

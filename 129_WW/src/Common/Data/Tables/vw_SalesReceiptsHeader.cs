@@ -323,7 +323,7 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
-                columnModifiedTSUTC = new DataColumn("ModifiedTSUTC", typeof(global::System.DateTime), null, MappingType.Element);
+                columnModifiedTSUTC = new DataColumn("ModifiedTSUTC", typeof(string), null, MappingType.Element);
                 Columns.Add(columnModifiedTSUTC);
                 columnModifiedTS = new DataColumn("ModifiedTS", typeof(global::System.DateTime), null, MappingType.Element);
                 Columns.Add(columnModifiedTS);
@@ -369,7 +369,7 @@ namespace WW.Common.Data
                 Columns.Add(columnCustomerID);
                 columnCreatedTS = new DataColumn("CreatedTS", typeof(global::System.DateTime), null, MappingType.Element);
                 Columns.Add(columnCreatedTS);
-                columnCreatedTSUTC = new DataColumn("CreatedTSUTC", typeof(global::System.DateTime), null, MappingType.Element);
+                columnCreatedTSUTC = new DataColumn("CreatedTSUTC", typeof(string), null, MappingType.Element);
                 Columns.Add(columnCreatedTSUTC);
                 columnCreatedUser = new DataColumn("CreatedUser", typeof(string), null, MappingType.Element);
                 Columns.Add(columnCreatedUser);
@@ -423,13 +423,13 @@ namespace WW.Common.Data
                 tablevw_SalesReceiptsHeader = (vw_SalesReceiptsHeaderDataTable)Table;
             }
 
-            public global::System.DateTime ModifiedTSUTC
+            public string ModifiedTSUTC
             {
                 get
                 {
                     try
                     {
-                        return (global::System.DateTime)this[tablevw_SalesReceiptsHeader.ModifiedTSUTCColumn];
+                        return (string)this[tablevw_SalesReceiptsHeader.ModifiedTSUTCColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -791,13 +791,13 @@ namespace WW.Common.Data
                 set { this[tablevw_SalesReceiptsHeader.CreatedTSColumn] = value; }
             }
 
-            public global::System.DateTime CreatedTSUTC
+            public string CreatedTSUTC
             {
                 get
                 {
                     try
                     {
-                        return (global::System.DateTime)this[tablevw_SalesReceiptsHeader.CreatedTSUTCColumn];
+                        return (string)this[tablevw_SalesReceiptsHeader.CreatedTSUTCColumn];
                     }
                     catch (InvalidCastException e)
                     {

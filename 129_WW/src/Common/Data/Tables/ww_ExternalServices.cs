@@ -114,9 +114,9 @@ namespace WW.Common.Data
                 Columns.Add(columnActive);
                 columnTitle = new DataColumn("Title", typeof(string), null, MappingType.Element);
                 Columns.Add(columnTitle);
-                columnShowInPOS = new DataColumn("ShowInPOS", typeof(bool), null, MappingType.Element);
+                columnShowInPOS = new DataColumn("ShowInPOS", typeof(int), null, MappingType.Element);
                 Columns.Add(columnShowInPOS);
-                columnShowInAdd = new DataColumn("ShowInAdd", typeof(bool), null, MappingType.Element);
+                columnShowInAdd = new DataColumn("ShowInAdd", typeof(int), null, MappingType.Element);
                 Columns.Add(columnShowInAdd);
                 columnServiceIcon = new DataColumn("ServiceIcon", typeof(byte[]), null, MappingType.Element);
                 Columns.Add(columnServiceIcon);
@@ -208,13 +208,13 @@ namespace WW.Common.Data
                 set { this[tableww_ExternalServices.TitleColumn] = value; }
             }
 
-            public bool ShowInPOS
+            public int ShowInPOS
             {
                 get
                 {
                     try
                     {
-                        return (bool)this[tableww_ExternalServices.ShowInPOSColumn];
+                        return (int)this[tableww_ExternalServices.ShowInPOSColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -224,13 +224,13 @@ namespace WW.Common.Data
                 set { this[tableww_ExternalServices.ShowInPOSColumn] = value; }
             }
 
-            public bool ShowInAdd
+            public int ShowInAdd
             {
                 get
                 {
                     try
                     {
-                        return (bool)this[tableww_ExternalServices.ShowInAddColumn];
+                        return (int)this[tableww_ExternalServices.ShowInAddColumn];
                     }
                     catch (InvalidCastException e)
                     {
