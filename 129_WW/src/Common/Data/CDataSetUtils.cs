@@ -52,7 +52,7 @@ namespace WW.Common.Data
         }
 
         /// <summary>The value as an int; 0 where it is null, DBNull or not a whole number.</summary>
-        public static int ConvertToInt(object value)
+        public static int ConvertToInt(this object value)
         {
             if (value == null || value is DBNull)
             {

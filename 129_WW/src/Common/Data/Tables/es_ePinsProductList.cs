@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,9 +6,11 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "es_ePinsProductList" table.</summary>
-        [Serializable]
         public partial class es_ePinsProductListDataTable : TypedTableBase<es_ePinsProductListRow>
         {
+            private DataColumn columnSKU;
+            private DataColumn columnProduct;
+            private DataColumn columnSystemCategory;
 
             public es_ePinsProductListDataTable()
             {
@@ -17,6 +18,21 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn SKUColumn
+            {
+                get { return columnSKU; }
+            }
+
+            public DataColumn ProductColumn
+            {
+                get { return columnProduct; }
+            }
+
+            public DataColumn SystemCategoryColumn
+            {
+                get { return columnSystemCategory; }
             }
 
             public int Count
@@ -53,10 +69,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnSKU = Columns["SKU"];
+                columnProduct = Columns["Product"];
+                columnSystemCategory = Columns["SystemCategory"];
             }
 
             private void InitClass()
             {
+                columnSKU = new DataColumn("SKU", typeof(string), null, MappingType.Element);
+                Columns.Add(columnSKU);
+                columnProduct = new DataColumn("Product", typeof(string), null, MappingType.Element);
+                Columns.Add(columnProduct);
+                columnSystemCategory = new DataColumn("SystemCategory", typeof(int), null, MappingType.Element);
+                Columns.Add(columnSystemCategory);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +104,64 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablees_ePinsProductList = (es_ePinsProductListDataTable)Table;
+            }
+
+            public string SKU
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablees_ePinsProductList.SKUColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'SKU' in table 'es_ePinsProductList' is DBNull.", e);
+                    }
+                }
+                set { this[tablees_ePinsProductList.SKUColumn] = value; }
+            }
+
+            public string Product
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablees_ePinsProductList.ProductColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Product' in table 'es_ePinsProductList' is DBNull.", e);
+                    }
+                }
+                set { this[tablees_ePinsProductList.ProductColumn] = value; }
+            }
+
+            public int SystemCategory
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablees_ePinsProductList.SystemCategoryColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'SystemCategory' in table 'es_ePinsProductList' is DBNull.", e);
+                    }
+                }
+                set { this[tablees_ePinsProductList.SystemCategoryColumn] = value; }
+            }
+
+            public bool IsSKUNull()
+            {
+                return IsNull(tablees_ePinsProductList.SKUColumn);
+            }
+
+            public bool IsSystemCategoryNull()
+            {
+                return IsNull(tablees_ePinsProductList.SystemCategoryColumn);
             }
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,7 +6,6 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "sl_GatewayType" table.</summary>
-        [Serializable]
         public partial class sl_GatewayTypeDataTable : TypedTableBase<sl_GatewayTypeRow>
         {
 

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,7 +6,6 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "sl_SaleReceiptPayments" table.</summary>
-        [Serializable]
         public partial class sl_SaleReceiptPaymentsDataTable : TypedTableBase<sl_SaleReceiptPaymentsRow>
         {
             private DataColumn columnID;
@@ -269,7 +267,7 @@ namespace WW.Common.Data
                 Columns.Add(columnCreditCardTypeName);
                 columnEmvData = new DataColumn("EmvData", typeof(string), null, MappingType.Element);
                 Columns.Add(columnEmvData);
-                columnAmountLimit = new DataColumn("AmountLimit", typeof(decimal), null, MappingType.Element);
+                columnAmountLimit = new DataColumn("AmountLimit", typeof(string), null, MappingType.Element);
                 Columns.Add(columnAmountLimit);
                 columnAuthorizationCode = new DataColumn("AuthorizationCode", typeof(string), null, MappingType.Element);
                 Columns.Add(columnAuthorizationCode);
@@ -649,13 +647,13 @@ namespace WW.Common.Data
                 set { this[tablesl_SaleReceiptPayments.EmvDataColumn] = value; }
             }
 
-            public decimal AmountLimit
+            public string AmountLimit
             {
                 get
                 {
                     try
                     {
-                        return (decimal)this[tablesl_SaleReceiptPayments.AmountLimitColumn];
+                        return (string)this[tablesl_SaleReceiptPayments.AmountLimitColumn];
                     }
                     catch (InvalidCastException e)
                     {

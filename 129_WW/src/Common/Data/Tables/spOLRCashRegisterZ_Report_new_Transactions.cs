@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,7 +6,6 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "spOLRCashRegisterZ_Report_new_Transactions" table.</summary>
-        [Serializable]
         public partial class spOLRCashRegisterZ_Report_new_TransactionsDataTable : TypedTableBase<spOLRCashRegisterZ_Report_new_TransactionsRow>
         {
             private DataColumn columnSaleAmount;

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,9 +6,17 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "vw_BoostProductDescription" table.</summary>
-        [Serializable]
         public partial class vw_BoostProductDescriptionDataTable : TypedTableBase<vw_BoostProductDescriptionRow>
         {
+            private DataColumn columnTransactionID;
+            private DataColumn columnCreatedTSUTC;
+            private DataColumn columnMerchantName;
+            private DataColumn columnServiceProvider;
+            private DataColumn columnAccountNumber;
+            private DataColumn columnPaymentValue;
+            private DataColumn columnCustomerFee;
+            private DataColumn columnAmmountPaid;
+            private DataColumn columnSmallReceiptText;
 
             public vw_BoostProductDescriptionDataTable()
             {
@@ -17,6 +24,51 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn TransactionIDColumn
+            {
+                get { return columnTransactionID; }
+            }
+
+            public DataColumn CreatedTSUTCColumn
+            {
+                get { return columnCreatedTSUTC; }
+            }
+
+            public DataColumn MerchantNameColumn
+            {
+                get { return columnMerchantName; }
+            }
+
+            public DataColumn ServiceProviderColumn
+            {
+                get { return columnServiceProvider; }
+            }
+
+            public DataColumn AccountNumberColumn
+            {
+                get { return columnAccountNumber; }
+            }
+
+            public DataColumn PaymentValueColumn
+            {
+                get { return columnPaymentValue; }
+            }
+
+            public DataColumn CustomerFeeColumn
+            {
+                get { return columnCustomerFee; }
+            }
+
+            public DataColumn AmmountPaidColumn
+            {
+                get { return columnAmmountPaid; }
+            }
+
+            public DataColumn SmallReceiptTextColumn
+            {
+                get { return columnSmallReceiptText; }
             }
 
             public int Count
@@ -53,10 +105,37 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnTransactionID = Columns["TransactionID"];
+                columnCreatedTSUTC = Columns["CreatedTSUTC"];
+                columnMerchantName = Columns["MerchantName"];
+                columnServiceProvider = Columns["ServiceProvider"];
+                columnAccountNumber = Columns["AccountNumber"];
+                columnPaymentValue = Columns["PaymentValue"];
+                columnCustomerFee = Columns["CustomerFee"];
+                columnAmmountPaid = Columns["AmmountPaid"];
+                columnSmallReceiptText = Columns["SmallReceiptText"];
             }
 
             private void InitClass()
             {
+                columnTransactionID = new DataColumn("TransactionID", typeof(string), null, MappingType.Element);
+                Columns.Add(columnTransactionID);
+                columnCreatedTSUTC = new DataColumn("CreatedTSUTC", typeof(string), null, MappingType.Element);
+                Columns.Add(columnCreatedTSUTC);
+                columnMerchantName = new DataColumn("MerchantName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnMerchantName);
+                columnServiceProvider = new DataColumn("ServiceProvider", typeof(string), null, MappingType.Element);
+                Columns.Add(columnServiceProvider);
+                columnAccountNumber = new DataColumn("AccountNumber", typeof(string), null, MappingType.Element);
+                Columns.Add(columnAccountNumber);
+                columnPaymentValue = new DataColumn("PaymentValue", typeof(decimal), null, MappingType.Element);
+                Columns.Add(columnPaymentValue);
+                columnCustomerFee = new DataColumn("CustomerFee", typeof(decimal), null, MappingType.Element);
+                Columns.Add(columnCustomerFee);
+                columnAmmountPaid = new DataColumn("AmmountPaid", typeof(decimal), null, MappingType.Element);
+                Columns.Add(columnAmmountPaid);
+                columnSmallReceiptText = new DataColumn("SmallReceiptText", typeof(string), null, MappingType.Element);
+                Columns.Add(columnSmallReceiptText);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +158,155 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablevw_BoostProductDescription = (vw_BoostProductDescriptionDataTable)Table;
+            }
+
+            public string TransactionID
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablevw_BoostProductDescription.TransactionIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'TransactionID' in table 'vw_BoostProductDescription' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_BoostProductDescription.TransactionIDColumn] = value; }
+            }
+
+            public string CreatedTSUTC
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablevw_BoostProductDescription.CreatedTSUTCColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'CreatedTSUTC' in table 'vw_BoostProductDescription' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_BoostProductDescription.CreatedTSUTCColumn] = value; }
+            }
+
+            public string MerchantName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablevw_BoostProductDescription.MerchantNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'MerchantName' in table 'vw_BoostProductDescription' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_BoostProductDescription.MerchantNameColumn] = value; }
+            }
+
+            public string ServiceProvider
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablevw_BoostProductDescription.ServiceProviderColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ServiceProvider' in table 'vw_BoostProductDescription' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_BoostProductDescription.ServiceProviderColumn] = value; }
+            }
+
+            public string AccountNumber
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablevw_BoostProductDescription.AccountNumberColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'AccountNumber' in table 'vw_BoostProductDescription' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_BoostProductDescription.AccountNumberColumn] = value; }
+            }
+
+            public decimal PaymentValue
+            {
+                get
+                {
+                    try
+                    {
+                        return (decimal)this[tablevw_BoostProductDescription.PaymentValueColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'PaymentValue' in table 'vw_BoostProductDescription' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_BoostProductDescription.PaymentValueColumn] = value; }
+            }
+
+            public decimal CustomerFee
+            {
+                get
+                {
+                    try
+                    {
+                        return (decimal)this[tablevw_BoostProductDescription.CustomerFeeColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'CustomerFee' in table 'vw_BoostProductDescription' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_BoostProductDescription.CustomerFeeColumn] = value; }
+            }
+
+            public decimal AmmountPaid
+            {
+                get
+                {
+                    try
+                    {
+                        return (decimal)this[tablevw_BoostProductDescription.AmmountPaidColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'AmmountPaid' in table 'vw_BoostProductDescription' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_BoostProductDescription.AmmountPaidColumn] = value; }
+            }
+
+            public string SmallReceiptText
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablevw_BoostProductDescription.SmallReceiptTextColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'SmallReceiptText' in table 'vw_BoostProductDescription' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_BoostProductDescription.SmallReceiptTextColumn] = value; }
+            }
+
+            public bool IsServiceProviderNull()
+            {
+                return IsNull(tablevw_BoostProductDescription.ServiceProviderColumn);
             }
         }
     }

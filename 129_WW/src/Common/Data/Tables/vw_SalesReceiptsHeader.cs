@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,7 +6,6 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "vw_SalesReceiptsHeader" table.</summary>
-        [Serializable]
         public partial class vw_SalesReceiptsHeaderDataTable : TypedTableBase<vw_SalesReceiptsHeaderRow>
         {
             private DataColumn columnModifiedTSUTC;
@@ -48,6 +46,7 @@ namespace WW.Common.Data
             private DataColumn columnIsCompletedTransaction;
             private DataColumn columnVoided;
             private DataColumn columnEmvDisclaimer;
+            private DataColumn columnCreditCardProcessor;
 
             public vw_SalesReceiptsHeaderDataTable()
             {
@@ -247,6 +246,11 @@ namespace WW.Common.Data
                 get { return columnEmvDisclaimer; }
             }
 
+            public DataColumn CreditCardProcessorColumn
+            {
+                get { return columnCreditCardProcessor; }
+            }
+
             public int Count
             {
                 get { return Rows.Count; }
@@ -319,6 +323,7 @@ namespace WW.Common.Data
                 columnIsCompletedTransaction = Columns["IsCompletedTransaction"];
                 columnVoided = Columns["Voided"];
                 columnEmvDisclaimer = Columns["EmvDisclaimer"];
+                columnCreditCardProcessor = Columns["CreditCardProcessor"];
             }
 
             private void InitClass()
@@ -399,6 +404,8 @@ namespace WW.Common.Data
                 Columns.Add(columnVoided);
                 columnEmvDisclaimer = new DataColumn("EmvDisclaimer", typeof(string), null, MappingType.Element);
                 Columns.Add(columnEmvDisclaimer);
+                columnCreditCardProcessor = new DataColumn("CreditCardProcessor", typeof(string), null, MappingType.Element);
+                Columns.Add(columnCreditCardProcessor);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -1029,6 +1036,22 @@ namespace WW.Common.Data
                     }
                 }
                 set { this[tablevw_SalesReceiptsHeader.EmvDisclaimerColumn] = value; }
+            }
+
+            public string CreditCardProcessor
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablevw_SalesReceiptsHeader.CreditCardProcessorColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'CreditCardProcessor' in table 'vw_SalesReceiptsHeader' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_SalesReceiptsHeader.CreditCardProcessorColumn] = value; }
             }
 
             public bool IsModifiedTSNull()

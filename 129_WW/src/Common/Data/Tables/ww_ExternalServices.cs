@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,7 +6,6 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "ww_ExternalServices" table.</summary>
-        [Serializable]
         public partial class ww_ExternalServicesDataTable : TypedTableBase<ww_ExternalServicesRow>
         {
             private DataColumn columnCode;
