@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,9 +6,9 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "BUGReportUrl" table.</summary>
-        [Serializable]
         public partial class BUGReportUrlDataTable : TypedTableBase<BUGReportUrlRow>
         {
+            private DataColumn columnUrl;
 
             public BUGReportUrlDataTable()
             {
@@ -17,6 +16,11 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn UrlColumn
+            {
+                get { return columnUrl; }
             }
 
             public int Count
@@ -53,10 +57,13 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnUrl = Columns["Url"];
             }
 
             private void InitClass()
             {
+                columnUrl = new DataColumn("Url", typeof(string), null, MappingType.Element);
+                Columns.Add(columnUrl);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +86,22 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableBUGReportUrl = (BUGReportUrlDataTable)Table;
+            }
+
+            public string Url
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableBUGReportUrl.UrlColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Url' in table 'BUGReportUrl' is DBNull.", e);
+                    }
+                }
+                set { this[tableBUGReportUrl.UrlColumn] = value; }
             }
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,9 +6,10 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "BusinessTypes" table.</summary>
-        [Serializable]
         public partial class BusinessTypesDataTable : TypedTableBase<BusinessTypesRow>
         {
+            private DataColumn columnID;
+            private DataColumn columnTypeName;
 
             public BusinessTypesDataTable()
             {
@@ -17,6 +17,16 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn IDColumn
+            {
+                get { return columnID; }
+            }
+
+            public DataColumn TypeNameColumn
+            {
+                get { return columnTypeName; }
             }
 
             public int Count
@@ -39,6 +49,11 @@ namespace WW.Common.Data
                 Rows.Add(row);
             }
 
+            public BusinessTypesRow FindByID(int ID)
+            {
+                return (BusinessTypesRow)Rows.Find(new object[] { ID });
+            }
+
             public override DataTable Clone()
             {
                 BusinessTypesDataTable clone = (BusinessTypesDataTable)base.Clone();
@@ -53,10 +68,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnID = Columns["ID"];
+                columnTypeName = Columns["TypeName"];
             }
 
             private void InitClass()
             {
+                columnID = new DataColumn("ID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnID);
+                columnTypeName = new DataColumn("TypeName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnTypeName);
+                Constraints.Add(new UniqueConstraint("BusinessTypes_Key", new DataColumn[] { columnID }, true));
+                columnID.AllowDBNull = false;
+                columnID.Unique = true;
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +103,38 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableBusinessTypes = (BusinessTypesDataTable)Table;
+            }
+
+            public int ID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tableBusinessTypes.IDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ID' in table 'BusinessTypes' is DBNull.", e);
+                    }
+                }
+                set { this[tableBusinessTypes.IDColumn] = value; }
+            }
+
+            public string TypeName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableBusinessTypes.TypeNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'TypeName' in table 'BusinessTypes' is DBNull.", e);
+                    }
+                }
+                set { this[tableBusinessTypes.TypeNameColumn] = value; }
             }
         }
     }

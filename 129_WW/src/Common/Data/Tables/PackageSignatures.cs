@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,9 +6,9 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "PackageSignatures" table.</summary>
-        [Serializable]
         public partial class PackageSignaturesDataTable : TypedTableBase<PackageSignaturesRow>
         {
+            private DataColumn columnSignature;
 
             public PackageSignaturesDataTable()
             {
@@ -17,6 +16,11 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn SignatureColumn
+            {
+                get { return columnSignature; }
             }
 
             public int Count
@@ -53,10 +57,13 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnSignature = Columns["Signature"];
             }
 
             private void InitClass()
             {
+                columnSignature = new DataColumn("Signature", typeof(string), null, MappingType.Element);
+                Columns.Add(columnSignature);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +86,27 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablePackageSignatures = (PackageSignaturesDataTable)Table;
+            }
+
+            public string Signature
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablePackageSignatures.SignatureColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Signature' in table 'PackageSignatures' is DBNull.", e);
+                    }
+                }
+                set { this[tablePackageSignatures.SignatureColumn] = value; }
+            }
+
+            public bool IsSignatureNull()
+            {
+                return IsNull(tablePackageSignatures.SignatureColumn);
             }
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,9 +6,11 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "sl_SaleReceiptItemTaxReport" table.</summary>
-        [Serializable]
         public partial class sl_SaleReceiptItemTaxReportDataTable : TypedTableBase<sl_SaleReceiptItemTaxReportRow>
         {
+            private DataColumn columnTaxID;
+            private DataColumn columnTaxShortName;
+            private DataColumn columnTaxAmount;
 
             public sl_SaleReceiptItemTaxReportDataTable()
             {
@@ -17,6 +18,21 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn TaxIDColumn
+            {
+                get { return columnTaxID; }
+            }
+
+            public DataColumn TaxShortNameColumn
+            {
+                get { return columnTaxShortName; }
+            }
+
+            public DataColumn TaxAmountColumn
+            {
+                get { return columnTaxAmount; }
             }
 
             public int Count
@@ -53,10 +69,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnTaxID = Columns["TaxID"];
+                columnTaxShortName = Columns["TaxShortName"];
+                columnTaxAmount = Columns["TaxAmount"];
             }
 
             private void InitClass()
             {
+                columnTaxID = new DataColumn("TaxID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnTaxID);
+                columnTaxShortName = new DataColumn("TaxShortName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnTaxShortName);
+                columnTaxAmount = new DataColumn("TaxAmount", typeof(decimal), null, MappingType.Element);
+                Columns.Add(columnTaxAmount);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +104,54 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablesl_SaleReceiptItemTaxReport = (sl_SaleReceiptItemTaxReportDataTable)Table;
+            }
+
+            public int TaxID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablesl_SaleReceiptItemTaxReport.TaxIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'TaxID' in table 'sl_SaleReceiptItemTaxReport' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_SaleReceiptItemTaxReport.TaxIDColumn] = value; }
+            }
+
+            public string TaxShortName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablesl_SaleReceiptItemTaxReport.TaxShortNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'TaxShortName' in table 'sl_SaleReceiptItemTaxReport' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_SaleReceiptItemTaxReport.TaxShortNameColumn] = value; }
+            }
+
+            public decimal TaxAmount
+            {
+                get
+                {
+                    try
+                    {
+                        return (decimal)this[tablesl_SaleReceiptItemTaxReport.TaxAmountColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'TaxAmount' in table 'sl_SaleReceiptItemTaxReport' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_SaleReceiptItemTaxReport.TaxAmountColumn] = value; }
             }
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,9 +6,9 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "ww_CustomerSignature" table.</summary>
-        [Serializable]
         public partial class ww_CustomerSignatureDataTable : TypedTableBase<ww_CustomerSignatureRow>
         {
+            private DataColumn columnCustomerSignature;
 
             public ww_CustomerSignatureDataTable()
             {
@@ -17,6 +16,11 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn CustomerSignatureColumn
+            {
+                get { return columnCustomerSignature; }
             }
 
             public int Count
@@ -53,10 +57,13 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnCustomerSignature = Columns["CustomerSignature"];
             }
 
             private void InitClass()
             {
+                columnCustomerSignature = new DataColumn("CustomerSignature", typeof(byte[]), null, MappingType.Element);
+                Columns.Add(columnCustomerSignature);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +86,22 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableww_CustomerSignature = (ww_CustomerSignatureDataTable)Table;
+            }
+
+            public byte[] CustomerSignature
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte[])this[tableww_CustomerSignature.CustomerSignatureColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'CustomerSignature' in table 'ww_CustomerSignature' is DBNull.", e);
+                    }
+                }
+                set { this[tableww_CustomerSignature.CustomerSignatureColumn] = value; }
             }
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 
 namespace WW.Common.Data
@@ -7,9 +6,11 @@ namespace WW.Common.Data
     public partial class WirelessDataSet
     {
         /// <summary>The "ww_MyCompany" table.</summary>
-        [Serializable]
         public partial class ww_MyCompanyDataTable : TypedTableBase<ww_MyCompanyRow>
         {
+            private DataColumn columnCompanyLegalName;
+            private DataColumn columnFullName;
+            private DataColumn columnEmail;
 
             public ww_MyCompanyDataTable()
             {
@@ -17,6 +18,21 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn CompanyLegalNameColumn
+            {
+                get { return columnCompanyLegalName; }
+            }
+
+            public DataColumn FullNameColumn
+            {
+                get { return columnFullName; }
+            }
+
+            public DataColumn EmailColumn
+            {
+                get { return columnEmail; }
             }
 
             public int Count
@@ -53,10 +69,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnCompanyLegalName = Columns["CompanyLegalName"];
+                columnFullName = Columns["FullName"];
+                columnEmail = Columns["Email"];
             }
 
             private void InitClass()
             {
+                columnCompanyLegalName = new DataColumn("CompanyLegalName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnCompanyLegalName);
+                columnFullName = new DataColumn("FullName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnFullName);
+                columnEmail = new DataColumn("Email", typeof(string), null, MappingType.Element);
+                Columns.Add(columnEmail);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -79,6 +104,59 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableww_MyCompany = (ww_MyCompanyDataTable)Table;
+            }
+
+            public string CompanyLegalName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableww_MyCompany.CompanyLegalNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'CompanyLegalName' in table 'ww_MyCompany' is DBNull.", e);
+                    }
+                }
+                set { this[tableww_MyCompany.CompanyLegalNameColumn] = value; }
+            }
+
+            public string FullName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableww_MyCompany.FullNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'FullName' in table 'ww_MyCompany' is DBNull.", e);
+                    }
+                }
+                set { this[tableww_MyCompany.FullNameColumn] = value; }
+            }
+
+            public string Email
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableww_MyCompany.EmailColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Email' in table 'ww_MyCompany' is DBNull.", e);
+                    }
+                }
+                set { this[tableww_MyCompany.EmailColumn] = value; }
+            }
+
+            public bool IsEmailNull()
+            {
+                return IsNull(tableww_MyCompany.EmailColumn);
             }
         }
     }
