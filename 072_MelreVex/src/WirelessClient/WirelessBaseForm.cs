@@ -354,7 +354,7 @@ namespace WirelessClient
 				return;
 			}
 
-			ReleaseModalChild();
+			UnlockDock();
 
 			modalChildForm = childForm;
 			childForm.Closed += new EventHandler(ModalChildForm_Closed);
@@ -373,7 +373,11 @@ namespace WirelessClient
 			childForm.Activate();
 		}
 
-		private void ReleaseModalChild()
+		/// <summary>
+		/// Ends the hold of DoModal before its child closes: the screen is enabled again and no
+		/// longer follows the child.
+		/// </summary>
+		public void UnlockDock()
 		{
 			if (modalChildForm != null)
 			{
@@ -390,7 +394,7 @@ namespace WirelessClient
 				return;
 			}
 
-			ReleaseModalChild();
+			UnlockDock();
 			if (!this.IsDisposed && this.Visible)
 			{
 				this.Activate();
@@ -437,6 +441,26 @@ namespace WirelessClient
 		public virtual bool HasChanges()
 		{
 			return false;
+		}
+		#endregion
+
+		#region Bindings
+		/// <summary>
+		/// Makes the controls bound to dataSourceToRefresh show its current values again, keeping
+		/// the current row.
+		/// </summary>
+		public virtual void RefreshBinding(object dataSourceToRefresh)
+		{
+			BindingManagerBase manager = this.BindingContext[dataSourceToRefresh];
+			int position = manager.Position;
+			manager.SuspendBinding();
+			manager.ResumeBinding();
+			manager.Position = position;
+			CurrencyManager currencyManager = manager as CurrencyManager;
+			if (currencyManager != null)
+			{
+				currencyManager.Refresh();
+			}
 		}
 		#endregion
 
