@@ -30,8 +30,8 @@ namespace WirelessClient
 
 		#region Private Variables
 		/// <summary>
-		/// Tiny button the screens place behind their own controls. It is the form's AcceptButton,
-		/// so Enter in a single-line field does not reach another default button.
+		/// The form's AcceptButton: Enter clicks it, and a screen hooks its Click for what Enter
+		/// does there. Screens place it, tiny, behind their own controls.
 		/// </summary>
 		protected System.Windows.Forms.Button btnAccept;
 
@@ -39,8 +39,6 @@ namespace WirelessClient
 		/// The screen's own dataset; screens bind to it through <see cref="dataset"/>.
 		/// </summary>
 		protected WirelessDataSet dataset_internal;
-
-		private System.ComponentModel.IContainer components = null;
 
 		/// <summary>
 		/// The child shown by DoModal; while it is set this form is disabled.
@@ -76,21 +74,6 @@ namespace WirelessClient
 			this.applicationClient = applicationClient;
 		}
 		#endregion
-
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				if (components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose(disposing);
-		}
 
 		#region Windows Form Designer generated code
 		private void InitializeComponent()
@@ -338,8 +321,8 @@ namespace WirelessClient
 		#region Modal children
 		/// <summary>
 		/// Shows childForm in front of this screen and disables this screen until the child
-		/// closes. It returns at once; the caller learns of the result through the child's events.
-		/// An MDI screen's child joins the same MDI parent unless it has one already.
+		/// closes (or UnlockDock). It returns at once; the caller learns of the result through the
+		/// child's events.
 		/// </summary>
 		public void DoModal(Form childForm)
 		{
@@ -359,13 +342,11 @@ namespace WirelessClient
 			modalChildForm = childForm;
 			childForm.Closed += new EventHandler(ModalChildForm_Closed);
 
-			if (this.MdiParent != null && childForm.MdiParent == null && childForm.TopLevel && !childForm.Modal)
+			// A top-level child stays in front of the window this screen lives in; an MDI child
+			// (its MdiParent set by the caller or its constructor) is shown in the MDI area.
+			if (childForm.MdiParent == null && childForm.Owner == null && childForm.TopLevel)
 			{
-				childForm.MdiParent = this.MdiParent;
-			}
-			else if (childForm.MdiParent == null && childForm.Owner == null)
-			{
-				childForm.Owner = this.TopLevel ? this : this.MdiParent;
+				childForm.Owner = this.MdiParent ?? this.FindForm();
 			}
 
 			this.Enabled = false;
