@@ -30,7 +30,7 @@ using WirelessContract = MelreVex.Wireless.Contract;
 
 namespace WirelessClient
 {
-	public class Web2LoginScreen : MelreVex.Wireless.Client.WirelessBaseForm
+	public class Web2LoginScreen : WirelessClient.WirelessBaseForm
 	{
 		private const int maxLogonAttempt = 3;
 		private delegate void OnEndConnect(wscommon.ResponseMessage response);

@@ -36,7 +36,7 @@ using ValnoLia.Documents.Document.ClassMaps;
 
 namespace ValnoLia.Documents.UI.Components.Document.PO
 {
-	public partial class DocumentReport : WirelessBaseForm
+	public partial class DocumentReport : global::WirelessClient.WirelessBaseForm
 	{
 		private int vDocumentTypeID;
 		

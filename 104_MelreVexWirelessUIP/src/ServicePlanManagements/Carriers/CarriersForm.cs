@@ -504,7 +504,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
             Type pmType = Type.GetType("MelreVex.Manage.Product.ProductManager,ClientLibrary");
 
             string stat = e.Cell.Value.ToString();
-            MelreVex.Wireless.UIP.WirelessBaseForm pmForm = Activator.CreateInstance(pmType, ApplicationClient.Instance) as WirelessBaseForm;
+            WirelessBaseForm pmForm = Activator.CreateInstance(pmType, ApplicationClient.Instance) as WirelessBaseForm;
 
             if (val == stat)
             {

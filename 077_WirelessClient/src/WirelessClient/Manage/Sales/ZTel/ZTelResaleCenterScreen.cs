@@ -7,7 +7,7 @@ using WW.Common.Data;
 
 namespace WirelessClient.Manage.Sales.ZTel
 {	
-    public partial class ZTelResaleCenterScreen : MelreVex.Wireless.Client.WirelessBaseForm 
+    public partial class ZTelResaleCenterScreen : WirelessClient.WirelessBaseForm 
     {
         private System.Windows.Forms.Panel pnlControl;
         private System.Windows.Forms.Button btnRefresh;
