@@ -1,0 +1,12 @@
+using System;
+
+namespace MelreVex.Wireless.Business
+{
+	/// <summary>
+	/// DictContactInformationTypeItem
+	/// </summary>
+	[Serializable]
+	public class DictContactInformationTypeItem
+	{
+	}
+}

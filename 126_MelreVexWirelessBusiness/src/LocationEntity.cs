@@ -1,0 +1,12 @@
+using System;
+
+namespace MelreVex.Wireless.Business
+{
+	/// <summary>
+	/// LocationEntity
+	/// </summary>
+	[Serializable]
+	public class LocationEntity
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace MelreVex.Wireless.Business.Sales
+{
+	/// <summary>
+	/// Receipt
+	/// </summary>
+	[Serializable]
+	public class Receipt
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace MelreVex.Wireless.Business.Sales
+{
+	/// <summary>
+	/// ServiceProductFlags
+	/// </summary>
+	[Serializable]
+	public class ServiceProductFlags
+	{
+	}
+}

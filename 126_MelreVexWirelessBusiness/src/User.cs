@@ -1,0 +1,12 @@
+using System;
+
+namespace MelreVex.Wireless.Business
+{
+	/// <summary>
+	/// User
+	/// </summary>
+	[Serializable]
+	public class User
+	{
+	}
+}
