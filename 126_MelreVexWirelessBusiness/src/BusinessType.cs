@@ -1,12 +1,14 @@
 namespace MelreVex.Wireless.Business
 {
 	/// <summary>
-	/// Kinds of business in the address book.
+	/// Kinds of business in the address book (the ids of the BusinessTypes table).
 	/// </summary>
 	public enum BusinessType
 	{
-		COMPANY,
-		VENDOR,
-		MasterDealer
+		VENDOR = 1,
+		Vendor = VENDOR,
+		COMPANY = 2,
+		MasterDealer = 3,
+		Manufacturer = 4
 	}
 }

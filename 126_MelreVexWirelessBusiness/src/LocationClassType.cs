@@ -1,10 +1,18 @@
+using System;
+
 namespace MelreVex.Wireless.Business
 {
 	/// <summary>
-	/// Classes of location.
+	/// What a location serves as; a location may be several at once.
 	/// </summary>
+	[Flags]
 	public enum LocationClassType
 	{
-		None
+		None = 0,
+		Store = 1,
+		CorporateOffice = 2,
+		Warehouse = 4,
+		Hurst = 8,
+		Reladex = 16
 	}
 }

@@ -1,12 +1,17 @@
-using System;
-
 namespace MelreVex.Wireless.Business
 {
 	/// <summary>
-	/// LocationEntity
+	/// The levels of the location tree (LocationItem.LocationTypeID); None selects any level.
 	/// </summary>
-	[Serializable]
-	public class LocationEntity
+	public enum LocationEntity
 	{
+		Unknown = -1,
+		None = 0,
+		NONE = None,
+		Division = 1,
+		Region = 2,
+		District = 3,
+		Store = 4,
+		Terminal = 5
 	}
 }
