@@ -3,11 +3,12 @@ using System;
 namespace MelreVex.Wireless.Business.Sales
 {
 	/// <summary>
-	/// The product of a sale line as the register found it: identity, prices and limits, taxes,
-	/// serials, the device and SIM it is linked to, and the activation or service data it carries.
+	/// The product of a sale line as the register found it: prices and limits, taxes, serials, and
+	/// the activation or service data it carries. A looked-up product becomes the new line itself,
+	/// so it is a <see cref="SaleItem"/> whose ProductDescription is itself.
 	/// </summary>
 	[Serializable]
-	public class ProductDescription : BusinessEntity
+	public class ProductDescription : SaleItem
 	{
 		/// <summary>
 		/// System categories the register tests a product for.
@@ -19,26 +20,18 @@ namespace MelreVex.Wireless.Business.Sales
 		}
 
 		#region "private fields"
-		private int _productID;
 		private string _upc;
 		private string _upcAlias;
 		private string _sku;
 		private string _shortDescription;
 		private string _active = "Y";
 		private int _storeID;
-		private int _departmentId;
-		private int _systemCategory;
 		private int _productLastVersionID;
-		private int _quantity;
 		private decimal _salePrice;
 		private decimal _realSalePrice;
 		private decimal _minPrice;
 		private decimal _realMinPrice;
 		private decimal _maxPrice;
-		private decimal _productCost;
-		private decimal _discount;
-		private string _discounts;
-		private decimal _equipmentRebate;
 		private decimal _mrc;
 		private int _taxCode;
 		private double _taxValue;
@@ -47,28 +40,16 @@ namespace MelreVex.Wireless.Business.Sales
 		private int _isAllowedTaxChange;
 		private int _methodOfTax;
 		private bool _valueOfTax;
-		private Tuple<int, decimal, decimal>[] _taxList;
-		private string _serial;
 		private string _serial2;
 		private string _serial3;
 		private string _serial4;
 		private Guid _guidID = Guid.Empty;
 		private Guid _guidLinkedID = Guid.Empty;
-		private int _bundleID;
-		private object _masterProductID;
-		private string _masterProductSerial;
-		private object _linkedSIM;
 		private object _linkedSIMProductId;
-		private string _linkedSIMSerial;
-		private bool _linkSimFreeSell;
-		private bool _linkSimFreeReceive;
 		private string _extServiceinfo = "";
 		private string _serviceinfo;
 		private bool _isFinanced;
 		private bool _isProfit;
-		private bool _isTradeInProduct;
-		private string _reasonCodeName;
-		private string _tradeInGradeCodeName;
 		private string _contractTerms;
 		private string _activationTypeName;
 		private string _carrierName;
@@ -87,12 +68,6 @@ namespace MelreVex.Wireless.Business.Sales
 
 		public ProductDescription()
 		{
-		}
-
-		public int ProductID
-		{
-			get { return _productID; }
-			set { SetField(ref _productID, value); }
 		}
 
 		public string UPC
@@ -140,21 +115,6 @@ namespace MelreVex.Wireless.Business.Sales
 			set { SetField(ref _storeID, value); }
 		}
 
-		public int DepartmentId
-		{
-			get { return _departmentId; }
-			set { SetField(ref _departmentId, value); }
-		}
-
-		/// <summary>
-		/// The product's system category (1 cell phone, 2 SIM, ...).
-		/// </summary>
-		public int SystemCategory
-		{
-			get { return _systemCategory; }
-			set { SetField(ref _systemCategory, value); }
-		}
-
 		/// <summary>
 		/// The product's last version id in the catalog.
 		/// </summary>
@@ -162,15 +122,6 @@ namespace MelreVex.Wireless.Business.Sales
 		{
 			get { return _productLastVersionID; }
 			set { SetField(ref _productLastVersionID, value); }
-		}
-
-		/// <summary>
-		/// Units; negative on a return.
-		/// </summary>
-		public int Quantity
-		{
-			get { return _quantity; }
-			set { SetField(ref _quantity, value); }
 		}
 
 		public decimal SalePrice
@@ -213,30 +164,6 @@ namespace MelreVex.Wireless.Business.Sales
 		{
 			get { return _maxPrice; }
 			set { SetField(ref _maxPrice, value); }
-		}
-
-		public decimal ProductCost
-		{
-			get { return _productCost; }
-			set { SetField(ref _productCost, value); }
-		}
-
-		public decimal Discount
-		{
-			get { return _discount; }
-			set { SetField(ref _discount, value); }
-		}
-
-		public string Discounts
-		{
-			get { return _discounts; }
-			set { SetField(ref _discounts, value); }
-		}
-
-		public decimal EquipmentRebate
-		{
-			get { return _equipmentRebate; }
-			set { SetField(ref _equipmentRebate, value); }
 		}
 
 		/// <summary>
@@ -305,21 +232,6 @@ namespace MelreVex.Wireless.Business.Sales
 			set { SetField(ref _valueOfTax, value); }
 		}
 
-		/// <summary>
-		/// The taxes: tax id, percent, amount.
-		/// </summary>
-		public Tuple<int, decimal, decimal>[] TaxList
-		{
-			get { return _taxList; }
-			set { SetField(ref _taxList, value); }
-		}
-
-		public string Serial
-		{
-			get { return _serial; }
-			set { SetField(ref _serial, value); }
-		}
-
 		public string Serial2
 		{
 			get { return _serial2; }
@@ -350,36 +262,6 @@ namespace MelreVex.Wireless.Business.Sales
 			set { SetField(ref _guidLinkedID, value); }
 		}
 
-		public int BundleID
-		{
-			get { return _bundleID; }
-			set { SetField(ref _bundleID, value); }
-		}
-
-		/// <summary>
-		/// The device a SIM is linked to, or null.
-		/// </summary>
-		public object MasterProductID
-		{
-			get { return _masterProductID; }
-			set { SetField(ref _masterProductID, value); }
-		}
-
-		public string MasterProductSerial
-		{
-			get { return _masterProductSerial; }
-			set { SetField(ref _masterProductSerial, value); }
-		}
-
-		/// <summary>
-		/// The SIM product linked to a device, or null.
-		/// </summary>
-		public object LinkedSIM
-		{
-			get { return _linkedSIM; }
-			set { SetField(ref _linkedSIM, value); }
-		}
-
 		/// <summary>
 		/// The SIM product linked to a device, or null.
 		/// </summary>
@@ -387,30 +269,6 @@ namespace MelreVex.Wireless.Business.Sales
 		{
 			get { return _linkedSIMProductId; }
 			set { SetField(ref _linkedSIMProductId, value); }
-		}
-
-		public string LinkedSIMSerial
-		{
-			get { return _linkedSIMSerial; }
-			set { SetField(ref _linkedSIMSerial, value); }
-		}
-
-		/// <summary>
-		/// The linked SIM is sold free with the device.
-		/// </summary>
-		public bool LinkSimFreeSell
-		{
-			get { return _linkSimFreeSell; }
-			set { SetField(ref _linkSimFreeSell, value); }
-		}
-
-		/// <summary>
-		/// The linked SIM is received free with the device.
-		/// </summary>
-		public bool LinkSimFreeReceive
-		{
-			get { return _linkSimFreeReceive; }
-			set { SetField(ref _linkSimFreeReceive, value); }
 		}
 
 		/// <summary>
@@ -441,24 +299,6 @@ namespace MelreVex.Wireless.Business.Sales
 		{
 			get { return _isProfit; }
 			set { SetField(ref _isProfit, value); }
-		}
-
-		public bool IsTradeInProduct
-		{
-			get { return _isTradeInProduct; }
-			set { SetField(ref _isTradeInProduct, value); }
-		}
-
-		public string ReasonCodeName
-		{
-			get { return _reasonCodeName; }
-			set { SetField(ref _reasonCodeName, value); }
-		}
-
-		public string TradeInGradeCodeName
-		{
-			get { return _tradeInGradeCodeName; }
-			set { SetField(ref _tradeInGradeCodeName, value); }
 		}
 
 		public string ContractTerms

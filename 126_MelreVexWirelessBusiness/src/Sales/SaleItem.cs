@@ -140,6 +140,12 @@ namespace MelreVex.Wireless.Business.Sales
 		private List<int> _couponSerialIds;
 		#endregion
 
+		/// <summary>
+		/// Raised after <see cref="TaxList"/> or <see cref="CapTaxList"/> changed.
+		/// </summary>
+		[field: NonSerialized]
+		internal event EventHandler TaxListChanged;
+
 		#region "constructors"
 		public SaleItem()
 		{
@@ -160,11 +166,12 @@ namespace MelreVex.Wireless.Business.Sales
 
 		#region "product"
 		/// <summary>
-		/// The product sold on this line.
+		/// The product sold on this line; a <see cref="Sales.ProductDescription"/> used as the line
+		/// is its own product until another is set.
 		/// </summary>
 		public ProductDescription ProductDescription
 		{
-			get { return _productDescription; }
+			get { return _productDescription ?? (this as ProductDescription); }
 			set { SetField(ref _productDescription, value); }
 		}
 
@@ -364,7 +371,7 @@ namespace MelreVex.Wireless.Business.Sales
 			decimal amount = Math.Abs(ExtendedPrice) - Math.Abs(_equipmentRebate);
 			if (discount > amount)
 				return false;
-			decimal minPrice = _productDescription == null ? 0 : _productDescription.MinPrice;
+			decimal minPrice = ProductDescription == null ? 0 : ProductDescription.MinPrice;
 			if (minPrice > 0 && _quantity != 0)
 				return _unitPrice - discount / Math.Abs(_quantity) >= minPrice;
 			return true;
@@ -378,11 +385,11 @@ namespace MelreVex.Wireless.Business.Sales
 		{
 			if (unitPrice < 0)
 				return false;
-			if (_productDescription == null)
+			if (ProductDescription == null)
 				return true;
-			if (_productDescription.MinPrice > 0 && unitPrice < _productDescription.MinPrice)
+			if (ProductDescription.MinPrice > 0 && unitPrice < ProductDescription.MinPrice)
 				return false;
-			if (_productDescription.MaxPrice > 0 && unitPrice > _productDescription.MaxPrice)
+			if (ProductDescription.MaxPrice > 0 && unitPrice > ProductDescription.MaxPrice)
 				return false;
 			return true;
 		}
@@ -413,7 +420,11 @@ namespace MelreVex.Wireless.Business.Sales
 		public Tuple<int, decimal, decimal>[] TaxList
 		{
 			get { return _taxList; }
-			set { SetField(ref _taxList, value); }
+			set
+			{
+				if (SetField(ref _taxList, value))
+					OnTaxListChanged();
+			}
 		}
 
 		/// <summary>
@@ -422,7 +433,18 @@ namespace MelreVex.Wireless.Business.Sales
 		public Tuple<int, decimal, decimal, decimal, decimal>[] CapTaxList
 		{
 			get { return _capTaxList; }
-			set { SetField(ref _capTaxList, value); }
+			set
+			{
+				if (SetField(ref _capTaxList, value))
+					OnTaxListChanged();
+			}
+		}
+
+		private void OnTaxListChanged()
+		{
+			EventHandler handler = this.TaxListChanged;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -511,11 +533,11 @@ namespace MelreVex.Wireless.Business.Sales
 			item.DiscountAmount = _discount + _couponDiscount;
 			item.EquipmentRebateAmount = _equipmentRebate;
 			item.Serial = _serial;
-			item.Taxable = _isTaxUsed && (_productDescription == null || _productDescription.IsTaxable);
+			item.Taxable = _isTaxUsed && (ProductDescription == null || ProductDescription.IsTaxable);
 			item.IsActivation = _isActivatedPhone || _isActivatedPhoneReturn > 0;
-			item.IsFinanced = _productDescription != null && _productDescription.IsFinanced;
+			item.IsFinanced = ProductDescription != null && ProductDescription.IsFinanced;
 			item.EdlpPrice = _edlpPrice;
-			item.SystemCategory = _productDescription != null ? _productDescription.SystemCategory : _systemCategory;
+			item.SystemCategory = ProductDescription != null && !ReferenceEquals(ProductDescription, this) ? ProductDescription.SystemCategory : _systemCategory;
 			item.TaxList = _taxList;
 			return item;
 		}
@@ -634,7 +656,7 @@ namespace MelreVex.Wireless.Business.Sales
 		/// </summary>
 		public bool IsValidProperties
 		{
-			get { return _productDescription != null && _quantity != 0; }
+			get { return ProductDescription != null && _quantity != 0; }
 		}
 
 		public bool IsReturnItem
@@ -693,19 +715,19 @@ namespace MelreVex.Wireless.Business.Sales
 		/// <exception cref="ProductValidationError">The line breaks a rule.</exception>
 		public void CheckValidateSaleItem(bool isNewDiscountMode)
 		{
-			if (_productDescription == null)
+			if (ProductDescription == null)
 				throw new ProductValidationError(string.Format("Line {0}: no product is selected.", _saleItemID));
 			if (_quantity == 0)
 				throw new ProductValidationError(string.Format("{0}: the quantity is zero.", _description));
 			if (_unitPrice < 0)
 				throw new ProductValidationError(string.Format("{0}: the price is negative.", _description));
-			if (_productDescription.MaxPrice > 0 && _unitPrice > _productDescription.MaxPrice)
-				throw new ProductValidationError(string.Format("{0}: the price {1:C} is above the maximum price {2:C}.", _description, _unitPrice, _productDescription.MaxPrice));
-			if (_quantity > 0 && _productDescription.MinPrice > 0)
+			if (ProductDescription.MaxPrice > 0 && _unitPrice > ProductDescription.MaxPrice)
+				throw new ProductValidationError(string.Format("{0}: the price {1:C} is above the maximum price {2:C}.", _description, _unitPrice, ProductDescription.MaxPrice));
+			if (_quantity > 0 && ProductDescription.MinPrice > 0)
 			{
 				decimal netPrice = isNewDiscountMode ? _unitPrice : _unitPrice - _discount / _quantity;
-				if (netPrice < _productDescription.MinPrice)
-					throw new ProductValidationError(string.Format("{0}: the price {1:C} is below the minimum price {2:C}.", _description, netPrice, _productDescription.MinPrice));
+				if (netPrice < ProductDescription.MinPrice)
+					throw new ProductValidationError(string.Format("{0}: the price {1:C} is below the minimum price {2:C}.", _description, netPrice, ProductDescription.MinPrice));
 			}
 			if (!isNewDiscountMode && Math.Abs(_discount) > Math.Abs(ExtendedPrice))
 				throw new ProductValidationError(string.Format("{0}: the discount is greater than the amount.", _description));
@@ -798,9 +820,19 @@ namespace MelreVex.Wireless.Business.Sales
 		public override object Clone()
 		{
 			SaleItem copy = (SaleItem)base.Clone();
-			if (_productDescription != null)
+			copy.TaxListChanged = null;
+			if (_productDescription != null && !ReferenceEquals(_productDescription, this))
 				copy._productDescription = (ProductDescription)_productDescription.Clone();
 			return copy;
+		}
+
+		/// <summary>
+		/// Detaches every listener; the line must not be used afterwards.
+		/// </summary>
+		public override void Dispose()
+		{
+			this.TaxListChanged = null;
+			base.Dispose();
 		}
 	}
 }

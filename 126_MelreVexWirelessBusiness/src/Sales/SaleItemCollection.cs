@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 
 namespace MelreVex.Wireless.Business.Sales
 {
@@ -13,7 +14,14 @@ namespace MelreVex.Wireless.Business.Sales
 		public SaleItemCollection()
 			: base(typeof(SaleItem))
 		{
+			this.ListChanged += new ListChangedEventHandler(SaleItemCollection_ListChanged);
 		}
+
+		/// <summary>
+		/// Raised after the taxes of one of the lines changed.
+		/// </summary>
+		[field: NonSerialized]
+		public event EventHandler TaxListChanged;
 
 		/// <summary>
 		/// The line at the index.
@@ -50,6 +58,28 @@ namespace MelreVex.Wireless.Business.Sales
 		public int IndexOf(SaleItem item)
 		{
 			return ((IList)this).IndexOf(item);
+		}
+
+		/// <summary>
+		/// Listens to the taxes of each line that comes in; a line that leaves is disposed, which
+		/// drops the listener.
+		/// </summary>
+		private void SaleItemCollection_ListChanged(object sender, ListChangedEventArgs e)
+		{
+			if (e.ListChangedType != ListChangedType.ItemAdded && e.ListChangedType != ListChangedType.ItemChanged)
+				return;
+			if (e.NewIndex < 0 || e.NewIndex >= Count)
+				return;
+			SaleItem item = this[e.NewIndex];
+			item.TaxListChanged -= new EventHandler(SaleItem_TaxListChanged);
+			item.TaxListChanged += new EventHandler(SaleItem_TaxListChanged);
+		}
+
+		private void SaleItem_TaxListChanged(object sender, EventArgs e)
+		{
+			EventHandler handler = this.TaxListChanged;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
 		}
 
 		/// <summary>
