@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace MelreVex.Wireless.Business
 {
@@ -8,13 +9,21 @@ namespace MelreVex.Wireless.Business
 	internal static class EntityValue
 	{
 		/// <summary>
-		/// The value as T; the default of T for null or DBNull.
+		/// The value as T; the default of T for null or DBNull. A value the server sent as another
+		/// number type (or a number for an enum, text for a Guid) is converted.
 		/// </summary>
 		public static T As<T>(object value)
 		{
 			if (value == null || value == DBNull.Value)
 				return default(T);
-			return (T)value;
+			if (value is T)
+				return (T)value;
+			Type type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+			if (type.IsEnum)
+				return (T)Enum.ToObject(type, value);
+			if (type == typeof(Guid))
+				return (T)(object)new Guid(Convert.ToString(value, CultureInfo.InvariantCulture));
+			return (T)Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
 		}
 	}
 }

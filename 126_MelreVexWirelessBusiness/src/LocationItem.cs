@@ -21,11 +21,11 @@ namespace MelreVex.Wireless.Business
 		}
 
 		/// <summary>
-		/// The parent location, or null at the top.
+		/// The parent location; 0 at the top.
 		/// </summary>
-		public object ParentID
+		public int ParentID
 		{
-			get { return GetValue("ParentID"); }
+			get { return EntityValue.As<int>(GetValue("ParentID")); }
 			set { SetValue("ParentID", value); }
 		}
 

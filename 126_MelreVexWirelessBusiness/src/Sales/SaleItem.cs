@@ -717,20 +717,23 @@ namespace MelreVex.Wireless.Business.Sales
 		{
 			if (ProductDescription == null)
 				throw new ProductValidationError(string.Format("Line {0}: no product is selected.", _saleItemID));
+			string name = !string.IsNullOrEmpty(_description) ? _description
+				: !string.IsNullOrEmpty(ProductDescription.ShortDescription) ? ProductDescription.ShortDescription
+				: string.Format("Product {0}", _productID);
 			if (_quantity == 0)
-				throw new ProductValidationError(string.Format("{0}: the quantity is zero.", _description));
+				throw new ProductValidationError(string.Format("{0}: the quantity is zero.", name));
 			if (_unitPrice < 0)
-				throw new ProductValidationError(string.Format("{0}: the price is negative.", _description));
+				throw new ProductValidationError(string.Format("{0}: the price is negative.", name));
 			if (ProductDescription.MaxPrice > 0 && _unitPrice > ProductDescription.MaxPrice)
-				throw new ProductValidationError(string.Format("{0}: the price {1:C} is above the maximum price {2:C}.", _description, _unitPrice, ProductDescription.MaxPrice));
+				throw new ProductValidationError(string.Format("{0}: the price {1:C} is above the maximum price {2:C}.", name, _unitPrice, ProductDescription.MaxPrice));
 			if (_quantity > 0 && ProductDescription.MinPrice > 0)
 			{
 				decimal netPrice = isNewDiscountMode ? _unitPrice : _unitPrice - _discount / _quantity;
 				if (netPrice < ProductDescription.MinPrice)
-					throw new ProductValidationError(string.Format("{0}: the price {1:C} is below the minimum price {2:C}.", _description, netPrice, ProductDescription.MinPrice));
+					throw new ProductValidationError(string.Format("{0}: the price {1:C} is below the minimum price {2:C}.", name, netPrice, ProductDescription.MinPrice));
 			}
 			if (!isNewDiscountMode && Math.Abs(_discount) > Math.Abs(ExtendedPrice))
-				throw new ProductValidationError(string.Format("{0}: the discount is greater than the amount.", _description));
+				throw new ProductValidationError(string.Format("{0}: the discount is greater than the amount.", name));
 		}
 		#endregion
 
