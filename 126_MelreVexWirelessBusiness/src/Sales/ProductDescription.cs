@@ -8,7 +8,7 @@ namespace MelreVex.Wireless.Business.Sales
 	/// so it is a <see cref="SaleItem"/> whose ProductDescription is itself.
 	/// </summary>
 	[Serializable]
-	public class ProductDescription : SaleItem
+	public partial class ProductDescription : SaleItem
 	{
 		/// <summary>
 		/// System categories the register tests a product for.

@@ -6,7 +6,7 @@ namespace MelreVex.Wireless.Business.Sales
 	/// The receipt the cash register fills: its sale lines.
 	/// </summary>
 	[Serializable]
-	public class Receipt : BusinessEntity
+	public partial class Receipt : BusinessEntity
 	{
 		private SaleItemCollection _saleItems;
 
