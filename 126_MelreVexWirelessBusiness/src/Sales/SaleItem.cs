@@ -334,12 +334,12 @@ namespace MelreVex.Wireless.Business.Sales
 		}
 
 		/// <summary>
-		/// What the line costs the customer before tax: the extended price less discount and
-		/// equipment rebate.
+		/// What the line costs the customer before tax: the extended price less the discount, the
+		/// discount taking the sign of the quantity (a return gives it back).
 		/// </summary>
 		public decimal Cost
 		{
-			get { return ExtendedPrice - _discount - _equipmentRebate; }
+			get { return ExtendedPrice - _discount * Math.Sign(_quantity); }
 		}
 
 		public decimal ProductCost
@@ -361,15 +361,14 @@ namespace MelreVex.Wireless.Business.Sales
 		}
 
 		/// <summary>
-		/// Whether the discount may be set: it may not exceed the line amount less the rebate, nor
-		/// bring the unit price below the product's minimum price.
+		/// Whether the discount may be set: not negative, not more than the line amount, and not
+		/// bringing the unit price below the product's minimum price.
 		/// </summary>
 		public bool CanSetDiscont(decimal discount)
 		{
 			if (discount < 0)
 				return false;
-			decimal amount = Math.Abs(ExtendedPrice) - Math.Abs(_equipmentRebate);
-			if (discount > amount)
+			if (discount > Math.Abs(ExtendedPrice))
 				return false;
 			decimal minPrice = ProductDescription == null ? 0 : ProductDescription.MinPrice;
 			if (minPrice > 0 && _quantity != 0)
@@ -520,12 +519,13 @@ namespace MelreVex.Wireless.Business.Sales
 		}
 
 		/// <summary>
-		/// The line as the tax calculator takes it.
+		/// The line as the tax calculator takes it (as the register builds it for the receipt).
 		/// </summary>
 		private CalcEntities.ProductItem ToProductItem()
 		{
 			CalcEntities.ProductItem item = new CalcEntities.ProductItem();
-			item.Id = _productID;
+			int realID;
+			item.Id = _realID != null && int.TryParse(Convert.ToString(_realID), out realID) ? realID : _productID;
 			item.Quantity = _quantity;
 			item.UnitPrice = _unitPrice;
 			item.RetailPrice = _activatedPhoneRetailPrice;
@@ -533,7 +533,7 @@ namespace MelreVex.Wireless.Business.Sales
 			item.DiscountAmount = _discount + _couponDiscount;
 			item.EquipmentRebateAmount = _equipmentRebate;
 			item.Serial = _serial;
-			item.Taxable = _isTaxUsed && (ProductDescription == null || ProductDescription.IsTaxable);
+			item.Taxable = _isTaxUsed;
 			item.IsActivation = _isActivatedPhone || _isActivatedPhoneReturn > 0;
 			item.IsFinanced = ProductDescription != null && ProductDescription.IsFinanced;
 			item.EdlpPrice = _edlpPrice;
