@@ -48,7 +48,7 @@ namespace ValnoLia.Client.POSClosing
             // supplies.
             ValnoLia.Contract.POSClosing.OpenRegisterDocument doc = Manager.GetOpeningDocument(MelreVex.Wireless.Client.Config.CRRN,
                 ValnoLia.Documents.UI.WorkspaceCore.GetCurrentLoginedStoreID(), auth.CRUCM.User.AccountName);
-            bool isStarter = (wscommon.Accessible) wscommon.Controls.Accessible.TRUE == WirelessClient.ApplicationClient.ItemPermission("M010A002S001F002F001");
+            bool isStarter = wscommon.Accessible.TRUE == WirelessClient.ApplicationClient.ItemPermission("M010A002S001F002F001");
 
             Form frm = new OpenRegisterScreen(doc, isStarter);
             frm.MdiParent = null; // Detach from MDI to prohibit their movie on top and behind of all MDI childrens.

@@ -118,7 +118,7 @@ namespace ValnoLia.Client.POSClosing
                 return true;
 
             //Check for permission at this point and return appropriate result
-            if (WirelessClient.ApplicationClient.ItemPermission(PermissionSign) == (wscommon.Accessible)wscommon.Controls.Accessible.TRUE)
+            if (WirelessClient.ApplicationClient.ItemPermission(PermissionSign) == wscommon.Accessible.TRUE)
                 return true;
             else
                 return false;

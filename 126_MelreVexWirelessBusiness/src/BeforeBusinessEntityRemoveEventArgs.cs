@@ -4,8 +4,7 @@ using System.ComponentModel;
 namespace MelreVex.Wireless.Business
 {
 	/// <summary>
-	/// Data of <see cref="BusinessEntityCollection.BeforeBusinessEntityRemove"/>: the entity about
-	/// to be removed; a handler sets Cancel to keep it.
+	/// 业务实体删除之前事件参数
 	/// </summary>
 	public class BeforeBusinessEntityRemoveEventArgs : CancelEventArgs
 	{
@@ -16,9 +15,6 @@ namespace MelreVex.Wireless.Business
 			_businessEntity = businessEntity;
 		}
 
-		/// <summary>
-		/// The entity about to be removed.
-		/// </summary>
 		public BusinessEntity BusinessEntity
 		{
 			get { return _businessEntity; }

@@ -1,96 +1,86 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 
 namespace MelreVex.Wireless.Business
 {
 	/// <summary>
-	/// Base of the entities a <see cref="BusinessEntityCollection"/> holds: tells its collection
-	/// when it changed and when it asks to be removed.
+	/// 业务实体基类: the entities that a <see cref="BusinessEntityCollection"/> holds. Each change of
+	/// a value raises <see cref="BusinessEntityChanged"/>, so the collection that holds the entity
+	/// tells its grid; <see cref="Remove"/> asks that collection to drop it.
 	/// </summary>
 	[Serializable]
 	public abstract class BusinessEntity : IDisposable, ICloneable
 	{
-		[NonSerialized]
-		private BusinessEntityChangedEventHandler _businessEntityChanged;
-		[NonSerialized]
-		private BusinessEntityRemoveEventHandler _businessEntityRemove;
+		#region "events"
+		/// <summary>
+		/// 业务实体删除事件 (the holding collection removes the entity).
+		/// </summary>
+		[field: NonSerialized]
+		internal event BusinessEntityRemoveEventHandler BusinessEntityRemove;
 
 		/// <summary>
-		/// Collections create entities through this constructor (Activator).
+		/// 业务实体发生改变事件
 		/// </summary>
-		protected BusinessEntity()
+		[field: NonSerialized]
+		public event BusinessEntityChangedEventHandler BusinessEntityChanged;
+		#endregion
+
+		#region "protected methods"
+		/// <summary>
+		/// Stores a new value in a field; a value that differs from the one held raises
+		/// <see cref="BusinessEntityChanged"/>.
+		/// </summary>
+		/// <returns>True when the value changed.</returns>
+		protected bool SetField<T>(ref T field, T value)
 		{
+			if (EqualityComparer<T>.Default.Equals(field, value))
+				return false;
+			field = value;
+			OnBusinessEntityChanged();
+			return true;
 		}
 
 		/// <summary>
-		/// Raised after a value of the entity changed.
-		/// </summary>
-		public event BusinessEntityChangedEventHandler BusinessEntityChanged
-		{
-			add { _businessEntityChanged += value; }
-			remove { _businessEntityChanged -= value; }
-		}
-
-		/// <summary>
-		/// Raised when the entity asks its collection to remove it.
-		/// </summary>
-		internal event BusinessEntityRemoveEventHandler BusinessEntityRemove
-		{
-			add { _businessEntityRemove += value; }
-			remove { _businessEntityRemove -= value; }
-		}
-
-		/// <summary>
-		/// Tells the collection that a value of the entity changed.
+		/// 引发 BusinessEntityChanged 事件
 		/// </summary>
 		protected virtual void OnBusinessEntityChanged()
 		{
-			BusinessEntityChangedEventHandler handler = _businessEntityChanged;
+			BusinessEntityChangedEventHandler handler = this.BusinessEntityChanged;
 			if (handler != null)
 				handler(this);
 		}
+		#endregion
 
+		#region "public methods"
 		/// <summary>
-		/// Asks the collection that holds the entity to remove it.
+		/// Asks the collection that holds the entity to remove it (and so dispose it).
 		/// </summary>
 		public void Remove()
 		{
-			BusinessEntityRemoveEventHandler handler = _businessEntityRemove;
+			BusinessEntityRemoveEventHandler handler = this.BusinessEntityRemove;
 			if (handler != null)
 				handler(this);
 		}
 
-		#region ICloneable
-
-		object ICloneable.Clone()
-		{
-			return Clone();
-		}
-
 		/// <summary>
-		/// A copy of the entity with the same values and no listeners.
+		/// A copy of the entity's values that belongs to no collection.
 		/// </summary>
-		protected virtual object Clone()
+		public virtual object Clone()
 		{
-			BusinessEntity copy = (BusinessEntity)MemberwiseClone();
-			copy._businessEntityChanged = null;
-			copy._businessEntityRemove = null;
+			BusinessEntity copy = (BusinessEntity)this.MemberwiseClone();
+			copy.BusinessEntityRemove = null;
+			copy.BusinessEntityChanged = null;
 			return copy;
 		}
 
-		#endregion
-
-		#region IDisposable
-
 		/// <summary>
-		/// Drops the listeners: the entity no longer reports to a collection.
+		/// Detaches every listener; the entity must not be used afterwards.
 		/// </summary>
 		public virtual void Dispose()
 		{
-			_businessEntityChanged = null;
-			_businessEntityRemove = null;
+			this.BusinessEntityRemove = null;
+			this.BusinessEntityChanged = null;
 		}
-
 		#endregion
 	}
 }

@@ -31,12 +31,12 @@ namespace WirelessClient
     {
       // Vendors, manufacturers and master dealers share one address-book screen; the business type
       // set after creation decides which list it shows.
-      CreateVendorsForm().SetBusinessType(BusinessType.Vendor);
+      CreateVendorsForm().SetBusinessType(BusinessType.Vendor, true);
     }
 
     public void ShowManufacturers()
     {
-      CreateVendorsForm().SetBusinessType(BusinessType.Manufacturer);
+      CreateVendorsForm().SetBusinessType(BusinessType.Manufacturer, true);
     }
 
     public void ShowCarriers()
@@ -46,7 +46,7 @@ namespace WirelessClient
 
     public void ShowMasterDealers()
     {
-      CreateVendorsForm().SetBusinessType(BusinessType.MasterDealer);
+      CreateVendorsForm().SetBusinessType(BusinessType.MasterDealer, true);
     }
 
     public void ShowProductCatergoryManager()

@@ -847,7 +847,7 @@ namespace MelreVex.Manage.PurchaseOrders
             this.Signature = "M011A012";
 		    // Without screen access, Init stops before binding. The grids then have no data
 		    // source, and the later handlers that read it are not guarded for that.
-		    if (isAccessAllowed() != WirelessClient.CommonLibrary.Accessible.Granted)
+		    if (isAccessAllowed() != wscommon.Accessible.Granted)
                 return;
 
             // Save, Void and Delete_Serial are each tied to their own signature for the default

@@ -77,7 +77,6 @@ using ActivationsResult = ValnoLia.Documents.Contract.Sale.ActivationsResult;
 using BaseForm = ValnoLia.Client.Interfaces.BaseForm;
 using CashRegisterForm = MelreVex.Wireless.Client.Sales.CashRegisterForm;
 using CashRegisterProcessComponent = MelreVex.Wireless.Client.Sales.CashRegister.CashRegisterProcessComponent;
-using CompletedSale = MelreVex.Wireless.Business.Sales.CompletedSale;
 using ConfigurationParameter = ValnoLia.Documents.Contract.ConfigurationParameter;
 using CustomerReceiptChooserSchema = ValnoLia.Documents.Contract.Sale.CustomerReceiptChooserSchema;
 using IDictionaryComponent = ValnoLia.Documents.IDictionaryComponent;
