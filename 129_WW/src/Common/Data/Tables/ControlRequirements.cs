@@ -8,6 +8,10 @@ namespace WW.Common.Data
         /// <summary>The "ControlRequirements" table.</summary>
         public partial class ControlRequirementsDataTable : TypedTableBase<ControlRequirementsRow>
         {
+            private DataColumn columnScreenName;
+            private DataColumn columnControlName;
+            private DataColumn columnDescription;
+            private DataColumn columnIsRequired;
 
             public ControlRequirementsDataTable()
             {
@@ -15,6 +19,26 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn ScreenNameColumn
+            {
+                get { return columnScreenName; }
+            }
+
+            public DataColumn ControlNameColumn
+            {
+                get { return columnControlName; }
+            }
+
+            public DataColumn DescriptionColumn
+            {
+                get { return columnDescription; }
+            }
+
+            public DataColumn IsRequiredColumn
+            {
+                get { return columnIsRequired; }
             }
 
             public int Count
@@ -51,10 +75,22 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnScreenName = Columns["ScreenName"];
+                columnControlName = Columns["ControlName"];
+                columnDescription = Columns["Description"];
+                columnIsRequired = Columns["IsRequired"];
             }
 
             private void InitClass()
             {
+                columnScreenName = new DataColumn("ScreenName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnScreenName);
+                columnControlName = new DataColumn("ControlName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnControlName);
+                columnDescription = new DataColumn("Description", typeof(string), null, MappingType.Element);
+                Columns.Add(columnDescription);
+                columnIsRequired = new DataColumn("IsRequired", typeof(bool), null, MappingType.Element);
+                Columns.Add(columnIsRequired);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -77,6 +113,75 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tableControlRequirements = (ControlRequirementsDataTable)Table;
+            }
+
+            public string ScreenName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableControlRequirements.ScreenNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ScreenName' in table 'ControlRequirements' is DBNull.", e);
+                    }
+                }
+                set { this[tableControlRequirements.ScreenNameColumn] = value; }
+            }
+
+            public string ControlName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableControlRequirements.ControlNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ControlName' in table 'ControlRequirements' is DBNull.", e);
+                    }
+                }
+                set { this[tableControlRequirements.ControlNameColumn] = value; }
+            }
+
+            public string Description
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tableControlRequirements.DescriptionColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Description' in table 'ControlRequirements' is DBNull.", e);
+                    }
+                }
+                set { this[tableControlRequirements.DescriptionColumn] = value; }
+            }
+
+            public bool IsRequired
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[tableControlRequirements.IsRequiredColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'IsRequired' in table 'ControlRequirements' is DBNull.", e);
+                    }
+                }
+                set { this[tableControlRequirements.IsRequiredColumn] = value; }
+            }
+
+            public bool IsDescriptionNull()
+            {
+                return IsNull(tableControlRequirements.DescriptionColumn);
             }
         }
     }

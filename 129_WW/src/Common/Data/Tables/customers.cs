@@ -36,6 +36,7 @@ namespace WW.Common.Data
             private DataColumn columnReferralID;
             private DataColumn columnReferenceNumber;
             private DataColumn columnCustomerBillingTypesID;
+            private DataColumn columnLocationID;
 
             public customersDataTable()
             {
@@ -185,6 +186,11 @@ namespace WW.Common.Data
                 get { return columnCustomerBillingTypesID; }
             }
 
+            public DataColumn LocationIDColumn
+            {
+                get { return columnLocationID; }
+            }
+
             public int Count
             {
                 get { return Rows.Count; }
@@ -247,6 +253,7 @@ namespace WW.Common.Data
                 columnReferralID = Columns["ReferralID"];
                 columnReferenceNumber = Columns["ReferenceNumber"];
                 columnCustomerBillingTypesID = Columns["CustomerBillingTypesID"];
+                columnLocationID = Columns["LocationID"];
             }
 
             private void InitClass()
@@ -307,6 +314,8 @@ namespace WW.Common.Data
                 Columns.Add(columnReferenceNumber);
                 columnCustomerBillingTypesID = new DataColumn("CustomerBillingTypesID", typeof(int), null, MappingType.Element);
                 Columns.Add(columnCustomerBillingTypesID);
+                columnLocationID = new DataColumn("LocationID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnLocationID);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -779,6 +788,22 @@ namespace WW.Common.Data
                 set { this[tablecustomers.CustomerBillingTypesIDColumn] = value; }
             }
 
+            public int LocationID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablecustomers.LocationIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'LocationID' in table 'customers' is DBNull.", e);
+                    }
+                }
+                set { this[tablecustomers.LocationIDColumn] = value; }
+            }
+
             public bool IsAddressCityNull()
             {
                 return IsNull(tablecustomers.AddressCityColumn);
@@ -897,6 +922,11 @@ namespace WW.Common.Data
             public bool IsCustomerBillingTypesIDNull()
             {
                 return IsNull(tablecustomers.CustomerBillingTypesIDColumn);
+            }
+
+            public void SetLocationIDNull()
+            {
+                this[tablecustomers.LocationIDColumn] = Convert.DBNull;
             }
         }
     }
