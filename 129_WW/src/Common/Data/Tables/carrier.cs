@@ -73,9 +73,6 @@ namespace WW.Common.Data
                 Columns.Add(columnId);
                 columncarriername = new DataColumn("carriername", typeof(string), null, MappingType.Element);
                 Columns.Add(columncarriername);
-                Constraints.Add(new UniqueConstraint("carrier_Key", new DataColumn[] { columnId }, true));
-                columnId.AllowDBNull = false;
-                columnId.Unique = true;
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

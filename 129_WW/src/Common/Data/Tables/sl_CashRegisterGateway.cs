@@ -8,6 +8,14 @@ namespace WW.Common.Data
         /// <summary>The "sl_CashRegisterGateway" table.</summary>
         public partial class sl_CashRegisterGatewayDataTable : TypedTableBase<sl_CashRegisterGatewayRow>
         {
+            private DataColumn columnStoreID;
+            private DataColumn columnRegisterID;
+            private DataColumn columnGatewayID;
+            private DataColumn columnGatewayTypeName;
+            private DataColumn columnSupportsDebitCards;
+            private DataColumn columnSupportsEmv;
+            private DataColumn columnPinpadsID;
+            private DataColumn columnPinpadsName;
 
             public sl_CashRegisterGatewayDataTable()
             {
@@ -15,6 +23,46 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn StoreIDColumn
+            {
+                get { return columnStoreID; }
+            }
+
+            public DataColumn RegisterIDColumn
+            {
+                get { return columnRegisterID; }
+            }
+
+            public DataColumn GatewayIDColumn
+            {
+                get { return columnGatewayID; }
+            }
+
+            public DataColumn GatewayTypeNameColumn
+            {
+                get { return columnGatewayTypeName; }
+            }
+
+            public DataColumn SupportsDebitCardsColumn
+            {
+                get { return columnSupportsDebitCards; }
+            }
+
+            public DataColumn SupportsEmvColumn
+            {
+                get { return columnSupportsEmv; }
+            }
+
+            public DataColumn PinpadsIDColumn
+            {
+                get { return columnPinpadsID; }
+            }
+
+            public DataColumn PinpadsNameColumn
+            {
+                get { return columnPinpadsName; }
             }
 
             public int Count
@@ -51,10 +99,34 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnStoreID = Columns["StoreID"];
+                columnRegisterID = Columns["RegisterID"];
+                columnGatewayID = Columns["GatewayID"];
+                columnGatewayTypeName = Columns["GatewayTypeName"];
+                columnSupportsDebitCards = Columns["SupportsDebitCards"];
+                columnSupportsEmv = Columns["SupportsEmv"];
+                columnPinpadsID = Columns["PinpadsID"];
+                columnPinpadsName = Columns["PinpadsName"];
             }
 
             private void InitClass()
             {
+                columnStoreID = new DataColumn("StoreID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnStoreID);
+                columnRegisterID = new DataColumn("RegisterID", typeof(string), null, MappingType.Element);
+                Columns.Add(columnRegisterID);
+                columnGatewayID = new DataColumn("GatewayID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnGatewayID);
+                columnGatewayTypeName = new DataColumn("GatewayTypeName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnGatewayTypeName);
+                columnSupportsDebitCards = new DataColumn("SupportsDebitCards", typeof(int), null, MappingType.Element);
+                Columns.Add(columnSupportsDebitCards);
+                columnSupportsEmv = new DataColumn("SupportsEmv", typeof(int), null, MappingType.Element);
+                Columns.Add(columnSupportsEmv);
+                columnPinpadsID = new DataColumn("PinpadsID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnPinpadsID);
+                columnPinpadsName = new DataColumn("PinpadsName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnPinpadsName);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -77,6 +149,134 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablesl_CashRegisterGateway = (sl_CashRegisterGatewayDataTable)Table;
+            }
+
+            public int StoreID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablesl_CashRegisterGateway.StoreIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'StoreID' in table 'sl_CashRegisterGateway' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_CashRegisterGateway.StoreIDColumn] = value; }
+            }
+
+            public string RegisterID
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablesl_CashRegisterGateway.RegisterIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'RegisterID' in table 'sl_CashRegisterGateway' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_CashRegisterGateway.RegisterIDColumn] = value; }
+            }
+
+            public int GatewayID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablesl_CashRegisterGateway.GatewayIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'GatewayID' in table 'sl_CashRegisterGateway' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_CashRegisterGateway.GatewayIDColumn] = value; }
+            }
+
+            public string GatewayTypeName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablesl_CashRegisterGateway.GatewayTypeNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'GatewayTypeName' in table 'sl_CashRegisterGateway' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_CashRegisterGateway.GatewayTypeNameColumn] = value; }
+            }
+
+            public int SupportsDebitCards
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablesl_CashRegisterGateway.SupportsDebitCardsColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'SupportsDebitCards' in table 'sl_CashRegisterGateway' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_CashRegisterGateway.SupportsDebitCardsColumn] = value; }
+            }
+
+            public int SupportsEmv
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablesl_CashRegisterGateway.SupportsEmvColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'SupportsEmv' in table 'sl_CashRegisterGateway' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_CashRegisterGateway.SupportsEmvColumn] = value; }
+            }
+
+            public int PinpadsID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablesl_CashRegisterGateway.PinpadsIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'PinpadsID' in table 'sl_CashRegisterGateway' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_CashRegisterGateway.PinpadsIDColumn] = value; }
+            }
+
+            public string PinpadsName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablesl_CashRegisterGateway.PinpadsNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'PinpadsName' in table 'sl_CashRegisterGateway' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_CashRegisterGateway.PinpadsNameColumn] = value; }
             }
         }
     }

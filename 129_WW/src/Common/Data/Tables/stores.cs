@@ -103,11 +103,6 @@ namespace WW.Common.Data
                 Rows.Add(row);
             }
 
-            public storesRow FindByID(int ID)
-            {
-                return (storesRow)Rows.Find(new object[] { ID });
-            }
-
             public override DataTable Clone()
             {
                 storesDataTable clone = (storesDataTable)base.Clone();
@@ -159,9 +154,6 @@ namespace WW.Common.Data
                 Columns.Add(columnEmail);
                 columnactive = new DataColumn("active", typeof(string), null, MappingType.Element);
                 Columns.Add(columnactive);
-                Constraints.Add(new UniqueConstraint("stores_Key", new DataColumn[] { columnID }, true));
-                columnID.AllowDBNull = false;
-                columnID.Unique = true;
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

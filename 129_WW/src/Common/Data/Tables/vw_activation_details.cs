@@ -97,11 +97,6 @@ namespace WW.Common.Data
                 Rows.Add(row);
             }
 
-            public vw_activation_detailsRow FindByID(int ID)
-            {
-                return (vw_activation_detailsRow)Rows.Find(new object[] { ID });
-            }
-
             public override DataTable Clone()
             {
                 vw_activation_detailsDataTable clone = (vw_activation_detailsDataTable)base.Clone();
@@ -150,9 +145,6 @@ namespace WW.Common.Data
                 Columns.Add(columnActivationTypeName);
                 columnContractItems = new DataColumn("ContractItems", typeof(int), null, MappingType.Element);
                 Columns.Add(columnContractItems);
-                Constraints.Add(new UniqueConstraint("vw_activation_details_Key", new DataColumn[] { columnID }, true));
-                columnID.AllowDBNull = false;
-                columnID.Unique = true;
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

@@ -8,6 +8,9 @@ namespace WW.Common.Data
         /// <summary>The "vw_user_StorePermissions" table.</summary>
         public partial class vw_user_StorePermissionsDataTable : TypedTableBase<vw_user_StorePermissionsRow>
         {
+            private DataColumn columnusername;
+            private DataColumn columnStoreID;
+            private DataColumn columnStoreName;
 
             public vw_user_StorePermissionsDataTable()
             {
@@ -15,6 +18,21 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn usernameColumn
+            {
+                get { return columnusername; }
+            }
+
+            public DataColumn StoreIDColumn
+            {
+                get { return columnStoreID; }
+            }
+
+            public DataColumn StoreNameColumn
+            {
+                get { return columnStoreName; }
             }
 
             public int Count
@@ -51,10 +69,19 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnusername = Columns["username"];
+                columnStoreID = Columns["StoreID"];
+                columnStoreName = Columns["StoreName"];
             }
 
             private void InitClass()
             {
+                columnusername = new DataColumn("username", typeof(string), null, MappingType.Element);
+                Columns.Add(columnusername);
+                columnStoreID = new DataColumn("StoreID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnStoreID);
+                columnStoreName = new DataColumn("StoreName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnStoreName);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -77,6 +104,54 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablevw_user_StorePermissions = (vw_user_StorePermissionsDataTable)Table;
+            }
+
+            public string username
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablevw_user_StorePermissions.usernameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'username' in table 'vw_user_StorePermissions' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_user_StorePermissions.usernameColumn] = value; }
+            }
+
+            public int StoreID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablevw_user_StorePermissions.StoreIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'StoreID' in table 'vw_user_StorePermissions' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_user_StorePermissions.StoreIDColumn] = value; }
+            }
+
+            public string StoreName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablevw_user_StorePermissions.StoreNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'StoreName' in table 'vw_user_StorePermissions' is DBNull.", e);
+                    }
+                }
+                set { this[tablevw_user_StorePermissions.StoreNameColumn] = value; }
             }
         }
     }

@@ -79,11 +79,6 @@ namespace WW.Common.Data
                 Rows.Add(row);
             }
 
-            public vw_user_profileRow FindByID(int ID)
-            {
-                return (vw_user_profileRow)Rows.Find(new object[] { ID });
-            }
-
             public override DataTable Clone()
             {
                 vw_user_profileDataTable clone = (vw_user_profileDataTable)base.Clone();
@@ -123,9 +118,6 @@ namespace WW.Common.Data
                 Columns.Add(columnDefault_Store_ID);
                 columnAssignedUserID = new DataColumn("AssignedUserID", typeof(int), null, MappingType.Element);
                 Columns.Add(columnAssignedUserID);
-                Constraints.Add(new UniqueConstraint("vw_user_profile_Key", new DataColumn[] { columnID }, true));
-                columnID.AllowDBNull = false;
-                columnID.Unique = true;
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
