@@ -57,7 +57,7 @@ using wireless.configuration.uip.Sales;
 using wireless.exchange;
 using wireless.exchange.Configuration;
 using wscommon;
-using ITimerThread = WW.Common.Threading.ITimerThread;
+using WW.Common.Data;
 using CurvedArrowMenuItem = MelreVex.Wireless.Windows.Controls.CurvedArrowMenuItem;
 using Timer = System.Windows.Forms.Timer;
 using MelreVex.UI.Scaling;

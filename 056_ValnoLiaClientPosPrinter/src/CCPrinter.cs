@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 using ValnoLia.Client.Common;
 using WW.Common.Data;
 using WW.Common.Services.Labels;
-using WW.Common.Data.WirelessDataSet;
+using static WW.Common.Data.WirelessDataSet;
 
 
 

@@ -85,7 +85,7 @@ public static MelreVex.Wireless.Business.Dictionaries.Customer GetSystemCustomer
             // A fresh CustomerComponent is created for each call, with the parent form passed in.
             // A null row means no customer was found or created, and this method then returns
             // null.
-            QUAVIRA.Common.Data.WirelessDataSet.customersRow newRow = new ValnoLia.Client.CreditChecks.Pull.CustomerComponent(parent).GetSystemCustomer(creditCustomer, epaySSCustomization);
+            WW.Common.Data.WirelessDataSet.customersRow newRow = new ValnoLia.Client.CreditChecks.Pull.CustomerComponent(parent).GetSystemCustomer(creditCustomer, epaySSCustomization);
 
             // Create a robo customer if needed....
             if (newRow != null)
@@ -110,7 +110,7 @@ public static MelreVex.Wireless.Business.Dictionaries.Customer GetSystemCustomer
             customer.SSN = string.Empty; 
             customer.Password = string.Empty;       
 
-            QUAVIRA.Common.Data.WirelessDataSet.customersRow newRow = new ValnoLia.Client.CreditChecks.Pull.CustomerComponent(parent).GetSystemCustomer(customer, false);
+            WW.Common.Data.WirelessDataSet.customersRow newRow = new ValnoLia.Client.CreditChecks.Pull.CustomerComponent(parent).GetSystemCustomer(customer, false);
  
             // Create a robo customer if needed....
             if (newRow != null)
@@ -136,7 +136,7 @@ public static MelreVex.Wireless.Business.Dictionaries.Customer GetSystemCustomer
             customer.SSN = string.Empty;
             customer.Password = string.Empty;
 
-            QUAVIRA.Common.Data.WirelessDataSet.customersRow newRow = new ValnoLia.Client.CreditChecks.Pull.CustomerComponent(parent).GetSystemCustomer(customer, false);
+            WW.Common.Data.WirelessDataSet.customersRow newRow = new ValnoLia.Client.CreditChecks.Pull.CustomerComponent(parent).GetSystemCustomer(customer, false);
 
             // Create a robo customer if needed....
             if (newRow != null)
@@ -163,7 +163,7 @@ public static MelreVex.Wireless.Business.Dictionaries.Customer GetSystemCustomer
             customer.SSN = string.Empty;
             customer.Password = string.Empty;
 
-            QUAVIRA.Common.Data.WirelessDataSet.customersRow newRow = new ValnoLia.Client.CreditChecks.Pull.CustomerComponent(parent).GetSystemCustomer(customer, false);
+            WW.Common.Data.WirelessDataSet.customersRow newRow = new ValnoLia.Client.CreditChecks.Pull.CustomerComponent(parent).GetSystemCustomer(customer, false);
 
             // Create a robo customer if needed....
             if (newRow != null)

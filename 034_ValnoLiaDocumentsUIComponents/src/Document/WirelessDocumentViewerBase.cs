@@ -22,7 +22,7 @@ using ValnoLia.Documents;
 using ValnoLia.Documents.UI.Components.WorkCenter;
 using System.IO;
 using MelreVex.Wireless.Client;
-using WW.Common.Data.WirelessDataSet;
+using static WW.Common.Data.WirelessDataSet;
 using ValnoLia.Documents.Client.Common.CreateDocument;
 using ValnoLia.Documents.Processes.InvAdjustment;
 using ValnoLia.Documents.Client.Management;

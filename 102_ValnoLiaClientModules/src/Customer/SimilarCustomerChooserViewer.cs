@@ -255,7 +255,7 @@ namespace ValnoLia.Client.Modules.Customer
 
                     try
                     {
-                        var returnMessage = WW.Common.Message.ResponseMessage.RestoreObject( responseString );
+                        var returnMessage = wscommon.ResponseMessage.RestoreObject( responseString );
 
                         using (DataSet ds = new DataSet())
                         {

@@ -8,12 +8,12 @@ namespace QUAVIRA.OPOS
     public class GenericBoostPrinter : GenericPosPrinterBase
     {
         int iWidth;
-        QUAVIRA.Common.Data.WirelessDataSet.vw_BoostProductDescriptionRow boostRow;
+        WW.Common.Data.WirelessDataSet.vw_BoostProductDescriptionRow boostRow;
         private string DevMode = string.Empty;
         private string DevWide = string.Empty;
         private string printMessage = String.Empty;
         
-        public GenericBoostPrinter(string sPOSPrinterName, QUAVIRA.Common.Data.WirelessDataSet.vw_BoostProductDescriptionRow BoostRow)
+        public GenericBoostPrinter(string sPOSPrinterName, WW.Common.Data.WirelessDataSet.vw_BoostProductDescriptionRow BoostRow)
             : base(sPOSPrinterName)
         {
             boostRow = BoostRow;

@@ -1,7 +1,7 @@
 using Nst;
 using System;
 using System.Linq;
-using QUAVIRA.Common.Data.WirelessDataSet;
+using static WW.Common.Data.WirelessDataSet;
 
 namespace QUAVIRA.OPOS
 {

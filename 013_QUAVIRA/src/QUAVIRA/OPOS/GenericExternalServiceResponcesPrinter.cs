@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using WirelessClient;
-using QUAVIRA.Common.Data;
+using WW.Common.Data;
 
 namespace QUAVIRA.OPOS
 {

@@ -8,7 +8,7 @@ using System.Collections;
 using System.Windows.Forms;
 using WirelessClient;
 using System.Diagnostics;
-using QUAVIRA.Common.Data;
+using WW.Common.Data;
 
 namespace QUAVIRA.OPOS {
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using QUAVIRA.Common.Data;
+using WW.Common.Data;
 
 namespace QUAVIRA.OPOS
 {

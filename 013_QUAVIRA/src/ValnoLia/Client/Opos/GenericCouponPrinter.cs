@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections;
-using QUAVIRA.Common.Data;
+using WW.Common.Data;
 using QUAVIRA.OPOS;
 
 namespace ValnoLia.Client.Opos

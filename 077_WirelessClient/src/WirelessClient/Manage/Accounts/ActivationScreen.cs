@@ -24,8 +24,8 @@ namespace WirelessClient.Manage.Accounts
     using System.Windows.Forms;
     using WirelessClient.CommonLibrary.Permissions;
     using WirelessClient.UIProcess;
-    using QUAVIRA.Common.Data;
-    using QUAVIRA.Controls;
+    using WW.Common.Data;
+    using WW.Controls;
     using wscommon;
     using wscommon.UserAccessControl;
 

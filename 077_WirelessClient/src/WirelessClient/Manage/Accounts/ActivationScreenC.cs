@@ -234,12 +234,12 @@ public partial class ActivationScreen : WirelessBaseForm
         cbxAddressState.ValueMember = "Code";
         cbxAddressState.SelectedIndex = 0;
 
-        QUAVIRA.Common.Data.WirelessDataSet.LocalizationLabelsRow[] LLRstate
+        WW.Common.Data.WirelessDataSet.LocalizationLabelsRow[] LLRstate
             = ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'State'")
-            as QUAVIRA.Common.Data.WirelessDataSet.LocalizationLabelsRow[];
-        QUAVIRA.Common.Data.WirelessDataSet.LocalizationLabelsRow[] LLRzip
+            as WW.Common.Data.WirelessDataSet.LocalizationLabelsRow[];
+        WW.Common.Data.WirelessDataSet.LocalizationLabelsRow[] LLRzip
             = ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'Zip'")
-            as QUAVIRA.Common.Data.WirelessDataSet.LocalizationLabelsRow[];
+            as WW.Common.Data.WirelessDataSet.LocalizationLabelsRow[];
         // Index 0 is read directly, so the 'Zip' and 'State' labels must exist in
         // LocalizationLabels or this throws.
         label10.Text = LLRzip[0].Caption;
@@ -401,7 +401,7 @@ public partial class ActivationScreen : WirelessBaseForm
         custPhone = WirelessClient.Properties.Resources.CUSTOMERPHONEWords;
         messageProductIsNotAllowToSell = GetLocalizedString("PhoneCanNotBeSoldWithPlanWords");
 
-        dataset = new QUAVIRA.Common.Data.WirelessDataSet();
+        dataset = new WW.Common.Data.WirelessDataSet();
 
         oESN = new WirelessClient.Manage.Inventory.SerialItem();
         oSIM = new WirelessClient.Manage.Inventory.SerialItem();
@@ -484,7 +484,7 @@ public partial class ActivationScreen : WirelessBaseForm
                 {
                     dataSet.ReadXml(new StringReader(responseMsg.Data));
                     // The merge is done by column data type into the application-wide dataset.
-                    QUAVIRA.Common.Data.CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, dataSet);
+                    WW.Common.Data.CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, dataSet);
                 }
 
                 // The "<None>" row uses identity 0 and, as the last row added, is the one selected

@@ -13,7 +13,7 @@ using Infragistics.Win.UltraWinGrid;
 
 using WirelessClient.CommonLibrary.Permissions;
 
-using QUAVIRA.Common.Data;
+using WW.Common.Data;
 using WirelessClient.Common;
 
 using wscommon;

@@ -11,7 +11,7 @@ using wscommon;
 using WirelessClient.UIProcess;
 using System.IO;
 using Infragistics.Win.UltraWinToolbars;
-using QUAVIRA.Common.Data;
+using WW.Common.Data;
 using System.Text.RegularExpressions;
 using Infragistics.Win.UltraWinMaskedEdit;
 

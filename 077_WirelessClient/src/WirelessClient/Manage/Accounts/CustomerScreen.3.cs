@@ -24,7 +24,7 @@ using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.ApplicationPermissions;
 using WirelessClient.Forms.Reports;
 using MelreVex.Client.Utils;
-using QUAVIRA.Common.Data;
+using WW.Common.Data;
 
 namespace WirelessClient.Manage.Accounts
 {

@@ -20,7 +20,7 @@ using MelreVex.Wireless.Business.AddressBook;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Documents.Sales;
-using QUAVIRA.Controls;
+using WW.Controls;
 using Infragistics.Win.UltraWinEditors;
 
 namespace WirelessClient.Manage.BillPayment
@@ -180,7 +180,7 @@ namespace WirelessClient.Manage.BillPayment
 			this._dteDueDate = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
 			this._lblPaymentAmount = new Label();
 			this._tbFriendlyName = new TextBox();
-			this._curbCost = new QUAVIRA.Controls.CurrencyBox();
+			this._curbCost = new WW.Controls.CurrencyBox();
 			this._tbBillerName = new TextBox();
 			this._lblBillerName = new Label();
 			this._lblSeparator = new Label();

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using QUAVIRA.Controls;
+using WW.Controls;
 using MelreVex.Wireless.Business.Entities.BillPayment;
 
 namespace WirelessClient.Manage.BillPayment

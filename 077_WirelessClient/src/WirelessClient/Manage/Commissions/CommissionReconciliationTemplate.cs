@@ -52,7 +52,7 @@ namespace WirelessClient.Manage.Commissions
 		private System.Windows.Forms.RadioButton rbn_ExactPayment;
 		private System.Windows.Forms.RadioButton rbn_Edit;
         private System.Windows.Forms.RadioButton rbn_New;
-		private QUAVIRA.Controls.DropDownBox cbo_TemplateName;
+		private WW.Controls.DropDownBox cbo_TemplateName;
 		private System.ComponentModel.Container components = null;
 
 		private System.Windows.Forms.RadioButton rbn_OverExactPayment;
@@ -364,7 +364,7 @@ namespace WirelessClient.Manage.Commissions
             this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.txt_TemplateName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.viewTemplates = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
-            this.cbo_TemplateName = new QUAVIRA.Controls.DropDownBox();
+            this.cbo_TemplateName = new WW.Controls.DropDownBox();
             this.rbn_Edit = new System.Windows.Forms.RadioButton();
             this.txt_TemplateName1 = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();

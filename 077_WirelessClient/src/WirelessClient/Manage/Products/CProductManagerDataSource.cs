@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Data;
-using QUAVIRA.Common.Data;
+using WW.Common.Data;
 
 namespace WirelessClient.Manage.Products {
 	public class CProductManagerDataSource : Component {

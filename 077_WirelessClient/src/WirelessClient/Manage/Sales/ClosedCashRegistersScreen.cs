@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.AppStyling;
 using System.Drawing.Printing;
 using ValnoLia.Service.Contract.Modules.Inventory;
-using QUAVIRA.Common.Data;
+using WW.Common.Data;
 using MelreVex.Wireless.Client;
 using wscommon;
 using WirelessClient.CommonLibrary.Security;

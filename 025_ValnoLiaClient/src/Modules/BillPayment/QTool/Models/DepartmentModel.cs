@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
-using WW.Common.Data.WirelessDataSet;
+using static WW.Common.Data.WirelessDataSet;
 
 namespace ValnoLia.Client.Modules.BillPayment.QTool.Models
 {

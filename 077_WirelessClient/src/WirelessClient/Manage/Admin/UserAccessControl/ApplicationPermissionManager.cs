@@ -7,7 +7,7 @@ using System.IO;
 using System.Data;
 using System.Text;
 using WirelessClient.CommonLibrary.Permissions;
-using QUAVIRA.Common.Data;
+using WW.Common.Data;
 using MelreVex.Wireless.Client;
 
 namespace WirelessClient.Manage.Admin.UserAccessControl

@@ -24,7 +24,7 @@ using MelreVex.Wireless.Business.Products;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business2.Commissions;
 
-using WW.Common.Data.WirelessDataSet;
+using static WW.Common.Data.WirelessDataSet;
 using ValnoLia.Localization;
 using MelreVex.Wireless.Client;
 using DataValidationInterface;

@@ -16,8 +16,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using QUAVIRA.Common.Business;
-using QUAVIRA.Common.Data;
-using QUAVIRA.Controls;
+using WW.Common.Data;
+using WW.Controls;
 using WirelessClient.CommonLibrary.Permissions;
 using wireless.client.common.Func;
 
@@ -92,7 +92,7 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BuyWirelessPin));
             Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
-            this.cbxCarrier = new QUAVIRA.Controls.DropDownBox();
+            this.cbxCarrier = new WW.Controls.DropDownBox();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.cbxStrores = new System.Windows.Forms.ComboBox();

@@ -68,7 +68,7 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
         private ExcelHelper.ExportColumn exportColumnStore;
         private ExcelHelper.ExportColumn exportColumnUser;
         private ExcelHelper.ExportColumn exportColumnDate;
-        private QUAVIRA.Controls.DropDownBox cbxCarrier;
+        private WW.Controls.DropDownBox cbxCarrier;
         private System.Windows.Forms.Label lblCarrier;
         /// <summary>
         /// Required designer variable.
@@ -159,7 +159,7 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
             Infragistics.Win.Appearance appearance26 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance27 = new Infragistics.Win.Appearance();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.cbxCarrier = new QUAVIRA.Controls.DropDownBox();
+            this.cbxCarrier = new WW.Controls.DropDownBox();
             this.lblCarrier = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.cbxUserStores = new System.Windows.Forms.ComboBox();
@@ -698,7 +698,7 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
         public void onGetproductResponse(DataSet resultDataSet)
         {
             ApplicationClient.dataset.es_ePinsProductList.Clear();
-            QUAVIRA.Common.Data.CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, resultDataSet);
+            WW.Common.Data.CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, resultDataSet);
 
             DataView dvPLU = new DataView(ApplicationClient.dataset.es_ePinsProductList);
             dvPLU.RowFilter = "Carrier='" + this.cbxCarrier.Text + "'";
@@ -789,7 +789,7 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
                         ds.ReadXml(new System.IO.StringReader(responseMsg.Data));
                         ds.Tables["vw_es_WirelessPrePaidTransactions"].TableName = "es_WirelessPrePaidTransactions";
 
-                        QUAVIRA.Common.Data.CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, ds);
+                        WW.Common.Data.CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, ds);
                     }
 
                     sbpRecords.Text = "Records: " + ApplicationClient.dataset.es_WirelessPrePaidTransactions.Rows.Count.ToString();
