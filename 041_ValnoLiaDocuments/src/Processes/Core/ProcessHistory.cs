@@ -1,6 +1,5 @@
 using System;
 using ValnoLia.Document.Base;
-using ClientCommon;
 
 
 namespace ValnoLia.Documents.Processes.Core

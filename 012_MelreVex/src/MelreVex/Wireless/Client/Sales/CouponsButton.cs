@@ -1,11 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
-using ValnoLia.Client.Map.ControlExtensions;
-using ValnoLia.Client.Map.Helpers;
-using ValnoLia.Client.Map.Interfaces;
-using ValnoLia.Client.Map.Mapper;
 using System.Resources;
-using MelreVex.Wireless.Client.Sales.Properties;
 
 
 namespace MelreVex.Wireless.Client.Sales

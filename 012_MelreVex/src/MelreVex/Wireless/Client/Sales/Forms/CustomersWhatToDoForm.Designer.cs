@@ -3,7 +3,6 @@
 using System;
 using System.Windows.Forms;
 
-using ValnoLia.Documents.UI.Base.Forms;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;

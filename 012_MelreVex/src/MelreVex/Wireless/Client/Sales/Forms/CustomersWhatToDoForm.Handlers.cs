@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ValnoLia.Documents.UI.Base.Forms;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;

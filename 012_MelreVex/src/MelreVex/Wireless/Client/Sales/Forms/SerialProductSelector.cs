@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 
 using System.Reflection;
 
-using MelreVex.Wireless.Common;
 using MelreVex.Wireless.Windows.Controls;
 
 
