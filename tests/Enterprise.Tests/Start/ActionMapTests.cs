@@ -33,7 +33,8 @@ namespace Enterprise.Tests.Start
             var enterprise = typeof(MelreVex.BUGReport.SystemEventHandler).Assembly;
             var pending = string.Join("\n", Directory.GetFiles(Root, "pending.props", SearchOption.AllDirectories).Select(File.ReadAllText));
             var sources = Directory.GetDirectories(Root, "???_*")
-                .SelectMany(d => Directory.GetFiles(d, "*.cs", SearchOption.AllDirectories)).ToList();
+                .SelectMany(d => Directory.GetFiles(d, "*.cs", SearchOption.AllDirectories))
+                .ToDictionary(f => f, File.ReadAllText);
 
             Assert.True(actions.Count > 100);
             Assert.Equal(actions.Count, actions.Select(a => (string)a.Attribute("id")).Distinct().Count());
@@ -48,9 +49,9 @@ namespace Enterprise.Tests.Start
                     continue;
                 }
                 var shortName = typeName.Substring(typeName.LastIndexOf('.') + 1);
-                var files = sources.Where(f => Regex.IsMatch(File.ReadAllText(f), @"\bclass\s+" + shortName + @"\b")
-                                               && File.ReadAllText(f).Contains(" " + method + "("))
-                    .Select(f => f.Substring(Root.Length + 1).Replace('\\', '/')).ToList();
+                var files = sources.Where(f => f.Value.Contains(" " + method + "(")
+                                               && Regex.IsMatch(f.Value, @"\bclass\s+" + shortName + @"\b"))
+                    .Select(f => f.Key.Substring(Root.Length + 1).Replace('\\', '/')).ToList();
                 Assert.True(files.Any(f => pending.Contains("\"" + f + "\"")),
                     typeName + "." + method + " is neither built nor pending");
             }
