@@ -1,5 +1,4 @@
 using System;
-using MelreVex.Wireless.Client.Business;
 
 namespace MelreVex.Wireless.Security.Client
 {
