@@ -5,10 +5,19 @@ namespace cfg.core
     [Flags]
     public enum ScopeType
     {
+        NONE = 0,
         Terminal = 1,
         Company = 2,
         Store = 4,
-        User = 8       
+        User = 8,
+        // The global company root (identity 0); Company stays the selected location.
+        Department = 16,
+        // Names the parameter classes use for the scopes above: a machine is a terminal,
+        // an area or location is the selected location, a user group is the user scope.
+        Machine = Terminal,
+        Area = Company,
+        Location = Company,
+        UserGroup = User
     }
 
     public enum PropagatorType
@@ -17,7 +26,27 @@ namespace cfg.core
         AllSubLocation = 1,
         AllSubLocationWhereNotExplicitlyDefined = 2,
         OnlyWhenSetWithClearInChild = 3,        
-        WasNotChosed =4
+        WasNotChosed =4,
+        None = 5,
+        Default = 6,
+        Standard = 7,
+        InterfaceData = 8,
+        Store = 9,
+        Stores = 10,
+        Location = 11,
+        ChildLocations = 12,
+        LocationAndChildLocations = 13,
+        SpecificContext = 14,
+        SelectedLevel = 15,
+        ToBelow = 16,
+        Paste = 17,
+        All = 18,
+        File = 19,
+        Deployment = 20,
+        Ecommerce = 21,
+        QBIntegration = 22,
+        SyncNET = 23,
+        SyncPocket = 24
     }
 
     public enum ConfigurationParameterValueSourceType
