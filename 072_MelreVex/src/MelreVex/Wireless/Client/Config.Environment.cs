@@ -1,6 +1,3 @@
-// Second part of Config. It needs ConfigurationEnvironment (116, waiting for ScopeType.Department and
-// PropagatorType.Standard/Default in cfg.core) and UriServices (072, waiting for this part): rename it
-// to Config.Environment.cs when those compile. The full-diagnostics checker finds no error in it.
 using System;
 using System.Configuration;
 using cfg.core;
