@@ -270,7 +270,7 @@ namespace MelreVex.Configuration.UIP.Common
         {
             return (page.ConfigurationContext.IsHasCompanyContext ? ScopeType.Company : ScopeType.NONE) |
                 (page.ConfigurationContext.IsHasStoreContext ? ScopeType.Store : ScopeType.NONE) |
-                (page.ConfigurationContext.IsHasTerminalContext ? ScopeType.Terninal : ScopeType.NONE) |
+                (page.ConfigurationContext.IsHasTerminalContext ? ScopeType.Terminal : ScopeType.NONE) |
                 (page.ConfigurationContext.IsHasUserContext ? ScopeType.User : ScopeType.NONE);
         }
 
