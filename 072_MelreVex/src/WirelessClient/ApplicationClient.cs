@@ -319,7 +319,7 @@ namespace WirelessClient
         {
             // The main form must implement IStatusView and must be set, or the cast throws. Every
             // state other than connected is treated as logoff.
-            if (ConnectionState == ConnectionStateType.ConnectionConnected)
+            if (ConnectionState == ConnectionStateType.ConnectionSucceded)
                 ((IStatusView)_MainForm).OnLogon();
             else
                 ((IStatusView)_MainForm).OnLogoff();

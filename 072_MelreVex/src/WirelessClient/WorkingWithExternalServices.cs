@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using WW.Common.Data;
-using WW.Common.Data.DataAccessProvider.Contracts;
 
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 

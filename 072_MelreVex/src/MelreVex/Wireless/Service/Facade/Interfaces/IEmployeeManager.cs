@@ -1,0 +1,12 @@
+using System.ServiceModel;
+
+namespace MelreVex.Wireless.Service.Facade.Interfaces
+{
+    /// <summary>
+    /// Server contract for employees.
+    /// </summary>
+    [ServiceContract()]
+    public interface IEmployeeManager
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.ServiceModel;
+
+namespace MelreVex.Wireless.Service.Facade.Interfaces
+{
+    /// <summary>
+    /// Server contract for stores.
+    /// </summary>
+    [ServiceContract()]
+    public interface IStoreManager
+    {
+    }
+}
