@@ -77,7 +77,7 @@ namespace ValnoLia.Localization
 			// instead.
 			if (e.Tool.Key == "Save")
 			{
-				using (System.Windows.Forms.SaveFileDialog dlg = new SaveFileDialog())
+				using (System.Windows.Forms.SaveFileDialog dlg = new System.Windows.Forms.SaveFileDialog())
 				{
 					dlg.Filter = "resx files (*.resx)|*.resx|All files (*.*)|*.*";
 					dlg.FilterIndex = 1;

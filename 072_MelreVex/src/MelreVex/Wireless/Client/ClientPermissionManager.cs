@@ -85,7 +85,7 @@ namespace MelreVex.Wireless.Client
 			if (userName.ToUpper() == SuperUser) return Accessible.AccessAllowed;
             // Quotes are doubled so the signature forms a valid DataTable filter literal; for
             // example a'b becomes 'a''b'. A null signature is matched as an empty string.
-            DataRow[] packageFunctions = ApplicationClient.dataset.PackageSignatures.Select(string.Format("Signature='{0}'", (signature ?? string.Empty).Replace("'", "''")));
+            DataRow[] packageFunctions = WirelessClient.ApplicationClient.dataset.PackageSignatures.Select(string.Format("Signature='{0}'", (signature ?? string.Empty).Replace("'", "''")));
             // A signature not in the package returns NotFound before any server call.
             if (packageFunctions.Length == 0) return Accessible.NotFound;
 			if (!_storeActions.ContainsKey(locationID))
