@@ -26,6 +26,7 @@ using System.Drawing;
 using ValnoLia.SerialInventoryScanner.Contract.DataContracts;
 using Infragistics.Win;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using Resources = ValnoLia.Documents.SerialInventoryScanner.Properties.Resources;
 
 namespace ValnoLia.Documents.SerialInventoryScanner
 {

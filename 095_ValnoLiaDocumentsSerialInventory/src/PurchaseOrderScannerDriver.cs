@@ -23,6 +23,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
     using ValnoLia.Documents.SerialInventoryScanner.Properties;
     using ValnoLia.SerialInventoryScanner.Contract;
     using wscommon;
+    using Resources = ValnoLia.Documents.SerialInventoryScanner.Properties.Resources;
 
     /// <summary>
     /// Driver that validates the serial numbers entered or pasted

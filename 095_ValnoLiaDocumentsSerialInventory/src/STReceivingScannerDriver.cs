@@ -21,6 +21,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner {
     using Infragistics.Shared;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
+    using Resources = ValnoLia.Documents.SerialInventoryScanner.Properties.Resources;
 
     internal class STReceivingScannerDriver : ISerialScannerDriver {
         #region SerialState enum

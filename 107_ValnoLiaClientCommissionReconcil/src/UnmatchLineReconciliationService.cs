@@ -8,6 +8,7 @@ using MelreVex.Wireless;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
+using Resources = ValnoLia.Client.CommissionReconciliationManager.Properties.Resources;
 
 namespace ValnoLia.Client.CommissionReconciliationManager
 {

@@ -6,6 +6,7 @@ using ValnoLia.Documents.UI.Core;
 using Infragistics.Win.UltraWinGrid;
 using System.Windows.Forms;
 using ValnoLia.Client.CRM.Properties;
+using Resources = ValnoLia.Client.CRM.Properties.Resources;
 
 
 namespace ValnoLia.Client.CRM.MainScreen

@@ -11,6 +11,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
     using MelreVex.Wireless.UIP.Locations;
     using MelreVex.Wireless.UIP.ServicePlanManagements;
     using ValnoLia.Client.CommissionTool.Properties;
+    using Resources = ValnoLia.Client.CommissionTool.Properties.Resources;
 
     public class PlanOptionsModule : BaseModuleClass
     {

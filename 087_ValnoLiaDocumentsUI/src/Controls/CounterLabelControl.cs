@@ -4,6 +4,7 @@ using ValnoLia.Localization;
 using ValnoLia.Documents.UI.Core.Properties;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
+using Resources = ValnoLia.Documents.UI.Core.Properties.Resources;
 
 namespace ValnoLia.Documents.UI.Controls
 {

@@ -35,6 +35,7 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager
   using wscommon;
 
   using CommissionTypeDictionary = MelreVex.Wireless.Business2.ServicePlanManagements.CommissionTypeDictionary;
+  using Resources = ValnoLia.Client.ComissionReconciliation.Properties.Resources;
 
   /// <summary>
   /// Editor for one commission profile. It tracks profile fields and grid products as two separate

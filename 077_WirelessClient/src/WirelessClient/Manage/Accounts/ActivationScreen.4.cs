@@ -31,6 +31,7 @@ using WW.Common.Security;
 using Business2.Security;
 using WirelessClient.Products.UI.MobileDevices;
 using MelreVex.Wireless.Business2;
+using Resources = WirelessClient.Properties.Resources;
 
 namespace WirelessClient.Manage.Accounts
 {

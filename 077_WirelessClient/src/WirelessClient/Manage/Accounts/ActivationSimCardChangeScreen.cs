@@ -31,6 +31,7 @@ using MelreVex.Wireless.Service;
 
 using MelreVex.Wireless.Business.Interfaces;
 using MelreVex.DataValidation.Interfaces;
+using Resources = WirelessClient.Properties.Resources;
 
 
 

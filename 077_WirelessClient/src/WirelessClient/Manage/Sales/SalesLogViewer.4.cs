@@ -22,6 +22,7 @@ using ValnoLia.Documents.UI.Core;
 using ValnoLia.Contract.RabbitMQ;
 using DaldeNo.Api;
 using MelreVex.Wireless.Client;
+using Resources = WirelessClient.Properties.Resources;
 
 namespace WirelessClient.Manage.Sales
 {

@@ -74,6 +74,7 @@ using ValnoLia.Client.Modules.DelaySaleSchemaDialog;
 using ValnoLia.Client.Modules.DelaySaleDialog;
 using Activation = Infragistics.Win.UltraWinGrid.Activation;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using Resources = ValnoLia.Client.Modules.Resources;
 
 namespace MelreVex.Wireless.Client.Sales
 {
