@@ -10,6 +10,9 @@ namespace WirelessClient
     /// </summary>
     public class CookiesHelper
     {
+        /// <summary>wininet's option that starts a new URL cache session (drops session cookies).</summary>
+        public const int INTERNET_OPTION_RESET_URLCACHE_SESSION = 60;
+
         [DllImport("wininet.dll", CharSet = CharSet.Auto, SetLastError = true)]
         public static extern bool InternetGetCookie(string lpszUrlName, string lpszCookieName, StringBuilder lpszCookieData, [MarshalAs(UnmanagedType.U4)] ref int lpdwSize);
 

@@ -1,10 +1,6 @@
-using MelreVex.Wireless.Business.Stores;
 
 using System.Windows.Forms;
 
-using MelreVex.Wireless.Client.StatusViewControls;
-using ValnoLia.Client.Common.Resources;
-using MelreVex.Wireless.Client.Customers;
 
 namespace MelreVex.Wireless.Client
 {

@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinTree;
 using MelreVex.Configuration.Core;
 using MelreVex.Configuration.Core.UIP;
 using wireless.exchange.Configuration;
-using wireless.client.common;
 
 namespace MelreVex.Configuration.UIP.Common
 {
