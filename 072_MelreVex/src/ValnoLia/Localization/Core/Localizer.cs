@@ -290,7 +290,7 @@ namespace ValnoLia.Localization.Core
         /// kept for each toolbars manager so a toolbar is localized once rather than once per dock
         /// side.
         /// </summary>
-        private Control[] GetControls(Control parent)
+        internal static Control[] GetControls(Control parent)
         {
             List<Control> list = new List<Control>(20);
                     
@@ -324,7 +324,7 @@ namespace ValnoLia.Localization.Core
         /// Recurses through plain containers such as panels but not into UserControls, whose
         /// children ControlWalker visits with their own name pushed on the path.
         /// </summary>
-        private void ControlWalkerInternal(Control parent, List<Control> collection)
+        private static void ControlWalkerInternal(Control parent, List<Control> collection)
         {
             foreach (Control ctrl in parent.Controls)
             {
@@ -364,7 +364,7 @@ namespace ValnoLia.Localization.Core
         /// True when the type derives from UserControl; the loop ends at Control, so Control itself
         /// and UserControl below it are the only cut-offs.
         /// </summary>
-        private bool IsContainer(Control container)
+        internal static bool IsContainer(Control container)
         {
             Type baseType = container.GetType();
 

@@ -130,7 +130,7 @@ namespace ValnoLia.Localization.Core
                 _walkingStack.Push(parent.Name);
             }
 
-            foreach (Control ctrl in GetControls(parent))
+            foreach (Control ctrl in ResourceReader.GetControls(parent))
             {
                 if (!string.IsNullOrEmpty(ctrl.Name))
                 {
@@ -146,7 +146,7 @@ namespace ValnoLia.Localization.Core
                         _controls.Add(new KeyValuePair<ControlPath, Control>(path, ctrl));
                     }
 
-                    if (IsContainer(ctrl))
+                    if (ResourceReader.IsContainer(ctrl))
                     {
                         ControlWalker(ctrl);
                     }
@@ -173,53 +173,6 @@ namespace ValnoLia.Localization.Core
         }
 
         /// <summary>
-        /// Parent's descendants, stopping at UserControls, with only the first dock area kept for
-        /// each toolbars manager so a toolbar is written once rather than once per dock side.
-        /// </summary>
-        private Control[] GetControls(Control parent)
-        {
-            List<Control> list = new List<Control>(20);
-
-            ControlWalkerInternal(parent, list);
-
-            List<Control> cache = new List<Control>(list.Count);
-            List<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager> managerCache = new List<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>();
-
-            foreach (Control control in list)
-            {
-                Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea dockArea = control as Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea;
-
-                if (dockArea != null)
-                {
-                    if (!managerCache.Contains(dockArea.ToolbarsManager))
-                    {
-                        managerCache.Add(dockArea.ToolbarsManager);
-                        cache.Add(control);
-                    }
-                }
-                else
-                {
-                    cache.Add(control);
-                }
-            }
-
-            return cache.ToArray();
-        }
-
-        private void ControlWalkerInternal(Control parent, List<Control> collection)
-        {
-            foreach (Control ctrl in parent.Controls)
-            {
-                collection.Add(ctrl);
-
-                if (!IsContainer(ctrl))
-                {
-                    ControlWalkerInternal(ctrl, collection);
-                }
-            }
-        }
-
-        /// <summary>
         /// The same chain, in the same order, as ResourceReader uses, so each control is read by
         /// the processor that later writes its captions back.
         /// </summary>
@@ -236,29 +189,6 @@ namespace ValnoLia.Localization.Core
                                                 new ControlProcessorCombo(
                                                     new ControlProcessorTab(null))))))));
             }
-        }
-
-        private bool IsContainer(Control container)
-        {
-            Type baseType = container.GetType();
-
-            do
-            {
-                if (null == baseType)
-                {
-                    break;
-                }
-
-                if (baseType == typeof(UserControl))
-                {
-                    return true;
-                }
-
-                baseType = baseType.BaseType;
-            }
-            while (baseType != typeof(System.Windows.Forms.Control));
-
-            return false;
         }
         #endregion Private methods
     }
