@@ -1,0 +1,48 @@
+using System;
+
+namespace Business.Entities.Product
+{
+	/// <summary>
+	/// The system category of a catalog product (ps_Products.SystemCategory): what kind of
+	/// product it is, which decides the pages of the product editor and how the register sells it.
+	/// </summary>
+	[Serializable]
+	public enum SystemCategoryID
+	{
+		Any = 0,
+		Regular = 1,
+		Cellphone = 2,
+		Phone = Cellphone,
+		Accessory = 3,
+		Accessoreis = Accessory,
+		Cellphone_Accessories = 4,
+		Service = 5,
+		RatePlan = 6,
+		Addon = 7,
+		Airtime = 8,
+		InternetAirtimeCard = 9,
+		Device = 10,
+		Collectibles = 11,
+		NoInventory = 12,
+		Others = 13,
+		PackageLocker = 14,
+		PhysicalProduct = 15,
+		ProductWithNoTax = 16,
+		ProfitShareService = 17,
+		RateInventory = 18,
+		Supply = 19,
+		Voucher = 20,
+		Rental = 21,
+		eRegular = 101,
+		eHardware = 102,
+		eSim = 103,
+		eWeb = 104,
+		eUniversalPlan = 105,
+		eResidual = 106,
+		eLiveWirePlus = 107,
+		eIpAdvanceRechargeable = 108,
+		eAdvanceRechargeable = 109,
+		eIPhoneTransfer = 110,
+		eCommission = 111
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace MelreVex.Wireless.Business.Dictionaries
+{
+	/// <summary>
+	/// How a product is stocked; the values are those of ps_Products.InventoryType.
+	/// </summary>
+	[Serializable]
+	public enum InventoryType
+	{
+		/// <summary>Not known (not read from the catalog).</summary>
+		Unknown = 0,
+		/// <summary>Counted by quantity.</summary>
+		Stock = 1,
+		/// <summary>Each unit has its own serial number.</summary>
+		Serializable = 2,
+		/// <summary>The same as <see cref="Serializable"/>.</summary>
+		Serialized = Serializable,
+		/// <summary>Not kept in inventory.</summary>
+		NonInventory = 3,
+		/// <summary>A service (activation, payment, fee).</summary>
+		Service = 4
+	}
+}

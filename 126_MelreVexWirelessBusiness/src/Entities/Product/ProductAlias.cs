@@ -1,0 +1,36 @@
+using System;
+
+namespace MelreVex.Wireless.Business.Entities.Product
+{
+
+	/// <summary>
+	/// Another UPC that finds a catalog product.
+	/// </summary>
+	[Serializable]
+	public class ProductAlias : BusinessBase.Entity
+	{
+
+		public ProductAlias()
+		{
+		}
+
+		public int ID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("ID")); }
+			set { SetValue("ID", value); }
+		}
+
+		public int ProductID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("ProductID")); }
+			set { SetValue("ProductID", value); }
+		}
+
+		public string UPC
+		{
+			get { return (string)GetValue("UPC"); }
+			set { SetValue("UPC", value); }
+		}
+
+	}
+}

@@ -1,0 +1,78 @@
+using System;
+
+namespace MelreVex.Business
+{
+
+	/// <summary>
+	/// A department of the catalog (ps_Departments) with its categories.
+	/// </summary>
+	[Serializable]
+	public class Ps_DepartmentsItem : BusinessBase.Entity
+	{
+
+		public Ps_DepartmentsItem()
+		{
+		}
+
+		public int ID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("ID")); }
+			set { SetValue("ID", value); }
+		}
+
+		public string DepartmentName
+		{
+			get { return (string)GetValue("DepartmentName"); }
+			set { SetValue("DepartmentName", value); }
+		}
+
+		public string DepartmentFullName
+		{
+			get { return (string)GetValue("DepartmentFullName"); }
+			set { SetValue("DepartmentFullName", value); }
+		}
+
+		public string DepartmentReference
+		{
+			get { return (string)GetValue("DepartmentReference"); }
+			set { SetValue("DepartmentReference", value); }
+		}
+
+		public string Active
+		{
+			get { return (string)GetValue("Active"); }
+			set { SetValue("Active", value); }
+		}
+
+		public bool IsGlobal
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsGlobal")); }
+			set { SetValue("IsGlobal", value); }
+		}
+
+		public string CurrentUserName
+		{
+			get { return (string)GetValue("CurrentUserName"); }
+			set { SetValue("CurrentUserName", value); }
+		}
+
+		private BusinessBase.FLCollection _categories;
+
+		/// <summary>
+		/// The Ps_CategoriesItem entities of this one, created empty on first use.
+		/// </summary>
+		public BusinessBase.FLCollection Categories
+		{
+			get
+			{
+				if (_categories == null)
+				{
+					_categories = new BusinessBase.FLCollection(typeof(Ps_CategoriesItem));
+					_categories.Owner = this;
+				}
+				return _categories;
+			}
+		}
+
+	}
+}

@@ -1,0 +1,380 @@
+using System;
+
+namespace MelreVex.Business
+{
+
+	/// <summary>
+	/// A product of the catalog (ps_Products) with its store data, vendors, aliases and inventory levels.
+	/// </summary>
+	[Serializable]
+	public class Ps_ProductsItem : BusinessBase.Entity
+	{
+
+		public Ps_ProductsItem()
+		{
+		}
+
+		public int ID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("ID")); }
+			set { SetValue("ID", value); }
+		}
+
+		public string UPC
+		{
+			get { return (string)GetValue("UPC"); }
+			set { SetValue("UPC", value); }
+		}
+
+		public string ShortDescription
+		{
+			get { return (string)GetValue("ShortDescription"); }
+			set { SetValue("ShortDescription", value); }
+		}
+
+		public string FullDescription
+		{
+			get { return (string)GetValue("FullDescription"); }
+			set { SetValue("FullDescription", value); }
+		}
+
+		/// <summary>
+		/// The system category (Business.Entities.Product.SystemCategoryID) as a number.
+		/// </summary>
+		public int SystemCategory
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("SystemCategory")); }
+			set { SetValue("SystemCategory", value); }
+		}
+
+		/// <summary>
+		/// How the product is stocked (InventoryTypeValue) as a number.
+		/// </summary>
+		public int InventoryType
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("InventoryType")); }
+			set { SetValue("InventoryType", value); }
+		}
+
+		/// <summary>
+		/// "Y" while the product is active.
+		/// </summary>
+		public string Active
+		{
+			get { return (string)GetValue("Active"); }
+			set { SetValue("Active", value); }
+		}
+
+		/// <summary>
+		/// "Y" for a product the system itself keeps.
+		/// </summary>
+		public string SystemProduct
+		{
+			get { return (string)GetValue("SystemProduct"); }
+			set { SetValue("SystemProduct", value); }
+		}
+
+		public int StoreId
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("StoreId")); }
+			set { SetValue("StoreId", value); }
+		}
+
+		public int Quantity
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("Quantity")); }
+			set { SetValue("Quantity", value); }
+		}
+
+		public decimal RetailSalePrice
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("RetailSalePrice")); }
+			set { SetValue("RetailSalePrice", value); }
+		}
+
+		public decimal MinSalePrice
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("MinSalePrice")); }
+			set { SetValue("MinSalePrice", value); }
+		}
+
+		public decimal SalePrice
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("SalePrice")); }
+			set { SetValue("SalePrice", value); }
+		}
+
+		public decimal MinPrice
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("MinPrice")); }
+			set { SetValue("MinPrice", value); }
+		}
+
+		public decimal Cost
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("Cost")); }
+			set { SetValue("Cost", value); }
+		}
+
+		public decimal ProductCost
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("ProductCost")); }
+			set { SetValue("ProductCost", value); }
+		}
+
+		public decimal CostOnDocument
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("CostOnDocument")); }
+			set { SetValue("CostOnDocument", value); }
+		}
+
+		public int TaxCode
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("TaxCode")); }
+			set { SetValue("TaxCode", value); }
+		}
+
+		public decimal TaxRate
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("TaxRate")); }
+			set { SetValue("TaxRate", value); }
+		}
+
+		public bool IsTaxable
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsTaxable")); }
+			set { SetValue("IsTaxable", value); }
+		}
+
+		/// <summary>
+		/// The IDs of the taxes applied, separated as the server sends them.
+		/// </summary>
+		public string TaxIDs
+		{
+			get { return (string)GetValue("TaxIDs"); }
+			set { SetValue("TaxIDs", value); }
+		}
+
+		/// <summary>
+		/// The rates of the taxes in TaxIDs, in the same order.
+		/// </summary>
+		public string TaxValues
+		{
+			get { return (string)GetValue("TaxValues"); }
+			set { SetValue("TaxValues", value); }
+		}
+
+		public string TaxShortName
+		{
+			get { return (string)GetValue("TaxShortName"); }
+			set { SetValue("TaxShortName", value); }
+		}
+
+		/// <summary>
+		/// The ID of the SIM product linked to this one, or DBNull when none.
+		/// </summary>
+		public object LinkedSIM
+		{
+			get { return GetValue("LinkedSIM"); }
+			set { SetValue("LinkedSIM", value); }
+		}
+
+		public int CategoryCode
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("CategoryCode")); }
+			set { SetValue("CategoryCode", value); }
+		}
+
+		public string CategoryName
+		{
+			get { return (string)GetValue("CategoryName"); }
+			set { SetValue("CategoryName", value); }
+		}
+
+		public string DepartmentName
+		{
+			get { return (string)GetValue("DepartmentName"); }
+			set { SetValue("DepartmentName", value); }
+		}
+
+		public object ManufacturerCode
+		{
+			get { return GetValue("ManufacturerCode"); }
+			set { SetValue("ManufacturerCode", value); }
+		}
+
+		public string Manufacturer
+		{
+			get { return (string)GetValue("Manufacturer"); }
+			set { SetValue("Manufacturer", value); }
+		}
+
+		public string SummaryUrl
+		{
+			get { return (string)GetValue("SummaryUrl"); }
+			set { SetValue("SummaryUrl", value); }
+		}
+
+		public string ImageListURL
+		{
+			get { return (string)GetValue("ImageListURL"); }
+			set { SetValue("ImageListURL", value); }
+		}
+
+		public bool IsEOL
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsEOL")); }
+			set { SetValue("IsEOL", value); }
+		}
+
+		public bool IsProfitProduct
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsProfitProduct")); }
+			set { SetValue("IsProfitProduct", value); }
+		}
+
+		public bool IsReturnPolicyActive
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsReturnPolicyActive")); }
+			set { SetValue("IsReturnPolicyActive", value); }
+		}
+
+		public int ReturnPolicyPeriod
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("ReturnPolicyPeriod")); }
+			set { SetValue("ReturnPolicyPeriod", value); }
+		}
+
+		public bool IsCOGSPercent
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsCOGSPercent")); }
+			set { SetValue("IsCOGSPercent", value); }
+		}
+
+		public int BodyStyle
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("BodyStyle")); }
+			set { SetValue("BodyStyle", value); }
+		}
+
+		/// <summary>
+		/// The offer book category, or null when none.
+		/// </summary>
+		public object OfferBookCategoryID
+		{
+			get { return GetValue("OfferBookCategoryID"); }
+			set { SetValue("OfferBookCategoryID", value); }
+		}
+
+		public int CompanyQty
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("CompanyQty")); }
+			set { SetValue("CompanyQty", value); }
+		}
+
+		public int CostEvaluationMethod
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("CostEvaluationMethod")); }
+			set { SetValue("CostEvaluationMethod", value); }
+		}
+
+		public int LastVersionID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("LastVersionID")); }
+			set { SetValue("LastVersionID", value); }
+		}
+
+		private BusinessBase.FLCollection _storesProduct;
+
+		/// <summary>
+		/// The Ps_Stores_ProductsItem entities of this one, created empty on first use.
+		/// </summary>
+		public BusinessBase.FLCollection StoresProduct
+		{
+			get
+			{
+				if (_storesProduct == null)
+				{
+					_storesProduct = new BusinessBase.FLCollection(typeof(Ps_Stores_ProductsItem));
+					_storesProduct.Owner = this;
+				}
+				return _storesProduct;
+			}
+		}
+
+		private BusinessBase.FLCollection _vendors;
+
+		/// <summary>
+		/// The MelreVex.Wireless.Business.Entities.Product.ProductVendor entities of this one, created empty on first use.
+		/// </summary>
+		public BusinessBase.FLCollection Vendors
+		{
+			get
+			{
+				if (_vendors == null)
+				{
+					_vendors = new BusinessBase.FLCollection(typeof(MelreVex.Wireless.Business.Entities.Product.ProductVendor));
+					_vendors.Owner = this;
+				}
+				return _vendors;
+			}
+		}
+
+		private BusinessBase.FLCollection _uPCAliases;
+
+		/// <summary>
+		/// The MelreVex.Wireless.Business.Entities.Product.ProductAlias entities of this one, created empty on first use.
+		/// </summary>
+		public BusinessBase.FLCollection UPCAliases
+		{
+			get
+			{
+				if (_uPCAliases == null)
+				{
+					_uPCAliases = new BusinessBase.FLCollection(typeof(MelreVex.Wireless.Business.Entities.Product.ProductAlias));
+					_uPCAliases.Owner = this;
+				}
+				return _uPCAliases;
+			}
+		}
+
+		private BusinessBase.FLCollection _inventoryLevelsConfig;
+
+		/// <summary>
+		/// The MelreVex.Wireless.Business.Entities.Product.ProductInventoryLocation entities of this one, created empty on first use.
+		/// </summary>
+		public BusinessBase.FLCollection InventoryLevelsConfig
+		{
+			get
+			{
+				if (_inventoryLevelsConfig == null)
+				{
+					_inventoryLevelsConfig = new BusinessBase.FLCollection(typeof(MelreVex.Wireless.Business.Entities.Product.ProductInventoryLocation));
+					_inventoryLevelsConfig.Owner = this;
+				}
+				return _inventoryLevelsConfig;
+			}
+		}
+
+		/// <summary>
+		/// The catalog product with the given ID as one store sells it; the other values are
+		/// read from the server (a query of the product by this item).
+		/// </summary>
+		public Ps_ProductsItem(int id, int storeId)
+		{
+			ID = id;
+			StoreId = storeId;
+		}
+
+		/// <summary>
+		/// The values the server keeps in ps_Products.InventoryType.
+		/// </summary>
+		public enum InventoryTypeValue
+		{
+			Standard = 1,
+			Serialized = 2,
+			NonInventory = 3
+		}
+
+	}
+}

@@ -1,0 +1,78 @@
+using System;
+
+namespace MelreVex.Business
+{
+
+	/// <summary>
+	/// A carrier whose plans a store sells with a product (ps_Stores_Product_Carrier).
+	/// </summary>
+	[Serializable]
+	public class Ps_Stores_Product_CarrierItem : BusinessBase.Entity
+	{
+
+		public Ps_Stores_Product_CarrierItem()
+		{
+		}
+
+		public int ID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("ID")); }
+			set { SetValue("ID", value); }
+		}
+
+		public int StoresProductsCarrierID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("StoresProductsCarrierID")); }
+			set { SetValue("StoresProductsCarrierID", value); }
+		}
+
+		public int CarrierID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("CarrierID")); }
+			set { SetValue("CarrierID", value); }
+		}
+
+		public string Active
+		{
+			get { return (string)GetValue("Active"); }
+			set { SetValue("Active", value); }
+		}
+
+		private BusinessBase.FLCollection _servicePlanGroups;
+
+		/// <summary>
+		/// The Ps_Stores_Product_ServicePlansItem entities of this one, created empty on first use.
+		/// </summary>
+		public BusinessBase.FLCollection ServicePlanGroups
+		{
+			get
+			{
+				if (_servicePlanGroups == null)
+				{
+					_servicePlanGroups = new BusinessBase.FLCollection(typeof(Ps_Stores_Product_ServicePlansItem));
+					_servicePlanGroups.Owner = this;
+				}
+				return _servicePlanGroups;
+			}
+		}
+
+		private BusinessBase.FLCollection _servicePlansPricing;
+
+		/// <summary>
+		/// The Ps_Stores_Product_ServicePlansItem entities of this one, created empty on first use.
+		/// </summary>
+		public BusinessBase.FLCollection ServicePlansPricing
+		{
+			get
+			{
+				if (_servicePlansPricing == null)
+				{
+					_servicePlansPricing = new BusinessBase.FLCollection(typeof(Ps_Stores_Product_ServicePlansItem));
+					_servicePlansPricing.Owner = this;
+				}
+				return _servicePlansPricing;
+			}
+		}
+
+	}
+}
