@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Globalization;
+using System.Reflection;
 
 namespace BusinessBase
 {
@@ -95,7 +97,7 @@ namespace BusinessBase
 		/// Stores a value by name. A value that differs from the one held marks the entity
 		/// Modified and raises <see cref="ItemChanged"/> and <see cref="PropertyChanged"/>.
 		/// </summary>
-		protected void SetValue(string valueName, object newValue)
+		public void SetValue(string valueName, object newValue)
 		{
 			object oldValue = _values[valueName];
 			if (object.Equals(oldValue, newValue))
@@ -104,6 +106,71 @@ namespace BusinessBase
 			_itemState |= ItemStateEnum.Modified;
 			OnItemChanged(valueName, newValue, oldValue);
 		}
+
+		/// <summary>
+		/// Stores a value by name as loaded (an ID the server gave on save, say): the change state
+		/// stays as it is, the value counts as unchanged and no event is raised.
+		/// </summary>
+		public void FastSetValue(string valueName, object newValue)
+		{
+			_values[valueName] = newValue;
+			_originalValues[valueName] = newValue;
+		}
+
+		#region Associations
+
+		// parent type + association name -> the child type and its property that refers to the parent
+		private static readonly Hashtable _associations = Hashtable.Synchronized(new Hashtable());
+
+		private sealed class Association
+		{
+			public Type ChildType;
+			public string ForeignKeyProperty;
+		}
+
+		/// <summary>
+		/// Declares a parent-child association between two entity types (for instance
+		/// "PRODUCT-VENDOR"): the child's <paramref name="foreignKeyProperty"/> refers to the parent.
+		/// </summary>
+		protected static void RegisterAssociation(Type parentType, string associationName, Type childType, string foreignKeyProperty)
+		{
+			Association association = new Association();
+			association.ChildType = childType;
+			association.ForeignKeyProperty = foreignKeyProperty;
+			_associations[parentType.FullName + "|" + associationName] = association;
+		}
+
+		/// <summary>
+		/// A new search item (query filter) for the children of this entity in the named
+		/// association: an empty child whose foreign key refers to this entity.
+		/// </summary>
+		/// <exception cref="ArgumentException">The entity's type declares no such association.</exception>
+		public Entity GetSearchItemByAssosiation(string associationName)
+		{
+			Association association = null;
+			for (Type type = GetType(); type != null && association == null; type = type.BaseType)
+			{
+				// the declaring type's static constructor registers its associations
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+				association = (Association)_associations[type.FullName + "|" + associationName];
+			}
+			if (association == null)
+				throw new ArgumentException(string.Format(CultureInfo.InvariantCulture,
+					"{0} has no association named {1}.", GetType().Name, associationName), "associationName");
+
+			Entity item = (Entity)Activator.CreateInstance(association.ChildType);
+			PropertyInfo foreignKey = association.ChildType.GetProperty(association.ForeignKeyProperty);
+			if (foreignKey.PropertyType == typeof(ForeignKey))
+				foreignKey.SetValue(item, new ForeignKey(PrimaryKey, this), null);
+			else if (PrimaryKey != null)
+			{
+				Type keyType = Nullable.GetUnderlyingType(foreignKey.PropertyType) ?? foreignKey.PropertyType;
+				foreignKey.SetValue(item, Convert.ChangeType(PrimaryKey, keyType, CultureInfo.InvariantCulture), null);
+			}
+			return item;
+		}
+
+		#endregion
 
 		/// <summary>
 		/// Raises <see cref="ItemChanged"/> and <see cref="PropertyChanged"/>, and tells the owner

@@ -10,6 +10,11 @@ namespace MelreVex.Wireless.Business.Dictionaries
 	public class Customer : BusinessBase.Entity
 	{
 
+		static Customer()
+		{
+			RegisterAssociation(typeof(Customer), "CUSTOMER-PRECASHNUMBERS", typeof(PreCashAccountNumbers), "Customer");
+		}
+
 		public Customer()
 		{
 		}
@@ -273,6 +278,14 @@ namespace MelreVex.Wireless.Business.Dictionaries
 				}
 				return _preCashAccountNumbers;
 			}
+		}
+
+		/// <summary>
+		/// A customer is identified by its CustomerID.
+		/// </summary>
+		public override object PrimaryKey
+		{
+			get { return CustomerID; }
 		}
 
 		/// <summary>

@@ -16,9 +16,15 @@ namespace MelreVex.Wireless.Business.Dictionaries
 		Serializable = 2,
 		/// <summary>The same as <see cref="Serializable"/>.</summary>
 		Serialized = Serializable,
+		/// <summary>A unit with one serial (a SIM card, a device); the same as <see cref="Serializable"/>.</summary>
+		SingleSerialItem = Serializable,
+		/// <summary>The sale needs the serial of the unit; the same as <see cref="Serializable"/>.</summary>
+		SerialRequired = Serializable,
 		/// <summary>Not kept in inventory.</summary>
 		NonInventory = 3,
 		/// <summary>A service (activation, payment, fee).</summary>
-		Service = 4
+		Service = 4,
+		/// <summary>A device taken back and sold again as new or used (a trade-in exchange).</summary>
+		NewUsed = 5
 	}
 }

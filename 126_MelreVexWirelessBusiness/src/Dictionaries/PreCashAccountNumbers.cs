@@ -29,9 +29,9 @@ namespace MelreVex.Wireless.Business.Dictionaries
 		/// <summary>
 		/// The ID of the customer the number belongs to.
 		/// </summary>
-		public int Customer
+		public BusinessBase.ForeignKey Customer
 		{
-			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("Customer")); }
+			get { return (BusinessBase.ForeignKey)GetValue("Customer"); }
 			set { SetValue("Customer", value); }
 		}
 

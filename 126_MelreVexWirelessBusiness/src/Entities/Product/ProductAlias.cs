@@ -32,5 +32,14 @@ namespace MelreVex.Wireless.Business.Entities.Product
 			set { SetValue("UPC", value); }
 		}
 
+		/// <summary>
+		/// The product the alias finds.
+		/// </summary>
+		public BusinessBase.ForeignKey Product
+		{
+			get { return (BusinessBase.ForeignKey)GetValue("Product"); }
+			set { SetValue("Product", value); }
+		}
+
 	}
 }

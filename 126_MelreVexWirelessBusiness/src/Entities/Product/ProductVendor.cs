@@ -20,9 +20,9 @@ namespace MelreVex.Wireless.Business.Entities.Product
 			set { SetValue("ID", value); }
 		}
 
-		public int ProductID
+		public BusinessBase.ForeignKey ProductID
 		{
-			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("ProductID")); }
+			get { return (BusinessBase.ForeignKey)GetValue("ProductID"); }
 			set { SetValue("ProductID", value); }
 		}
 

@@ -10,6 +10,11 @@ namespace MelreVex.Business
 	public class Ps_DepartmentsItem : BusinessBase.Entity
 	{
 
+		static Ps_DepartmentsItem()
+		{
+			RegisterAssociation(typeof(Ps_DepartmentsItem), "DEPARTMENT-CATEGORIES", typeof(Ps_CategoriesItem), "DepartmentCode");
+		}
+
 		public Ps_DepartmentsItem()
 		{
 		}
@@ -72,6 +77,24 @@ namespace MelreVex.Business
 				}
 				return _categories;
 			}
+		}
+
+		/// <summary>
+		/// Whether the products of the department are taxable; null when not set.
+		/// </summary>
+		public bool? IsTaxable
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool?>(GetValue("IsTaxable")); }
+			set { SetValue("IsTaxable", value); }
+		}
+
+		/// <summary>
+		/// True for a department the current user may not assign products to.
+		/// </summary>
+		public bool IsLocked
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsLocked")); }
+			set { SetValue("IsLocked", value); }
 		}
 
 	}

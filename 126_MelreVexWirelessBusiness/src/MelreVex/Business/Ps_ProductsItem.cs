@@ -10,6 +10,14 @@ namespace MelreVex.Business
 	public class Ps_ProductsItem : BusinessBase.Entity
 	{
 
+		static Ps_ProductsItem()
+		{
+			RegisterAssociation(typeof(Ps_ProductsItem), "PRODUCT-UPC_ALIAS", typeof(MelreVex.Wireless.Business.Entities.Product.ProductAlias), "Product");
+			RegisterAssociation(typeof(Ps_ProductsItem), "PRODUCT-VENDOR", typeof(MelreVex.Wireless.Business.Entities.Product.ProductVendor), "ProductID");
+			RegisterAssociation(typeof(Ps_ProductsItem), "PRODUCT-Feature", typeof(MelreVex.Wireless.Business.Entities.Product.ProductFeatures), "ProductID");
+			RegisterAssociation(typeof(Ps_ProductsItem), "PRODUCT-STORE_PRODUCT", typeof(Ps_Stores_ProductsItem), "Product");
+		}
+
 		public Ps_ProductsItem()
 		{
 		}
@@ -374,6 +382,150 @@ namespace MelreVex.Business
 			Standard = 1,
 			Serialized = 2,
 			NonInventory = 3
+		}
+
+		private BusinessBase.FLCollection _serials;
+
+		/// <summary>
+		/// The MelreVex.Wireless.Business.Entities.Product.ProductSerialInfo entities of this one, created empty on first use.
+		/// </summary>
+		public BusinessBase.FLCollection Serials
+		{
+			get
+			{
+				if (_serials == null)
+				{
+					_serials = new BusinessBase.FLCollection(typeof(MelreVex.Wireless.Business.Entities.Product.ProductSerialInfo));
+					_serials.Owner = this;
+				}
+				return _serials;
+			}
+		}
+
+		private BusinessBase.FLCollection _suggestItems;
+
+		/// <summary>
+		/// The MelreVex.Wireless.Business.Entities.Product.SuggestItem entities of this one, created empty on first use.
+		/// </summary>
+		public BusinessBase.FLCollection SuggestItems
+		{
+			get
+			{
+				if (_suggestItems == null)
+				{
+					_suggestItems = new BusinessBase.FLCollection(typeof(MelreVex.Wireless.Business.Entities.Product.SuggestItem));
+					_suggestItems.Owner = this;
+				}
+				return _suggestItems;
+			}
+		}
+
+		private BusinessBase.FLCollection _features;
+
+		/// <summary>
+		/// The MelreVex.Wireless.Business.Entities.Product.ProductFeatures entities of this one, created empty on first use.
+		/// </summary>
+		public BusinessBase.FLCollection Features
+		{
+			get
+			{
+				if (_features == null)
+				{
+					_features = new BusinessBase.FLCollection(typeof(MelreVex.Wireless.Business.Entities.Product.ProductFeatures));
+					_features.Owner = this;
+				}
+				return _features;
+			}
+		}
+
+		public bool IsActive
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsActive")); }
+			set { SetValue("IsActive", value); }
+		}
+
+		public bool IsEquipmentRebate
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsEquipmentRebate")); }
+			set { SetValue("IsEquipmentRebate", value); }
+		}
+
+		public bool IsNegativePrice
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsNegativePrice")); }
+			set { SetValue("IsNegativePrice", value); }
+		}
+
+		public bool IsPlanCommission
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsPlanCommission")); }
+			set { SetValue("IsPlanCommission", value); }
+		}
+
+		public bool IsPlanOption
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsPlanOption")); }
+			set { SetValue("IsPlanOption", value); }
+		}
+
+		public bool IsBlueTooth
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsBlueTooth")); }
+			set { SetValue("IsBlueTooth", value); }
+		}
+
+		public bool IsManual
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsManual")); }
+			set { SetValue("IsManual", value); }
+		}
+
+		public bool LinkSimFreeReceive
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("LinkSimFreeReceive")); }
+			set { SetValue("LinkSimFreeReceive", value); }
+		}
+
+		public bool LinkSimFreeSell
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("LinkSimFreeSell")); }
+			set { SetValue("LinkSimFreeSell", value); }
+		}
+
+		/// <summary>
+		/// The picture of the product, as the server sends it.
+		/// </summary>
+		public object ProductImage
+		{
+			get { return GetValue("ProductImage"); }
+			set { SetValue("ProductImage", value); }
+		}
+
+		/// <summary>
+		/// The average cost of the units in stock.
+		/// </summary>
+		public decimal AVGCost
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("AVGCost")); }
+			set { SetValue("AVGCost", value); }
+		}
+
+		public int DocumentTypeID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("DocumentTypeID")); }
+			set { SetValue("DocumentTypeID", value); }
+		}
+
+		public string ShortDescription1
+		{
+			get { return (string)GetValue("ShortDescription1"); }
+			set { SetValue("ShortDescription1", value); }
+		}
+
+		public string FullDescription1
+		{
+			get { return (string)GetValue("FullDescription1"); }
+			set { SetValue("FullDescription1", value); }
 		}
 
 	}

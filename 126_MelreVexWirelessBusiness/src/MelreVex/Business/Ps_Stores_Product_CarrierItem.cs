@@ -10,6 +10,11 @@ namespace MelreVex.Business
 	public class Ps_Stores_Product_CarrierItem : BusinessBase.Entity
 	{
 
+		static Ps_Stores_Product_CarrierItem()
+		{
+			RegisterAssociation(typeof(Ps_Stores_Product_CarrierItem), "STORE_PRODUCT_CARRIER-SERVICE_PLAN", typeof(Ps_Stores_Product_ServicePlansItem), "StoresProductsCarrierID");
+		}
+
 		public Ps_Stores_Product_CarrierItem()
 		{
 		}
@@ -72,6 +77,24 @@ namespace MelreVex.Business
 				}
 				return _servicePlansPricing;
 			}
+		}
+
+		/// <summary>
+		/// The store product the carrier is sold with.
+		/// </summary>
+		public BusinessBase.ForeignKey StoreProduct
+		{
+			get { return (BusinessBase.ForeignKey)GetValue("StoreProduct"); }
+			set { SetValue("StoreProduct", value); }
+		}
+
+		/// <summary>
+		/// The carrier.
+		/// </summary>
+		public BusinessBase.ForeignKey Carrier
+		{
+			get { return (BusinessBase.ForeignKey)GetValue("Carrier"); }
+			set { SetValue("Carrier", value); }
 		}
 
 	}

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 
 namespace MelreVex.Business
 {
@@ -20,9 +21,9 @@ namespace MelreVex.Business
 			set { SetValue("ID", value); }
 		}
 
-		public int StoresProductsCarrierID
+		public BusinessBase.ForeignKey StoresProductsCarrierID
 		{
-			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("StoresProductsCarrierID")); }
+			get { return (BusinessBase.ForeignKey)GetValue("StoresProductsCarrierID"); }
 			set { SetValue("StoresProductsCarrierID", value); }
 		}
 
@@ -36,6 +37,51 @@ namespace MelreVex.Business
 		{
 			get { return (string)GetValue("Active"); }
 			set { SetValue("Active", value); }
+		}
+
+		public int Carrier_ID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("Carrier_ID")); }
+			set { SetValue("Carrier_ID", value); }
+		}
+
+		public int ServicePlan_ID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("ServicePlan_ID")); }
+			set { SetValue("ServicePlan_ID", value); }
+		}
+
+		[NonSerialized]
+		private DataSet _servicePlans;
+
+		/// <summary>
+		/// Raised after <see cref="IsAllowToSell"/> changed.
+		/// </summary>
+		[field: NonSerialized]
+		public event EventHandler AllowToSellChanged;
+
+		/// <summary>
+		/// Whether the store may sell the plan with the product.
+		/// </summary>
+		public bool IsAllowToSell
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsAllowToSell")); }
+			set
+			{
+				bool changed = IsAllowToSell != value;
+				SetValue("IsAllowToSell", value);
+				if (changed && AllowToSellChanged != null)
+					AllowToSellChanged(this, EventArgs.Empty);
+			}
+		}
+
+		/// <summary>
+		/// The plan options of the carrier for this plan, once read; null until then.
+		/// </summary>
+		public DataSet ServicePlans
+		{
+			get { return _servicePlans; }
+			set { _servicePlans = value; }
 		}
 
 	}

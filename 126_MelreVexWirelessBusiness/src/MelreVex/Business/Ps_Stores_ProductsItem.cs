@@ -10,6 +10,11 @@ namespace MelreVex.Business
 	public class Ps_Stores_ProductsItem : BusinessBase.Entity
 	{
 
+		static Ps_Stores_ProductsItem()
+		{
+			RegisterAssociation(typeof(Ps_Stores_ProductsItem), "STORE_PRODUCT-STORE_PRODUCT_CARRIER", typeof(Ps_Stores_Product_CarrierItem), "StoreProduct");
+		}
+
 		public Ps_Stores_ProductsItem()
 		{
 		}
@@ -93,6 +98,15 @@ namespace MelreVex.Business
 				}
 				return _notAllStore;
 			}
+		}
+
+		/// <summary>
+		/// The catalog product.
+		/// </summary>
+		public BusinessBase.ForeignKey Product
+		{
+			get { return (BusinessBase.ForeignKey)GetValue("Product"); }
+			set { SetValue("Product", value); }
 		}
 
 	}

@@ -9,10 +9,16 @@ namespace Business.Entities.Product
 	[Serializable]
 	public enum SystemCategoryID
 	{
-		Any = 0,
-		Regular = 1,
-		Cellphone = 2,
+		/// <summary>Any category (a filter, not a product's value).</summary>
+		Any = -1,
+		/// <summary>A plain product; a new product starts as one.</summary>
+		Regular = 0,
+		/// <summary>A device that may have a linked SIM product and be traded in.</summary>
+		Cellphone = 1,
 		Phone = Cellphone,
+		Device = Cellphone,
+		/// <summary>A SIM card that a device links to.</summary>
+		SimCard = 2,
 		Accessory = 3,
 		Accessoreis = Accessory,
 		Cellphone_Accessories = 4,
@@ -21,7 +27,6 @@ namespace Business.Entities.Product
 		Addon = 7,
 		Airtime = 8,
 		InternetAirtimeCard = 9,
-		Device = 10,
 		Collectibles = 11,
 		NoInventory = 12,
 		Others = 13,
