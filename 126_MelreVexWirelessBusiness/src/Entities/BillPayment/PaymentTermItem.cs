@@ -1,6 +1,6 @@
 using System;
 
-namespace MelreVex.Wireless.Business.Dictionaries
+namespace MelreVex.Wireless.Business.Entities.BillPayment
 {
 
 	/// <summary>
