@@ -19,6 +19,10 @@ namespace MelreVex.Wireless.Contract.ServicePlanManagements
         private string _cancelReason = string.Empty;
         private int _codeID = -1;
         private string _notes = string.Empty;
+        private string _activationDateString;
+        private string _cancelDateString;
+        private decimal _monthlyFee;
+        private bool _monthlyFeeSpecified;
 
         public int ID
         {
@@ -90,6 +94,39 @@ namespace MelreVex.Wireless.Contract.ServicePlanManagements
         {
             get { return _notes; }
             set { _notes = value; }
+        }
+
+        /// <summary>
+        /// <see cref="ActivationDate"/> as text in the culture the server expects.
+        /// </summary>
+        public string ActivationDateString
+        {
+            get { return _activationDateString; }
+            set { _activationDateString = value; }
+        }
+
+        /// <summary>
+        /// <see cref="CancelDate"/> as text in the culture the server expects.
+        /// </summary>
+        public string CancelDateString
+        {
+            get { return _cancelDateString; }
+            set { _cancelDateString = value; }
+        }
+
+        public decimal MonthlyFee
+        {
+            get { return _monthlyFee; }
+            set { _monthlyFee = value; }
+        }
+
+        /// <summary>
+        /// True when <see cref="MonthlyFee"/> holds a fee.
+        /// </summary>
+        public bool MonthlyFeeSpecified
+        {
+            get { return _monthlyFeeSpecified; }
+            set { _monthlyFeeSpecified = value; }
         }
     }
 }

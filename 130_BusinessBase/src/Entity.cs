@@ -12,7 +12,7 @@ namespace BusinessBase
 	/// (new, modified, deleted) until the changes are accepted or rolled back.
 	/// </summary>
 	[Serializable]
-	public abstract class Entity : IEditableObject, INotifyPropertyChanged
+	public abstract class Entity : IEditableObject, INotifyPropertyChanged, ICloneable
 	{
 		private Hashtable _values = new Hashtable();
 		// The values as they were when the entity was loaded or last accepted; RollBackChanges
@@ -218,6 +218,22 @@ namespace BusinessBase
 				if (!object.Equals(value.Value, _values[value.Key]))
 					OnItemChanged((string)value.Key, _values[value.Key], value.Value);
 			}
+		}
+
+		/// <summary>
+		/// A copy of the entity with its values and change state, that belongs to no collection
+		/// and has no listeners.
+		/// </summary>
+		public virtual object Clone()
+		{
+			Entity copy = (Entity)MemberwiseClone();
+			copy._values = (Hashtable)_values.Clone();
+			copy._originalValues = (Hashtable)_originalValues.Clone();
+			copy._editValues = null;
+			copy._ownerCollection = null;
+			copy.ItemChanged = null;
+			copy.PropertyChanged = null;
+			return copy;
 		}
 
 		#region IEditableObject Members

@@ -10,8 +10,15 @@ namespace MelreVex.Wireless.Business.Dictionaries
 	{
 		/// <summary>Not known (not read from the catalog).</summary>
 		Unknown = 0,
+		Undefined = Unknown,
 		/// <summary>Counted by quantity.</summary>
 		Stock = 1,
+		/// <summary>Names the register and wizards use for <see cref="Stock"/>.</summary>
+		Regular = Stock,
+		UnitControl = Stock,
+		NonServices = Stock,
+		IT_LOCATION_BASED = Stock,
+		AttributeBasedInventory = Stock,
 		/// <summary>Each unit has its own serial number.</summary>
 		Serializable = 2,
 		/// <summary>The same as <see cref="Serializable"/>.</summary>
@@ -20,6 +27,11 @@ namespace MelreVex.Wireless.Business.Dictionaries
 		SingleSerialItem = Serializable,
 		/// <summary>The sale needs the serial of the unit; the same as <see cref="Serializable"/>.</summary>
 		SerialRequired = Serializable,
+		/// <summary>Names the register and wizards use for <see cref="Serializable"/> (units sold first in, first out by serial).</summary>
+		Serial = Serializable,
+		SerializedItem = Serializable,
+		SerializedInventory = Serializable,
+		FIFO = Serializable,
 		/// <summary>Not kept in inventory.</summary>
 		NonInventory = 3,
 		/// <summary>A service (activation, payment, fee).</summary>

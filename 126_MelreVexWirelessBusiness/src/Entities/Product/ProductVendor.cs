@@ -53,5 +53,11 @@ namespace MelreVex.Wireless.Business.Entities.Product
 			set { SetValue("IsPrimary", value); }
 		}
 
+		public string VendorName
+		{
+			get { return (string)GetValue("VendorName"); }
+			set { SetValue("VendorName", value); }
+		}
+
 	}
 }

@@ -97,5 +97,23 @@ namespace MelreVex.Business
 			set { SetValue("IsLocked", value); }
 		}
 
+		private BusinessBase.FLCollection _taxCodes;
+
+		/// <summary>
+		/// The Ps_TaxCodesItem entities of this one, created empty on first use.
+		/// </summary>
+		public BusinessBase.FLCollection TaxCodes
+		{
+			get
+			{
+				if (_taxCodes == null)
+				{
+					_taxCodes = new BusinessBase.FLCollection(typeof(Ps_TaxCodesItem));
+					_taxCodes.Owner = this;
+				}
+				return _taxCodes;
+			}
+		}
+
 	}
 }

@@ -528,5 +528,110 @@ namespace MelreVex.Business
 			set { SetValue("FullDescription1", value); }
 		}
 
+		public string ShortDescription2
+		{
+			get { return (string)GetValue("ShortDescription2"); }
+			set { SetValue("ShortDescription2", value); }
+		}
+
+		public string FullDescription2
+		{
+			get { return (string)GetValue("FullDescription2"); }
+			set { SetValue("FullDescription2", value); }
+		}
+
+		/// <summary>
+		/// The cost as a percent of the price, when IsCOGSPercent.
+		/// </summary>
+		public decimal COGSPercent
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("COGSPercent")); }
+			set { SetValue("COGSPercent", value); }
+		}
+
+		public string ProtectCELLTierShortName
+		{
+			get { return (string)GetValue("ProtectCELLTierShortName"); }
+			set { SetValue("ProtectCELLTierShortName", value); }
+		}
+
+		/// <summary>
+		/// The reference of the product in the master data.
+		/// </summary>
+		public string QuavonixId
+		{
+			get { return (string)GetValue("QuavonixId"); }
+			set { SetValue("QuavonixId", value); }
+		}
+
+		/// <summary>
+		/// Search condition: the store the search runs for.
+		/// </summary>
+		public int CurrentStoreId
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("CurrentStoreId")); }
+			set { SetValue("CurrentStoreId", value); }
+		}
+
+		/// <summary>
+		/// Search condition: the categories (comma separated), or null for any.
+		/// </summary>
+		public string CategoryList
+		{
+			get { return (string)GetValue("CategoryList"); }
+			set { SetValue("CategoryList", value); }
+		}
+
+		/// <summary>
+		/// Search condition: the mode of the product manager that searches.
+		/// </summary>
+		public int ManagerMode
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("ManagerMode")); }
+			set { SetValue("ManagerMode", value); }
+		}
+
+		/// <summary>
+		/// Search condition: the vendor, or null for any.
+		/// </summary>
+		public int? VendorID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int?>(GetValue("VendorID")); }
+			set { SetValue("VendorID", value); }
+		}
+
+		/// <summary>
+		/// Search condition: the bin, or null for any.
+		/// </summary>
+		public int? BinID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int?>(GetValue("BinID")); }
+			set { SetValue("BinID", value); }
+		}
+
+		/// <summary>
+		/// Search condition: the lock, or null for no lock filter.
+		/// </summary>
+		public int? LockID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int?>(GetValue("LockID")); }
+			set { SetValue("LockID", value); }
+		}
+
+		/// <summary>
+		/// Search condition: the product the items are suggested with.
+		/// </summary>
+		public object SuggestedProductID
+		{
+			get { return GetValue("SuggestedProductID"); }
+			set { SetValue("SuggestedProductID", value); }
+		}
+
+		public int SOSCalcType
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("SOSCalcType")); }
+			set { SetValue("SOSCalcType", value); }
+		}
+
 	}
 }

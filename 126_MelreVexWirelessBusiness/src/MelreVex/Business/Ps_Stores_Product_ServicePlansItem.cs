@@ -84,5 +84,17 @@ namespace MelreVex.Business
 			set { _servicePlans = value; }
 		}
 
+		public int ProductID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("ProductID")); }
+			set { SetValue("ProductID", value); }
+		}
+
+		public int StoreID
+		{
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("StoreID")); }
+			set { SetValue("StoreID", value); }
+		}
+
 	}
 }

@@ -109,5 +109,14 @@ namespace MelreVex.Business
 			set { SetValue("Product", value); }
 		}
 
+		/// <summary>
+		/// The name of the store (or "all stores").
+		/// </summary>
+		public string Store
+		{
+			get { return (string)GetValue("Store"); }
+			set { SetValue("Store", value); }
+		}
+
 	}
 }
