@@ -1,0 +1,64 @@
+using System;
+
+namespace MelreVex.Wireless.Contracts.CommissionTools
+{
+    /// <summary>
+    /// A contract term of a carrier as the commission tools service sends it.
+    /// </summary>
+    [Serializable]
+    public class CarrierContractTermData
+    {
+        private int _id;
+        private int _term;
+        private int _carrierID;
+        private bool _isActive;
+        private string _referenceNumber;
+        private bool _isDefault;
+
+        public CarrierContractTermData()
+        {
+        }
+
+        public int ID
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        /// <summary>
+        /// The length of the contract, in months.
+        /// </summary>
+        public int Term
+        {
+            get { return _term; }
+            set { _term = value; }
+        }
+
+        /// <summary>
+        /// The carrier the item belongs to.
+        /// </summary>
+        public int CarrierID
+        {
+            get { return _carrierID; }
+            set { _carrierID = value; }
+        }
+
+        public bool IsActive
+        {
+            get { return _isActive; }
+            set { _isActive = value; }
+        }
+
+        public string ReferenceNumber
+        {
+            get { return _referenceNumber; }
+            set { _referenceNumber = value; }
+        }
+
+        public bool IsDefault
+        {
+            get { return _isDefault; }
+            set { _isDefault = value; }
+        }
+    }
+}
