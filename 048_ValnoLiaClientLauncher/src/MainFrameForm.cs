@@ -58,7 +58,9 @@ using wireless.exchange;
 using wireless.exchange.Configuration;
 using wscommon;
 using WW.Common.Data;
-using CurvedArrowMenuItem = MelreVex.Wireless.Windows.Controls.CurvedArrowMenuItem;
+using ToolTip = System.Windows.Forms.ToolTip;
+using ImageButton = MelreVex.Wireless.Client.Sales.ImageButton;
+using ConnectionStateType = MelreVex.Wireless.Client.ConnectionStateType;
 using Timer = System.Windows.Forms.Timer;
 using MelreVex.UI.Scaling;
 
@@ -2036,7 +2038,7 @@ namespace ValnoLia.Client.Launcher
                 (bool)Config.GetConfigurationParameter("Administration.IsLogOffSystem"))
             {
                 stopIdleProcessing();
-                ActionManager.Instance.FireAction("logoff", true);
+                ActionManager.Instance.FireAction("logoff", new object[] { true });
             }
         }
 
@@ -2096,7 +2098,7 @@ namespace ValnoLia.Client.Launcher
             if (rangeEndTime <= currentEstTime.TimeOfDay && currentEstTime.TimeOfDay <= rangeBeginTime)
             {
                 stopIdleProcessing();
-                ActionManager.Instance.FireAction("logoff", true);
+                ActionManager.Instance.FireAction("logoff", new object[] { true });
             }
         }
 

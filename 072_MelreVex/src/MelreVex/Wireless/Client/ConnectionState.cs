@@ -15,6 +15,11 @@ namespace MelreVex.Wireless.Client
         ConnectionSucceded = 0,
         ConnectionFailed = 1,
         ConnectionLost = 2,
-        ConnectionDisconected = 4
+        ConnectionDisconected = 4,
+        /// <summary>The launcher's state while the logon is under way, before it succeeds or fails.</summary>
+        Connecting = 3,
+        /// <summary>Other names of the connected state that some callers read.</summary>
+        Connected = ConnectionSucceded,
+        OnLine = ConnectionSucceded
     }
 }

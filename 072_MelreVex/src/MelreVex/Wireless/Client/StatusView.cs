@@ -21,7 +21,12 @@ namespace MelreVex.Wireless.Client
         Shipment,
         Plan,
         MinimumServicePlanVersion,
-        DataTransfer
+        DataTransfer,
+        Connection,
+        Store,
+        StoreId,
+        ClientId,
+        Version
     }
 
     /// <summary>
