@@ -10,7 +10,10 @@ namespace MelreVex.BUGReport
     public enum ProcessResult : byte
     {
         None = 0,
-        Full = 1
+        Full = 1,
+        /// <summary>The names the Wireless handlers return: Handled is Full, Unhandled is None.</summary>
+        Handled = Full,
+        Unhandled = None
     }
 	/// <summary>
 	/// System event handler.   

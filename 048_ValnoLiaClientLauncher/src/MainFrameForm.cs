@@ -61,6 +61,7 @@ using WW.Common.Data;
 using ToolTip = System.Windows.Forms.ToolTip;
 using ImageButton = MelreVex.Wireless.Client.Sales.ImageButton;
 using ConnectionStateType = MelreVex.Wireless.Client.ConnectionStateType;
+using ReportFavorites = MelreVex.Wireless.Client.ReportFavorites;
 using Timer = System.Windows.Forms.Timer;
 using MelreVex.UI.Scaling;
 

@@ -5,6 +5,7 @@ using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Client.Interfaces;
 using SimpleInjector;
 using WirelessClient.Manage.Accounts;
+using ValnoLia.Client.Interfaces;
 
 namespace ValnoLia.Client.Launcher
 {

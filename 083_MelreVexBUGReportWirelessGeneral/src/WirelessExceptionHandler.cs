@@ -1,6 +1,5 @@
 using System;
 using MelreVex.Wireless.Exceptions;
-using MelreVex.Wireless.BusinessObjects;
 using System.Windows.Forms;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Exceptions;

@@ -1,6 +1,5 @@
 using System;
 using MelreVex.Wireless.Exceptions;
-using MelreVex.Wireless.BusinessObjects;
 
 namespace MelreVex.BUGReport.Wireless.General
 {

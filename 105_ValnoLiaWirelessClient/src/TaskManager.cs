@@ -129,7 +129,7 @@ namespace ValnoLia.Wireless.Client
 
         private void task_StatusChanged(object sender, StatusChangedEventArgs e)
         {
-            if (TaskStatus.Finished == e.NewStatus)
+            if (TaskStatus.Complete == e.NewStatus)
             {
                 // Unhooked first, so a repeated Finished report no longer reaches this handler.
                 e.Task.StatusChangedEvent -= new EventHandler<StatusChangedEventArgs>(task_StatusChanged);
