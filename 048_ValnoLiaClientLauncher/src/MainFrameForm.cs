@@ -48,6 +48,7 @@ using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Forms;
 using MelreVex.Wireless.Client.Properties;
 using MelreVex.Wireless.Security.Client;
+using MelreVex.Wireless.Service.Facade.Interfaces;
 using MelreVex.Wireless.UIP.Locations;
 using MelreVex.Wireless.UIP.Reports;
 using WirelessClient;

@@ -320,6 +320,14 @@ namespace WirelessClient
 
 		#region Modal children
 		/// <summary>
+		/// The child shown by DoModal, or null when none holds this screen.
+		/// </summary>
+		protected Form ModalChild
+		{
+			get { return modalChildForm; }
+		}
+
+		/// <summary>
 		/// Shows childForm in front of this screen and disables this screen until the child
 		/// closes (or UnlockDock). It returns at once; the caller learns of the result through the
 		/// child's events.

@@ -1,6 +1,5 @@
 using System;
 using MelreVex.Wireless.Business.Dictionaries;
-using QUAVONIX.Messaging;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 
 namespace MelreVex.Wireless.Client.Products
