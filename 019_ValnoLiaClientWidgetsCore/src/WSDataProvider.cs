@@ -1,6 +1,6 @@
 using System;
 using ValnoLia.Contract.Widgets;
-using ValnoLia.Documents.Client.Common.DocumentEnvirounment;
+using static ValnoLia.Documents.Client.Common.DocumentEnvirounment;
 
 namespace ValnoLia.Client.Widgets.Core
 {

@@ -6,6 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 using MelreVex.Collections;
 using MelreVex.Data;
 using MelreVex.Wireless.UIP;
+using ObjectBindingList = MelreVex.Collections.ObjectBindingList;
 
 namespace MelreVex.Wireless.Business2.ServicePlanManagements
 {

@@ -6,7 +6,7 @@ using MelreVex.Data;
 using MelreVex.Wireless.UIP;
 using MelreVex.Wireless.Business2;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
-using MelreVex.Cashes.CopiedObjects;
+using MelreVex.Cashes;
 
 namespace MelreVex.Wireless.Business2.ServicePlanManagements
 {

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using MelreVex.Collections;
 using MelreVex.Wireless.UIP;
+using ObjectBindingList = MelreVex.Collections.ObjectBindingList;
 
 namespace MelreVex.Wireless.Business2.ServicePlanManagements
 {

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 using MelreVex.Data;
 using MelreVex.Wireless.UIP;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
-using MelreVex.Cashes.CopiedObjects;
+using MelreVex.Cashes;
 
 namespace MelreVex.Wireless.Business2.ServicePlanManagements
 {

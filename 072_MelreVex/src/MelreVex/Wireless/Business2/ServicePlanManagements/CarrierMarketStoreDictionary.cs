@@ -2,6 +2,7 @@ using System;
 
 using MelreVex.Collections;
 using MelreVex.Wireless.UIP;
+using ObjectBindingList = MelreVex.Collections.ObjectBindingList;
 
 namespace MelreVex.Wireless.Business2.ServicePlanManagements
 {

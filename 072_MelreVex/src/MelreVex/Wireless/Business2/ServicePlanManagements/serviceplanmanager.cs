@@ -9,6 +9,7 @@ using MelreVex.Wireless.BGA.Exchange;
 using MelreVex.Wireless.BGA.Access;
 using MelreVex.Wireless.UIP;
 using MelreVex.Collections;
+using ObjectBindingList = MelreVex.Collections.ObjectBindingList;
 
 namespace MelreVex.Wireless.Business2.ServicePlanManagements
 {
