@@ -15,6 +15,14 @@ namespace MelreVex.Wireless.Client
 		BillPaymentSite			= 8,
 		PrePaidEPin				= 9,
 		LoginScreen				= 10,
+
+		// Other names the callers use for the forms above.
+		Sales_OpenCashRegister = CashRegisterOpen,
+		Sales_CloseCashRegister = CashRegisterClose,
+		Drop = CashRegisterDropMoney,
+		CashOutput = CashRegisterPickUpMoney,
+		BillPayment = BillPaymentHistory,
+		EPIN = PrePaidEPin,
 	}
 
 }
