@@ -6,7 +6,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
     /// Server contract for employees.
     /// </summary>
     [ServiceContract()]
-    public interface IEmployeeManager
+    public partial interface IEmployeeManager
     {
     }
 }

@@ -6,7 +6,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
     /// Server contract for external services.
     /// </summary>
     [ServiceContract()]
-    public interface IExternalServiceManager
+    public partial interface IExternalServiceManager
     {
     }
 }

@@ -6,7 +6,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
     /// Server contract for products.
     /// </summary>
     [ServiceContract()]
-    public interface IProductManager
+    public partial interface IProductManager
     {
     }
 }

@@ -9,7 +9,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
     /// permission checks.
     /// </summary>
     [ServiceContract()]
-    public interface ISecurityManager
+    public partial interface ISecurityManager
     {
         /// <summary>
         /// The actions the user is allowed at the location, keyed by action signature.

@@ -6,7 +6,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
     /// Server contract for stores.
     /// </summary>
     [ServiceContract()]
-    public interface IStoreManager
+    public partial interface IStoreManager
     {
     }
 }
