@@ -289,7 +289,7 @@ namespace MelreVex.Collections
 			return this.ViewList.Contains(value);
 		}
 
-		void IList.Clear()
+		public void Clear()
 		{
 			this.ViewList.Clear();
 			this.OnClear();
