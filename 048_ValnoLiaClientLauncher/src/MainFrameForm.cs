@@ -48,6 +48,7 @@ using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Forms;
 using MelreVex.Wireless.Client.Properties;
 using MelreVex.Wireless.Security.Client;
+using MelreVex.Wireless.Service.Facade.Interfaces;
 using MelreVex.Wireless.UIP.Locations;
 using MelreVex.Wireless.UIP.Reports;
 using WirelessClient;
@@ -58,7 +59,10 @@ using wireless.exchange;
 using wireless.exchange.Configuration;
 using wscommon;
 using WW.Common.Data;
-using CurvedArrowMenuItem = MelreVex.Wireless.Windows.Controls.CurvedArrowMenuItem;
+using ToolTip = System.Windows.Forms.ToolTip;
+using ImageButton = MelreVex.Wireless.Client.Sales.ImageButton;
+using ConnectionStateType = MelreVex.Wireless.Client.ConnectionStateType;
+using ReportFavorites = MelreVex.Wireless.Client.ReportFavorites;
 using Timer = System.Windows.Forms.Timer;
 using MelreVex.UI.Scaling;
 
@@ -2036,7 +2040,7 @@ namespace ValnoLia.Client.Launcher
                 (bool)Config.GetConfigurationParameter("Administration.IsLogOffSystem"))
             {
                 stopIdleProcessing();
-                ActionManager.Instance.FireAction("logoff", true);
+                ActionManager.Instance.FireAction("logoff", new object[] { true });
             }
         }
 
@@ -2096,7 +2100,7 @@ namespace ValnoLia.Client.Launcher
             if (rangeEndTime <= currentEstTime.TimeOfDay && currentEstTime.TimeOfDay <= rangeBeginTime)
             {
                 stopIdleProcessing();
-                ActionManager.Instance.FireAction("logoff", true);
+                ActionManager.Instance.FireAction("logoff", new object[] { true });
             }
         }
 
