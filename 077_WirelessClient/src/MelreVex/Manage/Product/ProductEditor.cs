@@ -385,8 +385,6 @@ namespace MelreVex.Manage.Product
         #endregion
         private GridKeyActionMapping keyMappingEnter;
         private GridKeyActionMapping keyMappingEnterSetEditMode;
-        private bool _aterUpperCase;
-        SuggestItem _lastActiveSuggestItem = null;
 
         bool _wrongPID = false;
         object _prevPIDValue = null;
