@@ -1176,5 +1176,67 @@ namespace MelreVex.Manage.Product
 
         }
         #endregion
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.ComponentModel.IContainer components;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uceMode;
+        private Infragistics.Win.UltraWinGrid.UltraGrid dgProducts;
+        private System.Windows.Forms.GroupBox gbxSearch;
+        private System.Windows.Forms.CheckBox cbxShowActiveRetPolicyOnly;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uceType;
+        private Infragistics.Win.Misc.UltraLabel lblType;
+        private Infragistics.Win.Misc.UltraButton btnClear;
+        private Infragistics.Win.Misc.UltraLabel lblHide;
+        private Infragistics.Win.Misc.UltraLabel lblShow;
+        private System.Windows.Forms.Panel panelFull;
+        private System.Windows.Forms.Label lblSuggProduct;
+        private WW.Controls.SelectBox sbxSuggItem;
+        private System.Windows.Forms.Label lblLocation;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor dictionaryStores;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.ComboBox cbxIntentoryType;
+        private System.Windows.Forms.Label label4;
+        private WW.Controls.SelectBox sbxVendors;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.ComboBox cbxSystemCategory;
+        private Infragistics.Win.Misc.UltraButton btnSearch;
+        private System.Windows.Forms.TextBox txtSearch;
+        private WW.Controls.SelectBox sbxCategory;
+        private System.Windows.Forms.CheckBox cbxShowActiveOnly;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.GroupBox gbxButtons;
+        private Infragistics.Win.Misc.UltraButton btnExtendedSave;
+        private Infragistics.Win.Misc.UltraButton btnViewSerail;
+        private Infragistics.Win.Misc.UltraButton btnSelect;
+        private Infragistics.Win.Misc.UltraButton btnCreate;
+        private Infragistics.Win.Misc.UltraButton btnEdit;
+        private Infragistics.Win.Misc.UltraButton btnClose;
+        private Infragistics.Win.Misc.UltraButton btnDelete;
+        private System.Windows.Forms.Panel pnlDataGrid;
+        private Infragistics.Win.Misc.UltraLabel lblCount;
+        private Infragistics.Win.UltraWinEditors.UltraCheckEditor uceSelectAll;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _pnlDataGrid_Toolbars_Dock_Area_Left;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager toolbarManager;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _pnlDataGrid_Toolbars_Dock_Area_Right;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _pnlDataGrid_Toolbars_Dock_Area_Top;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _pnlDataGrid_Toolbars_Dock_Area_Bottom;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _WirelessBaseForm_Toolbars_Dock_Area_Left;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager MainToolbarsManager;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _WirelessBaseForm_Toolbars_Dock_Area_Right;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _WirelessBaseForm_Toolbars_Dock_Area_Top;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _WirelessBaseForm_Toolbars_Dock_Area_Bottom;
+        private Infragistics.Win.UltraWinToolTip.UltraToolTipManager toolTipManager;
     }
 }

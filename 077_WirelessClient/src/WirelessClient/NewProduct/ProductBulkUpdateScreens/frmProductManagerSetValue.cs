@@ -39,9 +39,9 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
         {
             if (!this.DesignMode)
             {
-                cmbMode.Items.Add((int)TypeIncrement.SetValue, GetLocalizedString("TypeIncrementSet"));
-                cmbMode.Items.Add((int)TypeIncrement.SubstractValue, GetLocalizedString("TypeIncrementSUB"));
-                cmbMode.Items.Add((int)TypeIncrement.AddValue, GetLocalizedString("TypeIncrementADD"));
+                cmbMode.Items.Add((int)TypeIncrement.SET, GetLocalizedString("TypeIncrementSet"));
+                cmbMode.Items.Add((int)TypeIncrement.SUB, GetLocalizedString("TypeIncrementSUB"));
+                cmbMode.Items.Add((int)TypeIncrement.ADD, GetLocalizedString("TypeIncrementADD"));
             }
             // Preselects "set", the first item added, so SelectedMode has a value even if the user
             // never touches the list.
@@ -97,7 +97,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
             }
             // Negative input is allowed only when setting the minimum sale price; every other
             // subject and mode pair is clamped to zero or more.
-            if ((string)cmbSubjectToUpdate.Value == "MinSalePrice" && (TypeIncrement)(Int32)cmbMode.Value == TypeIncrement.SetValue)
+            if ((string)cmbSubjectToUpdate.Value == "MinSalePrice" && (TypeIncrement)(Int32)cmbMode.Value == TypeIncrement.SET)
             {
                 uneRebate.MaskInput = "-nnnnnnnnn.nn";
                 uneRebate.MinValue = Convert.ToDecimal("-999999999.99");
@@ -122,7 +122,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
             {
                 return;
             }
-            if ((string)cmbSubjectToUpdate.Value == "MinSalePrice" && (TypeIncrement)(Int32)cmbMode.Value == TypeIncrement.SetValue)
+            if ((string)cmbSubjectToUpdate.Value == "MinSalePrice" && (TypeIncrement)(Int32)cmbMode.Value == TypeIncrement.SET)
             {
                 uneRebate.MaskInput = "-nnnnnnnnn.nn";
                 uneRebate.MinValue = Convert.ToDecimal("-999999999.99");
