@@ -92,8 +92,8 @@ namespace MelreVex.Manage.Product
                         if (currentMode == ExtendedProductManagerMode.SuggestedItemsEditingMode)
                         {
                             // Suggested items accept any category except Service.
-                            validCategory = (Product.SystemCategoryID)row.Cells["SystemCategory"].Value !=
-                                            Product.SystemCategoryID.Service;
+                            validCategory = (global::Business.Entities.Product.SystemCategoryID)row.Cells["SystemCategory"].Value !=
+                                            global::Business.Entities.Product.SystemCategoryID.Service;
                         }
                         else if (currentMode == ExtendedProductManagerMode.SuggestedOrderingEditingMode)
                         {
@@ -101,25 +101,25 @@ namespace MelreVex.Manage.Product
                             // the Others category. Phone always qualifies, whatever its inventory
                             // type.
                             validCategory =
-                                ((Product.ProductInventoryType)row.Cells["InventoryType"].Value !=
-                                 Product.ProductInventoryType.NonInventory
-                                 && (Product.SystemCategoryID)row.Cells["SystemCategory"].Value !=
-                                 Product.SystemCategoryID.Others) ||
-                                (Product.SystemCategoryID)row.Cells["SystemCategory"].Value ==
-                                Product.SystemCategoryID.Phone;
+                                ((global::Business.Entities.Product.ProductInventoryType)row.Cells["InventoryType"].Value !=
+                                 global::Business.Entities.Product.ProductInventoryType.NonInventory
+                                 && (global::Business.Entities.Product.SystemCategoryID)row.Cells["SystemCategory"].Value !=
+                                 global::Business.Entities.Product.SystemCategoryID.Others) ||
+                                (global::Business.Entities.Product.SystemCategoryID)row.Cells["SystemCategory"].Value ==
+                                global::Business.Entities.Product.SystemCategoryID.Phone;
                         }
                         else
                         {
                             // Features accept only the Airtime, Addon, Device and RatePlan
                             // categories.
-                            validCategory = (Product.SystemCategoryID)row.Cells["SystemCategory"].Value ==
-                                          Product.SystemCategoryID.Airtime ||
-                                          (Product.SystemCategoryID)row.Cells["SystemCategory"].Value ==
-                                          Product.SystemCategoryID.Addon ||
-                                          (Product.SystemCategoryID)row.Cells["SystemCategory"].Value ==
-                                          Product.SystemCategoryID.Device ||
-                                          (Product.SystemCategoryID)row.Cells["SystemCategory"].Value ==
-                                          Product.SystemCategoryID.RatePlan;
+                            validCategory = (global::Business.Entities.Product.SystemCategoryID)row.Cells["SystemCategory"].Value ==
+                                          global::Business.Entities.Product.SystemCategoryID.Airtime ||
+                                          (global::Business.Entities.Product.SystemCategoryID)row.Cells["SystemCategory"].Value ==
+                                          global::Business.Entities.Product.SystemCategoryID.Addon ||
+                                          (global::Business.Entities.Product.SystemCategoryID)row.Cells["SystemCategory"].Value ==
+                                          global::Business.Entities.Product.SystemCategoryID.Device ||
+                                          (global::Business.Entities.Product.SystemCategoryID)row.Cells["SystemCategory"].Value ==
+                                          global::Business.Entities.Product.SystemCategoryID.RatePlan;
                         }
                         // allowExecute becomes true once at least one ticked row is valid.
                         // warningExists is set when any ticked row is invalid. Together they
