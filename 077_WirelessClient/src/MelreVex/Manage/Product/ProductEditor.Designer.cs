@@ -13,7 +13,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using WirelessClient;
-using ValnoLia.Client.DiscountManager.Controls;
+using WirelessClient.Manage.Businesses.BusinessAddressBook.Controls;
 using WirelessClient.NewProduct;
 using WW.Controls;
 
@@ -320,7 +320,7 @@ public partial class ProductEditor : CWirelessBaseEditDetailsForm, IWirelessForm
 		this.groupBox2 = new System.Windows.Forms.GroupBox();
 		this.rbtnNotTaxable = new System.Windows.Forms.RadioButton();
 		this.rbtnTaxable = new System.Windows.Forms.RadioButton();
-		this.cbxTaxCode = new ValnoLia.Client.DiscountManager.Controls.ComboGridControl();
+		this.cbxTaxCode = new WirelessClient.Manage.Businesses.BusinessAddressBook.Controls.ComboGridControl();
 		this.btnTaxCodes = new System.Windows.Forms.Button();
 		this.tabPage_LangSupport = new System.Windows.Forms.TabPage();
 		this.txtLangSupport_FullName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();

@@ -467,7 +467,7 @@ namespace MelreVex.Manage.Product
         private System.Windows.Forms.Panel panelCarrier;
         private System.Windows.Forms.CheckBox cbxIsProfitProduct;
         private System.Windows.Forms.GroupBox groupBox2;
-        private ValnoLia.Client.DiscountManager.Controls.ComboGridControl cbxTaxCode;
+        private WirelessClient.Manage.Businesses.BusinessAddressBook.Controls.ComboGridControl cbxTaxCode;
         private System.Windows.Forms.Button btnTaxCodes;
         private System.Windows.Forms.RadioButton rbtnTaxable;
         private System.Windows.Forms.RadioButton rbtnNotTaxable;

@@ -10,7 +10,7 @@ using MelreVex.Wireless.UIP.Locations;
 using BusinessBase;
 using WirelessClient.CommonLibrary.Permissions;
 using WW.Common.Data;
-using ValnoLia.Client.DiscountManager.Controls;
+using WirelessClient.Manage.Businesses.BusinessAddressBook.Controls;
 using System.Linq;
 using System.IO;
 using System.Text;
@@ -296,7 +296,7 @@ namespace WirelessClient.Manage.Products
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.rbtnNotTaxable = new System.Windows.Forms.RadioButton();
             this.rbtnTaxable = new System.Windows.Forms.RadioButton();
-            this.cbxTaxCode = new ValnoLia.Client.DiscountManager.Controls.ComboGridControl();
+            this.cbxTaxCode = new WirelessClient.Manage.Businesses.BusinessAddressBook.Controls.ComboGridControl();
             this.referenceNumberControl1 = new MelreVex.Wireless.UIP.ServicePlanManagements.Processes.Forms.ReferenceNumberControl();
             this.cbxActive = new System.Windows.Forms.CheckBox();
             this.txtDepartmentFullDescription = new System.Windows.Forms.TextBox();

@@ -22,7 +22,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
             this.rbtnNotTaxable = new System.Windows.Forms.RadioButton();
             this.rbtnTaxable = new System.Windows.Forms.RadioButton();
             this.button1 = new System.Windows.Forms.Button();
-            this.cbxTaxCode = new ValnoLia.Client.DiscountManager.Controls.ComboGridControl();
+            this.cbxTaxCode = new WirelessClient.Manage.Businesses.BusinessAddressBook.Controls.ComboGridControl();
             this.btnTaxCodes = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             ((System.ComponentModel.ISupportInitialize)(this.dataset_internal)).BeginInit();
@@ -192,7 +192,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
         private System.Windows.Forms.GroupBox groupBox2;
         public System.Windows.Forms.RadioButton rbtnNotTaxable;
         public System.Windows.Forms.RadioButton rbtnTaxable;
-        public ValnoLia.Client.DiscountManager.Controls.ComboGridControl cbxTaxCode;
+        public WirelessClient.Manage.Businesses.BusinessAddressBook.Controls.ComboGridControl cbxTaxCode;
         private System.Windows.Forms.Button btnTaxCodes;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.GroupBox groupBox1;
