@@ -638,7 +638,7 @@ namespace MelreVex.Manage.Product
             // An existing product whose access check returns anything but NoAction, or a product
             // whose store prices fail CheckAllStoreProductPrices, closes without a prompt. Its
             // pending edits are rolled back first, so nothing is saved on this path.
-            if ((mode != ADD_NEW && CheckAccess("M008A002S001F002") != Accessible.NoAction) || !CheckAllStoreProductPrices(false))
+            if ((mode != ADD_NEW && CheckAccess("M008A002S001F002") != wscommon.Accessible.NoAction) || !CheckAllStoreProductPrices(false))
             {
                 CurrentProduct.RollBackChanges();
                 CurrentProduct.EndEdit();

@@ -11,7 +11,6 @@ using BorderStyle = Infragistics.Win.UIElementBorderStyle;
 
 using BusinessBase;
 
-using MelreVex.Manage.Product.Filters;
 
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common;

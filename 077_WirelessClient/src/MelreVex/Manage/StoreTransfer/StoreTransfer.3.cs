@@ -219,7 +219,7 @@ using Infragistics.Win.UltraWinGrid;
 
             // Sending keeps only the out lines and receiving keeps only the in lines, so one save
             // never writes both sides of the transfer.
-            if (param == SaveParam.SendInventory)
+            if (param == SaveParam.OutPage)
 				_StoreTransferHeader.StoreInDetails.Clear();
 			else
 			{
@@ -305,7 +305,7 @@ using Infragistics.Win.UltraWinGrid;
 		private bool CheckOfTransferInWithZeroQuantity()
 		{
 			// Zero received quantities matter only when receiving; a send save skips this check.
-			if (savedOption == SaveParam.SendInventory) return false;
+			if (savedOption == SaveParam.OutPage) return false;
 			foreach (StoreTransferInDetails storeInDetail in _StoreTransferHeader.StoreInDetails)
 			{
 				if (storeInDetail.Product != null && storeInDetail.Product.ForeignKeyID != null && storeInDetail.Quantity == 0)
