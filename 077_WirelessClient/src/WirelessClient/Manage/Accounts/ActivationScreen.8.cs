@@ -971,7 +971,12 @@ namespace WirelessClient.Manage.Accounts
             // The screen is shown to create a new activation
             CreateNew = 0,
             // The screen is shown to edit an existing activation
-            Edit = 1
+            Edit = 1,
+            // The screen is opened by an activation wizard
+            WizardActivation = 2,
+            // Names other pieces use for CreateNew
+            New = CreateNew,
+            Add = CreateNew
         }
 
         public enum ActivationType

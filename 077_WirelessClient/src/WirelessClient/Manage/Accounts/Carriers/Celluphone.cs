@@ -22,6 +22,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
 	/// </summary>
 	public partial class Celluphone:ICarriers 
 	{
+		private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
 		#region Properties
         private CustomerScreen _objCustomerScreen;
         private CustomerCreditCheck _customerCreditCheck;

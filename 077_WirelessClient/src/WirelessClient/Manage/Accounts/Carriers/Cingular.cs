@@ -9,6 +9,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
 {
     public partial class Cingular : WirelessClient.Manage.Accounts.Carriers.ICarriers
 	{
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
 		/// <summary>
 		/// The lookbehind needs the exact label followed by a dollar sign. Only the whole-dollar
 		/// digits are captured, so "$125.50" yields "125".

@@ -9,6 +9,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
 {
     public partial class CingularII : WirelessClient.Manage.Accounts.Carriers.ICarriers
     {
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
         /// <summary>
         /// The lookbehind needs the exact label followed by a dollar sign and captures whole
         /// dollars only, so "$80.00" yields "80".

@@ -9,6 +9,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
 {
     public partial class Cricket : ICarriers
     {
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
         private CustomerScreen _objCustomerScreen;
         private CustomerCreditCheck _customerCreditCheck;
 

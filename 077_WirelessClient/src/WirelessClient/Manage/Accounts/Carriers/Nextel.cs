@@ -20,6 +20,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
     /// </summary>
     public class Nextel : ICarriers
     {
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
         CustomerScreen _objCustomerScreen;
         CustomerCreditCheck _customerCreditCheck;
         //Login Nextel pages

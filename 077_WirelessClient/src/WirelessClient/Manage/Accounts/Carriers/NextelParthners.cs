@@ -12,6 +12,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
     /// </summary>
     public class NextelParthners : ICarriers
     {
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
         #region private fields
 
         private CustomerScreen _objCustomerScreen;

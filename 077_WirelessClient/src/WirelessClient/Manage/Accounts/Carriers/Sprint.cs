@@ -13,6 +13,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
     /// </summary>
     public class Sprint : ICarriers
     {
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
         #region private fields
 
         private CustomerScreen _objCustomerScreen;

@@ -16,6 +16,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
     /// </summary>
     public class TMobile : ICarriers
     {
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
         #region private fields
 
         private CustomerScreen _objCustomerScreen;

@@ -13,6 +13,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
     /// </summary>
     public class TMobilesICAM : ICarriers
     {
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
         private CustomerScreen _objCustomerScreen;
         private CustomerCreditCheck _customerCreditCheck;
 

@@ -12,6 +12,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
     /// </summary>
     public class USCellular : ICarriers
     {
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
         private CustomerScreen _objCustomerScreen;
         private CustomerCreditCheck _customerCreditCheck;
 

@@ -15,6 +15,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
 
     public class VerizonEast : ICarriers
     {
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
         private CustomerScreen _objCustomerScreen;
         private CustomerCreditCheck _customerCreditCheck;
         /// <summary>

@@ -5,6 +5,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
 {
     public partial class VerizonMidWest : ICarriers
     {
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
         /// <summary>
         /// Carrier adapter for the midwest credit-check site: fills the carrier form from the
         /// customer screen and hands the activation result back through ServiceAgreementCollected.

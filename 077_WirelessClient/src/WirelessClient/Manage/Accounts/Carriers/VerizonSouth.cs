@@ -6,6 +6,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
 {
     public partial class VerizonSouth : ICarriers
     {
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
         /// <summary>
         /// Carrier adapter for the south credit-check site. It does the same job as the midwest one
         /// but also handles pop-up windows.

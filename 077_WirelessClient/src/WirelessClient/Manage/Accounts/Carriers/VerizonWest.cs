@@ -6,6 +6,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
 {
     public partial class VerizonWest : ICarriers
     {
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser _simpleWebBrowser;
         /// <summary>
         /// Carrier adapter for the west credit-check site. The zip event and activation fields are
         /// read through SavedWebBrowser.Document instead.

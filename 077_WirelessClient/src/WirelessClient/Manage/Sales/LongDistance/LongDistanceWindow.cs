@@ -28,6 +28,7 @@ namespace WirelessClient.Manage.Sales.LongDistance
 		private System.Windows.Forms.LinkLabel lblViewAccessNumbers;
 		private System.Windows.Forms.LinkLabel lblViewLDInstructions;
 		private System.Windows.Forms.Button btbPrint;
+		private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser simpleWebBrowser1;
 		private System.ComponentModel.IContainer components;
 		#endregion Members
 	

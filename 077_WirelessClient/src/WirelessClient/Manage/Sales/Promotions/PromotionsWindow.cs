@@ -17,6 +17,7 @@ namespace WirelessClient.Manage.Sales.Promotions
 		private System.Windows.Forms.Panel pnlControl;
 		private System.Windows.Forms.Button btnRefresh;
 		private System.Windows.Forms.GroupBox groupBox1;
+		private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser simpleWebBrowser1;
 		private System.ComponentModel.IContainer components;
 		#endregion Members
 	

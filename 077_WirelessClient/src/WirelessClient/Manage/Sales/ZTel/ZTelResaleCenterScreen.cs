@@ -13,6 +13,7 @@ namespace WirelessClient.Manage.Sales.ZTel
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Label lblAccount;
         private System.Windows.Forms.GroupBox groupBox1;
+        private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser simpleWebBrowser1;
         /// <summary>
         /// Required designer variable.
         /// </summary>
