@@ -65,7 +65,7 @@ namespace WirelessClient.Manage.Accounts
     using global::ValnoLia.Contract.Sales.Repository.SimpleTerm;
     using WirelessContract.Packeges;
 
-    public partial class AccountsManager : ValnoLia.Modules.Contract.Bases.WirelessBaseForm, ISearchPage, ValnoLia.Contract.Extensions.Wireless.UIP.Accounts.IAccountsManager
+    public partial class AccountsManager : WirelessBaseForm, ISearchPage, ValnoLia.Contract.Extensions.Wireless.UIP.Accounts.IAccountsManager
     {
         public bool TryToSearch(string queryString)
         {

@@ -33,6 +33,7 @@ namespace WirelessClient.Manage.Accounts
         //Customer Credit Check
         private Panel panelAutoFill;
         public System.Windows.Forms.Button btnFill;
+        public QUAVIRA.SimpleWebBrowser.SimpleWebBrowser simpleWebBrowser1;
         private System.Windows.Forms.Panel panelPrintButton;
         private System.Windows.Forms.Button btbPrint;
         private System.Windows.Forms.Panel panelCreateActivationButtton;

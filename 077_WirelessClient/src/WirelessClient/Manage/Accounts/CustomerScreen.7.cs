@@ -42,7 +42,8 @@ namespace WirelessClient.Manage.Accounts
         {
             New = 0, // New Customer
             Edit = 1, // Edit Customer
-            Load = 2 // Load Customer
+            Load = 2, // Load Customer
+            Add = New // the name other pieces use for New
         }
 
         public class BillingTypeItem

@@ -7,6 +7,9 @@ using MelreVex.Wireless.Client;
 namespace WirelessClient.Manage.Sales.New {
     public partial class CashRegisterTender : WirelessBaseForm, MelreVex.Wireless.Documents.Sales.ICashRegisterTender {
 
+        /// <summary>True when the DEBITCARDVOIDREFUND service is active (see IsDebitVoidReturnAllowed).</summary>
+        private bool isDebitVoidAllowed;
+
         private void OnIsDebitVoidReturnAllowedResponse(string response) {
             if (TryResponse(response)) {
                 try {

@@ -303,6 +303,15 @@ namespace WirelessClient.Manage.Sales.New
 			this.CheckSum();
 		}
 
+		/// <summary>
+		/// Shared by the card amount and the four split amounts: the tender is balanced again
+		/// as for the other payment boxes.
+		/// </summary>
+		private void txtCreditSplit1_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			this.CheckSum();
+		}
+
 		private void CashRegisterTender_Load(object sender, System.EventArgs e)
 		{
 		    viewCalculateExchange.Visible = oSlip.ForcedlyCashRegister == CashRegister.SALE || (IsStoreAmountOperation() && rbtPayments.Checked);
