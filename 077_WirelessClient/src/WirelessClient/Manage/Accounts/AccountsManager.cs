@@ -426,7 +426,7 @@ namespace WirelessClient.Manage.Accounts
 
         NativeWindow wnd;        
 
-        DaldeNo.Api.WirelessSvcClient<IScannedDocumentsService> service;
+        DaldeNo.Api.WirelessSvcClient<scdContact.IScannedDocumentsService> service;
     
 
         private EventHandler closeEvent;

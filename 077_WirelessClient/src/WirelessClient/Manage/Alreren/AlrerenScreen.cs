@@ -37,6 +37,7 @@ namespace WirelessClient.Manage.Alreren
 		private System.Windows.Forms.Panel pnlControl;
 		private System.Windows.Forms.Panel panelRefresh;
 		private System.Windows.Forms.Button btnRefresh;
+		private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser simpleWebBrowser1;
 		public event EventHandler ParseFinished;
 		/// <summary>
 		/// Read once per instance from the external-service settings; a popup never navigates to
