@@ -46,6 +46,15 @@ namespace WirelessClient.Manage.Accounts
             Add = New // the name other pieces use for New
         }
 
+        /// <summary>
+        /// The Mode values as the int the mode field holds.
+        /// </summary>
+        private static class ScreenMode
+        {
+            public const int modEdit = (int)Mode.Edit;
+            public const int modLoad = (int)Mode.Load;
+        }
+
         public class BillingTypeItem
         {
             public BillingTypeItem(string text, int value)

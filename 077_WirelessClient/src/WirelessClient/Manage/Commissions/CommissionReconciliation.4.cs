@@ -14,28 +14,6 @@ namespace WirelessClient.Manage.Commissions
 {
     public partial class CommissionReconciliation : WirelessBaseForm
     {
-        private ReconciliationTemplate SelectedTemplate { get; set; }
-        private DataSet _data;
-        protected new ExcelHelper.ExcelHelper excelHelper_UnMatched;
-        protected new ExcelHelper.ExportColumn exportUnMachedCommissionType;
-        protected new ExcelHelper.ExportColumn exportUnMachedCustomerName;
-        protected new ExcelHelper.ExportColumn exportUnMachedPhoneNumber;
-        protected new ExcelHelper.ExportColumn exportUnMachedESN;
-        protected new ExcelHelper.ExportColumn exportUnMachedSIM;
-        protected new ExcelHelper.ExportColumn exportUnMachedNote;
-        private int _iUnmatchedCount = 0;
-        private string[] strHeaderExcelColumn;
-
-        private UltraGrid _ugCommissions;
-        private UltraGrid _ugCommissionsUnmatched;
-        #region UG apearance
-        private Color UG_COLOR_ROW_RECEVEDINFULL = Color.Lime;
-        private Color UG_COLOR_ROW_PARTIALLY_RECEIVED = Color.PaleTurquoise;
-        private Color UG_COLOR_NOT_RECEIVED = Color.White;
-        private Color UG_COLOR_ROW_RECEIVED_CHARGEBACK = Color.Red;
-        private Color UG_COLOR_ROW_UNMATCHED = Color.Yellow;
-        private Color UG_COLOR_ROW_OVERRECEVED = Color.Orange;
-        #endregion
 
         #region UltraGirdEvents
         /// <summary>

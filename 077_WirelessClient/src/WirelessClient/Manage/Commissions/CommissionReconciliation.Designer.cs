@@ -29,7 +29,6 @@ namespace WirelessClient.Manage.Commissions
 	
 	partial class CommissionReconciliation
 	{
-	  private ExcelHelper.ExportColumn exportLineNumber;
 
 
     #region Windows Form Designer generated code

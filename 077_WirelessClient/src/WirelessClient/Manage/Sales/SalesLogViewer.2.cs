@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using ValnoLia.Documents.UI.Base;
 using MelreVex.Wireless.UIP.Sales;
-using WirelessClient.Manage.Sales.Commission;
 
 using ActiveDataContext = WirelessClient.DatabaseAccess.ActiveDataContext;
 using System.Linq.Expressions;
@@ -119,7 +118,7 @@ namespace WirelessClient.Manage.Sales
             this.Payments = new System.Windows.Forms.TabPage();
             this.dgPayments = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.Commissions = new System.Windows.Forms.TabPage();
-            this.salesPersonCommissionControl1 = new WirelessClient.Manage.Sales.Commission.SalesPersonCommissionControl();
+            this.salesPersonCommissionControl1 = new WirelessClient.Manage.Sales.SalesPersonCommissionControl();
             this.sbrDetails = new System.Windows.Forms.Label();
             this.splitter1 = new System.Windows.Forms.Splitter();
             this._WirelessBaseForm_Toolbars_Dock_Area_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
@@ -645,12 +644,12 @@ namespace WirelessClient.Manage.Sales
             this.salesPersonCommissionControl1.DefaultSalesPerson = "";
             this.salesPersonCommissionControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.salesPersonCommissionControl1.Location = new System.Drawing.Point(0, 0);
-            this.salesPersonCommissionControl1.Mode = WirelessClient.Manage.Sales.Commission.SalesPersonCommissionControl.MODE.AFTER_SALE_COMPLETED;
+            this.salesPersonCommissionControl1.Mode = WirelessClient.Manage.Sales.SalesPersonCommissionControl.MODE.AFTER_SALE_COMPLETED;
             this.salesPersonCommissionControl1.Name = "salesPersonCommissionControl1";
             this.salesPersonCommissionControl1.SalesReceiptID = 0;
             this.salesPersonCommissionControl1.Size = new System.Drawing.Size(955, 87);
             this.salesPersonCommissionControl1.TabIndex = 0;
-            this.salesPersonCommissionControl1.OnSaveChangesEvent += new WirelessClient.Manage.Sales.Commission.SalesPersonCommissionControl.OnSaveChangesDelegate(this.salesPersonCommissionControl1_OnSaveChangesEvent);
+            this.salesPersonCommissionControl1.OnSaveChangesEvent += new WirelessClient.Manage.Sales.SalesPersonCommissionControl.OnSaveChangesDelegate(this.salesPersonCommissionControl1_OnSaveChangesEvent);
             // 
             // sbrDetails
             // 
