@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinToolbars;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Documents.Sales;
+using WirelessClient.Manage.Sales;
 using ValnoLia.Client.ScannedDocuments;
 using wscommon;
 using scdContact = ValnoLia.Contract.ScannedDocuments;
