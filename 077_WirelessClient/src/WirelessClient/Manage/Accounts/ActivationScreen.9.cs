@@ -21,6 +21,15 @@ namespace WirelessClient.Manage.Accounts
 	/// </summary>
 	public partial class ActivationScreen
 	{
+		/// <summary>
+		/// How the activation was processed: entered by hand or through a carrier interface.
+		/// </summary>
+		public enum ProcessingType
+		{
+			Manually = 0,
+			ViaInterface = 1
+		}
+
 		#region Customer equipment flags
 
 		/// <summary>

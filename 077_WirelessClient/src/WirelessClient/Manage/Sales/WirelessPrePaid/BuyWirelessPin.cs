@@ -397,11 +397,11 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
             {
                 // The shared product table is cleared before merging, so repeated loads do not
                 // pile up duplicate rows.
-                this.ApplicationClient.dataset.es_ePinsProductList.Clear();
+                this.applicationClient.dataset.es_ePinsProductList.Clear();
 
-                CDataSetUtils.MergeColumnDataTypeAware(this.ApplicationClient.dataset, resultDataSet);
+                CDataSetUtils.MergeColumnDataTypeAware(this.applicationClient.dataset, resultDataSet);
 
-                dvProducts = new DataView(this.ApplicationClient.dataset.es_ePinsProductList);
+                dvProducts = new DataView(this.applicationClient.dataset.es_ePinsProductList);
                 // Single quotes are doubled so that a carrier name containing an apostrophe does
                 // not break the RowFilter expression.
                 dvProducts.RowFilter = "Carrier='" + cbxCarrier.Text.Replace("'", "''") + "'";
