@@ -1196,4 +1196,9 @@ namespace WirelessClient.Manage.Accounts
 			}
 		}
 	}
+
+	/// <summary>
+	/// A note of the activation line was added (bAdd) or deleted.
+	/// </summary>
+	public delegate void OnAddDeleteActivationNoteDelegate(long linenumber, bool bAdd);
 }

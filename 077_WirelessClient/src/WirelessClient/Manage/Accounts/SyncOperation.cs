@@ -1,12 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using Wireless.Contract.Business;
-using Wireless.Exchange;
-using Wireless.Contract.Common;
-using Wireless.Exchange.Request;
-using Wireless.Exchange.Response;
-using Wireless.Client.Common;
 using MelreVex.Wireless.Client;
 
 namespace WirelessClient.Manage.Accounts
