@@ -229,7 +229,7 @@ namespace WirelessClient.Manage.Accounts {
         }
         #endregion
 
-        public event OnSelectCustomerDelegate OnSelectCustomerEvent;
+        public event ValnoLia.Documents.UI.Components.Document.PO.OnSelectCustomerDelegate OnSelectCustomerEvent;
         public event EventHandler OnSelectCustomerSystemEvent;
 
         /// <summary>
