@@ -580,6 +580,21 @@ namespace WirelessClient.Manage.Commissions
 			_iUnmatchedCount = _data.Tables[0].Rows.Count;
 			UpdateGridInfo();
 		}
+		/// <summary>
+		/// Each filter button carries the colour of the state it shows (see the constructor), so
+		/// the commission rows of that colour stay visible; "Total Records" shows them all.
+		/// </summary>
+		private void ShowFilter_CheckedChanged(object sender, EventArgs e)
+		{
+			RadioButton filter = sender as RadioButton;
+			if (filter == null || !filter.Checked || _ugCommissions == null)
+				return;
+			foreach (UltraGridRow row in _ugCommissions.Rows)
+			{
+				row.Hidden = filter != _rbtnShowAll && row.Appearance.BackColor != filter.BackColor;
+			}
+		}
+
 		private void UpdateGridInfo()
 		{
 			this._rbtnShowAll.Text = "Total Records (" + _iMatchCount.ToString() + ")";
