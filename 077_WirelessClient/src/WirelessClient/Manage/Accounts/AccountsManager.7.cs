@@ -24,6 +24,34 @@ namespace WirelessClient.Manage.Accounts
 	/// </summary>
 	public partial class AccountsManager
 	{
+		/// <summary>
+		/// Sorts the accounts grid's date of birth cells as dates; empty or unreadable dates sort
+		/// first.
+		/// </summary>
+		public class DOBSortComparer : IComparer
+		{
+			public int Compare(object x, object y)
+			{
+				return Nullable.Compare(ToDate(x), ToDate(y));
+			}
+
+			private static DateTime? ToDate(object cell)
+			{
+				UltraGridCell gridCell = cell as UltraGridCell;
+				object value = (gridCell != null) ? gridCell.Value : cell;
+				if (value == null || value is DBNull)
+				{
+					return null;
+				}
+				if (value is DateTime)
+				{
+					return (DateTime)value;
+				}
+				DateTime date;
+				return DateTime.TryParse(value.ToString(), out date) ? date : (DateTime?)null;
+			}
+		}
+
 		#region ISearchPage
 
 		public event ObjectSelectedEventHandler Selected;

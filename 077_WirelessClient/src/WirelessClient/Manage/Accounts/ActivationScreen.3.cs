@@ -42,7 +42,7 @@ namespace WirelessClient.Manage.Accounts
 			base.Close();
 		}
 
-		public event ActivationScreen.OnPlanUpgradeCompleletedDelegate OnPlanUpgradeCompleletedEvent;
+		public event OnPlanUpgradeCompleletedDelegate OnPlanUpgradeCompleletedEvent;
 
 		public void RaiseOnPlanUpgradeCompleletedEvent(long iLineNumber, int ActivationDetailID, int storeID, int servicePlanID, DateTime changeDate, string planDescription, int contractTermID, int contractTypeID, int commissionItemID)
 		{
@@ -63,7 +63,7 @@ namespace WirelessClient.Manage.Accounts
 			}
 		}
 
-		public event ActivationScreen.OnPlanUpgradeRecordUpdatedDelegate OnPlanUpgradeRecordUpdatedEvent;
+		public event OnPlanUpgradeRecordUpdatedDelegate OnPlanUpgradeRecordUpdatedEvent;
 
 		public void RaiseOnPlanUpgradeRecordUpdatedEvent(long iLineNumber, int ActivationDetailID, int storeID, int servicePlanID, DateTime changeDate, string planDescription, int contractTermID, int contractTypeID, int commissionItemID)
 		{
@@ -84,7 +84,7 @@ namespace WirelessClient.Manage.Accounts
 			}
 		}
 
-		public event ActivationScreen.OnESNExchangeCompleletedDelegate OnESNExchangeCompleletedEvent;
+		public event OnESNExchangeCompleletedDelegate OnESNExchangeCompleletedEvent;
 
 		public void RaiseOnESNExchangeCompleletedEvent(long iLineNumber, int ID, string sESN, string sPhoneModel, object dtChangeDate, string sNotes, int StoreID)
 		{
@@ -106,7 +106,7 @@ namespace WirelessClient.Manage.Accounts
 			}
 		}
 
-		public event ActivationScreen.OnESNHistocialRecordUpdatedDelegate OnESNHistocialRecordUpdatedEvent;
+		public event OnESNHistocialRecordUpdatedDelegate OnESNHistocialRecordUpdatedEvent;
 
 		public void RaiseOnESNHistocialRecordUpdatedEvent(long iLineNumber, int ID, string sESN, string sPhoneModel, object dtChangeDate, string sNotes, int StoreID)
 		{
@@ -126,7 +126,7 @@ namespace WirelessClient.Manage.Accounts
 			}
 		}
 
-		public event ActivationScreen.OnSIMExchangeCompleletedDelegate OnSIMExchangeCompleletedEvent;
+		public event OnSIMExchangeCompleletedDelegate OnSIMExchangeCompleletedEvent;
 
 		public void RaiseOnSIMExchangeCompleletedEvent(long iLineNumber, int ID, string sSIM, object dtChangeDate, string sNotes, int StoreID)
 		{
@@ -144,7 +144,7 @@ namespace WirelessClient.Manage.Accounts
 			}
 		}
 
-		public event ActivationScreen.OnSIMHistocialRecordUpdatedDelegate OnSIMHistocialRecordUpdatedEvent;
+		public event OnSIMHistocialRecordUpdatedDelegate OnSIMHistocialRecordUpdatedEvent;
 
 		public void RaiseOnSIMHistocialRecordUpdatedEvent(long iLineNumber, int ID, string sSIM, object dtChangeDate, string sNotes, int StoreID)
 		{
@@ -162,7 +162,7 @@ namespace WirelessClient.Manage.Accounts
 			}
 		}
 
-		public event ActivationScreen.OnCellPhoneExchangeCompleletedDelegate OnCellPhoneExchangeCompleletedEvent;
+		public event OnCellPhoneExchangeCompleletedDelegate OnCellPhoneExchangeCompleletedEvent;
 
 		public void RaiseOnCellPhoneExchangeCompleletedEvent(long iLineNumber, int ID, string sPhoneNumber, object dtChangeDate, string sNotes, int StoreID)
 		{
@@ -180,7 +180,7 @@ namespace WirelessClient.Manage.Accounts
 			}
 		}
 
-		public event ActivationScreen.OnCellPhoneHistocialRecordUpdatedDelegate OnCellPhoneHistocialRecordUpdatedEvent;
+		public event OnCellPhoneHistocialRecordUpdatedDelegate OnCellPhoneHistocialRecordUpdatedEvent;
 
 		public void RaiseOnCellPhoneHistocialRecordUpdatedEvent(long iLineNumber, int ID, string sPhoneNumber, object dtChangeDate, string sNotes, int StoreID)
 		{
@@ -198,7 +198,7 @@ namespace WirelessClient.Manage.Accounts
 			}
 		}
 
-		public event ActivationScreen.OnActivationProcessedDelegate OnActivationProcessedEvent;
+		public event OnActivationProcessedDelegate OnActivationProcessedEvent;
 
 		public void RaiseOnActivationProcessedEvent(bool bStatus)
 		{
