@@ -595,6 +595,34 @@ namespace WirelessClient.Manage.Commissions
 			}
 		}
 
+		/// <summary>
+		/// Shows on each state filter button how many commission rows have that state (the rows
+		/// carry the button's colour).
+		/// </summary>
+		private void GetDataCount()
+		{
+			SetStateCount(_rbtnShowOnlyUnmatched, "unmatched");
+			SetStateCount(_rbtnShowOnlyFull, "full");
+			SetStateCount(_rbtnShowOnlyPartialy, "partially");
+			SetStateCount(_rbtnShowOnlyZero, "zero");
+			SetStateCount(_rbtnShowOnlyOver, "over");
+			SetStateCount(_rbtnShowOnlyCharge, "charge back");
+		}
+
+		private void SetStateCount(RadioButton filter, string stateName)
+		{
+			int count = 0;
+			if (_ugCommissions != null)
+			{
+				foreach (UltraGridRow row in _ugCommissions.Rows)
+				{
+					if (row.Appearance.BackColor == filter.BackColor)
+						count++;
+				}
+			}
+			filter.Text = stateName + " (" + count.ToString() + ")";
+		}
+
 		private void UpdateGridInfo()
 		{
 			this._rbtnShowAll.Text = "Total Records (" + _iMatchCount.ToString() + ")";
