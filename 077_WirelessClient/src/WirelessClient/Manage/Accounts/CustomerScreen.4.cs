@@ -208,7 +208,7 @@ namespace WirelessClient.Manage.Accounts
                         // and focus is not moved.
                         switch (status)
                         {
-                            case QUAVIRA.WhitePages.WhitePages.WhitePagesServerStatus.NoResults:
+                            case QUAVIRA.WhitePages.WhitePages.WhitePagesServerStatus.NotFound:
                                 {    // "No information was found in the Address Book for the phone number you entered"
                                     MessageBox.Show(ResManager.GetString(ResourceMessage.WhitePageNoResultCaption), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     txtFirstName.Focus();
@@ -220,7 +220,7 @@ namespace WirelessClient.Manage.Accounts
                                     txtFirstName.Focus();
                                     break;
                                 }
-                            case QUAVIRA.WhitePages.WhitePages.WhitePagesServerStatus.Success:
+                            case QUAVIRA.WhitePages.WhitePages.WhitePagesServerStatus.Successful:
                                 {
                                     if (rbtnPersonalAccount.Checked)
                                     {
@@ -429,7 +429,7 @@ namespace WirelessClient.Manage.Accounts
         /// <summary>
         /// Applies one Enabled value to every control in the collection, without checking each one.
         /// </summary>
-        private void setUpPermissions(ControlCollection collection, bool permission)
+        private void setUpPermissions(Control.ControlCollection collection, bool permission)
         {
             foreach (var c in collection)
             {
