@@ -655,7 +655,7 @@ namespace WirelessClient.Manage.Sales.New
         private static decimal DefaultConfigCredilLimit()
         {
             decimal value;
-            return decimal.TryParse(Config.GetConfigurationParameter("Customer.DefaultAccountLimit"), out value) ? value : 0;
+            return decimal.TryParse(Convert.ToString(Config.GetConfigurationParameter("Customer.DefaultAccountLimit")), out value) ? value : 0;
         }
 
         private void btnDevices_Click(object sender, System.EventArgs e)
