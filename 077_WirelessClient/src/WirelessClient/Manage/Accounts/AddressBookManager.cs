@@ -185,7 +185,7 @@ namespace WirelessClient.Manage.Accounts
             MelreVex.Wireless.Service.ServiceMessage sm = new MelreVex.Wireless.Service.ServiceMessage();
             sm.AddQuery(@"States", new MelreVex.Wireless.Business.Dictionaries.State());
             sm = MelreVex.Wireless.Client.TransportFacade.GetItems(sm, null);
-            col.Merge(sm.GetValue(@"States"));
+            col.Merge((BusinessBase.FLCollection)sm.GetValue(@"States"));
 
             cbxAddressState.DataSource = col;
             cbxAddressState.DisplayMember = @"Code";
