@@ -42,7 +42,17 @@ namespace WirelessClient.Manage.Accounts
         {
             New = 0, // New Customer
             Edit = 1, // Edit Customer
-            Load = 2 // Load Customer
+            Load = 2, // Load Customer
+            Add = New // the name other pieces use for New
+        }
+
+        /// <summary>
+        /// The Mode values as the int the mode field holds.
+        /// </summary>
+        private static class ScreenMode
+        {
+            public const int modEdit = (int)Mode.Edit;
+            public const int modLoad = (int)Mode.Load;
         }
 
         public class BillingTypeItem

@@ -580,6 +580,49 @@ namespace WirelessClient.Manage.Commissions
 			_iUnmatchedCount = _data.Tables[0].Rows.Count;
 			UpdateGridInfo();
 		}
+		/// <summary>
+		/// Each filter button carries the colour of the state it shows (see the constructor), so
+		/// the commission rows of that colour stay visible; "Total Records" shows them all.
+		/// </summary>
+		private void ShowFilter_CheckedChanged(object sender, EventArgs e)
+		{
+			RadioButton filter = sender as RadioButton;
+			if (filter == null || !filter.Checked || _ugCommissions == null)
+				return;
+			foreach (UltraGridRow row in _ugCommissions.Rows)
+			{
+				row.Hidden = filter != _rbtnShowAll && row.Appearance.BackColor != filter.BackColor;
+			}
+		}
+
+		/// <summary>
+		/// Shows on each state filter button how many commission rows have that state (the rows
+		/// carry the button's colour).
+		/// </summary>
+		private void GetDataCount()
+		{
+			SetStateCount(_rbtnShowOnlyUnmatched, "unmatched");
+			SetStateCount(_rbtnShowOnlyFull, "full");
+			SetStateCount(_rbtnShowOnlyPartialy, "partially");
+			SetStateCount(_rbtnShowOnlyZero, "zero");
+			SetStateCount(_rbtnShowOnlyOver, "over");
+			SetStateCount(_rbtnShowOnlyCharge, "charge back");
+		}
+
+		private void SetStateCount(RadioButton filter, string stateName)
+		{
+			int count = 0;
+			if (_ugCommissions != null)
+			{
+				foreach (UltraGridRow row in _ugCommissions.Rows)
+				{
+					if (row.Appearance.BackColor == filter.BackColor)
+						count++;
+				}
+			}
+			filter.Text = stateName + " (" + count.ToString() + ")";
+		}
+
 		private void UpdateGridInfo()
 		{
 			this._rbtnShowAll.Text = "Total Records (" + _iMatchCount.ToString() + ")";
