@@ -335,12 +335,12 @@ namespace MelreVex.Wireless.Client.Sales
             this.labelRegisterName = new Infragistics.Win.Misc.UltraLabel();
             this.labelPOSName = new Infragistics.Win.Misc.UltraLabel();
             this.labelTooltip = new Infragistics.Win.Misc.UltraLabel();
-            this.buttonOperations = new ValnoLia.Client.Opos.ImageButton();
-            this.buttonHelp = new ValnoLia.Client.Opos.ImageButton();
-            this.buttonProduct = new ValnoLia.Client.Opos.ImageButton();
+            this.buttonOperations = new ImageButton();
+            this.buttonHelp = new ImageButton();
+            this.buttonProduct = new ImageButton();
             this.imageCustomer = new ValnoLia.Client.Opos.CustomerButton();
-            this.buttonLookupProduct = new ValnoLia.Client.Opos.ImageButton();
-            this.buttonAddProduct = new ValnoLia.Client.Opos.ImageButton();
+            this.buttonLookupProduct = new ImageButton();
+            this.buttonAddProduct = new ImageButton();
             this.buttonNoCustomerSelected = new ValnoLia.Client.Opos.CustomerButton();
 
             this.ultraTabPageControl3.SuspendLayout();

@@ -1,4 +1,4 @@
-namespace ValnoLia.Client.Opos.Properties {
+namespace MelreVex.Wireless.Client.Sales.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -26,7 +26,7 @@ namespace ValnoLia.Client.Opos.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ValnoLia.Client.Opos.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("MelreVex.Wireless.Client.Sales.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
@@ -188,6 +188,20 @@ namespace ValnoLia.Client.Opos.Properties {
         internal static string TIOPermission {
             get {
                 return ResourceManager.GetString("TIOPermission", resourceCulture);
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap ReportLink {
+            get {
+                object obj = ResourceManager.GetObject("ReportLink", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap TaxButtonCheckSymbol {
+            get {
+                object obj = ResourceManager.GetObject("TaxButtonCheckSymbol", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
             }
         }
     }
