@@ -1,8 +1,6 @@
 using DaldeNo.Opos.Device;
 using MelreVex.Wireless.Client;
 using FW.Mvvm;
-using FW.Mvvm.Enum;
-using FW.Mvvm.ValueConverters;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,6 +1,5 @@
 using DaldeNo.Opos.Device;
 using FW.Mvvm;
-using FW.Mvvm.Enum;
 using System.Windows;
 
 namespace DaldeNo.Opos.DeviceMngr

@@ -175,7 +175,7 @@ namespace DaldeNo.Opos.DeviceMngr
             foreach (OposDeviceVm vm in this.Devices.Where(o => !o.Connected))
             {
                 // The EMV setting is read from configuration again before every device connect.
-                Uia.IngenicoPa.EnableEmv = StringHelpers.ParseBool(Convert.ToString(MelreVex.Wireless.Client.Config.GetConfigurationParameter("Emv.Enabled")), false);
+                ValnoLia.Client.IngenicoApi.Uia.IngenicoPa.EnableEmv = StringHelpers.ParseBool(Convert.ToString(MelreVex.Wireless.Client.Config.GetConfigurationParameter("Emv.Enabled")), false);
                 vm.Model.Connect();
                 // Stops at the first device reporting the update. The remaining devices are not
                 // tried, connecting is disabled, and a retry runs after 40 seconds.

@@ -1,6 +1,5 @@
 using System;
 
-using WirelessClient = MelreVex.Wireless.Client;
 
 namespace QUAVIRA.OPOS
 {
@@ -12,7 +11,7 @@ namespace QUAVIRA.OPOS
             {
                 // Matching is by substring on the lowercased setting, so "USB APG" and "usb-apg"
                 // both select the same driver; the first matching USB model wins.
-                string cst = WirelessClient.Config.CASHDRAWER.ToLower();
+                string cst = MelreVex.Wireless.Client.Config.CASHDRAWER.ToLower();
                 if (cst.Contains("usb") && cst.Contains("m-s"))
                 {
                     new UsbCashDrawerMs().OpenDrawer();
@@ -34,7 +33,7 @@ namespace QUAVIRA.OPOS
                 // opened through its port.
                 if (cst != "none")
                 {
-                    ICashDrawer oCashDrawer = new GenericCashDrawer(WirelessClient.Config.CASHDRAWER);
+                    ICashDrawer oCashDrawer = new GenericCashDrawer(MelreVex.Wireless.Client.Config.CASHDRAWER);
                     oCashDrawer.Open();
                     // Close runs even when the health check or the write throws, so the port
                     // handle is not left open.

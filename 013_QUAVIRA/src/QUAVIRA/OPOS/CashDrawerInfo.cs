@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Xml;
 
-using WirelessClient = MelreVex.Wireless.Client;
 
 namespace QUAVIRA.OPOS
 {

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
-using WirelessClient = MelreVex.Wireless.Client;
 
 namespace QUAVIRA.OPOS
 {
@@ -29,7 +28,7 @@ namespace QUAVIRA.OPOS
             nullPtr = (IntPtr)0;
             string s = oCashDrawerInfo.Port;
             // The configuration parameter overrides the port read from the drawer entry.
-            s = Convert.ToString(WirelessClient.Config.GetConfigurationParameter("POSEquipmets.CashDrawerPort"));
+            s = Convert.ToString(MelreVex.Wireless.Client.Config.GetConfigurationParameter("POSEquipmets.CashDrawerPort"));
             // Only COM ports are set up with mode.com, and only when PortInfo is present; the call
             // blocks until mode.com exits.
             if ((s.Length >= 3 && s.Substring(0, 3) == "COM") && oCashDrawerInfo.PortInfo.Length > 0)

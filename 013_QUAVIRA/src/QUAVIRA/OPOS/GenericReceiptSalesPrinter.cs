@@ -94,8 +94,8 @@ namespace QUAVIRA.OPOS
         /// no receipt title.
         /// </summary>
         private int vReceiptType = SALES_RECEIPT;
-        private Common.Data.WirelessDataSet.sl_SaleReceiptItemTaxReportDataTable tblTaxes;
-        private List<Common.Data.WirelessDataSet.sl_SaleReceiptPaymentsRow> otherPayments;
+        private WW.Common.Data.WirelessDataSet.sl_SaleReceiptItemTaxReportDataTable tblTaxes;
+        private List<WW.Common.Data.WirelessDataSet.sl_SaleReceiptPaymentsRow> otherPayments;
         public const int SALES_RECEIPT = 0;
         public const int RETURN_RECEIPT = 1;
         public const int EXCHANGE_RECEIPT = 2;
@@ -377,7 +377,7 @@ namespace QUAVIRA.OPOS
                 // tax prints once even if it applied to several items. Two taxes with the same
                 // short name but different IDs print as separate lines.
                 if (tblTaxes.Rows.Count > 0)
-                    foreach (var taxName in from Common.Data.WirelessDataSet.sl_SaleReceiptItemTaxReportRow n in tblTaxes group n by new { n.TaxID, n.TaxShortName } into g select new { TaxName = g.Key.TaxShortName, Amount = g.Sum(amt => amt.TaxAmount) })
+                    foreach (var taxName in from WW.Common.Data.WirelessDataSet.sl_SaleReceiptItemTaxReportRow n in tblTaxes group n by new { n.TaxID, n.TaxShortName } into g select new { TaxName = g.Key.TaxShortName, Amount = g.Sum(amt => amt.TaxAmount) })
                     {                    
                         // Tax amounts are formatted with the current culture's currency format,
                         // not with the card's currency symbol.
@@ -1012,13 +1012,13 @@ namespace QUAVIRA.OPOS
             set { _couponsDiscount = value; }
         }
 
-        public Common.Data.WirelessDataSet.sl_SaleReceiptItemTaxReportDataTable TaxesTable
+        public WW.Common.Data.WirelessDataSet.sl_SaleReceiptItemTaxReportDataTable TaxesTable
         {
             get { return tblTaxes; }
             set { tblTaxes = value; }
         }
 
-        public List<Common.Data.WirelessDataSet.sl_SaleReceiptPaymentsRow> OtherPayments
+        public List<WW.Common.Data.WirelessDataSet.sl_SaleReceiptPaymentsRow> OtherPayments
         {
             get { return otherPayments; }
             set { otherPayments = value; }

@@ -2,7 +2,6 @@ using System;
 
 using APGCashDrawer;
 
-using WirelessClient = MelreVex.Wireless.Client;
 
 namespace QUAVIRA.OPOS
 {

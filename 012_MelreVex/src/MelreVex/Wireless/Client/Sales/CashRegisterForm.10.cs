@@ -127,7 +127,7 @@ namespace MelreVex.Wireless.Client.Sales
                     {
                         try
                         {
-                            wscommon.Utils.ParseExtServiceinfo(item.ProductDescription.ExtServiceinfo, ref var_internal_serviceInfo, ref t1, ref flags2, ref extServiceInfo);
+                            wscommon.Utils.ParseExtServiceinfo(item.ProductDescription.ExtServiceinfo, out var_internal_serviceInfo, out t1, out flags2, out extServiceInfo);
                         }
                         catch
                         {

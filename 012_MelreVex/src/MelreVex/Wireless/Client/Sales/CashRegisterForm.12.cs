@@ -25,7 +25,6 @@ using MelreVex.Wireless.Modules.Sales;
 using ValnoLia.Documents.UI.Coordinator;
 using MelreVex.Wireless.Documents.Base;
 using WirelessNavigator = MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.WirelessNavigator;
-using WirelessClient = MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Client.Sales.Forms;

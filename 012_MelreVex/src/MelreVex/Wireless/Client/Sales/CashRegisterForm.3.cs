@@ -382,7 +382,7 @@ namespace MelreVex.Wireless.Client.Sales
                                 string Code = null, Name = null, Phone = null;
                                 wscommon.ServiceProductFlags Flags = wscommon.ServiceProductFlags.None;
 
-                                wscommon.Utils.ParseExtServiceinfo(item.ProductDescription.ExtServiceinfo, ref Code, ref Name, ref Flags, ref Phone);
+                                wscommon.Utils.ParseExtServiceinfo(item.ProductDescription.ExtServiceinfo, out Code, out Name, out Flags, out Phone);
                                 saleSlip.SELTAVOProduct = ChangeUnitPrice(Phone, unitprice.ToString(seltavoCulture));
                                 item.ProductDescription.ExtServiceinfo = wscommon.Utils.ComposeExtServiceInfo(
                                              "RalbeLiaHomeSite", string.Empty, wscommon.ServiceProductFlags.None, saleSlip.SELTAVOProduct);
@@ -415,7 +415,7 @@ namespace MelreVex.Wireless.Client.Sales
                                     string Code = null, Name = null, Serviceinfo = null;
                                     wscommon.ServiceProductFlags flags = wscommon.ServiceProductFlags.None;
 
-                                    wscommon.Utils.ParseExtServiceinfo(item.ProductDescription.ExtServiceinfo, ref Code, ref Name, ref flags, ref Serviceinfo);
+                                    wscommon.Utils.ParseExtServiceinfo(item.ProductDescription.ExtServiceinfo, out Code, out Name, out flags, out Serviceinfo);
 
                                     saleSlip.SELTAVOProduct = ChangeUnitPrice(Serviceinfo, 0.ToString(en_culture));
 

@@ -58,7 +58,7 @@ using MelreVex.Wireless.Client.Documents.Sales.OutOfStock;
 using MelreVex.Wireless.Client.Dictionaries.Complexes;
 using MelreVex.Wireless.Client.Exceptions;
 using MelreVex.Wireless.Client.Sales.Actions;
-using MelreVex.Wireless.Client.Sales.Coupon;
+using static MelreVex.Wireless.Client.Sales.Coupon;
 using MelreVex.Wireless.Client.Sales.EPins;
 using MelreVex.Wireless.Client.Sales.EventHandlers;
 using MelreVex.Wireless.Client.Sales.PinPadManager;

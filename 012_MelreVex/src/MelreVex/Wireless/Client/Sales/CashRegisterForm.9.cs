@@ -390,7 +390,7 @@ namespace MelreVex.Wireless.Client.Sales
 
                     try
                     {
-                        Utils.ParseExtServiceinfo(sourceItem.ProductDescription.ExtServiceinfo, ref accountType, ref sProductId, ref sflags, ref personalInfo);
+                        Utils.ParseExtServiceinfo(sourceItem.ProductDescription.ExtServiceinfo, out accountType, out sProductId, out sflags, out personalInfo);
                     }
                     catch
                     {

@@ -8,7 +8,7 @@ using ValnoLia.Service.Contract;
 
 using MelreVex.Wireless.Client.Sales.Properties;
 using MelreVex.Wireless.Client.Provisioning;
-using MelreVex.Wireless.Client.TransportFacade;
+using static MelreVex.Wireless.Client.TransportFacade;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using MelreVex.Wireless.Service.Facade.Contract;
 using MelreVex.Wireless.Client.Documents.Sales;

@@ -1,5 +1,5 @@
 using ValnoLia.Client.Interfaces;
-using MelreVex.Wireless.Client.TransportFacade;
+using static MelreVex.Wireless.Client.TransportFacade;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using ValnoLia.Service.Contract;
 using ValnoLia.Client.CreditChecks;

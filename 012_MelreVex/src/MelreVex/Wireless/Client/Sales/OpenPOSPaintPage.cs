@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 using MelreVex.Wireless.Client.Sales.Properties;
 using MelreVex.Common.Image;
-using MelreVex.Wireless.Client.TransportFacade;
+using static MelreVex.Wireless.Client.TransportFacade;
 using WirelessClient;
 
 using ValnoLia.Documents.UI;

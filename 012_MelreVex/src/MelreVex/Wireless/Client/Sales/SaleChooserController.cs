@@ -8,7 +8,7 @@ using WirelessClient;
 
 using wscommon;
 
-using MelreVex.Wireless.Client.TransportFacade;
+using static MelreVex.Wireless.Client.TransportFacade;
 
 using MelreVex.Wireless.Service.Facade.Data.Access.Commands;
 using ValnoLia.Client.Interfaces;

@@ -14,6 +14,13 @@ namespace ValnoLia.Client.IngenicoApi.Interfaces
 		CardBlocked,
 		FallbackIsNotSupported,
 		EmvCardNotAllowed,
-		PinBypass
+		PinBypass,
+		Back,
+		RemoveCardFailed,
+		SwipeIncomplete,
+		EMVCardNotAccepted,
+		FallbackNotSupported,
+		CardRemovedPrematurely,
+		CardApplicationBlocked
 	}
 }

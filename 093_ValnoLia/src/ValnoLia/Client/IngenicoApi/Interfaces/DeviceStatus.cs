@@ -21,6 +21,7 @@ namespace ValnoLia.Client.IngenicoApi.Interfaces
 		CardInputCapture = 12,
 		CardInputDataAvailable = 13,
 		SelectLanguage = 14,
+		CardEntryMethodSelecting = 15,
 		Undefined = 111
 	}
 }
