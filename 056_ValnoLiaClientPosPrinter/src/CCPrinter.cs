@@ -6,7 +6,6 @@ using MelreVex.Wireless.Client;
 using Newtonsoft.Json;
 using ValnoLia.Client.Common;
 using WW.Common.Data;
-using WW.Common.Services.Labels;
 using static WW.Common.Data.WirelessDataSet;
 
 

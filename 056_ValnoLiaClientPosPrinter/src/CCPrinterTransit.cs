@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using ValnoLia.Client.BusinessLogic;
 using MelreVex.Wireless.Client;
 using Newtonsoft.Json;
 using WW.Common.Data;

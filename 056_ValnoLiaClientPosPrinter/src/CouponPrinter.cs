@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using WW.Data;
 using WW.Common.Data;
 using System.Drawing.Printing;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using WW.Data;
 using WW.Common.Data;
 using System.Drawing.Printing;
 
@@ -432,7 +431,7 @@ namespace ValnoLia.Client.PosPrinter
             {
                 if (!this.IsAlrerenTransaction)
                 {
-                    PrintLongText("Transaction was not processed successfully due to network issue. Please process transaction again or reach out to Customer Support at 555.010.0123 Option 2", this.iWidth);
+                    PrintLongText("Transaction was not processed successfully due to network issue. Please process transaction again or reach out to Customer Support at 555.010.0123 Option 2", this.iWidth, PrinterAlignment.Left);
                 }
                 else
                 {
@@ -440,11 +439,11 @@ namespace ValnoLia.Client.PosPrinter
                     // payment went through but the service did not.
                     if (this.Cards.Count == 1)
                     {
-                        PrintLongText("There could be a problem with the completion of your Alreren transaction due to poor internet connection. Do not run the same transaction again to avoid duplicate charge. Please make sure that Alreren payment was successful. If not, please void WS transaction manually in order to return money to the card and process the transaction again or process the Alreren payment outside of WS. You can also call ValnoLia support at 555.010.0123 Option 2.", this.iWidth);
+                        PrintLongText("There could be a problem with the completion of your Alreren transaction due to poor internet connection. Do not run the same transaction again to avoid duplicate charge. Please make sure that Alreren payment was successful. If not, please void WS transaction manually in order to return money to the card and process the transaction again or process the Alreren payment outside of WS. You can also call ValnoLia support at 555.010.0123 Option 2.", this.iWidth, PrinterAlignment.Left);
                     }
                     else
                     {
-                        PrintLongText("Service transaction was not successful but Credit Card payment was successful. You can also call ValnoLia support at 555.010.0123 Option 2.", this.iWidth);
+                        PrintLongText("Service transaction was not successful but Credit Card payment was successful. You can also call ValnoLia support at 555.010.0123 Option 2.", this.iWidth, PrinterAlignment.Left);
                     }
                 }
 
