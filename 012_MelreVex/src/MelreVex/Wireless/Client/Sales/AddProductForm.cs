@@ -22,8 +22,6 @@ using ValnoLia.Common.Calculation;
 using ValnoLia.Contract.Extensions.Wireless.Actions;
 using ValnoLia.Contract.Extensions.Wireless.UIP.Activation;
 using ValnoLia.Documents.UI;
-using ValnoLia.Client.TradeInModule.Enums;
-using ValnoLia.Client.TradeInModule.Interfaces;
 using ValnoLia.Localization;
 using ValnoLia.Documents.CoreObjects;
 using Infragistics.Win.UltraWinMaskedEdit;
@@ -34,7 +32,6 @@ using ValnoLia.Service.Contract.Common;
 using WW.Common.Data;
 using WW.Common.Data.DataSetUpdate;
 using Wireless.UIP.Business.Order;
-using MelreVex.Wireless.Client.Sales.ActionTemplates;
 using MelreVex.Wireless.Client.Service;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid;
@@ -45,7 +42,6 @@ using System.ComponentModel.Composition.Primitives;
 using System.Linq;
 using System.IO;
 using MelreVex.Wireless.Client.Helpers;
-using MelreVex.Wireless.Client.Sales.Renovated.UI;
 using MelreVex.Wireless.Client.Repairs;
 
 namespace MelreVex.Wireless.Client.Sales

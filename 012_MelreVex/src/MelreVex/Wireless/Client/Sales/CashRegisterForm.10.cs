@@ -34,7 +34,6 @@ using MelreVex.Wireless.Client.Controls.Store;
 using MelreVex.Wireless.Client.Controls;
 using MelreVex.Wireless.Client.Reports.Local;
 using MelreVex.Wireless.Client.SecSmart;
-using MelreVex.Wireless.Client.Sales.Presentation;
 using MelreVex.Wireless.Documents;
 using MelreVex.Wireless.Documents.Reports;
 using MelreVex.Wireless.Documents.Sales;

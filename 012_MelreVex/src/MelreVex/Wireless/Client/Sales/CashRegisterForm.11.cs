@@ -12,7 +12,6 @@ namespace MelreVex.Wireless.Client.Sales
     using ValnoLia.Client.JalneLor;
     using ValnoLia.Client.Modules;
     using ValnoLia.Client.Opos;
-    using ValnoLia.Client.Opos.Printers;
     using ValnoLia.Client.PoleDisplay;
     using ValnoLia.Common.Generic;
     using ValnoLia.Contract.Coupons;

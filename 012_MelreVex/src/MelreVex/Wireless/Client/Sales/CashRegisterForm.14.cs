@@ -52,7 +52,6 @@ using ValnoLia.Client.ProductCatalog;
 using ValnoLia.Client.ProductCatalog.Configurations;
 using ValnoLia.Client.CreditChecks.Converters;
 using ValnoLia.Client.CreditChecks.RequestModels;
-using ValnoLia.Contract.Coupons.Coupon;
 using ValnoLia.Contract.CreditChecks;
 using ValnoLia.Contract.Financing;
 using ValnoLia.Contract.TamperEvidence;
@@ -507,7 +506,7 @@ namespace MelreVex.Wireless.Client.Sales
                             {
                                 // Lines with a QUAVONIXId keep the program found earlier. Other lines
                                 // look up a program by product and bundle, which can return null.
-                                fp = !string.IsNullOrEmpty(i.QUAVONIXId) ? fp : this.FinManager.SearchProgram(i.ProductDescription.ProductID, i.BundleID, null);
+                                fp = !string.IsNullOrEmpty(i.QUAVONIXId) ? fp : this.FinManager.SearchProgram(i.ProductDescription.ProductID, i.BundleID, (string)null);
 
                                 #region Financing
 

@@ -62,15 +62,9 @@ using MelreVex.Wireless.Client.Common.Forms.Chameleon;
 using MelreVex.Wireless.Client.Drawing;
 using MelreVex.Wireless.Client.Network;
 using MelreVex.Wireless.Client.Reports;
-using MelreVex.Wireless.Client.Sales.CashRegister;
-using MelreVex.Wireless.Client.Sales.Discounts;
-using MelreVex.Wireless.Client.Sales.Events;
-using MelreVex.Wireless.Client.Sales.UiLogic;
 using MelreVex.Wireless.Client.UI;
 using MelreVex.Wireless.Documents.Sales;
 using MelreVex.Wireless.Client.Common.Resources.Services;
-using MelreVex.Wireless.Client.Sales.Resources.Keyboard;
-using MelreVex.Wireless.Client.Sales.Resources.Sound;
 using MelreVex.Wireless.Client.Resources.Ui;
 using WirelessClient.Properties;
 using ActivationsResult = ValnoLia.Documents.Contract.Sale.ActivationsResult;
@@ -635,7 +629,7 @@ namespace MelreVex.Wireless.Client.Sales
                     if (pd.IsFinanced == true)
                     {
                         //  override tax calculation when Financed flag returned true for returned products
-                        FinancingProgram fp = FinManager.SearchProgram(pd.ProductID, si.BundleID, null);
+                        FinancingProgram fp = FinManager.SearchProgram(pd.ProductID, si.BundleID, (string)null);
                         if (fp != null)
                         {
                             // Programs where the dealer collects tax on MSRP need the phone's

@@ -43,7 +43,6 @@ using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Business.Security;
 
 using MelreVex.Wireless.Client.Sales.Renovated;
-using MelreVex.Wireless.Client.Sales.Renovated.Pages.Main.Forms;
 using MelreVex.Wireless.Client.Common;
 using MelreVex.Wireless.Client.Common.CompositeUI.Services;
 using MelreVex.Wireless.Client.Common.Forms;

@@ -59,8 +59,6 @@ using MelreVex.Wireless.Client.EPins.Kiosk;
 using MelreVex.Wireless.Client.Exchange;
 using MelreVex.Wireless.Client.ExternalServices;
 using MelreVex.Wireless.Client.FRU;
-using MelreVex.Wireless.Client.Sales.Dialogs;
-using MelreVex.Wireless.Client.Sales.SaleItemActivation;
 using MelreVex.Wireless.Client.SerialInventoryScanner;
 using MelreVex.Wireless.Client.Sockets;
 using MelreVex.Wireless.Client.TradeIn;

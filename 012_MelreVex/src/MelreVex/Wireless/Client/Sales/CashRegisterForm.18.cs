@@ -46,8 +46,6 @@ using ValnoLia.Client.BinRuleManager.Common;
 
 using ValnoLia.Documents.UI;
 
-using ValnoLia.Contract.TradeIn.Checking;
-using ValnoLia.Contract.TradeIn.Extensions;
 
 using ValnoLia.Modules.Contract;
 using ValnoLia.Modules.Contract.Main;
@@ -61,9 +59,7 @@ using MelreVex.Wireless.Extensions;
 using MelreVex.Wireless.Client.Common;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Client.Common.Utilities;
-using MelreVex.Wireless.Client.Sales.Pages;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Client.Sales.UI;
 using MelreVex.Wireless.Documents.ReportFields;
 using MelreVex.Wireless.Documents;
 using MelreVex.Wireless.Documents.Sales;
@@ -72,14 +68,10 @@ using MelreVex.Wireless.Documents.Customer;
 using MelreVex.Wireless.Documents.Device;
 using MelreVex.Wireless.Client.JalneLor;
 using MelreVex.Wireless.Client.Events;
-using MelreVex.Wireless.Client.Sales.Dictionaries;
 using MelreVex.Wireless.Business.Customer;
 using MelreVex.Wireless.Client.Customer.UI;
 using MelreVex.Wireless.Service.Facade.Entity;
-using MelreVex.Wireless.Client.Sales.Mexico;
 using MelreVex.Wireless.Contract.SIMCardActivation;
-using MelreVex.Wireless.Client.Sales.Mexico.Pages.TIO;
-using MelreVex.Wireless.Client.Sales.MexicoCash.UI;
 using MelreVex.Wireless.Business.Promotions;
 using MelreVex.Wireless.Documents.Promotions;
 using MelreVex.Wireless.Business.Sales.MexicoCash;

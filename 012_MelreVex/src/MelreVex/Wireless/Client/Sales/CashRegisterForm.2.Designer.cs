@@ -14,7 +14,6 @@ namespace MelreVex.Wireless.Client.Sales
     using MelreVex.Wireless.Client.Common.Forms;
     using MelreVex.Wireless.Client.Common.Helpers;
     using MelreVex.Wireless.Client.PrinterServices;
-    using MelreVex.Wireless.Client.SalesUIServices;
 
     partial class CashRegisterForm
     {

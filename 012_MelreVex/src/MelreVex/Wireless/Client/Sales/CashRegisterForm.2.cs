@@ -175,7 +175,7 @@ namespace MelreVex.Wireless.Client.Sales
             // retail price looked up and the calculator's dealer MSRP option set.
             if (productDescription.IsFinanced)
             {
-                FinancingProgram fp = FinManager.SearchProgram(productDescription.ProductID, bundle, null);
+                FinancingProgram fp = FinManager.SearchProgram(productDescription.ProductID, bundle, (string)null);
 
                 if (fp != null && fp.TaxCollector == "Dealer (based on MSRP)")
                 {

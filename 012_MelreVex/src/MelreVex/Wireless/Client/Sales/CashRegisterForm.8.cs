@@ -89,7 +89,6 @@ using MelreVex.Wireless.Client.Common.Util;
 using MelreVex.Wireless.Client.Customers;
 using MelreVex.Wireless.Client.InventoryManagement.Serial;
 using MelreVex.Wireless.Client.Sales.Exceptions;
-using MelreVex.Wireless.Client.Sales.Popups;
 using Client.Sales.Helpers;
 using PermissionNames = MelreVex.Wireless.Client.Common.Util.PermissionNames;
 using TextBox = Infragistics.Win.UltraWinEditors.UltraTextEditor;

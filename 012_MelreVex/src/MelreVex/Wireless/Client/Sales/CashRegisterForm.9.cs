@@ -16,7 +16,6 @@ using MelreVex.Wireless.Business.Accounts;
 using MelreVex.Wireless.Documents.Sales;
 using MelreVex.Wireless.Business.Catalog;
 using MelreVex.Wireless.Client.Sales.Exceptions;
-using MelreVex.Wireless.Client.Sales.Controls;
 using MelreVex.Wireless.Business.Sales;
 using System.IO;
 using System.Data.SqlTypes;

@@ -73,8 +73,6 @@ using ValnoLia.Service.Contract;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Client.Common.UserPermission;
 using MelreVex.Wireless.Client.Progress;
-using MelreVex.Wireless.Client.Sales.GUIDesignerTemplates;
-using MelreVex.Wireless.Client.Sales.UI.Payment;
 using MelreVex.Wireless.Client.Service.Contract;
 using MelreVex.Wireless.Client.Wmsmanager.Entities;
 using MelreVex.Wireless.Documents.Sales;
@@ -82,7 +80,6 @@ using MelreVex.Wireless.Exchange.Providers.Eph.Entities;
 using global::Service.Facade.Interfaces.Business.Entities.Sales;
 using ValnoLia.Documents.UI.Ssh;
 using ValnoLia.Documents.UI.ShellSimple;
-using MelreVex.Wireless.Client.Sales.ProductExchange;
 
 namespace MelreVex.Wireless.Client.Sales {
     public partial class CashRegisterForm : ModalForm, ICashRegister, IWirelessForm, ValnoLia.Client.JalneLor.IJalneLor, ICashRegisterFormPager {

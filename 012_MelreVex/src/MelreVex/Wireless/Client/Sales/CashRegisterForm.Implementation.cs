@@ -70,17 +70,12 @@ using MelreVex.Wireless.Business.Trade.Coupons;
 using MelreVex.Wireless.Client.RenderDocuments;
 using MelreVex.Wireless.Client.VAS;
 
-using MelreVex.Wireless.Client.Sales.ReportModule;
 
 using QuavonixToCore = ValnoLia.Contract.TradeIn.Core;
 using QuavonixToProxy = ValnoLia.Contract.TradeIn.Proxy;
 using ProductSerialInfo = ValnoLia.Contract.QUAVONIXShared.Core.ProductSerialInfo;
 using ProductSerialInfoProxy = ValnoLia.Contract.QUAVONIXShared.Proxy.ProductSerialInfo;
-using ValnoLia.Contract.TradeIn.Proxy;
 using MelreVex.Wireless.Client.DayClosing;
-using MelreVex.Wireless.Client.Sales.Devices.Swipers;
-using MelreVex.Wireless.Client.Sales.Models.CashRegister;
-using MelreVex.Wireless.Client.Sales.ValidationFactory;
 using MelreVex.Wireless.Client.ZaagPrinters;
 using MelreVex.Wireless.Business.Security.HoldTransaction;
 using MelreVex.Wireless.Business.Security.HoldTransaction.Holder;
@@ -89,11 +84,7 @@ using MelreVex.Wireless.Client.CTI;
 using MelreVex.Wireless.Client.CTI.Controls;
 using MelreVex.Wireless.Client.CTI.Core;
 using Newtonsoft.Json;
-using MelreVex.Wireless.Client.Sales.Payments;
 using ValnoLia.Contract.QUAVONIXShared.Core;
-using MelreVex.Wireless.Client.Sales.CashRegisterClasses.FormActivation;
-using MelreVex.Wireless.Client.Sales.CashRegisterRules;
-using MelreVex.Wireless.Client.Sales.CashRegisterRules.ItemAdditionalValidationRule;
 
 namespace MelreVex.Wireless.Client.Sales
 {

@@ -13,7 +13,6 @@ using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Documents;
 using MelreVex.Wireless.Client.Documents.CashRegisterChoiseControls;
 using MelreVex.Wireless.Client.Printing;
-using MelreVex.Wireless.Client.Sales.HealthPlans;
 using MelreVex.Wireless.Client.ServiceActivation;
 using MelreVex.Wireless.Documents;
 using MelreVex.Wireless.Documents.Sales;

@@ -36,9 +36,6 @@ using MelreVex.Wireless.Client.Controls.Forms.Calculation;
 using MelreVex.Wireless.Client.Controls.UserControls;
 using MelreVex.Wireless.Client.Controls.WinPopups;
 
-using DaldeNo.Api.Fiscal;
-using DaldeNo.Api.Payment;
-using ValnoLia.Client.Opos.UnifiedPoS.SmartCardRW;
 using MelreVex.Wireless.Client.Controls.Manage.Accounts;
 
 namespace MelreVex.Wireless.Client.Sales

@@ -16,7 +16,6 @@ using ValnoLia.Documents.UI;
 using ValnoLia.Client.JalneLor;
 using Infragistics.Win;
 
-using MelreVex.Wireless.Client.Sales.UIHelper;
 
 using wscommon;
 

@@ -18,7 +18,6 @@ using MelreVex.Wireless.Client.Common.Dialogs;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Client.Exceptions;
 using MelreVex.Wireless.Client.Sales.KPIWidgets;
-using MelreVex.Wireless.Client.Sales.Renovated.UI;
 using Infragistics.Win;
 using Infragistics.Win.Layout;
 using Infragistics.Win.Misc;
