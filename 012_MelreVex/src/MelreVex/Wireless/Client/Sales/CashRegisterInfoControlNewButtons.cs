@@ -334,10 +334,10 @@ namespace MelreVex.Wireless.Client.Sales
             this.buttonOperations = new ImageButton();
             this.buttonHelp = new ImageButton();
             this.buttonProduct = new ImageButton();
-            this.imageCustomer = new ValnoLia.Client.Opos.CustomerButton();
+            this.imageCustomer = new CustomerButton();
             this.buttonLookupProduct = new ImageButton();
             this.buttonAddProduct = new ImageButton();
-            this.buttonNoCustomerSelected = new ValnoLia.Client.Opos.CustomerButton();
+            this.buttonNoCustomerSelected = new CustomerButton();
 
             this.ultraTabPageControl3.SuspendLayout();
             this.groupBox7.SuspendLayout();
