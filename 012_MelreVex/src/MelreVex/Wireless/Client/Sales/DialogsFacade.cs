@@ -28,7 +28,7 @@ namespace MelreVex.Wireless.Client.Sales
             // Failures opening help are passed to the workspace handler, not thrown to the caller.
             try
             {
-                ActionManager.Instance.FireAction("OpenHelpCenter", "HomePages", null);
+                ActionManager.Instance.FireAction("OpenHelpCenter", new object[] { "HomePages", null });
                 return;
             }
             catch (Exception exc)

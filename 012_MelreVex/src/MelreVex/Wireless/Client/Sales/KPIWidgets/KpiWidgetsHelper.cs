@@ -47,7 +47,7 @@ namespace MelreVex.Wireless.Client.Sales.KPIWidgets
 
             try
             {
-                var resp = wscommon.ResponseMessage.RestoreObject(Client.TransportFacade.CallSendToServer(req.ToString()));
+                var resp = wscommon.ResponseMessage.RestoreObject(TransportFacade.CallSendToServer(req.ToString()));
                 // A nonzero status leaves Widgets null and the panel hidden.
                 if (resp.Status != 0)
                     return;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ValnoLia.Client.Opos;
-using ValnoLia.Client.PinPad;
 using MelreVex.Wireless.Client;
 
 namespace MelreVex.Wireless.Client.Sales.PinPadManager
