@@ -857,7 +857,7 @@ namespace MelreVex.Wireless.Client.Sales
             // Pre-cash needs this permission. Without it, a message is shown and no screen opens.
             if (WirelessClient.ApplicationClient.ItemPermission("M010A002S006F000") != wscommon.Accessible.Yes)
             {
-                MessageBox.Show(Resources.PreCashPermission, ResManager.DefaultMessageCaption);
+                MessageBox.Show(Properties.Resources.PreCashPermission, ResManager.DefaultMessageCaption);
                 return;
             }
 

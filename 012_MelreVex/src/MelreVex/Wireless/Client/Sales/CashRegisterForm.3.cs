@@ -155,7 +155,7 @@ namespace MelreVex.Wireless.Client.Sales
                         }
 
                         //Clear coupon to deal issue where entitlements are included.
-                        WirelessClient.Coupons.UI.CouponPageControl.ClearTaxesForReturnWithoutReceiptForGCI(item);
+                        WirelessClient.Coupons.UI.CouponPageControl.ClearTaxesForReturnWithoutReceiptForVELTADEX(item);
 
                         // Amounts embedded in the delimited strings are formatted with en-US, so
                         // the decimal separator is always '.', whatever the workstation culture.

@@ -281,7 +281,7 @@ namespace MelreVex.Wireless.Client.Sales
                                 CouponPageControl.LoadTaxCaps(currSaleItem, null);
                             }
 
-                            CouponPageControl.ClearTaxesForReturnWithoutReceiptForGCI(currSaleItem);
+                            CouponPageControl.ClearTaxesForReturnWithoutReceiptForVELTADEX(currSaleItem);
 
                             
                             LocalAmountCost += (currSaleItem.UnitPrice * currSaleItem.Quantity);

@@ -241,12 +241,12 @@ namespace MelreVex.Wireless.Client.Sales
         private void QuickSale_Start(object sender, EventArgs e)
         {
             // Tag becomes null here when it is not a string.
-            _context.Form.QuickSale_Start(_context.Tag as string);
+            _context.Form.QuickSale_Start(_context.Tag as string, EventArgs.Empty);
         }
 
         private void QuickSaleProductManager_Start(object sender, EventArgs e)
         {
-            _context.Form.QuickSaleProductManager_Start(_context.Tag);
+            _context.Form.QuickSaleProductManager_Start(_context.Tag, EventArgs.Empty);
         }
 
         private void Page_ReturnButtonPressed(object sender, EventArgs e)
