@@ -517,7 +517,7 @@ namespace MelreVex.Wireless.Client.Sales {
                         #region Crear Servicio con el valor del Financiamiento si existe en el programa
                         if (!string.IsNullOrEmpty(p.ServiceProduct)) {
                             int serviceFinancingId = Convert.ToInt32(p.ServiceProduct.Split(new[] { ';' })[0]);
-                            SaleItem si = GetProductDescriptionStockDiscount(serviceFinancingId);
+                            SaleItem si = GetProductDescriptionStockDiscount(serviceFinancingId, null, true);
                             si.BundleID = 0;
                             si.BundleIDInternal = tempBundleId;
                             si.SI_BundleID = SI_BundleID;
