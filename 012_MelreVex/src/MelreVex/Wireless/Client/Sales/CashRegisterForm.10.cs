@@ -34,7 +34,6 @@ using MelreVex.Wireless.Client.Controls.Store;
 using MelreVex.Wireless.Client.Controls;
 using MelreVex.Wireless.Client.Reports.Local;
 using MelreVex.Wireless.Client.SecSmart;
-using MelreVex.Wireless.Client.Sales.Presentation;
 using MelreVex.Wireless.Documents;
 using MelreVex.Wireless.Documents.Reports;
 using MelreVex.Wireless.Documents.Sales;
@@ -127,7 +126,7 @@ namespace MelreVex.Wireless.Client.Sales
                     {
                         try
                         {
-                            wscommon.Utils.ParseExtServiceinfo(item.ProductDescription.ExtServiceinfo, ref var_internal_serviceInfo, ref t1, ref flags2, ref extServiceInfo);
+                            wscommon.Utils.ParseExtServiceinfo(item.ProductDescription.ExtServiceinfo, out var_internal_serviceInfo, out t1, out flags2, out extServiceInfo);
                         }
                         catch
                         {
@@ -858,7 +857,7 @@ namespace MelreVex.Wireless.Client.Sales
             // Pre-cash needs this permission. Without it, a message is shown and no screen opens.
             if (WirelessClient.ApplicationClient.ItemPermission("M010A002S006F000") != wscommon.Accessible.Yes)
             {
-                MessageBox.Show(Resources.PreCashPermission, ResManager.DefaultMessageCaption);
+                MessageBox.Show(Properties.Resources.PreCashPermission, ResManager.DefaultMessageCaption);
                 return;
             }
 

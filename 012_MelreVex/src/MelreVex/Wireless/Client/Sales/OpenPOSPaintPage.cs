@@ -9,14 +9,13 @@ using System.Windows.Forms;
 
 using MelreVex.Wireless.Client.Sales.Properties;
 using MelreVex.Common.Image;
-using MelreVex.Wireless.Client.TransportFacade;
+using static MelreVex.Wireless.Client.TransportFacade;
 using WirelessClient;
 
 using ValnoLia.Documents.UI;
 using ValnoLia.Client.JalneLor;
 using Infragistics.Win;
 
-using MelreVex.Wireless.Client.Sales.UIHelper;
 
 using wscommon;
 
