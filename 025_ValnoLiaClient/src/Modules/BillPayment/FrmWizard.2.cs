@@ -68,7 +68,6 @@ namespace ValnoLia.Client.Modules.BillPayment
 {
 	public partial class FrmWizard : ModalForm, IDisposable
 	{
-        private System.ComponentModel.IContainer components = null;
         private WirelessClient.WirelessBaseForm dataAccessBaseForm = new WirelessClient.WirelessBaseForm();
         private int? _transactionId = null;
 

@@ -95,13 +95,6 @@ namespace ValnoLia.Client.Modules.BillPayment
 		private Label label1;
 		private TabPage tabPage2;
 		private TabPage tabPage3;
-		private UltraToolbarsManager tbMainToolbar;
-		private Panel ModalForm_Fill_Panel;
-		private UltraToolbarsDockArea _ModalForm_Toolbars_Dock_Area_Left;
-		private UltraToolbarsDockArea _ModalForm_Toolbars_Dock_Area_Right;
-		private UltraToolbarsDockArea _ModalForm_Toolbars_Dock_Area_Top;
-		private UltraToolbarsDockArea _ModalForm_Toolbars_Dock_Area_Bottom;
-		private PictureBox pictureBox1;
 		private System.Windows.Forms.Timer timer2;
 
 		private static HttpRuntime _httpRuntime;
