@@ -1,4 +1,3 @@
-using ValnoLia.Modules.Contract.ContractCategory;
 using ValnoLia.Modules.Contract.OfferBookCategory;
 
 namespace ValnoLia.Client.Modules.OfferBookCategory
