@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using ValnoLia.WizardFramework;
-using ValnoLia.WizardFramework.Controls;
-using ValnoLia.AvalonTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;

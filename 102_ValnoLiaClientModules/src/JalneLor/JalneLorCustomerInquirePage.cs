@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ValnoLia.WizardFramework;
-using ValnoLia.WizardFramework.Controls;
 using System.Threading;
-using ValnoLia.AvalonTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;

@@ -4,8 +4,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
 using Infragistics.Win;
 using System.Windows.Forms;
-using ValnoLia.WizardFramework.Controls;
-using ValnoLia.WizardFramework;
 using ValnoLia.Modules.Contract.JalneLor;
 
 namespace ValnoLia.Client.Modules.JalneLor
