@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ValnoLia.CRM.Contract.CRMFilters;
+using static ValnoLia.CRM.Contract.CRMFilters;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI;
 using Infragistics.Win.UltraWinToolbars;

@@ -5,7 +5,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
-using ValnoLia.CRM.Contract.CRMFilters;
+using static ValnoLia.CRM.Contract.CRMFilters;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
 using Infragistics.Win;

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ValnoLia.CRM.Contract.CRMFilters;
+using static ValnoLia.CRM.Contract.CRMFilters;
 using ValnoLia.Documents.UI;
 
 namespace ValnoLia.Client.CRM.FilterScreen

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolTip;
-using ValnoLia.CRM.Contract.CRMFilters;
+using static ValnoLia.CRM.Contract.CRMFilters;
 using ValnoLia.Documents.Client.Common;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;

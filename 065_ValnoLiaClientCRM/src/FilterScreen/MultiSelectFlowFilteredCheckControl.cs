@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ValnoLia.CRM.Contract.CRMFilters;
+using static ValnoLia.CRM.Contract.CRMFilters;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
 using Infragistics.Win.UltraWinEditors;
