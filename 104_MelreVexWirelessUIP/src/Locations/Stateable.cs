@@ -6,6 +6,14 @@ namespace MelreVex.Wireless.UIP.Locations
 	public enum Stateable
 	{
 		Stateable,
-		UnStateble
+		UnStateble,
+		/// <summary>Names the screens' designers give a tree that shows the nodes' state.</summary>
+		Active = Stateable,
+		Enabled = Stateable,
+		CheckBox = Stateable,
+		DisplayState = Stateable,
+		StateFull = Stateable,
+		/// <summary>A tree without node state.</summary>
+		None = UnStateble
 	}
 }

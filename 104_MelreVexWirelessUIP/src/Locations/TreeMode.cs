@@ -6,6 +6,15 @@ namespace MelreVex.Wireless.UIP.Locations
 	public enum TreeMode
 	{
 		FullTree,
-		ShortTree
+		ShortTree,
+		/// <summary>The company and its stores only, as InitShort shows them.</summary>
+		List = ShortTree,
+		/// <summary>Names the screens' designers give the full tree.</summary>
+		Default = FullTree,
+		Standard = FullTree,
+		Edition = FullTree,
+		StateMode = FullTree,
+		ViewAndSelect = FullTree,
+		SingleSelection = FullTree
 	}
 }

@@ -146,7 +146,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             this.btnCancel = new Infragistics.Win.Misc.UltraButton();
             this.btnOK = new Infragistics.Win.Misc.UltraButton();
             this.panelExplorer = new System.Windows.Forms.Panel();
-            this.objectTreeExplorer1 = new MelreVex.Wireless.UIP.ServicePlanManagements.ObjectTreeExplorer();
+            this.objectTreeExplorer1 = new MelreVex.Wireless.UIP.ObjectTreeExplorer();
             this._panelExplorer_Toolbars_Dock_Area_Left = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             this.ultraToolbarsManager1 = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
             this._panelExplorer_Toolbars_Dock_Area_Right = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();

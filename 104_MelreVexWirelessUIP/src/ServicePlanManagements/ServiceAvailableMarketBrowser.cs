@@ -54,7 +54,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             this._ServiceAvailableMarketBrowser_Toolbars_Dock_Area_Right = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             this._ServiceAvailableMarketBrowser_Toolbars_Dock_Area_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             this._ServiceAvailableMarketBrowser_Toolbars_Dock_Area_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
-            this.objectTreeExplorer1 = new MelreVex.Wireless.UIP.ServicePlanManagements.ObjectTreeExplorer();
+            this.objectTreeExplorer1 = new MelreVex.Wireless.UIP.ObjectTreeExplorer();
             ((System.ComponentModel.ISupportInitialize)(this.ultraToolbarsManager1)).BeginInit();
             this.SuspendLayout();
             // 

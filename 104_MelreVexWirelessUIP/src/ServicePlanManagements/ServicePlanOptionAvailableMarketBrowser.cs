@@ -53,7 +53,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.objectTreeExplorer1 = new MelreVex.Wireless.UIP.ServicePlanManagements.ObjectTreeExplorer();
+            this.objectTreeExplorer1 = new MelreVex.Wireless.UIP.ObjectTreeExplorer();
             this.SuspendLayout();
             // 
             // objectTreeExplorer1

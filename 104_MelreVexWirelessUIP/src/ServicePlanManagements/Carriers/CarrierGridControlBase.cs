@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using BeforeExitEditModeEventArgs = Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs;
 using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using UltraGridHelper = WirelessClient.Manage.Admin.UserManagement.UltraGridHelper;
 
 
 namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
+using UltraGridHelper = WirelessClient.Manage.Admin.UserManagement.UltraGridHelper;
 
 namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 {

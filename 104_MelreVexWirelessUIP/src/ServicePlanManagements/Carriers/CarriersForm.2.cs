@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using MelreVex.VALNOLIA.Common;
 using WirelessClient;
+using UltraGridHelper = WirelessClient.Manage.Admin.UserManagement.UltraGridHelper;
 
 namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 {

@@ -38,6 +38,7 @@ using TransportFacade = MelreVex.Wireless.Client.TransportFacade;
 using UltraGridColumn = Infragistics.Win.UltraWinGrid.UltraGridColumn;
 using User = MelreVex.Wireless.Business.User;
 using UserControl = System.Windows.Forms.UserControl;
+using UltraGridHelper = WirelessClient.Manage.Admin.UserManagement.UltraGridHelper;
 
 namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 {
