@@ -31,7 +31,9 @@ namespace wireless.configuration
         None = 0,
         Small = 1,
         Full = 2,
-        Both = 3
+        Both = 3,
+        /// <summary>Printed on every receipt, small and full.</summary>
+        AlwaysPrint = Both
     }
 
     [Flags]
@@ -42,7 +44,9 @@ namespace wireless.configuration
         /// <summary>
         /// 255 sets all eight low bits, so Always includes Activation (1).
         /// </summary>
-        Always = 255
+        Always = 255,
+        /// <summary>Used for every customer, the same as Always.</summary>
+        AlwaysUseAuthorizedCustomer = Always
     }
 
     public class HeaderInfo

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.ComponentModel.Composition;
 using System.Windows.Forms;
 using wireless.configuration;
-using wireless.contract.uip;
 using cfg.uip.common;
 
 namespace wireless.configuration.uip.Terminal
