@@ -15,7 +15,22 @@ namespace MelreVex.Permissions.PermissionEntitys
 		OverrideDisable,
 		InheritEnable,
 		InheritDisable,
-		Stub
+		Stub,
+
+		// The names the permission screens use for the same states; the value also indexes the
+		// screens' state images (Yes, No, InheritYes, InheritNo, and InheritNo again for Stub).
+		Enable = OverrideEnable,
+		Allow = OverrideEnable,
+		Disable = OverrideDisable,
+		Disallow = OverrideDisable,
+		Deny = OverrideDisable,
+		InheritedAllow = InheritEnable,
+		Parent = InheritEnable,
+		InheritedDisallow = InheritDisable,
+		NoInherit = InheritDisable,
+		/// <summary>Disabled here although inherited as enabled; shown as an inherited No.</summary>
+		InheritPartialDisable = InheritDisable,
+		UnDefined = Stub
 	}
 	#endregion InheritState enum
 	/// <summary>
