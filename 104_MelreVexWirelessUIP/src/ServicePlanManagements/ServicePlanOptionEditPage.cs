@@ -23,7 +23,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 		/// Save.
 		/// </summary>
 		private const string signatureViewModifyCommissions = "M008A005S001F011";
-		private ServicePlanOptionShortPage servicePlanOptionShortPage1;
+		private ServicePlanShortPage servicePlanOptionShortPage1;
 		private Infragistics.Win.UltraWinTabControl.UltraTabControl ultraTabControl1;
         private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
@@ -147,7 +147,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             this.ultraTabPageProductFeatures = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.dgPlanOptionsProductFeature = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.ultraTabPageControl4 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.servicePlanOptionShortPage1 = new MelreVex.Wireless.UIP.ServicePlanManagements.ServicePlanOptionShortPage();
+            this.servicePlanOptionShortPage1 = new MelreVex.Wireless.UIP.ServicePlanManagements.ServicePlanShortPage();
             this.ultraTabControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
             this.ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
             this.ultraToolbarsManager1 = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);

@@ -12,7 +12,6 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 	using Infragistics.Win.UltraWinTabControl;
 	using UIP.ControlExtenders;
 
-	using CommonControls.BaseClasses;
 	using WirelessClient;
 	using Client;
 	using Contract.Common;
