@@ -140,8 +140,8 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
             Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(_carrierActionToolBarName);
             this.panel1 = new System.Windows.Forms.Panel();
-            this.legentItem1 = new MelreVex.Wireless.UIP.ServicePlanManagements.LegentItem();
-            this.legendSystemType = new MelreVex.Wireless.UIP.ServicePlanManagements.LegentItem();
+            this.legentItem1 = new MelreVex.Wireless.UIP.LegentItem();
+            this.legendSystemType = new MelreVex.Wireless.UIP.LegentItem();
             this.btnApply = new Infragistics.Win.Misc.UltraButton();
             this.btnCancel = new Infragistics.Win.Misc.UltraButton();
             this.btnOK = new Infragistics.Win.Misc.UltraButton();
@@ -254,9 +254,9 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             this.objectTreeExplorer1.SelectedObject = null;
             this.objectTreeExplorer1.Size = new System.Drawing.Size(252, 336);
             this.objectTreeExplorer1.TabIndex = 0;
-            this.objectTreeExplorer1.BeforeNavigatorSelectedObjectChanged += new MelreVex.Wireless.UIP.ServicePlanManagements.SelectedObjectChangedHandler(this.objectTreeExplorer1_BeforeNavigatorSelectedObjectChanged);
+            this.objectTreeExplorer1.BeforeNavigatorSelectedObjectChanged += new MelreVex.Wireless.UIP.SelectedObjectChangedHandler(this.objectTreeExplorer1_BeforeNavigatorSelectedObjectChanged);
             this.objectTreeExplorer1.DataSourceChanged += new System.EventHandler(objectTreeExplorer1_DataSourceChanged);
-            this.objectTreeExplorer1.AfterNavigatorSelectedObjectChanged += new MelreVex.Wireless.UIP.ServicePlanManagements.SelectedObjectChangedHandler(this.objectTreeExplorer1_NavigatorSelectedObjectChanged);
+            this.objectTreeExplorer1.AfterNavigatorSelectedObjectChanged += new MelreVex.Wireless.UIP.SelectedObjectChangedHandler(this.objectTreeExplorer1_NavigatorSelectedObjectChanged);
             // 
             // _panelExplorer_Toolbars_Dock_Area_Left
             // 

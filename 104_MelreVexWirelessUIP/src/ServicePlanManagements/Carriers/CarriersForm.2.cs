@@ -8,6 +8,7 @@ using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.UIP.Properties;
+using Resources = MelreVex.Wireless.UIP.Properties.Resources;
 using BusinessBase;
 using System.Windows.Forms;
 using Infragistics.Win;

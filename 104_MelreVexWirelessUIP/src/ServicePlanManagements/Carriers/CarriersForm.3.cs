@@ -58,7 +58,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
                 list.ValueListItems.Add("Open", GetLocalizedString("NoteStatuses_Open"));
                 list.ValueListItems.Add("In-Progress", GetLocalizedString("NoteStatuses_InProgress"));
                 list.ValueListItems.Add("Closed", GetLocalizedString("NoteStatuses_Closed"));
-                UltraGridHelper.SetColumnValueList(grid, column, NOTESTATUSES_VALUE_LIST_KEY);
+                UltraGridHelper.SetColumnValueList(grid, column, NOTESTATUSES_VALUE_LIST_KEY, ValueListType.Combobox);
             }
         }
 
@@ -87,7 +87,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
                 {
                     list.ValueListItems.Add(u.ID, u.Name);
                 }
-                UltraGridHelper.SetColumnValueList(grid, column, ASSIGNEDTO_VALUE_LIST_KEY);
+                UltraGridHelper.SetColumnValueList(grid, column, ASSIGNEDTO_VALUE_LIST_KEY, ValueListType.Combobox);
             }
         }
 

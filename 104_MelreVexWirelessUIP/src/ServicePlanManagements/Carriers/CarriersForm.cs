@@ -28,6 +28,7 @@ using MelreVex.Wireless.Security.Interfaces.Messages;
 using MelreVex.Wireless.Common.Exchange;
 using MelreVex.Business;
 using MelreVex.Wireless.UIP.Properties;
+using Resources = MelreVex.Wireless.UIP.Properties.Resources;
 using MelreVex.Manage.Product;
 using System.Linq;
 using MelreVex.Wireless.Common.Dictionaries;
