@@ -203,7 +203,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
         public static bool CheckPermissionsAddingToRole(PermissionNodeEntity PermissionsTree, int roleId, string userName, int locationID)
         {
             List<System.Guid> desiredPermissions = new List<System.Guid>();
-            if (PermissionsTree.Permission.IsAccessible)
+            if (true.Equals(PermissionsTree.Permission.IsAccessible))
             {
                 desiredPermissions.Add(PermissionsTree.Permission.GUID);
             }
@@ -240,7 +240,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
           foreach (PermissionNodeEntity curTree in PermissionsTreeList)
           {
 
-              if (curTree.Permission.IsAccessible)
+              if (true.Equals(curTree.Permission.IsAccessible))
               {
                   resultList.Add(curTree.Permission.GUID);
               }

@@ -1070,9 +1070,9 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 			_meChangePermission.SetImageIndex(_miExplorerDisallowExecution, 1);
 			_miExplorerDisallowExecution.OwnerDraw = true;
 
-			_btnSave.Image = Pictograms.GetPictogram("save16") as Image;
-			_btnReset.Image = Pictograms.GetPictogram("reset_blue") as Image;
-			_btnClose.Image = Pictograms.GetPictogram("exit") as Image;
+			_btnSave.Image = Config.Pictograms.GetPictogram("save16") as Image;
+			_btnReset.Image = Config.Pictograms.GetPictogram("reset_blue") as Image;
+			_btnClose.Image = Config.Pictograms.GetPictogram("exit") as Image;
 		}
 
 		/// <summary>

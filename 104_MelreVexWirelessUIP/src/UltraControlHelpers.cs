@@ -5,7 +5,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 			
 using MelreVex.Data;
-using MelreVex.Wireless.Contract.Types;
 
 namespace MelreVex.Wireless.UIP
 {

@@ -15,8 +15,6 @@ using MelreVex.Wireless.Service.Facade.Interfaces;
 using MelreVex.Wireless.Business;
 using WirelessClient;
 using WW.Common.Data;
-using WW.Common.IO;
-using WWW = WW.Common.Wireless;
 
 namespace MelreVex.Wireless.UIP.Locations
 {

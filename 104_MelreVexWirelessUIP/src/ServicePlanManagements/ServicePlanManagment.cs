@@ -326,7 +326,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 
             // Forces the bound views to pick up the values written directly to the DataRows during
             // recalculation.
-            BindingContext[dgServicePlans.DataSource].Refresh();
+            ((CurrencyManager)BindingContext[dgServicePlans.DataSource]).Refresh();
             dgServicePlans.Refresh();
         }
 
@@ -905,7 +905,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
                 RecalcPlanPricing(row);
             }
 
-            BindingContext[dgServicePlans.DataSource].Refresh();
+            ((CurrencyManager)BindingContext[dgServicePlans.DataSource]).Refresh();
             dgServicePlans.Refresh();
 
             HasChanged = true;

@@ -7,12 +7,8 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using WW.Common.Data;
-using WW.CommonDictionary;
-using MelreVex.Wireless.Business2.Addresses;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
-using MelreVex.Wireless.Business2.WPCM;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Common;
 using Infragistics.Win.Misc;
 
 

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinEditors;
 
 using MelreVex.Wireless.Business2.ServicePlanManagements;
-using MelreVex.Wireless.Common;
 
 namespace MelreVex.Wireless.UIP.ServicePlanManagements
 {

@@ -10,11 +10,9 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 	using Infragistics.Win;
 	using Infragistics.Win.Misc;
 	using Infragistics.Win.UltraWinTabControl;
-	using UIP.ControlExtenders;
 
 	using WirelessClient;
 	using Client;
-	using Contract.Common;
 	using Business2.ServicePlanManagements;
 	using System.Data.SqlClient;
     using System.Collections.Generic;
