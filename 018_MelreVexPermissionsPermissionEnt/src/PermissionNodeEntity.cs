@@ -30,7 +30,8 @@ namespace MelreVex.Permissions.PermissionEntitys
 		NoInherit = InheritDisable,
 		/// <summary>Disabled here although inherited as enabled; shown as an inherited No.</summary>
 		InheritPartialDisable = InheritDisable,
-		UnDefined = Stub
+		UnDefined = Stub,
+		None = Stub
 	}
 	#endregion InheritState enum
 	/// <summary>

@@ -912,7 +912,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
                             {
                                 role = new RolePermissionEntity();
                                 // Get a new role. The result will be the DB's default permissions
-                                role.PermissionRootNode = PermissionOperation.GetPermissionTree(null);
+                                role.PermissionRootNode = PermissionOperation.GetPermissionTree((RoleEntity)null);
                             }
 
                             // An ID of -1 marks a role not yet stored; AddRole is expected to
