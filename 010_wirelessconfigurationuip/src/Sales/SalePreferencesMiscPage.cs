@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Client.UIP;
 using ValnoLia.Contract.Extensions.Wireless.UIP.Activation;
 using cfg.uip.common;
-using wireless.configuration.mgr;
 
 using wireless.exchange.Configuration;
 
