@@ -11,13 +11,10 @@ using System.Data;
 using WirelessClient;
 using wscommon;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Common;
 using MelreVex.Wireless.UIP;
-using MelreVex.Wireless.UIP.Controls;
 using MelreVex.Wireless.UIP.Locations;
 using MelreVex.Wireless.Client.PermissionsEngine;
 using MelreVex.Permissions.PermissionEntitys;
-using MelreVex.Permissions.Engine;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using MenuExtender;
@@ -1070,9 +1067,9 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 			_meChangePermission.SetImageIndex(_miExplorerDisallowExecution, 1);
 			_miExplorerDisallowExecution.OwnerDraw = true;
 
-			_btnSave.Image = Pictograms.GetPictogram("save16") as Image;
-			_btnReset.Image = Pictograms.GetPictogram("reset_blue") as Image;
-			_btnClose.Image = Pictograms.GetPictogram("exit") as Image;
+			_btnSave.Image = Config.Pictograms.GetPictogram("save16") as Image;
+			_btnReset.Image = Config.Pictograms.GetPictogram("reset_blue") as Image;
+			_btnClose.Image = Config.Pictograms.GetPictogram("exit") as Image;
 		}
 
 		/// <summary>

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinEditors;
 
 using MelreVex.Wireless.Business2.ServicePlanManagements;
-using MelreVex.Wireless.Common;
 
 namespace MelreVex.Wireless.UIP.ServicePlanManagements
 {
@@ -53,7 +52,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.objectTreeExplorer1 = new MelreVex.Wireless.UIP.ServicePlanManagements.ObjectTreeExplorer();
+            this.objectTreeExplorer1 = new MelreVex.Wireless.UIP.ObjectTreeExplorer();
             this.SuspendLayout();
             // 
             // objectTreeExplorer1

@@ -38,6 +38,7 @@ using TransportFacade = MelreVex.Wireless.Client.TransportFacade;
 using UltraGridColumn = Infragistics.Win.UltraWinGrid.UltraGridColumn;
 using User = MelreVex.Wireless.Business.User;
 using UserControl = System.Windows.Forms.UserControl;
+using UltraGridHelper = WirelessClient.Manage.Admin.UserManagement.UltraGridHelper;
 
 namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 {
@@ -57,7 +58,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
                 list.ValueListItems.Add("Open", GetLocalizedString("NoteStatuses_Open"));
                 list.ValueListItems.Add("In-Progress", GetLocalizedString("NoteStatuses_InProgress"));
                 list.ValueListItems.Add("Closed", GetLocalizedString("NoteStatuses_Closed"));
-                UltraGridHelper.SetColumnValueList(grid, column, NOTESTATUSES_VALUE_LIST_KEY);
+                UltraGridHelper.SetColumnValueList(grid, column, NOTESTATUSES_VALUE_LIST_KEY, ValueListType.Combobox);
             }
         }
 
@@ -86,7 +87,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
                 {
                     list.ValueListItems.Add(u.ID, u.Name);
                 }
-                UltraGridHelper.SetColumnValueList(grid, column, ASSIGNEDTO_VALUE_LIST_KEY);
+                UltraGridHelper.SetColumnValueList(grid, column, ASSIGNEDTO_VALUE_LIST_KEY, ValueListType.Combobox);
             }
         }
 
