@@ -15,7 +15,7 @@ using Infragistics.Win.UltraWinGrid;
 
 using WirelessClient;
 using WirelessClient.Manage.Inventory;
-using ValnoLia.ProductCatalogService.Contract.ProductCatalogResponse;
+using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.SerialInventoryScanner.Contract;
 using ValnoLia.Client.ProductCatalog;
 using ValnoLia.SerialInventoryScanner.Contract.Configuration;

@@ -1,6 +1,5 @@
 using System.Data;
 using ValnoLia.Documents;
-using ValnoLia.Documents.UI.Toolbar;
 using ValnoLia.SerialInventoryScanner.Contract;
 using Infragistics.Win.UltraWinGrid;
 

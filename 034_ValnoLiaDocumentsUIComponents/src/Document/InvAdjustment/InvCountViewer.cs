@@ -25,7 +25,7 @@ using ValnoLia.Documents.UI.Controls;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Controls.GenericGrid;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.ProductCatalogService.Contract.ProductCatalogResponse;
+using static ValnoLia.ProductCatalogService.Contract.ProductCatalogResponse;
 using ValnoLia.Shared;
 using ValnoLia.Shared.Constants;
 using ValnoLia.Shared.Util;

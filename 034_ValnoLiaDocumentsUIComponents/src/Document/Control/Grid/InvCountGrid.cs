@@ -16,7 +16,7 @@ using ValnoLia.Documents.Processes.InvAdjustment;
 using ValnoLia.Documents.UI.Core.Forms;
 using ValnoLia.Documents.UI.Dictionaries;
 using ValnoLia.Documents.UI.Core.EditionFlow;
-using ValnoLia.ProductCatalogService.Contract.ProductCatalogResponse;
+using static ValnoLia.ProductCatalogService.Contract.ProductCatalogResponse;
 
 namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 {

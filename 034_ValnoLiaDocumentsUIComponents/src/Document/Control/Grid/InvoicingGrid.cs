@@ -15,7 +15,7 @@ using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Dictionaries;
 using ValnoLia.Documents.UI.Dictionaries.DictionarySource;
 using ValnoLia.Documents.UI.Properties;
-using ValnoLia.ProductCatalogService.Contract.ProductCatalogResponse;
+using static ValnoLia.ProductCatalogService.Contract.ProductCatalogResponse;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;

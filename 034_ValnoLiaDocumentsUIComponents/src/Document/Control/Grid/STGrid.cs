@@ -20,7 +20,7 @@ using ValnoLia.Documents.Processes;
 using ValnoLia.Documents.Processes.StoreTransfer;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.ProductCatalogService.Contract.ProductCatalogResponse;
+using static ValnoLia.ProductCatalogService.Contract.ProductCatalogResponse;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Business;
 using ValnoLia.Documents.UI.Forms;
