@@ -170,6 +170,12 @@ namespace ValnoLia.SerialInventoryScanner.Contract
                 get { return this.columnProductQuantity; }
             }
 
+            [System.ComponentModel.Browsable(false)]
+            public int Count
+            {
+                get { return this.Rows.Count; }
+            }
+
             public OptionsDataResponseRow this[int index]
             {
                 get { return (OptionsDataResponseRow)this.Rows[index]; }
@@ -358,6 +364,12 @@ namespace ValnoLia.SerialInventoryScanner.Contract
             public DataColumn SerialIDColumn
             {
                 get { return this.columnSerialID; }
+            }
+
+            [System.ComponentModel.Browsable(false)]
+            public int Count
+            {
+                get { return this.Rows.Count; }
             }
 
             public Products_SerialInfoRow this[int index]

@@ -380,6 +380,12 @@ namespace ValnoLia.ProductCatalogService.Contract
                 get { return this.columnBlindLookup; }
             }
 
+            [System.ComponentModel.Browsable(false)]
+            public int Count
+            {
+                get { return this.Rows.Count; }
+            }
+
             public ProductRow this[int index]
             {
                 get { return (ProductRow)this.Rows[index]; }
@@ -582,6 +588,12 @@ namespace ValnoLia.ProductCatalogService.Contract
                 get { return this.columnProductCode; }
             }
 
+            [System.ComponentModel.Browsable(false)]
+            public int Count
+            {
+                get { return this.Rows.Count; }
+            }
+
             public TargetProductRow this[int index]
             {
                 get { return (TargetProductRow)this.Rows[index]; }
@@ -728,6 +740,12 @@ namespace ValnoLia.ProductCatalogService.Contract
             public DataColumn SecondProductCostColumn
             {
                 get { return this.columnSecondProductCost; }
+            }
+
+            [System.ComponentModel.Browsable(false)]
+            public int Count
+            {
+                get { return this.Rows.Count; }
             }
 
             public LinkedProductRow this[int index]
@@ -915,6 +933,12 @@ namespace ValnoLia.ProductCatalogService.Contract
             public DataColumn Serial1Column
             {
                 get { return this.columnSerial1; }
+            }
+
+            [System.ComponentModel.Browsable(false)]
+            public int Count
+            {
+                get { return this.Rows.Count; }
             }
 
             public BlindLookUpRow this[int index]
