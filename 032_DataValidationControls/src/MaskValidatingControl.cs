@@ -84,7 +84,7 @@ namespace DataValidation.Controls
 		{
 			// In label mode with no label assigned, neither branch runs and the message is
 			// dropped.
-			if (MessageViewBy.MessageLabel == viewBy && msgLabel != null)
+			if (MessageViewBy.Label == viewBy && msgLabel != null)
 			{
 				msgLabel.Text = value;
 				// The label is hidden only for an exactly empty string; null text leaves it
@@ -142,7 +142,7 @@ namespace DataValidation.Controls
 		/// </summary>
 		public  void SetError( Control control, string value, bool ShowLegend)
 		{
-			if (MessageViewBy.MessageLabel == viewBy && msgLabel != null)
+			if (MessageViewBy.Label == viewBy && msgLabel != null)
 			{
 				msgLabel.Text = value;
 				msgLabel.Visible = value != string.Empty;
