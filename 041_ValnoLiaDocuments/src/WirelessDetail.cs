@@ -74,7 +74,7 @@ namespace ValnoLia.Documents
             {
                 int type = -1;
                 //RecordType.UnSignedType: delete
-                if ((0 == _quantity && DocumentStatus.Open != WirelessDocument.DocumentStatusID) || IsDeleted)
+                if ((0 == _quantity && (int)DocumentStatus.Open != WirelessDocument.DocumentStatusID) || IsDeleted)
                 {
                     // A posted document takes SignedType for a removed line, and an unposted one
                     // takes UnSignedType. The choice depends only on the header's posted flag, not
@@ -92,7 +92,7 @@ namespace ValnoLia.Documents
                     type = (int)RecordType.Add;
                 }
                     //RecordType.UnSignedType: unsighed some records beased on some rule
-                else if (!IsNew && (DocumentStatus.Open != WirelessDocument.DocumentStatusID) && !WirelessDocument.IsPosted)
+                else if (!IsNew && ((int)DocumentStatus.Open != WirelessDocument.DocumentStatusID) && !WirelessDocument.IsPosted)
                 {
                     if (IsDeleted)
                         type = (int)RecordType.UnSignedType;

@@ -5,6 +5,7 @@ namespace ValnoLia.Documents.Processes.ReturnToVendor
     using System.Xml.Schema;
     using System.Xml.Serialization;
     using ValnoLia.Document.Base;
+    using ValnoLia.Documents.ORMProcessors;
     using ValnoLia.Document.Base.Web;
 
     /// <summary>
