@@ -98,9 +98,9 @@ namespace ValnoLia.Client.ProductCatalog
         /// WithAllItems and VendorID are passed straight to VendorCategoriesSelect; their meaning
         /// is defined by the service.
         /// </summary>
-        internal static Vendor_Product_Catalog.VendorCategoriesSchema.VendorCategoriesResponceDataTable GetVendorCategories(bool WithAllItems, string VendorID)
+        internal static ValnoLia.ProductCatalogService.Contract.Vendor_Product_Catalog.VendorCategoriesSchema.VendorCategoriesResponceDataTable GetVendorCategories(bool WithAllItems, string VendorID)
         {
-            return GetCatalogService().ServiceOperation<Vendor_Product_Catalog.VendorCategoriesSchema.VendorCategoriesResponceDataTable>((o) =>
+            return GetCatalogService().ServiceOperation<ValnoLia.ProductCatalogService.Contract.Vendor_Product_Catalog.VendorCategoriesSchema.VendorCategoriesResponceDataTable>((o) =>
                 {
                     return o.VendorCategoriesSelect(WithAllItems, VendorID);
                 }, null);                

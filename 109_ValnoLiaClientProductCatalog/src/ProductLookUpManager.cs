@@ -211,7 +211,7 @@ namespace ValnoLia.Client.ProductCatalog
 
         #endregion Inventory Adjustment
         #region Vendor Catalog
-        public static Vendor_Product_Catalog.VendorCategoriesSchema.VendorCategoriesResponceDataTable VendorCategoriesSelect(bool WithAllItems, string Vendor)
+        public static ValnoLia.ProductCatalogService.Contract.Vendor_Product_Catalog.VendorCategoriesSchema.VendorCategoriesResponceDataTable VendorCategoriesSelect(bool WithAllItems, string Vendor)
         {
             return ProductLookUpFacade.GetVendorCategories(WithAllItems, Vendor);            
         }
