@@ -50,7 +50,22 @@ namespace ValnoLia.Documents.Processes
         IdooReceiveItems = 36,
         IdooVerifyOrder = 37,
         AlfacommPlaceOrder = 38,
-        TechMobilePlaceOrder = 39
+        TechMobilePlaceOrder = 39,
+        /// <summary>
+        /// The RMA shipping variants take the unused 7, 15 and 19; the factory builds each as a
+        /// return shipping.
+        /// </summary>
+        RMAShipping = 7,
+        RMACreditShipping = 15,
+        RMAReplacementShipping = 19,
+        /// <summary>
+        /// Other names of the types above, as the serial scanner's drivers use them.
+        /// </summary>
+        ReturnApproving = ReturnApproval,
+        StoreTransferShipping = ST_Shipping,
+        StoreTransferReceiving = ST_Receiving,
+        InventoryAdjustment = InvAdjustmentSub,
+        Inventory_Adjustment = InvCount
     }
 }
 
