@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using ValnoLia.Document.Base;
 using ValnoLia.Document.Base.Core;
 using ValnoLia.Document.Base.Validation;
-using ValnoLia.Document.Base.Configuration;
 using ValnoLia.Documents.Data;
 
 namespace ValnoLia.Documents

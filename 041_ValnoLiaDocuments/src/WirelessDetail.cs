@@ -10,7 +10,6 @@ using System.Reflection;
 using ValnoLia.Documents;
 using ValnoLia.Document.Base;
 using ValnoLia.Document.Base.Core;
-using ValnoLia.Document.Base.Common;
 using ValnoLia.Document.Base.Validation;
 using ValnoLia.Document.Base.Security;
 using ValnoLia.Documents.ORMProcessors;

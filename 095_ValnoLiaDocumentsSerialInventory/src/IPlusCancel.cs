@@ -1,5 +1,3 @@
-using DaldeNo.Api.Items;
-using wireless.client.common.logging.model;
 
 namespace ValnoLia.Documents.SerialInventoryScanner
 {

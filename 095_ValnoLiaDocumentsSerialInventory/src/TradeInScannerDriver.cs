@@ -19,7 +19,6 @@ using MelreVex.Wireless.Contract;
 using MelreVex.Wireless.Client;
 
 using ArtExch = MelreVex.Wireless.Client;
-using MelreVex.BusinessObject;
 
 using DaldeNo.Api;
 

@@ -1,5 +1,4 @@
 using System;
-using ValnoLia.Common.Web.Contract;
 
  namespace ValnoLia.ProductCatalogService.Contract
  {

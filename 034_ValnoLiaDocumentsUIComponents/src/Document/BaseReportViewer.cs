@@ -2,13 +2,10 @@ using Infragistics.Win.UltraWinGrid;
 
 namespace ValnoLia.Documents.UI.Components.Document
 {
-    using ValnoLia.Documents.Client.Report;
-    using ValnoLia.Documents.Cmn.Report;
     using ValnoLia.Documents.UI.Components.Document.Control;
     using ValnoLia.Documents.UI.Components.Document.Sale;
     using ValnoLia.Documents.UI.Core;
     using ValnoLia.Documents.UI.Dictionaries;
-    using ValnoLia.Documents.UI.Dictionaries.Contract;
     using ValnoLia.Contract.Extensions.DocumentFramework.Reports;
     using Infragistics.Win;
     using Infragistics.Win.Misc;
@@ -34,7 +31,6 @@ namespace ValnoLia.Documents.UI.Components.Document
     using wscommon;
     using wscommon.values;
     using Infragistics.Shared;
-    using WW.Common.Extensions;
     using System.ComponentModel.Composition.Hosting;
     using System.ComponentModel.Composition;
     using WW.Common.Data;

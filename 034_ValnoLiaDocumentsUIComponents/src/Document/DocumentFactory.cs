@@ -6,7 +6,6 @@ namespace ValnoLia.Documents.UI.Components.Document
     using Client.Common.OpenDocument;
     using Dictionaries;
     using Client.Management;
-    using Infrastructure;
     using Client.Common.VoidDocument;
     using ValnoLia.Client.ProductCatalog;
     using UI.Core;

@@ -5,7 +5,6 @@ using System.Linq;
 using ValnoLia.Client.Documents.Notification;
 using ValnoLia.Documents.Client.Common;
 using ValnoLia.Documents.Contract;
-using ValnoLia.Documents.Contract.VoidDocument;
 using ValnoLia.Service.Contract;
 using wscommon;
 using WirelessClient;

@@ -1,7 +1,5 @@
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common.Forms;
-using ValnoLia.Exchange;
-using MelreVex.Wireless.Core;
 using ValnoLia.Localization;
 using Infragistics.Shared;
 using Infragistics.Win;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Wireless.client.common;
 using WirelessClient;
 using System.IO;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
-using wireless.client.common;
 
 namespace ValnoLia.Documents.UI.Components.Document.PO {
     public class CashRegisterTransactionForZReportScreen : BaseReportViewer {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Microsoft.Reporting.WinForms;
 using WirelessClient;
-using WirelessClient.DataProvider;
 using wscommon;
 using System.Collections.Generic;
 

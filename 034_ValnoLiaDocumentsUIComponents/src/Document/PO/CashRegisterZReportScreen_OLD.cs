@@ -8,9 +8,7 @@ using wscommon;
 using WirelessClient;
 using WirelessClient.CommonLibrary.Permissions;
 using ValnoLia.Documents.UI.Base;
-using ValnoLia.Documents.UI.Components.Common;
 using Microsoft.Reporting.WinForms;
-using Wireless.Business.Common;
 using wscommon.UserAccessControl;
 
 namespace ValnoLia.Documents.UI.Components.Document.PO {

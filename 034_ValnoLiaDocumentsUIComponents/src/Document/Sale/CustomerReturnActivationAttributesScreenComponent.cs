@@ -10,7 +10,6 @@ using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Components.Document.Control.Grid;
 using ValnoLia.Documents.UI.Components.Document.Control;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.Documents.UI.Files;
 
 namespace ValnoLia.Documents.UI.Components.Document.Sale
 {

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
-using ValnoLia.Documents.Client.Common.Document.Summary;
 using ValnoLia.Documents.Contract.Sale;
 using ValnoLia.Documents.UI.Components.Document.Control.Grid;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.Documents.UI.Wizard;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using ValnoLia.Documents.Client.Common;

@@ -2,19 +2,14 @@ using System.Data;
 using ValnoLia.Documents;
 using ValnoLia.Documents.Processes.PurchaseOrder;
 using ValnoLia.Documents.ORMProcessors;
-using ValnoLia.Documents.DataSets.PurchaseOrder;
 using ValnoLia.Document.Base.Core;
 using ValnoLia.Documents.Processes;
 using ValnoLia.Documents.Processes.ReturnToVendor;
 using ValnoLia.Documents.Processes.StockMaintenance;
-using ValnoLia.Documents.DataSets.StockMaintenance;
 using ValnoLia.Client.Documents.Notification;
 using ValnoLia.Documents.Processes.InvAdjustment;
-using ValnoLia.Documents.DataSets.InvAdjustment;
 using ValnoLia.Documents.Processes.StoreTransfer;
-using ValnoLia.Documents.DataSets.Store_Transfer;
 using ValnoLia.Documents.Processes.Invoicing;
-using ValnoLia.Documents.DataSets.Invoicing;
 using ValnoLia.Documents.ResultHandler;
 
 namespace ValnoLia.Documents.Client.Common.CreateDocument

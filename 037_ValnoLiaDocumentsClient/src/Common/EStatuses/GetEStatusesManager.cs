@@ -1,5 +1,4 @@
 using System.Data;
-using ValnoLia.Common.Activity;
 
 namespace ValnoLia.Documents.Client.Common.EStatuses
 {

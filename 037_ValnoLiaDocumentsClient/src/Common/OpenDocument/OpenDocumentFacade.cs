@@ -1,13 +1,8 @@
-using ValnoLia.Documents.Commodity.PurchaseOrder;
-using ValnoLia.Documents.Commodity.ReturnToVendor;
-using ValnoLia.Documents.DataSets.PurchaseOrder;
-using ValnoLia.Documents.DataSets.ReturnToVendor;
 using ValnoLia.Documents.ORMProcessors;
 using ValnoLia.Documents.Processes.PurchaseOrder;
 using ValnoLia.Documents.Processes.ReturnToVendor;
 using ValnoLia.Documents.Processes.StockMaintenance;
 using ValnoLia.Documents.Processes;
-using ValnoLia.Documents.Contract.OpenDocument;
 
 namespace ValnoLia.Documents.Client.Common.OpenDocument
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using ValnoLia.Document.Base;
-using ClientCommon;
 using ValnoLia.Document.Base.Security;
 
 namespace ValnoLia.Documents.Processes.Core

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Security.Principal;
 using ValnoLia.Document.Base;
-using ClientCommon;
 
 
 namespace ValnoLia.Documents.Processes.Core

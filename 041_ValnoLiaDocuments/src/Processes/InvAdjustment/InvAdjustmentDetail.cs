@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Xml;
-using wireless.common.product;
 using ValnoLia.Document.Base;
 using ValnoLia.Document.Base.Core;
 using ValnoLia.Documents.Contract;
-using wireless.client.common;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 

@@ -8,10 +8,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using Pb=wireless.contract.business;
 using ValnoLia.Document.Base.Core;
-using ValnoLia.Document.Base.Utility;
 using ValnoLia.Documents.Contract;
-using ValnoLia.Documents.DataAccess;
-using ValnoLia.Documents.Utility;
 
 #region  Summary
 /// <summary>

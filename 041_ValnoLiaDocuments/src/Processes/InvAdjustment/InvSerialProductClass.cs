@@ -3,9 +3,7 @@ using System.Xml;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using ValnoLia.Document.Base.Core;
-using ValnoLia.Document.Base.Utility;
 using ValnoLia.Documents.Contract;
-using ValnoLia.Documents.Utility;
 using System.IO;
 
 namespace ValnoLia.Documents.Processes.InvAdjustment

@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using ValnoLia.Document.Base;
 using ValnoLia.Document.Base.Core;
 using ValnoLia.Document.Base.Validation;
-using ValnoLia.Documents.BusinessRules;
 using System.Data;
 using ValnoLia.Documents.ORMProcessors;
 using System.Xml;

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using ValnoLia.Documents.ORMProcessors;
-using ValnoLia.Document.Base.Common;
 
 namespace ValnoLia.Documents.Processes.Invoicing
 {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Xml;
 using ValnoLia.Documents.ORMProcessors;
-using ValnoLia.Documents.Processes.Quotation;
 
 namespace ValnoLia.Documents.Processes.Invoicing
 {

@@ -4,8 +4,6 @@ using System.Reflection;
 using System.Xml;
 using System.IO;
 using ValnoLia.Document.Base.Core;
-using ValnoLia.Documents.Entities.Core;
-using ValnoLia.Documents.Exceptions;
 using ValnoLia.Documents.ORMProcessors;
 
 

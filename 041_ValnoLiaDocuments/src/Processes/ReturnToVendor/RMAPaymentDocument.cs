@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using ValnoLia.Documents.DocumentTypesDef;
 using System.Runtime.CompilerServices;
 
 namespace ValnoLia.Documents.Processes.ReturnToVendor

@@ -7,11 +7,7 @@ using System.Runtime.CompilerServices;
 
 using wl = ValnoLia.Wireless;
 
-using ValnoLia.Documents.WS.Proxy;
-using ValnoLia.Documents.Cache;
 using ValnoLia.Documents.ORMProcessors;
-using ValnoLia.Documents.Accounting;
-using ValnoLia.WS.FrameWork;
 using Support = ValnoLia.Document.Base.Support;
 
 using XF = ValnoLia.Documents.XMLFields;

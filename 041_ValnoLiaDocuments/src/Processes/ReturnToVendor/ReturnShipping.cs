@@ -8,7 +8,6 @@ namespace ValnoLia.Documents.Processes.ReturnToVendor
     using ValnoLia.Document.Base;
     using ValnoLia.Document.Base.Core;
     using ValnoLia.Document.Base.Validation;
-    using ValnoLia.Document.Base.Web;
     using ValnoLia.Documents.Processes;
     using ValnoLia;
     /// <summary>

@@ -6,7 +6,6 @@ namespace ValnoLia.Documents.Processes.ReturnToVendor
     using System.Xml.Serialization;
     using ValnoLia.Document.Base;
     using ValnoLia.Documents.ORMProcessors;
-    using ValnoLia.Document.Base.Web;
 
     /// <summary>
     /// ReturnWirelessDetail class, base class for detail of Return Documents.

@@ -6,11 +6,7 @@ using ValnoLia.Document.Base;
 using ValnoLia.Document.Base.Core;
 using ValnoLia.Document.Base.Validation;
 
-using ValnoLia.Documents.Processes.Purchasing;
-using ValnoLia.Documents.Processes.Receiving;
 using ValnoLia.Documents.ORMProcessors;
-using ValnoLia.Documents.Configuration;
-using ValnoLia.Documents.Processes.OrderEntry;
 
 namespace ValnoLia.Documents.Processes.StockMaintenance
 {

@@ -7,9 +7,6 @@ using ValnoLia.Document.Base;
 using ValnoLia.Document.Base.Core;
 using ValnoLia.Document.Base.Validation;
 using ValnoLia.Documents.Processes;
-using ValnoLia.Documents.Processes.Receiving;
-using ValnoLia.Documents.Processes.OrderEntry;
-using ValnoLia.Documents.Processes.Purchasing;
 using ValnoLia.Documents.ORMProcessors;
 
 namespace ValnoLia.Documents.Processes.StockMaintenance

@@ -10,7 +10,6 @@ namespace ValnoLia.Documents.Processes.StockMaintenance
     using ValnoLia.Document.Base.Validation;
     using ValnoLia.Documents.ORMProcessors;
     using System.Xml.Schema;
-    using ValnoLia.Document.Base.Web;
 
     using ValnoLia;
 

@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.Serialization;
 
 using ValnoLia.Document.Base.Core;
-using ValnoLia.Document.Base.Data;
 using ValnoLia.Documents.ORMProcessors;
 using ValnoLia.Documents.Data;
 

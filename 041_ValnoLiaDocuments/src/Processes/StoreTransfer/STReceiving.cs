@@ -4,8 +4,6 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 
 using ValnoLia.Document.Base.Core;
-using ValnoLia.Document.Base.Serialization;
-using ValnoLia.Document.Base.Data;
 using ValnoLia.Documents.Data;
 using ValnoLia.Documents.ORMProcessors;
 

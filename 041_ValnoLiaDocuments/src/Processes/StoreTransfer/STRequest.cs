@@ -2,8 +2,6 @@ using System;
 using System.Xml.Serialization;
 
 using ValnoLia.Document.Base.Core;
-using ValnoLia.Document.Base.Serialization;
-using ValnoLia.Document.Base.Data;
 using ValnoLia.Documents.Data;
 using ValnoLia.Documents.ORMProcessors;
 

@@ -1,9 +1,7 @@
-using MelreVex.Exceptions;
 using ValnoLia.Documents.Client.Management;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Dictionaries;
 using MelreVex.Wireless.Business;
-using ValnoLia.Documents.Business;
 using ValnoLia.Documents.Processes.InvAdjustment;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -11,7 +9,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using ValnoLia.Documents.UI.Enums;
 using ValnoLia.Documents.Contract;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 

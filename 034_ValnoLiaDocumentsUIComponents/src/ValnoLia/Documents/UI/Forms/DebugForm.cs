@@ -5,9 +5,7 @@ using System.Windows.Forms;
 
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Components.Document;
-using ValnoLia.Documents.Processes.PO.BuildToOrder;
 using ValnoLia.Documents.Processes.PurchaseOrder;
-using MelreVex.SFA.WirelessClient;
 
 namespace ValnoLia.Documents.UI.Forms
 {
