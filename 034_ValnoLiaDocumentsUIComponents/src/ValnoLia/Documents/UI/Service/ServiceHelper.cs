@@ -2,12 +2,10 @@ using System;
 using System.Linq;
 
 using MelreVex.Wireless.Service.Facade.Interfaces;
-using wsh = MelreVex.Wireless.Service.Helpers;
 using MelreVex.Wireless.Client.Client.Interfaces;
 using ValnoLia.Documents.UI.Service;
 using MelreVex.Wireless.Client;
 using System.Data;
-using MelreVex.SFA.WirelessClient;
 using System.Windows.Forms;
 using wirelessClient = WirelessClient;
 
