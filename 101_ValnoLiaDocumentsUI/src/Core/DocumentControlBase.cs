@@ -6,7 +6,6 @@ using System.Drawing;
 
 using ValnoLia.Localization;
 using System.Resources;
-using IOTT.Client;
 using System.Data;
 using Thread = System.Threading.Thread;
 
