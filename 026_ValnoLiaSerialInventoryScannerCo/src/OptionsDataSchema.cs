@@ -181,7 +181,7 @@ namespace ValnoLia.SerialInventoryScanner.Contract
                 get { return (OptionsDataResponseRow)this.Rows[index]; }
             }
 
-            public event OptionsDataResponseRowChangeEventHandler OptionsDataResponseRowRowChanged;
+            public event OptionsDataResponseRowChangeEventHandler OptionsDataResponseRowChanged;
 
             public void AddOptionsDataResponseRow(OptionsDataResponseRow row)
             {
@@ -238,9 +238,9 @@ namespace ValnoLia.SerialInventoryScanner.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.OptionsDataResponseRowRowChanged != null)
+                if (this.OptionsDataResponseRowChanged != null)
                 {
-                    this.OptionsDataResponseRowRowChanged(this, new OptionsDataResponseRowChangeEvent((OptionsDataResponseRow)e.Row, e.Action));
+                    this.OptionsDataResponseRowChanged(this, new OptionsDataResponseRowChangeEvent((OptionsDataResponseRow)e.Row, e.Action));
                 }
             }
 
@@ -377,7 +377,7 @@ namespace ValnoLia.SerialInventoryScanner.Contract
                 get { return (Products_SerialInfoRow)this.Rows[index]; }
             }
 
-            public event Products_SerialInfoRowChangeEventHandler Products_SerialInfoRowRowChanged;
+            public event Products_SerialInfoRowChangeEventHandler Products_SerialInfoRowChanged;
 
             public void AddProducts_SerialInfoRow(Products_SerialInfoRow row)
             {
@@ -470,9 +470,9 @@ namespace ValnoLia.SerialInventoryScanner.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.Products_SerialInfoRowRowChanged != null)
+                if (this.Products_SerialInfoRowChanged != null)
                 {
-                    this.Products_SerialInfoRowRowChanged(this, new Products_SerialInfoRowChangeEvent((Products_SerialInfoRow)e.Row, e.Action));
+                    this.Products_SerialInfoRowChanged(this, new Products_SerialInfoRowChangeEvent((Products_SerialInfoRow)e.Row, e.Action));
                 }
             }
 

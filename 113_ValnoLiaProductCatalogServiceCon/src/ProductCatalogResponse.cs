@@ -391,7 +391,7 @@ namespace ValnoLia.ProductCatalogService.Contract
                 get { return (ProductRow)this.Rows[index]; }
             }
 
-            public event ProductRowChangeEventHandler ProductRowRowChanged;
+            public event ProductRowChangeEventHandler ProductRowChanged;
 
             public void AddProductRow(ProductRow row)
             {
@@ -532,9 +532,9 @@ namespace ValnoLia.ProductCatalogService.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.ProductRowRowChanged != null)
+                if (this.ProductRowChanged != null)
                 {
-                    this.ProductRowRowChanged(this, new ProductRowChangeEvent((ProductRow)e.Row, e.Action));
+                    this.ProductRowChanged(this, new ProductRowChangeEvent((ProductRow)e.Row, e.Action));
                 }
             }
 
@@ -599,7 +599,7 @@ namespace ValnoLia.ProductCatalogService.Contract
                 get { return (TargetProductRow)this.Rows[index]; }
             }
 
-            public event TargetProductRowChangeEventHandler TargetProductRowRowChanged;
+            public event TargetProductRowChangeEventHandler TargetProductRowChanged;
 
             public void AddTargetProductRow(TargetProductRow row)
             {
@@ -656,9 +656,9 @@ namespace ValnoLia.ProductCatalogService.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.TargetProductRowRowChanged != null)
+                if (this.TargetProductRowChanged != null)
                 {
-                    this.TargetProductRowRowChanged(this, new TargetProductRowChangeEvent((TargetProductRow)e.Row, e.Action));
+                    this.TargetProductRowChanged(this, new TargetProductRowChangeEvent((TargetProductRow)e.Row, e.Action));
                 }
             }
 
@@ -753,7 +753,7 @@ namespace ValnoLia.ProductCatalogService.Contract
                 get { return (LinkedProductRow)this.Rows[index]; }
             }
 
-            public event LinkedProductRowChangeEventHandler LinkedProductRowRowChanged;
+            public event LinkedProductRowChangeEventHandler LinkedProductRowChanged;
 
             public void AddLinkedProductRow(LinkedProductRow row)
             {
@@ -825,9 +825,9 @@ namespace ValnoLia.ProductCatalogService.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.LinkedProductRowRowChanged != null)
+                if (this.LinkedProductRowChanged != null)
                 {
-                    this.LinkedProductRowRowChanged(this, new LinkedProductRowChangeEvent((LinkedProductRow)e.Row, e.Action));
+                    this.LinkedProductRowChanged(this, new LinkedProductRowChangeEvent((LinkedProductRow)e.Row, e.Action));
                 }
             }
 
@@ -946,7 +946,7 @@ namespace ValnoLia.ProductCatalogService.Contract
                 get { return (BlindLookUpRow)this.Rows[index]; }
             }
 
-            public event BlindLookUpRowChangeEventHandler BlindLookUpRowRowChanged;
+            public event BlindLookUpRowChangeEventHandler BlindLookUpRowChanged;
 
             public void AddBlindLookUpRow(BlindLookUpRow row)
             {
@@ -1030,9 +1030,9 @@ namespace ValnoLia.ProductCatalogService.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.BlindLookUpRowRowChanged != null)
+                if (this.BlindLookUpRowChanged != null)
                 {
-                    this.BlindLookUpRowRowChanged(this, new BlindLookUpRowChangeEvent((BlindLookUpRow)e.Row, e.Action));
+                    this.BlindLookUpRowChanged(this, new BlindLookUpRowChangeEvent((BlindLookUpRow)e.Row, e.Action));
                 }
             }
 

@@ -159,7 +159,7 @@ namespace ValnoLia.ProductCatalogService.Contract.Vendor_Product_Catalog
                 get { return (VendorCategoriesResponceRow)this.Rows[index]; }
             }
 
-            public event VendorCategoriesResponceRowChangeEventHandler VendorCategoriesResponceRowRowChanged;
+            public event VendorCategoriesResponceRowChangeEventHandler VendorCategoriesResponceRowChanged;
 
             public void AddVendorCategoriesResponceRow(VendorCategoriesResponceRow row)
             {
@@ -216,9 +216,9 @@ namespace ValnoLia.ProductCatalogService.Contract.Vendor_Product_Catalog
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.VendorCategoriesResponceRowRowChanged != null)
+                if (this.VendorCategoriesResponceRowChanged != null)
                 {
-                    this.VendorCategoriesResponceRowRowChanged(this, new VendorCategoriesResponceRowChangeEvent((VendorCategoriesResponceRow)e.Row, e.Action));
+                    this.VendorCategoriesResponceRowChanged(this, new VendorCategoriesResponceRowChangeEvent((VendorCategoriesResponceRow)e.Row, e.Action));
                 }
             }
 

@@ -243,7 +243,7 @@ namespace ValnoLia.ProductCatalogService.Contract.Vendor_Product_Catalog
                 get { return (VendorProductRow)this.Rows[index]; }
             }
 
-            public event VendorProductRowChangeEventHandler VendorProductRowRowChanged;
+            public event VendorProductRowChangeEventHandler VendorProductRowChanged;
 
             public void AddVendorProductRow(VendorProductRow row)
             {
@@ -342,9 +342,9 @@ namespace ValnoLia.ProductCatalogService.Contract.Vendor_Product_Catalog
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.VendorProductRowRowChanged != null)
+                if (this.VendorProductRowChanged != null)
                 {
-                    this.VendorProductRowRowChanged(this, new VendorProductRowChangeEvent((VendorProductRow)e.Row, e.Action));
+                    this.VendorProductRowChanged(this, new VendorProductRowChangeEvent((VendorProductRow)e.Row, e.Action));
                 }
             }
 

@@ -545,7 +545,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (WorkCenterRow)this.Rows[index]; }
             }
 
-            public event WorkCenterRowChangeEventHandler WorkCenterRowRowChanged;
+            public event WorkCenterRowChangeEventHandler WorkCenterRowChanged;
 
             public void AddWorkCenterRow(WorkCenterRow row)
             {
@@ -605,9 +605,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.WorkCenterRowRowChanged != null)
+                if (this.WorkCenterRowChanged != null)
                 {
-                    this.WorkCenterRowRowChanged(this, new WorkCenterRowChangeEvent((WorkCenterRow)e.Row, e.Action));
+                    this.WorkCenterRowChanged(this, new WorkCenterRowChangeEvent((WorkCenterRow)e.Row, e.Action));
                 }
             }
 
@@ -678,7 +678,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (ProcessGroupRow)this.Rows[index]; }
             }
 
-            public event ProcessGroupRowChangeEventHandler ProcessGroupRowRowChanged;
+            public event ProcessGroupRowChangeEventHandler ProcessGroupRowChanged;
 
             public void AddProcessGroupRow(ProcessGroupRow row)
             {
@@ -738,9 +738,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.ProcessGroupRowRowChanged != null)
+                if (this.ProcessGroupRowChanged != null)
                 {
-                    this.ProcessGroupRowRowChanged(this, new ProcessGroupRowChangeEvent((ProcessGroupRow)e.Row, e.Action));
+                    this.ProcessGroupRowChanged(this, new ProcessGroupRowChangeEvent((ProcessGroupRow)e.Row, e.Action));
                 }
             }
 
@@ -817,7 +817,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (ProcessGroup2WorkCenterRow)this.Rows[index]; }
             }
 
-            public event ProcessGroup2WorkCenterRowChangeEventHandler ProcessGroup2WorkCenterRowRowChanged;
+            public event ProcessGroup2WorkCenterRowChangeEventHandler ProcessGroup2WorkCenterRowChanged;
 
             public void AddProcessGroup2WorkCenterRow(ProcessGroup2WorkCenterRow row)
             {
@@ -880,9 +880,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.ProcessGroup2WorkCenterRowRowChanged != null)
+                if (this.ProcessGroup2WorkCenterRowChanged != null)
                 {
-                    this.ProcessGroup2WorkCenterRowRowChanged(this, new ProcessGroup2WorkCenterRowChangeEvent((ProcessGroup2WorkCenterRow)e.Row, e.Action));
+                    this.ProcessGroup2WorkCenterRowChanged(this, new ProcessGroup2WorkCenterRowChangeEvent((ProcessGroup2WorkCenterRow)e.Row, e.Action));
                 }
             }
 
@@ -959,7 +959,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (ProcessRow)this.Rows[index]; }
             }
 
-            public event ProcessRowChangeEventHandler ProcessRowRowChanged;
+            public event ProcessRowChangeEventHandler ProcessRowChanged;
 
             public void AddProcessRow(ProcessRow row)
             {
@@ -1022,9 +1022,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.ProcessRowRowChanged != null)
+                if (this.ProcessRowChanged != null)
                 {
-                    this.ProcessRowRowChanged(this, new ProcessRowChangeEvent((ProcessRow)e.Row, e.Action));
+                    this.ProcessRowChanged(this, new ProcessRowChangeEvent((ProcessRow)e.Row, e.Action));
                 }
             }
 
@@ -1095,7 +1095,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (Process2ProcessGroupRow)this.Rows[index]; }
             }
 
-            public event Process2ProcessGroupRowChangeEventHandler Process2ProcessGroupRowRowChanged;
+            public event Process2ProcessGroupRowChangeEventHandler Process2ProcessGroupRowChanged;
 
             public void AddProcess2ProcessGroupRow(Process2ProcessGroupRow row)
             {
@@ -1155,9 +1155,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.Process2ProcessGroupRowRowChanged != null)
+                if (this.Process2ProcessGroupRowChanged != null)
                 {
-                    this.Process2ProcessGroupRowRowChanged(this, new Process2ProcessGroupRowChangeEvent((Process2ProcessGroupRow)e.Row, e.Action));
+                    this.Process2ProcessGroupRowChanged(this, new Process2ProcessGroupRowChangeEvent((Process2ProcessGroupRow)e.Row, e.Action));
                 }
             }
 
@@ -1348,7 +1348,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (DocumentTypeRow)this.Rows[index]; }
             }
 
-            public event DocumentTypeRowChangeEventHandler DocumentTypeRowRowChanged;
+            public event DocumentTypeRowChangeEventHandler DocumentTypeRowChanged;
 
             public void AddDocumentTypeRow(DocumentTypeRow row)
             {
@@ -1468,9 +1468,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.DocumentTypeRowRowChanged != null)
+                if (this.DocumentTypeRowChanged != null)
                 {
-                    this.DocumentTypeRowRowChanged(this, new DocumentTypeRowChangeEvent((DocumentTypeRow)e.Row, e.Action));
+                    this.DocumentTypeRowChanged(this, new DocumentTypeRowChangeEvent((DocumentTypeRow)e.Row, e.Action));
                 }
             }
 
@@ -1583,7 +1583,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (ReasonCodes2DocumentTypesRow)this.Rows[index]; }
             }
 
-            public event ReasonCodes2DocumentTypesRowChangeEventHandler ReasonCodes2DocumentTypesRowRowChanged;
+            public event ReasonCodes2DocumentTypesRowChangeEventHandler ReasonCodes2DocumentTypesRowChanged;
 
             public void AddReasonCodes2DocumentTypesRow(ReasonCodes2DocumentTypesRow row)
             {
@@ -1664,9 +1664,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.ReasonCodes2DocumentTypesRowRowChanged != null)
+                if (this.ReasonCodes2DocumentTypesRowChanged != null)
                 {
-                    this.ReasonCodes2DocumentTypesRowRowChanged(this, new ReasonCodes2DocumentTypesRowChangeEvent((ReasonCodes2DocumentTypesRow)e.Row, e.Action));
+                    this.ReasonCodes2DocumentTypesRowChanged(this, new ReasonCodes2DocumentTypesRowChangeEvent((ReasonCodes2DocumentTypesRow)e.Row, e.Action));
                 }
             }
 
@@ -1743,7 +1743,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (HelpLinkRow)this.Rows[index]; }
             }
 
-            public event HelpLinkRowChangeEventHandler HelpLinkRowRowChanged;
+            public event HelpLinkRowChangeEventHandler HelpLinkRowChanged;
 
             public void AddHelpLinkRow(HelpLinkRow row)
             {
@@ -1806,9 +1806,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.HelpLinkRowRowChanged != null)
+                if (this.HelpLinkRowChanged != null)
                 {
-                    this.HelpLinkRowRowChanged(this, new HelpLinkRowChangeEvent((HelpLinkRow)e.Row, e.Action));
+                    this.HelpLinkRowChanged(this, new HelpLinkRowChangeEvent((HelpLinkRow)e.Row, e.Action));
                 }
             }
 
@@ -1879,7 +1879,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (HelpLink2ProcessRow)this.Rows[index]; }
             }
 
-            public event HelpLink2ProcessRowChangeEventHandler HelpLink2ProcessRowRowChanged;
+            public event HelpLink2ProcessRowChangeEventHandler HelpLink2ProcessRowChanged;
 
             public void AddHelpLink2ProcessRow(HelpLink2ProcessRow row)
             {
@@ -1939,9 +1939,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.HelpLink2ProcessRowRowChanged != null)
+                if (this.HelpLink2ProcessRowChanged != null)
                 {
-                    this.HelpLink2ProcessRowRowChanged(this, new HelpLink2ProcessRowChangeEvent((HelpLink2ProcessRow)e.Row, e.Action));
+                    this.HelpLink2ProcessRowChanged(this, new HelpLink2ProcessRowChangeEvent((HelpLink2ProcessRow)e.Row, e.Action));
                 }
             }
 
@@ -2042,7 +2042,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (OperationRow)this.Rows[index]; }
             }
 
-            public event OperationRowChangeEventHandler OperationRowRowChanged;
+            public event OperationRowChangeEventHandler OperationRowChanged;
 
             public void AddOperationRow(OperationRow row)
             {
@@ -2117,9 +2117,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.OperationRowRowChanged != null)
+                if (this.OperationRowChanged != null)
                 {
-                    this.OperationRowRowChanged(this, new OperationRowChangeEvent((OperationRow)e.Row, e.Action));
+                    this.OperationRowChanged(this, new OperationRowChangeEvent((OperationRow)e.Row, e.Action));
                 }
             }
 
@@ -2190,7 +2190,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (Operation2ProcessRow)this.Rows[index]; }
             }
 
-            public event Operation2ProcessRowChangeEventHandler Operation2ProcessRowRowChanged;
+            public event Operation2ProcessRowChangeEventHandler Operation2ProcessRowChanged;
 
             public void AddOperation2ProcessRow(Operation2ProcessRow row)
             {
@@ -2250,9 +2250,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.Operation2ProcessRowRowChanged != null)
+                if (this.Operation2ProcessRowChanged != null)
                 {
-                    this.Operation2ProcessRowRowChanged(this, new Operation2ProcessRowChangeEvent((Operation2ProcessRow)e.Row, e.Action));
+                    this.Operation2ProcessRowChanged(this, new Operation2ProcessRowChangeEvent((Operation2ProcessRow)e.Row, e.Action));
                 }
             }
 
@@ -2341,7 +2341,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (ReportRow)this.Rows[index]; }
             }
 
-            public event ReportRowChangeEventHandler ReportRowRowChanged;
+            public event ReportRowChangeEventHandler ReportRowChanged;
 
             public void AddReportRow(ReportRow row)
             {
@@ -2410,9 +2410,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.ReportRowRowChanged != null)
+                if (this.ReportRowChanged != null)
                 {
-                    this.ReportRowRowChanged(this, new ReportRowChangeEvent((ReportRow)e.Row, e.Action));
+                    this.ReportRowChanged(this, new ReportRowChangeEvent((ReportRow)e.Row, e.Action));
                 }
             }
 
@@ -2483,7 +2483,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (Report2ProcessRow)this.Rows[index]; }
             }
 
-            public event Report2ProcessRowChangeEventHandler Report2ProcessRowRowChanged;
+            public event Report2ProcessRowChangeEventHandler Report2ProcessRowChanged;
 
             public void AddReport2ProcessRow(Report2ProcessRow row)
             {
@@ -2543,9 +2543,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.Report2ProcessRowRowChanged != null)
+                if (this.Report2ProcessRowChanged != null)
                 {
-                    this.Report2ProcessRowRowChanged(this, new Report2ProcessRowChangeEvent((Report2ProcessRow)e.Row, e.Action));
+                    this.Report2ProcessRowChanged(this, new Report2ProcessRowChangeEvent((Report2ProcessRow)e.Row, e.Action));
                 }
             }
 
@@ -2622,7 +2622,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (PaymentMethodRow)this.Rows[index]; }
             }
 
-            public event PaymentMethodRowChangeEventHandler PaymentMethodRowRowChanged;
+            public event PaymentMethodRowChangeEventHandler PaymentMethodRowChanged;
 
             public void AddPaymentMethodRow(PaymentMethodRow row)
             {
@@ -2685,9 +2685,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.PaymentMethodRowRowChanged != null)
+                if (this.PaymentMethodRowChanged != null)
                 {
-                    this.PaymentMethodRowRowChanged(this, new PaymentMethodRowChangeEvent((PaymentMethodRow)e.Row, e.Action));
+                    this.PaymentMethodRowChanged(this, new PaymentMethodRowChangeEvent((PaymentMethodRow)e.Row, e.Action));
                 }
             }
 
@@ -2764,7 +2764,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (ReturnMethodRow)this.Rows[index]; }
             }
 
-            public event ReturnMethodRowChangeEventHandler ReturnMethodRowRowChanged;
+            public event ReturnMethodRowChangeEventHandler ReturnMethodRowChanged;
 
             public void AddReturnMethodRow(ReturnMethodRow row)
             {
@@ -2827,9 +2827,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.ReturnMethodRowRowChanged != null)
+                if (this.ReturnMethodRowChanged != null)
                 {
-                    this.ReturnMethodRowRowChanged(this, new ReturnMethodRowChangeEvent((ReturnMethodRow)e.Row, e.Action));
+                    this.ReturnMethodRowChanged(this, new ReturnMethodRowChangeEvent((ReturnMethodRow)e.Row, e.Action));
                 }
             }
 
@@ -2912,7 +2912,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (InvReconciliationTypeRow)this.Rows[index]; }
             }
 
-            public event InvReconciliationTypeRowChangeEventHandler InvReconciliationTypeRowRowChanged;
+            public event InvReconciliationTypeRowChangeEventHandler InvReconciliationTypeRowChanged;
 
             public void AddInvReconciliationTypeRow(InvReconciliationTypeRow row)
             {
@@ -2978,9 +2978,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.InvReconciliationTypeRowRowChanged != null)
+                if (this.InvReconciliationTypeRowChanged != null)
                 {
-                    this.InvReconciliationTypeRowRowChanged(this, new InvReconciliationTypeRowChangeEvent((InvReconciliationTypeRow)e.Row, e.Action));
+                    this.InvReconciliationTypeRowChanged(this, new InvReconciliationTypeRowChangeEvent((InvReconciliationTypeRow)e.Row, e.Action));
                 }
             }
 
@@ -3057,7 +3057,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (AdjustmentCodeRow)this.Rows[index]; }
             }
 
-            public event AdjustmentCodeRowChangeEventHandler AdjustmentCodeRowRowChanged;
+            public event AdjustmentCodeRowChangeEventHandler AdjustmentCodeRowChanged;
 
             public void AddAdjustmentCodeRow(AdjustmentCodeRow row)
             {
@@ -3120,9 +3120,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.AdjustmentCodeRowRowChanged != null)
+                if (this.AdjustmentCodeRowChanged != null)
                 {
-                    this.AdjustmentCodeRowRowChanged(this, new AdjustmentCodeRowChangeEvent((AdjustmentCodeRow)e.Row, e.Action));
+                    this.AdjustmentCodeRowChanged(this, new AdjustmentCodeRowChangeEvent((AdjustmentCodeRow)e.Row, e.Action));
                 }
             }
 
@@ -3211,7 +3211,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (GradeCodeRow)this.Rows[index]; }
             }
 
-            public event GradeCodeRowChangeEventHandler GradeCodeRowRowChanged;
+            public event GradeCodeRowChangeEventHandler GradeCodeRowChanged;
 
             public void AddGradeCodeRow(GradeCodeRow row)
             {
@@ -3280,9 +3280,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.GradeCodeRowRowChanged != null)
+                if (this.GradeCodeRowChanged != null)
                 {
-                    this.GradeCodeRowRowChanged(this, new GradeCodeRowChangeEvent((GradeCodeRow)e.Row, e.Action));
+                    this.GradeCodeRowChanged(this, new GradeCodeRowChangeEvent((GradeCodeRow)e.Row, e.Action));
                 }
             }
 
@@ -3359,7 +3359,7 @@ namespace ValnoLia.Documents.Contract
                 get { return (ReturnReasonRow)this.Rows[index]; }
             }
 
-            public event ReturnReasonRowChangeEventHandler ReturnReasonRowRowChanged;
+            public event ReturnReasonRowChangeEventHandler ReturnReasonRowChanged;
 
             public void AddReturnReasonRow(ReturnReasonRow row)
             {
@@ -3422,9 +3422,9 @@ namespace ValnoLia.Documents.Contract
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.ReturnReasonRowRowChanged != null)
+                if (this.ReturnReasonRowChanged != null)
                 {
-                    this.ReturnReasonRowRowChanged(this, new ReturnReasonRowChangeEvent((ReturnReasonRow)e.Row, e.Action));
+                    this.ReturnReasonRowChanged(this, new ReturnReasonRowChangeEvent((ReturnReasonRow)e.Row, e.Action));
                 }
             }
 

@@ -222,6 +222,8 @@ namespace ValnoLia.Documents.Contract.Sale
             private DataColumn columnReceiptNum;
             private DataColumn columnIsReturnFromAllStores;
             private DataColumn columnCurrentLocationID;
+            private DataColumn columnProductID;
+            private DataColumn columnBundleID;
 
             public FilterDataTable()
             {
@@ -296,6 +298,16 @@ namespace ValnoLia.Documents.Contract.Sale
                 get { return this.columnCurrentLocationID; }
             }
 
+            public DataColumn ProductIDColumn
+            {
+                get { return this.columnProductID; }
+            }
+
+            public DataColumn BundleIDColumn
+            {
+                get { return this.columnBundleID; }
+            }
+
             [System.ComponentModel.Browsable(false)]
             public int Count
             {
@@ -307,17 +319,17 @@ namespace ValnoLia.Documents.Contract.Sale
                 get { return (FilterRow)this.Rows[index]; }
             }
 
-            public event FilterRowChangeEventHandler FilterRowRowChanged;
+            public event FilterRowChangeEventHandler FilterRowChanged;
 
             public void AddFilterRow(FilterRow row)
             {
                 this.Rows.Add(row);
             }
 
-            public FilterRow AddFilterRow(global::System.DateTime DateFrom, global::System.DateTime DateTo, int Customer, int Store, string Stores, string ReceiptNum, bool IsReturnFromAllStores, int CurrentLocationID)
+            public FilterRow AddFilterRow(global::System.DateTime DateFrom, global::System.DateTime DateTo, int Customer, int Store, string Stores, string ReceiptNum, bool IsReturnFromAllStores, int CurrentLocationID, int ProductID, int BundleID)
             {
                 FilterRow rowFilterRow = (FilterRow)this.NewRow();
-                object[] columnValuesArray = new object[] { DateFrom, DateTo, Customer, Store, Stores, ReceiptNum, IsReturnFromAllStores, CurrentLocationID };
+                object[] columnValuesArray = new object[] { DateFrom, DateTo, Customer, Store, Stores, ReceiptNum, IsReturnFromAllStores, CurrentLocationID, ProductID, BundleID };
                 rowFilterRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFilterRow);
                 return rowFilterRow;
@@ -345,6 +357,8 @@ namespace ValnoLia.Documents.Contract.Sale
                 this.columnReceiptNum = base.Columns["ReceiptNum"];
                 this.columnIsReturnFromAllStores = base.Columns["IsReturnFromAllStores"];
                 this.columnCurrentLocationID = base.Columns["CurrentLocationID"];
+                this.columnProductID = base.Columns["ProductID"];
+                this.columnBundleID = base.Columns["BundleID"];
             }
 
             private void InitClass()
@@ -365,6 +379,10 @@ namespace ValnoLia.Documents.Contract.Sale
                 base.Columns.Add(this.columnIsReturnFromAllStores);
                 this.columnCurrentLocationID = new DataColumn("CurrentLocationID", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnCurrentLocationID);
+                this.columnProductID = new DataColumn("ProductID", typeof(int), null, MappingType.Element);
+                base.Columns.Add(this.columnProductID);
+                this.columnBundleID = new DataColumn("BundleID", typeof(int), null, MappingType.Element);
+                base.Columns.Add(this.columnBundleID);
             }
 
             public FilterRow NewFilterRow()
@@ -385,9 +403,9 @@ namespace ValnoLia.Documents.Contract.Sale
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.FilterRowRowChanged != null)
+                if (this.FilterRowChanged != null)
                 {
-                    this.FilterRowRowChanged(this, new FilterRowChangeEvent((FilterRow)e.Row, e.Action));
+                    this.FilterRowChanged(this, new FilterRowChangeEvent((FilterRow)e.Row, e.Action));
                 }
             }
 
@@ -452,7 +470,7 @@ namespace ValnoLia.Documents.Contract.Sale
                 get { return (ServiceModeRow)this.Rows[index]; }
             }
 
-            public event ServiceModeRowChangeEventHandler ServiceModeRowRowChanged;
+            public event ServiceModeRowChangeEventHandler ServiceModeRowChanged;
 
             public void AddServiceModeRow(ServiceModeRow row)
             {
@@ -509,9 +527,9 @@ namespace ValnoLia.Documents.Contract.Sale
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.ServiceModeRowRowChanged != null)
+                if (this.ServiceModeRowChanged != null)
                 {
-                    this.ServiceModeRowRowChanged(this, new ServiceModeRowChangeEvent((ServiceModeRow)e.Row, e.Action));
+                    this.ServiceModeRowChanged(this, new ServiceModeRowChangeEvent((ServiceModeRow)e.Row, e.Action));
                 }
             }
 
@@ -576,7 +594,7 @@ namespace ValnoLia.Documents.Contract.Sale
                 get { return (InterfaceRow)this.Rows[index]; }
             }
 
-            public event InterfaceRowChangeEventHandler InterfaceRowRowChanged;
+            public event InterfaceRowChangeEventHandler InterfaceRowChanged;
 
             public void AddInterfaceRow(InterfaceRow row)
             {
@@ -633,9 +651,9 @@ namespace ValnoLia.Documents.Contract.Sale
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.InterfaceRowRowChanged != null)
+                if (this.InterfaceRowChanged != null)
                 {
-                    this.InterfaceRowRowChanged(this, new InterfaceRowChangeEvent((InterfaceRow)e.Row, e.Action));
+                    this.InterfaceRowChanged(this, new InterfaceRowChangeEvent((InterfaceRow)e.Row, e.Action));
                 }
             }
 
@@ -712,7 +730,7 @@ namespace ValnoLia.Documents.Contract.Sale
                 get { return (InvoicesRow)this.Rows[index]; }
             }
 
-            public event InvoicesRowChangeEventHandler InvoicesRowRowChanged;
+            public event InvoicesRowChangeEventHandler InvoicesRowChanged;
 
             public void AddInvoicesRow(InvoicesRow row)
             {
@@ -775,9 +793,9 @@ namespace ValnoLia.Documents.Contract.Sale
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.InvoicesRowRowChanged != null)
+                if (this.InvoicesRowChanged != null)
                 {
-                    this.InvoicesRowRowChanged(this, new InvoicesRowChangeEvent((InvoicesRow)e.Row, e.Action));
+                    this.InvoicesRowChanged(this, new InvoicesRowChangeEvent((InvoicesRow)e.Row, e.Action));
                 }
             }
 
@@ -1142,7 +1160,7 @@ namespace ValnoLia.Documents.Contract.Sale
                 get { return (ProductsRow)this.Rows[index]; }
             }
 
-            public event ProductsRowChangeEventHandler ProductsRowRowChanged;
+            public event ProductsRowChangeEventHandler ProductsRowChanged;
 
             public void AddProductsRow(ProductsRow row)
             {
@@ -1349,9 +1367,9 @@ namespace ValnoLia.Documents.Contract.Sale
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.ProductsRowRowChanged != null)
+                if (this.ProductsRowChanged != null)
                 {
-                    this.ProductsRowRowChanged(this, new ProductsRowChangeEvent((ProductsRow)e.Row, e.Action));
+                    this.ProductsRowChanged(this, new ProductsRowChangeEvent((ProductsRow)e.Row, e.Action));
                 }
             }
 
@@ -1434,7 +1452,7 @@ namespace ValnoLia.Documents.Contract.Sale
                 get { return (sl_SaleReceiptItemsRow)this.Rows[index]; }
             }
 
-            public event sl_SaleReceiptItemsRowChangeEventHandler sl_SaleReceiptItemsRowRowChanged;
+            public event sl_SaleReceiptItemsRowChangeEventHandler sl_SaleReceiptItemsRowChanged;
 
             public void Addsl_SaleReceiptItemsRow(sl_SaleReceiptItemsRow row)
             {
@@ -1500,9 +1518,9 @@ namespace ValnoLia.Documents.Contract.Sale
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.sl_SaleReceiptItemsRowRowChanged != null)
+                if (this.sl_SaleReceiptItemsRowChanged != null)
                 {
-                    this.sl_SaleReceiptItemsRowRowChanged(this, new sl_SaleReceiptItemsRowChangeEvent((sl_SaleReceiptItemsRow)e.Row, e.Action));
+                    this.sl_SaleReceiptItemsRowChanged(this, new sl_SaleReceiptItemsRowChangeEvent((sl_SaleReceiptItemsRow)e.Row, e.Action));
                 }
             }
 
@@ -1651,6 +1669,38 @@ namespace ValnoLia.Documents.Contract.Sale
                 set { this[this.tableFilter.CurrentLocationIDColumn] = value; }
             }
 
+            public int ProductID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableFilter.ProductIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ProductID' in table 'Filter' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableFilter.ProductIDColumn] = value; }
+            }
+
+            public int BundleID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableFilter.BundleIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'BundleID' in table 'Filter' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableFilter.BundleIDColumn] = value; }
+            }
+
             public bool IsDateFromNull()
             {
                 return this.IsNull(this.tableFilter.DateFromColumn);
@@ -1729,6 +1779,26 @@ namespace ValnoLia.Documents.Contract.Sale
             public void SetCurrentLocationIDNull()
             {
                 this[this.tableFilter.CurrentLocationIDColumn] = Convert.DBNull;
+            }
+
+            public bool IsProductIDNull()
+            {
+                return this.IsNull(this.tableFilter.ProductIDColumn);
+            }
+
+            public void SetProductIDNull()
+            {
+                this[this.tableFilter.ProductIDColumn] = Convert.DBNull;
+            }
+
+            public bool IsBundleIDNull()
+            {
+                return this.IsNull(this.tableFilter.BundleIDColumn);
+            }
+
+            public void SetBundleIDNull()
+            {
+                this[this.tableFilter.BundleIDColumn] = Convert.DBNull;
             }
         }
 

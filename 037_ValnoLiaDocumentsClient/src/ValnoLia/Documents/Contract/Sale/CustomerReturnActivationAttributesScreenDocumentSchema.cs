@@ -248,7 +248,7 @@ namespace ValnoLia.Documents.Contract.Sale
                 get { return (ActivationsRow)this.Rows[index]; }
             }
 
-            public event ActivationsRowChangeEventHandler ActivationsRowRowChanged;
+            public event ActivationsRowChangeEventHandler ActivationsRowChanged;
 
             public void AddActivationsRow(ActivationsRow row)
             {
@@ -338,9 +338,9 @@ namespace ValnoLia.Documents.Contract.Sale
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.ActivationsRowRowChanged != null)
+                if (this.ActivationsRowChanged != null)
                 {
-                    this.ActivationsRowRowChanged(this, new ActivationsRowChangeEvent((ActivationsRow)e.Row, e.Action));
+                    this.ActivationsRowChanged(this, new ActivationsRowChangeEvent((ActivationsRow)e.Row, e.Action));
                 }
             }
 
@@ -429,7 +429,7 @@ namespace ValnoLia.Documents.Contract.Sale
                 get { return (ActivationAttributesRow)this.Rows[index]; }
             }
 
-            public event ActivationAttributesRowChangeEventHandler ActivationAttributesRowRowChanged;
+            public event ActivationAttributesRowChangeEventHandler ActivationAttributesRowChanged;
 
             public void AddActivationAttributesRow(ActivationAttributesRow row)
             {
@@ -498,9 +498,9 @@ namespace ValnoLia.Documents.Contract.Sale
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (this.ActivationAttributesRowRowChanged != null)
+                if (this.ActivationAttributesRowChanged != null)
                 {
-                    this.ActivationAttributesRowRowChanged(this, new ActivationAttributesRowChangeEvent((ActivationAttributesRow)e.Row, e.Action));
+                    this.ActivationAttributesRowChanged(this, new ActivationAttributesRowChangeEvent((ActivationAttributesRow)e.Row, e.Action));
                 }
             }
 
