@@ -26,7 +26,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 	/// The base is always set to out-of-stock mode, the sale-return document type and an
 	/// out-of-stock check; the -1 is passed through unchanged.
 	/// </summary>
-	public SaleReturnScannerDriver(SerialScannerScreen Screen, int Quantity, int ProductID, int StoreID, string Desciption, DataTable Serials, SerialReturnOption ReturnOption, object CustomObject)
+	public SaleReturnScannerDriver(SerialScannerScreen Screen, int Quantity, int ProductID, int StoreID, string Desciption, DataTable Serials, SerialReturnOption ReturnOption, object CustomObject = null)
       : base(Screen, Quantity, ScannerMode.OutOfStock, ProductID, StoreID, -1, DocumentTypes.Sales_Return, Desciption, true, StockCheckMode.CheckForOutOfStock, Serials, CustomObject)
 	{
       this.returnOption = ReturnOption;

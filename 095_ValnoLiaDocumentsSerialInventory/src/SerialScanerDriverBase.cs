@@ -144,7 +144,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 
         #region Construction
 
-        public SerialScanerDriverBase(SerialScannerScreen Screen, int Quantity, ScannerMode Mode, int ProductCode, int StoreID, int VendorID, DocumentTypes DocumentType, string Desciption, bool IsValidateSerials, StockCheckMode CheckMode, DataTable InProgressSerials, object CustomObject)
+        public SerialScanerDriverBase(SerialScannerScreen Screen, int Quantity, ScannerMode Mode, int ProductCode, int StoreID, int VendorID, DocumentTypes DocumentType, string Desciption, bool IsValidateSerials, StockCheckMode CheckMode, DataTable InProgressSerials, object CustomObject = null)
         {
             this.screen = Screen;
             quantity = Quantity;

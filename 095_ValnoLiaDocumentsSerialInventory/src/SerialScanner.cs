@@ -9,6 +9,7 @@ using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.SerialInventoryScanner.Contract;
 using MelreVex.Lib.Exchange;
 using MelreVex.Wireless.Client.Common.Forms;
+using wscommon;
 
 namespace ValnoLia.Documents.SerialInventoryScanner
 {

@@ -123,7 +123,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 			int StoreID, 
 			string Desciption, 
 			DataTable InProgressSerials, 
-			object CustomObject)
+			object CustomObject = null)
 		{
 			this.screen = Screen;
 			this.quantity = 1;

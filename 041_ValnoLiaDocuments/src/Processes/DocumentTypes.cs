@@ -65,7 +65,14 @@ namespace ValnoLia.Documents.Processes
         StoreTransferShipping = ST_Shipping,
         StoreTransferReceiving = ST_Receiving,
         InventoryAdjustment = InvAdjustmentSub,
-        Inventory_Adjustment = InvCount
+        Inventory_Adjustment = InvCount,
+        /// <summary>
+        /// A sale at the register ships the goods out (SaleShippment); a customer return is
+        /// SaleReturn. A trade-in takes the next free number.
+        /// </summary>
+        Sales = SaleShippment,
+        Sales_Return = SaleReturn,
+        TradeIn = 40
     }
 }
 
