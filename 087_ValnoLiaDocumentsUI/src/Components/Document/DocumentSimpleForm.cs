@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Xsl;
-using Codes = ValnoLia.Documents.UI.Services;
 using Docs = ValnoLia.Documents;
-using DataModel = ValnoLia.Documents.UI.DataModel;
 using BaseDoc = ValnoLia.Documents.UI.Core;
 using Infra = Infragistics.Win;
 

@@ -2,13 +2,8 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using App = ValnoLia.Documents.UI.Common;
-using Codes = ValnoLia.Documents.UI.Services;
 using Docs = ValnoLia.Documents;
-using DataModel = ValnoLia.Documents.UI.DataModel;
 using BaseDoc = ValnoLia.Documents.UI.Core;
-using Data = ValnoLia.Documents.UI.DataModel;
-using ValnoLia.Documents.UI.Components.Document.Service;
 
 namespace ValnoLia.Documents.UI.Components.Document
 {

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using Docs = ValnoLia.Documents;
-using DataModel = ValnoLia.Documents.UI.DataModel;
 
 using System.Windows.Forms;
 using MelreVex.Wireless.Client.Common.Forms;
 using ValnoLia.Documents.UI.Components.Document;
-using App = ValnoLia.Documents.UI.Common;
 using DocInterface = ValnoLia.Document.Base ;
 using BaseDoc = ValnoLia.Documents.UI.Core;
-using Codes = ValnoLia.Documents.UI.Services;
 
 namespace ValnoLia.Documents.UI.Components.Document
 {
