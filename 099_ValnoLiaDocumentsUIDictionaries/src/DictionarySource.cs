@@ -19,6 +19,7 @@ using ValnoLia.Documents.UI.Core;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using MelreVex.Wireless.Business.Entities.BillPayment;
 using WirelessClient;
+using DocumentType = ValnoLia.Documents.Client.Management.DocumentType;
 
 namespace ValnoLia.Documents.UI.Dictionaries
 {

@@ -10,6 +10,7 @@ using ValnoLia.Documents.UI.Dictionaries;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Business;
 using ValnoLia.Documents.Client.Management;
+using DocumentType = ValnoLia.Documents.Client.Management.DocumentType;
 
 namespace ValnoLia.Documents.UI.Components.WorkCenter {
 	using WorkCenter = ValnoLia.Documents.Client.Management.WorkCenter;
