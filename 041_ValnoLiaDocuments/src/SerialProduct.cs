@@ -90,7 +90,7 @@ namespace ValnoLia.Documents
                         state = 5; //Delete Before Post
                 }
 				//check change after post
-                else if (!this.IsNew && Detail.WirelessDocument.DocumentStatusID != (int)DocumentStatus.New && !Detail.WirelessDocument.IsPosted)
+                else if (!this.IsNew && Detail.WirelessDocument.DocumentStatusID != (int)DocumentStatus.Open && !Detail.WirelessDocument.IsPosted)
 					state = 3;
 				//check edit
                 else if (!this.IsNew && IsDirty)

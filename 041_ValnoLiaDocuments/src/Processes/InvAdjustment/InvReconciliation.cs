@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using Pb=wireless.contract.business;
 using ValnoLia.Document.Base.Core;
 using ValnoLia.Documents.Contract;
 

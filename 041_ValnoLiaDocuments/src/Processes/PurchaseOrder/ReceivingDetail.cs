@@ -75,7 +75,7 @@ namespace ValnoLia.Documents.Processes.PurchaseOrder
 				ReceivingDetail opdetail = detail as ReceivingDetail;
 				// Serials are cloned only when the source is a ReceivingDetail; otherwise the
 				// existing serial list stays.
-				this.serialList = opdetail.SerialList.Clone();
+				this.m_serialList = opdetail.SerialList.Clone();
 			}
 
 			return true;
@@ -87,7 +87,7 @@ namespace ValnoLia.Documents.Processes.PurchaseOrder
 
 			// A change to the item status is passed down to every serial so they stay in step.
 			if ("ItemStatusID" == propertyName)
-				this.serialList.SetChildStatus((DocumentStatus)this.ItemStatusID);
+				this.m_serialList.SetChildStatus((DocumentStatus)this.ItemStatusID);
 		}
 
 		public override string ToString()

@@ -8,10 +8,8 @@ using System.Runtime.CompilerServices;
 using wl = ValnoLia.Wireless;
 
 using ValnoLia.Documents.ORMProcessors;
-using Support = ValnoLia.Document.Base.Support;
 
 using XF = ValnoLia.Documents.XMLFields;
-using DTO = ValnoLia.WS.Proxy.QUAVONIXWirelessService;
 
 namespace ValnoLia.Documents.Processes.ReturnToVendor
 {
