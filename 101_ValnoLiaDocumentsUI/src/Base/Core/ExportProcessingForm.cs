@@ -101,10 +101,10 @@ namespace ValnoLia.Documents.UI.Base.Core
         internal static ExportErrorCode RunExport(
             UltraGrid Grid,
             string ReportName,
-            string ReportHeader,
-            List<string> ExportColumns,
-            Dictionary<string, string> preColumns,
-            Dictionary<string, string> postColumns)
+            string ReportHeader = null,
+            List<string> ExportColumns = null,
+            Dictionary<string, string> preColumns = null,
+            Dictionary<string, string> postColumns = null)
         {
             if (Grid == null)
                 return ExportErrorCode.GridIsNull;
