@@ -42,7 +42,11 @@ namespace ValnoLia.Documents.SerialInventoryScanner
         public enum StockCheckMode
         {
             CheckForInstock,
-            CheckForOutOfStock
+            CheckForOutOfStock,
+            // By the sign of the stock move: a sale takes stock out (the serial must be in
+            // stock), a return puts it back (the serial must be out of stock).
+            LessThanZero = CheckForInstock,
+            GreaterThanZero = CheckForOutOfStock
         }
         #endregion
 
