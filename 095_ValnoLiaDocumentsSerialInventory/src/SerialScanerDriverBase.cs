@@ -42,7 +42,11 @@ namespace ValnoLia.Documents.SerialInventoryScanner
         public enum StockCheckMode
         {
             CheckForInstock,
-            CheckForOutOfStock
+            CheckForOutOfStock,
+            // By the sign of the stock move: a sale takes stock out (the serial must be in
+            // stock), a return puts it back (the serial must be out of stock).
+            LessThanZero = CheckForInstock,
+            GreaterThanZero = CheckForOutOfStock
         }
         #endregion
 
@@ -144,7 +148,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 
         #region Construction
 
-        public SerialScanerDriverBase(SerialScannerScreen Screen, int Quantity, ScannerMode Mode, int ProductCode, int StoreID, int VendorID, DocumentTypes DocumentType, string Desciption, bool IsValidateSerials, StockCheckMode CheckMode, DataTable InProgressSerials, object CustomObject)
+        public SerialScanerDriverBase(SerialScannerScreen Screen, int Quantity, ScannerMode Mode, int ProductCode, int StoreID, int VendorID, DocumentTypes DocumentType, string Desciption, bool IsValidateSerials, StockCheckMode CheckMode, DataTable InProgressSerials, object CustomObject = null)
         {
             this.screen = Screen;
             quantity = Quantity;

@@ -19,7 +19,6 @@ using MelreVex.Wireless.Contract;
 using MelreVex.Wireless.Client;
 
 using ArtExch = MelreVex.Wireless.Client;
-using MelreVex.BusinessObject;
 
 using DaldeNo.Api;
 
@@ -124,7 +123,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 			int StoreID, 
 			string Desciption, 
 			DataTable InProgressSerials, 
-			object CustomObject)
+			object CustomObject = null)
 		{
 			this.screen = Screen;
 			this.quantity = 1;

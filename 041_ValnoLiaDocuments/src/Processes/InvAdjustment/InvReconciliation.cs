@@ -6,12 +6,8 @@ using System.Runtime.CompilerServices;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using Pb=wireless.contract.business;
 using ValnoLia.Document.Base.Core;
-using ValnoLia.Document.Base.Utility;
 using ValnoLia.Documents.Contract;
-using ValnoLia.Documents.DataAccess;
-using ValnoLia.Documents.Utility;
 
 #region  Summary
 /// <summary>

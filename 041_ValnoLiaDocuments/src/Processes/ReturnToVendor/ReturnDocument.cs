@@ -7,15 +7,9 @@ using System.Runtime.CompilerServices;
 
 using wl = ValnoLia.Wireless;
 
-using ValnoLia.Documents.WS.Proxy;
-using ValnoLia.Documents.Cache;
 using ValnoLia.Documents.ORMProcessors;
-using ValnoLia.Documents.Accounting;
-using ValnoLia.WS.FrameWork;
-using Support = ValnoLia.Document.Base.Support;
 
 using XF = ValnoLia.Documents.XMLFields;
-using DTO = ValnoLia.WS.Proxy.QUAVONIXWirelessService;
 
 namespace ValnoLia.Documents.Processes.ReturnToVendor
 {

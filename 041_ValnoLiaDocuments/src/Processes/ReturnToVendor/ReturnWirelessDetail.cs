@@ -5,7 +5,7 @@ namespace ValnoLia.Documents.Processes.ReturnToVendor
     using System.Xml.Schema;
     using System.Xml.Serialization;
     using ValnoLia.Document.Base;
-    using ValnoLia.Document.Base.Web;
+    using ValnoLia.Documents.ORMProcessors;
 
     /// <summary>
     /// ReturnWirelessDetail class, base class for detail of Return Documents.
