@@ -1,4 +1,5 @@
 using System.ServiceModel;
+using ValnoLia.ProductCatalogService.Contract;
 
 namespace ValnoLia.Contract.ImportSlip {
     /// <summary>

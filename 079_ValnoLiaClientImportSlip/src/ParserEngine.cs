@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using WirelessClient;
 using MelreVex.Wireless.Client;
+using ValnoLia.ProductCatalogService.Contract;
 
 namespace ValnoLia.Client.ImportSlip
 {

@@ -3,6 +3,7 @@ using System.Drawing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
+using MelreVex.Wireless.UIP.ServicePlanManagements.Carriers;
 using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace WirelessClient.Manage.Admin.UserManagement
