@@ -341,6 +341,12 @@ namespace Infragistics.Win.UltraWinEditors
             base.OnValidating(e);
         }
 
+        /// <summary>Opens the list, as a click on the drop-down arrow does.</summary>
+        public new void DropDown()
+        {
+            DroppedDown = true;
+        }
+
         public event EventHandler AfterDropDown;
         public event EventHandler AfterCloseUp;
 

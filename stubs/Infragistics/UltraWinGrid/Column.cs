@@ -109,7 +109,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Infragistics.Win.UltraWinMaskedEdit.MaskMode MaskDisplayMode { get; set; }
         public Infragistics.Win.UltraWinMaskedEdit.MaskMode MaskDataMode { get; set; }
         public Infragistics.Win.UltraWinMaskedEdit.MaskMode MaskClipMode { get; set; }
-        public DefaultableBoolean UseEditorMaskSettings { get; set; }
+        public bool UseEditorMaskSettings { get; set; }
         public int MaxLength { get; set; }
         public Nullable Nullable { get; set; }
         public string NullText { get; set; }

@@ -497,6 +497,16 @@ namespace Infragistics.Win.UltraWinGrid
             return visibleIndex >= 0 && visibleIndex < visible.Count ? visible[visibleIndex] : null;
         }
 
+        /// <summary>Moves a row to another position among its siblings.</summary>
+        public void Move(UltraGridRow row, int newIndex, bool refresh)
+        {
+            if (!items.Remove(row))
+                return;
+            items.Insert(Math.Max(0, Math.Min(newIndex, items.Count)), row);
+            if (refresh)
+                Grid?.RowsChanged();
+        }
+
         public void ExpandAll(bool recursive)
         {
             foreach (var row in items)

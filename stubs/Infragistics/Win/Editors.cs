@@ -154,6 +154,19 @@ namespace Infragistics.Win
         {
         }
 
+        private Type expectedType;
+        private TextBox textBox;
+
+        /// <summary>The type of value the editor gives back: the owner's data type unless set.</summary>
+        public virtual Type ExpectedType
+        {
+            get => expectedType ?? Settings?.DataType ?? typeof(string);
+            set => expectedType = value;
+        }
+
+        /// <summary>The text box the editor edits in: the hosting control's while in edit mode.</summary>
+        public TextBox TextBox => EditControl as TextBox ?? (textBox ?? (textBox = new TextBox()));
+
         /// <summary>Replaces the text being edited.</summary>
         public void SetText(string text)
         {
