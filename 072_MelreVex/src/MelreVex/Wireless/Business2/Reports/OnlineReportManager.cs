@@ -3,7 +3,6 @@ using MelreVex.Wireless.Service;
 using Service.Facade.Interfaces;
 using Service.Facade.Interfaces.ReportFavorites;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Contract.Reporting;
 using RSDN.Common;
 using DaldeNo.Api;
 

@@ -34,5 +34,12 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
         /// </summary>
         [OperationContract]
         CarrierChannelRestrictionsDto MasterDataCarrierChannelRestrictionsDetails(string carrierChannel, string olrIdentity, int storeId, string crrn);
+
+        /// <summary>
+        /// The web reports (WSR) menu as JSON: a list of folders, each with its report items and
+        /// sub-folders. The main form builds its Reports menu from it.
+        /// </summary>
+        [OperationContract]
+        string GetListOfWsrReports();
     }
 }
