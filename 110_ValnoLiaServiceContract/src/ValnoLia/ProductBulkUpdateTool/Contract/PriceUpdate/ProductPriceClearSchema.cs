@@ -1,0 +1,326 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Xml;
+
+namespace ValnoLia.ProductBulkUpdateTool.Contract.PriceUpdate
+{
+    /// <summary>
+    /// Payload of the product bulk update service (ProductBulkUpdateManager), a known type of ValnoLia.Service.Contract.IServiceFacade.
+    /// </summary>
+    [Serializable]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.Xml.Serialization.XmlRoot("ProductPriceClearSchema")]
+    public partial class ProductPriceClearSchema : DataSet
+    {
+        private ProductTableDataTable tableProductTable;
+
+        public ProductPriceClearSchema()
+        {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+
+        protected ProductPriceClearSchema(SerializationInfo info, StreamingContext context)
+            : base(info, context, false)
+        {
+            if (this.IsBinarySerialized(info, context))
+            {
+                this.InitVars(false);
+                return;
+            }
+            string strSchema = (string)info.GetValue("XmlSchema", typeof(string));
+            if (this.DetermineSchemaSerializationMode(info, context) == SchemaSerializationMode.IncludeSchema)
+            {
+                DataSet ds = new DataSet();
+                ds.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
+                if (ds.Tables["ProductTable"] != null)
+                {
+                    base.Tables.Add(new ProductTableDataTable(ds.Tables["ProductTable"]));
+                }
+                this.DataSetName = ds.DataSetName;
+                this.Prefix = ds.Prefix;
+                this.Namespace = ds.Namespace;
+                this.Locale = ds.Locale;
+                this.CaseSensitive = ds.CaseSensitive;
+                this.EnforceConstraints = ds.EnforceConstraints;
+                this.Merge(ds, false, MissingSchemaAction.Add);
+                this.InitVars();
+            }
+            else
+            {
+                this.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
+            }
+            this.GetSerializationData(info, context);
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ProductTableDataTable ProductTable
+        {
+            get { return this.tableProductTable; }
+        }
+
+        public override DataSet Clone()
+        {
+            ProductPriceClearSchema cln = (ProductPriceClearSchema)base.Clone();
+            cln.InitVars();
+            return cln;
+        }
+
+        protected override void ReadXmlSerializable(XmlReader reader)
+        {
+            this.Reset();
+            this.InitClass();
+            this.ReadXml(reader);
+            this.InitVars();
+        }
+
+        internal void InitVars()
+        {
+            this.InitVars(true);
+        }
+
+        internal void InitVars(bool initTable)
+        {
+            this.tableProductTable = (ProductTableDataTable)base.Tables["ProductTable"];
+            if (initTable && this.tableProductTable != null)
+            {
+                this.tableProductTable.InitVars();
+            }
+        }
+
+        private void InitClass()
+        {
+            this.DataSetName = "ProductPriceClearSchema";
+            this.Namespace = "http://tempuri.org/ProductPriceClearSchema.xsd";
+            this.EnforceConstraints = true;
+            this.tableProductTable = new ProductTableDataTable();
+            base.Tables.Add(this.tableProductTable);
+        }
+
+        public delegate void ProductTableRowChangeEventHandler(object sender, ProductTableRowChangeEvent e);
+
+        /// <summary>The ProductTable table.</summary>
+        [Serializable]
+        public partial class ProductTableDataTable : TypedTableBase<ProductTableRow>
+        {
+            private DataColumn columnProductID;
+            private DataColumn columnLocationID;
+
+            public ProductTableDataTable()
+            {
+                this.TableName = "ProductTable";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            internal ProductTableDataTable(DataTable table)
+            {
+                this.TableName = table.TableName;
+                if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                {
+                    this.Locale = table.Locale;
+                }
+                if (table.Namespace != table.DataSet.Namespace)
+                {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            protected ProductTableDataTable(SerializationInfo info, StreamingContext context)
+                : base(info, context)
+            {
+                this.InitVars();
+            }
+
+            public DataColumn ProductIDColumn
+            {
+                get { return this.columnProductID; }
+            }
+
+            public DataColumn LocationIDColumn
+            {
+                get { return this.columnLocationID; }
+            }
+
+            [System.ComponentModel.Browsable(false)]
+            public int Count
+            {
+                get { return this.Rows.Count; }
+            }
+
+            public ProductTableRow this[int index]
+            {
+                get { return (ProductTableRow)this.Rows[index]; }
+            }
+
+            public event ProductTableRowChangeEventHandler ProductTableRowChanged;
+
+            public void AddProductTableRow(ProductTableRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public ProductTableRow AddProductTableRow(int ProductID, int LocationID)
+            {
+                ProductTableRow rowProductTableRow = (ProductTableRow)this.NewRow();
+                object[] columnValuesArray = new object[] { ProductID, LocationID };
+                rowProductTableRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowProductTableRow);
+                return rowProductTableRow;
+            }
+
+            public override DataTable Clone()
+            {
+                ProductTableDataTable cln = (ProductTableDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new ProductTableDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnProductID = base.Columns["ProductID"];
+                this.columnLocationID = base.Columns["LocationID"];
+            }
+
+            private void InitClass()
+            {
+                this.columnProductID = new DataColumn("ProductID", typeof(int), null, MappingType.Element);
+                base.Columns.Add(this.columnProductID);
+                this.columnLocationID = new DataColumn("LocationID", typeof(int), null, MappingType.Element);
+                base.Columns.Add(this.columnLocationID);
+            }
+
+            public ProductTableRow NewProductTableRow()
+            {
+                return (ProductTableRow)this.NewRow();
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ProductTableRow(builder);
+            }
+
+            protected override Type GetRowType()
+            {
+                return typeof(ProductTableRow);
+            }
+
+            protected override void OnRowChanged(DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                if (this.ProductTableRowChanged != null)
+                {
+                    this.ProductTableRowChanged(this, new ProductTableRowChangeEvent((ProductTableRow)e.Row, e.Action));
+                }
+            }
+
+            public void RemoveProductTableRow(ProductTableRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        /// <summary>One row of the ProductTable table.</summary>
+        public partial class ProductTableRow : DataRow
+        {
+            private ProductTableDataTable tableProductTable;
+
+            internal ProductTableRow(DataRowBuilder rb)
+                : base(rb)
+            {
+                this.tableProductTable = (ProductTableDataTable)this.Table;
+            }
+
+            public int ProductID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableProductTable.ProductIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ProductID' in table 'ProductTable' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProductTable.ProductIDColumn] = value; }
+            }
+
+            public int LocationID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableProductTable.LocationIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'LocationID' in table 'ProductTable' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProductTable.LocationIDColumn] = value; }
+            }
+
+            public bool IsProductIDNull()
+            {
+                return this.IsNull(this.tableProductTable.ProductIDColumn);
+            }
+
+            public void SetProductIDNull()
+            {
+                this[this.tableProductTable.ProductIDColumn] = Convert.DBNull;
+            }
+
+            public bool IsLocationIDNull()
+            {
+                return this.IsNull(this.tableProductTable.LocationIDColumn);
+            }
+
+            public void SetLocationIDNull()
+            {
+                this[this.tableProductTable.LocationIDColumn] = Convert.DBNull;
+            }
+        }
+
+        /// <summary>Event data of a change to a ProductTableRow.</summary>
+        public class ProductTableRowChangeEvent : EventArgs
+        {
+            private ProductTableRow eventRow;
+            private DataRowAction eventAction;
+
+            public ProductTableRowChangeEvent(ProductTableRow row, DataRowAction action)
+            {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public ProductTableRow Row
+            {
+                get { return this.eventRow; }
+            }
+
+            public DataRowAction Action
+            {
+                get { return this.eventAction; }
+            }
+        }
+    }
+}
