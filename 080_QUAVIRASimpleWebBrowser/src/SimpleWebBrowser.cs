@@ -35,7 +35,17 @@ namespace QUAVIRA.SimpleWebBrowser
 		public enum WINDOW_MODE
 		{
 			SINGELTON,
-			MULTI_WINDOW
+			MULTI_WINDOW,
+			FRAME,
+			CRUISEMAIL,
+			MOVABLE,
+			POPUP,
+			RUN_ACTX,
+			OUT_OF_CONTROL,
+			IN_CONTROL,
+			IE_HTML_MODE,
+			IE45,
+			Advanced
 		}
 		WINDOW_MODE tWindowMode;
 		System.Windows.Forms.Form v_MDIParentForNewFindow;
