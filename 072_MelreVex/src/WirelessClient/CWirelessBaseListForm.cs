@@ -5,31 +5,12 @@ using System.Windows.Forms;
 using System.Resources;
 using Infragistics.Win.UltraWinEditors;
 using WW.Controls;
-using WW.Collections;
-using WW.Collections.Queue;
-using WW.Configuration;
-using WW.Hashing;
-using WW.Hashing.CRC;
-using WW.Printing;
-using WW.Printing.Structs;
-using WW.ProgressBar;
-using WW.Security;
-using WW.Security.RSA;
-using WW.Services;
-using WW.String;
-using WW.Validate;
-using WindowsFormsApplication;
-using ValnoLia.Client.Controls;
-using ValnoLia.Client.Parameters;
 using ValnoLia.Client.Common;
-using ValnoLia.Service.Contract.Data;
-using ValnoLia.Service.Contract.Parameters;
 using ValnoLia.Service.Contract;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using ValnoLia.Common;
 using Infragistics.Win;
-using ValnoLia.Data;
 
 namespace WirelessClient
 {

@@ -1,5 +1,4 @@
 using System.Text;
-using StdResources;
 using MelreVex.Wireless.Contract.Security.Messages;
 using System.Windows.Forms;
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using System.Security.Cryptography;
 using RALDATIA.Helper;
+using ValnoLia.Client.IngenicoApi.Cryptography;
 using System.Collections.Generic;
 
 // ------- Конец области using  -------
