@@ -1,4 +1,3 @@
-using wireless.client.common;
 using wireless.exchange.Configuration;
 
 namespace cfg.uip.common
