@@ -84,6 +84,25 @@ namespace ValnoLia.Client.Widgets.Core
         /// <summary>
         /// Always returns null; callers must not rely on getting a row.
         /// </summary>
+        /// <summary>
+        /// The user's widgets; with isActive only the active ones (the stored procedure returns
+        /// them all).
+        /// </summary>
+        public WidgetsSchema.WidgetDataTable LoadWidgets(int userId, bool isActive)
+        {
+            WidgetsSchema.WidgetDataTable w = LoadWidgets(userId);
+            if (isActive)
+            {
+                for (int i = w.Count - 1; i >= 0; i--)
+                {
+                    if (w[i].IsIsActiveNull() || !w[i].IsActive)
+                        w.RemoveWidgetRow(w[i]);
+                }
+                w.AcceptChanges();
+            }
+            return w;
+        }
+
         public WidgetsSchema.WidgetRow LoadWidgetData(int widgetId)
         {
 

@@ -32,7 +32,7 @@ namespace ValnoLia.Client.Widgets.Core.Controls
 					_accessTokenExpirationDateTime = DateTime.Now;
 					
 					// V 2.5
-					var accesToken = identitySvc.ServiceOperation<string>(x => x.RequestNewToken(ref expiredIn), null);
+					var accesToken = identitySvc.ServiceOperation<string>(x => x.RequestNewToken(out expiredIn), null);
 
 					// Expires 10 seconds early, e.g. expiredIn 3600 gives 3590 seconds.
 					_accessTokenExpirationDateTime = _accessTokenExpirationDateTime.AddSeconds(expiredIn - 10);
