@@ -1,7 +1,7 @@
 using System;
-using ValnoLia.Contract.Widgets.Commission;
-using ValnoLia.Contract.Widgets.KPI;
-using ValnoLia.Contract.Widgets.WidgetsSchema;
+using static ValnoLia.Contract.Widgets.Commission;
+using static ValnoLia.Contract.Widgets.KPI;
+using static ValnoLia.Contract.Widgets.WidgetsSchema;
 
 namespace ValnoLia.Client.Widgets.Core
 {

@@ -72,17 +72,17 @@ namespace ValnoLia.Client.Widgets.Core
             return (DocumentFacadeFactory.CreateDocumentFacade().Run("15AB1865-2FA7-43BE-A0DF-C4013E0212A6", rs) as Commission).Response[0];
         }
 
-        public KPI.ListDataTable GetKPIList()
+        public ValnoLia.Contract.Widgets.KPI.ListDataTable GetKPIList()
         {
             RequestSchema rs = new RequestSchema { DataSetName = "CMD_GetKPIList" };
-            return  (DocumentFacadeFactory.CreateDocumentFacade().Run("15AB1865-2FA7-43BE-A0DF-C4013E0212A6", rs) as KPI).List;
+            return  (DocumentFacadeFactory.CreateDocumentFacade().Run("15AB1865-2FA7-43BE-A0DF-C4013E0212A6", rs) as ValnoLia.Contract.Widgets.KPI).List;
         }
 
-        public KPI.ResponseRow LoadKPI(int kpiId, int storeId, int userId)
+        public ValnoLia.Contract.Widgets.KPI.ResponseRow LoadKPI(int kpiId, int storeId, int userId)
         {
             RequestSchema rs = new RequestSchema { DataSetName = "CMD_LoadKPI" };
             rs.RequestKPI.AddRequestKPIRow(kpiId, storeId, userId);
-            return (DocumentFacadeFactory.CreateDocumentFacade().Run("15AB1865-2FA7-43BE-A0DF-C4013E0212A6", rs) as KPI).Response[0];
+            return (DocumentFacadeFactory.CreateDocumentFacade().Run("15AB1865-2FA7-43BE-A0DF-C4013E0212A6", rs) as ValnoLia.Contract.Widgets.KPI).Response[0];
         }
 
         public void SaveUserSettings(int userID, string xmlSettings, int setType)

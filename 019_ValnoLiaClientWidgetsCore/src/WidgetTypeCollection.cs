@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ValnoLia.Contract.Widgets.WidgetsSchema;
+using static ValnoLia.Contract.Widgets.WidgetsSchema;
 
 namespace ValnoLia.Client.Widgets.Core
 {

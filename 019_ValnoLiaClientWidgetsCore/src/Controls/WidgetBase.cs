@@ -22,6 +22,10 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
             None = 0,
             Grip = 1,
             BottomSide = 2,
+            /// <summary>Not resizable (the welcome screen): same as None.</summary>
+            Static = None,
+            /// <summary>Resizable from every side (the admin screen).</summary>
+            FullSize = 3,
         }
         public enum WidgetMode
         {

@@ -6,7 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ValnoLia.Client.Widgets.Core.Dialogs;
 using ValnoLia.Client.Widgets.Core.Resources;
-using ValnoLia.Contract.Widgets.WidgetsSchema;
+using static ValnoLia.Contract.Widgets.WidgetsSchema;
 using Infragistics.Win.Misc;
 
 namespace ValnoLia.Client.Widgets.Core.Controls
