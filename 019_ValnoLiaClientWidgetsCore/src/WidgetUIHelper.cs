@@ -9,8 +9,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDock;
-using ValnoLia.Client.Common.Messages;
-using ValnoLia.Client.Common.Forms;
 using ValnoLia.Client.Widgets.Core.Controls;
 using Appearance = Infragistics.Win.Appearance;
 

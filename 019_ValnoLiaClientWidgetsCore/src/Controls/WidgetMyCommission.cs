@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MelreVex.Wireless.DataTypes;
 using WirelessClient;
 using wscommon;
 using System.Xml.Serialization;

@@ -1,4 +1,4 @@
-namespace ValnoLia.Client.Widgets.Core.Controls
+namespace ValnoLia.Client.Widgets.Core
 {
     /// <summary>
     /// A control that shows widgets (the screen, the bar, the list): its caption, and the
