@@ -5,7 +5,6 @@ using Infragistics.Win.Misc;
 using System.Runtime.Remoting.Messaging;
 
 using Infragistics.Win.UltraWinEditors;
-using WirelessClient.Forms.Dialog;
 using DaldeNo.Api;
 
 namespace ValnoLia.Client.Widgets.Core.Controls
