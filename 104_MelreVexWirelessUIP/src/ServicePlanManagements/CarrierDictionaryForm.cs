@@ -6,16 +6,8 @@ using System.Text;
 using Infragistics.Win.UltraWinToolbars;
 
 using MelreVex.Cashes;
-using MelreVex.Infra.Common;
-using MelreVex.Infra.Utility;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business2.Organizations;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
-using MelreVex.Wireless.Business2.BusinessOperation;
-using MelreVex.Wireless.Business2.PhysicalInventories;
-using MelreVex.Wireless.Business2.Orders;
-using MelreVex.Wireless.Business2.Lookups;
-using MelreVex.Wireless.Business2.Security;
 using MelreVex.Wireless.Client;
 
 using WirelessClient;

@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win;
 
-using MelreVex.Wireless.Server.Utils;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 
 using MelreVex.Wireless.UIP.ServicePlanManagements.Processes;

@@ -9,7 +9,6 @@ using ValnoLia.Contract.ComissionReconciliation;
 
 using BusinessBase;
 using WirelessClient;
-using MelreVex.Wireless.Business2.ProductCatalog;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Service;
 using wscommon;

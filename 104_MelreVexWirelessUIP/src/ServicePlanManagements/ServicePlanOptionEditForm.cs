@@ -11,13 +11,10 @@ using wscommon;
 using WirelessClient;
 using BusinessBase;
 using DaldeNo.Api;
-using MelreVex.Wireless.Client.Exchange.Quavonix.Model;
-using MelreVex.Wireless.Contract.CarrierServices;
 using MelreVex.Wireless.Contract.ServicePlanManagements;
 using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using Client.UIP.Extensions;
-using Service.Facade.Interfaces.Business.Entities.MasterData;
 
 namespace MelreVex.Wireless.UIP.ServicePlanManagements
 {

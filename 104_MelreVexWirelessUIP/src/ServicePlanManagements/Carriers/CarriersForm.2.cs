@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using MelreVex.VALNOLIA.Common;
 using WirelessClient;
 using UltraGridHelper = WirelessClient.Manage.Admin.UserManagement.UltraGridHelper;
 

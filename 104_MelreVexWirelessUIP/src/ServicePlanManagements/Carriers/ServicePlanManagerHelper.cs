@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using MelreVex.Wireless.Business.Common;
 using MelreVex.Wireless.Business2;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.UIP.Properties;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MelreVex.DataValidation.Interfaces;
-using MelreVex.Wireless.Applications.Client;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Business2;
 using MelreVex.Wireless.Business2.ServicePlanManagements;

@@ -6,7 +6,6 @@ using System.Diagnostics;
 namespace MelreVex.Wireless.Business2.Commissions
 {
 	using MelreVex.Wireless.Client;
-	using MelreVex.Wireless.Configuration;
 
 	/// <summary>
 	/// Read-only list of sales commission profiles loaded from the server; instances are built only

@@ -3,11 +3,7 @@ using System.Management;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using MelreVex.Common;
-using MelreVex.Common.Data;
-using ValnoLia.Common.Logger;
-using ValnoLia.Common.Logger3;
 using DaldeNo.Api;
-using MelreVex.Common.ApiClients;
 using ValnoLia.Service.Contract;
 using Microsoft.Win32;
 

@@ -1,4 +1,3 @@
-using MelreVex.Wireless.Entity.ServicePlanManagement;
 
 namespace MelreVex.Wireless.Business2.ServicePlanManagements.Internals
 {

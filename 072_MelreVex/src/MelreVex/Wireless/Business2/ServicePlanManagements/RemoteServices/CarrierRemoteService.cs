@@ -1,7 +1,3 @@
-using MelreVex.Wireless.Entity.ServicePlanManagement;
-using MelreVex.Wireless.Client.Business2;
-using MelreVex.Wireless.Statistics;
-using MelreVex.Wireless.Client.Exchange.Reference;
 
 namespace MelreVex.Wireless.Business2.ServicePlanManagements.RemoteServices
 {
