@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 
 using MelreVex.Wireless.BGA.Enumerations;
-using MelreVex.Wireless.BGA.Exchange;
-using MelreVex.Wireless.BGA.Access;
 using MelreVex.Wireless.UIP;
 using MelreVex.Collections;
 using ObjectBindingList = MelreVex.Collections.ObjectBindingList;
