@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using MelreVex.Wireless.Contract.Security.Database;
 using wscommon;
 using WirelessClient.Manage.RepairModule;
 

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MelreVex.Wireless.Common;
-using MelreVex.Wireless.Client.BaseClasses;
 using MelreVex.Wireless.Client;
 using System.Data.SqlClient;
 using Infragistics.Win.UltraWinGrid;

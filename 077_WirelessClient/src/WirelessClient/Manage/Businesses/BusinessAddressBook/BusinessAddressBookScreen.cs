@@ -6,8 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Script;
-using MelreVex.Wireless.Genericons;
 using WW.Common.Data;
 using wscommon.UserAccessControl;
 
