@@ -9,7 +9,6 @@ using MelreVex.Wireless.Business.Entities.Product;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using Infragistics.Win.Misc;
-using Service.Facade.Common;
 
 namespace WirelessClient.NewProduct
 {

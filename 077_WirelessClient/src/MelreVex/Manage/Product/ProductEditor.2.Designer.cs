@@ -18,33 +18,13 @@ namespace MelreVex.Manage.Product
     using MelreVex.Business;
     using MelreVex.Wireless.Client;
     using WirelessClient;
-    using MelreVex.Wireless.Windows.Common;
-    using MelreVex.Wireless.Client.UIEntities;
-    using MelreVex.Wireless.Client.UIP;
     using MelreVex.Wireless.Business;
-    using MelreVex.Wireless.Business.Common;
-    using MelreVex.Wireless.Business.Entities.DAC;
-    using MelreVex.Wireless.Business.Entities.Loyalty;
     using MelreVex.Wireless.Business.Entities.Product;
-    using MelreVex.Wireless.Client.Utility;
     using MelreVex.Wireless.Business.Sales;
-    using MelreVex.Wireless.Controls.AutoCompleteNumericSensitive;
     using MelreVex.Wireless.Service.Facade.Interfaces;
-    using MelreVex.Wireless.WirelessForms;
 
-    using MelreVex.Wireless.Common;
-    using MelreVex.Wireless.Common.Caching;
     using MelreVex.Wireless.Windows.Controls.ImageChooser;
-    using WW.Cad.IO;
-    using MelreVex.Wireless.Business.Interfaces.Product;
-    using MelreVex.Client.ProductCatalog.Loader;
-    using Product.Database.Model.Dto;
 
-    using MelreVex.Wireless.WirelessForms.ProductEditorSections;
-    using MelreVex.Modules.Contract;
-    using MelreVex.Contract.BillPayment;
-    using MelreVex.Wireless.Client.UIP.ProductEditor;
-    using MelreVex.Wireless.WirelessForms.CashRegisterSections;
 
     public partial class ProductEditor : CWirelessBaseEditDetailsForm, IWirelessForm
     {

@@ -5,13 +5,8 @@ namespace MelreVex.Manage.Product
   using System;
   using System.Data;
   using System.Linq;
-  using Client.Sales;
-  using WW.Tools;
-  using WW.Timer;
   using Client.UIP;
   using WW.Common;
-  using WW.Cad.Model;
-  using WW.Cad.Base;
   using System.IO;
   using BusinessBase;
   using System.Windows.Forms;
@@ -19,33 +14,19 @@ namespace MelreVex.Manage.Product
   using WW.Common.Data;
   using wscommon;
   using WirelessClient;
-  using Windows.Controls;
   using Wireless.Business.Sales;
-  using Client.Pos;
-  using Service.Facade.Interfaces.Business.Entities.MasterData;
   using Wireless.Service.Facade.Interfaces;
   using Wireless.Business.Entities;
   using Business;
   using Wireless.Client.Exceptions;
   using Service;
-  using Service.Facade.Interfaces.Business.Entities.BusinessPartner;
   using Wireless.Business.Entities.Product;
-  using MelreVex.Wireless.Service.DataAccessObject.Interfaces.Response.BulkItem;
 
-  using WW.CPI.Common;
   using Wireless.Service;
-  using BusinessBaseCoderLib;
   using Infragistics.Win.UltraWinTabControl;
-  using WW.Common.CustomEditors;
   using System.Collections.Generic;
-  using Wireless.Exchange;
   using System.Xml.Schema;
-  using Wireless.Manage.Products.DelayedCommission;
-  using WW.Documents;
-  using R_eportStandart;
-  using Hyperlinks.AdditionalForm;
   using WW.Controls;
-  using MelreVex.Client.Payment;
   using DaldeNo.Api;
 
   public partial class ProductEditor : WirelessClient.CWirelessBaseEditDetailsForm, MelreVex.Wireless.Client.IWirelessForm

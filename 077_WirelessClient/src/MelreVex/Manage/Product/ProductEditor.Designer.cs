@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ValnoLia.Client.HtmlEditor;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Windows.Controls;
 using Infragistics.Win;

@@ -11,7 +11,6 @@ using MelreVex.Wireless.Business.Entities.Product;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Localization;
 using MelreVex.Wireless.Service.Facade.Interfaces;
-using MelreVex.Wireless.Service.Facade.Interfaces.Business.Entities.MasterData;
 using MelreVex.Wireless.UIP;
 using MelreVex.Wireless.UIP.Locations;
 using MelreVex.Wireless.UIP.ServicePlanManagements;

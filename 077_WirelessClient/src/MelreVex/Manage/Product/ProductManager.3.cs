@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using ValnoLia.BTBHelper.Scanner;
 
 using BorderStyle = Infragistics.Win.UIElementBorderStyle;
 
@@ -14,18 +13,12 @@ using BusinessBase;
 
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common;
-using MelreVex.Wireless.Client.ComponentInterfaces;
-using MelreVex.Wireless.Client.Data;
-using MelreVex.Wireless.Client.Synchronization;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 
-using wireless.common;
-using wireless.contract.business.v2108;
-using wireless.freight.processor;
 
 using WirelessClient;
 

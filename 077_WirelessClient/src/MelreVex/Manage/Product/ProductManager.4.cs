@@ -9,28 +9,15 @@ using WirelessClient;
 using WirelessClient.NewProduct.ProductBulkUpdateScreens;
 using wscommon;
 using System.Reflection;
-using WirelessClient.Controls;
-using MelreVex.EntityModel.Entities.Catalog;
-using MelreVex.EntityModel.Entities.Stocks;
 using MelreVex.Manage.Product.ProductBulkUpdateScreens;
-using MelreVex.Modules.QuickProductEntry;
-using MelreVex.Client.VendorAndSKU;
 using MelreVex.Wireless.Client;
 using Business.Entities;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
-using WW.Controls.FrameworkUI;
-using MelreVex.Client.ImportSlip;
-using MelreVex.Wireless.Client.ImportSlip;
-using WW.Finance;
 using Transaction = BusinessEntities.Sales.Transaction;
-using WirelessAdmin.Components;
-using wireless.contract.business.v2108;
 using Infragistics.Win.Layout;
 
-using MelreVex.Wireless.Client.ClientApp;
-using ClientCommon;
 
 namespace MelreVex.Manage.Product
 {

@@ -24,7 +24,6 @@ using Infragistics.Win;
 using MelreVex.Wireless.Windows.Controls.ImageChooser;
 using MelreVex.Wireless.Client;
 using System.Linq;
-using MelreVex.Client.ProductCatalog;
 using System.Security.Policy;
 using BusinessBase;
 using wscommon;

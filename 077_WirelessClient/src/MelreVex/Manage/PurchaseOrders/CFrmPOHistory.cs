@@ -14,7 +14,6 @@ using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Client;
 using WirelessClient.CommonLibrary.Permissions;
 using MelreVex.Business;
-using MelreVex.Business.Entities.PurchaseOrder;
 using MelreVex.Wireless.Business.Sales;
 #endregion
 namespace MelreVex.Manage.PurchaseOrders

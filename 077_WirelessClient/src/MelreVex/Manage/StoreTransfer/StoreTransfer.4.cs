@@ -16,12 +16,9 @@ namespace MelreVex.Manage.StoreTransfer
 
     using MelreVex.Business;
     using BusinessBase;
-    using MelreVex.Client.Components;
     using MelreVex.Wireless.Client;
     using MelreVex.Wireless.Client.Common.Forms;
     using MelreVex.Wireless.Service;
-    using MelreVex.Wireless.Business.Report;
-    using MelreVex.Wireless.Business.StoreTransfer;
     using MelreVex.Wireless.Business.Sales;
     using WirelessClient;
     using WirelessClient.Manage.Inventory;

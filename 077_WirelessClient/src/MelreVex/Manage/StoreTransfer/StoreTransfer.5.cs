@@ -6,21 +6,13 @@ using System.Collections;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Shared;
 using WirelessClient;
-using WirelessClient.Controls;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Management.Common;
-using MelreVex.StockViewer.Contract;
 using MelreVex.Manage.Product;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Business.StoreTransfer;
 using System.Data;
 using Infragistics.Win.UltraWinSchedule;
-using MelreVex.Wireless.Business.AccessLevel;
-using BusinessBase.Data;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using WW.Common.Data;
-using MelreVex.StockViewer.Common;
-using MelreVex.Wireless.Client.Configuration;
 
 namespace MelreVex.Manage.StoreTransfer
 {

@@ -2,13 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Business.StoreTransfer;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Modules.Sales;
 using MelreVex.Wireless.Client.Sales;
-using MelreVex.Wireless.Client.Sales.PriceMarginValidation;
-using MelreVex.Wireless.OfferProcessing.Service.Client.Fuzzy;
-using MelreVex.Wireless.Operation.Sales.PricesWithoutPermission;
 using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using Infragistics.Win;
@@ -18,7 +13,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinToolbars;
 using WirelessClient;
-using Wireless.Core.Managers.Logging;
 
 namespace MelreVex.Manage.StoreTransfer
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business.StoreTransfer;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Service;

@@ -27,10 +27,7 @@ using Infragistics.Win.UltraWinTabControl;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.UIP.ServicePlanManagements.Carriers;
-using MelreVex.Wireless.UIP.ServicePlanManagements.Programs;
-using MelreVex.Wireless.UIP.ServicePlanManagements.Stores;
 using WW.Common.Data;
-using ValnoLia.Service.Mapping;
 using Newtonsoft.Json;
 using MelreVex.Wireless.Service;
 

@@ -10,7 +10,6 @@ using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using System.Net.Cache;
 using System.Net.Security;
-using was.server.business.v2108.FileFosting;
 using WirelessClient.CommonLibrary.Permissions;
 
 namespace WirelessClient.Manage.Products

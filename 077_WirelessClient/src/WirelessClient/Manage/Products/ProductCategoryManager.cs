@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Service.Facade.Interfaces;
-using Service.Facade.Interfaces.Business.Entities.MasterData;
 using WirelessClient.CommonLibrary.Permissions;
 using Config = MelreVex.Wireless.Client.Config;
 using Res = MelreVex.Wireless.Client.Stringtable.en_GB.Res;

@@ -12,16 +12,10 @@ using ValnoLia.Client.ProductCatalog;
 using MelreVex.Wireless.UIP.ServicePlanManagements.Processes.Forms;
 using MelreVex.Wireless.Contract.ServicePlanManagements;
 using Infragistics.Win.UltraWinTree;
-using WirelessClient.CommonLibrary.ModelBuilders.Catalogs;
-using WirelessClient.CommonLibrary.ModelBuilders.Catalogs.UGroups;
 using WirelessClient.CommonLibrary.Permissions;
 using wscommon;
 using wscommon.UserAccessControl;
 using WW.Common.Data;
-using WW.Common.Data.DataManager;
-using WW.Common.Data.DataManager.RawSql;
-using WW.Common.Data.DataManager.RawSql.Statements;
-using WW.Common.Data.DataManager.RawSql.Statements.Builders;
 using MelreVex.Wireless.Client;
 
 namespace WirelessClient.Manage.Products

@@ -15,7 +15,6 @@ using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.UIP.ServicePlanManagements;
 
 using Service.Facade.Interfaces;
-using Service.Facade.Interfaces.Business.Entities.MasterData;
 
 namespace WirelessClient.Manage.Products
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using ValnoLia.Wireless.Core;
 using MelreVex.Wireless.Client;
 using wscommon;
 using WirelessClient.CommonLibrary.Permissions;

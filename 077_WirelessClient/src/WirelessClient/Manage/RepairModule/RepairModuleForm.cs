@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Xml;
 
 using ValnoLia.Client.BillPayment;
-using ValnoLia.Client.Common.EditFields;
 using ValnoLia.Client.Modules.BillPayment;
 using ValnoLia.Documents.Client.Common.DocumentEnvirounment;
 using ValnoLia.Documents.UI.Core;

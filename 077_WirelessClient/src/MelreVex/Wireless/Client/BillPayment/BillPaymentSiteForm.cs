@@ -6,9 +6,7 @@ using QUAVIRA.SimpleWebBrowser;
 
 using WirelessClient;
 
-using MelreVex.Wireless.Business.BillPayment;
 using MelreVex.Wireless.Client.Exceptions;
-using TransportFacade;
 
 namespace MelreVex.Wireless.Client.BillPayment
 {

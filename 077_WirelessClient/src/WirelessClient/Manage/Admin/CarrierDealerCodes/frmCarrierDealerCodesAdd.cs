@@ -4,7 +4,6 @@ using BusinessBase;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Service;
-using WirelessClient.Common;
 
 namespace WirelessClient.Manage.Admin.CarrierDealerCodes
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using WW.Common.Data;
 using MelreVex.Wireless.Client;
 using WirelessClient.CommonLibrary.Permissions;
-using WirelessClient.CommonLibrary.Components;
 using wscommon;
 using wscommon.UserAccessControl;
 

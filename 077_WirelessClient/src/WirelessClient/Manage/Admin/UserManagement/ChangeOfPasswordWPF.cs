@@ -8,7 +8,6 @@ using WW.Common.Data;
 using wscommon;
 using MelreVex.Wireless.Client;
 
-using WirelessClient.Manage.Admin.UserManagement.WPFControls;
 
 namespace WirelessClient.Manage.Admin.UserManagement
 {

@@ -9,17 +9,6 @@ using MelreVex.Wireless.Client;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using WW.Common.Data.Enum;
-using WW.Common.Data.Factory;
-using WW.Common.Data.MiscDataEntities;
-using WW.Common.ErrorHandling;
-using WW.Common.Pattern;
-using WW.ContractHelper;
-using WW.ContractHelper.Interface;
-using WW.Service.Facade.Interfaces;
-using WW.Service.Facade.Interfaces.WW.Contract.Maintenance.UserManagement;
-using WW.Service.Facade.Interfaces.WW.Core.Environment;
-using WirelessMessages;
 
 
 namespace WirelessClient.Manage.Admin.UserManagement

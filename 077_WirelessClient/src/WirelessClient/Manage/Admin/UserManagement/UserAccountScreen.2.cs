@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
-using WirelessClient.Common.UIControls;
-using WirelessClient.Common;
 using wscommon;
-using wsContract.Business;
 
 namespace WirelessClient.Manage.Admin.UserManagement
 {

@@ -1,14 +1,8 @@
 namespace WirelessClient.Manage.Admin.UserManagement
 {
     using DaldeNo.Api;
-    using DaldeNo.Api.Infrastructure;
     using ValnoLia.Client.ProductCatalog;
-    using ValnoLia.Core.ContractClient.Components;
-    using ValnoLia.Core.ContractClient.Data;
-    using ValnoLia.DataValidation.Payment;
     using ValnoLia.Documents.UI.Coordinator;
-    using ValnoLia.Engines.Common;
-    using ValnoLia.Modules.Contract.Common;
     using MelreVex.Wireless.Business;
     using MelreVex.Wireless.Business2.Commissions;
     using MelreVex.Wireless.Client;
@@ -31,11 +25,6 @@ namespace WirelessClient.Manage.Admin.UserManagement
     using System.Windows.Forms;
     using WirelessClient.CommonLibrary.Permissions;
     using WW.Common.Data;
-    using WW.Common.Exceptions;
-    using WW.UI;
-    using WW.UI.Client;
-    using WW.UI.Utility;
-    using WW.UI.Wireless;
 
     public partial class UserAccountScreen : WirelessBaseForm
     {

@@ -12,25 +12,20 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinMaskedEdit;
 
 using WirelessClient;
-using WirelessClient.UIP;
 
 using BusinessBase;
 using MelreVex.Wireless.UIP;
 using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Windows.Controls;
-using MelreVex.Wireless.Client.Business;
-using MelreVex.Wireless.Business.Products;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business2.Commissions;
 
 using static WW.Common.Data.WirelessDataSet;
 using ValnoLia.Localization;
 using MelreVex.Wireless.Client;
-using DataValidationInterface;
 using Infragistics.Win.Misc;
 using WirelessClient.Manage;
-using ValnoLia.Client.CelluphoneConfigPortal;
 using Newtonsoft.Json;
 
 namespace WirelessClient.Manage.Admin.UserManagement

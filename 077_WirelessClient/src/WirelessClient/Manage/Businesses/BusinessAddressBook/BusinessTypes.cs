@@ -5,7 +5,6 @@ using WW.Common.Data;
 using WirelessClient;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Service;
-using MelreVex.Wireless.Contract.Data;
 using MelreVex.Wireless.Business.Dictionaries;
 
 namespace WirelessClient.Manage.Businesses.BusinessAddressBook
