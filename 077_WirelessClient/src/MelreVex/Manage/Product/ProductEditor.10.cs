@@ -12,7 +12,7 @@ using WirelessClient;
 using System.Drawing;
 using WW.Controls;
 
-using MelreVex.Wireless.Windows.Controls.ImageChooser;
+using static MelreVex.Wireless.Windows.Controls.ImageChooser;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using System.Net;
 using System.Xml;

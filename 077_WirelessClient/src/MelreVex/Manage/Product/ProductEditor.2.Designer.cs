@@ -23,7 +23,7 @@ namespace MelreVex.Manage.Product
     using MelreVex.Wireless.Business.Sales;
     using MelreVex.Wireless.Service.Facade.Interfaces;
 
-    using MelreVex.Wireless.Windows.Controls.ImageChooser;
+    using static MelreVex.Wireless.Windows.Controls.ImageChooser;
 
 
     public partial class ProductEditor : CWirelessBaseEditDetailsForm, IWirelessForm

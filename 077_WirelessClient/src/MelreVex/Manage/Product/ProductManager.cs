@@ -21,7 +21,7 @@ using MelreVex.Business;
 using Business.Entities.Product;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
-using MelreVex.Wireless.Windows.Controls.ImageChooser;
+using static MelreVex.Wireless.Windows.Controls.ImageChooser;
 using MelreVex.Wireless.Client;
 using System.Linq;
 using System.Security.Policy;
