@@ -76,7 +76,7 @@ namespace MelreVex.Manage.Product
                 if (this.productController.Collection == null) return false;
                 FLCollection cascadeChanges = this.productController.Collection.GetChanges();
                 // Only the first changed item's state is checked.
-                return cascadeChanges != null && cascadeChanges.Count > 0 && cascadeChanges[0].ItemState != ItemState.None;
+                return cascadeChanges != null && cascadeChanges.Count > 0 && cascadeChanges[0].ItemState != ItemStateEnum.None;
             }
 
         }
@@ -210,7 +210,7 @@ namespace MelreVex.Manage.Product
                 string eMsg = null;
                 if (this._isFileHostingEnabled)
                 {
-                    if (!this.imageChooser.ValidateData(ref eMsg))
+                    if (!this.imageChooser.ValidateData(out eMsg))
                     {
                         this.tabControl1.SelectedTab = this.tabPagePhotos;
                         MessageBox.Show(eMsg, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -437,7 +437,7 @@ namespace MelreVex.Manage.Product
                     productID = ((Ps_ProductsItem)((FLCollection)message.GetValue("ProductSave"))[0]).ID;
                     // ItemState is tested as flags. Only a new product takes the ID that the
                     // server returned.
-                    if ((ItemState.New & CurrentProduct.ItemState) != ItemState.None)
+                    if ((ItemStateEnum.New & CurrentProduct.ItemState) != ItemStateEnum.None)
                     {
                         try
                         {

@@ -47,8 +47,8 @@ namespace MelreVex.Manage.Product
         {
             var productManager = new ProductManager(ApplicationClient.Instance);
             productManager.EnableSelect();
-            productManager.Initialize();
-            productManager.SetSystemCategory(ProductSystemCategories.SimCard_Value); //Select only Sim Card category
+            productManager.Initialize(null);
+            productManager.SetSystemCategory(ProductSystemCategories.SimCard_Value, false); //Select only Sim Card category
             // The list is already filtered to SIM cards, but the selected item's SystemCategory
             // must also be 2 before it is linked.
             if (productManager.ShowDialog(this) == DialogResult.OK && ((Ps_ProductsItem)productManager.SelectedItem).SystemCategory == 2) //Anything could happened...
@@ -208,7 +208,7 @@ namespace MelreVex.Manage.Product
                     var storeID = (int)miscItem.StoreFK.ForeignKeyID;
                     var servicePlanID = row.ServicePlan_ID;
                     var productID = CurrentProduct.ID;
-                    row.ServicePlans = ServicePlanManager.Instance.GetServicePlanOptionsByCarrier(storeID, servicePlanID, productID);
+                    row.ServicePlans = MelreVex.Wireless.Business2.ServicePlanManagements.ServicePlanManager.Instance.GetServicePlanOptionsByCarrier(storeID, servicePlanID, productID);
                 }
 
                 servicePlanManagment.SetServicePlans(row.ServicePlans, GetCarrier(row.Carrier_ID), row);
@@ -556,7 +556,7 @@ namespace MelreVex.Manage.Product
                     case DialogResult.No:
                         // Only items that already existed are rolled back. A newly inserted item
                         // is left as is and is simply dropped with the form.
-                        if ((itemBackup.ItemState & DataSetItemState.Inserted) == 0)
+                        if ((itemBackup.ItemState & ItemStateEnum.New) == 0)
                         {
                             itemBackup.RollBackChanges();
                             itemBackup.EndEdit();

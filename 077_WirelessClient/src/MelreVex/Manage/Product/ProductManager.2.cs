@@ -366,7 +366,7 @@ namespace MelreVex.Manage.Product
             }
         }
 
-        private void SetColumnVisible(string ColumnKey, bool isVisible, bool isVisibleinSelector, int visiblePosition)
+        private void SetColumnVisible(string ColumnKey, bool isVisible, bool isVisibleinSelector, int visiblePosition = -1)
         {
             if (dgProducts.DisplayLayout.Bands[0].Columns.Exists(ColumnKey))
             {

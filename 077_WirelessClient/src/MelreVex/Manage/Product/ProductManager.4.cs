@@ -15,7 +15,6 @@ using Business.Entities;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
-using Transaction = BusinessEntities.Sales.Transaction;
 using Infragistics.Win.Layout;
 
 
