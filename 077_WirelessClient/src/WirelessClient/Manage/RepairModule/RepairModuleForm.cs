@@ -10,7 +10,7 @@ using System.Xml;
 
 using ValnoLia.Client.BillPayment;
 using ValnoLia.Client.Modules.BillPayment;
-using ValnoLia.Documents.Client.Common.DocumentEnvirounment;
+using static ValnoLia.Documents.Client.Common.DocumentEnvirounment;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Dictionaries;
 using ValnoLia.Localization;
@@ -28,6 +28,7 @@ using mshtml;
 using wscommon;
 using Customer = MelreVex.Wireless.Business.Dictionaries.Customer;
 using Activation = Infragistics.Win.UltraWinGrid.Activation;
+using ServiceProductFlags = wscommon.ServiceProductFlags;
 
 namespace WirelessClient.Manage.RepairModule
 {
