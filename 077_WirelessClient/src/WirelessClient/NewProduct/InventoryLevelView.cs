@@ -62,7 +62,7 @@ namespace WirelessClient.NewProduct
             {
                 // Anything below full access on this signature counts as read-only, including
                 // partial access levels.
-                return ApplicationClient.ItemPermission(signatureModify) != AccessPermission.FullAccess;
+                return ApplicationClient.ItemPermission(signatureModify) != wscommon.Accessible.FullAccess;
             }
         }
 
