@@ -9,7 +9,6 @@ using MelreVex.Wireless.Business.Entities.Product;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using Infragistics.Win.Misc;
-using Service.Facade.Common;
 
 namespace WirelessClient.NewProduct
 {
@@ -63,7 +62,7 @@ namespace WirelessClient.NewProduct
             {
                 // Anything below full access on this signature counts as read-only, including
                 // partial access levels.
-                return ApplicationClient.ItemPermission(signatureModify) != AccessPermission.FullAccess;
+                return ApplicationClient.ItemPermission(signatureModify) != wscommon.Accessible.FullAccess;
             }
         }
 

@@ -2,31 +2,16 @@ using Business.Entities.Product;
 using DaldeNo.Api;
 using ValnoLia.Modules.Contract.OfferBookCategory;
 using MelreVex.Business;
-using MelreVex.Business.Reporting;
-using MelreVex.Module.Interface.Services;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Entities.Product;
-using MelreVex.Wireless.Business.Entities.Tax;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
-using MelreVex.Wireless.BusinessAddressBook;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Businesses.Product.VendorProductCodeControl;
-using MelreVex.Wireless.Client.Reporting.Uis;
-using MelreVex.Wireless.Client.Utility;
-using MelreVex.Wireless.Client.Vendor;
 using MelreVex.Wireless.Contract;
-using MelreVex.Wireless.Contract.Domain;
-using MelreVex.Wireless.Contract.Model.Ps_Attribute;
-using MelreVex.Wireless.Contract.Model.Ps_PlanPricing;
-using MelreVex.Wireless.ObjectBuilder;
 using MelreVex.Wireless.Service;
-using MelreVex.Wireless.Service.Domain.IMEIService;
 using MelreVex.Wireless.Service.Facade.Interfaces;
-using MelreVex.Wireless.Utility;
 using MelreVex.Wireless.Windows.Controls;
 using BusinessBase;
 using Infragistics.Win.UltraWinGrid;
-using OA.Schemas;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -91,7 +76,7 @@ namespace MelreVex.Manage.Product
                 if (this.productController.Collection == null) return false;
                 FLCollection cascadeChanges = this.productController.Collection.GetChanges();
                 // Only the first changed item's state is checked.
-                return cascadeChanges != null && cascadeChanges.Count > 0 && cascadeChanges[0].ItemState != ItemState.None;
+                return cascadeChanges != null && cascadeChanges.Count > 0 && cascadeChanges[0].ItemState != ItemStateEnum.None;
             }
 
         }
@@ -225,7 +210,7 @@ namespace MelreVex.Manage.Product
                 string eMsg = null;
                 if (this._isFileHostingEnabled)
                 {
-                    if (!this.imageChooser.ValidateData(ref eMsg))
+                    if (!this.imageChooser.ValidateData(out eMsg))
                     {
                         this.tabControl1.SelectedTab = this.tabPagePhotos;
                         MessageBox.Show(eMsg, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -452,7 +437,7 @@ namespace MelreVex.Manage.Product
                     productID = ((Ps_ProductsItem)((FLCollection)message.GetValue("ProductSave"))[0]).ID;
                     // ItemState is tested as flags. Only a new product takes the ID that the
                     // server returned.
-                    if ((ItemState.New & CurrentProduct.ItemState) != ItemState.None)
+                    if ((ItemStateEnum.New & CurrentProduct.ItemState) != ItemStateEnum.None)
                     {
                         try
                         {

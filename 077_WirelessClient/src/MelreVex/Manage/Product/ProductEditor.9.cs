@@ -1,47 +1,15 @@
-using MelreVex.Client.BusinessUI.UIServices.Products;
-using Business.Abstract;
 using Business.Entities.Product;
 using BusinessBase;
 using MelreVex.Business;
-using MelreVex.Business.Exchange;
 using MelreVex.Contract;
-using MelreVex.Documents.UI.Base;
-using MelreVex.Documents.UI.Domain.Purchase;
-using MelreVex.Manage.Product.Features;
-using MelreVex.Manage.Product.Pricing;
-using MelreVex.Service;
-using MelreVex.Service.Facade.AuxClasses;
-using MelreVex.Service.Facade.Common;
-using MelreVex.SystemConfiguration;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business.DataServices;
 using MelreVex.Wireless.Business.Entities;
 using MelreVex.Wireless.Business.Entities.Product;
-using MelreVex.Wireless.Business.Entities.RatePlan;
-using MelreVex.Wireless.Business.Exchange;
 using MelreVex.Wireless.Business2;
-using MelreVex.Wireless.Business2.Catalog;
-using MelreVex.Wireless.Business2.Communication;
-using MelreVex.Wireless.Business2.Data.Caching;
-using MelreVex.Wireless.Business2.Data.Transactions;
-using MelreVex.Wireless.Business2.Notifications;
-using MelreVex.Wireless.Business2.Platform.Invokation;
-using MelreVex.Wireless.Business2.Products;
-using MelreVex.Wireless.Business2.SecurityAccess;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Service.Facade;
 using MelreVex.Wireless.Service.Facade.Interfaces;
-using MelreVex.Wireless.Service.ServiceOperationPolicy;
-using MelreVex.Wireless.Versioning;
-using Client.Reporting;
-using Client.Sales;
 using Client.UIP;
-using Client.ValidationMachine;
-using CommonUI;
-using ClientLibrary.Resources;
-using Manage.Store.Product.ProductCatalog;
-using NEX.Client.Messaging.Services;
-using NEX.Client.Messaging.Services.Integration;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -54,115 +22,19 @@ using System.Reflection;
 using System.Windows.Forms;
 using MelreVex.Data;
 using Business;
-using Business.Entities.Product.ECommerce;
-using Business.Entities.Product.Negotiation;
-using MelreVex.Manage.Product.ProductCatalog.Views;
-using MelreVex.Service.Contract.Entries.Parameters.Product;
-using MelreVex.Service.Contract.Entries.Results.Product;
-using MelreVex.Service.Contract.Utils;
-using MelreVex.Version7.Client.Api;
-using MelreVex.Wireless.Accounting.Data;
-using MelreVex.Wireless.Business.Entities.Catalog;
-using MelreVex.Wireless.Business.Entities.DP_Import;
-using MelreVex.Wireless.Business.Entities.ECommerce;
-using MelreVex.Wireless.Business.Operations;
-using MelreVex.Wireless.Business2.Helpers;
-using MelreVex.Wireless.Business2.Transactions;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Api;
-using MelreVex.Wireless.Client.Catalog;
 using MelreVex.Wireless.Client.Common;
-using MelreVex.Wireless.Client.Common.Config;
-using MelreVex.Wireless.Client.Common.Data.Caching;
-using MelreVex.Wireless.Client.Common.Data.Common;
-using MelreVex.Wireless.Client.Common.Data.Server;
-using MelreVex.Wireless.Client.Common.ExcelReport;
-using MelreVex.Wireless.Client.Common.MembershipAndRoleManagement;
-using MelreVex.Wireless.Client.Common.ResourceManager;
-using MelreVex.Wireless.Client.Common.Security;
-using MelreVex.Wireless.Client.Common.Server;
-using MelreVex.Wireless.Client.Common.Transactions;
-using MelreVex.Wireless.Client.Controls.UIHelper;
-using MelreVex.Wireless.Client.ExcelReport;
-using MelreVex.Wireless.Client.Resources;
-using MelreVex.Wireless.Client.Utility;
-using MelreVex.Wireless.Client.WirelessFormsManager;
-using MelreVex.Wireless.Client.WirelessFormsRegistry;
-using MelreVex.Wireless.Common.BasicException;
-using MelreVex.Wireless.ECommerce;
-using MelreVex.Wireless.ECommerce.Messaging;
-using MelreVex.Wireless.ECommerce.ProductData;
-using MelreVex.Wireless.Messaging.Packets;
-using MelreVex.Wireless.Messaging.Packets.UM;
-using MelreVex.Wireless.Migration;
-using MelreVex.Wireless.Persistent;
-using MelreVex.Wireless.Resources;
-using MelreVex.Wireless.Service.BackgroundServices;
-using MelreVex.Wireless.Service.Business.Entities.Fidelity;
-using MelreVex.Wireless.Service.Business.Entities.Product;
-using MelreVex.Wireless.Service.Business.Entities.User;
-using MelreVex.Wireless.Services.MessageServices.DataService.BusinessData;
-using MelreVex.Wireless.Services.MessageServices.ECommerceDataService.BusinessData;
-using MelreVex.Wireless.Services.MessageServices.SalesSecurity.DataServices.BusinessData;
-using MelreVex.Wireless.Utility;
-using MelreVex.Wireless.Utility.Comparers;
-using MelreVex.Wireless.Utility.Config;
-using MelreVex.Wireless.Utility.Exceptions;
-using MelreVex.Wireless.Utility.FrameworkEx;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
-using Manage.Store.Product;
-using Manage.Store.Product.ECommerce.ProductDetails;
-using Manage.Store.Product.EditorServicePlan;
-using Manage.Store.Product.EditorServicePlan.Data;
-using Manage.Store.Product.EditorServicePlan.Logic;
-using Manage.Store.Product.Features;
-using Manage.Store.Product.Features.BusinessLayer;
-using Manage.Store.Product.PlanPricing;
-using Modules.PhysicalGoods.Products;
 using WirelessClient;
-using WirelessClient.BillingServicesDataSetTableAdapters;
 using WirelessClient.Manage.Products;
-using WirelessClient.ReleaseHotSpot;
 using DaldeNo.Api;
 using ValnoLia.Client.ProductCatalog;
-using ValnoLia.Client.ProductCatalog.UIServices.Ecommerce;
-using ValnoLia.Client.ProductCatalog.UIServices.SerialNumbers;
-using ValnoLia.Contract.PriceLevel.v2110;
-using ValnoLia.Contract.Product.v2110;
-using ValnoLia.Contract.UiLinkGenerator.v2110;
-using ValnoLia.Data.v2002;
 using ValnoLia.Service.Contract;
-using Client.Common;
-using Client.Common.WPF.Controls;
-using Client.Common.WPF.Editors.Base;
-using Client.Common.WPF.Enums;
-using Client.Common.WPF.Models;
-using Client.Common.WPF.PriceLevel;
-using Client.Common.WPF.PriceLevel.Controls;
-using Client.Common.WPF.PriceLevel.Services;
-using Client.Common.WPF.PriceLevel.ViewModel;
-using Client.Common.WPF.Validation;
-using Client.Common.WPF.Validation.Controls.MPIN;
-using Client.Common.WPF.ViewModels;
 using System.Windows.Markup;
-using ValnoLia.Client.ProductCatalog.Pricing;
-using ValnoLia.Client.PriceLevel.ViewModels;
-using ValnoLia.Client.Samsung.Widgets;
-using ValnoLia.Contract.ProductSamsung.v2110;
-using wireless.contract.extensions.v2110;
-using ValnoLia.Contract.ProductCatalog;
-using Client.CSR.ProductEntry.UserControls;
-using Client.CSR.ProductEntry.UserControls.SerialManagementOptions;
-using Client.CSR.ProductEntry.UserControls.ServicePlanDetails;
-using Industry.Client.ProductCatalogFG;
-using Industry.Client.ProductCatalogFG.Pricing;
-using Modules.PhysicalGoods.Products.Warranties;
-using Client.CSR.UserControls.PlanPriceDetails.ViewModels;
-using Ts.Entities.Product;
 using BeforeExitEditModeEventArgs = Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs;
 namespace MelreVex.Manage.Product
 {
@@ -175,8 +47,8 @@ namespace MelreVex.Manage.Product
         {
             var productManager = new ProductManager(ApplicationClient.Instance);
             productManager.EnableSelect();
-            productManager.Initialize();
-            productManager.SetSystemCategory(ProductSystemCategories.SimCard_Value); //Select only Sim Card category
+            productManager.Initialize(null);
+            productManager.SetSystemCategory(ProductSystemCategories.SimCard_Value, false); //Select only Sim Card category
             // The list is already filtered to SIM cards, but the selected item's SystemCategory
             // must also be 2 before it is linked.
             if (productManager.ShowDialog(this) == DialogResult.OK && ((Ps_ProductsItem)productManager.SelectedItem).SystemCategory == 2) //Anything could happened...
@@ -336,7 +208,7 @@ namespace MelreVex.Manage.Product
                     var storeID = (int)miscItem.StoreFK.ForeignKeyID;
                     var servicePlanID = row.ServicePlan_ID;
                     var productID = CurrentProduct.ID;
-                    row.ServicePlans = ServicePlanManager.Instance.GetServicePlanOptionsByCarrier(storeID, servicePlanID, productID);
+                    row.ServicePlans = MelreVex.Wireless.Business2.ServicePlanManagements.ServicePlanManager.Instance.GetServicePlanOptionsByCarrier(storeID, servicePlanID, productID);
                 }
 
                 servicePlanManagment.SetServicePlans(row.ServicePlans, GetCarrier(row.Carrier_ID), row);
@@ -684,7 +556,7 @@ namespace MelreVex.Manage.Product
                     case DialogResult.No:
                         // Only items that already existed are rolled back. A newly inserted item
                         // is left as is and is simply dropped with the form.
-                        if ((itemBackup.ItemState & DataSetItemState.Inserted) == 0)
+                        if ((itemBackup.ItemState & ItemStateEnum.New) == 0)
                         {
                             itemBackup.RollBackChanges();
                             itemBackup.EndEdit();
