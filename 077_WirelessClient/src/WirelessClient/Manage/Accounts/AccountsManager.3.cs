@@ -1,27 +1,13 @@
 namespace WirelessClient.Manage.Accounts
 {
     using NorneMex;
-    using ValnoLia.Client.Contracts.Financial;
     using ValnoLia.Client.CreditChecks.Pull;
-    using ValnoLia.Common.UI;
-    using ValnoLia.Contract.Converters.NationalAccount;
-    using ValnoLia.Contract.Converters.Vendor;
-    using ValnoLia.Contract.Exceptions.WarningPurchase;
-    using ValnoLia.Documents.Client.Contract;
-    using ValnoLia.Client.Process.NationalAccount;
-    using ValnoLia.DataSource.NationalAccounts;
-    using ValnoLia.Contract.Exceptions.NationalAccount;
-    using ValnoLia.Client.Utils;
     using ValnoLia.Contract.Extensions;
     using ValnoLia.Contract.Extensions.Configuration;
-    using ValnoLia.Contract.Filter;
-    using ValnoLia.Contract.Printers;
     using MelreVex.Wireless.Client;
     using MelreVex.Wireless.Client.Client;
     using MelreVex.Wireless.Client.Client.Interfaces;
-    using MelreVex.Wireless.Client.UIProcess;
     using MelreVex.Wireless.Contract;
-    using MelreVex.Wireless.Contract.Constants;
     using MelreVex.Wireless.Windows.Controls;
     using global::ValnoLia;
     using global::ValnoLia.Client.Manager;
@@ -37,33 +23,21 @@ namespace WirelessClient.Manage.Accounts
     using System.Linq;
     using System.Threading;
     using System.Windows.Forms;
-    using WirelessClient.Shared;
     using WirelessClient.UIProcess;
     using wscommon;
     using WW.Common.Data;
     using ApplicationClient = MelreVex.Wireless.Client.ApplicationClient;
     using ValnoLia;
     using System.Net.Mime;
-    using ValnoLia.Contract.Exceptions.Payments;
-    using ValnoLia.Contract.Vendor;
 
-    using ValnoLia.Client.Reporting.Fun;
-    using ValnoLia.Contract.Process.CommissionBatch;
-    using ValnoLia.Client.Reporting;
-    using ValnoLia.Client.Contracts;
 
     using ValnoLia.Client;
-    using ValnoLia.PriceBook.Contract.Repository;
 
     using ValnoLia.Contract.Extensions;
-    using ValnoLia.Contract.Extensions.PresentationServices;
     using ValnoLia.Contract.Extensions.Wireless.UIP.Accounts;
-    using ValnoLia.Contract.Extensions.Wireless.UIP.Customer;
 
-    using ValnoLia.Contract.Sales.Repository;
     using global::ValnoLia.Contract.Core;
     using global::ValnoLia.Contract.Sales.Repository.SimpleTerm;
-    using WirelessContract.Packeges;
 
     public partial class AccountsManager : WirelessBaseForm, ISearchPage, ValnoLia.Contract.Extensions.Wireless.UIP.Accounts.IAccountsManager
     {

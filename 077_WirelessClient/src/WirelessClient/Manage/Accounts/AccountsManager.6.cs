@@ -10,21 +10,17 @@ using System.Threading;
 using System.Windows.Forms;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Client.Interfaces;
-using MelreVex.Wireless.Client.Alreren;
 using MelreVex.Wireless.Client.Sales;
 using MelreVex.Wireless.Contract;
-using MelreVex.Wireless.Controls;
 using Infragistics.Win.UltraWinGrid;
 using WirelessClient.CommonLibrary;
 using WirelessClient.CommonLibrary.Permissions;
 using WirelessClient.Framework;
-using WirelessClient.Manage.Accounts.Customers;
 using WirelessClient.Manage.Sales;
 using WirelessClient.UIProcess;
 using WW.Common.Data;
 using wscommon;
 
-using Client.ClientListenerFace;
 using MelreVex.Wireless.Documents.Sales;
 
 namespace WirelessClient.Manage.Accounts {

@@ -5,22 +5,16 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using wscommon;
-using wsinterfaces;
-using wsResourcesLib;
 
 using WW.Common.Data;
 
 using MelreVex.Business;
 using MelreVex.Wireless.Business.Dictionaries;
-using ValnoLia.Contract.StockViewer;
-using ValnoLia.Contract.StockViewer.Facade;
 
 using MelreVex.DataValidation.Interfaces;
 
 using MelreVex.Wireless.Documents.Sales;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Service.Facade.Common;
-using MelreVex.Wireless.Documents.Sales.Interfaces;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 

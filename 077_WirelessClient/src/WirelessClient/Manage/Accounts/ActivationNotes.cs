@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using NorneMex;
-using DataValidation.Common;
 using DataValidation.Controls;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;

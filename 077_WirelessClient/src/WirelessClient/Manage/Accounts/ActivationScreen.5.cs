@@ -10,26 +10,15 @@ using wscommon;
 using wscommon.UserAccessControl;
 using MelreVex.Common;
 using MelreVex.DataValidation.Interfaces;
-using MelreVex.Tools.Logging;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common.Forms;
-using MelreVex.Wireless.Client.Manager.CashRegister;
 using MelreVex.Wireless.Client.Products;
-using MelreVex.Wireless.DataValidation;
-using MelreVex.Wireless.Server.DataSetBase;
 using MelreVex.Wireless.UIP;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using WirelessClient.UIProcess;
 using WirelessClient.Manage.Products;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using MelreVex.Wireless.Components.DataValidation.Mexico;
-using MelreVex.Wireless.Enums;
-using MelreVex.Wireless.Enums.StaticQueryNames;
-using MelreVex.Wireless.UIP.DataLookups;
-using WirelessClient.Manage.Products.SingleProduct;
-using MelreVex.Wireless.Client.Carriers;
-using MelreVex.Wireless.Enums.Business;
 
 namespace WirelessClient.Manage.Accounts
 {

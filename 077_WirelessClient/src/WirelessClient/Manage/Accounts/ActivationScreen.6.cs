@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using WirelessClient.CommonLibrary.FFMessageBox;
 using WirelessClient.CommonLibrary.Permissions;
-using S3 = ValnoLia.Wireless.Client.Common.Search.SearchCriteria3;
 
 
 using WirelessClient.UIProcess;
@@ -19,15 +17,12 @@ using WirelessClient.Manage.Inventory;
 using WW.Common.Data;
 using MelreVex.Business;
 using MelreVex.Wireless.Client;
-using ValnoLia.Client.Modules.Helpers;
 using System.Text;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Client.Products;
 using ValnoLia.Client.ProductCatalog;
-using ValnoLia.Client.ProductCatalog.PlanOptions;
 using System.Linq;
 using ValnoLia.Client.Chromium;
-using Ctr = ValnoLia.Wireless.Client.Products;
 
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Business2;

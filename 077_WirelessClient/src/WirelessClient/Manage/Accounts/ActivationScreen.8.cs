@@ -1,22 +1,12 @@
 using System;
 using System.Windows.Forms;
-using MelreVex.Wireless.Service.Facade.Common;
-using MelreVex.Wireless.Client.Customers;
 using System.IO;
 using MelreVex.Wireless.Client.Common;
-using MelreVex.DataValidation.Scanner;
 using System.Diagnostics;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using MelreVex.DataValidation;
-using MelreVex.DataValidation.Attributes;
-using MelreVex.DataValidation.Common;
-using MelreVex.DataValidation.Enums;
 using MelreVex.DataValidation.Interfaces;
-using MelreVex.DataValidation.Resources;
-using MelreVex.DataValidation.Validators;
-using Service.Facade.Interfaces.Sales;
-using Service.Facade.Interfaces.WirelessManagements;
 
 using Infragistics.Win.Misc;
 using WirelessClient.UIProcess;

@@ -8,14 +8,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using cltcommon = WirelessClient.CommonLibrary ;
-using wsbusiness = Wireless.Business;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Business.Properties;
-using MelreVex.Wireless.Business.Accessory;
-using MelreVex.Wireless.Client.Manage;
-using MelreVex.Wireless.Client.Interfaces;
-using MelreVex.Wireless.Client.TransferObjects;
 using WirelessClient.CommonLibrary.Permissions;
 using MelreVex.Wireless.Documents.Sales;
 using NorneMex;
@@ -24,12 +18,10 @@ using Timeout = System.Threading.Timeout;
 using ThreadState = System.Threading.ThreadState;
 using WirelessClient.Properties;
 using MelreVex.Manage.Product;
-using MelreVex.Wireless.Service.Facade.Common;
 using MelreVex.Wireless.Client.Sales;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Service;
 
-using MelreVex.Wireless.Business.Interfaces;
 using MelreVex.DataValidation.Interfaces;
 using Resources = WirelessClient.Properties.Resources;
 

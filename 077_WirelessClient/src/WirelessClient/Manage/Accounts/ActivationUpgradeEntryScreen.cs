@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common;
 using MelreVex.Wireless.Business2;
-using MelreVex.Wireless.Business2.MultiPackagesServices;
 using WirelessClient.Manage.Accounts;
 using WirelessClient.Properties;
 using WW.Common.Data;
@@ -14,7 +13,6 @@ using WW.Common.Data;
 using wscommon;
 
 using MelreVex.Wireless.UIP;
-using WirelessClient.Manage.Mngt;
 
 using Infragistics.Win;
 
@@ -22,7 +20,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
-using MelreVex.Wireless.Business2.Extensions;
 
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 

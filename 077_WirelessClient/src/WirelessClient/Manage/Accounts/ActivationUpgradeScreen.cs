@@ -14,7 +14,6 @@ using Infragistics.Win.UltraWinGrid;
 using WirelessClient.CommonLibrary.Permissions;
 
 using WW.Common.Data;
-using WirelessClient.Common;
 
 using wscommon;
 

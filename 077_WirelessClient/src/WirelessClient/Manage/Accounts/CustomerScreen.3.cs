@@ -21,9 +21,6 @@ using WirelessClient.Manage.Accounts;
 
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.ApplicationPermissions;
-using WirelessClient.Forms.Reports;
-using MelreVex.Client.Utils;
 using WW.Common.Data;
 
 namespace WirelessClient.Manage.Accounts

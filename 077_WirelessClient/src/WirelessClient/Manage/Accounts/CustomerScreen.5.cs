@@ -5,27 +5,18 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using Client.UIPFramework;
 
 using wscommon;
-using wscommon.Security;
 using wscommon.UserAccessControl;
-using wscommon.BaseBusinessEntity;
 
 using BusinessBase;
 
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Dictionaries;
-using MelreVex.Wireless.Business.Inventory;
-using MelreVex.Wireless.Business.Security;
-using MelreVex.Wireless.Classes;
 using MelreVex.Wireless.Client;
-using ValnoLia.ContractService;
 using MelreVex.Wireless.Contracts;
 using MelreVex.Wireless.Service;
-using MelreVex.Wireless.WinClient.AccountsScreens;
 
-using MelreVex.Client.Document;
 using WirelessClient.Manage;
 
 
@@ -36,19 +27,9 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.Misc;
 using WW.Common.Data;
-using ValnoLia.Contract.DataSets;
-using ValnoLia.BillPaymentRetailContract.Business.Dictionaries;
-using ValnoLia.StockViewerContract.DTO;
-using WW.DataLayer.Text;
-using WW.DataLayer;
 using System.Data.SqlClient;
-using WirelessClient.Manage.Dictionaries;
 using ValnoLia.Documents.Common;
-using QUAVONIX.DataLayer.Common;
-using MelreVex.Wireless.WinClient.InventoryItem;
 using ValnoLia.Client.BillPayment;
-using ValnoLia.ValnoLiaModuleCommonRetail.UIObjects.RetailUI;
-using QUAVONIXIndustry;
 
 namespace WirelessClient.Manage.Accounts
 {

@@ -14,24 +14,14 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 
 using WirelessClient.UIProcess;
-using WirelessClient.GeneratedSource;
 
 using BusinessBase;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business;
-using EvveZo.Platform.FL;
-using EvveZo.Platform.FL.Exceptions;
-using MelreVex.Wireless.Utility;
 using MelreVex.Wireless.Service;
-using WirelessClient.Common;
-using DataValidationInterface;
-using ValnoLia.MessagingInterface;
-using BrariTor.Contract.DataModel;
-using MelreVex.Wireless.Service.MessagingServiceFacade;
 using WirelessClient.Tools;
 using WirelessClient.Properties;
-using MelreVex.Client.DailyNumericCode;
 
 namespace WirelessClient.Manage.Accounts
 {

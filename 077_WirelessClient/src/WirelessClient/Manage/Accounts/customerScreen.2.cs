@@ -9,22 +9,17 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
 
-using ClientLibrary.DataValidation.Controls;
 
-using wsmessages = MelreVex.Wireless.Messages;
 
 using WW.Common.Data;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Windows.Controls;
-using MelreVex.Modules.Contract;
-using MelreVex.Client.CreditChecks.WinControls;
 using ValnoLia.Client.Modules.Customer;
 
 using NorneMex;
 
 namespace WirelessClient.Manage.Accounts
 {
-    using UIP;
     using MelreVex.Wireless.UIP.Locations;
     
 	/// <summary>

@@ -2,17 +2,13 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using ValnoLia.DataExtension;
 using System.Data.SqlClient;
 //Additional libraries
 using QUAVIRA.SimpleWebBrowser;
 using AxSHDocVw;
 using mshtml;
 using WirelessClient.Manage.Accounts.Carriers;
-using AccountsX.Carrier;
 using WirelessClient.Manage.Accounts;
-using WirelessClient.Sale.Shared;
-using AccountsX.Manage;
 using wscommon;
 #endregion
 namespace WirelessClient.Manage.Accounts.Carriers 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using AxSHDocVw;
 using QUAVIRA.SimpleWebBrowser;
 using wscommon;
-using wirelessnet;
 
 namespace WirelessClient.Manage.Accounts.Carriers
 {

@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using mshtml;
 using AxSHDocVw;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Vendors;
 using QUAVIRA.SimpleWebBrowser;
 using WW;
-using Support.UI;
 using System.Runtime.Remoting;
 
 namespace WirelessClient.Manage.Accounts.Carriers
