@@ -26,7 +26,7 @@ namespace WirelessClient.Manage.Accounts
     using WirelessClient.UIProcess;
     using wscommon;
     using WW.Common.Data;
-    using ApplicationClient = MelreVex.Wireless.Client.ApplicationClient;
+    using ApplicationClient = WirelessClient.ApplicationClient;
     using ValnoLia;
     using System.Net.Mime;
 
@@ -56,7 +56,7 @@ namespace WirelessClient.Manage.Accounts
                 request.addParameter("FieldValue", customerIdStr);
                 // The trailing comma is appended to the comma-separated list of stores allowed for
                 // viewing customers, so the list always ends with a separator.
-                request.addParameter("CurrentStoreID", this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
+                request.addParameter("CurrentStoreID", this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new wscommon.UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
                 request.addParameter("ActiveStoreID", (long)ApplicationClient.GetCurrentStoreIdentity());
                 request.addReturnTable("customers");
                 var isMultiThreaded = ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded;
@@ -110,7 +110,7 @@ namespace WirelessClient.Manage.Accounts
             RequestMessage request1 = new RequestMessage("sp_execute", "spFindCustomer");
             request1.addParameter("FieldName", "LAST_NAME");
             request1.addParameter("FieldValue", txtSearchValue.Text);
-            request1.addParameter("CurrentStoreID", this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
+            request1.addParameter("CurrentStoreID", this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new wscommon.UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
             request1.addParameter("ActiveStoreID", (long)ApplicationClient.GetCurrentStoreIdentity());
             request1.addReturnTable("customers");
             bool multiThreaded = ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded;
@@ -137,7 +137,7 @@ namespace WirelessClient.Manage.Accounts
             RequestMessage request2 = new RequestMessage("sp_execute", "spFindCustomer");
             request2.addParameter("FieldName", "COMPANY_NAME");
             request2.addParameter("FieldValue", txtSearchValue.Text);
-            request2.addParameter("CurrentStoreID", this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
+            request2.addParameter("CurrentStoreID", this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new wscommon.UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
             request2.addParameter("ActiveStoreID", (long)ApplicationClient.GetCurrentStoreIdentity());
             request2.addReturnTable("customers");
             multiThreaded = ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded;

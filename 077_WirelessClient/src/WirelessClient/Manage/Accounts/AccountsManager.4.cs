@@ -35,7 +35,7 @@ namespace WirelessClient.Manage.Accounts
       {
         if (this.dgAccounts.Selected.Rows.Count == 0)
         {
-          MessageBox.Show(ResManager.GetString(((int)ResourceMessage.MsgListNeedItemSelection))
+          MessageBox.Show(ResManager.GetString(ResourceMessage.MsgListNeedItemSelection)
             , ResManager.DefaultMessageCaption
             , MessageBoxButtons.OK
             , MessageBoxIcon.Information);
@@ -64,8 +64,8 @@ namespace WirelessClient.Manage.Accounts
         // (Yes) and starting a blank activation for the customer (No).
         if (dgActivations.Selected.Rows.Count > 0)
         {
-          if (MessageBox.Show(this, ResManager.GetString((int)ResourceMessage.MsgBoxNewLineSameCustomerPrompt)
-            , ResManager.GetString((int)ResourceMessage.MsgCaptionAttention)
+          if (MessageBox.Show(this, ResManager.GetString(ResourceMessage.MsgBoxNewLineSameCustomerPrompt)
+            , ResManager.GetString(ResourceMessage.MsgCaptionAttention)
             , MessageBoxButtons.YesNo
             , MessageBoxIcon.Question) == DialogResult.Yes)
           {
@@ -147,7 +147,7 @@ namespace WirelessClient.Manage.Accounts
     {
       if (dgActivations.Selected.Rows.Count == 0)
       {
-        MessageBox.Show(ResManager.GetString(((int)ResourceMessage.MsgListNeedItemSelection))
+        MessageBox.Show(ResManager.GetString(ResourceMessage.MsgListNeedItemSelection)
           , ResManager.DefaultMessageCaption
           , MessageBoxButtons.OK
           , MessageBoxIcon.Information);
@@ -156,7 +156,7 @@ namespace WirelessClient.Manage.Accounts
 
       if (dgAccounts.Selected.Rows.Count == 0)
       {
-        MessageBox.Show(ResManager.GetString(((int)ResourceMessage.MsgListNeedItemSelection))
+        MessageBox.Show(ResManager.GetString(ResourceMessage.MsgListNeedItemSelection)
           , ResManager.DefaultMessageCaption
           , MessageBoxButtons.OK
           , MessageBoxIcon.Information);
@@ -170,7 +170,7 @@ namespace WirelessClient.Manage.Accounts
 
         if (applicationClient.MyPermissionManager.DataByLocationPermission(new wscommon.UserAccessControl.ItemSignature(ITEM_VIEW_ACTIVATIONS), Convert.ToInt32(drActivationSelected.Cells["StoreID"].Value)) == wscommon.UserAccessControl.PermissionManager.ACCESS_LEVEL.None)
         {
-          MessageBox.Show(ResManager.GetString(((int)ResourceMessage.MsgAccessToLineDenied), Convert.ToString(drActivationSelected.Cells["Nick"].Value)));
+          MessageBox.Show(ResManager.GetString((ResourceMessage.MsgAccessToLineDenied), Convert.ToString(drActivationSelected.Cells["Nick"].Value)));
           return;
         }
 
@@ -585,7 +585,7 @@ namespace WirelessClient.Manage.Accounts
 
       if (dgAccounts.Selected.Rows.Count == 0)
       {
-        MessageBox.Show(ResManager.GetString(((int)ResourceMessage.MsgListNeedItemSelection))
+        MessageBox.Show(ResManager.GetString(ResourceMessage.MsgListNeedItemSelection)
           , ResManager.DefaultMessageCaption
           , MessageBoxButtons.OK
           , MessageBoxIcon.Information);
@@ -597,7 +597,7 @@ namespace WirelessClient.Manage.Accounts
       String fName = (drSelected.Cells["FirstName"].Value == null || drSelected.Cells["FirstName"].Value == System.DBNull.Value ? String.Empty : drSelected.Cells["FirstName"].Value.ToString());
       String lName = (drSelected.Cells["LastName"].Value == null || drSelected.Cells["LastName"].Value == System.DBNull.Value ? String.Empty : drSelected.Cells["LastName"].Value.ToString());
 
-      if (MessageBox.Show(this, ResManager.GetString(((int)ResourceMessage.MsgBoxConfirmDeleteCustomerPrompt), fName, lName)
+      if (MessageBox.Show(this, ResManager.GetString((ResourceMessage.MsgBoxConfirmDeleteCustomerPrompt), fName, lName)
         , ResManager.DefaultMessageCaption
         , MessageBoxButtons.YesNo
         , MessageBoxIcon.Question) == DialogResult.No)
@@ -658,7 +658,7 @@ namespace WirelessClient.Manage.Accounts
 
         if (rspMsg.Status == wscommon.ApplicationProtocol.DATABASE_REFERENCIAL_INTEGRITY_ERROR.ErrorCode)
         {
-          MessageBox.Show(ResManager.GetString(((int)ResourceMessage.UnableToDeleteMasterRecord))
+          MessageBox.Show(ResManager.GetString(ResourceMessage.UnableToDeleteMasterRecord)
             , ResManager.DefaultMessageCaption
             , MessageBoxButtons.OK
             , MessageBoxIcon.Information);

@@ -32,7 +32,7 @@ namespace WirelessClient.Manage.Accounts
 		{
 			public int Compare(object x, object y)
 			{
-				return Nullable.Compare(ToDate(x), ToDate(y));
+				return System.Nullable.Compare(ToDate(x), ToDate(y));
 			}
 
 			private static DateTime? ToDate(object cell)

@@ -246,7 +246,7 @@ namespace WirelessClient.Manage.Accounts
 					}
 
 					// Show
-					FormManager.ActivateForm((Form)_documentCashRegister);
+					MelreVex.Windows.Forms.FormManager.ActivateForm((Form)_documentCashRegister);
 					// The customer and the bill-to and ship-to addresses are pushed only when this
 					// is not a credit-check activation, or when it is one and the register form is
 					// still hidden after activation, so a register already open for a credit check

@@ -626,7 +626,7 @@ namespace WirelessClient.Manage.Accounts
             {
                 // When the customization flag in the first DBInfo row is set, the full name is
                 // shown if present; otherwise the short name is shown.
-                vlist.ValueListItems.Add(spo.Identity, (bool)MelreVex.Wireless.Client.ApplicationClient.dataset.ww_DBInfo.Rows[0]["IsVELTADEXCustomizationEnabled"] && !string.IsNullOrEmpty(spo.FullName) ? spo.FullName : spo.ShortName);
+                vlist.ValueListItems.Add(spo.Identity, (bool)WirelessClient.ApplicationClient.dataset.ww_DBInfo.Rows[0]["IsVELTADEXCustomizationEnabled"] && !string.IsNullOrEmpty(spo.FullName) ? spo.FullName : spo.ShortName);
             }
         }
 

@@ -16,7 +16,6 @@ using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Products;
 using MelreVex.Wireless.Client.Sales;
-using MelreVex.Wireless.Client.WirelessSystemDomain;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
@@ -651,7 +650,7 @@ namespace WirelessClient.Manage.Accounts
 
                     // If the PIN validator already holds data, the form is made visible and
                     // validated before the automatic submit.
-                    if (val?.Context?.GetData(0, ref pincode) == true)
+                    if (val?.Context?.GetData(0, out pincode) == true)
                     {
                         this.Visible = true;
                        dv.Validate();

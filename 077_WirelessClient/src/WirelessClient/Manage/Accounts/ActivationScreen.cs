@@ -28,6 +28,7 @@ namespace WirelessClient.Manage.Accounts
     using WW.Controls;
     using wscommon;
     using wscommon.UserAccessControl;
+    using Customer = MelreVex.Wireless.Business.Dictionaries.Customer;
 
     [ManagedForm]
     public partial class ActivationScreen : WirelessBaseForm, IActivation

@@ -426,8 +426,8 @@ public partial class ActivationScreen : WirelessBaseForm
             InitEmptyDealerCode();
         }
         MelreVex.Wireless.UIP.InfragisticsControls.ApplyDefaultGridSettings(this.ultraGrid1);
-        this.buttonCancel.Enabled = ApplicationClient.ItemPermission(this.signatureReturn) == wscommon.Accessible.Allow;
-        this.txtFreeText.Enabled = ApplicationClient.ItemPermission(this.signatureAccountModify) == wscommon.Accessible.Allow;
+        this.buttonCancel.Enabled = ApplicationClient.ItemPermission(ActivationScreen.signatureReturn) == wscommon.Accessible.Allow;
+        this.txtFreeText.Enabled = ApplicationClient.ItemPermission(ActivationScreen.signatureAccountModify) == wscommon.Accessible.Allow;
         // Cancelling is narrowed further: only the activation's own store can cancel, unless the
         // configuration allows returns from other shops.
         if (this.buttonCancel.Enabled)

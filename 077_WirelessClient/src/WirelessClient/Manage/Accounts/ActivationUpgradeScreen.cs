@@ -65,9 +65,9 @@ namespace WirelessClient.Manage.Accounts
 
             // Each button is registered under its own function signature. The third argument
             // differs: false for upgrade, true for edit and delete.
-            sfpManagerDG.Add(new UserAccessControl.ItemSignature("M002A001S006F001"), this.btnUpgrade, false);
-            sfpManagerDG.Add(new UserAccessControl.ItemSignature("M002A001S006F002"), this.btnEdit, true);
-            sfpManagerDG.Add(new UserAccessControl.ItemSignature("M002A001S006F003"), this.btnDelete, true);
+            sfpManagerDG.Add(new wscommon.UserAccessControl.ItemSignature("M002A001S006F001"), this.btnUpgrade, false);
+            sfpManagerDG.Add(new wscommon.UserAccessControl.ItemSignature("M002A001S006F002"), this.btnEdit, true);
+            sfpManagerDG.Add(new wscommon.UserAccessControl.ItemSignature("M002A001S006F003"), this.btnDelete, true);
 
             this.sfpManagerDG.CheckManagedItemsPermissions();
 
@@ -483,7 +483,7 @@ namespace WirelessClient.Manage.Accounts
         {
             // An empty list means the user has no store with access, so no request is sent and the
             // grid stays empty.
-            string storesWithAccess = this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new UserAccessControl.ItemSignature("M002A001S006"), false);
+            string storesWithAccess = this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new wscommon.UserAccessControl.ItemSignature("M002A001S006"), false);
 
             if (storesWithAccess.Length > 0)
             {

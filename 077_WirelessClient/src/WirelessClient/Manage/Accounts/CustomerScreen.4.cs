@@ -130,7 +130,7 @@ namespace WirelessClient.Manage.Accounts
             }
             catch (Exception exc)
             {
-                MelreVex.Wireless.Client.ApplicationClient.WriteExceptionToLog(exc);
+                WirelessClient.ApplicationClient.WriteExceptionToLog(exc);
             }
         }
 
@@ -265,7 +265,7 @@ namespace WirelessClient.Manage.Accounts
                     {
                         // Lookup failures are logged and not shown to the user; the finally block
                         // still resets the cursor and the phone fields.
-                        MelreVex.Wireless.Client.ApplicationClient.WriteExceptionToLog(Exc);
+                        WirelessClient.ApplicationClient.WriteExceptionToLog(Exc);
                     }
             }
             finally

@@ -460,7 +460,7 @@ namespace WirelessClient.Manage.Accounts
 				case "select":
 					{
 						string profileName = string.Empty;
-						int profileId = ClientLibraryLinker.Projects32Linker.GetPriceProfile(ref profileName);
+						int profileId = ClientLibraryLinker.Projects32Linker.GetPriceProfile(out profileName);
 						// A negative ID means no profile was chosen, so the current selection is
 						// kept.
 						if (profileId >= 0)

@@ -404,7 +404,7 @@ namespace WirelessClient.Manage.Accounts
 			{
 				// The similar-customer search only sees stores this user may view for this screen;
 				// the trailing comma is part of the list passed to the chooser.
-				string permissionsForStores = this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new MelreVex.Wireless.Business.UserAccessControl.ItemSignature(CustomerScreen.signatureView), false);
+				string permissionsForStores = this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new wscommon.UserAccessControl.ItemSignature(CustomerScreen.signatureView), false);
 				SimilarCustomerChooserComponent chooser = new SimilarCustomerChooserComponent();
 				DialogResult result = chooser.Open(this, permissionsForStores + ",", txtLastName.Text.Trim(), txtCompanyName.Text.Trim(), GetPhone(txtPrimaryPhone.Value.ToString().Trim()),
 					txtEmail.Text.Trim(), ssnOriginal.Trim(), type, txtDrvLicense.Text.Trim(),true);

@@ -88,18 +88,11 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 ((HTMLInputElement)document.all.item("firstName", 0)).innerText = _objCustomerScreen.txtFirstName.Text;
                 ((HTMLInputElement)document.all.item("middleInit", 0)).innerText = _objCustomerScreen.txtMI.Text;
                 ((HTMLInputElement)document.all.item("lastName", 0)).innerText = _objCustomerScreen.txtLastName.Text;
-                if (_objCustomerScreen.rbtnDrvLicense.Checked)
+                // The customer screen holds one ID, the driver's license (it has no State ID fields).
+                if (_objCustomerScreen.txtDrvLicense.Text.Trim().Length > 0)
                 {
                     ((HTMLInputElement)document.all.item("validId", 0)).innerText = _objCustomerScreen.txtDrvLicense.Text;
                     _simpleWebBrowser.FillOptionsInSelect((IHTMLSelectElement)document.all.item("state", 0), _objCustomerScreen.cbxDLState.Text);
-
-                }
-                // This check is separate from the driver's license one. If both were checked, the
-                // State ID values would be written last and take effect.
-                if (_objCustomerScreen.rbtnStateID.Checked)
-                {
-                    ((HTMLInputElement)document.all.item("validId", 0)).innerText = _objCustomerScreen.txtStateID.Text;
-                    _simpleWebBrowser.FillOptionsInSelect((IHTMLSelectElement)document.all.item("state", 0), _objCustomerScreen.cbxStateIDState.Text);
                 }
                 ((HTMLInputElement)document.all.item("streetNo", 0)).innerText = Utils.GetRegexPatternValue(_AddressNumber, _objCustomerScreen.txtAddressStreet.Text);
                 ((HTMLInputElement)document.all.item("streetName", 0)).innerText = String.Format("{0} {1}", Utils.GetRegexPatternValue(_AddressStreet, _objCustomerScreen.txtAddressStreet.Text), _objCustomerScreen.txtAddressStreet2.Text).Trim();
