@@ -16,7 +16,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinScrollBar;
 using Infragistics.Win.UltraWinToolbars;
 using WirelessClient.UIProcess;
-using Bill = MelreVex.Wireless.Client.Client.Accounting.BankReconciliation.Bill;
 using Appearance = Infragistics.Win.Appearance;
 using Timer = System.Windows.Forms.Timer;
 

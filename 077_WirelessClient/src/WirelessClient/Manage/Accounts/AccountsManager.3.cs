@@ -10,7 +10,6 @@ namespace WirelessClient.Manage.Accounts
     using MelreVex.Wireless.Contract;
     using MelreVex.Wireless.Windows.Controls;
     using global::ValnoLia;
-    using global::ValnoLia.Client.Manager;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
     using System;
@@ -36,8 +35,6 @@ namespace WirelessClient.Manage.Accounts
     using ValnoLia.Contract.Extensions;
     using ValnoLia.Contract.Extensions.Wireless.UIP.Accounts;
 
-    using global::ValnoLia.Contract.Core;
-    using global::ValnoLia.Contract.Sales.Repository.SimpleTerm;
 
     public partial class AccountsManager : WirelessBaseForm, ISearchPage, ValnoLia.Contract.Extensions.Wireless.UIP.Accounts.IAccountsManager
     {

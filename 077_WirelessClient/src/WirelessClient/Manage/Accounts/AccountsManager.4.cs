@@ -13,7 +13,6 @@ using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Windows.Controls;
 using Infragistics.Win.UltraWinGrid;
-using ActivationScreen = MelreVex.Wireless.Documents.Sales.Desktop.ActivationScreen;
 
 namespace WirelessClient.Manage.Accounts
 {

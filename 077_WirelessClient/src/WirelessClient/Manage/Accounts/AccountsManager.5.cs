@@ -10,7 +10,6 @@ using ValnoLia.Service.Alreren.Contract;
 using ValnoLia.StockViewer.Contract;
 using ValnoLia.Modules.Contract;
 using WirelessClient.CommonLibrary;
-using WirelessClient.UIP;
 using System;
 using System.Collections;
 using System.Collections.Generic;

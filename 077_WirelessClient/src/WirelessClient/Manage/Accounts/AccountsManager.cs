@@ -18,7 +18,6 @@ using NorneMex;
 using WW.Common;
 using wscommon;
 using Infragistics.Win.UltraWinToolbars;
-using sales = WirelessClient.Sales;
 using WirelessClient.Manage.Accounts;
 using wclient = WirelessClient;
 using WirelessClient.CommonLibrary.Permissions;

@@ -868,7 +868,7 @@ namespace WirelessClient.Manage.Accounts
                     if (soldInfo.Valid)
                     {
                         MelreVex.Wireless.Service.ServiceMessage message = new MelreVex.Wireless.Service.ServiceMessage();
-                        message.AddQuery("SIM", new Ps_ProductsItem(soldInfo.ProductID));
+                        message.AddQuery("SIM", new Ps_ProductsItem(soldInfo.ProductID, applicationClient.MyPermissionManager.DEFAULT_STORE));
                         BusinessBase.FLCollection products = TransportFacade.GetItems(message, null).GetValue("SIM") as BusinessBase.FLCollection;
                         if (products != null && products.Count > 0)
                         {

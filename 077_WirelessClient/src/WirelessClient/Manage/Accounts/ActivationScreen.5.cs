@@ -602,11 +602,11 @@ namespace WirelessClient.Manage.Accounts
 				foreach (CarrierContractType ct in inactiveTypes)
 					allTypes.Remove(ct);
 
-				cmbContractType.FillCombo(allTypes);
+				UltraComboBoxHelper.FillCombo(cmbContractType, allTypes, ValueListHelper.AdditionalElementType.None);
 			}
 			else
 			{
-				cmbContractType.FillCombo(carrier.ContractTypes.ContractTypes);
+				UltraComboBoxHelper.FillCombo(cmbContractType, carrier.ContractTypes.ContractTypes, ValueListHelper.AdditionalElementType.None);
 			}
 
 
@@ -660,11 +660,11 @@ namespace WirelessClient.Manage.Accounts
 			{
 				// New mode offers only active terms. Edit mode keeps inactive ones so an existing
 				// contract's term can still be shown.
-				cmbContractTerm.FillCombo(carrier.ContractTerms.ActiveContractTerms);
+				UltraComboBoxHelper.FillCombo(cmbContractTerm, carrier.ContractTerms.ActiveContractTerms, ValueListHelper.AdditionalElementType.None);
 			}
 			else
 			{
-				cmbContractTerm.FillCombo(carrier.ContractTerms.ContractTerms);
+				UltraComboBoxHelper.FillCombo(cmbContractTerm, carrier.ContractTerms.ContractTerms, ValueListHelper.AdditionalElementType.None);
 			}
 
 			CarrierContractTerm ctFirst =

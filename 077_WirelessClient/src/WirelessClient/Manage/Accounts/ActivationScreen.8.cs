@@ -129,7 +129,7 @@ namespace WirelessClient.Manage.Accounts
                 {
                     // Enter on the contract term cell must leave the selection alone, so that
                     // Enter can finish editing that cell.
-                    if (((ColumnBase)ultraGrid1.ActiveCell.Column).Key == "ContractTermID")
+                    if (ultraGrid1.ActiveCell.Column.Key == "ContractTermID")
                     {
                         // Bug#5589 We do not want to change the state of the option to
                         // selected on pressing the enter, when the active cell is ContractTermID.

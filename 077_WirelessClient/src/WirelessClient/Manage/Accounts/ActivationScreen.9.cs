@@ -307,7 +307,7 @@ namespace WirelessClient.Manage.Accounts
 					}
 					this.Show();
 					SerialProductSelector sp = new SerialProductSelector(this.applicationClient, new DataView(this.dataset.vw_SerialItemInventoryLookup.Copy()));
-					sp.OnSelectSerialProductEvent += new OnSelectSerialProductDelegate(this.OnMultipleESNSelectResponse);
+					sp.OnSelectSerialProductEvent += new MelreVex.Business.OnSelectSerialProductDelegate(this.OnMultipleESNSelectResponse);
 					sp.SelectCanceled += new EventHandler(screenESN_SelectCanceled);
 					sp.Closed += new EventHandler(screenESN_Closed);
 					this.DoModal(sp);
@@ -428,7 +428,7 @@ namespace WirelessClient.Manage.Accounts
 		private void screenESN_Closed(object sender, EventArgs e)
 		{
 			SerialProductSelector sel = (SerialProductSelector)sender;
-			sel.OnSelectSerialProductEvent -= new OnSelectSerialProductDelegate(this.OnMultipleESNSelectResponse);
+			sel.OnSelectSerialProductEvent -= new MelreVex.Business.OnSelectSerialProductDelegate(this.OnMultipleESNSelectResponse);
 			sel.SelectCanceled -= new EventHandler(screenESN_SelectCanceled);
 			sel.Closed -= new EventHandler(screenESN_Closed);
 			bEsnMultiply = false;

@@ -1340,7 +1340,7 @@ namespace WirelessClient.Manage.Accounts
 					if (si.Valid)
 					{
 						var req = new MelreVex.Wireless.Service.ServiceMessage();
-						req.AddQuery("ESN", new MelreVex.Business.Ps_ProductsItem(si.ProductID));
+						req.AddQuery("ESN", new MelreVex.Business.Ps_ProductsItem(si.ProductID, applicationClient.MyPermissionManager.DEFAULT_STORE));
 
 						BusinessBase.FLCollection productColl = TransportFacade.GetItems(req, null).GetValue("ESN") as BusinessBase.FLCollection;
 						if (productColl != null && productColl.Count > 0)

@@ -89,7 +89,7 @@ namespace WirelessClient.Manage.Accounts
                     // The list is cleared before the merge, so the grid holds only the accounts
                     // this query returned.
                     customer.PreCashAccountNumbers.Clear();
-                    customer.PreCashAccountNumbers.Merge(sm.GetValue("PreCashAccount"));
+                    customer.PreCashAccountNumbers.Merge((BusinessBase.FLCollection)sm.GetValue("PreCashAccount"));
                     // AllowNew must be set before binding, or the grid cannot offer a blank row
                     // for typing a new number.
                     customer.PreCashAccountNumbers.AllowNew = true;

@@ -346,9 +346,9 @@ namespace WirelessClient.Manage.Accounts
 
 				// ID -1 marks the no-representative entry; then the parameter is left out and the
 				// stored representative stays.
-				if ((cmbCustomers.SelectedItem != null) && ((wscommon.User)cmbCustomers.SelectedItem).ID != -1)
+				if ((cmbCustomers.SelectedItem != null) && ((MelreVex.Wireless.Business.User)cmbCustomers.SelectedItem).ID != -1)
 				{
-					message.setParameter("Representative", (long)((wscommon.User)cmbCustomers.SelectedItem).ID);
+					message.setParameter("Representative", (long)((MelreVex.Wireless.Business.User)cmbCustomers.SelectedItem).ID);
 				}										
 
 				message.setParameter("AddressStreetOne", txtAddressStreet.Text);
@@ -439,7 +439,7 @@ namespace WirelessClient.Manage.Accounts
 				wscommon.InsertMessage message = new wscommon.InsertMessage("customers", "customerID");
 				// The insert asks for the new identity value back so the response can carry the
 				// new customer's key.
-				message.ReturnType = (int)ProxyMessage.MessageReturnType.Identity;
+				message.ReturnType = wscommon.ReturnType.INSERTED;
 
 				message.setParameter("AccountType", type);
 				
@@ -503,9 +503,9 @@ namespace WirelessClient.Manage.Accounts
 					message.setParameter("CreditLimit",(long)Convert.ToInt32(string.IsNullOrEmpty(txtCreditLimit.Value.ToString()) ? "0" : txtCreditLimit.Value.ToString()));
 				}
 
-				if ((cmbCustomers.SelectedItem != null) && ((wscommon.User)cmbCustomers.SelectedItem).ID != -1)
+				if ((cmbCustomers.SelectedItem != null) && ((MelreVex.Wireless.Business.User)cmbCustomers.SelectedItem).ID != -1)
 				{
-					message.setParameter("Representative", (long)((wscommon.User)cmbCustomers.SelectedItem).ID);
+					message.setParameter("Representative", (long)((MelreVex.Wireless.Business.User)cmbCustomers.SelectedItem).ID);
 				}										
 							
 
