@@ -1,30 +1,15 @@
 namespace WirelessClient.Manage.Accounts
 {
     using NorneMex;
-    using ValnoLia.Client.Contracts.Financial;
     using ValnoLia.Client.CreditChecks.Pull;
-    using ValnoLia.Common.UI;
-    using ValnoLia.Contract.Converters.NationalAccount;
-    using ValnoLia.Contract.Converters.Vendor;
-    using ValnoLia.Contract.Exceptions.WarningPurchase;
-    using ValnoLia.Documents.Client.Contract;
-    using ValnoLia.Client.Process.NationalAccount;
-    using ValnoLia.DataSource.NationalAccounts;
-    using ValnoLia.Contract.Exceptions.NationalAccount;
-    using ValnoLia.Client.Utils;
     using ValnoLia.Contract.Extensions;
     using ValnoLia.Contract.Extensions.Configuration;
-    using ValnoLia.Contract.Filter;
-    using ValnoLia.Contract.Printers;
     using MelreVex.Wireless.Client;
     using MelreVex.Wireless.Client.Client;
     using MelreVex.Wireless.Client.Client.Interfaces;
-    using MelreVex.Wireless.Client.UIProcess;
     using MelreVex.Wireless.Contract;
-    using MelreVex.Wireless.Contract.Constants;
     using MelreVex.Wireless.Windows.Controls;
     using global::ValnoLia;
-    using global::ValnoLia.Client.Manager;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
     using System;
@@ -37,33 +22,19 @@ namespace WirelessClient.Manage.Accounts
     using System.Linq;
     using System.Threading;
     using System.Windows.Forms;
-    using WirelessClient.Shared;
     using WirelessClient.UIProcess;
     using wscommon;
     using WW.Common.Data;
-    using ApplicationClient = MelreVex.Wireless.Client.ApplicationClient;
+    using ApplicationClient = WirelessClient.ApplicationClient;
     using ValnoLia;
     using System.Net.Mime;
-    using ValnoLia.Contract.Exceptions.Payments;
-    using ValnoLia.Contract.Vendor;
 
-    using ValnoLia.Client.Reporting.Fun;
-    using ValnoLia.Contract.Process.CommissionBatch;
-    using ValnoLia.Client.Reporting;
-    using ValnoLia.Client.Contracts;
 
     using ValnoLia.Client;
-    using ValnoLia.PriceBook.Contract.Repository;
 
     using ValnoLia.Contract.Extensions;
-    using ValnoLia.Contract.Extensions.PresentationServices;
     using ValnoLia.Contract.Extensions.Wireless.UIP.Accounts;
-    using ValnoLia.Contract.Extensions.Wireless.UIP.Customer;
 
-    using ValnoLia.Contract.Sales.Repository;
-    using global::ValnoLia.Contract.Core;
-    using global::ValnoLia.Contract.Sales.Repository.SimpleTerm;
-    using WirelessContract.Packeges;
 
     public partial class AccountsManager : WirelessBaseForm, ISearchPage, ValnoLia.Contract.Extensions.Wireless.UIP.Accounts.IAccountsManager
     {
@@ -82,7 +53,7 @@ namespace WirelessClient.Manage.Accounts
                 request.addParameter("FieldValue", customerIdStr);
                 // The trailing comma is appended to the comma-separated list of stores allowed for
                 // viewing customers, so the list always ends with a separator.
-                request.addParameter("CurrentStoreID", this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
+                request.addParameter("CurrentStoreID", this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new wscommon.UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
                 request.addParameter("ActiveStoreID", (long)ApplicationClient.GetCurrentStoreIdentity());
                 request.addReturnTable("customers");
                 var isMultiThreaded = ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded;
@@ -136,7 +107,7 @@ namespace WirelessClient.Manage.Accounts
             RequestMessage request1 = new RequestMessage("sp_execute", "spFindCustomer");
             request1.addParameter("FieldName", "LAST_NAME");
             request1.addParameter("FieldValue", txtSearchValue.Text);
-            request1.addParameter("CurrentStoreID", this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
+            request1.addParameter("CurrentStoreID", this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new wscommon.UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
             request1.addParameter("ActiveStoreID", (long)ApplicationClient.GetCurrentStoreIdentity());
             request1.addReturnTable("customers");
             bool multiThreaded = ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded;
@@ -163,7 +134,7 @@ namespace WirelessClient.Manage.Accounts
             RequestMessage request2 = new RequestMessage("sp_execute", "spFindCustomer");
             request2.addParameter("FieldName", "COMPANY_NAME");
             request2.addParameter("FieldValue", txtSearchValue.Text);
-            request2.addParameter("CurrentStoreID", this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
+            request2.addParameter("CurrentStoreID", this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new wscommon.UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
             request2.addParameter("ActiveStoreID", (long)ApplicationClient.GetCurrentStoreIdentity());
             request2.addReturnTable("customers");
             multiThreaded = ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded;

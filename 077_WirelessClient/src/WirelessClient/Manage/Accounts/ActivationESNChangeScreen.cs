@@ -5,22 +5,16 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using wscommon;
-using wsinterfaces;
-using wsResourcesLib;
 
 using WW.Common.Data;
 
 using MelreVex.Business;
 using MelreVex.Wireless.Business.Dictionaries;
-using ValnoLia.Contract.StockViewer;
-using ValnoLia.Contract.StockViewer.Facade;
 
 using MelreVex.DataValidation.Interfaces;
 
 using MelreVex.Wireless.Documents.Sales;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Service.Facade.Common;
-using MelreVex.Wireless.Documents.Sales.Interfaces;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 
@@ -874,7 +868,7 @@ namespace WirelessClient.Manage.Accounts
                     if (soldInfo.Valid)
                     {
                         MelreVex.Wireless.Service.ServiceMessage message = new MelreVex.Wireless.Service.ServiceMessage();
-                        message.AddQuery("SIM", new Ps_ProductsItem(soldInfo.ProductID));
+                        message.AddQuery("SIM", new Ps_ProductsItem(soldInfo.ProductID, applicationClient.MyPermissionManager.DEFAULT_STORE));
                         BusinessBase.FLCollection products = TransportFacade.GetItems(message, null).GetValue("SIM") as BusinessBase.FLCollection;
                         if (products != null && products.Count > 0)
                         {

@@ -10,26 +10,16 @@ using WirelessClient;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
 using MelreVex.Wireless.Client.Products;
-using MelreVex.Wireless.Client.Services;
 using MelreVex.Data;
 using wscommon;
-using WW.Common.Configuration.UI;
 using WW.Common.Data;
 using MelreVex.Windows.Forms;
 using WirelessClient.UIProcess;
-using MelreVex.Client.ProductCatalog.UI;
-using Business2.UIP.ProductCatalog;
-using MelreVex.DataValidation.Eds;
-using Business2.Activations;
-using WirelessClient.Activations.Eds;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Contract.ServicePlanManagements;
 using MelreVex.Wireless.UIP;
 using ValnoLia.Documents.UI;
 using WirelessClient.Properties;
-using WW.Common.Security;
-using Business2.Security;
-using WirelessClient.Products.UI.MobileDevices;
 using MelreVex.Wireless.Business2;
 using Resources = WirelessClient.Properties.Resources;
 
@@ -256,7 +246,7 @@ namespace WirelessClient.Manage.Accounts
 					}
 
 					// Show
-					FormManager.ActivateForm((Form)_documentCashRegister);
+					MelreVex.Windows.Forms.FormManager.ActivateForm((Form)_documentCashRegister);
 					// The customer and the bill-to and ship-to addresses are pushed only when this
 					// is not a credit-check activation, or when it is one and the register form is
 					// still hidden after activation, so a register already open for a credit check

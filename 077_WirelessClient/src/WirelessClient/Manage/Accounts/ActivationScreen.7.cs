@@ -8,55 +8,23 @@ using System.Text;
 using System.Windows.Forms;
 using WirelessClient.UIProcess;
 using MelreVex.Common;
-using MelreVex.Common.Controls.Collections;
 using System.Data.SqlClient;
 using MelreVex.Wireless;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business.ActivationManagements;
-using MelreVex.Wireless.Business.OtherManagements;
 using MelreVex.Wireless.Business.Dictionaries;
-using MelreVex.Wireless.Business2.SeriaItems;
-using MelreVex.Wireless.Business.PlanOptionManagements;
-using MelreVex.Wireless.Business.SaleProduts;
-using MelreVex.Wireless.Business2.BTBInventory;
-using MelreVex.Wireless.Business2.BTBProduct;
-using MelreVex.Wireless.Business2.Models;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Products;
 using MelreVex.Wireless.Client.Sales;
-using MelreVex.Wireless.Client.SalesDocuments;
-using MelreVex.Wireless.Client.Security;
-using MelreVex.Wireless.Client.WEXService;
-using MelreVex.Wireless.Client.WirelessSystemDomain;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
 using WW.Common.Data;
-using WW.Common.Excel;
-using WW.Common.Utilities;
-using WW.LicensingAndSec;
 using Infragistics.Win.UltraWinGrid;
-using ValnoLia.Core;
-using MelreVex.Core;
 using Excel = Microsoft.Office.Interop.Excel;
-using WirelessClient.Modules;
-using WW.Wireless.Networks.Vendors.Sprint.Legacy.BAN;
-using MelreVex.Modules.Contract.Model;
-using MelreVex.Modules.Contract.Screen.EquipmentContract;
-using WW.Wireless.Data.WPDataSet.cfg.dbo;
-using WW.Wireless.Data.WPDataSet.sal.dbo;
-using WW.Wireless.Data.WPDataSet.wcm.dbo;
-using WW.Wireless.Data.WPDataSet.wprod.dbo;
-using WW.Wireless.Data.WPDataSet.wu.dbo;
-using Client.Sales;
 using ValnoLia.Modules.Contract;
-using WirelessClient.Modules.DataControllers;
-using WW.Wireless.Data.WPDataSet.account.dbo;
-using ClientLibrary;
 using System.ComponentModel.Design;
-using MelreVex.Client.PosPrinter;
 using System.Text.RegularExpressions;
 using wscommon;
 
@@ -682,7 +650,7 @@ namespace WirelessClient.Manage.Accounts
 
                     // If the PIN validator already holds data, the form is made visible and
                     // validated before the automatic submit.
-                    if (val?.Context?.GetData(0, ref pincode) == true)
+                    if (val?.Context?.GetData(0, out pincode) == true)
                     {
                         this.Visible = true;
                        dv.Validate();

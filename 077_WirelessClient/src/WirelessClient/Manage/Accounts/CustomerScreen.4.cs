@@ -3,42 +3,22 @@ using System.Data;
 using System.Windows.Forms;
 using MelreVex.Wireless.Business.Dictionaries;
 using ValnoLia.Documents.UI;
-using MelreVex.Wireless.UIProcess;
-using MelreVex.Wireless.Windows.Controls.Grid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
-using WirelessClient.Retail;
 using WirelessClient.UIProcess;
 using Infragistics.Win.UltraWinToolbars;
-using MelreVex.Wireless.Windows.Controls.Dialog;
 using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Client;
-using fonline.client;	
-using ValnoLia.PaymentCollector.UI;
-using WirelessClient.Manage.Contracts;
-using MelreVex.Wireless.LAN.Messages;
 using NorneMex;
-using MelreVex.Wireless.Client.Credit;
-using WW.Controls.ParameterBox;
-using wireless.contract.business;
-using ValnoLia.Modules.CreditChecks.Entities;
-using WW.Data;
 using WW.Common.Data;
-using ValnoLia.API.Service.Client;
 using System.Collections.Generic;
 using System.Linq;
-using ValnoLia.Modules.CreditChecks.Entities.Dictionaries;
-using MelreVex.Wireless.Report.Base;
-using MelreVex.Wireless.Communications.Protocols;
 using ValnoLia.StockViewer.Contract;
-using ValnoLia.StockViewer.Contract.Entities;
-using ValnoLia.DataAgent.Participant.Common;
 using wscommon;
 
-using WW.Localization;
 using System.Data.Common;
 
 namespace WirelessClient.Manage.Accounts
@@ -150,7 +130,7 @@ namespace WirelessClient.Manage.Accounts
             }
             catch (Exception exc)
             {
-                MelreVex.Wireless.Client.ApplicationClient.WriteExceptionToLog(exc);
+                WirelessClient.ApplicationClient.WriteExceptionToLog(exc);
             }
         }
 
@@ -285,7 +265,7 @@ namespace WirelessClient.Manage.Accounts
                     {
                         // Lookup failures are logged and not shown to the user; the finally block
                         // still resets the cursor and the phone fields.
-                        MelreVex.Wireless.Client.ApplicationClient.WriteExceptionToLog(Exc);
+                        WirelessClient.ApplicationClient.WriteExceptionToLog(Exc);
                     }
             }
             finally

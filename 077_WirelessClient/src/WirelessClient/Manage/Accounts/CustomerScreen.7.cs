@@ -14,24 +14,14 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 
 using WirelessClient.UIProcess;
-using WirelessClient.GeneratedSource;
 
 using BusinessBase;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business;
-using EvveZo.Platform.FL;
-using EvveZo.Platform.FL.Exceptions;
-using MelreVex.Wireless.Utility;
 using MelreVex.Wireless.Service;
-using WirelessClient.Common;
-using DataValidationInterface;
-using ValnoLia.MessagingInterface;
-using BrariTor.Contract.DataModel;
-using MelreVex.Wireless.Service.MessagingServiceFacade;
 using WirelessClient.Tools;
 using WirelessClient.Properties;
-using MelreVex.Client.DailyNumericCode;
 
 namespace WirelessClient.Manage.Accounts
 {
@@ -99,7 +89,7 @@ namespace WirelessClient.Manage.Accounts
                     // The list is cleared before the merge, so the grid holds only the accounts
                     // this query returned.
                     customer.PreCashAccountNumbers.Clear();
-                    customer.PreCashAccountNumbers.Merge(sm.GetValue("PreCashAccount"));
+                    customer.PreCashAccountNumbers.Merge((BusinessBase.FLCollection)sm.GetValue("PreCashAccount"));
                     // AllowNew must be set before binding, or the grid cannot offer a blank row
                     // for typing a new number.
                     customer.PreCashAccountNumbers.AllowNew = true;

@@ -9,22 +9,17 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
 
-using ClientLibrary.DataValidation.Controls;
 
-using wsmessages = MelreVex.Wireless.Messages;
 
 using WW.Common.Data;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Windows.Controls;
-using MelreVex.Modules.Contract;
-using MelreVex.Client.CreditChecks.WinControls;
 using ValnoLia.Client.Modules.Customer;
 
 using NorneMex;
 
 namespace WirelessClient.Manage.Accounts
 {
-    using UIP;
     using MelreVex.Wireless.UIP.Locations;
     
 	/// <summary>
@@ -351,9 +346,9 @@ namespace WirelessClient.Manage.Accounts
 
 				// ID -1 marks the no-representative entry; then the parameter is left out and the
 				// stored representative stays.
-				if ((cmbCustomers.SelectedItem != null) && ((wscommon.User)cmbCustomers.SelectedItem).ID != -1)
+				if ((cmbCustomers.SelectedItem != null) && ((MelreVex.Wireless.Business.User)cmbCustomers.SelectedItem).ID != -1)
 				{
-					message.setParameter("Representative", (long)((wscommon.User)cmbCustomers.SelectedItem).ID);
+					message.setParameter("Representative", (long)((MelreVex.Wireless.Business.User)cmbCustomers.SelectedItem).ID);
 				}										
 
 				message.setParameter("AddressStreetOne", txtAddressStreet.Text);
@@ -409,7 +404,7 @@ namespace WirelessClient.Manage.Accounts
 			{
 				// The similar-customer search only sees stores this user may view for this screen;
 				// the trailing comma is part of the list passed to the chooser.
-				string permissionsForStores = this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new MelreVex.Wireless.Business.UserAccessControl.ItemSignature(CustomerScreen.signatureView), false);
+				string permissionsForStores = this.applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(new wscommon.UserAccessControl.ItemSignature(CustomerScreen.signatureView), false);
 				SimilarCustomerChooserComponent chooser = new SimilarCustomerChooserComponent();
 				DialogResult result = chooser.Open(this, permissionsForStores + ",", txtLastName.Text.Trim(), txtCompanyName.Text.Trim(), GetPhone(txtPrimaryPhone.Value.ToString().Trim()),
 					txtEmail.Text.Trim(), ssnOriginal.Trim(), type, txtDrvLicense.Text.Trim(),true);
@@ -444,7 +439,7 @@ namespace WirelessClient.Manage.Accounts
 				wscommon.InsertMessage message = new wscommon.InsertMessage("customers", "customerID");
 				// The insert asks for the new identity value back so the response can carry the
 				// new customer's key.
-				message.ReturnType = (int)ProxyMessage.MessageReturnType.Identity;
+				message.ReturnType = wscommon.ReturnType.INSERTED;
 
 				message.setParameter("AccountType", type);
 				
@@ -508,9 +503,9 @@ namespace WirelessClient.Manage.Accounts
 					message.setParameter("CreditLimit",(long)Convert.ToInt32(string.IsNullOrEmpty(txtCreditLimit.Value.ToString()) ? "0" : txtCreditLimit.Value.ToString()));
 				}
 
-				if ((cmbCustomers.SelectedItem != null) && ((wscommon.User)cmbCustomers.SelectedItem).ID != -1)
+				if ((cmbCustomers.SelectedItem != null) && ((MelreVex.Wireless.Business.User)cmbCustomers.SelectedItem).ID != -1)
 				{
-					message.setParameter("Representative", (long)((wscommon.User)cmbCustomers.SelectedItem).ID);
+					message.setParameter("Representative", (long)((MelreVex.Wireless.Business.User)cmbCustomers.SelectedItem).ID);
 				}										
 							
 
