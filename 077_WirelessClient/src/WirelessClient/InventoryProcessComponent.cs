@@ -4,7 +4,6 @@ namespace WirelessClient
     using WirelessClient.Manage.Inventory;
     using WirelessClient.Manage.Products;
     using WirelessClient.Manage.Sales;
-    using ValnoLia.Client.UIP;
 
     /// <summary>
     /// Opens the inventory and catalog screens through the task manager.

@@ -4,12 +4,7 @@ namespace WirelessClient
 {
     using System;
     using System.ComponentModel;
-    using ValnoLia.Client.UIP;
-    using WirelessClient.Manage.Documents;
     using WirelessClient.Manage.Inventory;
-    using WirelessClient.Manage.Marketing;
-    using WirelessClient.Manage.Marketing.MailMerge;
-    using WirelessClient.Manage.Reports;
     using WirelessClient.Manage.Sales;
     using WirelessClient.Manage.Sales.WirelessPrePaid;
 

@@ -1,5 +1,4 @@
 using ValnoLia.Contract.Extensions.Wireless.UIP.About;
-using ValnoLia.Modules.Extension.System;
 using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;
 using System.IO;

@@ -7,16 +7,11 @@ using Infragistics.Win.UltraWinEditors;
 using System.Text;
 
 using EvbeLix.WebService;
-using wireless.contract.business.v2108;
-using MelreVex.Client.BillPayment;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Client.Common.Dialogs;
-using MelreVex.Wireless.Client.Inventory;
 using MelreVex.Wireless.Client.Sales;
-using MelreVex.Wireless.Business.Entities.PurchasingDevice;
 using MelreVex.Wireless.Business.Entities.BillPayment;
-using MelreVex.Wireless.Business.AddressBook;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Documents.Sales;

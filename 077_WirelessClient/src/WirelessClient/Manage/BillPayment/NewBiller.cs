@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using MelreVex.Wireless.Business.Entities.BillPayment;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common;
-using MelreVex.Wireless.Client.Common.Controls;
 using MelreVex.Wireless.Client.Common.Dialogs;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Service;

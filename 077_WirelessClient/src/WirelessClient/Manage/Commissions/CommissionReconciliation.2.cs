@@ -12,29 +12,20 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 
 using wscommon.UserAccessControl;
-using wscommon.UIManagement.Permissions;
 
-using MelreVex.Wireless.Client.Modules;
-using MelreVex.Wireless.Client.Common.ExtensionMethods;
 using MelreVex.Wireless.Client.Common.Dialogs;
 using MelreVex.Wireless.Client.Common.Forms;
 
-using MelreVex.Wireless.Service.Common.Commands;
 
 using WirelessClient.CommonLibrary.Permissions;
 
-using MelreVex.Wireless.ClientServer;
-using MelreVex.Wireless.ClientServer.Common;
 using MelreVex.Wireless.Business2;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Business2.CommissionTools;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.CommonLibrary;
-using MelreVex.Wireless.Client.CommonLibrary.Exceptions;
 
 using MelreVex.Wireless.UIP;
 
-using MelreVex.Wireless.Client.UIP; 
 using Excel = Microsoft.Office.Interop.Excel;
 #endregion
 

@@ -7,13 +7,9 @@ using System.Windows.Forms;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.UIP;
 using MelreVex.Wireless.Contracts.CommissionTools;
-using MelreVex.Wireless.Contracts.Sales;
 using System.Collections.Generic;
 using Infragistics.Win.UltraWinGrid;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
-using ValnoLia.Service.Contract.Service.Report;
-using ValnoLia.Service.Contract.Service.Report.Carrier;
-using wrDataAccessLibrary.DataAccess;
 using MelreVex.Wireless.Business2.CommissionTools;
 
 namespace WirelessClient.Manage.Commissions

@@ -19,12 +19,7 @@ namespace WirelessClient.Manage.Commissions
   using Excel = Microsoft.Office.Interop.Excel;
   using ExcelHelper;
   using System.Xml.Serialization;
-  using WirelessClient.Common;
-  using WirelessClient.Utility;
-  using Wireless.Client;
-  using Wireless;
   using DaldeNo.Api;
-  using Wireless.Contract.Business.v2108;
 
 	
 	partial class CommissionReconciliation

@@ -10,7 +10,6 @@ using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common.Dialogs;
-using MelreVex.Wireless.Client.Query;
 using MelreVex.Wireless.Client.Common.Forms;
 using Infragistics.Win;
 using DPUruNet;

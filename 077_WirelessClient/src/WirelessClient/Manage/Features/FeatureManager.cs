@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValnoLia.Documents.UI.Core;
 using MelreVex.Wireless.Business.Entities.Product;
-using DataType;
 using MelreVex.Wireless.Client;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;

@@ -6,21 +6,13 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO;
-using WirelessClient.ControlsSetup;
 using WirelessClient.CommonLibrary.Permissions;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.AppStyling;
 using System.Drawing.Printing;
-using ValnoLia.Service.Contract.Modules.Inventory;
 using WW.Common.Data;
 using MelreVex.Wireless.Client;
 using wscommon;
-using WirelessClient.CommonLibrary.Security;
-using QUAVIRA.Misc.Objects;
-using ValnoLia.Modules.Common;
-using ValnoLia.Client.WirelessControls;
-using ValnoLia.Client.Brirenix.Report;
-using ValnoLia.Client.Brirenix.AlreRen;
 using ValnoLia.Documents.UI.Core;
 
 namespace WirelessClient.Manage.Sales

@@ -5,7 +5,6 @@ using System.IO;
 using System.Threading;
 
 using wscommon;
-using wsmessages;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Documents.Sales;
 using WW.Common.Data;

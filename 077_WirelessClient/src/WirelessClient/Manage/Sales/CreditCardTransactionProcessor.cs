@@ -1,5 +1,3 @@
-using MelreVex.Client.Modules;
-using MelreVex.Documents.Sales;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Documents.Sales;
 using Service.Facade.Interfaces.Business.Entities.Sales;

@@ -13,10 +13,8 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 
-using ValnoLia.BinAndGradeCodes.Contract;
 using MelreVex.Wireless.Business.Entities.Product;
 
-using MelreVex.Wireless.Business.Entities.Stores;
 using ValnoLia.Modules.Contract;
 using MelreVex.Business;
 using MelreVex.Wireless.Client;
@@ -24,7 +22,6 @@ using MelreVex.Wireless;
 using ValnoLia.Client.ProductCatalog;
 using MelreVex.Wireless.Windows.Controls;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Contract.ScannedDocuments;
 using wscommon;
 
 using ValnoLia.Documents.UI.Coordinator;

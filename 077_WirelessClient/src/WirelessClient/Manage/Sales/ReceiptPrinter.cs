@@ -22,13 +22,12 @@ using ValnoLia.Client.PosPrinter;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Business.Entities.ContractGeneration;
-using Service.Facade.Interfaces.Business.Entities.MasterData;
 using MelreVex.Wireless.Business2.Reports;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using WirelessClient.Manage.Sales.Dialogs;
 using wscommon;
 using MelreVex.Wireless.Service.Facade.Interfaces;
+using PaymentType = MelreVex.Wireless.Documents.Sales.RegisterSaleSlip.PAYMENT_TYPES;
 
 namespace WirelessClient.Manage.Sales
 {

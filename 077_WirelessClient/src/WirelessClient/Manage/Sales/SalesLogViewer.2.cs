@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Excel = Microsoft.Office.Interop.Excel;
 using ValnoLia.Documents.UI.Base;
-using MelreVex.Wireless.UIP.Sales;
 
 using ActiveDataContext = WirelessClient.DatabaseAccess.ActiveDataContext;
 using System.Linq.Expressions;

@@ -12,8 +12,6 @@ using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Business.Dictionaries;
-using MelreVex.Wireless.Business.Manage.JobManager;
-using MelreVex.Wireless.Business.Manage;
 using WW.Common.Data;
 using WirelessClient;
 using wscommon;

@@ -15,7 +15,6 @@ using WirelessClient.Properties;
 using WW.Common.Data;
 using wscommon;
 using ValnoLia.Documents.Common;
-using ValnoLia.Documents.UI.Common.Extenions;
 using ValnoLia.Client.ProductCatalog;
 using ValnoLia.Contract.Coupons;
 using ValnoLia.Documents.UI.Core;

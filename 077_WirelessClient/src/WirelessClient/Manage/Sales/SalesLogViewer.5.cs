@@ -17,21 +17,14 @@ using MelreVex.Wireless.Client.Exceptions;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Service.Facade.Interfaces.CreditChecks;
-using MelreVex.Wireless.Business.Dictionaries.Utils.DISClasses;
-using MelreVex.Wireless.Client.DiscountApproval;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Microsoft.Win32;
-using Service.Facade.Interfaces.TMOIntergration;
-using Client.Sales;
 using WW;
 using WW.Common.Data;
 using wscommon;
 using wscommon.UserAccessControl;
 using WirelessClient.Manage.Accounts;
-using MelreVex.Interfaces.SecureData.Logging;
-using MelreVex.Wireless.Client.Manage;
 using System.Linq;
 
 #endregion

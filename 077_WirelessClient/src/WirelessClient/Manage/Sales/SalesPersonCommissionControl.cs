@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Text;
 using System.Drawing;
 using System.ComponentModel;
-using wireless.common;
 using System.Globalization;
 using System.Data;
 using MelreVex.Wireless.Client;

@@ -27,7 +27,7 @@ namespace WirelessClient.Manage.Sales
         /// charge, then stage 1 posts the void. Card and stage 0 failures come back as an error
         /// response rather than an exception.
         /// </summary>
-        public ResponseMessage Void(int receiptId, bool isCardTransaction, string sessionHash, string notes)
+        public ResponseMessage Void(int receiptId, bool isCardTransaction, string sessionHash, string notes = null)
         {
             Cursor currentCursor = Cursor.Current;
 

@@ -10,13 +10,11 @@ using System.Resources;
 using Infragistics.Shared;
 using WirelessClient;
 using BusinessBase;
-using BusinessBase.Serialization;
 using wscommon;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Contract;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Service;
-using Addins.Extensions;
 
 namespace WirelessClient.Manage.Employee.EmployeeTimeClockChecking
 {

@@ -5,11 +5,8 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 using BusinessBase;
-using BusinessBase.Criterias;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Service;
-using BusinessBase.Filter;
-using BusinessBase.Service;
 using MelreVex.Wireless.Client;
 
 namespace WirelessClient.Manage.Employee.EmployeeTimeClockChecking {

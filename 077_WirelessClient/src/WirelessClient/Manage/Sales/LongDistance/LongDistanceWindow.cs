@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using wscommon;
 using WW;
 using WW.Common;
-using WW.CC;
 
 namespace WirelessClient.Manage.Sales.LongDistance
 {

@@ -10,35 +10,18 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinDataSource;
 
-using WW.Drawing;
 using WW.Common;
-using WW.Common.Print;
-using WW.WinForms;
 using WW.Controls;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Commercial;
-using MelreVex.Wireless.Client.Commercial.Reporting;
 using MelreVex.Wireless.Client.Sales;
-using MelreVex.Wireless.Client.Sales.Browsing;
-using MelreVex.Wireless.Client.UIParameters;
-using MelreVex.Wireless.Client.UserPartitionFilters;
 using Reports = WirelessClient.Manage.Wireless.Generics.Reports;
-using MelreVex.Wireless.MobileMoneyCode;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Business.Sales.Promotions;
-using MelreVex.Wireless.Business.LoyaltyPrograms;
 using MelreVex.Wireless.Documents.Sales;
-using MelreVex.Wireless.Documents.Commun;
 
 using WW.Common.Data;
 
-using MelreVex.Wireless.Protocol.Sales;
-using MelreVex.Wireless.Protocol.Commun;
-using MelreVex.Wireless.Protocol.Commun.Signal;
 
 using ValnoLia.Common.Enums;
-using MelreVex.Wireless.Client.Sales.Sybase;
-using CoreBusiness.SoftwareUpdate;
 
 namespace WirelessClient.Manage.Sales.New
 {

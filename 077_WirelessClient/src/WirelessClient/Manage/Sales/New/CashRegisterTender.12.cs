@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using MelreVex.Wireless.Documents.Sales;
-using ClientLibrary;
-using WirelessClient.Documents;
 using String = System.String;
 using Exception = System.Exception;
 

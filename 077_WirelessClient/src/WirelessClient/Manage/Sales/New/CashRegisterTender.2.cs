@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using MelreVex.Wireless.Documents.Reports.Sales;
-using MelreVex.Wireless.DataValidationServices.Common;
 
 #pragma warning disable CS0108
 #pragma warning disable CS1591

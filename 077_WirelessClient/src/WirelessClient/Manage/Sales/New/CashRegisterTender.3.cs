@@ -5,28 +5,16 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WirelessCommon;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Documents.Sales;
-using wirelesscommon.Utility;
 using wscommon;
 using MelreVex.Wireless.Client.Common.Forms;
-using MelreVex.Wireless.Client.ClientLib;
 using MelreVex.Wireless.Client.Common;
 using System.Data.SqlClient;
 using System.Globalization;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client.Common.Dialogs;
 
-using MelreVex.Wireless.Clients;
-using ClientUI;
-using com.valnolia.xmlfunctions;
-using CommonAPI;
-using DataValidationInterface;
-using MelreVex.Contract.TMO;
-using WirelessClient.Manage.Sales.Misc;
-using MelreVex.Contract.Interfaces;
-using MelreVex.Wireless.Business.Security;
 using Business = MelreVex.Wireless.Business;
 
 namespace WirelessClient.Manage.Sales.New

@@ -5,17 +5,14 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Contracts.Business;
 using MelreVex.Wireless.Client.Sales;
 using ValnoLia.Contract.Coupons;
 using DaldeNo.Api;
 using ValnoLia.Client.Opos;
 using ValnoLia.Common.Enums;
 using MelreVex.Wireless.Documents.Sales;
-using Client.Sales.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Service.Facade.Interfaces.Business.Entities.Sales;
-using WirelessClient.Manage.Skeleton;
 using WW.Controls;
 using PaymentType = MelreVex.Wireless.Documents.Sales.RegisterSaleSlip.PAYMENT_TYPES;
 

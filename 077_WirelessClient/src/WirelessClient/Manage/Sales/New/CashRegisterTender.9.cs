@@ -5,26 +5,19 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using WW.Controls;
-using wireless.contract.business;
-using wireless.contract.business.refund;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
 using MelreVex.Wireless.Documents.Sales;
-using MelreVex.Wireless.Documents.Sales.CreditCardAuthorizations;
 using ValnoLia.Service.Contract;
 using ValnoLia.Service.Alreren.Contract;
 using WirelessClient.Manage.Sales.New;
 using Infragistics.Win.UltraWinEditors;
 using Newtonsoft.Json;
 using Service.Facade.Interfaces.Business.Entities;
-using Service.Facade.Interfaces.Business.Entities.Contracts;
 using Service.Facade.Interfaces.Business.Entities.Sales;
 using CreditCardInfo = Service.Facade.Interfaces.Business.Entities.Sales.CreditCardInfo;
 using ValnoLia.Common;
-using ValnoLia.Common.DataObjects;
 using ValnoLia.Common.Enums;
-using ValnoLia.Common.Enums.Helper;
-using ValnoLia.Service.Alreren.Contract.v2.Transaction;
 using wscommon;
 
 namespace WirelessClient.Manage.Sales.New

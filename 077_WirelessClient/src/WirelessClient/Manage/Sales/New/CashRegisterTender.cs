@@ -7,7 +7,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinMaskedEdit;
 using WW.Controls;
 using ValnoLia.Common.Enums;
-using MelreVex.Wireless.Contract.Business;
 using wscommon;
 using System.Threading;
 using MelreVex.Wireless.Client.Common.Dialogs;

@@ -1,7 +1,5 @@
-using MelreVex.Core.Client.Common.Controls.ValidationFramework;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
-using MelreVex.Wireless.Client.UI.BillPayment;
 using MelreVex.Wireless.Documents.Sales;
 using MelreVex.Wireless.Service.Facade.Extensions.AlreRen;
 using MelreVex.Wireless.Service.Facade.Interfaces;
@@ -15,11 +13,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using QUAVIRA.Common.Business;
 using WW.Common.Data;
 using WW.Controls;
 using WirelessClient.CommonLibrary.Permissions;
-using wireless.client.common.Func;
 
 namespace WirelessClient.Manage.Sales.WirelessPrePaid
 {

@@ -20,7 +20,6 @@ using MelreVex.Wireless.Client;
 using wscommon;
 using wscommon.UserAccessControl;
 using WirelessClient.CommonLibrary.Permissions;
-using wscontract;
 
 #endregion
 
