@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using ValnoLia.Documents.UI.Base;
 
-using ActiveDataContext = WirelessClient.DatabaseAccess.ActiveDataContext;
 using System.Linq.Expressions;
 using Infragistics.Win.UltraWinGrid;
 
@@ -688,7 +687,7 @@ namespace WirelessClient.Manage.Sales
             this.ultraToolbarsManager1.Appearance = appearance42;
             this.ultraToolbarsManager1.DesignerFlags = 1;
             this.ultraToolbarsManager1.DockWithinContainer = this;
-            this.ultraToolbarsManager1.DockWithinContainerBaseType = typeof(BaseForm.WirelessBaseForm);
+            this.ultraToolbarsManager1.DockWithinContainerBaseType = typeof(WirelessBaseForm);
             this.ultraToolbarsManager1.ImageSizeSmall = new System.Drawing.Size(24, 24);
             this.ultraToolbarsManager1.MdiMergeable = false;
             this.ultraToolbarsManager1.ShowFullMenusDelay = 500;

@@ -480,7 +480,7 @@ namespace WirelessClient.Manage.Sales
                     }
                     break;
                 case "toolbarExport":
-                    new GridHelper(dgHeaders).Export("SalesLogViewer");
+                    new ValnoLia.Documents.UI.Core.GridHelper(dgHeaders).Export("SalesLogViewer");
                     break;
                 case "EditReference":
                     EditReferenceForm editReferenceForm = new EditReferenceForm();
@@ -565,7 +565,7 @@ namespace WirelessClient.Manage.Sales
                             var receiptprinter = new ReceiptPrinter(printedDataSet, ApplicationClient.Instance);
                             // Printing happens inside the using blocks, because the datasets are
                             // disposed when those blocks end.
-                            receiptprinter.PrintReceipt();
+                            receiptprinter.PrintReceipt(null);
                         }
                     }
                 }

@@ -170,7 +170,7 @@ namespace WirelessClient.Manage.Sales.New
                             // time.
                             if (!bIsFirstRow)
                             {
-                                _documentCashRegister.PinPad.ProcessGatewayResponse(true);
+                                _documentCashRegister.PinPad.ProcessGatewayResponse(true, null);
                             }
                             // A true result means card entry stopped, either failed or cancelled,
                             // so the tender is abandoned.
@@ -191,7 +191,7 @@ namespace WirelessClient.Manage.Sales.New
                         {
                             if (!bIsFirstRow)
                             {
-                                _documentCashRegister.PinPad.ProcessGatewayResponse(true);
+                                _documentCashRegister.PinPad.ProcessGatewayResponse(true, null);
                             }
                             if (GetCardInformation(txtCredit, isNeedResetCreditCardInfo, payments, false, true, true, bIsFirstRow))
                             {
@@ -349,7 +349,7 @@ namespace WirelessClient.Manage.Sales.New
                         // dialog is opened.
                         if (!ccProc.ProcessTransactionPurchase(ref emvResponse))// PROCESS CREDIT CARD AND IF FAILED THEN RETURN
                         {
-                            _documentCashRegister.PinPad.ProcessGatewayResponse(false);
+                            _documentCashRegister.PinPad.ProcessGatewayResponse(false, null);
                             if (oSlip.XchargeService && ccProc != null && _documentCashRegister.PinPad.ProcessOnTerminal && !ccProc.VoidProcessedTransaction())
                             {
                                 MessageBox.Show("There could be a problem with the completion of transaction.\r\n" + ccProc.MessageForCustomer + "\r\n" + "Credit/Debit Payment was successful. But transaction was not voided.\r\n\r\nYou can also call ValnoLia support at 555.010.0199 Option 2", ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);

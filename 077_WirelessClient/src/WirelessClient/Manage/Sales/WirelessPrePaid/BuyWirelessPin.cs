@@ -393,11 +393,11 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
             {
                 // The shared product table is cleared before merging, so repeated loads do not
                 // pile up duplicate rows.
-                this.applicationClient.dataset.es_ePinsProductList.Clear();
+                ApplicationClient.dataset.es_ePinsProductList.Clear();
 
-                CDataSetUtils.MergeColumnDataTypeAware(this.applicationClient.dataset, resultDataSet);
+                CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, resultDataSet);
 
-                dvProducts = new DataView(this.applicationClient.dataset.es_ePinsProductList);
+                dvProducts = new DataView(ApplicationClient.dataset.es_ePinsProductList);
                 // Single quotes are doubled so that a carrier name containing an apostrophe does
                 // not break the RowFilter expression.
                 dvProducts.RowFilter = "Carrier='" + cbxCarrier.Text.Replace("'", "''") + "'";

@@ -953,7 +953,7 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
             }
         }
 
-        private void excelHelper_FormatCell(ExcelHelper.ExcelHelper sender, ExcelHelper.CellFormatEventArgs e)
+        private void excelHelper_FormatCell(object sender, ExcelHelper.CellFormatEventArgs e)
         {
             if (e.Column.ColumnName == "Store")
             {
