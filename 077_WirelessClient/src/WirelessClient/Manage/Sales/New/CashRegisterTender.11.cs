@@ -14,7 +14,6 @@ using WW.Common;
 using WW.Controls;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
-using Reports = WirelessClient.Manage.Wireless.Generics.Reports;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Documents.Sales;
 

@@ -257,5 +257,17 @@ namespace WirelessClient.Manage.Sales.New
             else
                 tender.onResponseTender(response);
         }
+
+        /// <summary>
+        /// The image as PNG bytes (the final signature posted with the receipt).
+        /// </summary>
+        private static byte[] ImageToByteArray(System.Drawing.Image image)
+        {
+            using (var stream = new MemoryStream())
+            {
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
     }
 }

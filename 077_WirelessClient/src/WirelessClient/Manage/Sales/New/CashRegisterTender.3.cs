@@ -130,16 +130,16 @@ namespace WirelessClient.Manage.Sales.New
             // above, and then adds each built-in box rounded on its own, so no amount is counted
             // twice. The trailing epsilon is far below a cent and only tips a later rounding at a
             // midpoint.
-            deTotalTendered = Business.Sales.SaleItem.RoundValue(deTotalCustomTendered
-                    + Business.Sales.SaleItem.RoundValue(txtCash.Value)
-                    + Business.Sales.SaleItem.RoundValue(txtCheck.Value)
-                    + Business.Sales.SaleItem.RoundValue(txtGiftCard.Value)
-                    + Business.Sales.SaleItem.RoundValue(txtCredit.Value)
-                    + Business.Sales.SaleItem.RoundValue(txtCreditSplit1.Value)
-                    + Business.Sales.SaleItem.RoundValue(txtCreditSplit2.Value)
-                    + Business.Sales.SaleItem.RoundValue(txtCreditSplit3.Value)
-                    + Business.Sales.SaleItem.RoundValue(txtCreditSplit4.Value)
-                    + Business.Sales.SaleItem.RoundValue(txtStoreAccont.Value)
+            deTotalTendered = Business::Sales.SaleItem.RoundValue(deTotalCustomTendered
+                    + Business::Sales.SaleItem.RoundValue(txtCash.Value)
+                    + Business::Sales.SaleItem.RoundValue(txtCheck.Value)
+                    + Business::Sales.SaleItem.RoundValue(txtGiftCard.Value)
+                    + Business::Sales.SaleItem.RoundValue(txtCredit.Value)
+                    + Business::Sales.SaleItem.RoundValue(txtCreditSplit1.Value)
+                    + Business::Sales.SaleItem.RoundValue(txtCreditSplit2.Value)
+                    + Business::Sales.SaleItem.RoundValue(txtCreditSplit3.Value)
+                    + Business::Sales.SaleItem.RoundValue(txtCreditSplit4.Value)
+                    + Business::Sales.SaleItem.RoundValue(txtStoreAccont.Value)
                     + new decimal(0.0000000000000000000001));
             // When the register is forced into a mode, the amount due is zero and only the
             // tendered amounts matter. Otherwise the epsilon carries the sign of the sale amount,
@@ -192,11 +192,11 @@ namespace WirelessClient.Manage.Sales.New
                     if (deTotalTendered > Math.Abs(deTotalDue))
                     {
                         deBalance = deTotalTendered
-                                    - Business.Sales.SaleItem.RoundValue(txtCredit.Value)
-                                    - Business.Sales.SaleItem.RoundValue(txtCreditSplit1.Value)
-                                    - Business.Sales.SaleItem.RoundValue(txtCreditSplit2.Value)
-                                    - Business.Sales.SaleItem.RoundValue(txtCreditSplit3.Value)
-                                    - Business.Sales.SaleItem.RoundValue(txtCreditSplit4.Value)
+                                    - Business::Sales.SaleItem.RoundValue(txtCredit.Value)
+                                    - Business::Sales.SaleItem.RoundValue(txtCreditSplit1.Value)
+                                    - Business::Sales.SaleItem.RoundValue(txtCreditSplit2.Value)
+                                    - Business::Sales.SaleItem.RoundValue(txtCreditSplit3.Value)
+                                    - Business::Sales.SaleItem.RoundValue(txtCreditSplit4.Value)
                                     - Math.Abs(deTotalDue);
                     }
                     else

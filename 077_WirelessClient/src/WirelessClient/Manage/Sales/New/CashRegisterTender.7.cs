@@ -254,7 +254,7 @@ namespace WirelessClient.Manage.Sales.New
                 // payment flag, the session hash and the pin pad's status message.
                 emvAuthConfirmResponse = emv.AuthorizationConfirmation(iTransactionId, approved, emvData, isExternalPaymentPresent, _sessionhash, _documentCashRegister.PinPad.StatusMessage);
 
-                if (TryResponse(emvAuthConfirmResponse))
+                if (TryResponse(emvAuthConfirmResponse.ToString()))
                 {
                     var ds2 = new DataSet();
                     ds2.ReadXml(new StringReader(emvAuthConfirmResponse.Data));
@@ -408,7 +408,7 @@ namespace WirelessClient.Manage.Sales.New
                                 // item counts as not returnable.
                                 try
                                 {
-                                    wscommon.Utils.ParseExtServiceinfo(soldItemInfo.ExtServiceinfo, ref service_type, ref operatorCode, ref productflags, ref external_product_info);
+                                    wscommon.Utils.ParseExtServiceinfo(soldItemInfo.ExtServiceinfo, out service_type, out operatorCode, out productflags, out external_product_info);
                                 }
                                 catch (Exception)
                                 {
