@@ -52,6 +52,7 @@ namespace WirelessClient {
 	using MelreVex.Contract.Security.IdentityModel;
 	using DaldeNo.Api;
 	using MessageBox = System.Windows.Forms.MessageBox;
+	using ServiceHelper = ValnoLia.Documents.UI.Service.ServiceHelper;
 	using ValnoLia.Client.Interfaces;
 	using ValnoLia.Client.Interfaces;
 
@@ -654,7 +655,7 @@ namespace WirelessClient {
 		}
 
 		public void ShowServicePlansPlanOptions() {
-			ServicePlanManager servicePlanManager = new ServicePlanManager(ApplicationClient.Instance);
+			WirelessClient.Manage.Products.ServicePlanManager servicePlanManager = new WirelessClient.Manage.Products.ServicePlanManager(ApplicationClient.Instance);
 			servicePlanManager.Show();
 		}
 

@@ -13,6 +13,7 @@ using MelreVex.Wireless.Client.Common.Dialogs;
 using MelreVex.Wireless.Client.Sales;
 using MelreVex.Wireless.Business.Entities.BillPayment;
 using MelreVex.Wireless.Business.Dictionaries;
+using Customer = MelreVex.Wireless.Business.Dictionaries.Customer;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Documents.Sales;
 using WW.Controls;

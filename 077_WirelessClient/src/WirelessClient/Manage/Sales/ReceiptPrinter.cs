@@ -205,7 +205,7 @@ namespace WirelessClient.Manage.Sales
                                     string serialnbr = null, phonenbr = null;
                                     ServiceProductFlags flag = default(ServiceProductFlags);
                                     string servRequest = null;
-                                    Utils.ParseExtServiceinfo(act.ProductDescription.ExtServiceinfo, ref serialnbr, ref phonenbr, ref flag, ref servRequest);
+                                    Utils.ParseExtServiceinfo(act.ProductDescription.ExtServiceinfo, out serialnbr, out phonenbr, out flag, out servRequest);
                                     if (!string.IsNullOrEmpty(servRequest))
                                     {
                                         XmlDocument xDoc = new XmlDocument();
