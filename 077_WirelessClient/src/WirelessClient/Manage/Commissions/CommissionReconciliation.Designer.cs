@@ -126,24 +126,24 @@ namespace WirelessClient.Manage.Commissions
       this.btn_Match = new System.Windows.Forms.Button();
       this._lblHideCustomer = new System.Windows.Forms.Label();
       this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-      this.excelHelper = new ExcelHelper.ExcelHelper();
-      this.exportLineNumber = new ExcelHelper.ExportColumn();
-      this.exportColumnCarrier = new ExcelHelper.ExportColumn();
-      this.exportColumnStore = new ExcelHelper.ExportColumn();
-      this.exportColumnActivationType = new ExcelHelper.ExportColumn();
-      this.exportColumnDate = new ExcelHelper.ExportColumn();
-      this.exportColumnName = new ExcelHelper.ExportColumn();
-      this.exportColumnPhoneNumber = new ExcelHelper.ExportColumn();
-      this.exportColumnPhoneModel = new ExcelHelper.ExportColumn();
-      this.exportColumnesn_imei = new ExcelHelper.ExportColumn();
-      this.exportColumnsim = new ExcelHelper.ExportColumn();
-      this.exportColumnaccessFee = new ExcelHelper.ExportColumn();
-      this.exportColumnservicePlan = new ExcelHelper.ExportColumn();
-      this.exportColumncancelDate = new ExcelHelper.ExportColumn();
-      this.exportColumnExpectedCommissions = new ExcelHelper.ExportColumn();
-      this.exportColumnTotalPayment = new ExcelHelper.ExportColumn();
-      this.exportColumncommissionreceived = new ExcelHelper.ExportColumn();
-      this.excelHelper_UnMatched = new ExcelHelper.ExcelHelper();
+      this.excelHelper = new global::ExcelHelper.ExcelHelper();
+      this.exportLineNumber = new global::ExcelHelper.ExportColumn();
+      this.exportColumnCarrier = new global::ExcelHelper.ExportColumn();
+      this.exportColumnStore = new global::ExcelHelper.ExportColumn();
+      this.exportColumnActivationType = new global::ExcelHelper.ExportColumn();
+      this.exportColumnDate = new global::ExcelHelper.ExportColumn();
+      this.exportColumnName = new global::ExcelHelper.ExportColumn();
+      this.exportColumnPhoneNumber = new global::ExcelHelper.ExportColumn();
+      this.exportColumnPhoneModel = new global::ExcelHelper.ExportColumn();
+      this.exportColumnesn_imei = new global::ExcelHelper.ExportColumn();
+      this.exportColumnsim = new global::ExcelHelper.ExportColumn();
+      this.exportColumnaccessFee = new global::ExcelHelper.ExportColumn();
+      this.exportColumnservicePlan = new global::ExcelHelper.ExportColumn();
+      this.exportColumncancelDate = new global::ExcelHelper.ExportColumn();
+      this.exportColumnExpectedCommissions = new global::ExcelHelper.ExportColumn();
+      this.exportColumnTotalPayment = new global::ExcelHelper.ExportColumn();
+      this.exportColumncommissionreceived = new global::ExcelHelper.ExportColumn();
+      this.excelHelper_UnMatched = new global::ExcelHelper.ExcelHelper();
       this.panel1 = new System.Windows.Forms.Panel();
       this._ugCommissionsUnmatched = new Infragistics.Win.UltraWinGrid.UltraGrid();
       this._lblUnmatchedCount = new System.Windows.Forms.Label();
@@ -603,7 +603,7 @@ namespace WirelessClient.Manage.Commissions
       // excelHelper
       // 
       this.excelHelper.DoAsyncronously = false;
-      this.excelHelper.ExportColumns.AddRange(new ExcelHelper.ExportColumn[] {
+      this.excelHelper.ExportColumns.AddRange(new global::ExcelHelper.ExportColumn[] {
             this.exportLineNumber,
             this.exportColumnCarrier,
             this.exportColumnStore,
@@ -623,7 +623,7 @@ namespace WirelessClient.Manage.Commissions
       this.excelHelper.HeaderCellFormat.BackColor = System.Drawing.Color.Transparent;
       this.excelHelper.ReportCaption = "Batch Control Report";
       this.excelHelper.ReportName = "BatchControlReport";
-      this.excelHelper.FormatCell += new ExcelHelper.ExportCellValueEventHandler(this.excelHelper_FormatCell);
+      this.excelHelper.FormatCell += new global::ExcelHelper.ExportCellValueEventHandler(this.excelHelper_FormatCell);
       // 
       // exportLineNumber
       // 

@@ -1459,27 +1459,27 @@ namespace WirelessClient.Manage.Commissions
             // GetWithStateButton call overwrites both before they are read.
             string strch = String.Empty;
             bool isRequired = false;
-            UIP.UltraTextBoxHelper.GetWithStateButton(this.txt_RecordType, ref strch, ref isRequired);
+            UIP.UltraTextBoxHelper.GetWithStateButton(this.txt_RecordType, out strch, out isRequired);
             this.SelectedReconciliationTemplate.RecordType = strch;
             this.SelectedReconciliationTemplate.IsRecordType = isRequired;
 
-            UIP.UltraTextBoxHelper.GetWithStateButton(this.txt_AccountName, ref strch, ref isRequired);
+            UIP.UltraTextBoxHelper.GetWithStateButton(this.txt_AccountName, out strch, out isRequired);
             this.SelectedReconciliationTemplate.AccountName = strch;
             this.SelectedReconciliationTemplate.IsAccountName = isRequired;
 
-            UIP.UltraTextBoxHelper.GetWithStateButton(this.txt_Phone, ref strch, ref isRequired);
+            UIP.UltraTextBoxHelper.GetWithStateButton(this.txt_Phone, out strch, out isRequired);
             this.SelectedReconciliationTemplate.PhoneNumber = strch;
             this.SelectedReconciliationTemplate.IsPhoneNumber = isRequired;
 
-            UIP.UltraTextBoxHelper.GetWithStateButton(this.txt_ESN, ref strch, ref isRequired);
+            UIP.UltraTextBoxHelper.GetWithStateButton(this.txt_ESN, out strch, out isRequired);
             this.SelectedReconciliationTemplate.ESN = strch;
             this.SelectedReconciliationTemplate.IsESN = isRequired;
 
-            UIP.UltraTextBoxHelper.GetWithStateButton(this.txt_SIM, ref strch, ref isRequired);
+            UIP.UltraTextBoxHelper.GetWithStateButton(this.txt_SIM, out strch, out isRequired);
             this.SelectedReconciliationTemplate.SIM = strch;
             this.SelectedReconciliationTemplate.IsSIM = isRequired;
 
-            UIP.UltraTextBoxHelper.GetWithStateButton(this.txt_ReferenceID, ref strch, ref isRequired);
+            UIP.UltraTextBoxHelper.GetWithStateButton(this.txt_ReferenceID, out strch, out isRequired);
             this.SelectedReconciliationTemplate.ReferenceID = strch;
             this.SelectedReconciliationTemplate.IsReferenceID = isRequired;
 
