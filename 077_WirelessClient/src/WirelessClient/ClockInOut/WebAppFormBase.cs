@@ -9,20 +9,21 @@ using ValnoLia.Documents.UI.Service;
 namespace WirelessClient.ClockInOut
 {
     /// <summary>
-    /// A window of the time clock web application (TIMECLOCK_APP, LOCATIONMANAGER_APP), built as
+    /// A window of one of the product's web applications (TIMECLOCK_APP, LOCATIONMANAGER_APP,
+    /// StoreClosing), built as
     /// ValnoLia.Client.EmployeeScheduling.ScheduleManagerWebForm is: the page's address is the web
     /// config parameter FormKey + "WebUrl" (e.g. ScheduleManagerWebUrl), opened with a fresh access
     /// token of the signed-in user in a Chromium browser.
     /// </summary>
-    public class TimeClockWebFormBase : WirelessBaseForm
+    public class WebAppFormBase : WirelessBaseForm
     {
         private readonly string _formKey;
 
-        public TimeClockWebFormBase()
+        public WebAppFormBase()
         {
         }
 
-        protected TimeClockWebFormBase(ApplicationClient applicationClient, string formKey, string caption, bool withAccessToken)
+        protected WebAppFormBase(ApplicationClient applicationClient, string formKey, string caption, bool withAccessToken)
         {
             this.applicationClient = applicationClient;
             this.MdiParent = applicationClient;
@@ -62,7 +63,7 @@ namespace WirelessClient.ClockInOut
     /// other than the signed-in user, so the page is opened without the user's access token and
     /// asks the employee to sign in.
     /// </summary>
-    public class ClockInOutWebForm : TimeClockWebFormBase
+    public class ClockInOutWebForm : WebAppFormBase
     {
         public ClockInOutWebForm()
         {
@@ -80,7 +81,7 @@ namespace WirelessClient.ClockInOut
     }
 
     /// <summary>The managers' view of the employees' clock records.</summary>
-    public class ClockInOutManagerWebForm : TimeClockWebFormBase
+    public class ClockInOutManagerWebForm : WebAppFormBase
     {
         public ClockInOutManagerWebForm()
         {
@@ -98,7 +99,7 @@ namespace WirelessClient.ClockInOut
     }
 
     /// <summary>The employees' work schedule of the time clock application.</summary>
-    public class ScheduleManagerWebForm : TimeClockWebFormBase
+    public class ScheduleManagerWebForm : WebAppFormBase
     {
         public ScheduleManagerWebForm()
         {
@@ -116,7 +117,7 @@ namespace WirelessClient.ClockInOut
     }
 
     /// <summary>The store locations of the location manager application (LOCATIONMANAGER_APP).</summary>
-    public class LocationManagerWebForm : TimeClockWebFormBase
+    public class LocationManagerWebForm : WebAppFormBase
     {
         public LocationManagerWebForm()
         {
