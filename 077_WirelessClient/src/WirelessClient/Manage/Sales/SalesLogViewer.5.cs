@@ -20,6 +20,7 @@ using MelreVex.Wireless.Business.Sales;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Microsoft.Win32;
+using Service.Facade.Interfaces.TMOIntergration;
 using WW;
 using WW.Common.Data;
 using wscommon;
