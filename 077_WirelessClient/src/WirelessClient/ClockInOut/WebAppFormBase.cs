@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CefSharp.WinForms;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Contract.Security;
-using ValnoLia.Client.Chromium.Handler;
 using ValnoLia.Documents.UI.Service;
 
 namespace WirelessClient.ClockInOut
@@ -46,8 +45,6 @@ namespace WirelessClient.ClockInOut
 
             ChromiumWebBrowser browser = new ChromiumWebBrowser(url);
             browser.Dock = DockStyle.Fill;
-            // Popups and new windows are handled the way the other web windows of the client do.
-            browser.LifeSpanHandler = new WirelessLifeSpanHandler();
             this.Controls.Add(browser);
         }
 

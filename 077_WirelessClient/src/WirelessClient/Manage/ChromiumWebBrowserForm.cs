@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using CefSharp.WinForms;
-using ValnoLia.Client.Chromium.Handler;
 
 namespace WirelessClient.Manage
 {
@@ -21,8 +20,6 @@ namespace WirelessClient.Manage
 
             _browser = new ChromiumWebBrowser(url);
             _browser.Dock = DockStyle.Fill;
-            // Popups and new windows are handled the way the other web windows of the client do.
-            _browser.LifeSpanHandler = new WirelessLifeSpanHandler();
             this.Controls.Add(_browser);
         }
 
