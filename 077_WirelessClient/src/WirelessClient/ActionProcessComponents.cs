@@ -20,49 +20,28 @@ namespace WirelessClient {
 	using MelreVex.Wireless.Client;
 	using MelreVex.Wireless.Business;
 	using MelreVex.Wireless.Business2.ServicePlanManagements;
-	using MelreVex.Wireless.Client.WirelessServices;
 	using MelreVex.Wireless.Client.Common.Forms;
 	using MelreVex.Wireless.Client.Forms;
-	using MelreVex.Wireless.Client.Common.Settings;
-	using MelreVex.Wireless.Client.Settings;
-	using MelreVex.Wireless.Contract.IMEINumberBlocking;
 	using MelreVex.Wireless.Service.Facade.Interfaces;
 	using MelreVex.Wireless.UIP.Reports;
 	using wireless.contract.security;
-	using WirelessClient.ScreenLock;
-	using ValnoLia.Modules.Contract.Modules;
-	using MelreVex.ABC.WirelessCommission;
 	using SystemEventHandlerConfig = MelreVex.BUGReport.SystemEventHandler;
 	using ValnoLia.Client.ProductCatalog;
-	using ValnoLia.Contract.ProductCatalog;
-	using MelreVex.Wireless.Client.Browser;
 	using WirelessClient.Manage;
 	using WirelessClient.Manage.Sales;
 	using WirelessClient.Manage.Employee;
 	using WirelessClient.Manage.Products;
 	using WirelessClient.Manage.Commissions;
 	using System.Security.Cryptography.X509Certificates;
-	using MelreVex.Wireless.Business.MultiFactorAuthentication;
-	using Client.UIP.Properties;
 	using Microsoft.Win32;
-	using Modules;
-	using WirelessClient.Manage.Common;
 	using DaldeNo.Opos.DeviceMngr;
-	using Email;
-	using MelreVex.Wireless.Client.Extensions;
 	using Newtonsoft.Json;
 	using Newtonsoft.Json.Linq;
-	using MelreVex.Wireless.Client.LayoutStates;
 	using wscommon.UserAccessControl;
 	using QUAVIRA.SimpleWebBrowser;
-	using WirelessClient.Terminal.QUAVONIXGo;
-	using WirelessClient.Terminal.DeviceInventoryLocation;
-	using Accessory;
 	using MelreVex.Wireless.Contract;
-	using WirelessClient.Terminal;
 	using ValnoLia.Client.Branding;
 	using System.Diagnostics;
-	using wireless.client.common;
 	using WirelessClient.Tools;
 	using ValnoLia.Client.Widgets.Core;
 	using ValnoLia.Documents.UI.Service;
@@ -70,19 +49,12 @@ namespace WirelessClient {
 	using ValnoLia.Client.CommissionReconciliationManager;
 	using System.Web;
 	using System.Net;
-	using MelreVex.Contract.Account;
-	using MelreVex.Wireless.Client.OnlineBills;
-	using Service.Facade.Interfaces.Contracts;
-	using Service.Facade.Interfaces.Business.Entities.Employee;
 	using MelreVex.Contract.Security.IdentityModel;
-	using Contract.Branding;
 	using DaldeNo.Api;
 	using MessageBox = System.Windows.Forms.MessageBox;
-	using MelreVex.Wireless.Client.BusinessLogic.Services;
-	using MelreVex.Wireless.Client.BusinessLogic.Exceptions;
+	using ServiceHelper = ValnoLia.Documents.UI.Service.ServiceHelper;
 	using ValnoLia.Client.Interfaces;
 	using ValnoLia.Client.Interfaces;
-	using MelreVex.ServicePlan.UIP.Screens;
 
 	public class ActionProcessComponents {
 		private const string TermsAndConditionsFileName = "TermsAndConditionsAccepted.bin";
@@ -683,7 +655,7 @@ namespace WirelessClient {
 		}
 
 		public void ShowServicePlansPlanOptions() {
-			ServicePlanManager servicePlanManager = new ServicePlanManager(ApplicationClient.Instance);
+			WirelessClient.Manage.Products.ServicePlanManager servicePlanManager = new WirelessClient.Manage.Products.ServicePlanManager(ApplicationClient.Instance);
 			servicePlanManager.Show();
 		}
 

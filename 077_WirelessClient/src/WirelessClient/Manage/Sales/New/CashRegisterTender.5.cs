@@ -5,17 +5,14 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Contracts.Business;
 using MelreVex.Wireless.Client.Sales;
 using ValnoLia.Contract.Coupons;
 using DaldeNo.Api;
 using ValnoLia.Client.Opos;
 using ValnoLia.Common.Enums;
 using MelreVex.Wireless.Documents.Sales;
-using Client.Sales.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Service.Facade.Interfaces.Business.Entities.Sales;
-using WirelessClient.Manage.Skeleton;
 using WW.Controls;
 using PaymentType = MelreVex.Wireless.Documents.Sales.RegisterSaleSlip.PAYMENT_TYPES;
 
@@ -173,7 +170,7 @@ namespace WirelessClient.Manage.Sales.New
                             // time.
                             if (!bIsFirstRow)
                             {
-                                _documentCashRegister.PinPad.ProcessGatewayResponse(true);
+                                _documentCashRegister.PinPad.ProcessGatewayResponse(true, null);
                             }
                             // A true result means card entry stopped, either failed or cancelled,
                             // so the tender is abandoned.
@@ -194,7 +191,7 @@ namespace WirelessClient.Manage.Sales.New
                         {
                             if (!bIsFirstRow)
                             {
-                                _documentCashRegister.PinPad.ProcessGatewayResponse(true);
+                                _documentCashRegister.PinPad.ProcessGatewayResponse(true, null);
                             }
                             if (GetCardInformation(txtCredit, isNeedResetCreditCardInfo, payments, false, true, true, bIsFirstRow))
                             {
@@ -352,7 +349,7 @@ namespace WirelessClient.Manage.Sales.New
                         // dialog is opened.
                         if (!ccProc.ProcessTransactionPurchase(ref emvResponse))// PROCESS CREDIT CARD AND IF FAILED THEN RETURN
                         {
-                            _documentCashRegister.PinPad.ProcessGatewayResponse(false);
+                            _documentCashRegister.PinPad.ProcessGatewayResponse(false, null);
                             if (oSlip.XchargeService && ccProc != null && _documentCashRegister.PinPad.ProcessOnTerminal && !ccProc.VoidProcessedTransaction())
                             {
                                 MessageBox.Show("There could be a problem with the completion of transaction.\r\n" + ccProc.MessageForCustomer + "\r\n" + "Credit/Debit Payment was successful. But transaction was not voided.\r\n\r\nYou can also call ValnoLia support at 555.010.0199 Option 2", ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -9,24 +9,14 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using WirelessClient.Manage.Sales.ExtServices;
-using WirelessClient.Manage.Sales.New.OutwardExternalPayments.Procedures;
-using WirelessClient.Transaction;
-using MelreVex.Quavonix.Common;
-using MelreVex.Exchange.Api;
 using ValnoLia.Modules.Contract;
 using ValnoLia.Service.Contract;
-using MelreVex.Wireless.Business.ExtServices;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
-using MelreVex.Wireless.Client.Services.BillPayment.BillPaymentProcess;
-using MelreVex.Wireless.Client.Services.EmuServices.EmuServiceProcess;
-using MelreVex.Wireless.Client.Services.PackageServices;
 using MelreVex.Wireless.Documents.Sales;
 using WW.Common.Data;
 using QUAVIRA.OPOS;
-using WW.WPF.Common;
-using WW.Wireless.Client.Sales.CashRegister;
 using Resources = WirelessClient.Properties.Resources;
 using CashRegister = MelreVex.Wireless.Documents.Sales.CashRegister;
 using ResourceMessage = MelreVex.Wireless.Client.ResourceMessage;
@@ -37,18 +27,10 @@ using RequestMessage = wscommon.RequestMessage;
 using SelectMessage = wscommon.SelectMessage;
 using SoldItemInfo = MelreVex.Wireless.Business.Sales.SoldItemInfo;
 using System.Linq;
-using MelreVex.Client.ProductCatalog;
-using ValnoLia.Wireless.Client.Services;
-using MelreVex.Wireless.Client.Services.TapToCompleteServices;
-using MelreVex.Wireless.Client.Services.TapToCompleteServices.Items;
 using ValnoLia.Common;
-using ValnoLia.Wireless.Client.Services.SecondDisplay;
-using ValnoLia.Wireless.Client.Services.SecondDisplay.Items;
 using Infragistics.Win.UltraWinGrid;
 using System.Xml.Serialization;
-using ValnoLia.Wireless.Client.Services.Pins.RadisysData;
 using ValnoLia.Common.Enums;
-using ValnoLia.CompositeComponents.Forms;
 
 namespace WirelessClient.Manage.Sales.New
 {
@@ -272,7 +254,7 @@ namespace WirelessClient.Manage.Sales.New
                 // payment flag, the session hash and the pin pad's status message.
                 emvAuthConfirmResponse = emv.AuthorizationConfirmation(iTransactionId, approved, emvData, isExternalPaymentPresent, _sessionhash, _documentCashRegister.PinPad.StatusMessage);
 
-                if (TryResponse(emvAuthConfirmResponse))
+                if (TryResponse(emvAuthConfirmResponse.ToString()))
                 {
                     var ds2 = new DataSet();
                     ds2.ReadXml(new StringReader(emvAuthConfirmResponse.Data));
@@ -426,7 +408,7 @@ namespace WirelessClient.Manage.Sales.New
                                 // item counts as not returnable.
                                 try
                                 {
-                                    wscommon.Utils.ParseExtServiceinfo(soldItemInfo.ExtServiceinfo, ref service_type, ref operatorCode, ref productflags, ref external_product_info);
+                                    wscommon.Utils.ParseExtServiceinfo(soldItemInfo.ExtServiceinfo, out service_type, out operatorCode, out productflags, out external_product_info);
                                 }
                                 catch (Exception)
                                 {

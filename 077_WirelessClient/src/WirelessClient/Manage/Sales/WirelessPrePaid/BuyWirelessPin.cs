@@ -1,7 +1,5 @@
-using MelreVex.Core.Client.Common.Controls.ValidationFramework;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
-using MelreVex.Wireless.Client.UI.BillPayment;
 using MelreVex.Wireless.Documents.Sales;
 using MelreVex.Wireless.Service.Facade.Extensions.AlreRen;
 using MelreVex.Wireless.Service.Facade.Interfaces;
@@ -15,11 +13,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using QUAVIRA.Common.Business;
 using WW.Common.Data;
 using WW.Controls;
 using WirelessClient.CommonLibrary.Permissions;
-using wireless.client.common.Func;
 
 namespace WirelessClient.Manage.Sales.WirelessPrePaid
 {
@@ -397,11 +393,11 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
             {
                 // The shared product table is cleared before merging, so repeated loads do not
                 // pile up duplicate rows.
-                this.applicationClient.dataset.es_ePinsProductList.Clear();
+                ApplicationClient.dataset.es_ePinsProductList.Clear();
 
-                CDataSetUtils.MergeColumnDataTypeAware(this.applicationClient.dataset, resultDataSet);
+                CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, resultDataSet);
 
-                dvProducts = new DataView(this.applicationClient.dataset.es_ePinsProductList);
+                dvProducts = new DataView(ApplicationClient.dataset.es_ePinsProductList);
                 // Single quotes are doubled so that a carrier name containing an apostrophe does
                 // not break the RowFilter expression.
                 dvProducts.RowFilter = "Carrier='" + cbxCarrier.Text.Replace("'", "''") + "'";

@@ -20,7 +20,6 @@ using MelreVex.Wireless.Client;
 using wscommon;
 using wscommon.UserAccessControl;
 using WirelessClient.CommonLibrary.Permissions;
-using wscontract;
 
 #endregion
 
@@ -954,7 +953,7 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
             }
         }
 
-        private void excelHelper_FormatCell(ExcelHelper.ExcelHelper sender, ExcelHelper.CellFormatEventArgs e)
+        private void excelHelper_FormatCell(object sender, ExcelHelper.CellFormatEventArgs e)
         {
             if (e.Column.ColumnName == "Store")
             {
