@@ -13,49 +13,28 @@ namespace MelreVex.Wireless.Client.Sales
     using ValnoLia.Client.Modules;
     using ValnoLia.Client.Opos;
     using ValnoLia.Client.PoleDisplay;
-    using ValnoLia.Common.Generic;
     using ValnoLia.Contract.Coupons;
     using ValnoLia.Documents.UI.Base;
     using ValnoLia.Documents.UI.Coordinator;
     using ValnoLia.Documents.UI.Dictionaries;
     using ValnoLia.Service.Contract;
 
-    using wireless.client.common;
+    using GuiPOSMode = global::MelreVex.Wireless.Client.Sales.GuiPosMode;
 
     using global::MelreVex.Wireless.Client.Common.Forms;
-    using global::MelreVex.Wireless.Client.ControlPanelManagement;
-    using global::MelreVex.Wireless.Client.Images;
-    using global::MelreVex.Wireless.Client.RuntimeManager;
-    using global::MelreVex.Wireless.Client.Sales.Manipulations;
     using global::MelreVex.Wireless.Documents.Sales;
-    using global::MelreVex.Wireless.Client.Network;
-    using global::MelreVex.Wireless.Client.Sales.Slips;
-    using global::MelreVex.Wireless.Client.UIComponents;
-    using global::MelreVex.Wireless.Client.Sales.CashRegisterPager;
     using global::MelreVex.Wireless.Business.Sales;
     using global::MelreVex.Wireless.Client.Products;
-    using global::MelreVex.Wireless.Client.DynamicManipulation;
     using global::MelreVex.Wireless.Business;
 
-    using global::MelreVex.Common.Services.Exceptions;
-    using global::MelreVex.Wireless.Business.Financing;
-    using global::MelreVex.Wireless.Client.Accessories;
     using global::MelreVex.Wireless.Client.Common;
-    using global::MelreVex.Wireless.Service.Facade.Facades;
 
     using global::wireless.exchange;
 
     using Infragistics.Win.UltraWinGrid;
 
-    using global::MelreVex.Wireless.Client.Customers;
-    using global::MelreVex.Wireless.Client.Documents;
-    using global::MelreVex.Wireless.Client.Documents.EventArguments;
-    using global::MelreVex.Wireless.Client.Search;
-    using global::MelreVex.Wireless.Client.Settings;
-    using global::wireless.client.common.Settings;
     using global::MelreVex.Wireless.Service.Facade;
     using global::MelreVex.Wireless.Service.Facade.Interfaces;
-    using global::MelreVex.Wireless.Client.Security;
 
     public partial class CashRegisterForm : ModalForm, ICashRegister, IWirelessForm, IJalneLor, ICashRegisterFormPager
     {

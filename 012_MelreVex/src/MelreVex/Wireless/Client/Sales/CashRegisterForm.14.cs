@@ -7,35 +7,17 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-using ValnoLia.Common.DataHandling;
-using ValnoLia.Common.Security;
-using ValnoLia.FileAccess;
-using ValnoLia.Wireless.CTI;
-using ValnoLia.Wireless.SecurityServiceManager;
 using ValnoLia.Client.Opos;
 using ValnoLia.Client.PoleDisplay;
 using ValnoLia.Documents.UI.Core;
-using ValnoLia.Retail.Wireless.Prepaid.Client;
-using ValnoLia.Service.Inventory.Service.Client;
-using ValnoLia.Service.ST.SalesTransactionService.Client;
-using ValnoLia.Service.TransactionHandling.Client.Proxies;
-using ValnoLia.Wireless.TransactionConcept;
-using ValnoLia.Wireless.UPOSServices;
 
 using MelreVex.Business;
-using MelreVex.TSP.Sales.Service.Client;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business.CBPO;
-using MelreVex.Wireless.Business.ContactManagement;
-using MelreVex.Wireless.Business.CRM;
 using MelreVex.Wireless.Business.Dictionaries;
-using MelreVex.Wireless.Business.Inventory;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common.Forms;
-using MelreVex.Wireless.Configuration;
 using MelreVex.Wireless.Documents;
-using MelreVex.Wireless.Documents.CBPO;
 using MelreVex.Wireless.Documents.Sales;
 using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Security;
@@ -43,33 +25,12 @@ using MelreVex.Wireless.Security;
 using ValnoLia.Client.CreditChecks;
 using ValnoLia.Client.Branding;
 using ValnoLia.Client.BinRuleManager;
-using ValnoLia.Client.BirdView.Contract;
-using ValnoLia.Client.BirdView.Contract.EventData;
 using ValnoLia.Client.JalneLor;
-using ValnoLia.Client.JalneLor.AmdocsTestTransaction;
-using ValnoLia.Client.Modules.ContractManagement;
 using ValnoLia.Client.ProductCatalog;
-using ValnoLia.Client.ProductCatalog.Configurations;
-using ValnoLia.Client.CreditChecks.Converters;
-using ValnoLia.Client.CreditChecks.RequestModels;
-using ValnoLia.Contract.CreditChecks;
-using ValnoLia.Contract.Financing;
-using ValnoLia.Contract.TamperEvidence;
 using ValnoLia.Documents.Contract;
-using ValnoLia.Documents.InventoryScanner.NumberPool;
 using ValnoLia.Documents.UI;
-using ValnoLia.Documents.UI.Background;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.Documents.UI.InventoryScanner;
-using ValnoLia.Documents.UI.Lookup;
-using ValnoLia.Documents.UI.PopupCalc;
-using ValnoLia.ProductCatalogService.Contract.DTO;
-using ValnoLia.Client.TransactionConcept;
-using ValnoLia.Contract.CreditChecks.CustomProfiling;
-using ValnoLia.Contract.CreditChecks.WplReinjection;
 using ValnoLia.Contract.Extensions;
-using ValnoLia.Contract.Modules.Discounts;
-using ValnoLia.Contract.UserExecutions;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -81,11 +42,7 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
 
-using DD = ValnoLia.Documents.UI.DocumentDescriptor;
-using DF = ValnoLia.Documents.UI.DocumentField;
 using SB = System.Data.SqlClient;
-using SSS = MelreVex.ShoppingCard.ShoppingCardSaleService;
-using SSSD = MelreVex.ShoppingCard.Documents;
 
 using ValnoLia.Modules.Contract.TIO;
 
@@ -947,7 +904,7 @@ namespace MelreVex.Wireless.Client.Sales
                 var client = WirelessClient.ApplicationClient.Instance.workingWithExternalServices.isServiceInstalledAndActivated("ALERTINGSERVICE");
                 if (client)
                 {
-                    var rebbitMqServiceClnt = WirelessClient.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<ValnoLia.Contract.RabbitMQ.IRabbitMqService>();
+                    var rebbitMqServiceClnt = MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<ValnoLia.Contract.RabbitMQ.IRabbitMqService>();
                     var serviceOptions = new ValnoLia.Contract.RabbitMQ.RebbitMqConnectConfiguration
                     {
                         HostSettingKey = "RabbitHost",

@@ -34,34 +34,23 @@ using ValnoLia.Common.Calculation;
 
 using MelreVex.Business;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business.Common;
 using MelreVex.Wireless.Business.Dictionaries;
-using MelreVex.Wireless.Business.Holders;
-using MelreVex.Wireless.Business.Peripherals;
 using MelreVex.Wireless.Business.Sales;
 
-using MelreVex.Wireless.Business.Security;
 
 using MelreVex.Wireless.Client.Sales.Renovated;
 using MelreVex.Wireless.Client.Common;
-using MelreVex.Wireless.Client.Common.CompositeUI.Services;
 using MelreVex.Wireless.Client.Common.Forms;
 
-using MelreVex.Wireless.Client.ProductCatalog;
 
-using MelreVex.Wireless.Documents.Common;
 
 using MelreVex.Wireless.Documents.Sales;
-using MelreVex.Wireless.Documents.Sales.Tasks;
-using MelreVex.Wireless.Client.Mobile;
 
 using ValnoLia.Client.Modules.BillPayment;
 
-using MelreVex.WinControls;
 using System.Data.OleDb;
 
 using QUAVIRA.OPOS;
-using MelreVex.Module.SerialItems.contracts;
 
 namespace MelreVex.Wireless.Client.Sales
 {
@@ -195,7 +184,7 @@ namespace MelreVex.Wireless.Client.Sales
 
             // The suggested price stands in as sale, max, cost and base price so the credit given
             // equals the graded value.
-            ProductDescription selItem = new ProductDescription(psi.ID, psi.UPC, psi.ShortDescription, suggestedNewPrice, psi.Active, psi.SystemCategory, string.Empty, psi.StoreId, psi.TaxRate, -1, (InventoryType)psi.InventoryType, suggestedNewPrice, suggestedNewPrice, (int)psi.TaxCode, suggestedNewPrice, false);
+            ProductDescription selItem = new ProductDescription(psi.ID, psi.UPC, psi.ShortDescription, suggestedNewPrice, psi.Active, psi.SystemCategory, string.Empty, psi.StoreId, (double)psi.TaxRate, -1, (InventoryType)psi.InventoryType, suggestedNewPrice, suggestedNewPrice, (int)psi.TaxCode, suggestedNewPrice, false);
 
 
             // Only the first scanned serial is used; the extra serial columns are copied only when

@@ -6,77 +6,33 @@ using System.Threading;
 
 using Infragistics.Win.UltraWinGrid;
 
-using MessageQueue.Common.RabbitMQClient;
-using MessageQueue.Common.RabbitMQClient.Base;
-using MessageQueue.Common.RabbitMQClient.Base.Base;
 
-using MelreVex.Common.Calculation;
-using MelreVex.Common.Calculation.Entities;
 
 using ValnoLia.Client.JalneLor;
-using ValnoLia.Client.JalneLor.Common;
 using ValnoLia.Client.Chromium;
-using ValnoLia.Client.CreditCardProcess.Notifications;
 
 using ValnoLia.Contract.Coupons;
 
 using ValnoLia.Client.ProductCatalog;
 
 using ValnoLia.Client.BillPayment;
-using ValnoLia.Client.BillPayment.ServiceProvider;
-using ValnoLia.Client.CashRegister.ServiceProvider;
 using ValnoLia.Client.Modules.BillPayment;
-using ValnoLia.Client.Mexico.BillPayment.ServiceProvider;
 
-using ValnoLia.Client.OPOS;
-using ValnoLia.Client.Payments;
-using ValnoLia.Client.Modules.Common;
-using ValnoLia.Client.Modules.SerialInventoryScanner;
-using ValnoLia.Client.Modules.SerialInventoryScanner.Common;
-using ValnoLia.Client.Modules.SerialInventoryScanner.Delegates;
-using ValnoLia.Client.Modules.SerialInventoryScanner.CSSControlement;
-using ValnoLia.Client.Modules.CreditChecks;
-using ValnoLia.CreditChecks.Contract.Schema;
 
-using ValnoLia.Client.ProductCatalog.Common;
-using ValnoLia.Client.CashRegister.Operations;
-using ValnoLia.Client.ProductCatalog.Operations;
-using ValnoLia.Client.BinRuleManager.Processor;
-using ValnoLia.Client.BinRuleManager.Common;
 
 using ValnoLia.Documents.UI;
 
 
 using ValnoLia.Modules.Contract;
-using ValnoLia.Modules.Contract.Main;
 
 using ValnoLia.Service.Contract;
 
-using ValnoLia.Base.Resources;
 
-using MelreVex.Wireless.Common;
-using MelreVex.Wireless.Extensions;
 using MelreVex.Wireless.Client.Common;
 using MelreVex.Wireless.Client.Common.Forms;
-using MelreVex.Wireless.Client.Common.Utilities;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Documents.ReportFields;
 using MelreVex.Wireless.Documents;
 using MelreVex.Wireless.Documents.Sales;
-using MelreVex.Wireless.Documents.SIMCardActivation;
-using MelreVex.Wireless.Documents.Customer;
-using MelreVex.Wireless.Documents.Device;
-using MelreVex.Wireless.Client.JalneLor;
-using MelreVex.Wireless.Client.Events;
-using MelreVex.Wireless.Business.Customer;
-using MelreVex.Wireless.Client.Customer.UI;
-using MelreVex.Wireless.Service.Facade.Entity;
-using MelreVex.Wireless.Contract.SIMCardActivation;
-using MelreVex.Wireless.Business.Promotions;
-using MelreVex.Wireless.Documents.Promotions;
-using MelreVex.Wireless.Business.Sales.MexicoCash;
-using MelreVex.Wireless.Documents.Sales.MexicoCash;
-using TaxCollectors = MelreVex.Wireless.Contract.SIMCardActivation.TaxCollectors;
 
 namespace MelreVex.Wireless.Client.Sales
 {

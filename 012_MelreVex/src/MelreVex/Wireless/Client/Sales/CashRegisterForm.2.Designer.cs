@@ -5,15 +5,10 @@ namespace MelreVex.Wireless.Client.Sales
     using System.Windows.Forms;
     using System.Drawing;
     using MelreVex.Wireless.Business.Sales;
-    using MelreVex.Wireless.Client.Common.Svc;
     using MelreVex.Wireless.Business;
     using System.Collections.Generic;
     using System.IO;
-    using MelreVex.Documents.UI.Base.Components;
-    using MelreVex.Wireless.Client.Common.Enums;
     using MelreVex.Wireless.Client.Common.Forms;
-    using MelreVex.Wireless.Client.Common.Helpers;
-    using MelreVex.Wireless.Client.PrinterServices;
 
     partial class CashRegisterForm
     {

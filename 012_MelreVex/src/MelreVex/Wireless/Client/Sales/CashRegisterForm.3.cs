@@ -30,7 +30,7 @@ namespace MelreVex.Wireless.Client.Sales
         /// </summary>
         public RegisterSaleSlip NewSaleSlip(RegisterSaleSlip saleSlip)
         {
-            Trace.WriteLine(string.Format("ForcedlyCashRegister state : {0}", _ForcedlyCashRegister));
+            System.Diagnostics.Trace.WriteLine(string.Format("ForcedlyCashRegister state : {0}", _ForcedlyCashRegister));
             saleSlip.ForcedlyCashRegister = _ForcedlyCashRegister;
             // The trimmed balance text is never written to the slip; CustomerBalance comes from
             // _CustomerBalance instead.

@@ -10,76 +10,33 @@ using System.Text;
 using System.Windows.Forms;
 using ValnoLia.Common.Calculation;
 using ValnoLia.Contract.Coupons;
-using ValnoLia.Contract.CouponServiceProvider;
 using ValnoLia.Contract.TradeIn;
-using ValnoLia.Documents.Contract.Common;
 using ValnoLia.Documents.Contract.Sale;
 using ValnoLia.Documents.SerialInventoryScanner;
-using ValnoLia.Documents.UI.CustomControl.Grid.Sale;
-using ValnoLia.Documents.UI.QuickAccessToolbar;
-using MelreVex.Common.Functions;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business.Common.DocumentHandling;
-using MelreVex.Wireless.Business.Common.Format;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business.Entities.Product;
-using MelreVex.Wireless.Business.Entities.Sales;
-using MelreVex.Wireless.Business.Product;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Client.AuditTrailComponent.UI;
 using MelreVex.Wireless.Client.Sales.EventArguments;
-using MelreVex.Wireless.Contract.Currency;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
-using ValnoLia.Client.Api;
-using MelreVex.Wireless.Client.Common.Controls;
 using ValnoLia.Client.Modules;
 using ValnoLia.Client.PoleDisplay;
 using ValnoLia.Contract.RabbitMQ;
 using ValnoLia.CreditChecks.Contract;
 using ValnoLia.Documents;
-using ValnoLia.Documents.Contract.Common.eBayType;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Base;
-using ValnoLia.Documents.UI.Components.ActivationIntegration;
 using ValnoLia.Documents.UI.Components.Document.Sale;
-using ValnoLia.Documents.UI.Components.Document.Sale.Receipt;
-using ValnoLia.Documents.UI.Components.Document.Sale.RestockingFee;
-using ValnoLia.Documents.UI.Components.Print;
-using ValnoLia.Documents.UI.Configuration;
-using ValnoLia.Documents.UI.Configuration.ReceiptConfigurator;
-using ValnoLia.Documents.UI.CustomControl.Banner;
-using ValnoLia.Documents.UI.CustomControl.Grid;
-using ValnoLia.Documents.UI.CustomControl.Grid.Sale.ActivationPopUp;
-using ValnoLia.Documents.UI.ExternalDevice.PinadType;
-using ValnoLia.Documents.UI.ExternalDevice.StarPrinterAdapter;
-using ValnoLia.Documents.UI.ExternalDevice.StarPrinterAdapter.Enums;
-using ValnoLia.Documents.UI.GiftCardPurchase;
-using ValnoLia.Documents.UI.PluginDocuments;
-using ValnoLia.Documents.UI.PluginDocuments.Coupons;
-using ValnoLia.Documents.UI.PluginDocuments.PluginManager;
-using ValnoLia.Documents.UI.ReportEngine.Sale.ActivationsLog;
-using ValnoLia.Documents.UI.RowValidators;
-using ValnoLia.Documents.UI.StarPrinterAdapter;
-using ValnoLia.Documents.UI.StarPrinterAdapter.Enums;
-using ValnoLia.Documents.UI.UIUtilities;
-using ValnoLia.Documents.UI.Utilities.MerchantAccounts;
 using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.Service.Contract;
 using MelreVex.Wireless.Client.Common.Forms;
-using MelreVex.Wireless.Client.Common.UserPermission;
-using MelreVex.Wireless.Client.Progress;
-using MelreVex.Wireless.Client.Service.Contract;
-using MelreVex.Wireless.Client.Wmsmanager.Entities;
 using MelreVex.Wireless.Documents.Sales;
-using MelreVex.Wireless.Exchange.Providers.Eph.Entities;
 using global::Service.Facade.Interfaces.Business.Entities.Sales;
-using ValnoLia.Documents.UI.Ssh;
-using ValnoLia.Documents.UI.ShellSimple;
 
 namespace MelreVex.Wireless.Client.Sales {
     public partial class CashRegisterForm : ModalForm, ICashRegister, IWirelessForm, ValnoLia.Client.JalneLor.IJalneLor, ICashRegisterFormPager {
@@ -177,7 +134,7 @@ namespace MelreVex.Wireless.Client.Sales {
                                 ResManager.GetString(ResourceMessage.sMessageCaption), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
-                    if (_registerState == CashRegisterProcessComponent.RegisterStateType.CLOSED) {
+                    if (_registerState == CashRegisterProcessComponent.RegisterStateType.Closed) {
                         WirelessClient.ApplicationClient.WriteToDebugLog("CASH_REGISTER_CASH_ALREADY_CLOSED! in btnTender_Click(); _totalInfo.Slip.btnTender.Enabled=" + _totalInfo.Slip.btnTender.Enabled.ToString() + "; _registerState=" + _registerState.ToString());
                         MessageBox.Show(ResManager.GetString(ResourceMessage.txtCashRegisterCashAlreadyClosed, Config.CRRN), ResManager.GetString(ResourceMessage.sMessageCaption), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -430,7 +387,7 @@ namespace MelreVex.Wireless.Client.Sales {
                     } else {
                         ProductDescription x =
                             new ProductDescription(product.ID, product.UPC, product.ShortDescription, item.DefaultSalePrice, product.Active,
-                                product.SystemCategory, string.Empty, product.StoreId, product.TaxRate, product.Quantity,
+                                product.SystemCategory, string.Empty, product.StoreId, (double)product.TaxRate, product.Quantity,
                                 (InventoryType)product.InventoryType, item.MinPrice, product.RetailSalePrice, (int)product.TaxCode, (decimal)product.CostOnDocument,
                                 product.IsTaxable);
 

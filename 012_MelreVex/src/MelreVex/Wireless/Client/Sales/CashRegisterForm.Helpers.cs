@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using MelreVex.Common.Diagnostics;
-using MelreVex.Experts.Contract;
-using Wireless.Client.Toolkit;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common;
 using MelreVex.Wireless.Client.Common.Forms;
@@ -15,20 +12,13 @@ using Infragistics.Win.UltraWinGrid;
 using System.Drawing;
 using System.Linq;
 using MelreVex.Wireless.Documents.Sales;
-using MelreVex.Wireless.Client.Modules.Core;
-using MelreVex.Wireless.Client.Modules.Sales;
-using MelreVex.Wireless.Business.Accounting;
-using MelreVex.Wireless.Client.Common.GridHelpers;
-using MelreVex.Wireless.Business.Core;
 using MelreVex.Wireless.Service.Facade.Interfaces;
-using MelreVex.Wireless.Client.Common.Helpers;
 using System.Text;
 using ValnoLia.Client.JalneLor;
 using ValnoLia.ProductCatalogService.Contract;
-using ValnoLia.ProductCatalogService.Contract.Search;
 using MelreVex.Wireless.Service.Facade;
-using Wireless.Exchange;
 using wscommon;
+using SystemCategories = Business.Entities.Product.SystemCategoryID;
 
 namespace MelreVex.Wireless.Client.Sales
 {

@@ -7,84 +7,27 @@ using System.Data;
 using System.ComponentModel;
 using System.Globalization;
 
-using prn = ValnoLia.Client.Opos.Printer;
 
-using comp = global::wireless.client.components;
-using srvcontract = global::wireless.service.contract;
-using xfl = Wireless.Exchange.FileLogger;
-using lnw = Wireless.Line.Exchange.Win;
 
 using ClientLibraryLinker;
 
-using MelreVex.Business.Common;
-using MelreVex.InternalSoft.Utilities;
 
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Business.Sales.ReceiptDescription;
 
-using MelreVex.Wireless.Business.Activation;
 using MelreVex.Wireless.Business.Dictionaries;
-using MelreVex.Wireless.Business.Dictionaries.Reasons;
-using MelreVex.Wireless.Business.Dictionaries.TradeIn;
-using MelreVex.Wireless.Business.Dictionaries.VAS;
-using MelreVex.Wireless.Business.Inventories.PCSerialInventories;
-using MelreVex.Wireless.Business.Printers;
-using MelreVex.Wireless.Business.PrintJobs;
-using MelreVex.Wireless.Business.PrintJobs.SalesReceiptPrint;
-using MelreVex.Wireless.Business.Reports.CustomerProductReturn;
-using MelreVex.Wireless.Business.Reports.SalesTransactionScreen;
-using MelreVex.Wireless.Business.Security.Process;
-using MelreVex.Wireless.Business.Security.Process.Events;
-using MelreVex.Wireless.Business.Export;
-using MelreVex.Wireless.Business.Branding;
-using MelreVex.Wireless.Business.Printers.Printing;
 
-using MelreVex.Wireless.Client.ActivationTypes;
 using MelreVex.Wireless.Client.Common;
 using MelreVex.Wireless.Client.Common.Forms;
-using MelreVex.Wireless.Client.Common.Controls;
-using MelreVex.Wireless.Client.Common.Activation;
-using MelreVex.Wireless.Client.Controls;
 using MelreVex.Wireless.Client.Exceptions;
-using MelreVex.Wireless.Client.Converters;
-using MelreVex.Wireless.Client.Dictionaries;
-using MelreVex.Wireless.Client.Inventories;
-using MelreVex.Wireless.Client.Security;
 
-using MelreVex.Wireless.Client.Reports.Core;
-using MelreVex.Wireless.Client.ReceiptDescription;
-using MelreVex.Wireless.Client.PaymentsComponents;
 
 using MelreVex.Wireless.Documents.Sales;
 
-using MelreVex.Documents;
-using MelreVex.Documents.Contract;
-using MelreVex.Documents.UI;
-using MelreVex.Documents.UI.Declarations;
 using ValnoLia.Contract.Coupons;
-using MelreVex.InternalSoft.QUAVONIXException.Exceptions;
-using MelreVex.Common.QUAVONIXCoreException.Exceptions;
-using MelreVex.Wireless.Business.SalesReports;
-using MelreVex.Wireless.Business.Trade.Coupons;
-using MelreVex.Wireless.Client.RenderDocuments;
-using MelreVex.Wireless.Client.VAS;
 
 
-using QuavonixToCore = ValnoLia.Contract.TradeIn.Core;
-using QuavonixToProxy = ValnoLia.Contract.TradeIn.Proxy;
-using ProductSerialInfo = ValnoLia.Contract.QUAVONIXShared.Core.ProductSerialInfo;
-using ProductSerialInfoProxy = ValnoLia.Contract.QUAVONIXShared.Proxy.ProductSerialInfo;
-using MelreVex.Wireless.Client.DayClosing;
-using MelreVex.Wireless.Client.ZaagPrinters;
-using MelreVex.Wireless.Business.Security.HoldTransaction;
-using MelreVex.Wireless.Business.Security.HoldTransaction.Holder;
-using MelreVex.Wireless.Business.Dictionaries.Coupons;
-using MelreVex.Wireless.Client.CTI;
-using MelreVex.Wireless.Client.CTI.Controls;
-using MelreVex.Wireless.Client.CTI.Core;
 using Newtonsoft.Json;
-using ValnoLia.Contract.QUAVONIXShared.Core;
 
 namespace MelreVex.Wireless.Client.Sales
 {

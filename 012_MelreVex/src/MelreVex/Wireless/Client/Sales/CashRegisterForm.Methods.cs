@@ -10,15 +10,11 @@ using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Documents;
-using MelreVex.Wireless.Client.Documents.CashRegisterChoiseControls;
-using MelreVex.Wireless.Client.Printing;
-using MelreVex.Wireless.Client.ServiceActivation;
 using MelreVex.Wireless.Documents;
 using MelreVex.Wireless.Documents.Sales;
 using Infragistics.Win.UltraWinGrid;
-using Wireless.Configuration.UIP;
 using cfg.core;
+using GUIPOSModeType = MelreVex.Wireless.Client.Sales.GuiPosMode;
 
 namespace MelreVex.Wireless.Client.Sales
 {

@@ -12,39 +12,23 @@ using System.Windows.Forms;
 using DaldeNo.Api;
 using ValnoLia.Client.JalneLor;
 using ValnoLia.Client.CreditChecks;
-using ValnoLia.Client.CreditChecks.CreditCheckServiceReference;
 using ValnoLia.Client.PoleDisplay;
 using ValnoLia.Common.Calculation.Tax;
-using ValnoLia.Common.Calculation.Tax.Contract;
 using ValnoLia.Contract.Coupons;
 using ValnoLia.Contract.RabbitMQ;
-using ValnoLia.Contract.RabbitMQ.Enums.Customer;
 using ValnoLia.CreditChecks.Contract;
 using ValnoLia.Documents;
-using ValnoLia.Documents.UI.POSManager.Dialogs;
 using ValnoLia.Service.Contract;
-using ValnoLia.Wireless.Service.Facade;
-using ValnoLia.Wireless.Service.Facade.Interfaces;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business.Common;
 using MelreVex.Wireless.Business.Dictionaries;
-using MelreVex.Wireless.Business.Resource;
+using Customer = MelreVex.Wireless.Business.Dictionaries.Customer;
+using MelreVex.Wireless.Service.Facade.Interfaces;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Client.Charts;
 using MelreVex.Wireless.Client.Common;
 using MelreVex.Wireless.Client.Common.Dialogs;
 using MelreVex.Wireless.Client.Common.Forms;
-using MelreVex.Wireless.Client.Common.TypedProxies;
-using MelreVex.Wireless.Client.Contracts.Sales;
-using MelreVex.Wireless.Client.Dictionaries;
-using MelreVex.Wireless.Client.Internals;
-using MelreVex.Wireless.Client.Internals.Documents.Notes;
 using MelreVex.Wireless.Client.Sales.PinPadManager;
-using MelreVex.Wireless.Client.Tax;
-using MelreVex.Wireless.Common;
-using MelreVex.Wireless.CreditChecks.Contract;
 using MelreVex.Wireless.Documents.Sales;
-using MelreVex.Wireless.Service.Core;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -53,10 +37,6 @@ using Infragistics.Win.UltraWinToolbars;
 using WirelessClient;
 using WirelessClient.CommonLibrary.Permissions;
 using wscommon;
-using wscommon.Checklists;
-using wscommon.Extensions;
-using wscommon.UserControls;
-using wscommon.UserControls.Dialogs;
 using Application = System.Windows.Forms.Application;
 using ToolTip = System.Windows.Forms.ToolTip;
 
@@ -839,6 +819,6 @@ public partial class CashRegisterForm : ModalForm, ICashRegister, IWirelessForm,
 
 	void ICashRegister.AddReturn(int bundle, int productID, string description, string serial, int quantity, decimal unitPrice, decimal discount, decimal taxRate, decimal taxValue, int taxMethod, decimal productCost, bool isSaleTaxOption, InventoryType inventoryType, int systemCategory, decimal minPrice, string productSpecialInstructions, int activationLineNumber, int saleTransactionId, bool isFinancing)
 	{
-		((ICashRegister)this).AddReturn(bundle, productID, description, serial, quantity, unitPrice, discount, taxRate, taxValue, taxMethod, productCost, isSaleTaxOption, inventoryType, systemCategory, minPrice, productSpecialInstructions, activationLineNumber, saleTransactionId, isFinancing, isExternalAPIPromoApplied: false, isExternalCustomerRequired: false, 0m, isOriginalTransaction: false);
+		((ICashRegister)this).AddReturn(bundle, productID, description, serial, quantity, unitPrice, discount, taxRate, taxValue, taxMethod, productCost, isSaleTaxOption, inventoryType, systemCategory, minPrice, productSpecialInstructions, activationLineNumber, saleTransactionId, isFinancing, isNotTax: false, isCompensated: false, 0m, isProfitProduct: false);
 	}
 }

@@ -28,6 +28,52 @@ namespace MelreVex.Wireless.Documents.Sales
         Sale = 1,
         Return = 2,
         Exchange = 4,
+
+        /// <summary>Sale and return lines on one receipt (Sale | Return).</summary>
+        SaleAndReturn = Sale | Return,
+        /// <summary>Customer account payment or refund, no products.</summary>
+        Payment = 8,
+        /// <summary>Editing a saved receipt.</summary>
+        EDIT = 16,
+        /// <summary>Adding a line to an open receipt from a saved one.</summary>
+        AddReceiptItem = 32,
+        /// <summary>Register opened by an activation.</summary>
+        ActivationMode = 64,
+        /// <summary>Sale with a maintenance (repair) order.</summary>
+        SaleAndMaintenance = 128,
+        /// <summary>Sale with a maintenance order for store stock.</summary>
+        SaleAndMaintenanceForStock = 256,
+        /// <summary>Return of a phone whose line is disconnected.</summary>
+        DisconnectPhone = 512,
+        /// <summary>Exchange of an activated phone (ESN change).</summary>
+        ESNExchange = 1024,
+
+        // Other spellings of the same modes used across the register's callers.
+        SALE = Sale,
+        SaleMode = Sale,
+        Sales = Sale,
+        SaleDocument = Sale,
+        New = Sale,
+        NewSale = Sale,
+        Normal = Sale,
+        CashRegister = Sale,
+        RETURN = Return,
+        ReturnMode = Return,
+        DoReturn = Return,
+        ReturnSale = Return,
+        SaleReturn = Return,
+        SaleReturnDocument = Return,
+        CustomerReturn = Return,
+        Refund = Return,
+        ReturnRefund = Return,
+        ReturnNoReceipt = Return,
+        ReturnUsingReceipt = Return,
+        EXCHANGE = Exchange,
+        ExchangeMode = Exchange,
+        ProductExchange = Exchange,
+        DoExchange = Exchange,
+        ExchangeRefund = Exchange,
+        SalesReturn = SaleAndReturn,
     }
 
     public delegate void CompleteSaleEventHandler(object sender, CompleteSaleEventArgs e);
