@@ -918,7 +918,7 @@ namespace MelreVex.Wireless.Client.Sales
                         o.SendNotification(serviceOptions, new ValnoLia.Contract.RabbitMQ.RabbitMqNotification
                         {
                             ExchangeSettingKey = "RabbitWirelessPosExchangeName",
-                            RoutingKey = $"REGISTEROPEN.{WirelessClient.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.OLRIdentity}",
+                            RoutingKey = $"REGISTEROPEN.{MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.OLRIdentity}",
                             MessageBody = new ValnoLia.Contract.RabbitMQ.RegisterOpenNotification
                             {
                                 StoreId = WirelessClient.ApplicationClient.Instance.MyPermissionManager.DEFAULT_STORE,

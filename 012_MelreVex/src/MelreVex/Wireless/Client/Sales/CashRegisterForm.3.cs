@@ -19,6 +19,7 @@ using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Documents.Sales;
 using Infragistics.Win.UltraWinGrid;
 using ClientConfig = MelreVex.Wireless.Client.Config;
+using ProductSystemCategory = MelreVex.Wireless.Client.Sales.RegisterSystemCategory;
 
 namespace MelreVex.Wireless.Client.Sales
 {
