@@ -185,7 +185,7 @@ namespace MelreVex.Wireless.Client.Sales
             requestMessage.addParameter("FieldValue", query);
             // The stores where viewing customers is allowed go to the server as a comma-separated
             // list that ends with a comma.
-            requestMessage.addParameter("CurrentStoreID", ApplicationClient.Instance.MyPermissionManager.GetAllowedStoresForItemCSV(new UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
+            requestMessage.addParameter("CurrentStoreID", ApplicationClient.Instance.MyPermissionManager.GetAllowedStoresForItemCSV(new wscommon.UserAccessControl.ItemSignature(ITEM_VIEW_CUSTOMERS), false) + ",");
             requestMessage.addParameter("ActiveStoreID", (Int64)ApplicationClient.GetCurrentStoreIdentity());
             requestMessage.addReturnTable("customers");
             baseForm.SendRequest(new onResponseFunctionPointer(this.onResponse), requestMessage.ToString());

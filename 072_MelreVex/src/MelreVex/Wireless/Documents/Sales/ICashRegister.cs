@@ -3,18 +3,10 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using ValnoLia.Common;
-using OrderAttribureConst = MelreVex.Common.Order.OrderAttribureConst;
 using ValnoLia.Common.Enums;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Business.Dictionaries;
-using MelreVex.Wireless.Business2.Financing;
 using System.Threading;
-using MelreVex.Wireless.Business2.Layaway;
-using ValnoLia.Common.Logger3;
-using MelreVex.Wireless.Client.FinancingProgram;
-using DaldeNo.Api.ServiceInventory;
-using WirelessClient.Business.Providers;
-using WirelessClient.Business;
 using WirelessClient.Manage.Businesses;
 
 namespace MelreVex.Wireless.Documents.Sales
