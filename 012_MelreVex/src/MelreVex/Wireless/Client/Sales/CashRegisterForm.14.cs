@@ -390,7 +390,7 @@ namespace MelreVex.Wireless.Client.Sales
                 ProductDescription upc = new ProductDescription();
                 upc.ProductID = phoneDownPaymentItem.ProductID;
                 upc.ShortDescription = phoneDownPaymentItem.Description;
-                upc.TaxValue = SaleItemHelper.CalculateTax(null, null, null, 0, phoneDownPaymentItem, this.TaxCalculator, false, null, 0);
+                upc.TaxValue = (double)SaleItemHelper.CalculateTax(null, null, null, 0, phoneDownPaymentItem, this.TaxCalculator, false, null, 0);
                 upc.IsTaxable = false;
                 upc.Serial = phoneDownPaymentItem.Serial;
                 upc.SystemCategory = -1;
@@ -547,7 +547,7 @@ namespace MelreVex.Wireless.Client.Sales
             ProductDescription upc = new ProductDescription();
             upc.ProductID = depositItem.ProductID;
             upc.ShortDescription = depositItem.Description;
-            upc.TaxValue = SaleItemHelper.CalculateTax(null, null, null, 0, depositItem, this.TaxCalculator, false, null, 0);
+            upc.TaxValue = (double)SaleItemHelper.CalculateTax(null, null, null, 0, depositItem, this.TaxCalculator, false, null, 0);
             upc.IsTaxable = false;
             upc.Serial = depositItem.Serial;
             upc.SystemCategory = -1;
