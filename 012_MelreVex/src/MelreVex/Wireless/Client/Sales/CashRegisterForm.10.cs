@@ -34,7 +34,7 @@ using ValnoLia.Contract.Coupons;
 using Activation = Infragistics.Win.UltraWinGrid.Activation;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Resources = ValnoLia.Client.Modules.Resources;
-using Category = MelreVex.Wireless.Client.Sales.RegisterSystemCategory;
+using Category = MelreVex.Wireless.Client.Sales.ProductSystemCategoryEnum;
 
 namespace MelreVex.Wireless.Client.Sales
 {

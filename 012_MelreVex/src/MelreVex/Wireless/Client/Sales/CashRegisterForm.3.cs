@@ -19,7 +19,7 @@ using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Documents.Sales;
 using Infragistics.Win.UltraWinGrid;
 using ClientConfig = MelreVex.Wireless.Client.Config;
-using ProductSystemCategory = MelreVex.Wireless.Client.Sales.RegisterSystemCategory;
+using ProductSystemCategory = MelreVex.Wireless.Client.Sales.ProductSystemCategoryEnum;
 
 namespace MelreVex.Wireless.Client.Sales
 {

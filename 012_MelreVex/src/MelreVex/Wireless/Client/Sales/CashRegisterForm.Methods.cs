@@ -15,7 +15,7 @@ using MelreVex.Wireless.Documents.Sales;
 using Infragistics.Win.UltraWinGrid;
 using cfg.core;
 using GUIPOSModeType = MelreVex.Wireless.Client.Sales.GuiPosMode;
-using SystemCategory = MelreVex.Wireless.Client.Sales.RegisterSystemCategory;
+using SystemCategory = MelreVex.Wireless.Client.Sales.ProductSystemCategoryEnum;
 
 namespace MelreVex.Wireless.Client.Sales
 {
