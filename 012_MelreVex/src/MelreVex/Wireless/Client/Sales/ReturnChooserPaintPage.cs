@@ -13,7 +13,6 @@ namespace MelreVex.Wireless.Client.Sales
     using System.ComponentModel.Composition.Hosting;
     using System.Reflection;
     using System.IO;
-    using Wireless.Business.Domain;
 
     ///<summary>
     /// Wizzard step Return Chooser
