@@ -19,6 +19,7 @@ using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Documents.Sales;
 using Infragistics.Win.UltraWinGrid;
 using ClientConfig = MelreVex.Wireless.Client.Config;
+using ProductSystemCategory = MelreVex.Wireless.Client.Sales.ProductSystemCategoryEnum;
 
 namespace MelreVex.Wireless.Client.Sales
 {
@@ -30,7 +31,7 @@ namespace MelreVex.Wireless.Client.Sales
         /// </summary>
         public RegisterSaleSlip NewSaleSlip(RegisterSaleSlip saleSlip)
         {
-            Trace.WriteLine(string.Format("ForcedlyCashRegister state : {0}", _ForcedlyCashRegister));
+            System.Diagnostics.Trace.WriteLine(string.Format("ForcedlyCashRegister state : {0}", _ForcedlyCashRegister));
             saleSlip.ForcedlyCashRegister = _ForcedlyCashRegister;
             // The trimmed balance text is never written to the slip; CustomerBalance comes from
             // _CustomerBalance instead.

@@ -8,13 +8,11 @@ namespace MelreVex.Wireless.Client.Sales
     using ValnoLia.Contract.Extensions.Wireless.UIP.Activation;
     using MelreVex.UI.Scaling;
     using MelreVex.Wireless.Client;
-    using MelreVex.Wireless.Client.Business;
     using Infragistics.Win.Misc;
     using System.ComponentModel.Composition;
     using System.ComponentModel.Composition.Hosting;
     using System.Reflection;
     using System.IO;
-    using Wireless.Business.Domain;
 
     ///<summary>
     /// Wizzard step Return Chooser
@@ -382,17 +380,17 @@ namespace MelreVex.Wireless.Client.Sales
             this.wizardProgressControl = new MelreVex.Wireless.Client.Sales.WizardProgressControl();
             this.labelSalesCaption = new Infragistics.Win.Misc.UltraLabel();
             this.labelSalesLine = new Infragistics.Win.Misc.UltraLabel();
-            this.buttonHelp = new MelreVex.Wireless.Client.Business.ImageButton();
-            this.buttonLookup = new MelreVex.Wireless.Client.Business.ImageButton();
+            this.buttonHelp = new MelreVex.Wireless.Client.Sales.ImageButton();
+            this.buttonLookup = new MelreVex.Wireless.Client.Sales.ImageButton();
             this.labelReturnLine = new Infragistics.Win.Misc.UltraLabel();
             this.labelReturnCaption = new Infragistics.Win.Misc.UltraLabel();
-            this.buttonSales = new MelreVex.Wireless.Client.Business.ImageButton();
-            this.buttonESNExchange = new MelreVex.Wireless.Client.Business.ImageButton();
-            this.buttonFRU = new MelreVex.Wireless.Client.Business.ImageButton();
-            this.buttonReturnSimply = new MelreVex.Wireless.Client.Business.ImageButton();
-            this.buttonReturnReceipt = new MelreVex.Wireless.Client.Business.ImageButton();
-            this.buttonOperations = new MelreVex.Wireless.Client.Business.ImageButton();
-            this.buttonCloseRegister = new MelreVex.Wireless.Client.Business.ImageButton();
+            this.buttonSales = new MelreVex.Wireless.Client.Sales.ImageButton();
+            this.buttonESNExchange = new MelreVex.Wireless.Client.Sales.ImageButton();
+            this.buttonFRU = new MelreVex.Wireless.Client.Sales.ImageButton();
+            this.buttonReturnSimply = new MelreVex.Wireless.Client.Sales.ImageButton();
+            this.buttonReturnReceipt = new MelreVex.Wireless.Client.Sales.ImageButton();
+            this.buttonOperations = new MelreVex.Wireless.Client.Sales.ImageButton();
+            this.buttonCloseRegister = new MelreVex.Wireless.Client.Sales.ImageButton();
             ((System.ComponentModel.ISupportInitialize)(this.buttonHelp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.buttonLookup)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.buttonSales)).BeginInit();
