@@ -4,6 +4,7 @@ using System.Timers;
 using System.IO.Ports;
 using wireless.configuration;
 using wireless.configuration.uip;
+using Terminal = wireless.configuration.uip.Terminal;
 
 namespace ValnoLia.Client.PoleDisplay
 {

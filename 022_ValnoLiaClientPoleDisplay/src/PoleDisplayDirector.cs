@@ -1,6 +1,7 @@
 using wireless.configuration;
 using ValnoLia.Client.PoleDisplay;
 using wireless.configuration.uip;
+using Terminal = wireless.configuration.uip.Terminal;
 
 namespace ValnoLia.Client.PoleDisplay
 {

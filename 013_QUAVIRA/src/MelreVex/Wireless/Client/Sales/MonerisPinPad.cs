@@ -560,7 +560,7 @@ namespace MelreVex.Wireless.Client.Sales
         {
             get
             {
-                return _CardTypeID == (int)eCreditCardTypes.Debit; //6
+                return _CardTypeID == (int)CardTypeEnum.Debit; //6
             }
         }
 
@@ -656,7 +656,7 @@ namespace MelreVex.Wireless.Client.Sales
             // A return tied to its original transaction is used only when the setting is on and
             // both the parent transaction and order IDs are present. Otherwise an independent
             // refund is sent under the current OrderID.
-            var ischeckreturncard = (bool)this.Config.GetConfigurationParameter("CashRegister.IsCheckReturnCreditCard");
+            var ischeckreturncard = (bool)Config.GetConfigurationParameter("CashRegister.IsCheckReturnCreditCard");
             var parenttxid = GetTag("ParentTrancationID") as string ?? string.Empty;
             var parentorderid = GetTag("ParentOrderID") as string ?? string.Empty;
             if(string.IsNullOrEmpty(parenttxid) || string.IsNullOrEmpty(parentorderid))
