@@ -1,5 +1,4 @@
 using System;
-using Quavonix.Opos.MotoScan;
 namespace DaldeNo.Opos.Device
 {
     public class OposScanner : OposDeviceModel

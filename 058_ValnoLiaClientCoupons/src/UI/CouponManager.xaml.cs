@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Windows.Media;
 using ValnoLia.Wireless.Toolkit;
-using ValnoLia.Wireless.Toolkit.Core;
 
 using ValnoLia.Contract.Coupons;
 using DaldeNo.Api;

@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Text;
 using ValnoLia.Client.IngenicoApi.Interfaces;
-using ValnoLia.Client.UsbLibrary;
 
 namespace ValnoLia.Client.IngenicoApi
 {

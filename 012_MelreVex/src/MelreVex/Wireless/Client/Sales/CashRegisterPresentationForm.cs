@@ -4,13 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using MelreVex.Wireless.Client.Toolkit;
-using MelreVex.Wireless.Client.Toolkit.Print;
-using MelreVex.Wireless.Client.Toolkit.Grid;
-using MelreVex.Wireless.Client.Toolkit.Forms;
 
-using MelreVex.Client.PoleDisplay;
-using MelreVex.Client.BillPayment;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinMaskedEdit;
@@ -20,23 +14,8 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 
 using MelreVex.Wireless.Windows.Controls;
-using MelreVex.Wireless.Windows.Controls.Grid;
-using MelreVex.Wireless.Windows.Controls.Nodes;
 
-using MelreVex.Wireless.Client.Controls;
-using MelreVex.Wireless.Client.Controls.Manage;
-using MelreVex.Wireless.Client.Controls.Products;
-using MelreVex.Wireless.Client.Controls.Common;
-using MelreVex.Wireless.Client.Controls.Grid;
-using MelreVex.Wireless.Client.Controls.Sales;
-using MelreVex.Wireless.Client.Controls.Sales.Controls;
-using MelreVex.Wireless.Client.Controls.Forms;
-using MelreVex.Wireless.Client.Controls.Forms.Common;
-using MelreVex.Wireless.Client.Controls.Forms.Calculation;
-using MelreVex.Wireless.Client.Controls.UserControls;
-using MelreVex.Wireless.Client.Controls.WinPopups;
 
-using MelreVex.Wireless.Client.Controls.Manage.Accounts;
 
 namespace MelreVex.Wireless.Client.Sales
 {

@@ -2,23 +2,15 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ValnoLia.Client.ProductCatalog;
-using MelreVex.Wireless.Client.JalneLor;
 
 using MelreVex.Common;
-using MelreVex.Wireless.Common;
 
-using ValnoLia.Testing.Contract;
-using MelreVex.Wireless.Contract.Promotions;
 
-using MelreVex.Wireless.Extensions;
 using MelreVex.Wireless.Client.Common;
 
-using MelreVex.Wireless.Client.TMOAccountInquiry;
 
-using MelreVex.Wireless.Business.Promotions;
 
 using ValnoLia.Common;
-using ValnoLia.Client.ProductCatalog.UI;
 using ValnoLia.Documents.UI;
 using System.IO;
 using ValnoLia.Client.BillPayment;

@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading;
-using MelreVex.Wireless.Business.Calculation;
-using MelreVex.Wireless.Business.Calculation.Data;
-using MelreVex.Wireless.Business.Calculation.Rule;
 using MelreVex.Wireless.Client.Sales;
 
 namespace MelreVex.Wireless.Client.Sales

@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MelreVex.Wireless.Client.Sales;
-using MelreVex.Wireless.Business.Calculation;
-using MelreVex.Wireless.Business.Calculation.Rule;
-using WirelessClient.Coupons.UI.Rule;
-using ValnoLia.Client.Calculation.Contract;
-using MelreVex.Core.Tools.Collections;
 using MelreVex.Wireless.Client.Sales.EventArguments;
 
 namespace MelreVex.Wireless.Client.Sales

@@ -7,14 +7,10 @@ using ValnoLia.Documents.UI;
 using ValnoLia.Service.Contract;
 
 using MelreVex.Wireless.Client.Sales.Properties;
-using MelreVex.Wireless.Client.Provisioning;
 using static MelreVex.Wireless.Client.TransportFacade;
 using MelreVex.Wireless.Service.Facade.Interfaces;
-using MelreVex.Wireless.Service.Facade.Contract;
-using MelreVex.Wireless.Client.Documents.Sales;
 
 using wscommon;
-using MelreVex.Common.Data;
 
 using Newtonsoft.Json;
 namespace MelreVex.Wireless.Client.Sales

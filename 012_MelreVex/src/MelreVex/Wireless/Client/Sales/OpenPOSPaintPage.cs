@@ -8,7 +8,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using MelreVex.Wireless.Client.Sales.Properties;
-using MelreVex.Common.Image;
 using static MelreVex.Wireless.Client.TransportFacade;
 using WirelessClient;
 

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 
-using ValnoLia.Utilities;
 
 using WirelessClient;
 
@@ -10,7 +9,6 @@ using wscommon;
 
 using static MelreVex.Wireless.Client.TransportFacade;
 
-using MelreVex.Wireless.Service.Facade.Data.Access.Commands;
 using ValnoLia.Client.Interfaces;
 
 namespace MelreVex.Wireless.Client.Sales

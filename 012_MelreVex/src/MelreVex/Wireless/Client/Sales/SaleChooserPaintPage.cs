@@ -1,7 +1,6 @@
 using DaldeNo.Api;
 using DaldeNo.Opos.DeviceMngr;
 using ValnoLia.Client.Modules.BillPayment;
-using ValnoLia.Client.Prism;
 using ValnoLia.Contract.Extensions.Wireless.UIP.Activation;
 using ValnoLia.Documents.SerialInventoryScanner;
 using ValnoLia.Documents.UI;
@@ -13,7 +12,6 @@ using MelreVex.UI.Scaling;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Client.ActionProcessor;
 using MelreVex.Wireless.Client.Common.Dialogs;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Client.Exceptions;

@@ -117,8 +117,8 @@ namespace MelreVex.Wireless.Client.Sales
 
             // When the variance setting is on, checkout continues only from onResponseTotals. The
             // return keeps it from running twice.
-            if (!(Client.Config.GetConfigurationParameter("Sales.CashAmountVariance") == null))
-                if ((bool)(Client.Config.GetConfigurationParameter("Sales.CashAmountVariance")))
+            if (!(Config.GetConfigurationParameter("Sales.CashAmountVariance") == null))
+                if ((bool)(Config.GetConfigurationParameter("Sales.CashAmountVariance")))
                 {
                     CheckAmountLimitCash();
                     return;
@@ -143,8 +143,8 @@ namespace MelreVex.Wireless.Client.Sales
                     )
                 )
                 {
-                    System.Windows.Forms.MessageBox.Show(Client.ResManager.GetString(Client.ResourceMessage.ZeroSaleWarning), 
-                        Client.ResManager.GetString(Client.ResourceMessage.WarningCaption), 
+                    System.Windows.Forms.MessageBox.Show(ResManager.GetString(ResourceMessage.ZeroSaleWarning), 
+                        ResManager.GetString(ResourceMessage.WarningCaption), 
                         MessageBoxButtons.OK, 
                         MessageBoxIcon.Asterisk);
                     return;
@@ -190,7 +190,7 @@ namespace MelreVex.Wireless.Client.Sales
 
                 wscommon.RequestMessage request = new wscommon.RequestMessage("sp_execute", "spCashRegister_GetClosingInfo");
                 request.addParameter("StoreID", (Int64)WirelessClient.ApplicationClient.Instance.MyPermissionManager.DEFAULT_STORE);
-                request.addParameter("Register", Client.Config.CRRN);
+                request.addParameter("Register", Config.CRRN);
                 request.addParameter("RETURN_TABLE", "ww_ErrorMessage");
 
                 _form.SendRequest(new WirelessClient.WirelessBaseForm.onResponseFunctionPointer(onResponseTotals), request.ToString());
@@ -221,9 +221,9 @@ namespace MelreVex.Wireless.Client.Sales
 
                 // Only cash strictly above the limit blocks checkout. With a limit of 500, cash of
                 // 500 proceeds and 500.01 warns.
-                if ((Decimal)Client.Config.GetConfigurationParameter("Sales.CashAmountLimit") < Cash)
+                if ((Decimal)Config.GetConfigurationParameter("Sales.CashAmountLimit") < Cash)
                     System.Windows.Forms.MessageBox.Show(string.Format(GetLocalizedString("CheckOutOverLimit"),
-                                                        (Decimal)Client.Config.GetConfigurationParameter("Sales.CashAmountLimit")), ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption);
+                                                        (Decimal)Config.GetConfigurationParameter("Sales.CashAmountLimit")), ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption);
 
                 else
                     ButtonTotalClick(crf);
@@ -283,8 +283,8 @@ namespace MelreVex.Wireless.Client.Sales
         {
             if (WirelessClient.ApplicationClient.ItemPermission("M010A002S001F006") != wscommon.Accessible.FullAccess)
             {
-                MessageBox.Show(Client.ResManager.GetString(Client.ResourceMessage.ModifyDenied),
-                    Client.ResManager.DefaultMessageCaption);
+                MessageBox.Show(ResManager.GetString(ResourceMessage.ModifyDenied),
+                    ResManager.DefaultMessageCaption);
                 return;
             }
 

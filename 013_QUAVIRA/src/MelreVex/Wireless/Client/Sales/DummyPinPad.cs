@@ -2,10 +2,8 @@ using ValnoLia.Common.Enums;
 using ValnoLia.Client.IngenicoApi;
 using System.Windows.Forms;
 
-using ValnoLia.Wireless.Clients.SalesRES.Properties;
 using MelreVex.Wireless.Client.Sales;
 using ValnoLia.Documents.UI;
-using ValnoLia.Wireless.Documents.Enums;
 
 namespace MelreVex.Wireless.Client.Sales
 {

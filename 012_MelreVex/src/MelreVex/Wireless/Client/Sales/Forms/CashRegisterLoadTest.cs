@@ -1,4 +1,3 @@
-using MelreVex.Wireless.Tender;
 using System;
 using System.Windows.Forms;
 using WirelessClient;
