@@ -538,6 +538,39 @@ namespace ValnoLia.Client.IngenicoApi.Uia
             }
         }
 
+        /// <summary>
+        /// Claims the device for exclusive use, waiting up to ClaimTimeout ms (the OPOS
+        /// ClaimDevice). A device already claimed is left as it is and gives EReady. With
+        /// logFailure a failed claim is written to the log.
+        /// </summary>
+        private static int Claim(CcoTypes type, bool logFailure)
+        {
+            if (!Healthy) return InitErrCode;
+            if (Claimed(type)) return EReady;
+            int res;
+            switch (type)
+            {
+                case CcoTypes.CcoTypeLineDisplay:
+                    res = LineDisplay.ClaimDevice(ClaimTimeout);
+                    break;
+                case CcoTypes.CcoTypeMsr:
+                    res = Msr.ClaimDevice(ClaimTimeout);
+                    break;
+                case CcoTypes.CcoTypePinPad:
+                    res = PinPad.ClaimDevice(ClaimTimeout);
+                    break;
+                case CcoTypes.CcoTypeSigCap:
+                    res = SigCap.ClaimDevice(ClaimTimeout);
+                    break;
+                default:
+                    res = EFailure;
+                    break;
+            }
+            if (res != EReady && logFailure)
+                Log("#ingPA Claim " + type + " failed = " + res);
+            return res;
+        }
+
         private static void NotInit()
         {
             InitErrCode = ENotInit;
