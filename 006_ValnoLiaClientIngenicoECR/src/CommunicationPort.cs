@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.IO.Ports;
 using ValnoLia.Client.IngenicoECR.Interfaces;
+using ValnoLia.Client.UsbLibrary;
 using System.Collections.Generic;
 
 namespace ValnoLia.Client.IngenicoECR {

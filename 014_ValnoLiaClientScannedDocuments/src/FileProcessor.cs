@@ -7,6 +7,7 @@ using ValnoLia.Wireless.Client;
 using ValnoLia.Contract.ScannedDocuments;
 using ValnoLia.Client.ScannedDocuments.Task;
 using ValnoLia.Wireless.Contract;
+using ValnoLia.Net.FTP;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Contract;
 using WirelessClient;

@@ -1,4 +1,5 @@
 using System;
+using Quavonix.Opos.MotoScan;
 namespace DaldeNo.Opos.Device
 {
     public class OposScanner : OposDeviceModel

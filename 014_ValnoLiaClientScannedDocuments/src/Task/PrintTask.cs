@@ -6,7 +6,9 @@ namespace ValnoLia.Client.ScannedDocuments.Task
     using System.Diagnostics;
     using System.Drawing.Printing;
 
+    using ValnoLia.Net.FTP;
     using MelreVex.Wireless.Client;
+    using MelreVex.Security;
     using ValnoLia.Wireless.Contract;
 
     /// <summary>	

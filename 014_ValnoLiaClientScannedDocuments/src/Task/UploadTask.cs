@@ -4,6 +4,8 @@ namespace ValnoLia.Client.ScannedDocuments.Task
     using System.IO;
     using System.Windows.Forms;
 
+    using ValnoLia.Net.FTP;
+    using MelreVex.Security;
     using ValnoLia.Contract.ScannedDocuments;
     using ValnoLia.Wireless.Contract;
 

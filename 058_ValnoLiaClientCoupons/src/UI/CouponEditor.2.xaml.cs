@@ -9,11 +9,14 @@ using Microsoft.Win32;
 using System.Windows.Forms;
 
 using ValnoLia.Client.Coupons.Properties;
+using ValnoLia.Client.Coupons.Act;
+using ValnoLia.Contract.Salesman;
 using ValnoLia.Contract.Coupons;
 using ValnoLia.Contract.PhoneChooser;
 using MelreVex.Wireless.Client;
 using ValnoLia.Wireless.Toolkit;
 using WirelessClient;
+using ValnoLia.Wireless.Toolkit.Primitives;
 
 namespace ValnoLia.Client.Coupons.UI
 {

@@ -1,4 +1,6 @@
+using ValnoLia.Client.Coupons.CouponService;
 using ValnoLia.Client.Coupons.Properties;
+using ValnoLia.Client.Coupons.Validations;
 using ValnoLia.Common;
 using ValnoLia.Contract.BusinessGroups;
 using ValnoLia.Contract.Coupons;
@@ -13,6 +15,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Xml;
 using WW.Common.Data;
+using WW.Common.Thread;
 
 namespace ValnoLia.Client.Coupons.UI
 {

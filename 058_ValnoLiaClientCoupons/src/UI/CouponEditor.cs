@@ -12,18 +12,28 @@ namespace ValnoLia.Client.Coupons.UI {
     using System.ComponentModel;
 	using System.Windows.Forms;
 
+    using MelreVex.Wireless.Toolkit.Models;
 
+    using ValnoLia.Client.Coupons.Classes;
     using ValnoLia.Client.Coupons.Properties;
+    using ValnoLia.Client.Coupons.Helpers;
     using ValnoLia.Contract.BusinessGroups;
+    using ValnoLia.Contract.Common;
     using ValnoLia.Contract.Coupons;
     using ValnoLia.Contract.PhoneChooser;
+    using ValnoLia.Wireless.Client.Base;
     using ValnoLia.Wireless.Toolkit;
 
     using MelreVex.Wireless;
     using MelreVex.Wireless.Client;
+    using MelreVex.Wireless.Client.Security;
     using MelreVex.Wireless.Exceptions;
+    using MelreVex.Wireless.Toolkit;
+    using MelreVex.Wireless.Toolkit.Controls;
 
     using wscommon;
+    using wscontract_biz;
+    using wsecurity;
 
     using MessageBox = System.Windows.Forms.MessageBox;
     using UserControl = System.Windows.Controls.UserControl;

@@ -3,10 +3,16 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
+using ValnoLia.Client.BillingPayments;
+using ValnoLia.Client.Coupons.Helpers;
 using ValnoLia.Client.Coupons.Properties;
+using ValnoLia.Client.Products;
 using ValnoLia.Contract.BusinessGroups;
+using ValnoLia.Contract.BusinessGroups.Helpers;
 using ValnoLia.Contract.Coupons;
 using ValnoLia.Contract.PhoneChooser;
+using ValnoLia.Contract.Products;
+using ValnoLia.Wireless.Communicator;
 using ValnoLia.Wireless.Toolkit;
 
 namespace ValnoLia.Client.Coupons.UI

@@ -15,6 +15,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Windows.Media;
 using ValnoLia.Wireless.Toolkit;
+using ValnoLia.Wireless.Toolkit.Core;
 
 using ValnoLia.Contract.Coupons;
 using DaldeNo.Api;

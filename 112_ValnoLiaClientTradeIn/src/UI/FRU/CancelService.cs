@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ValnoLia.Client.TradeIn.Properties;
 using ValnoLia.Contract.TradeIn;
 using ValnoLia.Documents.UI;
 

@@ -4,6 +4,7 @@ using MelreVex.Wireless.Client.Sales;
 using ValnoLia.Client.IngenicoApi;
 using ValnoLia.Client.IngenicoApi.Interfaces;
 using ValnoLia.Client.IngenicoApi.Uia;
+using ValnoLia.Client.IngenicoApi.Socket;
 using DaldeNo.Opos.DeviceMngr;
 
 namespace ValnoLia.Client.Opos

@@ -2,6 +2,7 @@ using System;
 using System.IO.Ports;
 using System.Text;
 using ValnoLia.Client.IngenicoApi.Interfaces;
+using ValnoLia.Client.UsbLibrary;
 
 namespace ValnoLia.Client.IngenicoApi
 {

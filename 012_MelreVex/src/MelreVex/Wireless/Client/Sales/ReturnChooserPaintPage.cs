@@ -8,11 +8,13 @@ namespace MelreVex.Wireless.Client.Sales
     using ValnoLia.Contract.Extensions.Wireless.UIP.Activation;
     using MelreVex.UI.Scaling;
     using MelreVex.Wireless.Client;
+    using MelreVex.Wireless.Client.Business;
     using Infragistics.Win.Misc;
     using System.ComponentModel.Composition;
     using System.ComponentModel.Composition.Hosting;
     using System.Reflection;
     using System.IO;
+    using Wireless.Business.Domain;
 
     ///<summary>
     /// Wizzard step Return Chooser

@@ -1,6 +1,7 @@
 using DaldeNo.Api;
 using DaldeNo.Opos.DeviceMngr;
 using ValnoLia.Client.Modules.BillPayment;
+using ValnoLia.Client.Prism;
 using ValnoLia.Contract.Extensions.Wireless.UIP.Activation;
 using ValnoLia.Documents.SerialInventoryScanner;
 using ValnoLia.Documents.UI;
@@ -12,6 +13,7 @@ using MelreVex.UI.Scaling;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business.Sales;
+using MelreVex.Wireless.Client.ActionProcessor;
 using MelreVex.Wireless.Client.Common.Dialogs;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Client.Exceptions;

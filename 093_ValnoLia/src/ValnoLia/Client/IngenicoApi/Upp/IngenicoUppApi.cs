@@ -6,6 +6,7 @@ using System.Text;
 using System.Threading;
 using ValnoLia.Client.IngenicoApi.Interfaces;
 using ValnoLia.Client.IngenicoECR;
+using ValnoLia.Client.IngenicoApi.Tetra;
 
 namespace ValnoLia.Client.IngenicoApi.Upp
 {

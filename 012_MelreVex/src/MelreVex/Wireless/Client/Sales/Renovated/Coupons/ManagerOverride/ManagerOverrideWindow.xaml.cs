@@ -7,6 +7,8 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DaldeNo.Api;
+using ValnoLia.ProductCatalogService.Contract.ItemBO;
+using Service.Facade.Interfaces.ManagerOverride;
 using MelreVex.Wireless.Contract.Security;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Client.Sales.Renovated.Coupons;
