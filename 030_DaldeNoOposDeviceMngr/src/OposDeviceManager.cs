@@ -75,7 +75,7 @@ namespace DaldeNo.Opos.DeviceMngr
 
         public static void ShowMeAll(bool allowConnect = true)
         {
-            if (Cryptography.OposConfig.ShowDeviceManager)
+            if (MelreVex.Wireless.Client.Cryptography.OposConfig.ShowDeviceManager)
             {
                 OposDevicesView window = new OposDevicesView(AllVm);
                 AllVm.AllowConnect = allowConnect;
@@ -87,7 +87,7 @@ namespace DaldeNo.Opos.DeviceMngr
 
         public static void ShowMeScanner()
         {
-            if (Cryptography.OposConfig.ShowDeviceManager)
+            if (MelreVex.Wireless.Client.Cryptography.OposConfig.ShowDeviceManager)
             {
                 OposDevicesView window = new OposDevicesView(ScannerOnlyVm);
                 ScannerOnlyVm.AllowConnect = true;

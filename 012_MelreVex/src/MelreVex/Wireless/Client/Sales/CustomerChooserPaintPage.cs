@@ -59,7 +59,7 @@ namespace MelreVex.Wireless.Client.Sales
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            this.ScaleControlFont();
+            ScalingUtil.ScaleControlFont(this);
             _dataset = new WirelessDataSet();
             // Double buffering with user paint keeps the custom gradient background from
             // flickering.
