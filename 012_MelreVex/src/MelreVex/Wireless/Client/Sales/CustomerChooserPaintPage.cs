@@ -8,16 +8,14 @@ using MelreVex.Wireless.Business.Dictionaries;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using WW.Common.Data;
-using WW.Common.StringUtils;
 using wscommon;
+using UserAccessControl = wscommon.UserAccessControl;
 using WirelessClient;
 using MelreVex.Wireless.Business;
 using MelreVex.UI.Scaling;
-using MelreVex.Client.Interfaces.Extension;
 using System.Reflection;
 using System.Linq;
 using System.Drawing.Drawing2D;
-using MelreVex.UI.Style;
 
 namespace MelreVex.Wireless.Client.Sales
 {
