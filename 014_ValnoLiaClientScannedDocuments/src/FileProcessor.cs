@@ -11,6 +11,7 @@ using ValnoLia.Net.FTP;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Contract;
 using WirelessClient;
+using TaskManager = ValnoLia.Wireless.Client.TaskManager;
 
 
 namespace ValnoLia.Client.ScannedDocuments
