@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using ValnoLia.Documents.UI;
-using ValnoLia.Documents.Sales;
 using ValnoLia.Documents.UI.Core;
 using MelreVex.Wireless.Client;
 
@@ -12,9 +11,7 @@ using MelreVex.Wireless.Documents.Sales;
 using ValnoLia.JalneLor.Contract;
 using WW.Common.Data;
 using System.Windows.Forms;
-using WirelessClient.Business.Passport;
 using MelreVex.Wireless.Business.Dictionaries;
-using wireless.client.common.api.sales;
 using ValnoLia.Client.CreditChecks.Pull;
 using cfg.core;
 using ValnoLia.Client.CreditChecks;

@@ -7,7 +7,6 @@ using MelreVex.Wireless.Client;
 using ValnoLia.Documents.UI;
 using wscommon;
 using wsc = WirelessClient;
-using wscl = WirelessClient.Business;
 
 namespace ValnoLia.Client.JalneLor
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using ValnoLia.Documents.Client.Common.DocumentEnvirounment;
+using static ValnoLia.Documents.Client.Common.DocumentEnvirounment;
 using ValnoLia.Modules.Contract.Customer;
 
 namespace ValnoLia.Client.Modules.Customer

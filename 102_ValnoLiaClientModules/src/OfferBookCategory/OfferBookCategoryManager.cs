@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using WirelessClient;
-using ValnoLia.Documents.Client.Common.DocumentEnvirounment;
+using static ValnoLia.Documents.Client.Common.DocumentEnvirounment;
 using ValnoLia.Documents.UI.Components.Document;
 using WW.Common.Data;
 using wireless.contract.authorization;

@@ -12,6 +12,7 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
     using System.Windows.Forms;
     using MelreVex.Wireless.Client;
     using ValnoLia.Documents.UI.Components.Document;
+    using Resources = ValnoLia.Client.Modules.Resources;
 
     // Token: 0x02000073 RID: 115
     internal partial class OfferBookCategoryViewer : OrdinaryViewerBase

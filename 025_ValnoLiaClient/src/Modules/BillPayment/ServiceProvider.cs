@@ -169,12 +169,12 @@ namespace ValnoLia.Client.Modules.BillPayment.Providers
 {
     public class CarriersDataProvider
     {
-        public Wireless.ServicePlanManagements.Carrier[] GetAll()
+        public MelreVex.Wireless.Business2.ServicePlanManagements.Carrier[] GetAll()
         {
             return ServicePlanManager.GetCarriers().ToArray();
         }
 
-        public Wireless.ServicePlanManagements.Carrier GetById(int carrierId)
+        public MelreVex.Wireless.Business2.ServicePlanManagements.Carrier GetById(int carrierId)
         {
             // First throws InvalidOperationException when no carrier has this id.
             return GetAll().First( x => x.Identity == carrierId );
@@ -184,7 +184,7 @@ namespace ValnoLia.Client.Modules.BillPayment.Providers
         /// Active carriers whose names appear in the property's ';'-separated list; the name
         /// comparison is exact and case-sensitive.
         /// </summary>
-        public Wireless.ServicePlanManagements.Carrier[] GetByExternalServiceProperty(
+        public MelreVex.Wireless.Business2.ServicePlanManagements.Carrier[] GetByExternalServiceProperty(
             global::Service.Facade.Interfaces.EntityBase.ExternalServiceProperties property)
         {
             var carrierNames = GetNamesBy(property);
@@ -195,7 +195,7 @@ namespace ValnoLia.Client.Modules.BillPayment.Providers
         }
 
         static readonly DataSource DataSet = WirelessClient.ApplicationClient.dataset;
-        static readonly Wireless.ServicePlanManagements.ServicePlanManager ServicePlanManager = Wireless.ServicePlanManagements.ServicePlanManager.Instance;
+        static readonly MelreVex.Wireless.Business2.ServicePlanManagements.ServicePlanManager ServicePlanManager = MelreVex.Wireless.Business2.ServicePlanManagements.ServicePlanManager.Instance;
         static readonly char[] CarriersSeparators = new[] { ';' };
 
         private static string[] GetNamesBy(global::Service.Facade.Interfaces.EntityBase.ExternalServiceProperties property)
@@ -209,18 +209,18 @@ namespace ValnoLia.Client.Modules.BillPayment.Providers
 
     public class ContractTermsProvider
     {
-        public Wireless.ServicePlanManagements.CarrierContractTerm[] GetForCarrier( Wireless.ServicePlanManagements.Carrier carrier )
+        public MelreVex.Wireless.Business2.ServicePlanManagements.CarrierContractTerm[] GetForCarrier( MelreVex.Wireless.Business2.ServicePlanManagements.Carrier carrier )
         {
             return ServicePlanManager.GetCarrierContractTerms(carrier.Identity);
         }
 
         static readonly DataSource DataSet = WirelessClient.ApplicationClient.dataset;
-        static readonly Wireless.ServicePlanManagements.ServicePlanManager ServicePlanManager = Wireless.ServicePlanManagements.ServicePlanManager.Instance;
+        static readonly MelreVex.Wireless.Business2.ServicePlanManagements.ServicePlanManager ServicePlanManager = MelreVex.Wireless.Business2.ServicePlanManagements.ServicePlanManager.Instance;
     }
 
     public class ContractTypesProvider
     {
-        public Wireless.ServicePlanManagements.CarrierContractType[] GetForCarrier( Wireless.ServicePlanManagements.Carrier carrier )
+        public MelreVex.Wireless.Business2.ServicePlanManagements.CarrierContractType[] GetForCarrier( MelreVex.Wireless.Business2.ServicePlanManagements.Carrier carrier )
         {
             // System contract types come first; Union also removes duplicates by the types' own
             // equality.
@@ -231,6 +231,6 @@ namespace ValnoLia.Client.Modules.BillPayment.Providers
             return fixedTypes.Union(cachedTypes).Distinct().ToArray();
         }
         static readonly DataSource DataSet = WirelessClient.ApplicationClient.dataset;
-        static readonly Wireless.ServicePlanManagements.ServicePlanManager ServicePlanManager = Wireless.ServicePlanManagements.ServicePlanManager.Instance;
+        static readonly MelreVex.Wireless.Business2.ServicePlanManagements.ServicePlanManager ServicePlanManager = MelreVex.Wireless.Business2.ServicePlanManagements.ServicePlanManager.Instance;
     }
 }

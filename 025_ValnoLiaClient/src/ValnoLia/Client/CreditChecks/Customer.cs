@@ -10,6 +10,31 @@ namespace ValnoLia.Client.CreditChecks
         {
         }
 
+        /// <summary>
+        /// Takes the names, phones, e-mail, SSN, password and address of a system customer, with
+        /// its ID, so that the check or activation goes to that customer.
+        /// </summary>
+        public Customer(MelreVex.Wireless.Business.Dictionaries.Customer customer)
+        {
+            ID = customer.CustomerID;
+            AccountType = customer.AccountType;
+            FirstName = customer.FirstName;
+            MiddleName = customer.MI;
+            LastName = customer.LastName;
+            CompanyName = customer.CompanyName;
+            HomePhone = customer.PrimaryPhone;
+            BusinessPhone = customer.WorkPhone;
+            Email = customer.Email;
+            SSN = customer.SSN;
+            Password = customer.Password;
+            AddressLine1 = customer.AddressStreetOne;
+            AddressLine2 = customer.AddressStreetTwo;
+            StreetName = customer.AddressStreetOne;
+            City = customer.AddressCity;
+            State = customer.AddressState;
+            Zip = customer.AddressZip;
+        }
+
         /// <summary>The system customer's ID, when the customer is already known.</summary>
         public int ID { get; set; }
 
