@@ -4,34 +4,13 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Windows.Forms;
 
-using wireless.common;
-using wireless.resourcemanager;
-using wireless.userinterface.formbase;
-using wireless.userinterface.constants;
-using wireless.userinterface.messagebox;
-using wireless.userinterface.valueobject;
-using wireless.userinterface.notification;
 using wireless.contract;
-using wireless.contract.type;
-using wireless.contract.business;
-using wireless.contract.business.operation;
-using wireless.contract.business.parameter;
-using wireless.client.common.command;
 
 using ValnoLia.CRM.Contract;
-using ValnoLia.CRM.Contract.CRMBusinessOperation;
-using ValnoLia.BLL;
 using ValnoLia.Documents.UI.Base;
-using ValnoLia.Documents.UI.Base.PictoralBuilder;
-using ValnoLia.Client.CRM.CrmEmailBuilder;
-using ValnoLia.Client.Administration;
 
-using ValnoLia.Documents.Client.Common.CommonRichEdit;
-using ValnoLia.Documents.Client.Common.Logger;
 using ValnoLia.Client.CRM;
-using wireless.client.common;
 using Infragistics.Win.UltraWinEditors;
-using Resource = ValnoLia.Client.Administration.Resource;
 #endregion
 
 namespace ValnoLia.Client.CRM

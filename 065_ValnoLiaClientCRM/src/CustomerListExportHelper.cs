@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using ValnoLia.CRM.Contract;
-using ValnoLia.BLL;
 
 namespace ValnoLia.Client.CRM
 {

@@ -7,8 +7,6 @@ using ValnoLia.Modules.Contract.ProductFeatures;
 using MelreVex.Wireless.Business.Entities.Product;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
-using MelreVex.Wireless.Client.Sales.ProductPresentation;
-using MelreVex.Wireless.Contract.DataAssembler.DataSets;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Appearance = Infragistics.Win.Appearance;

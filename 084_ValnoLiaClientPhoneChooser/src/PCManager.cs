@@ -1,9 +1,7 @@
 using DaldeNo.Api;
-using ValnoLia.Client.PhoneChooser.PhoneFinder;
 using ValnoLia.Contract.PhoneChooser;
 using System.Text;
 using System.Windows.Forms;
-using ValnoLia.Client.PhoneChooser.View;
 using wscommon;
 using System.Windows.Media;
 using System.Windows.Interop;

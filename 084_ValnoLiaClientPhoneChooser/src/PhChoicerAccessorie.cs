@@ -9,7 +9,6 @@ namespace ValnoLia.Client.PhoneChooser
     using System.Globalization;
     using System.Linq;
     using System.Threading;
-    using LocalSettings;
 
     public partial class PhChoicerAccessorie : UserControl
     {

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using wscommon;
-using ValnoLia.Client.Sales;
 using WirelessClient;
 namespace ValnoLia.Client.PhoneChooser
 {

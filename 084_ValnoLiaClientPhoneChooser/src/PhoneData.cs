@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using ValnoLia.Contract.PhoneChooser.DataSets;
 using ValnoLia.Localization;
 using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.Misc;

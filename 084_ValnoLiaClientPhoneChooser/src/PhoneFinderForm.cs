@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 
-using ValnoLia.Client.Modules.StorePerspective;
 using WirelessClient;
 using ValnoLia.Contract.PhoneChooser;
 using ValnoLia.Client.PhoneChooser.WPFControls;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using WirelessClient;
-using WirelessClient.Controls;
-using WirelessClient.Controls.UltraGridControls;
 
 namespace ValnoLia.Client.PhoneChooser
 {

@@ -4,12 +4,9 @@ using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
 using Infragistics.Win.UltraWinGrid;
 using Convert = System.Convert;
-using ValnoLia.Contract.Parameter;
-using ValnoLia.Documents.GridRows.Config;
 using UltraGridRow = Infragistics.Win.UltraWinGrid.UltraGridRow;
 using Color = System.Drawing.Color;
 using CancelEventArgs = System.ComponentModel.CancelEventArgs;
-using Service = ValnoLia.Documents.UI.Core.Service;
 
 namespace ValnoLia.Client.PlanOptionCodes
 {

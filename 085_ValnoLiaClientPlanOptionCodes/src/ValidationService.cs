@@ -3,7 +3,6 @@ using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
 using Convert = System.Convert;
 using Infragistics.Win.UltraWinGrid;
-using ValnoLia.Documents.GridRows.Config;
 using CancelEventArgs = System.ComponentModel.CancelEventArgs;
 
 namespace ValnoLia.Client.PlanOptionCodes

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinEditors;
 
 using WC = WW.Common;
 using WW.Common.Data;
-using WW.Common.Commanding;
 
 using ValnoLia.Client.CRM.Properties;
 

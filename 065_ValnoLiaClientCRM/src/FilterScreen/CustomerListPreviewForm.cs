@@ -24,7 +24,6 @@ using ValnoLia.Contract.Extensions.Wireless.UIP.Activation;
 
 #region Extension Framework References
 
-using Client.Common.UI.Base;
 using ValnoLia.Contract.Extensions.DocumentFramework.CRM;
 using ValnoLia.CRM.Contract;
 

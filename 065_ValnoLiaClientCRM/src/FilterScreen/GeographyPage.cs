@@ -3,7 +3,6 @@ using Infragistics.Win.Misc;
 using System.Windows.Forms;
 
 using ValnoLia.Documents.UI;
-using WW.Contract.Business;
 
 namespace ValnoLia.Client.CRM.FilterScreen
 {

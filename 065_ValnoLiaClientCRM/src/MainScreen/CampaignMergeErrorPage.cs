@@ -4,17 +4,11 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 
-using ValnoLia.CRM.Contract.DataContracts;
-using ValnoLia.CRM.Contract.Services;
-using ValnoLia.Documents.UI.Processing;
 using ValnoLia.Documents.UI;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using Wireless.Client.Common;
-using Wireless.Contract.Business;
 using ValnoLia.Client.CRM.Properties;
-using EventSource = Wireless.Contract.Business.EventSource;
 
 namespace ValnoLia.Client.CRM.MainScreen
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ValnoLia.Documents.UI;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using Wireless.Contract.Business;
 using ValnoLia.Client.CRM.Properties;
 
 namespace ValnoLia.Client.CRM.MainScreen

@@ -10,7 +10,6 @@ using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;
 
 using ValnoLia.CRM.Contract;
-using ValnoLia.CRM.Contract.Services;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Controls;

@@ -1,6 +1,4 @@
-using ValnoLia.Client.CRM.CustomerAction;
 using ValnoLia.Contract;
-using ValnoLia.Contract.Extensions.CustomerAction;
 using ValnoLia.Contract.Extensions.DocumentFramework;
 using ValnoLia.Contract.Extensions.DocumentFramework.CRM;
 using ValnoLia.Client.CRM.Properties;
@@ -14,10 +12,8 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using ValnoLia.Windows.Forms.Helpers;
 using ValnoLia.Contract.Extensions.Wireless.UIP.Activation;
 using System.IO;
-using ValnoLia.Windows.Forms;
 
 namespace ValnoLia.Client.CRM.MainScreen
 {

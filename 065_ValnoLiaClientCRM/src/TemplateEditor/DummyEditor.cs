@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using ValnoLia.CRM;
 using ValnoLia.CRM.Contract;
 using ValnoLia.Documents.UI;
-using Wireless;
 
 using AxDHTMLEDLib;
 using Word=Microsoft.Office.Interop.Word;

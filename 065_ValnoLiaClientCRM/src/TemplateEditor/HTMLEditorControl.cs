@@ -16,7 +16,6 @@ namespace ValnoLia.Client.CRM.TemplateEditor
     using ValnoLia.Documents.UI;
 
     using ValnoLia.CRM.Contract;
-    using ValnoLia.Documents.UI.Base.Contract;
 
 	/// <summary>
 	/// Выводит и позволяет редактировать содержимое HTML-шаблона.

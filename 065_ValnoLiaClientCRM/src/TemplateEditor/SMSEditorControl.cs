@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using ValnoLia.Client.CRM.TemplateEditor.Editors.SMS;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Base;
-using ValnoLia.IO;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace ValnoLia.Client.CRM.TemplateEditor {

@@ -16,20 +16,14 @@ using ValnoLia.Documents.UI.Components;
 using ValnoLia.Documents.UI.Components.Document;
 using ValnoLia.Documents.UI.Components.Document.Control;
 using ValnoLia.Documents.UI.Components.Document.Control.Grid;
-using ValnoLia.Documents.UI.Components.Grid;
-using ValnoLia.Documents.UI.Components.Base;
-using ValnoLia.Documents.UI.Components.Base.Localization;
 using ValnoLia.Documents.UI.Controls;
 
 using ValnoLia.Documents.Client.Common;
 
-using PresentationService = MelreVex.Wireless.Client.Client.ClientObjectAPI.Customer.PresentationService.CustomerPresentation;
 
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Localization;
 using MelreVex.Wireless.Client.Client.Interfaces;
-using MelreVex.Wireless.Client.Client.PresentationObject.Customer.Presentation;
-using MelreVex.Wireless.Client.Client.PresentationObject.Customer.BWSessionAccess;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using ValnoLia.Client.Modules.Properties;

@@ -7,9 +7,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Win.UltraWinTabs;
 using ValnoLia.Documents.Client.Common;
-using ValnoLia.Documents.Controls.Base;
-using ValnoLia.Documents.Model.Client.JournalRecords;
-using ValnoLia.Documents.Model.Client.PropertyNames;
 
 namespace ValnoLia.Client.Modules.JalneLor
 {

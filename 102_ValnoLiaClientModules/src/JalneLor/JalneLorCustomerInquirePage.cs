@@ -9,13 +9,8 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Win.UltraWinTabs;
 using ValnoLia.Documents.Client.Common;
-using ValnoLia.Documents.Controls.Base;
-using ValnoLia.Documents.Model.Client.JournalRecords;
-using ValnoLia.Documents.Model.Client.PropertyNames;
 using ValnoLia.Modules.Contract.JalneLor;
 using System.Resources;
-using ValnoLia.Documents.Client.Common.Base;
-using ValnoLia.Modules.Common;
 
 namespace ValnoLia.Client.Modules.JalneLor
 {

@@ -5,10 +5,7 @@ using WirelessClient;
 using static ValnoLia.Documents.Client.Common.DocumentEnvirounment;
 using ValnoLia.Documents.UI.Components.Document;
 using WW.Common.Data;
-using wireless.contract.authorization;
-using wireless.contract.@internal;
 using wscommon;
-using ValnoLia.Modules.Contract.ProductRelatedData;
 
 
 namespace ValnoLia.Client.Modules.OfferBookCategory

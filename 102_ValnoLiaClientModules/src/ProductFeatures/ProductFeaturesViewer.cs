@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using MelreVex.Wireless;
 using WorkspaceCore = ValnoLia.Documents.UI.WorkspaceCore;
-using ValnoLia.Documents.UI.MessageBoxUtils;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Components.Document;
 

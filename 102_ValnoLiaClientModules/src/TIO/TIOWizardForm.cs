@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ValnoLia.Documents.UI;
 using ValnoLia.Localization;
-using ValnoLia.Modules.Client;
-using wireless.common;
-using wireless.contract.business;
 
 namespace ValnoLia.Client.Modules.TIO
 {

@@ -10,14 +10,12 @@ using ValnoLia.Client.Chromium;
 using ValnoLia.Client.Chromium.ChromiumControls;
 using ValnoLia.Client.Chromium.Handler;
 using ValnoLia.Client.Modules.BillPayment;
-using ValnoLia.Modules.Contract.ServiceInfo;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Client.Interfaces;
 using CefSharp;
 using CefSharp.Handler;
 using CefSharp.JavascriptBinding;
 using CefSharp.ModelBinding;
-using Wireless.Common.Logging;
 using WirelessClient;
 
 namespace ValnoLia.Client.BillPayment.ChromiumWizard

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Web;
-using MelreVex.Wireless.Common;
 using MelreVex.Wireless.Business;
 using ValnoLia.Documents.Client.Common;
 using ValnoLia.Modules.Contract.BillPayment;

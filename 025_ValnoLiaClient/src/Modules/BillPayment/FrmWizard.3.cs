@@ -15,12 +15,9 @@ using System.Collections.Generic;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Forms;
 using MelreVex.Wireless.Client.Common;
-using MelreVex.Wireless.Client.Framework;
 using MelreVex.Wireless.Documents.Sales;
-using MelreVex.Wireless.Documents.Common;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Dictionaries;
-using MelreVex.Wireless.Business.Catalogs;
 
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Shared;

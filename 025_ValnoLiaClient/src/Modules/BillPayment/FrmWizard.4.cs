@@ -12,15 +12,9 @@ namespace ValnoLia.Client.Modules.BillPayment {
 	using System.Windows.Forms;
 	using System.Linq;
 	using MelreVex.Wireless.Service;
-	using MelreVex.Wireless.Client.Common.UI;
 	using MelreVex.Wireless.Client;
 	using MelreVex.Wireless.Client.Common;
-	using MelreVex.Wireless.Common;
-	using MelreVex.Wireless.Client.Common.UI.BrandElements;
 	using MelreVex.Wireless.Client.Common.Forms;
-	using MelreVex.Wireless.Client.Common.Core;
-	using MelreVex.Wireless.Client.Common.UI.WinForms;
-	using MelreVex.Common.Calculation;
 	using System.Xml;
 	using ValnoLia.JalneLor.Contract;
 	using System.Web;
@@ -28,8 +22,6 @@ namespace ValnoLia.Client.Modules.BillPayment {
 	using col = System.Collections;
 	using WirelessClient;
 	using MelreVex.Wireless.Business.Dictionaries;
-	using ValnoLia.Documents.Client.Common.Interface;
-	using ValnoLia.Documents.Client.Common.WinForms.Document;
 	using CefSharp;
 	
 	#endregion

@@ -3,7 +3,6 @@ using MelreVex.Wireless.Client.Common;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Business.Security;
 
 using ValnoLia.JalneLor.Contract;
 
@@ -17,7 +16,6 @@ using System.Windows.Forms;
 using System.Linq;
 
 
-using wsCommon;
 using wscommon;
 using Infragistics.Win.UltraWinToolbars;
 using ValnoLia.Client.Branding;

@@ -3,31 +3,17 @@ using System.Windows.Forms;
 using MelreVex.Wireless.Client.Common;
 using ExtendedWebBrowser2;
 using MelreVex.Wireless.Documents.Sales;
-using MelreVex.Wireless.Client.Common.User;
 using Newtonsoft.Json.Linq;
-using MelreVex.Wireless.Client.Common.UserProfile;
 using Microsoft.Win32;
 using MelreVex.Wireless.Client.Common.Forms;
-using MelreVex.Wireless.Client.Common.Forms.Controls;
-using MelreVex.Wireless.Client.Common.Devices;
-using MelreVex.Wireless.Client.Common.Config;
 using System.Drawing;
 using ValnoLia.Client.Modules.BillPayment;
-using MelreVex.Wireless.Documents.Sales.Objects;
 using System.Web;
-using MelreVex.Wireless.BusinessObjects.Interactivity;
-using MelreVex.Wireless.BusinessObjects.Interactivity.Field;
-using MelreVex.Wireless.BusinessObjects.Interactivity.Enums;
-using WirelessBusinessObjects.Sales;
-using MelreVex.Wireless.BusinessObjects.ProductCatalog.Forms;
-using MelreVex.Wireless.BusinessObjects;
 using ValnoLia.Client.BillPayment;
 using CefSharp.WinForms;
 using CefSharp;
 using ValnoLia.Client.Chromium;
-using MelreVex.Wireless.Common.Forms;
 using static ValnoLia.Client.Modules.BillPayment.EngineCacheBMP;
-using MelreVex.Wireless.Common;
 
 namespace ValnoLia.Client.Modules.BillPayment
 {

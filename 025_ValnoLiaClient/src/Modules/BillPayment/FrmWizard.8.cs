@@ -15,16 +15,12 @@ using ValnoLia.Common.Calculation;
 using ValnoLia.Common.Calculation.Entities;
 using ValnoLia.Client.BillPayment;
 using ValnoLia.Client.Modules.BillPayment.Providers;
-using ValnoLia.Client.Modules.BillPayment.QTool.T2MPCS.Services;
 using ValnoLia.Client.Modules.BillPayment.QTool.Models;
 using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.Contract.Coupons;
-using MelreVex.Wireless.Client.Constants;
-using MelreVex.Wireless.Client.Forms.LookUpControl;
 using System.Threading;
 using System.Runtime.Serialization.Json;
 using System.Text;
-using quavonix.Client.Api.Tools;
 using ValnoLia.Modules.Contract.BillPayment;
 using System.Data;
 using Infragistics.Win.UltraWinToolbars;
@@ -33,8 +29,6 @@ using CefSharp;
 using Infragistics.Win.UltraWinGrid;
 using System.Web;
 using System.Linq;
-using ValnoLia.Contract.Coupons.ValueObjects;
-using ValnoLia.Client.Modules.BillPayment.QTool.Core.Modal;
 
 namespace ValnoLia.Client.Modules.BillPayment
 {

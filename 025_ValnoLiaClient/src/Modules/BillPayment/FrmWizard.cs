@@ -9,15 +9,12 @@ using System.Threading;
 using System.Drawing;
 
 using Infragistics.Win.UltraWinToolbars;
-using ValnoLia.Client.Controls;
 
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Documents;
 using MelreVex.Wireless.Client.Common;
-using MelreVex.Wireless.Client.Common.UI;
-using MelreVex.Wireless.Documents.UI;
 using MelreVex.Wireless.Documents.Sales;
 using MelreVex.Wireless.Client.Common.Forms;
 using System.Xml.Linq;
@@ -25,7 +22,6 @@ using ValnoLia.Client.BillPayment.ChromiumWizard;
 using ValnoLia.Client.ProductCatalog;
 using ValnoLia.Documents.UI.Dictionaries;
 using ValnoLia.Documents.UI.Core;
-using MelreVex.Exchange;
 using CefSharp;
 using CefSharp.WinForms;
 

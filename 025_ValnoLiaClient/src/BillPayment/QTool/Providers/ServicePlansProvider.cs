@@ -1,5 +1,4 @@
 using System.Data;
-using MelreVex.Wireless.Business2.OrderWorkflow;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Service;

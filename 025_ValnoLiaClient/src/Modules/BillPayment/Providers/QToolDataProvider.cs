@@ -6,7 +6,6 @@ using ValnoLia.Client.BillPayment.QTool.Providers;
 using ValnoLia.Client.Branding;
 using ValnoLia.Client.Modules.BillPayment.QTool.Models;
 using ValnoLia.Contract.Coupons;
-using ValnoLia.ProductCatalogService.Contract.ServiceInterfaces;
 using MelreVex.Business;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Business2.ServicePlanManagements;

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using ValnoLia.Client.CRM.TemplateEditor.Editors;
 using ValnoLia.Client.CRM.TemplateEditor.Editors.HTML.Source;
-using ValnoLia.Client.CRM.TemplateEditor.Services.CRM;
-using ValnoLia.Client.CRM.TemplateEditor.Services.Path;
 using ValnoLia.Documents.UI;
 using System.Windows.Forms;
 

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
-using Wireless.Business.Common;
 using WW.Common.Data;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Business2;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ValnoLia.Client.CRM.TemplateEditor.Editors;
-using ValnoLia.Client.CRM.TemplateEditor.Services.CRM;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents;
 
