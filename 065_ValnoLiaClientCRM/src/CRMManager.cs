@@ -4,7 +4,7 @@ using System.Text;
 using MelreVex.Wireless.Client;
 using ValnoLia.CRM.Contract;
 using ValnoLia.Client.CRM;
-using static ValnoLia.Documents.Client.Common.DocumentEnvirounment;
+using DocumentEnvironment = ValnoLia.Documents.Client.Common.DocumentEnvirounment;
 using ValnoLia.Documents.UI;
 
 namespace ValnoLia.Client.CRM

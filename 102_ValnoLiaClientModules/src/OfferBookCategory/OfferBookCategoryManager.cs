@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using WirelessClient;
-using static ValnoLia.Documents.Client.Common.DocumentEnvirounment;
+using ValnoLia.Documents.Client.Common;
 using ValnoLia.Documents.UI.Components.Document;
 using WW.Common.Data;
 using wscommon;
@@ -19,7 +19,7 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
 
         public DataSet LoadFeatures()
         {
-            CDocumentFacade docFacade = DocumentEnvirounment.DocumentFacadeFactory.CreateDocumentFacade();
+            DocumentFacade docFacade = DocumentEnvirounment.DocumentFacadeFactory.CreateDocumentFacade();
             RequestMessage request = new RequestMessage("sp_execute", "spOfferBook_ProductCategory_GetList");
             request.addReturnTable("OfferBook_ProductCategory");
             // The request is asynchronous: onGetReportData fills the data set later, so the set

@@ -72,7 +72,7 @@ namespace ValnoLia.Client.Modules.BillPayment
                 // product is present.
                 if (product != null && product.ExtServiceinfo.Length > 0)
                 {
-                    wscommon.Utils.ParseExtServiceinfo(product.ExtServiceinfo, ref trans.serviceCode, ref trans.sku, ref trans.flags, ref trans.serviceInfo);
+                    wscommon.Utils.ParseExtServiceinfo(product.ExtServiceinfo, out trans.serviceCode, out trans.sku, out trans.flags, out trans.serviceInfo);
                     // The check is inverted against the flag name: rollback stays allowed only if
                     // the RollbackProhibited bit is set.
                     if ((trans.flags & wscommon.ServiceProductFlags.RollbackProhibited) != wscommon.ServiceProductFlags.RollbackProhibited)
