@@ -20,7 +20,7 @@ using WirelessClient;
 
 namespace ValnoLia.Client.BillPayment.ChromiumWizard
 {
-    public partial class ChromiumWizard : WirelessBaseForm, IWirelessForm
+    public partial class ChromiumWizard : MelreVex.Wireless.Client.Common.Forms.ModalForm, IWirelessForm
     {
         private const string PosObjectName = "external";
 

@@ -32,7 +32,7 @@ using Infragistics.Win.UltraWinToolbars;
 using mshtml;
 using Newtonsoft.Json;
 using WirelessClient;
-using WirelessClient.ApplicationClient;
+using static WirelessClient.ApplicationClient;
 using WirelessClient.Dialogs;
 using wireless.exchange;
 using Microsoft.Win32;

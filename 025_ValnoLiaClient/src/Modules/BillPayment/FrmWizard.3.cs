@@ -242,7 +242,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 
 		public bool IsAccessAllowed(string signature)
 		{
-			return WirelessClient.ApplicationClient.ItemPermission(signature) == MelreVex.Wireless.Business.wscommon.Accessible.Enabled;
+			return WirelessClient.ApplicationClient.ItemPermission(signature) == wscommon.Accessible.Enabled;
 		}
 
 		public object LoadPlugin(string filePath, string className, bool reload)
@@ -731,29 +731,29 @@ namespace ValnoLia.Client.Modules.BillPayment
 				customer.CustomerID = cust.CustomerID;
 			customer.CustomerID = cust.CustomerID;
 			customer.AccountType = cust.AccountType;
-			customer.AddressCity = cust.AddressCity;
-			customer.AddressState = cust.AddressState;
-			customer.AddressStreetOne = cust.AddressStreetOne;
-			customer.AddressStreetTwo = cust.AddressStreetTwo;
-			customer.AddressZip = cust.AddressZip;
-			customer.ShippingAddressCity = cust.ShippingAddressCity;
-			customer.ShippingAddressState = cust.ShippingAddressState;
-			customer.ShippingAddressStreetOne = cust.ShippingAddressStreetOne;
-			customer.ShippingAddressStreetTwo = cust.ShippingAddressStreetTwo;
-			customer.ShippingAddressZip = cust.ShippingAddressZip;
+			customer.AddressCity = Convert.ToString(cust.AddressCity);
+			customer.AddressState = Convert.ToString(cust.AddressState);
+			customer.AddressStreetOne = Convert.ToString(cust.AddressStreetOne);
+			customer.AddressStreetTwo = Convert.ToString(cust.AddressStreetTwo);
+			customer.AddressZip = Convert.ToString(cust.AddressZip);
+			customer.ShippingAddressCity = Convert.ToString(cust.ShippingAddressCity);
+			customer.ShippingAddressState = Convert.ToString(cust.ShippingAddressState);
+			customer.ShippingAddressStreetOne = Convert.ToString(cust.ShippingAddressStreetOne);
+			customer.ShippingAddressStreetTwo = Convert.ToString(cust.ShippingAddressStreetTwo);
+			customer.ShippingAddressZip = Convert.ToString(cust.ShippingAddressZip);
 			customer.CompanyName = cust.CompanyName;
 			customer.CreditLimit = cust.CreditLimit;
-			customer.DandBNumber = cust.DandBNumber;
+			customer.DandBNumber = Convert.ToString(cust.DandBNumber);
 			customer.DOB = cust.DOB;
-			customer.DriverLicenseNumber = cust.DriverLicenseNumber;
-			customer.DriverLicenseState = cust.DriverLicenseState;
-			customer.Email = cust.Email;
-			customer.Fax = cust.Fax;
+			customer.DriverLicenseNumber = Convert.ToString(cust.DriverLicenseNumber);
+			customer.DriverLicenseState = Convert.ToString(cust.DriverLicenseState);
+			customer.Email = Convert.ToString(cust.Email);
+			customer.Fax = Convert.ToString(cust.Fax);
 			customer.FirstName = cust.FirstName;
-			customer.MI = cust.MI;
-			customer.Notes = cust.Notes;
-			customer.SSN = cust.SSN;
-			customer.WorkPhone = cust.WorkPhone;
+			customer.MI = Convert.ToString(cust.MI);
+			customer.Notes = Convert.ToString(cust.Notes);
+			customer.SSN = Convert.ToString(cust.SSN);
+			customer.WorkPhone = Convert.ToString(cust.WorkPhone);
 			customer.LastName = cust.LastName;
 			customer.PrimaryPhone = cust.PrimaryPhone;
 			customer.ReferenceNumber = cust.ReferenceNumber;

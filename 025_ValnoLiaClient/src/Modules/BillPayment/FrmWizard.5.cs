@@ -409,7 +409,7 @@ namespace ValnoLia.Client.Modules.BillPayment
             ProductDescription pd = receipt.SaleItems[index].ProductDescription;
             if (!string.IsNullOrEmpty(pd.ExtServiceinfo))
             {
-                Utils.ParseExtServiceinfo(pd.ExtServiceinfo, ref code, ref serial, ref flags, ref receipt_no);
+                Utils.ParseExtServiceinfo(pd.ExtServiceinfo, out code, out serial, out flags, out receipt_no);
             }
 
             // Any flags parsed from the existing info are discarded here; only the flags sent by

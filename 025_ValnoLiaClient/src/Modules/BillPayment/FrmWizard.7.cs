@@ -13,7 +13,6 @@ using ValnoLia.Client.BillPayment;
 using CefSharp.WinForms;
 using CefSharp;
 using ValnoLia.Client.Chromium;
-using static ValnoLia.Client.Modules.BillPayment.EngineCacheBMP;
 
 namespace ValnoLia.Client.Modules.BillPayment
 {

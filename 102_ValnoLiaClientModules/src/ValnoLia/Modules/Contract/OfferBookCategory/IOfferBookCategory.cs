@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ServiceModel;
 
 namespace ValnoLia.Modules.Contract.OfferBookCategory
@@ -20,5 +21,21 @@ namespace ValnoLia.Modules.Contract.OfferBookCategory
         /// </summary>
         [OperationContract]
         string TryToDeleteData(OfferBook_ProductCategorySchema data);
+
+        /// <summary>
+        /// The category codes, in the order of the ProductCategory rows of GetData.
+        /// </summary>
+        [OperationContract]
+        List<string> GetList();
+
+        /// <summary>The ID of the category with the given code and name.</summary>
+        [OperationContract]
+        int GetCategoryID(string categoryCode, string categoryName);
+
+        [OperationContract]
+        string GetCategoryName(int categoryID);
+
+        [OperationContract]
+        string GetCategoryCode(int categoryID);
     }
 }
