@@ -16,6 +16,7 @@ using ValnoLia.Client.Modules.BillPayment.Providers;
 using ValnoLia.Common;
 using ValnoLia.Common.Calculation.Entities;
 using ValnoLia.Common.Calculation.Tax;
+using ValnoLia.Common.Extensions;
 using ValnoLia.Documents.Client.Common;
 using ValnoLia.Modules.Contract;
 using ValnoLia.Modules.Contract.BillPayment;

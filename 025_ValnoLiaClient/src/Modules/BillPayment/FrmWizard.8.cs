@@ -317,7 +317,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 			// Every public method carrying DataAdapterExternalApi is listed, including this one;
 			// the leading "Set" is cut off and "get" put in front, so SetProductTax is advertised
 			// to the page as getProductTax.
-			var methodsInfos = ReflectionHelper.GetTypeMethodInfosByAttr<FrmWizard>(typeof(DataAdapterExternalApiAttribute));
+			var methodsInfos = MelreVex.Wireless.Client.ReflectionHelper.GetTypeMethodInfosByAttr<FrmWizard>(typeof(DataAdapterExternalApiAttribute));
 			var supportedMethodsNames = methodsInfos
 				.Select(x => x.Name.Substring("Set".Length).Insert(0, "get")).ToArray();
 			var supportedMethodsNamesJson = SerializeToJson(supportedMethodsNames);
@@ -555,7 +555,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 			// The JS function name comes from the method three frames up the stack, e.g.
 			// SetProductTax gives "dataAdapter.SetProductTax"; wrapping these calls in another
 			// method or lambda changes that name.
-			var funcName = DataAdapterName + "." + ReflectionHelper.GetCallMethodName(3);
+			var funcName = DataAdapterName + "." + MelreVex.Wireless.Client.ReflectionHelper.GetCallMethodName(3);
 			return InvokeJSFunc(funcName, argument);
 		}
 
