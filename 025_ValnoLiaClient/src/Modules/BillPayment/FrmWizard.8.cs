@@ -15,16 +15,12 @@ using ValnoLia.Common.Calculation;
 using ValnoLia.Common.Calculation.Entities;
 using ValnoLia.Client.BillPayment;
 using ValnoLia.Client.Modules.BillPayment.Providers;
-using ValnoLia.Client.Modules.BillPayment.QTool.T2MPCS.Services;
 using ValnoLia.Client.Modules.BillPayment.QTool.Models;
 using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.Contract.Coupons;
-using MelreVex.Wireless.Client.Constants;
-using MelreVex.Wireless.Client.Forms.LookUpControl;
 using System.Threading;
 using System.Runtime.Serialization.Json;
 using System.Text;
-using quavonix.Client.Api.Tools;
 using ValnoLia.Modules.Contract.BillPayment;
 using System.Data;
 using Infragistics.Win.UltraWinToolbars;
@@ -33,8 +29,6 @@ using CefSharp;
 using Infragistics.Win.UltraWinGrid;
 using System.Web;
 using System.Linq;
-using ValnoLia.Contract.Coupons.ValueObjects;
-using ValnoLia.Client.Modules.BillPayment.QTool.Core.Modal;
 
 namespace ValnoLia.Client.Modules.BillPayment
 {
@@ -323,7 +317,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 			// Every public method carrying DataAdapterExternalApi is listed, including this one;
 			// the leading "Set" is cut off and "get" put in front, so SetProductTax is advertised
 			// to the page as getProductTax.
-			var methodsInfos = ReflectionHelper.GetTypeMethodInfosByAttr<FrmWizard>(typeof(DataAdapterExternalApiAttribute));
+			var methodsInfos = MelreVex.Wireless.Client.ReflectionHelper.GetTypeMethodInfosByAttr<FrmWizard>(typeof(DataAdapterExternalApiAttribute));
 			var supportedMethodsNames = methodsInfos
 				.Select(x => x.Name.Substring("Set".Length).Insert(0, "get")).ToArray();
 			var supportedMethodsNamesJson = SerializeToJson(supportedMethodsNames);
@@ -561,7 +555,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 			// The JS function name comes from the method three frames up the stack, e.g.
 			// SetProductTax gives "dataAdapter.SetProductTax"; wrapping these calls in another
 			// method or lambda changes that name.
-			var funcName = DataAdapterName + "." + ReflectionHelper.GetCallMethodName(3);
+			var funcName = DataAdapterName + "." + MelreVex.Wireless.Client.ReflectionHelper.GetCallMethodName(3);
 			return InvokeJSFunc(funcName, argument);
 		}
 
