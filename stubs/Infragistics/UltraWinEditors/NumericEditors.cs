@@ -412,6 +412,8 @@ namespace Infragistics.Win.UltraWinEditors
             MaskInput = string.Empty;
         }
 
+        public AlphaBlendMode AlphaBlendMode { get; set; }
+
         /// <summary>The amount; 0 when the editor is empty.</summary>
         [Bindable(true)]
         public new decimal Value

@@ -237,6 +237,13 @@ namespace Infragistics.Win.UltraWinGrid
         public void Scroll(RowScrollAction action) => Grid.ScrollRows(action);
 
         public void ScrollRowIntoView(UltraGridRow row) => Grid.ScrollRowIntoView(row);
+
+        /// <summary>The row at the top of the region; setting it scrolls that row to the top.</summary>
+        public UltraGridRow FirstRow
+        {
+            get => Grid.FirstDisplayedRow;
+            set => Grid.FirstDisplayedRow = value;
+        }
     }
 
     /// <summary>A scroll region of columns; the stand-in's grid has one.</summary>

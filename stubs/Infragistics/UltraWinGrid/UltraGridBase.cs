@@ -984,6 +984,22 @@ namespace Infragistics.Win.UltraWinGrid
             AfterRowRegionScroll?.Invoke(this, new RowScrollRegionEventArgs(ActiveRowScrollRegion));
         }
 
+        /// <summary>The row shown at the top of the grid, or null when no row is shown.</summary>
+        internal UltraGridRow FirstDisplayedRow
+        {
+            get
+            {
+                var index = view.FirstDisplayedScrollingRowIndex;
+                return index >= 0 && index < visibleRows.Count ? visibleRows[index] : null;
+            }
+            set
+            {
+                var index = visibleRows.IndexOf(value);
+                if (index >= 0 && index < view.RowCount)
+                    view.FirstDisplayedScrollingRowIndex = index;
+            }
+        }
+
         internal void ScrollRowIntoView(UltraGridRow row)
         {
             var index = visibleRows.IndexOf(row);

@@ -39,6 +39,8 @@ namespace Infragistics.Win
             return list;
         }
 
+        public ValueList Add() => Add((string)null);
+
         public ValueList Add(ValueList list)
         {
             lists.Add(list);

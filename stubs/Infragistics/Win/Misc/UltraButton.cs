@@ -66,6 +66,13 @@ namespace Infragistics.Win.Misc
 
         public AlphaBlendMode AlphaBlendMode { get; set; }
 
+        /// <summary>The space around the content, as a width (left and right) and height (top and bottom).</summary>
+        public new Size Padding
+        {
+            get => new Size(base.Padding.Left, base.Padding.Top);
+            set => base.Padding = new System.Windows.Forms.Padding(value.Width, value.Height, value.Width, value.Height);
+        }
+
         /// <summary>The colour drawn transparent in the button's images.</summary>
         public Color ImageTransparentColor { get; set; }
 

@@ -15,6 +15,13 @@ namespace Infragistics.Win.Misc
             appearance = new AppearanceHolder(ApplyAppearance);
         }
 
+        /// <summary>The space around the content, as a width (left and right) and height (top and bottom).</summary>
+        public new Size Padding
+        {
+            get => new Size(base.Padding.Left, base.Padding.Top);
+            set => base.Padding = new System.Windows.Forms.Padding(value.Width, value.Height, value.Width, value.Height);
+        }
+
         public Appearance Appearance
         {
             get => appearance.Value;
