@@ -200,5 +200,26 @@ namespace Service.Facade.Interfaces.Business.Entities.Sales
             get { return _responceSpecificData; }
             set { _responceSpecificData = value; }
         }
+    
+        /// <summary>
+        /// True for a pre-authorization (the card is held, the amount is captured later).
+        /// </summary>
+        public bool IsPreAuth { get; set; }
+
+        private string _creditCardNumberOpen;
+
+        /// <summary>
+        /// The full card number as read; the card number itself when no other was set.
+        /// </summary>
+        public string CreditCardNumberOpen
+        {
+            get { return _creditCardNumberOpen ?? _creditCardNumber; }
+            set { _creditCardNumberOpen = value; }
+        }
+
+        /// <summary>
+        /// The transaction row the server registered for the card's payment.
+        /// </summary>
+        public int TransRowsId { get; set; }
     }
 }
