@@ -521,7 +521,7 @@ namespace MelreVex.Wireless.Business.Sales
 		/// <summary>
 		/// The line as the tax calculator takes it (as the register builds it for the receipt).
 		/// </summary>
-		private CalcEntities.ProductItem ToProductItem()
+		internal CalcEntities.ProductItem ToProductItem()
 		{
 			CalcEntities.ProductItem item = new CalcEntities.ProductItem();
 			int realID;
