@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using MelreVex.Wireless.Business.Sales;
+using ValnoLia.ProductCatalogService.Contract;
 
 namespace MelreVex.Wireless.Service.Facade.Interfaces
 {
@@ -75,6 +76,13 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
         /// <summary>Whether another product than productID has the UPC.</summary>
         [OperationContract()]
         bool IsUPCExists(int productID, string upc);
+
+        /// <summary>
+        /// Checks the product against the carrier's white list, by UPC alone when productID and
+        /// vendorID are null; null when the product passes.
+        /// </summary>
+        [OperationContract()]
+        WhiteListInfo CheckProductInWhiteList(string upc, int? productID, int? vendorID);
 
         [OperationContract()]
         MelreVex.Business.Ps_ProductsItem[] ProductLookUp(string lookup, int vendorID);
