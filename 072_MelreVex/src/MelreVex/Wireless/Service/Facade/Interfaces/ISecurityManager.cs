@@ -34,5 +34,11 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
         /// </summary>
         [OperationContract()]
         bool CheckUserPermission(string userName, int storeIdentity, string signature);
+
+        /// <summary>
+        /// The user and whether each of the signatures is allowed to the user.
+        /// </summary>
+        [OperationContract()]
+        MelreVex.Wireless.Contract.Security.Messages.GetUserPermissionStateResponse GetUserPermissionState(string userName, string[] signatures);
     }
 }
