@@ -30,11 +30,11 @@ namespace MelreVex.Wireless.Documents.Sales
         /// The Info table: PaymentID, Name (the tender), Amount and Information.
         /// </summary>
         [Serializable]
-        public class InfoDataTable : DataTable
+        public class InfoDataTable : TypedTableBase<InfoRow>
         {
             public InfoDataTable()
-                : base("Info")
             {
+                TableName = "Info";
                 Columns.Add("PaymentID", typeof(int));
                 Columns.Add("Name", typeof(string));
                 Columns.Add("Amount", typeof(decimal));
