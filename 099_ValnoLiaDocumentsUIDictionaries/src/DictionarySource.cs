@@ -13,7 +13,6 @@ using BusinessBase;
 using System.Linq;
 using ValnoLia.Documents.Client.Common;
 using ValnoLia.Documents.UI.Components.WorkCenter;
-using QUAVONIX2.Client.Api;
 using ValnoLia.Client.Helpers;
 using ValnoLia.Documents.UI.Core;
 using MelreVex.Wireless.Service.Facade.Interfaces;

@@ -1,7 +1,5 @@
 using System;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Utilities;
-using MelreVex.Wireless.Client.Utilities.Security;
 using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.Documents;
 using System.Windows.Forms;

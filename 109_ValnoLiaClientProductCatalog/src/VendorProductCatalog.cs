@@ -7,17 +7,17 @@ namespace ValnoLia.Client.ProductCatalog
 {
     public class VendorProductCatalog : ProductCatalog
     {
-        private readonly BusinessAddressBookItem _vendor;
+        private readonly Vendor _vendor;
 
         /// <summary>
         /// The vendor picks which catalog is searched by lookups and downloads.
         /// </summary>
-        public VendorProductCatalog(BusinessAddressBookItem vendor)
+        public VendorProductCatalog(Vendor vendor)
         {
             _vendor = vendor;
         }
 
-        public BusinessAddressBookItem Vendor
+        public Vendor Vendor
         {
             get { return _vendor; }
         }

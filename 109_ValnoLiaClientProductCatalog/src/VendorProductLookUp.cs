@@ -13,14 +13,14 @@ namespace ValnoLia.Client.ProductCatalog
 	/// </summary>
 	public class VendorProductLookUp : ProductLookUp
 	{
-		private readonly BusinessAddressBookItem _vendor;
+		private readonly Vendor _vendor;
 
-		public VendorProductLookUp(BusinessAddressBookItem vendor)
+		public VendorProductLookUp(Vendor vendor)
 		{
 			_vendor = vendor;
 		}
 
-		public BusinessAddressBookItem Vendor
+		public Vendor Vendor
 		{
 			get { return _vendor; }
 		}

@@ -9,6 +9,7 @@ namespace MelreVex.Wireless.Business
 		Vendor = VENDOR,
 		COMPANY = 2,
 		MasterDealer = 3,
-		Manufacturer = 4
+		Manufacturer = 4,
+		Retailer = 5
 	}
 }

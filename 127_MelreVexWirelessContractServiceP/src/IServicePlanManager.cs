@@ -8,7 +8,7 @@ namespace MelreVex.Wireless.Contract.ServicePlanManagements
     /// Server contract for service plans, their groups and options.
     /// </summary>
     [ServiceContract()]
-    public interface IServicePlanManager
+    public partial interface IServicePlanManager
     {
         /// <summary>
         /// The plan types a service plan can take.

@@ -26,9 +26,9 @@ namespace MelreVex.Wireless.Business.Dictionaries
 			set { SetValue("LastVersionID", value); }
 		}
 
-		public string BAN
+		public int BAN
 		{
-			get { return (string)GetValue("BAN"); }
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("BAN")); }
 			set { SetValue("BAN", value); }
 		}
 

@@ -26,10 +26,19 @@ namespace MelreVex.Wireless.Business.Dictionaries
 			set { SetValue("LastVersionID", value); }
 		}
 
-		public string BAN
+		public int BAN
 		{
-			get { return (string)GetValue("BAN"); }
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("BAN")); }
 			set { SetValue("BAN", value); }
+		}
+
+		/// <summary>
+		/// The vendor's reference number in its own catalog service.
+		/// </summary>
+		public string ReferenceNum
+		{
+			get { return (string)GetValue("ReferenceNum"); }
+			set { SetValue("ReferenceNum", value); }
 		}
 
 		public string ShortName

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.ServiceModel;
 using MelreVex.Wireless.Business.Sales;
 using ValnoLia.ProductCatalogService.Contract;
@@ -86,6 +87,14 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
 
         [OperationContract()]
         MelreVex.Business.Ps_ProductsItem[] ProductLookUp(string lookup, int vendorID);
+
+        /// <summary>The trade-in values of the product, one row a grade.</summary>
+        [OperationContract()]
+        DataTable GetProductTradeInValues(int productID);
+
+        /// <summary>Saves the changed trade-in value rows of the product.</summary>
+        [OperationContract()]
+        void UpdateProductTradeInValues(int productID, DataTable changes);
 
         /// <summary>Removes the product files (images) stored in the cloud.</summary>
         [OperationContract()]
