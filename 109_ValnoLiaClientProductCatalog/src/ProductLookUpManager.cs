@@ -253,7 +253,7 @@ namespace ValnoLia.Client.ProductCatalog
         /// </summary>
         public static void CheckProductInWhiteList(int systemCategoryId, string upc, string productId, WirelessDocument document)
         {
-            if (systemCategoryId != (int)BusinessType.Retailer)
+            if (systemCategoryId != (int)MelreVex.Wireless.Business.BusinessType.Retailer)
                 return;
 
             int customerCode = 0;

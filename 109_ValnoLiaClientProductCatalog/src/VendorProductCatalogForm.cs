@@ -16,7 +16,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using wireless.common;
 using WirelessClient.CommonLibrary;
 
 namespace ValnoLia.Client.ProductCatalog

@@ -15,6 +15,9 @@ namespace MelreVex.Wireless.Contract
         /// <summary>The task finished; state is the value the task was started with.</summary>
         void OnComplete(object state);
 
+        /// <summary>The user cancelled the task.</summary>
+        void OnCancel();
+
         /// <summary>The task failed with the message and the exception.</summary>
         void OnError(string message, Exception exception);
     }
