@@ -67,6 +67,10 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
         [OperationContract()]
         decimal GetProductCommission(int productID);
 
+        /// <summary>The product as the store sells it (description, linked SIM).</summary>
+        [OperationContract()]
+        MelreVex.Wireless.Business.Entities.Product.StoreProductInfo GetProductSaleInfo(int productID, int storeID);
+
         /// <summary>The quantity of the product left at the store.</summary>
         [OperationContract()]
         int GetProductRestQuantity(int productID, int storeID);
