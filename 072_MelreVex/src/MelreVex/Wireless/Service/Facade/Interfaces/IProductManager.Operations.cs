@@ -78,6 +78,14 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
         [OperationContract()]
         bool IsProductInAnyTransactions(int productID);
 
+        /// <summary>
+        /// The inventory figures of the product at the location (by ID, or by GUID when the ID is
+        /// 0), the sales trend taken over the given periods and calculation type.
+        /// </summary>
+        [OperationContract()]
+        global::Service.Facade.Common.InventoryLevelInfo GetInventoryLevelInfo(int productID, int locationID, Guid locationGuid,
+            int salesTrendPeriod, int reorderPointPeriod, int restockLevelPeriod, int sosCalcType);
+
         /// <summary>Whether another product than productID has the UPC.</summary>
         [OperationContract()]
         bool IsUPCExists(int productID, string upc);
