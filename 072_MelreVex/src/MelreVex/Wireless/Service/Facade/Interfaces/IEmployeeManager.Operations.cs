@@ -26,6 +26,10 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
         [OperationContract()]
         EmployeeWorkTime ChangeStatus2(int storeID, int userID, string notes, int source, byte isLogin, bool isTimeClockService);
 
+        /// <summary>The licence agreement the user last got for the carrier and whether it was accepted.</summary>
+        [OperationContract()]
+        UserEulaStatusResponse GetUserEulaStatus(int userID, string carrierQUAVONIXId);
+
         /// <summary>False when the sales commission profile is in use.</summary>
         [OperationContract()]
         bool AllowDeleteSalesCommissionProfile(int profileID);
