@@ -108,6 +108,13 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
         [OperationContract()]
         void UpdateProductTradeInValues(int productID, DataTable changes);
 
+        /// <summary>
+        /// Uploads a product file (image, summary page, category picture) of the given extension
+        /// to the file hosting of the identity; gives the address of the stored file.
+        /// </summary>
+        [OperationContract()]
+        Uri UploadProductFile(byte[] data, string fileExtension, was.server.business.v2108.FileFosting.ResourceType resourceType, string olrIdentity);
+
         /// <summary>Removes the product files (images) stored in the cloud.</summary>
         [OperationContract()]
         void RemoveFilesFromAmazonCloud(IEnumerable<Uri> files);
