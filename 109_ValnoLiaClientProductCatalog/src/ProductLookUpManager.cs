@@ -1,7 +1,5 @@
 using System;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Utilities;
-using MelreVex.Wireless.Client.Utilities.Security;
 using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.Documents;
 using System.Windows.Forms;
@@ -255,7 +253,7 @@ namespace ValnoLia.Client.ProductCatalog
         /// </summary>
         public static void CheckProductInWhiteList(int systemCategoryId, string upc, string productId, WirelessDocument document)
         {
-            if (systemCategoryId != (int)BusinessType.Retailer)
+            if (systemCategoryId != (int)MelreVex.Wireless.Business.BusinessType.Retailer)
                 return;
 
             int customerCode = 0;
