@@ -28,19 +28,26 @@ namespace WirelessClient
         /// </summary>
         private ApplicationClient()
         {
-            using (var searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem"))
-                foreach (var os in searcher.Get())
-                {
-                    OsInfo = new OsInfo
+            try
+            {
+                using (var searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem"))
+                    foreach (var os in searcher.Get())
                     {
-                        Version = Version.Parse(os["Version"].ToString()),
-                        Caption = os["Caption"].ToString(),
-                        OsArchitecture = os["OSArchitecture"].ToString()
-                    };
-                    // Only the first Win32_OperatingSystem result is used. If the query returns
-                    // nothing, OsInfo stays null.
-                    break;
-                }
+                        OsInfo = new OsInfo
+                        {
+                            Version = Version.Parse(os["Version"].ToString()),
+                            Caption = os["Caption"].ToString(),
+                            OsArchitecture = os["OSArchitecture"].ToString()
+                        };
+                        // Only the first Win32_OperatingSystem result is used. If the query returns
+                        // nothing, OsInfo stays null.
+                        break;
+                    }
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no WMI: as when the query returns nothing, OsInfo stays null.
+            }
 
             // The login action may not be registered yet when the singleton is created. In that
             // case the lock/logoff toggling in ApplicationClient_ActionLogonEnabledChanged is
