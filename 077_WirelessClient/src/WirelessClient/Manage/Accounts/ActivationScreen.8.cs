@@ -608,7 +608,7 @@ namespace WirelessClient.Manage.Accounts
                                 {
                                     // The unlink is sent to the product service before local state
                                     // is reset. If the call throws, the fields stay as they are.
-                                    o.UnlinkSIM2(oSIM.ProductID, this.SIMSerial);
+                                    o.UnlinkSIM2((int)oSIM.ProductID, this.SIMSerial);
                                 });
                             _productsLinked = false;
                             ResetSimCard();
