@@ -16,6 +16,7 @@ using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Products;
 using MelreVex.Wireless.Contract.ServicePlanManagements;
+using MelreVex.Wireless.Contracts.CommissionTools;
 using MelreVex.Wireless.Service;
 using MelreVex.Wireless.UIP;
 using BusinessBase;
