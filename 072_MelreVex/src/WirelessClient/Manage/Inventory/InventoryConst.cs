@@ -16,7 +16,11 @@ namespace WirelessClient.Manage.Inventory
         ReturnToVendor = 4, 
         CustomerReturn = 5, 
         LoanAPhone = 6,
-        InventoryAdjustment = 7
+        InventoryAdjustment = 7,
+
+        // Names used by the callers.
+        RETURNED_TO_VENDOR = ReturnToVendor,
+        INVENTORY_ADJUSTMENT = InventoryAdjustment
     }
 
     /// <summary>
@@ -52,6 +56,22 @@ namespace WirelessClient.Manage.Inventory
         None,
         SingleSelectMode,//1
         
-        MultySelectMode//2
+        MultySelectMode,//2
+
+        // Names of SingleSelectMode used by the callers.
+        SingleSelect = SingleSelectMode,
+        Single = SingleSelectMode,
+        NORMAL = SingleSelectMode,
+        OnlySelectWithEvent = SingleSelectMode,
+        SelectSerialItem = SingleSelectMode,
+        ModeSERIALITEM = SingleSelectMode,
+        SerialItemSelectMode = SingleSelectMode,
+        Serial = SingleSelectMode,
+        SelectModeSearch = SingleSelectMode,
+
+        // Names of MultySelectMode used by the callers.
+        MultipleMode = MultySelectMode,
+        SELECT_MULTIPLE = MultySelectMode,
+        Bulk = MultySelectMode
     }
 }
