@@ -37,15 +37,7 @@ namespace WirelessClient.Manage.Inventory
     {
         Standard = 1,
         Serial = 2,
-        NonInventory = 3,
-
-        // Names used by the callers. Location-based inventory is the standard (quantity) kind, as
-        // in MelreVex.Wireless.Business.Dictionaries.InventoryType, so the non-location kind is
-        // the serialized one.
-        SERIALIZED = Serial,
-        PRODUCT_SERIALIZED = Serial,
-        SingleSerialItem = Serial,
-        IT_NON_LOCATION = Serial
+        NonInventory = 3
     }
 
     public enum PARTICIPANT_TYPE
