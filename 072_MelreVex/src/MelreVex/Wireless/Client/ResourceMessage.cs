@@ -2065,5 +2065,7 @@ namespace MelreVex.Wireless.Client
 		wordRestriction,
 		wrongCardInfo,
 		UnableStartApplication,
+		ZeroSaleWarning,
+		ModifyDenied,
 	}
 }

@@ -400,7 +400,7 @@ namespace MelreVex.Wireless.Client.Sales {
 
                         ProductDescription pd = null;
                         if (product.InventoryType == (int)InventoryType.UnitControl) {
-                            pd = GetProductDescriptionStock(item.SuggestItemID, item.Serial);
+                            pd = GetProductDescriptionStock(item.SuggestItemID, item.Serial, true);
                             try {
                                 pd.MinPrice = item.MinPrice;
                             } catch (Exception exp) {

@@ -2,6 +2,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
 using System;
 using System.Windows.Forms;
+using ValnoLia.UI.Controls.WorkSpaces;
 using ValnoLia.Localization;
 
 namespace MelreVex.Wireless.Client.Sales

@@ -4,34 +4,17 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using Wireless.Client.Toolkit;
 
 using ValnoLia.Common.Calculation.Tax;
-using ValnoLia.Common.CommandLine;
 using ValnoLia.Contract.Coupons;
 using ValnoLia.Documents.SerialInventoryScanner;
 using ValnoLia.Documents.UI;
-using MelreVex.Wireless.Business.Customers;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Client.BinRules;
-using MelreVex.Wireless.Client.BinRules.Sales;
-using MelreVex.Wireless.Client.Crypto;
-using MelreVex.Wireless.Client.Documents.Sales;
 using MelreVex.Wireless.Client.Exceptions;
-using MelreVex.Wireless.Client.UI.Customers;
-using MelreVex.Wireless.Client.UI.Messages;
-using MelreVex.Wireless.Client.UI.Sales;
-using MelreVex.Wireless.Client.UserRights;
 using MelreVex.Wireless.Data;
 using MelreVex.Wireless.Documents.Sales;
-using MelreVex.Wireless.PetriNet.Printing;
 using MelreVex.Windows.Forms;
-using WirelessClient.Coupons.Bundles;
-using WirelessClient.Coupons.Messages;
-using WirelessClient.Coupons.Serialization;
 using WirelessClient.Coupons.UI;
-using wsinventory = wireless.contract.business.inventory.v2108;
-using wsproductcatalog = wireless.contract.business.eshopproductcatalog.v2406;
 using System.Linq;
 
 namespace MelreVex.Wireless.Client.Sales

@@ -10,7 +10,6 @@ using MelreVex.Wireless.Documents.Sales;
 using MelreVex.Wireless.Client;
 using ValnoLia.Common.Calculation;
 using MelreVex.Wireless.Business;
-using WirelessClient.Coupons.Data;
 using WirelessClient.Coupons.UI;
 
 namespace MelreVex.Wireless.Client.Sales

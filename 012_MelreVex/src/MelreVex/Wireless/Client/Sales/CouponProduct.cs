@@ -1,10 +1,6 @@
-using ValnoLia.Client.Calculation.Contract;
-using ValnoLia.Client.Calculation.Contract.Rules;
-using MelreVex.Wireless.Business.Calculation.Rule;
 using MelreVex.Wireless.Client.Sales;
 using MelreVex.Wireless.Business.Sales;
 using ValnoLia.Contract.Coupons;
-using ValnoLia.Core.Tools.Exceptions.Users;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using WWCommon = wscommon;
 using WirelessClient;
-using MelreVex.Wireless.Business3.Products;
-using Wireless.Client.Business.Core.Financing;
 using System.Linq;
 using System.IO;
 using MelreVex.Wireless.Business.Entities.Product;

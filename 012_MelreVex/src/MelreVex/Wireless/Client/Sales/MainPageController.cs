@@ -9,7 +9,6 @@ using System.Threading;
 using System.Windows.Forms;
 using WirelessClient;
 using ValnoLia.Documents.UI;
-using MelreVex.Wireless.Client.Documents.Sales;
 
 namespace MelreVex.Wireless.Client.Sales
 {

@@ -1,7 +1,6 @@
 using DaldeNo.Api;
 using DaldeNo.Opos.DeviceMngr;
 using ValnoLia.Client.Modules.BillPayment;
-using ValnoLia.Client.Prism;
 using ValnoLia.Contract.Extensions.Wireless.UIP.Activation;
 using ValnoLia.Documents.SerialInventoryScanner;
 using ValnoLia.Documents.UI;
@@ -13,7 +12,6 @@ using MelreVex.UI.Scaling;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business.Sales;
-using MelreVex.Wireless.Client.ActionProcessor;
 using MelreVex.Wireless.Client.Common.Dialogs;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Client.Exceptions;
@@ -1011,7 +1009,7 @@ namespace MelreVex.Wireless.Client.Sales
             ProductDescription prd = new ProductDescription(productItem.ID, productItem.UPC,
                 productItem.ShortDescription, productItem.MinSalePrice,
                 productItem.Active, productItem.SystemCategory, String.Empty,
-                productItem.StoreId, productItem.TaxRate, productItem.Quantity, (InventoryType)productItem.InventoryType,
+                productItem.StoreId, (double)productItem.TaxRate, productItem.Quantity, (InventoryType)productItem.InventoryType,
                 productItem.MinSalePrice, productItem.RetailSalePrice,
                 (int)productItem.TaxCode, productItem.ProductCost, productItem.IsTaxable);
 
@@ -1159,7 +1157,7 @@ namespace MelreVex.Wireless.Client.Sales
                                      typeof (SerialReturnOption)
                                  });
 
-                LocationItem loc = (LocationItem)MelreVex.Documents.UI.Dictionaries.DictionarySource.LookupDictionaryObject("Locations",
+                LocationItem loc = (LocationItem)DictionarySource.LookupDictionaryObject("Locations",
                      WirelessClient.ApplicationClient.Instance.MyPermissionManager.DEFAULT_STORE, false);
                 bool consigm = false;
                 // OpenScannerSale is found and called through reflection with an exact

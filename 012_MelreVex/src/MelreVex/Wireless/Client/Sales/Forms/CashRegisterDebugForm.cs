@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Wireless.Configuration.UIP;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using MelreVex.Wireless.Business.Sales;

@@ -10,7 +10,6 @@ using ValnoLia.Client.Chromium;
 using ValnoLia.Client.Chromium.Handler;
 using MelreVex.Wireless.Contract.Security;
 using CefSharp.WinForms;
-using Wireless.Business.Common;
 using CefSharp;
 using ValnoLia.Client.Chromium.ChromiumControls;
 using Newtonsoft.Json;
