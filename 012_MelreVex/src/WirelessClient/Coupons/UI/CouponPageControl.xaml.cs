@@ -872,7 +872,7 @@ namespace WirelessClient.Coupons.UI
             // other items, !IsTaxUsed is passed where DoIncludeTax passes true.
             Func<SaleItemCollection, SaleItemCollection, List<decimal>, CouponProduct, decimal, decimal> tax = (sis, fsi, pd, cp, disc) =>
                 cp.SaleItem.IsActivatedPhoneReturn > 0
-                ? cp.SaleItem.ActivatedReturnPhoneTaxValue
+                ? (decimal)cp.SaleItem.ActivatedReturnPhoneTaxValue
                 : SaleItemHelper.CalculateTax(sis, fsi, pd, HostPage.DataSource.Products.Count, cp.SaleItem, this.TaxCalculator, !cp.SaleItem.IsTaxUsed, IsTaxWithCapForReceiptExists, disc);
 
             SaleItemCollection prevSalItems = new SaleItemCollection();

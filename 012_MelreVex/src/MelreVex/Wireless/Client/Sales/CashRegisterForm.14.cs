@@ -110,7 +110,7 @@ namespace MelreVex.Wireless.Client.Sales
             for (int i = 34; i < activationDataArray.Length - 4; i += 4)
             {
                 int ppOptionID = Convert.ToInt32(sActivationStringData.Split('^')[i]);
-                listAddedPlanOptions.Add(new PlanOption(ppOptionID));
+                listAddedPlanOptions.Add(new PlanOption(ppOptionID, null, null, 0m));
             }
 
             // The bundle number is taken before any line is added, so every item of this

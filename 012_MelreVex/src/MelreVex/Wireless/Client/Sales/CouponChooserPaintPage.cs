@@ -139,7 +139,7 @@ namespace MelreVex.Wireless.Client.Sales
         {
             // The WPF control is detached from its host before it is disposed.
             this.elementHost.Child = null;
-            this.CouponPageControl.Dispose();
+            ((System.IDisposable)this.CouponPageControl).Dispose();
             this.CouponPageControl = null;
             _context = null;
         }

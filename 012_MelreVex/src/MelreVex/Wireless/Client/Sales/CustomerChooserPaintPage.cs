@@ -380,7 +380,7 @@ namespace MelreVex.Wireless.Client.Sales
                 if (!customer.IsCreditLimitNull())
                     o = customer.CreditLimit;
                 localCustomer.CreditLimit = o;
-                localCustomer.DandBNumber = customer.IsDandBNumberNull() ? 0 : customer.DandBNumber;
+                localCustomer.DandBNumber = customer.IsDandBNumberNull() ? string.Empty : customer.DandBNumber;
                 localCustomer.DOB = customer.IsDOBNull() ? string.Empty : customer.DOB;
                 localCustomer.DriverLicenseNumber = customer.IsDriverLicenseNumberNull() ? string.Empty : customer.DriverLicenseNumber;
                 localCustomer.DriverLicenseState = customer.IsDriverLicenseStateNull() ? string.Empty : customer.DriverLicenseState;
@@ -393,7 +393,7 @@ namespace MelreVex.Wireless.Client.Sales
                 localCustomer.Notes = customer.IsNotesNull() ? string.Empty : customer.Notes;
                 localCustomer.PrimaryPhone = customer.IsPrimaryPhoneNull() ? string.Empty : customer.PrimaryPhone;
                 localCustomer.WorkPhone = customer.IsWorkPhoneNull() ? string.Empty : customer.WorkPhone;
-                localCustomer.SSN = customer.IsSSNNull() ? 0 : customer.SSN;
+                localCustomer.SSN = customer.IsSSNNull() ? string.Empty : customer.SSN;
                 localCustomer.Password = customer.IsPasswordNull() ? string.Empty : customer.Password;
                 localCustomer.ReferralID = customer.IsReferralIDNull() ? 0 : customer.ReferralID;
                 localCustomer.ReferenceNumber = customer.IsReferenceNumberNull() ? string.Empty : customer.ReferenceNumber;

@@ -72,7 +72,7 @@ namespace MelreVex.Wireless.Client.Sales
 		private void buttonRefund_Click(object sender, EventArgs e)
 		{
 			// Refund needs both the permission and the store-account refund setting.
-			if (WirelessClient.ApplicationClient.ItemPermission("M010A002S001F008") != wscommon.Accessible.Allow || !Config.GetConfigurationParameter<bool>("Customer.AllowRefundsFromStoreAccount"))
+			if (WirelessClient.ApplicationClient.ItemPermission("M010A002S001F008") != wscommon.Accessible.Allow || !(bool)Config.GetConfigurationParameter("Customer.AllowRefundsFromStoreAccount"))
 			{
 				MessageBox.Show(ResManager.GetString(ResourceMessage.SalesAuthorizationFailure), ResManager.DefaultMessageCaption);
 				return;
