@@ -769,7 +769,7 @@ namespace ValnoLia.Client.IngenicoApi
                 && PaymentType == PaymentType.Credit;
         }
 
-        protected void OnCancelEvent(CancelReasons reason, string comment)
+        protected void OnCancelEvent(CancelReasons reason, string comment = "")
         {
             OnCancel?.Invoke(reason, comment);
         }
