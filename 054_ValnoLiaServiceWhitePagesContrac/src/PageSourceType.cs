@@ -10,5 +10,9 @@ namespace ValnoLia.Service.WhitePages.Contract
         /// Zero is left undefined, so an unset PageSource value matches no supported source.
         /// </summary>
         Google = 1,
+        /// <summary>
+        /// Google web search pages, as the white pages client requests them.
+        /// </summary>
+        GoogleWeb = 2,
     };
 }

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using wscommon;
 
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Utilities;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using MelreVex.Business;
 using Infragistics.Win.UltraWinGrid;
@@ -18,18 +17,17 @@ using WirelessClient.Manage.Inventory;
 using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.SerialInventoryScanner.Contract;
 using ValnoLia.Client.ProductCatalog;
-using ValnoLia.SerialInventoryScanner.Contract.Configuration;
-using ValnoLia.Business.SerialTracking.Contract;
 using DaldeNo.Api;
 using ValnoLia.Documents.SerialInventoryScanner.Properties;
 using System.Drawing;
-using ValnoLia.SerialInventoryScanner.Contract.DataContracts;
 using Infragistics.Win;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Resources = ValnoLia.Documents.SerialInventoryScanner.Properties.Resources;
 
 namespace ValnoLia.Documents.SerialInventoryScanner
 {
+    using SerialProduct = WirelessClient.Manage.Inventory.SerialProduct;
+
     internal class BinTransferScannerDriver
     {
         #region Types

@@ -21,11 +21,10 @@ using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.Documents.UI.Base;
 using ValnoLia.SerialInventoryScanner;
 using MelreVex.Wireless.Client;
-using ValnoLia.Documents.Processes.Security;
 using wscommon;
 using ValnoLia.Documents.Processes;
 using ValnoLia.Documents.Processes.InvAdjustment;
-using QUAVONIX.Client.Api;
+using DaldeNo.Api;
 using ValnoLia.SerialInventoryScanner.Contract;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 

@@ -12,10 +12,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
     using System.Linq;
     using System.Windows.Forms;
     using DaldeNo.Api;
-    using MelreVex.Documents.Processes;
     using MelreVex.Wireless.Client;
-    using MelreVex.Wireless.Domain.Documents;
-    using MelreVex.Wireless.Service.Client;
     using MelreVex.Wireless.Service.Facade.Interfaces;
     using ValnoLia.Documents.Processes.PurchaseOrder;
     using ValnoLia.Documents.Processes.InvAdjustment;

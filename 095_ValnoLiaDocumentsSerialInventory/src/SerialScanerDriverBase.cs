@@ -11,20 +11,13 @@ using WirelessClient;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
-using WirelessClient.Documents;
-using WirelessClient.Document;
-using WirelessClient.Document.Type;
-using WirelessClient.Document.Utils;
 
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Receipt;
-using MelreVex.Wireless.Client.Reporting;
 
 using MelreVex.Business;
 
 using WirelessClient.Manage;
 using MelreVex.Wireless.Client.Common;
-using MelreVex.Wireless.Service.Facade.Business;
 using ValnoLia.Documents;
 using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.Documents.Processes;

@@ -7,7 +7,6 @@ using MelreVex.Wireless.Client.Common;
 using DaldeNo.Api;
 using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.SerialInventoryScanner.Contract;
-using MelreVex.Lib.Exchange;
 using MelreVex.Wireless.Client.Common.Forms;
 using wscommon;
 

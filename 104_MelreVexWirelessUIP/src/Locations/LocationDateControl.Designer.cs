@@ -41,7 +41,7 @@ namespace MelreVex.Wireless.UIP.Locations
 		
 		private Infragistics.Win.UltraWinGrid.UltraGrid ultraGrid_ContactInformation;
 
-		private CompanyLogo LastLogoCompany = null;
+		private MelreVex.Wireless.Client.CompanyLogo LastLogoCompany = null;
 		private System.Windows.Forms.CheckBox chbActive;
 		private System.Windows.Forms.Label label7;
 		private System.Windows.Forms.Label lblClass;

@@ -146,7 +146,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
         {
             _productCatalogRestrictions = new ValnoLia.Client.ProductCatalog.ProductCatalogRestrictions(null, this.SelectedServicePlan.OwnerServicePlanGroup.OwnerCarrier.ReferenceNumber);
             if (_productCatalogRestrictions.IsInstalledAndActive &&
-                ValnoLia.Client.ProductCatalog.ProductCatalogRestrictions.VHAReference != this.SelectedServicePlan.OwnerServicePlanGroup.ReferenceNumber &&
+                ValnoLia.Client.ProductCatalog.ProductCatalogRestrictions.WELNERIAReference != this.SelectedServicePlan.OwnerServicePlanGroup.ReferenceNumber &&
                 wscommon.ApplicationConstants.SUPER_USER.Trim().ToUpper() != WirelessClient.ApplicationClient.Instance.UserName.Trim().ToUpper() &&
                 _productCatalogRestrictions.HasProductCatalogCarrier)
             {

@@ -228,7 +228,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             catch { }
         }
 
-        public enum ColumnFormat { String, Integer, Money, Percent, Bool, Date }
+        public enum ColumnFormat { String, Integer, Money, Percent, Bool, Date, Custom }
         /// <summary>
         /// String leaves the column's format untouched, so a column switched from another format
         /// keeps its earlier mask and format.
@@ -239,7 +239,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 
             switch (Format)
             {
+                // Custom, like String, leaves the column's own format as the caller sets it.
                 case ColumnFormat.String: break;
+                case ColumnFormat.Custom: break;
                 case ColumnFormat.Integer:
                     Column.Format = "N";
                     Column.MaskInput = "nnnnnnn";
@@ -393,7 +395,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             Column.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.OnRowActivate;
         }
 
-        public enum ValueListType { Combobox, Edit }
+        public enum ValueListType { Combobox, Edit, TextOnly }
         public void SetColumnValueList(UltraGridColumn Column, string ValueListKey, ValueListType ValueType)
         {
             if (Column == null) return;
