@@ -66,7 +66,7 @@ namespace ValnoLia.Client.ScannedDocuments.Task
                 if (ftpItem == null)
                 {
                     this.error = string.Format("File {0} doesn't found on FTP site.", this.r.File);
-                    this.OnError(new ValnoLia.Wireless.Contract.ErrorEventArgs(this, TaskOperation.Run, this.error));
+                    this.OnError(new ValnoLia.Wireless.Contract.ErrorEventArgs(this, TaskOperation.Execution, this.error));
                     return;
                 }
 
@@ -83,7 +83,7 @@ namespace ValnoLia.Client.ScannedDocuments.Task
                 if (string.IsNullOrEmpty(strFileOriginalName))
                 {
                     this.error = string.Format("File {0} has no valid name.", this.r.File);
-                    this.OnError(new ValnoLia.Wireless.Contract.ErrorEventArgs(this, TaskOperation.Run, this.error));
+                    this.OnError(new ValnoLia.Wireless.Contract.ErrorEventArgs(this, TaskOperation.Execution, this.error));
                     return;
                 }
 

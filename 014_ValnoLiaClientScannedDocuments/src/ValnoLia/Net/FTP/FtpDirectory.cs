@@ -83,6 +83,17 @@ namespace ValnoLia.Net.FTP
         }
 
         /// <summary>
+        /// Deletes the file <paramref name="remoteFileName"/> of this directory.
+        /// </summary>
+        public void DeleteFile(string remoteFileName)
+        {
+            FtpWebRequest request = _session.CreateRequest(Combine(Path, remoteFileName), WebRequestMethods.Ftp.DeleteFile);
+            using (_session.GetResponse(request))
+            {
+            }
+        }
+
+        /// <summary>
         /// Uploads the stream, from its current position, as <paramref name="remoteFileName"/> in
         /// this directory, raising FileTransferProgress as it goes and EndPutFile when it is done.
         /// </summary>
