@@ -19,7 +19,7 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
 
         public void Open()
         {
-            DocumentForm frm = RegularFormFactory.CreateDocument(typeof(OfferBookCategoryDocument)) as DocumentForm;
+            object frm = RegularFormFactory.CreateDocument(typeof(OfferBookCategoryDocument));
             // The form is created before the permission check, but only shown when the item
             // permission is anything other than None.
             if (WirelessClient.ApplicationClient.ItemPermission("M008F002") != Accessible.None) { RegularFormFactory.ShowForm(ref frm); }

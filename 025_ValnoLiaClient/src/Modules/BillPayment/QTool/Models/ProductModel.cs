@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using MelreVex.Business;
 using MelreVex.Wireless.Business.Entities.Product;
 using MelreVex.Wireless.Business.Sales;
-using C = MelreVex.Common.CommonEnums;
+using C = ValnoLia.Documents.UI.Dictionaries.DictionarySource;
 
 namespace ValnoLia.Client.Modules.BillPayment.QTool.Models
 {
