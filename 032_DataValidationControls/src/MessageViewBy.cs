@@ -6,6 +6,8 @@ namespace DataValidation.Controls
     public enum MessageViewBy
     {
         Label,
-        BalloonWindow
+        BalloonWindow,
+        ERROR_PROVIDER,
+        WhileLeavingWithFocus
     }
 }

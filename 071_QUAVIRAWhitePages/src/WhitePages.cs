@@ -16,7 +16,7 @@ namespace QUAVIRA.WhitePages
     {
         public enum WhitePagesServerStatus
         {
-            Successful, NotFound, NotAvailable            
+            Successful, NotFound, NotAvailable, StreetIsMissing, PhoneToSearchIsIncomplete, FailedConnection
         }
         public enum RecordType
         {

@@ -20,7 +20,13 @@ namespace ValnoLia.Documents.SerialInventoryScanner
     {
         WarnAndAllow = 0,
         NotWarnAndAllow = 1,
-        WarnAndNotAllow = 2
+        WarnAndNotAllow = 2,
+        NotWarnAndNotProcess = 3,
+        WarnAndAllowProcess = WarnAndAllow,
+        AllowProcessAndNotifyUser = WarnAndAllow,
+        WarnAndDenyProcess = WarnAndNotAllow,
+        DenyProcessAndNotifyUser = WarnAndNotAllow,
+        NotAllowProcessAndNotNotifiyUser = NotWarnAndNotProcess
     }
 
     internal enum SerialFormatType

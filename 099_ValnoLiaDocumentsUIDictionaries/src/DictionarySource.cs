@@ -97,7 +97,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
         /// previous value in place.
         /// </summary>
         public static SELTAVOStatusEnum SELTAVOStatus = SELTAVOStatusEnum.Hidden;
-        public enum SELTAVOStatusEnum { Enabled = 1, Disabled = 2, Hidden = 3 }
+        public enum SELTAVOStatusEnum { Enabled = 1, Disabled = 2, Hidden = 3, Provisioning = Enabled, Invisible = Hidden, NotAvailable = Hidden }
         public static TIOStatusEnum TIOStatus = TIOStatusEnum.Hidden;
         #endregion
 
@@ -1292,7 +1292,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
 
         #region TIO
 
-        public enum TIOStatusEnum { Enabled = 1, Disabled = 2, Hidden = 3 };
+        public enum TIOStatusEnum { Enabled = 1, Disabled = 2, Hidden = 3, Provisioning = Enabled, Invisible = Hidden, NotAvailable = Hidden, NotConnected = 4 };
         public static void LoadTIOStatus()
         {
             // The DataSetName identifies the request to the service, and the store ID goes into

@@ -9,6 +9,11 @@ namespace DataValidation.Controls.BallonControl
         Bottom,
         Left,
         Right,
-        Auto
+        Auto,
+        TopLeft,
+        TopRight,
+        BottomLeft,
+        BottomRight,
+        AboveANDLeft
     }
 }

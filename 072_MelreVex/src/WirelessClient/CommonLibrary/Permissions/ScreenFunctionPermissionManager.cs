@@ -57,6 +57,12 @@ namespace WirelessClient.CommonLibrary.Permissions
             tblManagedItems.Columns.Add("FullAccessOnly", typeof(Boolean));
         }
 
+        public void Add(ItemSignature item, Object control)
+        {
+            // By location: the screens that add this way name their location source next.
+            Add(item, control, true);
+        }
+
         public void Add(ItemSignature item, Object control, bool permissionByLocation)
         {
             // Defaults FullAccessOnly to true.
