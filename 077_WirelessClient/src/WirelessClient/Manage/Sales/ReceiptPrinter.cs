@@ -28,6 +28,7 @@ using WirelessClient.Manage.Sales.Dialogs;
 using wscommon;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using PaymentType = MelreVex.Wireless.Documents.Sales.RegisterSaleSlip.PAYMENT_TYPES;
+using ReceiptType = MelreVex.Wireless.Business.ReceiptType;
 
 namespace WirelessClient.Manage.Sales
 {

@@ -311,7 +311,7 @@ namespace WirelessClient.Manage.Sales
 				}
 
 				result.CreditLimit = v;
-				result.DandBNumber = customer.IsDandBNumberNull() ? 0 : customer.DandBNumber;
+				result.DandBNumber = customer.IsDandBNumberNull() ? "0" : customer.DandBNumber;
 				result.DOB = customer.IsDOBNull() ? String.Empty : customer.DOB;
 				result.DriverLicenseNumber = customer.IsDriverLicenseNumberNull() ? string.Empty : customer.DriverLicenseNumber;
 				result.DriverLicenseState = customer.IsDriverLicenseStateNull() ? string.Empty : customer.DriverLicenseState;
@@ -324,7 +324,7 @@ namespace WirelessClient.Manage.Sales
 				result.Notes = customer.IsNotesNull() ? string.Empty : customer.Notes;
 				result.PrimaryPhone = customer.IsPrimaryPhoneNull() ? string.Empty : customer.PrimaryPhone;
 				result.WorkPhone = customer.IsWorkPhoneNull() ? string.Empty : customer.WorkPhone;
-				result.SSN = customer.IsSSNNull() ? 0 : customer.SSN;
+				result.SSN = customer.IsSSNNull() ? "0" : customer.SSN;
 				result.Password = customer.IsPasswordNull() ? string.Empty : customer.Password;
 				result.ReferralID = customer.IsReferralIDNull() ? 0 : customer.ReferralID;
 			}

@@ -40,14 +40,26 @@ namespace MelreVex.Wireless.Documents.Sales
             Visa_DS = Credit_DS,
             Debit_DS = 15,
             DebitCardReturn = Debit_DS,
+            DebitCardDSI = Debit_DS,
+            RefundDebit = DebitCardReturn,
             EbtCard = 16,
+            EbtUpdate = EbtCard,
             EbtCardReturn = 17,
             PayPalIn = 18,
             PayPalOut = 19,
             MoneyGramIn = 20,
             MoneyGramOut = 21,
             Gift2CreditOut = 22,
-            Gift2CreditCancel = 23
+            Gift2CreditCancel = 23,
+            Prepaid = 24,
+            Check = 25,
+            RefundCheck = 26,
+            StoreAccount = 27,
+            StoreAccountRefund = 28,
+            Change = 29,
+            GiftPayment = 30,
+            GiftRefund = 31,
+            RefundCash = 32
         }
 
         /// <summary>Receipt type of a payment slip (money paid into the customer's account).</summary>

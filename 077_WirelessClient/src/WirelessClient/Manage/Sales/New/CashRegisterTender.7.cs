@@ -20,8 +20,6 @@ using QUAVIRA.OPOS;
 using Resources = WirelessClient.Properties.Resources;
 using CashRegister = MelreVex.Wireless.Documents.Sales.CashRegister;
 using ResourceMessage = MelreVex.Wireless.Client.ResourceMessage;
-using ResourceMessageKey = MelreVex.Wireless.Client.ResourceMessageKey;
-using ResourceStringsManager = MelreVex.Wireless.Client.ResourceStringsManager;
 using ResponseMessage = wscommon.ResponseMessage;
 using RequestMessage = wscommon.RequestMessage;
 using SelectMessage = wscommon.SelectMessage;
@@ -54,7 +52,7 @@ namespace WirelessClient.Manage.Sales.New
 
             // The parsed list holds tuples whose first item is the tag name and whose third item
             // is the value; lookups below match on the first item and read the third.
-            var l = ValnoLia.TlvUtils.ParseTlv(emvData);
+            var l = ValnoLia.Client.IngenicoECR.Utils.TlvUtils.ParseTlv(emvData);
 
             var cvmResults9F34 = l.Find(x => x.Item1 == "9F34");
             var cvm = string.Empty;

@@ -394,7 +394,7 @@ namespace WirelessClient.Manage.Sales.New {
                 cbxReferrals.DisplayMember = "Name";
                 cbxReferrals.ValueMember = "ID";
                 cbxReferrals.SelectedIndex = 0;
-                if (_documentCashRegister.Customer != null && _documentCashRegister.Customer.ReferralID > 0) {
+                if (_documentCashRegister.Customer != null && Convert.ToInt32(_documentCashRegister.Customer.ReferralID) > 0) {
                     cbxReferrals.SelectedValue = _documentCashRegister.Customer.ReferralID;
                 }
             } catch { }
