@@ -14,6 +14,7 @@ using WW.Common;
 using WW.Controls;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
+using PinPad = MelreVex.Wireless.Client.Sales.PinPads;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Documents.Sales;
 

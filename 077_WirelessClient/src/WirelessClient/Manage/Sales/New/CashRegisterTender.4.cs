@@ -8,6 +8,7 @@ using WW.Common.Data;
 using System.Xml;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
+using PinPad = MelreVex.Wireless.Client.Sales.PinPads;
 using MelreVex.Wireless.Documents.Sales;
 using System.Linq;
 using System.ComponentModel;
