@@ -297,6 +297,9 @@ namespace ValnoLia.Client.Launcher
         {
             // If Chromium cannot start, the error goes to cef_error.log and the process exits with
             // 0 before any UI appears.
+            // The parts load each other's types by their former assembly names.
+            PartAssemblies.Register();
+
             if (!SetupChromium())
             {
                 return 0;
