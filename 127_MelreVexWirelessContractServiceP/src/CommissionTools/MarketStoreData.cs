@@ -15,6 +15,12 @@ namespace MelreVex.Wireless.Contracts.CommissionTools
         {
         }
 
+        public MarketStoreData(Guid marketIdentity, int storeIdentity)
+        {
+            _marketIdentity = marketIdentity;
+            _storeIdentity = storeIdentity;
+        }
+
         public Guid MarketIdentity
         {
             get { return _marketIdentity; }

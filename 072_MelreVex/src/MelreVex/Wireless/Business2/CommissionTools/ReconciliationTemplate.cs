@@ -1,17 +1,9 @@
 using System;
 using System.Collections.Generic;
 using MelreVex.Collections;
-using MelreVex.Wireless.Common.ManageableObjects.Stores;
-using MelreVex.Wireless.Common.Managers.ManageableObjects;
-using MelreVex.Wireless.Business2.ManageableObjects.Stores;
-using MelreVex.Wireless.Business2.ManageableObjects.CommercialProducts;
-using MelreVex.Wireless.Business2.BusinessEntities;
-using MelreVex.Wireless.Common.Managers.Workflows;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Business.Managers;
 using MelreVex.Wireless.Service;
-using MelreVex.Wireless.Business2.Exceptions;
 using MelreVex.Wireless.Contracts.CommissionTools;
 
 

@@ -6,7 +6,6 @@ using wscommon;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Contract.Security.Messages;
 using MelreVex.Wireless.Service.Facade.Interfaces;
-using MelreVex.Wireless.Service.Facade.Security;
 
 namespace MelreVex.Wireless.Business2.Permissions
 {

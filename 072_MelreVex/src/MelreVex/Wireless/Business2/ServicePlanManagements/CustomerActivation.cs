@@ -8,7 +8,6 @@ using MelreVex.Common;
 
 using MelreVex.Wireless.Client;
 
-using ValnoLia.Business.Dependencies;
 
 using MelreVex.Wireless.Contract.ServicePlanManagements;
 

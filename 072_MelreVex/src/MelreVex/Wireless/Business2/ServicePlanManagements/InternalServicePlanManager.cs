@@ -892,10 +892,10 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
                 // The server ID is cast to int for the constructor.
                 ReconciliationTemplate template = new ReconciliationTemplate((int)data.ID);
                 template.AccountName = data.AccountName;
-                template.ColumnCount = data.ColumnCount;
+                template.ColumnCount = data.ColumnCount.ToString();
                 template.ESN = data.ESN;
                 template.FirstRow = data.FirstRow;
-                template.HeaderRow = data.HeaderRow;
+                template.HeaderRow = data.HeaderRow.ToString();
                 template.IsAccountName = data.IsAccountName;
                 template.IsESN = data.IsESN;
                 template.IsPhoneNumber = data.IsPhoneNumber;
@@ -970,10 +970,10 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
             templateData.AccountName = template.AccountName;
             // ColumnCount and HeaderRow are narrowed to byte, so values above 255 wrap. For
             // example, 300 becomes 44.
-            templateData.ColumnCount = (byte)template.ColumnCount;
+            templateData.ColumnCount = (byte)(int.TryParse(template.ColumnCount, out int columnCount) ? columnCount : 0);
             templateData.ESN = template.ESN;
             templateData.FirstRow = template.FirstRow;
-            templateData.HeaderRow = (byte)template.HeaderRow;
+            templateData.HeaderRow = (byte)(int.TryParse(template.HeaderRow, out int headerRow) ? headerRow : 0);
             templateData.IsAccountName = template.IsAccountName;
             templateData.IsESN = template.IsESN;
             templateData.IsIsReferenceID = template.IsReferenceID;

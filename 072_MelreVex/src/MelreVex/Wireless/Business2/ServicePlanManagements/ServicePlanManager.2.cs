@@ -5,10 +5,7 @@ using System.Data;
 using System.Collections.Generic;
 using MelreVex.Collections;
 using MelreVex.Wireless.Contract.ServicePlanManagements;
-using MelreVex.Wireless.Client.Business2;
 using MelreVex.Wireless.Business2.ServicePlanManagements.Internals;
-using MelreVex.Wireless.Client.Exchange.Reference;
-using MelreVex.Wireless.Exchange;
 
 namespace MelreVex.Wireless.Business2.ServicePlanManagements
 {

@@ -9,7 +9,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// </summary>
     [Action(Store.ProcessComponent, "Cut", "Cut", "cut", 1)]
     [Action(Store.ProcessComponent, "Paste", "Paste", "paste", 2)]
-    public class Store: Contract.ServicePlanManagements.ISystemObjectInfoIdentity
+    public class Store: ISystemObjectInfoIdentity
 	{
         /// <summary>
         /// The Action attributes on this class name this type string as their process component.

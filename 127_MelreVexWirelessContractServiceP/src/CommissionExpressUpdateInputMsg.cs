@@ -1,0 +1,30 @@
+using System;
+using MelreVex.Wireless.Contracts.CommissionTools;
+
+namespace MelreVex.Wireless.Contract.ServicePlanManagements
+{
+    /// <summary>
+    /// The request of a commission express update: how the value is applied to every
+    /// commission the filter selects.
+    /// </summary>
+    [Serializable]
+    public class CommissionExpressUpdateInputMsg
+    {
+        /// <summary>
+        /// How the value is applied; the update screen lists them with these numbers.
+        /// </summary>
+        public enum UpdateOperationType
+        {
+            Set = 0,
+            Add = 1,
+            Sub = 2,
+        }
+
+        public UpdateOperationType UpdateOperation;
+        public CommissionExpressUpdateToolData Data;
+
+        public CommissionExpressUpdateInputMsg()
+        {
+        }
+    }
+}
