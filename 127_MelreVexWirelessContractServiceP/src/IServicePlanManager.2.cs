@@ -1,5 +1,6 @@
 using System.Data;
 using System.ServiceModel;
+using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Contracts.CommissionTools;
 
 namespace MelreVex.Wireless.Contract.ServicePlanManagements
@@ -404,5 +405,23 @@ namespace MelreVex.Wireless.Contract.ServicePlanManagements
         /// </summary>
         [OperationContract]
         DataSet ExecuteCustomCommand(string cmdName, DataSet data);
+
+        /// <summary>
+        /// Creates a service plan group; returns its new identity.
+        /// </summary>
+        [OperationContract]
+        int CreateNewServicePlanGroup(ServicePlanGroupData newPlanGroup);
+
+        /// <summary>
+        /// Creates a plan option group; returns its new identity.
+        /// </summary>
+        [OperationContract]
+        int CreateNewServicePlanOptionGroup(ServicePlanOptionGroupData newPlanOptionGroup);
+
+        /// <summary>
+        /// The codes of the plan options linked to the service plan.
+        /// </summary>
+        [OperationContract]
+        LoadServicePlanOptionCodesOutMsg LoadServicePlanOptionCodes4ServicePlan(int servicePlanId);
     }
 }

@@ -1,6 +1,6 @@
 using System;
 
-namespace MelreVex.Wireless.Contracts.CommissionTools
+namespace MelreVex.Wireless.Contract.ServicePlanManagements
 {
     /// <summary>
     /// A plan option selected on an activation, with the contract term it is taken for.

@@ -1,6 +1,6 @@
 using System;
 
-namespace MelreVex.Wireless.Contracts.CommissionTools
+namespace MelreVex.Wireless.Business2.ServicePlanManagements
 {
     /// <summary>
     /// The pricing and equipment rebate of a product under a service plan, per store, market, contract term and type.

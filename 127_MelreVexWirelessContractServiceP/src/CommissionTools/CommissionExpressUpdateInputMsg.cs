@@ -1,7 +1,6 @@
 using System;
-using MelreVex.Wireless.Contracts.CommissionTools;
 
-namespace MelreVex.Wireless.Contract.ServicePlanManagements
+namespace MelreVex.Wireless.Contracts.CommissionTools
 {
     /// <summary>
     /// The request of a commission express update: how the value is applied to every

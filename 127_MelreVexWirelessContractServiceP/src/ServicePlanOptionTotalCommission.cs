@@ -1,6 +1,6 @@
 using System;
 
-namespace MelreVex.Wireless.Contracts.CommissionTools
+namespace MelreVex.Wireless.Contract.ServicePlanManagements
 {
     /// <summary>
     /// The commission totals of the plan options of an activation, as the service computes them.
