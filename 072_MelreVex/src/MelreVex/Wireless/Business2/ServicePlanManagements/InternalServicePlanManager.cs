@@ -4201,6 +4201,17 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
             }
         }
 
+        /// <summary>
+        /// The carriers form's name for the carrier contract type cache (the same list as CashCarrierContractTypes).
+        /// </summary>
+        public static ListBase CashCarrierContractTermTypes
+        {
+            get
+            {
+                return CashCarrierContractTypes;
+            }
+        }
+
         public static ListBase CashCarrierContractTerms
         {
             get
