@@ -1106,6 +1106,14 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 			return ServicePlanManager.Instance.CreateNewServicePlan(newSP, commissions, planCodes, amcoll);
 		}
 
+		/// <summary>
+		/// Creates the plan without commissions, plan codes or market availability.
+		/// </summary>
+		public static bool CreateNew(ServicePlan newSP)
+		{
+			return CreateNew(newSP, null, null, null);
+		}
+
 		public static bool Update(ServicePlan newSP, ComissionValue[] commissions, ServicePlanCode[] planCodes, ServicePlanAvailableMarketCollection amcoll)
 		{
 			return ServicePlanManager.Instance.UpdateServicePlan(newSP, commissions, planCodes, amcoll);
