@@ -314,7 +314,42 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void Remove(string key) => Remove(Find(key));
 
-        public IEnumerator<UltraGridColumn> GetEnumerator() => items.GetEnumerator();
+        public ColumnEnumerator GetEnumerator() => new ColumnEnumerator(items);
+        IEnumerator<UltraGridColumn> IEnumerable<UltraGridColumn>.GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
+    }
+
+    /// <summary>Walks the columns of a band.</summary>
+    public class ColumnEnumerator : IEnumerator<UltraGridColumn>
+    {
+        private readonly List<UltraGridColumn> items;
+        private int index = -1;
+
+        internal ColumnEnumerator(List<UltraGridColumn> items)
+        {
+            this.items = items;
+        }
+
+        public UltraGridColumn Current => items[index];
+        object IEnumerator.Current => Current;
+        public bool MoveNext() => ++index < items.Count;
+        public void Reset() => index = -1;
+        public void Dispose() { }
+    }
+
+    /// <summary>The kinds of layout settings a saved layout holds.</summary>
+    [Flags]
+    public enum PropertyCategories
+    {
+        None = 0,
+        AppearanceCollection = 1,
+        Bands = 2,
+        General = 4,
+        Groups = 8,
+        SortedColumns = 16,
+        ColumnFilters = 32,
+        Summaries = 64,
+        ValueLists = 128,
+        All = AppearanceCollection | Bands | General | Groups | SortedColumns | ColumnFilters | Summaries | ValueLists
     }
 }

@@ -99,6 +99,20 @@ namespace Infragistics.Win.UltraWinGrid
             writer.Flush();
         }
 
+        /// <summary>Saves the layout to a file (every category is saved).</summary>
+        public void Save(string fileName, PropertyCategories categories)
+        {
+            using (var stream = File.Create(fileName))
+                Save(stream);
+        }
+
+        /// <summary>Loads a layout that <see cref="Save(string, PropertyCategories)"/> wrote; a missing file throws.</summary>
+        public void Load(string fileName, PropertyCategories categories)
+        {
+            using (var stream = File.OpenRead(fileName))
+                Load(stream);
+        }
+
         /// <summary>Loads what <see cref="Save(Stream)"/> wrote onto the bands and columns of the same keys.</summary>
         public void Load(Stream stream)
         {

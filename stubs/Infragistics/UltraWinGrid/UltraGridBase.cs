@@ -1977,7 +1977,7 @@ namespace Infragistics.Win.UltraWinGrid
                     return new RowSelectorUIElement(rowElement, row, rowRect);
                 var cell = grid.ViewCell(hit.RowIndex, hit.ColumnIndex);
                 if (cell != null)
-                    return new CellUIElement(rowElement, cell, view.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false));
+                    return new CellUIElement(new RowCellAreaUIElement(rowElement, row, rowRect), cell, view.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false));
                 return rowElement;
             }
             if (hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex >= 0 && view.Columns[hit.ColumnIndex].Tag is UltraGridColumn headerColumn)
@@ -1994,6 +1994,14 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public UltraGridRow Row { get; }
+    }
+
+    /// <summary>The area of a row that holds its cells.</summary>
+    public partial class RowCellAreaUIElement : UIElement
+    {
+        internal RowCellAreaUIElement(UIElement parent, UltraGridRow row, Rectangle rect) : base(parent, parent.Control, rect, row)
+        {
+        }
     }
 
     public partial class RowSelectorUIElement : UIElement
