@@ -5,6 +5,9 @@ namespace MelreVex.Wireless.Client
     /// </summary>
     public enum DocumentType
     {
-        CashRegister = 1   // касова бележка        
+        CashRegister = 1,   // касова бележка        
+        ActivationOrder = 2,
+        Invoice = 3,
+        SalesOrder = 4
     }
 }

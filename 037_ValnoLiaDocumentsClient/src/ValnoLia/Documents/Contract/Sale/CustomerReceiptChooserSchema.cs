@@ -670,6 +670,10 @@ namespace ValnoLia.Documents.Contract.Sale
             private DataColumn columnID;
             private DataColumn columnCreatedTS;
             private DataColumn columnExternalPOSReceiptID;
+            private DataColumn columnCustomerID;
+            private DataColumn columnExternalID;
+            private DataColumn columnOrderID;
+            private DataColumn columnIsNotTax;
 
             public InvoicesDataTable()
             {
@@ -719,6 +723,26 @@ namespace ValnoLia.Documents.Contract.Sale
                 get { return this.columnExternalPOSReceiptID; }
             }
 
+            public DataColumn CustomerIDColumn
+            {
+                get { return this.columnCustomerID; }
+            }
+
+            public DataColumn ExternalIDColumn
+            {
+                get { return this.columnExternalID; }
+            }
+
+            public DataColumn OrderIDColumn
+            {
+                get { return this.columnOrderID; }
+            }
+
+            public DataColumn IsNotTaxColumn
+            {
+                get { return this.columnIsNotTax; }
+            }
+
             [System.ComponentModel.Browsable(false)]
             public int Count
             {
@@ -763,6 +787,10 @@ namespace ValnoLia.Documents.Contract.Sale
                 this.columnID = base.Columns["ID"];
                 this.columnCreatedTS = base.Columns["CreatedTS"];
                 this.columnExternalPOSReceiptID = base.Columns["ExternalPOSReceiptID"];
+                this.columnCustomerID = base.Columns["CustomerID"];
+                this.columnExternalID = base.Columns["ExternalID"];
+                this.columnOrderID = base.Columns["OrderID"];
+                this.columnIsNotTax = base.Columns["IsNotTax"];
             }
 
             private void InitClass()
@@ -773,6 +801,14 @@ namespace ValnoLia.Documents.Contract.Sale
                 base.Columns.Add(this.columnCreatedTS);
                 this.columnExternalPOSReceiptID = new DataColumn("ExternalPOSReceiptID", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnExternalPOSReceiptID);
+                this.columnCustomerID = new DataColumn("CustomerID", typeof(int), null, MappingType.Element);
+                base.Columns.Add(this.columnCustomerID);
+                this.columnExternalID = new DataColumn("ExternalID", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnExternalID);
+                this.columnOrderID = new DataColumn("OrderID", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnOrderID);
+                this.columnIsNotTax = new DataColumn("IsNotTax", typeof(bool), null, MappingType.Element);
+                base.Columns.Add(this.columnIsNotTax);
             }
 
             public InvoicesRow NewInvoicesRow()
@@ -860,6 +896,7 @@ namespace ValnoLia.Documents.Contract.Sale
             private DataColumn columnIsReturnPolicyViolated;
             private DataColumn columnSelected;
             private DataColumn columnTag;
+            private DataColumn columnIsExistsDiscounts;
 
             public ProductsDataTable()
             {
@@ -1149,6 +1186,11 @@ namespace ValnoLia.Documents.Contract.Sale
                 get { return this.columnTag; }
             }
 
+            public DataColumn IsExistsDiscountsColumn
+            {
+                get { return this.columnIsExistsDiscounts; }
+            }
+
             [System.ComponentModel.Browsable(false)]
             public int Count
             {
@@ -1167,7 +1209,7 @@ namespace ValnoLia.Documents.Contract.Sale
                 this.Rows.Add(row);
             }
 
-            public ProductsRow AddProductsRow(int ID, int TransactionID, int ProductID, string UPC, string Description, string ProductType, string Serial, int Quantity, decimal UnitPrice, decimal RetailSalePrice, decimal MinSalePrice, decimal ProductCost, decimal ExtendedPrice, decimal Discount, decimal CouponDiscount, double Tax, double TaxValue, int TaxCode, int IsAllowedTaxChange, int valueMethodOfTaxCalculation, bool valueTaxOption, string Active, int SystemCategory, int InventoryType, int StoreID, int BundleID, bool IsProfitProduct, int LinkedSim, string LinkedSimSerial, bool LinkSimFreeSell, bool LinkSimFreeReceive, int MasterProductID, string MasterProductSerial, string ExternalServiceInfo, string CarrierName, string ServicePlanName, string activationTypeName, string contractTerms, string CellPhoneNumber, string ESN, string SIM, string PhoneModel, bool IsFinancing, int FinancingProgramID, string FinancingProgramName, decimal FinancedAmount, bool IsCompensated, bool IsCanReturn, bool IsReturnPolicyViolated, bool Selected, int Tag)
+            public ProductsRow AddProductsRow(int ID, int TransactionID, int ProductID, string UPC, string Description, string ProductType, string Serial, int Quantity, decimal UnitPrice, decimal RetailSalePrice, decimal MinSalePrice, decimal ProductCost, decimal ExtendedPrice, decimal Discount, decimal CouponDiscount, double Tax, double TaxValue, int TaxCode, int IsAllowedTaxChange, int valueMethodOfTaxCalculation, bool valueTaxOption, string Active, int SystemCategory, int InventoryType, int StoreID, int BundleID, bool IsProfitProduct, int LinkedSim, string LinkedSimSerial, bool LinkSimFreeSell, bool LinkSimFreeReceive, int MasterProductID, string MasterProductSerial, string ExternalServiceInfo, string CarrierName, string ServicePlanName, string activationTypeName, int contractTerms, string CellPhoneNumber, string ESN, string SIM, string PhoneModel, bool IsFinancing, int FinancingProgramID, string FinancingProgramName, decimal FinancedAmount, bool IsCompensated, bool IsCanReturn, bool IsReturnPolicyViolated, bool Selected, int Tag)
             {
                 ProductsRow rowProductsRow = (ProductsRow)this.NewRow();
                 object[] columnValuesArray = new object[] { ID, TransactionID, ProductID, UPC, Description, ProductType, Serial, Quantity, UnitPrice, RetailSalePrice, MinSalePrice, ProductCost, ExtendedPrice, Discount, CouponDiscount, Tax, TaxValue, TaxCode, IsAllowedTaxChange, valueMethodOfTaxCalculation, valueTaxOption, Active, SystemCategory, InventoryType, StoreID, BundleID, IsProfitProduct, LinkedSim, LinkedSimSerial, LinkSimFreeSell, LinkSimFreeReceive, MasterProductID, MasterProductSerial, ExternalServiceInfo, CarrierName, ServicePlanName, activationTypeName, contractTerms, CellPhoneNumber, ESN, SIM, PhoneModel, IsFinancing, FinancingProgramID, FinancingProgramName, FinancedAmount, IsCompensated, IsCanReturn, IsReturnPolicyViolated, Selected, Tag };
@@ -1241,6 +1283,7 @@ namespace ValnoLia.Documents.Contract.Sale
                 this.columnIsReturnPolicyViolated = base.Columns["IsReturnPolicyViolated"];
                 this.columnSelected = base.Columns["Selected"];
                 this.columnTag = base.Columns["Tag"];
+                this.columnIsExistsDiscounts = base.Columns["IsExistsDiscounts"];
             }
 
             private void InitClass()
@@ -1319,7 +1362,7 @@ namespace ValnoLia.Documents.Contract.Sale
                 base.Columns.Add(this.columnServicePlanName);
                 this.columnactivationTypeName = new DataColumn("activationTypeName", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnactivationTypeName);
-                this.columncontractTerms = new DataColumn("contractTerms", typeof(string), null, MappingType.Element);
+                this.columncontractTerms = new DataColumn("contractTerms", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columncontractTerms);
                 this.columnCellPhoneNumber = new DataColumn("CellPhoneNumber", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCellPhoneNumber);
@@ -1347,6 +1390,8 @@ namespace ValnoLia.Documents.Contract.Sale
                 base.Columns.Add(this.columnSelected);
                 this.columnTag = new DataColumn("Tag", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnTag);
+                this.columnIsExistsDiscounts = new DataColumn("IsExistsDiscounts", typeof(bool), null, MappingType.Element);
+                base.Columns.Add(this.columnIsExistsDiscounts);
             }
 
             public ProductsRow NewProductsRow()
@@ -1935,6 +1980,70 @@ namespace ValnoLia.Documents.Contract.Sale
                     }
                 }
                 set { this[this.tableInvoices.ExternalPOSReceiptIDColumn] = value; }
+            }
+
+            public int CustomerID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableInvoices.CustomerIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'CustomerID' in table 'Invoices' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableInvoices.CustomerIDColumn] = value; }
+            }
+
+            public string ExternalID
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableInvoices.ExternalIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ExternalID' in table 'Invoices' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableInvoices.ExternalIDColumn] = value; }
+            }
+
+            public string OrderID
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableInvoices.OrderIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'OrderID' in table 'Invoices' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableInvoices.OrderIDColumn] = value; }
+            }
+
+            public bool IsNotTax
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableInvoices.IsNotTaxColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'IsNotTax' in table 'Invoices' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableInvoices.IsNotTaxColumn] = value; }
             }
 
             public bool IsIDNull()
@@ -2571,13 +2680,13 @@ namespace ValnoLia.Documents.Contract.Sale
                 set { this[this.tableProducts.activationTypeNameColumn] = value; }
             }
 
-            public string contractTerms
+            public int contractTerms
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableProducts.contractTermsColumn];
+                        return (int)this[this.tableProducts.contractTermsColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -2793,6 +2902,22 @@ namespace ValnoLia.Documents.Contract.Sale
                     }
                 }
                 set { this[this.tableProducts.TagColumn] = value; }
+            }
+
+            public bool IsExistsDiscounts
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableProducts.IsExistsDiscountsColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'IsExistsDiscounts' in table 'Products' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProducts.IsExistsDiscountsColumn] = value; }
             }
 
             public bool IsIDNull()
