@@ -21,6 +21,19 @@ namespace CefSharp
 
     public interface IContextMenuHandler
     {
+        void OnBeforeContextMenu(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters, IMenuModel model);
+    }
+
+    /// <summary>What was clicked to open a context menu.</summary>
+    public interface IContextMenuParams
+    {
+    }
+
+    /// <summary>The items of a context menu before it is shown.</summary>
+    public interface IMenuModel
+    {
+        int Count { get; }
+        bool Clear();
     }
 
     public interface ILifeSpanHandler
@@ -100,5 +113,14 @@ namespace CefSharp.Handler
 
     public class ContextMenuHandler : IContextMenuHandler
     {
+        void IContextMenuHandler.OnBeforeContextMenu(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters, IMenuModel model)
+        {
+            OnBeforeContextMenu(chromiumWebBrowser, browser, frame, parameters, model);
+        }
+
+        /// <summary>Changes the menu before it is shown; by default it is left as it is.</summary>
+        protected virtual void OnBeforeContextMenu(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters, IMenuModel model)
+        {
+        }
     }
 }
