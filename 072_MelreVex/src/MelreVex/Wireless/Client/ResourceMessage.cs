@@ -2065,5 +2065,12 @@ namespace MelreVex.Wireless.Client
 		wordRestriction,
 		wrongCardInfo,
 		UnableStartApplication,
+		W_R_SavePrdChanges,
+		I_PrdMgr_SelPrd,
+		Ms_Msgbox_Title_Information,
+		I_PrdMgr_NotAssignedToPlan,
+		W_PrdMgr_DelSys,
+		Q_PrdMgr_Del,
+		I_PrdMgr_DelErr,
 	}
 }

@@ -33,7 +33,12 @@ namespace WirelessClient.Manage.Inventory
     {
         Standard = 1,
         Serial = 2,
-        NonInventory = 3
+        NonInventory = 3,
+        SERIALIZED = Serial,
+        PRODUCT_SERIALIZED = Serial,
+        SingleSerialItem = Serial,
+        /// <summary>Tracked by serial, not by a quantity at a location.</summary>
+        IT_NON_LOCATION = Serial
     }
 
     public enum PARTICIPANT_TYPE

@@ -7,7 +7,20 @@ namespace ValnoLia.Contract.Extensions.Wireless.UIP.NewProduct
         Discount,
         MaxDiscount,
         MaximumDiscount,
-        SerialInfoLabel
+        SerialInfoLabel,
+        /// <summary>The label of a phone's serial number field.</summary>
+        PhoneSerialLabel,
+        /// <summary>The label of a product's primary serial number.</summary>
+        PrimarySerialNumberLabel,
+        /// <summary>The header of a phone serial number column.</summary>
+        PhoneSerialNoHeader,
+        Imei,
+        /// <summary>The header of the "discount allowed without a plan" column.</summary>
+        DiscountWithoutPlanAllowed,
+        Column_AllowedDiscountPriceWithoutPlan = DiscountWithoutPlanAllowed,
+        /// <summary>The header of the "maximum discount without a plan" column.</summary>
+        MaxDiscountAmountWithoutPlanNeeded,
+        Column_MaxAllowedDiscountPriceWithoutPlan = MaxDiscountAmountWithoutPlanNeeded
     }
 
     /// <summary>

@@ -83,7 +83,7 @@ namespace MelreVex.Manage.Product
             // product has no ID in the store yet. The same condition guards reading "SerialInfo"
             // below, so the two checks must stay in step or GetValue will look up a key that was
             // never queried.
-            if (mode != ADD_NEW && CurrentProduct.InventoryType == InventoryType.Serial)
+            if (mode != ADD_NEW && CurrentProduct.InventoryType == (int)ProductInventoryType.Serial)
             {
                 serviceMessage.AddQuery("SerialInfo", new ProductSerialInfo(CurrentProduct.ID));
             }
@@ -152,7 +152,7 @@ namespace MelreVex.Manage.Product
             CurrentProduct.InventoryLevelsConfig.Merge((BusinessBase.FLCollection)serviceMessage.GetValue("LocationInfo"));
 
             // Serials are bound only for the same case in which they were queried.
-            if (mode != ADD_NEW && CurrentProduct.InventoryType == InventoryType.Serial)
+            if (mode != ADD_NEW && CurrentProduct.InventoryType == (int)ProductInventoryType.Serial)
             {
                 CurrentProduct.Serials.Clear();
                 FLCollection serials = ((FLCollection)serviceMessage.GetValue("SerialInfo"));
@@ -332,7 +332,7 @@ namespace MelreVex.Manage.Product
                 // A regular serial product that has transactions may still switch, but only among
                 // the editable regular categories. The extension's list, when there is one,
                 // replaces the default list.
-                if (CurrentProduct.SystemCategory == (int)SystemCategoryID.Regular && CurrentProduct.InventoryType == InventoryType.Serial && _isInEnyTrans)
+                if (CurrentProduct.SystemCategory == (int)SystemCategoryID.Regular && CurrentProduct.InventoryType == (int)ProductInventoryType.Serial && _isInEnyTrans)
                 {
                     ArrayList sc = Extension == null ? SystemCategory.RegularEditebleSystemCategories : Extension.RegularEditebleSystemCategories;
                     cbxSystemCategory.DataSource = Localize_cbxSystemCategory(sc);

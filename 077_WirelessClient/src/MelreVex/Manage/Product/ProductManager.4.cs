@@ -87,8 +87,8 @@ namespace MelreVex.Manage.Product
                             // the Others category. Phone always qualifies, whatever its inventory
                             // type.
                             validCategory =
-                                ((global::Business.Entities.Product.ProductInventoryType)row.Cells["InventoryType"].Value !=
-                                 global::Business.Entities.Product.ProductInventoryType.NonInventory
+                                ((MelreVex.Wireless.Business.Entities.Product.ProductInventoryType)row.Cells["InventoryType"].Value !=
+                                 MelreVex.Wireless.Business.Entities.Product.ProductInventoryType.NonInventory
                                  && (global::Business.Entities.Product.SystemCategoryID)row.Cells["SystemCategory"].Value !=
                                  global::Business.Entities.Product.SystemCategoryID.Others) ||
                                 (global::Business.Entities.Product.SystemCategoryID)row.Cells["SystemCategory"].Value ==
