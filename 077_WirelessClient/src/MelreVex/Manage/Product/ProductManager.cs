@@ -473,7 +473,7 @@ namespace MelreVex.Manage.Product
                 ValueList valueList = this.dgProducts.DisplayLayout.ValueLists.Add();
                 valueList.Key = "SystemCategory";
                 bool defaultLanguage = this.IsDefaultLanguage();
-                foreach (var systemCategory in SystemCategory.AllSystemCategories)
+                foreach (SystemCategory systemCategory in SystemCategory.AllSystemCategories)
                 {
                     ValueListItem valueListItem = new ValueListItem();
                     valueListItem.DataValue = systemCategory.ID;

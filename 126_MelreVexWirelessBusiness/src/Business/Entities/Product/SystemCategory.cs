@@ -26,6 +26,11 @@ namespace Business.Entities.Product
 		private readonly int _id;
 		private readonly string _name;
 
+		/// <summary>
+		/// The adapter category (SystemCategoryID.Adapter).
+		/// </summary>
+		public const SystemCategoryID Adapter = SystemCategoryID.Adapter;
+
 		public SystemCategory(int id, string name)
 		{
 			_id = id;

@@ -38,6 +38,11 @@ namespace Business.Entities.Product
 		Supply = 19,
 		Voucher = 20,
 		Rental = 21,
+		/// <summary>
+		/// An adapter product: in the new discount mode it has no minimum sale price. No caller
+		/// fixes its number; 22 is the next free one.
+		/// </summary>
+		Adapter = 22,
 		eRegular = 101,
 		eHardware = 102,
 		eSim = 103,
