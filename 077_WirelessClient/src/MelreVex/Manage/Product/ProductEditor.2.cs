@@ -101,10 +101,10 @@ namespace MelreVex.Manage.Product
 
     private int ShowChooseProductDialog(CashRegisterProductLookUp source)
     {
-      MelreVex.Wireless.Manage.Products.Serial.SerialProductSelector dialog = new MelreVex.Wireless.Manage.Products.Serial.SerialProductSelector();
+      MelreVex.Wireless.Client.Sales.Forms.SerialProductSelector dialog = new MelreVex.Wireless.Client.Sales.Forms.SerialProductSelector();
       dialog.ShortNameMember = "ShortDescription";
       dialog.SerialMember = "Serial";
-      dialog.Init(source.Products.ToArray(), false);
+      dialog.Init(source.Products.ToArray());
 
       DialogResult result = dialog.ShowDialog(this);
       if (result == DialogResult.OK)

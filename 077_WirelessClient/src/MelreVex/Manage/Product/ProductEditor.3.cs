@@ -254,7 +254,7 @@ namespace MelreVex.Manage.Product
             foreach (object pv in CurrentProduct.Vendors)
                 vendorIDs.Add(Convert.ToInt32(((ProductVendor)pv).VendorID));
 
-            _productCatalogRestrictions = new ProductCatalogRestrictions(vendorIDs, null);
+            _productCatalogRestrictions = new ValnoLia.Client.ProductCatalog.ProductCatalogRestrictions(vendorIDs, null);
 
             AddBinding();
 

@@ -8,7 +8,6 @@ using ValnoLia.Modules.Contract.OfferBookCategory;
 using ValnoLia.StockViewer.Contract;
 using MelreVex.Business;
 using MelreVex.Wireless.Client;
-using Extensions = ValnoLia.Exchange.Extensions;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;

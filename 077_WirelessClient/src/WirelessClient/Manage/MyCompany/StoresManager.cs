@@ -30,6 +30,7 @@ using MelreVex.Wireless.UIP.ServicePlanManagements.Carriers;
 using WW.Common.Data;
 using Newtonsoft.Json;
 using MelreVex.Wireless.Service;
+using WirelessClient.Manage.Admin.UserManagement;
 
 namespace WirelessClient.Manage.MyCompany {
     public class StoresManager : WirelessBaseForm, IWirelessForm {

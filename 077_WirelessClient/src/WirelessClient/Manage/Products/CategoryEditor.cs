@@ -574,7 +574,7 @@ namespace WirelessClient.Manage.Products
                                 {
                                     byte[] imageData = File.ReadAllBytes(txtPicFilePath.Text);
                                     var ext = Path.GetExtension(txtPicFilePath.Text);
-                                    var imageOrderKey = o.UploadProductFile(imageData, ext, ResourceType.CategoryPicture,
+                                    var imageOrderKey = o.UploadProductFile(imageData, ext, was.server.business.v2108.FileFosting.ResourceType.CategoryPicture,
                                                                  WirelessSystemDomain.CurrentWirelessDomain.SessionManager.OLRIdentity);
 
                                     return imageOrderKey.ToString();
