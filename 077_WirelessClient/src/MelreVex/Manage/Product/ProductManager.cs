@@ -230,7 +230,7 @@ namespace MelreVex.Manage.Product
 
                 if (currentMode == ExtendedProductManagerMode.SuggestedOrderingEditingMode)
                 {
-                    condition.SOSCalcType = (uceType.Value as string);
+                    condition.SOSCalcType = (int)Enum.Parse(typeof(SuggestedOrderingCalcType), (string)uceType.Value);
                 }
 
                 if (currentMode == ExtendedProductManagerMode.ReturnPolicyMode)
