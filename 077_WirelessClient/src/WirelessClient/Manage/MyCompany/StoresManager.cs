@@ -1093,7 +1093,7 @@ namespace WirelessClient.Manage.MyCompany {
                 // The mapping tab also requires the BILLPAYMENT_RETINT ServiceType of this
                 // location to be "TPR".
                 if (ultraTabPageControl5.Tab.Visible) {
-                    string serviceType = GetExternalServicePropertyValue("BILLPAYMENT_RETINT", "ServiceType", ((UltraTreeNodeTagObject)explorerLocation.GetSelectedNode.Tag).Location.ID);
+                    string serviceType = ApplicationClient.Instance.workingWithExternalServices.GetByStore("BILLPAYMENT_RETINT", "ServiceType", ((UltraTreeNodeTagObject)explorerLocation.GetSelectedNode.Tag).Location.ID);
                     if ("TPR" != serviceType) {
                         ultraTabPageControl5.Tab.Visible = false;
                     }
@@ -1110,7 +1110,7 @@ namespace WirelessClient.Manage.MyCompany {
             InitExpenses();
             InitDealerCodes();
             InitWiFiNetworks();
-            string serviceType = GetExternalServicePropertyValue("BILLPAYMENT_RETINT", "ServiceType",
+            string serviceType = ApplicationClient.Instance.workingWithExternalServices.GetByStore("BILLPAYMENT_RETINT", "ServiceType",
                 ApplicationClient.Instance.MyPermissionManager.DEFAULT_STORE);
             // The mapping tab starts hidden unless the default store's service type is "TPR".
             // Selecting a node evaluates it again for that location.
