@@ -135,11 +135,11 @@ namespace WirelessClient.Manage.RepairModule
                 {
                     if (row.PropertyValue.ToLower() == "javascript")
                     {
-                        provider.LogoutMethod = LogoutMethod.JavaScriptLogoff;
+                        provider.LogoutMethod = LogoutMethod.Javascript;
                     }
                     if (row.PropertyValue.ToLower() == "all")
                     {
-                        provider.LogoutMethod = LogoutMethod.ClearVolatileWebCache | LogoutMethod.JavaScriptLogoff;
+                        provider.LogoutMethod = LogoutMethod.KillSession | LogoutMethod.Javascript;
                     }
                 }
                 if (propertyName == "scripterrorssuppressed" && row.PropertyValue.ToLower() == "y")
@@ -945,29 +945,29 @@ namespace WirelessClient.Manage.RepairModule
             if (cust.CustomerID > 0) customer.CustomerID = cust.CustomerID;
             customer.CustomerID = cust.CustomerID;
             customer.AccountType = cust.AccountType;
-            customer.AddressCity = cust.AddressCity;
-            customer.AddressState = cust.AddressState;
-            customer.AddressStreetOne = cust.AddressStreetOne;
-            customer.AddressStreetTwo = cust.AddressStreetTwo;
-            customer.AddressZip = cust.AddressZip;
-            customer.ShippingAddressCity = cust.ShippingAddressCity;
-            customer.ShippingAddressState = cust.ShippingAddressState;
-            customer.ShippingAddressStreetOne = cust.ShippingAddressStreetOne;
-            customer.ShippingAddressStreetTwo = cust.ShippingAddressStreetTwo;
-            customer.ShippingAddressZip = cust.ShippingAddressZip;
+            customer.AddressCity = Convert.ToString(cust.AddressCity);
+            customer.AddressState = Convert.ToString(cust.AddressState);
+            customer.AddressStreetOne = Convert.ToString(cust.AddressStreetOne);
+            customer.AddressStreetTwo = Convert.ToString(cust.AddressStreetTwo);
+            customer.AddressZip = Convert.ToString(cust.AddressZip);
+            customer.ShippingAddressCity = Convert.ToString(cust.ShippingAddressCity);
+            customer.ShippingAddressState = Convert.ToString(cust.ShippingAddressState);
+            customer.ShippingAddressStreetOne = Convert.ToString(cust.ShippingAddressStreetOne);
+            customer.ShippingAddressStreetTwo = Convert.ToString(cust.ShippingAddressStreetTwo);
+            customer.ShippingAddressZip = Convert.ToString(cust.ShippingAddressZip);
             customer.CompanyName = cust.CompanyName;
             customer.CreditLimit = cust.CreditLimit;
-            customer.DandBNumber = cust.DandBNumber;
+            customer.DandBNumber = Convert.ToString(cust.DandBNumber);
             customer.DOB = cust.DOB;
-            customer.DriverLicenseNumber = cust.DriverLicenseNumber;
-            customer.DriverLicenseState = cust.DriverLicenseState;
-            customer.Email = cust.Email;
-            customer.Fax = cust.Fax;
+            customer.DriverLicenseNumber = Convert.ToString(cust.DriverLicenseNumber);
+            customer.DriverLicenseState = Convert.ToString(cust.DriverLicenseState);
+            customer.Email = Convert.ToString(cust.Email);
+            customer.Fax = Convert.ToString(cust.Fax);
             customer.FirstName = cust.FirstName;
-            customer.MI = cust.MI;
-            customer.Notes = cust.Notes;
-            customer.SSN = cust.SSN;
-            customer.WorkPhone = cust.WorkPhone;
+            customer.MI = Convert.ToString(cust.MI);
+            customer.Notes = Convert.ToString(cust.Notes);
+            customer.SSN = Convert.ToString(cust.SSN);
+            customer.WorkPhone = Convert.ToString(cust.WorkPhone);
             customer.LastName = cust.LastName;
             customer.PrimaryPhone = cust.PrimaryPhone;
             customer.ReferenceNumber = cust.ReferenceNumber;
@@ -1815,12 +1815,12 @@ namespace WirelessClient.Manage.RepairModule
             {
                 try
                 {
-                    if ((currentProvider.LogoutMethod & LogoutMethod.ClearVolatileWebCache) == LogoutMethod.ClearVolatileWebCache)
+                    if ((currentProvider.LogoutMethod & LogoutMethod.KillSession) == LogoutMethod.KillSession)
                     {
                         InternetSetOption(System.IntPtr.Zero, INTERNET_OPTION_END_BROWSER_SESSION, System.IntPtr.Zero, 0);
                         Navigate("about:blank");
                     }
-                    if ((currentProvider.LogoutMethod & LogoutMethod.JavaScriptLogoff) == LogoutMethod.JavaScriptLogoff)
+                    if ((currentProvider.LogoutMethod & LogoutMethod.Javascript) == LogoutMethod.Javascript)
                     {
                         try
                         {
@@ -1905,11 +1905,11 @@ namespace WirelessClient.Manage.RepairModule
 
         private void tbMainToolbar_ToolClick(object sender, ToolClickEventArgs e)
         {
-            if (e.Tool.Key == ToolbarButton.Back.ToString())
+            if (e.Tool.Key == ToolbarButton.GoBack.ToString())
             {
                 browser.GoBack();
             }
-            if (e.Tool.Key == ToolbarButton.Forward.ToString())
+            if (e.Tool.Key == ToolbarButton.GoForward.ToString())
             {
                 browser.GoForward();
             }
