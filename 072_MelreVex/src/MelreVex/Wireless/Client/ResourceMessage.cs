@@ -2067,5 +2067,12 @@ namespace MelreVex.Wireless.Client
 		UnableStartApplication,
 		ZeroSaleWarning,
 		ModifyDenied,
+		W_R_SavePrdChanges,
+		I_PrdMgr_SelPrd,
+		Ms_Msgbox_Title_Information,
+		I_PrdMgr_NotAssignedToPlan,
+		W_PrdMgr_DelSys,
+		Q_PrdMgr_Del,
+		I_PrdMgr_DelErr,
 	}
 }

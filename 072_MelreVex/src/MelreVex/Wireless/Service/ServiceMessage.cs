@@ -16,6 +16,12 @@ namespace MelreVex.Wireless.Service
         /// </summary>
         private Hashtable _values = new Hashtable();
 
+        /// <summary>The message's values, each as a name and value pair.</summary>
+        public IDictionaryEnumerator GetEnumerator()
+        {
+            return _values.GetEnumerator();
+        }
+
         public ServiceMessage()
         {
         }

@@ -230,7 +230,7 @@ namespace MelreVex.Manage.Product
 
                 if (currentMode == ExtendedProductManagerMode.SuggestedOrderingEditingMode)
                 {
-                    condition.SOSCalcType = (uceType.Value as string);
+                    condition.SOSCalcType = (int)Enum.Parse(typeof(SuggestedOrderingCalcType), (string)uceType.Value);
                 }
 
                 if (currentMode == ExtendedProductManagerMode.ReturnPolicyMode)
@@ -473,7 +473,7 @@ namespace MelreVex.Manage.Product
                 ValueList valueList = this.dgProducts.DisplayLayout.ValueLists.Add();
                 valueList.Key = "SystemCategory";
                 bool defaultLanguage = this.IsDefaultLanguage();
-                foreach (var systemCategory in SystemCategory.AllSystemCategories)
+                foreach (SystemCategory systemCategory in SystemCategory.AllSystemCategories)
                 {
                     ValueListItem valueListItem = new ValueListItem();
                     valueListItem.DataValue = systemCategory.ID;
