@@ -28,6 +28,10 @@ namespace ValnoLia.Client.Modules.TIO
         /// <param name="key"></param>
         /// <returns></returns>
         IWizardPage SetActivePage(string key);
+        /// <summary>
+        /// Set Datasource and the list to choose from for the active page
+        /// </summary>
+        void SetData(object data, object list);
 		/// <summary>
 		/// Close Wizard
 		/// </summary>

@@ -63,6 +63,11 @@ namespace ValnoLia.Client.Modules.TIO
             Invoke(new SetDataInternalDelegate(SetDataInternal), new object[] { data });
         }
 
+        public void SetData(object data, object list)
+        {
+            Invoke(new SetDataListInternalDelegate(SetDataListInternal), new object[] { data, list });
+        }
+
         public object GetData()
         {
             return Invoke(new GetDataInternalDelegate(GetDataInternal));
@@ -170,6 +175,11 @@ namespace ValnoLia.Client.Modules.TIO
         private void SetDataInternal(object data)
         {
             GetActivePageInternal().SetData(data);
+        }
+
+        private void SetDataListInternal(object data, object list)
+        {
+            GetActivePageControl().SetData(data, list);
         }
 
         private object GetDataInternal()
@@ -351,6 +361,8 @@ namespace ValnoLia.Client.Modules.TIO
         private delegate void SetDataInternalDelegate(object data);
 
         private delegate object GetDataInternalDelegate();
+
+        private delegate void SetDataListInternalDelegate(object data, object list);
 
         #endregion
     }

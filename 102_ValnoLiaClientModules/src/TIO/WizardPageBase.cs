@@ -51,6 +51,14 @@ namespace ValnoLia.Client.Modules.TIO
             throw new NotImplementedException(this.GetType().ToString());
         }
 
+        /// <summary>
+        /// Pages that offer a list to choose from override this; the others take the data only.
+        /// </summary>
+        public virtual void SetData(object data, object list)
+        {
+            SetData(data);
+        }
+
         public virtual object GetData()
         {
             throw new NotImplementedException(this.GetType().ToString());
