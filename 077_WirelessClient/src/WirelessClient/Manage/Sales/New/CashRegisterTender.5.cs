@@ -18,7 +18,7 @@ using PaymentType = MelreVex.Wireless.Documents.Sales.RegisterSaleSlip.PAYMENT_T
 
 namespace WirelessClient.Manage.Sales.New
 {
-    public partial class CashRegisterTender : MelreVex.Wireless.Client.Common.Forms.ModalForm, ICashRegisterTender
+    public partial class CashRegisterTender : WirelessBaseForm, ICashRegisterTender
     {
         /// <summary>
         /// Runs the whole tender: validates the sale, collects payment rows from the entry boxes,

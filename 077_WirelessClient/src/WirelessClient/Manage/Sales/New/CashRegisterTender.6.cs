@@ -16,7 +16,7 @@ using WirelessClient.Manage.Sales.NewTender;
 using Infragistics.Win.UltraWinGrid;
 
 namespace WirelessClient.Manage.Sales.New {
-    public partial class CashRegisterTender : MelreVex.Wireless.Client.Common.Forms.ModalForm, MelreVex.Wireless.Documents.Sales.ICashRegisterTender {
+    public partial class CashRegisterTender : WirelessBaseForm, MelreVex.Wireless.Documents.Sales.ICashRegisterTender {
         public void onResponseTender_New(string response) {
             var tender = this;
             var responseMsg = ResponseMessage.RestoreObject(response);

@@ -89,7 +89,7 @@ namespace WirelessClient.Manage.Sales.NewTender {
         /// The wizard is shown only after it is confirmed to be Chromium-based.
         /// </summary>
         public static void ShowAccountOverview(CashRegisterTender cashRegisterTender, string url) {
-            var options = new ExecuteWizardOptions(false, false, false, false, cashRegisterTender);
+            var options = new ExecuteWizardOptions(false, false, false, false, null); // the tender is no ModalForm: the wizard takes the cash register's form
             var wizard = FrmWizard.ExecuteWizard<ICashRegister>(cashRegisterTender._documentCashRegister, "BILLPAYMENT_METRO", MelreVex.Wireless.Client.Config.CRRN, url, options);
             if (!wizard.IsChromium) {
                 throw new NotSupportedException("Account overview in IE is not supported");
