@@ -109,17 +109,20 @@ namespace ValnoLia.Client.Modules.BillPayment
         }
 
         /// <summary>
-        /// Only valid when WizardForm is an OffscreenForm; any other form type makes the cast throw
-        /// InvalidCastException.
+        /// Moves the wizard's form (the Chromium wizard or this form) outside every screen.
         /// </summary>
         public void MakeWizardOffscreen()
         {
-            ((OffscreenForm)WizardForm).MakeOffscreen();
+            WizardForm.MakeOffscreen();
         }
 
         public void MakeWizardVisible()
         {
-            ((OffscreenForm)WizardForm).MakeVisible();
+            // Undoes MakeOffscreen: centres the form on the working area of the screen nearest
+            // to it.
+            ModalForm form = WizardForm;
+            Rectangle area = Screen.FromControl(form).WorkingArea;
+            form.Location = new Point(area.Left + (area.Width - form.Width) / 2, area.Top + (area.Height - form.Height) / 2);
         }
 
         protected override void Dispose(bool disposing)

@@ -14,6 +14,7 @@ namespace ValnoLia.Client.CreditChecks
     {
         private const string CustomersTable = "customers";
         private const string CustomerKey = "customerID";
+        private const string CheckSitesTable = "CheckSites";
 
         /// <summary>
         /// Updates the system customer with the customer's ID, or inserts a new one when the ID is
@@ -69,6 +70,22 @@ namespace ValnoLia.Client.CreditChecks
         private static string ValueOrNull(string value)
         {
             return string.IsNullOrEmpty(value) ? "DB_NULL" : value.Trim();
+        }
+
+        /// <summary>
+        /// The credit check sites as the server lists them, in a data set whose "CheckSites" table
+        /// holds one row per site (ID, Name).
+        /// </summary>
+        public static System.Data.DataSet GetCreditCheckListStatic()
+        {
+            wscommon.SelectMessage message = new wscommon.SelectMessage(CheckSitesTable);
+            wscommon.ResponseMessage response = Send(message);
+
+            System.Data.DataSet ds = new System.Data.DataSet();
+            ds.ReadXml(new StringReader(response.Data));
+            if (ds.Tables.Count > 0 && !ds.Tables.Contains(CheckSitesTable))
+                ds.Tables[0].TableName = CheckSitesTable;
+            return ds;
         }
 
         /// <summary>

@@ -312,7 +312,7 @@ namespace WirelessClient.Manage.Accounts
       // A caller waiting for a customer gets a null when the form closes without a selection, so
       // it is always answered.
       if (this._onSelectCustomer != null && !this._IsCustomerSelected)
-        this._onSelectCustomer((CustomerInfo) null);
+        this._onSelectCustomer((object) null);
       if (this.closeEvent != null)
         this.closeEvent(sender, e);
       // TaskManager is a static instance. Its handler is detached so the closed form no longer

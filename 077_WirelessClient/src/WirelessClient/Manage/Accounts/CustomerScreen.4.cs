@@ -71,11 +71,11 @@ namespace WirelessClient.Manage.Accounts
                 // A null value and an empty string both become DBNull.Value, so a blank D&B number
                 // is never passed on as "".
                 if (txtDBNumber.Value == null)
-                    customer.DandBNumber = DBNull.Value;
+                    customer.DandBNumber = null;
                 else if (txtDBNumber.Value.ToString().Length == 0)
-                    customer.DandBNumber = DBNull.Value;
+                    customer.DandBNumber = null;
                 else
-                    customer.DandBNumber = txtDBNumber.Value;
+                    customer.DandBNumber = txtDBNumber.Value.ToString();
 
                 customer.Password = txtBsnPassword.Text.Trim();
             }
@@ -83,9 +83,9 @@ namespace WirelessClient.Manage.Accounts
             // The text box only decides whether an SSN is present; when it is, the value sent is
             // ssnOriginal, not the text shown in the control.
             if (txtSSN.Value == null)
-                customer.SSN = DBNull.Value;
+                customer.SSN = null;
             else if (txtSSN.Value.ToString().Length == 0)
-                customer.SSN = DBNull.Value;
+                customer.SSN = null;
             else
             {
                 // Restore the SSN.
