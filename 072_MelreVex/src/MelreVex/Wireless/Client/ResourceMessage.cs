@@ -2074,5 +2074,12 @@ namespace MelreVex.Wireless.Client
 		W_PrdMgr_DelSys,
 		Q_PrdMgr_Del,
 		I_PrdMgr_DelErr,
+		_00280,
+		_00281,
+		_00282,
+		_00283,
+		_00598,
+		_00599,
+		_01,
 	}
 }

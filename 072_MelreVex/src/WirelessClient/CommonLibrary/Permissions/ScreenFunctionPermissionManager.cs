@@ -55,6 +55,9 @@ namespace WirelessClient.CommonLibrary.Permissions
             tblManagedItems.Columns.Add("Control", typeof(ControlWrapper));
             tblManagedItems.Columns.Add("PermissionByLocation", typeof(Boolean));
             tblManagedItems.Columns.Add("FullAccessOnly", typeof(Boolean));
+            // Without access a control is disabled unless it was added with disableIfNoAccess false.
+            tblManagedItems.Columns.Add("EnableIfNoAccess", typeof(Boolean)).DefaultValue = false;
+            tblManagedItems.Columns.Add("DisableIfNoAccess", typeof(Boolean)).DefaultValue = true;
         }
 
         public void Add(ItemSignature item, Object control)
@@ -79,6 +82,24 @@ namespace WirelessClient.CommonLibrary.Permissions
                                                         new ControlWrapper(control),
                                                         permissionByLocation,
                                                         fullaccessonly
+                                                }, true);
+            tblManagedItems.EndLoadData();
+        }
+
+        /// <summary>
+        /// Adds a control whose state without access is chosen by the caller: disableIfNoAccess
+        /// disables it, otherwise enableIfNoAccess enables it, otherwise it is left as it is.
+        /// </summary>
+        public void Add(ItemSignature item, Object control, bool enableIfNoAccess, bool disableIfNoAccess, bool permissionByLocation = true)
+        {
+            tblManagedItems.BeginLoadData();
+            tblManagedItems.LoadDataRow(new object[]{
+                                                        item,
+                                                        new ControlWrapper(control),
+                                                        permissionByLocation,
+                                                        true,
+                                                        enableIfNoAccess,
+                                                        disableIfNoAccess
                                                 }, true);
             tblManagedItems.EndLoadData();
         }
@@ -229,7 +250,10 @@ namespace WirelessClient.CommonLibrary.Permissions
                         iStoreID, pItem.Signature);
                 // When a control appears in several rows, the last row processed decides its
                 // state.
-                pCtl.Enabled = (Acl == wscommon.Accessible.ACCESS_ALLOWED);
+                if (Acl == wscommon.Accessible.ACCESS_ALLOWED || System.Convert.ToBoolean(drowItm["DisableIfNoAccess"]))
+                    pCtl.Enabled = (Acl == wscommon.Accessible.ACCESS_ALLOWED);
+                else if (System.Convert.ToBoolean(drowItm["EnableIfNoAccess"]))
+                    pCtl.Enabled = true;
             }
         }
 

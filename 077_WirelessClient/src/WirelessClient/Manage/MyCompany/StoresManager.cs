@@ -1629,7 +1629,7 @@ namespace WirelessClient.Manage.MyCompany {
 
             // Only active carriers and their active codes for this store are shown.
             foreach (var carrier in ServicePlanManager.Instance.GetCarriers().Where(c => c.IsActive)) {
-                foreach (var dc in carrier.DealerCodes.DealerCodes) {
+                foreach (CarrierDealerCode dc in carrier.DealerCodes.DealerCodes) {
                     if (dc.IsActive && dc.StoreID == storeID) {
                         var row = dealerCodesTable.NewRow();
                         row["ID"] = dc.Identity;

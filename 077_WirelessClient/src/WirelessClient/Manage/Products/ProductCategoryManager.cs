@@ -8,7 +8,7 @@ using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using WirelessClient.CommonLibrary.Permissions;
 using Config = MelreVex.Wireless.Client.Config;
-using Res = MelreVex.Wireless.Client.Stringtable.en_GB.Res;
+using Res = MelreVex.Wireless.Client.ResourceMessage;
 
 namespace WirelessClient.Manage.Products
 {

@@ -9,6 +9,7 @@ using MelreVex.Wireless.Client;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
+using MelreVex.Wireless.UIP.ServicePlanManagements.Carriers;
 
 
 namespace WirelessClient.Manage.Admin.UserManagement
@@ -91,7 +92,25 @@ namespace WirelessClient.Manage.Admin.UserManagement
                 return OperatorID != savedOperatorID || 
                     dt_DealerCodes.GetChanges() != null;
             }
+            set
+            {
+                // Setting false marks the current operator ID and dealer codes as saved.
+                if (!value)
+                {
+                    savedOperatorID = OperatorID;
+                    if (dt_DealerCodes != null)
+                    {
+                        dt_DealerCodes.AcceptChanges();
+                    }
+                }
+            }
         }
+
+        /// <summary>
+        /// The POS location ID mapped to the record shown in this control.
+        /// </summary>
+        [Browsable(false)]
+        internal int ID { get; set; }
 
         public void FormatDealerCodesGrid(UltraGrid grid)
         {

@@ -528,5 +528,32 @@ namespace WirelessClient.Manage.Admin.UserManagement
             foreach (var c in band.Columns)
                 c.Hidden = true;
         }
+        /// <summary>
+        /// Checks the dealer codes typed in a grid column: a code may not be repeated. The first
+        /// repeat is made the active cell and reported; returns false then.
+        /// </summary>
+        public static bool ValidateDealerCodes(UltraGrid Grid, string ColumnKey)
+        {
+            if (Grid == null || !Grid.DisplayLayout.Bands[0].Columns.Exists(ColumnKey)) return true;
+
+            var codes = new System.Collections.Generic.HashSet<string>(System.StringComparer.OrdinalIgnoreCase);
+            foreach (UltraGridRow row in Grid.Rows)
+            {
+                if (row.IsAddRow) continue;
+                var value = row.Cells[ColumnKey].Value;
+                if (value == null || value == System.DBNull.Value) continue;
+                var code = value.ToString().Trim();
+                if (code.Length == 0) continue;
+                if (!codes.Add(code))
+                {
+                    Grid.ActiveCell = row.Cells[ColumnKey];
+                    System.Windows.Forms.MessageBox.Show(string.Format("Dealer code \"{0}\" is duplicated on Dealer Codes tab.", code),
+                        "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    return false;
+                }
+            }
+
+            return true;
+        }
     }
 }
