@@ -16,5 +16,8 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
             get { return _departmentItemsAccessLevel; }
             set { _departmentItemsAccessLevel = value; }
         }
+
+        /// <summary>The access level of the department list itself.</summary>
+        public DepartmentAccessLevelDto DepartmentsListAccessLevel { get; set; }
     }
 }
