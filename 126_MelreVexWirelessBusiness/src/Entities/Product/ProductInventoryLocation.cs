@@ -14,15 +14,32 @@ namespace MelreVex.Wireless.Business.Entities.Product
 		{
 		}
 
+		/// <summary>A new entry for the given location.</summary>
+		public ProductInventoryLocation(int locationID)
+		{
+			LocationID = locationID;
+		}
+
+		/// <summary>A new entry for the given location that takes over the given reorder point and restock level.</summary>
+		public ProductInventoryLocation(int locationID, int reorderPoint, int restockLevel)
+			: this(locationID)
+		{
+			ReorderPoint = reorderPoint;
+			RestockLevel = restockLevel;
+		}
+
 		public int ID
 		{
 			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("ID")); }
 			set { SetValue("ID", value); }
 		}
 
-		public int ProductID
+		/// <summary>
+		/// The product the entry belongs to.
+		/// </summary>
+		public BusinessBase.ForeignKey ProductID
 		{
-			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("ProductID")); }
+			get { return MelreVex.Wireless.Business.EntityValue.As<BusinessBase.ForeignKey>(GetValue("ProductID")); }
 			set { SetValue("ProductID", value); }
 		}
 
@@ -98,15 +115,17 @@ namespace MelreVex.Wireless.Business.Entities.Product
 			set { SetValue("ScheduleOrderingType", value); }
 		}
 
-		public string WeeklySchedule
+		/// <summary>One bit per day of the week, bit 0 = Sunday.</summary>
+		public int WeeklySchedule
 		{
-			get { return (string)GetValue("WeeklySchedule"); }
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("WeeklySchedule")); }
 			set { SetValue("WeeklySchedule", value); }
 		}
 
-		public string MontlySchedule
+		/// <summary>One bit per day of the month, bit 0 = day 1.</summary>
+		public int MontlySchedule
 		{
-			get { return (string)GetValue("MontlySchedule"); }
+			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("MontlySchedule")); }
 			set { SetValue("MontlySchedule", value); }
 		}
 

@@ -107,6 +107,15 @@ namespace MelreVex.Wireless.Business.Entities.Product
 		}
 
 		/// <summary>
+		/// A new serial field with the given ID at the given position (Number) of the product's fields.
+		/// </summary>
+		public ProductSerialInfo(int id, int number)
+		{
+			ID = id;
+			Number = number;
+		}
+
+		/// <summary>
 		/// The name of the column that holds this serial in a serial row: Serial1 for the first
 		/// field (Number 0), Serial2 for the second ...
 		/// </summary>

@@ -26,9 +26,12 @@ namespace MelreVex.Business
 			set { SetValue("CategoryName", value); }
 		}
 
-		public int DepartmentCode
+		/// <summary>
+		/// The department the category belongs to (its Parent is the Ps_DepartmentsItem when loaded with it).
+		/// </summary>
+		public BusinessBase.ForeignKey DepartmentCode
 		{
-			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("DepartmentCode")); }
+			get { return MelreVex.Wireless.Business.EntityValue.As<BusinessBase.ForeignKey>(GetValue("DepartmentCode")); }
 			set { SetValue("DepartmentCode", value); }
 		}
 

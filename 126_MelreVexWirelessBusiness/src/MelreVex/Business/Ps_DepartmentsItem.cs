@@ -97,22 +97,13 @@ namespace MelreVex.Business
 			set { SetValue("IsLocked", value); }
 		}
 
-		private BusinessBase.FLCollection _taxCodes;
-
 		/// <summary>
-		/// The Ps_TaxCodesItem entities of this one, created empty on first use.
+		/// The IDs of the department's tax codes, separated by ';'.
 		/// </summary>
-		public BusinessBase.FLCollection TaxCodes
+		public string TaxCodes
 		{
-			get
-			{
-				if (_taxCodes == null)
-				{
-					_taxCodes = new BusinessBase.FLCollection(typeof(Ps_TaxCodesItem));
-					_taxCodes.Owner = this;
-				}
-				return _taxCodes;
-			}
+			get { return Convert.ToString(GetValue("TaxCodes")); }
+			set { SetValue("TaxCodes", value); }
 		}
 
 	}

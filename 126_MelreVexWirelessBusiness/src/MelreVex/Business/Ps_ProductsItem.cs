@@ -375,6 +375,14 @@ namespace MelreVex.Business
 		}
 
 		/// <summary>
+		/// The catalog product with the given ID, with no store given (a query of the product by this item).
+		/// </summary>
+		public Ps_ProductsItem(int id)
+		{
+			ID = id;
+		}
+
+		/// <summary>
 		/// The values the server keeps in ps_Products.InventoryType.
 		/// </summary>
 		public enum InventoryTypeValue
@@ -480,15 +488,17 @@ namespace MelreVex.Business
 			set { SetValue("IsManual", value); }
 		}
 
-		public bool LinkSimFreeReceive
+		/// <summary>Whether the linked SIM is received free; DBNull.Value when no SIM is linked.</summary>
+		public object LinkSimFreeReceive
 		{
-			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("LinkSimFreeReceive")); }
+			get { return GetValue("LinkSimFreeReceive") ?? DBNull.Value; }
 			set { SetValue("LinkSimFreeReceive", value); }
 		}
 
-		public bool LinkSimFreeSell
+		/// <summary>Whether the linked SIM is sold free; DBNull.Value when no SIM is linked.</summary>
+		public object LinkSimFreeSell
 		{
-			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("LinkSimFreeSell")); }
+			get { return GetValue("LinkSimFreeSell") ?? DBNull.Value; }
 			set { SetValue("LinkSimFreeSell", value); }
 		}
 

@@ -13,6 +13,7 @@ namespace MelreVex.Business
 		static Ps_Stores_Product_CarrierItem()
 		{
 			RegisterAssociation(typeof(Ps_Stores_Product_CarrierItem), "STORE_PRODUCT_CARRIER-SERVICE_PLAN", typeof(Ps_Stores_Product_ServicePlansItem), "StoresProductsCarrierID");
+			RegisterAssociation(typeof(Ps_Stores_Product_CarrierItem), "STORE_PRODUCT_CARRIER-SERVICE_PLAN_GROUP", typeof(StoresProductCarrier_ServicePlanGroup), "StoresProductsCarrierID");
 		}
 
 		public Ps_Stores_Product_CarrierItem()
@@ -46,7 +47,7 @@ namespace MelreVex.Business
 		private BusinessBase.FLCollection _servicePlanGroups;
 
 		/// <summary>
-		/// The Ps_Stores_Product_ServicePlansItem entities of this one, created empty on first use.
+		/// The StoresProductCarrier_ServicePlanGroup entities of this one, created empty on first use.
 		/// </summary>
 		public BusinessBase.FLCollection ServicePlanGroups
 		{
@@ -54,7 +55,7 @@ namespace MelreVex.Business
 			{
 				if (_servicePlanGroups == null)
 				{
-					_servicePlanGroups = new BusinessBase.FLCollection(typeof(Ps_Stores_Product_ServicePlansItem));
+					_servicePlanGroups = new BusinessBase.FLCollection(typeof(StoresProductCarrier_ServicePlanGroup));
 					_servicePlanGroups.Owner = this;
 				}
 				return _servicePlanGroups;

@@ -52,15 +52,17 @@ namespace MelreVex.Business
 			set { SetValue("Active", value); }
 		}
 
-		public decimal RetailSalePrice
+		/// <summary>The store's sale price; DBNull.Value when the store has none of its own.</summary>
+		public object RetailSalePrice
 		{
-			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("RetailSalePrice")); }
+			get { return GetValue("RetailSalePrice") ?? DBNull.Value; }
 			set { SetValue("RetailSalePrice", value); }
 		}
 
-		public decimal MinSalePrice
+		/// <summary>The store's minimum sale price; DBNull.Value when the store has none of its own.</summary>
+		public object MinSalePrice
 		{
-			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("MinSalePrice")); }
+			get { return GetValue("MinSalePrice") ?? DBNull.Value; }
 			set { SetValue("MinSalePrice", value); }
 		}
 
@@ -85,7 +87,7 @@ namespace MelreVex.Business
 		private BusinessBase.FLCollection _notAllStore;
 
 		/// <summary>
-		/// The Ps_Stores_ProductsItem entities of this one, created empty on first use.
+		/// The Ps_Stores_ProductsItem entities of this one, created empty on first use unless set.
 		/// </summary>
 		public BusinessBase.FLCollection NotAllStore
 		{
@@ -98,6 +100,7 @@ namespace MelreVex.Business
 				}
 				return _notAllStore;
 			}
+			set { _notAllStore = value; }
 		}
 
 		/// <summary>

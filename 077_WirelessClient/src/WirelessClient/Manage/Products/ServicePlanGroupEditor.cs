@@ -16,6 +16,7 @@ using WirelessClient.CommonLibrary.Permissions;
 using wscommon;
 using wscommon.UserAccessControl;
 using WW.Common.Data;
+using MelreVex.Wireless.Contracts.CommissionTools;
 using MelreVex.Wireless.Client;
 
 namespace WirelessClient.Manage.Products
