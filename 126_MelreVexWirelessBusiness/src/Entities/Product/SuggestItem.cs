@@ -26,9 +26,12 @@ namespace MelreVex.Wireless.Business.Entities.Product
 			set { SetValue("ProductID", value); }
 		}
 
-		public int SuggestItemID
+		/// <summary>
+		/// The ID of the suggested product; DBNull.Value while no product is picked.
+		/// </summary>
+		public object SuggestItemID
 		{
-			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("SuggestItemID")); }
+			get { return GetValue("SuggestItemID") ?? DBNull.Value; }
 			set { SetValue("SuggestItemID", value); }
 		}
 
