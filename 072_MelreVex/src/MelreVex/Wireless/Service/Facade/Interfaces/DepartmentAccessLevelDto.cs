@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace MelreVex.Wireless.Service.Facade.Interfaces
 {
@@ -15,5 +16,8 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
             get { return _departmentReference; }
             set { _departmentReference = value; }
         }
+
+        /// <summary>The product fields that stay editable at this access level.</summary>
+        public List<ProductEditableFieldDto> ProductEditableFieldsList { get; set; } = new List<ProductEditableFieldDto>();
     }
 }
