@@ -8,6 +8,7 @@ using MelreVex.Configuration.UIP;
 using MelreVex.Configuration.Core.UIP;
 using cfg.core;
 using cfg.uip.common;
+using ValnoLia.Client.IngenicoECR;
 
 namespace MelreVex.Configuration.UIP.Common
 {
