@@ -26,6 +26,7 @@ namespace ExtendedWebBrowser2
         public event EventHandler<BrowserExtendedEventArgs> StartWindowSetTitle;
         public event EventHandler<BrowserExtendedNavigatingEventArgs> StartNavigateComlete;
         public event EventHandler<BrowserExtendedNavigatingEventArgs> StartCommandStateChange;
+        public event EventHandler DownloadComplete;
 
         /// <summary>The native browser object.</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -78,6 +79,11 @@ namespace ExtendedWebBrowser2
         protected virtual void OnQuit()
         {
             if (Quit != null) Quit(this, EventArgs.Empty);
+        }
+
+        protected virtual void OnDownloadComplete()
+        {
+            if (DownloadComplete != null) DownloadComplete(this, EventArgs.Empty);
         }
 
         protected virtual void OnStartWindowSetWidth(BrowserExtendedEventArgs e)
@@ -161,6 +167,11 @@ namespace ExtendedWebBrowser2
             {
                 _browser.OnStartCommandStateChange(new BrowserExtendedNavigatingEventArgs(null, null, null));
             }
+
+            public void DownloadComplete()
+            {
+                _browser.OnDownloadComplete();
+            }
         }
     }
 
@@ -239,5 +250,8 @@ namespace ExtendedWebBrowser2
 
         [DispId(105)]
         void CommandStateChange([In] int Command, [In] bool Enable);
+
+        [DispId(104)]
+        void DownloadComplete();
     }
 }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using wscommon;
 using WirelessClient.Manage.RepairModule;
+using ExtendedWebBrowser2;
 
 namespace WirelessClient.TimeAttendance
 {

@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 
+using ExtendedWebBrowser2;
 using ValnoLia.Client.BillPayment;
 using ValnoLia.Client.Modules.BillPayment;
 using static ValnoLia.Documents.Client.Common.DocumentEnvirounment;
@@ -2286,7 +2287,7 @@ namespace WirelessClient.Manage.RepairModule
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.edTrace = new System.Windows.Forms.RichTextBox();
             this.ModalForm_Fill_Panel = new System.Windows.Forms.Panel();
-            this.browser = new WirelessClient.Manage.RepairModule.ExtendedWebBrowser();
+            this.browser = new ExtendedWebBrowser();
             this._ModalForm_Toolbars_Dock_Area_Left = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             this.tbMainToolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
             this._ModalForm_Toolbars_Dock_Area_Right = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
