@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using wscommon;
-using WirelessClient.Manage.RepairModule;
 using ExtendedWebBrowser2;
 
 namespace WirelessClient.TimeAttendance
