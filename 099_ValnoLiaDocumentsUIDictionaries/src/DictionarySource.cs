@@ -1068,8 +1068,9 @@ namespace ValnoLia.Documents.UI.Dictionaries
         #region SystemCategories
         /// <summary>
         /// Any is -1, and the members after it count on from 0 (Regular = 0, CellPhone = 1, …).
+        /// EPin is ePinCard; DataPrepaidBoostMobile is the Boost prepaid top-up category (12, CashRegisterProductType.BoostProductSystemCategory).
         /// </summary>
-        public enum SystemCategory { Any=-1, Regular, CellPhone, SimCard, ePinCard, BillPayment, BillPaymentCharge, CreditCardCharge, Deposit, Discount, Accessory }
+        public enum SystemCategory { Any=-1, Regular, CellPhone, SimCard, ePinCard, BillPayment, BillPaymentCharge, CreditCardCharge, Deposit, Discount, Accessory, EPin = ePinCard, DataPrepaidBoostMobile = 12 }
         internal static void LoadSystemCategories()
         {
             SystemCategoriesSimple = new List<DictionaryItem>();

@@ -149,6 +149,12 @@ namespace ValnoLia.Service.Contract {
         // above or a type the serializer already handles, or the call fails.
         [OperationContract()]
         void LogInfo(string message, object additionData);
+
+        // The client could not complete the EMV authorization confirmation of a card payment it
+        // had already charged: the reply's status, details and data (each null when no reply
+        // came), the transaction and the exception.
+        [OperationContract()]
+        void ReportEmvFail(long? status, string statusDetails, string data, int transactionId, System.Exception exception);
     }
 
     /// <summary>

@@ -281,7 +281,7 @@ namespace WirelessClient.Manage.Sales.New {
 							while (true)
 							{                                
                                 // Reconnect the pinpad if its ip was updated in the "Point Of Sale Equipment Setup" form
-                                if (_documentCashRegister.PinPad.ID == (int)PinPad.PinPadList.QUAVONIXPinpad)
+                                if (_documentCashRegister.PinPad.ID == (int)PinPad.PinPadId.QUAVONIXPinpad)
                                 {
                                     ReconnectPaxPinpad();                              
                                 }
@@ -339,7 +339,7 @@ namespace WirelessClient.Manage.Sales.New {
 								}
                                 
                                 DialogResult result;
-                                if (_documentCashRegister.PinPad.ID == (int)PinPad.PinPadList.QUAVONIXPinpad)
+                                if (_documentCashRegister.PinPad.ID == (int)PinPad.PinPadId.QUAVONIXPinpad)
                                 {
                                     result = MessageBox.Show(GetLocalizedString("PINPAD_UNAVAILABLE_PAX"), ResManager.DefaultMessageCaption, MessageBoxButtons.RetryCancel, MessageBoxIcon.Exclamation);
                                 }

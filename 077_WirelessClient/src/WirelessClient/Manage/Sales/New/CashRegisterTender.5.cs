@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
+using MelreVex.Wireless.Client.Sales.PinPads;
 using ValnoLia.Contract.Coupons;
 using DaldeNo.Api;
 using ValnoLia.Client.Opos;
@@ -145,7 +146,7 @@ namespace WirelessClient.Manage.Sales.New
                         // This warning applies only to split refunds on a user-interaction pin
                         // pad, and only when the config switch is on. Cancel abandons the tender
                         // without touching the terminal.
-                        if (_documentCashRegister.PinPad.ID == (int)PinPadType.UserInteractionApp && _documentCashRegister.Totals.SaleAmount < 0 && Convert.ToBoolean(Config.GetConfigurationParameter("CashRegister.IsCheckReturnCreditCard")) && oSlip.IsSplitTransaction)
+                        if (_documentCashRegister.PinPad.ID == (int)PinPadId.UserInteractionApp && _documentCashRegister.Totals.SaleAmount < 0 && Convert.ToBoolean(Config.GetConfigurationParameter("CashRegister.IsCheckReturnCreditCard")) && oSlip.IsSplitTransaction)
                         {
                             if (MessageBox.Show("Please make sure that cards customer planning to use in this Refund transaction has the same last 4 digits as cards used in original Sale.", ResManager.DefaultMessageCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.Cancel)
                             {

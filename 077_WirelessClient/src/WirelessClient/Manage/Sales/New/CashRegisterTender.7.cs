@@ -14,6 +14,7 @@ using ValnoLia.Service.Contract;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
+using MelreVex.Wireless.Client.Sales.PinPads;
 using MelreVex.Wireless.Documents.Sales;
 using WW.Common.Data;
 using QUAVIRA.OPOS;

@@ -16,6 +16,7 @@ using System.Xml;
 using WW.Common.Data;
 using WW.Controls;
 using WirelessClient.CommonLibrary.Permissions;
+using SystemCategory = ValnoLia.Documents.UI.Dictionaries.DictionarySource.SystemCategory;
 
 namespace WirelessClient.Manage.Sales.WirelessPrePaid
 {
