@@ -215,7 +215,7 @@ namespace WirelessClient.Manage.Accounts
 					if (!CheckInputData())
 						return;
 
-					СorrectingESNPrice();
+					CorrectingESNPrice();
 					if (!Convert.ToBoolean(oESN.IsManual) && Convert.ToBoolean(oESN.IsPlanOption))
 					{
 						m_EsnMinPrice = Convert.ToDecimal(m_EsnMinPrice) - GetCommissionPlanOptions().TotalNotDefaultSelectedCommission + GetCommissionPlanOptions().TotalDefaultUnselectedCommission;
