@@ -31,7 +31,7 @@ namespace WirelessClient.Coupons.UI
     /// <summary>
     /// Логика взаимодействия для CouponPageControl.xaml
     /// </summary>
-    public partial class CouponPageControl: IDisposable
+    public partial class CouponPageControl: UserControl, IDisposable
     {
         #region Constants
 
@@ -1124,7 +1124,7 @@ namespace WirelessClient.Coupons.UI
             int coupons_cnt = result.Count();
             if (coupons_cnt == 0)
             {
-                SystemForms.MessageBox.Show(Resources.CouponScanNotFound, ResManager.DefaultMessageCaption, SystemForms.MessageBoxButtons.OK, SystemForms.MessageBoxIcon.Asterisk);
+                SystemForms.MessageBox.Show(MelreVex.Wireless.Client.Sales.Properties.Resources.CouponScanNotFound, ResManager.DefaultMessageCaption, SystemForms.MessageBoxButtons.OK, SystemForms.MessageBoxIcon.Asterisk);
                 return;
             }
             // A single match is applied directly. Several matches open a chooser with copies of

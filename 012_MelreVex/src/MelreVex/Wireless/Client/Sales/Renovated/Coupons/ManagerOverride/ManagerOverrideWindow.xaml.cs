@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DaldeNo.Api;
-using ValnoLia.ProductCatalogService.Contract.ItemBO;
 using Service.Facade.Interfaces.ManagerOverride;
 using MelreVex.Wireless.Contract.Security;
 using MelreVex.Wireless.Business;
@@ -18,7 +17,7 @@ namespace MelreVex.Wireless.Client.Sales.Renovated.Coupons.ManagerOverride
     /// <summary>
     ///     Interaction logic for ManagerOverrideWindow.xaml
     /// </summary>
-    public partial class ManagerOverrideWindow
+    public partial class ManagerOverrideWindow : Window
     {
         /// <summary>
         /// Signature for marshalling a response onto the UI dispatcher; the timer raises Elapsed on
