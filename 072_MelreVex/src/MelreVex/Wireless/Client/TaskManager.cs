@@ -58,6 +58,9 @@ namespace MelreVex.Wireless.Client
             _templateFormList[TemplateFormType.CashRegisterPickUpMoney] = new TemplateFormInfo("ClientLibrary", "WirelessClient.Manage.Sales.PickupCashRegisterScreen");
 
             _templateFormList[TemplateFormType.AccountManager] = new TemplateFormInfo("ClientLibrary", "WirelessClient.Manage.Accounts.AccountsManager");
+            // Adding a customer goes through the accounts manager: its CreateNew opens the customer
+            // screen for a new customer and reports the saved one through Selected.
+            _templateFormList[TemplateFormType.AddNewCustomer] = new TemplateFormInfo("ClientLibrary", "WirelessClient.Manage.Accounts.AccountsManager");
 
             _templateFormList[TemplateFormType.BillPaymentHistory] = new TemplateFormInfo("ClientLibrary", "WirelessClient.Manage.BillPayment.BillPaymentHistory");
             _templateFormList[TemplateFormType.BillPaymentSite] = new TemplateFormInfo("ClientLibrary", "MelreVex.Wireless.Client.BillPayment.BillPaymentSiteForm");

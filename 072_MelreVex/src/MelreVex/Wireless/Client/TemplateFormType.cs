@@ -15,6 +15,7 @@ namespace MelreVex.Wireless.Client
 		BillPaymentSite			= 8,
 		PrePaidEPin				= 9,
 		LoginScreen				= 10,
+		AddNewCustomer			= 11,
 
 		// Other names the callers use for the forms above.
 		Sales_OpenCashRegister = CashRegisterOpen,
