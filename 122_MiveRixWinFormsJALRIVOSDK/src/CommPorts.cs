@@ -227,8 +227,8 @@ namespace MiveRix.WinForms.JALRIVO.SDK
       /// </summary>
       private void OpenCommRegistryPath()
       {
-         m_bIsOpen = m_registry.OpenRegistryPath(Registry.eRegBaseKey.LOCAL_MACHINE, m_pcPath, true, false );
-         m_bDefIsOpen = m_defaultReg.OpenRegistryPath(Registry.eRegBaseKey.LOCAL_MACHINE, m_defPortPath, false, true );
+         m_bIsOpen = m_registry.OpenRegistryPath(Registry.eRegBaseKey.hKeyLocalMachine, m_pcPath, true, false );
+         m_bDefIsOpen = m_defaultReg.OpenRegistryPath(Registry.eRegBaseKey.hKeyLocalMachine, m_defPortPath, false, true );
       }
 
       /// <summary>

@@ -166,6 +166,8 @@ namespace MiveRix.WinForms.JALRIVO.Utility
 
             // The first segment is always opened with keyRead only. nFlags, and with it write
             // access, applies from the second segment on.
+            try
+            {
             if (bCreateKey)
             {
             // IntPtr hkResult, int Reserved, string lpClass, int dwOptions, int samDesired, IntPtr lpSecurityAttributes, IntPtr hKey, ref IntPtr phkResult, ref regDisp lpdwDisp);
@@ -178,6 +180,13 @@ namespace MiveRix.WinForms.JALRIVO.Utility
                 // hKey, lpSubKey, ulOptions, samDesired, phkResult
                 m_nLastError = (Win32Errors)sysRegOpenKeyEx(
                     BaseKeyToIntPtr(hKey), path[0], 0, keyRead, ref m_curKey);
+            }
+            }
+            catch (DllNotFoundException)
+            {
+                // no Windows registry (Mono on Linux): the path stays closed
+                m_nLastError = Win32Errors.ERROR_INVALID_HANDLE;
+                return (false);
             }
 
             if (m_nLastError == Win32Errors.ERROR_SUCCESS)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using ValnoLia.Client.Documents.Notification;
 using ValnoLia.Documents.Client.Common;
 using ValnoLia.Documents.Contract;
 using ValnoLia.Service.Contract;

@@ -516,7 +516,7 @@ namespace cfg.core
             _encriptedProperties.Clear();
             foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
-                foreach (var type in assembly.GetTypes())
+                foreach (var type in TypeManager.LoadableTypes(assembly))
                 {
                     foreach (var member in type.GetFields())
                     {

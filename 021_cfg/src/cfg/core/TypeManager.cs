@@ -64,7 +64,7 @@ namespace cfg.core
 
         static void RegisterAllTypes(Assembly ass)
         {
-            foreach (Type t in ass.GetTypes())
+            foreach (Type t in LoadableTypes(ass))
             {
                 if (IsTypeMarketConfigurationParameter(t))
                 {
@@ -74,6 +74,22 @@ namespace cfg.core
 
         }
         
+        /// <summary>
+        /// The types of the assembly that load here: where some can't (the WPF types under Mono),
+        /// the others are still given.
+        /// </summary>
+        internal static Type[] LoadableTypes(Assembly ass)
+        {
+            try
+            {
+                return ass.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return Array.FindAll(e.Types, t => t != null);
+            }
+        }
+
         static bool IsTypeMarketConfigurationParameter(Type type)
         {
             return type.GetCustomAttributes(typeof(ConfigurationParameterAttribute), true).Length > 0;

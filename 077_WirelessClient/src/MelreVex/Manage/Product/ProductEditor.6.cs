@@ -5,7 +5,6 @@ using Business.Entities.Product;
 using DaldeNo.Api;
 using ValnoLia.Client.ProductCatalog;
 using ValnoLia.Modules.Contract.OfferBookCategory;
-using ValnoLia.StockViewer.Contract;
 using MelreVex.Business;
 using MelreVex.Wireless.Client;
 using Infragistics.Win;

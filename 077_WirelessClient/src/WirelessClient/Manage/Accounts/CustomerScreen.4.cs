@@ -16,7 +16,6 @@ using NorneMex;
 using WW.Common.Data;
 using System.Collections.Generic;
 using System.Linq;
-using ValnoLia.StockViewer.Contract;
 using wscommon;
 
 using System.Data.Common;

@@ -211,6 +211,11 @@ namespace WW.Common.Data
                 Rows.Add(row);
             }
 
+            public customersRow FindByCustomerID(int CustomerID)
+            {
+                return (customersRow)Rows.Find(new object[] { CustomerID });
+            }
+
             public override DataTable Clone()
             {
                 customersDataTable clone = (customersDataTable)base.Clone();

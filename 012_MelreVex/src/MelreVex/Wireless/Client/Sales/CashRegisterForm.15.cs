@@ -48,7 +48,6 @@ using CustomerReceiptChooserSchema = ValnoLia.Documents.Contract.Sale.CustomerRe
 using ModalForm = MelreVex.Wireless.Client.Common.Forms.ModalForm;
 using EventArgs = System.EventArgs;
 using Timer = System.Windows.Forms.Timer;
-using ValnoLia.Documents.UI.Components.Document.Accounts;
 using ValnoLia.Documents.UI.Components.Document;
 using wscommon;
 

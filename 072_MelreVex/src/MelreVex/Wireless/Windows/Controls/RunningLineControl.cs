@@ -204,6 +204,8 @@ namespace MelreVex.Wireless.Windows.Controls
             {
                 _BorderStyle = value;
 
+                try
+                {
                 // Reading Handle creates the window if it does not exist yet.
                 int winStyle = GetWindowLong(this.Handle, GWL_STYLE);
                 int winStyleEx = GetWindowLong(this.Handle, GWL_EXSTYLE);
@@ -217,6 +219,11 @@ namespace MelreVex.Wireless.Windows.Controls
 
                 //redraw the window
                 SetWindowPos(this.Handle, IntPtr.Zero, 0, 0, 0, 0, FLAGS_REFRESH);
+                }
+                catch (EntryPointNotFoundException)
+                {
+                    // no Windows API (Mono on Linux): the border stays as the toolkit draws it
+                }
             }
         }
 
