@@ -13,7 +13,7 @@ namespace Enterprise.Tests.Start
     // the build, or its file must still wait in a pending.props.
     public class ActionMapTests
     {
-        private static readonly string Root = FindRoot();
+        internal static readonly string Root = FindRoot();
 
         private static string FindRoot()
         {
