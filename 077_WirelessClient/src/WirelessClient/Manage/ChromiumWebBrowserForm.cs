@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Windows.Forms;
 using CefSharp.WinForms;
 
@@ -27,6 +28,31 @@ namespace WirelessClient.Manage
         public ChromiumWebBrowser Browser
         {
             get { return _browser; }
+        }
+
+        /// <summary>
+        /// When true, closing the window first asks ConfirmCloseMessage (Yes/No); No keeps it open.
+        /// </summary>
+        public bool ConfirmClose { get; set; }
+
+        /// <summary>The question asked before closing when ConfirmClose is set.</summary>
+        public string ConfirmCloseMessage { get; set; }
+
+        /// <summary>
+        /// A refused close is cancelled before the Closing handlers run, so callers that forget the
+        /// window in Closing keep it while it stays open.
+        /// </summary>
+        protected override void OnClosing(CancelEventArgs e)
+        {
+            if (ConfirmClose && !e.Cancel &&
+                MessageBox.Show(this, ConfirmCloseMessage ?? string.Empty, MelreVex.Wireless.Client.ResManager.DefaultMessageCaption, MessageBoxButtons.YesNo,
+                    MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                e.Cancel = true;
+                return;
+            }
+
+            base.OnClosing(e);
         }
     }
 }
