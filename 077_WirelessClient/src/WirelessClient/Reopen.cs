@@ -23,7 +23,16 @@ namespace WirelessClient
         {
             DialogResult = DialogResult.OK;
             Close();
-            Application.Restart();
+            try
+            {
+                Application.Restart();
+            }
+            catch (Exception ex)
+            {
+                // Where the program cannot start itself again, the user reopens it by hand.
+                ApplicationClient.WriteExceptionToLog(ex);
+                MessageBox.Show("Please close the application and open it again.", ResManager.DefaultMessageCaption);
+            }
         }
 
         #region Windows Form Designer generated code
