@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using MelreVex.Permissions.PermissionEntitys;
-using wireless.client.common;
 using MenuExtender;
 using Infragistics.Win.UltraWinTree;
 

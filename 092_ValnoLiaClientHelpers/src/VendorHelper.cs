@@ -1,17 +1,8 @@
-using MelreVex.Framework.Common;
-using MelreVex.UltraWI.Common;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business.QUAVONIX;
 using MelreVex.Wireless.Business.Dictionaries;
-using MelreVex.Wireless.Business.Inventory;
-using MelreVex.Wireless.OperationalDataStore.Business.History;
-using MelreVex.Wireless.Utility;
 using ValnoLia.Client.Helpers.ClientService;
 using System.Collections.Generic;
 using System.Linq;
-using MelreVex.Wireless.Business.Inventory.QUAVONIX;
-using MelreVex.Wireless.OperationalDataStore.Contract.IMEI;
-using MelreVex.Wireless.OperationalDataStore.Business.IMEI;
 
 namespace ValnoLia.Client.Helpers 
 {

@@ -7,12 +7,9 @@ using System.Reflection;
 using cfg.uip.common;
 
 using wireless.configuration.uip.Properties;
-using wireless.client.common;
-using wireless.client.common.Logging;
 using wireless.exchange.Configuration;
 using wireless.exchange;
 using ValnoLia.Documents.UI.Core;
-using ValnoLia.Documents.UI.Components.Document.Control.Container;
 using ValnoLia.Documents.UI.Components.Document.Control.Grid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -97,7 +94,7 @@ namespace wireless.configuration.uip.Sales
             gridServices.GetColumnByKey("Name").Hidden = false;
             gridServices.FormatColumn("Name", "",
                                             false,
-                                            DetailsGridBase.ColumnFormat.STRING,
+                                            DetailsGridBase.ColumnFormat.String,
                                             Infragistics.Win.HAlign.Left, 0, 100);
 
             gridServices.GetColumnByKey("Name").CellMultiLine = DefaultableBoolean.True;
@@ -110,7 +107,7 @@ namespace wireless.configuration.uip.Sales
             gridServices.GetColumnByKey("Active").Hidden = false;
             gridServices.FormatColumn("Active", "Active",
                                             true,
-                                            DetailsGridBase.ColumnFormat.CHECKBOX,
+                                            DetailsGridBase.ColumnFormat.Bool,
                                             Infragistics.Win.HAlign.Center, 3, 50);
             // Equal min and max width pin the checkbox column at 50 so auto-fit only resizes Name.
             gridServices.GetColumnByKey("Active").MaxWidth = 50;
