@@ -2,9 +2,10 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 {
     public enum ActionType
     {
+        AT_AIMER_CMD                                       =    0,
         /// <summary>
-        /// Only one action is defined.
+        /// Sounds the imager's beeper; the BeepMode overload of hhpSendActionCommand carries the kind of beep.
         /// </summary>
-        AT_AIMER_CMD                                       =    0
+        BEEP                                               =    1
     }
 }

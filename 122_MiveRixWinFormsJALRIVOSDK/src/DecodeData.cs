@@ -75,7 +75,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 			{
 				if( m_raw.m_length > 0 )
 				{
-                    return MiveRix.WinForms.JALRIVO.Utility.StringUtils.ByteArrayToString(m_raw.m_message, m_raw.m_length);
+                    return StringUtils.ByteArrayToString(m_raw.m_message, m_raw.m_length);
 				}
 				return null;
 			}
@@ -87,7 +87,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 					m_raw.m_message.Initialize();
 				else
 				{
-					byte[] rawBytes = MiveRix.WinForms.JALRIVO.Utility.StringUtils.StringToByteArray(value);
+					byte[] rawBytes = StringUtils.StringToByteArray(value);
 					rawBytes.CopyTo( m_raw.m_message, 0 );
 				}
 			}

@@ -2,7 +2,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 {	
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using MiveRix.WinForms.JALRIVO.UTILITY;
+	using MiveRix.WinForms.JALRIVO.Utility;
 
 	/// <summary>
 	/// Layout mirrors the native engine-info record field for field; the order and every SizeConst

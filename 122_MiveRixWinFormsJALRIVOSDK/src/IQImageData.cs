@@ -3,7 +3,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 	using System;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using MiveRix.WinForms.JALRIVO.UTILITY;
+	using MiveRix.WinForms.JALRIVO.Utility;
 
 	/// <summary>
 	/// Pack=1 gives a byte-exact layout with no padding; the field order must match the native

@@ -171,7 +171,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
         {
             ImagerResult result;
 
-            result = DecodeDefs.lanletixWriteConfigItem(ConfigItem.CI_IMAGE_ACQUISITION, ref m_imgAcqu, bWriteToFlash);
+            result = DecodeDefs.hhpWriteConfigItem(ConfigItem.CI_IMAGE_ACQUISITION, ref m_imgAcqu, bWriteToFlash);
 
             if (result != ImagerResult.RESULT_SUCCESS)
             {
@@ -183,7 +183,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
         {
             ImagerResult result;
 
-            result = DecodeDefs.lanletixSetConfigItemToDefaults(ConfigItem.CI_IMAGE_ACQUISITION, bWriteToFlash);
+            result = DecodeDefs.hhpSetConfigItemToDefaults(ConfigItem.CI_IMAGE_ACQUISITION, bWriteToFlash);
 
             if (result != ImagerResult.RESULT_SUCCESS)
             {
@@ -362,7 +362,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 
             if ((ImagerSdk.nConnectCount > 0) && (false == m_bReadConfig))
             {
-                result = DecodeDefs.lanletixReadConfigItem(setupType, ConfigItem.CI_IMAGE_ACQUISITION, ref m_imgAcqu);
+                result = DecodeDefs.hhpReadConfigItem(setupType, ConfigItem.CI_IMAGE_ACQUISITION, ref m_imgAcqu);
 
                 switch (result)
                 {

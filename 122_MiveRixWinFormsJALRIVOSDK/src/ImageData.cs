@@ -4,7 +4,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 	using System.Windows.Forms;
 	using System.Drawing;
 	using System.Runtime.InteropServices;
-	using MiveRix.WinForms.JALRIVO.UTILITY;
+	using MiveRix.WinForms.JALRIVO.Utility;
 
 	/// <summary>
 	/// INTERNAL STRUCTURE

@@ -89,7 +89,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
         {
             ImagerResult result;
 
-            result = DecodeDefs.lanletixWriteConfigItem(ConfigItem.CI_IMAGE_TRANSFER, ref m_imgTrans, bWriteToFlash);
+            result = DecodeDefs.hhpWriteConfigItem(ConfigItem.CI_IMAGE_TRANSFER, ref m_imgTrans, bWriteToFlash);
 
             if (result != ImagerResult.RESULT_SUCCESS)
             {
@@ -101,7 +101,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
         {
             ImagerResult result;
 
-            result = DecodeDefs.lanletixSetConfigItemToDefaults(ConfigItem.CI_IMAGE_TRANSFER, bWriteToFlash);
+            result = DecodeDefs.hhpSetConfigItemToDefaults(ConfigItem.CI_IMAGE_TRANSFER, bWriteToFlash);
 
             if (result != ImagerResult.RESULT_SUCCESS)
             {
@@ -379,7 +379,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 
             if ((ImagerSdk.nConnectCount > 0) && (false == m_bReadConfig))
             {
-                result = DecodeDefs.lanletixReadConfigItem(setupType, ConfigItem.CI_IMAGE_TRANSFER, ref m_imgTrans);
+                result = DecodeDefs.hhpReadConfigItem(setupType, ConfigItem.CI_IMAGE_TRANSFER, ref m_imgTrans);
 
                 switch (result)
                 {

@@ -3,7 +3,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 	using System;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using MiveRix.WinForms.JALRIVO.UTILITY;
+	using MiveRix.WinForms.JALRIVO.Utility;
 
 	/// <summary>
 	/// Field order and sizes must match the native transfer record; the two IntPtr fields change

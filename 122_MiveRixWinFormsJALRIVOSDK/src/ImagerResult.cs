@@ -10,6 +10,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
     {
 	    RESULT_INITIALIZE		    =  -1,	//Initializing.  Return if any action is queued
 	    RESULT_SUCCESS			    =   0,	// Action completed successfully
+	    RESULT_OK				    =   RESULT_SUCCESS,
 	    RESULT_ERR_BADFILENAME	    =   1,	// File not found
 	    RESULT_ERR_BADPORT		    =   2,	// Port could not be opened
 	    RESULT_ERR_BADREGION		=   3,	// Invalid window specified

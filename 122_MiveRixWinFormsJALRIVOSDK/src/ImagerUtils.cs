@@ -24,7 +24,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 
             try
             {
-                n = DecodeDefs.hhpGetErrorMessage(nResult, str, str.Length);
+                n = (int)DecodeDefs.hhpGetErrorMessage(nResult, str, str.Length);
 
                 // Counts bytes before the terminating zero; a buffer with no zero yields all 256
                 // bytes.

@@ -720,7 +720,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 									// The driver may rewrite messageEventType, so the dispatch
 									// below tests the value it returns rather than the one in
 									// wParam.
-									ImagerResult rs = DecodeDefs.lanletixGetAsyncResult(ref messageEventType, ref barcodeData.m_raw);
+									ImagerResult rs = DecodeDefs.hhpGetAsyncResult(ref messageEventType, ref barcodeData.m_raw);
 									//
 									// Don't throw exceptions on Event Callback, the quickest way to stop raising events is to stop the decoder.
 									//
@@ -749,7 +749,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 									// Set the format type...
 									//
 									imgStruct.m_format = ImageData.FileFormat.FF_RAW_GRAY;
-									ImagerResult rs = DecodeDefs.lanletixGetAsyncResult(ref messageEventType, ref imgStruct);
+									ImagerResult rs = DecodeDefs.hhpGetAsyncResult(ref messageEventType, ref imgStruct);
 									//
 									// Don't throw exceptions on Event Callback, the quickest way to stop raising events is to stop the decoder.
 									//
@@ -786,7 +786,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 							case EventType.ET_TEXT_MSG:
 								{
 									TextMessage textMsg = new TextMessage();
-									ImagerResult rs = DecodeDefs.lanletixGetAsyncResult(ref messageEventType, ref textMsg.m_textStruct);
+									ImagerResult rs = DecodeDefs.hhpGetAsyncResult(ref messageEventType, ref textMsg.m_textStruct);
 									//
 									// Don't throw exceptions on Event Callback, the quickest way to stop raising events is to stop the decoder.
 									//
@@ -799,7 +799,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 							case EventType.ET_TRIGGER:
 								{
 									CBool triggerState = CBool.False;
-									ImagerResult rs = DecodeDefs.lanletixGetAsyncResult(ref messageEventType, ref triggerState);
+									ImagerResult rs = DecodeDefs.hhpGetAsyncResult(ref messageEventType, ref triggerState);
 									//
 									// Don't throw exceptions on Event Callback, the quickest way to stop raising events is to stop the decoder.
 									//

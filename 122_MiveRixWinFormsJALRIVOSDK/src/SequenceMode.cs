@@ -3,7 +3,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 	using System;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using MiveRix.WinForms.JALRIVO.UTILITY;
+	using MiveRix.WinForms.JALRIVO.Utility;
 
 	/// <summary>
 	/// One sequence entry as the native side expects it; the start-character buffer is one byte

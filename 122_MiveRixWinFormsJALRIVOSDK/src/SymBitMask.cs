@@ -14,6 +14,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
         GROUP_H				= 0x0040,
         GROUP_G				= 0x0080,
         CHECK_CHAR			= 0x0100,
+        RANGE				= MIN_LEN | MAX_LEN,
         ALL				= 0x01ff
     }
 }

@@ -72,7 +72,7 @@ public class TriggerConfig : ImagerUtils
 
         // The whole struct is sent on every write. The mask tells the device which members to
         // apply.
-        hres = DecodeDefs.lanletixWriteConfigItem(ConfigItem.CI_TRIGGER, ref m_triggerStruct, bWriteToFlash);
+        hres = DecodeDefs.hhpWriteConfigItem(ConfigItem.CI_TRIGGER, ref m_triggerStruct, bWriteToFlash);
 
 		switch (hres)
 		{
@@ -94,7 +94,7 @@ public class TriggerConfig : ImagerUtils
     {
         ImagerResult   hres;
 
-        hres = DecodeDefs.lanletixSetConfigItemToDefaults(ConfigItem.CI_TRIGGER, bWriteToFlash);
+        hres = DecodeDefs.hhpSetConfigItemToDefaults(ConfigItem.CI_TRIGGER, bWriteToFlash);
 
         if (hres != ImagerResult.RESULT_SUCCESS)
         {
@@ -167,7 +167,7 @@ public class TriggerConfig : ImagerUtils
         // values. The flag stays false, so the next access after connecting does read.
         if (ImagerSdk.nConnectCount > 0 && !m_bReadConfig)
         {
-            hres = DecodeDefs.lanletixReadConfigItem(setupType, ConfigItem.CI_TRIGGER, ref m_triggerStruct);
+            hres = DecodeDefs.hhpReadConfigItem(setupType, ConfigItem.CI_TRIGGER, ref m_triggerStruct);
 
 	        switch (hres)
 	        {

@@ -127,7 +127,7 @@ public class DecoderConfig : ImagerUtils
         ImagerResult   hres;
 
         // The whole struct is sent. Only the members flagged in the mask are meant to be applied.
-        hres = DecodeDefs.lanletixWriteConfigItem(ConfigItem.CI_DECODER, ref m_decoderStruct, bWriteToFlash);
+        hres = DecodeDefs.hhpWriteConfigItem(ConfigItem.CI_DECODER, ref m_decoderStruct, bWriteToFlash);
 
         // Unlike TriggerConfig.WriteConfig, an unsupported result throws here.
         if (hres != ImagerResult.RESULT_SUCCESS)
@@ -143,7 +143,7 @@ public class DecoderConfig : ImagerUtils
     {
         ImagerResult   hres;
 
-        hres = DecodeDefs.lanletixSetConfigItemToDefaults(ConfigItem.CI_DECODER, bWriteToFlash);
+        hres = DecodeDefs.hhpSetConfigItemToDefaults(ConfigItem.CI_DECODER, bWriteToFlash);
 
         if (hres != ImagerResult.RESULT_SUCCESS)
         {
@@ -447,7 +447,7 @@ public class DecoderConfig : ImagerUtils
         // stay visible until then.
         if (ImagerSdk.nConnectCount > 0 && !m_bReadConfig)
         {
-            hres = DecodeDefs.lanletixReadConfigItem(setupType, ConfigItem.CI_DECODER, ref m_decoderStruct);
+            hres = DecodeDefs.hhpReadConfigItem(setupType, ConfigItem.CI_DECODER, ref m_decoderStruct);
 
 	        switch (hres)
 	        {

@@ -134,7 +134,7 @@ public class ImagerCaps:ImagerUtils
         {
             ImagerResult   hres	;
 
-            hres = DecodeDefs.lanletixReadImagerCapabilities(ref m_imgrCaps);
+            hres = DecodeDefs.hhpReadImagerCapabilities(ref m_imgrCaps);
 
             // Only success is accepted. Unlike the config reads, an unsupported result throws
             // here.

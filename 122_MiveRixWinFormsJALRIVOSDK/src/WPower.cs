@@ -147,7 +147,7 @@ public class PowerSettings : ImagerUtils
 
         // The whole struct, including the handle fields, is sent. The mask selects which members
         // the device applies.
-        hres = DecodeDefs.lanletixWriteConfigItem(ConfigItem.CI_POWER, ref m_powerStruct, bWriteToFlash);
+        hres = DecodeDefs.hhpWriteConfigItem(ConfigItem.CI_POWER, ref m_powerStruct, bWriteToFlash);
 
         // Unsupported is treated as an error here, unlike during reads.
         if (hres != ImagerResult.RESULT_SUCCESS)
@@ -163,7 +163,7 @@ public class PowerSettings : ImagerUtils
     {
         ImagerResult   hres;
 
-        hres = DecodeDefs.lanletixSetConfigItemToDefaults(ConfigItem.CI_POWER, bWriteToFlash);
+        hres = DecodeDefs.hhpSetConfigItemToDefaults(ConfigItem.CI_POWER, bWriteToFlash);
 
         if (hres != ImagerResult.RESULT_SUCCESS)
         {
@@ -412,7 +412,7 @@ public class PowerSettings : ImagerUtils
         // Reads only while connected and only once until ReadConfig resets the flag.
         if (ImagerSdk.nConnectCount > 0 && !m_bReadConfig)
         {
-            hres = DecodeDefs.lanletixReadConfigItem(setupType, ConfigItem.CI_POWER, ref m_powerStruct);
+            hres = DecodeDefs.hhpReadConfigItem(setupType, ConfigItem.CI_POWER, ref m_powerStruct);
 
 	        switch (hres)
 	        {

@@ -76,7 +76,7 @@ public class SerialPortConfig : ImagerUtils
         ImagerResult   hres;
 
         // This struct has no mask member, so every field is sent on each write.
-        hres = DecodeDefs.lanletixWriteConfigItem(ConfigItem.CI_SERIAL_PORT, ref m_serialPort, bWriteToFlash);
+        hres = DecodeDefs.hhpWriteConfigItem(ConfigItem.CI_SERIAL_PORT, ref m_serialPort, bWriteToFlash);
 
         // Unsupported is treated as an error on write, unlike on read.
         if (hres != ImagerResult.RESULT_SUCCESS)
@@ -92,7 +92,7 @@ public class SerialPortConfig : ImagerUtils
     {
         ImagerResult   hres;
 
-        hres = DecodeDefs.lanletixSetConfigItemToDefaults(ConfigItem.CI_SERIAL_PORT, bWriteToFlash);
+        hres = DecodeDefs.hhpSetConfigItemToDefaults(ConfigItem.CI_SERIAL_PORT, bWriteToFlash);
 
         if (hres != ImagerResult.RESULT_SUCCESS)
         {
@@ -191,7 +191,7 @@ public class SerialPortConfig : ImagerUtils
         // Reads only while connected and only once until ReadConfig resets the flag.
         if (ImagerSdk.nConnectCount > 0 && !m_bReadConfig)
         {
-            hres = DecodeDefs.lanletixReadConfigItem(setupType, ConfigItem.CI_SERIAL_PORT, ref m_serialPort);
+            hres = DecodeDefs.hhpReadConfigItem(setupType, ConfigItem.CI_SERIAL_PORT, ref m_serialPort);
 
 	        switch (hres)
 	        {

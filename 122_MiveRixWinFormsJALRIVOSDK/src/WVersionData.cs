@@ -217,7 +217,7 @@ public class VersionData: ImagerUtils
         {
             // The setup type is always ST_CURRENT. Version data has no default or stored variant
             // here.
-            hres = DecodeDefs.lanletixReadConfigItem(SetupType.ST_CURRENT, ConfigItem.CI_VERSION, ref m_versionStruct);
+            hres = DecodeDefs.hhpReadConfigItem(SetupType.ST_CURRENT, ConfigItem.CI_VERSION, ref m_versionStruct);
 
 	        switch (hres)
 	        {
