@@ -120,7 +120,7 @@ namespace ValnoLia.Client.POSClosing
             {
                 // A failure during initialization is reported and the form still finishes loading,
                 // so the form can open only partly initialized.
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
             }          
 
         }
@@ -443,7 +443,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyTotal.TabIndex = 60;
             this.currencyTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyTotal.Value = ((decimal)(new decimal(new int[] {
                             124357,
                             0,
                             0,
@@ -509,7 +509,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyOneCentTotal.TabIndex = 57;
             this.currencyOneCentTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyOneCentTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyOneCentTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyOneCentTotal.Value = ((decimal)(new decimal(new int[] {
                             50,
                             0,
                             0,
@@ -567,7 +567,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyFiveCentTotal.TabIndex = 52;
             this.currencyFiveCentTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyFiveCentTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyFiveCentTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyFiveCentTotal.Value = ((decimal)(new decimal(new int[] {
                             50,
                             0,
                             0,
@@ -625,7 +625,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyTenCentTotal.TabIndex = 47;
             this.currencyTenCentTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyTenCentTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyTenCentTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyTenCentTotal.Value = ((decimal)(new decimal(new int[] {
                             50,
                             0,
                             0,
@@ -683,7 +683,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyTwentyFiveCentTotal.TabIndex = 42;
             this.currencyTwentyFiveCentTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyTwentyFiveCentTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyTwentyFiveCentTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyTwentyFiveCentTotal.Value = ((decimal)(new decimal(new int[] {
                             50,
                             0,
                             0,
@@ -741,7 +741,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyFiftyCentsTotal.TabIndex = 37;
             this.currencyFiftyCentsTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyFiftyCentsTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyFiftyCentsTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyFiftyCentsTotal.Value = ((decimal)(new decimal(new int[] {
                             50,
                             0,
                             0,
@@ -799,7 +799,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyOneTotal.TabIndex = 30;
             this.currencyOneTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyOneTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyOneTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyOneTotal.Value = ((decimal)(new decimal(new int[] {
                             50,
                             0,
                             0,
@@ -1013,7 +1013,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyFiveTotal.TabIndex = 25;
             this.currencyFiveTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyFiveTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyFiveTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyFiveTotal.Value = ((decimal)(new decimal(new int[] {
                             50,
                             0,
                             0,
@@ -1062,7 +1062,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyTenTotal.TabIndex = 20;
             this.currencyTenTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyTenTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyTenTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyTenTotal.Value = ((decimal)(new decimal(new int[] {
                             50,
                             0,
                             0,
@@ -1111,7 +1111,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyTwentyTotal.TabIndex = 15;
             this.currencyTwentyTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyTwentyTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyTwentyTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyTwentyTotal.Value = ((decimal)(new decimal(new int[] {
                             50,
                             0,
                             0,
@@ -1160,7 +1160,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyFiftyTotal.TabIndex = 10;
             this.currencyFiftyTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyFiftyTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyFiftyTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyFiftyTotal.Value = ((decimal)(new decimal(new int[] {
                             50,
                             0,
                             0,
@@ -1209,7 +1209,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyHundredTotal.TabIndex = 5;
             this.currencyHundredTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyHundredTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyHundredTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyHundredTotal.Value = ((decimal)(new decimal(new int[] {
                             50,
                             0,
                             0,
@@ -1316,7 +1316,7 @@ namespace ValnoLia.Client.POSClosing
             this.currencyTwoTotal.TabIndex = 30;
             this.currencyTwoTotal.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.PrevNext;
             this.currencyTwoTotal.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.currencyTwoTotal.Value = ((object)(new decimal(new int[] {
+            this.currencyTwoTotal.Value = ((decimal)(new decimal(new int[] {
                             50,
                             0,
                             0,

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DaldeNo.Api;
-using MelreVex.Contract.BusinessComponents;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.AdminPresentation;
 
 namespace ValnoLia.Client.POSClosing
 {

@@ -831,7 +831,19 @@ namespace ValnoLia.Contract.POSClosing
             CENT25 = 8,
             CENT10 = 9,
             CENT5 = 10,
-            CENT1 = 11
+            CENT1 = 11,
+            Hundred = USD100,
+            Fifty = USD50,
+            Twenty = USD20,
+            Ten = USD10,
+            Five = USD5,
+            Two = USD2,
+            One = USD1,
+            FiftyCents = CENT50,
+            TwentyFiveCent = CENT25,
+            TenCent = CENT10,
+            FiveCent = CENT5,
+            OneCent = CENT1
         }
     }
 

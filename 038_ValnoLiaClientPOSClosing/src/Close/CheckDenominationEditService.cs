@@ -49,7 +49,7 @@ namespace ValnoLia.Client.POSClosing.Close
             rowTotal.Cells["ManualCount"].Activation = (enable ? Activation.AllowEdit : Activation.ActivateOnly);
             // The tooltip shows only when counting is off yet denominations exist and lock the
             // cell.
-            rowTotal.Cells["ManualCount"].ToolTipText = !denominate && countedAmount > 0M ? Resources.DenominationCountTooltip : string.Empty;
+            rowTotal.Cells["ManualCount"].ToolTipText = !denominate && countedAmount > 0M ? Properties.Resources.DenominationCountTooltip : string.Empty;
         }
     }
 }

@@ -46,7 +46,7 @@ namespace ValnoLia.Client.POSClosing.Close
                 isDenominationAllowed ? Activation.AllowEdit : Activation.ActivateOnly;
 
             row.Cells["ManualCount"].ToolTipText = 
-                !displayDenominationCount && totalAmount > 0 ? Resources.DenominationCountTooltip : string.Empty;
+                !displayDenominationCount && totalAmount > 0 ? Properties.Resources.DenominationCountTooltip : string.Empty;
         }
     }
 }

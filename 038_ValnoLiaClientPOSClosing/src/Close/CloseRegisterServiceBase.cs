@@ -1,5 +1,4 @@
 using ValnoLia.Contract.POSClosing;
-using ValnoLia.Data.Contract;
 
 namespace ValnoLia.Client.POSClosing.Close
 {

@@ -1,4 +1,5 @@
 using Infragistics.Win.UltraWinGrid;
+using ValnoLia.Documents.UI;
 
 namespace ValnoLia.Client.POSClosing.Close
 {

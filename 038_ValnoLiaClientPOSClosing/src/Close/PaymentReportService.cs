@@ -94,7 +94,7 @@ namespace ValnoLia.Client.POSClosing.Close
                             details.MdiParent = null;
                             details.ShowDialog(Screen);
                         }
-                        catch (Exceptions.UserHasNotPermissionForThisObject)
+                        catch (MelreVex.Wireless.Client.Exceptions.UserHasNotPermissionForThisObject)
                         { }
                         catch (Exception exc)
                         {

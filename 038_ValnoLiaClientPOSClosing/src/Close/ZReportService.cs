@@ -64,7 +64,7 @@ namespace ValnoLia.Client.POSClosing.Close
                     request.ToString());
                 WirelessClient.ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded = true;
             }
-            catch (Exceptions.UserHasNotPermissionForThisObject)
+            catch (MelreVex.Wireless.Client.Exceptions.UserHasNotPermissionForThisObject)
             { }
             catch (Exception exc)
             {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ValnoLia.Documents.UI;
 using MelreVex.Wireless;
-using SM=MelreVex.Wireless.StateMessenger;
-using DV=MelreVex.Wireless.DataValue;
 
 namespace ValnoLia.Client.POSClosing.Open
 {

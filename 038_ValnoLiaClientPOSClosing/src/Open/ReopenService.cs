@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ValnoLia.Documents.UI;
-using SM=MelreVex.Wireless.StateMessenger;
-using DV=MelreVex.Wireless.DataValue;
 using MelreVex.Wireless;
 
 namespace ValnoLia.Client.POSClosing.Open
