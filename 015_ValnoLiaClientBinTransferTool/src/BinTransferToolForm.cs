@@ -36,6 +36,8 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinToolbars;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using OnGetSerialNumbersDelegate = ValnoLia.Documents.SerialInventoryScanner.OnGetSerialNumbersDelegate;
+using ProductInventoryType = ValnoLia.Documents.UI.Dictionaries.DictionarySource.ProductInventoryType;
 
 #endregion
 
@@ -250,7 +252,7 @@ namespace ValnoLia.Client.BinTransferTool
             int number = 0;
             string documentNumber = null;
             // If no number is issued, the document keeps the number the factory gave it.
-            if (GetDocumentNumberManager.GetNumber(Document.DocumentTypeID, ref number, ref documentNumber))
+            if (GetDocumentNumberManager.GetNumber(Document.DocumentTypeID, out number, out documentNumber))
                 Document.DocumentNumber = number.ToString();
 
             if (userLastVersionID > 0)
@@ -1249,7 +1251,7 @@ namespace ValnoLia.Client.BinTransferTool
                                 int newNumber = 0;
                                 string documentNumberLetter = null;
 
-                                if (GetDocumentNumberManager.GetNumber(Document.DocumentTypeID, ref newNumber, ref documentNumberLetter))
+                                if (GetDocumentNumberManager.GetNumber(Document.DocumentTypeID, out newNumber, out documentNumberLetter))
                                     Document.DocumentNumber = newNumber.ToString();
                                 else
                                 {

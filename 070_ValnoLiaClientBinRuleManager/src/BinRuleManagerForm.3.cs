@@ -9,15 +9,9 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 using WirelessClient;
-using wireless.businesslogic;
 using ValnoLia.BinRuleManager;
 using ValnoLia.BinAndGradeCodes;
-using ValnoLia.Documents.Contract.Enum;
-using ValnoLia.Documents.Cache.Client;
-using ValnoLia.Documents.Library;
 using System.Diagnostics.CodeAnalysis;
-using ValnoLia.Base.Contract.Enum;
-using ValnoLia.ItemManager;
 using BeforeExitEditModeEventArgs = Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs;
 
 

@@ -13,12 +13,13 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTree;
+using Infragistics.Win.UltraWinEditors;
 
 using ValnoLia.Documents.Contract;
 using ValnoLia.BinRuleManager.Contract;
 using ValnoLia.Client.BinRuleManager;
 using ValnoLia.Documents.UI.Core;
-using ValnoLia.Documents.Client.Common.DocumentEnvirounment;
+using ValnoLia.Documents.Client.Common;
 
 using ValnoLia.Contract.Extensions.DocumentFramework.BinRuleManager;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;

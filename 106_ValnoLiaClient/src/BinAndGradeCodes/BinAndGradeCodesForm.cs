@@ -457,7 +457,7 @@ namespace ValnoLia.Client.BinAndGradeCodes {
 
 
 			// Only reached when no step returned early.
-			Documents.UI.Coordinator.Coordinator.UpdateDictionary("GradeCodes");
+			ValnoLia.Documents.UI.Coordinator.Coordinator.UpdateDictionary("GradeCodes");
 			return _errorSave;
 		}
 
