@@ -19,7 +19,7 @@ using ValnoLia.Documents.Contract;
 using ValnoLia.BinRuleManager.Contract;
 using ValnoLia.Client.BinRuleManager;
 using ValnoLia.Documents.UI.Core;
-using ValnoLia.Documents.Client.Common;
+using static ValnoLia.Documents.Client.Common.DocumentEnvirounment;
 
 using ValnoLia.Contract.Extensions.DocumentFramework.BinRuleManager;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;

@@ -17,20 +17,6 @@ namespace ValnoLia.Client.BinRuleManager
     /// </summary>
     public partial class BinRuleManagerForm : WirelessClient.WirelessBaseForm
     {
-        public BinRuleManagerForm()
-        {
-            InitializeComponent();
-            DocTypeID = 0;
-
-            this.FormClosing += new FormClosingEventHandler(BinRuleManagerForm_FormClosing);
-            tabControl.ActiveTabChanging += new Infragistics.Win.UltraWinTabControl.ActiveTabChangingEventHandler(tabControl_ActiveTabChanging);
-
-            if (!DesignMode)
-            {
-                Compose();
-            }
-        }
-
         /// <summary>
         /// Saves, in order, the pending rule rows, then the adjustment code rows, then the trade-in
         /// and FRU grids. It stops at the first failure and returns false, so later parts are not

@@ -5,6 +5,7 @@ namespace ValnoLia.Client.BinRuleManager
     /// </summary>
     internal enum DocumentTypes
     {
+        Undefined = 0,
         POReceiving = 2,
         CustomerReturn = 4,
         IAAdd = 5,
