@@ -603,7 +603,7 @@ namespace ValnoLia.Client.QBIntegration
                 {
                     if (0 < schema.ConfigAccountsModify.Count)
                     {
-                        COAService.Instance.ServiceOperation<IChartOfAccountManagerService>(delegate (IChartOfAccountManagerService o) {
+                        COAService.Instance.ServiceOperation(delegate (IChartOfAccountManagerService o) {
                             o.SaveAccountMapping(schema);
                         });
                     }
@@ -652,7 +652,7 @@ namespace ValnoLia.Client.QBIntegration
                 {
                     if (0 < schema.ConfigAccountsModify.Count)
                     {
-                        COAService.Instance.ServiceOperation<IChartOfAccountManagerService>(delegate (IChartOfAccountManagerService o) {
+                        COAService.Instance.ServiceOperation(delegate (IChartOfAccountManagerService o) {
                             o.SaveAccountMapping(schema);
                         });
                     }
