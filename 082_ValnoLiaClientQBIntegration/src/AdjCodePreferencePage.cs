@@ -5,6 +5,7 @@ namespace ValnoLia.Client.QBIntegration
     using ValnoLia.Documents.UI;
     using ValnoLia.Documents.UI.Core;
     using ValnoLia.Documents.UI.Coordinator;
+    using FormBase = ValnoLia.Documents.UI.Core.FormBase;
     using cfg.core;
     using cfg.uip.common;
     using Infragistics.Shared;

@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinEditors;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Coordinator;
+using FormBase = ValnoLia.Documents.UI.Core.FormBase;
 using ValnoLia.Contract.QBIntegration;
 using wireless.exchange.Configuration;
 using MelreVex.Wireless.Client;
@@ -358,7 +359,7 @@ namespace ValnoLia.Client.QBIntegration
     {
       ConfigurationEnvironment.PropageteTypeHandler handler = this.Environment.GetPropageteTypeHandler;
       // Without a handler the File method is used and no cancellation is possible.
-      return (null != handler) ? handler(out cancel) : PropagatorType.File;
+      return (null != handler) ? handler(ref cancel) : PropagatorType.File;
     }
     
     protected override void Dispose(bool disposing)

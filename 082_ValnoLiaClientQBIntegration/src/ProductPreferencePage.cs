@@ -7,6 +7,7 @@ namespace ValnoLia.Client.QBIntegration
     using ValnoLia.Documents.UI;
     using ValnoLia.Documents.UI.Core;
     using ValnoLia.Documents.UI.Coordinator;
+    using FormBase = ValnoLia.Documents.UI.Core.FormBase;
     using MelreVex.Wireless.Client;
     using cfg.core;
     using cfg.uip.common;
@@ -27,7 +28,6 @@ namespace ValnoLia.Client.QBIntegration
     using System.Reflection;
     using System.Windows.Forms;
     using WirelessClient;
-    using WirelessClient.Contracts;
     using WirelessClient.Manage.Products;
     using wireless.exchange.Configuration;
 
@@ -272,7 +272,7 @@ namespace ValnoLia.Client.QBIntegration
             // or dropped, before the context handlers are detached.
             if (0 < this.sysInvAccountsID.Count || 0 < this.sysNonInvAccountsID.Count || 0 < this.sysGiftAccountsID.Count || 0 < this.sysActSaleAccountsID.Count)
             {
-                DialogResult key = MessageBox.Show(this, Resources.WarnSaveConfiguration, ResManager.DefaultMessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                DialogResult key = MessageBox.Show(this, Properties.Resources.WarnSaveConfiguration, ResManager.DefaultMessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (DialogResult.Yes == key)
                 {
                     // Forcing All makes OnSave ask for a propagation target, as it would for a
@@ -312,7 +312,7 @@ namespace ValnoLia.Client.QBIntegration
         {
             if (0 < this.sysInvAccountsID.Count || 0 < this.sysNonInvAccountsID.Count || 0 < this.sysGiftAccountsID.Count || 0 < this.sysActSaleAccountsID.Count)
             {
-                DialogResult key = MessageBox.Show(this, Resources.WarnSaveConfiguration, ResManager.DefaultMessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                DialogResult key = MessageBox.Show(this, Properties.Resources.WarnSaveConfiguration, ResManager.DefaultMessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (DialogResult.Yes == key)
                 {
                     this.Environment.LastPropogatorType = PropagatorType.All;

@@ -10,6 +10,7 @@ using ValnoLia.Contract.QBIntegration;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Coordinator;
+using FormBase = ValnoLia.Documents.UI.Core.FormBase;
 using ValnoLia.Client.QBIntegration.Properties;
 
 using MelreVex.Wireless.Client;
@@ -404,7 +405,7 @@ namespace ValnoLia.Client.QBIntegration.DepartmentEditor
 
 			if (0 < this.sysInvAccountsID.Count || 0 < this.sysNonInvAccountsID.Count || 0 < this.sysGiftAccountsID.Count)
 			{
-				DialogResult result = MessageBox.Show(this, Resources.WarnSaveConfiguration,
+				DialogResult result = MessageBox.Show(this, Properties.Resources.WarnSaveConfiguration,
 				    ResManager.DefaultMessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				if (DialogResult.Yes == result)
 				{

@@ -252,7 +252,7 @@ namespace ValnoLia.Contract.QBIntegration
                 base.Columns.Add(this.columnCategoryID);
                 this.columnDepartmentID = new DataColumn("DepartmentID", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnDepartmentID);
-                this.columnAdjustmentCodeGUID = new DataColumn("AdjustmentCodeGUID", typeof(Guid), null, MappingType.Element);
+                this.columnAdjustmentCodeGUID = new DataColumn("AdjustmentCodeGUID", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAdjustmentCodeGUID);
                 this.columnApplyMethod = new DataColumn("ApplyMethod", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnApplyMethod);
@@ -457,13 +457,13 @@ namespace ValnoLia.Contract.QBIntegration
                 this[this.tableConfigAccountsModify.DepartmentIDColumn] = Convert.DBNull;
             }
 
-            public Guid AdjustmentCodeGUID
+            public string AdjustmentCodeGUID
             {
                 get
                 {
                     try
                     {
-                        return (Guid)this[this.tableConfigAccountsModify.AdjustmentCodeGUIDColumn];
+                        return (string)this[this.tableConfigAccountsModify.AdjustmentCodeGUIDColumn];
                     }
                     catch (InvalidCastException e)
                     {

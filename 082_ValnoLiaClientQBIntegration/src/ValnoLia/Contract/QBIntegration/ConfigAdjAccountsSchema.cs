@@ -251,7 +251,7 @@ namespace ValnoLia.Contract.QBIntegration
 
             private void InitClass()
             {
-                this.columnAdjustmentCodeGUID = new DataColumn("AdjustmentCodeGUID", typeof(Guid), null, MappingType.Element);
+                this.columnAdjustmentCodeGUID = new DataColumn("AdjustmentCodeGUID", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAdjustmentCodeGUID);
                 this.columnAdjustmentCode = new DataColumn("AdjustmentCode", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAdjustmentCode);
@@ -314,13 +314,13 @@ namespace ValnoLia.Contract.QBIntegration
                 this.tableConfigAddAdjAccounts = (ConfigAddAdjAccountsDataTable)this.Table;
             }
 
-            public Guid AdjustmentCodeGUID
+            public string AdjustmentCodeGUID
             {
                 get
                 {
                     try
                     {
-                        return (Guid)this[this.tableConfigAddAdjAccounts.AdjustmentCodeGUIDColumn];
+                        return (string)this[this.tableConfigAddAdjAccounts.AdjustmentCodeGUIDColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -651,7 +651,7 @@ namespace ValnoLia.Contract.QBIntegration
 
             private void InitClass()
             {
-                this.columnAdjustmentCodeGUID = new DataColumn("AdjustmentCodeGUID", typeof(Guid), null, MappingType.Element);
+                this.columnAdjustmentCodeGUID = new DataColumn("AdjustmentCodeGUID", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAdjustmentCodeGUID);
                 this.columnAdjustmentCode = new DataColumn("AdjustmentCode", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAdjustmentCode);
@@ -714,13 +714,13 @@ namespace ValnoLia.Contract.QBIntegration
                 this.tableConfigSubAdjAccounts = (ConfigSubAdjAccountsDataTable)this.Table;
             }
 
-            public Guid AdjustmentCodeGUID
+            public string AdjustmentCodeGUID
             {
                 get
                 {
                     try
                     {
-                        return (Guid)this[this.tableConfigSubAdjAccounts.AdjustmentCodeGUIDColumn];
+                        return (string)this[this.tableConfigSubAdjAccounts.AdjustmentCodeGUIDColumn];
                     }
                     catch (InvalidCastException e)
                     {

@@ -30,6 +30,12 @@ namespace ValnoLia.Contract.QBIntegration
         ConfigAdjAccountsSchema GetAdjAccountMapping(int locationID, Guid? adjustmentCodeGUID);
 
         /// <summary>
+        /// The chart of accounts with the account types.
+        /// </summary>
+        [OperationContract]
+        ChartOfAccountResponseSchema GetChartOfAccounts();
+
+        /// <summary>
         /// Adds or changes an account and returns it (ID -1 with the error in AccountNumber when
         /// refused).
         /// </summary>
