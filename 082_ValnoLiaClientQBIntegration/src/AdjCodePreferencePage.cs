@@ -5,6 +5,7 @@ namespace ValnoLia.Client.QBIntegration
     using ValnoLia.Documents.UI;
     using ValnoLia.Documents.UI.Core;
     using ValnoLia.Documents.UI.Coordinator;
+    using FormBase = ValnoLia.Documents.UI.Core.FormBase;
     using cfg.core;
     using cfg.uip.common;
     using Infragistics.Shared;
@@ -603,7 +604,7 @@ namespace ValnoLia.Client.QBIntegration
                 {
                     if (0 < schema.ConfigAccountsModify.Count)
                     {
-                        COAService.Instance.ServiceOperation<IChartOfAccountManagerService>(delegate (IChartOfAccountManagerService o) {
+                        COAService.Instance.ServiceOperation(delegate (IChartOfAccountManagerService o) {
                             o.SaveAccountMapping(schema);
                         });
                     }
@@ -652,7 +653,7 @@ namespace ValnoLia.Client.QBIntegration
                 {
                     if (0 < schema.ConfigAccountsModify.Count)
                     {
-                        COAService.Instance.ServiceOperation<IChartOfAccountManagerService>(delegate (IChartOfAccountManagerService o) {
+                        COAService.Instance.ServiceOperation(delegate (IChartOfAccountManagerService o) {
                             o.SaveAccountMapping(schema);
                         });
                     }
