@@ -26,7 +26,7 @@ namespace WirelessClient.Manage.Products
                 var service = GetService();
                 // The schema returned here supplies both the column names used below and the table
                 // being exported.
-                TMOExportSchema schema = service.ServiceOperation(o => o.ExportGetInfo("T-Mobile"));
+                DRANONOExportSchema schema = service.ServiceOperation(o => o.ExportGetInfo("T-Mobile"));
                 ExcelHelper.ExcelHelper helper = new ExcelHelper.ExcelHelper()
                 {
                     ReportName = "TMO Product Catalog",
