@@ -5,26 +5,18 @@ using System.Collections;
 using System.Collections.Generic;
 using WirelessClient;
 using wireless.exchange;
-using MelreVex.Wireless.Common;
-using MelreVex.Business.Wireless;
 using wscommon;
-using wsclient;
 using WW.Common.Data;
 using Infragistics.Win.UltraWinToolbars;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Documents.Sales;
 using MelreVex.Wireless.Client.Common.Dialogs;
-using MelreVex.Wireless.Client.Common.Provider;
-using MelreVex.Wireless.Client.Common.Tools;
-using MelreVex.Wireless.Client.Modules;
 using MelreVex.Windows.Forms;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Handlers;
 using MelreVex.Wireless.Client.Sales;
 using QUAVIRA.SimpleWebBrowser;
 
 using ValnoLia.Documents.UI;
-using ValnoLia.Documents.UI.Handlers;
 using ValnoLia.Documents.UI.Dictionaries;
 using ValnoLia.Client.Modules.Customer;
 using ValnoLia.Client.CreditChecks;
@@ -634,10 +626,10 @@ namespace ValnoLia.Client.PreCash
 
 					string description = this.response.Payment.ProductDescription;
 					cashRegister.AddProduct(response.Payment.ProductID, bundle, description, 1, response.Payment.Amount, 
-						InventoryType.Simple, null, 0, "", "", 0, response.Payment.Amount);
+						InventoryType.Stock, null, 0, "", "", 0, response.Payment.Amount);
 
 					description = this.response.PreCashProductDescription;
-					cashRegister.AddProduct(response.PreCashProductID, bundle, description, 1, response.Payment.feePrice, InventoryType.Simple, 
+					cashRegister.AddProduct(response.PreCashProductID, bundle, description, 1, response.Payment.feePrice, InventoryType.Stock, 
 						null, 0, "", "", response.Payment.feeMinPrice, response.Payment.feeCost);
 
 					// Advanced only after both lines are added, so the payment and its fee share
@@ -719,11 +711,11 @@ namespace ValnoLia.Client.PreCash
 
 					string description = response.Void.ProductDescription;
 					cashRegister.AddReturn(bundle, response.Void.ProductID, description, "", 1, 
-						response.Void.Amount, 0.0m, 0.0m, 0.0m, 0, response.Void.Amount, false, InventoryType.Simple, 0, response.Void.Amount, "", -1);
+						response.Void.Amount, 0.0m, 0.0m, 0.0m, 0, response.Void.Amount, false, InventoryType.Stock, 0, response.Void.Amount, "", -1);
 
 					description = this.response.PreCashProductDescription;
 					cashRegister.AddReturn(bundle, response.PreCashProductID, description, "", 1, 
-						response.Void.feePrice, 0.0m, 0.0m, 0.0m, 0, response.Void.feeCost, false, InventoryType.Simple, 0, response.Void.feeMinPrice, "", -1);
+						response.Void.feePrice, 0.0m, 0.0m, 0.0m, 0, response.Void.feeCost, false, InventoryType.Stock, 0, response.Void.feeMinPrice, "", -1);
 
 					lock(lock_obj) bundle = bundle + 1;
 

@@ -500,7 +500,7 @@ namespace MelreVex.Wireless.UIP
 
             if (FieldConstraintAttribute.HasPropertyWithFieldConstraint(typeOfList))
             {
-                PropertyDescriptorCollection collection = FieldConstraintAttribute.GetPropertyWithFieldConstraint(typeOfList);
+                PropertyDescriptor[] collection = FieldConstraintAttribute.GetPropertyWithFieldConstraint(typeOfList);
                 foreach (PropertyDescriptor prop in collection)
                 {
                     // The entries are keyed by property name, which is also the bound column key

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ValnoLia.Client.TradeIn.Properties;
-using ValnoLia.Contract.TradeIn.FRUData;
 using ValnoLia.Documents.UI;
 
 namespace ValnoLia.Client.TradeIn.UI.FRU
