@@ -15,7 +15,6 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 	using MelreVex.Wireless.Business;
 	using MelreVex.Wireless.Client;
 	using MelreVex.Wireless.Business2.ServicePlanManagements;
-	using MelreVex.Wireless.Client.ViewModels;
 	using MelreVex.Wireless.UIP.ServicePlanManagements.Processes;
 	using MelreVex.Wireless.UIP.ServicePlanManagements.Processes.Forms;
 
@@ -188,13 +187,13 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 						{
 							// Columns guarded by a permission signature are hidden unless the user
 							// has full access.
-							col.Hidden = (WirelessClient.ApplicationClient.ItemPermission(attrib.PermissionSignature) != ItemPermission.FullAccess);
+							col.Hidden = (WirelessClient.ApplicationClient.ItemPermission(attrib.PermissionSignature) != wscommon.Accessible.FullAccess);
 						}
 					}
 				}
 			}
 
-			allowEdit = ProcessComponentHelper.CanModify(ultraGrid.DataSource);
+			allowEdit = MelreVex.Wireless.UIP.ProcessComponentHelper.CanModify(ultraGrid.DataSource);
 			foreach (UltraGridColumn col in e.Layout.Bands[0].Columns)
 			{
 				// Columns with view settings keep their own ReadOnly rule. Only the remaining
@@ -960,7 +959,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 				ultraToolbarsManager1.Toolbars.Clear();
                 ultraToolbarsManager1.Tools.Clear();
                 // Generate new data 
-                ArrayList actionList = ObjectExplorerHelper.GetObjectActions(DataSource);
+                ArrayList actionList = ObjectExplorerHelper.GetObjectActions(DataSource, null);
 				object o = ListSource;
 				if (o != null)
 				{

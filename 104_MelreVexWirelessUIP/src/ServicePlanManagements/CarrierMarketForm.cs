@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using MelreVex.Wireless.UIP.Misc;
 using MelreVex.Wireless.UIP;
 using BTBW = MelreVex.Wireless;
 using MelreVex.Wireless.UIP.ServicePlanManagements;
@@ -12,12 +11,6 @@ using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Business2;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.UIP.ServicePlanManagements.DialogBox;
-using MelreVex.Wireless.Contract.Business2.ServicePlanManagements;
-using MelreVex.Wireless.Contract.Business2;
-using MelreVex.Wireless.UIP.ServicePlanManagements.UI;
-using MelreVex.Wireless.Shared;
-using ValnoLia.UIP;
-using ValnoLia.UIP.SimpleDictionaryForm;
 
 namespace MelreVex.Wireless.UIP.ServicePlanManagements {
     /// <summary>

@@ -8,7 +8,6 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
     using System.Collections.Generic;
 
     using MelreVex.Wireless.Business2;
-    using MelreVex.Wireless.Business2.Objects;
     using MelreVex.Wireless.Business2.ServicePlanManagements;
     
     using MelreVex.Wireless.Client;

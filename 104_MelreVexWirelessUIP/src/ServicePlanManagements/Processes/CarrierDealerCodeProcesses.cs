@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Applications.Client;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.UIP.ServicePlanManagements.Processes.Forms;
 
