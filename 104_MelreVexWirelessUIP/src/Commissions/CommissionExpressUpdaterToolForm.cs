@@ -14,7 +14,6 @@ using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Contracts;
 using MelreVex.Wireless.Contracts.CommissionTools;
 using MelreVex.Wireless.Service.Facade.Interfaces;
-using MelreVex.Wireless.UIP.Dictionaries.DictionaryHelpers;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.Misc;

@@ -222,7 +222,7 @@ namespace WirelessClient.Manage.Commissions
 		{
             MelreVex.Wireless.Contracts.CommissionTools.GetCommissionInputMsg input = new MelreVex.Wireless.Contracts.CommissionTools.GetCommissionInputMsg();
             input.LineNumberIDSpecified = true;
-            input.LineNumberID = linenumber;
+            input.LineNumberID = checked((int)linenumber);
             // The search is filtered by line number only; LineNumberIDSpecified must be true or
             // the filter value is not taken into account.
             using (DataSet ds = MelreVex.Wireless.Business2.ServicePlanManagements.ServicePlanManager.Instance.SearchCommissions(input))

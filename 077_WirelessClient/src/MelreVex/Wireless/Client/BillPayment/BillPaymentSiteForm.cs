@@ -40,6 +40,7 @@ namespace MelreVex.Wireless.Client.BillPayment
 		private System.Windows.Forms.Panel pnlControl;
 		private System.Windows.Forms.Button btnAutoFill;
 		private System.Windows.Forms.Timer timer1;
+		private QUAVIRA.SimpleWebBrowser.SimpleWebBrowser simpleWebBrowser1;
 		#endregion
 
 		private System.ComponentModel.IContainer components;
@@ -55,7 +56,7 @@ namespace MelreVex.Wireless.Client.BillPayment
 			this.Signature = "M010A007";
 			// When access is denied the constructor returns before InitializeComponent, so the
 			// form has no browser and never navigates.
-			if (this.isAccessAllowed() != MelreVex.Wireless.Client.wscommon.Accessible.Yes) 
+			if (this.isAccessAllowed() != global::wscommon.Accessible.Yes) 
 			{
 				return;
 			}
