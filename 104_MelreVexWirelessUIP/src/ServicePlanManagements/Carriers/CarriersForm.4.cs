@@ -13,14 +13,11 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
 
 using MelreVex.Wireless;
-using MelreVex.Wireless.Business2.ContractProceeds;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Collections;
 using MelreVex.Wireless.Client;
 
-using MelreVex.Wireless.Presentation.DataValidation;
 using MelreVex.Wireless.UIP.ServicePlanManagements.Processes;
-using MelreVex.Wireless.UIP.Dialogs;
 using MelreVex.DataValidation.Carrier.Entities;
 using WirelessClient;
 namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers

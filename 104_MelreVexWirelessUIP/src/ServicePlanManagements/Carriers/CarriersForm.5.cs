@@ -38,16 +38,10 @@ using System.IO;
 using System.Linq;
 using MelreVex.Collections;
 using MelreVex.Wireless.Business2;
-using MelreVex.Wireless.Business2.Interfaces;
-using MelreVex.Wireless.Business2.ChargeManagementsLib.Repair;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
-using MelreVex.Wireless.Business2.DispatchingLib;
-using MelreVex.Wireless.Business2.ServiceManagements;
 using WirelessClient;
-using WirelessCommon = MelreVex.Wireless.Business2.Common;
 using WirelessSystemDomain = MelreVex.Wireless.Client.WirelessSystemDomain;
 using MelreVex.Wireless.Data;
-using MelreVex.Documents.Interfaces;
 using wscon = MelreVex.Collections.ObjectBindingList;
 using MelreVex.Wireless.Client.Common;
 using MelreVex.Wireless.Client;
@@ -62,7 +56,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
-using File = MelreVex.Wireless.Business2.File;
 
 
 namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
