@@ -425,7 +425,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
             // 
             this.ultraToolbarsManager1.DesignerFlags = 1;
             this.ultraToolbarsManager1.DockWithinContainer = this;
-            this.ultraToolbarsManager1.DockWithinContainerBaseType = typeof(ValnoLia.Documents.UI.ClientApi.WirelessBaseForm);
+            this.ultraToolbarsManager1.DockWithinContainerBaseType = typeof(WirelessClient.WirelessBaseForm);
             this.ultraToolbarsManager1.ImageListSmall = this._ilToolBar;
             this.ultraToolbarsManager1.MdiMergeable = false;
             this.ultraToolbarsManager1.MiniToolbar.ToolRowCount = 3;
