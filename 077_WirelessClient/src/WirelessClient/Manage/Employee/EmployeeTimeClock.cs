@@ -24,7 +24,7 @@ public static void Application_Idle(object sender, EventArgs e)
 			if (EmployeeStatus.LoginSuccess == employeeStatusCurrent)
 			{
 				Application.Idle -= Application_Idle;
-				if (Config.GetConfigurationParameter("Administration.IsForceClockIn"))
+				if ((bool)Config.GetConfigurationParameter("Administration.IsForceClockIn"))
 				{
 					AutoClockIn(ApplicationClient.Instance.MyPermissionManager.DEFAULT_STORE, 0);
 				}
