@@ -1,6 +1,6 @@
 using Infragistics.Win.UltraWinEditors;
 using WirelessClient;
-using wireless.client.common;
+using UserAccessControl = wscommon.UserAccessControl;
 using wscommon;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 

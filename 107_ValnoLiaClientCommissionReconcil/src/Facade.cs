@@ -21,7 +21,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
             }
             catch (Exception ex)
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
             }
         }
 
@@ -42,7 +42,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
             }
             catch (Exception ex)
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
             }
         }
     }

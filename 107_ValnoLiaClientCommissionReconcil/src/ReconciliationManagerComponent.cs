@@ -1,4 +1,3 @@
-using ValnoLia.Client.Exchange;
 using ValnoLia.Client.CommissionReconciliationManager;
 
 namespace ValnoLia.Client.CommissionReconciliationManager

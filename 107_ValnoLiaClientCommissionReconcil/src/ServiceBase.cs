@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Wireless.Core;
 
 namespace ValnoLia.Client.CommissionReconciliationManager
 {

@@ -81,7 +81,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
             }
             catch (Exception ex)
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);                
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);                
             }
         }
 
@@ -100,7 +100,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
             }
             catch (Exception ex)
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);//something strange, catch it!
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);//something strange, catch it!
             }
         }
         

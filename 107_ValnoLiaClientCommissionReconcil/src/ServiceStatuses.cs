@@ -29,6 +29,10 @@ namespace ValnoLia.Client.CommissionReconciliationManager
         /// Service is not checked, avaliable in combination with other
         /// </summary>
         Unchecked = 0x10,
+        /// <summary>
+        /// No extra flag; combined with Enable or Disable
+        /// </summary>
+        Normal = 0x00,
     }
     
     /// <summary>

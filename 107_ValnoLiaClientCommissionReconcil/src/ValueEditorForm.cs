@@ -14,7 +14,6 @@ using Infragistics.Win.UltraWinGrid;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.Documents.UI.Activities;
 
 namespace ValnoLia.Client.CommissionReconciliationManager
 {

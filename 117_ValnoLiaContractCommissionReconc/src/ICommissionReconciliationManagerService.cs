@@ -2,8 +2,6 @@ using System;
 
 using System.ServiceModel;
 
-using ValnoLia.Contract.Common;
-using ValnoLia.Contract.CommissionReconciliation;
 
 namespace ValnoLia.Contract.CommissionReconciliationManager
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 
-using ValnoLia.Contract.CommissionReconciliation;
 
 namespace ValnoLia.Contract.CommissionReconciliationManager
 {

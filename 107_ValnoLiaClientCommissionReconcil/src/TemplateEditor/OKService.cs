@@ -60,7 +60,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager.TemplateEditor
 						highlighter.Highlight(errorListForm.SelectedError, true);
 					else
 					{
-						foreach (ValnoLia.Documents.UI.Core.ErrorInfo error in result)
+						foreach (ErrorInfo error in result)
 							highlighter.Highlight(error, false);
 						highlighter.Highlight(result[0], true);
 					}

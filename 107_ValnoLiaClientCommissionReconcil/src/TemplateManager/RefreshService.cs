@@ -179,7 +179,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager.TemplateManager
                 bool wasAdded = false;
                 // Adds each carrier only once, keyed by CarrierId; the name comes from its first
                 // template in the list.
-                foreach (var obj in Manager.comboFilter.Items)
+                foreach (Infragistics.Win.ValueListItem obj in Manager.comboFilter.Items)
                 {
                     if ((int)obj.DataValue == templ.CarrierId)
                     {
