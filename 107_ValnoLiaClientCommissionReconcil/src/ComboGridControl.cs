@@ -182,7 +182,11 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 		public void BindToSource(object source, object target, string member)
 		{
 			DataSource = source;
-			DataBindings.Add(new Binding("SelectedRecords", target, member, true, DataSourceUpdateMode.OnPropertyChanged));
+			// No key checked goes back as null, the request's "no filter".
+			Binding binding = new Binding("SelectedRecords", target, member, true, DataSourceUpdateMode.OnPropertyChanged);
+			binding.NullValue = string.Empty;
+			binding.DataSourceNullValue = null;
+			DataBindings.Add(binding);
 		}
 
 		/// <summary>
@@ -191,6 +195,12 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 		/// </summary>
 		public void Rebuild()
 		{
+			// The bound value may have been changed in code (the request raises no change
+			// events), so it is read again first.
+			Binding binding = DataBindings["SelectedRecords"];
+			if (binding != null)
+				binding.ReadValue();
+
 			_filling = true;
 			try
 			{
