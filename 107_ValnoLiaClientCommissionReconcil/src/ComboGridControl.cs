@@ -184,8 +184,11 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 			DataSource = source;
 			// No key checked goes back as null, the request's "no filter".
 			Binding binding = new Binding("SelectedRecords", target, member, true, DataSourceUpdateMode.OnPropertyChanged);
-			binding.NullValue = string.Empty;
-			binding.DataSourceNullValue = null;
+			binding.Parse += delegate(object sender, ConvertEventArgs e)
+			{
+				if (string.IsNullOrEmpty(e.Value as string))
+					e.Value = null;
+			};
 			DataBindings.Add(binding);
 		}
 

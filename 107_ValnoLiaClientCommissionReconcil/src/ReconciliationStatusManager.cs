@@ -80,6 +80,12 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 				ReconciliationStatus status = GetStatus(response);
 				bool changed = _lastStatus != status;
 				_lastStatus = status;
+				lock (_sync)
+				{
+					// Uninitialise may have run (the form closed) while the server answered.
+					if (_timer == null)
+						return;
+				}
 				if (changed || status == ReconciliationStatus.Running || status == ReconciliationStatus.Cancelling)
 					OnStatusChanged(status, response);
 			}
