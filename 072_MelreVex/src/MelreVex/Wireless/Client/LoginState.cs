@@ -9,6 +9,8 @@ namespace MelreVex.Wireless.Client
         Logoff = 2,
         BeginLogin = 3,
         Success = Login,
+        /// <summary>Logged in with a store chosen (SetDefaultStoreScreen): the logged-in state.</summary>
+        LoginStoreSet = Login,
         Initialized = Login,
         OffLine = Logoff
     }
