@@ -210,6 +210,13 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>The embeddable editor a grid column that edits with this control uses.</summary>
         EmbeddableEditorBase IProvidesEmbeddableEditor.Editor => editor ?? (editor = new DateTimeEditor());
 
+        /// <summary>Opens the calendar, as Alt+Down on the focused control does.</summary>
+        public void DropDown()
+        {
+            Focus();
+            SendKeys.Send("%{DOWN}");
+        }
+
         public event CancelEventHandler BeforeDropDown;
         public event EventHandler AfterDropDown;
         public event EventHandler AfterCloseUp;
