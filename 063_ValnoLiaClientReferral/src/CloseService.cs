@@ -41,7 +41,7 @@ namespace ValnoLia.Client.Referral
       Screen.gridReferrals.UpdateData();
 
       if (Document.IsChanged)
-        switch (MessageBox.Show(Properties.Resources.ExitConfirmation, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+        switch (MessageBox.Show(Properties.Resources.ExitConfirmation, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
         {
           case DialogResult.Yes:
             // This close is cancelled and SaveClose calls Close again; after AcceptChanges that

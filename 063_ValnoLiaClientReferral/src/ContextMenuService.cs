@@ -4,11 +4,11 @@ namespace ValnoLia.Client.Referral
 {
   internal class ContextMenuService : ReferralServiceBase
   {
-    private Documents.UI.Core.GridHelper _helper;
+    private ValnoLia.Documents.UI.Core.GridHelper _helper;
 
     protected override void OnInitialized()
     {
-      _helper = new Documents.UI.Core.GridHelper(Screen.gridReferrals);
+      _helper = new ValnoLia.Documents.UI.Core.GridHelper(Screen.gridReferrals);
       Screen.gridReferrals.MouseDown += Grid_MouseDown;
     }
 

@@ -8,11 +8,11 @@ namespace ValnoLia.Client.Referral
 {
   internal class DeleteService : ReferralServiceBase
   {
-    private Documents.UI.Core.GridHelper _helper;
+    private ValnoLia.Documents.UI.Core.GridHelper _helper;
 
     protected override void OnInitialized()
     {
-      _helper = new Documents.UI.Core.GridHelper(Screen.gridReferrals);
+      _helper = new ValnoLia.Documents.UI.Core.GridHelper(Screen.gridReferrals);
       Screen.gridReferrals.AfterSelectChange += Grid_AfterSelectChange;
       Screen.gridReferrals.AfterCellActivate += Grid_AfterCellActivate;
     }
@@ -27,11 +27,11 @@ namespace ValnoLia.Client.Referral
       // Locked referrals can never be deleted here; the user is told and nothing changes.
       if (referral.IsLocked)
       {
-        MessageBox.Show(Properties.Resources.NoDeletion, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(Properties.Resources.NoDeletion, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         return;
       }
 
-      if (MessageBox.Show(Properties.Resources.DeletionPrompt, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+      if (MessageBox.Show(Properties.Resources.DeletionPrompt, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         return;
 
       // The referral is recorded before its row goes, so the save can send the deletion;

@@ -6,11 +6,11 @@ namespace ValnoLia.Client.Referral
 {
   internal class EditService : ReferralServiceBase
   {
-    private Documents.UI.Core.GridHelper _helper;
+    private ValnoLia.Documents.UI.Core.GridHelper _helper;
     
     protected override void OnInitialized()
     {
-      _helper = new Documents.UI.Core.GridHelper(Screen.gridReferrals);
+      _helper = new ValnoLia.Documents.UI.Core.GridHelper(Screen.gridReferrals);
       Screen.gridReferrals.BeforeCellUpdate += Grid_BeforeCellUpdate;
     }
 
@@ -27,7 +27,7 @@ namespace ValnoLia.Client.Referral
 
       ValnoLia.Contract.Referral.Referral referral = currentRow.ListObject as ValnoLia.Contract.Referral.Referral;
       if (referral.IsLocked)
-        if (MessageBox.Show(Properties.Resources.EditionPrompt, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(Properties.Resources.EditionPrompt, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
           e.Cancel = true;
         else
           e.Cancel = false;

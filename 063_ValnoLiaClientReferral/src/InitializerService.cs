@@ -36,9 +36,9 @@ namespace ValnoLia.Client.Referral
       }
       catch (Exception ex)
       {
-        MessageBox.Show(Screen, Properties.Resources.ErrorLoadReferrals, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(Screen, Properties.Resources.ErrorLoadReferrals, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         //Log the exception
-        Documents.UI.WorkspaceCore.HandleException(ex);
+        ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
         Screen.tableLayoutProgress.Visible = false;
       }
     }

@@ -22,12 +22,12 @@ namespace ValnoLia.Client.Referral
         Screen.Document.AcceptChanges();
         Services["SetupSource"].Invoke();
         Cursor.Current = Cursors.Default;
-        MessageBox.Show(Properties.Resources.SavedOK, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.None);
+        MessageBox.Show(Properties.Resources.SavedOK, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.None);
       }
       catch (MelreVex.Wireless.WirelessException ex)
       {
         Cursor.Current = Cursors.Default;
-        MessageBox.Show(Screen, ex.Message, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        MessageBox.Show(Screen, ex.Message, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
         // Shown, then rethrown so callers can react; SaveClose relies on this to stay open.
         throw;
       }
@@ -38,10 +38,10 @@ namespace ValnoLia.Client.Referral
           throw;
 
         // Catch unforeseen errors
-        MessageBox.Show(Properties.Resources.SaveError, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        MessageBox.Show(Properties.Resources.SaveError, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
         // Other errors are shown and logged but not rethrown, so callers continue as if the save
         // had returned.
-        Documents.UI.WorkspaceCore.HandleException(ex);
+        ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
       }
     }
 

@@ -13,7 +13,7 @@ namespace ValnoLia.Client.CRM
         #region Private Fields
 
         private ServiceCollection _services;
-        private Documents.UI.Core.GridHelper _gridHelper;
+        private ValnoLia.Documents.UI.Core.GridHelper _gridHelper;
 
         #endregion
 
@@ -61,7 +61,7 @@ namespace ValnoLia.Client.CRM
 
         private void CampaignViewerScreen_Load(object sender, EventArgs e)
         {
-            this._gridHelper = new Documents.UI.Core.GridHelper(this.gridCampaigns);
+            this._gridHelper = new ValnoLia.Documents.UI.Core.GridHelper(this.gridCampaigns);
             this._services = new ServiceCollection(this);
             // Subscribe before adding services so their status changes already update the toolbar.
             this._services.ServiceStatusChanged += new System.EventHandler(this.Services_ServiceStatusChanged);

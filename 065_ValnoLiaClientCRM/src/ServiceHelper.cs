@@ -69,7 +69,7 @@ namespace ValnoLia.Client.CRM
             }
             catch (Exception ex) 
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
             }
         }
 
@@ -91,7 +91,7 @@ namespace ValnoLia.Client.CRM
             }
             catch (Exception ex) 
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
             }
         }
 

@@ -32,7 +32,7 @@ namespace ValnoLia.Client.PlanOptionCodes
 			}
 			catch(Exception error)
 			{
-        System.Windows.Forms.MessageBox.Show(Screen, Properties.Resources.ErrorLoadCodes, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        System.Windows.Forms.MessageBox.Show(Screen, Properties.Resources.ErrorLoadCodes, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         ValnoLia.Documents.UI.WorkspaceCore.HandleException(error);
         Screen.tableLayoutProgress.Visible = false;
       }

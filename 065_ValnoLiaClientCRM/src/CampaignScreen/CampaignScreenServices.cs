@@ -124,7 +124,7 @@ namespace ValnoLia.Client.CRM.CampaignScreen
                 }
                 catch (Exception ex)
                 {
-                    Documents.UI.WorkspaceCore.HandleException (ex);
+                    ValnoLia.Documents.UI.WorkspaceCore.HandleException (ex);
                 }
                 finally
                 {
@@ -168,7 +168,7 @@ namespace ValnoLia.Client.CRM.CampaignScreen
             }
             catch (Exception ex)
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
             }
             finally
             {
@@ -236,11 +236,11 @@ namespace ValnoLia.Client.CRM.CampaignScreen
                 }
                 catch { /* Refresh exception'u tetiklenmemesi gerekiyor zaten refresh disable edltiliyor! */ }
 
-                System.Windows.Forms.MessageBox.Show(Properties.Resources.CampaignResumedMessage, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show(Properties.Resources.CampaignResumedMessage, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch(Exception ex)
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
 
                 // Refresh edilerek Campaign statuste düzeltilmesi için invoke ediliyor
                 try
@@ -251,7 +251,7 @@ namespace ValnoLia.Client.CRM.CampaignScreen
                 }
                 catch { /* Refresh exception'u tetiklenmemesi gerekiyor zaten refresh disable edltiliyor! */ }
 
-                System.Windows.Forms.MessageBox.Show(String.Format(Properties.Resources.CampaignResumeErrorMessage, WhiteLabels.Messages.SUPPORT), Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(String.Format(Properties.Resources.CampaignResumeErrorMessage, WhiteLabels.Messages.SUPPORT), ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

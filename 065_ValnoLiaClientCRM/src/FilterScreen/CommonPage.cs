@@ -104,7 +104,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 			}
 			catch (Exception ex)
 			{
-				Documents.UI.WorkspaceCore.HandleException(ex);
+				ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
 			}
 		}
 
@@ -132,7 +132,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 			}
 			catch (Exception ex)
 			{
-				Documents.UI.WorkspaceCore.HandleException(ex);
+				ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
 			}
 		}
 
@@ -225,8 +225,8 @@ namespace ValnoLia.Client.CRM.FilterScreen
 			// components
 			InitializeComponent();
 			OnBeforeButtonPressed += CommonPage_OnBeforeButtonPressed;
-			pictureBoxValidationDOBFrom.Image = Documents.UI.Core.ImageHelper.GetImage16("Scanner_WrongItem").ToBitmap();
-			pictureBoxValidationDOBEnd.Image = Documents.UI.Core.ImageHelper.GetImage16("Scanner_WrongItem").ToBitmap();
+			pictureBoxValidationDOBFrom.Image = ValnoLia.Documents.UI.Core.ImageHelper.GetImage16("Scanner_WrongItem").ToBitmap();
+			pictureBoxValidationDOBEnd.Image = ValnoLia.Documents.UI.Core.ImageHelper.GetImage16("Scanner_WrongItem").ToBitmap();
 		}
 
 		/// <summary>

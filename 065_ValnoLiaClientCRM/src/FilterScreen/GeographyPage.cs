@@ -71,7 +71,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
             }
             catch (System.Exception ex)
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
             }
         }
         public override object GetData()

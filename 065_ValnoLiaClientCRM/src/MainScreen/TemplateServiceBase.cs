@@ -66,7 +66,7 @@ namespace ValnoLia.Client.CRM.MainScreen
                 // Mail-merge templates need Word, so creation is refused before any row is built.
                 if (slip.TemplateType == TemplateTypes.MailMerge && !MicrosoftWordHelper.IsMicrosoftWordInstalled())
                 {
-                    MessageBox.Show(Page, Properties.Resources.WordNotInstalledMessage, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(Page, Properties.Resources.WordNotInstalledMessage, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
 
@@ -117,7 +117,7 @@ namespace ValnoLia.Client.CRM.MainScreen
             }
             catch (Exception ex)
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
             }
         }
 
@@ -180,7 +180,7 @@ namespace ValnoLia.Client.CRM.MainScreen
             // The row's TemplateType is compared as an int against the MailMerge value.
             if (row.TemplateType == (int)TemplateTypes.MailMerge && !MicrosoftWordHelper.IsMicrosoftWordInstalled())
             {
-                MessageBox.Show(Page, Properties.Resources.WordNotInstalledMessage, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Page, Properties.Resources.WordNotInstalledMessage, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -220,7 +220,7 @@ namespace ValnoLia.Client.CRM.MainScreen
             }
             catch (System.Exception ex)
             {
-                Documents.UI.WorkspaceCore.HandleException (ex);
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException (ex);
             }
         }
 
@@ -251,7 +251,7 @@ namespace ValnoLia.Client.CRM.MainScreen
             // opens.
             Int32 objectid = (Int32)_gridHelper.GetRowOnSelection().Cells["ID"].Value;
 
-            if (System.Windows.Forms.MessageBox.Show(Properties.Resources.TemplatePageDeleteTemplateConfirmation, Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (System.Windows.Forms.MessageBox.Show(Properties.Resources.TemplatePageDeleteTemplateConfirmation, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
             CRMManager.DeleteTemplate(objectid);
@@ -263,7 +263,7 @@ namespace ValnoLia.Client.CRM.MainScreen
             }
             catch (System.Exception ex)
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
             }
         }
 
@@ -357,7 +357,7 @@ namespace ValnoLia.Client.CRM.MainScreen
                 }
                 catch (Exception ex)
                 {
-                    Documents.UI.WorkspaceCore.HandleException (ex);
+                    ValnoLia.Documents.UI.WorkspaceCore.HandleException (ex);
                 }
                 finally
                 {
@@ -397,7 +397,7 @@ namespace ValnoLia.Client.CRM.MainScreen
             }
             catch (Exception ex)
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
             }
             finally
             {

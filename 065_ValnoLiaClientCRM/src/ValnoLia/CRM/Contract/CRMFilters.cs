@@ -91,6 +91,7 @@ namespace ValnoLia.CRM.Contract
             {
                 tableCustomers.InitVars();
             }
+            InitFilterVars();
         }
 
         private void InitClass()
@@ -107,6 +108,7 @@ namespace ValnoLia.CRM.Contract
             Tables.Add(tableExecutionSlip);
             tableCustomers = new CustomersDataTable();
             Tables.Add(tableCustomers);
+            InitFilterTables();
         }
 
         /// <summary>The "Filters" table.</summary>
@@ -823,6 +825,7 @@ namespace ValnoLia.CRM.Contract
                 columnCustomerType = Columns["CustomerType"];
                 columnCreatedBy = Columns["CreatedBy"];
                 columnThumbnail = Columns["Thumbnail"];
+                InitContentVars();
             }
 
             private void InitClass()
@@ -835,6 +838,7 @@ namespace ValnoLia.CRM.Contract
                 Columns.Add(columnCreatedBy);
                 columnThumbnail = new DataColumn("Thumbnail", typeof(string), null, MappingType.Element);
                 Columns.Add(columnThumbnail);
+                InitContentColumns();
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
