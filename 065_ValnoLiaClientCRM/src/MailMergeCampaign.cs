@@ -59,7 +59,7 @@ namespace ValnoLia.Client.CRM
 
                 // These casts throw when the id has no value; the catch below turns that into
                 // Failed.
-                var template = CRMManager.LoadTemplate((Guid)slip.TemplateId);
+                var template = CRMManager.LoadTemplate((int)slip.TemplateId);
                 _document.Template = template;
                 var tempFileName = GetInbondTempFileName();
 
@@ -70,7 +70,7 @@ namespace ValnoLia.Client.CRM
                 // The CSV name is reserved and registered before the export writes to it, so the
                 // sweep can remove it too.
                 var dataFileName = GetCSVTempFilePath();
-                CustomerListExportHelper.DoExport((Guid)slip.FilterId, dataFileName, null, null);
+                CustomerListExportHelper.DoExport((int)slip.FilterId, dataFileName, null, null);
                 MicrosoftWordHelper.DoMailMerge(tempFileName, dataFileName);
 
             }

@@ -129,12 +129,12 @@ namespace ValnoLia.Client.PhoneChooser
             this.phoneData = new PhoneData();
             this.pnlButtons.ClientArea.SuspendLayout();
             this.pnlButtons.SuspendLayout();
-            this.btnStartOver.BeginInit();
-            this.btnNext.BeginInit();
-            this.btnBack.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnStartOver)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnNext)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnBack)).BeginInit();
             this.panelTopRight.ClientArea.SuspendLayout();
             this.panelTopRight.SuspendLayout();
-            this.btnWishList.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnWishList)).BeginInit();
             this.SuspendLayout();
             appearance1.BackColor = Color.FromArgb(90, 128, 162);
             ultraLabel1.Appearance = appearance1;
@@ -255,13 +255,13 @@ namespace ValnoLia.Client.PhoneChooser
             this.pnlButtons.ClientArea.ResumeLayout(false);
             this.pnlButtons.ClientArea.PerformLayout();
             this.pnlButtons.ResumeLayout(false);
-            this.btnStartOver.EndInit();
-            this.btnNext.EndInit();
-            this.btnBack.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnStartOver)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnNext)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnBack)).EndInit();
             this.panelTopRight.ClientArea.ResumeLayout(false);
             this.panelTopRight.ClientArea.PerformLayout();
             this.panelTopRight.ResumeLayout(false);
-            this.btnWishList.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnWishList)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -17,5 +17,26 @@ namespace ValnoLia.Client.PhoneChooser {
         /// 액세사리만 나옴.
         /// </summary>
         Accessories = 2,
+
+        /// <summary>
+        /// A service plan only, with its options; Services names the same mode.
+        /// </summary>
+        ServicePlan = 3,
+        Services = ServicePlan,
+
+        /// <summary>
+        /// The customer brings the phone: plan and accessories, no phone.
+        /// </summary>
+        BYOD = 4,
+
+        /// <summary>
+        /// A plan chosen to pay for a phone.
+        /// </summary>
+        MakePhonePayment = 5,
+
+        /// <summary>
+        /// Choosing for a sales order; the accessories list then depends on its service plan.
+        /// </summary>
+        SalesOrder = 6,
     }
 }

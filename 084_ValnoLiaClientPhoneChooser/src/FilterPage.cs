@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ValnoLia.Modules.Contract.ProductFeatures;
 using MelreVex.Wireless.Business.Entities.Product;
+using BodyStyle = Business.Entities.Product.BodyStyle;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
 using Infragistics.Win;

@@ -167,7 +167,7 @@ namespace ValnoLia.Client.PhoneChooser
             rm.addParameter("IsCustomerPhone", (long)Convert.ToInt16(IsCustomerPhone));
 
             // ServicePlanID is only sent for sales orders.
-            if (CurrentItem.Mode == Mode.SalesOrder)
+            if (CurrentItem.Mode == ChooserMode.SalesOrder)
                 rm.addParameter("ServicePlanID", (long)Convert.ToInt32(this.CurrentItem.ServicePlanID));
 
             rm.addParameter("RETURN_TABLE", "Accessories");

@@ -314,7 +314,7 @@ namespace ValnoLia.Client.PhoneChooser
                 {
                     string path = reportViewer.LocalReport.ReportEmbeddedResource;
                     reportViewer.Reset();
-                    rptDocument = Documents.BaseReportViewer.LocalateReport(path, this);
+                    rptDocument = ValnoLia.Documents.UI.Components.Document.BaseReportViewer.LocalateReport(path, this);
                     rptPageHeader = (XmlElement)rptDocument.DocumentElement.GetElementsByTagName("PageHeader")[0];
 
                     subreports = new Dictionary<string, XmlDocument>();
@@ -335,7 +335,7 @@ namespace ValnoLia.Client.PhoneChooser
                         // ReportName "R", ".rdlc" is dropped, the text is cut at its last '.', and
                         // the result is "ValnoLia.Client.PhoneChooser.PageControls.R.rdlc".
                         XmlDocument xmlDoc =
-                            Documents.BaseReportViewer.LocalateReport(path.Replace(".rdlc", "").Substring(0, path.Replace(".rdlc", "").LastIndexOf('.')) + "." + reportName + ".rdlc", this);
+                            ValnoLia.Documents.UI.Components.Document.BaseReportViewer.LocalateReport(path.Replace(".rdlc", "").Substring(0, path.Replace(".rdlc", "").LastIndexOf('.')) + "." + reportName + ".rdlc", this);
                         // The key is the Subreport element's Name attribute. Two subreports with
                         // the same Name make Add throw, and the catch below reports it.
                         subreports.Add(subReportName, xmlDoc);

@@ -226,7 +226,7 @@ namespace ValnoLia.Client.CRM.CampaignScreen
 
                 // The status is set to Scheduled whatever the current value; the read status is
                 // not used.
-                CRMManager.ChangeCampaignStatus(objectid, WorkflowStatuses.Scheduled);
+                CRMManager.ChangeCampaignStatus(objectid, (int)WorkflowStatuses.Scheduled);
 
                 // Statüs değiştikten sonra yapılan kampanyanın Status'i panelde göstebilmek için RefreshService Invoke edliyoruz
                 try

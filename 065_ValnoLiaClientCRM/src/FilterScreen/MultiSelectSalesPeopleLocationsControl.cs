@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
-using Common = Wireless.Common;
 
 namespace ValnoLia.Client.CRM.FilterScreen
 {
@@ -24,7 +23,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
         /// The root holds continents. Below them come countries, regions, areas, stores, and then
         /// salespeople as leaves.
         /// </summary>
-        private Common.NodeTree<DataRow> _locations = Common.NodeTree<DataRow>.NewTree() as Common.NodeTree<DataRow>;
+        private global::Common.NodeTree<DataRow> _locations = global::Common.NodeTree<DataRow>.NewTree() as global::Common.NodeTree<DataRow>;
 
         #endregion
 
@@ -63,7 +62,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
             _source = document.Tables[table].ParentRelations[0].ParentTable;
 
             // Build tree with the locations hierarchy
-            Common.INode<DataRow> continent = null, country = null, region = null, store = null, currentStore = null;
+            global::Common.INode<DataRow> continent = null, country = null, region = null, store = null, currentStore = null;
 
             // Loop continents
             foreach (DataRow rowContinent in _source.Rows)
@@ -381,14 +380,14 @@ namespace ValnoLia.Client.CRM.FilterScreen
             DataRow row = baseControl.Tag as DataRow;
 
             // Get the relative node form the identified row
-            Common.NodeTree<DataRow> nodeTree = GetThreeNodeForRow(row);
+            global::Common.NodeTree<DataRow> nodeTree = GetThreeNodeForRow(row);
 
             // A row with no tree node has nothing beneath it, so no children are ticked.
             if (nodeTree == null)
                 return result;
 
             // Look for child nodes for the three
-            foreach(Common.NodeTree<DataRow> childNode in nodeTree.AllChildren.Nodes)
+            foreach(global::Common.NodeTree<DataRow> childNode in nodeTree.AllChildren.Nodes)
                 result.Add(GetControlForRow(childNode.Data));
 
             // Return the result
@@ -426,10 +425,10 @@ namespace ValnoLia.Client.CRM.FilterScreen
         /// </summary>
         /// <param name="row">The row</param>
         /// <returns>The three node coresponding for the row</returns>
-        private Common.NodeTree<DataRow> GetThreeNodeForRow(DataRow row)
+        private global::Common.NodeTree<DataRow> GetThreeNodeForRow(DataRow row)
         {
             int id = (Convert.ToString(row["ID"]) + Convert.ToString(row["Name"])).GetHashCode();            
-            foreach (Common.NodeTree<DataRow> node in this._locations.Root.AllChildren.Nodes)
+            foreach (global::Common.NodeTree<DataRow> node in this._locations.Root.AllChildren.Nodes)
             {
                 // The key is built the same way as in GetControlForRow, so a row's tree node and
                 // its control are found by the same value.

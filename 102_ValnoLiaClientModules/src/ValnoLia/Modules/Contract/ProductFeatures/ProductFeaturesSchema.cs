@@ -58,6 +58,7 @@ namespace ValnoLia.Modules.Contract.ProductFeatures
             {
                 tableProductFeatures.InitVars();
             }
+            InitPlanFeaturesVars();
         }
 
         private void InitClass()
@@ -68,6 +69,7 @@ namespace ValnoLia.Modules.Contract.ProductFeatures
             Tables.Add(tableProductFeatureCategories);
             tableProductFeatures = new ProductFeaturesDataTable();
             Tables.Add(tableProductFeatures);
+            InitPlanFeatures();
         }
 
         /// <summary>The "ProductFeatureCategories" table.</summary>
