@@ -286,7 +286,7 @@ namespace ValnoLia.Client.PhoneChooser
                 return pnlManufacturer
                     .ClientArea.Controls.Cast<Control>()
                     .Where(b => ((b as UltraCheckEditor).Checked) && (btnAll != b))
-                    .Select(b => ((WW.Common.Data.WirelessDataSet.BusinessAddressBookRow)(b as UltraCheckEditor).Tag).BAN)
+                    .Select(b => Convert.ToInt32(((WW.Common.Data.WirelessDataSet.BusinessAddressBookRow)(b as UltraCheckEditor).Tag).BAN))
                     .ToArray();
             }
             set
@@ -302,7 +302,7 @@ namespace ValnoLia.Client.PhoneChooser
                 {
                     if (btnAll != b)
                     {
-                        b.Checked = value.Contains(((WW.Common.Data.WirelessDataSet.BusinessAddressBookRow)b.Tag).BAN);
+                        b.Checked = value.Contains(Convert.ToInt32(((WW.Common.Data.WirelessDataSet.BusinessAddressBookRow)b.Tag).BAN));
                     }
                 }
             }

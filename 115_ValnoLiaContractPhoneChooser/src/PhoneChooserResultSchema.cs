@@ -77,6 +77,7 @@ namespace ValnoLia.Contract.PhoneChooser
         {
             private DataColumn columnProductID;
             private DataColumn columnShortDescription;
+            private DataColumn columnManufacturerName;
             private DataColumn columnSalePrice;
             private DataColumn columnProductEditorRetailPrice;
             private DataColumn columnServicePlanID;
@@ -105,6 +106,11 @@ namespace ValnoLia.Contract.PhoneChooser
             public DataColumn ShortDescriptionColumn
             {
                 get { return columnShortDescription; }
+            }
+
+            public DataColumn ManufacturerNameColumn
+            {
+                get { return columnManufacturerName; }
             }
 
             public DataColumn SalePriceColumn
@@ -168,6 +174,7 @@ namespace ValnoLia.Contract.PhoneChooser
             {
                 columnProductID = Columns["ProductID"];
                 columnShortDescription = Columns["ShortDescription"];
+                columnManufacturerName = Columns["ManufacturerName"];
                 columnSalePrice = Columns["SalePrice"];
                 columnProductEditorRetailPrice = Columns["ProductEditorRetailPrice"];
                 columnServicePlanID = Columns["ServicePlanID"];
@@ -181,6 +188,8 @@ namespace ValnoLia.Contract.PhoneChooser
                 Columns.Add(columnProductID);
                 columnShortDescription = new DataColumn("ShortDescription", typeof(string), null, MappingType.Element);
                 Columns.Add(columnShortDescription);
+                columnManufacturerName = new DataColumn("ManufacturerName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnManufacturerName);
                 columnSalePrice = new DataColumn("SalePrice", typeof(decimal), null, MappingType.Element);
                 Columns.Add(columnSalePrice);
                 columnProductEditorRetailPrice = new DataColumn("ProductEditorRetailPrice", typeof(decimal), null, MappingType.Element);
@@ -255,6 +264,27 @@ namespace ValnoLia.Contract.PhoneChooser
             public bool IsShortDescriptionNull()
             {
                 return IsNull(tablePhoneChooserResult.ShortDescriptionColumn);
+            }
+
+            public string ManufacturerName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablePhoneChooserResult.ManufacturerNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ManufacturerName' in table 'PhoneChooserResult' is DBNull.", e);
+                    }
+                }
+                set { this[tablePhoneChooserResult.ManufacturerNameColumn] = value; }
+            }
+
+            public bool IsManufacturerNameNull()
+            {
+                return IsNull(tablePhoneChooserResult.ManufacturerNameColumn);
             }
 
             public decimal SalePrice
