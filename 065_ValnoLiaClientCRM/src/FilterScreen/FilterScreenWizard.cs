@@ -30,7 +30,6 @@ namespace ValnoLia.Client.CRM.FilterScreen
 			AddPage(new ActivatedPhonePage());
 			AddPage(new ProspectUsersPage());
 			AddPage(new FilterPreviewPage());
-			AddPage(new ErrorSavePage());
 		}
 
 		/// <summary>
@@ -39,6 +38,16 @@ namespace ValnoLia.Client.CRM.FilterScreen
 		public void ShowClearButton(bool show)
 		{
 			RunOnFormThread(delegate { buttonClear.Visible = show; });
+		}
+
+		/// <summary>
+		/// Ends the wizard as completed: the filter is saved, so the caller refreshes its list
+		/// (CRMComponent.OpenFilterWizard returns true for DialogResult.OK).
+		/// </summary>
+		public void Complete()
+		{
+			RunOnFormThread(delegate { DialogResult = DialogResult.OK; });
+			((IWizard)this).Close();
 		}
 
 		private void buttonClear_Click(object sender, EventArgs e)
