@@ -1,5 +1,5 @@
 using System;
-using ValnoLia.CRM.Contract;
+using System.Collections.Generic;
 using ValnoLia.Documents.UI;
 
 namespace ValnoLia.Client.CRM.FilterScreen
@@ -40,6 +40,8 @@ namespace ValnoLia.Client.CRM.FilterScreen
 				? new string[] { "Common", "ProspectUsers", "FilterPreview" }
 				: new string[] { "Common", "CarrierScreen", "ActivatedPhone", "FilterPreview" };
 
+			// Each page gets the document once: its SetData binds its controls to it.
+			List<string> initialized = new List<string>();
 			int step = 0;
 			while (true)
 			{
@@ -57,7 +59,11 @@ namespace ValnoLia.Client.CRM.FilterScreen
 
 				// The data goes in before the page is shown, since the preview starts its work
 				// when shown.
-				wizard.SetPageData(key, document);
+				if (!initialized.Contains(key))
+				{
+					wizard.SetPageData(key, document);
+					initialized.Add(key);
+				}
 				wizard.SetActivePage(key);
 
 				switch (wizard.WaitForResponse())
