@@ -1,14 +1,78 @@
 using System;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
 using Microsoft.Win32;
 
 namespace ValnoLia.Client.CRM
 {
 	/// <summary>
 	/// What the mail merge templates need to know about the installed Microsoft Word: whether it
-	/// is there and its major version (the version a template records as EditorVersion).
+	/// is there and its major version (the version a template records as EditorVersion), and
+	/// what the editor needs to show a Word document inside its web browser control.
 	/// </summary>
 	internal static class MicrosoftWordHelper
 	{
+		/// <summary>
+		/// BrowserFlags value that lets a Word document open in place inside a browser window
+		/// rather than in a separate Word window.
+		/// </summary>
+		private const int BrowserFlagsInPlace = unchecked((int)0x80000024);
+
+		/// <summary>
+		/// The class name of the window that shows a Word document's pages.
+		/// </summary>
+		private const string WordDocumentWindowClass = "_WwG";
+
+		private delegate bool EnumWindowsProc(IntPtr hWnd, IntPtr lParam);
+
+		[DllImport("user32.dll")]
+		private static extern bool EnumChildWindows(IntPtr hWndParent, EnumWindowsProc lpEnumFunc, IntPtr lParam);
+
+		[DllImport("user32.dll", CharSet = CharSet.Auto)]
+		private static extern int GetClassName(IntPtr hWnd, StringBuilder lpClassName, int nMaxCount);
+
+		/// <summary>
+		/// Lets the .doc and .docx documents the editor navigates to open in place in its web
+		/// browser: sets BrowserFlags of Word.Document.8 and Word.Document.12 for the current
+		/// user.
+		/// </summary>
+		public static void SetupWordRegistry()
+		{
+			foreach (string progId in new string[] { "Word.Document.8", "Word.Document.12" })
+			{
+				using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Classes\" + progId))
+				{
+					if (key != null)
+						key.SetValue("BrowserFlags", BrowserFlagsInPlace, RegistryValueKind.DWord);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The window that shows the Word document hosted in the given browser control, or
+		/// IntPtr.Zero when there is none.
+		/// </summary>
+		public static IntPtr GetWordDocumentControl(Control browser)
+		{
+			if (browser == null || !browser.IsHandleCreated)
+				return IntPtr.Zero;
+
+			IntPtr found = IntPtr.Zero;
+			StringBuilder className = new StringBuilder(256);
+			EnumChildWindows(browser.Handle, delegate(IntPtr hWnd, IntPtr lParam)
+			{
+				className.Length = 0;
+				GetClassName(hWnd, className, className.Capacity);
+				if (className.ToString() == WordDocumentWindowClass)
+				{
+					found = hWnd;
+					return false;
+				}
+				return true;
+			}, IntPtr.Zero);
+			return found;
+		}
 		/// <summary>
 		/// True when Word is registered (the Word.Application class has a current version).
 		/// </summary>

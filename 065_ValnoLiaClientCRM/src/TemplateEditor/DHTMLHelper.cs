@@ -9,6 +9,8 @@ namespace ValnoLia.Client.CRM.TemplateEditor
 {
 	internal partial class DHTMLHelper
 	{
+        private readonly AxDHTMLEdit _editor;
+
         /// <summary>
         /// Evaluate selected contol
         /// </summary>

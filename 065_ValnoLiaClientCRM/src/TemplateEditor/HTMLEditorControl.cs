@@ -79,6 +79,7 @@ namespace ValnoLia.Client.CRM.TemplateEditor
         private ValnoLia.Client.CRM.TemplateEditor.Editors.HTML.HTMLSyntaxColoringRichEditControl textEditorSource;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor comboEditorFontSizes;
         private Label labelSourceCounter;
+        private AxDHTMLEDLib.AxDHTMLEdit editorControl;
         private SplitContainer splitContainerSource;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor textEditorSubject;
         private UltraToolTipManager toolTipValidation;
@@ -372,7 +373,7 @@ namespace ValnoLia.Client.CRM.TemplateEditor
                 }
 
                 //Захватываем окно контрола и создаем миниатюру
-                System.Drawing.Bitmap img = GDIHelper.CaptureWindow(controlHandle);
+                System.Drawing.Bitmap img = (System.Drawing.Bitmap)GDIHelper.CaptureWindow(controlHandle);
 
                 // The captured window is scaled to a 400 by 300 thumbnail.
                 System.Drawing.Image thumbnail = GDIHelper.MakeThumbnail(img, 400, 300); 

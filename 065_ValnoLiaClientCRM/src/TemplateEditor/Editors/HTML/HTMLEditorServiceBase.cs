@@ -38,7 +38,7 @@ namespace ValnoLia.Client.CRM.TemplateEditor.Editors.HTML
 				// HTML, so idle polling in source mode cannot overwrite toolbar state owned by
 				// source services. A null Editor lets the value through.
 				if (this.Editor != null
-					&& this.Editor.Status != HTMLEditorControl.Statuses.HTML)
+					&& this.Editor.Status != HTMLEditorControl.Statuses.WYSYWIG)
 				{
 					return;
 				}
