@@ -68,6 +68,7 @@ namespace ValnoLia.Client.CRM.TemplateEditor
         private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _TemplateEditorControlBase_Toolbars_Dock_Area_Right;
         private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _TemplateEditorControlBase_Toolbars_Dock_Area_Top;
         private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _TemplateEditorControlBase_Toolbars_Dock_Area_Bottom;
+        private AxSHDocVw.AxWebBrowser webBrowser;
 
         #endregion
 
