@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ValnoLia.Modules.Contract.ProductFeatures;
 using MelreVex.Wireless.Business.Entities.Product;
+using BodyStyle = Business.Entities.Product.BodyStyle;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
 using Infragistics.Win;
@@ -285,7 +286,7 @@ namespace ValnoLia.Client.PhoneChooser
                 return pnlManufacturer
                     .ClientArea.Controls.Cast<Control>()
                     .Where(b => ((b as UltraCheckEditor).Checked) && (btnAll != b))
-                    .Select(b => ((WW.Common.Data.WirelessDataSet.BusinessAddressBookRow)(b as UltraCheckEditor).Tag).BAN)
+                    .Select(b => Convert.ToInt32(((WW.Common.Data.WirelessDataSet.BusinessAddressBookRow)(b as UltraCheckEditor).Tag).BAN))
                     .ToArray();
             }
             set
@@ -301,7 +302,7 @@ namespace ValnoLia.Client.PhoneChooser
                 {
                     if (btnAll != b)
                     {
-                        b.Checked = value.Contains(((WW.Common.Data.WirelessDataSet.BusinessAddressBookRow)b.Tag).BAN);
+                        b.Checked = value.Contains(Convert.ToInt32(((WW.Common.Data.WirelessDataSet.BusinessAddressBookRow)b.Tag).BAN));
                     }
                 }
             }
