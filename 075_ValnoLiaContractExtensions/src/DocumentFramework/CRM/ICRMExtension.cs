@@ -7,14 +7,28 @@ namespace ValnoLia.Contract.Extensions.DocumentFramework.CRM
     {
         ManageCustomerList,
         ManageTemplates,
-        RunCampaign
+        RunCampaign,
+        CampaignCustomerList = ManageCustomerList,
+        CampaignTemplates = ManageTemplates,
+        CampaignRun = RunCampaign
     }
 
+    /// <summary>
+    /// The customers a CRM list or filter takes; the CRM pages index their options by these
+    /// values (all, activated, not activated, prospects).
+    /// </summary>
     public enum CustomerType
     {
-        AllCustomers,
-        ExistingCustomers,
-        Prospects
+        AllCustomers = 0,
+        All = AllCustomers,
+        ExistingCustomers = 1,
+        ActivatedCustomers = ExistingCustomers,
+        Activated = ExistingCustomers,
+        NonActivatedCustomers = 2,
+        NonActivatedCustomer = NonActivatedCustomers,
+        NonActivated = NonActivatedCustomers,
+        Prospects = 3,
+        Prospect = Prospects
     }
 
     public enum FilterScreenLabel
