@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using ValnoLia.Client.Management;
 using ValnoLia.Documents.Client.Management;
 using ValnoLia.Documents.Contract;
 

@@ -10,7 +10,7 @@ namespace ValnoLia.Documents.Client.Common.OpenDocument
     /// Names of the per-step schemas and the open-order service identifier used when opening a
     /// document.
     /// </summary>
-    class OpenDocumentFacade
+    partial class OpenDocumentFacade
     {
         /// <summary>
         /// Each of these strings has to match a schema name exactly, so renaming one breaks the

@@ -5,7 +5,6 @@ using ValnoLia.Document.Base;
 using ValnoLia.Document.Base.Core;
 using ValnoLia.Document.Base.Validation;
 using ValnoLia.Documents.BusinessRules;
-using ClientCommon;
 
 namespace ValnoLia.Documents.Processes.Core
 {

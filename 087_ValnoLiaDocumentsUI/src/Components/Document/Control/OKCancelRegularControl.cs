@@ -2,11 +2,8 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Codes = ValnoLia.Documents.UI.Services;
-using Data = ValnoLia.Documents.UI.DataModel;
 using Infra = Infragistics.Win;
 using Controls = ValnoLia.Documents.UI.Controls;
-using Common = ValnoLia.Documents.UI.Common;
 
 namespace ValnoLia.Documents.UI.Components.Document.Control
 {
