@@ -72,7 +72,21 @@ namespace ValnoLia.Documents.Processes
         /// </summary>
         Sales = SaleShippment,
         Sales_Return = SaleReturn,
-        TradeIn = 40
+        TradeIn = 40,
+        /// <summary>
+        /// Other names of the purchase order, store transfer and return steps, as the document
+        /// grids and viewers use them.
+        /// </summary>
+        PurchaseOrderOrdering = Ordering,
+        PurchaseOrderApproving = Approving,
+        PurchaseOrderReceiving = Receiving,
+        PurchaseOrderInventoryBilling = Billing,
+        STRequest = ST_Request,
+        STApproval = ST_Approval,
+        STShipping = ST_Shipping,
+        STReceiving = ST_Receiving,
+        StoreTransferInvReceiving = ST_Receiving,
+        RTVShipping = ReturnShipping
     }
 }
 

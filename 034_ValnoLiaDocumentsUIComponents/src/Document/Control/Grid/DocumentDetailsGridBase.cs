@@ -3,7 +3,7 @@ using System.ComponentModel;
 
 namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 {
-    public class DocumentDetailsGridBase : DetailsGridBase
+    public partial class DocumentDetailsGridBase : DetailsGridBase
     {
         public WirelessDocumentViewerBase WirelessViewer
         {

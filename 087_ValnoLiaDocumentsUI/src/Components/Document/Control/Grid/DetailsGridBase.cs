@@ -228,7 +228,21 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             catch { }
         }
 
-        public enum ColumnFormat { String, Integer, Money, Percent, Bool, Date, Custom }
+        public enum ColumnFormat
+        {
+            String, Integer, Money, Percent, Bool, Date, Custom,
+            /// <summary>Numbers with two decimals.</summary>
+            Decimal,
+            /// <summary>Numbers with one decimal.</summary>
+            Decimal_1_Decimals,
+            /// <summary>A date without its time.</summary>
+            DateShort,
+            /// <summary>A value chosen from a list (the caller sets the column's value list).</summary>
+            Dictionary,
+            /// <summary>Other names the grids use for the formats above.</summary>
+            Text = String, GeneralString = String, General = String, Default = String, None = String,
+            Int = Integer, Currency = Money, Boolean = Bool, CheckBox = Bool, ShortDate = DateShort, List = Dictionary
+        }
         /// <summary>
         /// String leaves the column's format untouched, so a column switched from another format
         /// keeps its earlier mask and format.
@@ -275,6 +289,29 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     catch { }
                     Column.CellDisplayStyle = CellDisplayStyle.PlainText;
                     Column.Style = ColumnStyle.Date;
+                    break;
+                case ColumnFormat.Decimal:
+                    Column.Format = "#,##0.00";
+                    Column.MaskInput = "nnnnnnn.nn";
+                    Column.CellDisplayStyle = CellDisplayStyle.FormattedText;
+                    Column.CellAppearance.TextHAlign = HAlign.Right;
+                    break;
+                case ColumnFormat.Decimal_1_Decimals:
+                    Column.Format = "#,##0.0";
+                    Column.MaskInput = "nnnnnnn.n";
+                    Column.CellDisplayStyle = CellDisplayStyle.FormattedText;
+                    Column.CellAppearance.TextHAlign = HAlign.Right;
+                    break;
+                case ColumnFormat.DateShort:
+                    try { if (!Column.IsBound) Column.DataType = Type.GetType("System.DateTime"); }
+                    catch { }
+                    Column.Format = "d";
+                    Column.CellDisplayStyle = CellDisplayStyle.FormattedText;
+                    Column.Style = ColumnStyle.Date;
+                    break;
+                case ColumnFormat.Dictionary:
+                    // The caller binds the column's ValueList; only the drop-down style is set.
+                    Column.Style = ColumnStyle.DropDownList;
                     break;
             }
 
