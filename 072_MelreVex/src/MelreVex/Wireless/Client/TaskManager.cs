@@ -61,6 +61,9 @@ namespace MelreVex.Wireless.Client
             // Adding a customer goes through the accounts manager: its CreateNew opens the customer
             // screen for a new customer and reports the saved one through Selected.
             _templateFormList[TemplateFormType.AddNewCustomer] = new TemplateFormInfo("ClientLibrary", "WirelessClient.Manage.Accounts.AccountsManager");
+            // Viewing or adding a customer from the invoicing customer chooser goes through the
+            // accounts manager too (TryToSearch "Search By Id|..." to open one, CreateNew to add).
+            _templateFormList[TemplateFormType.CustomerEditPage] = new TemplateFormInfo("ClientLibrary", "WirelessClient.Manage.Accounts.AccountsManager");
 
             _templateFormList[TemplateFormType.BillPaymentHistory] = new TemplateFormInfo("ClientLibrary", "WirelessClient.Manage.BillPayment.BillPaymentHistory");
             _templateFormList[TemplateFormType.BillPaymentSite] = new TemplateFormInfo("ClientLibrary", "MelreVex.Wireless.Client.BillPayment.BillPaymentSiteForm");

@@ -16,6 +16,7 @@ namespace MelreVex.Wireless.Client
 		PrePaidEPin				= 9,
 		LoginScreen				= 10,
 		AddNewCustomer			= 11,
+		CustomerEditPage		= 12,
 
 		// Other names the callers use for the forms above.
 		Sales_OpenCashRegister = CashRegisterOpen,
