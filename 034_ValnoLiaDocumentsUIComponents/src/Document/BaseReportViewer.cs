@@ -206,7 +206,7 @@ namespace ValnoLia.Documents.UI.Components.Document
 
         private void repViwer_RenderingComplete(object sender, RenderingCompleteEventArgs e)
         {
-            FinishGenerated();
+            FinishReport();
         }
 
         private void exportDDB_DropDownItemClicked(object sender, System.Windows.Forms.ToolStripItemClickedEventArgs e)
@@ -321,7 +321,7 @@ namespace ValnoLia.Documents.UI.Components.Document
         {
             if (this.CheckStoresPermission() && this.CheckControls())
             {
-                this.GenerateReport();
+                this.GetReport();
             }
         }
 
@@ -529,7 +529,7 @@ namespace ValnoLia.Documents.UI.Components.Document
             if (this.MainTable != string.Empty && this.dataset.Tables[this.MainTable].Rows.Count == 0)
             {
                 this.repViwer.Clear();
-                this.FinishGenerated();
+                this.FinishReport();
                 this.ShowNoData();
                 return;
             }
@@ -1450,13 +1450,13 @@ namespace ValnoLia.Documents.UI.Components.Document
                 finally
                 {
                     ApplicationClient.Instance.Invoke(new Action(() => { this.Cursor = Cursors.Default; }));
-                    this.FinishGenerated();
+                    this.FinishReport();
                 }
             }
             else
             {
                 this.Cursor = Cursors.Default;
-                this.FinishGenerated();
+                this.FinishReport();
             }
         }
 

@@ -75,10 +75,11 @@ namespace ValnoLia.Documents.UI.Components.Document.Forms
                 // Rows are added in the data source's column order: ProductID, Description,
                 // Quantity, Cost.
                 if (Document is CommodityWirelessDocument)
+                {
                     foreach (CommodityWirelessDetail detail in (Document as CommodityWirelessDocument).Details)
                         if (detail.IsEOL)
                             dataSource.Rows.Add(detail.ProductID, detail.ShortDescription, detail.Quantity, detail.Cost);
-
+                }
                 else if (Document is ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)
                     foreach (ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDetail detail in (Document as ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument).Details)
                         if (detail.IsEOL)

@@ -177,7 +177,7 @@ namespace ValnoLia.Documents.Contract.SelectDocuments
                 this.Rows.Add(row);
             }
 
-            public CommonDocumentRow AddCommonDocumentRow(string DocumentTypeId, string DocumentNumber, string ID)
+            public CommonDocumentRow AddCommonDocumentRow(int DocumentTypeId, string DocumentNumber, string ID)
             {
                 CommonDocumentRow rowCommonDocumentRow = (CommonDocumentRow)this.NewRow();
                 object[] columnValuesArray = new object[] { DocumentTypeId, DocumentNumber, ID };
@@ -207,7 +207,7 @@ namespace ValnoLia.Documents.Contract.SelectDocuments
 
             private void InitClass()
             {
-                this.columnDocumentTypeId = new DataColumn("DocumentTypeId", typeof(string), null, MappingType.Element);
+                this.columnDocumentTypeId = new DataColumn("DocumentTypeId", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnDocumentTypeId);
                 this.columnDocumentNumber = new DataColumn("DocumentNumber", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDocumentNumber);
@@ -256,13 +256,13 @@ namespace ValnoLia.Documents.Contract.SelectDocuments
                 this.tableCommonDocument = (CommonDocumentDataTable)this.Table;
             }
 
-            public string DocumentTypeId
+            public int DocumentTypeId
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableCommonDocument.DocumentTypeIdColumn];
+                        return (int)this[this.tableCommonDocument.DocumentTypeIdColumn];
                     }
                     catch (InvalidCastException e)
                     {
