@@ -20,18 +20,11 @@ using WirelessClient;
 using WirelessClient.Manage.Inventory;
 using MelreVex.Business;
 using MelreVex.Wireless.Client;
-using MelreVex.UI.CommonUtilities;
-using MelreVex.Wireless.Client.Manage.Inventory.SerialInventoryScanner;
 using ValnoLia.SerialInventoryScanner.Contract;
 using ValnoLia.Documents.SerialInventoryScanner;
-using MelreVex.Wireless.Client.Security.Permission;
-using MelreVex.Wireless.Client.Lib.Adapter;
 using wireless = MelreVex.Wireless.Service.Facade;
 
 using ValnoLia.ProductCatalogService;
-using MelreVex.Wireless.Wraper.v2108;
-using ValnoLia.ProductCatalog.Client;
-using ValnoLia.Common.Business.v2108;
 
 namespace ValnoLia.Documents.SerialInventoryScanner
 {
@@ -298,7 +291,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             string msg = ResManager.GetString(ResourceMessage.InvalidSerialEntered);
             if (!bAlreadyMsgBox)
                 MessageBox.Show(msg,
-                ResManager.GetString(ResourcesFactory.WarningCaption), MessageBoxButtons.OK,
+                ResManager.GetString(ResourceMessage.WarningCaption), MessageBoxButtons.OK,
                 MessageBoxIcon.Asterisk);
 
             // The flag is reset on every path, so only the next message after a suppression is
@@ -581,7 +574,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 {
                     if (IsSerialWrong("Serial", row))
                     {
-                        MessageBox.Show(ResManager.GetString(ResourceMessage.InvalidSerialEnteredConfirmation), ResManager.GetString(ResourcesFactory.WarningCaption));
+                        MessageBox.Show(ResManager.GetString(ResourceMessage.InvalidSerialEnteredConfirmation), ResManager.GetString(ResourceMessage.WarningCaption));
                         lastError = true;
                         return;
                     }
@@ -600,7 +593,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 if (row.Cells["Serial"].Value.ToString().Length == 0)
                 {
                     MessageBox.Show(ResManager.GetString(ResourceMessage.EmptySerialMessage),
-                        ResManager.GetString(ResourcesFactory.WarningCaption), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        ResManager.GetString(ResourceMessage.WarningCaption), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     row.Cells["Serial"].Selected = true;
                     lastError = true;
@@ -612,7 +605,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                     IsSerialWrong("Serial4", row))
                 {
                     MessageBox.Show(ResManager.GetString(ResourceMessage.InvalidSecondarySerialEntered),
-                        ResManager.GetString(ResourcesFactory.WarningCaption), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        ResManager.GetString(ResourceMessage.WarningCaption), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     lastError = true;
                     return;
                 }
@@ -630,7 +623,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                                         new object[] { 
                                             nSerialCount, 
                                             screen.Grid.Rows.Count }), 
-                                    ResManager.GetString(ResourcesFactory.WarningCaption),
+                                    ResManager.GetString(ResourceMessage.WarningCaption),
                                         MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                     return;
             }
@@ -801,7 +794,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                             // entry.
                             bAlreadyMsgBox = true;
                             string msg = ResManager.GetString(ResourceMessage.SerialNotAllowed);
-                            MessageBox.Show(msg, ResManager.GetString(ResourcesFactory.WarningCaption));
+                            MessageBox.Show(msg, ResManager.GetString(ResourceMessage.WarningCaption));
 
                             ApplySerialState(cell, SerialState.Unallowed);
                             stayOnCurrentCell = true;
@@ -872,7 +865,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                         }
                         else
                         {
-                            MessageBox.Show(ResManager.GetString(ResourceMessage.SerialNotAllowed), ResManager.GetString(ResourcesFactory.WarningCaption));
+                            MessageBox.Show(ResManager.GetString(ResourceMessage.SerialNotAllowed), ResManager.GetString(ResourceMessage.WarningCaption));
                             bAlreadyMsgBox = true;
                             // An optional column that fails the availability check keeps its
                             // earlier state. The check at the end of this method then cancels the
