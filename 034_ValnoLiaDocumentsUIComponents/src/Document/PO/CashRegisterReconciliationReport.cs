@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using WirelessClient;
 using wscommon;
-using wslib;
 using MelreVex.Wireless.UIP.Locations;
 using Infragistics.Win.UltraWinExplorerBar;
 using Microsoft.Reporting.WinForms;

@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using wscommon;
-using wsusermanager;
 using WirelessClient;
 using ValnoLia.Documents.UI.Components.Document.Control;
 using System.Windows.Forms;

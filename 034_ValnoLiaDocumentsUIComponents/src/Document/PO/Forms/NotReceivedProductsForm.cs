@@ -76,7 +76,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO.Forms
 
                 // The Cost column is hidden when this permission check returns true and shown
                 // otherwise.
-                DetailsGridBase.GetColumnByKey(gridProducts, "Cost").Hidden = WirelessClient.ApplicationClient.ItemPermission("M026A002S001F001") ? true : false;
+                DetailsGridBase.GetColumnByKey(gridProducts, "Cost").Hidden = WirelessClient.ApplicationClient.ItemPermission("M026A002S001F001") != wscommon.Accessible.AccessAllowed;
             }
             catch { }
             finally

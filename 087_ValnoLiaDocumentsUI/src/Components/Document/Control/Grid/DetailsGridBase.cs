@@ -432,7 +432,17 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             Column.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.OnRowActivate;
         }
 
-        public enum ValueListType { Combobox, Edit, TextOnly }
+        public enum ValueListType
+        {
+            Combobox, Edit, TextOnly,
+            /// <summary>Other names the grids use: a drop-down list to pick from.</summary>
+            Both = Combobox, BorderedListWithEdit = Combobox, Regular = Combobox, Standard = Combobox,
+            /// <summary>Other names the grids use: typed text, shown through the list.</summary>
+            EditOnly = Edit,
+            /// <summary>Other names the grids use: the list only translates the shown value.</summary>
+            NoEdit = TextOnly, DictionaryValueDisplay = TextOnly, Format = TextOnly, Context = TextOnly,
+            Images = TextOnly, Clipped = TextOnly, NoClippedEmpty = TextOnly
+        }
         public void SetColumnValueList(UltraGridColumn Column, string ValueListKey, ValueListType ValueType)
         {
             if (Column == null) return;
