@@ -21,6 +21,7 @@ namespace ValnoLia.Documents.UI.Components.Document
     using MelreVex.Wireless.Client;
 
     using WireConstaints = wscommon.ApplicationConstants;
+    using DocumentType = ValnoLia.Documents.Client.Management.DocumentType;
 
     public class DocumentFactory
     {

@@ -37,6 +37,7 @@ using ValnoLia.Documents.Processes.ReturnToVendor;
 using ValnoLia.Documents.Processes.StoreTransfer;
 using ValnoLia.Documents.UI.Components.Document.Forms;
 using ValnoLia.Documents.Processes.Invoicing;
+using DocumentType = ValnoLia.Documents.Client.Management.DocumentType;
 
 namespace ValnoLia.Documents.UI.Components.Document
 {

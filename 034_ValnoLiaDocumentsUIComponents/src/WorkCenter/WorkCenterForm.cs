@@ -10,6 +10,7 @@ using ValnoLia.Documents.UI.Components.Document;
 using MelreVex.Wireless.Client;
 using ValnoLia.Documents.UI.Components.WorkCenter.Controls;
 using Infragistics.Win.UltraWinExplorerBar;
+using DocumentType = ValnoLia.Documents.Client.Management.DocumentType;
 
 namespace ValnoLia.Documents.UI.Components.WorkCenter
 {

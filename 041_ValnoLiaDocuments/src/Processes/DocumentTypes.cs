@@ -86,7 +86,35 @@ namespace ValnoLia.Documents.Processes
         STShipping = ST_Shipping,
         STReceiving = ST_Receiving,
         StoreTransferInvReceiving = ST_Receiving,
-        RTVShipping = ReturnShipping
+        RTVShipping = ReturnShipping,
+        /// <summary>
+        /// Document types the document factory creates and signs (purchase, return, repair,
+        /// transfer and adjustment kinds). No caller fixes their numbers; they take the next free
+        /// ones after TradeIn.
+        /// </summary>
+        PurchaseOrder = 41,
+        POCostAdjustment = 42,
+        QuoteFromVendor = 43,
+        VendorQuote = 44,
+        RequestForQuote = 45,
+        ReturnToVendor = 46,
+        ReturnLinkToVendor = 47,
+        Scrap = 48,
+        RMA = 49,
+        ItemsOutForRepair = 50,
+        ItemsUnderRepair = 51,
+        ItemsRepaired = 52,
+        ItemsReplaced = 53,
+        RequestTransferOut = 54,
+        TransferOut = 55,
+        TransferIn = 56,
+        RequestTransferIn = 57,
+        AdjustmentOut = 58,
+        AdjustmentIn = 59,
+        VendorMemo = 60,
+        Order = 61,
+        Quotation = 62,
+        Credit = 63
     }
 }
 
@@ -105,6 +133,13 @@ namespace ValnoLia.Documents
         Open = 2,
         PartialClosed = 3,
         Closed = 4,
-        Voided = 5
+        Voided = 5,
+        /// <summary>
+        /// A document put aside before it is processed; no caller fixes its number, so it takes
+        /// the next free one.
+        /// </summary>
+        OnHold = 6,
+        /// <summary>Other name of Voided.</summary>
+        Void = Voided
     }
 }

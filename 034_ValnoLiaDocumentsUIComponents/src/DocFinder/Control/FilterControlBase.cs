@@ -92,7 +92,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder.Control
 
 				if (HasAllItems)
 				{
-					ComboEditor.Items.Add(-1, Resources.AllWord);
+					ComboEditor.Items.Add(-1, global::ValnoLia.Documents.UI.Properties.Resources.AllWord);
 				}
                 string sig = DocumentFactory.Signature(docType);
                 List<DictionaryItem> items;

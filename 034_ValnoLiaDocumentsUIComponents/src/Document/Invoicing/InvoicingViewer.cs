@@ -24,6 +24,7 @@ using static ValnoLia.Documents.UI.Core.ImageHelper;
 using ValnoLia.Modules.Contract.Customer;
 using SimilarCustomerSchema = ValnoLia.Modules.Contract.Customer.SimilarCustomerSchema;
 using System.ComponentModel;
+using DocumentType = ValnoLia.Documents.Client.Management.DocumentType;
 
 namespace ValnoLia.Documents.UI.Components.Document.Invoicing
 {

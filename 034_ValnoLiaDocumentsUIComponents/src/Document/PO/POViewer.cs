@@ -31,6 +31,7 @@ using ValnoLia.Documents.UI.Dictionaries;
 using ValnoLia.Documents.UI.Forms;
 using Infragistics.Win.UltraWinGrid;
 using wscommon;
+using DocumentType = ValnoLia.Documents.Client.Management.DocumentType;
 
 namespace ValnoLia.Documents.UI.Components.Document.PO
 {

@@ -34,6 +34,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Service.Facade.Interfaces.Contracts;
 using Service.Facade.Interfaces.Contracts.IxvazaRma;
 using wscommon;
+using DocumentType = ValnoLia.Documents.Client.Management.DocumentType;
 
 #endregion
 

@@ -661,7 +661,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Sale {
 						// replaced by a message, so nothing can be ticked.
 						if (!String.IsNullOrEmpty(externalId)
 							&& !externalId.Equals(sellReceiptID.ToString())) {
-							DisableProductsView(Resources.TransactionWasProcessedInPosApplication);
+							DisableProductsView(global::ValnoLia.Documents.UI.Properties.Resources.TransactionWasProcessedInPosApplication);
 						} else {											
 
 							EnableProductsView();

@@ -1316,7 +1316,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 
                     if (newValue > (int)e.Cell.Row.Tag && (int)DocumentTypes.Return == this.Document.DocumentTypeID)
                     {
-                        MessageBox.Show(String.Format(Resources.NumberOfInStockItemsOfProductIsLowerThanEnteredQuantityWords, e.Cell.Row.Cells[LookupColumnKey].Value.ToString()),
+                        MessageBox.Show(String.Format(global::ValnoLia.Documents.UI.Properties.Resources.NumberOfInStockItemsOfProductIsLowerThanEnteredQuantityWords, e.Cell.Row.Cells[LookupColumnKey].Value.ToString()),
                             ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
 
