@@ -324,13 +324,13 @@ namespace ValnoLia.Documents.UI.Components.Document
         }
         #endregion
         #endregion
-        protected virtual void RecursivelySetReadOnly(Control control, bool readOnly)
+        protected virtual void RecursivelySetReadOnly(System.Windows.Forms.Control control, bool readOnly)
         {
             for (int i = 0; i < control.Controls.Count; i++)
             {
-                if ((control.Controls[i] as Control) is DocumentControlBase)
+                if ((control.Controls[i] as System.Windows.Forms.Control) is DocumentControlBase)
                 {
-                    ((control.Controls[i] as Control) as DocumentControlBase).ReadOnly = readOnly;
+                    ((control.Controls[i] as System.Windows.Forms.Control) as DocumentControlBase).ReadOnly = readOnly;
                 }
 
                 if (control.Controls[i].Controls.Count > 0)
@@ -363,12 +363,12 @@ namespace ValnoLia.Documents.UI.Components.Document
         /// <summary>
         /// Depth-first search that returns the first MainToolbarControl in control order.
         /// </summary>
-        internal MainToolbarControl GetMainToolbarControls(Control parent)
+        internal MainToolbarControl GetMainToolbarControls(System.Windows.Forms.Control parent)
         {
             for (int i = 0; i < parent.Controls.Count; i++)
             {
-                if ((parent.Controls[i] as Control) is MainToolbarControl)
-                    return (parent.Controls[i] as Control) as MainToolbarControl;
+                if ((parent.Controls[i] as System.Windows.Forms.Control) is MainToolbarControl)
+                    return (parent.Controls[i] as System.Windows.Forms.Control) as MainToolbarControl;
                 if (0 < parent.Controls.Count)
                 {
                     MainToolbarControl _control = GetMainToolbarControls(parent.Controls[i]);
@@ -541,7 +541,7 @@ namespace ValnoLia.Documents.UI.Components.Document
 
             foreach (ControlRequirementsRow req in requirements.Select(string.Format("ScreenName='{0}' AND IsRequired='true'", docTitle)) as ControlRequirementsRow[])
             {
-                Control c = FindByName(req.ControlName, this.Controls);
+                System.Windows.Forms.Control c = FindByName(req.ControlName, this.Controls);
                 if (c != null)
                 {
                     string str = OnCheckControl(c);
@@ -559,18 +559,18 @@ namespace ValnoLia.Documents.UI.Components.Document
             return string.Empty;
         }
 
-        private Control FindByName(string controlName, Control.ControlCollection controls)
+        private System.Windows.Forms.Control FindByName(string controlName, System.Windows.Forms.Control.ControlCollection controls)
         {
             if (controls.Count == 0)
                 return null;
 
-            foreach (Control c in controls)
+            foreach (System.Windows.Forms.Control c in controls)
             {
                 if (controlName == c.Name)
                     return c;
                 if (0 < c.Controls.Count)
                 {
-                    Control foundControl = FindByName(controlName, c.Controls);
+                    System.Windows.Forms.Control foundControl = FindByName(controlName, c.Controls);
                     if (foundControl != null)
                         return foundControl;
                 }
@@ -582,7 +582,7 @@ namespace ValnoLia.Documents.UI.Components.Document
         /// This shows the requirement message before reading the value. The property may be
         /// non-public and is read via reflection. Its value must not be null.
         /// </summary>
-        private string GetPropertyValue(string property, Control control)
+        private string GetPropertyValue(string property, System.Windows.Forms.Control control)
         {
             string message = CheckRequirements();
             if (string.Empty != message)
@@ -602,11 +602,11 @@ namespace ValnoLia.Documents.UI.Components.Document
         /// <summary>
         /// The base value is non-empty, so without an override no requirement ever fails.
         /// </summary>
-        protected virtual string OnCheckControl(Control control)
+        protected virtual string OnCheckControl(System.Windows.Forms.Control control)
         {
             return "Must be overriding in child class!";
         }
-        protected void MakeGridControlList(Control control)
+        protected void MakeGridControlList(System.Windows.Forms.Control control)
         {
             for (int i = 0; i < control.Controls.Count; i++)
             {

@@ -478,9 +478,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
             }
         }
 
-        private static DocumentControlContainerBase FindControlByBindingMember(Control parent, string property)
+        private static DocumentControlContainerBase FindControlByBindingMember(System.Windows.Forms.Control parent, string property)
         {
-            foreach (Control control in parent.Controls)
+            foreach (System.Windows.Forms.Control control in parent.Controls)
             {
                 // IsSubclassOf excludes DocumentControlContainerBase itself, so only derived
                 // control types match. The search is depth-first in Controls order, and the first

@@ -40,7 +40,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
         private bool _isAlreRenInventoryPerformed;
         private bool _isInitialized;
         private bool _isNew;
-        private List<Control> BillGroup = new List<Control>();
+        private List<System.Windows.Forms.Control> BillGroup = new List<System.Windows.Forms.Control>();
         private bool hasImported;
         private ChildDocumentsDataTable _billsList;
         private TemplateSchema _templateList;
@@ -59,7 +59,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
             this.BillGroup.Add(this.labelPaymentTerms);
             this.BillGroup.Add(this.dictionaryComboControlPaymentTerms);
 
-            foreach (Control control in this.BillGroup)
+            foreach (System.Windows.Forms.Control control in this.BillGroup)
             {
                 control.Enabled = false;
             }
@@ -804,7 +804,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
         /// Returns the tracking number text for the tracking-number editor when it is not empty.
         /// For every other control it returns an empty string.
         /// </summary>
-        protected override string OnCheckControl(Control control)
+        protected override string OnCheckControl(System.Windows.Forms.Control control)
         {
             string messageToShow = "";
 

@@ -705,7 +705,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
         /// reference number
         /// </summary>
         /// <param name="control">check control</param>
-        protected override string OnCheckControl(Control control)
+        protected override string OnCheckControl(System.Windows.Forms.Control control)
         {
             string refNumber = "";
             if (control == this.editorControlShipTrackNum && this.editorControlShipTrackNum.Text != "")
@@ -1001,9 +1001,9 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
         /// Depth-first search of the control tree for the first container bound to the property. It
         /// matches subclasses only, not the exact base type.
         /// </summary>
-        private static DocumentControlContainerBase FindControlByBindingMember(Control parent, string property)
+        private static DocumentControlContainerBase FindControlByBindingMember(System.Windows.Forms.Control parent, string property)
         {
-            foreach (Control ctrl in parent.Controls)
+            foreach (System.Windows.Forms.Control ctrl in parent.Controls)
             {
                 if (ctrl.GetType().IsSubclassOf(typeof(DocumentControlContainerBase)))
                 {

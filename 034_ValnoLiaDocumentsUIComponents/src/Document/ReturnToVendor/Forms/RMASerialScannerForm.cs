@@ -129,7 +129,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor.Forms
                 return true;
             }
 
-            Control c = Control.FromHandle(msg.HWnd);
+            System.Windows.Forms.Control c = System.Windows.Forms.Control.FromHandle(msg.HWnd);
             
             if (IsThatGridFocuse(c) && keyData == Keys.Delete && this.dgItems.ActiveRow != null)
             {
@@ -200,7 +200,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor.Forms
             this.labelTotalRec.Text = 0 < total ? string.Format("{0}: {1}", GetLocalizedString("RecordsWord"), total) : string.Empty;
         }
 
-        private bool IsThatGridFocuse(Control control)
+        private bool IsThatGridFocuse(System.Windows.Forms.Control control)
         {
             if (dgItems.Focused) return true;
 
@@ -213,7 +213,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor.Forms
         /// Walks up the parents until an UltraGrid is found. It returns null at the top, or at a
         /// control whose exact type is Control.
         /// </summary>
-        private Control FindGrid(Control control)
+        private System.Windows.Forms.Control FindGrid(System.Windows.Forms.Control control)
         {
             if (control == null)
                 return null;
@@ -221,7 +221,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor.Forms
             if (control is UltraGrid)
                 return control;
 
-            else if (typeof(Control) == control.GetType())
+            else if (typeof(System.Windows.Forms.Control) == control.GetType())
                 return null;
 
             return FindGrid(control.Parent);
