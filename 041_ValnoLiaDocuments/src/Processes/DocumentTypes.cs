@@ -114,7 +114,16 @@ namespace ValnoLia.Documents.Processes
         VendorMemo = 60,
         Order = 61,
         Quotation = 62,
-        Credit = 63
+        Credit = 63,
+        /// <summary>
+        /// Names of the document finder's filters: PO is the purchase order, the store transfer's
+        /// approval ships the goods (SOShippingSTApproving); the purchase order header and the
+        /// sales order take the next free numbers.
+        /// </summary>
+        PO = PurchaseOrder,
+        SOShippingSTApproving = ST_Approval,
+        POHeader = 64,
+        SO = 65
     }
 }
 

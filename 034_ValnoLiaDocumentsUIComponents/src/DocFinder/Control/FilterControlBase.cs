@@ -94,7 +94,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder.Control
 				{
 					ComboEditor.Items.Add(-1, global::ValnoLia.Documents.UI.Properties.Resources.AllWord);
 				}
-                string sig = DocumentFactory.Signature(docType);
+                string sig = ValnoLia.Documents.UI.Components.Document.DocumentFactory.Signature(docType);
                 List<DictionaryItem> items;
                 // A non-empty signature limits items to those the user has permission for; an
                 // empty one loads the full dictionary.

@@ -8,7 +8,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder.Control
     using Processes = ValnoLia.Documents.Processes;
     using SelectDocuments = ValnoLia.Documents.Contract.SelectDocuments;
     using Invoicing = ValnoLia.Documents.UI.Components.Document.Invoicing;
-    using WirelessClient = MelreVex.Wireless.Client.WirelessClient;
+    using WirelessClient = global::WirelessClient;
     using Document = ValnoLia.Documents.UI.Components.Document;
     using PO = ValnoLia.Documents.UI.Components.Document.PO;
     using Forms = ValnoLia.Documents.UI.Components.Document.PO.Forms;

@@ -144,7 +144,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder.Control
 			filter.TotalAmountFrom = MakeCurrencyValue(currencyEditorAmount);
 			filter.TotalAmountTo = MakeCurrencyValue(currencyEditorAmountTo);
 			filter.Keyword = MakeTextValue(textEditorKeyword);
-			filter.SignatureForReceiver = DocumentFactory.Signature(Convert.ToInt32(comboEditorDocTypes.SelectedItem.DataValue));
+			filter.SignatureForReceiver = ValnoLia.Documents.UI.Components.Document.DocumentFactory.Signature(Convert.ToInt32(comboEditorDocTypes.SelectedItem.DataValue));
 
             // The "as" cast yields null if the current user is not in the dictionary, and the next
             // line then throws.

@@ -104,9 +104,9 @@ namespace ValnoLia.Documents.UI.Components.DocFinder.Control
 			// type or status.
 			filter.IsReservation	= true;
 			
-			filter.SignatureForSender   = DocumentFactory.Signature(17);
+			filter.SignatureForSender   = ValnoLia.Documents.UI.Components.Document.DocumentFactory.Signature(17);
 			
-			filter.SignatureForReceiver = DocumentFactory.Signature(17);
+			filter.SignatureForReceiver = ValnoLia.Documents.UI.Components.Document.DocumentFactory.Signature(17);
 
 			MelreVex.Wireless.Business.Dictionaries.SYS_usersItem currentUserItem = 
 				DictionarySource.LookupDictionaryObject("SysUsers", WorkspaceCore.GetCurrentLoginedUserID(), false) as MelreVex.Wireless.Business.Dictionaries.SYS_usersItem;

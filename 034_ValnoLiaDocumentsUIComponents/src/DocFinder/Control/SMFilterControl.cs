@@ -59,8 +59,8 @@ namespace ValnoLia.Documents.UI.Components.DocFinder.Control
             filter.Keyword = MakeTextValue(textEditorKeyword);
             filter.SenderID = MakeComboValue(uceStore);
             filter.IsReservation = false;
-            filter.SignatureForSender = DocumentFactory.Signature(17);
-            filter.SignatureForReceiver = DocumentFactory.Signature(17);
+            filter.SignatureForSender = ValnoLia.Documents.UI.Components.Document.DocumentFactory.Signature(17);
+            filter.SignatureForReceiver = ValnoLia.Documents.UI.Components.Document.DocumentFactory.Signature(17);
 
             // The cast result is used with no null check, so GetFilter throws if the logged-in
             // user is missing from the SysUsers dictionary.

@@ -15,13 +15,11 @@ using ValnoLia.Documents.UI.Components.Document;
 
 using ValnoLia.Documents.UI.Components.Document.PO.Forms;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.Documents.UI.Interfaces;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 
 using wscommon;
-using wscommon.App;
 
 namespace ValnoLia.Documents.UI.Components.DocFinder.Control
 {
@@ -102,8 +100,8 @@ namespace ValnoLia.Documents.UI.Components.DocFinder.Control
       oF.Keyword = this.MakeTextValue(this.textEditorKeyword);
 
       // Sender and receiver signatures are both derived from the same selected document type.
-      oF.SignatureForSender = DocumentFactory.Signature((int)this.comboEditorDocTypes.SelectedItem.DataValue);
-      oF.SignatureForReceiver = DocumentFactory.Signature((int)this.comboEditorDocTypes.SelectedItem.DataValue);
+      oF.SignatureForSender = ValnoLia.Documents.UI.Components.Document.DocumentFactory.Signature((int)this.comboEditorDocTypes.SelectedItem.DataValue);
+      oF.SignatureForReceiver = ValnoLia.Documents.UI.Components.Document.DocumentFactory.Signature((int)this.comboEditorDocTypes.SelectedItem.DataValue);
 
       // The filter carries the latest version ID of the logged-in user, so that user must resolve
       // in the SysUsers dictionary or the next line throws.

@@ -36,10 +36,10 @@ namespace ValnoLia.Documents.UI.Forms
         {
             // Both "as" casts give null when the document is not a CommodityWirelessDocument.
             ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument dv = 
-                    DocumentFactory.OpenDocument(doc.ID)
+                    ValnoLia.Documents.UI.Components.Document.DocumentFactory.OpenDocument(doc.ID)
                     as ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument;
             DateTime d1 = DateTime.Now;
-            DocumentFactory.AddParentDocument(ref dv, doc as ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument);
+            ValnoLia.Documents.UI.Components.Document.DocumentFactory.AddParentDocument(ref dv, doc as ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument);
             DateTime d2 = DateTime.Now;
             TimeSpan ts = d2.Subtract(d1);
             // Elapsed time uses DateTime.Now, so its resolution is limited to the system clock
