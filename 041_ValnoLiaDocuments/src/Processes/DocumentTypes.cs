@@ -123,7 +123,18 @@ namespace ValnoLia.Documents.Processes
         PO = PurchaseOrder,
         SOShippingSTApproving = ST_Approval,
         POHeader = 64,
-        SO = 65
+        SO = 65,
+        /// <summary>
+        /// Names of the inventory browser's document checks: the purchase order and the transfers
+        /// in and out, the RTV RMA, the vendor's refund (its credit, received) and the vendor's
+        /// replacement (shipped).
+        /// </summary>
+        dtPurchaseOrder = PurchaseOrder,
+        dtTransferIn = TransferIn,
+        dtTransferOut = TransferOut,
+        dtRtvRma = RMA,
+        dtVendorRefund = VendorCredit,
+        dtVendorReplace = RMAReplacementShipping
     }
 }
 

@@ -1845,7 +1845,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                         // The SIM detail is inserted right after the product, so the linked pair
                         // appears on adjacent rows.
                         int index = this.Document.Details.IndexOf(detail);
-                        InvoicingDetail SIMDetail = DocumentFactory.NewInvoicingDetail(this.Document);
+                        InvoicingDetail SIMDetail = ValnoLia.Documents.DocumentFactory.NewInvoicingDetail(this.Document);
                         this.Document.Details.Insert(++index, SIMDetail);
 
                         BuildDetailByProduct(SIMDetail, LinkedSIM, 0);
@@ -1996,7 +1996,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                             // product data from the current one with quantity zero. Later rows
                             // then append serials to it, because the loop variable detail is
                             // switched over to it.
-                            InvoicingDetail newDetail = DocumentFactory.NewInvoicingDetail(detail.WirelessDocument as InvoicingDocument);
+                            InvoicingDetail newDetail = ValnoLia.Documents.DocumentFactory.NewInvoicingDetail(detail.WirelessDocument as InvoicingDocument);
                             this.Document.Details.Add(newDetail);
 
                             newDetail.LastVersionID     = detail.LastVersionID;
@@ -2048,7 +2048,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                         if (null == SIMProduct)
                                             continue;
                                         int index = this.Document.Details.IndexOf(detail);
-                                        linkedDetail = DocumentFactory.NewInvoicingDetail(this.Document);
+                                        linkedDetail = ValnoLia.Documents.DocumentFactory.NewInvoicingDetail(this.Document);
                                         this.Document.Details.Insert(++index, linkedDetail);
                                         BuildDetailByProduct(linkedDetail, SIMProduct, 0);
 
@@ -2088,7 +2088,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                             continue;
                                         InvoicingDetail iDetail = detail;
                                         int index = this.Document.Details.IndexOf(iDetail);
-                                        InvoicingDetail SIMDetail = DocumentFactory.NewInvoicingDetail(this.Document);
+                                        InvoicingDetail SIMDetail = ValnoLia.Documents.DocumentFactory.NewInvoicingDetail(this.Document);
                                         this.Document.Details.Insert(++index, SIMDetail);
                                         BuildDetailByProduct(SIMDetail, SIMProduct, 0);
 
@@ -2108,7 +2108,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                             continue;
 
                                         // Create one more detail of equipment kind
-                                        InvoicingDetail newEquipmentDetail = DocumentFactory.NewInvoicingDetail(this.Document, detail);
+                                        InvoicingDetail newEquipmentDetail = ValnoLia.Documents.DocumentFactory.NewInvoicingDetail(this.Document, detail);
                                         this.Document.Details.Insert(this.Document.Details.Count, newEquipmentDetail);
                                         newEquipmentDetail.ParentItemID = Guid.Empty;
                                         newEquipmentDetail.ParentID = Guid.Empty;
@@ -2133,7 +2133,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                         if (v_DataTable.Columns.Contains("Serial4"))
                                             serial.Serial4 = dtRow["Serial4"].ToString();
 
-                                        InvoicingDetail SIMDetail = DocumentFactory.NewInvoicingDetail(this.Document);
+                                        InvoicingDetail SIMDetail = ValnoLia.Documents.DocumentFactory.NewInvoicingDetail(this.Document);
                                         this.Document.Details.Insert(this.Document.Details.Count, SIMDetail);
                                         BuildDetailByProduct(SIMDetail, SIMProduct, 0);
 

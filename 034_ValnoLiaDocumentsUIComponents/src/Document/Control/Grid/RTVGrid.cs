@@ -2354,7 +2354,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                             SetProductQuantity(detail, detail.SerialList.Count);
                             // The new detail copies the product fields, takes the new cost and
                             // starts at quantity 0. Its quantity comes from its serials later.
-                            ReturnWirelessDetail newdetail = DocumentFactory.NewReturnDetail(detail.WirelessDocument as ReturnDocument);
+                            ReturnWirelessDetail newdetail = ValnoLia.Documents.DocumentFactory.NewReturnDetail(detail.WirelessDocument as ReturnDocument);
                             (this.Document.Details).Add(newdetail);
                             newdetail.LastVersionID = detail.LastVersionID;
                             newdetail.ProductID = detail.ProductID;
@@ -2417,7 +2417,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                         if (rowSelection == null)
                                             continue;
                                         int indexProduct = this.Document.Details.IndexOf(detail);
-                                        linkedProductDetail = DocumentFactory.NewReturnDetail(this.Document);
+                                        linkedProductDetail = ValnoLia.Documents.DocumentFactory.NewReturnDetail(this.Document);
                                         this.Document.Details.Insert(++indexProduct, linkedProductDetail);
                                         BuildDetailByProduct(linkedProductDetail, rowSelection, 0);
                                         // For pre-loaded-minutes products the link is stored on
@@ -2438,7 +2438,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                             );
                                         if (rowSelection == null)
                                             continue;
-                                        ReturnWirelessDetail newdetailprod = DocumentFactory.NewReturnDetail(this.Document, detail);
+                                        ReturnWirelessDetail newdetailprod = ValnoLia.Documents.DocumentFactory.NewReturnDetail(this.Document, detail);
                                         this.Document.Details.Insert(this.Document.Details.Count, newdetailprod);
                                         newdetailprod.ParentItemID = Guid.Empty;
                                         newdetailprod.ParentID = Guid.Empty;
@@ -2455,7 +2455,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                             snump.Serial3 = serials["Serial3"].ToString();
                                         if (v_DataTable.Columns.Contains("Serial4"))
                                             snump.Serial4 = serials["Serial4"].ToString();
-                                        ReturnWirelessDetail newdetailsim = DocumentFactory.NewReturnDetail(this.Document);
+                                        ReturnWirelessDetail newdetailsim = ValnoLia.Documents.DocumentFactory.NewReturnDetail(this.Document);
                                         this.Document.Details.Insert(this.Document.Details.Count, newdetailsim);
                                         BuildDetailByProduct(newdetailsim, rowSelection, 0);
                                         newdetailsim.LinkRecord = newdetailprod.ID;
@@ -2483,7 +2483,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                             continue;
                                         ReturnWirelessDetail sryproduct = detail;
                                         int indexProduct = this.Document.Details.IndexOf(sryproduct);
-                                        linkedProductDetail = DocumentFactory.NewReturnDetail(this.Document);
+                                        linkedProductDetail = ValnoLia.Documents.DocumentFactory.NewReturnDetail(this.Document);
                                         this.Document.Details.Insert(++indexProduct, linkedProductDetail);
                                         BuildDetailByProduct(linkedProductDetail, rowSelection, 0);
                                         linkedProductDetail.LinkRecord = detail.ID;
@@ -2500,7 +2500,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                             );
                                         if (rowSelection == null)
                                             continue;
-                                        ReturnWirelessDetail sproduct = DocumentFactory.NewReturnDetail(this.Document, detail);
+                                        ReturnWirelessDetail sproduct = ValnoLia.Documents.DocumentFactory.NewReturnDetail(this.Document, detail);
                                         this.Document.Details.Insert(this.Document.Details.Count, sproduct);
                                         sproduct.ParentItemID = Guid.Empty;
                                         sproduct.ParentID = Guid.Empty;
@@ -2517,7 +2517,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                             snump.Serial3 = serials["Serial3"].ToString();
                                         if (v_DataTable.Columns.Contains("Serial4"))
                                             snump.Serial4 = serials["Serial4"].ToString();
-                                        ReturnWirelessDetail newdetailsim = DocumentFactory.NewReturnDetail(this.Document);
+                                        ReturnWirelessDetail newdetailsim = ValnoLia.Documents.DocumentFactory.NewReturnDetail(this.Document);
                                         this.Document.Details.Insert(this.Document.Details.Count, newdetailsim);
                                         BuildDetailByProduct(newdetailsim, rowSelection, 0);
                                         sproduct.LinkRecord = newdetailsim.ID;

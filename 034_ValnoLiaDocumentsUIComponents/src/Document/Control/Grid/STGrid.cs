@@ -1739,7 +1739,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                     int index = Document.Details.IndexOf(Detail);
                                     // The linked SIM detail is inserted directly after the product
                                     // detail.
-                                    STDetail LinkedDetail = DocumentFactory.NewSTDetail(Document);
+                                    STDetail LinkedDetail = ValnoLia.Documents.DocumentFactory.NewSTDetail(Document);
                                     Document.Details.Insert(++index, LinkedDetail);
 
                                     BuildDetailByProduct(LinkedDetail, LinkedSIM, 0);
@@ -2137,7 +2137,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                                 }
                                                 else
                                                 {
-                                                    LinkedDetail2 = DocumentFactory.NewSTDetail(Document);
+                                                    LinkedDetail2 = ValnoLia.Documents.DocumentFactory.NewSTDetail(Document);
                                                 }
 
 
@@ -2292,7 +2292,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                                 }
 
                                                 //Create a new sim row
-                                                STDetail linkedDetail2 = DocumentFactory.NewSTDetail(Document);
+                                                STDetail linkedDetail2 = ValnoLia.Documents.DocumentFactory.NewSTDetail(Document);
 
                                                 Document.Details.Insert(Document.Details.Count, linkedDetail2);
 
