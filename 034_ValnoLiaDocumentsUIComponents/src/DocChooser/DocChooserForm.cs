@@ -21,7 +21,6 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using wireless.common;
 
 namespace ValnoLia.Documents.UI.Components.DocChooser
 {
@@ -247,7 +246,7 @@ namespace ValnoLia.Documents.UI.Components.DocChooser
                 else if (targetDocumentTypeID == 20 ||
                     targetDocumentTypeID == 21 || targetDocumentTypeID == 22)
                 {
-                    var list =  DictionarySource.GetPermissionsDictionary(senderAttribName, DocumentFactory.Signature(sourceDocumentTypeID));
+                    var list =  DictionarySource.GetPermissionsDictionary(senderAttribName, ValnoLia.Documents.UI.Components.Document.DocumentFactory.Signature(sourceDocumentTypeID));
                     // For target types 20 to 22, the logged-in store is taken out of the sender
                     // choices. If it is absent, FindIndex returns -1 and the list is left as is.
                     var index = list.FindIndex(GetDictionaryIndexPredicateActiveLoginnedStore);
@@ -258,7 +257,7 @@ namespace ValnoLia.Documents.UI.Components.DocChooser
                     comboEditorSender.DataSource = list;
                 }
                 else
-                    comboEditorSender.DataSource = DictionarySource.GetPermissionsDictionary(senderAttribName, DocumentFactory.Signature(sourceDocumentTypeID));
+                    comboEditorSender.DataSource = DictionarySource.GetPermissionsDictionary(senderAttribName, ValnoLia.Documents.UI.Components.Document.DocumentFactory.Signature(sourceDocumentTypeID));
 
                 // Binding and setting SelectedIndex must happen on the UI thread. Setting the
                 // index raises comboEditorSender_ValueChanged, which performs the first document
@@ -887,11 +886,11 @@ namespace ValnoLia.Documents.UI.Components.DocChooser
 					// The source type's signature goes on whichever side is not the vendor.
 					if (WorkCenterDictionary.GetDocumentTypeForDocTypeID(sourceDocumentTypeID).VendorIsSender)
 					{
-						df.SignatureForReceiver = DocumentFactory.Signature(sourceDocumentTypeID);
+						df.SignatureForReceiver = ValnoLia.Documents.UI.Components.Document.DocumentFactory.Signature(sourceDocumentTypeID);
 					}
 					else
 					{
-						df.SignatureForSender = DocumentFactory.Signature(sourceDocumentTypeID);
+						df.SignatureForSender = ValnoLia.Documents.UI.Components.Document.DocumentFactory.Signature(sourceDocumentTypeID);
 					}
 					// Proper tablefilter for User
 					SYS_usersItem user = DictionarySource.LookupDictionaryObject("SysUsers", WorkspaceCore.GetCurrentLoginedUserID(), false) as SYS_usersItem;
@@ -993,7 +992,7 @@ namespace ValnoLia.Documents.UI.Components.DocChooser
 				{
 					return;
 				}
-				DocumentFactory.OpenDocumentEditor((Guid)selectedRow.Cells["DocHeaderId"].Value);
+				ValnoLia.Documents.UI.Components.Document.DocumentFactory.OpenDocumentEditor((Guid)selectedRow.Cells["DocHeaderId"].Value);
 			}
 			catch (Exception ex)
 			{

@@ -134,7 +134,14 @@ namespace ValnoLia.Documents.Processes
         dtTransferOut = TransferOut,
         dtRtvRma = RMA,
         dtVendorRefund = VendorCredit,
-        dtVendorReplace = RMAReplacementShipping
+        dtVendorReplace = RMAReplacementShipping,
+        /// <summary>
+        /// Return kinds that, like the RMA, take only vendors accepting returns (vendor chooser);
+        /// no caller fixes their numbers, so they take the next free ones.
+        /// </summary>
+        ReceiveBackPurchase = 66,
+        ReceiveBackSales = 67,
+        ReplanishmentRequest = 68
     }
 }
 

@@ -1,16 +1,11 @@
 using System;
 using System.Windows.Forms;
 using MelreVex.Wireless.Documents.Sales;
-using Client.Common;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using WirelessClient;
 using wscommon;
 using WW.Common.Data;
-using WW.UI.Forms;
-using Wireless.Business.Common;
-using WirelessClient.UI;
-using WirelessClient.UI.Core;
 using wsdata = WW.Common.Data.WirelessDataSet;
 
 namespace ValnoLia.Documents.UI.Components.Document.PO

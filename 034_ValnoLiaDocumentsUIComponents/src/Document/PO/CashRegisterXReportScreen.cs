@@ -5,18 +5,11 @@ using System.Resources;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 
-using MelreVex.Wireless.Forms;
-using MelreVex.Wireless.Documents.Slips;
 using MelreVex.Wireless.Documents.Sales;
-using MelreVex.Wireless.Documents.Purchases;
-using MelreVex.Wireless.Documents.Transfers;
 
 using ValnoLia.Documents;
-using MelreVex.Wireless.Documents.Services;
 using Microsoft.Reporting.WinForms;
 
-using MelreVex.Wireless.Documents.Inventories;
-using Wireless.Business.Common;
 
 namespace ValnoLia.Documents.UI.Components.Document.PO
 {
