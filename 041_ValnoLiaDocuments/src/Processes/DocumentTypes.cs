@@ -72,7 +72,76 @@ namespace ValnoLia.Documents.Processes
         /// </summary>
         Sales = SaleShippment,
         Sales_Return = SaleReturn,
-        TradeIn = 40
+        TradeIn = 40,
+        /// <summary>
+        /// Other names of the purchase order, store transfer and return steps, as the document
+        /// grids and viewers use them.
+        /// </summary>
+        PurchaseOrderOrdering = Ordering,
+        PurchaseOrderApproving = Approving,
+        PurchaseOrderReceiving = Receiving,
+        PurchaseOrderInventoryBilling = Billing,
+        STRequest = ST_Request,
+        STApproval = ST_Approval,
+        STShipping = ST_Shipping,
+        STReceiving = ST_Receiving,
+        StoreTransferInvReceiving = ST_Receiving,
+        RTVShipping = ReturnShipping,
+        /// <summary>
+        /// Document types the document factory creates and signs (purchase, return, repair,
+        /// transfer and adjustment kinds). No caller fixes their numbers; they take the next free
+        /// ones after TradeIn.
+        /// </summary>
+        PurchaseOrder = 41,
+        POCostAdjustment = 42,
+        QuoteFromVendor = 43,
+        VendorQuote = 44,
+        RequestForQuote = 45,
+        ReturnToVendor = 46,
+        ReturnLinkToVendor = 47,
+        Scrap = 48,
+        RMA = 49,
+        ItemsOutForRepair = 50,
+        ItemsUnderRepair = 51,
+        ItemsRepaired = 52,
+        ItemsReplaced = 53,
+        RequestTransferOut = 54,
+        TransferOut = 55,
+        TransferIn = 56,
+        RequestTransferIn = 57,
+        AdjustmentOut = 58,
+        AdjustmentIn = 59,
+        VendorMemo = 60,
+        Order = 61,
+        Quotation = 62,
+        Credit = 63,
+        /// <summary>
+        /// Names of the document finder's filters: PO is the purchase order, the store transfer's
+        /// approval ships the goods (SOShippingSTApproving); the purchase order header and the
+        /// sales order take the next free numbers.
+        /// </summary>
+        PO = PurchaseOrder,
+        SOShippingSTApproving = ST_Approval,
+        POHeader = 64,
+        SO = 65,
+        /// <summary>
+        /// Names of the inventory browser's document checks: the purchase order and the transfers
+        /// in and out, the RTV RMA, the vendor's refund (its credit, received) and the vendor's
+        /// replacement (shipped).
+        /// </summary>
+        dtPurchaseOrder = PurchaseOrder,
+        dtTransferIn = TransferIn,
+        dtTransferOut = TransferOut,
+        dtRtvRma = RMA,
+        dtVendorRefund = VendorCredit,
+        dtVendorReplace = RMAReplacementShipping,
+        /// <summary>
+        /// Return kinds that, like the RMA, take only vendors accepting returns (vendor chooser);
+        /// no caller fixes their numbers, so they take the next free ones.
+        /// </summary>
+        ReceiveBackPurchase = 66,
+        ReceiveBackSales = 67,
+        ReplanishmentRequest = 68
     }
 }
 
@@ -91,6 +160,13 @@ namespace ValnoLia.Documents
         Open = 2,
         PartialClosed = 3,
         Closed = 4,
-        Voided = 5
+        Voided = 5,
+        /// <summary>
+        /// A document put aside before it is processed; no caller fixes its number, so it takes
+        /// the next free one.
+        /// </summary>
+        OnHold = 6,
+        /// <summary>Other name of Voided.</summary>
+        Void = Voided
     }
 }
