@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
-    public partial class UltraGroupBox : GroupBox
+    public partial class UltraGroupBox : GroupBox, ISupportInitialize
     {
         private readonly AppearanceHolder appearance;
         private readonly AppearanceHolder headerAppearance;
@@ -17,6 +17,15 @@ namespace Infragistics.Win.Misc
         {
             appearance = new AppearanceHolder(() => ApplyAppearance(appearance.Value));
             headerAppearance = new AppearanceHolder(() => Invalidate());
+        }
+
+        /// <summary>The designer brackets its settings with these; the box needs nothing done.</summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
 
         public Appearance Appearance
