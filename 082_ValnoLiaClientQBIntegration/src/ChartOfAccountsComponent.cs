@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using MelreVex.Manage.Product;
+using CashRegisterManagement = WirelessClient.Manage.Admin.CashRegisterManagement;
 
 namespace ValnoLia.Client.QBIntegration
 {
