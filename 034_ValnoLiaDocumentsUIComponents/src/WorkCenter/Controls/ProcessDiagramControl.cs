@@ -285,7 +285,7 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter.Controls {
                 // Primitive types other than RegularLine and Caption are ignored.
                 foreach (WorkCenterDictionary.GraphicsPrimitive item in process.Graphics) {
                     switch (item.Primitive) {
-                        case WorkCenterDictionary.PrimitiveType.RegularLine:
+                        case WorkCenterDictionary.PrimitiveType.Line:
                             #region Draw line
                             graphicsHelper.DrawRegularLine(e.Graphics, item.StartLocation, item.EndLocation);
                             break;
