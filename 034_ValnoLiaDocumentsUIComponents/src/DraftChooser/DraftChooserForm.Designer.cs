@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinGrid;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Controls;
 
-using WirelessClient = Wireless.Client.Common;
 
 
 #endregion

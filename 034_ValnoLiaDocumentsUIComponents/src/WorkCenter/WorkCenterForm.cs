@@ -502,7 +502,7 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter
                 if (DocType.ActionName == "Idoo Place Order" && DocType.ID != 34)
                     DocType.ID = 34;
 
-                if (!DocumentFactory.CheckPermission(DocType.ID))
+                if (!Components.Document.DocumentFactory.CheckPermission(DocType.ID))
                 {
                     MessageBoxEx.ShowAccessDeniedException();
                     return;
@@ -571,7 +571,7 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter
 
                 string Cap;
 
-                WirelessDocument NewDoc = DocumentFactory.NewWirelessDocument(DocType, out Cap);
+                WirelessDocument NewDoc = Components.Document.DocumentFactory.NewWirelessDocument(DocType, out Cap);
 
                 // The document is created with the express ID. The type is then retargeted so the
                 // editor opens the receiving purchase order popup with no parent.
@@ -584,7 +584,7 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter
                 }
                 if (DocType.Name == "Receive Items" && DocType.Parent.ID != 0)
                     DocType.Parent.ID = 0;
-                DocumentFactory.OpenDocumentEditor(NewDoc, DocType, Cap);
+                Components.Document.DocumentFactory.OpenDocumentEditor(NewDoc, DocType, Cap);
             }
             catch (Exception exc)
             {
@@ -602,7 +602,7 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter
 
                 if (SkipPO((sender as ClientAction).SystemDocumentType)) return;
 
-                if (!DocumentFactory.CheckPermission(id))
+                if (!Components.Document.DocumentFactory.CheckPermission(id))
                 {
                     MessageBoxEx.ShowAccessDeniedException();
                     return;
@@ -611,7 +611,7 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter
                 Components.DraftChooser.DraftChooserForm dcf = new Components.DraftChooser.DraftChooserForm(id, 2 == id);
                 if (dcf.ShowDialog() == DialogResult.OK)
                 {
-                    DocumentFactory.OpenDocumentEditor(DocumentFactory.OpenDocument(dcf.SelectedDocumentID));
+                    Components.Document.DocumentFactory.OpenDocumentEditor(Components.Document.DocumentFactory.OpenDocument(dcf.SelectedDocumentID));
                 }
             }
             catch (Exception exc)

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinToolbars;
 
 namespace ValnoLia.Documents.UI.Components.Document.Control
 {
@@ -20,10 +21,24 @@ namespace ValnoLia.Documents.UI.Components.Document.Control
         private bool hideSaveDraft;
         private bool hidePrintPreview;
         private object value;
+        private readonly IContainer components = new Container();
+        private readonly UltraToolbarsManager toolbarsManager;
 
         public MainToolbarControl()
         {
+            toolbarsManager = new UltraToolbarsManager(components);
+            toolbarsManager.DockWithinContainer = this;
             Size = new System.Drawing.Size(950, 30);
+        }
+
+        /// <summary>
+        /// The toolbar manager holding the viewer's commands; the viewers enable, check and show
+        /// its tools by key.
+        /// </summary>
+        [Browsable(false)]
+        public UltraToolbarsManager ToolbarsManager
+        {
+            get { return toolbarsManager; }
         }
 
         /// <summary>
@@ -135,6 +150,15 @@ namespace ValnoLia.Documents.UI.Components.Document.Control
         {
             get { return value; }
             set { this.value = value; }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

@@ -12,14 +12,7 @@ using Infragistics.Win.UltraWinGrid;
 
 
 using ValnoLia.Documents.UI.Core;
-using ValnoLia.Documents.ReportManager.Client;
-using ValnoLia.Documents.UI.Core.InventoryAvailability;
-using ValnoLia.Documents.Client.Common.Cache;
-using ValnoLia.Documents.Client.Common.Grid;
-using ValnoLia.Documents.UI.Core.LocalCache;
-using ValnoLia.Documents.UI.Core.Payments.Controls;
 using ValnoLia.Documents.Client.Common;
-using ValnoLia.Documents.UI.Core.Controls;
 using ValnoLia.Documents.UI.Components.WorkCenter.Controls;
 
 namespace ValnoLia.Documents.UI.Components.WorkCenter.Diagrams {

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Services;
 
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Components.Document;
@@ -12,24 +11,11 @@ using ValnoLia.Documents.UI.Components.Document.ReturnToVendor;
 using ValnoLia.Documents.UI.Components.WorkCenter;
 using ValnoLia.Documents.UI.Forms;
 using ValnoLia.Documents.UI.Components.Document.PO;
-using ValnoLia.Documents.UI.Components.Document.PO.Returns.RentalAssetReconciliation;
-using ValnoLia.Documents.UI.Views;
-using ValnoLia.Documents.UI.EventArgs;
-using ValnoLia.Documents.Processes.PO.BuildToOrder;
 using ValnoLia.Documents.Processes.PurchaseOrder;
 using WirelessClient;
-using WirelessClient.QuickReports;
-using ValnoLia.Documents.UI.Components.Document.Sales.AdvancedSerialAssignment.AdvancedSerialAssignment.Entities;
-using ValnoLia.Documents.UI.Components.Document.Sales.AdvancedSerialAssignment;
 using ValnoLia.BinRuleManager.Contract;
-using ValnoLia.Wireless.Common.Model;
-using ValnoLia.Documents.UI.Components.BinRules;
-using ValnoLia.Documents.Processes.Common;
-using ValnoLiaClientCommon;
 using ValnoLia.Documents.UI.Components.Document.Sale;
-using ValnoLia.Documents.UI.ExecuteApp.BTBMerchantProcessor;
 
-using wireless.contract.business.v2108;
 
 namespace ValnoLia.Documents.UI
 {
