@@ -12,33 +12,20 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.FormattedLinkLabel;
 
 using ValnoLia.Client.Branding;
-using ValnoLia.Client.BillPayment.Common;
-using ValnoLia.Client.BillPayment.Dictionaries;
 using ValnoLia.Client.ProductCatalog;
-using ValnoLia.Documents.Base;
-using ValnoLia.Documents.Collections;
 using ValnoLia.Documents.Processes;
-using ValnoLia.Documents.Processes.InventoryReceiving;
 using ValnoLia.Documents.Processes.InvAdjustment;
-using ValnoLia.Documents.Processes.ProductivityReporting;
 using ValnoLia.Documents.Processes.PurchaseOrder;
-using ValnoLia.Documents.Processes.SendBackInventory;
 using ValnoLia.Documents.Processes.StoreTransfer;
 using ValnoLia.Documents.SerialInventoryScanner;
 using ValnoLia.Documents.UI.Components.Document.Control.Grid;
-using ValnoLia.Documents.UI.Components.Document.Control.Grid.Columns;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Dictionaries;
 using ValnoLia.ProductCatalogService.Contract;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business.Reports;
 using ValnoLia.Documents.UI.Components.Document.Control.Grid.Forms;
-using wireless.client.common;
-using wireless.client.common.device;
-using wireless.contract.business.v2108;
 
 using MelreVex.Wireless.Client;
-using ValnoLia.Documents.Processes.SalesOrder;
 using System.Linq;
 using ProductInventoryType = ValnoLia.Documents.UI.Dictionaries.DictionarySource.ProductInventoryType;
 using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
@@ -2295,7 +2282,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             try
             {
                 CommodityWirelessDocument Doc = this.Document;
-                CommodityWirelessDetailCollection Details = Doc.Details;
+                CommodityWirelessDetails Details = Doc.Details;
                 // Details and grid rows are expected to share the same index.
                 CommodityWirelessDetail Detail = Doc.Details[e.NewIndex];
                 UltraGridRow Row = this.Rows[e.NewIndex];

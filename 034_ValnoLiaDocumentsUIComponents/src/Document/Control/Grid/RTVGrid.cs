@@ -15,7 +15,6 @@ using ValnoLia.Documents.Processes.ReturnToVendor;
 using ValnoLia.Documents.SerialInventoryScanner;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.Documents.UI.WarningServices.DocumentOwner;
 using ValnoLia.ProductCatalogService.Contract;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
