@@ -36,5 +36,6 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
         protected const string ExtendedCostColumnKey = "ExtendedCost";
         protected const string RetailPriceColumnKey = "RetailPrice";
         protected const string ParentItemIdColumnKey = "ParentItemID";
+        protected const string DetailIdColumn = "DetailID";
     }
 }

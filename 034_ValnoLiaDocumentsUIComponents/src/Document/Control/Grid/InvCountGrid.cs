@@ -7,15 +7,12 @@ using System.Windows.Forms;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Business;
 using ValnoLia.Client.Common;
-using ValnoLia.Client.Common.Contract;
 using ValnoLia.Documents.UI.Components.Document.Control.Grid.Forms;
 using ValnoLia.Documents.UI.Core;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using ValnoLia.Documents.Processes.InvAdjustment;
-using ValnoLia.Documents.UI.Core.Forms;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.Documents.UI.Core.EditionFlow;
 using static ValnoLia.ProductCatalogService.Contract.ProductCatalogResponse;
 
 namespace ValnoLia.Documents.UI.Components.Document.Control.Grid

@@ -13,7 +13,7 @@ using ValnoLia.Documents.Processes;
 using ValnoLia.Documents.Processes.Invoicing;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.Documents.UI.Dictionaries.DictionarySource;
+using static ValnoLia.Documents.UI.Dictionaries.DictionarySource;
 using ValnoLia.Documents.UI.Properties;
 using static ValnoLia.ProductCatalogService.Contract.ProductCatalogResponse;
 

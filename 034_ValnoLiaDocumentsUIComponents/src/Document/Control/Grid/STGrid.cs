@@ -26,7 +26,7 @@ using MelreVex.Wireless.Business;
 using ValnoLia.Documents.UI.Forms;
 using ValnoLia.Client.Branding;
 using ValnoLia.Documents.SerialInventoryScanner;
-using DetailsGridBase = ValnoLia.Documents.UI.Components.DetailsGridBase;
+using DetailsGridBase = ValnoLia.Documents.UI.Components.Document.Control.Grid.DetailsGridBase;
 
 namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 {
