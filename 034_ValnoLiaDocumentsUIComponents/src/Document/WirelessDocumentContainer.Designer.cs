@@ -4,7 +4,6 @@ using ValnoLia.Documents.Processes.InvAdjustment;
 using ValnoLia.Documents.Processes.Invoicing;
 using ValnoLia.Documents.Processes.PurchaseOrder;
 using ValnoLia.Documents.Processes.ReturnToVendor;
-using ValnoLia.Documents.Processes.Sales;
 using ValnoLia.Documents.Processes.StoreTransfer;
 using ValnoLia.Documents.UI.Components.Document.InvAdjustment;
 using ValnoLia.Documents.UI.Components.Document.Invoicing;

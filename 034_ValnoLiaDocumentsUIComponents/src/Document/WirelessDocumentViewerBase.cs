@@ -12,8 +12,6 @@ using ValnoLia.Documents.UI.Core;
 using wsclient = ValnoLia.Documents.Client;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;
-using wshelper = ValnoLia.Documents.UI.Components.Document.Control.Helper;
-using wsMngmntDoc = ValnoLia.Documents.UI.Components.Document.Control.Management;
 using ValnoLia.Documents.UI.Components.Document.Control;
 using ValnoLia.Documents.UI.Components.Document.Control.Grid;
 using ValnoLia.Documents.UI.Components.LinkedDocuments;
