@@ -8,31 +8,16 @@ using System.Text;
 using System.Windows.Forms;
 using MelreVex.Wireless.Client;
 using Microsoft.Reporting.WinForms;
-using wireless.client.common;
-using wireless.contract.application.invoker;
-using wireless.contract.business;
-using wireless.contract.exceptions;
-using wireless.contract.patterns;
-using wireless.contract.paths;
 using wireless.contract.security;
-using wireless.contract.utilities;
 using wscommon;
-using ValnoLia.Document.ClassMaps;
 using ValnoLia.Documents.Client.Common.OpenDocument;
 using ValnoLia.Documents.Client.Common;
-using ValnoLia.Contract.Document.ClassMaps;
-using ValnoLia.Document.Components;
-using ValnoLia.Document.Payments;
-using ValnoLia.Documents.Client.Common.Query;
-using ValnoLia.Documents.Client.Common.Report;
-using ValnoLia.Documents.EventManager;
-using ValnoLia.Documents.Exceptions;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Dictionaries;
 using System.Xml;
-using WirelessClient = wireless.client.common;
+using WirelessClient;
 using WW.Common.Data;
-using ValnoLia.Documents.Document.ClassMaps;
+using ValnoLia.Documents.Processes;
 
 namespace ValnoLia.Documents.UI.Components.Document.PO
 {

@@ -17,7 +17,7 @@ using ValnoLia.Contract.ImportSlip;
 using ValnoLia.Documents.Client;
 using ValnoLia.Documents.Client.Management;
 using ValnoLia.Documents.Contract.Processes.DocumentFlowSchema;
-using ValnoLia.Documents.Contract.SelectDocuments.LinkedDocumentsSchema;
+using static ValnoLia.Documents.Contract.SelectDocuments.LinkedDocumentsSchema;
 using ValnoLia.Documents.Processes;
 using ValnoLia.Documents.Processes.PurchaseOrder;
 using ValnoLia.Documents.UI.Components.Document.Control;

@@ -9,9 +9,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
-using ValnoLia.Documents.Contract.Security;
 using ValnoLia.Documents.Processes.StoreTransfer;
-using ValnoLia.Documents.UI.Components.Document.Control.FieldControl.PO;
 using ValnoLia.Documents.UI.Components.Document.Products;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Dictionaries;
@@ -426,10 +424,10 @@ namespace ValnoLia.Documents.UI.Components.Document.PO.Forms
             // cannot be found, proxy is null and CreateInstance throws.
             Type proxy = Type.GetType("MelreVex.Manage.PurchaseOrders.PrintPOBarcodesSlip, ClientLibrary");
             object BarcodesSlip = System.Activator.CreateInstance(proxy);
-            proxy.GetField("PrintFormat").SetValue(BarcodesSlip, (comboEditorTemplate.SelectedIndex == 0) ? PrintPOBarcodes.Format.Format5160 : PrintPOBarcodes.Format.Format5167);
+            proxy.GetField("PrintFormat").SetValue(BarcodesSlip, (comboEditorTemplate.SelectedIndex == 0) ? PrintPOBarcodes.Format.Avery5160 : PrintPOBarcodes.Format.Avery5167);
             proxy.GetField("What").SetValue(BarcodesSlip, ((int)this.optionSetWhatPrint.Value == 0) ? PrintPOBarcodes.WhatPrint.UPC : PrintPOBarcodes.WhatPrint.ProductID);
 
-            PrintPOBarcodes.Format Format = (comboEditorTemplate.SelectedIndex == 0) ? PrintPOBarcodes.Format.Format5160 : PrintPOBarcodes.Format.Format5167;
+            PrintPOBarcodes.Format Format = (comboEditorTemplate.SelectedIndex == 0) ? PrintPOBarcodes.Format.Avery5160 : PrintPOBarcodes.Format.Avery5167;
             PrintPOBarcodes.WhatPrint What = ((int)this.optionSetWhatPrint.Value == 0) ? PrintPOBarcodes.WhatPrint.UPC : PrintPOBarcodes.WhatPrint.ProductID;
 
             ProductLabelsScreen plScreen = new ProductLabelsScreen(WorkspaceCore.AppClient, Format, What, this.gridReceivings.Rows, this.displayPricecheckBox.Checked);
