@@ -8,8 +8,8 @@ namespace ValnoLia.Documents.UI.Components.Document
     /// </summary>
     public enum EnumDocuments
     {
-        ReturnToVendorX = DocumentTypes.RMAReconciliation,
-        Idoo_ReceivingPurchaseOrder = DocumentTypes.IdooReceiveItems,
+        ReturnToVendorX = (int)DocumentTypes.RMAReconciliation,
+        Idoo_ReceivingPurchaseOrder = (int)DocumentTypes.IdooReceiveItems,
         ComissionsPortal = 77,
         ComissionsTemplate = 78,
         MerchantCompensation = 79,

@@ -222,7 +222,7 @@ namespace ValnoLia.Documents.UI.Components.Document
         /// returns true so the caller's process goes on. The browser's own outcome is never
         /// inspected.
         /// </summary>
-        protected bool ProcessAlreRenInventory(Processes.DocumentTypes documentType, List<string> serials, string message, int? storeId)
+        protected bool ProcessAlreRenInventory(Processes.DocumentTypes documentType, List<string> serials, string message = null, int? storeId = null)
         {
             if (!this.IsAlreRenInventoryAllowed(Document))
             {
