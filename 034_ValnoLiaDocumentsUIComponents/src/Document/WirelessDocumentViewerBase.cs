@@ -12,8 +12,6 @@ using ValnoLia.Documents.UI.Core;
 using wsclient = ValnoLia.Documents.Client;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;
-using wshelper = ValnoLia.Documents.UI.Components.Document.Control.Helper;
-using wsMngmntDoc = ValnoLia.Documents.UI.Components.Document.Control.Management;
 using ValnoLia.Documents.UI.Components.Document.Control;
 using ValnoLia.Documents.UI.Components.Document.Control.Grid;
 using ValnoLia.Documents.UI.Components.LinkedDocuments;
@@ -224,7 +222,7 @@ namespace ValnoLia.Documents.UI.Components.Document
         /// returns true so the caller's process goes on. The browser's own outcome is never
         /// inspected.
         /// </summary>
-        protected bool ProcessAlreRenInventory(Processes.DocumentTypes documentType, List<string> serials, string message, int? storeId)
+        protected bool ProcessAlreRenInventory(Processes.DocumentTypes documentType, List<string> serials, string message = null, int? storeId = null)
         {
             if (!this.IsAlreRenInventoryAllowed(Document))
             {

@@ -11,6 +11,11 @@ namespace ValnoLia.Documents.UI.Components.Document.Control
     /// </summary>
     public class MainToolbarControl : UserControl
     {
+        /// <summary>
+        /// Key of the AlreRen inventory tool that the viewer shows when that service is active.
+        /// </summary>
+        public const string AlreRenInventoryKey = "AlreRenInventory";
+
         private bool allowChangeStatus = true;
         private int backTotalQuantity;
         private bool dirty = true;
@@ -28,6 +33,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Control
         {
             toolbarsManager = new UltraToolbarsManager(components);
             toolbarsManager.DockWithinContainer = this;
+            ButtonTool alreRenInventory = new ButtonTool(AlreRenInventoryKey);
+            alreRenInventory.SharedProps.Visible = false;
+            toolbarsManager.Tools.Add(alreRenInventory);
             Size = new System.Drawing.Size(950, 30);
         }
 
