@@ -1041,7 +1041,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
         /// InventoryTypes, SystemCategories and the statuses use enum values as IDs, so
         /// LookupName's Guid/int/DocumentStatus checks never match them and return null.
         /// </summary>
-        public enum ProductInventoryType { Standart = 1, Serial = 2, NonInventory = 3 }
+        public enum ProductInventoryType { Standart = 1, Serial = 2, NonInventory = 3, Standard = Standart }
 
         internal static void LoadInventoryTypes()
         {
@@ -1070,7 +1070,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
         /// Any is -1, and the members after it count on from 0 (Regular = 0, CellPhone = 1, …).
         /// EPin is ePinCard; DataPrepaidBoostMobile is the Boost prepaid top-up category (12, CashRegisterProductType.BoostProductSystemCategory).
         /// </summary>
-        public enum SystemCategory { Any=-1, Regular, CellPhone, SimCard, ePinCard, BillPayment, BillPaymentCharge, CreditCardCharge, Deposit, Discount, Accessory, EPin = ePinCard, DataPrepaidBoostMobile = 12 }
+        public enum SystemCategory { Any=-1, Regular, CellPhone, SimCard, ePinCard, BillPayment, BillPaymentCharge, CreditCardCharge, Deposit, Discount, Accessory, EPin = ePinCard, DataPrepaidBoostMobile = 12, Assortment = CellPhone, Others = Accessory }
         internal static void LoadSystemCategories()
         {
             SystemCategoriesSimple = new List<DictionaryItem>();

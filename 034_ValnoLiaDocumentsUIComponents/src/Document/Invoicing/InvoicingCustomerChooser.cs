@@ -13,19 +13,15 @@ using ValnoLia.Documents.Client;
 using ValnoLia.Documents;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Business;
-using MelreVex.Wireless.Business.Documents;
 using MelreVex.Wireless.Business.Dictionaries;
 using WirelessClient;
 using Client.UIP;
 using Infragistics.Win.UltraWinEditors;
 using MelreVex.Wireless;
 using Infragistics.Win.Misc;
-using wireless.contract.extensions;
 
 
 using ValnoLia.Client.BillPayment;
-using ValnoLia.Client.BillPayment.BillPaymentDataset;
-using ValnoLia.Client.BillPayment.ContractElements;
 
 namespace ValnoLia.Documents.UI.Components.Document.Invoicing
 {
@@ -139,17 +135,17 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
 				customer.CompanyName  = r.Cells["CompanyName"].Value.ToString();
 				customer.CreditLimit = r.Cells["CreditLimit"].Value;
 				customer.CustomerID  = (int)r.Cells["CustomerId"].Value;
-				customer.DandBNumber = r.Cells["DandBNumber"].Value;
+				customer.DandBNumber = Convert.ToString(r.Cells["DandBNumber"].Value);
 				customer.DOB = r.Cells["DOB"].Value;
-				customer.DriverLicenseNumber = r.Cells["DriverLicenseNumber"].Value;			
-				customer.DriverLicenseState = r.Cells["DriverLicenseState"].Value;
-				customer.Email = r.Cells["Email"].Value;
-				customer.Fax = r.Cells["Fax"].Value;
+				customer.DriverLicenseNumber = Convert.ToString(r.Cells["DriverLicenseNumber"].Value);			
+				customer.DriverLicenseState = Convert.ToString(r.Cells["DriverLicenseState"].Value);
+				customer.Email = Convert.ToString(r.Cells["Email"].Value);
+				customer.Fax = Convert.ToString(r.Cells["Fax"].Value);
 				customer.FirstName  = r.Cells["FirstName"].Value.ToString();
 				customer.LastName  = r.Cells["LastName"].Value.ToString();
 				customer.MI  = r.Cells["MI"].Value.ToString();
-				customer.PrimaryPhone = r.Cells["PrimaryPhone"].Value;
-				customer.SSN = r.Cells["SSN"].Value;
+				customer.PrimaryPhone = Convert.ToString(r.Cells["PrimaryPhone"].Value);
+				customer.SSN = Convert.ToString(r.Cells["SSN"].Value);
 				// A read of this property also updates _lastVersionId as a side effect, so
 				// CustomerLastVersionId follows whatever row was read last.
 				_lastVersionId = (int)r.Cells["LastVersionId"].Value;
@@ -434,17 +430,17 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
 			_customer.CompanyName = row.Cells["CompanyName"].Value.ToString();
 			_customer.CreditLimit = row.Cells["CreditLimit"].Value;
 			_customer.CustomerID = (int)row.Cells["CustomerId"].Value;
-			_customer.DandBNumber = row.Cells["DandBNumber"].Value;
+			_customer.DandBNumber = Convert.ToString(row.Cells["DandBNumber"].Value);
 			_customer.DOB = row.Cells["DOB"].Value;
-			_customer.DriverLicenseNumber = row.Cells["DriverLicenseNumber"].Value;
-			_customer.DriverLicenseState = row.Cells["DriverLicenseState"].Value;
-			_customer.Email = row.Cells["Email"].Value;
-			_customer.Fax = row.Cells["Fax"].Value;
+			_customer.DriverLicenseNumber = Convert.ToString(row.Cells["DriverLicenseNumber"].Value);
+			_customer.DriverLicenseState = Convert.ToString(row.Cells["DriverLicenseState"].Value);
+			_customer.Email = Convert.ToString(row.Cells["Email"].Value);
+			_customer.Fax = Convert.ToString(row.Cells["Fax"].Value);
 			_customer.FirstName = row.Cells["FirstName"].Value.ToString();
 			_customer.LastName = row.Cells["LastName"].Value.ToString();
 			_customer.MI = row.Cells["MI"].Value.ToString();
-			_customer.PrimaryPhone = row.Cells["PrimaryPhone"].Value;
-			_customer.SSN = row.Cells["SSN"].Value;
+			_customer.PrimaryPhone = Convert.ToString(row.Cells["PrimaryPhone"].Value);
+			_customer.SSN = Convert.ToString(row.Cells["SSN"].Value);
 			_lastVersionId = (int)row.Cells["LastVersionId"].Value;
 			DialogResult = DialogResult.OK;
 			Close();

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Reflection;
 using WW.Common;
 using MelreVex.Wireless.Client;
-using MelreVex.Manage.PurchaseOrders.PrintPOBarcodes;
+using static MelreVex.Manage.PurchaseOrders.PrintPOBarcodes;
 
 namespace ValnoLia.Documents.UI.Components.Document.Products
 {
