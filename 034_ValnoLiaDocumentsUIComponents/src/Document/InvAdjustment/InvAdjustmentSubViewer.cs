@@ -15,27 +15,20 @@ using ValnoLia.Documents.Contract;
 using ValnoLia.Documents.Client.Common;
 using ValnoLia.Document.Base.Core;
 using ValnoLia.Documents.Processes;
-using ValnoLia.Documents.Processes.SalesOrder;
 using ValnoLia.Documents.Processes.InvAdjustment;
 
 using ValnoLia.Documents.UI.Core;
-using ValnoLia.Documents.UI.Commands;
 using ValnoLia.Documents.UI.Controls;
-using ValnoLia.Documents.UI.CustomCollections;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.Documents.UI.Processes.SalesDocuments;
 using ValnoLia.Documents.UI.Components.Document;
 using ValnoLia.Documents.UI.Components.Document.Control;
 using ValnoLia.Documents.UI.Components.Document.Control.Grid;
-using ValnoLia.Documents.UI.Processes.InventoryDocuments;
-using ValnoLia.Documents.UI.Util;
 
 
 
 using Infragistics.Win.UltraWinEditors;
 
 using wirelesscommon = MelreVex.Wireless.Business;
-using MelreVex.Wireless.Contracts.Helpers;
 
 #endregion
 

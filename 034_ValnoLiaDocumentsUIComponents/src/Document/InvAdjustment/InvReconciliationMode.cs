@@ -7,6 +7,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
     public enum InvReconciliationMode
     {
         ReconTypesBins,
-        DepartmentCategoriesBins
+        DepartmentCategoriesBins,
+        Method = ReconTypesBins
     }
 }

@@ -19,7 +19,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.Misc;
 using Infragistics.Win;
-using WirelessUI.Common;
 using static ValnoLia.Documents.UI.Core.ImageHelper;
 using ValnoLia.Modules.Contract.Customer;
 using SimilarCustomerSchema = ValnoLia.Modules.Contract.Customer.SimilarCustomerSchema;
@@ -130,7 +129,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
                 editorControlDocNum.Enabled = isNew;
                 // The setter reads Document, so it must not run before a document is attached. It
                 // is first called through the IsNew data binding in OnInitViewer.
-                DocumentType docType = DictionarySource.LookupDictionaryObject("DocumentTypes", Document.DocumentTypeID) as DocumentType;
+                DocumentType docType = DictionarySource.LookupDictionaryObject("DocumentTypes", Document.DocumentTypeID, false) as DocumentType;
                 dictionaryComboControlSender.Enabled = IsNew && !docType.IsStockApplicable;
                 teCustomer.Enabled = IsNew;
             }
@@ -342,7 +341,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
             }
             // The current login store must resolve to a location; li is used without a null check
             // for new documents.
-            LocationItem li = DictionarySource.LookupDictionaryObject("Locations", WorkspaceCore.GetCurrentLoginedStoreID()) as LocationItem;
+            LocationItem li = DictionarySource.LookupDictionaryObject("Locations", WorkspaceCore.GetCurrentLoginedStoreID(), false) as LocationItem;
             if (Document.IsNew)
             {
                 Document.SenderID = li.LastVersionID;
@@ -392,7 +391,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
             }
 
             isInitialized = true;
-            DocumentType docType = DictionarySource.LookupDictionaryObject("DocumentTypes", Document.DocumentTypeID) as DocumentType;
+            DocumentType docType = DictionarySource.LookupDictionaryObject("DocumentTypes", Document.DocumentTypeID, false) as DocumentType;
             // The store can be changed only on new documents whose type does not track stock.
             dictionaryComboControlSender.Enabled = IsNew && !docType.IsStockApplicable;
 
@@ -632,7 +631,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
                     invoicingSaleOrderChooser.SetCustomer(Document.ReceiverCode, Document.ReceiverID, Document.ReceiverName);
                 }
 
-                if (invoicingSaleOrderChooser.DoSemiModal(ContainerControl.FindForm()) == DialogResult.OK)
+                if (invoicingSaleOrderChooser.DoSemiModal(ContainerControl.FindForm() as ValnoLia.Documents.UI.Core.FormBase) == DialogResult.OK)
                 {
 
                     if (Document.ReceiverCode != -1 && invoicingSaleOrderChooser.CustomerCode != Document.ReceiverCode)
@@ -697,7 +696,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
         {
             var invoicingCustomerChooser = new InvoicingCustomerChooser();
             
-            if (DialogResult.OK == invoicingCustomerChooser.DoSemiModal(ContainerControl.FindForm()))
+            if (DialogResult.OK == invoicingCustomerChooser.DoSemiModal(ContainerControl.FindForm() as ValnoLia.Documents.UI.Core.FormBase))
             {
                 Document.ReceiverCode = invoicingCustomerChooser.SelectedCustomer.CustomerID;
                 Document.ReceiverID = invoicingCustomerChooser.CustomerLastVersionId;

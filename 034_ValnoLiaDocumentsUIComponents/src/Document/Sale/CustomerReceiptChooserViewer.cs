@@ -15,8 +15,6 @@ using System.Reflection;
 
 using ValnoLia.Documents;
 using ValnoLia.Documents.Client.Common.Sale;
-using ValnoLia.Documents.Contract.Base;
-using ValnoLia.Documents.Contract.Dictionaries;
 using ValnoLia.Documents.Contract.Sale;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Controls;

@@ -1,21 +1,16 @@
 using System;
-using UIP.Client;
 using System.Windows.Forms;
 using System.ComponentModel;
 
 using ValnoLia.Documents.Contract;
 using ValnoLia.Documents.Contract.Sale;
 using ValnoLia.Documents.UI.Core;
-using ValnoLia.Documents.UI.Files;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.Documents.UI.Components.Document.Dictionaries;
 using ValnoLia.Documents.UI.Components.Document.Control.Grid;
-using ValnoLia.Documents.UI.Components.Document.Sale.Grid;
 
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using ValnoLia.Documents.UI.Components.Document.Control;
-using MelreVex.Wireless.Business.Core;
 
 namespace ValnoLia.Documents.UI.Components.Document.Sale
 {

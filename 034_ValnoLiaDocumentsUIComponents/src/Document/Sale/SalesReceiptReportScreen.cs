@@ -13,14 +13,9 @@ using Microsoft.Reporting.WinForms;
 
 using Newtonsoft.Json;
 
-using wireless.client.common;
-using wireless.contract.business;
 using wireless.contract.security;
-using wireless.client.common.IncommEnums;
 using wscommon;
 
-using MelreVex.Documents.UI.Components.Document.Reports;
-using MelreVex.Documents.UI.Components.Document.Report;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
 
