@@ -1030,7 +1030,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                     {
                         //This Focus should be avaiable only when user interacts with the control by typing, scanning or pressing a key
                         //so we validate if the last product added came through the LookupComponent_OnProductSelected or came from Scanner
-                        if (_lastProduct != null && _lastProduct.InventoryTypeID == (int)System.Data.ProductTypeItem.ProductTypes.Standard && !WorkspaceCore.GetConfigurationParameterBool("InvAdjustment.DataEntry_Scanning"))
+                        if (_lastProduct != null && _lastProduct.InventoryTypeID == (int)ProductTypeItem.ProductTypes.Standard && !WorkspaceCore.GetConfigurationParameterBool("InvAdjustment.DataEntry_Scanning"))
                         {
                             // The grid's ProductID is compared as text with the product Code.
                             var row = Grid.Rows.ToList().Find(r => Convert.ToString(r.Cells["ProductID"].Value) == _lastProduct.Code);
@@ -1219,14 +1219,14 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                     #endregion
 
                     #region -IMEIs and lottery products (new inventory types) are not available in inventory adjustments-
-                    if (Product.InventoryTypeID == (int)System.Data.ProductTypeItem.ProductTypes.Lottery)
+                    if (Product.InventoryTypeID == (int)ProductTypeItem.ProductTypes.Lottery)
                     {
                         //replacing the message to handle the display of the message when the product type is IMEI and 
                         //intended as Inventory Adjustment
                         ShowWarning(ResManager.GetString(ResourceMessage.IMEIsOrQuantifierNotControlledQuantityWarning), MessageBoxButtons.OK);
                         return;
                     }
-                    if (Product.SystemCategoryID == (int)System.Data.ProductTypeItem.ProductTypes.Lottery)
+                    if (Product.SystemCategoryID == (int)ProductTypeItem.ProductTypes.Lottery)
                     {
                         ShowWarning(string.Format(ResManager.GetString(ResourceMessage.ProductIsNotFromCorrectReconciliationType_Warning_Message), this.ReconciliationType.Name),
                                     MessageBoxButtons.OK);
@@ -1238,9 +1238,9 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                     // Duplicate products are allowed for standard items while scanning, for
                     // serialized items that carry a serial, and for undefined items in blind
                     // counts. Any other repeat is rejected.
-                    var simFlag = InvAdjustmentDataEntryScanning && Product.InventoryTypeID == (int)System.Data.ProductTypeItem.ProductTypes.Standard;
-                    var serialFlag = !string.IsNullOrWhiteSpace(Product.Serial) && Product.InventoryTypeID == (int)System.Data.ProductTypeItem.ProductTypes.Serial;
-                    var unidentifiedFlag = InvAdjustmentBlindCount && Product.InventoryTypeID == (int) System.Data.ProductTypeItem.ProductTypes.Undefined;
+                    var simFlag = InvAdjustmentDataEntryScanning && Product.InventoryTypeID == (int)ProductTypeItem.ProductTypes.Standard;
+                    var serialFlag = !string.IsNullOrWhiteSpace(Product.Serial) && Product.InventoryTypeID == (int)ProductTypeItem.ProductTypes.Serial;
+                    var unidentifiedFlag = InvAdjustmentBlindCount && Product.InventoryTypeID == (int) ProductTypeItem.ProductTypes.Undefined;
                     var flag = simFlag || serialFlag || unidentifiedFlag;
 
                     if (Grid.ProductExists(Product.Code) && !flag)
@@ -1353,7 +1353,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                             oldRow.Activate();
                         }
                     }
-                    else if (Product.InventoryTypeID == (int)System.Data.ProductTypeItem.ProductTypes.Serial)
+                    else if (Product.InventoryTypeID == (int)ProductTypeItem.ProductTypes.Serial)
                     {
                         // A serialized product found without a serial opens the serial scanner on
                         // the new row, except in prefilled check-list mode with the quantity
@@ -1367,7 +1367,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                     }
                     else if (InvAdjustmentDataEntryScanning)
                     {
-                        if (InvAdjustmentBlindCount && Product.InventoryTypeID == (int)System.Data.ProductTypeItem.ProductTypes.Undefined)
+                        if (InvAdjustmentBlindCount && Product.InventoryTypeID == (int)ProductTypeItem.ProductTypes.Undefined)
                         {
                             // Undefined items in a blind count are tallied per identifier. A
                             // repeat scan adds 1, and the first scan takes the product's quantity.

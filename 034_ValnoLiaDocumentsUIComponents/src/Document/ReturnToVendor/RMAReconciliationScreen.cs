@@ -1,5 +1,4 @@
 using System;
-using T=ValnoLia.Documents.Schema;
 
 using System.Linq;
 
@@ -37,7 +36,6 @@ using ValnoLia.Document.Base;
 using ValnoLia.Documents.UI.Core;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Business;
-using ValnoLia.Documents.UI.Schema;
 
 namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
 {
@@ -214,7 +212,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
 
             statuses.Add(new DictionaryItem(-1, GetLocalizedString("AllWords")));
             statuses.Add(new DictionaryItem(DocumentStatus.Open, GetLocalizedString("OpenWord")));
-            statuses.Add(new DictionaryItem(DocumentStatus.Close, GetLocalizedString("ClosedWord")));
+            statuses.Add(new DictionaryItem(DocumentStatus.Closed, GetLocalizedString("ClosedWord")));
 
             cmbStatus.DataSource = statuses;
             cmbStatus.DisplayMember = "Name";
@@ -1154,7 +1152,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                 }
             }
 
-            SYS_usersItem user = DictionarySource.LookupDictionaryObject("SysUsers", (Guid)WorkspaceCore.GetCurrentLoginedUserID(), false) as SYS_usersItem;
+            SYS_usersItem user = DictionarySource.LookupDictionaryObject("SysUsers", WorkspaceCore.GetCurrentLoginedUserID(), false) as SYS_usersItem;
 
             RMAReconciliationSchema.AdditionalRow additionalRow = mydatarows.Additional.NewAdditionalRow();
             additionalRow.UserId = user.LastVersionID;
@@ -1168,7 +1166,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
             additionalRow.Closing = frm.chkClose.Checked;
             additionalRow.OnlyChangeStatus = (totalPmntCredit == 0);
 
-            LocationItem Loc = DictionarySource.LookupDictionaryObject("Locations", (Guid)WorkspaceCore.GetCurrentLoginedStoreID(), false) as LocationItem;
+            LocationItem Loc = DictionarySource.LookupDictionaryObject("Locations", WorkspaceCore.GetCurrentLoginedStoreID(), false) as LocationItem;
             additionalRow.LocationID = Loc.LastVersionID;
 
             Vendor vendor = DictionarySource.LookupDictionaryObject("Vendors", (int)cmbVendors.Value, false) as Vendor;

@@ -473,7 +473,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
             if (showOnlyAlrerenInventoryBrowser)
             {
                 _isAlreRenInventoryPerformed = ProcessAlreRenInventory((DocumentTypes)this.Document.DocumentTypeID,
-                    serials);
+                    serials, null, null);
                 return;
             }
 
@@ -517,7 +517,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                 {
                     if (
                         !ProcessAlreRenInventory((DocumentTypes) this.Document.DocumentTypeID, serials,
-                            "In order to complete the process you must register device serial numbers in the AlreRen Inventory Management System. Do you want to continue the process in the AlreRen Inventory Management System?"))
+                            "In order to complete the process you must register device serial numbers in the AlreRen Inventory Management System. Do you want to continue the process in the AlreRen Inventory Management System?", null))
                     {
                         this.Document.CancelEdit();
                         return;
