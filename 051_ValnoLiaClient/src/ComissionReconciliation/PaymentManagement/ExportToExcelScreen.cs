@@ -10,7 +10,6 @@ using ExcelHelper;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using DaldeNo.Api;
-using MelreVex.Wireless.Business2.Communication;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using ValnoLia.Contract.ComissionReconciliation;
 using ValnoLia.Contract.ComissionReconciliation.PaymentManagement;

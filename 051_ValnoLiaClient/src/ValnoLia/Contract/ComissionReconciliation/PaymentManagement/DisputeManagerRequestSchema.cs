@@ -64,7 +64,7 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
         /// The DisputeManagerRequest table.
         /// </summary>
         [Serializable]
-        public partial class DisputeManagerRequestDataTable : DataTable, System.Collections.IEnumerable
+        public partial class DisputeManagerRequestDataTable : TypedTableBase<DisputeManagerRequestRow>
         {
             private DataColumn columnServiceDateFrom;
             private DataColumn columnServiceDateTo;
@@ -175,11 +175,6 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
             public DataColumn SignatureColumn
             {
                 get { return columnSignature; }
-            }
-
-            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-            {
-                return Rows.GetEnumerator();
             }
 
             [Browsable(false)]

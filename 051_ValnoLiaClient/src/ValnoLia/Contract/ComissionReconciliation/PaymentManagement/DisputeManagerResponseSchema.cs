@@ -64,7 +64,7 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
         /// The DisputeManagerResponse table.
         /// </summary>
         [Serializable]
-        public partial class DisputeManagerResponseDataTable : DataTable, System.Collections.IEnumerable
+        public partial class DisputeManagerResponseDataTable : TypedTableBase<DisputeManagerResponseRow>
         {
             private DataColumn columnActivationDetailsID;
             private DataColumn columnPlanOptionID;
@@ -361,11 +361,6 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
             public DataColumn BillingCodeColumn
             {
                 get { return columnBillingCode; }
-            }
-
-            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-            {
-                return Rows.GetEnumerator();
             }
 
             [Browsable(false)]

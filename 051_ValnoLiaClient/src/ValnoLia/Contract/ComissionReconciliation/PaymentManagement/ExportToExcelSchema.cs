@@ -77,7 +77,7 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
         /// The Templates table.
         /// </summary>
         [Serializable]
-        public partial class TemplatesDataTable : DataTable, System.Collections.IEnumerable
+        public partial class TemplatesDataTable : TypedTableBase<TemplatesRow>
         {
             private DataColumn columnTemplateID;
             private DataColumn columnTemplateName;
@@ -122,11 +122,6 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
             public DataColumn CreatedUserColumn
             {
                 get { return columnCreatedUser; }
-            }
-
-            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-            {
-                return Rows.GetEnumerator();
             }
 
             [Browsable(false)]
@@ -344,7 +339,7 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
         /// The TemplateSettings table.
         /// </summary>
         [Serializable]
-        public partial class TemplateSettingsDataTable : DataTable, System.Collections.IEnumerable
+        public partial class TemplateSettingsDataTable : TypedTableBase<TemplateSettingsRow>
         {
             private DataColumn columnID;
             private DataColumn columnTemplateID;
@@ -413,11 +408,6 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
             public DataColumn HeaderColumn
             {
                 get { return columnHeader; }
-            }
-
-            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-            {
-                return Rows.GetEnumerator();
             }
 
             [Browsable(false)]

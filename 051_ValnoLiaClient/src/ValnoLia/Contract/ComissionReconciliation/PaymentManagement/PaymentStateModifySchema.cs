@@ -64,7 +64,7 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
         /// The PaymentStateModify table.
         /// </summary>
         [Serializable]
-        public partial class PaymentStateModifyDataTable : DataTable, System.Collections.IEnumerable
+        public partial class PaymentStateModifyDataTable : TypedTableBase<PaymentStateModifyRow>
         {
             private DataColumn columnActivationCommissionHistoryID;
             private DataColumn columnPaymentStatusID;
@@ -109,11 +109,6 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
             public DataColumn CreatedUserColumn
             {
                 get { return columnCreatedUser; }
-            }
-
-            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-            {
-                return Rows.GetEnumerator();
             }
 
             [Browsable(false)]

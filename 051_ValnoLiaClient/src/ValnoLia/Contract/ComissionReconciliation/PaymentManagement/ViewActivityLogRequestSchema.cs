@@ -63,7 +63,7 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
         /// The ViewActivityLogRequest table.
         /// </summary>
         [Serializable]
-        public partial class ViewActivityLogRequestDataTable : DataTable, System.Collections.IEnumerable
+        public partial class ViewActivityLogRequestDataTable : TypedTableBase<ViewActivityLogRequestRow>
         {
             private DataColumn columnActivationCommissionHistoryID;
             private DataColumn columnCommissionTypeID;
@@ -102,11 +102,6 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
             public DataColumn PlanOptionIDColumn
             {
                 get { return columnPlanOptionID; }
-            }
-
-            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-            {
-                return Rows.GetEnumerator();
             }
 
             [Browsable(false)]

@@ -76,7 +76,7 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
         /// The ActivationPaymentStatesHistory table.
         /// </summary>
         [Serializable]
-        public partial class ActivationPaymentStatesHistoryDataTable : DataTable, System.Collections.IEnumerable
+        public partial class ActivationPaymentStatesHistoryDataTable : TypedTableBase<ActivationPaymentStatesHistoryRow>
         {
             private DataColumn columnPaymentStateName;
             private DataColumn columnPaymentStatus;
@@ -121,11 +121,6 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
             public DataColumn CreatedUserColumn
             {
                 get { return columnCreatedUser; }
-            }
-
-            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-            {
-                return Rows.GetEnumerator();
             }
 
             [Browsable(false)]
@@ -343,7 +338,7 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
         /// The ActivationPaymentHistory table.
         /// </summary>
         [Serializable]
-        public partial class ActivationPaymentHistoryDataTable : DataTable, System.Collections.IEnumerable
+        public partial class ActivationPaymentHistoryDataTable : TypedTableBase<ActivationPaymentHistoryRow>
         {
             private DataColumn columnPaymentAmount;
             private DataColumn columnPaymentDate;
@@ -394,11 +389,6 @@ namespace ValnoLia.Contract.ComissionReconciliation.PaymentManagement
             public DataColumn CreatedUserColumn
             {
                 get { return columnCreatedUser; }
-            }
-
-            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-            {
-                return Rows.GetEnumerator();
             }
 
             [Browsable(false)]
