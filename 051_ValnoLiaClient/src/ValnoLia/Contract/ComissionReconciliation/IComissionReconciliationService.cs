@@ -44,6 +44,18 @@ namespace ValnoLia.Contract.ComissionReconciliation
         ExportToExcelSchema ExportTemplatesModify(ExportToExcelSchema request);
 
         /// <summary>
+        /// The reconciliation codes matching the filter (the filter as its XML).
+        /// </summary>
+        [OperationContract]
+        ComissionReconciliationCodesSchema CodesGetInfo(string filter);
+
+        /// <summary>
+        /// Saves the edited reconciliation codes and returns them as they are then stored.
+        /// </summary>
+        [OperationContract]
+        ComissionReconciliationCodesSchema CodesModify(ComissionReconciliationCodesSchema data);
+
+        /// <summary>
         /// Checks and stores the compensation rules read from a workbook; returns the errors, one
         /// row each: the zero-based data index, the message and the ';'-separated fields.
         /// </summary>
