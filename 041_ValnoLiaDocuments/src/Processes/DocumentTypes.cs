@@ -67,6 +67,17 @@ namespace ValnoLia.Documents.Processes
         InventoryAdjustment = InvAdjustmentSub,
         Inventory_Adjustment = InvCount,
         /// <summary>
+        /// The names the work center's diagrams give their buttons (inventory adjustment and
+        /// order diagrams).
+        /// </summary>
+        CountSlip = InvCount,
+        InventoryReconciliation = InvReconciliation,
+        ManualAdjustmentWin = InvAdjustmentAdd,
+        ManualAdjustmentMinus = InvAdjustmentSub,
+        AdapPo = IdooPlaceOrder,
+        IDOOReceiving = IdooReceiveItems,
+        ALPAPo = AlfacommPlaceOrder,
+        /// <summary>
         /// A sale at the register ships the goods out (SaleShippment); a customer return is
         /// SaleReturn. A trade-in takes the next free number.
         /// </summary>
