@@ -14,13 +14,12 @@ namespace Enterprise.Tests.Configuration
         [Fact]
         public void ShowConfigurationOpensTheConfigurationScreen()
         {
-            PartAssemblies.Register();
             // The screen takes its icon from the main window, its owner.
             WirelessClient.ApplicationClient.ApplicationMainForm = new Form { Icon = System.Drawing.SystemIcons.Application };
+            ActionMapTests.LoadActions();
             var launcher = Path.Combine(ActionMapTests.Root, "048_ValnoLiaClientLauncher");
             // Main reads the screen's tree from the program's .config file.
             MelreVex.Configuration.Core.UIP.ConfigurationExplorerConfig.Configure(Path.Combine(launcher, "App.config"));
-            ActionManager.Instance.InitializeFrom(File.ReadAllText(Path.Combine(launcher, "UserActions.xml")));
             string opened = null;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (sender, e) =>

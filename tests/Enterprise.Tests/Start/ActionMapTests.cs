@@ -15,6 +15,23 @@ namespace Enterprise.Tests.Start
     {
         internal static readonly string Root = FindRoot();
 
+        private static bool actionsLoaded;
+
+        // Registers the launcher's services and loads the action map into ActionManager once, as
+        // Main and the main window's Load do.
+        internal static void LoadActions()
+        {
+            MelreVex.Wireless.Client.PartAssemblies.Register();
+            if (actionsLoaded)
+            {
+                return;
+            }
+            actionsLoaded = true;
+            ValnoLia.Client.Launcher.MainFrameFormBootstrapper.Bootstrap();
+            MelreVex.Wireless.Client.ActionManager.Instance.InitializeFrom(
+                File.ReadAllText(Path.Combine(Root, "048_ValnoLiaClientLauncher", "UserActions.xml")));
+        }
+
         private static string FindRoot()
         {
             var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(ActionMapTests).Assembly.Location));
