@@ -21,7 +21,7 @@ namespace Enterprise.Tests.Configuration
             // Main reads the screen's tree from the program's .config file.
             MelreVex.Configuration.Core.UIP.ConfigurationExplorerConfig.Configure(Path.Combine(launcher, "App.config"));
             string opened = null;
-            var timer = new Timer { Interval = 200 };
+            var timer = new Timer { Interval = 10 };
             timer.Tick += (sender, e) =>
             {
                 var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
