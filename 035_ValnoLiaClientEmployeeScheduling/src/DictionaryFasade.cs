@@ -1,6 +1,6 @@
 using MelreVex.Wireless.Client;
 
-using ValnoLia.EmployeeScheduling.Contract.Schedule;
+using static ValnoLia.EmployeeScheduling.Contract.Schedule;
 using ValnoLia.Documents.UI.Dictionaries;
 using ValnoLia.Documents.UI;
 using MelreVex.Wireless.Business;

@@ -1,12 +1,12 @@
 using MelreVex.Wireless.Client;
-using ValnoLia.EmployeeScheduling.Contract.SEventSchema;
-using ValnoLia.EmployeeScheduling.Contract.IdResponseSchema;
+using static ValnoLia.EmployeeScheduling.Contract.SEventSchema;
+using static ValnoLia.EmployeeScheduling.Contract.IdResponseSchema;
 using System;
 using System.Data;
-using ValnoLia.EmployeeScheduling.Contract.ConflictFilterSchema;
-using ValnoLia.EmployeeScheduling.Contract.ConflictSchema;
+using static ValnoLia.EmployeeScheduling.Contract.ConflictFilterSchema;
+using static ValnoLia.EmployeeScheduling.Contract.ConflictSchema;
 using ValnoLia.EmployeeScheduling.Contract;
-using ValnoLia.EmployeeScheduling.Contract.EventFilterSchema;
+using static ValnoLia.EmployeeScheduling.Contract.EventFilterSchema;
 using DocumentEnvirounment = ValnoLia.Documents.Client.Common.DocumentEnvirounment;
 
 namespace ValnoLia.Client.EmployeeScheduling

@@ -7,7 +7,7 @@ using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinGrid;
 using Microsoft.Reporting.WinForms;
 using MelreVex.Wireless.Client;
-using ValnoLia.EmployeeScheduling.Contract.EventReportSchema;
+using static ValnoLia.EmployeeScheduling.Contract.EventReportSchema;
 using ValnoLia.Localization;
 using Infragistics.Win.UltraWinTabControl;
 

@@ -7,10 +7,10 @@ using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 
-using Contract = ValnoLia.EmployeeScheduling.Contract;
-
 namespace ValnoLia.Client.EmployeeScheduling
 {
+    using Contract = ValnoLia.EmployeeScheduling.Contract;
+
     public class ScheduleEvent
     {
         public const String ALL_DAY_EVENT = "All Day";
@@ -136,7 +136,7 @@ namespace ValnoLia.Client.EmployeeScheduling
                 this.visible = value;
                 foreach (Appointment ap in Appointments)
                 {
-                    ((ActivityBase)ap).Visible = value;
+                    ap.Visible = value;
                 }
             }
         }

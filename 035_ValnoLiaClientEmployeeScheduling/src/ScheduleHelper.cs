@@ -10,11 +10,13 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 using System.Globalization;
 using ValnoLia.Client.EmployeeScheduling.Properties;
+using Resources = ValnoLia.Client.EmployeeScheduling.Properties.Resources;
 using ValnoLia.EmployeeScheduling.Contract;
-using ValnoLia.EmployeeScheduling.Contract.Schedule;
-using ValnoLia.EmployeeScheduling.Contract.ConflictSchema;
-using ValnoLia.EmployeeScheduling.Contract.SEventSchema;
+using static ValnoLia.EmployeeScheduling.Contract.Schedule;
+using static ValnoLia.EmployeeScheduling.Contract.ConflictSchema;
+using static ValnoLia.EmployeeScheduling.Contract.SEventSchema;
 using Infragistics.Win;
+using MelreVex.Wireless.UIP.ServicePlanManagements.Carriers;
 using ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle;
 
 

@@ -1,10 +1,12 @@
 using System;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using ValnoLia.EmployeeScheduling.Contract.SEventSchema;
+using MelreVex.Wireless.UIP.ServicePlanManagements.Carriers;
+using static ValnoLia.EmployeeScheduling.Contract.SEventSchema;
 using System.Windows.Forms;
-using ValnoLia.EmployeeScheduling.Contract.Schedule;
+using static ValnoLia.EmployeeScheduling.Contract.Schedule;
 using ValnoLia.Client.EmployeeScheduling.Properties;
+using Resources = ValnoLia.Client.EmployeeScheduling.Properties.Resources;
 
 namespace ValnoLia.Client.EmployeeScheduling
 {

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Shared;
 using Infragistics.Win;
+using MelreVex.Wireless.UIP.ServicePlanManagements.Carriers;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
@@ -48,7 +49,7 @@ namespace ValnoLia.Client.EmployeeScheduling
 
             // Applies to toolbars that exist at call time; call this after the toolbars have been
             // created.
-            using (ToolbarsCollection.ToolbarEnumerator enumer = theToolbarsManager.Toolbars.GetEnumerator())
+            using (var enumer = theToolbarsManager.Toolbars.GetEnumerator())
             {
                 UltraToolbar curr;
                 while (enumer.MoveNext())
@@ -77,7 +78,7 @@ namespace ValnoLia.Client.EmployeeScheduling
                         
                         curr.Settings.FillEntireRow = DefaultableBoolean.True;
 
-                        using (ToolEnumerator enumerator = curr.Tools.GetEnumerator())
+                        using (var enumerator = curr.Tools.GetEnumerator())
                         {
                             ToolBase tool;
                             while (enumerator.MoveNext())
@@ -124,7 +125,7 @@ namespace ValnoLia.Client.EmployeeScheduling
 
             if (theGrid.DisplayLayout.Bands.Count > 0)
             {
-                using (BandEnumerator enumer = theGrid.DisplayLayout.Bands.GetEnumerator())
+                using (var enumer = theGrid.DisplayLayout.Bands.GetEnumerator())
                 {
                     UltraGridBand curr = null;
                     while (enumer.MoveNext())

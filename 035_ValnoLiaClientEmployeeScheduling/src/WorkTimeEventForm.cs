@@ -4,7 +4,7 @@ namespace ValnoLia.Client.EmployeeScheduling
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using ValnoLia.EmployeeScheduling.Contract.Schedule;
+    using static ValnoLia.EmployeeScheduling.Contract.Schedule;
     using ValnoLia.Localization;
     using MelreVex.Wireless.Client;
     using Infragistics.Win;

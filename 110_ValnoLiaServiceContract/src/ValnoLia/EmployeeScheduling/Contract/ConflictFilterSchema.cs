@@ -1,147 +1,67 @@
 using System;
 using System.Data;
-using System.IO;
-using System.Runtime.Serialization;
-using System.Xml;
 
 namespace ValnoLia.EmployeeScheduling.Contract
 {
     /// <summary>
-    /// Payload of the service facade (ValnoLia.Service.Contract.IServiceFacade known type); tables and columns as ESServerManager.cs read and write them.
+    /// Filter of a GetConflicts request: the event id (-1 for all) and the date range.
     /// </summary>
     [Serializable]
     [System.ComponentModel.DesignerCategory("code")]
-    [System.Xml.Serialization.XmlRoot("ConflictFilterSchema")]
     public partial class ConflictFilterSchema : DataSet
     {
         private ConflictFilterDataTable tableConflictFilter;
 
         public ConflictFilterSchema()
         {
-            this.BeginInit();
-            this.InitClass();
-            this.EndInit();
+            this.DataSetName = "ConflictFilterSchema";
+            this.tableConflictFilter = new ConflictFilterDataTable();
+            base.Tables.Add(this.tableConflictFilter);
         }
 
-        protected ConflictFilterSchema(SerializationInfo info, StreamingContext context)
-            : base(info, context, false)
+        protected ConflictFilterSchema(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
         {
-            if (this.IsBinarySerialized(info, context))
-            {
-                this.InitVars(false);
-                return;
-            }
-            string strSchema = (string)info.GetValue("XmlSchema", typeof(string));
-            if (this.DetermineSchemaSerializationMode(info, context) == SchemaSerializationMode.IncludeSchema)
-            {
-                DataSet ds = new DataSet();
-                ds.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
-                if (ds.Tables["ConflictFilter"] != null)
-                {
-                    base.Tables.Add(new ConflictFilterDataTable(ds.Tables["ConflictFilter"]));
-                }
-                this.DataSetName = ds.DataSetName;
-                this.Prefix = ds.Prefix;
-                this.Namespace = ds.Namespace;
-                this.Locale = ds.Locale;
-                this.CaseSensitive = ds.CaseSensitive;
-                this.EnforceConstraints = ds.EnforceConstraints;
-                this.Merge(ds, false, MissingSchemaAction.Add);
-                this.InitVars();
-            }
-            else
-            {
-                this.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
-            }
-            this.GetSerializationData(info, context);
+            this.tableConflictFilter = base.Tables["ConflictFilter"] as ConflictFilterDataTable;
         }
 
-        [System.ComponentModel.Browsable(false)]
-        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
         public ConflictFilterDataTable ConflictFilter
         {
             get { return this.tableConflictFilter; }
         }
 
-        public override DataSet Clone()
-        {
-            ConflictFilterSchema cln = (ConflictFilterSchema)base.Clone();
-            cln.InitVars();
-            return cln;
-        }
-
-        protected override void ReadXmlSerializable(XmlReader reader)
-        {
-            this.Reset();
-            this.InitClass();
-            this.ReadXml(reader);
-            this.InitVars();
-        }
-
-        internal void InitVars()
-        {
-            this.InitVars(true);
-        }
-
-        internal void InitVars(bool initTable)
-        {
-            this.tableConflictFilter = (ConflictFilterDataTable)base.Tables["ConflictFilter"];
-            if (initTable && this.tableConflictFilter != null)
-            {
-                this.tableConflictFilter.InitVars();
-            }
-        }
-
-        private void InitClass()
-        {
-            this.DataSetName = "ConflictFilterSchema";
-            this.Namespace = "http://tempuri.org/ConflictFilterSchema.xsd";
-            this.EnforceConstraints = true;
-            this.tableConflictFilter = new ConflictFilterDataTable();
-            base.Tables.Add(this.tableConflictFilter);
-        }
-
-        public delegate void ConflictFilterRowChangeEventHandler(object sender, ConflictFilterRowChangeEvent e);
-
         /// <summary>The ConflictFilter table.</summary>
         [Serializable]
         public partial class ConflictFilterDataTable : TypedTableBase<ConflictFilterRow>
         {
-
             public ConflictFilterDataTable()
             {
                 this.TableName = "ConflictFilter";
-                this.BeginInit();
-                this.InitClass();
-                this.EndInit();
+                this.Columns.Add(new DataColumn("Id", typeof(int)));
+                this.Columns.Add(new DataColumn("StartDate", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("EndDate", typeof(DateTime)));
             }
 
-            internal ConflictFilterDataTable(DataTable table)
-            {
-                this.TableName = table.TableName;
-                if (table.CaseSensitive != table.DataSet.CaseSensitive)
-                {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if (table.Locale.ToString() != table.DataSet.Locale.ToString())
-                {
-                    this.Locale = table.Locale;
-                }
-                if (table.Namespace != table.DataSet.Namespace)
-                {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            protected ConflictFilterDataTable(SerializationInfo info, StreamingContext context)
+            protected ConflictFilterDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
                 : base(info, context)
             {
-                this.InitVars();
             }
 
-            [System.ComponentModel.Browsable(false)]
+            public DataColumn IdColumn
+            {
+                get { return this.Columns["Id"]; }
+            }
+
+            public DataColumn StartDateColumn
+            {
+                get { return this.Columns["StartDate"]; }
+            }
+
+            public DataColumn EndDateColumn
+            {
+                get { return this.Columns["EndDate"]; }
+            }
+
             public int Count
             {
                 get { return this.Rows.Count; }
@@ -152,36 +72,32 @@ namespace ValnoLia.EmployeeScheduling.Contract
                 get { return (ConflictFilterRow)this.Rows[index]; }
             }
 
-            public event ConflictFilterRowChangeEventHandler ConflictFilterRowChanged;
-
             public void AddConflictFilterRow(ConflictFilterRow row)
             {
                 this.Rows.Add(row);
             }
 
-            public override DataTable Clone()
+            public ConflictFilterRow AddConflictFilterRow(int Id, DateTime StartDate, DateTime EndDate)
             {
-                ConflictFilterDataTable cln = (ConflictFilterDataTable)base.Clone();
-                cln.InitVars();
-                return cln;
-            }
-
-            protected override DataTable CreateInstance()
-            {
-                return new ConflictFilterDataTable();
-            }
-
-            internal void InitVars()
-            {
-            }
-
-            private void InitClass()
-            {
+                ConflictFilterRow row = this.NewConflictFilterRow();
+                row.ItemArray = new object[] { Id, StartDate, EndDate };
+                this.Rows.Add(row);
+                return row;
             }
 
             public ConflictFilterRow NewConflictFilterRow()
             {
                 return (ConflictFilterRow)this.NewRow();
+            }
+
+            public void RemoveConflictFilterRow(ConflictFilterRow row)
+            {
+                this.Rows.Remove(row);
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new ConflictFilterDataTable();
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -193,54 +109,80 @@ namespace ValnoLia.EmployeeScheduling.Contract
             {
                 return typeof(ConflictFilterRow);
             }
-
-            protected override void OnRowChanged(DataRowChangeEventArgs e)
-            {
-                base.OnRowChanged(e);
-                if (this.ConflictFilterRowChanged != null)
-                {
-                    this.ConflictFilterRowChanged(this, new ConflictFilterRowChangeEvent((ConflictFilterRow)e.Row, e.Action));
-                }
-            }
-
-            public void RemoveConflictFilterRow(ConflictFilterRow row)
-            {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>One row of the ConflictFilter table.</summary>
         public partial class ConflictFilterRow : DataRow
         {
-            private ConflictFilterDataTable tableConflictFilter;
-
             internal ConflictFilterRow(DataRowBuilder rb)
                 : base(rb)
             {
-                this.tableConflictFilter = (ConflictFilterDataTable)this.Table;
-            }
-        }
-
-        /// <summary>Event data of a change to a ConflictFilterRow.</summary>
-        public class ConflictFilterRowChangeEvent : EventArgs
-        {
-            private ConflictFilterRow eventRow;
-            private DataRowAction eventAction;
-
-            public ConflictFilterRowChangeEvent(ConflictFilterRow row, DataRowAction action)
-            {
-                this.eventRow = row;
-                this.eventAction = action;
             }
 
-            public ConflictFilterRow Row
+            public int Id
             {
-                get { return this.eventRow; }
+                get
+                {
+                    object value = this["Id"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'Id' in table 'ConflictFilter' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["Id"] = value; }
             }
 
-            public DataRowAction Action
+            public bool IsIdNull()
             {
-                get { return this.eventAction; }
+                return this.IsNull("Id");
+            }
+
+            public void SetIdNull()
+            {
+                this["Id"] = DBNull.Value;
+            }
+
+            public DateTime StartDate
+            {
+                get
+                {
+                    object value = this["StartDate"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'StartDate' in table 'ConflictFilter' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["StartDate"] = value; }
+            }
+
+            public bool IsStartDateNull()
+            {
+                return this.IsNull("StartDate");
+            }
+
+            public void SetStartDateNull()
+            {
+                this["StartDate"] = DBNull.Value;
+            }
+
+            public DateTime EndDate
+            {
+                get
+                {
+                    object value = this["EndDate"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'EndDate' in table 'ConflictFilter' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["EndDate"] = value; }
+            }
+
+            public bool IsEndDateNull()
+            {
+                return this.IsNull("EndDate");
+            }
+
+            public void SetEndDateNull()
+            {
+                this["EndDate"] = DBNull.Value;
             }
         }
     }

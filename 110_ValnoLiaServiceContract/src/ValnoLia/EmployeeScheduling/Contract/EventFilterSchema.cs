@@ -1,147 +1,133 @@
 using System;
 using System.Data;
-using System.IO;
-using System.Runtime.Serialization;
-using System.Xml;
 
 namespace ValnoLia.EmployeeScheduling.Contract
 {
     /// <summary>
-    /// Payload of the service facade (ValnoLia.Service.Contract.IServiceFacade known type); tables and columns as ESServerManager.cs read and write them.
+    /// Filter of a GetScheduleEvents request: a store's month frame, or the time-off requests matching the given dates, status and type.
     /// </summary>
     [Serializable]
     [System.ComponentModel.DesignerCategory("code")]
-    [System.Xml.Serialization.XmlRoot("EventFilterSchema")]
     public partial class EventFilterSchema : DataSet
     {
         private EventFilterDataTable tableEventFilter;
 
         public EventFilterSchema()
         {
-            this.BeginInit();
-            this.InitClass();
-            this.EndInit();
+            this.DataSetName = "EventFilterSchema";
+            this.tableEventFilter = new EventFilterDataTable();
+            base.Tables.Add(this.tableEventFilter);
         }
 
-        protected EventFilterSchema(SerializationInfo info, StreamingContext context)
-            : base(info, context, false)
+        protected EventFilterSchema(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
         {
-            if (this.IsBinarySerialized(info, context))
-            {
-                this.InitVars(false);
-                return;
-            }
-            string strSchema = (string)info.GetValue("XmlSchema", typeof(string));
-            if (this.DetermineSchemaSerializationMode(info, context) == SchemaSerializationMode.IncludeSchema)
-            {
-                DataSet ds = new DataSet();
-                ds.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
-                if (ds.Tables["EventFilter"] != null)
-                {
-                    base.Tables.Add(new EventFilterDataTable(ds.Tables["EventFilter"]));
-                }
-                this.DataSetName = ds.DataSetName;
-                this.Prefix = ds.Prefix;
-                this.Namespace = ds.Namespace;
-                this.Locale = ds.Locale;
-                this.CaseSensitive = ds.CaseSensitive;
-                this.EnforceConstraints = ds.EnforceConstraints;
-                this.Merge(ds, false, MissingSchemaAction.Add);
-                this.InitVars();
-            }
-            else
-            {
-                this.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
-            }
-            this.GetSerializationData(info, context);
+            this.tableEventFilter = base.Tables["EventFilter"] as EventFilterDataTable;
         }
 
-        [System.ComponentModel.Browsable(false)]
-        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
         public EventFilterDataTable EventFilter
         {
             get { return this.tableEventFilter; }
         }
 
-        public override DataSet Clone()
-        {
-            EventFilterSchema cln = (EventFilterSchema)base.Clone();
-            cln.InitVars();
-            return cln;
-        }
-
-        protected override void ReadXmlSerializable(XmlReader reader)
-        {
-            this.Reset();
-            this.InitClass();
-            this.ReadXml(reader);
-            this.InitVars();
-        }
-
-        internal void InitVars()
-        {
-            this.InitVars(true);
-        }
-
-        internal void InitVars(bool initTable)
-        {
-            this.tableEventFilter = (EventFilterDataTable)base.Tables["EventFilter"];
-            if (initTable && this.tableEventFilter != null)
-            {
-                this.tableEventFilter.InitVars();
-            }
-        }
-
-        private void InitClass()
-        {
-            this.DataSetName = "EventFilterSchema";
-            this.Namespace = "http://tempuri.org/EventFilterSchema.xsd";
-            this.EnforceConstraints = true;
-            this.tableEventFilter = new EventFilterDataTable();
-            base.Tables.Add(this.tableEventFilter);
-        }
-
-        public delegate void EventFilterRowChangeEventHandler(object sender, EventFilterRowChangeEvent e);
-
         /// <summary>The EventFilter table.</summary>
         [Serializable]
         public partial class EventFilterDataTable : TypedTableBase<EventFilterRow>
         {
-
             public EventFilterDataTable()
             {
                 this.TableName = "EventFilter";
-                this.BeginInit();
-                this.InitClass();
-                this.EndInit();
+                this.Columns.Add(new DataColumn("StoreId", typeof(int)));
+                this.Columns.Add(new DataColumn("EmployeeId", typeof(int)));
+                this.Columns.Add(new DataColumn("FrameStart", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("FrameEnd", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("StartDateFrom", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("StartDateTo", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("EndDateFrom", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("EndDateTo", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("CreateDateFrom", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("CreateDateTo", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("ShowActive", typeof(int)));
+                this.Columns.Add(new DataColumn("RequestStatus", typeof(int)));
+                this.Columns.Add(new DataColumn("EventType", typeof(int)));
+                this.Columns.Add(new DataColumn("ShowRequests", typeof(int)));
             }
 
-            internal EventFilterDataTable(DataTable table)
-            {
-                this.TableName = table.TableName;
-                if (table.CaseSensitive != table.DataSet.CaseSensitive)
-                {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if (table.Locale.ToString() != table.DataSet.Locale.ToString())
-                {
-                    this.Locale = table.Locale;
-                }
-                if (table.Namespace != table.DataSet.Namespace)
-                {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            protected EventFilterDataTable(SerializationInfo info, StreamingContext context)
+            protected EventFilterDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
                 : base(info, context)
             {
-                this.InitVars();
             }
 
-            [System.ComponentModel.Browsable(false)]
+            public DataColumn StoreIdColumn
+            {
+                get { return this.Columns["StoreId"]; }
+            }
+
+            public DataColumn EmployeeIdColumn
+            {
+                get { return this.Columns["EmployeeId"]; }
+            }
+
+            public DataColumn FrameStartColumn
+            {
+                get { return this.Columns["FrameStart"]; }
+            }
+
+            public DataColumn FrameEndColumn
+            {
+                get { return this.Columns["FrameEnd"]; }
+            }
+
+            public DataColumn StartDateFromColumn
+            {
+                get { return this.Columns["StartDateFrom"]; }
+            }
+
+            public DataColumn StartDateToColumn
+            {
+                get { return this.Columns["StartDateTo"]; }
+            }
+
+            public DataColumn EndDateFromColumn
+            {
+                get { return this.Columns["EndDateFrom"]; }
+            }
+
+            public DataColumn EndDateToColumn
+            {
+                get { return this.Columns["EndDateTo"]; }
+            }
+
+            public DataColumn CreateDateFromColumn
+            {
+                get { return this.Columns["CreateDateFrom"]; }
+            }
+
+            public DataColumn CreateDateToColumn
+            {
+                get { return this.Columns["CreateDateTo"]; }
+            }
+
+            public DataColumn ShowActiveColumn
+            {
+                get { return this.Columns["ShowActive"]; }
+            }
+
+            public DataColumn RequestStatusColumn
+            {
+                get { return this.Columns["RequestStatus"]; }
+            }
+
+            public DataColumn EventTypeColumn
+            {
+                get { return this.Columns["EventType"]; }
+            }
+
+            public DataColumn ShowRequestsColumn
+            {
+                get { return this.Columns["ShowRequests"]; }
+            }
+
             public int Count
             {
                 get { return this.Rows.Count; }
@@ -152,36 +138,32 @@ namespace ValnoLia.EmployeeScheduling.Contract
                 get { return (EventFilterRow)this.Rows[index]; }
             }
 
-            public event EventFilterRowChangeEventHandler EventFilterRowChanged;
-
             public void AddEventFilterRow(EventFilterRow row)
             {
                 this.Rows.Add(row);
             }
 
-            public override DataTable Clone()
+            public EventFilterRow AddEventFilterRow(int StoreId, int EmployeeId, DateTime FrameStart, DateTime FrameEnd, DateTime StartDateFrom, DateTime StartDateTo, DateTime EndDateFrom, DateTime EndDateTo, DateTime CreateDateFrom, DateTime CreateDateTo, int ShowActive, int RequestStatus, int EventType, int ShowRequests)
             {
-                EventFilterDataTable cln = (EventFilterDataTable)base.Clone();
-                cln.InitVars();
-                return cln;
-            }
-
-            protected override DataTable CreateInstance()
-            {
-                return new EventFilterDataTable();
-            }
-
-            internal void InitVars()
-            {
-            }
-
-            private void InitClass()
-            {
+                EventFilterRow row = this.NewEventFilterRow();
+                row.ItemArray = new object[] { StoreId, EmployeeId, FrameStart, FrameEnd, StartDateFrom, StartDateTo, EndDateFrom, EndDateTo, CreateDateFrom, CreateDateTo, ShowActive, RequestStatus, EventType, ShowRequests };
+                this.Rows.Add(row);
+                return row;
             }
 
             public EventFilterRow NewEventFilterRow()
             {
                 return (EventFilterRow)this.NewRow();
+            }
+
+            public void RemoveEventFilterRow(EventFilterRow row)
+            {
+                this.Rows.Remove(row);
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new EventFilterDataTable();
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -193,54 +175,322 @@ namespace ValnoLia.EmployeeScheduling.Contract
             {
                 return typeof(EventFilterRow);
             }
-
-            protected override void OnRowChanged(DataRowChangeEventArgs e)
-            {
-                base.OnRowChanged(e);
-                if (this.EventFilterRowChanged != null)
-                {
-                    this.EventFilterRowChanged(this, new EventFilterRowChangeEvent((EventFilterRow)e.Row, e.Action));
-                }
-            }
-
-            public void RemoveEventFilterRow(EventFilterRow row)
-            {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>One row of the EventFilter table.</summary>
         public partial class EventFilterRow : DataRow
         {
-            private EventFilterDataTable tableEventFilter;
-
             internal EventFilterRow(DataRowBuilder rb)
                 : base(rb)
             {
-                this.tableEventFilter = (EventFilterDataTable)this.Table;
-            }
-        }
-
-        /// <summary>Event data of a change to a EventFilterRow.</summary>
-        public class EventFilterRowChangeEvent : EventArgs
-        {
-            private EventFilterRow eventRow;
-            private DataRowAction eventAction;
-
-            public EventFilterRowChangeEvent(EventFilterRow row, DataRowAction action)
-            {
-                this.eventRow = row;
-                this.eventAction = action;
             }
 
-            public EventFilterRow Row
+            public int StoreId
             {
-                get { return this.eventRow; }
+                get
+                {
+                    object value = this["StoreId"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'StoreId' in table 'EventFilter' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["StoreId"] = value; }
             }
 
-            public DataRowAction Action
+            public bool IsStoreIdNull()
             {
-                get { return this.eventAction; }
+                return this.IsNull("StoreId");
+            }
+
+            public void SetStoreIdNull()
+            {
+                this["StoreId"] = DBNull.Value;
+            }
+
+            public int EmployeeId
+            {
+                get
+                {
+                    object value = this["EmployeeId"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'EmployeeId' in table 'EventFilter' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["EmployeeId"] = value; }
+            }
+
+            public bool IsEmployeeIdNull()
+            {
+                return this.IsNull("EmployeeId");
+            }
+
+            public void SetEmployeeIdNull()
+            {
+                this["EmployeeId"] = DBNull.Value;
+            }
+
+            public DateTime FrameStart
+            {
+                get
+                {
+                    object value = this["FrameStart"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'FrameStart' in table 'EventFilter' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["FrameStart"] = value; }
+            }
+
+            public bool IsFrameStartNull()
+            {
+                return this.IsNull("FrameStart");
+            }
+
+            public void SetFrameStartNull()
+            {
+                this["FrameStart"] = DBNull.Value;
+            }
+
+            public DateTime FrameEnd
+            {
+                get
+                {
+                    object value = this["FrameEnd"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'FrameEnd' in table 'EventFilter' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["FrameEnd"] = value; }
+            }
+
+            public bool IsFrameEndNull()
+            {
+                return this.IsNull("FrameEnd");
+            }
+
+            public void SetFrameEndNull()
+            {
+                this["FrameEnd"] = DBNull.Value;
+            }
+
+            public DateTime StartDateFrom
+            {
+                get
+                {
+                    object value = this["StartDateFrom"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'StartDateFrom' in table 'EventFilter' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["StartDateFrom"] = value; }
+            }
+
+            public bool IsStartDateFromNull()
+            {
+                return this.IsNull("StartDateFrom");
+            }
+
+            public void SetStartDateFromNull()
+            {
+                this["StartDateFrom"] = DBNull.Value;
+            }
+
+            public DateTime StartDateTo
+            {
+                get
+                {
+                    object value = this["StartDateTo"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'StartDateTo' in table 'EventFilter' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["StartDateTo"] = value; }
+            }
+
+            public bool IsStartDateToNull()
+            {
+                return this.IsNull("StartDateTo");
+            }
+
+            public void SetStartDateToNull()
+            {
+                this["StartDateTo"] = DBNull.Value;
+            }
+
+            public DateTime EndDateFrom
+            {
+                get
+                {
+                    object value = this["EndDateFrom"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'EndDateFrom' in table 'EventFilter' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["EndDateFrom"] = value; }
+            }
+
+            public bool IsEndDateFromNull()
+            {
+                return this.IsNull("EndDateFrom");
+            }
+
+            public void SetEndDateFromNull()
+            {
+                this["EndDateFrom"] = DBNull.Value;
+            }
+
+            public DateTime EndDateTo
+            {
+                get
+                {
+                    object value = this["EndDateTo"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'EndDateTo' in table 'EventFilter' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["EndDateTo"] = value; }
+            }
+
+            public bool IsEndDateToNull()
+            {
+                return this.IsNull("EndDateTo");
+            }
+
+            public void SetEndDateToNull()
+            {
+                this["EndDateTo"] = DBNull.Value;
+            }
+
+            public DateTime CreateDateFrom
+            {
+                get
+                {
+                    object value = this["CreateDateFrom"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'CreateDateFrom' in table 'EventFilter' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["CreateDateFrom"] = value; }
+            }
+
+            public bool IsCreateDateFromNull()
+            {
+                return this.IsNull("CreateDateFrom");
+            }
+
+            public void SetCreateDateFromNull()
+            {
+                this["CreateDateFrom"] = DBNull.Value;
+            }
+
+            public DateTime CreateDateTo
+            {
+                get
+                {
+                    object value = this["CreateDateTo"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'CreateDateTo' in table 'EventFilter' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["CreateDateTo"] = value; }
+            }
+
+            public bool IsCreateDateToNull()
+            {
+                return this.IsNull("CreateDateTo");
+            }
+
+            public void SetCreateDateToNull()
+            {
+                this["CreateDateTo"] = DBNull.Value;
+            }
+
+            public int ShowActive
+            {
+                get
+                {
+                    object value = this["ShowActive"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'ShowActive' in table 'EventFilter' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["ShowActive"] = value; }
+            }
+
+            public bool IsShowActiveNull()
+            {
+                return this.IsNull("ShowActive");
+            }
+
+            public void SetShowActiveNull()
+            {
+                this["ShowActive"] = DBNull.Value;
+            }
+
+            public int RequestStatus
+            {
+                get
+                {
+                    object value = this["RequestStatus"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'RequestStatus' in table 'EventFilter' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["RequestStatus"] = value; }
+            }
+
+            public bool IsRequestStatusNull()
+            {
+                return this.IsNull("RequestStatus");
+            }
+
+            public void SetRequestStatusNull()
+            {
+                this["RequestStatus"] = DBNull.Value;
+            }
+
+            public int EventType
+            {
+                get
+                {
+                    object value = this["EventType"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'EventType' in table 'EventFilter' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["EventType"] = value; }
+            }
+
+            public bool IsEventTypeNull()
+            {
+                return this.IsNull("EventType");
+            }
+
+            public void SetEventTypeNull()
+            {
+                this["EventType"] = DBNull.Value;
+            }
+
+            public int ShowRequests
+            {
+                get
+                {
+                    object value = this["ShowRequests"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'ShowRequests' in table 'EventFilter' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["ShowRequests"] = value; }
+            }
+
+            public bool IsShowRequestsNull()
+            {
+                return this.IsNull("ShowRequests");
+            }
+
+            public void SetShowRequestsNull()
+            {
+                this["ShowRequests"] = DBNull.Value;
             }
         }
     }

@@ -1,147 +1,55 @@
 using System;
 using System.Data;
-using System.IO;
-using System.Runtime.Serialization;
-using System.Xml;
 
 namespace ValnoLia.EmployeeScheduling.Contract
 {
     /// <summary>
-    /// Payload of the service facade (ValnoLia.Service.Contract.IServiceFacade known type); tables and columns as ESServerManager.cs read and write them.
+    /// One event id: the id the service gives an inserted event, or the id of the event to delete.
     /// </summary>
     [Serializable]
     [System.ComponentModel.DesignerCategory("code")]
-    [System.Xml.Serialization.XmlRoot("IdResponseSchema")]
     public partial class IdResponseSchema : DataSet
     {
         private IdResponseDataTable tableIdResponse;
 
         public IdResponseSchema()
         {
-            this.BeginInit();
-            this.InitClass();
-            this.EndInit();
+            this.DataSetName = "IdResponseSchema";
+            this.tableIdResponse = new IdResponseDataTable();
+            base.Tables.Add(this.tableIdResponse);
         }
 
-        protected IdResponseSchema(SerializationInfo info, StreamingContext context)
-            : base(info, context, false)
+        protected IdResponseSchema(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
         {
-            if (this.IsBinarySerialized(info, context))
-            {
-                this.InitVars(false);
-                return;
-            }
-            string strSchema = (string)info.GetValue("XmlSchema", typeof(string));
-            if (this.DetermineSchemaSerializationMode(info, context) == SchemaSerializationMode.IncludeSchema)
-            {
-                DataSet ds = new DataSet();
-                ds.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
-                if (ds.Tables["IdResponse"] != null)
-                {
-                    base.Tables.Add(new IdResponseDataTable(ds.Tables["IdResponse"]));
-                }
-                this.DataSetName = ds.DataSetName;
-                this.Prefix = ds.Prefix;
-                this.Namespace = ds.Namespace;
-                this.Locale = ds.Locale;
-                this.CaseSensitive = ds.CaseSensitive;
-                this.EnforceConstraints = ds.EnforceConstraints;
-                this.Merge(ds, false, MissingSchemaAction.Add);
-                this.InitVars();
-            }
-            else
-            {
-                this.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
-            }
-            this.GetSerializationData(info, context);
+            this.tableIdResponse = base.Tables["IdResponse"] as IdResponseDataTable;
         }
 
-        [System.ComponentModel.Browsable(false)]
-        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
         public IdResponseDataTable IdResponse
         {
             get { return this.tableIdResponse; }
         }
 
-        public override DataSet Clone()
-        {
-            IdResponseSchema cln = (IdResponseSchema)base.Clone();
-            cln.InitVars();
-            return cln;
-        }
-
-        protected override void ReadXmlSerializable(XmlReader reader)
-        {
-            this.Reset();
-            this.InitClass();
-            this.ReadXml(reader);
-            this.InitVars();
-        }
-
-        internal void InitVars()
-        {
-            this.InitVars(true);
-        }
-
-        internal void InitVars(bool initTable)
-        {
-            this.tableIdResponse = (IdResponseDataTable)base.Tables["IdResponse"];
-            if (initTable && this.tableIdResponse != null)
-            {
-                this.tableIdResponse.InitVars();
-            }
-        }
-
-        private void InitClass()
-        {
-            this.DataSetName = "IdResponseSchema";
-            this.Namespace = "http://tempuri.org/IdResponseSchema.xsd";
-            this.EnforceConstraints = true;
-            this.tableIdResponse = new IdResponseDataTable();
-            base.Tables.Add(this.tableIdResponse);
-        }
-
-        public delegate void IdResponseRowChangeEventHandler(object sender, IdResponseRowChangeEvent e);
-
         /// <summary>The IdResponse table.</summary>
         [Serializable]
         public partial class IdResponseDataTable : TypedTableBase<IdResponseRow>
         {
-
             public IdResponseDataTable()
             {
                 this.TableName = "IdResponse";
-                this.BeginInit();
-                this.InitClass();
-                this.EndInit();
+                this.Columns.Add(new DataColumn("Id", typeof(int)));
             }
 
-            internal IdResponseDataTable(DataTable table)
-            {
-                this.TableName = table.TableName;
-                if (table.CaseSensitive != table.DataSet.CaseSensitive)
-                {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if (table.Locale.ToString() != table.DataSet.Locale.ToString())
-                {
-                    this.Locale = table.Locale;
-                }
-                if (table.Namespace != table.DataSet.Namespace)
-                {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            protected IdResponseDataTable(SerializationInfo info, StreamingContext context)
+            protected IdResponseDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
                 : base(info, context)
             {
-                this.InitVars();
             }
 
-            [System.ComponentModel.Browsable(false)]
+            public DataColumn IdColumn
+            {
+                get { return this.Columns["Id"]; }
+            }
+
             public int Count
             {
                 get { return this.Rows.Count; }
@@ -152,36 +60,32 @@ namespace ValnoLia.EmployeeScheduling.Contract
                 get { return (IdResponseRow)this.Rows[index]; }
             }
 
-            public event IdResponseRowChangeEventHandler IdResponseRowChanged;
-
             public void AddIdResponseRow(IdResponseRow row)
             {
                 this.Rows.Add(row);
             }
 
-            public override DataTable Clone()
+            public IdResponseRow AddIdResponseRow(int Id)
             {
-                IdResponseDataTable cln = (IdResponseDataTable)base.Clone();
-                cln.InitVars();
-                return cln;
-            }
-
-            protected override DataTable CreateInstance()
-            {
-                return new IdResponseDataTable();
-            }
-
-            internal void InitVars()
-            {
-            }
-
-            private void InitClass()
-            {
+                IdResponseRow row = this.NewIdResponseRow();
+                row.ItemArray = new object[] { Id };
+                this.Rows.Add(row);
+                return row;
             }
 
             public IdResponseRow NewIdResponseRow()
             {
                 return (IdResponseRow)this.NewRow();
+            }
+
+            public void RemoveIdResponseRow(IdResponseRow row)
+            {
+                this.Rows.Remove(row);
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new IdResponseDataTable();
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -193,54 +97,36 @@ namespace ValnoLia.EmployeeScheduling.Contract
             {
                 return typeof(IdResponseRow);
             }
-
-            protected override void OnRowChanged(DataRowChangeEventArgs e)
-            {
-                base.OnRowChanged(e);
-                if (this.IdResponseRowChanged != null)
-                {
-                    this.IdResponseRowChanged(this, new IdResponseRowChangeEvent((IdResponseRow)e.Row, e.Action));
-                }
-            }
-
-            public void RemoveIdResponseRow(IdResponseRow row)
-            {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>One row of the IdResponse table.</summary>
         public partial class IdResponseRow : DataRow
         {
-            private IdResponseDataTable tableIdResponse;
-
             internal IdResponseRow(DataRowBuilder rb)
                 : base(rb)
             {
-                this.tableIdResponse = (IdResponseDataTable)this.Table;
-            }
-        }
-
-        /// <summary>Event data of a change to a IdResponseRow.</summary>
-        public class IdResponseRowChangeEvent : EventArgs
-        {
-            private IdResponseRow eventRow;
-            private DataRowAction eventAction;
-
-            public IdResponseRowChangeEvent(IdResponseRow row, DataRowAction action)
-            {
-                this.eventRow = row;
-                this.eventAction = action;
             }
 
-            public IdResponseRow Row
+            public int Id
             {
-                get { return this.eventRow; }
+                get
+                {
+                    object value = this["Id"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'Id' in table 'IdResponse' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["Id"] = value; }
             }
 
-            public DataRowAction Action
+            public bool IsIdNull()
             {
-                get { return this.eventAction; }
+                return this.IsNull("Id");
+            }
+
+            public void SetIdNull()
+            {
+                this["Id"] = DBNull.Value;
             }
         }
     }

@@ -1,213 +1,163 @@
 using System;
 using System.Data;
-using System.IO;
-using System.Runtime.Serialization;
-using System.Xml;
 
 namespace ValnoLia.EmployeeScheduling.Contract
 {
     /// <summary>
-    /// Payload of the service facade (ValnoLia.Service.Contract.IServiceFacade known type); tables and columns as ScheduleHelper.cs, TimeOffHelper.cs, DictionaryFasade.cs read and write them.
+    /// Schedule events and time-off requests as the scheduling service sends and receives them.
     /// </summary>
     [Serializable]
     [System.ComponentModel.DesignerCategory("code")]
-    [System.Xml.Serialization.XmlRoot("SEventSchema")]
     public partial class SEventSchema : DataSet
     {
         private ScheduleEventDataTable tableScheduleEvent;
 
         public SEventSchema()
         {
-            this.BeginInit();
-            this.InitClass();
-            this.EndInit();
+            this.DataSetName = "SEventSchema";
+            this.tableScheduleEvent = new ScheduleEventDataTable();
+            base.Tables.Add(this.tableScheduleEvent);
         }
 
-        protected SEventSchema(SerializationInfo info, StreamingContext context)
-            : base(info, context, false)
+        protected SEventSchema(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
         {
-            if (this.IsBinarySerialized(info, context))
-            {
-                this.InitVars(false);
-                return;
-            }
-            string strSchema = (string)info.GetValue("XmlSchema", typeof(string));
-            if (this.DetermineSchemaSerializationMode(info, context) == SchemaSerializationMode.IncludeSchema)
-            {
-                DataSet ds = new DataSet();
-                ds.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
-                if (ds.Tables["ScheduleEvent"] != null)
-                {
-                    base.Tables.Add(new ScheduleEventDataTable(ds.Tables["ScheduleEvent"]));
-                }
-                this.DataSetName = ds.DataSetName;
-                this.Prefix = ds.Prefix;
-                this.Namespace = ds.Namespace;
-                this.Locale = ds.Locale;
-                this.CaseSensitive = ds.CaseSensitive;
-                this.EnforceConstraints = ds.EnforceConstraints;
-                this.Merge(ds, false, MissingSchemaAction.Add);
-                this.InitVars();
-            }
-            else
-            {
-                this.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
-            }
-            this.GetSerializationData(info, context);
+            this.tableScheduleEvent = base.Tables["ScheduleEvent"] as ScheduleEventDataTable;
         }
 
-        [System.ComponentModel.Browsable(false)]
-        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
         public ScheduleEventDataTable ScheduleEvent
         {
             get { return this.tableScheduleEvent; }
         }
 
-        public override DataSet Clone()
-        {
-            SEventSchema cln = (SEventSchema)base.Clone();
-            cln.InitVars();
-            return cln;
-        }
-
-        protected override void ReadXmlSerializable(XmlReader reader)
-        {
-            this.Reset();
-            this.InitClass();
-            this.ReadXml(reader);
-            this.InitVars();
-        }
-
-        internal void InitVars()
-        {
-            this.InitVars(true);
-        }
-
-        internal void InitVars(bool initTable)
-        {
-            this.tableScheduleEvent = (ScheduleEventDataTable)base.Tables["ScheduleEvent"];
-            if (initTable && this.tableScheduleEvent != null)
-            {
-                this.tableScheduleEvent.InitVars();
-            }
-        }
-
-        private void InitClass()
-        {
-            this.DataSetName = "SEventSchema";
-            this.Namespace = "http://tempuri.org/SEventSchema.xsd";
-            this.EnforceConstraints = true;
-            this.tableScheduleEvent = new ScheduleEventDataTable();
-            base.Tables.Add(this.tableScheduleEvent);
-        }
-
-        public delegate void ScheduleEventRowChangeEventHandler(object sender, ScheduleEventRowChangeEvent e);
-
         /// <summary>The ScheduleEvent table.</summary>
         [Serializable]
         public partial class ScheduleEventDataTable : TypedTableBase<ScheduleEventRow>
         {
-            private DataColumn columnId;
-            private DataColumn columnEventType;
-            private DataColumn columnisPublic;
-            private DataColumn columnisAllDayEvent;
-            private DataColumn columnStartDate;
-            private DataColumn columnEndDate;
-            private DataColumn columnStoreId;
-            private DataColumn columnManagerNote;
-            private DataColumn columnEmployeeId;
-            private DataColumn columnRequestStatus;
-            private DataColumn columnEmployeeNote;
-
             public ScheduleEventDataTable()
             {
                 this.TableName = "ScheduleEvent";
-                this.BeginInit();
-                this.InitClass();
-                this.EndInit();
+                this.Columns.Add(new DataColumn("Id", typeof(int)));
+                this.Columns.Add(new DataColumn("EventType", typeof(int)));
+                this.Columns.Add(new DataColumn("isPublic", typeof(int)));
+                this.Columns.Add(new DataColumn("isAllDayEvent", typeof(int)));
+                this.Columns.Add(new DataColumn("isActive", typeof(int)));
+                this.Columns.Add(new DataColumn("Hidden", typeof(int)));
+                this.Columns.Add(new DataColumn("StartDate", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("EndDate", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("StoreId", typeof(int)));
+                this.Columns.Add(new DataColumn("EmployeeId", typeof(int)));
+                this.Columns.Add(new DataColumn("RequestStatus", typeof(int)));
+                this.Columns.Add(new DataColumn("ManagerNote", typeof(string)));
+                this.Columns.Add(new DataColumn("EmployeeNote", typeof(string)));
+                this.Columns.Add(new DataColumn("CreateDate", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("CreatedUserId", typeof(int)));
+                this.Columns.Add(new DataColumn("LastUpdateDate", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("LastUpdateUserId", typeof(int)));
+                this.Columns.Add(new DataColumn("StatusUpdateDate", typeof(DateTime)));
+                this.Columns.Add(new DataColumn("StatusUpdateUserId", typeof(int)));
             }
 
-            internal ScheduleEventDataTable(DataTable table)
-            {
-                this.TableName = table.TableName;
-                if (table.CaseSensitive != table.DataSet.CaseSensitive)
-                {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if (table.Locale.ToString() != table.DataSet.Locale.ToString())
-                {
-                    this.Locale = table.Locale;
-                }
-                if (table.Namespace != table.DataSet.Namespace)
-                {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            protected ScheduleEventDataTable(SerializationInfo info, StreamingContext context)
+            protected ScheduleEventDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
                 : base(info, context)
             {
-                this.InitVars();
             }
 
             public DataColumn IdColumn
             {
-                get { return this.columnId; }
+                get { return this.Columns["Id"]; }
             }
 
             public DataColumn EventTypeColumn
             {
-                get { return this.columnEventType; }
+                get { return this.Columns["EventType"]; }
             }
 
             public DataColumn isPublicColumn
             {
-                get { return this.columnisPublic; }
+                get { return this.Columns["isPublic"]; }
             }
 
             public DataColumn isAllDayEventColumn
             {
-                get { return this.columnisAllDayEvent; }
+                get { return this.Columns["isAllDayEvent"]; }
+            }
+
+            public DataColumn isActiveColumn
+            {
+                get { return this.Columns["isActive"]; }
+            }
+
+            public DataColumn HiddenColumn
+            {
+                get { return this.Columns["Hidden"]; }
             }
 
             public DataColumn StartDateColumn
             {
-                get { return this.columnStartDate; }
+                get { return this.Columns["StartDate"]; }
             }
 
             public DataColumn EndDateColumn
             {
-                get { return this.columnEndDate; }
+                get { return this.Columns["EndDate"]; }
             }
 
             public DataColumn StoreIdColumn
             {
-                get { return this.columnStoreId; }
-            }
-
-            public DataColumn ManagerNoteColumn
-            {
-                get { return this.columnManagerNote; }
+                get { return this.Columns["StoreId"]; }
             }
 
             public DataColumn EmployeeIdColumn
             {
-                get { return this.columnEmployeeId; }
+                get { return this.Columns["EmployeeId"]; }
             }
 
             public DataColumn RequestStatusColumn
             {
-                get { return this.columnRequestStatus; }
+                get { return this.Columns["RequestStatus"]; }
+            }
+
+            public DataColumn ManagerNoteColumn
+            {
+                get { return this.Columns["ManagerNote"]; }
             }
 
             public DataColumn EmployeeNoteColumn
             {
-                get { return this.columnEmployeeNote; }
+                get { return this.Columns["EmployeeNote"]; }
             }
 
-            [System.ComponentModel.Browsable(false)]
+            public DataColumn CreateDateColumn
+            {
+                get { return this.Columns["CreateDate"]; }
+            }
+
+            public DataColumn CreatedUserIdColumn
+            {
+                get { return this.Columns["CreatedUserId"]; }
+            }
+
+            public DataColumn LastUpdateDateColumn
+            {
+                get { return this.Columns["LastUpdateDate"]; }
+            }
+
+            public DataColumn LastUpdateUserIdColumn
+            {
+                get { return this.Columns["LastUpdateUserId"]; }
+            }
+
+            public DataColumn StatusUpdateDateColumn
+            {
+                get { return this.Columns["StatusUpdateDate"]; }
+            }
+
+            public DataColumn StatusUpdateUserIdColumn
+            {
+                get { return this.Columns["StatusUpdateUserId"]; }
+            }
+
             public int Count
             {
                 get { return this.Rows.Count; }
@@ -218,78 +168,32 @@ namespace ValnoLia.EmployeeScheduling.Contract
                 get { return (ScheduleEventRow)this.Rows[index]; }
             }
 
-            public event ScheduleEventRowChangeEventHandler ScheduleEventRowChanged;
-
             public void AddScheduleEventRow(ScheduleEventRow row)
             {
                 this.Rows.Add(row);
             }
 
-            public ScheduleEventRow AddScheduleEventRow(int Id, int EventType, int isPublic, int isAllDayEvent, DateTime StartDate, DateTime EndDate, int StoreId, string ManagerNote, int EmployeeId, string RequestStatus, string EmployeeNote)
+            public ScheduleEventRow AddScheduleEventRow(int Id, int EventType, int isPublic, int isAllDayEvent, int isActive, int Hidden, DateTime StartDate, DateTime EndDate, int StoreId, int EmployeeId, int RequestStatus, string ManagerNote, string EmployeeNote, DateTime CreateDate, int CreatedUserId, DateTime LastUpdateDate, int LastUpdateUserId, DateTime StatusUpdateDate, int StatusUpdateUserId)
             {
-                ScheduleEventRow rowScheduleEventRow = (ScheduleEventRow)this.NewRow();
-                object[] columnValuesArray = new object[] { Id, EventType, isPublic, isAllDayEvent, StartDate, EndDate, StoreId, ManagerNote, EmployeeId, RequestStatus, EmployeeNote };
-                rowScheduleEventRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowScheduleEventRow);
-                return rowScheduleEventRow;
-            }
-
-            public override DataTable Clone()
-            {
-                ScheduleEventDataTable cln = (ScheduleEventDataTable)base.Clone();
-                cln.InitVars();
-                return cln;
-            }
-
-            protected override DataTable CreateInstance()
-            {
-                return new ScheduleEventDataTable();
-            }
-
-            internal void InitVars()
-            {
-                this.columnId = base.Columns["Id"];
-                this.columnEventType = base.Columns["EventType"];
-                this.columnisPublic = base.Columns["isPublic"];
-                this.columnisAllDayEvent = base.Columns["isAllDayEvent"];
-                this.columnStartDate = base.Columns["StartDate"];
-                this.columnEndDate = base.Columns["EndDate"];
-                this.columnStoreId = base.Columns["StoreId"];
-                this.columnManagerNote = base.Columns["ManagerNote"];
-                this.columnEmployeeId = base.Columns["EmployeeId"];
-                this.columnRequestStatus = base.Columns["RequestStatus"];
-                this.columnEmployeeNote = base.Columns["EmployeeNote"];
-            }
-
-            private void InitClass()
-            {
-                this.columnId = new DataColumn("Id", typeof(int), null, MappingType.Element);
-                base.Columns.Add(this.columnId);
-                this.columnEventType = new DataColumn("EventType", typeof(int), null, MappingType.Element);
-                base.Columns.Add(this.columnEventType);
-                this.columnisPublic = new DataColumn("isPublic", typeof(int), null, MappingType.Element);
-                base.Columns.Add(this.columnisPublic);
-                this.columnisAllDayEvent = new DataColumn("isAllDayEvent", typeof(int), null, MappingType.Element);
-                base.Columns.Add(this.columnisAllDayEvent);
-                this.columnStartDate = new DataColumn("StartDate", typeof(DateTime), null, MappingType.Element);
-                base.Columns.Add(this.columnStartDate);
-                this.columnEndDate = new DataColumn("EndDate", typeof(DateTime), null, MappingType.Element);
-                base.Columns.Add(this.columnEndDate);
-                this.columnStoreId = new DataColumn("StoreId", typeof(int), null, MappingType.Element);
-                base.Columns.Add(this.columnStoreId);
-                this.columnManagerNote = new DataColumn("ManagerNote", typeof(string), null, MappingType.Element);
-                base.Columns.Add(this.columnManagerNote);
-                this.columnEmployeeId = new DataColumn("EmployeeId", typeof(int), null, MappingType.Element);
-                base.Columns.Add(this.columnEmployeeId);
-                this.columnRequestStatus = new DataColumn("RequestStatus", typeof(string), null, MappingType.Element);
-                base.Columns.Add(this.columnRequestStatus);
-                this.columnEmployeeNote = new DataColumn("EmployeeNote", typeof(string), null, MappingType.Element);
-                base.Columns.Add(this.columnEmployeeNote);
+                ScheduleEventRow row = this.NewScheduleEventRow();
+                row.ItemArray = new object[] { Id, EventType, isPublic, isAllDayEvent, isActive, Hidden, StartDate, EndDate, StoreId, EmployeeId, RequestStatus, ManagerNote, EmployeeNote, CreateDate, CreatedUserId, LastUpdateDate, LastUpdateUserId, StatusUpdateDate, StatusUpdateUserId };
+                this.Rows.Add(row);
+                return row;
             }
 
             public ScheduleEventRow NewScheduleEventRow()
             {
                 return (ScheduleEventRow)this.NewRow();
+            }
+
+            public void RemoveScheduleEventRow(ScheduleEventRow row)
+            {
+                this.Rows.Remove(row);
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new ScheduleEventDataTable();
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -301,340 +205,432 @@ namespace ValnoLia.EmployeeScheduling.Contract
             {
                 return typeof(ScheduleEventRow);
             }
-
-            protected override void OnRowChanged(DataRowChangeEventArgs e)
-            {
-                base.OnRowChanged(e);
-                if (this.ScheduleEventRowChanged != null)
-                {
-                    this.ScheduleEventRowChanged(this, new ScheduleEventRowChangeEvent((ScheduleEventRow)e.Row, e.Action));
-                }
-            }
-
-            public void RemoveScheduleEventRow(ScheduleEventRow row)
-            {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>One row of the ScheduleEvent table.</summary>
         public partial class ScheduleEventRow : DataRow
         {
-            private ScheduleEventDataTable tableScheduleEvent;
-
             internal ScheduleEventRow(DataRowBuilder rb)
                 : base(rb)
             {
-                this.tableScheduleEvent = (ScheduleEventDataTable)this.Table;
             }
 
             public int Id
             {
                 get
                 {
-                    try
-                    {
-                        return (int)this[this.tableScheduleEvent.IdColumn];
-                    }
-                    catch (InvalidCastException e)
-                    {
-                        throw new StrongTypingException("The value for column 'Id' in table 'ScheduleEvent' is DBNull.", e);
-                    }
+                    object value = this["Id"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'Id' in table 'ScheduleEvent' is DBNull.", null);
+                    return (int)value;
                 }
-                set { this[this.tableScheduleEvent.IdColumn] = value; }
+                set { this["Id"] = value; }
+            }
+
+            public bool IsIdNull()
+            {
+                return this.IsNull("Id");
+            }
+
+            public void SetIdNull()
+            {
+                this["Id"] = DBNull.Value;
             }
 
             public int EventType
             {
                 get
                 {
-                    try
-                    {
-                        return (int)this[this.tableScheduleEvent.EventTypeColumn];
-                    }
-                    catch (InvalidCastException e)
-                    {
-                        throw new StrongTypingException("The value for column 'EventType' in table 'ScheduleEvent' is DBNull.", e);
-                    }
+                    object value = this["EventType"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'EventType' in table 'ScheduleEvent' is DBNull.", null);
+                    return (int)value;
                 }
-                set { this[this.tableScheduleEvent.EventTypeColumn] = value; }
+                set { this["EventType"] = value; }
+            }
+
+            public bool IsEventTypeNull()
+            {
+                return this.IsNull("EventType");
+            }
+
+            public void SetEventTypeNull()
+            {
+                this["EventType"] = DBNull.Value;
             }
 
             public int isPublic
             {
                 get
                 {
-                    try
-                    {
-                        return (int)this[this.tableScheduleEvent.isPublicColumn];
-                    }
-                    catch (InvalidCastException e)
-                    {
-                        throw new StrongTypingException("The value for column 'isPublic' in table 'ScheduleEvent' is DBNull.", e);
-                    }
+                    object value = this["isPublic"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'isPublic' in table 'ScheduleEvent' is DBNull.", null);
+                    return (int)value;
                 }
-                set { this[this.tableScheduleEvent.isPublicColumn] = value; }
+                set { this["isPublic"] = value; }
+            }
+
+            public bool IsisPublicNull()
+            {
+                return this.IsNull("isPublic");
+            }
+
+            public void SetisPublicNull()
+            {
+                this["isPublic"] = DBNull.Value;
             }
 
             public int isAllDayEvent
             {
                 get
                 {
-                    try
-                    {
-                        return (int)this[this.tableScheduleEvent.isAllDayEventColumn];
-                    }
-                    catch (InvalidCastException e)
-                    {
-                        throw new StrongTypingException("The value for column 'isAllDayEvent' in table 'ScheduleEvent' is DBNull.", e);
-                    }
+                    object value = this["isAllDayEvent"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'isAllDayEvent' in table 'ScheduleEvent' is DBNull.", null);
+                    return (int)value;
                 }
-                set { this[this.tableScheduleEvent.isAllDayEventColumn] = value; }
+                set { this["isAllDayEvent"] = value; }
+            }
+
+            public bool IsisAllDayEventNull()
+            {
+                return this.IsNull("isAllDayEvent");
+            }
+
+            public void SetisAllDayEventNull()
+            {
+                this["isAllDayEvent"] = DBNull.Value;
+            }
+
+            public int isActive
+            {
+                get
+                {
+                    object value = this["isActive"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'isActive' in table 'ScheduleEvent' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["isActive"] = value; }
+            }
+
+            public bool IsisActiveNull()
+            {
+                return this.IsNull("isActive");
+            }
+
+            public void SetisActiveNull()
+            {
+                this["isActive"] = DBNull.Value;
+            }
+
+            public int Hidden
+            {
+                get
+                {
+                    object value = this["Hidden"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'Hidden' in table 'ScheduleEvent' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["Hidden"] = value; }
+            }
+
+            public bool IsHiddenNull()
+            {
+                return this.IsNull("Hidden");
+            }
+
+            public void SetHiddenNull()
+            {
+                this["Hidden"] = DBNull.Value;
             }
 
             public DateTime StartDate
             {
                 get
                 {
-                    try
-                    {
-                        return (DateTime)this[this.tableScheduleEvent.StartDateColumn];
-                    }
-                    catch (InvalidCastException e)
-                    {
-                        throw new StrongTypingException("The value for column 'StartDate' in table 'ScheduleEvent' is DBNull.", e);
-                    }
+                    object value = this["StartDate"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'StartDate' in table 'ScheduleEvent' is DBNull.", null);
+                    return (DateTime)value;
                 }
-                set { this[this.tableScheduleEvent.StartDateColumn] = value; }
+                set { this["StartDate"] = value; }
+            }
+
+            public bool IsStartDateNull()
+            {
+                return this.IsNull("StartDate");
+            }
+
+            public void SetStartDateNull()
+            {
+                this["StartDate"] = DBNull.Value;
             }
 
             public DateTime EndDate
             {
                 get
                 {
-                    try
-                    {
-                        return (DateTime)this[this.tableScheduleEvent.EndDateColumn];
-                    }
-                    catch (InvalidCastException e)
-                    {
-                        throw new StrongTypingException("The value for column 'EndDate' in table 'ScheduleEvent' is DBNull.", e);
-                    }
+                    object value = this["EndDate"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'EndDate' in table 'ScheduleEvent' is DBNull.", null);
+                    return (DateTime)value;
                 }
-                set { this[this.tableScheduleEvent.EndDateColumn] = value; }
+                set { this["EndDate"] = value; }
+            }
+
+            public bool IsEndDateNull()
+            {
+                return this.IsNull("EndDate");
+            }
+
+            public void SetEndDateNull()
+            {
+                this["EndDate"] = DBNull.Value;
             }
 
             public int StoreId
             {
                 get
                 {
-                    try
-                    {
-                        return (int)this[this.tableScheduleEvent.StoreIdColumn];
-                    }
-                    catch (InvalidCastException e)
-                    {
-                        throw new StrongTypingException("The value for column 'StoreId' in table 'ScheduleEvent' is DBNull.", e);
-                    }
+                    object value = this["StoreId"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'StoreId' in table 'ScheduleEvent' is DBNull.", null);
+                    return (int)value;
                 }
-                set { this[this.tableScheduleEvent.StoreIdColumn] = value; }
+                set { this["StoreId"] = value; }
             }
 
-            public string ManagerNote
+            public bool IsStoreIdNull()
             {
-                get
-                {
-                    try
-                    {
-                        return (string)this[this.tableScheduleEvent.ManagerNoteColumn];
-                    }
-                    catch (InvalidCastException e)
-                    {
-                        throw new StrongTypingException("The value for column 'ManagerNote' in table 'ScheduleEvent' is DBNull.", e);
-                    }
-                }
-                set { this[this.tableScheduleEvent.ManagerNoteColumn] = value; }
+                return this.IsNull("StoreId");
+            }
+
+            public void SetStoreIdNull()
+            {
+                this["StoreId"] = DBNull.Value;
             }
 
             public int EmployeeId
             {
                 get
                 {
-                    try
-                    {
-                        return (int)this[this.tableScheduleEvent.EmployeeIdColumn];
-                    }
-                    catch (InvalidCastException e)
-                    {
-                        throw new StrongTypingException("The value for column 'EmployeeId' in table 'ScheduleEvent' is DBNull.", e);
-                    }
+                    object value = this["EmployeeId"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'EmployeeId' in table 'ScheduleEvent' is DBNull.", null);
+                    return (int)value;
                 }
-                set { this[this.tableScheduleEvent.EmployeeIdColumn] = value; }
+                set { this["EmployeeId"] = value; }
             }
 
-            public string RequestStatus
+            public bool IsEmployeeIdNull()
+            {
+                return this.IsNull("EmployeeId");
+            }
+
+            public void SetEmployeeIdNull()
+            {
+                this["EmployeeId"] = DBNull.Value;
+            }
+
+            public int RequestStatus
             {
                 get
                 {
-                    try
-                    {
-                        return (string)this[this.tableScheduleEvent.RequestStatusColumn];
-                    }
-                    catch (InvalidCastException e)
-                    {
-                        throw new StrongTypingException("The value for column 'RequestStatus' in table 'ScheduleEvent' is DBNull.", e);
-                    }
+                    object value = this["RequestStatus"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'RequestStatus' in table 'ScheduleEvent' is DBNull.", null);
+                    return (int)value;
                 }
-                set { this[this.tableScheduleEvent.RequestStatusColumn] = value; }
+                set { this["RequestStatus"] = value; }
+            }
+
+            public bool IsRequestStatusNull()
+            {
+                return this.IsNull("RequestStatus");
+            }
+
+            public void SetRequestStatusNull()
+            {
+                this["RequestStatus"] = DBNull.Value;
+            }
+
+            public string ManagerNote
+            {
+                get
+                {
+                    object value = this["ManagerNote"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'ManagerNote' in table 'ScheduleEvent' is DBNull.", null);
+                    return (string)value;
+                }
+                set { this["ManagerNote"] = value; }
+            }
+
+            public bool IsManagerNoteNull()
+            {
+                return this.IsNull("ManagerNote");
+            }
+
+            public void SetManagerNoteNull()
+            {
+                this["ManagerNote"] = DBNull.Value;
             }
 
             public string EmployeeNote
             {
                 get
                 {
-                    try
-                    {
-                        return (string)this[this.tableScheduleEvent.EmployeeNoteColumn];
-                    }
-                    catch (InvalidCastException e)
-                    {
-                        throw new StrongTypingException("The value for column 'EmployeeNote' in table 'ScheduleEvent' is DBNull.", e);
-                    }
+                    object value = this["EmployeeNote"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'EmployeeNote' in table 'ScheduleEvent' is DBNull.", null);
+                    return (string)value;
                 }
-                set { this[this.tableScheduleEvent.EmployeeNoteColumn] = value; }
-            }
-
-            public bool IsIdNull()
-            {
-                return this.IsNull(this.tableScheduleEvent.IdColumn);
-            }
-
-            public void SetIdNull()
-            {
-                this[this.tableScheduleEvent.IdColumn] = Convert.DBNull;
-            }
-
-            public bool IsEventTypeNull()
-            {
-                return this.IsNull(this.tableScheduleEvent.EventTypeColumn);
-            }
-
-            public void SetEventTypeNull()
-            {
-                this[this.tableScheduleEvent.EventTypeColumn] = Convert.DBNull;
-            }
-
-            public bool IsisPublicNull()
-            {
-                return this.IsNull(this.tableScheduleEvent.isPublicColumn);
-            }
-
-            public void SetisPublicNull()
-            {
-                this[this.tableScheduleEvent.isPublicColumn] = Convert.DBNull;
-            }
-
-            public bool IsisAllDayEventNull()
-            {
-                return this.IsNull(this.tableScheduleEvent.isAllDayEventColumn);
-            }
-
-            public void SetisAllDayEventNull()
-            {
-                this[this.tableScheduleEvent.isAllDayEventColumn] = Convert.DBNull;
-            }
-
-            public bool IsStartDateNull()
-            {
-                return this.IsNull(this.tableScheduleEvent.StartDateColumn);
-            }
-
-            public void SetStartDateNull()
-            {
-                this[this.tableScheduleEvent.StartDateColumn] = Convert.DBNull;
-            }
-
-            public bool IsEndDateNull()
-            {
-                return this.IsNull(this.tableScheduleEvent.EndDateColumn);
-            }
-
-            public void SetEndDateNull()
-            {
-                this[this.tableScheduleEvent.EndDateColumn] = Convert.DBNull;
-            }
-
-            public bool IsStoreIdNull()
-            {
-                return this.IsNull(this.tableScheduleEvent.StoreIdColumn);
-            }
-
-            public void SetStoreIdNull()
-            {
-                this[this.tableScheduleEvent.StoreIdColumn] = Convert.DBNull;
-            }
-
-            public bool IsManagerNoteNull()
-            {
-                return this.IsNull(this.tableScheduleEvent.ManagerNoteColumn);
-            }
-
-            public void SetManagerNoteNull()
-            {
-                this[this.tableScheduleEvent.ManagerNoteColumn] = Convert.DBNull;
-            }
-
-            public bool IsEmployeeIdNull()
-            {
-                return this.IsNull(this.tableScheduleEvent.EmployeeIdColumn);
-            }
-
-            public void SetEmployeeIdNull()
-            {
-                this[this.tableScheduleEvent.EmployeeIdColumn] = Convert.DBNull;
-            }
-
-            public bool IsRequestStatusNull()
-            {
-                return this.IsNull(this.tableScheduleEvent.RequestStatusColumn);
-            }
-
-            public void SetRequestStatusNull()
-            {
-                this[this.tableScheduleEvent.RequestStatusColumn] = Convert.DBNull;
+                set { this["EmployeeNote"] = value; }
             }
 
             public bool IsEmployeeNoteNull()
             {
-                return this.IsNull(this.tableScheduleEvent.EmployeeNoteColumn);
+                return this.IsNull("EmployeeNote");
             }
 
             public void SetEmployeeNoteNull()
             {
-                this[this.tableScheduleEvent.EmployeeNoteColumn] = Convert.DBNull;
-            }
-        }
-
-        /// <summary>Event data of a change to a ScheduleEventRow.</summary>
-        public class ScheduleEventRowChangeEvent : EventArgs
-        {
-            private ScheduleEventRow eventRow;
-            private DataRowAction eventAction;
-
-            public ScheduleEventRowChangeEvent(ScheduleEventRow row, DataRowAction action)
-            {
-                this.eventRow = row;
-                this.eventAction = action;
+                this["EmployeeNote"] = DBNull.Value;
             }
 
-            public ScheduleEventRow Row
+            public DateTime CreateDate
             {
-                get { return this.eventRow; }
+                get
+                {
+                    object value = this["CreateDate"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'CreateDate' in table 'ScheduleEvent' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["CreateDate"] = value; }
             }
 
-            public DataRowAction Action
+            public bool IsCreateDateNull()
             {
-                get { return this.eventAction; }
+                return this.IsNull("CreateDate");
+            }
+
+            public void SetCreateDateNull()
+            {
+                this["CreateDate"] = DBNull.Value;
+            }
+
+            public int CreatedUserId
+            {
+                get
+                {
+                    object value = this["CreatedUserId"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'CreatedUserId' in table 'ScheduleEvent' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["CreatedUserId"] = value; }
+            }
+
+            public bool IsCreatedUserIdNull()
+            {
+                return this.IsNull("CreatedUserId");
+            }
+
+            public void SetCreatedUserIdNull()
+            {
+                this["CreatedUserId"] = DBNull.Value;
+            }
+
+            public DateTime LastUpdateDate
+            {
+                get
+                {
+                    object value = this["LastUpdateDate"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'LastUpdateDate' in table 'ScheduleEvent' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["LastUpdateDate"] = value; }
+            }
+
+            public bool IsLastUpdateDateNull()
+            {
+                return this.IsNull("LastUpdateDate");
+            }
+
+            public void SetLastUpdateDateNull()
+            {
+                this["LastUpdateDate"] = DBNull.Value;
+            }
+
+            public int LastUpdateUserId
+            {
+                get
+                {
+                    object value = this["LastUpdateUserId"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'LastUpdateUserId' in table 'ScheduleEvent' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["LastUpdateUserId"] = value; }
+            }
+
+            public bool IsLastUpdateUserIdNull()
+            {
+                return this.IsNull("LastUpdateUserId");
+            }
+
+            public void SetLastUpdateUserIdNull()
+            {
+                this["LastUpdateUserId"] = DBNull.Value;
+            }
+
+            public DateTime StatusUpdateDate
+            {
+                get
+                {
+                    object value = this["StatusUpdateDate"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'StatusUpdateDate' in table 'ScheduleEvent' is DBNull.", null);
+                    return (DateTime)value;
+                }
+                set { this["StatusUpdateDate"] = value; }
+            }
+
+            public bool IsStatusUpdateDateNull()
+            {
+                return this.IsNull("StatusUpdateDate");
+            }
+
+            public void SetStatusUpdateDateNull()
+            {
+                this["StatusUpdateDate"] = DBNull.Value;
+            }
+
+            public int StatusUpdateUserId
+            {
+                get
+                {
+                    object value = this["StatusUpdateUserId"];
+                    if (value == DBNull.Value)
+                        throw new StrongTypingException("The value for column 'StatusUpdateUserId' in table 'ScheduleEvent' is DBNull.", null);
+                    return (int)value;
+                }
+                set { this["StatusUpdateUserId"] = value; }
+            }
+
+            public bool IsStatusUpdateUserIdNull()
+            {
+                return this.IsNull("StatusUpdateUserId");
+            }
+
+            public void SetStatusUpdateUserIdNull()
+            {
+                this["StatusUpdateUserId"] = DBNull.Value;
             }
         }
     }
