@@ -246,7 +246,7 @@ namespace ValnoLia.Client.BusinessGroups
         {
             Boolean match = false;
 
-            UltraGridRowsCollection rows = Screen.ultraTabControl1.SelectedTab.Index == 0 ? 
+            RowsCollection rows = Screen.ultraTabControl1.SelectedTab.Index == 0 ? 
                 _helper.Grid.Rows : _discountGrdHelper.Grid.Rows;
 
             foreach (UltraGridRow row in rows)
