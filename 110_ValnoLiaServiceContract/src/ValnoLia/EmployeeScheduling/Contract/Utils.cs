@@ -19,8 +19,9 @@ namespace ValnoLia.EmployeeScheduling.Contract
 
         /// <summary>
         /// Gives every DateTime column of every table of the set the date mode. A column whose
-        /// table already holds rows keeps its mode (DataColumn refuses the change) and has its
-        /// values relabelled to the kind of the mode, clock time unchanged.
+        /// table already holds rows keeps its mode (DataColumn refuses the change); when that mode
+        /// is Unspecified its values are relabelled to the kind of the mode, clock time unchanged,
+        /// while a Local or Utc column already fixes the kind of its values and is left as it is.
         /// </summary>
         public static void SetTZ(DataSet data, DataSetDateTime mode)
         {
@@ -43,13 +44,23 @@ namespace ValnoLia.EmployeeScheduling.Contract
                     column.DateTimeMode = mode;
                     continue;
                 }
+                if (column.DateTimeMode == DataSetDateTime.Local || column.DateTimeMode == DataSetDateTime.Utc)
+                {
+                    continue;
+                }
                 DateTimeKind kind = mode == DataSetDateTime.Utc ? DateTimeKind.Utc
                     : (mode == DataSetDateTime.Local ? DateTimeKind.Local : DateTimeKind.Unspecified);
                 foreach (DataRow row in table.Rows)
                 {
                     if (row.RowState != DataRowState.Deleted && !row.IsNull(column))
                     {
+                        bool unchanged = row.RowState == DataRowState.Unchanged;
                         row[column] = DateTime.SpecifyKind((DateTime)row[column], kind);
+                        if (unchanged)
+                        {
+                            // A relabel is no change of the data: the row keeps its state.
+                            row.AcceptChanges();
+                        }
                     }
                 }
             }
