@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using DaldeNo.Api;
 using ValnoLia.Client.DiscountManager.Properties;
-using ValnoLia.Client.DiscountManager.ProfileEditors.SetValues;
 using ValnoLia.Contract.DiscountManager;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
@@ -150,7 +149,7 @@ namespace ValnoLia.Client.DiscountManager
 				    "NickName"
 			    });
 
-            DictionaryItemCollection listStores = DictionarySource.GetPermissionsStoresListSimple("M001");
+            List<DictionaryItem> listStores = DictionarySource.GetPermissionsStoresListSimple("M001");
 
             foreach (DictionaryItem store in listStores)
             {
@@ -167,7 +166,7 @@ namespace ValnoLia.Client.DiscountManager
 				    "NickName"
 			    });
 
-            DictionaryItemCollection listEmployees = DictionarySource.GetSysUsersListSimple();
+            List<DictionaryItem> listEmployees = DictionarySource.GetSysUsersListSimple();
 
             foreach(DictionaryItem station in listEmployees) {
 				// Remove System User Record

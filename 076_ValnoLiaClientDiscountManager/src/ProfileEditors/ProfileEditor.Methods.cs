@@ -12,7 +12,7 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
 	/// <summary>
 	/// Chooses whether a value is set, subtracted or added.
 	/// </summary>
-	internal enum IncrementType { SET, SUB, ADD }
+	internal enum IncrementType { SET, SUB, ADD, REPLACE = SET }
 	/// <summary>
 	/// Names the price field that an increment applies to.
 	/// </summary>
@@ -22,6 +22,8 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
 		MarginAmount,
 		DiscountPercent,
 		DiscountAmount,
-		MinPrice
+		MinPrice,
+		/// <summary>The third field of the set-values list: the minimum (or, for cash, suggested retail) price.</summary>
+		Price = MinPrice
 	}
 }

@@ -21,7 +21,7 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
         /// <param name="profExist">Обработчик события: Проверка на существование прайс-листа.</param>
         /// <param name="onCreate">Обработчик события: Создание нового прайс-листа.</param>
         /// <param name="onChange">Обработчик события: Сохранение изменений в прайс-листе.</param>
-        internal void EditProfile(ProfileData profileRow, ValnoLia.Contract.DiscountManager.IsProfileExist profExist, ProfileChange onCreate, ProfileChange onChange)
+        internal void EditProfile(ProfileData profileRow, IsProfileExist profExist, ProfileChange onCreate, ProfileChange onChange)
         {
             if (profileRow == null) throw new ArgumentNullException("profileRow", "Profile row does not specified.");                        
 

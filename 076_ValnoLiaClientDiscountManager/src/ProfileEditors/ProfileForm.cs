@@ -190,7 +190,7 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
         {
             string code = txtCode.Text;
             string profileName = txtProfileName.Text;
-            int profileType = rbtnCost.Checked ? (int)ProfileTypes.CostDriven : (int)ProfileTypes.PriceDriven;
+            int profileType = rbtnCost.Checked ? (int)ProfileType.CostDriven : (int)ProfileType.SalesPriceDriven;
             // -1 is kept for discount profiles, which have no price list choice because that panel
             // is hidden.
             int priceListType = -1;
@@ -200,12 +200,12 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
             }
             // Min Profit, then Discount %, then Discount $ as the fallback, matching the order
             // used when a profile is loaded.
-            int planDiscountType = rbtnMinProfit.Checked ? (int)PlanDiscountTypes.MinProfit : rbtnDiscountPercent.Checked ? (int)PlanDiscountTypes.TotalPercentRetailTime : (int)PlanDiscountTypes.TotalFixedAmountRetailTime;
+            int planDiscountType = rbtnMinProfit.Checked ? (int)DiscountType.MinimumProfit : rbtnDiscountPercent.Checked ? (int)DiscountType.AsPercentage : (int)DiscountType.ForAmount;
             bool active = true;
             DateTime creationDate = DateTime.Today;
             // The as cast gives null if the lookup returns another type, and reading LastVersionID
             // then throws; btnAddProfile_Click catches and reports it.
-            int createdBy = (DictionarySource.LookupDictionaryObject("SysUsers", Documents.UI.WorkspaceCore.GetCurrentLoginedUserID(), false) as MelreVex.Wireless.Business.Dictionaries.SYS_usersItem).LastVersionID;
+            int createdBy = (DictionarySource.LookupDictionaryObject("SysUsers", WorkspaceCore.GetCurrentLoginedUserID(), false) as MelreVex.Wireless.Business.Dictionaries.SYS_usersItem).LastVersionID;
             string createdByFull = WirelessSystemDomain.CurrentWirelessDomain.SessionManager.User.AccountName;
 
             return _parentProfileID != -1
@@ -303,12 +303,12 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
             }
             catch (SqlException ex)
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                WorkspaceCore.HandleException(ex);
                 return;
             }
             catch (Exception ex)
             {
-                Documents.UI.WorkspaceCore.HandleException(ex);
+                WorkspaceCore.HandleException(ex);
                 return;
             }
             DialogResult = DialogResult.OK;

@@ -7,6 +7,12 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
     {
         CostDriven,
 
-        SalesPriceDriven
+        SalesPriceDriven,
+
+        /// <summary>A cost driven profile sets margins on the cost.</summary>
+        Margin = CostDriven,
+
+        /// <summary>A sales price driven profile sets discounts off the retail price.</summary>
+        Discount = SalesPriceDriven
     }
 }

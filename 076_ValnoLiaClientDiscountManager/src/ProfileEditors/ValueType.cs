@@ -7,6 +7,8 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
     {
         Percent,
 
-        Amount
+        Amount,
+
+        Value = Amount
     }
 }

@@ -140,7 +140,7 @@ return;
 // Changing the market selection reloads the plan groups and selects all of them, which drives the
 // plan group handler in turn.
 cgcPlanGroups.SetData("ServicePlanGroupID", "GroupName", 
-(DataSet)TransportFacade.CommissionTool.ServiceOperation(
+TransportFacade.CommissionTool.ServiceOperation(
 s => s.GetServicePlanGroupByMarckets(_carrier.Identity, cgcMarkets.SelectedRecords)
 )
 );
@@ -153,6 +153,23 @@ public void SetCarrier(Carrier carrier)
 _carrier = carrier;
 }
 
+/// <summary>
+/// Loads the module's rows for the filter. Each grid module searches its own data; a module
+/// that fills its grid another way (activated phones) does not search through here.
+/// </summary>
+public virtual DataSet Search(int carrierID, string markets, string planGroups, string planOptions, string productList, string contractTypes, string contractTerms, string locations, decimal monthlyFeeFrom, decimal monthlyFeeTo)
+{
+throw new NotSupportedException(GetType().Name + " does not search through the module.");
+}
+
+/// <summary>
+/// Saves the module's changed rows; true when the server accepted them.
+/// </summary>
+public virtual bool Save(DataSet dataSet)
+{
+throw new NotSupportedException(GetType().Name + " does not save through the module.");
+}
+
 public virtual void cgcPlanGroups_ItemChecked(object sender, EventArgs e) {
 
 if(_carrier == null)
@@ -162,7 +179,7 @@ return;
 // selected again after each reload.
 this.cgcPlanOptions.SetData(
 "ServicePlanID", "ServicePlanName", "MonthlyFee",
-(DataSet)TransportFacade.CommissionTool.ServiceOperation(
+TransportFacade.CommissionTool.ServiceOperation(
 s => s.GetServicePlanByGroups(cgcMarkets.SelectedRecords, cgcPlanGroups.SelectedRecords)
 )
 );

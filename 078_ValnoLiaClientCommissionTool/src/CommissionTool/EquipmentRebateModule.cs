@@ -10,7 +10,6 @@ using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using BusinessBase;
 using MelreVex.Business;
-using MelreVex.Wireless.Support;
 
 namespace ValnoLia.Client.CommissionTool.CommissionTool
 {

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinEditors;
 
 using WW.Common.Data;
 using WirelessClient;
-using WirelessClient.Common;
 using MelreVex.Wireless.Client;
 
 #endregion

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using MelreVex.Collections;
 using ValnoLia.Client.ComissionReconciliation.Controls;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.TransportFacade;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
-using MelreVex.Wireless.SendReceive.Schema;
 using ValnoLia.Contract.ComissionReconciliation.ProfileManager;
 using ValnoLia.Documents.UI.Core;
 using DaldeNo.Api;
@@ -179,7 +177,7 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager {
                 this.cmbPlanGroup.Enabled = true;
                 this.lblServPlanGroup.Enabled = true;
                 this.lblServicePlan.Text = "Service Plan:";
-                this.cmbServicePlan.SetData("ServicePlanID", "ServicePlanName", "MonthlyFee", CommissionTool.ServiceOperation<UTCDataSetResponse>(o => {
+                this.cmbServicePlan.SetData("ServicePlanID", "ServicePlanName", "MonthlyFee", TransportFacade.CommissionTool.ServiceOperation<UTCDataSetResponse>(o => {
                     return o.GetServicePlanByGroups(this.cmbMarkets.SelectedRecords, this.cmbPlanGroup.SelectedRecords);
                 }, null));
                 this.cmbServicePlan.SelectAll();
@@ -187,7 +185,7 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager {
                 this.cmbPlanGroup.Enabled = false;
                 this.lblServPlanGroup.Enabled = false;
                 this.lblServicePlan.Text = "Plan Option:";
-                this.cmbServicePlan.SetData("ID", "ShortName", "MonthlyFee", CommissionTool.ServiceOperation<UTCDataSetResponse>(o => {
+                this.cmbServicePlan.SetData("ID", "ShortName", "MonthlyFee", TransportFacade.CommissionTool.ServiceOperation<UTCDataSetResponse>(o => {
                     return o.GetServicePlanOptionByMarckets(this._carrier.Identity, this.cmbMarkets.SelectedRecords);
                 }, null));
                 this.cmbServicePlan.SelectAll();
@@ -199,7 +197,7 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager {
         /// choice is discarded.
         /// </summary>
         private void cmbMarkets_ItemChecked(object sender, EventArgs e) {
-            this.cmbPlanGroup.SetData("ServicePlanGroupID", "GroupName", CommissionTool.ServiceOperation<UTCDataSetResponse>(o => {
+            this.cmbPlanGroup.SetData("ServicePlanGroupID", "GroupName", TransportFacade.CommissionTool.ServiceOperation<UTCDataSetResponse>(o => {
                 return o.GetServicePlanGroupByMarckets(this._carrier.Identity, this.cmbMarkets.SelectedRecords);
             }, null));
             this.cmbPlanGroup.SelectAll();
@@ -210,7 +208,7 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager {
         /// is discarded.
         /// </summary>
         private void cmbPlanGroup_ItemChecked(object sender, EventArgs e) {
-            this.cmbServicePlan.SetData("ServicePlanID", "ServicePlanName", "MonthlyFee", CommissionTool.ServiceOperation<UTCDataSetResponse>(o => {
+            this.cmbServicePlan.SetData("ServicePlanID", "ServicePlanName", "MonthlyFee", TransportFacade.CommissionTool.ServiceOperation<UTCDataSetResponse>(o => {
                 return o.GetServicePlanByGroups(this.cmbMarkets.SelectedRecords, this.cmbPlanGroup.SelectedRecords);
             }, null));
             this.cmbServicePlan.SelectAll();

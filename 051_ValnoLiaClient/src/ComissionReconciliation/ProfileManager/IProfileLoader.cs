@@ -1,4 +1,5 @@
 using ValnoLia.Contract.ComissionReconciliation.ProfileManager;
+using ProfileListSchema = ValnoLia.Contract.DiscountManager.ProfileListSchema;
 
 namespace ValnoLia.Client.ComissionReconciliation.ProfileManager
 {

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using DaldeNo.Api;
 using ValnoLia.Contract.ComissionReconciliation.ProfileManager;
+using ProfileListSchema = ValnoLia.Contract.DiscountManager.ProfileListSchema;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Dictionaries;
 using MelreVex.Wireless.Business.Dictionaries;

@@ -12,8 +12,6 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager
 
   using MelreVex.Wireless.Business2.ServicePlanManagements;
   using MelreVex.Wireless.Client;
-  using MelreVex.Wireless.Client.TransportFacade;
-  using MelreVex.Wireless.OM;
   using MelreVex.Wireless.Service.Facade.Interfaces;
 
   using ValnoLia.Client.ComissionReconciliation.Controls;
@@ -23,6 +21,7 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager
   using ValnoLia.Documents.UI;
   using ValnoLia.Documents.UI.Coordinator;
   using ValnoLia.Documents.UI.Core;
+  using FormBase = ValnoLia.Documents.UI.Core.FormBase;
 
   using Infragistics.Win;
   using Infragistics.Win.Misc;

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using DaldeNo.Api;
 using ValnoLia.Contract.ComissionReconciliation.ProfileManager;
+using ProfileListSchema = ValnoLia.Contract.DiscountManager.ProfileListSchema;
 using ValnoLia.Documents.UI;
 using MelreVex.Wireless.Client;
 
@@ -48,7 +49,7 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager
             ProfileProductsSearcher prSearcher = new ProfileProductsSearcher(eform);
             // Product lookups raised by the editor are served by a searcher bound to the same
             // form.
-            eform.OnGetProducts += prSearcher.GetProducts;
+            ((IProfileEditor)eform).OnGetProducts += prSearcher.GetProducts;
             eform.Show();
         }
 

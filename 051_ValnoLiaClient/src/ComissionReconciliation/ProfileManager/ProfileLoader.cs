@@ -1,6 +1,7 @@
 using System;
 using DaldeNo.Api;
 using ValnoLia.Contract.ComissionReconciliation.ProfileManager;
+using ProfileListSchema = ValnoLia.Contract.DiscountManager.ProfileListSchema;
 using MelreVex.Wireless.Client;
 
 namespace ValnoLia.Client.ComissionReconciliation.ProfileManager

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using MelreVex.Wireless.Client;
 using ValnoLia.Contract.ComissionReconciliation.ProfileManager;
+using ProfileListSchema = ValnoLia.Contract.DiscountManager.ProfileListSchema;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
 using WirelessClient;
@@ -660,7 +661,7 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager
 			Infragistics.Win.Appearance appearance17 = new Infragistics.Win.Appearance();
 			this.toolbarsMgr = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
 			this.gridProfiles = new Infragistics.Win.UltraWinGrid.UltraGrid();
-			this.profileListSchema = new ValnoLia.Contract.ComissionReconciliation.ProfileManager.ProfileListSchema();
+			this.profileListSchema = new ValnoLia.Contract.DiscountManager.ProfileListSchema();
 			this._ProfileManagerForm_Toolbars_Dock_Area_Left = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 			this._ProfileManagerForm_Toolbars_Dock_Area_Right = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 			this._ProfileManagerForm_Toolbars_Dock_Area_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();

@@ -1,7 +1,6 @@
 using System;
 using ValnoLia.Contract.ComissionReconciliation.ProfileManager;
 using DaldeNo.Api;
-using ValnoLia.Contract.ComissionReconciliation.Product;
 
 namespace ValnoLia.Client.ComissionReconciliation.ProfileManager
 {

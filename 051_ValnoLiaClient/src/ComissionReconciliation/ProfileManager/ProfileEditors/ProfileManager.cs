@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using ValnoLia.Contract.ComissionReconciliation.ProfileManager.ComissionProfile;
-using ValnoLia.Client.ComissionReconciliation.ProfileManager.Common;
 using ValnoLia.Contract.ComissionReconciliation.ProfileManager;
+using ProfileListSchema = ValnoLia.Contract.DiscountManager.ProfileListSchema;
 namespace ValnoLia.Client.ComissionReconciliation.ProfileManager.ProfileEditors
 {
     /// <summary>
