@@ -307,6 +307,7 @@ namespace ValnoLia.Client.EmployeeScheduling
             // 
             this.ultraDayView1.Dock = DockStyle.Fill;
             this.ultraDayView1.Name = "ultraDayView1";
+            this.ultraDayView1.CalendarInfo = this.ultraCalendarInfo1;
             this.ultraDayView1.MouseDoubleClick += new MouseEventHandler(this.ultraDayView1_MouseDoubleClick);
             // 
             // splitMain

@@ -88,7 +88,7 @@ namespace BusinessBase
 		/// <summary>
 		/// Reads a value by name; null when it was never set.
 		/// </summary>
-		protected object GetValue(string valueName)
+		public object GetValue(string valueName)
 		{
 			return _values[valueName];
 		}

@@ -204,7 +204,7 @@ namespace Infragistics.Win.UltraWinSchedule
         }
 
         /// <summary>The calendar whose appointments are drawn.</summary>
-        internal UltraCalendarInfo CalendarInfo { get; set; }
+        public UltraCalendarInfo CalendarInfo { get; set; }
 
         /// <summary>How many days the view shows from the calendar's active day.</summary>
         internal abstract int DayCount { get; }

@@ -233,6 +233,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridBand Band { get; }
         public int Count => items.Count;
+        public object[] All => items.ToArray();
         public UltraGridColumn this[int index] => items[index];
 
         public UltraGridColumn this[string key]

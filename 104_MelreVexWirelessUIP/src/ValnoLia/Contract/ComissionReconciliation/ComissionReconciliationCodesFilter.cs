@@ -19,5 +19,10 @@ namespace ValnoLia.Contract.ComissionReconciliation
 		{
 			get { return _servicePlanId; }
 		}
+
+		public string ConvertToXMLSchema()
+		{
+			return new System.Xml.Linq.XElement("ComissionReconciliationCodesFilter", new System.Xml.Linq.XElement("ServicePlanId", _servicePlanId)).ToString(System.Xml.Linq.SaveOptions.DisableFormatting);
+		}
 	}
 }

@@ -53,6 +53,16 @@ namespace Business.Entities.Product
 		eIpAdvanceRechargeable = 108,
 		eAdvanceRechargeable = 109,
 		eIPhoneTransfer = 110,
-		eCommission = 111
+		eCommission = 111,
+		Receipt = 23,
+		SpecialOrder = 24,
+		LimitedTimeOffer = 25,
+		StandingOrder = 26,
+		SpecialDepositOrder = 27,
+		FutureOrder = 28,
+		NewSale = 29,
+		Upgrade = 30,
+		Delivery = 31,
+		ActivationFailed = 32
 	}
 }
