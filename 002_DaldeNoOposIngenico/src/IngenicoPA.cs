@@ -442,6 +442,24 @@ namespace DaldeNo.Opos.Ingenico
       return -1;
     }
 
+    /// <summary>
+    /// Claims the device for exclusive use, waiting up to ClaimTimeout ms; a device already
+    /// claimed gives EReady.
+    /// </summary>
+    private static int Claim(CcoTypes type)
+    {
+      if (!Healthy) return InitErrCode;
+      if (Claimed(type)) return EReady;
+      switch (type)
+      {
+        case CcoTypes.CcoTypeLineDisplay: return LineDisplay.ClaimDevice(ClaimTimeout);
+        case CcoTypes.CcoTypeMsr: return Msr.ClaimDevice(ClaimTimeout);
+        case CcoTypes.CcoTypePinPad: return PinPad.ClaimDevice(ClaimTimeout);
+        case CcoTypes.CcoTypeSigCap: return SigCap.ClaimDevice(ClaimTimeout);
+      }
+      return EFailure;
+    }
+
     private static bool Claimed(CcoTypes aType)
     {
       switch (aType)

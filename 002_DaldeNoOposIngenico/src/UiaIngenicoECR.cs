@@ -95,7 +95,7 @@ namespace DaldeNo.Opos.Ingenico
         #endregion        
 
         #region variables
-        private PinPadActivityLog Logger;
+        private ValnoLia.Client.IngenicoECR.PinPadActivityLog Logger;
         private PaymentType CurrentPaymentType;
         private string Track1, Track2, PIN, KSI, DeviceID, EncryptCounter;
         private bool Track1IsReady, Track2IsReady;
@@ -108,7 +108,7 @@ namespace DaldeNo.Opos.Ingenico
         #region Constructor
         public UiaIngenicoECR(CardDataReceived CardDataReceived, TransactionCanceled Canceled, 
             ValnoLia.Client.IngenicoECR.Interfaces.SignatureReceived SignatureReceived,
-            DeviceStatusChanged StatusChanged, PinPadActivityLog AbsLogger)
+            DeviceStatusChanged StatusChanged, ValnoLia.Client.IngenicoECR.PinPadActivityLog AbsLogger)
         {
             Logger = AbsLogger;
             actLogger = Logger;
@@ -138,8 +138,8 @@ namespace DaldeNo.Opos.Ingenico
         #endregion
 
         #region Public access to logger for other classes
-        private static PinPadActivityLog actLogger;
-        public static PinPadActivityLog ActLogger
+        private static ValnoLia.Client.IngenicoECR.PinPadActivityLog actLogger;
+        public static ValnoLia.Client.IngenicoECR.PinPadActivityLog ActLogger
         {
             get { return actLogger; }
         }

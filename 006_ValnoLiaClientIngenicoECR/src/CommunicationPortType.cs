@@ -10,6 +10,10 @@ namespace ValnoLia.Client.IngenicoECR
         /// </summary>
         COMPort = 1,
         HID = 2,
+        /// <summary>
+        /// No port chosen yet: the zero value, which a device class replaces with its own type.
+        /// </summary>
+        Undefined = 0,
     }
 
     /// <summary>

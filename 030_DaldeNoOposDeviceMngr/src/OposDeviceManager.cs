@@ -111,6 +111,16 @@ namespace DaldeNo.Opos.DeviceMngr
         }
 
         /// <summary>
+        /// Reads the pin pad's firmware version from the device (empty while no pad answers) into
+        /// the pin pad model and returns it.
+        /// </summary>
+        public static string GetPinPadFirmwareVersion()
+        {
+            Pinpad.FirmwareVersion = ValnoLia.Client.IngenicoApi.Uia.IngenicoPa.FirmwareVersion;
+            return Pinpad.FirmwareVersion;
+        }
+
+        /// <summary>
         /// A null AllVm counts as connected.
         /// </summary>
         public static bool Connected()

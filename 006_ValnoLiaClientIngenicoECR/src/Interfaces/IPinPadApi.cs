@@ -26,7 +26,8 @@ namespace ValnoLia.Client.IngenicoECR.Interfaces
         EBT = 3,			// EBT
         FoodStamps = 4,	    // FoodSTamps
         Store = 5,		    // Store
-        Undefined = 10     // не определен
+        Undefined = 10,     // не определен
+        Unknown = Undefined
     };
 
     /// <summary>
@@ -57,6 +58,7 @@ namespace ValnoLia.Client.IngenicoECR.Interfaces
         CardBlocked = 6,
         FallbackIsNotSupported = 7,
         EmvCardNotAllowed = 8,
+        FailedDevice = 9,
     }
 
     /// <summary>

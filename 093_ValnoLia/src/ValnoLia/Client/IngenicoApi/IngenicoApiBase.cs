@@ -9,6 +9,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ValnoLia.Client.IngenicoApi.Interfaces;
+using ValnoLia.Client.IngenicoECR.Utils;
 using ValnoLia.Common;
 using RALDATIA.Helper;
 

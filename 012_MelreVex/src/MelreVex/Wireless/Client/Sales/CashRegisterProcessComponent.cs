@@ -552,6 +552,18 @@ namespace MelreVex.Wireless.Client.Sales
         }
 
         /// <summary>
+        /// Adds a new line for an activation to the current receipt; the grids bound to
+        /// Receipt.SaleItems show it for the user to fill in.
+        /// </summary>
+        /// <returns>The line added.</returns>
+        public SaleItem AddActivation()
+        {
+            SaleItem item = new SaleItem();
+            this.CurrentReceipt.SaleItems.Add(item);
+            return item;
+        }
+
+        /// <summary>
         /// implement IListSource for showing grid to InputPanel
         /// </summary>
         /// <returns></returns>

@@ -5,23 +5,13 @@ using System.Windows.Forms;
 using ValnoLia.Client.IngenicoApi;
 using ValnoLia.Client.IngenicoApi.Interfaces;
 using ValnoLia.Client.IngenicoApi.Rba;
-using ValnoLia.Common.Contract.Messages;
 using ValnoLia.Common.Enums;
-using ValnoLia.Common.Utils;
 using ValnoLia.Documents;
-using ValnoLia.Documents.Addresses;
-using ValnoLia.Documents.Enums;
-using ValnoLia.Documents.Sales.CreditCards;
 using ValnoLia.Documents.UI;
-using ValnoLia.Service.Contract.Messages;
-using MelreVex.Wireless.Fidelity;
 using MelreVex.Wireless.Documents;
-using MelreVex.Wireless.Documents.Devices;
 using MelreVex.Wireless.Documents.Sales;
-using MelreVex.Wireless.WirelessClientService;
 using ValnoLia.Client.Opos;
 using System.Threading;
-using Language = ValnoLia.Documents.Language;
 
 namespace MelreVex.Wireless.Client.Sales
 {

@@ -7,15 +7,11 @@ using System.Linq;
 using ValnoLia.Common.Enums;
 using ValnoLia.Common;
 using ValnoLia.Client.IngenicoApi;
-using ValnoLia.Wireless.Documents.Enums;
 
-using ValnoLia.Wireless.Clients.SalesRES.Properties;
 using ValnoLia.Documents.UI;
 using MelreVex.Wireless.Documents.Sales;
 using ValnoLia.Client.IngenicoApi.Upp;
 using System.Linq.Expressions;
-using MelreVex.Contract.Wireless.Visitors.Sales.Cards;
-using MelreVex.Client.Branding;
 using ValnoLia.Client.IngenicoApi.Interfaces;
 
 namespace MelreVex.Wireless.Client.Sales

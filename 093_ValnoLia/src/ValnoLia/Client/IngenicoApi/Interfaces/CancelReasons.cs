@@ -21,6 +21,28 @@ namespace ValnoLia.Client.IngenicoApi.Interfaces
 		EMVCardNotAccepted,
 		FallbackNotSupported,
 		CardRemovedPrematurely,
-		CardApplicationBlocked
+		CardApplicationBlocked,
+		/// <summary>
+		/// The device did not answer in time (next free number).
+		/// </summary>
+		Timeout,
+		/// <summary>
+		/// A message from the device failed its check value (next free number).
+		/// </summary>
+		CRCFailed,
+		/// <summary>
+		/// The card could not be read (next free number).
+		/// </summary>
+		CardError,
+		// Names the pin pad drivers use for the same reasons.
+		UserCancelled = UserAction,
+		Cancel = UserAction,
+		NotAEmvApplication = EmvCardNotAllowed,
+		EMVCardNotapproved = EmvCardNotAllowed,
+		NotSupportedEmvOnlyCard = FallbackIsNotSupported,
+		FallBackNotAllowed = FallbackIsNotSupported,
+		EMVFallbackNotSupported = FallbackNotSupported,
+		CardApplicationIsBlocked = CardApplicationBlocked,
+		RemoveCardPrematurely = CardRemovedPrematurely
 	}
 }

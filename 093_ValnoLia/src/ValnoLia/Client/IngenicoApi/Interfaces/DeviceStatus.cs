@@ -22,6 +22,20 @@ namespace ValnoLia.Client.IngenicoApi.Interfaces
 		CardInputDataAvailable = 13,
 		SelectLanguage = 14,
 		CardEntryMethodSelecting = 15,
+		/// <summary>
+		/// Status 3 of a health status (11.) reply, the one status that is passed on (IngenicoECR
+		/// passes on the same 3).
+		/// </summary>
+		WaitingForApproval = 3,
+		/// <summary>
+		/// The device reports the transaction cancelled; no caller gives the number, so it takes
+		/// the next free one.
+		/// </summary>
+		TransactionCanceled = 16,
+		/// <summary>
+		/// The device asks for the card to be inserted in the chip reader (next free number).
+		/// </summary>
+		InsertCard = 17,
 		Undefined = 111
 	}
 }

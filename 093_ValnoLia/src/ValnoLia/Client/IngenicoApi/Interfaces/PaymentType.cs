@@ -10,6 +10,12 @@ namespace ValnoLia.Client.IngenicoApi.Interfaces
 		Ebt = 3,
 		FoodStamps = 4,
 		Store = 5,
-		Undefined = 10
+		Undefined = 10,
+		// Names the pin pad drivers use for the same types.
+		DebitCard = Debit,
+		CreditCard = Credit,
+		DEBIT = Debit,
+		CREDIT = Credit,
+		EBT = Ebt
 	}
 }

@@ -12,6 +12,14 @@ namespace ValnoLia.Client.IngenicoApi.Interfaces
 		Return,
 		VoidReturn,
 		Undefined,
-		SplitReturn
+		SplitReturn,
+		/// <summary>
+		/// A credit (refund) that is not a return of a sale: next free number.
+		/// </summary>
+		AdministrativeCredit,
+		// Names the pin pad drivers use for the same types.
+		Credit = Sale,
+		CreditReturn = Return,
+		SplitTenderReturn = SplitReturn
 	}
 }

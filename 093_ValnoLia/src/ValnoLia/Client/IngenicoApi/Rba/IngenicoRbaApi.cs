@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using ValnoLia.Client.IngenicoApi.Interfaces;
+using ValnoLia.Client.IngenicoECR.Utils;
 
 namespace ValnoLia.Client.IngenicoApi.Rba
 {
@@ -487,7 +488,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
           {
             offlineCounter = 0;
             _sendAck = false;
-            WriteToDevice(new[] {cAck});
+            WriteToDevice(new[] {Ack});
             continue;
           }
           // Queue is empty
@@ -630,7 +631,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
       // A single ACK or NAK byte goes out raw, with no LRC.
       if (command.Length == 1)
       {
-        if (command[0] == cAck || command[0] == cNak)
+        if (command[0] == Ack || command[0] == Nak)
         {
           Port.Write(command);
           return;
@@ -677,14 +678,14 @@ namespace ValnoLia.Client.IngenicoApi.Rba
           int stopFound = -1;
           for (int i = 0; (startFound == -1 || stopFound == -1) && i <= _deviceResponse.Length - 1; i++)
           {
-            if (_deviceResponse[i] == cStx && startFound == -1)
+            if (_deviceResponse[i] == Stx && startFound == -1)
             {
               startFound = i;
               // A later STX does not move the start, because startFound is only set once. The scan
               // stops as soon as both markers are found.
               stopFound = -1;
             }
-            if (_deviceResponse[i] == cEtx && stopFound == -1)
+            if (_deviceResponse[i] == Etx && stopFound == -1)
             {
               // stopFound points one past ETX so the frame copy includes the LRC byte. If the LRC
               // has not arrived yet, index i+1 may lie beyond the buffer. The copy then takes the
@@ -737,12 +738,12 @@ namespace ValnoLia.Client.IngenicoApi.Rba
 
     protected static bool MessageHasAsk(byte[] message)
     {
-      return (message.Length != 0 && message[0] == cAck);
+      return (message.Length != 0 && message[0] == Ack);
     }
 
     protected static bool MessageHasNak(byte[] message)
     {
-      return (message.Length != 0 && message[0] == cNak);
+      return (message.Length != 0 && message[0] == Nak);
     }
 
     private void AddToDeviceResponse(byte[] res)

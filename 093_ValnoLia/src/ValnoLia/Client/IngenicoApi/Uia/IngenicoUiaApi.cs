@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Threading;
 using ValnoLia.Client.IngenicoApi.Cryptography;
 using ValnoLia.Client.IngenicoApi.Interfaces;
+using ValnoLia.Client.IngenicoECR.Utils;
 using System.Threading;
 
 namespace ValnoLia.Client.IngenicoApi.Uia
@@ -812,7 +813,7 @@ namespace ValnoLia.Client.IngenicoApi.Uia
             EmvFallbackCount = 0;
             ChipError = false;
             EmvToMsrFallback = false;
-            var val = pstring.Split(new[] { Fs }, StringSplitOptions.RemoveEmptyEntries);
+            var val = pstring.Split(new[] { FsChar }, StringSplitOptions.RemoveEmptyEntries);
             // Each field is split on ':' into a tag and a value, keyed by the tag. A value is
             // taken only when there are at least three parts, otherwise it is empty. A repeated
             // tag makes ToDictionary throw.
@@ -865,7 +866,7 @@ namespace ValnoLia.Client.IngenicoApi.Uia
             {
                 return;
             }
-            var val = pstring.Split(new[] { Fs }, StringSplitOptions.RemoveEmptyEntries);
+            var val = pstring.Split(new[] { FsChar }, StringSplitOptions.RemoveEmptyEntries);
             var emv = ParseEmvTags(val, false);
 
           

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using ValnoLia.Client.IngenicoApi.Interfaces;
+using ValnoLia.Client.IngenicoECR.Utils;
 using ValnoLia.Client.IngenicoECR;
 using ValnoLia.Client.IngenicoApi.Tetra;
 
@@ -140,7 +141,7 @@ namespace ValnoLia.Client.IngenicoApi.Upp
                     _onlineWaitHandle = new EventWaitHandle(false, EventResetMode.ManualReset);
                 }
 
-                Port = new CommunicationPort(CommunicationPortType.ComPort, new TransactionCanceled(OnCancelEvent),
+                Port = new CommunicationPort(ValnoLia.Client.IngenicoApi.Interfaces.CommunicationPortType.ComPort, new TransactionCanceled(OnCancelEvent),
                     OnDataReceived, _logger);
                 CreatePort();
 
