@@ -46,6 +46,7 @@ namespace OposMSR_CCO
         string Track1Data { get; }
         string Track2Data { get; }
         string Track3Data { get; }
+        string ServiceCode { get; }
         int UpdateKey(string KeyValue, string KeyName);
     }
 }
