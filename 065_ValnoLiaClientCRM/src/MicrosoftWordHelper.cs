@@ -74,6 +74,96 @@ namespace ValnoLia.Client.CRM
 			return found;
 		}
 		/// <summary>
+		/// Merges the Word template documentFileName with the customer list exported to the CSV file
+		/// dataSourceFileName (CustomerListExportHelper's form: a header line of field names, then one
+		/// line of quoted values a customer) and shows the merged document in Word, through the
+		/// product's own Word mail merge (QUAVIRA.MailDistribution.MSWordMailMerge).
+		/// </summary>
+		public static void DoMailMerge(string documentFileName, string dataSourceFileName)
+		{
+			if (string.IsNullOrEmpty(documentFileName))
+				throw new ArgumentException("documentFileName can not be empty.");
+			if (string.IsNullOrEmpty(dataSourceFileName))
+				throw new ArgumentException("dataSourceFileName can not be empty.");
+
+			System.Data.DataTable table = new System.Data.DataTable("MailMerge");
+			using (System.IO.StreamReader reader = new System.IO.StreamReader(dataSourceFileName))
+			{
+				string line = reader.ReadLine();
+				if (line == null)
+					throw new InvalidOperationException("The mail merge data source " + dataSourceFileName + " is empty.");
+				foreach (string name in SplitCsvLine(line))
+					table.Columns.Add(name);
+
+				while ((line = reader.ReadLine()) != null)
+				{
+					if (line.Length == 0)
+						continue;
+					System.Data.DataRow row = table.NewRow();
+					string[] values = SplitCsvLine(line);
+					for (int i = 0; i < values.Length && i < table.Columns.Count; i++)
+						row[i] = values[i];
+					table.Rows.Add(row);
+				}
+			}
+
+			// The merge copies the template once a data row; with no customer there is nothing to merge.
+			if (table.Rows.Count == 0)
+				return;
+
+			QUAVIRA.MailDistribution.MSWordMailMerge.PerformMailMerge(table, documentFileName);
+		}
+
+		/// <summary>
+		/// The fields of one CSV line: separated by commas; a field in double quotes may hold commas
+		/// and doubled quotes ("5"" Box" gives 5" Box).
+		/// </summary>
+		private static string[] SplitCsvLine(string line)
+		{
+			System.Collections.Generic.List<string> fields = new System.Collections.Generic.List<string>();
+			StringBuilder field = new StringBuilder();
+			bool quoted = false;
+			for (int i = 0; i < line.Length; i++)
+			{
+				char c = line[i];
+				if (quoted)
+				{
+					if (c == '"')
+					{
+						if (i + 1 < line.Length && line[i + 1] == '"')
+						{
+							field.Append('"');
+							i++;
+						}
+						else
+						{
+							quoted = false;
+						}
+					}
+					else
+					{
+						field.Append(c);
+					}
+				}
+				else if (c == '"')
+				{
+					quoted = true;
+				}
+				else if (c == ',')
+				{
+					fields.Add(field.ToString());
+					field.Length = 0;
+				}
+				else
+				{
+					field.Append(c);
+				}
+			}
+			fields.Add(field.ToString());
+			return fields.ToArray();
+		}
+
+		/// <summary>
 		/// True when Word is registered (the Word.Application class has a current version).
 		/// </summary>
 		public static bool IsMicrosoftWordInstalled()

@@ -261,7 +261,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
         {
 			CarrierCommissionType[] commissionTypes = ServicePlanManager.Instance.GetCarrierCommissionTypes(carrierId);
             DataTable commissionTypesTable = ServicePlanManagerHelper.GetTable(commissionTypes);
-			CarrierCommissionType[] systemCommissionTypes = ServicePlanManager.Instance.GetSystemCommissionTypes();
+			CommissionType[] systemCommissionTypes = ServicePlanManager.Instance.GetSystemCommissionTypes();
 			DataTable systemCommissionTypesTable = ServicePlanManagerHelper.GetTable(systemCommissionTypes);			
 			systemCommissionTypesTable.Merge(commissionTypesTable);
 
