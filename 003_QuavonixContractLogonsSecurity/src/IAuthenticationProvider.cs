@@ -1,4 +1,5 @@
 using System;
+using MelreVex.Was.Core.Security;
 
 namespace Quavonix.Contract.Logons.Security {
 
