@@ -201,6 +201,9 @@ namespace ValnoLia.ProductCatalogService.Contract
             private DataColumn columnQuantity;
             private DataColumn columnDepartmentId;
             private DataColumn columnBlindLookup;
+            private DataColumn columnError;
+            private DataColumn columnESN;
+            private DataColumn columnSIM;
 
             public ProductDataTable()
             {
@@ -380,6 +383,21 @@ namespace ValnoLia.ProductCatalogService.Contract
                 get { return this.columnBlindLookup; }
             }
 
+            public DataColumn ErrorColumn
+            {
+                get { return this.columnError; }
+            }
+
+            public DataColumn ESNColumn
+            {
+                get { return this.columnESN; }
+            }
+
+            public DataColumn SIMColumn
+            {
+                get { return this.columnSIM; }
+            }
+
             [System.ComponentModel.Browsable(false)]
             public int Count
             {
@@ -450,6 +468,9 @@ namespace ValnoLia.ProductCatalogService.Contract
                 this.columnQuantity = base.Columns["Quantity"];
                 this.columnDepartmentId = base.Columns["DepartmentId"];
                 this.columnBlindLookup = base.Columns["BlindLookup"];
+                this.columnError = base.Columns["Error"];
+                this.columnESN = base.Columns["ESN"];
+                this.columnSIM = base.Columns["SIM"];
             }
 
             private void InitClass()
@@ -512,6 +533,12 @@ namespace ValnoLia.ProductCatalogService.Contract
                 base.Columns.Add(this.columnDepartmentId);
                 this.columnBlindLookup = new DataColumn("BlindLookup", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnBlindLookup);
+                this.columnError = new DataColumn("Error", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnError);
+                this.columnESN = new DataColumn("ESN", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnESN);
+                this.columnSIM = new DataColumn("SIM", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnSIM);
             }
 
             public ProductRow NewProductRow()
@@ -1515,6 +1542,54 @@ namespace ValnoLia.ProductCatalogService.Contract
                     }
                 }
                 set { this[this.tableProduct.BlindLookupColumn] = value; }
+            }
+
+            public string Error
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProduct.ErrorColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Error' in table 'Product' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProduct.ErrorColumn] = value; }
+            }
+
+            public string ESN
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProduct.ESNColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ESN' in table 'Product' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProduct.ESNColumn] = value; }
+            }
+
+            public string SIM
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProduct.SIMColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'SIM' in table 'Product' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProduct.SIMColumn] = value; }
             }
 
             public bool IsVersionIDNull()

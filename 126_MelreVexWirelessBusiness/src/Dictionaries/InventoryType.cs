@@ -19,6 +19,8 @@ namespace MelreVex.Wireless.Business.Dictionaries
 		NonServices = Stock,
 		IT_LOCATION_BASED = Stock,
 		AttributeBasedInventory = Stock,
+		/// <summary>The accounting screens' name for <see cref="Stock"/>.</summary>
+		Inventory = Stock,
 		/// <summary>Each unit has its own serial number.</summary>
 		Serializable = 2,
 		/// <summary>The same as <see cref="Serializable"/>.</summary>
@@ -32,6 +34,8 @@ namespace MelreVex.Wireless.Business.Dictionaries
 		SerializedItem = Serializable,
 		SerializedInventory = Serializable,
 		FIFO = Serializable,
+		/// <summary>The accounting screens' name for <see cref="Serializable"/> (stocked finished goods).</summary>
+		FinishGood = Serializable,
 		/// <summary>Not kept in inventory.</summary>
 		NonInventory = 3,
 		/// <summary>A service (activation, payment, fee).</summary>

@@ -118,6 +118,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool SupportThemes { get; set; } = true;
         public bool FlatMode { get; set; }
         public IUIElementDrawFilter DrawFilter { get; set; }
+        public IUIElementCursorFilter CursorFilter { get; set; }
         public LayoutsCollection Layouts { get; } = new LayoutsCollection();
 
         /// <summary>The rows of the root band.</summary>

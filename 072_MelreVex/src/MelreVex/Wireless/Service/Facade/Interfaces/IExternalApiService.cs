@@ -35,6 +35,10 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
         [OperationContract]
         CarrierChannelRestrictionsDto MasterDataCarrierChannelRestrictionsDetails(string carrierChannel, string olrIdentity, int storeId, string crrn);
 
+        /// <summary>The carrier's markets, grouped by region, for the carriers form.</summary>
+        [OperationContract]
+        List<global::Service.Facade.Interfaces.Business.Entities.MasterData.RegionItemDto> MasterDataServiceGetMarketsList(string olrIdentity, int storeId, string crrn);
+
         /// <summary>
         /// The web reports (WSR) menu as JSON: a list of folders, each with its report items and
         /// sub-folders. The main form builds its Reports menu from it.
