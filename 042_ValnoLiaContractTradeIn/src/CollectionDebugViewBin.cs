@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using ValnoLia.Documents.Client.Management;
 
 namespace ValnoLia.Contract.TradeIn;
 

@@ -343,7 +343,7 @@ namespace ValnoLia.Client.TradeIn.UI.FRU
 		private DataRow GetSerialFromStockViewer(Ps_ProductsItem product)
 		{
 			ProductInventoryViewer page = new ProductInventoryViewer(WirelessClient.ApplicationClient.Instance,
-				(int)Product.SearchType.Stock, WorkspaceCore.GetCurrentLoginedStoreID(),
+				(int)INVENTORY_TYPE.Serial, WorkspaceCore.GetCurrentLoginedStoreID(),
 				product.ID,
 				product.ShortDescription,
 				false, -1, new string[0], 13);
@@ -367,7 +367,7 @@ namespace ValnoLia.Client.TradeIn.UI.FRU
 
 		private Ps_ProductsItem GetProductFromProductManager()
 		{
-			object[] pars = new object[] { WirelessClient.ApplicationClient.Instance, false, (int)Product.SearchType.Product, -1, (int)Config.GetConfigurationParameter("Sales.CostEvaluationMethod"), -1 };
+			object[] pars = new object[] { WirelessClient.ApplicationClient.Instance, false, 4, -1, (int)Config.GetConfigurationParameter("Sales.CostEvaluationMethod"), -1 };
 			ISearchPage page = TaskManager.Instance.CallSearchTask("MelreVex.Manage.Product.ProductManager", "ClientLibrary", pars);
 			(page as MelreVex.Manage.Product.ProductManager).IsFRU = true;
 			page.AllowSelectNotActive = false;
