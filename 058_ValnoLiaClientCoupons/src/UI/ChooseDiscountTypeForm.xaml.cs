@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.DataAccess;
 
 namespace ValnoLia.Client.Coupons.UI
 {

@@ -9,14 +9,12 @@ using Microsoft.Win32;
 using System.Windows.Forms;
 
 using ValnoLia.Client.Coupons.Properties;
-using ValnoLia.Client.Coupons.Act;
-using ValnoLia.Contract.Salesman;
 using ValnoLia.Contract.Coupons;
 using ValnoLia.Contract.PhoneChooser;
 using MelreVex.Wireless.Client;
 using ValnoLia.Wireless.Toolkit;
 using WirelessClient;
-using ValnoLia.Wireless.Toolkit.Primitives;
+using DaldeNo.Api;
 
 namespace ValnoLia.Client.Coupons.UI
 {

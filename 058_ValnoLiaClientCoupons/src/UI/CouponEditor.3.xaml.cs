@@ -1,6 +1,4 @@
-using ValnoLia.Client.Coupons.CouponService;
 using ValnoLia.Client.Coupons.Properties;
-using ValnoLia.Client.Coupons.Validations;
 using ValnoLia.Common;
 using ValnoLia.Contract.BusinessGroups;
 using ValnoLia.Contract.Coupons;
@@ -15,7 +13,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Xml;
 using WW.Common.Data;
-using WW.Common.Thread;
 
 namespace ValnoLia.Client.Coupons.UI
 {
@@ -394,7 +391,7 @@ namespace ValnoLia.Client.Coupons.UI
                     foreach (WirelessDataSet.BusinessAddressBookRow baRow in retDs.BusinessAddressBook)
                     {
                         // The BAN becomes the item ID, and ShortName is trimmed for display.
-                        cmbList.Add(new ComboItem { ID = baRow.BAN, Text = baRow.ShortName.Trim(), Tag = baRow });
+                        cmbList.Add(new ComboItem { ID = Convert.ToInt32(baRow.BAN), Text = baRow.ShortName.Trim(), Tag = baRow });
                     }
                     cmbDepCatManData.ItemsSource = cmbList;
                     // All manufacturers start selected.
@@ -435,7 +432,7 @@ namespace ValnoLia.Client.Coupons.UI
                     var cmbList = new ObservableComboItemList();
                     foreach (WirelessDataSet.BusinessAddressBookRow baRow in retDs.BusinessAddressBook)
                     {
-                        cmbList.Add(new ComboItem { ID = baRow.BAN, Text = baRow.ShortName.Trim(), Tag = baRow });
+                        cmbList.Add(new ComboItem { ID = Convert.ToInt32(baRow.BAN), Text = baRow.ShortName.Trim(), Tag = baRow });
                     }
                     cmbDepCatManDataAdditional.ItemsSource = cmbList;
                     // All manufacturers start selected in the additional list.

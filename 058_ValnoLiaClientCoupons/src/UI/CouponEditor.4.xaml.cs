@@ -4,8 +4,6 @@ namespace ValnoLia.Client.Coupons.UI
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
-    using ValnoLia.Client.Management.Coupons.Controllers;
-    using ValnoLia.Client.Management.BusinessGroups.Controllers;
     using ValnoLia.Wireless.Toolkit;
     using Coupons;
 

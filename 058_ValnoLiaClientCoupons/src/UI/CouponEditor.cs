@@ -12,28 +12,18 @@ namespace ValnoLia.Client.Coupons.UI {
     using System.ComponentModel;
 	using System.Windows.Forms;
 
-    using MelreVex.Wireless.Toolkit.Models;
 
-    using ValnoLia.Client.Coupons.Classes;
     using ValnoLia.Client.Coupons.Properties;
-    using ValnoLia.Client.Coupons.Helpers;
     using ValnoLia.Contract.BusinessGroups;
-    using ValnoLia.Contract.Common;
     using ValnoLia.Contract.Coupons;
     using ValnoLia.Contract.PhoneChooser;
-    using ValnoLia.Wireless.Client.Base;
     using ValnoLia.Wireless.Toolkit;
 
     using MelreVex.Wireless;
     using MelreVex.Wireless.Client;
-    using MelreVex.Wireless.Client.Security;
     using MelreVex.Wireless.Exceptions;
-    using MelreVex.Wireless.Toolkit;
-    using MelreVex.Wireless.Toolkit.Controls;
 
     using wscommon;
-    using wscontract_biz;
-    using wsecurity;
 
     using MessageBox = System.Windows.Forms.MessageBox;
     using UserControl = System.Windows.Controls.UserControl;
@@ -86,7 +76,7 @@ namespace ValnoLia.Client.Coupons.UI {
 				days += "7;";
 
 			if (string.IsNullOrEmpty(txtName.Text.Trim())) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_NameEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_NameEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				tiGeneral.IsSelected = true;
 				// Focus is queued at ApplicationIdle so it runs after the selected tab has loaded
 				// its content.
@@ -95,14 +85,14 @@ namespace ValnoLia.Client.Coupons.UI {
 			}
 
 			if (string.IsNullOrEmpty(txtDescription.Text.Trim())) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_DescriptionEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_DescriptionEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				tiGeneral.IsSelected = true;
 				Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { txtDescription.Focus(); }));
 				return;
 			}
 
 			if (string.IsNullOrEmpty(txtSKU.Text.Trim())) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_SKUEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_SKUEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				tiGeneral.IsSelected = true;
 				Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { txtSKU.Focus(); }));
 				return;
@@ -121,11 +111,11 @@ namespace ValnoLia.Client.Coupons.UI {
 			// An empty list means no weekday is ticked. At least one day is required; this check
 			// shows no tab or focus change.
 			if (string.IsNullOrEmpty(days)) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_DaysOfWeekEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_DaysOfWeekEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
 			if (string.IsNullOrEmpty(txtApplyingLimit.Text)) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_ApplyingLimitRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_ApplyingLimitRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Dispatcher.SafeInvoke(() => {
 					tiAdvanced.IsSelected = true;
 					txtApplyingLimit.Focus();
@@ -133,7 +123,7 @@ namespace ValnoLia.Client.Coupons.UI {
 				return;
 			}
 			else if (1 >= int.Parse(txtApplyingLimit.Text) && chkMultipleApplying.IsChecked == true) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_ApplyingLimitGreater, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_ApplyingLimitGreater, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Dispatcher.SafeInvoke(() => {
 					tiAdvanced.IsSelected = true;
 					txtApplyingLimit.Focus();
@@ -142,7 +132,7 @@ namespace ValnoLia.Client.Coupons.UI {
 			}
 
 			if (string.IsNullOrEmpty(txtApplyingLimitPerProd.Text)) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_ApplyingLimitTransGreaterProd, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_ApplyingLimitTransGreaterProd, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Dispatcher.SafeInvoke(() => {
 					tiAdvanced.IsSelected = true;
 					txtApplyingLimitPerProd.Focus();
@@ -150,7 +140,7 @@ namespace ValnoLia.Client.Coupons.UI {
 				return;
 			}
 			else if (1 >= int.Parse(txtApplyingLimitPerProd.Text) && chkMultipleApplyingPerProd.IsChecked == true) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_ApplyingLimitGreater, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_ApplyingLimitGreater, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Dispatcher.SafeInvoke(() => {
 					tiAdvanced.IsSelected = true;
 					txtApplyingLimitPerProd.Focus();
@@ -162,7 +152,7 @@ namespace ValnoLia.Client.Coupons.UI {
 			// limit of 5 against a transaction limit of 3 is rejected; 3 against 5 passes.
 			if (int.Parse(txtApplyingLimitPerProd.Text) > int.Parse(txtApplyingLimit.Text)
 				&& chkMultipleApplyingPerProd.IsChecked == true && chkMultipleApplying.IsChecked == true) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_ApplyingLimitTransGreaterProd, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_ApplyingLimitTransGreaterProd, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Dispatcher.SafeInvoke(() => {
 					tiAdvanced.IsSelected = true;
 					txtApplyingLimitPerProd.Focus();
@@ -175,7 +165,7 @@ namespace ValnoLia.Client.Coupons.UI {
 			// cannot be entered.
 			if (null != dtudEffectiveTimeFrom.Value && null != dtudEffectiveTimeTo.Value
 				&& dtudEffectiveTimeFrom.Value.Value.TimeOfDay > dtudEffectiveTimeTo.Value.Value.TimeOfDay) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_EffectiveTimeCheckError, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_EffectiveTimeCheckError, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Dispatcher.SafeInvoke(() => {
 					tiGeneral.IsSelected = true;
 					dtudEffectiveTimeFrom.Focus();
@@ -186,7 +176,7 @@ namespace ValnoLia.Client.Coupons.UI {
 			// Locations are required unless "all" is selected. An empty selected-records string
 			// means nothing was picked.
 			if (!cmbLocations.IsAllSelected && string.IsNullOrEmpty(cmbLocations.SelectedRecords)) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_LocationsRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_LocationsRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Dispatcher.SafeInvoke(() => { cmbLocations.Focus(); }, true);
 				return;
 			}
@@ -197,13 +187,13 @@ namespace ValnoLia.Client.Coupons.UI {
 			if (ChoosedCouponType.PromotionalBundles == this.CouponType && !checkBundleQuantity()) {
 				//Verify data about buy and get items
 				if (rbtnWithDiscount.IsChecked == true && string.IsNullOrEmpty(txtBuyItems1.Text)) {
-					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_DiscountTypeRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_DiscountTypeRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					Dispatcher.SafeInvoke(() => { tiGeneral.IsSelected = true; }, true);
 					Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { txtBuyItems1.Focus(); }));
 					return;
 				}
 				if (rbtnWithDiscount.IsChecked == true && string.IsNullOrEmpty(txtGetItems.Text)) {
-					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_DiscountTypeRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_DiscountTypeRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					Dispatcher.SafeInvoke(() => { tiGeneral.IsSelected = true; }, true);
 					Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { txtGetItems.Focus(); }));
 					return;
@@ -212,27 +202,27 @@ namespace ValnoLia.Client.Coupons.UI {
 				// runs. The quantities must then be at least 1, so "0" or "-2" is rejected here.
 				if (rbtnWithDiscount.IsChecked == true) {
 					if (Convert.ToInt32(txtBuyItems1.Text) <= 0 || Convert.ToInt32(txtGetItems.Text) <= 0) {
-						MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_ValueMoreThenZero, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_ValueMoreThenZero, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 						Dispatcher.SafeInvoke(() => { tiGeneral.IsSelected = true; }, true);
 						Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { txtBuyItems1.Focus(); }));
 						return;
 					}
 				}
 				if (rbtnWithDiscount.IsChecked == false && string.IsNullOrEmpty(txtBuyItems2.Text)) {
-					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_DiscountTypeRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_DiscountTypeRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					Dispatcher.SafeInvoke(() => { tiGeneral.IsSelected = true; }, true);
 					Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { txtBuyItems2.Focus(); }));
 					return;
 				}
 				if (rbtnWithDiscount.IsChecked == false && Convert.ToInt32(txtBuyItems2.Text) <= 0) {
-					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_ValueMoreThenZero, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_ValueMoreThenZero, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					Dispatcher.SafeInvoke(() => { tiGeneral.IsSelected = true; }, true);
 					Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { txtBuyItems2.Focus(); }));
 					return;
 				}
 				if (rbtnWithDiscount.IsChecked == true) {
 					if (!txtDiscount1.Value.HasValue) {
-						MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_DiscountTypeRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_DiscountTypeRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 						Dispatcher.SafeInvoke(() => { tiGeneral.IsSelected = true; }, true);
 						Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { txtDiscount1.Focus(); }));
 						return;
@@ -240,7 +230,7 @@ namespace ValnoLia.Client.Coupons.UI {
 				}
 				if (rbtnWithDiscount.IsChecked == false) {
 					if (!txtDiscount2.Value.HasValue) {
-						MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_DiscountTypeRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_DiscountTypeRequired, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 						Dispatcher.SafeInvoke(() => { tiGeneral.IsSelected = true; }, true);
 						Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { txtDiscount2.Focus(); }));
 					}
@@ -252,7 +242,7 @@ namespace ValnoLia.Client.Coupons.UI {
 
 
 			if (CouponDrivenBy.PlanDriven == DrivenBy && cmbCarriers.SelectedItem == null) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_CarrierEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_CarrierEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				tiCriteria.IsSelected = true;
 				Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { cmbCarriers.Focus(); }));
 				return;
@@ -261,7 +251,7 @@ namespace ValnoLia.Client.Coupons.UI {
 			// Index 5 of the additional criteria combo needs a discounted carrier on plan-driven
 			// coupons.
 			if (CouponDrivenBy.PlanDriven == DrivenBy && cmbProductCriteriaAdditional.SelectedIndex == 5 && cmbCarriersDiscounted.SelectedItem == null) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_CarrierEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_CarrierEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				tiCriteria.IsSelected = true;
 				Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { cmbCarriersDiscounted.Focus(); }));
 				return;
@@ -270,13 +260,13 @@ namespace ValnoLia.Client.Coupons.UI {
 			#region Check Product/Category/Manufacturer/Department
 			if (cmbProductCriteria.SelectedIndex == 1
 				&& !cmbProductData.IsAllSelected && string.IsNullOrEmpty(cmbProductData.SelectedRecords)) {
-				BreakSaving(cmbProductData, Resources.SelectProduct);
+				BreakSaving(cmbProductData, Properties.Resources.SelectProduct);
 				return;
 			}
 
 			if (cmbProductCriteriaAdditional.SelectedIndex == 1
 				&& !cmbProductDataAdditional.IsAllSelected && string.IsNullOrEmpty(cmbProductDataAdditional.SelectedRecords)) {
-				BreakSaving(cmbProductDataAdditional, Resources.SelectProduct);
+				BreakSaving(cmbProductDataAdditional, Properties.Resources.SelectProduct);
 				return;
 			}
 
@@ -284,13 +274,13 @@ namespace ValnoLia.Client.Coupons.UI {
 			// excluded and index 1 is handled by the product list above.
 			if (cmbProductCriteria.SelectedIndex != 5 && cmbProductCriteria.SelectedIndex > 1
 				&& !cmbDepCatManData.IsAllSelected && string.IsNullOrEmpty(cmbDepCatManData.SelectedRecords)) {
-				BreakSaving(cmbProductData, Resources.SelectProduct);
+				BreakSaving(cmbProductData, Properties.Resources.SelectProduct);
 				return;
 			}
 
 			if (cmbProductCriteriaAdditional.SelectedIndex != 5 && cmbProductCriteriaAdditional.SelectedIndex > 1
 				&& !cmbDepCatManDataAdditional.IsAllSelected && string.IsNullOrEmpty(cmbDepCatManDataAdditional.SelectedRecords)) {
-				BreakSaving(cmbProductDataAdditional, Resources.SelectProduct);
+				BreakSaving(cmbProductDataAdditional, Properties.Resources.SelectProduct);
 				return;
 			}
 			#endregion
@@ -354,14 +344,14 @@ namespace ValnoLia.Client.Coupons.UI {
 			}
 
 			if (string.IsNullOrEmpty(txtShort.Text.Trim())) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_ShortEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_ShortEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				tiPrinting.IsSelected = true;
 				Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { txtShort.Focus(); }));
 				return;
 			}
 
 			if (string.IsNullOrEmpty(txtFull.Text.Trim())) {
-				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.CEF_FullEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.CEF_FullEmpty, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				tiPrinting.IsSelected = true;
 				Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new ThreadStart(() => { txtFull.Focus(); }));
 				return;
@@ -375,7 +365,7 @@ namespace ValnoLia.Client.Coupons.UI {
 				decimal ToPrice = txtSalesPriceTo.Value.HasValue ? txtSalesPriceTo.Value.Value : decimal.Zero;
 
 				if (FromPrice > ToPrice) {
-					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.SalesPriceIncorrect, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.SalesPriceIncorrect, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
 			}
@@ -385,7 +375,7 @@ namespace ValnoLia.Client.Coupons.UI {
 				decimal ToPrice = txtSalesPriceToAdditional.Value.HasValue ? txtSalesPriceToAdditional.Value.Value : decimal.Zero;
 
 				if (FromPrice > ToPrice) {
-					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.SalesPriceIncorrect, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.SalesPriceIncorrect, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
 			}
@@ -396,7 +386,7 @@ namespace ValnoLia.Client.Coupons.UI {
 				decimal ToPrice = txtMRCTotalTo.Value.HasValue ? txtMRCTotalTo.Value.Value : decimal.Zero;
 
 				if (FromPrice > ToPrice) {
-					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.TotalMRCIncorrect, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.TotalMRCIncorrect, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
 			}
@@ -406,7 +396,7 @@ namespace ValnoLia.Client.Coupons.UI {
 				decimal ToPrice = txtMRCTo.Value.HasValue ? txtMRCTo.Value.Value : decimal.Zero;
 
 				if (FromPrice > ToPrice) {
-					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Resources.MRCIncorrect, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, Properties.Resources.MRCIncorrect, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
 			}
@@ -675,7 +665,7 @@ namespace ValnoLia.Client.Coupons.UI {
 					// the dialog open.
 					if (0 == result.Code) {
 						MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm,
-							(null == CouponRow) ? Resources.CEF_CouponAdded : Resources.CEF_CouponSaved, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+							(null == CouponRow) ? Properties.Resources.CEF_CouponAdded : Properties.Resources.CEF_CouponSaved, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
 						// After a successful save, the new SKU and the edited row are made
 						// available to the caller.
 						this.SKU = row.SKU;

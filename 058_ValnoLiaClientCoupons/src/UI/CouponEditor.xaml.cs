@@ -3,16 +3,10 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
-using ValnoLia.Client.BillingPayments;
-using ValnoLia.Client.Coupons.Helpers;
 using ValnoLia.Client.Coupons.Properties;
-using ValnoLia.Client.Products;
 using ValnoLia.Contract.BusinessGroups;
-using ValnoLia.Contract.BusinessGroups.Helpers;
 using ValnoLia.Contract.Coupons;
 using ValnoLia.Contract.PhoneChooser;
-using ValnoLia.Contract.Products;
-using ValnoLia.Wireless.Communicator;
 using ValnoLia.Wireless.Toolkit;
 
 namespace ValnoLia.Client.Coupons.UI
@@ -24,6 +18,7 @@ namespace ValnoLia.Client.Coupons.UI
     internal enum ChoosedCouponType
     {
         FixedPriceBundle,
+        Discount = FixedPriceBundle,
         PackageBundle,
         Coupon,
         PromotionalBundles

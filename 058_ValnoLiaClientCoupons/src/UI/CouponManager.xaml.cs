@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Controls;
 using System.Windows.Markup;
 
-using wsadmin = WW.Common.Data.WirelessAdmin;
 using WW.Common.Data;
 using MelreVex.Wireless.Client;
 using WirelessClient;
@@ -15,7 +14,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Windows.Media;
 using ValnoLia.Wireless.Toolkit;
-using ValnoLia.Wireless.Toolkit.Core;
 
 using ValnoLia.Contract.Coupons;
 using DaldeNo.Api;
@@ -972,7 +970,7 @@ namespace ValnoLia.Client.Coupons.UI
 
         private void btnHelp_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            ActionManager.Instance.FireAction("OpenHelpCenter", "DiscountManagerHelpPage", null);
+            ActionManager.Instance.FireAction("OpenHelpCenter", new object[] { "DiscountManagerHelpPage", null });
         }
 
         #endregion
@@ -1211,7 +1209,7 @@ namespace ValnoLia.Client.Coupons.UI
                     {
                         // The manufacturer's BAN is used as the item ID, and that ID is sent in
                         // ManufacturerIDs.
-                        manufacturers.Add(new ComboItem() { ID = row.BAN, Text = row.ShortName.Trim(), Tag = row });
+                        manufacturers.Add(new ComboItem() { ID = Convert.ToInt32(row.BAN), Text = row.ShortName.Trim(), Tag = row });
                     }
                     cmbManufacturers.ItemsSource = manufacturers;
                     cmbManufacturers.SelectAll();

@@ -3,10 +3,8 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using ValnoLia.Client.Toolkit.Utility;
 using ValnoLia.Contract.Coupons;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
-using Wireless.Client.Library;
 
 namespace ValnoLia.Client.Coupons.UI
 {
@@ -14,8 +12,6 @@ namespace ValnoLia.Client.Coupons.UI
     using System.Linq;
 
     using MelreVex.Wireless.Business2.ServicePlanManagements;
-    using MelreVex.Wireless.Business2.ServiceV2108;
-    using MelreVex.Wireless.Business2.Telecom;
 
     public class PropertyItem
     {

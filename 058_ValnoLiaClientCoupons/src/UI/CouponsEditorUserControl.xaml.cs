@@ -1,16 +1,13 @@
 namespace ValnoLia.Client.Coupons.UI {
     using ValnoLia.Contract.Coupons;
     using ValnoLia.Contract.BusinessGroups;
-    using ValnoLia.Contract.DesLocationsService;
     using MelreVex.Wireless.Client;
     using ValnoLia.Wireless.Toolkit;
     using System.Windows;
     using System.Windows.Data;
-    using wireless.contract.datatypes;
     using ValnoLia.Contract.PhoneChooser;
     using System.Windows.Forms;
     using System.Windows.Controls;
-    using ValnoLia.Wireless.Contract.HelperClasses;
 
     public partial class CouponEditor {
         /// <summary>

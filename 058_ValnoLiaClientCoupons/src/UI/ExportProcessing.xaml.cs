@@ -250,7 +250,7 @@ namespace ValnoLia.Client.Coupons.UI
             // Runs a nested dispatcher loop until every queued item above ApplicationIdle has been
             // processed, then exits.
             System.Windows.Threading.DispatcherFrame frame = new System.Windows.Threading.DispatcherFrame(true);
-            System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.ApplicationIdle,  (System.Windows.Threading.SendOrPostCallback)delegate(object arg)
+            System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.ApplicationIdle,  (System.Threading.SendOrPostCallback)delegate(object arg)
             {
                 var f = arg as System.Windows.Threading.DispatcherFrame;
                 f.Continue = false;

@@ -19,8 +19,6 @@ namespace ValnoLia.Client.Coupons.UI
             lvColumns.ItemsSource = columns;
         }
 
-        public delegate void ColumnVisibleChangedDelegate(int columnIndex, bool isVisible);
-
         public event ColumnVisibleChangedDelegate ColumnVisibleChanged;
         private void lvColumns_SizeChanged(object sender, SizeChangedEventArgs e)
         {
