@@ -1,11 +1,14 @@
 namespace ValnoLia.Client.Coupons.UI
 {
     /// <summary>
-    /// Which kind of coupon was chosen.
+    /// The order of these members matters. The row constructor casts TypeDiscountID minus one to
+    /// this enum, so reordering or inserting members changes how saved coupons are read.
     /// </summary>
-    enum ChoosedCouponType
+    internal enum ChoosedCouponType
     {
-        Discount,
+        FixedPriceBundle,
+        Discount = FixedPriceBundle,
+        PackageBundle,
         Coupon,
         PromotionalBundles
     }
