@@ -3,32 +3,14 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
-using ValnoLia.Client.BillingPayments;
-using ValnoLia.Client.Coupons.Helpers;
 using ValnoLia.Client.Coupons.Properties;
-using ValnoLia.Client.Products;
 using ValnoLia.Contract.BusinessGroups;
-using ValnoLia.Contract.BusinessGroups.Helpers;
 using ValnoLia.Contract.Coupons;
 using ValnoLia.Contract.PhoneChooser;
-using ValnoLia.Contract.Products;
-using ValnoLia.Wireless.Communicator;
 using ValnoLia.Wireless.Toolkit;
 
 namespace ValnoLia.Client.Coupons.UI
 {
-    /// <summary>
-    /// The order of these members matters. The row constructor casts TypeDiscountID minus one to
-    /// this enum, so reordering or inserting members changes how saved coupons are read.
-    /// </summary>
-    internal enum ChoosedCouponType
-    {
-        FixedPriceBundle,
-        PackageBundle,
-        Coupon,
-        PromotionalBundles
-    }
-
     /// <summary>
     /// Interaction logic for CouponEditor.xaml
     /// </summary>
