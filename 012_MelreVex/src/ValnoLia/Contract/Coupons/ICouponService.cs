@@ -11,6 +11,36 @@ namespace ValnoLia.Contract.Coupons
     public interface ICouponService
     {
         /// <summary>
+        /// The coupon with this id, for editing, copying or (forPreview) its preview.
+        /// </summary>
+        [OperationContract]
+        CouponDataSet Get(int couponId, bool forPreview);
+
+        /// <summary>
+        /// Adds the coupon and returns it as saved.
+        /// </summary>
+        [OperationContract]
+        CouponDataSet Insert(CouponDataSet coupon);
+
+        /// <summary>
+        /// Saves the changes to the coupon and returns it as saved.
+        /// </summary>
+        [OperationContract]
+        CouponDataSet Modify(CouponDataSet coupon);
+
+        /// <summary>
+        /// Deletes the coupon; the result tells whether it was deleted.
+        /// </summary>
+        [OperationContract]
+        CouponDataSet Delete(int couponId);
+
+        /// <summary>
+        /// The coupons that match the filter.
+        /// </summary>
+        [OperationContract]
+        CouponDataSet Load(CouponDataSet filter);
+
+        /// <summary>
         /// The id of the coupon serial with this code, or null when there is none.
         /// </summary>
         [OperationContract]
