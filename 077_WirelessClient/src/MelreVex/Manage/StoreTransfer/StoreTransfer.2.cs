@@ -22,6 +22,7 @@ using BusinessBase;
 using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Client.Common;
+using MelreVex.Wireless.Business.StoreTransfer;
 using wscommon;
 
 namespace MelreVex.Manage.StoreTransfer

@@ -12,6 +12,7 @@ using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Exceptions;
 using MelreVex.Wireless.Service;
+using MelreVex.Wireless.Business.StoreTransfer;
 using Infragistics.Win.UltraWinGrid;
 
 	namespace MelreVex.Manage.StoreTransfer

@@ -19,6 +19,7 @@ namespace MelreVex.Manage.StoreTransfer
     using MelreVex.Wireless.Client;
     using MelreVex.Wireless.Client.Common.Forms;
     using MelreVex.Wireless.Service;
+    using MelreVex.Wireless.Business.StoreTransfer;
     using MelreVex.Wireless.Business.Sales;
     using WirelessClient;
     using WirelessClient.Manage.Inventory;

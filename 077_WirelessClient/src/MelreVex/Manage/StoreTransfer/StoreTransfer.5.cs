@@ -12,6 +12,8 @@ using MelreVex.Wireless.Client;
 using System.Data;
 using Infragistics.Win.UltraWinSchedule;
 using MelreVex.Wireless.Service.Facade.Interfaces;
+using MelreVex.Wireless.Business.StoreTransfer;
+using MelreVex.Wireless.Operation;
 using WW.Common.Data;
 
 namespace MelreVex.Manage.StoreTransfer
@@ -123,7 +125,7 @@ namespace MelreVex.Manage.StoreTransfer
 			StatusChecker checker = new StatusChecker(_StoreTransferHeader);
 			// Transfers that need no confirmation are always stored as CONFIRMED; only those that
 			// need confirmation take their status from StatusChecker.
-			_StoreTransferHeader.Status = _StoreTransferHeader.IsNeedConfirmation ? (int)checker.GetStatus() : (int)Management.Common.TransferComponentsStatusType.CONFIRMED;
+			_StoreTransferHeader.Status = _StoreTransferHeader.IsNeedConfirmation ? (int)checker.GetStatus() : (int)TransferComponentsStatusType.CONFIRMED;
 		}
 
 		/// <summary>

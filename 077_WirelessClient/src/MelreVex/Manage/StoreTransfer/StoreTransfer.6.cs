@@ -6,6 +6,7 @@ using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
 using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Service.Facade.Interfaces;
+using MelreVex.Wireless.Business.StoreTransfer;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
@@ -350,13 +351,13 @@ namespace MelreVex.Manage.StoreTransfer
                 // or incoming variant chosen by the type of the row.
                 if (row.ListObject is OutDetails_SerialStock)
                 {
-                    if (((OutDetails_SerialStock)row.ListObject).ItemState.HasFlag(Wireless.Operation.DocumentItemState.New))
+                    if (((OutDetails_SerialStock)row.ListObject).ItemState.HasFlag(BusinessBase.ItemStateEnum.New))
                         return true;
                     return TransportFacade.GetStoreTransfer().ServiceOperation(o => o.CanDeleteSrialOUT(((OutDetails_SerialStock)row.ListObject).GetKeyValue()));
                 }
                 else
                 {
-                    if (((InDetails_SerialStock)row.ListObject).ItemState.HasFlag(Wireless.Operation.DocumentItemState.New))
+                    if (((InDetails_SerialStock)row.ListObject).ItemState.HasFlag(BusinessBase.ItemStateEnum.New))
                         return true;
                     return TransportFacade.GetStoreTransfer().ServiceOperation(o => o.CanDeleteSrialIN(((InDetails_SerialStock)row.ListObject).GetKeyValue()));
                 }
@@ -505,7 +506,7 @@ namespace MelreVex.Manage.StoreTransfer
             {
                 OutDetails_SerialStock detailRow = (OutDetails_SerialStock)ultraRow.ListObject;
                 // Unsaved serials are only removed from the grid; the server never had them.
-                if (detailRow.ItemState.HasFlag(Wireless.Operation.DocumentItemState.New))
+                if (detailRow.ItemState.HasFlag(BusinessBase.ItemStateEnum.New))
                 {
                     ultraRow.Delete();
                     // m_IsShowingSerialScanner is raised around the Quantity update; it is reset
@@ -549,7 +550,7 @@ namespace MelreVex.Manage.StoreTransfer
                 // The incoming branch mirrors the outgoing one, using the InDet query key and the
                 // StoreTransferInDetails parent.
                 InDetails_SerialStock detailRow = (InDetails_SerialStock)ultraRow.ListObject;
-                if (detailRow.ItemState.HasFlag(Wireless.Operation.DocumentItemState.New))
+                if (detailRow.ItemState.HasFlag(BusinessBase.ItemStateEnum.New))
                 {
                     ultraRow.Delete();
                     m_IsShowingSerialScanner = true;
@@ -618,7 +619,7 @@ namespace MelreVex.Manage.StoreTransfer
                 }
 
                 // An unsaved line is dropped from the grid with no server call.
-                if (detailRow.ItemState.HasFlag(Wireless.Operation.DocumentItemState.New))
+                if (detailRow.ItemState.HasFlag(BusinessBase.ItemStateEnum.New))
                 {
                     ultraRow.Delete();
                     return true;
@@ -664,7 +665,7 @@ namespace MelreVex.Manage.StoreTransfer
                     }
                 }
 
-                if (detailRow.ItemState.HasFlag(Wireless.Operation.DocumentItemState.New))
+                if (detailRow.ItemState.HasFlag(BusinessBase.ItemStateEnum.New))
                 {
                     ultraRow.Delete();
                     return true;

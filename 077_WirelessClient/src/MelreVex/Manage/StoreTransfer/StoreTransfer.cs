@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using WirelessClient.CommonLibrary;
 using Infragistics.Win.UltraWinGrid;
 using WirelessClient.CommonLibrary.Permissions;
-using WirelessClient.Manage.Inventory.SerialInventoryScanner;
+using static WirelessClient.Manage.Inventory.SerialInventoryScanner;
 
 namespace MelreVex.Manage.StoreTransfer
 {

@@ -9,11 +9,8 @@ using MelreVex.Wireless.Client;
 using WirelessClient;
 using MelreVex.Wireless.Service;
 using BusinessBase;
-using Document = MelreVex.Wireless.Client.Document;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Client.Sales;
-using UIP = MelreVex.Wireless.Client.UIP;
-using ExchangeType = MelreVex.Wireless.Business.Exchange.ExchangeType;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 

@@ -8,6 +8,7 @@ using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Service;
+using MelreVex.Wireless.Business.StoreTransfer;
 
 namespace MelreVex.Manage.StoreTransfer
 {
@@ -879,6 +880,16 @@ namespace MelreVex.Manage.StoreTransfer
             {
                 ReceiveTransfering();
             }
+        }
+        /// <summary>
+        /// Whether the grid has a row to work on; tells the user to pick one when it has none.
+        /// </summary>
+        private bool CheckSelection(Infragistics.Win.UltraWinGrid.UltraGrid grid)
+        {
+            if (grid.ActiveRow != null || grid.Selected.Rows.Count > 0)
+                return true;
+            MessageBox.Show(ResManager.GetString(ResourceMessage.PleaseSelectRow), ResManager.GetString(ResourceMessage.MessageCaption_Warning));
+            return false;
         }
         private void NewTransfering()
         {

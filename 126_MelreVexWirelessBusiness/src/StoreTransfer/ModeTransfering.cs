@@ -1,0 +1,8 @@
+namespace MelreVex.Wireless.Business.StoreTransfer
+{
+	public enum ModeTransfering
+	{
+		EditMode,
+		ReceiveMode
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace MelreVex.Wireless.Business.StoreTransfer
+{
+	/// <summary>
+	/// Query item for the next free store transfer document number.
+	/// </summary>
+	[Serializable]
+	public class StoreTransferNumber : BusinessBase.Entity
+	{
+		/// <summary>
+		/// The next document number, as the server answers it.
+		/// </summary>
+		public string Next_Number
+		{
+			get { return Convert.ToString(GetValue("Next_Number")); }
+			set { SetValue("Next_Number", value); }
+		}
+	}
+}
