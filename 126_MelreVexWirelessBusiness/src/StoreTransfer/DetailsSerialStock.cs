@@ -101,5 +101,27 @@ namespace MelreVex.Wireless.Business.StoreTransfer
 	[Serializable]
 	public class InDetails_SerialStock : DetailsSerialStock
 	{
+		public InDetails_SerialStock()
+		{
+		}
+
+		/// <summary>
+		/// A received serial with its identity (<see cref="DetailsSerialStock.GuidID"/>).
+		/// </summary>
+		public InDetails_SerialStock(Guid guidID)
+		{
+			if (guidID != Guid.Empty)
+				GuidID = guidID;
+		}
+
+		/// <summary>
+		/// Whether the serial was received without having been sent (a bool), or DBNull when the
+		/// server did not say.
+		/// </summary>
+		public object IsNotSending
+		{
+			get { return GetValue("IsNotSending") ?? DBNull.Value; }
+			set { SetValue("IsNotSending", value); }
+		}
 	}
 }

@@ -16,5 +16,15 @@ namespace MelreVex.Wireless.Business.StoreTransfer
 			get { return Convert.ToString(GetValue("Next_Number")); }
 			set { SetValue("Next_Number", value); }
 		}
+
+		/// <summary>
+		/// In the server's answer to a number check: whether the number asked about is free; when
+		/// it is not, <see cref="Next_Number"/> holds a free one.
+		/// </summary>
+		public bool IsValid
+		{
+			get { return EntityValue.As<bool>(GetValue("IsValid")); }
+			set { SetValue("IsValid", value); }
+		}
 	}
 }

@@ -87,7 +87,7 @@ namespace MelreVex.Manage.StoreTransfer
             }
             // Without modify permission an existing document becomes read-only on both tabs,
             // whatever the store checks above allowed.
-            if (!IsNew && !this.CanModify())
+            if (!IsNew && !CanModify())
             {
                 LockTabPage(this.tabPage_TransferIn);
                 LockTabPage(this.tabPage_TransferOut);
@@ -306,7 +306,7 @@ namespace MelreVex.Manage.StoreTransfer
 
             // Cost columns are hidden only when the grid already has columns, because indexing a
             // missing key on an empty band throws.
-            if (!this.CanViewCost())
+            if (!CanViewCost())
             {
                 if(this.ultraGrid_TransferIn.DisplayLayout.Bands[0].Columns.Count != 0)
                 {

@@ -197,7 +197,6 @@ using Infragistics.Win.UltraWinGrid;
 			// GetChanges below has a collection to read the header state from.
 			BusinessBase.FLCollection saveItems = new BusinessBase.FLCollection(typeof(StoreTransferHeader));
 			saveItems.Add(_StoreTransferHeader);
-			_StoreTransferHeader.OwnerCollection = saveItems;
 
             // Sending keeps only the out lines and receiving keeps only the in lines, so one save
             // never writes both sides of the transfer.

@@ -223,7 +223,7 @@ namespace MelreVex.Manage.StoreTransfer
             }
 
             // On success, save rights come from CanCreate, not simply re-enabled.
-            button_Save.Enabled = button_SaveClose.Enabled = this.CanCreate();
+            button_Save.Enabled = button_SaveClose.Enabled = CanCreate();
             errorProvider1.SetError((System.Windows.Forms.TextBox)sender, "");
 
         }

@@ -6,7 +6,6 @@ using System.Xml.XPath;
 using Infragistics.Win.UltraWinEditors;
 using System.Text;
 
-using EvbeLix.WebService;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Common.Forms;
 using MelreVex.Wireless.Client.Common.Dialogs;

@@ -54,7 +54,7 @@ namespace WirelessClient.Manage.Products
                 helper.Export();
                 // The modal wait is shown after Export starts, so the helper's ExportFinished is
                 // what closes it and returns control to the caller.
-                ApplicationClient.ApplicationMainForm.DoModal(wait);
+                ((WirelessClient.WirelessBaseForm)ApplicationClient.ApplicationMainForm).DoModal(wait);
             }
             else
             {
