@@ -59,7 +59,7 @@ namespace WirelessClient.WPF
             switch (screenController._mode)
             {
                 case Mode.WirelessStandard:
-                    screenUserInterface = new AboutScreenControl();
+                    screenUserInterface = new AboutScreenControl { DataContext = viewModel };
                     AboutScreenContainer container = new AboutScreenContainer();
                     container.ElementHost.Child = screenUserInterface;
                     container.Text = viewModel.ScreenTitle;
