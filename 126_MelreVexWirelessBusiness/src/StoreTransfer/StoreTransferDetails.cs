@@ -64,11 +64,7 @@ namespace MelreVex.Wireless.Business.StoreTransfer
 		public int Quantity
 		{
 			get { return EntityValue.As<int>(GetValue("Quantity")); }
-			set
-			{
-				SetValue("Quantity", value);
-				OnItemChanged("ExtededSum", ExtededSum, null);
-			}
+			set { SetValue("Quantity", value); }
 		}
 
 		/// <summary>
@@ -77,11 +73,7 @@ namespace MelreVex.Wireless.Business.StoreTransfer
 		public decimal Cost
 		{
 			get { return EntityValue.As<decimal>(GetValue("Cost")); }
-			set
-			{
-				SetValue("Cost", value);
-				OnItemChanged("ExtededSum", ExtededSum, null);
-			}
+			set { SetValue("Cost", value); }
 		}
 
 		/// <summary>
