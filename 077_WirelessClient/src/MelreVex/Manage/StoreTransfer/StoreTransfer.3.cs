@@ -12,6 +12,7 @@ using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Exceptions;
 using MelreVex.Wireless.Service;
+using MelreVex.Wireless.Business.StoreTransfer;
 using Infragistics.Win.UltraWinGrid;
 
 	namespace MelreVex.Manage.StoreTransfer
@@ -196,7 +197,6 @@ using Infragistics.Win.UltraWinGrid;
 			// GetChanges below has a collection to read the header state from.
 			BusinessBase.FLCollection saveItems = new BusinessBase.FLCollection(typeof(StoreTransferHeader));
 			saveItems.Add(_StoreTransferHeader);
-			_StoreTransferHeader.OwnerCollection = saveItems;
 
             // Sending keeps only the out lines and receiving keeps only the in lines, so one save
             // never writes both sides of the transfer.

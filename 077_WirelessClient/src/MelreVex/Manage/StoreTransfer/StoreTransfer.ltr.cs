@@ -9,11 +9,8 @@ using MelreVex.Wireless.Client;
 using WirelessClient;
 using MelreVex.Wireless.Service;
 using BusinessBase;
-using Document = MelreVex.Wireless.Client.Document;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Client.Sales;
-using UIP = MelreVex.Wireless.Client.UIP;
-using ExchangeType = MelreVex.Wireless.Business.Exchange.ExchangeType;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 
@@ -226,7 +223,7 @@ namespace MelreVex.Manage.StoreTransfer
             }
 
             // On success, save rights come from CanCreate, not simply re-enabled.
-            button_Save.Enabled = button_SaveClose.Enabled = this.CanCreate();
+            button_Save.Enabled = button_SaveClose.Enabled = CanCreate();
             errorProvider1.SetError((System.Windows.Forms.TextBox)sender, "");
 
         }
