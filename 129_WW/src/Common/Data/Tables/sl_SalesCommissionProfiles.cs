@@ -27,6 +27,19 @@ namespace WW.Common.Data
                 get { return (sl_SalesCommissionProfilesRow)Rows[index]; }
             }
 
+            /// <summary>The profile with this ID, or null; the table has no primary key to search by.</summary>
+            public sl_SalesCommissionProfilesRow FindByID(int ID)
+            {
+                foreach (sl_SalesCommissionProfilesRow row in Rows)
+                {
+                    if (row.RowState != DataRowState.Deleted && !row.IsNull("ID") && Convert.ToInt32(row["ID"]) == ID)
+                    {
+                        return row;
+                    }
+                }
+                return null;
+            }
+
             public sl_SalesCommissionProfilesRow Newsl_SalesCommissionProfilesRow()
             {
                 return (sl_SalesCommissionProfilesRow)NewRow();
