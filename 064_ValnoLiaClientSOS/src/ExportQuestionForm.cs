@@ -43,7 +43,7 @@ namespace ValnoLia.Client.SOS
 				{
 					OnStartExport(this, new EventArgs());
 				}
-				Documents.UI.Components.Document.PO.DocumentReport report = new Documents.UI.Components.Document.PO.DocumentReport();
+				ValnoLia.Documents.UI.Components.Document.PO.DocumentReport report = new ValnoLia.Documents.UI.Components.Document.PO.DocumentReport();
 
 				// One file is written per created document row. An empty result exports nothing
 				// and goes straight to the finish event.

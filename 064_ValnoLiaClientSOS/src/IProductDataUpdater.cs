@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using MelreVex.Wireless.Service.Facade.Interfaces;
-using MelreVex.Wireless.Common.ExceptionHandling;
 using ValnoLia.Contract.SOS;
 
 namespace ValnoLia.Client.SOS

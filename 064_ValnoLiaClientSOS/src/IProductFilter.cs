@@ -1,4 +1,3 @@
-using MelreVex.Wireless.Common.ExceptionHandling;
 using ValnoLia.Contract.SOS;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Base;

@@ -1,4 +1,3 @@
-using MelreVex.Wireless.Common.ExceptionHandling;
 using MelreVex.Wireless.Service.Facade.Interfaces;
 using ValnoLia.Contract.SOS;
 

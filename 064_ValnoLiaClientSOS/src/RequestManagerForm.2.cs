@@ -209,14 +209,14 @@ namespace ValnoLia.Client.SOS
                         // from the row's current one.
                         int curType = (int)row.Cells[RequestTypeValueListKey].Value;
                         row.Cells[RequestTypeValueListKey].Value = inventory.Supplier;
-                        if (curType != inventory.Supplier)
+                        if (curType != Convert.ToInt32(inventory.Supplier))
                             row.Cells["SupplierId"].Value = -1;
                         row.Cells[SupplierTypeValueListKey].Value = inventory.Supplier;
 
                         // Reorder point and restock level come from the service's sales-trend
                         // figures for this product and location, using the periods stored in the
                         // product's inventory configuration; a null result leaves the old values.
-                        Service.Facade.Common.InventoryLevelInfo info =
+                        global::Service.Facade.Common.InventoryLevelInfo info =
                             TransportFacade.GetProductManager().ServiceOperation(o => o.GetInventoryLevelInfo(product.ID,
                             (int) row.Cells["OrderForId"].Value,
                             Guid.Empty, inventory.SalesTrendPeriod, inventory.ReorderPointPeriod, inventory.RestockLevelPeriod,

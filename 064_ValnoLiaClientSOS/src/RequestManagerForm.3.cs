@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Quavonix.Api.Manage.Product.ProductEditor;
 using ValnoLia.Contract.SOS;
 using ValnoLia.Documents.UI;
 using ValnoLia.Documents.UI.Core;
@@ -17,7 +16,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Manage.Product.ProductEditor;
 using MelreVex.Wireless.UIP.Locations;
 
 namespace ValnoLia.Client.SOS
@@ -646,7 +644,7 @@ namespace ValnoLia.Client.SOS
             {
                 // Without full access to these permission items, the request type and supplier
                 // columns are made read-only.
-                if (wscommon.Accessible.Enabled != ApplicationClient.ItemPermission("M033A005S001F003"))
+                if (wscommon.Accessible.Enabled != WirelessClient.ApplicationClient.ItemPermission("M033A005S001F003"))
                 {
                     idColumn.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.None;
                     idColumn.CellActivation = Activation.Disabled;
@@ -656,7 +654,7 @@ namespace ValnoLia.Client.SOS
             idColumn = GetColumnByKey("SupplierId");
             if (null != idColumn)
             {
-                if (wscommon.Accessible.Enabled != ApplicationClient.ItemPermission("M033A005S001F004"))
+                if (wscommon.Accessible.Enabled != WirelessClient.ApplicationClient.ItemPermission("M033A005S001F004"))
                 {
                     idColumn.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.None;
                     idColumn.CellActivation = Activation.Disabled;
@@ -678,7 +676,7 @@ namespace ValnoLia.Client.SOS
 
             // A configured label, chosen by whether the current language is en-US, replaces the
             // ProductID column caption. A null, DBNull or empty value keeps the default caption.
-            Object obj = MelreVex.Wireless.Client.Config.GetConfigurationParameter(Culture.CURRENT_LANGUAGE == "en-US" ? "Product.ProductLabel" : "Product.ProductForeignLabel");
+            Object obj = MelreVex.Wireless.Client.Config.GetConfigurationParameter(WirelessSystemDomain.CurrentWirelessDomain.SessionManager.LocalizationHelper.CurrentLanguage.Code == "en-US" ? "Product.ProductLabel" : "Product.ProductForeignLabel");
             if (DBNull.Value != obj && null != obj && !String.IsNullOrEmpty(obj.ToString()))
                 dgProducts.DisplayLayout.Bands[0].Columns["ProductID"].Header.Caption = obj.ToString();
         }
@@ -722,7 +720,7 @@ namespace ValnoLia.Client.SOS
                 foreach (wscommon.UserAccessControl.Location loc in this.applicationClient.MyPermissionManager.AllUserAvailableStores())
                 {
                     MelreVex.Wireless.Business.LocationItem storeLocItem = ValnoLia.Documents.UI.Dictionaries.DictionarySource.LookupLocationObject(loc.ID, false);
-                    if (null != storeLocItem && (((int)storeLocItem.LocationClassID & (int)MelreVex.Wireless.ESD.LocationClass.Store) != 0))
+                    if (null != storeLocItem && (((int)storeLocItem.LocationClassID & (int)MelreVex.Wireless.Business.LocationClassType.Store) != 0))
                     {
                         cbxSupplayer.Items.Add(
                             new KeyValuePair<Int32, String>(storeLocItem.ID, storeLocItem.DisplayName));

@@ -6,7 +6,7 @@ using ValnoLia.Documents.UI.Dictionaries;
 
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Contract;
-using MelreVex.Wireless.Contract.Utilities;
+using RALDATIA.Helper;
 
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;

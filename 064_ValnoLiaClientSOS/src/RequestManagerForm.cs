@@ -7,22 +7,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 
-using MelreVex.Manage.Product.ProductEditor;
+using static MelreVex.Manage.Product.ProductEditor;
 using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.UIP;
 using MelreVex.Wireless.UIP.Locations;
-using MelreVex.Wireless.UIP.Products;
 using ValnoLia.Contract.Extensions.Wireless.UIP.Activation;
 using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Dictionaries;
-using ValnoLia.Documents.UI.OrderRequest;
-using ValnoLia.Documents.UI.PendingOrders;
-using ValnoLia.Documents.UI.ProductCatalog;
-using ValnoLia.Client.Components;
 using ValnoLia.Contract.SOS;
-using ValnoLia.Contract.Business;
 
 using Business.Entities.Product;
 using Infragistics.Win;
