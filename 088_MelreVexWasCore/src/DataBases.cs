@@ -1,5 +1,4 @@
 using MelreVex.Was.Core.Configuration;
-using MelreVex.Was.Core.Dal;
 using MelreVex.Wireless.Contract.Security.Messaging;
 using Newtonsoft.Json;
 using System;

@@ -1,6 +1,4 @@
 using System;
-using MelreVex.Diagnostics;
-using MelreVex.Diagnostics.PerformanceCounters;
 
 namespace MelreVex.Was.Core
 {

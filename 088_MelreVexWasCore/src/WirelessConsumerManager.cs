@@ -33,7 +33,7 @@ namespace MelreVex.Was.Core
             if (wci is NullWirelessConsumnerItem)
                 throw new UnknowWirelessAccountException();
 
-            if (wci.Status == SecurityStatusServer.Inactive)
+            if (wci.Status == WirelessConsumerStatus.Locked)
                 throw new WirelessAccountBlockedException(wci.SignalMessage);
 
             // Saves the account into the current request or operation context as a side effect.

@@ -1,3 +1,5 @@
+using System.ServiceModel.Description;
+
 namespace MelreVex.Was.Core.Runtime.Remoting.Services
 {
     /// <summary>
