@@ -6,7 +6,7 @@ using MelreVex.Was.Core.Dal;
 using MelreVex.Was.Core.Runtime.Services;
 using MelreVex.Was.Core.Security;
 using MelreVex.Wireless.Contract.Security.Exceptions;
-using MelreVex.Diagnostics;
+using MelreVex.Was.Core.Diagnostics;
 using AuthenticationException = MelreVex.Wireless.Contract.Security.Exceptions.AuthenticationException;
 
 namespace MelreVex.Was.Core
