@@ -111,6 +111,8 @@ namespace ValnoLia.Service.Contract {
     [ServiceKnownType(typeof(ReturnPolicyUpdateRequestSchema))]
     [ServiceKnownType(typeof(ProductFeatureUpdateRequestSchema))]
     [ServiceKnownType(typeof(ProductSOSUpdateRequestSchema))]
+    [ServiceKnownType(typeof(ProductSOSExistenceRequestShema))]
+    [ServiceKnownType(typeof(ProductSOSExistenceResponceShema))]
 
     [ServiceContract()]
     public interface IServiceFacade

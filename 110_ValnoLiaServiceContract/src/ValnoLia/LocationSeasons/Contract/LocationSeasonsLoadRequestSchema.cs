@@ -180,6 +180,14 @@ namespace ValnoLia.LocationSeasons.Contract
                 this.Rows.Add(row);
             }
 
+            public LocationTableRow AddLocationTableRow(int LocationID)
+            {
+                LocationTableRow row = (LocationTableRow)this.NewRow();
+                row["LocationID"] = LocationID;
+                this.Rows.Add(row);
+                return row;
+            }
+
             public override DataTable Clone()
             {
                 LocationTableDataTable cln = (LocationTableDataTable)base.Clone();
@@ -198,6 +206,7 @@ namespace ValnoLia.LocationSeasons.Contract
 
             private void InitClass()
             {
+                this.Columns.Add(new DataColumn("LocationID", typeof(int), null, MappingType.Element));
             }
 
             public LocationTableRow NewLocationTableRow()
@@ -286,6 +295,14 @@ namespace ValnoLia.LocationSeasons.Contract
                 this.Rows.Add(row);
             }
 
+            public PropogatorTypeTableRow AddPropogatorTypeTableRow(int PropogatorType)
+            {
+                PropogatorTypeTableRow row = (PropogatorTypeTableRow)this.NewRow();
+                row["PropogatorType"] = PropogatorType;
+                this.Rows.Add(row);
+                return row;
+            }
+
             public override DataTable Clone()
             {
                 PropogatorTypeTableDataTable cln = (PropogatorTypeTableDataTable)base.Clone();
@@ -304,6 +321,7 @@ namespace ValnoLia.LocationSeasons.Contract
 
             private void InitClass()
             {
+                this.Columns.Add(new DataColumn("PropogatorType", typeof(int), null, MappingType.Element));
             }
 
             public PropogatorTypeTableRow NewPropogatorTypeTableRow()

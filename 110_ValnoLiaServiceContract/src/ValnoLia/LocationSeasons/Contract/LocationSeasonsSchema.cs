@@ -63,7 +63,7 @@ namespace ValnoLia.LocationSeasons.Contract
 
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
-        public LocationTableDataTable LocationTable
+        public LocationTableDataTable LocationSeasonsTable
         {
             get { return this.tableLocationTable; }
         }
@@ -286,6 +286,14 @@ namespace ValnoLia.LocationSeasons.Contract
                 this.Rows.Add(row);
             }
 
+            public PropogatorTypeTableRow AddPropogatorTypeTableRow(int PropogatorType)
+            {
+                PropogatorTypeTableRow row = (PropogatorTypeTableRow)this.NewRow();
+                row["PropogatorType"] = PropogatorType;
+                this.Rows.Add(row);
+                return row;
+            }
+
             public override DataTable Clone()
             {
                 PropogatorTypeTableDataTable cln = (PropogatorTypeTableDataTable)base.Clone();
@@ -304,6 +312,7 @@ namespace ValnoLia.LocationSeasons.Contract
 
             private void InitClass()
             {
+                this.Columns.Add(new DataColumn("PropogatorType", typeof(int), null, MappingType.Element));
             }
 
             public PropogatorTypeTableRow NewPropogatorTypeTableRow()

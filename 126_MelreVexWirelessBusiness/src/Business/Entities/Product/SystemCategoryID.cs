@@ -63,6 +63,16 @@ namespace Business.Entities.Product
 		NewSale = 29,
 		Upgrade = 30,
 		Delivery = 31,
-		ActivationFailed = 32
+		ActivationFailed = 32,
+		RebateEligible = 33,
+		InKit = 34,
+		IsObsolete = 35,
+		ActivationEnabled = 36,
+		ReturnMerchandise = 37,
+		JobItem = 38,
+		DateRestricted = 39,
+		DigitalPlanEligible = 40,
+		PlanRestricted = 41,
+		DualPlanEligible = 42
 	}
 }
