@@ -56,7 +56,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
         /// all callers whatever instance they hold.
         /// </summary>
         public static DictionarySource ThisDictionarySource = null;
-        internal static List<DocumentType> DocumentTypes = null;
+        internal static List<DocumentType> documentTypes = null;
         internal static List<DictionaryItem> DocumentTypesSimple = null;
         internal static List<Vendor> Vendors = null;
         internal static List<DictionaryItem> VendorsSimple = null;
@@ -330,7 +330,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
             // WorkCenters when document types are next requested.
             workCenters = new WorkCenterDictionary();
 
-            DocumentTypes = null;
+            documentTypes = null;
             DocumentTypesSimple = null;
             System.Windows.Forms.Application.DoEvents();
 
@@ -485,7 +485,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
         /// </summary>
         internal static void LoadDocumentTypes()
         {
-            DocumentTypes = new List<DocumentType>();
+            documentTypes = new List<DocumentType>();
 
             var wcs = WorkCenters.Manager.GetWorkCenters();
             foreach (WorkCenter wc in wcs)
@@ -496,7 +496,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
                     {
                         foreach (DocumentType dt in p.DocumentTypes)
                         {
-                            if (DocumentTypes.IndexOf(dt) == -1) DocumentTypes.Add(dt);
+                            if (documentTypes.IndexOf(dt) == -1) documentTypes.Add(dt);
                         }
                     }
                 }
@@ -505,17 +505,17 @@ namespace ValnoLia.Documents.UI.Dictionaries
             // Document type 17 is added from the first work center's AllDocumentTypes even when no
             // process lists it. If there are no work centers nothing is added.
             DocumentType nnDt = wcs.FirstOrDefault()?.AllDocumentTypes.FirstOrDefault(dt => dt.ID == 17);
-            if (nnDt != null && DocumentTypes.IndexOf(nnDt) == -1) DocumentTypes.Add(nnDt);
+            if (nnDt != null && documentTypes.IndexOf(nnDt) == -1) documentTypes.Add(nnDt);
 
             DocumentTypesSimple = new List<DictionaryItem>();
-            foreach (DocumentType dt in DocumentTypes) DocumentTypesSimple.Add(new DictionaryItem(dt.ID, dt.Name));
+            foreach (DocumentType dt in documentTypes) DocumentTypesSimple.Add(new DictionaryItem(dt.ID, dt.Name));
         }
 
 
         public static List<DocumentType> GetDocumentTypes()
         {
-            if (DocumentTypes == null) LoadDocumentTypes();
-            return DocumentTypes;
+            if (documentTypes == null) LoadDocumentTypes();
+            return documentTypes;
         }
 
         public static List<DictionaryItem> GetDocumentTypesSimple()
@@ -532,7 +532,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
             // Checks the Simple list but iterates DocumentTypes; both are set together by
             // LoadDocumentTypes. IsVersionID is ignored and ID must be a boxed int.
             if (DocumentTypesSimple == null) LoadDocumentTypes();
-            foreach (DocumentType _o in DocumentTypes)
+            foreach (DocumentType _o in documentTypes)
             {
                 if (_o.ID == (int)ID) return _o;
             }
@@ -1041,7 +1041,18 @@ namespace ValnoLia.Documents.UI.Dictionaries
         /// InventoryTypes, SystemCategories and the statuses use enum values as IDs, so
         /// LookupName's Guid/int/DocumentStatus checks never match them and return null.
         /// </summary>
-        public enum ProductInventoryType { Standart = 1, Serial = 2, NonInventory = 3, Standard = Standart }
+        public enum ProductInventoryType
+        {
+            Standart = 1, Serial = 2, NonInventory = 3, Standard = Standart,
+            /// <summary>Other names of the standard and serial types, as the document grids use them.</summary>
+            StandardProduct = Standart, Simple = Standart, SerialProduct = Serial, Serialized = Serial,
+            /// <summary>
+            /// 0 is an inventory type left unset. The e-pin, lot (several stock records per
+            /// product), obsolete, service and serializable-ensure types: no caller fixes their
+            /// numbers, so they take the next free ones.
+            /// </summary>
+            Undefined = 0, EPin = 4, Lot = 5, Obsolete = 6, Service = 7, Serializable_Ensure = 8
+        }
 
         internal static void LoadInventoryTypes()
         {
@@ -1070,7 +1081,28 @@ namespace ValnoLia.Documents.UI.Dictionaries
         /// Any is -1, and the members after it count on from 0 (Regular = 0, CellPhone = 1, …).
         /// EPin is ePinCard; DataPrepaidBoostMobile is the Boost prepaid top-up category (12, CashRegisterProductType.BoostProductSystemCategory).
         /// </summary>
-        public enum SystemCategory { Any=-1, Regular, CellPhone, SimCard, ePinCard, BillPayment, BillPaymentCharge, CreditCardCharge, Deposit, Discount, Accessory, EPin = ePinCard, DataPrepaidBoostMobile = 12, Assortment = CellPhone, Others = Accessory }
+        public enum SystemCategory
+        {
+            Any=-1, Regular, CellPhone, SimCard, ePinCard, BillPayment, BillPaymentCharge, CreditCardCharge, Deposit, Discount, Accessory, EPin = ePinCard, DataPrepaidBoostMobile = 12, Assortment = CellPhone, Others = Accessory,
+            /// <summary>
+            /// Other spellings the product grids' icon tables and checks use for the categories
+            /// above (each table uses one spelling of a category).
+            /// </summary>
+            SIM = SimCard, Sim = SimCard, Simcard = SimCard, EPINS = ePinCard, EPins = ePinCard, Handset = CellPhone,
+            Accessories = Accessory, StandardProduct = Regular, Standard = Regular,
+            /// <summary>
+            /// A product with no category set; Unknown, NotDefined, NotSpecified and Undefined
+            /// are one value. It and the categories below are not fixed by any caller, so they
+            /// take the next free numbers after DataPrepaidBoostMobile.
+            /// </summary>
+            Unknown = 13, NotDefined = Unknown, NotSpecified = Unknown, Undefined = Unknown,
+            MoneyTransfer = 14, FinanceOutsideProvider = 15, GeneralReceipt = 16, PrintersAndDevices = 17,
+            PinsPhones = 18, Plan = 19, PreLoadedMinutes = 20, RemoteSoftwareMinutes = 21, Voucher = 22,
+            Receiver = 23, Gear = 24, ICCard = 25, SPECIAL = 26, Terminal = 27, OtherDevice = 28,
+            POSDevice = 29, CustomProduct = 30, Component = 31, PhoneCard = 32, MP3 = 33,
+            Membership = 34, Rebate = 35, Equipment = 36, CallingCard = 37, Cash = 38, Forced = 39,
+            PrePaid = 40, Carrier = 41, EBay = 42, PackageType = 43, POReference = 44, ScratchOff = 45
+        }
         internal static void LoadSystemCategories()
         {
             SystemCategoriesSimple = new List<DictionaryItem>();
@@ -1275,7 +1307,42 @@ namespace ValnoLia.Documents.UI.Dictionaries
         
         #region Locations Type
 
-        public enum Processes { PurchaseOrder = 1, ReturnVendor = 3, InventoryAdjustment = 6, StockMaintenance = 5, StoreTransfer = 8, Invoicing = 9, Reservation = 7 }
+        public enum Processes { PurchaseOrder = 1, ReturnVendor = 3, InventoryAdjustment = 6, StockMaintenance = 5, StoreTransfer = 8, Invoicing = 9, Reservation = 7, ReturnToVendor = ReturnVendor }
+
+        /// <summary>
+        /// The purchase process's document types as the document finder keys its void and
+        /// linked-document signatures: the order (M011A015), the quote (M011A016), the receiving
+        /// (M011A017) and the bill of landing (M011A018), the same signatures the PO viewer gives
+        /// those types.
+        /// </summary>
+        public enum ProcessTypes
+        {
+            PO = ValnoLia.Documents.Processes.DocumentTypes.PurchaseOrder,
+            PR = ValnoLia.Documents.Processes.DocumentTypes.Quote,
+            CT = ValnoLia.Documents.Processes.DocumentTypes.PurchaseOrderReceiving,
+            ISO = ValnoLia.Documents.Processes.DocumentTypes.BillOfLanding
+        }
+
+        /// <summary>
+        /// The kit (M031) and stock (M032) document types the document finder keys its signatures
+        /// by. No caller fixes their numbers, so they take the next free ones after the
+        /// process document types (ValnoLia.Documents.Processes.DocumentTypes).
+        /// </summary>
+        public enum DocumentTypes { DL = 80, KitReturn = 81, KitAssembly = 82, KitDisassembly = 83, SI = 84, StockIssue = 85, StockRecipe = 86, STOCK_COUNT = 87 }
+
+        /// <summary>
+        /// Status ids of the documents the finder lists (its StatusId column), with the numbers
+        /// of ValnoLia.Documents.DocumentStatus.
+        /// </summary>
+        public enum EStatuses
+        {
+            Unknown = ValnoLia.Documents.DocumentStatus.Unknown,
+            Draft = ValnoLia.Documents.DocumentStatus.Draft,
+            Open = ValnoLia.Documents.DocumentStatus.Open,
+            PartialClosed = ValnoLia.Documents.DocumentStatus.PartialClosed,
+            Closed = ValnoLia.Documents.DocumentStatus.Closed,
+            Voided = ValnoLia.Documents.DocumentStatus.Voided
+        }
 
         public enum LocationType { Division = 1, Region = 2, District = 3, Store = 4 }
         #endregion

@@ -152,7 +152,55 @@ namespace ValnoLia.Documents.Processes
         /// </summary>
         ReceiveBackPurchase = 66,
         ReceiveBackSales = 67,
-        ReplanishmentRequest = 68
+        ReplanishmentRequest = 68,
+        /// <summary>
+        /// Names the document report, the viewers and the finder's return filter give the steps
+        /// above: the purchase order's steps, the customer return, the adjustments, the return to
+        /// vendor's steps (its RMA reconciliation and the four reconciliation results: credit,
+        /// exchange, payment, repair), the count and the store transfer's steps.
+        /// </summary>
+        PurchaseApproval = Approving,
+        PurchaseReceiving = Receiving,
+        PurchaseBilling = Billing,
+        BillOfLanding = Billing,
+        Quote = QuoteFromVendor,
+        CustomerReturn = SaleReturn,
+        InventoryAdjustmentAdd = InvAdjustmentAdd,
+        InventoryAdjustmentRemove = InvAdjustmentSub,
+        RTV = ReturnToVendor,
+        ReturnToVendorRequest = ReturnRequest,
+        ReturnToVendorApproval = ReturnApproval,
+        ReturnToVendorShipping = ReturnShipping,
+        ReturnToVendorRMAShipping = RMAShipping,
+        ReturnToVendorRMAReceiving = ReturnReceive,
+        RSRReceiving = ReturnReceive,
+        ReturnToVendorShippingReconcil = RMAReconciliation,
+        ReturnCredit = RMACredit,
+        ReturnExchange = RMAExchange,
+        ReturnPayment = RMAPayment,
+        ReturnRepairment = RMARepair,
+        InventoryCount = InvCount,
+        SaleShipping = SaleShippment,
+        StoreTransferRequest = ST_Request,
+        StoreTransferApproval = ST_Approval,
+        StoreTransferShipment = ST_Shipping,
+        /// <summary>
+        /// Kinds no caller fixes a number for: the service return's steps (printed with the RTV
+        /// reconciliation layout), the RTV picking and receiving slips, the RTV viewer's shipping
+        /// kinds, the material adjustment and the franchisee invoice. They take the next free
+        /// numbers.
+        /// </summary>
+        ServiceReturnRequest = 69,
+        ServiceReturnApproval = 70,
+        ServiceReturnShipping = 71,
+        ServiceReturnReceiving = 72,
+        RTVPickingSlip = 73,
+        ReturnToVendorRecievingSlip = 74,
+        Standart = 75,
+        Express = 76,
+        ExpressShipping = 77,
+        MaterialAdjustment = 78,
+        FranchiseeInvoice = 79
     }
 }
 
@@ -178,6 +226,16 @@ namespace ValnoLia.Documents
         /// </summary>
         OnHold = 6,
         /// <summary>Other name of Voided.</summary>
-        Void = Voided
+        Void = Voided,
+        /// <summary>
+        /// The purchase order's statuses: Preview has the number WirelessDocumentStatus gives it,
+        /// a partly received order is partially closed; Approved and ConfirmedQtyAndWeight (the
+        /// vendor confirmed quantities and weights) take the next numbers after
+        /// WirelessDocumentStatus's.
+        /// </summary>
+        Preview = 7,
+        PartlyReceived = PartialClosed,
+        Approved = 11,
+        ConfirmedQtyAndWeight = 12
     }
 }
