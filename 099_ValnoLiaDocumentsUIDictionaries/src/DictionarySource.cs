@@ -1326,9 +1326,10 @@ namespace ValnoLia.Documents.UI.Dictionaries
         /// <summary>
         /// The kit (M031) and stock (M032) document types the document finder keys its signatures
         /// by. No caller fixes their numbers, so they take the next free ones after the
-        /// process document types (ValnoLia.Documents.Processes.DocumentTypes).
+        /// process document types (ValnoLia.Documents.Processes.DocumentTypes) and the work
+        /// center's ids (EnumDocuments).
         /// </summary>
-        public enum DocumentTypes { DL = 80, KitReturn = 81, KitAssembly = 82, KitDisassembly = 83, SI = 84, StockIssue = 85, StockRecipe = 86, STOCK_COUNT = 87 }
+        public enum DocumentTypes { DL = 95, KitReturn = 96, KitAssembly = 97, KitDisassembly = 98, SI = 99, StockIssue = 100, StockRecipe = 101, STOCK_COUNT = 102 }
 
         /// <summary>
         /// Status ids of the documents the finder lists (its StatusId column), with the numbers

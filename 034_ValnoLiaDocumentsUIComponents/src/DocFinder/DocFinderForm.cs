@@ -642,7 +642,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
             {
                 // This checks the document type's permission, not the void or linked-document
                 // signatures.
-                if (!DocumentFactory.CheckPermission((int)gridHelper.GetSelectedRow().Cells["DocumentTypeId"].Value))
+                if (!Document.DocumentFactory.CheckPermission((int)gridHelper.GetSelectedRow().Cells["DocumentTypeId"].Value))
                 {
                     MessageBoxEx.ShowAccessDeniedException();
                     return;
@@ -777,7 +777,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
                 }
 
                 // The full document is loaded so that its links can be shown.
-                Document.DocumentBase document = DocumentFactory.OpenDocument((Guid)gridHelper.GetSelectedRow().Cells["DocHeaderId"].Value);
+                WirelessDocument document = Document.DocumentFactory.OpenDocument((Guid)gridHelper.GetSelectedRow().Cells["DocHeaderId"].Value);
                 LinkedDocumentsComponent.ShowLinkedDocuments(document, this);
             }
             catch (Exception ex)
@@ -818,7 +818,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
         {
             try
             {
-                DocumentFactory.OpenDocumentEditor(DocumentID);
+                Document.DocumentFactory.OpenDocumentEditor(DocumentID);
             }
             catch (Exception ex)
             {
@@ -834,7 +834,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
         {
             try
             {
-                DocumentFactory.VoidDocument(DocumentID, lockID);
+                Document.DocumentFactory.VoidDocument(DocumentID, lockID);
                 return true;
             }
             catch (Exception ex)
@@ -852,7 +852,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
         {
             try
             {
-                DocumentFactory.VoidReservationDocument(docNum, storeId);
+                Document.DocumentFactory.VoidReservationDocument(docNum, storeId);
                 return true;
             }
             catch (Exception ex)

@@ -98,26 +98,26 @@ namespace ValnoLia.Documents.UI.Components.DraftChooser
 			labelReceiver.Text = ValnoLia.Documents.UI.Components.WorkCenter.WorkCenterDictionary.GetAttributeForProcessOwnedDocTypeID( documentTypeID, "ReceiverName", labelReceiver.Text );
 
 			ValnoLia.Documents.Contract.SelectDocuments.DocumentFilter docFilter = new ValnoLia.Documents.Contract.SelectDocuments.DocumentFilter();
-			if( dt.ID == (int)ValnoLia.Documents.Client.Management.DocumentTypes.ReceiptDraft )
+			if( dt.ID == (int)ValnoLia.Documents.Processes.DocumentTypes.ReceiptDraft )
 			{
 				gridDocuments.DisplayLayout.Bands[0].Columns["SenderName"].Hidden = false;
 				gridDocuments.DisplayLayout.Bands[0].Columns["SenderName"]
 					.Header.Caption = GetLocalizedString( "StoreOutWords" );
 			}
-			else if( dt.ID == (int)ValnoLia.Documents.Client.Management.DocumentTypes.TransferDraft )
+			else if( dt.ID == (int)ValnoLia.Documents.Processes.DocumentTypes.TransferDraft )
 			{
 				gridDocuments.DisplayLayout.Bands[0].Columns["SenderName"].Hidden = false;
 				gridDocuments.DisplayLayout.Bands[0].Columns["SenderName"]
 					.Header.Caption = GetLocalizedString( "StoreOutWords" );
 			}
-			else if( dt.ID == (int)ValnoLia.Documents.Client.Management.DocumentTypes.TransferReceiptDraft )
+			else if( dt.ID == (int)ValnoLia.Documents.Processes.DocumentTypes.TransferReceiptDraft )
 			{
 				docFilter.SenderID = WorkspaceCore.GetCurrentLoginedStoreID();
 				gridDocuments.DisplayLayout.Bands[0].Columns["ReceiverName"].Hidden = false;
 				gridDocuments.DisplayLayout.Bands[0].Columns["ReceiverName"]
 					.Header.Caption = GetLocalizedString( "StoreInWords" );
 			}
-			else if( dt.ID == (int)ValnoLia.Documents.Client.Management.DocumentTypes.TransferDispatchDraft )
+			else if( dt.ID == (int)ValnoLia.Documents.Processes.DocumentTypes.TransferDispatchDraft )
 			{
 				docFilter.ReceiverID = WorkspaceCore.GetCurrentLoginedStoreID();
 				gridDocuments.DisplayLayout.Bands[0].Columns["SenderName"].Hidden = false;
@@ -239,19 +239,19 @@ namespace ValnoLia.Documents.UI.Components.DraftChooser
 			}
 
 			gridDocuments.DisplayLayout.Bands[0].Columns["TotalAmount"].Hidden =
-				dt.ID == (int)ValnoLia.Documents.Client.Management.DocumentTypes.TransferDraft ||
-				dt.ID == (int)ValnoLia.Documents.Client.Management.DocumentTypes.TransferDispatchDraft ||
-				dt.ID == (int)ValnoLia.Documents.Client.Management.DocumentTypes.ReceiptDraft ||
-				dt.ID == (int)ValnoLia.Documents.Client.Management.DocumentTypes.TransferReceiptDraft ||
+				dt.ID == (int)ValnoLia.Documents.Processes.DocumentTypes.TransferDraft ||
+				dt.ID == (int)ValnoLia.Documents.Processes.DocumentTypes.TransferDispatchDraft ||
+				dt.ID == (int)ValnoLia.Documents.Processes.DocumentTypes.ReceiptDraft ||
+				dt.ID == (int)ValnoLia.Documents.Processes.DocumentTypes.TransferReceiptDraft ||
 				(int)WirelessClient.ApplicationClient.ItemPermission( "M026A002S001F001" ) != 0;
 
-			if( dt.ID == (int)ValnoLia.Documents.Client.Management.DocumentTypes.TransferReceipt )
+			if( dt.ID == (int)ValnoLia.Documents.Processes.DocumentTypes.TransferReceipt )
 			{
 				comboEditorStores.Enabled = false;
 			}
 
-			if( SelectedDocumentTypeID == (int)ValnoLia.Documents.Client.Management.DocumentTypes.TransferReceiptDraft
-				|| SelectedDocumentTypeID == (int)ValnoLia.Documents.Client.Management.DocumentTypes.TransferDispatchDraft )
+			if( SelectedDocumentTypeID == (int)ValnoLia.Documents.Processes.DocumentTypes.TransferReceiptDraft
+				|| SelectedDocumentTypeID == (int)ValnoLia.Documents.Processes.DocumentTypes.TransferDispatchDraft )
 			{
 				if( gridDocuments.DataSource != null && gridDocuments.Rows.Count != 0 )
 				{

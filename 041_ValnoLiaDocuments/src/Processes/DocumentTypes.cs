@@ -188,19 +188,30 @@ namespace ValnoLia.Documents.Processes
         /// Kinds no caller fixes a number for: the service return's steps (printed with the RTV
         /// reconciliation layout), the RTV picking and receiving slips, the RTV viewer's shipping
         /// kinds, the material adjustment and the franchisee invoice. They take the next free
-        /// numbers.
+        /// numbers after the work center's own ids (EnumDocuments, up to 83).
         /// </summary>
-        ServiceReturnRequest = 69,
-        ServiceReturnApproval = 70,
-        ServiceReturnShipping = 71,
-        ServiceReturnReceiving = 72,
-        RTVPickingSlip = 73,
-        ReturnToVendorRecievingSlip = 74,
-        Standart = 75,
-        Express = 76,
-        ExpressShipping = 77,
-        MaterialAdjustment = 78,
-        FranchiseeInvoice = 79
+        ServiceReturnRequest = 84,
+        ServiceReturnApproval = 85,
+        ServiceReturnShipping = 86,
+        ServiceReturnReceiving = 87,
+        RTVPickingSlip = 88,
+        ReturnToVendorRecievingSlip = 89,
+        Standart = 90,
+        Express = 91,
+        ExpressShipping = 92,
+        MaterialAdjustment = 93,
+        FranchiseeInvoice = 94,
+        /// <summary>
+        /// The draft chooser's types: the transfer receipt is the store transfer's receiving step;
+        /// the draft kinds (a receipt draft, a transfer draft and the drafts of a transfer's
+        /// dispatch and receipt) take the next free numbers after the document finder's kit and
+        /// stock types (DictionarySource.DocumentTypes, up to 102).
+        /// </summary>
+        TransferReceipt = ST_Receiving,
+        ReceiptDraft = 103,
+        TransferDraft = 104,
+        TransferDispatchDraft = 105,
+        TransferReceiptDraft = 106
     }
 }
 

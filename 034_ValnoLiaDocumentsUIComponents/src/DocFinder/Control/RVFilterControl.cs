@@ -144,9 +144,9 @@ namespace ValnoLia.Documents.UI.Components.DocFinder.Control
             // The signature is matched on the receiver side for the same four return types, and on
             // the sender side for all the others.
             if (res == (int)DocumentTypes.ReturnCredit || res == (int)DocumentTypes.ReturnExchange || res == (int)DocumentTypes.ReturnPayment || res == (int)DocumentTypes.ReturnRepairment)
-            df.SignatureForReceiver = DocumentFactory.Signature((int)comboEditorDocTypes.SelectedItem.DataValue);
+            df.SignatureForReceiver = Document.DocumentFactory.Signature((int)comboEditorDocTypes.SelectedItem.DataValue);
             else
-                df.SignatureForSender = DocumentFactory.Signature((int)comboEditorDocTypes.SelectedItem.DataValue);
+                df.SignatureForSender = Document.DocumentFactory.Signature((int)comboEditorDocTypes.SelectedItem.DataValue);
 
             SYS_usersItem user = DictionarySource.LookupDictionaryObject("SysUsers", WorkspaceCore.GetCurrentLoginedUserID(), false) as SYS_usersItem;
             df.UserID = user.LastVersionID;

@@ -9,8 +9,6 @@ using WW.Controls;
 using WW.Common.Data;
 
 using wscommon;
-using wsTables;
-using wsProcedure;
 using WirelessClient;
 
 
@@ -47,10 +45,10 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			MainTable = wsTables.TableConstants.spOLRInventoryOverviewReport;
-			CostColumn = wsTables.OLRInventoryOverviewReportTable.AvgCost;
+			MainTable = "spOLRInventoryOverviewReport";
+			CostColumn = "AvgCost";
 			AutoTabOrder = false;
-			ReportID = wsProcedure.ReportsContants.InventoryOverview;
+			ReportID = "InventoryOverview";
 		}
 		#endregion
 		#region Loading methods
@@ -143,7 +141,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 			SetMainDataSource("dsMain",dataset.spOLRInventoryOverviewReport);
 			SetMainParam("pConsolidated", cbCompanyWide.Checked);
 
-            wscommon.RequestMessage rm = new wscommon.RequestMessage(wsTables.TableConstants.sp_execute, wsTables.TableConstants.spOLRInventoryOverviewReport);
+            wscommon.RequestMessage rm = new wscommon.RequestMessage("sp_execute", "spOLRInventoryOverviewReport");
             rm.addParameter("pStoresIDList", GetStoreID(cbxStores));
 			rm.addParameter("pBinID", GetSelectedValue(cbxBins));
 			// Flags go as 0 or 1 widened to Int64, e.g. checked gives 1L, unchecked gives 0L.
@@ -156,7 +154,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 			// The index is sent as is, so the item order Short, Full, Both maps to 0, 1, 2;
 			// reordering the items changes the request.
 			rm.addParameter("pProductName",(System.Int64)cbxProductName.SelectedIndex);
-			rm.addReturnTable(wsTables.TableConstants.spOLRInventoryOverviewReport);
+			rm.addReturnTable("spOLRInventoryOverviewReport");
 			
 			if (this.SendRequest(new WirelessBaseForm.onResponseFunctionPointer(this.onSubmitResponse), rm.ToString()))
 			{

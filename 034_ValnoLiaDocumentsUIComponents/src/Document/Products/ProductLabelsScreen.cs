@@ -56,9 +56,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Products
 
             MainTable = "vw_products";
             ReportID = "ProductLabels";
-            // Only Avery_8160 maps to the first template; every other Format value selects the
+            // Only Avery5160 maps to the first template; every other Format value selects the
             // second.
-            cbxTemplates.SelectedIndex = cbxTemplate == Format.Avery_8160 ? 0 : 1;
+            cbxTemplates.SelectedIndex = cbxTemplate == Format.Avery5160 ? 0 : 1;
             this.rdbType.Checked = rdbType == WhatPrint.UPC ? true : false;
             this.products = products;
 
@@ -76,7 +76,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Products
 
             MainTable = "vw_products";
             ReportID = "ProductLabels";
-            cbxTemplates.SelectedIndex = cbxTemplate == Format.Avery_8160 ? 0 : 1;
+            cbxTemplates.SelectedIndex = cbxTemplate == Format.Avery5160 ? 0 : 1;
             this.rdbType.Checked = rdbType == WhatPrint.UPC ? true : false;
             this.products = products;
 

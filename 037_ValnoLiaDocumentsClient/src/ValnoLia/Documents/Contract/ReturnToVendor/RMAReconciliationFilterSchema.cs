@@ -243,7 +243,7 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 this.Rows.Add(row);
             }
 
-            public RMAReconciliationFiilterRow AddRMAReconciliationFiilterRow(string Locations, int VendorID, int ReturnTypeID, string ReasonCode, string RMANumber, string DocumentNumber, int CategoryID, int InventoryTypeID, DateTime DateFrom, DateTime DateTo, string BalanceFrom, string BalanceTo, string ESN, int PaymentStatusID)
+            public RMAReconciliationFiilterRow AddRMAReconciliationFiilterRow(string Locations, int VendorID, int ReturnTypeID, string ReasonCode, string RMANumber, string DocumentNumber, int CategoryID, int InventoryTypeID, string DateFrom, string DateTo, decimal BalanceFrom, decimal BalanceTo, string ESN, int PaymentStatusID)
             {
                 RMAReconciliationFiilterRow rowRMAReconciliationFiilterRow = (RMAReconciliationFiilterRow)this.NewRow();
                 object[] columnValuesArray = new object[] { Locations, VendorID, ReturnTypeID, ReasonCode, RMANumber, DocumentNumber, CategoryID, InventoryTypeID, DateFrom, DateTo, BalanceFrom, BalanceTo, ESN, PaymentStatusID };
@@ -300,13 +300,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 base.Columns.Add(this.columnCategoryID);
                 this.columnInventoryTypeID = new DataColumn("InventoryTypeID", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnInventoryTypeID);
-                this.columnDateFrom = new DataColumn("DateFrom", typeof(DateTime), null, MappingType.Element);
+                this.columnDateFrom = new DataColumn("DateFrom", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDateFrom);
-                this.columnDateTo = new DataColumn("DateTo", typeof(DateTime), null, MappingType.Element);
+                this.columnDateTo = new DataColumn("DateTo", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDateTo);
-                this.columnBalanceFrom = new DataColumn("BalanceFrom", typeof(string), null, MappingType.Element);
+                this.columnBalanceFrom = new DataColumn("BalanceFrom", typeof(decimal), null, MappingType.Element);
                 base.Columns.Add(this.columnBalanceFrom);
-                this.columnBalanceTo = new DataColumn("BalanceTo", typeof(string), null, MappingType.Element);
+                this.columnBalanceTo = new DataColumn("BalanceTo", typeof(decimal), null, MappingType.Element);
                 base.Columns.Add(this.columnBalanceTo);
                 this.columnESN = new DataColumn("ESN", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnESN);
@@ -483,13 +483,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 set { this[this.tableRMAReconciliationFiilter.InventoryTypeIDColumn] = value; }
             }
 
-            public DateTime DateFrom
+            public string DateFrom
             {
                 get
                 {
                     try
                     {
-                        return (DateTime)this[this.tableRMAReconciliationFiilter.DateFromColumn];
+                        return (string)this[this.tableRMAReconciliationFiilter.DateFromColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -499,13 +499,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 set { this[this.tableRMAReconciliationFiilter.DateFromColumn] = value; }
             }
 
-            public DateTime DateTo
+            public string DateTo
             {
                 get
                 {
                     try
                     {
-                        return (DateTime)this[this.tableRMAReconciliationFiilter.DateToColumn];
+                        return (string)this[this.tableRMAReconciliationFiilter.DateToColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -515,13 +515,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 set { this[this.tableRMAReconciliationFiilter.DateToColumn] = value; }
             }
 
-            public string BalanceFrom
+            public decimal BalanceFrom
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableRMAReconciliationFiilter.BalanceFromColumn];
+                        return (decimal)this[this.tableRMAReconciliationFiilter.BalanceFromColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -531,13 +531,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 set { this[this.tableRMAReconciliationFiilter.BalanceFromColumn] = value; }
             }
 
-            public string BalanceTo
+            public decimal BalanceTo
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableRMAReconciliationFiilter.BalanceToColumn];
+                        return (decimal)this[this.tableRMAReconciliationFiilter.BalanceToColumn];
                     }
                     catch (InvalidCastException e)
                     {

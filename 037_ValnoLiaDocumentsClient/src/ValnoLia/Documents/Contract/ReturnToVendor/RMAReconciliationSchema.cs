@@ -261,7 +261,7 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 this.Rows.Add(row);
             }
 
-            public AdditionalRow AddAdditionalRow(int UserId, int ReturnTypeID, DateTime CreatingDate, DateTime CreatedTS, string Title, string Memo, string Closing, string OnlyChangeStatus, int LocationID, int VendorID)
+            public AdditionalRow AddAdditionalRow(int UserId, int ReturnTypeID, string CreatingDate, string CreatedTS, string Title, string Memo, bool Closing, bool OnlyChangeStatus, int LocationID, int VendorID)
             {
                 AdditionalRow rowAdditionalRow = (AdditionalRow)this.NewRow();
                 object[] columnValuesArray = new object[] { UserId, ReturnTypeID, CreatingDate, CreatedTS, Title, Memo, Closing, OnlyChangeStatus, LocationID, VendorID };
@@ -302,17 +302,17 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 base.Columns.Add(this.columnUserId);
                 this.columnReturnTypeID = new DataColumn("ReturnTypeID", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnReturnTypeID);
-                this.columnCreatingDate = new DataColumn("CreatingDate", typeof(DateTime), null, MappingType.Element);
+                this.columnCreatingDate = new DataColumn("CreatingDate", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCreatingDate);
-                this.columnCreatedTS = new DataColumn("CreatedTS", typeof(DateTime), null, MappingType.Element);
+                this.columnCreatedTS = new DataColumn("CreatedTS", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCreatedTS);
                 this.columnTitle = new DataColumn("Title", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnTitle);
                 this.columnMemo = new DataColumn("Memo", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMemo);
-                this.columnClosing = new DataColumn("Closing", typeof(string), null, MappingType.Element);
+                this.columnClosing = new DataColumn("Closing", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnClosing);
-                this.columnOnlyChangeStatus = new DataColumn("OnlyChangeStatus", typeof(string), null, MappingType.Element);
+                this.columnOnlyChangeStatus = new DataColumn("OnlyChangeStatus", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnOnlyChangeStatus);
                 this.columnLocationID = new DataColumn("LocationID", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnLocationID);
@@ -472,7 +472,7 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 this.Rows.Add(row);
             }
 
-            public RMAReconciliationRow AddRMAReconciliationRow(decimal Cost, string RestockingFee, string Paid, string PaymentCredit, string Balance, bool IsModified, string ListObject, string Cells, bool IsFilteredOut, int PaymentStatusID, string PaymentStatus)
+            public RMAReconciliationRow AddRMAReconciliationRow(decimal Cost, decimal RestockingFee, decimal Paid, decimal PaymentCredit, decimal Balance, bool IsModified, string ListObject, string Cells, bool IsFilteredOut, int PaymentStatusID, string PaymentStatus)
             {
                 RMAReconciliationRow rowRMAReconciliationRow = (RMAReconciliationRow)this.NewRow();
                 object[] columnValuesArray = new object[] { Cost, RestockingFee, Paid, PaymentCredit, Balance, IsModified, ListObject, Cells, IsFilteredOut, PaymentStatusID, PaymentStatus };
@@ -512,13 +512,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
             {
                 this.columnCost = new DataColumn("Cost", typeof(decimal), null, MappingType.Element);
                 base.Columns.Add(this.columnCost);
-                this.columnRestockingFee = new DataColumn("RestockingFee", typeof(string), null, MappingType.Element);
+                this.columnRestockingFee = new DataColumn("RestockingFee", typeof(decimal), null, MappingType.Element);
                 base.Columns.Add(this.columnRestockingFee);
-                this.columnPaid = new DataColumn("Paid", typeof(string), null, MappingType.Element);
+                this.columnPaid = new DataColumn("Paid", typeof(decimal), null, MappingType.Element);
                 base.Columns.Add(this.columnPaid);
-                this.columnPaymentCredit = new DataColumn("PaymentCredit", typeof(string), null, MappingType.Element);
+                this.columnPaymentCredit = new DataColumn("PaymentCredit", typeof(decimal), null, MappingType.Element);
                 base.Columns.Add(this.columnPaymentCredit);
-                this.columnBalance = new DataColumn("Balance", typeof(string), null, MappingType.Element);
+                this.columnBalance = new DataColumn("Balance", typeof(decimal), null, MappingType.Element);
                 base.Columns.Add(this.columnBalance);
                 this.columnIsModified = new DataColumn("IsModified", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnIsModified);
@@ -731,13 +731,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 set { this[this.tableAdditional.ReturnTypeIDColumn] = value; }
             }
 
-            public DateTime CreatingDate
+            public string CreatingDate
             {
                 get
                 {
                     try
                     {
-                        return (DateTime)this[this.tableAdditional.CreatingDateColumn];
+                        return (string)this[this.tableAdditional.CreatingDateColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -747,13 +747,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 set { this[this.tableAdditional.CreatingDateColumn] = value; }
             }
 
-            public DateTime CreatedTS
+            public string CreatedTS
             {
                 get
                 {
                     try
                     {
-                        return (DateTime)this[this.tableAdditional.CreatedTSColumn];
+                        return (string)this[this.tableAdditional.CreatedTSColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -795,13 +795,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 set { this[this.tableAdditional.MemoColumn] = value; }
             }
 
-            public string Closing
+            public bool Closing
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableAdditional.ClosingColumn];
+                        return (bool)this[this.tableAdditional.ClosingColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -811,13 +811,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 set { this[this.tableAdditional.ClosingColumn] = value; }
             }
 
-            public string OnlyChangeStatus
+            public bool OnlyChangeStatus
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableAdditional.OnlyChangeStatusColumn];
+                        return (bool)this[this.tableAdditional.OnlyChangeStatusColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -987,13 +987,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 set { this[this.tableRMAReconciliation.CostColumn] = value; }
             }
 
-            public string RestockingFee
+            public decimal RestockingFee
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableRMAReconciliation.RestockingFeeColumn];
+                        return (decimal)this[this.tableRMAReconciliation.RestockingFeeColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -1003,13 +1003,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 set { this[this.tableRMAReconciliation.RestockingFeeColumn] = value; }
             }
 
-            public string Paid
+            public decimal Paid
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableRMAReconciliation.PaidColumn];
+                        return (decimal)this[this.tableRMAReconciliation.PaidColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -1019,13 +1019,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 set { this[this.tableRMAReconciliation.PaidColumn] = value; }
             }
 
-            public string PaymentCredit
+            public decimal PaymentCredit
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableRMAReconciliation.PaymentCreditColumn];
+                        return (decimal)this[this.tableRMAReconciliation.PaymentCreditColumn];
                     }
                     catch (InvalidCastException e)
                     {
@@ -1035,13 +1035,13 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 set { this[this.tableRMAReconciliation.PaymentCreditColumn] = value; }
             }
 
-            public string Balance
+            public decimal Balance
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableRMAReconciliation.BalanceColumn];
+                        return (decimal)this[this.tableRMAReconciliation.BalanceColumn];
                     }
                     catch (InvalidCastException e)
                     {
