@@ -19,6 +19,7 @@ using ValnoLia.Documents.Client.Common.Management;
 using ValnoLia.Documents.Contract;
 using ValnoLia.Documents.Processes.InvAdjustment;
 using ValnoLia.Documents.SerialInventoryScanner;
+using ValnoLia.Documents.UI.Components.Document.Control.Grid;
 using ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms;
 using ValnoLia.Documents.UI.Controls;
 using ValnoLia.Documents.UI.Core;

@@ -502,7 +502,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
                 {
                     foreach (CommodityWirelessDetail detail in this.Document.Details)
                     {
-                        if (detail.InventoryType == (int)InventoryType.SerialInventory &&
+                        if (detail.InventoryType == (int)InventoryType.SerializedInventory &&
                             detail.Quantity != detail.SerialList.Count)
                         {
                             return false;

@@ -40,6 +40,10 @@ namespace ValnoLia.Documents.Contract.SelectDocuments
                 {
                     base.Tables.Add(new LinkedDocumentsDataTable(ds.Tables["LinkedDocuments"]));
                 }
+                if (ds.Tables["ChildDocuments"] != null)
+                {
+                    base.Tables.Add(new ChildDocumentsDataTable(ds.Tables["ChildDocuments"]));
+                }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
                 this.Namespace = ds.Namespace;
@@ -90,6 +94,11 @@ namespace ValnoLia.Documents.Contract.SelectDocuments
             {
                 this.tableLinkedDocuments.InitVars();
             }
+            this.tableChildDocuments = (ChildDocumentsDataTable)base.Tables["ChildDocuments"];
+            if (initTable && this.tableChildDocuments != null)
+            {
+                this.tableChildDocuments.InitVars();
+            }
         }
 
         private void InitClass()
@@ -99,6 +108,8 @@ namespace ValnoLia.Documents.Contract.SelectDocuments
             this.EnforceConstraints = true;
             this.tableLinkedDocuments = new LinkedDocumentsDataTable();
             base.Tables.Add(this.tableLinkedDocuments);
+            this.tableChildDocuments = new ChildDocumentsDataTable();
+            base.Tables.Add(this.tableChildDocuments);
         }
 
         public delegate void LinkedDocumentsRowChangeEventHandler(object sender, LinkedDocumentsRowChangeEvent e);
