@@ -19,6 +19,15 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
     [XmlInclude(typeof(InvReconciliation))]
     public abstract class InvAdjustmentDocument : WirelessDocument
     {
+        /// <summary>
+        /// The adjustment document types by their process names: the physical inventory is the
+        /// count (DocumentTypes.InvCount).
+        /// </summary>
+        public enum DocumentTypeEnum
+        {
+            PhysicalInventory = DocumentTypes.InvCount
+        }
+
         #region ctor
 
         protected InvAdjustmentDocument()

@@ -22,6 +22,7 @@ using Infragistics.Win.UltraWinGrid;
 
 using MelreVex.Wireless.Client;
 using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using DocumentTypes = ValnoLia.Documents.Processes.DocumentTypes;
 
 namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 {

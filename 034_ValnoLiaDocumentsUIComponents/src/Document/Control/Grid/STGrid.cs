@@ -2085,7 +2085,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                                     break;
                                                 }
                                                 //change link from already existing to the new one
-                                                STDetail tempDetail = DocumentFactory
+                                                STDetail tempDetail = ValnoLia.Documents.DocumentFactory
                                                     .NewSTDetail(Document, detail);
 
                                                 Document.Details.Insert(
@@ -2258,7 +2258,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                                     continue;
                                                 }
                                                 //change link from already existing to the new one
-                                                STDetail tempDetail = DocumentFactory
+                                                STDetail tempDetail = ValnoLia.Documents.DocumentFactory
                                                     .NewSTDetail(Document, detail);
 
                                                 Document.Details.Insert(
