@@ -211,7 +211,15 @@ namespace ValnoLia.Documents.Processes
         ReceiptDraft = 103,
         TransferDraft = 104,
         TransferDispatchDraft = 105,
-        TransferReceiptDraft = 106
+        TransferReceiptDraft = 106,
+        /// <summary>
+        /// The invoicing grid's kinds: a transfer document (it needs a receiver before lines are
+        /// added) and a return (its quantities are checked against the stock left). No caller
+        /// fixes their numbers; they take the next free ones after the work center's express
+        /// receiving (EnumDocTypeID.poXpress, 107).
+        /// </summary>
+        TransferDocument = 108,
+        Return = 109
     }
 }
 

@@ -82,13 +82,13 @@ namespace ValnoLia.Documents.UI.Components.Document.Commissions
         private void FillControls()
         {
             CarrierDictionary dictionary1 = new CarrierDictionary();
-            UltraComboBoxHelper.FillCombo(this.cbxCarrier, dictionary1.Carriers, ValueListHelper.AdditionalElementType.ShowAllElement);
+            UltraComboBoxHelper.FillCombo(this.cbxCarrier, dictionary1.Carriers, ValueListHelper.AdditionalElementType.All);
             CommissionItemDictionary dictionary = new CommissionItemDictionary();
-            UltraComboBoxHelper.FillCombo(this.cbxRecordType, dictionary, ValueListHelper.AdditionalElementType.ShowAllElement);
-            UltraComboBoxHelper.FillCombo(this.cmbCommissionReceived, CommissionReceivedStatusDictionary.All, ValueListHelper.AdditionalElementType.ShowAllElement);
+            UltraComboBoxHelper.FillCombo(this.cbxRecordType, dictionary, ValueListHelper.AdditionalElementType.All);
+            UltraComboBoxHelper.FillCombo(this.cmbCommissionReceived, CommissionReceivedStatusDictionary.All, ValueListHelper.AdditionalElementType.All);
             // The store list is limited to the stores the permission manager allows for this
             // screen's signature.
-            UltraComboBoxHelper.FillCombo(this.viewStore, this.applicationClient.MyPermissionManager.GetAllowedStoresForItem(this.Signature), ValueListHelper.AdditionalElementType.ShowAllElement);
+            UltraComboBoxHelper.FillCombo(this.viewStore, this.applicationClient.MyPermissionManager.GetAllowedStoresForItem(this.Signature), ValueListHelper.AdditionalElementType.All);
             this.FillUsers();
             this.txtDateFrom.Value = DateTime.Now;
             this.txtDateTo.Value = DateTime.Now;
@@ -115,11 +115,11 @@ namespace ValnoLia.Documents.UI.Components.Document.Commissions
             if (this.IsCarrierNull)
             {
                 ContractTermDictionary dictionary1 = new ContractTermDictionary();
-                UltraComboBoxHelper.FillCombo(this.viewContractTerm, dictionary1.Terms, ValueListHelper.AdditionalElementType.ShowAllElement);
+                UltraComboBoxHelper.FillCombo(this.viewContractTerm, dictionary1.Terms, ValueListHelper.AdditionalElementType.All);
             }
             else
             {
-                UltraComboBoxHelper.FillCombo(this.viewContractTerm, this.SelectedCarrier.ContractTerms.ActiveContractTerms, ValueListHelper.AdditionalElementType.ShowAllElement);
+                UltraComboBoxHelper.FillCombo(this.viewContractTerm, this.SelectedCarrier.ContractTerms.ActiveContractTerms, ValueListHelper.AdditionalElementType.All);
             }
         }
 
@@ -128,11 +128,11 @@ namespace ValnoLia.Documents.UI.Components.Document.Commissions
             if (this.IsCarrierNull)
             {
                 ContractTypeDictionary dictionary1 = new ContractTypeDictionary();
-                UltraComboBoxHelper.FillCombo(this.viewContractType, dictionary1.ContractTypes, ValueListHelper.AdditionalElementType.ShowAllElement);
+                UltraComboBoxHelper.FillCombo(this.viewContractType, dictionary1.ContractTypes, ValueListHelper.AdditionalElementType.All);
             }
             else
             {
-                UltraComboBoxHelper.FillCombo(this.viewContractType, this.SelectedCarrier.ContractTypes.ActiveContractTypes, ValueListHelper.AdditionalElementType.ShowAllElement);
+                UltraComboBoxHelper.FillCombo(this.viewContractType, this.SelectedCarrier.ContractTypes.ActiveContractTypes, ValueListHelper.AdditionalElementType.All);
             }
         }
 
@@ -140,11 +140,11 @@ namespace ValnoLia.Documents.UI.Components.Document.Commissions
         {
             if (this.IsCarrierNull)
             {
-                UltraComboBoxHelper.FillCombo(this.cbxDealerCode, CarrierDealerCodeDictionary.All, ValueListHelper.AdditionalElementType.ShowAllElement);
+                UltraComboBoxHelper.FillCombo(this.cbxDealerCode, CarrierDealerCodeDictionary.All, ValueListHelper.AdditionalElementType.All);
             }
             else
             {
-                UltraComboBoxHelper.FillCombo(this.cbxDealerCode, this.SelectedCarrier.DealerCodes.AllActive, ValueListHelper.AdditionalElementType.ShowAllElement);
+                UltraComboBoxHelper.FillCombo(this.cbxDealerCode, this.SelectedCarrier.DealerCodes.AllActive, ValueListHelper.AdditionalElementType.All);
             }
         }
 
@@ -377,7 +377,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Commissions
                     {
                         list.Add(Convert.ToString(row["username"]));
                     }
-                    UltraComboBoxHelper.FillCombo(this.cbxUser, list, ValueListHelper.AdditionalElementType.ShowAllElement);
+                    UltraComboBoxHelper.FillCombo(this.cbxUser, list, ValueListHelper.AdditionalElementType.All);
                 }
                 catch (Exception exception)
                 {

@@ -39,3 +39,32 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
         Good = 3
     }
 }
+
+namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
+{
+    /// <summary>
+    /// Status of an invoicing detail (its ItemStatusID), in the numbers of the product status list
+    /// (ClosingStatus): a new line is 1, as a new document's draft status.
+    /// </summary>
+    internal enum ProductStatus
+    {
+        New = 1,
+        Open = ClosingStatus.Open,
+        Closed = ClosingStatus.Closed
+    }
+
+    /// <summary>
+    /// Status of an invoicing request as the invoicing grid reads its DocumentStatusID: a new
+    /// request has no status yet (0), a pending one is a saved draft and a requested one is posted
+    /// (open). Authorized and Rejected are fixed by no caller, so they take the next free numbers
+    /// after the inventory count's statuses (DocumentStatusEnum, up to 15).
+    /// </summary>
+    internal enum DocumentStatusId
+    {
+        New = ValnoLia.Documents.DocumentStatus.Unknown,
+        Pending = ValnoLia.Documents.DocumentStatus.Draft,
+        Requested = ValnoLia.Documents.DocumentStatus.Open,
+        Authorized = 16,
+        Rejected = 17
+    }
+}
