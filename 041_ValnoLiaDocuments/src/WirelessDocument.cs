@@ -42,6 +42,20 @@ namespace ValnoLia.Documents
         /// System common header.
         /// </summary>
         protected ValnoLia.Documents.Data.SystemCommonHeader _sysCmnHeader = new ValnoLia.Documents.Data.SystemCommonHeader();
+        #region Statuses
+        /// <summary>
+        /// Status ids of a document as the detail grids compare them with DocumentStatusID: open,
+        /// closed and cancelled (voided) are the DocumentStatus ones; a store transfer's awaiting
+        /// approval and awaiting shipping are fixed by no caller, so they take the next free numbers
+        /// after the invoicing statuses (up to 17).
+        /// </summary>
+        public const int Open = (int)DocumentStatus.Open;
+        public const int Closed = (int)DocumentStatus.Closed;
+        public const int Cancelled = (int)DocumentStatus.Voided;
+        public const int AwaitingForApproval = 18;
+        public const int AwaitingForShipping = 19;
+        #endregion
+
         #region Constructors
 
         /// <summary>

@@ -68,3 +68,18 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
         Rejected = 17
     }
 }
+
+namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
+{
+    /// <summary>
+    /// Status of a store transfer detail (its ItemStatusID), in the numbers of the product status
+    /// list (ClosingStatus): open, closing in progress (the partly closed state) and partially
+    /// closed. Rows of the first two can still be edited.
+    /// </summary>
+    internal enum ProductStatusType
+    {
+        Open = ClosingStatus.Open,
+        ClosingInProgress = ClosingStatus.Comleted,
+        PartiallyClosed = ClosingStatus.Closed
+    }
+}
