@@ -26,7 +26,8 @@ namespace ValnoLia.Documents.SerialInventoryScanner
         AllowProcessAndNotifyUser = WarnAndAllow,
         WarnAndDenyProcess = WarnAndNotAllow,
         DenyProcessAndNotifyUser = WarnAndNotAllow,
-        NotAllowProcessAndNotNotifiyUser = NotWarnAndNotProcess
+        NotAllowProcessAndNotNotifiyUser = NotWarnAndNotProcess,
+        Stockless = NotWarnAndAllow
     }
 
     internal enum SerialFormatType

@@ -228,6 +228,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public void BeginUpdate() => suspendCount++;
 
         public void EndUpdate() => EndInit();
+        public void EndUpdate(bool invalidate) => EndUpdate();
 
         /// <summary>Raises the click events of a tool instance: the tool's own, then the manager's.</summary>
         internal void RaiseToolClick(ToolBase tool)

@@ -8,6 +8,7 @@ namespace WW.Common.Data
         /// <summary>The "sl_CreditCardPayments" table.</summary>
         public partial class sl_CreditCardPaymentsDataTable : TypedTableBase<sl_CreditCardPaymentsRow>
         {
+            private DataColumn columnExternalPOSReceiptID;
 
             public sl_CreditCardPaymentsDataTable()
             {
@@ -15,6 +16,11 @@ namespace WW.Common.Data
                 BeginInit();
                 InitClass();
                 EndInit();
+            }
+
+            public DataColumn ExternalPOSReceiptIDColumn
+            {
+                get { return columnExternalPOSReceiptID; }
             }
 
             public int Count
@@ -51,10 +57,13 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnExternalPOSReceiptID = Columns["ExternalPOSReceiptID"];
             }
 
             private void InitClass()
             {
+                columnExternalPOSReceiptID = new DataColumn("ExternalPOSReceiptID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnExternalPOSReceiptID);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -77,6 +86,28 @@ namespace WW.Common.Data
                 : base(builder)
             {
                 tablesl_CreditCardPayments = (sl_CreditCardPaymentsDataTable)Table;
+            }
+
+            /// <summary>The receipt number the external POS gave the card payment.</summary>
+            public int ExternalPOSReceiptID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablesl_CreditCardPayments.ExternalPOSReceiptIDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ExternalPOSReceiptID' in table 'sl_CreditCardPayments' is DBNull.", e);
+                    }
+                }
+                set { this[tablesl_CreditCardPayments.ExternalPOSReceiptIDColumn] = value; }
+            }
+
+            public bool IsExternalPOSReceiptIDNull()
+            {
+                return IsNull(tablesl_CreditCardPayments.ExternalPOSReceiptIDColumn);
             }
         }
     }

@@ -400,7 +400,7 @@ namespace WW.Common.Data
                 Columns.Add(columnEnterType);
                 columnIsCompletedTransaction = new DataColumn("IsCompletedTransaction", typeof(bool), null, MappingType.Element);
                 Columns.Add(columnIsCompletedTransaction);
-                columnVoided = new DataColumn("Voided", typeof(bool), null, MappingType.Element);
+                columnVoided = new DataColumn("Voided", typeof(string), null, MappingType.Element);
                 Columns.Add(columnVoided);
                 columnEmvDisclaimer = new DataColumn("EmvDisclaimer", typeof(string), null, MappingType.Element);
                 Columns.Add(columnEmvDisclaimer);
@@ -1006,13 +1006,13 @@ namespace WW.Common.Data
                 set { this[tablevw_SalesReceiptsHeader.IsCompletedTransactionColumn] = value; }
             }
 
-            public bool Voided
+            public string Voided
             {
                 get
                 {
                     try
                     {
-                        return (bool)this[tablevw_SalesReceiptsHeader.VoidedColumn];
+                        return (string)this[tablevw_SalesReceiptsHeader.VoidedColumn];
                     }
                     catch (InvalidCastException e)
                     {

@@ -1442,6 +1442,13 @@ namespace ValnoLia.Modules.Contract.Customer
             private DataColumn columnTitle;
             private DataColumn columnIsDefaultBillingAddress;
             private DataColumn columnIsDefaultShippingAddress;
+            private DataColumn columnAddress1;
+            private DataColumn columnAddress2;
+            private DataColumn columnCity;
+            private DataColumn columnState;
+            private DataColumn columnZip;
+            private DataColumn columnIsBillingAddress;
+            private DataColumn columnIsShippingAddress;
 
             public CustomerAddressesResponceDataTable()
             {
@@ -1475,6 +1482,41 @@ namespace ValnoLia.Modules.Contract.Customer
             public DataColumn IsDefaultShippingAddressColumn
             {
                 get { return columnIsDefaultShippingAddress; }
+            }
+
+            public DataColumn Address1Column
+            {
+                get { return columnAddress1; }
+            }
+
+            public DataColumn Address2Column
+            {
+                get { return columnAddress2; }
+            }
+
+            public DataColumn CityColumn
+            {
+                get { return columnCity; }
+            }
+
+            public DataColumn StateColumn
+            {
+                get { return columnState; }
+            }
+
+            public DataColumn ZipColumn
+            {
+                get { return columnZip; }
+            }
+
+            public DataColumn IsBillingAddressColumn
+            {
+                get { return columnIsBillingAddress; }
+            }
+
+            public DataColumn IsShippingAddressColumn
+            {
+                get { return columnIsShippingAddress; }
             }
 
             public int Count
@@ -1524,6 +1566,13 @@ namespace ValnoLia.Modules.Contract.Customer
 
             internal void InitVars()
             {
+                columnAddress1 = Columns["Address1"];
+                columnAddress2 = Columns["Address2"];
+                columnCity = Columns["City"];
+                columnState = Columns["State"];
+                columnZip = Columns["Zip"];
+                columnIsBillingAddress = Columns["IsBillingAddress"];
+                columnIsShippingAddress = Columns["IsShippingAddress"];
                 columnId = Columns["Id"];
                 columnTitle = Columns["Title"];
                 columnIsDefaultBillingAddress = Columns["IsDefaultBillingAddress"];
@@ -1540,6 +1589,20 @@ namespace ValnoLia.Modules.Contract.Customer
                 Columns.Add(columnIsDefaultBillingAddress);
                 columnIsDefaultShippingAddress = new DataColumn("IsDefaultShippingAddress", typeof(bool), null, MappingType.Element);
                 Columns.Add(columnIsDefaultShippingAddress);
+                columnAddress1 = new DataColumn("Address1", typeof(string), null, MappingType.Element);
+                Columns.Add(columnAddress1);
+                columnAddress2 = new DataColumn("Address2", typeof(string), null, MappingType.Element);
+                Columns.Add(columnAddress2);
+                columnCity = new DataColumn("City", typeof(string), null, MappingType.Element);
+                Columns.Add(columnCity);
+                columnState = new DataColumn("State", typeof(string), null, MappingType.Element);
+                Columns.Add(columnState);
+                columnZip = new DataColumn("Zip", typeof(string), null, MappingType.Element);
+                Columns.Add(columnZip);
+                columnIsBillingAddress = new DataColumn("IsBillingAddress", typeof(bool), null, MappingType.Element);
+                Columns.Add(columnIsBillingAddress);
+                columnIsShippingAddress = new DataColumn("IsShippingAddress", typeof(bool), null, MappingType.Element);
+                Columns.Add(columnIsShippingAddress);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -1666,6 +1729,153 @@ namespace ValnoLia.Modules.Contract.Customer
             public void SetIsDefaultShippingAddressNull()
             {
                 this[tableCustomerAddressesResponce.IsDefaultShippingAddressColumn] = Convert.DBNull;
+            }
+
+            public string Address1
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableCustomerAddressesResponce.Address1Column];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Address1' in table 'CustomerAddressesResponce' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableCustomerAddressesResponce.Address1Column] = value; }
+            }
+
+            public bool IsAddress1Null()
+            {
+                return this.IsNull(this.tableCustomerAddressesResponce.Address1Column);
+            }
+
+            public string Address2
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableCustomerAddressesResponce.Address2Column];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Address2' in table 'CustomerAddressesResponce' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableCustomerAddressesResponce.Address2Column] = value; }
+            }
+
+            public bool IsAddress2Null()
+            {
+                return this.IsNull(this.tableCustomerAddressesResponce.Address2Column);
+            }
+
+            public string City
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableCustomerAddressesResponce.CityColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'City' in table 'CustomerAddressesResponce' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableCustomerAddressesResponce.CityColumn] = value; }
+            }
+
+            public bool IsCityNull()
+            {
+                return this.IsNull(this.tableCustomerAddressesResponce.CityColumn);
+            }
+
+            public string State
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableCustomerAddressesResponce.StateColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'State' in table 'CustomerAddressesResponce' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableCustomerAddressesResponce.StateColumn] = value; }
+            }
+
+            public bool IsStateNull()
+            {
+                return this.IsNull(this.tableCustomerAddressesResponce.StateColumn);
+            }
+
+            public string Zip
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableCustomerAddressesResponce.ZipColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Zip' in table 'CustomerAddressesResponce' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableCustomerAddressesResponce.ZipColumn] = value; }
+            }
+
+            public bool IsZipNull()
+            {
+                return this.IsNull(this.tableCustomerAddressesResponce.ZipColumn);
+            }
+
+            public bool IsBillingAddress
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableCustomerAddressesResponce.IsBillingAddressColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'IsBillingAddress' in table 'CustomerAddressesResponce' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableCustomerAddressesResponce.IsBillingAddressColumn] = value; }
+            }
+
+            public bool IsIsBillingAddressNull()
+            {
+                return this.IsNull(this.tableCustomerAddressesResponce.IsBillingAddressColumn);
+            }
+
+            public bool IsShippingAddress
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableCustomerAddressesResponce.IsShippingAddressColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'IsShippingAddress' in table 'CustomerAddressesResponce' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableCustomerAddressesResponce.IsShippingAddressColumn] = value; }
+            }
+
+            public bool IsIsShippingAddressNull()
+            {
+                return this.IsNull(this.tableCustomerAddressesResponce.IsShippingAddressColumn);
             }
         }
     }
