@@ -152,7 +152,74 @@ namespace ValnoLia.Documents.Processes
         /// </summary>
         ReceiveBackPurchase = 66,
         ReceiveBackSales = 67,
-        ReplanishmentRequest = 68
+        ReplanishmentRequest = 68,
+        /// <summary>
+        /// Names the document report, the viewers and the finder's return filter give the steps
+        /// above: the purchase order's steps, the customer return, the adjustments, the return to
+        /// vendor's steps (its RMA reconciliation and the four reconciliation results: credit,
+        /// exchange, payment, repair), the count and the store transfer's steps.
+        /// </summary>
+        PurchaseApproval = Approving,
+        PurchaseReceiving = Receiving,
+        PurchaseBilling = Billing,
+        BillOfLanding = Billing,
+        Quote = QuoteFromVendor,
+        CustomerReturn = SaleReturn,
+        InventoryAdjustmentAdd = InvAdjustmentAdd,
+        InventoryAdjustmentRemove = InvAdjustmentSub,
+        RTV = ReturnToVendor,
+        ReturnToVendorRequest = ReturnRequest,
+        ReturnToVendorApproval = ReturnApproval,
+        ReturnToVendorShipping = ReturnShipping,
+        ReturnToVendorRMAShipping = RMAShipping,
+        ReturnToVendorRMAReceiving = ReturnReceive,
+        RSRReceiving = ReturnReceive,
+        ReturnToVendorShippingReconcil = RMAReconciliation,
+        ReturnCredit = RMACredit,
+        ReturnExchange = RMAExchange,
+        ReturnPayment = RMAPayment,
+        ReturnRepairment = RMARepair,
+        InventoryCount = InvCount,
+        SaleShipping = SaleShippment,
+        StoreTransferRequest = ST_Request,
+        StoreTransferApproval = ST_Approval,
+        StoreTransferShipment = ST_Shipping,
+        /// <summary>
+        /// Kinds no caller fixes a number for: the service return's steps (printed with the RTV
+        /// reconciliation layout), the RTV picking and receiving slips, the RTV viewer's shipping
+        /// kinds, the material adjustment and the franchisee invoice. They take the next free
+        /// numbers after the work center's own ids (EnumDocuments, up to 83).
+        /// </summary>
+        ServiceReturnRequest = 84,
+        ServiceReturnApproval = 85,
+        ServiceReturnShipping = 86,
+        ServiceReturnReceiving = 87,
+        RTVPickingSlip = 88,
+        ReturnToVendorRecievingSlip = 89,
+        Standart = 90,
+        Express = 91,
+        ExpressShipping = 92,
+        MaterialAdjustment = 93,
+        FranchiseeInvoice = 94,
+        /// <summary>
+        /// The draft chooser's types: the transfer receipt is the store transfer's receiving step;
+        /// the draft kinds (a receipt draft, a transfer draft and the drafts of a transfer's
+        /// dispatch and receipt) take the next free numbers after the document finder's kit and
+        /// stock types (DictionarySource.DocumentTypes, up to 102).
+        /// </summary>
+        TransferReceipt = ST_Receiving,
+        ReceiptDraft = 103,
+        TransferDraft = 104,
+        TransferDispatchDraft = 105,
+        TransferReceiptDraft = 106,
+        /// <summary>
+        /// The invoicing grid's kinds: a transfer document (it needs a receiver before lines are
+        /// added) and a return (its quantities are checked against the stock left). No caller
+        /// fixes their numbers; they take the next free ones after the work center's express
+        /// receiving (EnumDocTypeID.poXpress, 107).
+        /// </summary>
+        TransferDocument = 108,
+        Return = 109
     }
 }
 
@@ -178,6 +245,16 @@ namespace ValnoLia.Documents
         /// </summary>
         OnHold = 6,
         /// <summary>Other name of Voided.</summary>
-        Void = Voided
+        Void = Voided,
+        /// <summary>
+        /// The purchase order's statuses: Preview has the number WirelessDocumentStatus gives it,
+        /// a partly received order is partially closed; Approved and ConfirmedQtyAndWeight (the
+        /// vendor confirmed quantities and weights) take the next numbers after
+        /// WirelessDocumentStatus's.
+        /// </summary>
+        Preview = 7,
+        PartlyReceived = PartialClosed,
+        Approved = 11,
+        ConfirmedQtyAndWeight = 12
     }
 }
