@@ -9,14 +9,24 @@ namespace ValnoLia.Wireless.Toolkit
     /// <summary>
     /// A numeric up/down box for decimal amounts: the typed text is read into Value (null while
     /// the box is empty or not a number), the Up/Down keys and the mouse wheel step Value by
-    /// Increment, and Value is shown with FormatString once the box loses focus.
+    /// Increment, Value is kept between Minimum and Maximum, and Value is shown with
+    /// FormatString once the box loses focus.
     /// </summary>
     public class DecimalUpDownNew : TextBox
     {
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(
             "Value", typeof(decimal?), typeof(DecimalUpDownNew),
             new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
-                (d, e) => ((DecimalUpDownNew)d).OnValueChanged((decimal?)e.OldValue, (decimal?)e.NewValue)));
+                (d, e) => ((DecimalUpDownNew)d).OnValueChanged((decimal?)e.OldValue, (decimal?)e.NewValue),
+                (d, v) => ((DecimalUpDownNew)d).ClampValue((decimal?)v)));
+
+        public static readonly DependencyProperty MinimumProperty = DependencyProperty.Register(
+            "Minimum", typeof(decimal), typeof(DecimalUpDownNew),
+            new FrameworkPropertyMetadata(decimal.MinValue, (d, e) => d.CoerceValue(ValueProperty)));
+
+        public static readonly DependencyProperty MaximumProperty = DependencyProperty.Register(
+            "Maximum", typeof(decimal), typeof(DecimalUpDownNew),
+            new FrameworkPropertyMetadata(decimal.MaxValue, (d, e) => d.CoerceValue(ValueProperty)));
 
         public static readonly DependencyProperty FormatStringProperty = DependencyProperty.Register(
             "FormatString", typeof(string), typeof(DecimalUpDownNew),
@@ -54,6 +64,24 @@ namespace ValnoLia.Wireless.Toolkit
         {
             get { return (string)GetValue(FormatStringProperty); }
             set { SetValue(FormatStringProperty, value); }
+        }
+
+        /// <summary>
+        /// The least Value; a smaller Value is raised to it.
+        /// </summary>
+        public decimal Minimum
+        {
+            get { return (decimal)GetValue(MinimumProperty); }
+            set { SetValue(MinimumProperty, value); }
+        }
+
+        /// <summary>
+        /// The greatest Value; a greater Value is lowered to it.
+        /// </summary>
+        public decimal Maximum
+        {
+            get { return (decimal)GetValue(MaximumProperty); }
+            set { SetValue(MaximumProperty, value); }
         }
 
         /// <summary>
@@ -104,6 +132,20 @@ namespace ValnoLia.Wireless.Toolkit
             }
             Value = (Value ?? 0m) + delta;
             SelectAll();
+        }
+
+        /// <summary>
+        /// Keeps a value between Minimum and Maximum (null stays null).
+        /// </summary>
+        private object ClampValue(decimal? value)
+        {
+            if (!value.HasValue)
+                return null;
+            if (value.Value < Minimum)
+                return Minimum;
+            if (value.Value > Maximum)
+                return Maximum;
+            return value;
         }
 
         private void OnValueChanged(decimal? oldValue, decimal? newValue)

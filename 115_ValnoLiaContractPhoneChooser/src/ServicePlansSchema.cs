@@ -6,7 +6,7 @@ namespace ValnoLia.Contract.PhoneChooser
 {
     /// <summary>
     /// The service plans a carrier allows, with the contract terms and contract types to choose
-    /// from (IPhoneChooserService.GetAllowServicePlan).
+    /// from, and the options a plan can take (IPhoneChooserService.GetAllowServicePlan).
     /// </summary>
     [Serializable]
     [System.ComponentModel.DesignerCategory("code")]
@@ -15,6 +15,7 @@ namespace ValnoLia.Contract.PhoneChooser
         private ServicePlansDataTable tableServicePlans;
         private ContractTermsDataTable tableContractTerms;
         private ContractTypesDataTable tableContractTypes;
+        private PlanOptionsDataTable tablePlanOptions;
 
         public ServicePlansSchema()
         {
@@ -45,6 +46,11 @@ namespace ValnoLia.Contract.PhoneChooser
             get { return tableContractTypes; }
         }
 
+        public PlanOptionsDataTable PlanOptions
+        {
+            get { return tablePlanOptions; }
+        }
+
         public override DataSet Clone()
         {
             ServicePlansSchema clone = (ServicePlansSchema)base.Clone();
@@ -69,6 +75,11 @@ namespace ValnoLia.Contract.PhoneChooser
             {
                 tableContractTypes.InitVars();
             }
+            tablePlanOptions = (PlanOptionsDataTable)Tables["PlanOptions"];
+            if (tablePlanOptions != null)
+            {
+                tablePlanOptions.InitVars();
+            }
         }
 
         private void InitClass()
@@ -81,6 +92,8 @@ namespace ValnoLia.Contract.PhoneChooser
             Tables.Add(tableContractTerms);
             tableContractTypes = new ContractTypesDataTable();
             Tables.Add(tableContractTypes);
+            tablePlanOptions = new PlanOptionsDataTable();
+            Tables.Add(tablePlanOptions);
         }
 
         /// <summary>The "ServicePlans" table: a service plan of the carrier.</summary>
@@ -536,6 +549,178 @@ namespace ValnoLia.Contract.PhoneChooser
             public bool IsNameNull()
             {
                 return IsNull(tableContractTypes.NameColumn);
+            }
+        }
+
+        /// <summary>The "PlanOptions" table: an option a service plan of the carrier can take.</summary>
+        [Serializable]
+        public partial class PlanOptionsDataTable : TypedTableBase<PlanOptionsRow>
+        {
+            private DataColumn columnID;
+            private DataColumn columnShortName;
+            private DataColumn columnMonthlyFee;
+
+            public PlanOptionsDataTable()
+            {
+                TableName = "PlanOptions";
+                BeginInit();
+                InitClass();
+                EndInit();
+            }
+
+            protected PlanOptionsDataTable(SerializationInfo info, StreamingContext context)
+                : base(info, context)
+            {
+                InitVars();
+            }
+
+            public DataColumn IDColumn
+            {
+                get { return columnID; }
+            }
+
+            public DataColumn ShortNameColumn
+            {
+                get { return columnShortName; }
+            }
+
+            public DataColumn MonthlyFeeColumn
+            {
+                get { return columnMonthlyFee; }
+            }
+
+            public int Count
+            {
+                get { return Rows.Count; }
+            }
+
+            public PlanOptionsRow this[int index]
+            {
+                get { return (PlanOptionsRow)Rows[index]; }
+            }
+
+            public PlanOptionsRow NewPlanOptionsRow()
+            {
+                return (PlanOptionsRow)NewRow();
+            }
+
+            public void AddPlanOptionsRow(PlanOptionsRow row)
+            {
+                Rows.Add(row);
+            }
+
+            public override DataTable Clone()
+            {
+                PlanOptionsDataTable clone = (PlanOptionsDataTable)base.Clone();
+                clone.InitVars();
+                return clone;
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new PlanOptionsDataTable();
+            }
+
+            internal void InitVars()
+            {
+                columnID = Columns["ID"];
+                columnShortName = Columns["ShortName"];
+                columnMonthlyFee = Columns["MonthlyFee"];
+            }
+
+            private void InitClass()
+            {
+                columnID = new DataColumn("ID", typeof(int), null, MappingType.Element);
+                Columns.Add(columnID);
+                columnShortName = new DataColumn("ShortName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnShortName);
+                columnMonthlyFee = new DataColumn("MonthlyFee", typeof(decimal), null, MappingType.Element);
+                Columns.Add(columnMonthlyFee);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new PlanOptionsRow(builder);
+            }
+
+            protected override Type GetRowType()
+            {
+                return typeof(PlanOptionsRow);
+            }
+        }
+
+        /// <summary>A row of the "PlanOptions" table.</summary>
+        public partial class PlanOptionsRow : DataRow
+        {
+            private readonly PlanOptionsDataTable tablePlanOptions;
+
+            internal PlanOptionsRow(DataRowBuilder builder)
+                : base(builder)
+            {
+                tablePlanOptions = (PlanOptionsDataTable)Table;
+            }
+
+            public int ID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[tablePlanOptions.IDColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ID' in table 'PlanOptions' is DBNull.", e);
+                    }
+                }
+                set { this[tablePlanOptions.IDColumn] = value; }
+            }
+
+            public bool IsIDNull()
+            {
+                return IsNull(tablePlanOptions.IDColumn);
+            }
+
+            public string ShortName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[tablePlanOptions.ShortNameColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'ShortName' in table 'PlanOptions' is DBNull.", e);
+                    }
+                }
+                set { this[tablePlanOptions.ShortNameColumn] = value; }
+            }
+
+            public bool IsShortNameNull()
+            {
+                return IsNull(tablePlanOptions.ShortNameColumn);
+            }
+
+            public decimal MonthlyFee
+            {
+                get
+                {
+                    try
+                    {
+                        return (decimal)this[tablePlanOptions.MonthlyFeeColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'MonthlyFee' in table 'PlanOptions' is DBNull.", e);
+                    }
+                }
+                set { this[tablePlanOptions.MonthlyFeeColumn] = value; }
+            }
+
+            public bool IsMonthlyFeeNull()
+            {
+                return IsNull(tablePlanOptions.MonthlyFeeColumn);
             }
         }
     }
