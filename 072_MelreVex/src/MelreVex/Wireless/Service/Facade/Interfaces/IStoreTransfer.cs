@@ -32,5 +32,12 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
         /// </summary>
         [OperationContract]
         bool CanDeleteSrialIN(int serialStockId);
+
+        /// <summary>
+        /// The shipping services of every shipper, which the return to vendor screen offers for the
+        /// chosen shipper.
+        /// </summary>
+        [OperationContract]
+        System.Collections.Generic.List<global::Service.Facade.Interfaces.Contracts.ShipperTypes> GetShipperServiceTypeList();
     }
 }
