@@ -59,6 +59,10 @@ namespace Enterprise.Tests.Start
             {
                 var typeName = (string)action.Attribute("type");
                 var method = (string)action.Attribute("method");
+                if (typeName == null)
+                {
+                    continue;
+                }
                 var type = enterprise.GetType(typeName, false, true);
                 if (type != null)
                 {
