@@ -53,6 +53,26 @@ namespace Business.Entities.Product
 		eIpAdvanceRechargeable = 108,
 		eAdvanceRechargeable = 109,
 		eIPhoneTransfer = 110,
-		eCommission = 111
+		eCommission = 111,
+		Receipt = 23,
+		SpecialOrder = 24,
+		LimitedTimeOffer = 25,
+		StandingOrder = 26,
+		SpecialDepositOrder = 27,
+		FutureOrder = 28,
+		NewSale = 29,
+		Upgrade = 30,
+		Delivery = 31,
+		ActivationFailed = 32,
+		RebateEligible = 33,
+		InKit = 34,
+		IsObsolete = 35,
+		ActivationEnabled = 36,
+		ReturnMerchandise = 37,
+		JobItem = 38,
+		DateRestricted = 39,
+		DigitalPlanEligible = 40,
+		PlanRestricted = 41,
+		DualPlanEligible = 42
 	}
 }
