@@ -1709,9 +1709,7 @@ namespace ValnoLia.Client.Launcher
             statusBar.Panels["pnlDataTransfer"].Control = _animbar;
             statusBar.Panels["pnlDataTransfer"].Style = PanelStyle.Control;
             statusBar.Panels["pnlDataTransfer"].Visible = true;
-            // The pnlVersion key must match the Version panel's key, or this lookup finds no
-            // panel.
-            statusBar.Panels["pnlVersion"].Text = string.Format("V. {0}", Config.VersionRelease);
+            statusBar.Panels[StatusPanelName.Version.ToString()].Text = string.Format("V. {0}", Config.VersionRelease);
 
             RequestQuery.Global.LengthChanged += Global_LengthChanged;
             WirelessSystemDomain.CurrentWirelessDomain.SessionManager.OnBeforeRemoteCall += SessionManager_OnBeforeRemoteCall;
