@@ -54,7 +54,17 @@ namespace ValnoLia.Client.BinRuleManager
 
             Rectangle rect = element.Rect;
             selector.Bounds = rect;
-            selector.Value = e.Cell.Value;
+            // The cell is not active yet, so presetting the current value must not reach
+            // uce_SelectionChanged, which writes the choice into the grid's active cell.
+            selector.SelectionChanged -= uce_SelectionChanged;
+            try
+            {
+                selector.Value = e.Cell.Value;
+            }
+            finally
+            {
+                selector.SelectionChanged += uce_SelectionChanged;
+            }
             selector.Show();
             selector.BringToFront();
             selector.Focus();
