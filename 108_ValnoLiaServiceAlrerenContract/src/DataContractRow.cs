@@ -64,10 +64,10 @@ namespace ValnoLia.Service.Alreren.Contract
     {
         public PaymentType paymentType = PaymentType.Unknown;
         /// <summary>
-        /// ArrayList is untyped, so a serializer must be told which element types to expect; this
-        /// holds payment entries the caller has to cast.
+        /// The payments of a Sale response, each one a line (and an optional fee line) on the
+        /// register.
         /// </summary>
-        public System.Collections.ArrayList payments = new System.Collections.ArrayList();
+        public System.Collections.Generic.List<QpaymentMessage> payments = new System.Collections.Generic.List<QpaymentMessage>();
         public QpaymentCancellationMessage paymentCancellation;
         public int AlrerenProductID = -1;
     }

@@ -11,7 +11,16 @@ namespace ValnoLia.Service.Alreren.Contract
         /// </summary>
         Unknown = -1,
         Payment = 0,
-        PaymentCancellation = 1
+        PaymentCancellation = 1,
+        /// <summary>
+        /// The register's name for <see cref="Payment"/>: the response carries payments to sell.
+        /// </summary>
+        Sale = Payment,
+        /// <summary>
+        /// The register's name for <see cref="PaymentCancellation"/>: the response carries a
+        /// cancelled payment to take back as a return.
+        /// </summary>
+        ReturnGoods = PaymentCancellation
     }
 
     [Serializable]
@@ -19,6 +28,11 @@ namespace ValnoLia.Service.Alreren.Contract
     {
         Unknown = -1,
         Fixed = 0,
-        Percent = 1
+        Percent = 1,
+        /// <summary>
+        /// The payment carries a fee that goes on the register as its own line (feePrice,
+        /// feeMinPrice, feeCost); 2 is the next free number, no caller fixes it.
+        /// </summary>
+        Ta = 2
     }
 }

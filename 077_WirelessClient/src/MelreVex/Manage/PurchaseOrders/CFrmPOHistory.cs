@@ -15,6 +15,7 @@ using MelreVex.Wireless.Client;
 using WirelessClient.CommonLibrary.Permissions;
 using MelreVex.Business;
 using MelreVex.Wireless.Business.Sales;
+using MelreVex.Business.Entities.PurchaseOrder;
 #endregion
 namespace MelreVex.Manage.PurchaseOrders
 {
