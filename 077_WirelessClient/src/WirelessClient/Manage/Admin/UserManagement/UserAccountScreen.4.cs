@@ -290,7 +290,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
                 try
                 {
                     serviceMessage = TransportFacade.Save(serviceMessage);
-                    var savedUser = (User)serviceMessage.GetValue("AddUser")[0];
+                    var savedUser = (User)((FLCollection)serviceMessage.GetValue("AddUser"))[0];
                     // The password is reset only after "AddUser" returns. The login name has to
                     // exist on the server before a password can be attached to it.
                     var updatePassword = identityService.ServiceOperation(svc => svc.ResetPassword(txtPassword.Text, txtUserLogin.Text));

@@ -222,7 +222,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
             SetupHomeStoresCombo();
             SetLanguageCombo();
             SetEnrolledFingers();
-            UltraComboBoxHelper.FillCombo(viewSaleCommissionProfile, SaleCommissionProfiler.GetAll(), ValueListHelper.AdditionalElementType.Empty);
+            UltraComboBoxHelper.FillCombo(viewSaleCommissionProfile, SaleCommissionProfiler.GetAll(), ValueListHelper.AdditionalElementType.Null);
             FillAvailableStores(listLocations, "");
             resetFields();
 
@@ -435,7 +435,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
             txtFullName.Text = Convert.ToString(selectedUser.Cells["fullname"].Value);
             txtUserRole.Text = Convert.ToString(selectedUser.Cells["role"].Value);
             chbActive.Checked = Convert.ToBoolean(selectedUser.Cells["Active"].Value);
-            UltraComboBoxHelper.FillCombo(viewSaleCommissionProfile, SaleCommissionProfiler.GetAll(), ValueListHelper.AdditionalElementType.Empty);
+            UltraComboBoxHelper.FillCombo(viewSaleCommissionProfile, SaleCommissionProfiler.GetAll(), ValueListHelper.AdditionalElementType.Null);
             UltraComboBoxHelper.SetCombo(viewSaleCommissionProfile, selectedUser.Cells["SaleCommissionProfileID"].Value, "Identity");
             // A direct cast from the cell value assumes non-null ints. Any value other than 1 is
             // treated as part time.
