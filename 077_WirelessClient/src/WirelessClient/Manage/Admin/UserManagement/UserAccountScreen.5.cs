@@ -118,21 +118,21 @@ namespace WirelessClient.Manage.Admin.UserManagement
 
         /// <summary>
         /// Sends the request now and returns its table, or null when the call or its answer
-        /// failed (the failure is shown by TryResponse).
+        /// failed (a failed answer is shown by TryResponse, a failed call is logged).
         /// </summary>
         private DataTable ExecuteForTable(RequestMessage request, string tableName)
         {
             request.addReturnTable(tableName);
-            string response = TransportFacade.CallSendToServer(request.ToString(), null);
-            if (!TryResponse(response))
-            {
-                return null;
-            }
             try
             {
+                string response = TransportFacade.CallSendToServer(request.ToString(), null);
+                if (!TryResponse(response))
+                {
+                    return null;
+                }
                 ResponseMessage output = ResponseMessage.RestoreObject(response);
                 DataSet ds = new DataSet();
-                ds.ReadXml(new StringReader(output.Data), XmlReadMode.ReadSchema);
+                ds.ReadXml(new StringReader(output.Data));
                 return ds.Tables.Contains(tableName) ? ds.Tables[tableName] : null;
             }
             catch (Exception ex)
@@ -407,7 +407,10 @@ namespace WirelessClient.Manage.Admin.UserManagement
                 HashSet<string> granted = new HashSet<string>(
                     (CUPProperties.ModifyingExtServUserAvailablePermission ?? string.Empty).Split(',')
                         .Select(code => code.Trim()).Where(code => code.Length > 0));
-                permissions.Columns.Add(PERMISSION_SELECTED_COLUMN, typeof(bool)).SetOrdinal(0);
+                if (!permissions.Columns.Contains(PERMISSION_SELECTED_COLUMN))
+                {
+                    permissions.Columns.Add(PERMISSION_SELECTED_COLUMN, typeof(bool)).SetOrdinal(0);
+                }
                 foreach (DataRow permission in permissions.Rows)
                 {
                     permission[PERMISSION_SELECTED_COLUMN] = granted.Contains(Convert.ToString(permission["Code"]));
@@ -415,7 +418,10 @@ namespace WirelessClient.Manage.Admin.UserManagement
                 permissions.AcceptChanges();
                 CUPPermissions = new DataView(permissions, null, "Name", DataViewRowState.CurrentRows);
                 dgvPermissions.DataSource = CUPPermissions;
-                dgvPermissions.Columns["Code"].Visible = false;
+                if (dgvPermissions.Columns.Contains("Code"))
+                {
+                    dgvPermissions.Columns["Code"].Visible = false;
+                }
             }
             _istosavecelluphone = false;
         }
