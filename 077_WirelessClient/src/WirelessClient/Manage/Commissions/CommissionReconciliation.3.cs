@@ -749,5 +749,452 @@ namespace WirelessClient.Manage.Commissions
 			this._ugCommissions.DisplayLayout.Bands[0].Columns["StoreID"].ValueList = this._ugCommissions.DisplayLayout.ValueLists[0];
 		}
 		#endregion
+
+		#region Fields
+		// Whether the additional parameters (store, carrier, status, dealer code, commission item)
+		// are hidden; the panel's own Visible also reads false while the form is not shown yet.
+		private bool _addFilterHidden = false;
+		// Whether the whole search box is hidden by "Hide report parameters".
+		private bool _reportParametersHidden = false;
+		// The statement data whose matches were last saved permanently; a new match reads a new
+		// DataSet, so the save is pending again.
+		private DataSet _savedData = null;
+		#endregion
+
+		#region Filters
+		/// <summary>
+		/// Hides or shows the additional parameters panel; the search box shrinks or grows by the
+		/// panel's height and the link label names the next action.
+		/// </summary>
+		private bool AddFilterHidden
+		{
+			get
+			{
+				return _addFilterHidden;
+			}
+			set
+			{
+				if (_addFilterHidden == value)
+					return;
+				_addFilterHidden = value;
+
+				this.panelAdditionalParameters.Visible = !value;
+				if (value)
+					this.gbxSearch.Height -= this.panelAdditionalParameters.Height;
+				else
+					this.gbxSearch.Height += this.panelAdditionalParameters.Height;
+				this.lbl_AddParam.Text = value ? "Show additional parameters" : "Hide additional parameters";
+			}
+		}
+
+		/// <summary>False for "&lt;All Available&gt;": the search is then not limited to one store.</summary>
+		private bool IsStoreSelected
+		{
+			get { return IsObjectSelected(this.viewStores, typeof(LocalStore)); }
+		}
+
+		/// <summary>Valid only when IsStoreSelected is true.</summary>
+		private LocalStore SelectedStore
+		{
+			get { return (LocalStore)this.viewStores.SelectedItem.DataValue; }
+		}
+
+		private bool IsCarrierSelect
+		{
+			get { return IsObjectSelected(this.viewCarriers, typeof(Carrier)); }
+		}
+
+		/// <summary>Valid only when IsCarrierSelect is true.</summary>
+		private Carrier SelectedCarrier
+		{
+			get { return (Carrier)this.viewCarriers.SelectedItem.DataValue; }
+		}
+
+		private bool IsCommissionItemSelected
+		{
+			get { return IsObjectSelected(this.viewCommissionItem, typeof(CommissionItem)); }
+		}
+
+		/// <summary>Valid only when IsCommissionItemSelected is true.</summary>
+		private CommissionItem SelectedCommissionItem
+		{
+			get { return (CommissionItem)this.viewCommissionItem.SelectedItem.DataValue; }
+		}
+
+		private bool IsCarrierDealerCodeSelected
+		{
+			get { return IsObjectSelected(this.viewDealerCode, typeof(CarrierDealerCode)); }
+		}
+
+		/// <summary>Valid only when IsCarrierDealerCodeSelected is true.</summary>
+		private CarrierDealerCode SelectedCarrierDealerCode
+		{
+			get { return (CarrierDealerCode)this.viewDealerCode.SelectedItem.DataValue; }
+		}
+
+		private bool IsCommissionReceivingStatusSelected
+		{
+			get { return IsObjectSelected(this.viewStatus, typeof(CommissionReceivedStatus)); }
+		}
+
+		/// <summary>Valid only when IsCommissionReceivingStatusSelected is true.</summary>
+		private ReceivingStatusFilter SelectedCommissionReceivingStatus
+		{
+			get { return new ReceivingStatusFilter((CommissionReceivedStatus)this.viewStatus.SelectedItem.DataValue); }
+		}
+
+		/// <summary>
+		/// The receiving status of the status combo as the commission search takes it
+		/// (GetCommissionInputMsg.CommissionReceived): 1 received, 2 not received; 0, the
+		/// message's default, is left for "any status".
+		/// </summary>
+		private sealed class ReceivingStatusFilter
+		{
+			public const int Received = 1;
+			public const int NotReceived = 2;
+
+			private readonly CommissionReceivedStatus _status;
+
+			public ReceivingStatusFilter(CommissionReceivedStatus status)
+			{
+				_status = status;
+			}
+
+			/// <summary>The status chosen in the combo ("Received" or "Not Received").</summary>
+			public CommissionReceivedStatus Status
+			{
+				get { return _status; }
+			}
+
+			public int Identity
+			{
+				get { return string.Equals(_status.Identity, "Received", StringComparison.OrdinalIgnoreCase) ? Received : NotReceived; }
+			}
+		}
+
+		/// <summary>
+		/// True when the combo holds an item of the given type; the "all" entry and no selection
+		/// are false.
+		/// </summary>
+		private static bool IsObjectSelected(Infragistics.Win.UltraWinEditors.UltraComboEditor combo, Type itemType)
+		{
+			if (UltraComboBoxHelper.IsAllSelected(combo) || combo.SelectedItem.DataValue == null)
+				return false;
+			return itemType.IsInstanceOfType(combo.SelectedItem.DataValue);
+		}
+
+		/// <summary>
+		/// The dealer codes follow the carrier: the active codes of the chosen carrier, or every
+		/// code for all carriers.
+		/// </summary>
+		private void viewCarriers_SelectionChanged(object sender, EventArgs e)
+		{
+			if (IsCarrierSelect)
+				UltraComboBoxHelper.FillCombo(this.viewDealerCode, SelectedCarrier.DealerCodes.AllActive, ValueListHelper.AdditionalElementType.All);
+			else
+				UltraComboBoxHelper.FillCombo(this.viewDealerCode, CarrierDealerCodeDictionary.All, ValueListHelper.AdditionalElementType.All);
+		}
+
+		/// <summary>"Hide/Show additional parameters".</summary>
+		private void label2_Click(object sender, EventArgs e)
+		{
+			this.AddFilterHidden = !this.AddFilterHidden;
+		}
+
+		/// <summary>"Hide/Show report parameters": hides the whole search box, leaving the grids more room.</summary>
+		private void lblHideCustomer_Click(object sender, EventArgs e)
+		{
+			_reportParametersHidden = !_reportParametersHidden;
+			this.gbxSearch.Visible = !_reportParametersHidden;
+			this._lblHideCustomer.Text = _reportParametersHidden ? "Show report parameters" : "Hide report parameters";
+		}
+		#endregion
+
+		#region Excel export
+		/// <summary>
+		/// Called by the export chooser: "1" exports the commissions grid, "2" the unmatched
+		/// statement lines (whose export columns the unmatched grid's layout builds).
+		/// </summary>
+		public void GetExcelDataType(string strExcelDataType)
+		{
+			try
+			{
+				if (strExcelDataType == CommissionExcelExport.MatchedDataType)
+				{
+					if (dataset.vw_acActivationCommissions.Rows.Count == 0)
+					{
+						MessageBox.Show(ResManager.GetString(ResourceMessage.NoRecordsFound), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+						return;
+					}
+					excelHelper.Table = dataset.vw_acActivationCommissions;
+					excelHelper.Export();
+				}
+				else if (strExcelDataType == CommissionExcelExport.UnmatchedDataType)
+				{
+					if (_data == null || _data.Tables.Count == 0 || _data.Tables[0].Rows.Count == 0)
+					{
+						MessageBox.Show(ResManager.GetString(ResourceMessage.NoRecordsFound), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+						return;
+					}
+					excelHelper_UnMatched.Table = _data.Tables[0];
+					excelHelper_UnMatched.Export();
+				}
+			}
+			catch (Exception ex)
+			{
+				ApplicationClient.WriteExceptionToLog(ex);
+				MessageBox.Show(ex.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		/// <summary>
+		/// The Store column is written as the store's nickname, looked up by StoreID in the stores
+		/// view the export button prepares; a row without a known store keeps the column's formula.
+		/// </summary>
+		private void excelHelper_FormatCell(object sender, ExcelHelper.CellFormatEventArgs e)
+		{
+			if (e.Column.ColumnName == "Store")
+			{
+				if (this.dvStores == null || !e.CurrentRow.Table.Columns.Contains("StoreID") || e.CurrentRow["StoreID"] == System.DBNull.Value)
+				{
+					e.Cancel = false;
+					return;
+				}
+
+				int index = this.dvStores.Find(e.CurrentRow["StoreID"]);
+				if (index < 0)
+				{
+					e.Cancel = false;
+					return;
+				}
+
+				e.Cell.Value2 = this.dvStores[index]["Nick"];
+				e.Cancel = true;
+			}
+		}
+		#endregion
+
+		#region Permanent save
+		/// <summary>
+		/// Saves the statement amounts of every matched commission row as received commission
+		/// payments (one payment per commission type with an amount), after the user confirms.
+		/// The same match is saved only once.
+		/// </summary>
+		private void PreparePermanentSave()
+		{
+			if (this.SelectedTemplate == null || _data == null || _ugCommissions.Rows.Count == 0)
+			{
+				MessageBox.Show(ResManager.GetString(ResourceMessage.NoRecordsFound), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			if (_savedData == _data)
+			{
+				MessageBox.Show(ResManager.GetString(ResourceMessage.CommissionSaved), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+
+			System.Collections.ArrayList payments = new System.Collections.ArrayList();
+			foreach (UltraGridRow row in _ugCommissions.Rows)
+			{
+				if (!IsMatchedRow(row))
+					continue;
+
+				foreach (ReconciliationTemplateCommissionType commission in this.SelectedTemplate.CommissionTypesSettings)
+				{
+					if (commission.CollNumber == string.Empty)
+						continue;
+					string columnName = commission.Commission.Identity == CommissionTypeDictionary.Other.Identity
+						? string.Format("xl{0}{1}", commission.Commission.Name, commission.Identity)
+						: string.Format("xl{0}", commission.Commission.Name);
+					if (!row.Cells.Exists(columnName))
+						continue;
+
+					decimal amount = ParseAmount(row.Cells[columnName].Value);
+					if (amount != 0m)
+						payments.Add(new object[] { row, commission, amount });
+				}
+			}
+
+			iPermanentSaveDataCount = payments.Count;
+			if (iPermanentSaveDataCount == 0)
+			{
+				MessageBox.Show(ResManager.GetString(ResourceMessage.NoRecordsFound), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+
+			if (MessageBox.Show(this, ResManager.GetString(ResourceMessage.ConfirmSaveChanging), ResManager.DefaultMessageCaption,
+				MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
+				return;
+
+			this.LockWindow();
+			try
+			{
+				DateTime paymentDate = DateTime.Now;
+				foreach (object[] payment in payments)
+				{
+					UltraGridRow row = (UltraGridRow)payment[0];
+					ReconciliationTemplateCommissionType commission = (ReconciliationTemplateCommissionType)payment[1];
+					object planOptionID = row.Cells.Exists("PlanOptionID") ? row.Cells["PlanOptionID"].Value : null;
+
+					ServicePlanManager.Instance.AddPaymentCommission(
+						Convert.ToInt32(row.Cells["ReferenceID"].Value),
+						Convert.ToInt32(row.Cells["RecordType"].Value),
+						commission.Commission.Identity,
+						(decimal)payment[2],
+						paymentDate,
+						Convert.ToString(row.Cells["xlNote"].Value),
+						planOptionID,
+						0);
+				}
+
+				_savedData = _data;
+				this.ultraToolbarsManager1.Tools["toolbarPermanentlySave"].SharedProps.Enabled = false;
+				this.SetUnLockWindow();
+				MessageBox.Show(ResManager.GetString(ResourceMessage.CommissionSaved), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
+			catch (Exception ex)
+			{
+				this.SetUnLockWindow();
+				ApplicationClient.WriteExceptionToLog(ex);
+				MessageBox.Show(ex.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		/// <summary>A row took a statement line when matching coloured it with a state other than unmatched.</summary>
+		private bool IsMatchedRow(UltraGridRow row)
+		{
+			System.Drawing.Color color = row.Appearance.BackColor;
+			return color != System.Drawing.Color.Empty && color != System.Drawing.Color.White && color != UG_COLOR_ROW_UNMATCHED;
+		}
+
+		/// <summary>An "xl" amount cell as a number; empty or unreadable counts as 0.</summary>
+		private static decimal ParseAmount(object value)
+		{
+			if (value == null || value == DBNull.Value)
+				return 0m;
+			decimal amount;
+			string text = Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture).Trim();
+			if (decimal.TryParse(text, System.Globalization.NumberStyles.Currency, System.Globalization.CultureInfo.CurrentCulture, out amount)
+				|| decimal.TryParse(text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out amount))
+				return amount;
+			return 0m;
+		}
+
+		/// <summary>Ends the busy state of the screen after a failed or finished operation.</summary>
+		public void SetUnLockWindow()
+		{
+			this.UnlockWindow();
+			this.Cursor = Cursors.Default;
+		}
+
+		/// <summary>
+		/// Matches not yet saved permanently are lost on close, so the user confirms first.
+		/// </summary>
+		private void CommissionReconciliation_Closing(object sender, CancelEventArgs e)
+		{
+			if (_data != null && _savedData != _data && _ugCommissions.Rows.Count > 0
+				&& this.ultraToolbarsManager1.Tools["toolbarPermanentlySave"].SharedProps.Enabled)
+			{
+				if (MessageBox.Show(this, ResManager.GetString(ResourceMessage.ChangesAreNotSaved), ResManager.DefaultMessageCaption,
+					MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.OK)
+				{
+					e.Cancel = true;
+					return;
+				}
+			}
+
+			if (scrFind != null && !scrFind.IsDisposed)
+				scrFind.Close();
+		}
+		#endregion
+
+		#region Grids and menu
+		/// <summary>
+		/// A column filter changed the rows shown: the filtered count is kept and shown in place of
+		/// the total.
+		/// </summary>
+		private void _ugCommissions_AfterRowFilterChanged(object sender, AfterRowFilterChangedEventArgs e)
+		{
+			_iFilterMatchCount = _ugCommissions.Rows.FilteredInRowCount;
+			this._rbtnShowAll.Text = "Total Records (" + _iFilterMatchCount.ToString() + " of " + _iMatchCount.ToString() + ")";
+		}
+
+		/// <summary>
+		/// Right-click selects the row under the pointer, so the menu works on that row.
+		/// </summary>
+		private void _ugCommissions_MouseDown(object sender, MouseEventArgs e)
+		{
+			if (e.Button != MouseButtons.Right)
+				return;
+			UltraGridRow row = WirelessClient.CommonLibrary.UIHelperFunctions.GetClickedRow(_ugCommissions);
+			if (row != null)
+			{
+				row.Activate();
+				row.Selected = true;
+			}
+		}
+
+		/// <summary>
+		/// Statement lines leave the unmatched grid only by matching, which deletes them in code;
+		/// the grid's delete prompt is not shown for that.
+		/// </summary>
+		private void _ugCommissionsUnmatched_BeforeRowsDeleted(object sender, BeforeRowsDeletedEventArgs e)
+		{
+			e.DisplayPromptMsg = false;
+		}
+
+		/// <summary>The commission history of the active row's activation line.</summary>
+		private void cmnuItemActivationHistory_Click(object sender, EventArgs e)
+		{
+			UltraGridRow row = GetMenuRow();
+			if (row == null)
+				return;
+
+			ActivationCommissionHistoryScreen historyScreen = new ActivationCommissionHistoryScreen(applicationClient, Convert.ToInt64(row.Cells["lineNumber"].Value));
+			historyScreen.Show();
+		}
+
+		/// <summary>
+		/// Opens the accounts screen looking up the active row's cell phone number, where the
+		/// activation is shown with its customer.
+		/// </summary>
+		private void cmnuItemActivation_Click(object sender, EventArgs e)
+		{
+			UltraGridRow row = GetMenuRow();
+			if (row == null)
+				return;
+
+			ISearchPage page = TaskManager.Instance.CallSearchTask("WirelessClient.Manage.Accounts.AccountsManager", "ClientLibrary");
+			if (page == null)
+				return;
+			System.Collections.Hashtable filters = new System.Collections.Hashtable();
+			filters["LookUp"] = Convert.ToString(row.Cells["CellPhoneNumber"].Value);
+			page.SetFilters(filters);
+			((Form)page).MdiParent = ApplicationClient.Instance;
+			((Form)page).Show();
+		}
+
+		/// <summary>The find box searching the commissions grid.</summary>
+		private void cmnuItemSearchInTable_Click(object sender, EventArgs e)
+		{
+			if (scrFind == null || scrFind.IsDisposed)
+				scrFind = new WirelessClient.CommonLibrary.FindBox();
+			scrFind.dataGrid = _ugCommissions;
+			scrFind.Show();
+			scrFind.Activate();
+		}
+
+		/// <summary>The active commissions row; a message asks for one when none is active.</summary>
+		private UltraGridRow GetMenuRow()
+		{
+			UltraGridRow row = _ugCommissions.ActiveRow;
+			if (row == null)
+			{
+				MessageBox.Show(ResManager.GetString(ResourceMessage.MsgListNeedItemSelection), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return null;
+			}
+			return row;
+		}
+		#endregion
 	}
 }
