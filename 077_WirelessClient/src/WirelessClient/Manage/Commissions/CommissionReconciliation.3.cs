@@ -759,6 +759,10 @@ namespace WirelessClient.Manage.Commissions
 		// The statement data whose matches were last saved permanently; a new match reads a new
 		// DataSet, so the save is pending again.
 		private DataSet _savedData = null;
+		// The payments already saved from the statement data _savedPaymentsOf (ReferenceID and
+		// template column), so a save repeated after a failure does not add one twice.
+		private System.Collections.Generic.HashSet<string> _savedPaymentKeys = new System.Collections.Generic.HashSet<string>();
+		private DataSet _savedPaymentsOf = null;
 		#endregion
 
 		#region Filters
@@ -993,6 +997,12 @@ namespace WirelessClient.Manage.Commissions
 				return;
 			}
 
+			if (_savedPaymentsOf != _data)
+			{
+				_savedPaymentKeys.Clear();
+				_savedPaymentsOf = _data;
+			}
+
 			System.Collections.ArrayList payments = new System.Collections.ArrayList();
 			foreach (UltraGridRow row in _ugCommissions.Rows)
 			{
@@ -1010,7 +1020,7 @@ namespace WirelessClient.Manage.Commissions
 						continue;
 
 					decimal amount = ParseAmount(row.Cells[columnName].Value);
-					if (amount != 0m)
+					if (amount != 0m && !_savedPaymentKeys.Contains(GetPaymentKey(row, commission)))
 						payments.Add(new object[] { row, commission, amount });
 				}
 			}
@@ -1045,6 +1055,7 @@ namespace WirelessClient.Manage.Commissions
 						Convert.ToString(row.Cells["xlNote"].Value),
 						planOptionID,
 						0);
+					_savedPaymentKeys.Add(GetPaymentKey(row, commission));
 				}
 
 				_savedData = _data;
@@ -1058,6 +1069,11 @@ namespace WirelessClient.Manage.Commissions
 				ApplicationClient.WriteExceptionToLog(ex);
 				MessageBox.Show(ex.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
+		}
+
+		private static string GetPaymentKey(UltraGridRow row, ReconciliationTemplateCommissionType commission)
+		{
+			return string.Format("{0}|{1}", row.Cells["ReferenceID"].Value, commission.Identity);
 		}
 
 		/// <summary>A row took a statement line when matching coloured it with a state other than unmatched.</summary>
