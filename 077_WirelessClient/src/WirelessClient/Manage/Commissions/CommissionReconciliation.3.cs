@@ -1180,14 +1180,14 @@ namespace WirelessClient.Manage.Commissions
 			if (row == null)
 				return;
 
+			// The task manager opens the accounts screen itself (when the user may see it).
 			ISearchPage page = TaskManager.Instance.CallSearchTask("WirelessClient.Manage.Accounts.AccountsManager", "ClientLibrary");
-			if (page == null)
+			if (page == null || ((Form)page).IsDisposed)
 				return;
 			System.Collections.Hashtable filters = new System.Collections.Hashtable();
 			filters["LookUp"] = Convert.ToString(row.Cells["CellPhoneNumber"].Value);
 			page.SetFilters(filters);
-			((Form)page).MdiParent = ApplicationClient.Instance;
-			((Form)page).Show();
+			((Form)page).Activate();
 		}
 
 		/// <summary>The find box searching the commissions grid.</summary>
