@@ -59,6 +59,24 @@ namespace WirelessClient
         }
 
         /// <summary>
+        /// The password of the last successful manual logon (empty for a swipe card logon). The
+        /// lock screen compares it with what the user types to unlock the same session.
+        /// </summary>
+        public string UserPassword
+        {
+            get { return Config.LoginedUserInfo.Password; }
+        }
+
+        /// <summary>
+        /// The swipe card data of the last successful card logon (empty for a manual logon). The
+        /// lock screen unlocks a card session only with the same card.
+        /// </summary>
+        public string SwipeCardData
+        {
+            get { return Config.LoginedUserInfo.SwipeCardData; }
+        }
+
+        /// <summary>
         /// Property used to get encrypted user password.
         /// </summary>
         public string UserPasswordEncrypted

@@ -388,7 +388,7 @@ namespace WirelessClient
                         // The server is asked to check the new credentials before any windows are
                         // closed or the session is logged off. When this throws, the current
                         // user's session stays intact.
-                        authService.ServiceOperation<MelreVex.Wireless.Contract.Security.Messages.LogonResponseBase>(c => c.Logon(logonRequest), null);
+                        authService.ServiceOperation<MelreVex.Wireless.Contract.Security.Messages.LogonResponseBase>(c => c.Authorize((wireless.contract.security.AuthorizeRequest)logonRequest), null);
 					}
 					catch(Exception exception)
 					{
@@ -460,7 +460,7 @@ namespace WirelessClient
 					{
                         var authService = MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.AuthenticationService;
                         authService.ClearCache();
-                        authService.ServiceOperation<MelreVex.Wireless.Contract.Security.Messages.LogonResponseBase>(c => c.Logon(logonRequest), null);
+                        authService.ServiceOperation<MelreVex.Wireless.Contract.Security.Messages.LogonResponseBase>(c => c.Authorize((wireless.contract.security.AuthorizeRequest)logonRequest), null);
 					}
 					catch(Exception exception)
 					{
@@ -738,7 +738,7 @@ namespace WirelessClient
 					logonRequest.ClientVersion = MelreVex.Wireless.Client.Config.VersionRelease;
 					// Everything after this call runs only when authentication does not throw, so
 					// the server addresses are saved only after a logon succeeds.
-					MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.Authentificate(logonRequest);
+					MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.Authentificate((wireless.contract.security.AuthorizeRequest)logonRequest);
 					LockScreen.SaveEmergencyServerURLs();
 					MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.PreLogon();
 
@@ -839,7 +839,7 @@ namespace WirelessClient
 				{
 					// An unknown account is reported with the client-identity message instead of
 					// the server's own text.
-					Exception likelyExpectedException = new MelreVex.Wireless.Exceptions.ClientIdentityIsNotCorrectException();
+					Exception likelyExpectedException = new MelreVex.Wireless.Client.Exceptions.ClientIdentityIsNotCorrectException();
 					MelreVex.Wireless.Client.MessageBoxEx.ShowException(this, likelyExpectedException.Message);
 					this.DialogResult = DialogResult.None;
 				}
@@ -898,7 +898,7 @@ namespace WirelessClient
             if (MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.IsMustUpgrade)
 			{
 				MelreVex.Wireless.Security.Client.WirelessStandardVersionData data = MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.UpgradeInformation;
-				ApplicationUpgradeManager upgradeManager = new ApplicationUpgradeManager(ApplicationClient.Instance, string.Format("{0},{1},{2},{3}", data.Version, data.DownloadURL, data.UpgradeAllowed, data.UpgradeAlertText), true);
+				ApplicationUpgradeManagerWeb upgradeManager = new ApplicationUpgradeManagerWeb(new Version(MelreVex.Wireless.Client.Config.VersionRelease), new Version(data.Version), data.DownloadURL, data.UpgradeAllowed);
 				if(upgradeManager.ShowDialog(ApplicationClient.ApplicationMainForm) != DialogResult.OK)
 				{
 					MessageBox.Show(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.CANNOT_WORK_WITH_OLD_VERSION), MelreVex.Wireless.Client.ResManager.DefaultMessageCaption);

@@ -311,7 +311,7 @@ namespace WirelessClient
                 request.ClientKey = Config.ClientIdentity;
                 request.ClientVersion = Config.VersionRelease;
 
-                WirelessSystemDomain.CurrentWirelessDomain.SessionManager.Authentificate(request);
+                WirelessSystemDomain.CurrentWirelessDomain.SessionManager.Authentificate((wireless.contract.security.AuthorizeRequest)request);
                 // Reached only after Authentificate returns without throwing, so the channel list
                 // is persisted only for a successful sign-in.
                 SaveEmergencyServerURLs();

@@ -641,7 +641,7 @@ namespace WirelessClient
                     if (!updateTerminalConfig) {
                         OriginalUrl = WirelessSystemDomain.CurrentWirelessDomain.SessionManager.AuthenticationServices.ActiveChannel.ToString();
                     }
-                    WirelessSystemDomain.CurrentWirelessDomain.SessionManager.Authentificate(logonRequest);
+                    WirelessSystemDomain.CurrentWirelessDomain.SessionManager.Authentificate((wireless.contract.security.AuthorizeRequest)logonRequest);
                     if (updateTerminalConfig) {
                         wireless.exchange.Configuration.ConfigurationEnvironment.Instance.Save();
                     }
