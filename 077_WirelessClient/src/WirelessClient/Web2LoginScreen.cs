@@ -1234,7 +1234,7 @@ namespace WirelessClient
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
             if ((keyData & Keys.F8) == Keys.F8 && (keyData & Keys.Control) == Keys.Control && (keyData & Keys.Shift) == Keys.Shift && (keyData & Keys.Alt) == Keys.Alt) {
-                Web2GUILoginScreen loginscreenAlpha = new Web2GUILoginScreen();
+                NewLogin.Web2GUILoginScreen loginscreenAlpha = new NewLogin.Web2GUILoginScreen();
                 loginscreenAlpha.Show();
 
             }
