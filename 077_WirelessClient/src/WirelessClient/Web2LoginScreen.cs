@@ -1274,3 +1274,19 @@ namespace WirelessClient
         }
     }
 }
+
+namespace WirelessClient.NewLogin
+{
+    /// <summary>
+    /// The Web2 sign-in screen opened on its own (Ctrl+Shift+Alt+F8 on the login screens), not as
+    /// the start's modal dialog; it signs in through the default logon controller like
+    /// Web2LoginScreen.DoLoggon. Kept beside Web2LoginScreen, which it needs to compile.
+    /// </summary>
+    public class Web2GUILoginScreen : Web2LoginScreen
+    {
+        public Web2GUILoginScreen()
+        {
+            LogonControler = ExternalLogonControler.CreateDefaultLogonControler(new ExternalLogonControler.FireLogonHandler(DefaultAuthenticate));
+        }
+    }
+}
