@@ -641,7 +641,7 @@ namespace WirelessClient
                     if (!updateTerminalConfig) {
                         OriginalUrl = WirelessSystemDomain.CurrentWirelessDomain.SessionManager.AuthenticationServices.ActiveChannel.ToString();
                     }
-                    WirelessSystemDomain.CurrentWirelessDomain.SessionManager.Authentificate(logonRequest);
+                    WirelessSystemDomain.CurrentWirelessDomain.SessionManager.Authentificate((wireless.contract.security.AuthorizeRequest)logonRequest);
                     if (updateTerminalConfig) {
                         wireless.exchange.Configuration.ConfigurationEnvironment.Instance.Save();
                     }
@@ -1234,7 +1234,7 @@ namespace WirelessClient
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
             if ((keyData & Keys.F8) == Keys.F8 && (keyData & Keys.Control) == Keys.Control && (keyData & Keys.Shift) == Keys.Shift && (keyData & Keys.Alt) == Keys.Alt) {
-                Web2GUILoginScreen loginscreenAlpha = new Web2GUILoginScreen();
+                NewLogin.Web2GUILoginScreen loginscreenAlpha = new NewLogin.Web2GUILoginScreen();
                 loginscreenAlpha.Show();
 
             }
@@ -1271,6 +1271,22 @@ namespace WirelessClient
 
         private void labelIP_MouseClick(object sender, MouseEventArgs e) {
             btnAdvanced_Click(null, null);
+        }
+    }
+}
+
+namespace WirelessClient.NewLogin
+{
+    /// <summary>
+    /// The Web2 sign-in screen opened on its own (Ctrl+Shift+Alt+F8 on the login screens), not as
+    /// the start's modal dialog; it signs in through the default logon controller like
+    /// Web2LoginScreen.DoLoggon. Kept beside Web2LoginScreen, which it needs to compile.
+    /// </summary>
+    public class Web2GUILoginScreen : Web2LoginScreen
+    {
+        public Web2GUILoginScreen()
+        {
+            LogonControler = ExternalLogonControler.CreateDefaultLogonControler(new ExternalLogonControler.FireLogonHandler(DefaultAuthenticate));
         }
     }
 }
