@@ -14,7 +14,7 @@ usage (from the repo root):
 Entries kept by hand (see KEPT) survive --reset. The launcher's pending.props is kept by hand."""
 import collections, os, re, subprocess, sys
 
-KEPT = {'070_ValnoLiaClientBinRuleManager/src/BinRuleManagerForm_partialClass.cs'}
+KEPT = set()
 OUTSIDE = [('Infragistics', 'the Infragistics stand-in'), ('CefSharp', 'the CefSharp stand-in'),
            ('SHDocVw', 'the browser-control stand-ins'), ('AxSHDocVw', 'the browser-control stand-ins'),
            ('mshtml', 'the browser-control stand-ins'), ('AxDHTMLEDLib', 'the browser-control stand-ins'),
