@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MelreVex.Wireless.Client;
+
+namespace Enterprise.Tests.Start
+{
+    // Fires an action of the program's action map the way a menu or toolbar click of the main window
+    // does, and reports what it opened: the windows it left open and the dialogs and message boxes
+    // shown meanwhile (each closed as soon as it shows, as a user would).
+    internal static class Screens
+    {
+        private static Form main;
+
+        // The main window stand-in: an MDI container, as the program's MainFrameForm is.
+        internal static Form Main
+        {
+            get
+            {
+                if (main == null || main.IsDisposed)
+                {
+                    main = new Form { IsMdiContainer = true, Icon = System.Drawing.SystemIcons.Application, Text = "Main" };
+                    main.Show();
+                }
+                WirelessClient.ApplicationClient.ApplicationMainForm = main;
+                return main;
+            }
+        }
+
+        internal sealed class Opened : IDisposable
+        {
+            // Type names of the modal dialogs in the order they showed, with their title and text.
+            public readonly List<string> Dialogs = new List<string>();
+            // Windows the action left open (MDI children and owned forms).
+            public readonly List<Form> Windows = new List<Form>();
+
+            public IEnumerable<string> Names
+            {
+                get { return Dialogs.Concat(Windows.Select(w => w.GetType().FullName)); }
+            }
+
+            public void Dispose()
+            {
+                foreach (var window in Windows.Where(w => !w.IsDisposed))
+                {
+                    window.Dispose();
+                }
+            }
+        }
+
+        // onDialog may act on a modal dialog before it is closed (fill it, press its buttons); it
+        // returns true when it closed the dialog itself.
+        internal static Opened Fire(string actionId, Func<Form, bool> onDialog = null)
+        {
+            ActionMapTests.LoadActions();
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>()) { Main };
+            var opened = new Opened();
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (sender, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !before.Contains(f));
+                if (dialog == null)
+                {
+                    return;
+                }
+                before.Add(dialog);
+                opened.Dialogs.Add(Describe(dialog));
+                if (onDialog == null || !onDialog(dialog))
+                {
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                ActionManager.Instance.FireAction(actionId);
+                Application.DoEvents();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            opened.Windows.AddRange(Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)));
+            return opened;
+        }
+
+        internal static string Describe(Form form)
+        {
+            // Mono's message box draws its text itself and keeps it in a field.
+            var message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            var text = message != null ? (string)message.GetValue(form)
+                : string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)));
+            return form.GetType().FullName + ": " + form.Text + ": " + text;
+        }
+
+        // A field of a form or control (the designer's controls are private fields).
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+    }
+}
