@@ -15,21 +15,23 @@ namespace Enterprise.Tests.Start
     {
         internal static readonly string Root = FindRoot();
 
-        private static bool actionsLoaded;
+        private static bool bootstrapped;
 
-        // Registers the launcher's services and loads the action map into ActionManager once, as
-        // Main and the main window's Load do.
-        internal static void LoadActions()
+        // Registers the launcher's services once, as Main does.
+        internal static void Bootstrap()
         {
             MelreVex.Wireless.Client.PartAssemblies.Register();
-            if (actionsLoaded)
+            if (!bootstrapped)
             {
-                return;
+                bootstrapped = true;
+                ValnoLia.Client.Launcher.MainFrameFormBootstrapper.Bootstrap();
             }
-            actionsLoaded = true;
-            ValnoLia.Client.Launcher.MainFrameFormBootstrapper.Bootstrap();
-            MelreVex.Wireless.Client.ActionManager.Instance.InitializeFrom(
-                File.ReadAllText(Path.Combine(Root, "048_ValnoLiaClientLauncher", "UserActions.xml")));
+        }
+
+        // The action map is loaded once, by the main window's Load (MainWindowTests.Window).
+        internal static void LoadActions()
+        {
+            MainWindowTests.Window();
         }
 
         private static string FindRoot()

@@ -1,6 +1,14 @@
+using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Xml.Linq;
+using Infragistics.Win.UltraWinToolbars;
+using MelreVex.Wireless.Client;
+using ValnoLia.Client.Branding;
+using ValnoLia.Client.Launcher;
+using WirelessClient;
 using Xunit;
 
 namespace Enterprise.Tests.Start
@@ -10,6 +18,30 @@ namespace Enterprise.Tests.Start
     public class MainWindowTests
     {
         private const string Title = "ValnoLia Client - Store Management System";
+
+        private static MainFrameForm window;
+
+        // The main window, started once as Main starts it (the brand, the configuration screens'
+        // tree from the program's .config, the data set, the launcher's services) but without its
+        // login (Shown): its Load loads the action map, the menus and the toolbar, through which
+        // the other tests open their screens.
+        internal static MainFrameForm Window()
+        {
+            if (window == null)
+            {
+                ActionMapTests.Bootstrap();
+                BrandingManager.Instance.Init();
+                MelreVex.Configuration.Core.UIP.ConfigurationExplorerConfig.Configure(
+                    Path.Combine(ActionMapTests.Root, "048_ValnoLiaClientLauncher", "App.config"));
+                ApplicationClient.dataset = new WW.Common.Data.WirelessDataSet();
+                window = new MainFrameForm();
+                typeof(System.Windows.Forms.Form).GetEvent("Shown").RemoveEventHandler(window,
+                    Delegate.CreateDelegate(typeof(EventHandler), window, "MainFrameForm_Shown"));
+                // Never closed: closing asks the user to confirm the exit.
+                window.Show();
+            }
+            return window;
+        }
 
         [Fact]
         public void TheProgramStartsAndKeepsItsMainWindowOpen()
@@ -46,6 +78,25 @@ namespace Enterprise.Tests.Start
                     }
                 }
             }
+        }
+
+        [Fact]
+        public void TheMainWindowsLoadBuildsItsMenusAndToolbarFromTheActionMap()
+        {
+            Window();
+
+            var launcher = typeof(MainFrameForm).Assembly;
+            Func<string, XDocument> xml = name => XDocument.Load(launcher.GetManifestResourceStream("ValnoLia.Client.Launcher." + name));
+            var toolbars = ApplicationClient.UltraToolbarsManager.Toolbars;
+            Assert.Equal(xml("Menu.xml").Root.Elements("MenuItem").Select(m => (string)m.Attribute("id")),
+                toolbars["mainMenu"].Tools.Cast<ToolBase>().Select(t => t.Key));
+            // The toolbar is built after the documents module has registered its actions.
+            Assert.Equal(xml("ToolBar.xml").Root.Elements("ToolButton").Count(),
+                toolbars["mainToolBar"].Tools.Count);
+            Assert.False(ActionManager.Instance.FindAction("accessSales").Enabled);
+            Assert.True(ActionManager.Instance.FindAction("login").Enabled);
+            // Before any logon the status bar reports no connection.
+            Assert.EndsWith("Connection failed", Window().statusBar.Panels["Connection"].Text);
         }
 
         private static string WindowTitles()
