@@ -1046,7 +1046,7 @@ namespace MelreVex.Wireless.UIP.Locations {
             if (profileList == null) {
                 // The assembly is loaded by reflection and its list is cached after the first
                 // call. It is never refreshed while this control lives.
-                Assembly assembly = System.Reflection.Assembly.Load("ValnoLia.Client.ComissionReconciliation");
+                Assembly assembly = System.Reflection.Assembly.Load("Enterprise");
                 Type t = assembly.GetType("ValnoLia.Client.ComissionReconciliation.ProfileManager.ProfileEditors.ProfileManager");
                 object rez = t.GetMethod("GetProfileActiveList", new Type[0]).Invoke(null, null);
                 profileList = (System.Data.DataTable)rez;
@@ -1075,7 +1075,7 @@ namespace MelreVex.Wireless.UIP.Locations {
             int id;
             // The dialog returns -1 when no profile was chosen, and the current profile is then
             // kept.
-            id = (int)System.Reflection.Assembly.Load("ValnoLia.Client.ComissionReconciliation").GetType("ValnoLia.Client.ComissionReconciliation.ProfileManager.ProfileEditors.ProfileManager").GetMethod("ShowSubDialerCommissionProfileManagerList", new Type[0]).Invoke(null, null);
+            id = (int)System.Reflection.Assembly.Load("Enterprise").GetType("ValnoLia.Client.ComissionReconciliation.ProfileManager.ProfileEditors.ProfileManager").GetMethod("ShowSubDialerCommissionProfileManagerList", new Type[0]).Invoke(null, null);
             // The zip mask is applied only at run time. The designer host has no localization
             // settings loaded.
             if (id != -1)

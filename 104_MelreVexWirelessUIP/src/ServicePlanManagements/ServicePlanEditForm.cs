@@ -237,7 +237,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements {
 				throw new Exception(String.Format("Service Plan Group (ID: {0}) not found.", groupID));
 			item.CreateNew(group, closeHandler);
 			var form = item as IComissionReconciliationFilter;
-			var type = Type.GetType("ValnoLia.Client.ComissionReconciliation.ComissionReconciliationCodesManager, ValnoLia.Client.ComissionReconciliation");
+			var type = Type.GetType("ValnoLia.Client.ComissionReconciliation.ComissionReconciliationCodesManager, Enterprise");
 			var obj = Activator.CreateInstance(type, new object[] { form });
 			// The commission reconciliation manager is loaded by name at run time; if that
 			// assembly is missing, Type.GetType returns null and CreateInstance throws before the
@@ -286,7 +286,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements {
             }
             item.servicePlanEditPage1.PlanFeaturesDataSource = item._servicePlanFeaturesCollection;
             var form = item as IComissionReconciliationFilter;
-			var type = Type.GetType("ValnoLia.Client.ComissionReconciliation.ComissionReconciliationCodesManager, ValnoLia.Client.ComissionReconciliation");
+			var type = Type.GetType("ValnoLia.Client.ComissionReconciliation.ComissionReconciliationCodesManager, Enterprise");
 			var obj = Activator.CreateInstance(type, new object[] { form });
 			form.OnStartSearch += Delegate.CreateDelegate(typeof(CRStartSearch), obj, type.GetMethod("StartSearch")) as CRStartSearch;
 			form.OnModify += Delegate.CreateDelegate(typeof(CRModify), obj, type.GetMethod("OnSave")) as CRModify;

@@ -619,7 +619,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             // Type.GetType returns null if this assembly cannot be loaded, and the next line then
             // throws. GetControlInstance must be static and parameterless. It must return a
             // Control that implements IServicePlanCodesControl.
-            Type factory = Type.GetType("ValnoLia.Client.PlanOptionCodes.Facade, ValnoLia.Client.PlanOptionCodes");
+            Type factory = Type.GetType("ValnoLia.Client.PlanOptionCodes.Facade, Enterprise");
             var item = factory.GetMethod("GetControlInstance").Invoke(null, null);
             IServicePlanCodesControl iControl = item as IServicePlanCodesControl;
             var control = iControl as Control;

@@ -288,7 +288,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 			}
 			// The chart-of-accounts component is found by name at run time, so this project holds
 			// no reference to that assembly.
-			Type componentType = System.Reflection.Assembly.Load("ValnoLia.Client.QBIntegration").GetType("ValnoLia.Client.QBIntegration.ChartOfAccountsComponent");
+			Type componentType = System.Reflection.Assembly.Load("Enterprise").GetType("ValnoLia.Client.QBIntegration.ChartOfAccountsComponent");
 			object account = null;
 			// DBNull in Tag means no account is set, so the overload without a current ID is used.
 			if (editor.Tag == DBNull.Value)

@@ -488,7 +488,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
         private void ActNoteRulesGrid_ClickCellButton(object sender, CellEventArgs e)
         {
             string val = Resources.ResourceManager.GetString("const_Any");
-            Type pmType = Type.GetType("MelreVex.Manage.Product.ProductManager,ClientLibrary");
+            Type pmType = Type.GetType("MelreVex.Manage.Product.ProductManager,Enterprise");
 
             string stat = e.Cell.Value.ToString();
             WirelessBaseForm pmForm = Activator.CreateInstance(pmType, ApplicationClient.Instance) as WirelessBaseForm;

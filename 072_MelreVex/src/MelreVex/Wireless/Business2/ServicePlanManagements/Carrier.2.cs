@@ -14,7 +14,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// Represents a Carrier's markets collection
 	/// </summary>
 	[Browsable(false)]
-	[ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierMarketProcesses,Client.UIP")]
+	[ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierMarketProcesses,Enterprise")]
 	public class CarrierMarketCollection : ObjectBindingList
 	{
 		private Carrier _ownerCarrier;
@@ -71,7 +71,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 
 	[SuppressMessage("Microsoft.Usage", "CA2236: Call this type's non-serializing constructor from within its serialization constructor.")]
 	[Browsable(false)]
-	[ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierCommissionTypeProcesses,Client.UIP")]
+	[ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierCommissionTypeProcesses,Enterprise")]
 	public class CarrierCommissionTypeCollection : ObjectBindingList
 	{
 		private Carrier _ownerCarrier;
@@ -169,7 +169,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// </summary>
 	[Browsable(false)]
 	[Serializable]
-	[ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTermProcesses,Client.UIP")]
+	[ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTermProcesses,Enterprise")]
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2236: Call this type's non-serializing constructor from within its serialization constructor.")]
 	public class CarrierContractTermCollection : ObjectBindingList
 	{
@@ -402,7 +402,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 
 	[Browsable(false)]
 	[Serializable]
-	[ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTypeProcesses,Client.UIP")]
+	[ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTypeProcesses,Enterprise")]
 	public class CarrierContractTypeCollection : ObjectBindingList
 	{
 		private Carrier _ownerCarrier;
@@ -837,7 +837,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// </summary>
 	[Browsable(false)]
 	[Serializable]
-	[ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierDealerCodeProcesses,Client.UIP")]
+	[ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierDealerCodeProcesses,Enterprise")]
 	public class CarrierDealerCodeCollection : ObjectBindingList
 	{
 		private Carrier _ownerCarrier;

@@ -13,8 +13,8 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// <summary>
 	/// Describes item for carrier manipulation
 	/// </summary>
-	[ObjectPresentation("MelreVex.Wireless.UIP.ServicePlanManagements.Presentations.CarrierPresentation,Client.UIP")]
-	[Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierProcesses,Client.UIP", @"Delete", @"Delete", @"delete", 0)]
+	[ObjectPresentation("MelreVex.Wireless.UIP.ServicePlanManagements.Presentations.CarrierPresentation,Enterprise")]
+	[Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierProcesses,Enterprise", @"Delete", @"Delete", @"delete", 0)]
 	public class Carrier : ICloneable ,IDataObject, ISystemObjectInfoIdentity
 	{
 		/// <summary>

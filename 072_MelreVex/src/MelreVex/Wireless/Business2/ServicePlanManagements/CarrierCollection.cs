@@ -13,7 +13,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// </summary>
 	[Browsable(false)]
 	[Serializable]
-	[ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierProcesses,Client.UIP")]
+	[ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierProcesses,Enterprise")]
 	[SuppressMessage("Microsoft.Usage", "CA2236: Call this type's non-serializing constructor from within its serialization constructor.")]
 	public class CarrierCollection : ObjectBindingList
 	{

@@ -11,8 +11,8 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// <summary>
 	/// Describes item for carrier identifier manipulation
 	/// </summary>
-	[ObjectPresentation("MelreVex.Wireless.UIP.ServicePlanManagements.Presentations.CarrierCommissionTypePresentation,Client.UIP")]
-	[Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierCommissionTypeProcesses,Client.UIP", @"Delete", @"Delete", @"delete", 0)]
+	[ObjectPresentation("MelreVex.Wireless.UIP.ServicePlanManagements.Presentations.CarrierCommissionTypePresentation,Enterprise")]
+	[Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierCommissionTypeProcesses,Enterprise", @"Delete", @"Delete", @"delete", 0)]
 	public class CarrierCommissionType : CarrierItemBase, ICloneable ,ISystemObjectInfoIdentity
 	{
 		public const string FieldName = "Name";

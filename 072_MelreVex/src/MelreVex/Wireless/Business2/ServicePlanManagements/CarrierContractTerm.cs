@@ -13,8 +13,8 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// <summary>
 	/// Describes item for ccontract terms manipulation
 	/// </summary>
-	[ObjectPresentation("MelreVex.Wireless.UIP.ServicePlanManagements.Presentations.CarrierContractTermPresentation,Client.UIP")]
-	[Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTermProcesses,Client.UIP", @"Delete", @"Delete", @"delete",1)]
+	[ObjectPresentation("MelreVex.Wireless.UIP.ServicePlanManagements.Presentations.CarrierContractTermPresentation,Enterprise")]
+	[Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTermProcesses,Enterprise", @"Delete", @"Delete", @"delete",1)]
 	public class CarrierContractTerm : CarrierItemBase, ICloneable ,ISystemObjectInfoIdentity
 	{
 		private int _term;

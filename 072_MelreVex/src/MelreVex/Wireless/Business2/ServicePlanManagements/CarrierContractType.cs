@@ -11,8 +11,8 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// <summary>
 	/// Describes item for carrier contract type manipulation
 	/// </summary>
-	[ObjectPresentation("MelreVex.Wireless.UIP.ServicePlanManagements.Presentations.CarrierContracyTypePresentation,Client.UIP")]
-	[Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTypeProcesses,Client.UIP", @"Delete", @"Delete", @"delete", 0)]
+	[ObjectPresentation("MelreVex.Wireless.UIP.ServicePlanManagements.Presentations.CarrierContracyTypePresentation,Enterprise")]
+	[Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTypeProcesses,Enterprise", @"Delete", @"Delete", @"delete", 0)]
 	public class CarrierContractType : CarrierItemBase, ICloneable ,ISystemObjectInfoIdentity
 	{
 		public const string FieldName = "Name";

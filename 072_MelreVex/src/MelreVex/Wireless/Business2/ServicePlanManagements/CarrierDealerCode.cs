@@ -9,8 +9,8 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// </summary>
 	[SuppressMessage("Microsoft.Design", "CA1001:TypesThatOwnDisposableFieldsShouldBeDisposable")]
     [Serializable]
-	[Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierDealerCodeProcesses,Client.UIP", "Delete", "Delete", "delete", 1)]
-    [ObjectPresentation("MelreVex.Wireless.UIP.ServicePlanManagements.Presentations.CarrierDealerCodePresentation,Client.UIP")]
+	[Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierDealerCodeProcesses,Enterprise", "Delete", "Delete", "delete", 1)]
+    [ObjectPresentation("MelreVex.Wireless.UIP.ServicePlanManagements.Presentations.CarrierDealerCodePresentation,Enterprise")]
 	[SuppressMessage("Microsoft.Usage", "CA2236: Call this type's non-serializing constructor from within its serialization constructor.")]
 	public class CarrierDealerCode : CarrierItemBase, ICloneable, ISystemObjectInfoIdentity
 	{

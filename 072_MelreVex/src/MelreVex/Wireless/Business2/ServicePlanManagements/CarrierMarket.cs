@@ -9,8 +9,8 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// <summary>
 	/// Represents a Carrier's Market, which also holds a reference to a Carrier
 	/// </summary>
-	[Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierMarketProcesses,Client.UIP", "Modify", "Modify", "modify_blue", 2)]
-    [Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierMarketProcesses,Client.UIP", "Delete", "Delete", "delete", 1)]
+	[Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierMarketProcesses,Enterprise", "Modify", "Modify", "modify_blue", 2)]
+    [Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierMarketProcesses,Enterprise", "Delete", "Delete", "delete", 1)]
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1001:TypesThatOwnDisposableFieldsShouldBeDisposable")]
     [Serializable]
 	[SuppressMessage("Microsoft.Usage", "CA2236: Call this type's non-serializing constructor from within its serialization constructor.")]

@@ -12,15 +12,15 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
     /// <summary>
     /// Контроллер, отвечающий за рынки.
     /// </summary>
-    [ Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierMarketProcesses,Client.UIP", "CreateNew", "Create New Market ...", "add" ) ]
+    [ Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierMarketProcesses,Enterprise", "CreateNew", "Create New Market ...", "add" ) ]
     [ ObjectBitmaps( "dictionary", "dictionary_expanded" ) ]
-    [ ProcessComponent( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierMarketProcesses,Client.UIP" ) ]
+    [ ProcessComponent( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierMarketProcesses,Enterprise" ) ]
     public class CarrierMarketDictionary: CarrierDictionaryBase
     {
         /// <summary>
         /// Имя компонента, с вызов процессов которого следует связывать вызовы функций этого класса.
         /// </summary>
-        public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierMarketProcesses,Client.UIP";
+        public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierMarketProcesses,Enterprise";
 
         #region fields
         /// <summary>
@@ -170,14 +170,14 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
     /// <summary>
     /// Контроллер, отвечающий за опции тарифных планов.
     /// </summary>
-    [ Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanOptionProcesses,Client.UIP", "CreateNew", "Create New Service Plan Option ...", "add" ) ]
+    [ Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanOptionProcesses,Enterprise", "CreateNew", "Create New Service Plan Option ...", "add" ) ]
     [ ObjectBitmaps( "dictionary", "dictionary_expanded" ) ]
     public class ServicePlanOptionDictionary: CarrierDictionaryBase
     {
         /// <summary>
         /// Имя компонента, с вызов процессов которого следует связывать вызовы функций этого класса.
         /// </summary>
-        public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanOptionProcesses,Client.UIP";
+        public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanOptionProcesses,Enterprise";
 
         #region fields
         /// <summary>
@@ -314,15 +314,15 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
     /// <summary>
     /// Контроллер, отвечающий за коды дилеров перевозчика.
     /// </summary>
-    [ Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierDealerCodeProcesses,Client.UIP", "CreateNew", "Create New Dealer Code ...", "add" ) ]
+    [ Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierDealerCodeProcesses,Enterprise", "CreateNew", "Create New Dealer Code ...", "add" ) ]
     [ ObjectBitmaps( "dictionary", "dictionary_expanded" ) ]
-    [ ProcessComponent( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierDealerCodeProcesses,Client.UIP" ) ]
+    [ ProcessComponent( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierDealerCodeProcesses,Enterprise" ) ]
     public class CarrierDealerCodeDictionary: CarrierDictionaryBase
     {
         /// <summary>
         /// Имя компонента, с вызов процессов которого следует связывать вызовы функций этого класса.
         /// </summary>
-        internal const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierDealerCodeProcesses,Client.UIP";
+        internal const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierDealerCodeProcesses,Enterprise";
 
         #region fields
         /// <summary>

@@ -6,10 +6,10 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 {
 	// Summary:
 	//     Represent a information about carrier store
-    [Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.MarketStoreProcesses,Client.UIP", "Cut", "Cut", "cut")]
+    [Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.MarketStoreProcesses,Enterprise", "Cut", "Cut", "cut")]
 	public class CarrierMarketStore : ISystemObjectInfoIdentity
 	{
-		public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.MarketStoreProcesses,Client.UIP";
+		public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.MarketStoreProcesses,Enterprise";
 
 		#region Fields
 		

@@ -9,7 +9,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// <summary>
 	/// List of the stores assigned to a carrier market.
 	/// </summary>
-    [Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.MarketStoreProcesses,Client.UIP", "Paste", "Paste", "paste")]
+    [Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.MarketStoreProcesses,Enterprise", "Paste", "Paste", "paste")]
     [System.ComponentModel.Browsable(false)]
     public class CarrierMarketStoreDictionary : ObjectBindingList 
 	{

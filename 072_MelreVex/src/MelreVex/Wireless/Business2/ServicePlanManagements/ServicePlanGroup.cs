@@ -7,9 +7,9 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// <summary>
 	/// Плановые группы.
 	/// </summary>
-	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Client.UIP", "Delete", "Delete", "delete", 1) ]
-	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Client.UIP", "MarkActive", "Mark Active", "mark_Active", 2 ) ]
-	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Client.UIP", "MarkInactive", "Mark Inactive", "mark_Inactive", 3 ) ]
+	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Enterprise", "Delete", "Delete", "delete", 1) ]
+	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Enterprise", "MarkActive", "Mark Active", "mark_Active", 2 ) ]
+	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Enterprise", "MarkInactive", "Mark Inactive", "mark_Inactive", 3 ) ]
     public class ServicePlanGroup : CarrierChildBase, ISystemObjectInfoIdentity
     {
         #region fields
@@ -130,9 +130,9 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
     /// <summary>
     /// Группы опций.
     /// </summary>
-    [ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Client.UIP", "Delete", "Delete", "delete", 1) ]
-    [ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Client.UIP", "MarkActive", "Mark Active", "mark_Active", 2 ) ]
-    [ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Client.UIP", "MarkInactive", "Mark Inactive", "mark_Inactive", 3 ) ]
+    [ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Enterprise", "Delete", "Delete", "delete", 1) ]
+    [ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Enterprise", "MarkActive", "Mark Active", "mark_Active", 2 ) ]
+    [ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Enterprise", "MarkInactive", "Mark Inactive", "mark_Inactive", 3 ) ]
     public class ServicePlanOptionGroup : CarrierChildBase, ISystemObjectInfoIdentity
     {
         #region fields

@@ -4,9 +4,9 @@ using MelreVex.Wireless.UIP;
 
 namespace MelreVex.Wireless.Business2.ServicePlanManagements
 {
-	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanProcesses,Client.UIP", "Delete", "Delete", "delete", 1) ]
-	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanProcesses,Client.UIP", "MarkActive", "Mark Active", "mark_Active", 2 ) ]
-	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanProcesses,Client.UIP", "MarkInactive", "Mark Inactive", "mark_Inactive", 3 ) ]
+	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanProcesses,Enterprise", "Delete", "Delete", "delete", 1) ]
+	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanProcesses,Enterprise", "MarkActive", "Mark Active", "mark_Active", 2 ) ]
+	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanProcesses,Enterprise", "MarkInactive", "Mark Inactive", "mark_Inactive", 3 ) ]
     public class ServicePlan : System.ICloneable, ISystemObjectInfoIdentity
     {
         #region fields
@@ -430,9 +430,9 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
         #endregion ICloneable Members
 	}
 	
-	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanOptionProcesses,Client.UIP", "Delete", "Delete", "delete", 1 ) ]
-	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanOptionProcesses,Client.UIP", "MarkActive", "Mark Active", "mark_Active", 2 ) ]
-	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanOptionProcesses,Client.UIP", "MarkInactive", "Mark Inactive", "mark_Inactive", 3 ) ]
+	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanOptionProcesses,Enterprise", "Delete", "Delete", "delete", 1 ) ]
+	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanOptionProcesses,Enterprise", "MarkActive", "Mark Active", "mark_Active", 2 ) ]
+	[ MelreVex.Wireless.UIP.Action( "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanOptionProcesses,Enterprise", "MarkInactive", "Mark Inactive", "mark_Inactive", 3 ) ]
 	public class ServicePlanOption : System.ICloneable, ISystemObjectInfoIdentity
     {
 		#region properties

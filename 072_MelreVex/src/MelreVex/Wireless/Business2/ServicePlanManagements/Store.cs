@@ -14,7 +14,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
         /// <summary>
         /// The Action attributes on this class name this type string as their process component.
         /// </summary>
-        public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.MarketStoreProcesses,Client.UIP";
+        public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.MarketStoreProcesses,Enterprise";
 
         private int _id;
 		private string _name;

@@ -368,12 +368,12 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	#endregion
 
 	#region CarrierDictionary
-    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierProcesses,Client.UIP", "CreateNew", "Create New Carrier ...", "add")]
-    [UIP.ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierProcesses,Client.UIP")]
+    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierProcesses,Enterprise", "CreateNew", "Create New Carrier ...", "add")]
+    [UIP.ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierProcesses,Enterprise")]
 	[UIP.ObjectBitmaps("dictionary", "dictionary_expanded")]
 	public class CarrierDictionary
 	{
-		public const string CarrierProcessComponentName = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierProcesses,Client.UIP";
+		public const string CarrierProcessComponentName = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierProcesses,Enterprise";
 		private CarrierCollection _items;
 
 		public CarrierDictionary()
@@ -627,12 +627,12 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	#endregion
 
 	#region CarrierContractTypeDictionary
-    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTypeProcesses,Client.UIP", "CreateNew", "Create New Contract Type ...", "add")]
-    [UIP.ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTypeProcesses,Client.UIP")]
+    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTypeProcesses,Enterprise", "CreateNew", "Create New Contract Type ...", "add")]
+    [UIP.ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTypeProcesses,Enterprise")]
 	[UIP.ObjectBitmaps("dictionary", "dictionary_expanded")]
 	public class CarrierContractTypeDictionary: CarrierDictionaryBase
 	{
-		public const string CarrierContractTypeProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTypeProcesses,Client.UIP";
+		public const string CarrierContractTypeProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTypeProcesses,Enterprise";
 		private CarrierContractTypeCollection _items;
 
 		public CarrierContractTypeDictionary(Carrier ownerCarrier) : base (ownerCarrier)
@@ -743,12 +743,12 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	#endregion
 
 	#region CarrierContractTermDictionary
-    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTermProcesses,Client.UIP", "CreateNew", "Create New Contract Term ...", "add")]
-    [UIP.ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTermProcesses,Client.UIP")]
+    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTermProcesses,Enterprise", "CreateNew", "Create New Contract Term ...", "add")]
+    [UIP.ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTermProcesses,Enterprise")]
     [UIP.ObjectBitmaps("dictionary", "dictionary_expanded")]
 	public class CarrierContractTermDictionary: CarrierDictionaryBase
 	{
-		public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTermProcesses,Client.UIP";
+		public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierContractTermProcesses,Enterprise";
 		private CarrierContractTermCollection _items;
 		public CarrierContractTermDictionary(Carrier ownerCarrier) : base (ownerCarrier)
 		{
@@ -834,12 +834,12 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	#endregion
 
 	#region	CarrierCommissionTypeDictionary
-    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierCommissionTypeProcesses,Client.UIP", "CreateNew", "Create New Commission Type ...", "add")]
-    [UIP.ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierCommissionTypeProcesses,Client.UIP")]
+    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierCommissionTypeProcesses,Enterprise", "CreateNew", "Create New Commission Type ...", "add")]
+    [UIP.ProcessComponent("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierCommissionTypeProcesses,Enterprise")]
     [UIP.ObjectBitmaps("dictionary", "dictionary_expanded")]
 	public class CarrierCommissionTypeDictionary: CarrierDictionaryBase
 	{
-		public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierCommissionTypeProcesses,Client.UIP";
+		public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.CarrierCommissionTypeProcesses,Enterprise";
 		private CarrierCommissionTypeCollection _items;
 		public CarrierCommissionTypeDictionary(Carrier ownerCarrier) : base (ownerCarrier)
 		{
@@ -901,7 +901,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	#endregion
 
 	#region ServicePlanGroupDictionary
-    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Client.UIP", "CreateNew", "Create New Group ...", "add")]
+    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Enterprise", "CreateNew", "Create New Group ...", "add")]
     [UIP.ObjectBitmaps("dictionary", "dictionary_expanded")]
 	public class ServicePlanGroupDictionary: CarrierDictionaryBase
 	{
@@ -913,7 +913,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 			// CreateNew on this instance or a new dictionary.
 			this._items.AddRange(ServicePlanManager.Instance.GetServicePlanGroupByCarrier(ownerCarrier.Identity));
 		}
-		public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Client.UIP";
+		public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Enterprise";
 
 		public ServicePlanGroupCollection Groups
 		{
@@ -988,7 +988,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	}
 	#endregion
    	#region ServicePlanOptionGroupDictionary
-    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Client.UIP", "CreateNew", "Create New Group ...", "add")]
+    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Enterprise", "CreateNew", "Create New Group ...", "add")]
     [UIP.ObjectBitmaps("dictionary", "dictionary_expanded")]
 	public class ServicePlanOptionGroupDictionary: CarrierDictionaryBase
 	{
@@ -1003,7 +1003,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 		/// This names the service plan group process component, the same as
 		/// ServicePlanGroupDictionary.
 		/// </summary>
-		public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Client.UIP";
+		public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanGroupProcesses,Enterprise";
 
 		public ServicePlanOptionGroupCollection Groups
 		{
@@ -1077,12 +1077,12 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	#endregion
 
 	#region ServicePlanDictionary
-    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanProcesses,Client.UIP", "CreateNew", "Create New Service Plan ...", "add")]
+    [UIP.Action("MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanProcesses,Enterprise", "CreateNew", "Create New Service Plan ...", "add")]
     [UIP.ObjectBitmaps("dictionary", "dictionary_expanded")]
 	[Browsable(false)]
 	public class ServicePlanDictionary
 	{
-		public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanProcesses,Client.UIP";
+		public const string ProcessComponent = "MelreVex.Wireless.UIP.ServicePlanManagements.Processes.ServicePlanProcesses,Enterprise";
 		private ServicePlanGroup _ownerServicePlanGroup;
 		private ServicePlanCollection _items;
 		public ServicePlanDictionary(ServicePlanGroup ownerServicePlanGroup)

@@ -1,0 +1,88 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Enterprise.Tests.Start;
+using MelreVex.Wireless.Business2.ServicePlanManagements;
+using MelreVex.Wireless.UIP;
+using MelreVex.Wireless.UIP.ServicePlanManagements.Processes.Forms;
+using Xunit;
+
+namespace Enterprise.Tests.Carriers
+{
+    // J80: carriers, markets, dealer codes, contract terms and commission types (104's
+    // ServicePlanManagements, joined to 072's business objects by their attributes).
+    public class CarrierTests
+    {
+        [Fact]
+        public void ShowCarriersAnswersAuthenticationFailureWhileLoggedOff()
+        {
+            // Before a sign-in there is no permission source: CarrierProcesses.Show says so and
+            // opens no carriers window.
+            using (var opened = Screens.Fire("ShowCarriers"))
+            {
+                Assert.Equal(new[] { "System.Windows.Forms.MessageBox+MessageBoxForm:  Message: Authentication failure." }, opened.Dialogs);
+                Assert.DoesNotContain(opened.Windows, w => w is MelreVex.Wireless.UIP.ServicePlanManagements.Carriers.CarriersForm);
+            }
+        }
+
+        [Fact]
+        public void ShowDealerCodesListOpensTheDealerCodesList()
+        {
+            using (var opened = Screens.Fire("ShowDealerCodesList"))
+            {
+                var form = opened.Windows.OfType<WirelessClient.Manage.Admin.CarrierDealerCodes.frmCarrierDealerCodesView>().Single();
+                Assert.Equal("Carrier Dealer Codes", form.Text);
+            }
+        }
+
+        [Fact]
+        public void CarrierObjectsFindTheirProcessesAndPresentationsInThisBuild()
+        {
+            // The grids colour a carrier by its presentation class, named on Carrier by attribute.
+            Assert.Equal(Color.Black, ObjectUserPresentationBase.GetSettings(new Carrier(1, "Alpha", true)).ViewColor);
+            Assert.Equal(Color.Gray, ObjectUserPresentationBase.GetSettings(new Carrier(2, "Beta", false)).ViewColor);
+
+            // A market's toolbar lists its actions by sort order; each is gated by the
+            // "...Allowed" method of CarrierMarketProcesses, which refuses a mixed selection.
+            var market = new CarrierMarket(new Carrier(1, "Alpha", true));
+            var actions = ObjectExplorerHelper.GetObjectActions(market, null).Cast<ActionData>().Select(a => a.Action).ToList();
+            Assert.Equal(new[] { "Delete", "Modify" }, actions.Select(a => a.ActionMethodName));
+            Assert.All(actions, a => Assert.True(a.HasAllowedMethod));
+            Assert.All(actions, a => Assert.False(a.FireAllowed(new object[] { market, "not a market" })));
+        }
+
+        [Fact]
+        public void NewItemDialogTakesOnlyANameItsFieldConstraintAllows()
+        {
+            // The "Create New ..." dialog of carriers, markets, commission types and plan groups.
+            var constraint = new FieldConstraintAttribute { MinLength = 2, MaxLength = 10, AllowedChars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ -" };
+            using (var form = new CreateNewForm { FieldConstraint = constraint })
+            {
+                TextBox name = Screens.Field<TextBox>(form, "txtName");
+                Button create = Screens.Field<Button>(form, "btnAction");
+                Assert.Equal(10, name.MaxLength);
+
+                // The name is trimmed before its length is measured.
+                form.ObjectName = "  A  ";
+                Assert.False(create.Enabled);
+                form.ObjectName = " AB ";
+                Assert.True(create.Enabled);
+                Assert.Equal("AB", form.ObjectName);
+
+                // Typed characters outside the allowed ones are dropped; control keys pass.
+                var keyPress = typeof(CreateNewForm).GetMethod("txtName_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+                Func<char, bool> dropped = c =>
+                {
+                    var e = new KeyPressEventArgs(c);
+                    keyPress.Invoke(form, new object[] { name, e });
+                    return e.Handled;
+                };
+                Assert.True(dropped('7'));
+                Assert.False(dropped('Q'));
+                Assert.False(dropped('\b'));
+            }
+        }
+    }
+}
