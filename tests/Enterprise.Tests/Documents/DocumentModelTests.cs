@@ -1,0 +1,74 @@
+using System;
+using System.ComponentModel;
+using ValnoLia.Documents;
+using ValnoLia.Documents.Processes;
+using ValnoLia.Documents.Processes.PurchaseOrder;
+using Xunit;
+
+namespace Enterprise.Tests.Documents
+{
+    // J137 (and J61's order lines): a purchase order keeps its totals as its lines change, and
+    // its header's rules say what keeps it from being saved.
+    public class DocumentModelTests
+    {
+        private static CommodityWirelessDocument NewOrder()
+        {
+            return (CommodityWirelessDocument)DocumentFactory.NewPurchaseOrder(DocumentTypes.Ordering, 1, new DateTime(2026, 12, 1));
+        }
+
+        private static CommodityWirelessDetail AddLine(CommodityWirelessDocument order, int product, int quantity, decimal cost)
+        {
+            // As the order's grid adds a line: the collection makes it, then its cells are set.
+            var line = (CommodityWirelessDetail)order.Details.AddNew();
+            line.ProductID = product;
+            line.Cost = cost;
+            line.Quantity = quantity;
+            return line;
+        }
+
+        [Fact]
+        public void TotalsFollowTheLinesAndTheShippingCost()
+        {
+            var order = NewOrder();
+            Assert.Equal((int)DocumentTypes.Ordering, order.DocumentTypeID);
+            Assert.IsType<OrderingDetail>(order.Details.AddNew());
+            order.Details.RemoveAt(0);
+
+            var first = AddLine(order, 5, 3, 2.50m);
+            var second = AddLine(order, 7, 1, 4.00m);
+            order.ShippingCost = 10m;
+            Assert.Equal(4, order.TotalQuantity);
+            Assert.Equal(11.50m, order.SubTotalAmount);
+            Assert.Equal(21.50m, order.TotalAmount);
+
+            first.Quantity = 5;
+            Assert.Equal(6, order.TotalQuantity);
+            Assert.Equal(26.50m, order.TotalAmount);
+
+            order.Details.Remove(second);
+            Assert.Equal(5, order.TotalQuantity);
+            Assert.Equal(12.50m, order.SubTotalAmount);
+            Assert.Equal(22.50m, order.TotalAmount);
+        }
+
+        [Fact]
+        public void HeaderRulesNameWhatKeepsTheOrderFromBeingSaved()
+        {
+            var order = NewOrder();
+            IDataErrorInfo errors = order;
+            order.DocumentNumber = new string('9', 51);
+            order.SenderID = 3;
+            order.SenderID = 0;
+            Assert.False(order.IsValid);
+            Assert.Contains("can not exceed 50 characters", errors["DocumentNumber"]);
+            Assert.Contains("can not be less than 1", errors["SenderID"]);
+
+            order.DocumentNumber = "PO-1";
+            order.SenderID = 3;
+            Assert.Equal(string.Empty, errors["DocumentNumber"]);
+            Assert.Equal(string.Empty, errors["SenderID"]);
+            // A valid order with no quantity is still not savable.
+            Assert.False(order.IsSavable);
+        }
+    }
+}
