@@ -59,6 +59,10 @@ namespace Enterprise.Tests.Documents
             Assert.Equal(21, shipping.PrevDocID);
             Assert.True(shipping.HasArrow);
             Assert.Null(dictionary.GetActionAttribute(1, 22));
+            // The adjustments' diagram is the part's own control, which lays out count, reconcile,
+            // add and subtract.
+            var adjustments = dictionary.GetAttributeForProcessID(6).CustomDiagramPage;
+            Assert.NotNull(typeof(WorkCenterForm).Assembly.GetType(adjustments));
 
             Assert.Equal("Vendor", WorkCenterDictionary.GetAttributeForProcessOwnedDocTypeID(10, "ReceiverName", "x"));
             Assert.Equal("VendorsReturnable", WorkCenterDictionary.GetAttributeForProcessOwnedDocTypeID(9, "ReceiverDictionaryNeutral", "Locations"));
