@@ -1,0 +1,23 @@
+using MelreVex.Wireless.Client;
+using ValnoLia.Client.Branding;
+using ValnoLia.Client.Branding.Enums;
+using WirelessClient;
+using Xunit;
+
+namespace Enterprise.Tests.Shell
+{
+    // J110: Main's BrandingManager.Init reads the default brand shipped in Branding/ beside the
+    // program; the brand names the main window.
+    public class BrandingTests
+    {
+        [Fact]
+        public void InitReadsTheShippedBrandAndNamesTheMainWindow()
+        {
+            BrandingManager.Instance.Init();
+
+            Assert.Equal(Brand.Default, BrandingManager.BrandModel.Brand);
+            Assert.Equal("application.ico", BrandingManager.BrandModel.ApplicationIcon);
+            Assert.Equal("ValnoLia Client - Store Management System", ApplicationClient.MainCaption);
+        }
+    }
+}

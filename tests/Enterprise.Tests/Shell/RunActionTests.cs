@@ -1,0 +1,37 @@
+using System;
+using System.Threading;
+using MelreVex.Wireless.Client.Dev;
+using Xunit;
+
+namespace Enterprise.Tests.Shell
+{
+    // J112: the developer's "run an action" tool creates a component by type and assembly name and
+    // calls one of its methods on a worker thread; it reports success as "Complete" and a failure
+    // as the error itself (here a method the component lacks).
+    public class RunActionTests
+    {
+        [Fact]
+        public void ReportsCompleteOrTheError()
+        {
+            Assert.Equal("Complete", Run("ShowRolePermissionManager").Message);
+            Assert.IsType<NullReferenceException>(Run("ShowNoSuchManager"));
+        }
+
+        private static Exception Run(string method)
+        {
+            var action = new RunAction
+            {
+                // Logged off, this action opens nothing (the permission check refuses silently).
+                ComponentName = "MelreVex.Wireless.Client.PermissionsEngine.PermissionsEngineActions",
+                FileName = "Enterprise",
+                MethodName = method
+            };
+            Exception reported = null;
+            var done = new ManualResetEvent(false);
+            action.ExceptionHappen += (sender, ex) => { reported = ex; done.Set(); };
+            action.Run();
+            Assert.True(done.WaitOne(10000));
+            return reported;
+        }
+    }
+}
