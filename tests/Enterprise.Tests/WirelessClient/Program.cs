@@ -10,6 +10,7 @@ namespace Enterprise.Tests.WirelessClientJobs
     {
         internal static WirelessDataSet Started()
         {
+            Start.ActionMapTests.LoadActions();
             if (ApplicationClient.dataset == null)
             {
                 ApplicationClient.dataset = new WirelessDataSet();
