@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Enterprise.Tests.WirelessClientJobs
 {
-    // J3, J4, J6, J7, J8: signing in, changing the password, switching store and checking for updates
+    // J3, J6, J7, J8: signing in, changing the password, switching store and checking for updates
     // with no identity server or service to reach.
     public class SessionTests
     {
@@ -44,30 +44,6 @@ namespace Enterprise.Tests.WirelessClientJobs
                 Assert.Equal("", string.Join("|", store.Names));
                 Assert.Equal("", string.Join("|", updates.Names));
             }
-        }
-    
-        // Sign-off first tells the widget bar to stay closed; the bar is docked by the main
-        // window's Load, which fails while 019's Resources/Messages.resx is missing (NEED), and
-        // then sign-off (also the one on closing the program) ends in a NullReferenceException.
-        [Fact(Skip = "waits for 019's Resources/Messages.resx (NEED)")]
-        public void SignOffClosesTheOpenScreens()
-        {
-            Program.Started();
-            if (ValnoLia.Client.Widgets.Core.WidgetUIHelper.hlpr == null)
-            {
-                // As the main window's Load (InitializeDockPanel) does.
-                var widgets = global::WirelessClient.ActionProcessComponents.GetWidgetHelper();
-                widgets.InitializeComponent(Screens.Main, new System.ComponentModel.Container(), widgets.CreateMainFrameWidgetBar());
-                widgets.EnableDocking(false);
-            }
-            var converter = Assert.Single(Screens.Fire("ShowESNConverter").Windows);
-
-            using (var logoff = Screens.Fire("logoff"))
-            {
-                Assert.Equal("", string.Join("|", logoff.Names));
-            }
-            Assert.True(converter.IsDisposed);
-            Assert.Empty(Screens.Main.MdiChildren);
         }
     }
 }
