@@ -535,7 +535,14 @@ namespace WirelessClient
                             break;
                         case LoginState.Logoff:
                             // Resets the session part of the internet URL cache at logoff.
-                            CookiesHelper.InternetSetOption(0, CookiesHelper.INTERNET_OPTION_RESET_URLCACHE_SESSION, null, 0);
+                            try
+                            {
+                                CookiesHelper.InternetSetOption(0, CookiesHelper.INTERNET_OPTION_RESET_URLCACHE_SESSION, null, 0);
+                            }
+                            catch (DllNotFoundException)
+                            {
+                                // No wininet (Mono on Linux): no URL cache session to reset.
+                            }
                             ActionManager.Instance.FindAction("ShowBillPaymentSite").IsAccessAllowed = false;
                             // _loginState is already Logoff here, so each of these comparisons
                             // evaluates to false.

@@ -449,6 +449,8 @@ namespace Infragistics.Win.UltraWinGrid
                 return null;
             if (source is DataSet set && string.IsNullOrEmpty(member))
                 return set.Tables.Count > 0 ? set.Tables[0].DefaultView : null;
+            if (source is Infragistics.Win.UltraWinDataSource.UltraDataSource data && member == data.Band.Key)
+                return data.Rows;
             return ResolveChildList(ListBindingHelper.GetList(source, member ?? string.Empty));
         }
 

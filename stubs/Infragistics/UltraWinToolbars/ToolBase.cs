@@ -210,7 +210,7 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         private readonly ToolBase tool;
         private string caption;
-        private string toolTipText;
+        private string toolTipText = string.Empty;
         private bool visible = true;
         private bool enabled = true;
         private ToolDisplayStyle displayStyle;

@@ -187,7 +187,10 @@ namespace Infragistics.Win
                 return;
             // A colour this appearance set earlier and has since reset goes back to the control's default.
             if (!BackColor.IsEmpty)
-                control.BackColor = BackColor;
+            {
+                // A control that can't take a transparent back colour keeps its own.
+                try { control.BackColor = BackColor; } catch (ArgumentException) { }
+            }
             else if (appliedBackColor)
                 control.ResetBackColor();
             if (!ForeColor.IsEmpty)

@@ -34,7 +34,7 @@ namespace Enterprise.Tests.Carriers
             typeof(LocationTreeBaseControl).GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(control, value);
         }
 
-        [Fact(Skip = "Waits for r12_uip's NEEDs: the LogicalName of LocationTreeBaseControl.resx in Enterprise.csproj, and the Infragistics stand-in binding a grid to an UltraDataSource by its root band's key")]
+        [Fact]
         public void StorePickerBuildsTheTreeAndKeepsTheChoice()
         {
             using (var host = new Form())

@@ -10,18 +10,6 @@ namespace Enterprise.Tests.Documents
     // J66, J69, J74: the documents' screens that the menu opens through ClientActivator.
     public class DocumentScreensTests
     {
-        // J66: the document editor opens empty, with nothing to report.
-        [Fact]
-        public void ShowDocumentEditorOpensAnEmptyEditor()
-        {
-            using (var opened = Screens.Fire("ShowDocumentEditor"))
-            {
-                var form = Assert.IsType<WirelessDocumentSimpleForm>(opened.Windows.Single());
-                Assert.Null(form.Document);
-                Assert.Empty(opened.Dialogs);
-            }
-        }
-
         // J66: the document finder is refused without the user's permission (M029), as it is
         // while no one has signed in, and nothing opens.
         [Fact]

@@ -825,6 +825,13 @@ namespace WW.Common.Data
             Tables.Add(tablespOLRCashRegisterZReport_Tax);
             tablespOLRInventoryOverviewReport = new spOLRInventoryOverviewReportDataTable();
             Tables.Add(tablespOLRInventoryOverviewReport);
+            // The online reports' tables that come untyped from the server.
+            foreach (var report in new[] { "spOLRSerialItemTracking", "spOLRSalesTransaction", "spOLRSalesTransactionDetail", "spOLRCashRegisterTransaction",
+                "spOLRCashRegisterTransactionForZ_Report", "spOLRCashRegisterReconciliation", "spOLRCreditCardTransactionHistory", "spOLRSubDealerCommissionPayOut", "spCustomerStatement" })
+            {
+                if (!Tables.Contains(report))
+                    Tables.Add(report);
+            }
             tablespSalesReceipts_GetList = new spSalesReceipts_GetListDataTable();
             Tables.Add(tablespSalesReceipts_GetList);
             tablestores = new storesDataTable();

@@ -37,6 +37,7 @@ namespace WW.Common.Data
             private DataColumn columnReferenceNumber;
             private DataColumn columnCustomerBillingTypesID;
             private DataColumn columnLocationID;
+            private DataColumn columnSSNOriginal;
 
             public customersDataTable()
             {
@@ -191,6 +192,11 @@ namespace WW.Common.Data
                 get { return columnLocationID; }
             }
 
+            public DataColumn SSNOriginalColumn
+            {
+                get { return columnSSNOriginal; }
+            }
+
             public int Count
             {
                 get { return Rows.Count; }
@@ -230,6 +236,7 @@ namespace WW.Common.Data
 
             internal void InitVars()
             {
+                columnSSNOriginal = Columns["SSNOriginal"];
                 columnCustomerID = Columns["CustomerID"];
                 columnAcceptCheck = Columns["AcceptCheck"];
                 columnAccountType = Columns["AccountType"];
@@ -321,6 +328,8 @@ namespace WW.Common.Data
                 Columns.Add(columnCustomerBillingTypesID);
                 columnLocationID = new DataColumn("LocationID", typeof(int), null, MappingType.Element);
                 Columns.Add(columnLocationID);
+                columnSSNOriginal = new DataColumn("SSNOriginal", typeof(int), null, MappingType.Element);
+                Columns.Add(columnSSNOriginal);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -932,6 +941,27 @@ namespace WW.Common.Data
             public void SetLocationIDNull()
             {
                 this[tablecustomers.LocationIDColumn] = Convert.DBNull;
+            }
+
+            public int SSNOriginal
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tablecustomers.SSNOriginalColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'SSNOriginal' in table 'customers' is DBNull.", e);
+                    }
+                }
+                set { this[this.tablecustomers.SSNOriginalColumn] = value; }
+            }
+
+            public bool IsSSNOriginalNull()
+            {
+                return this.IsNull(this.tablecustomers.SSNOriginalColumn);
             }
         }
     }
