@@ -1,5 +1,3 @@
-// Needs DictionarySource and WorkCenterDictionary (099, pending) and ActionManager (072, pending): rename it
-// to Workspace.cs when those compile. The full-diagnostics checker finds no error in it.
 using MelreVex.Wireless.Client;
 
 using ValnoLia.Documents.UI.Components.WorkCenter;
@@ -29,6 +27,21 @@ namespace ValnoLia.Documents.UI
         public static void FireWirelessAction(string actionID)
         {
             ActionManager.Instance.FireAction(actionID);
+        }
+
+        /// <summary>
+        /// A session begins (the Coordinator calls it by name at logon and on a change of store):
+        /// its dictionaries are loaded anew when first read.
+        /// </summary>
+        public static void OnLogon(int userID)
+        {
+            DictionarySource.ThisDictionarySource = null;
+        }
+
+        /// <summary>The session ends: the dictionaries loaded for it are dropped.</summary>
+        public static void OnLogoff()
+        {
+            DictionarySource.ThisDictionarySource = null;
         }
     }
 }

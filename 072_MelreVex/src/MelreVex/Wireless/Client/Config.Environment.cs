@@ -40,12 +40,14 @@ namespace MelreVex.Wireless.Client
 		}
 
 		/// <summary>
-		/// The value of the parameter named "Class.Field" in its scope's context; null for an
-		/// unknown name.
+		/// The value of the parameter named "Class.Field" in its scope's context, or its default
+		/// while that context isn't loaded (no store before a logon); null for an unknown name.
 		/// </summary>
 		public static object GetConfigurationParameter(string name)
 		{
-			return GetLocalEnvironment().GetConfigurationParameter(ConfigurationParameterManager.GetByName(name));
+			ConfigurationParameterType type = ConfigurationParameterManager.GetByName(name);
+			object value = GetLocalEnvironment().GetConfigurationParameter(type);
+			return value ?? (type != null ? type.DefaultValue : null);
 		}
 
 		/// <summary>
