@@ -22,7 +22,7 @@ namespace QUAVIRA.SimpleWebBrowser
 		public delegate void BeforeNavigateHandler(string url);
 
 		string v_OnError;
-		string v_PostData;
+		string v_PostData = string.Empty;
 		bool v_SilentLogin;
 		string v_SilentLoginErrorMessage;
 		public AxWebBrowserWrapper axWebBrowserWrapperHidden;
@@ -62,6 +62,11 @@ namespace QUAVIRA.SimpleWebBrowser
 		public System.Windows.Forms.Panel pnlStatus;
 		public AxWebBrowserWrapper axWebBrowser;
 		private System.ComponentModel.Container components;
+
+		public SimpleWebBrowser()
+		{
+			InitializeComponent();
+		}
 
 
 		/// <summary>

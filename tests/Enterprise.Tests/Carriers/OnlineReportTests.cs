@@ -30,6 +30,7 @@ namespace Enterprise.Tests.Carriers
             }
             finally
             {
+                Screens.Settle();
                 form.Dispose();
             }
         }

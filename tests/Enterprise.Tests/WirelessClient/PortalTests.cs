@@ -51,6 +51,7 @@ namespace Enterprise.Tests.WirelessClientJobs
                 var form = Assert.Single(dashboard.Windows);
                 Assert.Equal("MelreVex.Wireless.UIP.Reports.OnlineReportForm", form.GetType().FullName);
                 Assert.Contains("Store dashboard", form.Text);
+                Screens.Settle();
             }
         }
     }
