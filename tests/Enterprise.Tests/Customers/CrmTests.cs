@@ -1,6 +1,9 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using Enterprise.Tests.Start;
 using Xunit;
 
 namespace Enterprise.Tests.Customers
@@ -9,6 +12,64 @@ namespace Enterprise.Tests.Customers
     // lists; a list where every choice is ticked is sent empty, meaning "any".
     public class CrmTests
     {
+        // The menu's "OpenCRMWizard" opens the CRM wizard on its front page and waits there until
+        // the user leaves it. Logged off, none of the three operations is permitted: each shows
+        // its warning and only Cancel is offered; Cancel closes the wizard and the action ends.
+        [Fact(Skip = "Waits for two stand-in mends (report r12_crm): UltraOptionSet applies a CheckedIndex set between BeginInit and EndInit; SharedProps.ToolTipText defaults to empty")]
+        public void OpenCRMWizardOffersOnlyCancelWithoutPermissions()
+        {
+            string page = null;
+            bool? next = null, cancel = null, warnings = null;
+            var user = new Timer { Interval = 50 };
+            user.Tick += (sender, e) =>
+            {
+                var wizard = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "CRMScreenWizard");
+                var active = wizard == null ? null : Base(wizard, "_activePage") as Control;
+                if (active == null || !Button(wizard, "buttonCancel").Visible)
+                    return;
+                user.Stop();
+                var t0 = System.DateTime.Now; while ((System.DateTime.Now - t0).TotalSeconds < 2) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                System.IO.File.Copy("/tmp/fb_r12_crm/Xvfb_screen0", "/tmp/r12_crm.xwd", true);
+                page = active.GetType().Name;
+                next = Button(wizard, "buttonNext").Visible;
+                cancel = true;
+                warnings = new[] { "labelPermissionFilters", "labelPermissionTemplates", "labelPermissionCampaign" }
+                    .All(name => Screens.Field<Control>(active, name).Visible);
+                Button(wizard, "buttonCancel").PerformClick();
+            };
+            user.Start();
+            Screens.Opened opened;
+            try
+            {
+                opened = Screens.Fire("OpenCRMWizard");
+            }
+            finally
+            {
+                user.Stop();
+            }
+
+            using (opened)
+            {
+                Assert.True(page == "FrontPage", string.Join(" / ", opened.Names));
+                Assert.False(next);
+                Assert.True(cancel);
+                Assert.True(warnings);
+                Assert.Empty(opened.Dialogs);
+                Assert.Empty(opened.Windows);
+            }
+        }
+
+        // A field of the wizards' base form, WizardFormBase.
+        private static object Base(Form wizard, string name)
+        {
+            return wizard.GetType().BaseType.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
+        }
+
+        private static Button Button(Form wizard, string name)
+        {
+            return (Button)Base(wizard, name);
+        }
+
         private static string Parameters(DataTable table, string key)
         {
             var type = typeof(ValnoLia.Client.CRM.CRMComponent).Assembly.GetType("ValnoLia.Client.CRM.CRMManager");
