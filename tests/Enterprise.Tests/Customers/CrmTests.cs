@@ -28,8 +28,6 @@ namespace Enterprise.Tests.Customers
                 if (active == null || !Button(wizard, "buttonCancel").Visible)
                     return;
                 user.Stop();
-                var t0 = System.DateTime.Now; while ((System.DateTime.Now - t0).TotalSeconds < 2) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-                System.IO.File.Copy("/tmp/fb_r12_crm/Xvfb_screen0", "/tmp/r12_crm.xwd", true);
                 page = active.GetType().Name;
                 next = Button(wizard, "buttonNext").Visible;
                 cancel = true;
