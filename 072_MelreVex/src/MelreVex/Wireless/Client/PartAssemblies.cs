@@ -19,7 +19,8 @@ namespace MelreVex.Wireless.Client
             "ValnoLia.Client.CreditChecks", "ValnoLia.Client.DiscountManager", "ValnoLia.Client.Modules",
             "ValnoLia.Client.POSClosing", "ValnoLia.Client.PlanOptionCodes",
             "ValnoLia.Client.ProductBulkUpdateTool", "ValnoLia.Client.QBIntegration",
-            "ValnoLia.Client.Referral", "ValnoLia.Client.TradeIn", "ValnoLia.Client.Widgets.Core"
+            "ValnoLia.Client.Referral", "ValnoLia.Client.TradeIn", "ValnoLia.Client.Widgets.Core",
+            "ValnoLia.Client.CommissionTool"
         };
 
         private static bool registered;
