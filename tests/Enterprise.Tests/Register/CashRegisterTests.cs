@@ -1,0 +1,39 @@
+using System.Linq;
+using Enterprise.Tests.Start;
+using ValnoLia.Client.PoleDisplay;
+using Xunit;
+
+namespace Enterprise.Tests.Register
+{
+    // J14: the menu's "CashRegister" action opens the POS cart only for a store whose method of
+    // tax calculation is set (a store setting the sign-in loads); until then it refuses with the
+    // code's own message and opens no register.
+    public class CashRegisterTests
+    {
+        [Fact]
+        public void CashRegisterRefusesToOpenUntilTheTaxMethodIsSet()
+        {
+            // Logged off, no store's settings are loaded: the tax method is unset.
+            Assert.NotNull(Screens.Main);
+            Assert.Null(MelreVex.Wireless.Client.Config.GetConfigurationParameter("Sales.MethodOfTaxCalculation"));
+            using (var opened = Screens.Fire("CashRegister"))
+            {
+                var dialog = Assert.Single(opened.Dialogs);
+                Assert.Contains(": Method of Tax Calculation Is Not Configured: You cannot access the POS Cart", dialog);
+                Assert.Empty(opened.Windows);
+            }
+        }
+
+        // J116: the register asks the director for its pole display; a terminal with no pole
+        // display model registered gets the display that shows nothing, so the sale goes on.
+        [Fact]
+        public void TerminalWithoutAPoleDisplayGetsOneThatShowsNothing()
+        {
+            var display = PoleDisplayDirector.InitPoleDisplay();
+
+            Assert.IsType<PoleDisplayEmpty>(display);
+            display.AddMessage(new[] { "Total", "10.00" });
+            display.ClearTable();
+        }
+    }
+}
