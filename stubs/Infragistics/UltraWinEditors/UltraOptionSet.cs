@@ -34,6 +34,11 @@ namespace Infragistics.Win.UltraWinEditors
             get => checkedIndex;
             set
             {
+                if (initializing)
+                {
+                    pendingIndex = value;
+                    return;
+                }
                 if (value < -1 || value >= Items.Count)
                     value = -1;
                 if (checkedIndex == value)
@@ -166,12 +171,28 @@ namespace Infragistics.Win.UltraWinEditors
                 CheckedIndex = (int)button.Tag;
         }
 
+        private bool initializing;
+        private int? pendingIndex;
+
+        // The designer sets CheckedIndex before it adds the items: it applies at EndInit,
+        // without ValueChanged.
         public void BeginInit()
         {
+            initializing = true;
         }
 
         public void EndInit()
         {
+            initializing = false;
+            if (pendingIndex.HasValue)
+            {
+                // Set silently: the value is the control's initial one, not a change.
+                int index = pendingIndex.Value;
+                pendingIndex = null;
+                checkedIndex = index < -1 || index >= Items.Count ? -1 : index;
+                for (int i = 0; i < buttons.Count; i++)
+                    buttons[i].Checked = i == checkedIndex;
+            }
         }
     }
 }

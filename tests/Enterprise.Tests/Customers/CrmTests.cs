@@ -15,7 +15,7 @@ namespace Enterprise.Tests.Customers
         // The menu's "OpenCRMWizard" opens the CRM wizard on its front page and waits there until
         // the user leaves it. Logged off, none of the three operations is permitted: each shows
         // its warning and only Cancel is offered; Cancel closes the wizard and the action ends.
-        [Fact(Skip = "Waits for two stand-in mends (report r12_crm): UltraOptionSet applies a CheckedIndex set between BeginInit and EndInit; SharedProps.ToolTipText defaults to empty")]
+        [Fact]
         public void OpenCRMWizardOffersOnlyCancelWithoutPermissions()
         {
             string page = null;

@@ -43,8 +43,12 @@ namespace Infragistics.Win.Misc
     }
 
     /// <summary>Places the visible child controls one after another, wrapping at the container's edge.</summary>
-    public partial class UltraFlowLayoutManager : Component
+    public partial class UltraFlowLayoutManager : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private readonly ContainerLayoutHook hook;
 
         public UltraFlowLayoutManager()
@@ -108,8 +112,12 @@ namespace Infragistics.Win.Misc
     }
 
     /// <summary>Places each child control in the grid cell its GridBagConstraint names; cells share the room equally.</summary>
-    public partial class UltraGridBagLayoutManager : Component
+    public partial class UltraGridBagLayoutManager : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private readonly ContainerLayoutHook hook;
 
         private readonly Dictionary<Control, GridBagConstraint> constraints = new Dictionary<Control, GridBagConstraint>();
