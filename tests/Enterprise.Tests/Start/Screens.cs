@@ -12,18 +12,12 @@ namespace Enterprise.Tests.Start
     // shown meanwhile (each closed as soon as it shows, as a user would).
     internal static class Screens
     {
-        private static Form main;
-
-        // The main window stand-in: an MDI container, as the program's MainFrameForm is.
+        // The program's main window, created once as Main creates it.
         internal static Form Main
         {
             get
             {
-                if (main == null || main.IsDisposed)
-                {
-                    main = new Form { IsMdiContainer = true, Icon = System.Drawing.SystemIcons.Application, Text = "Main" };
-                    main.Show();
-                }
+                var main = MainWindowTests.Window();
                 WirelessClient.ApplicationClient.ApplicationMainForm = main;
                 return main;
             }
