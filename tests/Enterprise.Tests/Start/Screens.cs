@@ -81,36 +81,6 @@ namespace Enterprise.Tests.Start
             return opened;
         }
 
-        // Lets a screen finish what it started in the background (a page load that a pool thread
-        // waits for and hands back to the window) before the test closes it; a dialog it shows
-        // meanwhile is closed as Fire closes them.
-        internal static void Settle(int milliseconds = 1500)
-        {
-            var timer = new Timer { Interval = 20 };
-            timer.Tick += (sender, e) =>
-            {
-                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                {
-                    dialog.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                var end = DateTime.Now.AddMilliseconds(milliseconds);
-                while (DateTime.Now < end)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-        }
-
         internal static string Describe(Form form)
         {
             // Mono's message box draws its text itself and keeps it in a field.

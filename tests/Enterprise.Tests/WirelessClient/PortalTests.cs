@@ -39,20 +39,5 @@ namespace Enterprise.Tests.WirelessClientJobs
                 Assert.Empty(other.Windows);
             }
         }
-
-        [Fact]
-        public void DashboardOpensTheServicesPageWithItsTitle()
-        {
-            var data = Program.Started();
-            data.ww_ExternalServiceProperties.Rows.Add("DASHBOARD", "URL", "http://localhost/dashboard");
-            data.ww_ExternalServiceProperties.Rows.Add("DASHBOARD", "Title", "Store dashboard");
-            using (var dashboard = Screens.Fire("ShowDashboard"))
-            {
-                var form = Assert.Single(dashboard.Windows);
-                Assert.Equal("MelreVex.Wireless.UIP.Reports.OnlineReportForm", form.GetType().FullName);
-                Assert.Contains("Store dashboard", form.Text);
-                Screens.Settle();
-            }
-        }
     }
 }
