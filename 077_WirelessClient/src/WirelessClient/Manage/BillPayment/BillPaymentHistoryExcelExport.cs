@@ -12,8 +12,8 @@ namespace WirelessClient.Manage.BillPayment
 	{
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.RadioButton _rbtnBillList;
-		private System.Windows.Forms.RadioButton _rbtnPaymentHistory;
+		protected System.Windows.Forms.RadioButton _rbtnBillList;
+		protected System.Windows.Forms.RadioButton _rbtnPaymentHistory;
 		private System.Windows.Forms.Button _btnOK;
 		private System.Windows.Forms.Button _btnCancel;
 
