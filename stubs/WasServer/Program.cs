@@ -1,13 +1,59 @@
 // Stand-in for the WAS server, the client's server: not the original server. It hosts, on this
 // machine, the WCF contracts that the client calls (088's own services among them) on a MariaDB
 // database; see the README.
+//   mono WasServer.exe [--url http://127.0.0.1:8780] [--db "Server=127.0.0.1;Port=3310;..."]
+// The settings are WasServer.exe.config's appSettings (WasServer.Url, DBConnectionString, the
+// identity stand-in's Sso.*); --url and --db override the first two. It runs until stopped
+// (Ctrl+C, or a signal).
+using System;
+using System.Data.Common;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using WasServer.Hosting;
+using WasServer.Sql;
+
 namespace WasServer
 {
     public static class Program
     {
         public static int Main(string[] args)
         {
+            var url = Argument(args, "--url") ?? System.Configuration.ConfigurationManager.AppSettings["WasServer.Url"] ?? "http://127.0.0.1:8780";
+            var db = Argument(args, "--db") ?? System.Configuration.ConfigurationManager.AppSettings["DBConnectionString"];
+
+            UseDatabase(db);
+            var hosts = WasHosts.Open(url, WasHosts.Services(typeof(Program).Assembly));
+            var web = new WebFront(url);
+            web.Start();
+            Console.WriteLine("WAS server stand-in at {0}: {1} services, {2} contracts.", url, hosts.Count,
+                hosts.Sum(h => h.Description.Endpoints.Count));
+
+            var stop = new ManualResetEvent(false);
+            Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
+            stop.WaitOne();
+            web.Stop();
+            foreach (var host in hosts)
+                try { host.Close(); } catch (Exception) { host.Abort(); }
             return 0;
+        }
+
+        /// <summary>
+        /// The database of this host (Sql.Database) and of 088's data layer: DalHelper.ConnectionFactory
+        /// (088, found by name) makes connections that run T-SQL on MariaDB (TSqlConnection).
+        /// </summary>
+        public static void UseDatabase(string connectionString)
+        {
+            Database.ConnectionString = connectionString;
+            var dalHelper = typeof(MelreVex.Was.Core.SessionManager).Assembly.GetType("MelreVex.Was.Core.Dal.DalHelper");
+            var factory = dalHelper?.GetField("ConnectionFactory", BindingFlags.Public | BindingFlags.Static);
+            factory?.SetValue(null, (Func<DbConnection>)(() => new TSqlConnection(connectionString)));
+        }
+
+        static string Argument(string[] args, string name)
+        {
+            var i = Array.IndexOf(args, name);
+            return i >= 0 && i + 1 < args.Length ? args[i + 1] : null;
         }
     }
 }

@@ -1,0 +1,160 @@
+// Part of the WAS server stand-in (stubs/WasServer): the plain HTTP addresses the client reads
+// beside its WCF services, on the same host and port (HttpListener):
+//   GET {Url}/CompanyInfo?CompanyIdentity=   JSON CarrierName, ClientVersion, DownloadUrl (077 CompanyInfoService)
+//   GET {Url}/Branding/{brand}               the brand's BrandModel JSON (094 BrandingManager)
+//   GET {Url}/Branding/Mapping               JSON list of CarrierName -> Brand
+//   GET {Url}/Branding/{brand}/LoginError    the brand's login error page (HTML)
+//   GET {Url}/Branding/{brand}/Images/{name} a brand image (BrandingImagesManager)
+//   GET {Url}/news?SessionID=                JSON Url, UnreadedCount of the session's user (077 NewsObserver)
+// All from the database (Database/02_shell.sql: web_* tables); an unknown address is a 404.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json;
+using WasServer.Sql;
+
+namespace WasServer.Hosting
+{
+    public sealed class WebFront
+    {
+        readonly HttpListener listener = new HttpListener();
+
+        public WebFront(string baseUrl)
+        {
+            var root = baseUrl.TrimEnd('/');
+            foreach (var path in new[] { "CompanyInfo", "Branding", "news" })
+                listener.Prefixes.Add(WildcardHost(root) + "/" + path + "/");
+        }
+
+        /// <summary>
+        /// The base address with the host as "*": WCF's HTTP listeners hold the port for every
+        /// address (Mono), and HttpListener shares a port only between prefixes of the same host.
+        /// </summary>
+        static string WildcardHost(string url)
+        {
+            var uri = new Uri(url);
+            return uri.Scheme + "://*:" + uri.Port + uri.AbsolutePath.TrimEnd('/');
+        }
+
+        public void Start()
+        {
+            listener.Start();
+            listener.BeginGetContext(OnRequest, null);
+        }
+
+        public void Stop()
+        {
+            listener.Close();
+        }
+
+        void OnRequest(IAsyncResult ar)
+        {
+            HttpListenerContext context;
+            try
+            {
+                context = listener.EndGetContext(ar);
+            }
+            catch (Exception)
+            {
+                return; // stopped
+            }
+            listener.BeginGetContext(OnRequest, null);
+            var response = context.Response;
+            try
+            {
+                var answer = Answer(context.Request.Url.AbsolutePath.Trim('/').Split('/'), context.Request.QueryString);
+                if (answer == null)
+                    response.StatusCode = 404;
+                else
+                {
+                    response.ContentType = answer.Value.Key;
+                    response.ContentLength64 = answer.Value.Value.Length;
+                    response.OutputStream.Write(answer.Value.Value, 0, answer.Value.Value.Length);
+                }
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("{0}: {1}", context.Request.Url, e);
+                response.StatusCode = 500;
+            }
+            finally
+            {
+                response.Close();
+            }
+        }
+
+        /// <summary>The answer (content type, body) to a path's segments and query; null when there is none.</summary>
+        static KeyValuePair<string, byte[]>? Answer(string[] path, System.Collections.Specialized.NameValueCollection query)
+        {
+            switch (path[0].ToLowerInvariant())
+            {
+                case "companyinfo":
+                    return path.Length == 1 ? Json(Row("SELECT CarrierName, ClientVersion, DownloadUrl FROM web_CompanyInfo WHERE CompanyIdentity = @CompanyIdentity",
+                        "CompanyIdentity", query["CompanyIdentity"] ?? "")) : null;
+                case "news":
+                    return path.Length == 1 ? Json(News(query["SessionID"])) : null;
+                case "branding":
+                    if (path.Length == 2 && path[1].Equals("Mapping", StringComparison.OrdinalIgnoreCase))
+                        return Json(Database.Fill("SELECT CarrierName, Brand FROM web_BrandingMapping ORDER BY CarrierName", CommandType.Text).Tables[0]
+                            .Rows.Cast<DataRow>().Select(r => new { CarrierName = r["CarrierName"], Brand = r["Brand"] }).ToList());
+                    int brand;
+                    if (path.Length < 2 || !int.TryParse(path[1], out brand)) return null;
+                    if (path.Length == 2)
+                        return Json(Row("SELECT Brand, Version, ApplicationIcon, ApplicationName, HelpcenterPhoneNumber, HelpcenterEmail, HelpcenterLink, " +
+                                        "WirelessStandardLink, AboutFormLink, UpgradeFormLink, SplashImage, WidgetsLink FROM web_Branding WHERE Brand = @Brand", "Brand", brand));
+                    if (path.Length == 3 && path[2].Equals("LoginError", StringComparison.OrdinalIgnoreCase))
+                    {
+                        var page = Row("SELECT LoginError FROM web_Branding WHERE Brand = @Brand", "Brand", brand);
+                        return page == null ? (KeyValuePair<string, byte[]>?)null
+                            : new KeyValuePair<string, byte[]>("text/html; charset=utf-8", Encoding.UTF8.GetBytes(Convert.ToString(page["LoginError"])));
+                    }
+                    if (path.Length == 4 && path[2].Equals("Images", StringComparison.OrdinalIgnoreCase))
+                    {
+                        var image = Database.Fill("SELECT Content FROM web_BrandingImages WHERE Brand = @Brand AND Name = @Name", CommandType.Text,
+                            new Dictionary<string, object> { { "Brand", brand }, { "Name", Uri.UnescapeDataString(path[3]) } }).Tables[0];
+                        return image.Rows.Count == 0 ? (KeyValuePair<string, byte[]>?)null
+                            : new KeyValuePair<string, byte[]>("application/octet-stream", (byte[])image.Rows[0]["Content"]);
+                    }
+                    return null;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The news page (the newest item's address) and how many items the session's user has not
+        /// read; nothing when the session is unknown.
+        /// </summary>
+        static object News(string sessionId)
+        {
+            Guid id;
+            if (!Guid.TryParse(sessionId, out id)) return null;
+            MelreVex.Was.Core.SessionManager.CurrentSessionId = id;
+            var session = MelreVex.Was.Core.SessionManager.CurrentSession;
+            if (session is MelreVex.Was.Core.NullSession) return null;
+            var news = Database.Fill(
+                "SELECT (SELECT Url FROM web_News ORDER BY PublishDate DESC, ID DESC LIMIT 1) AS Url, " +
+                "(SELECT COUNT(*) FROM web_News n WHERE NOT EXISTS (SELECT 1 FROM web_NewsRead r JOIN SYS_users u ON u.ID = r.UserID " +
+                "WHERE r.NewsID = n.ID AND u.username = @AccountName)) AS UnreadedCount",
+                CommandType.Text, new Dictionary<string, object> { { "AccountName", session.AccountName } }).Tables[0].Rows[0];
+            return new { Url = news["Url"] as string, UnreadedCount = Convert.ToInt32(news["UnreadedCount"]) };
+        }
+
+        static DataRow Row(string sql, string name, object value)
+        {
+            var table = Database.Fill(sql, CommandType.Text, new Dictionary<string, object> { { name, value } }).Tables[0];
+            return table.Rows.Count == 0 ? null : table.Rows[0];
+        }
+
+        static KeyValuePair<string, byte[]>? Json(object value)
+        {
+            if (value == null) return null;
+            var row = value as DataRow;
+            if (row != null)
+                value = row.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => row.IsNull(c) ? null : row[c]);
+            return new KeyValuePair<string, byte[]>("application/json; charset=utf-8", Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(value)));
+        }
+    }
+}
