@@ -1,5 +1,4 @@
 using MelreVex.Contract.Security.IdentityModel;
-using MelreVex.Service.Facade.Interfaces.EntityBase;
 using MelreVex.Wireless.Contract.Security;
 using MelreVex.Wireless.Contract.Security.Exceptions;
 using MelreVex.Wireless.Contract.Security.Messages;
@@ -24,6 +23,7 @@ using System.ServiceModel.Activation;
 using System.Text;
 using wireless.contract.security;
 using AccessTokenModel = MelreVex.Was.Core.Security.AccessTokenModel;
+using AuthorizeRequest = wireless.contract.security.AuthorizeRequest;
 
 namespace MelreVex.Was.Core.Security
 {
@@ -195,17 +195,18 @@ namespace MelreVex.Was.Core.Security
             {
                 using (var ds = new System.Data.DataSet())
                 {
-                    using (var conn = new System.Data.SqlClient.SqlConnection(WirelessUserIdentity.CurrentWirelessConsumer.ConnectionString))
+                    using (var conn = DalHelper.GetConnection())
                     {
                         conn.Open();
-                        using (var cmd = new System.Data.SqlClient.SqlCommand("dbo.[spcs_GetLocationScopeforWS]", conn))
+                        using (var cmd = conn.CreateCommand())
                         {
+                            cmd.CommandText = "dbo.[spcs_GetLocationScopeforWS]";
                             cmd.CommandType = System.Data.CommandType.StoredProcedure;
                             cmd.Parameters.AddWithValue("@LocationID", identity);
                             cmd.Parameters.AddWithValue("@ParameterName", paramName);
-                            using (var da = new System.Data.SqlClient.SqlDataAdapter(cmd))
+                            using (var da = cmd.ExecuteReader())
                             {
-                                da.Fill(ds);
+                                ds.Load(da, System.Data.LoadOption.OverwriteChanges, "Table");
                             }
                         }
 

@@ -1,5 +1,5 @@
 using MelreVex.Contract.Security.IdentityModel;
-using MelreVex.Contract.Security.Serialization;
+using MelreVex.Was.Core.Dal;
 using MelreVex.Was.Core.Logging;
 using MelreVex.Was.Core.Runtime;
 using MelreVex.Was.Core.Runtime.Services;
@@ -319,13 +319,13 @@ namespace MelreVex.Was.Core.Security
         public string GetAccessToken()
         {
             //get the token direct from the DB
-            using (SqlConnection con = new SqlConnection(ConfigurationManager.AppSettings["DBConnectionString"]))
+            using (var con = DalHelper.GetConnection())
             {
-                var cmd = new SqlCommand("select AccessToken from was_Session where ID=@ID", con);
+                var cmd = con.CreateCommand(); cmd.CommandText = "select AccessToken from was_Session where ID=@ID";
                 cmd.Parameters.AddWithValue("@ID", SessionManager.CurrentSession.SessionID.ToString());
 
                 con.Open();
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                using (var reader = cmd.ExecuteReader())
                 {
                     if (reader.Read())
                         return reader.IsDBNull(0) ? null : reader.GetString(0);

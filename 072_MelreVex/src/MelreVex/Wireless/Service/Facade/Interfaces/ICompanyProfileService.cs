@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ServiceModel;
+using MelreVex.Wireless.Service.Facade.Interfaces.Business.Entities.Company;
 
 namespace MelreVex.Wireless.Service.Facade.Interfaces
 {
@@ -10,6 +11,10 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
     [ServiceContract()]
     public interface ICompanyProfileService
     {
+        /// <summary>The company of the session's account (first of the list), null when the service fails.</summary>
+        [OperationContract()]
+        CompanyDto GetCompanyProfile(string accessToken = null);
+
         /// <summary>The kinds of store expenses a cash pick up is booked as; null when the service is not set up or fails.</summary>
         [OperationContract()]
         List<string> GetStoreExpensesTypes();
