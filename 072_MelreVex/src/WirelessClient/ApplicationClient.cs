@@ -126,6 +126,10 @@ namespace WirelessClient
                 if (_MyPermissionManager == null)
                 {
                     _MyPermissionManager = new wscommon.UserAccessControl.PermissionManager();
+                    // An item's access is what the logon brought for the store (EnterDepartment's
+                    // permissions, else the server's allowed actions).
+                    _MyPermissionManager.ItemPermissionSource = (signature, storeID) =>
+                        ClientPermissionManager.Instance.IsAccessAllowed(GetCurrentLoggedUser(), storeID, signature);
                 }
                 return _MyPermissionManager;
             }
