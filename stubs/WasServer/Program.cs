@@ -6,9 +6,7 @@
 // identity stand-in's Sso.*); --url and --db override the first two. It runs until stopped
 // (Ctrl+C, or a signal).
 using System;
-using System.Data.Common;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using WasServer.Hosting;
 using WasServer.Sql;
@@ -40,14 +38,12 @@ namespace WasServer
 
         /// <summary>
         /// The database of this host (Sql.Database) and of 088's data layer: DalHelper.ConnectionFactory
-        /// (088, found by name) makes connections that run T-SQL on MariaDB (TSqlConnection).
+        /// makes connections that run T-SQL on MariaDB (TSqlConnection).
         /// </summary>
         public static void UseDatabase(string connectionString)
         {
             Database.ConnectionString = connectionString;
-            var dalHelper = typeof(MelreVex.Was.Core.SessionManager).Assembly.GetType("MelreVex.Was.Core.Dal.DalHelper");
-            var factory = dalHelper?.GetField("ConnectionFactory", BindingFlags.Public | BindingFlags.Static);
-            factory?.SetValue(null, (Func<DbConnection>)(() => new TSqlConnection(connectionString)));
+            MelreVex.Was.Core.Dal.DalHelper.ConnectionFactory = () => new TSqlConnection(connectionString);
         }
 
         static string Argument(string[] args, string name)

@@ -6,7 +6,8 @@
 //   GET {Url}/Branding/{brand}/LoginError    the brand's login error page (HTML)
 //   GET {Url}/Branding/{brand}/Images/{name} a brand image (BrandingImagesManager)
 //   GET {Url}/news?SessionID=                JSON Url, UnreadedCount of the session's user (077 NewsObserver)
-// All from the database (Database/02_shell.sql: web_* tables); an unknown address is a 404.
+// All from the database (Database/01_was.sql's company and version, 02_shell.sql's web_* tables);
+// an unknown address is a 404.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -86,14 +87,26 @@ namespace WasServer.Hosting
             }
         }
 
+        /// <summary>
+        /// The company of the identity (was_WirelessConsumer.OLRIdentity, the client's ClientKey): its
+        /// carrier (the CarrierIdentifier service's CarrierName property), its version's number and
+        /// where that version is downloaded for the carrier (else the 'Default' address).
+        /// </summary>
+        const string CompanyInfoSql =
+            "SELECT (SELECT PropertyValue FROM ww_ExternalServiceProperties WHERE ServiceCode = 'CarrierIdentifier' AND PropertyName = 'CarrierName') AS CarrierName, " +
+            "v.VersionValue AS ClientVersion, " +
+            "(SELECT d.URL FROM was_DownloadURLs d WHERE d.VersionID = c.VersionID AND (d.CarrierName = 'Default' OR d.CarrierName = " +
+            "(SELECT PropertyValue FROM ww_ExternalServiceProperties WHERE ServiceCode = 'CarrierIdentifier' AND PropertyName = 'CarrierName')) " +
+            "ORDER BY d.CarrierName = 'Default' LIMIT 1) AS DownloadUrl " +
+            "FROM was_WirelessConsumer c LEFT JOIN was_Version v ON v.ID = c.VersionID WHERE c.OLRIdentity = @CompanyIdentity";
+
         /// <summary>The answer (content type, body) to a path's segments and query; null when there is none.</summary>
         static KeyValuePair<string, byte[]>? Answer(string[] path, System.Collections.Specialized.NameValueCollection query)
         {
             switch (path[0].ToLowerInvariant())
             {
                 case "companyinfo":
-                    return path.Length == 1 ? Json(Row("SELECT CarrierName, ClientVersion, DownloadUrl FROM web_CompanyInfo WHERE CompanyIdentity = @CompanyIdentity",
-                        "CompanyIdentity", query["CompanyIdentity"] ?? "")) : null;
+                    return path.Length == 1 ? Json(Row(CompanyInfoSql, "CompanyIdentity", query["CompanyIdentity"] ?? "")) : null;
                 case "news":
                     return path.Length == 1 ? Json(News(query["SessionID"])) : null;
                 case "branding":

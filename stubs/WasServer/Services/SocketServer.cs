@@ -1,0 +1,209 @@
+// Part of the WAS server stand-in (stubs/WasServer): ISocketServer, the client's generic text
+// channel (128 wscommon messages). A request runs on the database as its type says:
+//   select  SELECT {Select} FROM {Name} [WHERE {Where}] [ORDER BY {OrderBy}] (a Name may carry its
+//           own where-clause, as the client's do; the Where is then added with AND)
+//   insert  INSERT INTO {Name} (the parameters' names) VALUES (the parameters); ReturnType
+//           INSERTED answers the new row (by PrimaryKey = LAST_INSERT_ID() when it is generated)
+//   update  UPDATE {Name} SET (the parameters) WHERE {Where}
+//   delete  DELETE FROM {Name} WHERE {Where}, or where each parameter equals its value
+//   sp_execute  the procedure Name with the parameters (by name, the procedure's others NULL);
+//           its result sets are the RETURN_TABLE names in order; ReturnValues are its OUT parameters
+// The client's own SQL (Select, Where, OrderBy, the names) is sent as it is written, turned into
+// MariaDB's by TSql; the values are parameters. The answer is the wscommon ResponseMessage: status
+// 0 with the DataSet (schema inline) or the returned value; an error raised with a number from
+// 50001 to 60000 (SIGNAL ... MYSQL_ERRNO) keeps it as the status and its text (shown to the user),
+// any other error is GENERAL_ERROR (-1) with the message.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+using MelreVex.Wireless.Service.Facade.Interfaces;
+using MySqlConnector;
+using WasServer.Sql;
+using wscommon;
+
+namespace WasServer.Services
+{
+    public class SocketServer : ISocketServer
+    {
+        static readonly Regex HasWhere = new Regex(@"\swhere\s", RegexOptions.IgnoreCase);
+
+        public string SendToServer(string sendQuery)
+        {
+            try
+            {
+                return Run(RequestMessage.RestoreObject(sendQuery)).ToString();
+            }
+            catch (MySqlException e) when (e.Number > 50000 && e.Number <= 60000)
+            {
+                return new ResponseMessage(e.Number, (string)null) { StatusDetails = e.Message }.ToString();
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("SendToServer: {0}", e);
+                return new ResponseMessage(ApplicationProtocol.GENERAL_ERROR.ErrorCode, (string)null) { StatusDetails = e.Message }.ToString();
+            }
+        }
+
+        public UserOnLineInfo[] GetOnlineUsers()
+        {
+            var sessions = Database.Fill("SELECT ID FROM was_Session WHERE Status = 1", CommandType.Text).Tables[0];
+            return sessions.Rows.Cast<DataRow>().Select(r => new UserOnLineInfo()).ToArray();
+        }
+
+        /// <summary>Carries out one request and gives its answer.</summary>
+        public static ResponseMessage Run(RequestMessage request)
+        {
+            var values = request.Parameters.Where(p => p.Key != RequestMessage.RETURN_TABLE).ToList();
+            switch (request.RequestType.ToLowerInvariant())
+            {
+                case "select":
+                    return Select((SelectMessage)Restored<SelectMessage>(request), values);
+                case "insert":
+                    return Insert((InsertMessage)Restored<InsertMessage>(request), values);
+                case "update":
+                {
+                    var update = (UpdateMessage)Restored<UpdateMessage>(request);
+                    var sql = "UPDATE " + update.Name + " SET " + string.Join(", ", values.Select((p, i) => Column(p.Key) + " = @p" + i)) +
+                              (string.IsNullOrEmpty(update.Where) ? "" : " WHERE " + update.Where);
+                    Database.Execute(sql, CommandType.Text, Numbered(values));
+                    return new ResponseMessage(ResponseMessage.OperationSucceeded, (string)null);
+                }
+                case "delete":
+                {
+                    var delete = (DeleteMessage)Restored<DeleteMessage>(request);
+                    var where = !string.IsNullOrEmpty(delete.Where) ? delete.Where
+                        : string.Join(" AND ", values.Select((p, i) => Column(p.Key) + " = @p" + i));
+                    Database.Execute("DELETE FROM " + delete.Name + (where.Length == 0 ? "" : " WHERE " + where), CommandType.Text, Numbered(values));
+                    return new ResponseMessage(ResponseMessage.OperationSucceeded, (string)null);
+                }
+                case "sp_execute":
+                    return Execute(request, values);
+            }
+            throw new NotSupportedException("No server operation \"" + request.RequestType + "\".");
+        }
+
+        static RequestMessage Restored<T>(RequestMessage request) where T : RequestMessage
+        {
+            // A request built as a plain RequestMessage of that type (no Message attribute) has
+            // no clauses of its own.
+            if (request is T) return request;
+            if (typeof(T) == typeof(SelectMessage)) return new SelectMessage(request.Name);
+            if (typeof(T) == typeof(InsertMessage)) return new InsertMessage(request.Name);
+            if (typeof(T) == typeof(UpdateMessage)) return new UpdateMessage(request.Name);
+            return new DeleteMessage(request.Name);
+        }
+
+        static ResponseMessage Select(SelectMessage select, List<KeyValuePair<string, object>> values)
+        {
+            var sql = "SELECT " + select.Select + " FROM " + select.Name;
+            if (!string.IsNullOrEmpty(select.Where))
+                sql += (HasWhere.IsMatch(" " + select.Name + " ") ? " AND (" : " WHERE (") + select.Where + ")";
+            if (!string.IsNullOrEmpty(select.sortingList))
+                sql += " ORDER BY " + select.sortingList;
+            var data = Database.Fill(sql, CommandType.Text, values.ToDictionary(p => p.Key, p => p.Value));
+            var name = select.ReturnTables.FirstOrDefault() ?? TableName(select.Name);
+            if (data.Tables.Count > 0) data.Tables[0].TableName = name;
+            return new ResponseMessage(ResponseMessage.OperationSucceeded, data);
+        }
+
+        static ResponseMessage Insert(InsertMessage insert, List<KeyValuePair<string, object>> values)
+        {
+            var sql = "INSERT INTO " + insert.Name + " (" + string.Join(", ", values.Select(p => Column(p.Key))) + ") VALUES (" +
+                      string.Join(", ", values.Select((p, i) => "@p" + i)) + ")";
+            using (var connection = Database.Open())
+            {
+                using (var command = Database.Command(connection, sql, CommandType.Text, Numbered(values)))
+                    command.ExecuteNonQuery();
+                if (insert.ReturnType != ReturnType.INSERTED)
+                    return new ResponseMessage(ResponseMessage.OperationSucceeded, (string)null);
+                var key = insert.PrimaryKey;
+                object id = null;
+                if (key != null)
+                    id = values.Where(p => p.Key.Equals(key, StringComparison.OrdinalIgnoreCase)).Select(p => p.Value).FirstOrDefault();
+                using (var command = Database.Command(connection, id != null
+                           ? "SELECT * FROM " + TableName(insert.Name) + " WHERE " + Column(key) + " = @id"
+                           : key != null ? "SELECT * FROM " + TableName(insert.Name) + " WHERE " + Column(key) + " = LAST_INSERT_ID()"
+                           : "SELECT LAST_INSERT_ID() AS ID", CommandType.Text,
+                           new Dictionary<string, object> { { "id", id } }))
+                using (var adapter = new MySqlDataAdapter(command))
+                {
+                    var data = new DataSet();
+                    adapter.Fill(data);
+                    data.Tables[0].TableName = insert.ReturnTables.FirstOrDefault() ?? TableName(insert.Name);
+                    return new ResponseMessage(ResponseMessage.OperationSucceeded, data);
+                }
+            }
+        }
+
+        static ResponseMessage Execute(RequestMessage request, List<KeyValuePair<string, object>> values)
+        {
+            var name = TSql.ProcedureName(request.Name);
+            if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+            {
+                // The client's own statement text (e.g. CustomerScreen's), with its parameters.
+                var statement = Convert.ToString(values.Where(p => p.Key.TrimStart('@').Equals("stmt", StringComparison.OrdinalIgnoreCase)).Select(p => p.Value).FirstOrDefault()
+                                                 ?? values.Select(p => p.Value).FirstOrDefault());
+                var others = values.Where(p => !p.Key.TrimStart('@').Equals("stmt", StringComparison.OrdinalIgnoreCase) && !p.Key.TrimStart('@').Equals("params", StringComparison.OrdinalIgnoreCase)).ToList();
+                return Answer(request, Database.Fill(statement, CommandType.Text, others.ToDictionary(p => p.Key, p => p.Value)), null);
+            }
+            using (var connection = Database.Open())
+            {
+                var declared = Database.Fill(
+                    "SELECT PARAMETER_NAME, PARAMETER_MODE FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() " +
+                    "AND SPECIFIC_NAME = @name AND ROUTINE_TYPE = 'PROCEDURE' ORDER BY ORDINAL_POSITION", CommandType.Text,
+                    new Dictionary<string, object> { { "name", name } }).Tables[0];
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandType = CommandType.StoredProcedure;
+                    command.CommandText = name;
+                    foreach (DataRow p in declared.Rows)
+                    {
+                        var parameterName = (string)p["PARAMETER_NAME"];
+                        var given = values.Where(v => v.Key.TrimStart('@').Equals(parameterName, StringComparison.OrdinalIgnoreCase)).ToList();
+                        var parameter = command.Parameters.AddWithValue("@" + parameterName, given.Count == 0 ? DBNull.Value : given[0].Value ?? DBNull.Value);
+                        var mode = Convert.ToString(p["PARAMETER_MODE"]);
+                        if (mode == "OUT") parameter.Direction = ParameterDirection.Output;
+                        else if (mode == "INOUT") parameter.Direction = ParameterDirection.InputOutput;
+                    }
+                    var data = new DataSet();
+                    using (var adapter = new MySqlDataAdapter(command))
+                        adapter.Fill(data);
+                    var returned = request.ReturnValues.Select(v => command.Parameters.Cast<MySqlParameter>()
+                        .FirstOrDefault(p => p.ParameterName.TrimStart('@').Equals(v, StringComparison.OrdinalIgnoreCase))).FirstOrDefault(p => p != null);
+                    return Answer(request, data, returned);
+                }
+            }
+        }
+
+        static ResponseMessage Answer(RequestMessage request, DataSet data, MySqlParameter returned)
+        {
+            if (returned != null)
+                return new ResponseMessage(ResponseMessage.OperationSucceeded, Convert.ToString(returned.Value, System.Globalization.CultureInfo.InvariantCulture));
+            var names = request.ReturnTables;
+            for (var i = 0; i < data.Tables.Count && i < names.Count; i++)
+                data.Tables[i].TableName = names[i];
+            return new ResponseMessage(ResponseMessage.OperationSucceeded, data);
+        }
+
+        /// <summary>A table's name without schema, brackets or the client's own where-clause.</summary>
+        static string TableName(string name)
+        {
+            name = TSql.ProcedureName(name);
+            var where = HasWhere.Match(name + " ");
+            name = where.Success ? name.Substring(0, where.Index) : name;
+            return name.Trim();
+        }
+
+        static string Column(string name)
+        {
+            return "`" + name.TrimStart('@').Replace("`", "``") + "`";
+        }
+
+        static Dictionary<string, object> Numbered(List<KeyValuePair<string, object>> values)
+        {
+            return values.Select((p, i) => new KeyValuePair<string, object>("p" + i, p.Value)).ToDictionary(p => p.Key, p => p.Value);
+        }
+    }
+}
