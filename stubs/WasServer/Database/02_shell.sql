@@ -244,3 +244,162 @@ CREATE TABLE web_NewsRead (
   NewsID INT NOT NULL,
   PRIMARY KEY (UserID, NewsID)
 );
+
+-- ---- The employees (IEmployeeManager) -------------------------------------------------------------
+
+-- The time clock: one row per clock-in; LogoffDateTime NULL while clocked in. UserID is the
+-- user's SYS_users.ID (the client's User.OldID).
+CREATE TABLE ww_EmployeeWorkTime (
+  ID             INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  StoreID        INT         NOT NULL,
+  UserID         INT         NOT NULL,
+  LoginDateTime  DATETIME    NOT NULL,
+  LogoffDateTime DATETIME    NULL,
+  Notes          TEXT        NULL,
+  Source         INT         NOT NULL DEFAULT 0,
+  IsRemove       TINYINT(1)  NOT NULL DEFAULT 0,
+  KEY IX_ww_EmployeeWorkTime_User (StoreID, UserID, LoginDateTime)
+);
+
+-- The carriers' current licence agreements (the address of the text) and who accepted which.
+CREATE TABLE ww_Eula (
+  CarrierQUAVONIXId VARCHAR(100) NOT NULL PRIMARY KEY,
+  Link              VARCHAR(400) NOT NULL
+);
+
+CREATE TABLE ww_UserEula (
+  UserID            INT          NOT NULL,
+  CarrierQUAVONIXId VARCHAR(100) NOT NULL,
+  Link              VARCHAR(400) NOT NULL,
+  Accepted          TINYINT(1)   NOT NULL DEFAULT 0,
+  AcceptedDate      DATETIME     NULL,
+  PRIMARY KEY (UserID, CarrierQUAVONIXId, Link)
+);
+
+-- ---- IExternalApiService ------------------------------------------------------------------------
+
+-- The web reports menu: folders (ParentID NULL at the top) and their reports.
+CREATE TABLE ww_WsrReportFolders (
+  ID        INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ParentID  INT          NULL,
+  Name      VARCHAR(200) NOT NULL,
+  SortOrder INT          NOT NULL DEFAULT 0
+);
+
+CREATE TABLE ww_WsrReports (
+  ID        INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  FolderID  INT          NOT NULL,
+  ReportId  VARCHAR(100) NOT NULL,
+  Name      VARCHAR(200) NOT NULL,
+  UrlPath   VARCHAR(400) NOT NULL,
+  SortOrder INT          NOT NULL DEFAULT 0
+);
+
+-- The master data's access levels (0 locked) by kind (Department, DepartmentsList, PlanGroup,
+-- PlanOptionGroup, ServicePlan, ServicePlanOption) and reference; no row: open.
+CREATE TABLE ww_MasterDataAccess (
+  Kind          VARCHAR(50)  NOT NULL,
+  Reference     VARCHAR(200) NOT NULL,
+  AccessLevelId INT          NOT NULL,
+  PRIMARY KEY (Kind, Reference)
+);
+
+-- The carrier's markets by region.
+CREATE TABLE ww_MasterDataMarkets (
+  RegionName        VARCHAR(100) NOT NULL,
+  CarrierIdentifier VARCHAR(100) NOT NULL,
+  IsDefault         TINYINT(1)   NOT NULL DEFAULT 0,
+  MarketId          VARCHAR(100) NOT NULL,
+  MarketName        VARCHAR(200) NOT NULL,
+  PRIMARY KEY (CarrierIdentifier, MarketId)
+);
+
+-- ---- The server configuration (IServerConfigurationManager) -------------------------------------
+
+-- A parameter (by name) and its XML type; its values per context (ScopeID 0 the company, else a
+-- store), as the client's PersistentBroker writes them.
+CREATE TABLE csParameters (
+  ID_GUID       CHAR(36)     NOT NULL PRIMARY KEY,
+  ParameterName VARCHAR(200) NOT NULL UNIQUE,
+  TypeOf        VARCHAR(50)  NULL
+);
+
+CREATE TABLE csScope2ParameterData (
+  ParameterID_GUID CHAR(36) NOT NULL,
+  ScopeID          INT      NOT NULL,
+  ParameterValue   TEXT     NULL,
+  PRIMARY KEY (ParameterID_GUID, ScopeID)
+);
+
+-- A parameter's value at a location (the store's, else the company's), as 088's
+-- AuthenticationService.GetConfigurationValue reads it.
+DELIMITER //
+CREATE PROCEDURE spcs_GetLocationScopeforWS(IN LocationID INT, IN ParameterName VARCHAR(200))
+BEGIN
+  SELECT d.ParameterValue AS Value
+  FROM csParameters c JOIN csScope2ParameterData d ON d.ParameterID_GUID = c.ID_GUID
+  WHERE c.ParameterName = ParameterName AND (d.ScopeID = LocationID OR d.ScopeID = 0)
+  ORDER BY d.ScopeID = LocationID DESC
+  LIMIT 1;
+END //
+DELIMITER ;
+
+-- ---- The welcome screen's widgets (DoProcess 15AB1865-2FA7-43BE-A0DF-C4013E0212A6) -------------
+
+CREATE TABLE wid_WidgetTypes (
+  ID           INT          NOT NULL PRIMARY KEY,
+  Name         VARCHAR(100) NOT NULL,
+  ClassName    VARCHAR(200) NULL,
+  AssemblyName VARCHAR(200) NULL,
+  IsSystem     TINYINT(1)   NOT NULL DEFAULT 0,
+  Signature    VARCHAR(50)  NULL,
+  SortOrder    INT          NOT NULL DEFAULT 0
+);
+
+CREATE TABLE wid_Widgets (
+  ID            INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  WidgetCaption VARCHAR(200) NULL,
+  WidgetTypeID  INT          NOT NULL,
+  WidgetData    LONGTEXT     NULL,
+  UserID        INT          NOT NULL,
+  IsActive      TINYINT(1)   NOT NULL DEFAULT 1,
+  IsPublished   TINYINT(1)   NOT NULL DEFAULT 0,
+  ParentID      INT          NOT NULL DEFAULT -1,
+  SortOrder     INT          NOT NULL DEFAULT 0
+);
+
+-- A user's settings of a kind (SetType), as the welcome screen saves them (XML).
+CREATE TABLE wid_UserSettings (
+  UserID       INT      NOT NULL,
+  SetType      INT      NOT NULL,
+  UserSettings LONGTEXT NULL,
+  PRIMARY KEY (UserID, SetType)
+);
+
+CREATE TABLE wid_Kpi (
+  KpiID   INT          NOT NULL PRIMARY KEY,
+  KpiName VARCHAR(200) NOT NULL
+);
+
+-- A KPI's figures for a store and user, as stored.
+CREATE TABLE wid_KpiValues (
+  KpiID         INT           NOT NULL,
+  StoreID       INT           NOT NULL,
+  UserID        INT           NOT NULL,
+  IsOnTarget    TINYINT(1)    NOT NULL DEFAULT 0,
+  MTDFact       DECIMAL(19,4) NOT NULL DEFAULT 0,
+  PaceValue     DECIMAL(19,4) NOT NULL DEFAULT 0,
+  TargetPercent DECIMAL(19,4) NOT NULL DEFAULT 0,
+  TargetValue   DECIMAL(19,4) NOT NULL DEFAULT 0,
+  YesterdayFact DECIMAL(19,4) NOT NULL DEFAULT 0,
+  PRIMARY KEY (KpiID, StoreID, UserID)
+);
+
+-- The "my commission" widget's figures: a user's commission amounts by day.
+CREATE TABLE wid_UserCommissions (
+  ID             INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  UserID         INT           NOT NULL,
+  CommissionDate DATETIME      NOT NULL,
+  Amount         DECIMAL(19,4) NOT NULL,
+  KEY IX_wid_UserCommissions_User (UserID, CommissionDate)
+);

@@ -61,8 +61,8 @@ namespace WasServer.Hosting
         /// <summary>
         /// One host a service class, built by 120's HostFactory (one endpoint a contract), its
         /// endpoints given the client's binding (HostFactory's default is WSHttpBinding, which the
-        /// client's basicHttpBinding endpoints can't talk to), the session headers and faults of
-        /// WasServiceBehavior; opened.
+        /// client's basicHttpBinding endpoints can't talk to), the contracts' known types
+        /// (KnownTypesSerializerBehavior), the session headers and faults of WasServiceBehavior; opened.
         /// </summary>
         public static List<ServiceHost> Open(string baseUrl, IEnumerable<KeyValuePair<Type, Type>> services)
         {
@@ -85,8 +85,7 @@ namespace WasServer.Hosting
                     {
                         if (operation.Behaviors.Find<SessionCheckOperationBehavior>() == null)
                             operation.Behaviors.Add(new SessionCheckOperationBehavior());
-                        var serializer = operation.Behaviors.Find<DataContractSerializerOperationBehavior>();
-                        if (serializer != null) serializer.MaxItemsInObjectGraph = int.MaxValue;
+                        KnownTypesSerializerBehavior.Apply(operation);
                     }
                 }
                 host.Description.Behaviors.Add(new WasServiceBehavior());
