@@ -43,6 +43,8 @@ namespace DaldeNo.Api
 		public void ApplyClientBehavior(ServiceEndpoint serviceEndpoint, ClientRuntime clientRuntime)
 		{
 			clientRuntime.MessageInspectors.Add(new ClientErrorMessageInspector());
+			// Mono reads a fault before the inspectors run: the detail then comes as a FaultException<XmlElement> (ServiceOperation reads it).
+			foreach (var operation in clientRuntime.Operations) operation.FaultContractInfos.Add(new FaultContractInfo("*", typeof(XmlElement)));
 		}
 
 		public void AddBindingParameters(ServiceEndpoint serviceEndpoint, BindingParameterCollection bindingParameters)
@@ -71,6 +73,11 @@ namespace DaldeNo.Api
 		public object BeforeSendRequest(ref Message request, IClientChannel channel)
 		{
 			return null;
+		}
+
+		internal static Exception ReadFaultDetail(FaultException<XmlElement> fault)
+		{
+			try { return new System.Runtime.Serialization.NetDataContractSerializer().ReadObject(new XmlNodeReader(fault.Detail)) as Exception ?? fault; } catch (Exception) { return fault; }
 		}
 
 		private static object ReadFaultDetail(Message reply)
@@ -181,6 +188,7 @@ namespace DaldeNo.Api
 				}
 
 				chanFactory.Endpoint.Behaviors.Add(new ClientErrorHandlerBehavior());
+				foreach (var operation in chanFactory.Endpoint.Contract.Operations) KnownTypesSerializerBehavior.Apply(operation);
 				clientSvc = new WcfClient<TContract>(chanFactory, url);
 				Cache.Put(cacheKey, clientSvc);
 			}
@@ -216,6 +224,7 @@ namespace DaldeNo.Api
 
 				chanFactory.Endpoint.Behaviors.Add(new ClientSecurityBehavior(sessionId.ToString(), lang, ci));
 				chanFactory.Endpoint.Behaviors.Add(new ClientErrorHandlerBehavior());
+				foreach (var operation in chanFactory.Endpoint.Contract.Operations) KnownTypesSerializerBehavior.Apply(operation);
 				clientSvc = new WcfClient<TContract>(chanFactory, url);
 				Cache.Put(cacheKey, clientSvc);
 			}
@@ -243,6 +252,13 @@ namespace DaldeNo.Api
 				if (cacheResultWithKey != null) Cache.Put(cacheResultWithKey, r);
 				return r;
 			}
+			catch (FaultException<XmlElement> fault)
+			{
+				var exc = ClientErrorMessageInspector.ReadFaultDetail(fault);
+				Cache.Clear();
+				if (onOperationError != null) onOperationError(exc);
+				throw exc;
+			}
 			catch (Exception exc)
 			{
 				Cache.Clear();
@@ -263,6 +279,13 @@ namespace DaldeNo.Api
 			{
 				clientSvc.ServiceOperation(operation);
 			}
+			catch (FaultException<XmlElement> fault)
+			{
+				var exc = ClientErrorMessageInspector.ReadFaultDetail(fault);
+				Cache.Clear();
+				if (onOperationError != null) onOperationError(exc);
+				throw exc;
+			}
 			catch (Exception exc)
 			{
 				Cache.Clear();
@@ -278,6 +301,45 @@ namespace DaldeNo.Api
 		public void ClearCache()
 		{
 			Cache.Clear();
+		}
+	}
+
+	/// <summary>
+	/// The operation's serializer with the contract's known types ([ServiceKnownType]): Mono's
+	/// formatter passes them to the serializer of asynchronous operations only.
+	/// </summary>
+	public sealed class KnownTypesSerializerBehavior : DataContractSerializerOperationBehavior
+	{
+		private readonly OperationDescription operation;
+
+		public KnownTypesSerializerBehavior(OperationDescription operation) : base(operation)
+		{
+			this.operation = operation;
+			MaxItemsInObjectGraph = int.MaxValue;
+		}
+
+		public override System.Runtime.Serialization.XmlObjectSerializer CreateSerializer(Type type, string name, string ns, IList<Type> knownTypes)
+		{
+			return base.CreateSerializer(type, name, ns, With(knownTypes));
+		}
+
+		public override System.Runtime.Serialization.XmlObjectSerializer CreateSerializer(Type type, XmlDictionaryString name, XmlDictionaryString ns, IList<Type> knownTypes)
+		{
+			return base.CreateSerializer(type, name, ns, With(knownTypes));
+		}
+
+		private IList<Type> With(IList<Type> knownTypes)
+		{
+			var types = new List<Type>(knownTypes ?? new Type[0]);
+			foreach (var t in operation.KnownTypes) if (!types.Contains(t)) types.Add(t);
+			return types;
+		}
+
+		public static void Apply(OperationDescription operation)
+		{
+			if (operation.Behaviors.Find<KnownTypesSerializerBehavior>() != null) return;
+			operation.Behaviors.Remove<DataContractSerializerOperationBehavior>();
+			operation.Behaviors.Add(new KnownTypesSerializerBehavior(operation));
 		}
 	}
 }
