@@ -8,6 +8,8 @@
 //   delete  DELETE FROM {Name} WHERE {Where}, or where each parameter equals its value
 //   sp_execute  the procedure Name with the parameters (by name, the procedure's others NULL);
 //           its result sets are the RETURN_TABLE names in order; ReturnValues are its OUT parameters
+//   a named server operation ("SalesSpec.RegisterSale_New", no Name): the procedure of that name
+//           with '.' as '_' (SalesSpec_RegisterSale_New), as sp_execute runs one
 // The client's own SQL (Select, Where, OrderBy, the names) is sent as it is written, turned into
 // MariaDB's by TSql; the values are parameters. The answer is the wscommon ResponseMessage: status
 // 0 with the DataSet (schema inline) or the returned value; an error raised with a number from
@@ -81,6 +83,8 @@ namespace WasServer.Services
                 case "sp_execute":
                     return Execute(request, values);
             }
+            if (request.Name == null && request.RequestType.Contains("."))
+                return Execute(new RequestMessage("sp_execute", request.RequestType.Replace('.', '_')), request, values);
             throw new NotSupportedException("No server operation \"" + request.RequestType + "\".");
         }
 
@@ -139,7 +143,13 @@ namespace WasServer.Services
 
         static ResponseMessage Execute(RequestMessage request, List<KeyValuePair<string, object>> values)
         {
-            var name = TSql.ProcedureName(request.Name);
+            return Execute(request, request, values);
+        }
+
+        /// <summary>Runs the procedure the call names, answering as the request asks (its return tables and values).</summary>
+        static ResponseMessage Execute(RequestMessage call, RequestMessage request, List<KeyValuePair<string, object>> values)
+        {
+            var name = TSql.ProcedureName(call.Name);
             if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
             {
                 // The client's own statement text (e.g. CustomerScreen's), with its parameters.
