@@ -21,6 +21,10 @@ namespace WasServer
             var db = Argument(args, "--db") ?? System.Configuration.ConfigurationManager.AppSettings["DBConnectionString"];
 
             UseDatabase(db);
+            // What 088's services take from the SimpleInjector container.
+            var container = Quavonix.Wireless.SimpleInjector.SimpleInjectorContainer.Instance;
+            container.Register<Quavonix.Infrastructure.Logging.Interface.ILog, MelreVex.Was.Core.Logging.NLogLog>(SimpleInjector.Lifestyle.Singleton);
+            container.Register<MelreVex.Wireless.Service.Facade.Interfaces.IExternalServiceManager, Services.ExternalServiceManager>(SimpleInjector.Lifestyle.Singleton);
             var hosts = WasHosts.Open(url, WasHosts.Services(typeof(Program).Assembly));
             var web = new WebFront(url);
             web.Start();

@@ -4,7 +4,8 @@
 // it (so WirelessUserIdentity and SessionManager.CurrentSession work inside the operation, and an
 // unknown session is refused with InvalidSessionException); an exception that escapes goes back
 // as 088's ServiceErrorHandler makes it (the exception as the fault's detail, written with
-// NetDataContractSerializer, as the client's ClientErrorMessageInspector reads it).
+// NetDataContractSerializer, as the client's ClientErrorMessageInspector reads it), and is
+// written to the host's standard error.
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -28,6 +29,7 @@ namespace WasServer.Hosting
             var handlerType = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(ErrorHandlerName)).FirstOrDefault(t => t != null);
             foreach (var channel in host.ChannelDispatchers.OfType<ChannelDispatcher>())
             {
+                channel.ErrorHandlers.Insert(0, new ErrorLog(description.ServiceType));
                 if (!ownHandler && handlerType != null)
                     channel.ErrorHandlers.Add((IErrorHandler)Activator.CreateInstance(handlerType, description.ServiceType));
                 foreach (var endpoint in channel.Endpoints)
@@ -41,6 +43,30 @@ namespace WasServer.Hosting
 
         public void Validate(ServiceDescription description, ServiceHostBase host)
         {
+        }
+    }
+
+    /// <summary>
+    /// Writes an exception that escapes an operation to the host's standard error (the fault is
+    /// left to the next handler, 088's).
+    /// </summary>
+    public sealed class ErrorLog : IErrorHandler
+    {
+        readonly Type serviceType;
+
+        public ErrorLog(Type serviceType)
+        {
+            this.serviceType = serviceType;
+        }
+
+        public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
+        {
+        }
+
+        public bool HandleError(Exception error)
+        {
+            Console.Error.WriteLine("{0}: {1}", serviceType.FullName, error);
+            return false;
         }
     }
 

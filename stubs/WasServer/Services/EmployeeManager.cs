@@ -6,8 +6,8 @@
 //     here: the records are this table's either way.
 //   The licence agreement: ww_Eula (the carrier's current agreement) and ww_UserEula (who accepted
 //     it); no agreement for the carrier is an unsuccessful answer.
-//   AllowDeleteSalesCommissionProfile: false while a user has the profile (SYS_users'
-//     SaleCommissionProfileID, when the users table has that column).
+//   AllowDeleteSalesCommissionProfile: false while a user has the profile (SaleCommissionProfileID
+//     of SYS_users or the back office's SYS_user_details, where the table has that column).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -52,12 +52,14 @@ namespace WasServer.Services
 
         public bool AllowDeleteSalesCommissionProfile(int profileID)
         {
-            var hasColumn = Convert.ToInt64(Database.Fill(
-                "SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'SYS_users' AND COLUMN_NAME = 'SaleCommissionProfileID'",
-                CommandType.Text).Tables[0].Rows[0][0]) > 0;
-            if (!hasColumn) return true;
-            return Convert.ToInt64(Database.Fill("SELECT COUNT(*) FROM SYS_users WHERE SaleCommissionProfileID = @id", CommandType.Text,
-                ShellData.Parameters("id", profileID)).Tables[0].Rows[0][0]) == 0;
+            var tables = Database.Fill(
+                "SELECT TABLE_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME IN ('SYS_users', 'SYS_user_details') " +
+                "AND COLUMN_NAME = 'SaleCommissionProfileID'", CommandType.Text).Tables[0];
+            foreach (DataRow table in tables.Rows)
+                if (Convert.ToInt64(Database.Fill("SELECT COUNT(*) FROM `" + (string)table[0] + "` WHERE SaleCommissionProfileID = @id", CommandType.Text,
+                        ShellData.Parameters("id", profileID)).Tables[0].Rows[0][0]) > 0)
+                    return false;
+            return true;
         }
 
         static EmployeeWorkTime Last(int storeID, int userID)
