@@ -6,6 +6,7 @@
 //   GET {Url}/Branding/{brand}/LoginError    the brand's login error page (HTML)
 //   GET {Url}/Branding/{brand}/Images/{name} a brand image (BrandingImagesManager)
 //   GET {Url}/news?SessionID=                JSON Url, UnreadedCount of the session's user (077 NewsObserver)
+//   {Url}//WirelessFacade/{contract}.svc     the client's business calls, passed on to the contract (Relay)
 // All from the database (Database/01_was.sql's company and version, 02_shell.sql's web_* tables);
 // an unknown address is a 404.
 using System;
@@ -22,12 +23,15 @@ namespace WasServer.Hosting
     public sealed class WebFront
     {
         readonly HttpListener listener = new HttpListener();
+        readonly string root;
 
         public WebFront(string baseUrl)
         {
-            var root = baseUrl.TrimEnd('/');
+            root = baseUrl.TrimEnd('/');
             foreach (var path in new[] { "CompanyInfo", "Branding", "news" })
                 listener.Prefixes.Add(WildcardHost(root) + "/" + path + "/");
+            // Every other address of the host that no WCF endpoint holds (their prefixes are longer).
+            listener.Prefixes.Add(WildcardHost(root) + "/");
         }
 
         /// <summary>
@@ -66,6 +70,11 @@ namespace WasServer.Hosting
             var response = context.Response;
             try
             {
+                if (context.Request.RawUrl.StartsWith("//"))
+                {
+                    Relay(context);
+                    return;
+                }
                 var answer = Answer(context.Request.Url.AbsolutePath.Trim('/').Split('/'), context.Request.QueryString);
                 if (answer == null)
                     response.StatusCode = 404;
@@ -134,6 +143,42 @@ namespace WasServer.Hosting
                     return null;
             }
             return null;
+        }
+
+        /// <summary>
+        /// The client's business calls come to "//WirelessFacade/{contract}.svc": it puts the
+        /// endpoint's path after its server address, which as a Uri ends in '/' (116
+        /// SessionManager.GetServiceFacadeUrl). Mono's listeners take no path with "//", so the
+        /// call is passed on to the contract's own address and its answer (a fault too) back.
+        /// </summary>
+        void Relay(HttpListenerContext context)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(root + "/" + context.Request.RawUrl.TrimStart('/'));
+            request.Method = context.Request.HttpMethod;
+            request.ContentType = context.Request.ContentType;
+            foreach (var header in new[] { "SOAPAction" })
+                if (context.Request.Headers[header] != null)
+                    request.Headers[header] = context.Request.Headers[header];
+            request.ServicePoint.Expect100Continue = false;
+            if (context.Request.HasEntityBody)
+                using (var body = request.GetRequestStream())
+                    context.Request.InputStream.CopyTo(body);
+            HttpWebResponse answer;
+            try
+            {
+                answer = (HttpWebResponse)request.GetResponse();
+            }
+            catch (WebException e) when (e.Response != null)
+            {
+                answer = (HttpWebResponse)e.Response;
+            }
+            using (answer)
+            {
+                context.Response.StatusCode = (int)answer.StatusCode;
+                context.Response.ContentType = answer.ContentType;
+                using (var body = answer.GetResponseStream())
+                    body.CopyTo(context.Response.OutputStream);
+            }
         }
 
         /// <summary>
