@@ -20,6 +20,11 @@ namespace Enterprise.Tests.Server
         private static Process host;
         private static string folder;
 
+        static WasHost()
+        {
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
+        }
+
         internal static string Config(string key)
         {
             var config = System.Xml.Linq.XDocument.Load(Path.Combine(ActionMapTests.Root, "stubs", "WasServer", "App.config"));
@@ -44,11 +49,11 @@ namespace Enterprise.Tests.Server
                 {
                     return;
                 }
+                Stop();
                 folder = Path.Combine(Path.GetTempPath(), "washost-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(folder);
                 var port = new MySqlConnector.MySqlConnectionStringBuilder(ConnectionString).Port;
                 Run("bash", Quote(Path.Combine(ActionMapTests.Root, "stubs", "WasServer", "db.sh")) + " " + Quote(Path.Combine(folder, "db")) + " " + port);
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
                 WasServer.Sql.Database.ConnectionString = ConnectionString;
                 Load(Path.Combine(ActionMapTests.Root, "tests", "Enterprise.Tests", "Server", "rows.sql"));
 
@@ -110,11 +115,19 @@ namespace Enterprise.Tests.Server
             {
                 host.Kill();
             }
-            var pid = Path.Combine(folder ?? "", "db", "pid");
-            if (File.Exists(pid))
+            var pid = folder == null ? null : Path.Combine(folder, "db", "pid");
+            if (pid != null && File.Exists(pid))
             {
-                Run("kill", File.ReadAllText(pid).Trim());
+                try
+                {
+                    Process.GetProcessById(int.Parse(File.ReadAllText(pid).Trim())).Kill();
+                }
+                catch (ArgumentException)
+                {
+                }
             }
+            host = null;
+            folder = null;
         }
 
         private static void Run(string file, string arguments)
