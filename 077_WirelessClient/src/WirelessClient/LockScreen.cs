@@ -352,12 +352,11 @@ namespace WirelessClient
 			}
 			if(!string.IsNullOrEmpty(txtUserName.Text))
 			{
-				// The same user unlocks against the locally held password, with no server call.
-				// The comparison is exact and case-sensitive.
+				// The same user unlocks with the password the identity server accepts. The user
+				// name comparison is exact and case-sensitive.
 				if(applicationClient.cltCommunicationManager.UserName == txtUserName.Text)
 				{                   
-					// An empty password text matches only when the stored password is also empty.
-					if(txtPassword.Text == applicationClient.cltCommunicationManager.UserPassword.ToString())
+					if(ValnoLia.Client.OidcClient.IdentityClient.IsPasswordRight(txtUserName.Text, txtPassword.Text))
 					{
 						this._isallowedclosing = true;
 						this.Close();

@@ -311,6 +311,8 @@ namespace WirelessClient
                 request.ClientKey = Config.ClientIdentity;
                 request.ClientVersion = Config.VersionRelease;
 
+                // The identity server signs the user in first; its code and id_token go to Authorize.
+                ValnoLia.Client.OidcClient.IdentityClient.Authorize((wireless.contract.security.AuthorizeRequest)request);
                 WirelessSystemDomain.CurrentWirelessDomain.SessionManager.Authentificate((wireless.contract.security.AuthorizeRequest)request);
                 // Reached only after Authentificate returns without throwing, so the channel list
                 // is persisted only for a successful sign-in.

@@ -8,7 +8,8 @@ using MelreVex.Wireless.Contract.Security.Messages;
 namespace WirelessClient
 {
     /// <summary>
-    /// Sign-in by user name and password; builds a ManualLogonRequest.
+    /// Sign-in by user name and password; builds the AuthorizeRequest (a ManualLogonRequest) the
+    /// server's Authorize takes.
     /// </summary>
     public class ManualAuthenticationControl : AuthenticationControlBase
     {
@@ -40,7 +41,7 @@ namespace WirelessClient
 
         protected override LogonRequestBase CreateLogonRequest(string clientIdentity)
         {
-            ManualLogonRequest request = new ManualLogonRequest(clientIdentity, txtUserName.Text, txtPassword.Text);
+            ManualLogonRequest request = new wireless.contract.security.AuthorizeRequest(clientIdentity, txtUserName.Text);
             request.Password = txtPassword.Text;
             return request;
         }
