@@ -102,8 +102,27 @@ namespace MelreVex.Wireless.UIP
 		/// <summary>
 		/// Passing IntPtr.Zero releases the lock again.
 		/// </summary>
-		[DllImport("USER32.DLL", ExactSpelling=true, CharSet=CharSet.Auto, SetLastError=true, CallingConvention=CallingConvention.StdCall)]
-		public static extern bool LockWindowUpdate(IntPtr hWndLock);
+		[DllImport("USER32.DLL", EntryPoint="LockWindowUpdate", ExactSpelling=true, CharSet=CharSet.Auto, SetLastError=true, CallingConvention=CallingConvention.StdCall)]
+		private static extern bool LockWindowUpdateNative(IntPtr hWndLock);
+
+		/// <summary>
+		/// Where the Windows API lacks the call (Mono on Linux) the window is not locked: false.
+		/// </summary>
+		public static bool LockWindowUpdate(IntPtr hWndLock)
+		{
+			try
+			{
+				return LockWindowUpdateNative(hWndLock);
+			}
+			catch (EntryPointNotFoundException)
+			{
+				return false;
+			}
+			catch (DllNotFoundException)
+			{
+				return false;
+			}
+		}
 		#endregion
 
 		#region InfragisticGrid_GetSelectedObject

@@ -21,6 +21,9 @@ namespace WasServer
             var db = Argument(args, "--db") ?? System.Configuration.ConfigurationManager.AppSettings["DBConnectionString"];
 
             UseDatabase(db);
+            // The web front relays the client's calls to this host's own addresses: as many at once
+            // as the client makes.
+            System.Net.ServicePointManager.DefaultConnectionLimit = 64;
             // What 088's services take from the SimpleInjector container.
             var container = Quavonix.Wireless.SimpleInjector.SimpleInjectorContainer.Instance;
             container.Register<Quavonix.Infrastructure.Logging.Interface.ILog, MelreVex.Was.Core.Logging.NLogLog>(SimpleInjector.Lifestyle.Singleton);
@@ -28,6 +31,8 @@ namespace WasServer
             var hosts = WasHosts.Open(url, WasHosts.Services(typeof(Program).Assembly));
             var web = new WebFront(url);
             web.Start();
+            // The identity server's stand-in, at the address 088's IdentityService calls.
+            Identity.IdentityServer.Start(System.Configuration.ConfigurationManager.AppSettings["Sso.Internal"]);
             Console.WriteLine("WAS server stand-in at {0}: {1} services, {2} contracts.", url, hosts.Count,
                 hosts.Sum(h => h.Description.Endpoints.Count));
 

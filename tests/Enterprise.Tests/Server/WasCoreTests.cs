@@ -61,7 +61,7 @@ namespace Enterprise.Tests.Server
 
     // The core in its own application domain with the server's configuration file, on the test
     // server's database (WasHost).
-    public class WasCore : MarshalByRefObject
+    public partial class WasCore : MarshalByRefObject
     {
         private static WasCore instance;
 

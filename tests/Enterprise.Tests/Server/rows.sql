@@ -25,3 +25,7 @@ INSERT INTO SYS_UserRoles (username, StoreID, RoleID) VALUES ('manager', 0, 1), 
 INSERT INTO ww_DBInfo (ClientIdentity, DBLanguage) VALUES ('TESTCO', 'English');
 INSERT INTO ClientProfile (ClientIdentity) VALUES ('TESTCO');
 INSERT INTO ww_MyCompany (CompanyLegalName, FullName, Email) VALUES ('Test Wireless LLC', 'Test Wireless', 'office@example.com');
+INSERT INTO ww_ExternalServices (Code, Title) VALUES ('CarrierIdentifier', 'Carrier');
+INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyValue) VALUES
+  ('CarrierIdentifier', 'CarrierName', 'Test Carrier'), ('CarrierIdentifier', 'CarrierQUAVONIXId', 'CARR.TEST');
+INSERT INTO ww_Eula (CarrierQUAVONIXId, Link) VALUES ('CARR.TEST', 'about:blank');

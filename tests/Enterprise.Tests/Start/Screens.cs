@@ -49,6 +49,12 @@ namespace Enterprise.Tests.Start
         internal static Opened Fire(string actionId, Func<Form, bool> onDialog = null)
         {
             ActionMapTests.LoadActions();
+            return While(() => ActionManager.Instance.FireAction(actionId), onDialog);
+        }
+
+        // Runs an action of the program's code as Fire runs a menu's, and reports what it opened.
+        internal static Opened While(Action action, Func<Form, bool> onDialog = null)
+        {
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>()) { Main };
             var opened = new Opened();
             var timer = new Timer { Interval = 20 };
@@ -69,7 +75,7 @@ namespace Enterprise.Tests.Start
             timer.Start();
             try
             {
-                ActionManager.Instance.FireAction(actionId);
+                action();
                 Application.DoEvents();
             }
             finally
