@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Enterprise.Tests.Start;
 using MelreVex.Wireless.Client;
@@ -12,36 +9,44 @@ using Xunit;
 
 namespace Enterprise.Tests.Server
 {
-    // J3, the sign-in: the login action opens the login screen, whose logon asks the identity
-    // server (the stand-in of stubs/WasServer/Identity) for a code before the server's Authorize.
+    // J3, the sign-in against the server stand-in (WasHost): the login action opens the login
+    // screen, whose logon asks the identity stand-in for a code and id_token before the server's
+    // Authorize exchanges the code and runs its checks.
     public class SignInTests
     {
-        // Until the host's fixture: the identity stand-in in this process, at the client's Sso.Public
-        // address, on this helper's database (a SYS_users row jsmith / secret12).
-        private const string Db = "Server=127.0.0.1;Port=3313;User ID=root;Database=was;AllowUserVariables=true";
-        private static bool started;
-
-        private static void StartIdentity()
+        // A user of the server (SYS_users, password as its SHA-256) and the company account the
+        // terminal signs in to (its Connection.CompanyIdentity), as the program would be set up.
+        private static string User(string password)
         {
-            if (started)
-            {
-                return;
-            }
-            started = true;
-            var exe = Assembly.LoadFrom(Path.Combine(ActionMapTests.Root, "stubs", "WasServer", "bin", "Debug", "WasServer.exe"));
-            exe.GetType("WasServer.Sql.Database").GetProperty("ConnectionString").SetValue(null, Db);
-            exe.GetType("WasServer.Identity.IdentityServer").GetMethod("Start").Invoke(null, new object[] { ConfigurationManager.AppSettings["Sso.Public"] });
-            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("Connection.CompanyIdentity"), "TESTCOMPANY");
+            WasHost.Start();
+            var name = "u" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            WasHost.Sql("INSERT INTO SYS_users (username, Password, FirstName, LastName, NickName, DefaultStoreID) " +
+                        "VALUES (@username, SHA2(@password, 256), 'Sign', 'In', @username, 1)",
+                ("username", name), ("password", password));
+            WasHost.Sql("INSERT INTO was_WirelessConsumer (ID, DataBaseName, DataBaseServer, OLRIdentity, Status, VersionID) " +
+                        "VALUES (@ID, 'was', '127.0.0.1', @OLRIdentity, 1, 0)",
+                ("ID", Guid.NewGuid().ToString()), ("OLRIdentity", name + "-company"));
+
+            // What Main and the terminal's settings give the logon: its version and the server.
+            Config.VersionRelease = typeof(ValnoLia.Client.Launcher.MainFrameForm).Assembly.GetName().Version.ToString();
+            Set("Connection.CompanyIdentity", name + "-company");
+            Set("Connection.ServiceUrl", WasHost.Url);
+            return name;
         }
 
-        // Fires the login action, signs in on the login screen with the name and password, and
-        // returns the message boxes shown meanwhile (each closed as the user would); the login
-        // screen is closed once its logon has ended.
+        private static void Set(string parameter, object value)
+        {
+            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
+        }
+
+        // Fires the login action, logs on with the name and password on the login screen, and
+        // returns the message boxes shown meanwhile (each closed as the user would); once the
+        // logon has ended the login screen is closed.
         private static List<string> Login(string userName, string password)
         {
             var main = Screens.Main;
             var shown = new List<string>();
-            var submitted = false;
+            bool submitted = false, running = false;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
@@ -60,7 +65,11 @@ namespace Enterprise.Tests.Server
                         screen.manualAuthenticationControl1.txtPassword.Text = password;
                         screen.btnLogin_Click(screen.btnLogin, EventArgs.Empty);
                     }
-                    else if (shown.Count > 0 && screen.btnLogin.Enabled && screen.btnCancel.Enabled)
+                    else if (!screen.btnLogin.Enabled)
+                    {
+                        running = true;
+                    }
+                    else if (running && screen.btnCancel.Enabled)
                     {
                         screen.btnCancel.PerformClick();
                     }
@@ -83,10 +92,23 @@ namespace Enterprise.Tests.Server
         [Fact]
         public void AWrongPasswordEndsInTheIdentityServersRefusal()
         {
-            StartIdentity();
-            var shown = Login("jsmith", "wrong-password");
+            var user = User("secret12");
+            var shown = Login(user, "wrong-password");
 
             Assert.True(shown.Any(s => s.Contains(ResManager.GetString(ResourceMessage.PASSWORD_IS_WRONG))), string.Join(" | ", shown));
+            Assert.False(WirelessSystemDomain.CurrentWirelessDomain.SessionManager.IsAuthenticated);
+        }
+
+        // The identity stand-in signs the user in, the server exchanges the code and refuses the
+        // sign-in at its store licence check: the refusal reaches the login screen typed
+        // (StoreLicenceException), which shows its message.
+        [Fact]
+        public void ARightPasswordReachesAuthorizeAndEndsInTheLicenceRefusal()
+        {
+            var user = User("secret12");
+            var shown = Login(user, "secret12");
+
+            Assert.True(shown.Any(s => s.Contains(ResManager.GetString(ResourceMessage.ValnoLia00995))), string.Join(" | ", shown));
             Assert.False(WirelessSystemDomain.CurrentWirelessDomain.SessionManager.IsAuthenticated);
         }
     }
