@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinEditors;
 using MelreVex.Wireless.Client;
+using MelreVex.Wireless.Contract.Security.Messages;
+using MelreVex.Wireless.Security.Client;
 using WirelessClient;
 using Xunit;
 
@@ -110,6 +113,58 @@ namespace Enterprise.Tests.Server
 
             Assert.True(shown.Any(s => s.Contains(ResManager.GetString(ResourceMessage.ValnoLia00995))), string.Join(" | ", shown));
             Assert.False(WirelessSystemDomain.CurrentWirelessDomain.SessionManager.IsAuthenticated);
+        }
+    
+
+        // J5: the lock action hides the main window behind the lock screen, which the session's
+        // user (rows.sql's manager) unlocks with the password the identity stand-in accepts; a
+        // wrong one is refused and keeps it locked.
+        [Fact]
+        public void TheLockScreenUnlocksOnlyWithThePasswordTheIdentityServerAccepts()
+        {
+            WasHost.Start();
+            var main = Screens.Main;
+            var session = WirelessSystemDomain.CurrentWirelessDomain.SessionManager;
+            session.Context[KnowConstextParameters.LastLogonResponse] = new LogonResponseBase { User = new WirelessUser { AccountName = "manager" } };
+            var shown = new List<string>();
+            var passwords = new Queue<string>(new[] { "wrong-password", "manager-pass" });
+            var hidden = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                hidden |= !main.Visible;
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    if (!(form is LockScreen))
+                    {
+                        shown.Add(Screens.Describe(form));
+                        form.Close();
+                    }
+                    else if (passwords.Count > 0)
+                    {
+                        Screens.Field<UltraTextEditor>(form, "txtPassword").Text = passwords.Dequeue();
+                        // After this tick: the refusal's message box runs a loop of its own.
+                        var unlock = Screens.Field<Button>(form, "btnLogin");
+                        form.BeginInvoke(new Action(unlock.PerformClick));
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                ActionManager.Instance.FireAction("lock");
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+                session.Context[KnowConstextParameters.LastLogonResponse] = null;
+            }
+
+            Assert.True(hidden, "the main window stayed visible while locked");
+            Assert.Equal(new[] { ResManager.GetString(ResourceMessage.PASSWORD_IS_WRONG) }, shown.Select(s => s.Substring(s.LastIndexOf(": ") + 2)));
+            Assert.Empty(passwords);
+            Assert.True(main.Visible);
         }
     }
 }
