@@ -1,0 +1,235 @@
+-- Part of the WAS server stand-in (stubs/WasServer): the carriers' tables and procedures
+-- (IServicePlanManager of Areas/Carriers, the carriers window, the dealer codes list and the
+-- service plan manager of 104/077): carriers with their contract terms, contract types,
+-- commission types, dealer codes and markets (with the markets' stores); the system dictionaries
+-- of contract terms, contract types and commission types; plan groups, plans, plan option groups
+-- and plan options. Columns come from the client's messages (127) and the columns its screens
+-- read. No rows: the company's data is data.
+
+-- ---- Carriers and what belongs to them --------------------------------------------------------
+
+CREATE TABLE Carriers (
+  ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name            VARCHAR(100) NOT NULL,
+  IsActive        TINYINT(1)   NOT NULL DEFAULT 1,
+  ReferenceNumber VARCHAR(50)  NULL,
+  ServerName      VARCHAR(100) NULL,
+  QuavonixId      VARCHAR(100) NULL,
+  ManagedByDealer TINYINT(1)   NOT NULL DEFAULT 1,
+  SystemCarrierId INT          NOT NULL DEFAULT 0
+);
+
+-- The system dictionaries every carrier draws on.
+CREATE TABLE ContractTerms (
+  ID   INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Term INT NOT NULL
+);
+
+CREATE TABLE ContractTypes (
+  ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name            VARCHAR(100) NOT NULL,
+  ReferenceNumber VARCHAR(50)  NULL
+);
+
+CREATE TABLE CommissionTypes (
+  ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name            VARCHAR(100) NOT NULL,
+  ReferenceNumber VARCHAR(50)  NULL
+);
+
+CREATE TABLE CarrierContractTerms (
+  ID              INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CarrierID       INT         NOT NULL,
+  Term            INT         NOT NULL,
+  IsActive        TINYINT(1)  NOT NULL DEFAULT 1,
+  ReferenceNumber VARCHAR(50) NULL,
+  IsDefault       TINYINT(1)  NOT NULL DEFAULT 0
+);
+
+CREATE TABLE CarrierContractTypes (
+  ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CarrierID       INT          NOT NULL,
+  Name            VARCHAR(100) NOT NULL,
+  IsActive        TINYINT(1)   NOT NULL DEFAULT 1,
+  ReferenceNumber VARCHAR(50)  NULL,
+  IsDefault       TINYINT(1)   NOT NULL DEFAULT 0
+);
+
+CREATE TABLE CarrierCommissionTypes (
+  ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CarrierID       INT          NOT NULL,
+  Name            VARCHAR(100) NOT NULL,
+  IsActive        TINYINT(1)   NOT NULL DEFAULT 1,
+  ReferenceNumber VARCHAR(50)  NULL
+);
+
+-- A carrier's dealer codes, each for a store (0: any).
+CREATE TABLE DealerCodes (
+  ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CarrierID       INT          NOT NULL,
+  Code            VARCHAR(100) NOT NULL,
+  IsActive        TINYINT(1)   NOT NULL DEFAULT 1,
+  ReferenceNumber VARCHAR(50)  NULL,
+  StoreID         INT          NOT NULL DEFAULT 0
+);
+
+CREATE TABLE CarrierMarkets (
+  Identity        CHAR(36)     NOT NULL PRIMARY KEY,
+  Name            VARCHAR(100) NOT NULL,
+  CarrierID       INT          NOT NULL,
+  IsActive        TINYINT(1)   NOT NULL DEFAULT 1,
+  ReferenceNumber VARCHAR(50)  NULL,
+  QuavonixId      VARCHAR(100) NULL
+);
+
+-- The stores of a market.
+CREATE TABLE CarrierMarketStores (
+  MarketIdentity CHAR(36) NOT NULL,
+  StoreID        INT      NOT NULL,
+  PRIMARY KEY (MarketIdentity, StoreID)
+);
+
+-- ---- Service plans ----------------------------------------------------------------------------
+
+CREATE TABLE ps_ServicePlanGroups (
+  ID           INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CarrierID    INT          NOT NULL,
+  GroupName    VARCHAR(100) NOT NULL,
+  Active       CHAR(1)      NOT NULL DEFAULT 'Y',
+  ReferenceNum VARCHAR(50)  NULL,
+  quavonixID   VARCHAR(100) NULL,
+  IsActive     TINYINT(1)   AS (Active = 'Y') VIRTUAL
+);
+
+CREATE TABLE ps_ServicePlanOptionGroups (
+  ID           INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CarrierID    INT          NOT NULL,
+  GroupName    VARCHAR(100) NOT NULL,
+  Active       CHAR(1)      NOT NULL DEFAULT 'Y',
+  ReferenceNum VARCHAR(50)  NULL,
+  quavonixID   VARCHAR(100) NULL,
+  IsActive     TINYINT(1)   AS (Active = 'Y') VIRTUAL
+);
+
+CREATE TABLE ps_ServicePlans (
+  ID                 INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  GroupID            INT           NOT NULL,
+  CarrierID          INT           NOT NULL,
+  ServicePlanName    VARCHAR(200)  NOT NULL,
+  ShortName          VARCHAR(100)  NULL,
+  FullName           VARCHAR(200)  NULL,
+  PlanDescription    TEXT          NULL,
+  MonthlyFee         DECIMAL(12,2) NULL,
+  AirtimeMinutes     INT           NULL,
+  Network            VARCHAR(100)  NULL,
+  ServiceArea        VARCHAR(100)  NULL,
+  CarrierDefault     CHAR(1)       NOT NULL DEFAULT 'N',
+  Active             CHAR(1)       NOT NULL DEFAULT 'Y',
+  StartDate          DATETIME      NULL,
+  EndDate            DATETIME      NULL,
+  EffectiveStartDate DATETIME      NULL,
+  EffectiveEndDate   DATETIME      NULL,
+  ReferenceNum       VARCHAR(50)   NULL,
+  quavonixID         VARCHAR(100)  NULL,
+  IsActive           TINYINT(1)    AS (Active = 'Y') VIRTUAL
+);
+
+CREATE TABLE ps_ServicePlanOptions (
+  ID                 INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  GroupID            INT           NOT NULL,
+  CarrierID          INT           NOT NULL,
+  ShortName          VARCHAR(100)  NOT NULL,
+  FullName           VARCHAR(200)  NULL,
+  MonthlyFee         DECIMAL(12,2) NULL,
+  Active             CHAR(1)       NOT NULL DEFAULT 'Y',
+  StartDate          DATETIME      NULL,
+  EndDate            DATETIME      NULL,
+  EffectiveStartDate DATETIME      NULL,
+  EffectiveEndDate   DATETIME      NULL,
+  ReferenceNum       VARCHAR(50)   NULL,
+  quavonixID         VARCHAR(100)  NULL,
+  IsActive           TINYINT(1)    AS (Active = 'Y') VIRTUAL
+);
+
+DELIMITER //
+-- The plans of a group (the service plan manager's tree); the product's serial and model narrow
+-- nothing here: no plan is tied to a product.
+CREATE PROCEDURE sp_GetAllowServicePlan(IN ServicePlanGroupID INT, IN SelectedProductSerial VARCHAR(100), IN SelectedProductModelName VARCHAR(200))
+BEGIN
+  SELECT p.*, c.Name AS CarrierName
+  FROM ps_ServicePlans p JOIN Carriers c ON c.ID = p.CarrierID
+  WHERE p.GroupID = ServicePlanGroupID
+  ORDER BY p.ServicePlanName;
+END //
+-- The lists of the carriers window's note rules: every plan group, plan and (for the carriers
+-- named, comma separated) plan option.
+CREATE PROCEDURE spServicePlanGroup_GetAll()
+BEGIN
+  SELECT ID, CarrierID, GroupName AS Name, IsActive FROM ps_ServicePlanGroups ORDER BY GroupName;
+END //
+CREATE PROCEDURE sp_ServicePlans_GetAll()
+BEGIN
+  SELECT ID, GroupID, CarrierID, ServicePlanName AS Name, IsActive, COALESCE(MonthlyFee, 0) AS MonthlyFee
+  FROM ps_ServicePlans ORDER BY ServicePlanName;
+END //
+CREATE PROCEDURE spGetServicePlanOptionList(IN CarrierIDList VARCHAR(1000))
+BEGIN
+  SELECT ID, GroupID, CarrierID, ShortName AS Name, IsActive, MonthlyFee
+  FROM ps_ServicePlanOptions
+  WHERE CarrierIDList IS NULL OR FIND_IN_SET(CarrierID, REPLACE(CarrierIDList, ' ', '')) > 0
+  ORDER BY ShortName;
+END //
+-- The dealer codes list (077 frmCarrierDealerCodesView).
+CREATE PROCEDURE spCarrierDealerCodes_GetList()
+BEGIN
+  SELECT d.ID, d.CarrierID, c.Name AS CarrierName, d.Code AS DealerCode, d.IsActive, d.ReferenceNumber, d.StoreID, s.Nick AS StoreName
+  FROM DealerCodes d JOIN Carriers c ON c.ID = d.CarrierID LEFT JOIN stores s ON s.ID = d.StoreID
+  ORDER BY c.Name, d.Code;
+END //
+DELIMITER ;
+
+-- The carrier's names in the company's accounting (the carriers window's accounting page).
+CREATE TABLE CarrierAccounts (
+  CarrierID                 INT          NOT NULL PRIMARY KEY,
+  CommissionIncomeAccountID INT          NULL,
+  DepositAccountID          INT          NULL,
+  CarrierExportName         VARCHAR(100) NULL,
+  ModifiedUser              VARCHAR(100) NULL
+);
+
+-- ---- The older online reports (IOnlineReporting) ---------------------------------------------
+
+-- The reports and their folders the reports menu lists (URL: the report's web page).
+CREATE TABLE OnlineReports (
+  ReportID   CHAR(36)     NOT NULL PRIMARY KEY,
+  Name       VARCHAR(200) NULL,
+  FullName   VARCHAR(400) NOT NULL,
+  URL        VARCHAR(1000) NULL,
+  ReportType INT          NOT NULL DEFAULT 1,
+  ParentID   CHAR(36)     NULL,
+  GroupID    CHAR(36)     NULL,
+  IsFolder   TINYINT(1)   NOT NULL DEFAULT 0,
+  ParentName VARCHAR(200) NULL,
+  SortOrder  INT          NOT NULL DEFAULT 0,
+  Code       VARCHAR(50)  NULL
+);
+
+-- A user's (OldID) favourite reports.
+CREATE TABLE ReportFavorites (
+  FavoriteID CHAR(36)      NOT NULL PRIMARY KEY,
+  UserID     INT           NOT NULL,
+  ReportID   CHAR(36)      NULL,
+  Title      VARCHAR(200)  NOT NULL,
+  URL        VARCHAR(1000) NULL
+);
+
+-- The reports and receipts the client asked to mail (kept here: the host sends no mail).
+CREATE TABLE OnlineReportMails (
+  ID          INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ToAddress   VARCHAR(400)  NULL,
+  FromAddress VARCHAR(400)  NULL,
+  Subject     VARCHAR(400)  NULL,
+  Body        TEXT          NULL,
+  FileNames   VARCHAR(2000) NULL,
+  Created     DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
