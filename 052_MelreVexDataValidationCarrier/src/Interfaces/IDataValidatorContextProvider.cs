@@ -6,6 +6,8 @@ namespace MelreVex.DataValidation.Interfaces
     /// Server contract that stores the validation rules of a context (a carrier).
     /// </summary>
     [ServiceContract()]
+    [ServiceKnownType(typeof(System.Tuple<bool, object[]>))]
+    [ServiceKnownType(typeof(MelreVex.DataValidation.Carrier.Entities.CarrierValidationEntity))]
     public interface IDataValidatorContextProvider
     {
         /// <summary>

@@ -1373,6 +1373,9 @@ namespace Infragistics.Win.UltraWinGrid
                 return null;
             var row = visibleRows[rowIndex];
             var column = (UltraGridColumn)view.Columns[columnIndex].Tag;
+            // While the view's columns are rebuilt (a layout change) a column may have no grid column yet.
+            if (column == null)
+                return null;
             if (row.Band == column.Band)
                 return row.Cells[column];
             var position = view.Columns[columnIndex].DisplayIndex;

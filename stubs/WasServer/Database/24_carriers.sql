@@ -233,3 +233,14 @@ CREATE TABLE OnlineReportMails (
   FileNames   VARCHAR(2000) NULL,
   Created     DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
+
+-- A carrier's validation rules of the numbers its activations take (IDataValidatorContextProvider):
+-- the field (ControlContext: ESN, SIM, phone, PIN code), the kind of rule (ValidationContext)
+-- and its value as text.
+CREATE TABLE CarrierValidations (
+  Identity          CHAR(36)     NOT NULL PRIMARY KEY,
+  CarrierID         INT          NOT NULL,
+  ControlContext    INT          NOT NULL,
+  ValidationContext INT          NOT NULL,
+  ValidationData    VARCHAR(200) NOT NULL DEFAULT ''
+);

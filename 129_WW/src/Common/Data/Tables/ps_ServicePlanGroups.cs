@@ -55,6 +55,11 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
+                // The columns the service plan manager filters and sorts its views by before the first load.
+                Columns.Add(new DataColumn("ID", typeof(int)));
+                Columns.Add(new DataColumn("CarrierID", typeof(int)));
+                Columns.Add(new DataColumn("GroupName", typeof(string)));
+                Columns.Add(new DataColumn("Active", typeof(string)));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

@@ -64,6 +64,10 @@ namespace WW.Common.Data
             {
                 columnID = new DataColumn("ID", typeof(int), null, MappingType.Element);
                 Columns.Add(columnID);
+                // The columns the service plan manager filters and sorts its views by before the first load.
+                Columns.Add(new DataColumn("GroupID", typeof(int)));
+                Columns.Add(new DataColumn("ServicePlanName", typeof(string)));
+                Columns.Add(new DataColumn("Active", typeof(string)));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

@@ -3,7 +3,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 	/// <summary>
 	/// Summary description for ContractTerm.
 	/// </summary>
-	public class ContractTerm
+	public class ContractTerm : ISystemObjectInfoIdentity
 	{
 		private int _id;
 		private int _term;
@@ -22,6 +22,12 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 		public int Identity
 		{
 			get{ return _id; }
+		}
+
+		/// <summary>The identity the system dictionaries' cache keeps the term by.</summary>
+		public int GetIdentity()
+		{
+			return _id;
 		}
 
 		public int Term
