@@ -1,0 +1,55 @@
+using System.Linq;
+using System.Windows.Forms;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinTree;
+using MelreVex.Wireless.Business2.ServicePlanManagements;
+using MelreVex.Wireless.UIP.ServicePlanManagements.Carriers;
+using MelreVex.Wireless.UIP.ServicePlanManagements.Processes;
+using MelreVex.Wireless.UIP.ServicePlanManagements.Processes.Forms;
+using Xunit;
+
+namespace Enterprise.Tests.Carriers
+{
+    // J80 logged on: the carriers window lists the server's active carriers; a carrier created
+    // through the carriers' "Create New" process is stored, and marked inactive when confirmed.
+    public class CarriersLoggedOnTests
+    {
+        [Fact]
+        public void CarriersAreListedCreatedAndMarkedInactive()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowCarriers"))
+            {
+                var form = opened.Windows.OfType<CarriersForm>().Single();
+                var tree = Screens.Field<CarrierTreeViewControlBase>(form, "CarriersTree").TreeControl;
+                Assert.Equal(new[] { "Alpha Wireless" }, tree.Nodes[0].Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+            }
+
+            using (Screens.While(() => CarrierProcesses.CreateNew(new CarrierDictionary()), dialog =>
+            {
+                ((CreateNewForm)dialog).ObjectName = "Gamma Cellular";
+                dialog.DialogResult = DialogResult.OK;
+                return true;
+            }))
+            {
+            }
+            Assert.Equal(true, WasHost.Sql("SELECT IsActive FROM Carriers WHERE Name = @name", ("name", "Gamma Cellular")).Tables[0].Rows[0][0]);
+
+            var gamma = ServicePlanManager.Instance.GetCarriers().Single(c => c.Name == "Gamma Cellular");
+            // Not confirmed: the carrier stays active.
+            using (Screens.While(() => CarrierProcesses.MarkInactive(gamma)))
+            {
+            }
+            Assert.Equal(true, WasHost.Sql("SELECT IsActive FROM Carriers WHERE Name = @name", ("name", "Gamma Cellular")).Tables[0].Rows[0][0]);
+            using (Screens.While(() => CarrierProcesses.MarkInactive(gamma), dialog =>
+            {
+                dialog.DialogResult = DialogResult.Yes;
+                return true;
+            }))
+            {
+            }
+            Assert.Equal(false, WasHost.Sql("SELECT IsActive FROM Carriers WHERE Name = @name", ("name", "Gamma Cellular")).Tables[0].Rows[0][0]);
+        }
+    }
+}
