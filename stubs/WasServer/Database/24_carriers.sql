@@ -182,7 +182,7 @@ END //
 -- The dealer codes list (077 frmCarrierDealerCodesView).
 CREATE PROCEDURE spCarrierDealerCodes_GetList()
 BEGIN
-  SELECT d.ID, d.CarrierID, c.Name AS CarrierName, d.Code AS DealerCode, d.IsActive, d.ReferenceNumber, d.StoreID, s.Nick AS StoreName
+  SELECT d.ID, d.CarrierID, c.Name AS CarrierName, d.Code AS DealerCode, d.IsActive AS Active, d.ReferenceNumber, d.StoreID, s.Nick AS StoreName
   FROM DealerCodes d JOIN Carriers c ON c.ID = d.CarrierID LEFT JOIN stores s ON s.ID = d.StoreID
   ORDER BY c.Name, d.Code;
 END //

@@ -12,7 +12,8 @@ using Xunit;
 namespace Enterprise.Tests.Carriers
 {
     // J80 logged on: the carriers window lists the server's active carriers; a carrier created
-    // through the carriers' "Create New" process is stored, and marked inactive when confirmed.
+    // through the carriers' "Create New" process is stored, and marked inactive when confirmed;
+    // the dealer codes list shows the carriers' codes.
     public class CarriersLoggedOnTests
     {
         [Fact]
@@ -50,6 +51,15 @@ namespace Enterprise.Tests.Carriers
             {
             }
             Assert.Equal(false, WasHost.Sql("SELECT IsActive FROM Carriers WHERE Name = @name", ("name", "Gamma Cellular")).Tables[0].Rows[0][0]);
+
+            using (var opened = Screens.Fire("ShowDealerCodesList"))
+            {
+                var grid = Screens.Field<DataGridView>(opened.Windows.Single(), "grid");
+                for (var until = System.DateTime.Now.AddSeconds(20); grid.DataSource == null && System.DateTime.Now < until;)
+                    Application.DoEvents();
+                var code = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(new object[] { "Alpha Wireless", "AW-001", "Main Street" }, new[] { code["CarrierName"], code["DealerCode"], code["StoreName"] });
+            }
         }
     }
 }
