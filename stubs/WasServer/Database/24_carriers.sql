@@ -244,3 +244,33 @@ CREATE TABLE CarrierValidations (
   ValidationContext INT          NOT NULL,
   ValidationData    VARCHAR(200) NOT NULL DEFAULT ''
 );
+
+-- ---- Stores (the stores manager's expenses page) -----------------------------------------------
+
+-- A store's monthly expenses (name and amount), as the stores manager lists and edits them.
+CREATE TABLE StoreExpenses (
+  ID           INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  LocationID   INT           NOT NULL,
+  ExpensesName VARCHAR(200)  NOT NULL,
+  Amount       DECIMAL(12,2) NULL
+);
+
+DELIMITER //
+CREATE PROCEDURE spStoreExpenses_GetInfo(IN LocationID INT)
+BEGIN
+  SELECT e.ID, e.LocationID, e.ExpensesName, e.Amount FROM StoreExpenses e WHERE e.LocationID = LocationID ORDER BY e.ExpensesName;
+END //
+CREATE PROCEDURE spStoreExpenses_Insert(IN LocationID INT, IN ExpensesName VARCHAR(200), IN Amount DECIMAL(12,2), OUT ID INT)
+BEGIN
+  INSERT INTO StoreExpenses (LocationID, ExpensesName, Amount) VALUES (LocationID, ExpensesName, Amount);
+  SET ID = LAST_INSERT_ID();
+END //
+CREATE PROCEDURE spStoreExpenses_Modify(IN ID INT, IN LocationID INT, IN ExpensesName VARCHAR(200), IN Amount DECIMAL(12,2))
+BEGIN
+  UPDATE StoreExpenses e SET e.LocationID = LocationID, e.ExpensesName = ExpensesName, e.Amount = Amount WHERE e.ID = ID;
+END //
+CREATE PROCEDURE spStoreExpenses_Delete(IN ID INT)
+BEGIN
+  DELETE FROM StoreExpenses WHERE StoreExpenses.ID = ID;
+END //
+DELIMITER ;
