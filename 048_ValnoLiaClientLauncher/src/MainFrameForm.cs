@@ -1031,9 +1031,10 @@ namespace ValnoLia.Client.Launcher
         {
             if (!_idleTimer.Enabled)
             {
-                if ((bool)Config.GetConfigurationParameter("Administration.IsLogOffSystem", 0))
+                // Logged off, the company's settings read null: no idle log-off then.
+                if (Convert.ToBoolean(Config.GetConfigurationParameter("Administration.IsLogOffSystem", 0)))
                 {
-                    var intervalForLock = (int)Config.GetConfigurationParameter("Administration.LogOffInterval", 0);
+                    var intervalForLock = Convert.ToInt32(Config.GetConfigurationParameter("Administration.LogOffInterval", 0));
                     if (0 < intervalForLock)
                     {
                         // LogOffInterval is in seconds; for example 900 becomes 900000 ms. Zero or

@@ -80,12 +80,24 @@ namespace RALDATIA.Wcf
 
         public TResult ServiceOperation<TResult>(Func<TContract, TResult> operation)
         {
-            return operation(this.Client);
+            // Under Mono an HTTP request's "100-continue" wait resumes on the caller's
+            // synchronization context: a call from the UI thread, which blocks on it, would hang
+            // until its timeout. The call runs without one.
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return operation(this.Client);
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
 
         public void ServiceOperation(Action<TContract> operation)
         {
-            operation(this.Client);
+            ServiceOperation<object>(client => { operation(client); return null; });
         }        
     }
 }

@@ -44,6 +44,8 @@ namespace Enterprise.Tests.Server
                 return;
             }
             WasHost.Start();
+            // The program's folder, which its installer makes (the client's logs go there).
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ValnoLia"));
             var main = Start.Screens.Main;
             var client = WirelessSystemDomain.CurrentWirelessDomain.SessionManager;
             if (client.IsAuthenticated)
@@ -69,7 +71,6 @@ namespace Enterprise.Tests.Server
                 (string)tokens["id_token"], (string)tokens["access_token"]);
             Authenticated(client, request, response);
 
-            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener(true));
             client.PreLogon();
             Preloaded(client);
             // The user accepts the licence agreement that the logon asks for.
@@ -205,6 +206,7 @@ namespace Enterprise.Tests.Server
             {
                 // PreLogon keeps its error to itself: the call again gives it.
                 client.GetWirelessSvcClient<MelreVex.Wireless.Contract.Security.Messages.WASLogon.ILogonService>().ServiceOperation(c => c.Logon(true));
+                throw new InvalidOperationException("PreLogon kept no preloaded data");
             }
             ApplicationClient.dataset.Clear();
             using (var stream = new MemoryStream(client.PreLoadedData.PreLoadedData))
