@@ -274,3 +274,13 @@ BEGIN
   DELETE FROM StoreExpenses WHERE StoreExpenses.ID = ID;
 END //
 DELIMITER ;
+
+-- ---- A plan option's option codes (IPlanOptionCodes) -------------------------------------------
+
+CREATE TABLE PlanOptionCodes (
+  ID           INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  PlanOptionID INT          NOT NULL,
+  Name         VARCHAR(100) NOT NULL,
+  IsLocked     TINYINT(1)   NOT NULL DEFAULT 0,
+  ModifiedUser VARCHAR(100) NULL
+);
