@@ -127,9 +127,10 @@ namespace WirelessClient
                 {
                     _MyPermissionManager = new wscommon.UserAccessControl.PermissionManager();
                     // An item's access is what the logon brought for the store (EnterDepartment's
-                    // permissions, else the server's allowed actions).
+                    // permissions, else the server's allowed actions); logged off, none.
                     _MyPermissionManager.ItemPermissionSource = (signature, storeID) =>
-                        ClientPermissionManager.Instance.IsAccessAllowed(GetCurrentLoggedUser(), storeID, signature);
+                        !WirelessSystemDomain.CurrentWirelessDomain.SessionManager.IsAuthenticated ? wscommon.Accessible.AuthenticationFailed
+                        : ClientPermissionManager.Instance.IsAccessAllowed(GetCurrentLoggedUser(), storeID, signature);
                 }
                 return _MyPermissionManager;
             }

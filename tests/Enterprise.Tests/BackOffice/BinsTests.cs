@@ -12,6 +12,7 @@ namespace Enterprise.Tests.BackOffice
         [Fact]
         public void ShowBinRuleManagerIsRefusedBeforeSignIn()
         {
+            Server.LoggedOn.Off();
             using (var opened = Screens.Fire("ShowBinRuleManager"))
             {
                 Assert.Equal("System.Windows.Forms.MessageBox+MessageBoxForm:  Message: Error access denied.", opened.Dialogs.Single());

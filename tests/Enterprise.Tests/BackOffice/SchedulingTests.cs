@@ -12,6 +12,7 @@ namespace Enterprise.Tests.BackOffice
         [Fact]
         public void ScheduleMenuBeforeSignIn()
         {
+            Server.LoggedOn.Off();
             using (var opened = Screens.Fire("OpenScheduleManager"))
             {
                 Assert.Equal(new[] { "System.Windows.Forms.MessageBox+MessageBoxForm:  Message: Access denied." }, opened.Names);

@@ -18,6 +18,7 @@ namespace Enterprise.Tests.Carriers
         [Fact]
         public void ShowCarriersAnswersAuthenticationFailureWhileLoggedOff()
         {
+            Server.LoggedOn.Off();
             // Before a sign-in there is no permission source: CarrierProcesses.Show says so and
             // opens no carriers window.
             using (var opened = Screens.Fire("ShowCarriers"))

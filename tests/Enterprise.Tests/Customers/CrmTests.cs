@@ -18,6 +18,7 @@ namespace Enterprise.Tests.Customers
         [Fact]
         public void OpenCRMWizardOffersOnlyCancelWithoutPermissions()
         {
+            Server.LoggedOn.Off();
             string page = null;
             bool? next = null, cancel = null, warnings = null;
             var user = new Timer { Interval = 50 };

@@ -17,6 +17,7 @@ namespace Enterprise.Tests.Customers
         [Fact]
         public void ProductFeaturesOpenShowsTheFeaturesViewer()
         {
+            Server.LoggedOn.Off();
             var main = Screens.Main;
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var errors = new List<System.Exception>();

@@ -15,6 +15,7 @@ namespace Enterprise.Tests.Documents
         [Fact]
         public void ShowDocumentFinderIsRefusedWithoutPermission()
         {
+            Server.LoggedOn.Off();
             using (var opened = Screens.Fire("ShowDocumentFinder"))
             {
                 Assert.Empty(opened.Windows);

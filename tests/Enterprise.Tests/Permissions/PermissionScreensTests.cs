@@ -16,6 +16,7 @@ namespace Enterprise.Tests.Permissions
         [Fact]
         public void RolePermissionManagerStaysShutWhileLoggedOff()
         {
+            Server.LoggedOn.Off();
             using (var opened = Screens.Fire("ShowRolePermissionManager"))
             {
                 Assert.Empty(opened.Names);

@@ -112,18 +112,32 @@ namespace Enterprise.Tests.Server
             WirelessClient.ActionProcessComponents.LoadWidgets();
         }
 
+        // Logged off, with the terminal's settings as they were before the first logon.
         internal static void Off()
         {
+            var main = Start.Screens.Main;
             if (WirelessSystemDomain.CurrentWirelessDomain.SessionManager.IsAuthenticated)
             {
                 new WirelessClient.ActionProcessComponents().Logoff();
             }
             User = null;
+            foreach (var setting in Saved)
+            {
+                Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(setting.Key), setting.Value);
+            }
+            Saved.Clear();
         }
+
+        private static readonly Dictionary<string, object> Saved = new Dictionary<string, object>();
 
         private static void Set(string parameter, object value)
         {
-            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
+            var type = cfg.core.ConfigurationParameterManager.GetByName(parameter);
+            if (!Saved.ContainsKey(parameter))
+            {
+                Saved[parameter] = Config.GetLocalEnvironment().GetConfigurationParameter(type);
+            }
+            Config.GetLocalEnvironment().SetConfigurationParameter(type, value);
         }
 
         // Authorize's first step: the identity server's tokens for the sign-in's code.

@@ -1,3 +1,4 @@
+using System.Linq;
 using MelreVex.Wireless.Client;
 using WirelessClient;
 using Xunit;
@@ -19,6 +20,32 @@ namespace Enterprise.Tests.Server
 
             LoggedOn.As("clerk", "clerk-pass");
             Assert.False(ActionManager.Instance.FindAction("ShowSalesLogViewer").IsAccessAllowed);
+        }
+    
+
+        // The wscommon message channel as the screens send it (TransportFacade.CallSendToServer): a
+        // select with the client's own T-SQL clause and a value as parameter, and a procedure with
+        // its return table; an error the procedure raises for the user keeps its number and text.
+        [Fact]
+        public void TheMessageChannelSelectsAndRunsProceduresOnTheDatabase()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var select = new wscommon.SelectMessage("[dbo].[stores]") { Select = "ID, Nick", Where = "ISNULL(AddressCity, '') = @City AND ID > @ID", sortingList = "Nick" };
+            select.addParameter("City", "Springfield");
+            select.addParameter("ID", 1);
+            var stores = wscommon.ResponseMessage.RestoreObject(TransportFacade.CallSendToServer(select.ToString())).GetDataSet().Tables[0];
+            Assert.Equal(new[] { "Mall" }, stores.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Nick"]));
+
+            var procedure = new wscommon.RequestMessage("sp_execute", "[dbo].[spUserAllowedStores]");
+            procedure.addParameter("userName", "manager");
+            procedure.addReturnTable("AllowedStores");
+            var allowed = wscommon.ResponseMessage.RestoreObject(TransportFacade.CallSendToServer(procedure.ToString())).GetDataSet().Tables["AllowedStores"];
+            Assert.Equal(new[] { "Main Street", "Mall" }, allowed.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Nick"]));
+
+            WasHost.Sql("CREATE PROCEDURE spTestRefusal() SIGNAL SQLSTATE '45000' SET MYSQL_ERRNO = 50010, MESSAGE_TEXT = 'Refused for the test'");
+            var refused = wscommon.ResponseMessage.RestoreObject(TransportFacade.CallSendToServer(new wscommon.RequestMessage("sp_execute", "spTestRefusal").ToString()));
+            Assert.Equal(50010, refused.Status);
+            Assert.Equal("Refused for the test", refused.StatusDetails);
         }
     }
 }

@@ -13,6 +13,7 @@ namespace Enterprise.Tests.Shell
         [Fact]
         public void ReportsCompleteOrTheError()
         {
+            Server.LoggedOn.Off();
             Assert.Equal("Complete", Run("ShowRolePermissionManager").Message);
             Assert.IsType<NullReferenceException>(Run("ShowNoSuchManager"));
         }

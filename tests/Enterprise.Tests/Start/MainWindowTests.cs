@@ -83,13 +83,15 @@ namespace Enterprise.Tests.Start
         [Fact]
         public void TheMainWindowsLoadBuildsItsMenusAndToolbarFromTheActionMap()
         {
+            Server.LoggedOn.Off();
             Window();
 
+            // A logon adds the About tool to the menu bar, and it stays.
             var launcher = typeof(MainFrameForm).Assembly;
             Func<string, XDocument> xml = name => XDocument.Load(launcher.GetManifestResourceStream("ValnoLia.Client.Launcher." + name));
             var toolbars = ApplicationClient.UltraToolbarsManager.Toolbars;
             Assert.Equal(xml("Menu.xml").Root.Elements("MenuItem").Select(m => (string)m.Attribute("id")),
-                toolbars["mainMenu"].Tools.Cast<ToolBase>().Select(t => t.Key));
+                toolbars["mainMenu"].Tools.Cast<ToolBase>().Select(t => t.Key).Where(key => key != "btnAbout"));
             // The toolbar is built after the documents module has registered its actions.
             Assert.Equal(xml("ToolBar.xml").Root.Elements("ToolButton").Count(),
                 toolbars["mainToolBar"].Tools.Count);

@@ -10,6 +10,7 @@ namespace Enterprise.Tests.WirelessClientJobs
         [Fact]
         public void LoggedOffTheSalesLogAndStoreClosingRefuse()
         {
+            Server.LoggedOn.Off();
             Program.Started();
             using (var log = Screens.Fire("ShowSalesLogViewer"))
             using (var closing = Screens.Fire("ShowStoreClosing"))

@@ -4,32 +4,14 @@ using Xunit;
 
 namespace Enterprise.Tests.WirelessClientJobs
 {
-    // J3, J6, J7, J8: signing in, changing the password, switching store and checking for updates
-    // with no identity server or service to reach.
+    // J7, J8: switching store and checking for updates logged off (the sign-in's tests are
+    // Server/SignInTests).
     public class SessionTests
     {
         [Fact]
-        public void SignInAndPasswordChangeSayTheIdentityServerCannotBeReached()
-        {
-            Program.Started();
-            using (var login = Screens.Fire("login"))
-            {
-                // The sign-in is refused and nothing is left open: the menus stay disabled.
-                var dialog = Assert.Single(login.Dialogs);
-                Assert.Contains("The identity server cannot be reached, so the sign-in cannot be verified.", dialog);
-                Assert.Empty(login.Windows);
-            }
-            Assert.False(MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.IsAuthenticated);
-
-            using (var password = Screens.Fire("ShowChangePassword"))
-            {
-                Assert.Contains("The password cannot be changed now.", Assert.Single(password.Dialogs));
-            }
-        }
-
-        [Fact]
         public void OfflineStoreSwitchAndUpdateCheckOpenNothing()
         {
+            Server.LoggedOn.Off();
             Program.Started();
             // With windows open the switch first asks to close them; here none is open.
             foreach (var child in Screens.Main.MdiChildren)
