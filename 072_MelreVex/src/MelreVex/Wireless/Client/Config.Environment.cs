@@ -61,9 +61,9 @@ namespace MelreVex.Wireless.Client
 			{
 				ConfigurationContext storeContext = GetLocalEnvironment().CompanyContext.FindContext(storeId);
 				if (storeContext != null)
-					return storeContext.GetConfigurationParameterValue(name);
+					return storeContext.GetConfigurationParameterValue(name) ?? type.DefaultValue;
 			}
-			return GetLocalEnvironment().GetConfigurationParameter(type);
+			return GetLocalEnvironment().GetConfigurationParameter(type) ?? (type != null ? type.DefaultValue : null);
 		}
 
 		/// <summary>

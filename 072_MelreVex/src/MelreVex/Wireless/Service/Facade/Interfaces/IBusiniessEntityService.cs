@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.ServiceModel;
 
 namespace MelreVex.Wireless.Service.Facade.Interfaces
@@ -6,6 +10,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
     /// Server contract reading and saving business entities through service messages.
     /// </summary>
     [ServiceContract()]
+    [ServiceKnownType("EntityTypes", typeof(BusiniessEntityKnownTypes))]
     public interface IBusiniessEntityService
     {
         /// <summary>
@@ -25,5 +30,45 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
         /// </summary>
         [OperationContract()]
         string GetUsedLanguages();
+    }
+
+    /// <summary>
+    /// What a service message carries as its values: the library's business entities (the
+    /// queries' filters and the answers' items) and the collections of them.
+    /// </summary>
+    public static class BusiniessEntityKnownTypes
+    {
+        private static Type[] types;
+
+        public static IEnumerable<Type> EntityTypes(ICustomAttributeProvider provider)
+        {
+            if (types == null)
+            {
+                Type[] all;
+                try
+                {
+                    all = typeof(BusinessBase.Entity).Assembly.GetTypes();
+                }
+                catch (ReflectionTypeLoadException e)
+                {
+                    all = e.Types.Where(t => t != null).ToArray();
+                }
+                types = all.Where(IsEntity).Concat(new[] { typeof(BusinessBase.FLCollection) }).ToArray();
+            }
+            return types;
+        }
+
+        // A type whose own fields can't load (a control of a missing assembly) is no entity.
+        private static bool IsEntity(Type type)
+        {
+            try
+            {
+                return typeof(BusinessBase.Entity).IsAssignableFrom(type) && !type.IsAbstract && !type.ContainsGenericParameters;
+            }
+            catch (TypeLoadException)
+            {
+                return false;
+            }
+        }
     }
 }
