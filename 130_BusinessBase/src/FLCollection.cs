@@ -13,7 +13,10 @@ namespace BusinessBase
 	[Serializable]
 	public class FLCollection : IBindingList, ITypedList
 	{
+		// A Type is no data contract: the item type goes on the wire by its name.
+		[NonSerialized]
 		private Type _itemType;
+		private string _itemTypeName;
 		private ArrayList _items = new ArrayList();
 		private ArrayList _deletedItems = new ArrayList();
 		private Entity _owner;
@@ -29,6 +32,11 @@ namespace BusinessBase
 			_itemType = itemType;
 		}
 
+		[OnSerializing]
+		private void OnSerializing(StreamingContext context)
+		{
+			_itemTypeName = _itemType == null ? null : _itemType.AssemblyQualifiedName;
+		}
 		/// <summary>
 		/// Raised after a value of one of the entities in the list changed.
 		/// </summary>
@@ -269,6 +277,8 @@ namespace BusinessBase
 		[OnDeserialized]
 		private void OnDeserializedHandler(StreamingContext context)
 		{
+			if (_itemTypeName != null)
+				_itemType = Type.GetType(_itemTypeName);
 			foreach (Entity item in _items)
 				item.SetOwner(this);
 		}

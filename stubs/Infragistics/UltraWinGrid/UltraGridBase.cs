@@ -451,7 +451,8 @@ namespace Infragistics.Win.UltraWinGrid
                 return set.Tables.Count > 0 ? set.Tables[0].DefaultView : null;
             if (source is Infragistics.Win.UltraWinDataSource.UltraDataSource data && member == data.Band.Key)
                 return data.Rows;
-            return ResolveChildList(ListBindingHelper.GetList(source, member ?? string.Empty));
+            // A member may be a path ("Receipt.SaleItems"): each step is a list's member.
+            return ResolveChildList((member ?? string.Empty).Split('.').Aggregate(source, (list, step) => ListBindingHelper.GetList(list, step)));
         }
 
         internal static IList ResolveChildList(object value)

@@ -22,22 +22,19 @@ namespace MelreVex.Wireless.Data
         }
 
         /// <summary>
-        /// True when several entity types are registered, so <see cref="GetList"/> returns the
-        /// collection of their lists.
+        /// True: <see cref="GetList"/> returns the collection of the lists.
         /// </summary>
         public bool ContainsListCollection
         {
-            get { return _businessEntities.Count > 1; }
+            get { return true; }
         }
 
         /// <summary>
-        /// The list of the only registered type, the collection of lists when there are several,
-        /// and an empty list when none is registered.
+        /// The collection of the lists, each a member named by its entity type (empty when none
+        /// is registered).
         /// </summary>
         public IList GetList()
         {
-            if (_businessEntities.Count == 1)
-                return _businessEntities[0];
             return _businessEntities.Lists;
         }
     }
@@ -48,7 +45,12 @@ namespace MelreVex.Wireless.Data
     public class BusinessEntityCollection
     {
         private readonly List<Type> _types = new List<Type>();
-        private readonly ArrayList _lists = new ArrayList();
+        private readonly EntityLists _lists;
+
+        public BusinessEntityCollection()
+        {
+            _lists = new EntityLists(_types);
+        }
 
         /// <summary>
         /// Registers an entity type with an empty bindable list; a type already registered keeps
@@ -95,6 +97,49 @@ namespace MelreVex.Wireless.Data
         internal IList Lists
         {
             get { return _lists; }
+        }
+
+        // The lists as the members a binding names by their entity type ("Receipt.SaleItems").
+        private sealed class EntityLists : ArrayList, ITypedList
+        {
+            private readonly List<Type> _types;
+
+            public EntityLists(List<Type> types)
+            {
+                _types = types;
+            }
+
+            public string GetListName(PropertyDescriptor[] listAccessors)
+            {
+                return string.Empty;
+            }
+
+            public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+            {
+                var members = new List<PropertyDescriptor>();
+                for (int i = 0; i < _types.Count; i++)
+                    members.Add(new ListMember(_types[i], (IList)this[i]));
+                return new PropertyDescriptorCollection(members.ToArray());
+            }
+        }
+
+        private sealed class ListMember : PropertyDescriptor
+        {
+            private readonly IList _list;
+
+            public ListMember(Type entityType, IList list) : base(entityType.Name, null)
+            {
+                _list = list;
+            }
+
+            public override object GetValue(object component) { return _list; }
+            public override Type ComponentType { get { return typeof(IList); } }
+            public override Type PropertyType { get { return _list.GetType(); } }
+            public override bool IsReadOnly { get { return true; } }
+            public override bool CanResetValue(object component) { return false; }
+            public override void ResetValue(object component) { }
+            public override void SetValue(object component, object value) { }
+            public override bool ShouldSerializeValue(object component) { return false; }
         }
     }
 }

@@ -230,10 +230,10 @@ namespace MelreVex.Wireless.Client.Sales
 					return;
 				}
 
-				foreach (string item in cbAddressState.Items)
+				foreach (object item in cbAddressState.Items)
 				{
-					// Matching ignores case and surrounding spaces.
-					if (item != null && item.Trim().ToLower() == value.Trim().ToLower())
+					// Matching ignores case and surrounding spaces; the items are the states, shown by their code.
+					if (item != null && cbAddressState.GetItemText(item).Trim().ToLower() == value.Trim().ToLower())
 					{
 						cbAddressState.SelectedItem = item;
 						return;

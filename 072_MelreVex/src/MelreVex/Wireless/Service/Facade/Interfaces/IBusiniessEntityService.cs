@@ -58,6 +58,20 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
             return types;
         }
 
+        /// <summary>
+        /// What the named data access commands take and give (IDac): their parameters' tables and
+        /// arrays, the register's product descriptions and lookups, data sets, and the entities.
+        /// </summary>
+        public static IEnumerable<Type> DacTypes(ICustomAttributeProvider provider)
+        {
+            return EntityTypes(provider).Concat(new[]
+            {
+                typeof(System.Collections.Hashtable), typeof(System.Collections.ArrayList), typeof(int[]), typeof(string[]), typeof(System.Data.DataSet),
+                typeof(MelreVex.Wireless.Business.Sales.ProductDescription), typeof(MelreVex.Wireless.Business.Sales.ProductDescription[]),
+                typeof(MelreVex.Wireless.Business.Sales.CashRegisterProductLookUp), typeof(Dictionary<Guid, System.Data.DataSet>)
+            }).Distinct();
+        }
+
         // A type whose own fields can't load (a control of a missing assembly) is no entity.
         private static bool IsEntity(Type type)
         {

@@ -6,6 +6,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
     /// Server contract running a named data access command.
     /// </summary>
     [ServiceContract()]
+    [ServiceKnownType("DacTypes", typeof(BusiniessEntityKnownTypes))]
     public interface IDac
     {
         /// <summary>
