@@ -61,9 +61,9 @@ namespace MelreVex.Wireless.Client
 			{
 				ConfigurationContext storeContext = GetLocalEnvironment().CompanyContext.FindContext(storeId);
 				if (storeContext != null)
-					return storeContext.GetConfigurationParameterValue(name) ?? type.DefaultValue;
+					return storeContext.GetConfigurationParameterValue(name);
 			}
-			return GetLocalEnvironment().GetConfigurationParameter(type) ?? (type != null ? type.DefaultValue : null);
+			return GetLocalEnvironment().GetConfigurationParameter(type);
 		}
 
 		/// <summary>
