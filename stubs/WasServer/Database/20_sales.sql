@@ -69,6 +69,12 @@ CREATE TABLE sl_CashRegisterLog (
   CreatedOn         DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
+-- The kinds of cash pickup a store names (088's CompanyProfileService lists them).
+CREATE TABLE sl_CashPickupTypes (
+  Name      VARCHAR(100) NOT NULL PRIMARY KEY,
+  SortOrder INT          NOT NULL DEFAULT 0
+);
+
 -- The register's batch now: the last OPEN's, or 0 when it was never opened.
 DELIMITER //
 CREATE FUNCTION sl_RegisterBatch(StoreID INT, Register VARCHAR(50)) RETURNS INT READS SQL DATA
@@ -100,20 +106,21 @@ BEGIN
   FROM sl_RegisterList r WHERE r.StoreID = StoreID AND r.CashRegister = Register;
 END //
 
--- A drop or a pickup in the open batch; answers ww_ErrorMessage (ErrorCode, ErrorMessage, ID).
+-- A drop or a pickup in the open batch; answers ww_ErrorMessage (ErrorCode, ErrorMessage, ID, BatchId).
 CREATE PROCEDURE spCashRegisterRecordLog(IN StoreID INT, IN Register VARCHAR(50), IN ActionType VARCHAR(20),
   IN CashAmount DECIMAL(19,4), IN CCAmount DECIMAL(19,4), IN CheckAmount DECIMAL(19,4), IN StoreCreditAmount DECIMAL(19,4),
   IN `User` VARCHAR(100), IN Notes TEXT, IN CashPickupType VARCHAR(100))
 BEGIN
   DECLARE id INT DEFAULT 0;
   IF sl_RegisterState(StoreID, Register) <> 1 THEN
-    SELECT 1 AS ErrorCode, CONCAT('Cash register ', Register, ' is not open.') AS ErrorMessage, id AS ID;
+    SELECT 1 AS ErrorCode, CONCAT('Cash register ', Register, ' is not open.') AS ErrorMessage, id AS ID, id AS BatchId;
   ELSE
     INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, CCAmount, CheckAmount, StoreCreditAmount, UserName, Notes, CashPickupType)
     VALUES (StoreID, Register, sl_RegisterBatch(StoreID, Register), ActionType, IFNULL(CashAmount, 0), IFNULL(CCAmount, 0),
             IFNULL(CheckAmount, 0), IFNULL(StoreCreditAmount, 0), `User`, Notes, CashPickupType);
     SET id = LAST_INSERT_ID();
-    SELECT 0 AS ErrorCode, CONCAT('The ', LOWER(ActionType), ' of ', FORMAT(ABS(IFNULL(CashAmount, 0)), 2), ' is recorded.') AS ErrorMessage, id AS ID;
+    SELECT 0 AS ErrorCode, CONCAT('The ', LOWER(ActionType), ' of ', FORMAT(ABS(IFNULL(CashAmount, 0)), 2), ' is recorded.') AS ErrorMessage, id AS ID,
+           sl_RegisterBatch(StoreID, Register) AS BatchId;
   END IF;
 END //
 DELIMITER ;

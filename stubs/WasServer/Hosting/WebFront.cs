@@ -6,6 +6,7 @@
 //   GET {Url}/Branding/{brand}/LoginError    the brand's login error page (HTML)
 //   GET {Url}/Branding/{brand}/Images/{name} a brand image (BrandingImagesManager)
 //   GET {Url}/news?SessionID=                JSON Url, UnreadedCount of the session's user (077 NewsObserver)
+//   GET {Url}/CompanyProfile/api/cashpickuptypes  JSON list of the cash pickup types (088 CompanyProfileService)
 //   {Url}//WirelessFacade/{contract}.svc     the client's business calls, passed on to the contract (Relay)
 // All from the database (Database/01_was.sql's company and version, 02_shell.sql's web_* tables);
 // an unknown address is a 404.
@@ -116,6 +117,8 @@ namespace WasServer.Hosting
             {
                 case "companyinfo":
                     return path.Length == 1 ? Json(Row(CompanyInfoSql, "CompanyIdentity", query["CompanyIdentity"] ?? "")) : null;
+                case "companyprofile":
+                    return path.Length == 3 && path[1] == "api" && path[2] == "cashpickuptypes" ? Json(Areas.Sales.CompanyProfile.CashPickupTypes()) : null;
                 case "news":
                     return path.Length == 1 ? Json(News(query["SessionID"])) : null;
                 case "branding":

@@ -234,9 +234,11 @@ namespace WirelessClient.Manage.Products
 				wscommon.SelectMessage request = new wscommon.SelectMessage("ps_TaxCodes");
 				string answer = TransportFacade.CallSendToServer(request.ToString());
 				wscommon.ResponseMessage response = wscommon.ResponseMessage.RestoreObject(answer);
-				if (response.Status != wscommon.ResponseMessage.OperationSucceeded || !response.IsResponseDataSet)
+				if (response.Status != wscommon.ResponseMessage.OperationSucceeded)
 					return;
-				DataSet data = response.GetDataSet();
+				// CallSendToServer gives a DataSet's answer as its XML text (no longer marked as one).
+				DataSet data = new DataSet();
+				data.ReadXml(new System.IO.StringReader(response.Data));
 				source = data.Tables.Contains("ps_TaxCodes") ? data.Tables["ps_TaxCodes"] : (data.Tables.Count > 0 ? data.Tables[0] : null);
 				if (source == null)
 					return;
