@@ -1,0 +1,92 @@
+-- Part of the WAS server stand-in (stubs/WasServer): the back office's tables and procedures
+-- (users, the time clock's review, the users online), as 077's back-office screens call them
+-- through ISocketServer (sp_execute). Columns and parameters come from the callers.
+
+-- ---- Users (077 UserManager, UserAccountScreen) -----------------------------------------------
+
+-- What the user manager keeps of a user beyond SYS_users (01_was.sql): one row per user name.
+CREATE TABLE SYS_user_details (
+  username                VARCHAR(100)  NOT NULL PRIMARY KEY,
+  role                    VARCHAR(100)  NULL,
+  HomeStoreID             INT           NULL,
+  SaleCommissionProfileID INT           NULL,
+  BusinessGroupID         INT           NULL,
+  Advance                 DECIMAL(19,4) NULL,
+  UserMI                  VARCHAR(10)   NULL,
+  Address1                VARCHAR(200)  NULL,
+  City                    VARCHAR(100)  NULL,
+  State                   VARCHAR(50)   NULL,
+  Zip                     VARCHAR(20)   NULL,
+  HomePhone               VARCHAR(50)   NULL,
+  EmployeedSince          DATETIME      NULL
+);
+
+-- The users of the user manager: every user for a supervisor or when OnlyAvailableLocations is
+-- 0, else the users who may enter a store the current user may enter (and those of no store).
+DELIMITER //
+CREATE PROCEDURE sp_SelectUsers(IN CurrentUserName VARCHAR(100), IN OnlyAvailableLocations INT)
+BEGIN
+  SELECT u.ID, u.username, TRIM(CONCAT(COALESCE(u.FirstName, ''), ' ', COALESCE(u.LastName, ''))) AS fullname,
+         d.role, u.DefaultStoreID AS default_store_id, d.HomeStoreID AS home_store_id,
+         CAST(u.IsActive AS UNSIGNED) = 1 AS Active, u.UserIdentity AS ID_GUID,
+         d.SaleCommissionProfileID, d.BusinessGroupID, CAST(NULL AS SIGNED) AS Coup_DiscountsUsersGroupID,
+         CAST(NULL AS CHAR) AS TMOPOSOperatorID, CAST(NULL AS CHAR) AS TMODealerCode,
+         CAST(NULL AS CHAR) AS swipecarddata, CAST(NULL AS CHAR) AS userpassword,
+         CAST(NULL AS CHAR) AS ExternalPOSId, CAST(NULL AS SIGNED) AS ExternalPOSSyncStatusId, CAST(NULL AS CHAR) AS ExternalPOSSyncError,
+         CAST(NULL AS SIGNED) AS EmploymentStatus, CAST(NULL AS DECIMAL(9,2)) AS NormalHours, CAST(NULL AS DECIMAL(9,2)) AS OvertimeHours,
+         CAST(NULL AS DECIMAL(9,2)) AS AdditionalHours, CAST(NULL AS SIGNED) AS VocationDays, CAST(NULL AS SIGNED) AS VocationDaysPaid,
+         CAST(NULL AS SIGNED) AS SickDays, CAST(NULL AS SIGNED) AS SickDaysPaid, CAST(NULL AS SIGNED) AS PersonalDays,
+         CAST(NULL AS SIGNED) AS PersonalDaysPaid, CAST(NULL AS DECIMAL(19,4)) AS RegularRate, CAST(NULL AS DECIMAL(19,4)) AS OvertimeRate,
+         (SELECT GROUP_CONCAT(p.storeId ORDER BY p.storeId) FROM SYS_StorePermissions p WHERE p.username = u.username) AS AvailableStores,
+         d.EmployeedSince, u.FirstName, u.LastName, d.UserMI, CAST(NULL AS CHAR) AS UserSSN, CAST(NULL AS DATETIME) AS UserDOB,
+         CAST(NULL AS CHAR) AS Gender, CAST(NULL AS CHAR) AS DrLicenseNum, CAST(NULL AS CHAR) AS DrLicenseState,
+         d.Address1, CAST(NULL AS CHAR) AS Address2, d.Zip, d.City, d.State, d.HomePhone, CAST(NULL AS CHAR) AS AdditionalPhone,
+         u.Email AS email, CAST(NULL AS SIGNED) AS LanguageID, COALESCE(d.Advance, 0) AS Advance
+  FROM SYS_users u
+  LEFT JOIN SYS_user_details d ON d.username = u.username
+  WHERE COALESCE(OnlyAvailableLocations, 0) = 0
+     OR EXISTS (SELECT 1 FROM SYS_users c WHERE c.username = CurrentUserName AND c.IsSupervisor = 1)
+     OR NOT EXISTS (SELECT 1 FROM SYS_StorePermissions p WHERE p.username = u.username)
+     OR EXISTS (SELECT 1 FROM SYS_StorePermissions p JOIN SYS_StorePermissions c ON c.storeId = p.storeId
+                WHERE p.username = u.username AND c.username = CurrentUserName)
+  ORDER BY u.username;
+END //
+
+-- A user is never removed: the user manager's delete makes the account inactive.
+CREATE PROCEDURE spUserDelete(IN username VARCHAR(100))
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM SYS_users u WHERE u.username = username) THEN
+    SIGNAL SQLSTATE '45000' SET MYSQL_ERRNO = 50001, MESSAGE_TEXT = 'No such user.';
+  END IF;
+  UPDATE SYS_users u SET u.IsActive = 0 WHERE u.username = username;
+END //
+
+-- ---- The time clock's review (077 EmployeeTimeClockChecking) --------------------------------------
+
+-- The clock records (02_shell.sql's ww_EmployeeWorkTime) that begin in [FromDate, ToDate).
+CREATE PROCEDURE spEmployeeWorkTime_GetList(IN FromDate DATETIME, IN ToDate DATETIME)
+BEGIN
+  SELECT w.ID, u.username AS UserName, TRIM(CONCAT(COALESCE(u.FirstName, ''), ' ', COALESCE(u.LastName, ''))) AS Employee,
+         s.Nick AS Store, w.LoginDateTime AS ClockIn, w.LogoffDateTime AS ClockOut,
+         ROUND(TIMESTAMPDIFF(MINUTE, w.LoginDateTime, COALESCE(w.LogoffDateTime, NOW())) / 60, 2) AS Hours, w.Notes
+  FROM ww_EmployeeWorkTime w
+  JOIN SYS_users u ON u.ID = w.UserID
+  LEFT JOIN stores s ON s.ID = w.StoreID
+  WHERE w.IsRemove = 0 AND w.LoginDateTime >= FromDate AND w.LoginDateTime < ToDate
+  ORDER BY w.LoginDateTime, u.username;
+END //
+
+-- ---- Users online (077 ViewOnLineUsers) -----------------------------------------------------------
+
+-- The open sessions (01_was.sql's was_Session, status 1 Active) of the company's users.
+CREATE PROCEDURE spUsersOnline_GetList()
+BEGIN
+  SELECT s.AccountName AS UserName, TRIM(CONCAT(COALESCE(u.FirstName, ''), ' ', COALESCE(u.LastName, ''))) AS FullName,
+         st.Nick AS Store, s.RemoteIP, s.StartTime, s.LastInvokeTime
+  FROM was_Session s
+  LEFT JOIN SYS_users u ON u.username = s.AccountName
+  LEFT JOIN stores st ON st.ID = s.DepartmentID
+  WHERE s.Status = 1 AND s.EndTime IS NULL
+  ORDER BY s.AccountName, s.StartTime;
+END //
+DELIMITER ;

@@ -1,0 +1,19 @@
+-- The back office's rows for the tests (after rows.sql): the manager's role holds the signatures
+-- of the back-office screens (users, roles and permissions, the time clock's review), and the
+-- clerk's time clock has a closed record of yesterday.
+INSERT INTO PackageSignatures (Signature) VALUES
+  ('M909A001'), ('M909A001S001F001'), ('M909A001S001F002'), ('M909A002S001'), ('M909A002S002'), ('M909A002S003'), ('M020A008');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('00000000-0000-0000-0023-000000000001', 'M909A001', 'Users'),
+  ('00000000-0000-0000-0023-000000000002', 'M909A001S001F001', 'Add user'),
+  ('00000000-0000-0000-0023-000000000003', 'M909A001S001F002', 'Modify user'),
+  ('00000000-0000-0000-0023-000000000004', 'M909A002S001', 'Role permissions'),
+  ('00000000-0000-0000-0023-000000000005', 'M909A002S002', 'User roles by store'),
+  ('00000000-0000-0000-0023-000000000006', 'M909A002S003', 'User permissions'),
+  ('00000000-0000-0000-0023-000000000007', 'M020A008', 'Time clock review');
+INSERT INTO SYS_RolesActions (RoleID, ActionID)
+  SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0023-%';
+
+INSERT INTO SYS_user_details (username, role, HomeStoreID) VALUES ('manager', 'Store manager', 1), ('clerk', 'Sales clerk', 1);
+INSERT INTO ww_EmployeeWorkTime (StoreID, UserID, LoginDateTime, LogoffDateTime, Notes) VALUES
+  (1, 2, DATE_SUB(CURDATE(), INTERVAL 1 DAY) + INTERVAL 9 HOUR, DATE_SUB(CURDATE(), INTERVAL 1 DAY) + INTERVAL 17 HOUR, 'day shift');
