@@ -78,7 +78,8 @@ END //
 
 -- ---- Users online (077 ViewOnLineUsers) -----------------------------------------------------------
 
--- The open sessions (01_was.sql's was_Session, status 1 Active) of the company's users.
+-- The open sessions (01_was.sql's was_Session: status 0 Temporal or 1 Active, no end after its start; a logoff
+-- removes the row) of the company's users.
 CREATE PROCEDURE spUsersOnline_GetList()
 BEGIN
   SELECT s.AccountName AS UserName, TRIM(CONCAT(COALESCE(u.FirstName, ''), ' ', COALESCE(u.LastName, ''))) AS FullName,
@@ -86,7 +87,7 @@ BEGIN
   FROM was_Session s
   LEFT JOIN SYS_users u ON u.username = s.AccountName
   LEFT JOIN stores st ON st.ID = s.DepartmentID
-  WHERE s.Status = 1 AND s.EndTime IS NULL
+  WHERE s.Status IN (0, 1) AND (s.EndTime IS NULL OR s.EndTime < s.StartTime)
   ORDER BY s.AccountName, s.StartTime;
 END //
 DELIMITER ;

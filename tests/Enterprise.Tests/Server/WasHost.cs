@@ -11,7 +11,7 @@ using Enterprise.Tests.Start;
 namespace Enterprise.Tests.Server
 {
     // The server the tests run against: a fresh MariaDB in a temp folder with the server's schema
-    // (stubs/WasServer/Database/*.sql) and the tests' own rows (rows.sql beside this file), and the
+    // (stubs/WasServer/Database/*.sql) and the tests' own rows (rows*.sql beside this file, in name order), and the
     // WAS server stand-in's process on it, at the addresses of its App.config. Started once a run;
     // the database and the process end with the test run.
     internal static class WasHost
@@ -55,7 +55,10 @@ namespace Enterprise.Tests.Server
                 var port = new MySqlConnector.MySqlConnectionStringBuilder(ConnectionString).Port;
                 Run("bash", Quote(Path.Combine(ActionMapTests.Root, "stubs", "WasServer", "db.sh")) + " " + Quote(Path.Combine(folder, "db")) + " " + port);
                 WasServer.Sql.Database.ConnectionString = ConnectionString;
-                Load(Path.Combine(ActionMapTests.Root, "tests", "Enterprise.Tests", "Server", "rows.sql"));
+                foreach (var rows in Directory.GetFiles(Path.Combine(ActionMapTests.Root, "tests", "Enterprise.Tests", "Server"), "rows*.sql").OrderBy(f => f, StringComparer.Ordinal))
+                {
+                    Load(rows);
+                }
 
                 var bin = Path.Combine(ActionMapTests.Root, "stubs", "WasServer", "bin", "Debug");
                 var start = new ProcessStartInfo("mono", "WasServer.exe")

@@ -60,10 +60,10 @@ namespace MelreVex.Wireless.Client
 			if (type != null && (type.Scope & ScopeType.Company) != 0)
 			{
 				ConfigurationContext storeContext = GetLocalEnvironment().CompanyContext.FindContext(storeId);
-				if (storeContext != null)
+				if (storeContext != null && storeContext.IsValidForCurrentContext(name))
 					return storeContext.GetConfigurationParameterValue(name);
 			}
-			return GetLocalEnvironment().GetConfigurationParameter(type);
+			return GetConfigurationParameter(name);
 		}
 
 		/// <summary>

@@ -46,7 +46,7 @@ public static void AutoClockIn(int storeID, byte isLogin)
 	bool isWebServiceSetup = ApplicationClient.Instance.workingWithExternalServices.isServiceInstalledAndActivated("TIMECLOCK_APP");
 	MelreVex.Wireless.Business.EmployeeWorkTime employeeWorkTime = TransportFacade.GetEmployeeManager().ServiceOperation((MelreVex.Wireless.Service.Facade.Interfaces.IEmployeeManager o) => o.GetLastUserStatus(storeID, userID, isWebServiceSetup));
 	byte IsLogin = isLogin;
-	if (!employeeWorkTime.IsEmpty && employeeWorkTime.LogoffDateTime == DBNull.Value && !employeeWorkTime.IsRemove && employeeWorkTime.LoginDateTime.ToLocalTime() > DateTime.Today.ToLocalTime())
+	if (employeeWorkTime.GetEmployeeStatusCurrent() == EmployeeStatus.ClockedIn && employeeWorkTime.LoginDateTime.ToLocalTime() > DateTime.Today.ToLocalTime())
 	{
 		IsLogin = 0;
 	}
@@ -66,13 +66,12 @@ public static void AutoClockIn(int storeID, byte isLogin)
 	{
 		if (!employeeWorkTime.IsRemove)
 		{
-			// With the timeclock service, an open shift's logoff comes back as DateTime's minimum
-			// value rather than DBNull.
-			string arg = ((!isWebServiceSetup) ? ((employeeWorkTime.LogoffDateTime == DBNull.Value) ? "in" : "out") : (((DateTime)employeeWorkTime.LogoffDateTime == new DateTime(1, 1, 1, 0, 0, 0)) ? "in" : "out"));
+			// An open shift's logoff comes back as DBNull or as DateTime's minimum value.
+			string arg = employeeWorkTime.GetEmployeeStatusCurrent() == EmployeeStatus.ClockedIn ? "in" : "out";
 			MessageBox.Show(ResManager.GetString(ResourceMessage.TimeClockChanged, ApplicationClient.Instance.UserName, arg), ResManager.DefaultMessageCaption);
 		}
 		// An open shift keeps the idle check subscribed. A closed one stops it.
-		if (employeeWorkTime.LogoffDateTime == DBNull.Value)
+		if (employeeWorkTime.GetEmployeeStatusCurrent() == EmployeeStatus.ClockedIn)
 		{
 			Application.Idle += Application_Idle;
 		}
