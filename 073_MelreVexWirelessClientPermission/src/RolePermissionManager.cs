@@ -343,11 +343,12 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
             try
             {
                 this.ultraToolbarsManager1.BeginUpdate();
-                this._ilToolBar.Images.Add(Config.Pictograms.GetPictogram("add_blue16") as Image);
-                this._ilToolBar.Images.Add(Config.Pictograms.GetPictogram("modify_blue") as Image);
-                this._ilToolBar.Images.Add(Config.Pictograms.GetPictogram("delete") as Image);
-                this._ilToolBar.Images.Add(Config.Pictograms.GetPictogram("copy") as Image);
-                this._ilToolBar.Images.Add(Config.Pictograms.GetPictogram("reset_blue") as Image);
+                // Absent pictograms (none are embedded yet) give a blank image, which keeps the toolbar's image indexes.
+                this._ilToolBar.Images.Add(Config.Pictograms.GetPictogram("add_blue16") as Image ?? new Bitmap(16, 16));
+                this._ilToolBar.Images.Add(Config.Pictograms.GetPictogram("modify_blue") as Image ?? new Bitmap(16, 16));
+                this._ilToolBar.Images.Add(Config.Pictograms.GetPictogram("delete") as Image ?? new Bitmap(16, 16));
+                this._ilToolBar.Images.Add(Config.Pictograms.GetPictogram("copy") as Image ?? new Bitmap(16, 16));
+                this._ilToolBar.Images.Add(Config.Pictograms.GetPictogram("reset_blue") as Image ?? new Bitmap(16, 16));
             }
             finally
             {

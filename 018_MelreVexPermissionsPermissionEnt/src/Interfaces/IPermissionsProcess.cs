@@ -11,6 +11,9 @@ namespace MelreVex.Permissions.Interfaces
 	/// users' permissions and the roles they play per location.
 	/// </summary>
 	[ServiceContract()]
+	[ServiceKnownType(typeof(RoleEntity))]
+	[ServiceKnownType(typeof(RolePermissionEntity))]
+	[ServiceKnownType(typeof(PermissionNodeEntity))]
 	public interface IPermissionsProcess
 	{
 		[OperationContract]

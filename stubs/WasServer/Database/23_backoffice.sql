@@ -91,3 +91,89 @@ BEGIN
   ORDER BY s.AccountName, s.StartTime;
 END //
 DELIMITER ;
+
+-- ---- Roles (073 RolePermissionManager, IPermissionsProcess) -------------------------------------
+
+-- A role's kind (the new role dialog's list) on 02_shell.sql's SYS_Roles.
+ALTER TABLE SYS_Roles ADD COLUMN SystemRolesId INT NULL;
+
+CREATE TABLE SYS_RoleTypes (
+  ID   INT          NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+
+-- ---- Sales-person commission rules (077 SaleCommissionRuleManager, 072 SaleCommissionProfiler) ------
+
+-- The profiles (the manager adds them by a plain insert; profile 1 is the default, never deleted).
+CREATE TABLE sl_SalesCommissionProfiles (
+  ID          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ProfileName VARCHAR(100) NOT NULL
+);
+INSERT INTO sl_SalesCommissionProfiles (ID, ProfileName) VALUES (1, 'Default');
+
+-- The rule tree's top items (L1: 1 products, 2 service plans, 3 plan options). The levels below
+-- (departments, carriers, ...) are the product catalog's: no rows stand for them here.
+CREATE TABLE sl_SalesCommissionItems (
+  L1       INT          NOT NULL PRIMARY KEY,
+  ItemName VARCHAR(100) NOT NULL,
+  IsActive TINYINT(1)   NOT NULL DEFAULT 1
+);
+INSERT INTO sl_SalesCommissionItems (L1, ItemName) VALUES (1, 'All Products'), (2, 'All Service Plans'), (3, 'All Plan Options');
+
+-- A profile's rule on an item (ItemType the client's item type, ItemID NULL for a top item): its
+-- method and its tiers as the client sends them.
+CREATE TABLE sl_SalesCommissionRules (
+  ID        INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ProfileID INT          NOT NULL,
+  ItemType  INT          NOT NULL,
+  ItemID    VARCHAR(50)  NULL,
+  Method    INT          NOT NULL,
+  Items     TEXT         NULL
+);
+
+DELIMITER //
+CREATE PROCEDURE spSalesCommissionProfiles_GetInfo()
+BEGIN
+  SELECT ID, ProfileName FROM sl_SalesCommissionProfiles ORDER BY ID;
+END //
+
+CREATE PROCEDURE sp_SalesCommissionProfiles_List()
+BEGIN
+  SELECT ID, ProfileName AS Name FROM sl_SalesCommissionProfiles ORDER BY ProfileName;
+END //
+
+-- The items under L1..L4 (none given: the top items) with the profile's rule on each (a top item's
+-- type is 1, 5 or 9: all products, plans, options).
+CREATE PROCEDURE spSalePersonCommissionGetItems_New(IN ProfileID INT, IN CurrentUserName VARCHAR(100), IN storeid INT,
+                                                    IN L1 INT, IN L2 INT, IN L3 INT, IN L4 INT)
+BEGIN
+  SELECT i.L1, CAST(NULL AS SIGNED) AS L2, CAST(NULL AS SIGNED) AS L3, CAST(NULL AS SIGNED) AS L4, i.ItemName, i.IsActive,
+         r.ID AS RuleID, r.Method
+  FROM sl_SalesCommissionItems i
+  LEFT JOIN sl_SalesCommissionRules r ON r.ProfileID = ProfileID AND r.ItemType = i.L1 * 4 - 3 AND r.ItemID IS NULL
+  WHERE L1 IS NULL
+  ORDER BY i.L1;
+END //
+
+-- Sets a profile's rule on an item (Method 0: none, the rule is removed); answers the rule's ID
+-- as ErrorCode.
+CREATE PROCEDURE spSalePersonCommissionRuleSet(IN ProfileID INT, IN ItemType INT, IN ItemID VARCHAR(50), IN RuleID INT,
+                                               IN Method INT, IN Items TEXT)
+BEGIN
+  DECLARE id INT DEFAULT (SELECT r.ID FROM sl_SalesCommissionRules r WHERE r.ProfileID = ProfileID AND r.ItemType = ItemType
+                          AND r.ItemID <=> ItemID LIMIT 1);
+  IF COALESCE(Method, 0) = 0 THEN
+    DELETE FROM sl_SalesCommissionRules WHERE sl_SalesCommissionRules.ID = id;
+    SELECT 0 AS ErrorCode, 'The rule is removed.' AS ErrorMessage;
+  ELSE
+    IF id IS NULL THEN
+      INSERT INTO sl_SalesCommissionRules (ProfileID, ItemType, ItemID, Method, Items) VALUES (ProfileID, ItemType, ItemID, Method, Items);
+      SET id = LAST_INSERT_ID();
+    ELSE
+      UPDATE sl_SalesCommissionRules SET sl_SalesCommissionRules.Method = Method, sl_SalesCommissionRules.Items = Items
+      WHERE sl_SalesCommissionRules.ID = id;
+    END IF;
+    SELECT id AS ErrorCode, 'The rule is saved.' AS ErrorMessage;
+  END IF;
+END //
+DELIMITER ;

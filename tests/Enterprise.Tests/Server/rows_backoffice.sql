@@ -1,8 +1,8 @@
 -- The back office's rows for the tests (after rows.sql): the manager's role holds the signatures
--- of the back-office screens (users, roles and permissions, the time clock's review), and the
--- clerk's time clock has a closed record of yesterday.
+-- of the back-office screens (users, roles and permissions, the time clock's review, the sales-person
+-- commission rules), and the clerk's time clock has a closed record of yesterday.
 INSERT INTO PackageSignatures (Signature) VALUES
-  ('M909A001'), ('M909A001S001F001'), ('M909A001S001F002'), ('M909A002S001'), ('M909A002S002'), ('M909A002S003'), ('M020A008');
+  ('M909A001'), ('M909A001S001F001'), ('M909A001S001F002'), ('M909A002S001'), ('M909A002S002'), ('M909A002S003'), ('M020A008'), ('M020A003'), ('M020A003S001F001');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0023-000000000001', 'M909A001', 'Users'),
   ('00000000-0000-0000-0023-000000000002', 'M909A001S001F001', 'Add user'),
@@ -10,7 +10,9 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0023-000000000004', 'M909A002S001', 'Role permissions'),
   ('00000000-0000-0000-0023-000000000005', 'M909A002S002', 'User roles by store'),
   ('00000000-0000-0000-0023-000000000006', 'M909A002S003', 'User permissions'),
-  ('00000000-0000-0000-0023-000000000007', 'M020A008', 'Time clock review');
+  ('00000000-0000-0000-0023-000000000007', 'M020A008', 'Time clock review'),
+  ('00000000-0000-0000-0023-000000000008', 'M020A003', 'Sales-person commission rules'),
+  ('00000000-0000-0000-0023-000000000009', 'M020A003S001F001', 'Add commission profile');
 INSERT INTO SYS_RolesActions (RoleID, ActionID)
   SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0023-%';
 

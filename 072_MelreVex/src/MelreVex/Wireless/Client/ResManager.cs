@@ -49,7 +49,8 @@ namespace MelreVex.Wireless.Client
                 throw new Exception("Resource file not found!");
             }
 
-            _resManager = new ResourceManager(resourceName, callingAssembly);
+            // Names that differ only in case ("information", "Information") are one resource.
+            _resManager = new ResourceManager(resourceName, callingAssembly) { IgnoreCase = true };
         }
 
 		/// <summary>

@@ -1,0 +1,140 @@
+// Part of the WAS server stand-in (stubs/WasServer): IPermissionsProcess, the roles and their
+// permissions of 073's role permission manager, on 02_shell.sql's permission tables.
+//   The permission tree: a root above SYS_Actions' items (ParentID NULL at the top), each node
+//     actionable, with the role's SYS_RolesActions.IsAccessible (no row: no grant of its own).
+//   GetRoleList / GetRoleListWithPermissions: SYS_Roles by name (with each role's tree);
+//     GetPermissionTree: the role's tree (an empty one for no role); AddRole / SaveRoleWithPermissions
+//     store the role's name and its tree's own grants and denials; DeleteRole removes a role that
+//     nobody plays (IsRolePlaying: SYS_UserRoles has it); GetRoleType: SYS_RoleTypes by name.
+// The users' own permissions and the action tree's design are not stored here.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using MelreVex.Permissions.Interfaces;
+using MelreVex.Permissions.PermissionEntitys;
+using WasServer.Services;
+using WasServer.Sql;
+
+namespace WasServer.Areas.BackOffice
+{
+    public class PermissionsProcess : IPermissionsProcess
+    {
+        public ArrayList GetRoleList()
+        {
+            return new ArrayList(Roles().Select(r => (object)r).ToList());
+        }
+
+        public ArrayList GetRoleListWithPermissions()
+        {
+            return new ArrayList(Roles().Select(r => (object)new RolePermissionEntity { Role = r, PermissionRootNode = Tree(r.ID) }).ToList());
+        }
+
+        public PermissionNodeEntity GetPermissionTree(RoleEntity role)
+        {
+            return Tree(role == null ? -1 : role.ID);
+        }
+
+        public RolePermissionEntity AddRole(RolePermissionEntity rolePermission)
+        {
+            Database.Execute("INSERT INTO SYS_Roles (Name) VALUES (@Name)", CommandType.Text, ShellData.Parameters("Name", rolePermission.Role.Name));
+            rolePermission.Role.ID = Convert.ToInt32(Database.Fill("SELECT LAST_INSERT_ID()", CommandType.Text).Tables[0].Rows[0][0]);
+            return SaveRoleWithPermissions(rolePermission);
+        }
+
+        public RolePermissionEntity SaveRoleWithPermissions(RolePermissionEntity rolePermission)
+        {
+            var id = rolePermission.Role.ID;
+            Database.Execute("UPDATE SYS_Roles SET Name = @Name WHERE ID = @ID", CommandType.Text, ShellData.Parameters("Name", rolePermission.Role.Name, "ID", id));
+            Database.Execute("DELETE FROM SYS_RolesActions WHERE RoleID = @ID", CommandType.Text, ShellData.Parameters("ID", id));
+            if (rolePermission.PermissionRootNode != null)
+                foreach (var node in Nodes(rolePermission.PermissionRootNode))
+                {
+                    if (node.Permission.GUID == Guid.Empty || (node.AccessState != InheritState.OverrideEnable && node.AccessState != InheritState.OverrideDisable))
+                        continue;
+                    Database.Execute("INSERT INTO SYS_RolesActions (RoleID, ActionID, IsAccessible) VALUES (@RoleID, @ActionID, @IsAccessible)", CommandType.Text,
+                        ShellData.Parameters("RoleID", id, "ActionID", node.Permission.GUID.ToString(), "IsAccessible", node.AccessState == InheritState.OverrideEnable));
+                }
+            rolePermission.PermissionRootNode = Tree(id);
+            return rolePermission;
+        }
+
+        public void DeleteRole(RoleEntity role)
+        {
+            if (IsRolePlaying(role))
+                throw new InvalidOperationException("The role " + role.Name + " is played by users.");
+            Database.Execute("DELETE FROM SYS_RolesActions WHERE RoleID = @ID", CommandType.Text, ShellData.Parameters("ID", role.ID));
+            Database.Execute("DELETE FROM SYS_Roles WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", role.ID));
+        }
+
+        public bool IsRolePlaying(RoleEntity role)
+        {
+            return Convert.ToInt64(Database.Fill("SELECT COUNT(*) FROM SYS_UserRoles WHERE RoleID = @ID", CommandType.Text,
+                ShellData.Parameters("ID", role.ID)).Tables[0].Rows[0][0]) > 0;
+        }
+
+        public Dictionary<string, int> GetRoleType()
+        {
+            return Database.Fill("SELECT Name, ID FROM SYS_RoleTypes ORDER BY ID", CommandType.Text).Tables[0].Rows.Cast<DataRow>()
+                .ToDictionary(r => Convert.ToString(r["Name"]), r => Convert.ToInt32(r["ID"]));
+        }
+
+        public void SetSystemRolesId(RolePermissionEntity rolePermission)
+        {
+            Database.Execute("UPDATE SYS_Roles SET SystemRolesId = @Type WHERE ID = @ID", CommandType.Text,
+                ShellData.Parameters("Type", rolePermission.Role.SystemRolesId, "ID", rolePermission.Role.ID));
+        }
+
+        static List<RoleEntity> Roles()
+        {
+            return Database.Fill("SELECT ID, Name, SystemRolesId FROM SYS_Roles ORDER BY Name", CommandType.Text).Tables[0].Rows.Cast<DataRow>()
+                .Select(r => new RoleEntity(Convert.ToInt32(r["ID"]), Convert.ToString(r["Name"])) { SystemRolesId = r.IsNull("SystemRolesId") ? 0 : Convert.ToInt32(r["SystemRolesId"]) })
+                .ToList();
+        }
+
+        // The permission tree of a role: the actions under a root, each with the role's own grant.
+        static PermissionNodeEntity Tree(int roleId)
+        {
+            var actions = Database.Fill("SELECT a.ID, a.Name, a.Signature, a.ParentID, ra.IsAccessible FROM SYS_Actions a " +
+                                        "LEFT JOIN SYS_RolesActions ra ON ra.ActionID = a.ID AND ra.RoleID = @RoleID ORDER BY a.Signature", CommandType.Text,
+                ShellData.Parameters("RoleID", roleId)).Tables[0].Rows.Cast<DataRow>().ToList();
+            var root = new PermissionNodeEntity(null, new PermissionEntity(Guid.Empty, "Permissions", ActionType.Application, false, null));
+            Add(root, actions, null);
+            return root;
+        }
+
+        static void Add(PermissionNodeEntity parent, List<DataRow> actions, string parentId)
+        {
+            foreach (var action in actions.Where(a => (a.IsNull("ParentID") ? null : Convert.ToString(a["ParentID"])) == parentId))
+            {
+                var id = Convert.ToString(action["ID"]);
+                var hasChildren = actions.Any(a => !a.IsNull("ParentID") && Convert.ToString(a["ParentID"]) == id);
+                var node = new PermissionNodeEntity(parent, new PermissionEntity(Guid.Parse(id), parent.Permission.GUID,
+                    Convert.ToString(action["Name"] is DBNull ? action["Signature"] : action["Name"]), hasChildren ? ActionType.Screen : ActionType.Action, true,
+                    action.IsNull("IsAccessible") ? null : (object)(Convert.ToInt32(action["IsAccessible"]) != 0)));
+                Add(node, actions, id);
+            }
+        }
+
+        static IEnumerable<PermissionNodeEntity> Nodes(PermissionNodeEntity node)
+        {
+            yield return node;
+            foreach (PermissionNodeEntity child in node.ChildList)
+                foreach (var below in Nodes(child))
+                    yield return below;
+        }
+
+        public ActionNodeEntity GetActionTree() { throw new NotSupportedException(); }
+        public void SaveActionTree(ActionNodeEntity actionRootItem) { throw new NotSupportedException(); }
+        public ArrayList GetUserList(string currentUserName, bool onlyAvailableLocations) { throw new NotSupportedException(); }
+        public UserLocationEntity GetGeneralPermissionNodeByLocationList(UserLocationEntity userLocationMain, ArrayList locationList) { throw new NotSupportedException(); }
+        public ArrayList GetGeneralPermissionNode(UserEntity user, Guid parentActionID) { throw new NotSupportedException(); }
+        public PermissionNodeEntity GetPermissionTree2(UserLocationEntity userLocation) { throw new NotSupportedException(); }
+        public UserActionEntity GetUserActionPermissions(UserActionEntity userAction) { throw new NotSupportedException(); }
+        public void SaveUserPermission(UserPermissionEntity[] upeList) { throw new NotSupportedException(); }
+        public void DeleteUserPermission(UserPermissionEntity[] upeList) { throw new NotSupportedException(); }
+        public List<RolePlayingEntity> GetPlayingRoleList(Guid userID, int locationIDMain, ArrayList locationList) { throw new NotSupportedException(); }
+        public void SaveUserPlayingRolesInLocation(UserLocationPlayingRolesEntity userLocation) { throw new NotSupportedException(); }
+    }
+}
