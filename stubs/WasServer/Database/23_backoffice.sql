@@ -120,15 +120,22 @@ CREATE TABLE sl_SalesCommissionItems (
 );
 INSERT INTO sl_SalesCommissionItems (L1, ItemName) VALUES (1, 'All Products'), (2, 'All Service Plans'), (3, 'All Plan Options');
 
--- A profile's rule on an item (ItemType the client's item type, ItemID NULL for a top item): its
--- method and its tiers as the client sends them.
+-- A profile's rule on an item (ItemType the client's item type, ItemID NULL for a top item) and
+-- its method; its tiers (from, to, commission).
 CREATE TABLE sl_SalesCommissionRules (
   ID        INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
   ProfileID INT          NOT NULL,
   ItemType  INT          NOT NULL,
   ItemID    VARCHAR(50)  NULL,
-  Method    INT          NOT NULL,
-  Items     TEXT         NULL
+  Method    INT          NOT NULL
+);
+
+CREATE TABLE sl_SalesCommissionRuleTiers (
+  ID               INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  RuleID           INT           NOT NULL,
+  StartingCriteria DECIMAL(19,4) NOT NULL,
+  EndingCriteria   DECIMAL(19,4) NOT NULL,
+  CommissionValue  DECIMAL(19,4) NOT NULL
 );
 
 DELIMITER //
@@ -155,24 +162,32 @@ BEGIN
   ORDER BY i.L1;
 END //
 
--- Sets a profile's rule on an item (Method 0: none, the rule is removed); answers the rule's ID
--- as ErrorCode.
+-- Sets a profile's rule on an item (Method 0: none, the rule is removed) and its tiers (Items:
+-- "from^to^commission^|" per tier); answers the rule's ID as ErrorCode.
 CREATE PROCEDURE spSalePersonCommissionRuleSet(IN ProfileID INT, IN ItemType INT, IN ItemID VARCHAR(50), IN RuleID INT,
                                                IN Method INT, IN Items TEXT)
 BEGIN
   DECLARE id INT DEFAULT (SELECT r.ID FROM sl_SalesCommissionRules r WHERE r.ProfileID = ProfileID AND r.ItemType = ItemType
                           AND r.ItemID <=> ItemID LIMIT 1);
+  DECLARE tier TEXT;
+  DELETE FROM sl_SalesCommissionRuleTiers WHERE sl_SalesCommissionRuleTiers.RuleID = id;
   IF COALESCE(Method, 0) = 0 THEN
     DELETE FROM sl_SalesCommissionRules WHERE sl_SalesCommissionRules.ID = id;
     SELECT 0 AS ErrorCode, 'The rule is removed.' AS ErrorMessage;
   ELSE
     IF id IS NULL THEN
-      INSERT INTO sl_SalesCommissionRules (ProfileID, ItemType, ItemID, Method, Items) VALUES (ProfileID, ItemType, ItemID, Method, Items);
+      INSERT INTO sl_SalesCommissionRules (ProfileID, ItemType, ItemID, Method) VALUES (ProfileID, ItemType, ItemID, Method);
       SET id = LAST_INSERT_ID();
     ELSE
-      UPDATE sl_SalesCommissionRules SET sl_SalesCommissionRules.Method = Method, sl_SalesCommissionRules.Items = Items
-      WHERE sl_SalesCommissionRules.ID = id;
+      UPDATE sl_SalesCommissionRules SET sl_SalesCommissionRules.Method = Method WHERE sl_SalesCommissionRules.ID = id;
     END IF;
+    SET Items = COALESCE(Items, '');
+    WHILE LOCATE('|', Items) > 0 DO
+      SET tier = SUBSTRING_INDEX(Items, '|', 1), Items = SUBSTRING(Items, LOCATE('|', Items) + 1);
+      INSERT INTO sl_SalesCommissionRuleTiers (RuleID, StartingCriteria, EndingCriteria, CommissionValue)
+        VALUES (id, SUBSTRING_INDEX(tier, '^', 1), SUBSTRING_INDEX(SUBSTRING_INDEX(tier, '^', 2), '^', -1),
+                SUBSTRING_INDEX(SUBSTRING_INDEX(tier, '^', 3), '^', -1));
+    END WHILE;
     SELECT id AS ErrorCode, 'The rule is saved.' AS ErrorMessage;
   END IF;
 END //

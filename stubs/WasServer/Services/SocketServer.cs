@@ -3,7 +3,7 @@
 //   select  SELECT {Select} FROM {Name} [WHERE {Where}] [ORDER BY {OrderBy}] (a Name may carry its
 //           own where-clause, as the client's do; the Where is then added with AND)
 //   insert  INSERT INTO {Name} (the parameters' names) VALUES (the parameters); ReturnType
-//           INSERTED answers the new row (by PrimaryKey = LAST_INSERT_ID() when it is generated)
+//           INSERTED answers the new row's key (PrimaryKey's value, or LAST_INSERT_ID() when it is generated)
 //   update  UPDATE {Name} SET (the parameters) WHERE {Where}
 //   delete  DELETE FROM {Name} WHERE {Where}, or where each parameter equals its value
 //   sp_execute  the procedure Name with the parameters (by name, the procedure's others NULL);
@@ -126,18 +126,10 @@ namespace WasServer.Services
                 object id = null;
                 if (key != null)
                     id = values.Where(p => p.Key.Equals(key, StringComparison.OrdinalIgnoreCase)).Select(p => p.Value).FirstOrDefault();
-                using (var command = Database.Command(connection, id != null
-                           ? "SELECT * FROM " + TableName(insert.Name) + " WHERE " + Column(key) + " = @id"
-                           : key != null ? "SELECT * FROM " + TableName(insert.Name) + " WHERE " + Column(key) + " = LAST_INSERT_ID()"
-                           : "SELECT LAST_INSERT_ID() AS ID", CommandType.Text,
-                           new Dictionary<string, object> { { "id", id } }))
-                using (var adapter = new MySqlDataAdapter(command))
-                {
-                    var data = new DataSet();
-                    adapter.Fill(data);
-                    data.Tables[0].TableName = insert.ReturnTables.FirstOrDefault() ?? TableName(insert.Name);
-                    return new ResponseMessage(ResponseMessage.OperationSucceeded, data);
-                }
+                if (id == null)
+                    using (var command = Database.Command(connection, "SELECT LAST_INSERT_ID()", CommandType.Text, null))
+                        id = command.ExecuteScalar();
+                return new ResponseMessage(ResponseMessage.OperationSucceeded, Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture));
             }
         }
 

@@ -55,6 +55,12 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
+                // The tiers' grid lays these out before the server's first answer.
+                Columns.Add("ID", typeof(int));
+                Columns.Add("RuleID", typeof(int));
+                Columns.Add("StartingCriteria", typeof(decimal));
+                Columns.Add("EndingCriteria", typeof(decimal));
+                Columns.Add("CommissionValue", typeof(decimal));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

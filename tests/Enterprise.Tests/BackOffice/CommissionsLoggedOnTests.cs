@@ -1,0 +1,50 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinTree;
+using WirelessClient.Manage.Commissions.SalesPersonCommission;
+using Xunit;
+
+namespace Enterprise.Tests.BackOffice
+{
+    // The commission screens, logged on as the manager (rows_backoffice.sql).
+    public class CommissionsLoggedOnTests
+    {
+        // J93: the sales-person commission rules open on the stored profiles and the rule tree's
+        // items; a new profile is stored, and a profile name given twice is refused.
+        [Fact]
+        public void ASalesPersonCommissionProfileIsAdded()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowSalesPersonCommissionRuleManager"))
+            {
+                var rules = (SaleCommissionRuleManager)opened.Windows.Single(w => w is SaleCommissionRuleManager);
+                var profiles = Screens.Field<ComboBox>(rules, "cbxProfiles");
+                var items = Screens.Field<UltraTree>(rules, "utItems");
+                EmployeesLoggedOnTests.Until(() => items.Nodes[0].Nodes.Count == 3);
+                Assert.Equal("Default", ((DataRowView)profiles.Items[0])["ProfileName"]);
+
+                Screens.Field<TextBox>(rules, "txtNewProfile").Text = "Weekend";
+                Add(rules);
+                EmployeesLoggedOnTests.Until(() => profiles.Items.Count == 2);
+                Assert.Equal(1, WasHost.Sql("SELECT ID FROM sl_SalesCommissionProfiles WHERE ProfileName = 'Weekend'").Tables[0].Rows.Count);
+
+                Screens.Field<TextBox>(rules, "txtNewProfile").Text = "Weekend";
+                using (var refused = Screens.While(() => Add(rules)))
+                {
+                    Assert.Single(refused.Dialogs);
+                }
+                Assert.Equal(1, WasHost.Sql("SELECT ID FROM sl_SalesCommissionProfiles WHERE ProfileName = 'Weekend'").Tables[0].Rows.Count);
+            }
+        }
+
+        private static void Add(SaleCommissionRuleManager rules)
+        {
+            typeof(SaleCommissionRuleManager).GetMethod("btnAddProfile_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rules, new object[] { null, EventArgs.Empty });
+        }
+    }
+}
