@@ -60,10 +60,10 @@ namespace MelreVex.Wireless.Client
 			if (type != null && (type.Scope & ScopeType.Company) != 0)
 			{
 				ConfigurationContext storeContext = GetLocalEnvironment().CompanyContext.FindContext(storeId);
-				if (storeContext != null && storeContext.IsValidForCurrentContext(name))
+				if (storeContext != null)
 					return storeContext.GetConfigurationParameterValue(name);
 			}
-			return GetConfigurationParameter(name);
+			return GetLocalEnvironment().GetConfigurationParameter(type);
 		}
 
 		/// <summary>
