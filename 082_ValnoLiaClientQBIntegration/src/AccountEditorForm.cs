@@ -48,7 +48,8 @@ namespace ValnoLia.Client.QBIntegration
             InitializeComponent();
             if (!this.DesignMode)
             {
-                this.MdiParent = ApplicationClient.ApplicationMainForm;
+                // A dialog of the manager, not an MDI child: Mono's MDI manager keeps following a
+                // form that was one and fails when it moves as a dialog.
                 Icon = ApplicationClient.ApplicationMainForm.Icon;
             }
 

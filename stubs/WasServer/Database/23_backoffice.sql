@@ -192,3 +192,23 @@ BEGIN
   END IF;
 END //
 DELIMITER ;
+
+-- ---- The chart of accounts (082 ChartOfAccountsManagerForm, IChartOfAccountManagerService) ---------
+
+CREATE TABLE qb_AccountTypes (
+  ID   INT          NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+INSERT INTO qb_AccountTypes (ID, Name) VALUES (1, 'Income'), (2, 'Cost of Goods Sold'), (3, 'Expense'), (4, 'Asset'), (5, 'Liability');
+
+CREATE TABLE qb_ChartOfAccounts (
+  ID            INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  AccountNumber VARCHAR(50)  NOT NULL UNIQUE,
+  AccountName   VARCHAR(200) NOT NULL,
+  AccountTypeID INT          NOT NULL,
+  isActive      TINYINT(1)   NOT NULL DEFAULT 1,
+  CreatedUser   VARCHAR(100) NULL,
+  CreatedTS     DATETIME     NOT NULL,
+  ModifiedUser  VARCHAR(100) NULL,
+  ModifiedTS    DATETIME     NULL
+);

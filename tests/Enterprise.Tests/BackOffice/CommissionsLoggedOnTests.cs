@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using WirelessClient.Manage.Commissions.SalesPersonCommission;
 using Xunit;
@@ -40,6 +42,43 @@ namespace Enterprise.Tests.BackOffice
                 }
                 Assert.Equal(1, WasHost.Sql("SELECT ID FROM sl_SalesCommissionProfiles WHERE ProfileName = 'Weekend'").Tables[0].Rows.Count);
             }
+        }
+
+        // J100: the chart of accounts manager lists the stored accounts; an account added in its
+        // editor is stored and listed.
+        [Fact]
+        public void AnAccountIsAddedToTheChartOfAccounts()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowChartOfAccountsManager"))
+            {
+                var chart = opened.Windows.Single(w => w.GetType().Name == "ChartOfAccountsManagerForm");
+                var grid = Screens.Field<UltraGrid>(chart, "gridAccounts");
+                Assert.Equal(2, grid.Rows.Count);
+
+                using (var added = Screens.While(() => Call(chart, "buttonNew_Click"), dialog =>
+                {
+                    if (dialog.GetType().Name != "AccountEditorForm")
+                    {
+                        return false;
+                    }
+                    Screens.Field<UltraTextEditor>(dialog, "txtAccount").Text = "6100";
+                    Screens.Field<UltraTextEditor>(dialog, "txtName").Text = "Rent";
+                    Screens.Field<ComboBox>(dialog, "cmbType").SelectedIndex = 2;
+                    Call(dialog, "btnOK_Click");
+                    return true;
+                }))
+                {
+                    Assert.Equal("AccountEditorForm", Assert.Single(added.Dialogs).Split(':')[0].Split('.').Last());
+                }
+                Assert.Equal(3, grid.Rows.Count);
+            }
+            Assert.Equal(2, Convert.ToInt32(WasHost.Sql("SELECT AccountTypeID FROM qb_ChartOfAccounts WHERE AccountNumber = '6100' AND AccountName = 'Rent'").Tables[0].Rows[0][0]));
+        }
+
+        private static void Call(object owner, string method)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
         }
 
         private static void Add(SaleCommissionRuleManager rules)

@@ -19,3 +19,9 @@ INSERT INTO SYS_RolesActions (RoleID, ActionID)
 INSERT INTO SYS_user_details (username, role, HomeStoreID) VALUES ('manager', 'Store manager', 1), ('clerk', 'Sales clerk', 1);
 INSERT INTO ww_EmployeeWorkTime (StoreID, UserID, LoginDateTime, LogoffDateTime, Notes) VALUES
   (1, 2, DATE_SUB(CURDATE(), INTERVAL 1 DAY) + INTERVAL 9 HOUR, DATE_SUB(CURDATE(), INTERVAL 1 DAY) + INTERVAL 17 HOUR, 'day shift');
+
+INSERT INTO PackageSignatures (Signature) VALUES ('M072CHA1');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000010', 'M072CHA1', 'Chart of accounts');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000010');
+INSERT INTO qb_ChartOfAccounts (AccountNumber, AccountName, AccountTypeID, CreatedUser, CreatedTS) VALUES
+  ('4000', 'Sales', 1, 'manager', NOW()), ('5000', 'Cost of sales', 2, 'manager', NOW());
