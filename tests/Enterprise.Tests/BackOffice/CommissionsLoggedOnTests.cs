@@ -14,8 +14,14 @@ using Xunit;
 namespace Enterprise.Tests.BackOffice
 {
     // The commission screens, logged on as the manager (rows_backoffice.sql).
-    public class CommissionsLoggedOnTests
+    public class CommissionsLoggedOnTests : IDisposable
     {
+        // Each test logs on and off again: the tests after it may need the program logged off.
+        public void Dispose()
+        {
+            LoggedOn.Off();
+        }
+
         // J93: the sales-person commission rules open on the stored profiles and the rule tree's
         // items; a new profile is stored, and a profile name given twice is refused.
         [Fact]

@@ -11,8 +11,14 @@ using Xunit;
 namespace Enterprise.Tests.BackOffice
 {
     // The back office's employee screens, logged on as the manager (rows_backoffice.sql).
-    public class EmployeesLoggedOnTests
+    public class EmployeesLoggedOnTests : IDisposable
     {
+        // Each test logs on and off again: the tests after it may need the program logged off.
+        public void Dispose()
+        {
+            LoggedOn.Off();
+        }
+
         // J95: the clock action clocks the user in, and again out, in the home store.
         [Fact]
         public void ClockInThenOut()

@@ -12,8 +12,14 @@ using Xunit;
 namespace Enterprise.Tests.BackOffice
 {
     // J108: the role permission manager, logged on as the manager (rows_backoffice.sql).
-    public class RolesLoggedOnTests
+    public class RolesLoggedOnTests : IDisposable
     {
+        // Each test logs on and off again: the tests after it may need the program logged off.
+        public void Dispose()
+        {
+            LoggedOn.Off();
+        }
+
         private const string TimeClockReview = "00000000-0000-0000-0023-000000000007";
 
         // The roles and their permission trees come from the server; a grant given in the tree and
