@@ -25,3 +25,8 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-0
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000010');
 INSERT INTO qb_ChartOfAccounts (AccountNumber, AccountName, AccountTypeID, CreatedUser, CreatedTS) VALUES
   ('4000', 'Sales', 1, 'manager', NOW()), ('5000', 'Cost of sales', 2, 'manager', NOW());
+
+-- The web reports' menu: one folder with one report, on the reporting site's address.
+INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyValue) VALUES ('REPORTING', 'Url', 'https://reports.example/Account/Login');
+INSERT INTO ww_WsrReportFolders (ID, Name) VALUES (1, 'Sales');
+INSERT INTO ww_WsrReports (FolderID, ReportId, Name, UrlPath) VALUES (1, 'R1', 'Daily sales', '/reports/daily-sales');
