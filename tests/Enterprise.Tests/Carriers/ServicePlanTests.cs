@@ -11,6 +11,7 @@ namespace Enterprise.Tests.Carriers
         [Fact]
         public void ShowServicePlanManagerReachesItsServiceCall()
         {
+            Server.LoggedOn.Off();
             // The manager loads its plans from the server as it opens; with no server channel
             // before a sign-in that call is what fails (no missing type or resource on the way).
             var error = Assert.Throws<TargetInvocationException>(() => Screens.Fire("ShowServicePlanManager").Dispose());

@@ -17,6 +17,7 @@ namespace Enterprise.Tests.Documents
         [Fact]
         public void SendsOnlyWhereTheAlertingServiceIsActive()
         {
+            Server.LoggedOn.Off();
             ApplicationClient.dataset = ApplicationClient.dataset ?? new WirelessDataSet();
             ApplicationClient.Instance.workingWithExternalServices = new WorkingWithExternalServices(ApplicationClient.dataset);
             var order = (CommodityWirelessDocument)DocumentFactory.NewPurchaseOrder(DocumentTypes.Ordering, 1, DateTime.Now);

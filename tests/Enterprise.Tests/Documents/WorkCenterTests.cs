@@ -21,6 +21,7 @@ namespace Enterprise.Tests.Documents
         [InlineData("ShowCommissionWorkCenter", 11)]
         public void OpensOnItsProcessReportingTheFailedConnection(string action, int process)
         {
+            Server.LoggedOn.Off();
             using (var opened = Screens.Fire(action))
             {
                 var form = Assert.IsType<WorkCenterForm>(opened.Windows.Single());

@@ -112,15 +112,19 @@ namespace Enterprise.Tests.Server
             WirelessClient.ActionProcessComponents.LoadWidgets();
         }
 
-        // Logged off, with the terminal's settings as they were before the first logon.
+        // Logged off, with no server and the terminal's settings as they were before the first logon.
         internal static void Off()
         {
             var main = Start.Screens.Main;
-            if (WirelessSystemDomain.CurrentWirelessDomain.SessionManager.IsAuthenticated)
+            var client = WirelessSystemDomain.CurrentWirelessDomain.SessionManager;
+            if (client.IsAuthenticated)
             {
                 new WirelessClient.ActionProcessComponents().Logoff();
             }
             User = null;
+            // No server known, as before the first sign-in.
+            client.BusinessServices.Clear();
+            client.AuthenticationServices.Clear();
             foreach (var setting in Saved)
             {
                 Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(setting.Key), setting.Value);
