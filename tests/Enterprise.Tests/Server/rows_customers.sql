@@ -1,0 +1,29 @@
+-- The tests' rows of the customers area (loaded after rows.sql): the account manager's and the
+-- customer screens' signatures for the manager's role, two customers of the home store and one of
+-- the other, billing types, referrals and states.
+CREATE TEMPORARY TABLE t_customers (Signature VARCHAR(50) NOT NULL);
+INSERT INTO t_customers (Signature) VALUES
+  ('M002A001'), ('M002A001S001'), ('M002A001S001F001'), ('M002A001S001F002'), ('M002A001S001F002F001'),
+  ('M002A001S001F002F002'), ('M002A001S001F002F003'), ('M002A001S001F002F005'), ('M002A001S001F002F006'),
+  ('M002A001S001F002F007'), ('M002A001S001F002F008'), ('M002A001S001F002F009'), ('M002A001S001F003'),
+  ('M002A001S001F004'), ('M002A001S001F005'), ('M002A001S001F006'), ('M002A001S001F007'), ('M002A001S001F008'),
+  ('M002A001S002'), ('M002A001S002F001'), ('M002A001S002F002'), ('M002A001S002F003'), ('M002A001S002F004'),
+  ('M002A001S002F005'), ('M002A001S003'), ('M002A001S003F001'), ('M002A001S003F002'), ('M002A001S003F003'),
+  ('M002A001S005'), ('M002A001S005F001'), ('M002A001S005F002'), ('M002A001S005F003'), ('M002A001S006'),
+  ('M002A001S006F001'), ('M002A001S006F002'), ('M002A001S006F003'), ('M002A001S007'), ('M002A001S007F001'),
+  ('M002A001S007F002'), ('M002A001S007F003'), ('M002A001S008'), ('M002A001S009'), ('M002A001S009F001'),
+  ('M002A001S009F002'), ('M002A001S009F003'), ('M002A001S010'), ('M002A001S015'), ('M002A001S015F001'),
+  ('M002A001S015F002'), ('M002A001S015F003'), ('M002A001S015F004'), ('M002A001S015F005');
+INSERT INTO PackageSignatures (Signature) SELECT Signature FROM t_customers;
+INSERT INTO SYS_Actions (ID, Signature, Name) SELECT UUID(), Signature, Signature FROM t_customers;
+INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, a.ID FROM SYS_Actions a JOIN t_customers t ON t.Signature = a.Signature;
+
+INSERT INTO customers (CustomerID, AccountType, FirstName, LastName, AddressCity, AddressState, AddressZip, PrimaryPhone, Email, LocationID) VALUES
+  (101, 'P', 'Alice', 'Walker', 'Springfield', 'IL', '62701', '2175550101', 'alice@example.com', 1),
+  (102, 'P', 'Bob', 'Walters', 'Springfield', 'IL', '62702', '2175550102', NULL, 1),
+  (103, 'P', 'Wanda', 'Walsh', 'Shelbyville', 'IL', '62565', '2175550103', NULL, 2);
+INSERT INTO customers (CustomerID, AccountType, CompanyName, PrimaryPhone, LocationID) VALUES (104, 'B', 'Acme Phones', '2175550104', 1);
+INSERT INTO CustomerBillingTypes (ID, Name) VALUES (1, 'Prepaid'), (2, 'Postpaid');
+INSERT INTO referrals (ID, Name) VALUES (1, 'Walk-in'), (2, 'Newspaper');
+INSERT INTO States (Code, Name) VALUES ('IL', 'Illinois'), ('IN', 'Indiana');
+INSERT INTO CustomerAddressBook (CustomerId, Title, Address1, City, Zip, State) VALUES (101, 'Home', '1 Elm St', 'Springfield', '62701', 'IL');
