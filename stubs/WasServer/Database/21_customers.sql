@@ -57,8 +57,8 @@ CREATE TABLE customers (
   IsMarketingDoNotDirectMail TINYINT(1)    NOT NULL DEFAULT 0,
   CreatedUser                VARCHAR(100)  NULL,
   ModifiedUser               VARCHAR(100)  NULL,
-  CreatedDate                DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  ModifiedDate               DATETIME      NULL ON UPDATE CURRENT_TIMESTAMP
+  strCreatedTS               DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  strModifiedTS              DATETIME      NULL ON UPDATE CURRENT_TIMESTAMP
 );
 
 -- How a customer is billed (the customer screen's billing type list).
@@ -102,13 +102,131 @@ CREATE TABLE States (
   Name VARCHAR(100) NULL
 );
 
+-- The customers' lines (activations) and their notes.
+CREATE TABLE activations (
+  lineNumber             INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  customerID             INT           NOT NULL,
+  StoreID                INT           NOT NULL,
+  carrier_id             INT           NULL,
+  PlanID                 INT           NULL,
+  phoneNumber            VARCHAR(30)   NULL,
+  esn_imei               VARCHAR(50)   NULL,
+  phoneModel             VARCHAR(100)  NULL,
+  sim                    VARCHAR(50)   NULL,
+  SimID                  INT           NULL,
+  accessFee              DECIMAL(19,4) NULL,
+  includedMinutes        INT           NULL,
+  activationDate         DATETIME      NULL,
+  ChangeDate             DATETIME      NULL,
+  cancelDate             DATETIME      NULL,
+  deposit                DECIMAL(19,4) NULL,
+  depositDescription     VARCHAR(200)  NULL,
+  userName               VARCHAR(100)  NULL,
+  BillingAddressStreetOne VARCHAR(200) NULL,
+  BillingAddressStreetTwo VARCHAR(200) NULL,
+  BillingAddressCity     VARCHAR(100)  NULL,
+  BillingAddressState    VARCHAR(20)   NULL,
+  BillingAddressZip      VARCHAR(20)   NULL,
+  referral               VARCHAR(100)  NULL,
+  MasterDealerID         INT           NULL,
+  network                VARCHAR(50)   NULL,
+  contractTerms          VARCHAR(50)   NULL,
+  ContractTermID         INT           NULL,
+  ContractTypeID         INT           NULL,
+  approvedLines          VARCHAR(20)   NULL,
+  applicationID          VARCHAR(50)   NULL,
+  accountNumber          VARCHAR(50)   NULL,
+  CarrierCodeID          INT           NULL,
+  CustomerPhone          VARCHAR(30)   NULL,
+  WorkPhone              VARCHAR(30)   NULL,
+  CustomerSim            VARCHAR(50)   NULL,
+  SaleTransactionID      INT           NULL,
+  ExternalPOSReceiptID   VARCHAR(50)   NULL,
+  PinCode                VARCHAR(200)  NULL,
+  CancelReasonCodeID     INT           NULL,
+  CancelReasonNote       VARCHAR(400)  NULL,
+  ServicePlanCodeID      INT           NULL,
+  IsFeatureOnly          TINYINT(1)    NOT NULL DEFAULT 0
+);
+
+CREATE TABLE activation_notes (
+  ID         INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  lineNumber INT          NOT NULL,
+  Note       TEXT         NULL,
+  UserName   VARCHAR(100) NULL,
+  CreatedTS  DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- A customer's lines as the account manager lists them (the columns of its typed table, 129_WW).
+CREATE VIEW vw_account_activations AS
+  SELECT CAST(EXISTS (SELECT 1 FROM activation_notes n WHERE n.lineNumber = a.lineNumber) AS SIGNED) AS HasNotes,
+         a.StoreID, NULL AS carrier, a.activationDate, a.ChangeDate, a.phoneNumber, a.accessFee, a.includedMinutes,
+         NULL AS ServicePlanName, NULL AS PlanDescription, NULL AS ServiceArea, a.esn_imei, a.phoneModel, a.sim, a.deposit,
+         a.depositDescription, a.userName, a.BillingAddressStreetOne, a.BillingAddressStreetTwo, a.BillingAddressCity,
+         a.BillingAddressState, a.BillingAddressZip, a.cancelDate, a.referral, NULL AS MasterDealer, a.network, a.contractTerms,
+         a.approvedLines, a.applicationID, a.accountNumber, a.customerID AS customerId, a.PlanID, a.carrier_id, a.MasterDealerID,
+         a.CarrierCodeID, a.ContractTermID, a.ContractTypeID, a.lineNumber, a.SimID, a.SaleTransactionID, a.CancelReasonCodeID,
+         a.ServicePlanCodeID, NULL AS ContractTypeName, a.CustomerPhone, a.WorkPhone, a.CustomerSim, a.ExternalPOSReceiptID,
+         a.PinCode, a.CancelReasonNote, NULL AS ActivationActionStatusName, NULL AS ActivationProcessingTypeName,
+         NULL AS ServicePlanCodeName, a.IsFeatureOnly
+  FROM activations a;
+
+-- The register's transactions of a customer (what its sales history lists; the register writes them).
+CREATE TABLE CustomerTransactions (
+  SalesReceiptID       INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CustomerID           INT           NOT NULL,
+  StoreID              INT           NOT NULL,
+  TransactionType      VARCHAR(50)   NULL,
+  ExternalPOSReceiptID VARCHAR(50)   NULL,
+  CreatedTS            DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  TotalSale            DECIMAL(19,4) NOT NULL DEFAULT 0,
+  TotalPayment         DECIMAL(19,4) NOT NULL DEFAULT 0,
+  Voided               TINYINT(1)    NOT NULL DEFAULT 0,
+  isCardTransaction    TINYINT(1)    NOT NULL DEFAULT 0
+);
+
+CREATE VIEW vw_CustomerSalesHistory AS
+  SELECT t.TransactionType, t.ExternalPOSReceiptID, CONCAT_WS(' ', c.FirstName, c.LastName, c.CompanyName) AS CustomerName,
+         s.Nick AS StoreName, t.CreatedTS, UTC_TIMESTAMP() AS CreatedTSUTC, t.StoreID, t.SalesReceiptID, t.CustomerID,
+         t.TotalSale, t.TotalSale - t.TotalPayment AS Balance, t.TotalPayment,
+         (SELECT SUM(x.TotalSale - x.TotalPayment) FROM CustomerTransactions x WHERE x.CustomerID = t.CustomerID) AS CustomerBalance,
+         t.Voided = 0 AS IsVoidAllowed, 0 AS isTIOExists, t.isCardTransaction, t.Voided
+  FROM CustomerTransactions t JOIN customers c ON c.CustomerID = t.CustomerID LEFT JOIN stores s ON s.ID = t.StoreID;
+
+-- The countries of the company's addresses; the selected one sets the address masks (CRM).
+CREATE TABLE CRMCountry (
+  CountryCode VARCHAR(10)  NOT NULL PRIMARY KEY,
+  CountryName VARCHAR(100) NOT NULL,
+  IsSelected  TINYINT(1)   NOT NULL DEFAULT 0
+);
+
+-- The customers' scanned files (their descriptions; the files are on the company's FTP server)
+-- and the titles they are filed under (IScannedDocumentsService).
+CREATE TABLE ScannedDocumentTitles (
+  ID   INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(200) NOT NULL
+);
+
+CREATE TABLE ScannedDocuments (
+  ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CustomerID      INT          NOT NULL,
+  File            VARCHAR(400) NOT NULL,
+  FileExtension   VARCHAR(20)  NULL,
+  DocumentTitleID INT          NULL,
+  Reference       INT          NULL,
+  Notes           TEXT         NULL,
+  UserLastID      INT          NULL,
+  CreatedTS       DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
 DELIMITER //
 -- The customers of the stores in CurrentStoreID (a comma list, ending with a comma) and those of
 -- no store, whose FieldName field holds FieldValue (names and text: starting with it).
 CREATE PROCEDURE spFindCustomer(IN FieldName VARCHAR(50), IN FieldValue VARCHAR(200), IN CurrentStoreID TEXT, IN ActiveStoreID INT)
 BEGIN
   DECLARE v VARCHAR(201) DEFAULT CONCAT(COALESCE(FieldValue, ''), '%');
-  SELECT c.* FROM customers c
+  SELECT c.*, b.Name AS CustomerBillingTypesName, c.AccountType AS CustomerType
+  FROM customers c LEFT JOIN CustomerBillingTypes b ON b.ID = c.CustomerBillingTypesID
   WHERE (c.LocationID IS NULL OR FIND_IN_SET(c.LocationID, COALESCE(CurrentStoreID, '')) > 0)
     AND CASE FieldName
       WHEN 'ALL_FIELDS' THEN c.LastName LIKE v OR c.FirstName LIKE v OR c.CompanyName LIKE v OR c.PrimaryPhone LIKE v
@@ -128,6 +246,11 @@ BEGIN
   ORDER BY c.LastName, c.FirstName, c.CompanyName, c.CustomerID;
 END //
 
+CREATE PROCEDURE spCRMCountry_GetList()
+BEGIN
+  SELECT CountryCode, CountryName, IsSelected FROM CRMCountry ORDER BY CountryName;
+END //
+
 CREATE PROCEDURE spCustomerBillingTypes_GetList()
 BEGIN
   SELECT ID, Name FROM CustomerBillingTypes ORDER BY Name;
@@ -138,8 +261,8 @@ BEGIN
   SELECT * FROM CustomerAddressBook a WHERE a.CustomerId = CustomerID ORDER BY a.Id;
 END //
 
--- Adds the address (no Id) or changes it (Id).
-CREATE PROCEDURE spCustomerAddressBook_Modify(IN Id INT, IN CustomerId INT, IN Title VARCHAR(100), IN Address1 VARCHAR(200),
+-- Adds the address (no Id; Id answers the new one) or changes it (Id).
+CREATE PROCEDURE spCustomerAddressBook_Modify(INOUT Id INT, IN CustomerId INT, IN Title VARCHAR(100), IN Address1 VARCHAR(200),
   IN Address2 VARCHAR(200), IN City VARCHAR(100), IN Zip VARCHAR(20), IN State VARCHAR(20), IN Phone VARCHAR(30),
   IN WorkPhone VARCHAR(30), IN Fax VARCHAR(30), IN EMail VARCHAR(200), IN IsShippingAddress TINYINT, IN IsBillingAddress TINYINT,
   IN IsDefaultBillingAddress TINYINT, IN IsDefaultShippingAddress TINYINT, IN Notes TEXT)
@@ -149,6 +272,7 @@ BEGIN
       IsShippingAddress, IsBillingAddress, IsDefaultBillingAddress, IsDefaultShippingAddress, Notes)
     VALUES (CustomerId, Title, Address1, Address2, City, Zip, State, Phone, WorkPhone, Fax, EMail,
       COALESCE(IsShippingAddress, 0), COALESCE(IsBillingAddress, 0), COALESCE(IsDefaultBillingAddress, 0), COALESCE(IsDefaultShippingAddress, 0), Notes);
+    SET Id = LAST_INSERT_ID();
   ELSE
     UPDATE CustomerAddressBook a SET a.Title = Title, a.Address1 = Address1, a.Address2 = Address2, a.City = City, a.Zip = Zip,
       a.State = State, a.Phone = Phone, a.WorkPhone = WorkPhone, a.Fax = Fax, a.EMail = EMail,

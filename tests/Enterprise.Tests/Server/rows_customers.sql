@@ -27,3 +27,5 @@ INSERT INTO CustomerBillingTypes (ID, Name) VALUES (1, 'Prepaid'), (2, 'Postpaid
 INSERT INTO referrals (ID, Name) VALUES (1, 'Walk-in'), (2, 'Newspaper');
 INSERT INTO States (Code, Name) VALUES ('IL', 'Illinois'), ('IN', 'Indiana');
 INSERT INTO CustomerAddressBook (CustomerId, Title, Address1, City, Zip, State) VALUES (101, 'Home', '1 Elm St', 'Springfield', '62701', 'IL');
+INSERT INTO LocalizationLabels (ReferenceCaption, Caption) VALUES ('SSN', 'SSN'), ('State', 'State'), ('Zip', 'Zip');
+INSERT INTO CRMCountry (CountryCode, CountryName, IsSelected) VALUES ('US', 'United States', 1);

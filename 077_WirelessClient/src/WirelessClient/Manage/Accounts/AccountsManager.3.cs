@@ -280,9 +280,9 @@ namespace WirelessClient.Manage.Accounts
                 // missing, labelSsn[0] throws and the empty catch skips the rest of the combo
                 // setup.
                 WirelessDataSet.LocalizationLabelsRow[] labelSsn = ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'SSN'") as WirelessDataSet.LocalizationLabelsRow[];
-                // The generic "ssn" word in the localized text is replaced with the locally
-                // configured label, in lower case.
-                string ssnOrTaxID = Convert.ToString(GetLocalizedString(ClientSearchKeys.SsnTaxID)).Replace("ssn", labelSsn[0].Caption.ToLower());
+                // The generic "ssn" word in the localized text (or the key, when the text is
+                // missing) is replaced with the locally configured label, in lower case.
+                string ssnOrTaxID = (GetLocalizedString(ClientSearchKeys.SsnTaxID) ?? ClientSearchKeys.SsnTaxID).Replace("ssn", labelSsn[0].Caption.ToLower());
                 // The order of these items matters: TryToSearch and TryToSearchAll pick entries by
                 // index 0, 2 and 3.
                 this.comboSources.AddRange(new MelreVex.Wireless.Windows.Controls.ComboItem[]

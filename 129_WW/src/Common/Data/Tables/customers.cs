@@ -272,52 +272,52 @@ namespace WW.Common.Data
             {
                 columnCustomerID = new DataColumn("CustomerID", typeof(int), null, MappingType.Element);
                 Columns.Add(columnCustomerID);
-                columnAcceptCheck = new DataColumn("AcceptCheck", typeof(bool), null, MappingType.Element);
-                Columns.Add(columnAcceptCheck);
                 columnAccountType = new DataColumn("AccountType", typeof(string), null, MappingType.Element);
                 Columns.Add(columnAccountType);
-                columnAddressCity = new DataColumn("AddressCity", typeof(string), null, MappingType.Element);
-                Columns.Add(columnAddressCity);
-                columnAddressState = new DataColumn("AddressState", typeof(string), null, MappingType.Element);
-                Columns.Add(columnAddressState);
-                columnAddressStreetOne = new DataColumn("AddressStreetOne", typeof(string), null, MappingType.Element);
-                Columns.Add(columnAddressStreetOne);
-                columnAddressStreetTwo = new DataColumn("AddressStreetTwo", typeof(string), null, MappingType.Element);
-                Columns.Add(columnAddressStreetTwo);
-                columnAddressZip = new DataColumn("AddressZip", typeof(string), null, MappingType.Element);
-                Columns.Add(columnAddressZip);
                 columnCompanyName = new DataColumn("CompanyName", typeof(string), null, MappingType.Element);
                 Columns.Add(columnCompanyName);
-                columnCreditLimit = new DataColumn("CreditLimit", typeof(decimal), null, MappingType.Element);
-                Columns.Add(columnCreditLimit);
-                columnDandBNumber = new DataColumn("DandBNumber", typeof(string), null, MappingType.Element);
-                Columns.Add(columnDandBNumber);
-                columnDOB = new DataColumn("DOB", typeof(global::System.DateTime), null, MappingType.Element);
-                Columns.Add(columnDOB);
-                columnDriverLicenseNumber = new DataColumn("DriverLicenseNumber", typeof(string), null, MappingType.Element);
-                Columns.Add(columnDriverLicenseNumber);
-                columnDriverLicenseState = new DataColumn("DriverLicenseState", typeof(string), null, MappingType.Element);
-                Columns.Add(columnDriverLicenseState);
-                columnEmail = new DataColumn("Email", typeof(string), null, MappingType.Element);
-                Columns.Add(columnEmail);
-                columnFax = new DataColumn("Fax", typeof(string), null, MappingType.Element);
-                Columns.Add(columnFax);
-                columnFirstName = new DataColumn("FirstName", typeof(string), null, MappingType.Element);
-                Columns.Add(columnFirstName);
-                columnIsNotTax = new DataColumn("IsNotTax", typeof(bool), null, MappingType.Element);
-                Columns.Add(columnIsNotTax);
                 columnLastName = new DataColumn("LastName", typeof(string), null, MappingType.Element);
                 Columns.Add(columnLastName);
                 columnMI = new DataColumn("MI", typeof(string), null, MappingType.Element);
                 Columns.Add(columnMI);
+                columnFirstName = new DataColumn("FirstName", typeof(string), null, MappingType.Element);
+                Columns.Add(columnFirstName);
+                columnSSN = new DataColumn("SSN", typeof(string), null, MappingType.Element);
+                Columns.Add(columnSSN);
+                columnDOB = new DataColumn("DOB", typeof(global::System.DateTime), null, MappingType.Element);
+                Columns.Add(columnDOB);
+                columnDandBNumber = new DataColumn("DandBNumber", typeof(string), null, MappingType.Element);
+                Columns.Add(columnDandBNumber);
+                columnDriverLicenseNumber = new DataColumn("DriverLicenseNumber", typeof(string), null, MappingType.Element);
+                Columns.Add(columnDriverLicenseNumber);
+                columnDriverLicenseState = new DataColumn("DriverLicenseState", typeof(string), null, MappingType.Element);
+                Columns.Add(columnDriverLicenseState);
+                columnAddressStreetOne = new DataColumn("AddressStreetOne", typeof(string), null, MappingType.Element);
+                Columns.Add(columnAddressStreetOne);
+                columnAddressStreetTwo = new DataColumn("AddressStreetTwo", typeof(string), null, MappingType.Element);
+                Columns.Add(columnAddressStreetTwo);
+                columnAddressCity = new DataColumn("AddressCity", typeof(string), null, MappingType.Element);
+                Columns.Add(columnAddressCity);
+                columnAddressState = new DataColumn("AddressState", typeof(string), null, MappingType.Element);
+                Columns.Add(columnAddressState);
+                columnAddressZip = new DataColumn("AddressZip", typeof(string), null, MappingType.Element);
+                Columns.Add(columnAddressZip);
+                columnAcceptCheck = new DataColumn("AcceptCheck", typeof(bool), null, MappingType.Element);
+                Columns.Add(columnAcceptCheck);
+                columnCreditLimit = new DataColumn("CreditLimit", typeof(decimal), null, MappingType.Element);
+                Columns.Add(columnCreditLimit);
+                columnEmail = new DataColumn("Email", typeof(string), null, MappingType.Element);
+                Columns.Add(columnEmail);
+                columnFax = new DataColumn("Fax", typeof(string), null, MappingType.Element);
+                Columns.Add(columnFax);
+                columnIsNotTax = new DataColumn("IsNotTax", typeof(bool), null, MappingType.Element);
+                Columns.Add(columnIsNotTax);
                 columnNotes = new DataColumn("Notes", typeof(string), null, MappingType.Element);
                 Columns.Add(columnNotes);
                 columnPrimaryPhone = new DataColumn("PrimaryPhone", typeof(string), null, MappingType.Element);
                 Columns.Add(columnPrimaryPhone);
                 columnWorkPhone = new DataColumn("WorkPhone", typeof(string), null, MappingType.Element);
                 Columns.Add(columnWorkPhone);
-                columnSSN = new DataColumn("SSN", typeof(string), null, MappingType.Element);
-                Columns.Add(columnSSN);
                 columnPassword = new DataColumn("Password", typeof(string), null, MappingType.Element);
                 Columns.Add(columnPassword);
                 columnReferralID = new DataColumn("ReferralID", typeof(int), null, MappingType.Element);
@@ -330,6 +330,16 @@ namespace WW.Common.Data
                 Columns.Add(columnLocationID);
                 columnSSNOriginal = new DataColumn("SSNOriginal", typeof(int), null, MappingType.Element);
                 Columns.Add(columnSSNOriginal);
+                // The account manager's grid shows these too (by name), and its first sixteen
+                // columns by position in the order above.
+                foreach (var name in new[] { "Representative", "PriceProfileID", "MaritalStatus", "Kids", "KidsCount", "Ethnicity", "CarrierID", "PhoneID" })
+                    Columns.Add(name, typeof(int));
+                foreach (var name in new[] { "PriceProfileName", "CustomerBillingTypesName", "CreatedUser", "ModifiedUser", "CarrierName", "PhoneName", "MobilePhone", "CustomerType" })
+                    Columns.Add(name, typeof(string));
+                foreach (var name in new[] { "SubDealer", "IsMarketingDoNotCall", "IsMarketingDoNotEmail", "IsMarketingDoNotSMS", "IsMarketingDoNotDirectMail" })
+                    Columns.Add(name, typeof(bool));
+                foreach (var name in new[] { "strCreatedTS", "strModifiedTS", "ExpirationDate" })
+                    Columns.Add(name, typeof(global::System.DateTime));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

@@ -55,6 +55,17 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
+                // The columns the account manager's sales grid reads by name.
+                foreach (var name in new[] { "TransactionType", "ExternalPOSReceiptID", "CustomerName", "StoreName" })
+                    Columns.Add(name, typeof(string));
+                foreach (var name in new[] { "CreatedTS", "CreatedTSUTC" })
+                    Columns.Add(name, typeof(global::System.DateTime));
+                foreach (var name in new[] { "StoreID", "SalesReceiptID", "CustomerID" })
+                    Columns.Add(name, typeof(int));
+                foreach (var name in new[] { "TotalSale", "Balance", "TotalPayment", "CustomerBalance" })
+                    Columns.Add(name, typeof(decimal));
+                foreach (var name in new[] { "IsVoidAllowed", "isTIOExists", "isCardTransaction", "Voided" })
+                    Columns.Add(name, typeof(bool));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

@@ -97,18 +97,41 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
-                columnincludedMinutes = new DataColumn("includedMinutes", typeof(int), null, MappingType.Element);
-                Columns.Add(columnincludedMinutes);
+                // The account manager's activations grid reads columns 0-10 by position (notes,
+                // store, carrier, dates, number, fee, minutes, plan, description, area) and the
+                // others by name.
+                foreach (var name in new[] { "HasNotes" })
+                    Columns.Add(name, typeof(int));
                 columnStoreID = new DataColumn("StoreID", typeof(int), null, MappingType.Element);
                 Columns.Add(columnStoreID);
-                columnphoneNumber = new DataColumn("phoneNumber", typeof(string), null, MappingType.Element);
-                Columns.Add(columnphoneNumber);
+                foreach (var name in new[] { "carrier" })
+                    Columns.Add(name, typeof(string));
                 columnactivationDate = new DataColumn("activationDate", typeof(global::System.DateTime), null, MappingType.Element);
                 Columns.Add(columnactivationDate);
                 columnChangeDate = new DataColumn("ChangeDate", typeof(global::System.DateTime), null, MappingType.Element);
                 Columns.Add(columnChangeDate);
+                columnphoneNumber = new DataColumn("phoneNumber", typeof(string), null, MappingType.Element);
+                Columns.Add(columnphoneNumber);
+                foreach (var name in new[] { "accessFee" })
+                    Columns.Add(name, typeof(decimal));
+                columnincludedMinutes = new DataColumn("includedMinutes", typeof(int), null, MappingType.Element);
+                Columns.Add(columnincludedMinutes);
+                foreach (var name in new[] { "ServicePlanName", "PlanDescription", "ServiceArea", "esn_imei", "phoneModel", "sim" })
+                    Columns.Add(name, typeof(string));
+                foreach (var name in new[] { "deposit" })
+                    Columns.Add(name, typeof(decimal));
+                foreach (var name in new[] { "depositDescription", "userName", "BillingAddressStreetOne", "BillingAddressStreetTwo", "BillingAddressCity", "BillingAddressState", "BillingAddressZip" })
+                    Columns.Add(name, typeof(string));
                 columncancelDate = new DataColumn("cancelDate", typeof(global::System.DateTime), null, MappingType.Element);
                 Columns.Add(columncancelDate);
+                foreach (var name in new[] { "referral", "MasterDealer", "network", "contractTerms", "approvedLines", "applicationID", "accountNumber" })
+                    Columns.Add(name, typeof(string));
+                foreach (var name in new[] { "customerId", "PlanID", "carrier_id", "MasterDealerID", "CarrierCodeID", "ContractTermID", "ContractTypeID", "lineNumber", "SimID", "SaleTransactionID", "CancelReasonCodeID", "ServicePlanCodeID" })
+                    Columns.Add(name, typeof(int));
+                foreach (var name in new[] { "ContractTypeName", "CustomerPhone", "WorkPhone", "CustomerSim", "ExternalPOSReceiptID", "PinCode", "CancelReasonNote", "ActivationActionStatusName", "ActivationProcessingTypeName", "ServicePlanCodeName" })
+                    Columns.Add(name, typeof(string));
+                foreach (var name in new[] { "IsFeatureOnly" })
+                    Columns.Add(name, typeof(bool));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
