@@ -13,7 +13,10 @@ namespace BusinessBase
 	[Serializable]
 	public class FLCollection : IBindingList, ITypedList
 	{
+		// The item type travels by name: a Type is no data contract.
+		[NonSerialized]
 		private Type _itemType;
+		private string _itemTypeName;
 		private ArrayList _items = new ArrayList();
 		private ArrayList _deletedItems = new ArrayList();
 		private Entity _owner;
@@ -27,6 +30,7 @@ namespace BusinessBase
 		public FLCollection(Type itemType)
 		{
 			_itemType = itemType;
+			_itemTypeName = itemType == null ? null : itemType.AssemblyQualifiedName;
 		}
 
 		/// <summary>
@@ -265,10 +269,11 @@ namespace BusinessBase
 		}
 
 		// The entities' link to their list is not serialized: a list read back (e.g. from the
-		// server's answer) links its entities to itself.
+		// server's answer) links its entities to itself, and takes its item type by name.
 		[OnDeserialized]
 		private void OnDeserializedHandler(StreamingContext context)
 		{
+			_itemType = _itemTypeName == null ? null : Type.GetType(_itemTypeName);
 			foreach (Entity item in _items)
 				item.SetOwner(this);
 		}

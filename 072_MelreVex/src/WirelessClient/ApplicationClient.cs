@@ -362,6 +362,12 @@ namespace WirelessClient
                         MyPermissionManager.AddStore(Convert.ToInt32(dv[i]["ID"]), Convert.ToString(dv[i]["Nick"]));
                     }
                 }
+                else
+                {
+                    // Any other user works in the stores the logon brought as the user's.
+                    foreach (DataRow store in dataset.vw_user_StorePermissions.Rows)
+                        MyPermissionManager.AddStore(Convert.ToInt32(store["StoreID"]), Convert.ToString(store["StoreName"]));
+                }
 
                 if ((dataset.vw_user_profile.Rows.Count > 0) && setUserDefaultStore)
                 {

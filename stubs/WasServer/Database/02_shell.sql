@@ -48,6 +48,13 @@ CREATE TABLE ww_ExternalServiceProperties (
   PRIMARY KEY (ServiceCode, PropertyName)
 );
 
+-- The company's own words for the address labels the screens show (ReferenceCaption 'SSN',
+-- 'State', 'Zip', ...).
+CREATE TABLE LocalizationLabels (
+  ReferenceCaption VARCHAR(100) NOT NULL PRIMARY KEY,
+  Caption          VARCHAR(100) NOT NULL
+);
+
 -- The card gateways of the stores' registers.
 CREATE TABLE sl_CashRegisterGateway (
   StoreID            INT          NOT NULL,

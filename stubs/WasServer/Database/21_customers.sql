@@ -256,9 +256,21 @@ BEGIN
   SELECT ID, Name FROM CustomerBillingTypes ORDER BY Name;
 END //
 
+-- The customer's own address first (Id -1, the default for billing and shipping where no other
+-- address is), then the address book.
 CREATE PROCEDURE spCustomerAddressBook_GetInfo(IN CustomerID INT)
 BEGIN
-  SELECT * FROM CustomerAddressBook a WHERE a.CustomerId = CustomerID ORDER BY a.Id;
+  DROP TEMPORARY TABLE IF EXISTS tAddresses;
+  CREATE TEMPORARY TABLE tAddresses LIKE CustomerAddressBook;
+  INSERT INTO tAddresses
+    SELECT -1, c.CustomerID, 'Primary', c.AddressStreetOne, c.AddressStreetTwo, c.AddressCity, c.AddressZip, c.AddressState,
+           c.PrimaryPhone, c.WorkPhone, c.Fax, c.Email, 1, 1,
+           NOT EXISTS (SELECT 1 FROM CustomerAddressBook a WHERE a.CustomerId = CustomerID AND a.IsDefaultBillingAddress = 1),
+           NOT EXISTS (SELECT 1 FROM CustomerAddressBook a WHERE a.CustomerId = CustomerID AND a.IsDefaultShippingAddress = 1), NULL
+    FROM customers c WHERE c.CustomerID = CustomerID;
+  INSERT INTO tAddresses SELECT * FROM CustomerAddressBook a WHERE a.CustomerId = CustomerID;
+  SELECT * FROM tAddresses ORDER BY Id;
+  DROP TEMPORARY TABLE tAddresses;
 END //
 
 -- Adds the address (no Id; Id answers the new one) or changes it (Id).

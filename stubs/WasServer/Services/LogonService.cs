@@ -5,6 +5,7 @@
 //     compressed, whatever the client asks) with the tables the client reads by name: ww_DBInfo,
 //     ClientProfile, BUGReportUrl, ww_ExternalServices, ww_ExternalServiceProperties,
 //     sl_CashRegisterGateway, ww_MyCompany, PackageSignatures, vw_user_profile (the user's row),
+//     LocalizationLabels,
 //     stores and vw_user_StorePermissions (the user's rows).
 //   EnterDepartment: records the store in the session and answers the user's permissions there
 //     (every action's signature, accessible or not); a store the user may not enter is refused.
@@ -34,6 +35,7 @@ namespace WasServer.Services
             data.Tables.Add(ShellData.Table("PackageSignatures", "SELECT Signature FROM PackageSignatures ORDER BY Signature"));
             data.Tables.Add(ShellData.Table("vw_user_profile", "SELECT * FROM vw_user_profile WHERE username = @userName", user));
             data.Tables.Add(ShellData.Table("stores", "SELECT * FROM stores ORDER BY Nick"));
+            data.Tables.Add(ShellData.Table("LocalizationLabels", "SELECT Caption, ReferenceCaption FROM LocalizationLabels"));
             data.Tables.Add(ShellData.Table("vw_user_StorePermissions", "SELECT * FROM vw_user_StorePermissions WHERE username = @userName", user));
 
             byte[] preLoaded;

@@ -38,8 +38,22 @@ namespace Enterprise.Tests.Customers
                 .Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
-        // J47: the customers action opens the account manager; a last-name search lists the
-        // customers of the user's stores; the address book of the chosen one keeps a new address.
+        // The account manager opened by the customers action, its last-name search run for text.
+        private static UltraGrid Search(AccountsManager manager, string text)
+        {
+            Screens.Field<ComboBox>(manager, "cbSearchField").SelectedIndex = 2;
+            Screens.Field<Control>(manager, "txtSearchValue").Text = text;
+            Click(manager, "btnSearch");
+            var grid = Screens.Field<UltraGrid>(manager, "dgAccounts");
+            Until(() => grid.Rows.Count > 0, "the search");
+            grid.Selected.Rows.Clear();
+            grid.Selected.Rows.Add(grid.Rows[0]);
+            return grid;
+        }
+
+        // J47: the customers action opens the account manager; an empty search is refused; a
+        // last-name search lists the customers of the user's stores; the address book of the
+        // chosen one lists its addresses and keeps a new one.
         [Fact]
         public void J47_TheAccountManagerFindsCustomersAndKeepsTheirAddressBook()
         {
@@ -48,13 +62,55 @@ namespace Enterprise.Tests.Customers
             {
                 Assert.Empty(opened.Dialogs);
                 var manager = opened.Windows.OfType<AccountsManager>().Single();
-                var search = Screens.Field<ComboBox>(manager, "cbSearchField");
-                search.SelectedIndex = 2;
-                Screens.Field<Control>(manager, "txtSearchValue").Text = "Wal";
-                Click(manager, "btnSearch");
-                var grid = Screens.Field<UltraGrid>(manager, "dgAccounts");
-                Until(() => grid.Rows.Count > 0, "the search");
+                var refused = Screens.While(() => Click(manager, "btnSearch"));
+                Assert.Contains(refused.Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.NotAllOrPartialFieldsFilled)));
+
+                var grid = Search(manager, "Wal");
                 Assert.Equal(new[] { "Walker", "Walsh", "Walters" }, grid.Rows.Select(r => (string)r.Cells["LastName"].Value).ToArray());
+
+                using (var book = Screens.While(() => Click(manager, "btnAddressBook")))
+                {
+                    Assert.Empty(book.Dialogs);
+                    var addresses = book.Windows.OfType<AddressBookManager>().Single();
+                    var list = Screens.Field<UltraGrid>(addresses, "dgAddresses");
+                    Until(() => list.Rows.Count == 2, "the address book");
+                    Assert.Equal(new object[] { null, "1 Elm St" }, list.Rows.Select(r => r.Cells["Address1"].Value as string).ToArray());
+
+                    Screens.Field<ComboBox>(addresses, "cbxAddressDescription").Text = "Work";
+                    Screens.Field<Control>(addresses, "txtAddressStreet").Text = "2 Oak Ave";
+                    Screens.Field<Control>(addresses, "txtAddressCity").Text = "Springfield";
+                    var toolbars = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(addresses, "ToolbarsManager");
+                    addresses.GetType().GetMethod("ToolbarsManager_ToolClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(addresses, new object[] { toolbars, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbars.Tools["New"]) });
+                    Until(() => list.Rows.Count == 3, "the new address");
+                    Assert.Equal("Springfield", Scalar("SELECT City FROM CustomerAddressBook WHERE CustomerId = 101 AND Title = 'Work' AND Address1 = '2 Oak Ave'"));
+                }
+            }
+        }
+
+        // J52: the chosen customer's scanned files are listed from the server; the profile editor
+        // files one under another title with a note (the files themselves stay on the FTP server).
+        [Fact]
+        public void J52_TheCustomersScannedFilesAreListedAndTheirProfileKept()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                Search(manager, "Walker");
+                manager.GetType().GetMethod("updateFiles", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(manager, null);
+                var files = Screens.Field<UltraGrid>(manager, "dgFiles");
+                Assert.Equal("walker-contract", files.Rows.Single().Cells["File"].Value);
+                files.Selected.Rows.Add(files.Rows[0]);
+
+                using (var editor = Screens.While(() => Click(manager, "btnEditProfile")))
+                {
+                    var screen = editor.Windows.Single(w => w.GetType().Name == "EditMetaDataScreen");
+                    Screens.Field<ComboBox>(screen, "cmbFileTypes").SelectedValue = 2;
+                    Screens.Field<TextBox>(screen, "txtNote").Text = "renewed";
+                    Click(screen, "btnSave");
+                }
+                Assert.Equal("2 renewed", Scalar("SELECT CONCAT(DocumentTitleID, ' ', Notes) FROM ScannedDocuments WHERE ID = 1"));
             }
         }
     }

@@ -13,7 +13,7 @@ INSERT INTO t_customers (Signature) VALUES
   ('M002A001S006F001'), ('M002A001S006F002'), ('M002A001S006F003'), ('M002A001S007'), ('M002A001S007F001'),
   ('M002A001S007F002'), ('M002A001S007F003'), ('M002A001S008'), ('M002A001S009'), ('M002A001S009F001'),
   ('M002A001S009F002'), ('M002A001S009F003'), ('M002A001S010'), ('M002A001S015'), ('M002A001S015F001'),
-  ('M002A001S015F002'), ('M002A001S015F003'), ('M002A001S015F004'), ('M002A001S015F005');
+  ('M002A001S015F002'), ('M002A001S015F003'), ('M002A001S015F004'), ('M002A001S015F005'), ('M002A001S015F006');
 INSERT INTO PackageSignatures (Signature) SELECT Signature FROM t_customers;
 INSERT INTO SYS_Actions (ID, Signature, Name) SELECT UUID(), Signature, Signature FROM t_customers;
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, a.ID FROM SYS_Actions a JOIN t_customers t ON t.Signature = a.Signature;
@@ -29,3 +29,5 @@ INSERT INTO States (Code, Name) VALUES ('IL', 'Illinois'), ('IN', 'Indiana');
 INSERT INTO CustomerAddressBook (CustomerId, Title, Address1, City, Zip, State) VALUES (101, 'Home', '1 Elm St', 'Springfield', '62701', 'IL');
 INSERT INTO LocalizationLabels (ReferenceCaption, Caption) VALUES ('SSN', 'SSN'), ('State', 'State'), ('Zip', 'Zip');
 INSERT INTO CRMCountry (CountryCode, CountryName, IsSelected) VALUES ('US', 'United States', 1);
+INSERT INTO ScannedDocumentTitles (ID, Name) VALUES (1, 'Contract'), (2, 'ID card');
+INSERT INTO ScannedDocuments (ID, CustomerID, File, FileExtension, DocumentTitleID, Notes, UserLastID) VALUES (1, 101, 'walker-contract', '.pdf', 1, 'signed', 1);

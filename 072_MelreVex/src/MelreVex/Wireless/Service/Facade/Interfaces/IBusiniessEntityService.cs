@@ -6,6 +6,9 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
     /// Server contract reading and saving business entities through service messages.
     /// </summary>
     [ServiceContract()]
+    [ServiceKnownType(typeof(BusinessBase.FLCollection))]
+    [ServiceKnownType(typeof(MelreVex.Wireless.Business.Dictionaries.State))]
+    [ServiceKnownType(typeof(MelreVex.Wireless.Business.User))]
     public interface IBusiniessEntityService
     {
         /// <summary>
