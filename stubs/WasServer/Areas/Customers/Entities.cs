@@ -1,11 +1,9 @@
 // Part of the WAS server stand-in (stubs/WasServer): the entity queries of the customer screens
-// (IBusiniessEntityService.GetItems): "States" (the address pickers' states, table States) and
-// "Users" (the representatives' list: SYS_users, the active ones when the query asks so), each
-// answered as a collection of the client's entity filled from the rows' columns.
+// (IBusiniessEntityService.GetItems): "States", the address pickers' states (table States), answered
+// as a collection of the client's entity filled from the rows' columns.
 using System;
 using System.Data;
 using BusinessBase;
-using MelreVex.Wireless.Business;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Service;
 using WasServer.Sql;
@@ -18,16 +16,6 @@ namespace WasServer.Areas.Customers
         public static ServiceMessage States(ServiceMessage query)
         {
             return Answer("States", typeof(State), Database.Fill("SELECT ID, Code, Name FROM States ORDER BY Code", CommandType.Text).Tables[0]);
-        }
-
-        [EntityQuery("Users")]
-        public static ServiceMessage Users(ServiceMessage query)
-        {
-            var user = query.GetValue("Users") as User;
-            var activeOnly = user != null && user.GetValue("Active") != null && user.Active;
-            return Answer("Users", typeof(User), Database.Fill(
-                "SELECT ID, username AS Name, IsActive AS Active, FirstName, LastName, CONCAT_WS(' ', FirstName, LastName) AS FullName, Email AS email " +
-                "FROM SYS_users" + (activeOnly ? " WHERE IsActive = 1" : "") + " ORDER BY FirstName, LastName", CommandType.Text).Tables[0]);
         }
 
         // The rows as entities of the type, each column a value of its name (DBNull as null).
