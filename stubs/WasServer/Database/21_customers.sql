@@ -253,7 +253,7 @@ END //
 
 CREATE PROCEDURE spCustomerBillingTypes_GetList()
 BEGIN
-  SELECT ID, Name FROM CustomerBillingTypes ORDER BY Name;
+  SELECT ID, Name AS BillingType FROM CustomerBillingTypes ORDER BY Name;
 END //
 
 -- The customer's own address first (Id -1, the default for billing and shipping where no other

@@ -785,6 +785,9 @@ namespace WirelessClient.Manage.Accounts
 		#region OtherInfoFeatures
 		private void gridFeatureCategories_InitializeLayout(object sender, InitializeLayoutEventArgs e)
 		{
+			// The designer's empty source has no bands of its own; the customer's features come later.
+			if (e.Layout.Bands.Count < 2)
+				return;
 			e.Layout.Bands[0].ColHeadersVisible = false;
 			// Band 0 holds the feature categories and band 1 their features. Both bands must exist
 			// with these column names.
