@@ -219,6 +219,38 @@ CREATE TABLE ScannedDocuments (
   CreatedTS       DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
+-- The activated phones' prices and commissions by carrier, market, plan, contract, product and
+-- store, as the commission tool searches and edits them (IActivatedPhoneService).
+CREATE TABLE ActivatedPhonePricing (
+  ID                       INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CarrierID                INT           NOT NULL,
+  MarketID                 INT           NULL,
+  MarketName               VARCHAR(100)  NULL,
+  ServicePlanGroupID       INT           NULL,
+  ServicePlanGroupName     VARCHAR(100)  NULL,
+  ServicePlanID            INT           NULL,
+  ServicePlanName          VARCHAR(200)  NULL,
+  ContractTypeID           INT           NULL,
+  ContractTypeName         VARCHAR(100)  NULL,
+  ContractTermID           INT           NULL,
+  ContractTermName         VARCHAR(100)  NULL,
+  ProductID                INT           NULL,
+  ProductName              VARCHAR(200)  NULL,
+  LocationID               INT           NULL,
+  LocationName             VARCHAR(100)  NULL,
+  MonthlyFee               DECIMAL(19,4) NOT NULL DEFAULT 0,
+  PlanComission            DECIMAL(19,4) NULL,
+  PlanOptionComission      DECIMAL(19,4) NULL,
+  EquipmentRebate          DECIMAL(19,4) NULL,
+  EquipmentRebateBeginDate DATETIME      NULL,
+  EquipmentRebateEndDate   DATETIME      NULL,
+  Cost                     DECIMAL(19,4) NULL,
+  MinPrice                 DECIMAL(19,4) NULL,
+  MinProfit                DECIMAL(19,4) NULL,
+  RetailPrice              DECIMAL(19,4) NULL,
+  RetailProfit             DECIMAL(19,4) NULL
+);
+
 DELIMITER //
 -- The customers of the stores in CurrentStoreID (a comma list, ending with a comma) and those of
 -- no store, whose FieldName field holds FieldValue (names and text: starting with it).
