@@ -13,7 +13,7 @@ namespace BusinessBase
 	[Serializable]
 	public class FLCollection : IBindingList, ITypedList
 	{
-		// The item type travels by name: a Type is no data contract.
+		// A Type is no data contract: the item type goes on the wire by its name.
 		[NonSerialized]
 		private Type _itemType;
 		private string _itemTypeName;
@@ -30,9 +30,13 @@ namespace BusinessBase
 		public FLCollection(Type itemType)
 		{
 			_itemType = itemType;
-			_itemTypeName = itemType == null ? null : itemType.AssemblyQualifiedName;
 		}
 
+		[OnSerializing]
+		private void OnSerializing(StreamingContext context)
+		{
+			_itemTypeName = _itemType == null ? null : _itemType.AssemblyQualifiedName;
+		}
 		/// <summary>
 		/// Raised after a value of one of the entities in the list changed.
 		/// </summary>
@@ -269,11 +273,12 @@ namespace BusinessBase
 		}
 
 		// The entities' link to their list is not serialized: a list read back (e.g. from the
-		// server's answer) links its entities to itself, and takes its item type by name.
+		// server's answer) links its entities to itself.
 		[OnDeserialized]
 		private void OnDeserializedHandler(StreamingContext context)
 		{
-			_itemType = _itemTypeName == null ? null : Type.GetType(_itemTypeName);
+			if (_itemTypeName != null)
+				_itemType = Type.GetType(_itemTypeName);
 			foreach (Entity item in _items)
 				item.SetOwner(this);
 		}

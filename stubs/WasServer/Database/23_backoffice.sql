@@ -1,0 +1,214 @@
+-- Part of the WAS server stand-in (stubs/WasServer): the back office's tables and procedures
+-- (users, the time clock's review, the users online), as 077's back-office screens call them
+-- through ISocketServer (sp_execute). Columns and parameters come from the callers.
+
+-- ---- Users (077 UserManager, UserAccountScreen) -----------------------------------------------
+
+-- What the user manager keeps of a user beyond SYS_users (01_was.sql): one row per user name.
+CREATE TABLE SYS_user_details (
+  username                VARCHAR(100)  NOT NULL PRIMARY KEY,
+  role                    VARCHAR(100)  NULL,
+  HomeStoreID             INT           NULL,
+  SaleCommissionProfileID INT           NULL,
+  BusinessGroupID         INT           NULL,
+  Advance                 DECIMAL(19,4) NULL,
+  UserMI                  VARCHAR(10)   NULL,
+  Address1                VARCHAR(200)  NULL,
+  City                    VARCHAR(100)  NULL,
+  State                   VARCHAR(50)   NULL,
+  Zip                     VARCHAR(20)   NULL,
+  HomePhone               VARCHAR(50)   NULL,
+  EmployeedSince          DATETIME      NULL
+);
+
+-- The users of the user manager: every user for a supervisor or when OnlyAvailableLocations is
+-- 0, else the users who may enter a store the current user may enter (and those of no store).
+DELIMITER //
+CREATE PROCEDURE sp_SelectUsers(IN CurrentUserName VARCHAR(100), IN OnlyAvailableLocations INT)
+BEGIN
+  SELECT u.ID, u.username, TRIM(CONCAT(COALESCE(u.FirstName, ''), ' ', COALESCE(u.LastName, ''))) AS fullname,
+         d.role, u.DefaultStoreID AS default_store_id, d.HomeStoreID AS home_store_id,
+         CAST(u.IsActive AS UNSIGNED) = 1 AS Active, u.UserIdentity AS ID_GUID,
+         d.SaleCommissionProfileID, d.BusinessGroupID, CAST(NULL AS SIGNED) AS Coup_DiscountsUsersGroupID,
+         CAST(NULL AS CHAR) AS TMOPOSOperatorID, CAST(NULL AS CHAR) AS TMODealerCode,
+         CAST(NULL AS CHAR) AS swipecarddata, CAST(NULL AS CHAR) AS userpassword,
+         CAST(NULL AS CHAR) AS ExternalPOSId, CAST(NULL AS SIGNED) AS ExternalPOSSyncStatusId, CAST(NULL AS CHAR) AS ExternalPOSSyncError,
+         CAST(NULL AS SIGNED) AS EmploymentStatus, CAST(NULL AS DECIMAL(9,2)) AS NormalHours, CAST(NULL AS DECIMAL(9,2)) AS OvertimeHours,
+         CAST(NULL AS DECIMAL(9,2)) AS AdditionalHours, CAST(NULL AS SIGNED) AS VocationDays, CAST(NULL AS SIGNED) AS VocationDaysPaid,
+         CAST(NULL AS SIGNED) AS SickDays, CAST(NULL AS SIGNED) AS SickDaysPaid, CAST(NULL AS SIGNED) AS PersonalDays,
+         CAST(NULL AS SIGNED) AS PersonalDaysPaid, CAST(NULL AS DECIMAL(19,4)) AS RegularRate, CAST(NULL AS DECIMAL(19,4)) AS OvertimeRate,
+         (SELECT GROUP_CONCAT(p.storeId ORDER BY p.storeId) FROM SYS_StorePermissions p WHERE p.username = u.username) AS AvailableStores,
+         d.EmployeedSince, u.FirstName, u.LastName, d.UserMI, CAST(NULL AS CHAR) AS UserSSN, CAST(NULL AS DATETIME) AS UserDOB,
+         CAST(NULL AS CHAR) AS Gender, CAST(NULL AS CHAR) AS DrLicenseNum, CAST(NULL AS CHAR) AS DrLicenseState,
+         d.Address1, CAST(NULL AS CHAR) AS Address2, d.Zip, d.City, d.State, d.HomePhone, CAST(NULL AS CHAR) AS AdditionalPhone,
+         u.Email AS email, CAST(NULL AS SIGNED) AS LanguageID, COALESCE(d.Advance, 0) AS Advance
+  FROM SYS_users u
+  LEFT JOIN SYS_user_details d ON d.username = u.username
+  WHERE COALESCE(OnlyAvailableLocations, 0) = 0
+     OR EXISTS (SELECT 1 FROM SYS_users c WHERE c.username = CurrentUserName AND c.IsSupervisor = 1)
+     OR NOT EXISTS (SELECT 1 FROM SYS_StorePermissions p WHERE p.username = u.username)
+     OR EXISTS (SELECT 1 FROM SYS_StorePermissions p JOIN SYS_StorePermissions c ON c.storeId = p.storeId
+                WHERE p.username = u.username AND c.username = CurrentUserName)
+  ORDER BY u.username;
+END //
+
+-- A user is never removed: the user manager's delete makes the account inactive.
+CREATE PROCEDURE spUserDelete(IN username VARCHAR(100))
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM SYS_users u WHERE u.username = username) THEN
+    SIGNAL SQLSTATE '45000' SET MYSQL_ERRNO = 50001, MESSAGE_TEXT = 'No such user.';
+  END IF;
+  UPDATE SYS_users u SET u.IsActive = 0 WHERE u.username = username;
+END //
+
+-- ---- The time clock's review (077 EmployeeTimeClockChecking) --------------------------------------
+
+-- The clock records (02_shell.sql's ww_EmployeeWorkTime) that begin in [FromDate, ToDate).
+CREATE PROCEDURE spEmployeeWorkTime_GetList(IN FromDate DATETIME, IN ToDate DATETIME)
+BEGIN
+  SELECT w.ID, u.username AS UserName, TRIM(CONCAT(COALESCE(u.FirstName, ''), ' ', COALESCE(u.LastName, ''))) AS Employee,
+         s.Nick AS Store, w.LoginDateTime AS ClockIn, w.LogoffDateTime AS ClockOut,
+         ROUND(TIMESTAMPDIFF(MINUTE, w.LoginDateTime, COALESCE(w.LogoffDateTime, NOW())) / 60, 2) AS Hours, w.Notes
+  FROM ww_EmployeeWorkTime w
+  JOIN SYS_users u ON u.ID = w.UserID
+  LEFT JOIN stores s ON s.ID = w.StoreID
+  WHERE w.IsRemove = 0 AND w.LoginDateTime >= FromDate AND w.LoginDateTime < ToDate
+  ORDER BY w.LoginDateTime, u.username;
+END //
+
+-- ---- Users online (077 ViewOnLineUsers) -----------------------------------------------------------
+
+-- The open sessions (01_was.sql's was_Session: status 0 Temporal or 1 Active, no end after its start; a logoff
+-- removes the row) of the company's users.
+CREATE PROCEDURE spUsersOnline_GetList()
+BEGIN
+  SELECT s.AccountName AS UserName, TRIM(CONCAT(COALESCE(u.FirstName, ''), ' ', COALESCE(u.LastName, ''))) AS FullName,
+         st.Nick AS Store, s.RemoteIP, s.StartTime, s.LastInvokeTime
+  FROM was_Session s
+  LEFT JOIN SYS_users u ON u.username = s.AccountName
+  LEFT JOIN stores st ON st.ID = s.DepartmentID
+  WHERE s.Status IN (0, 1) AND (s.EndTime IS NULL OR s.EndTime < s.StartTime)
+  ORDER BY s.AccountName, s.StartTime;
+END //
+DELIMITER ;
+
+-- ---- Roles (073 RolePermissionManager, IPermissionsProcess) -------------------------------------
+
+-- A role's kind (the new role dialog's list) on 02_shell.sql's SYS_Roles.
+ALTER TABLE SYS_Roles ADD COLUMN SystemRolesId INT NULL;
+
+CREATE TABLE SYS_RoleTypes (
+  ID   INT          NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+
+-- ---- Sales-person commission rules (077 SaleCommissionRuleManager, 072 SaleCommissionProfiler) ------
+
+-- The profiles (the manager adds them by a plain insert; profile 1 is the default, never deleted).
+CREATE TABLE sl_SalesCommissionProfiles (
+  ID          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ProfileName VARCHAR(100) NOT NULL
+);
+INSERT INTO sl_SalesCommissionProfiles (ID, ProfileName) VALUES (1, 'Default');
+
+-- The rule tree's top items (L1: 1 products, 2 service plans, 3 plan options). The levels below
+-- (departments, carriers, ...) are the product catalog's: no rows stand for them here.
+CREATE TABLE sl_SalesCommissionItems (
+  L1       INT          NOT NULL PRIMARY KEY,
+  ItemName VARCHAR(100) NOT NULL,
+  IsActive TINYINT(1)   NOT NULL DEFAULT 1
+);
+INSERT INTO sl_SalesCommissionItems (L1, ItemName) VALUES (1, 'All Products'), (2, 'All Service Plans'), (3, 'All Plan Options');
+
+-- A profile's rule on an item (ItemType the client's item type, ItemID NULL for a top item) and
+-- its method; its tiers (from, to, commission).
+CREATE TABLE sl_SalesCommissionRules (
+  ID        INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ProfileID INT          NOT NULL,
+  ItemType  INT          NOT NULL,
+  ItemID    VARCHAR(50)  NULL,
+  Method    INT          NOT NULL
+);
+
+CREATE TABLE sl_SalesCommissionRuleTiers (
+  ID               INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  RuleID           INT           NOT NULL,
+  StartingCriteria DECIMAL(19,4) NOT NULL,
+  EndingCriteria   DECIMAL(19,4) NOT NULL,
+  CommissionValue  DECIMAL(19,4) NOT NULL
+);
+
+DELIMITER //
+CREATE PROCEDURE spSalesCommissionProfiles_GetInfo()
+BEGIN
+  SELECT ID, ProfileName FROM sl_SalesCommissionProfiles ORDER BY ID;
+END //
+
+CREATE PROCEDURE sp_SalesCommissionProfiles_List()
+BEGIN
+  SELECT ID, ProfileName AS Name FROM sl_SalesCommissionProfiles ORDER BY ProfileName;
+END //
+
+-- The items under L1..L4 (none given: the top items) with the profile's rule on each (a top item's
+-- type is 1, 5 or 9: all products, plans, options).
+CREATE PROCEDURE spSalePersonCommissionGetItems_New(IN ProfileID INT, IN CurrentUserName VARCHAR(100), IN storeid INT,
+                                                    IN L1 INT, IN L2 INT, IN L3 INT, IN L4 INT)
+BEGIN
+  SELECT i.L1, CAST(NULL AS SIGNED) AS L2, CAST(NULL AS SIGNED) AS L3, CAST(NULL AS SIGNED) AS L4, i.ItemName, i.IsActive,
+         r.ID AS RuleID, r.Method
+  FROM sl_SalesCommissionItems i
+  LEFT JOIN sl_SalesCommissionRules r ON r.ProfileID = ProfileID AND r.ItemType = i.L1 * 4 - 3 AND r.ItemID IS NULL
+  WHERE L1 IS NULL
+  ORDER BY i.L1;
+END //
+
+-- Sets a profile's rule on an item (Method 0: none, the rule is removed) and its tiers (Items:
+-- "from^to^commission^|" per tier); answers the rule's ID as ErrorCode.
+CREATE PROCEDURE spSalePersonCommissionRuleSet(IN ProfileID INT, IN ItemType INT, IN ItemID VARCHAR(50), IN RuleID INT,
+                                               IN Method INT, IN Items TEXT)
+BEGIN
+  DECLARE id INT DEFAULT (SELECT r.ID FROM sl_SalesCommissionRules r WHERE r.ProfileID = ProfileID AND r.ItemType = ItemType
+                          AND r.ItemID <=> ItemID LIMIT 1);
+  DECLARE tier TEXT;
+  DELETE FROM sl_SalesCommissionRuleTiers WHERE sl_SalesCommissionRuleTiers.RuleID = id;
+  IF COALESCE(Method, 0) = 0 THEN
+    DELETE FROM sl_SalesCommissionRules WHERE sl_SalesCommissionRules.ID = id;
+    SELECT 0 AS ErrorCode, 'The rule is removed.' AS ErrorMessage;
+  ELSE
+    IF id IS NULL THEN
+      INSERT INTO sl_SalesCommissionRules (ProfileID, ItemType, ItemID, Method) VALUES (ProfileID, ItemType, ItemID, Method);
+      SET id = LAST_INSERT_ID();
+    ELSE
+      UPDATE sl_SalesCommissionRules SET sl_SalesCommissionRules.Method = Method WHERE sl_SalesCommissionRules.ID = id;
+    END IF;
+    SET Items = COALESCE(Items, '');
+    WHILE LOCATE('|', Items) > 0 DO
+      SET tier = SUBSTRING_INDEX(Items, '|', 1), Items = SUBSTRING(Items, LOCATE('|', Items) + 1);
+      INSERT INTO sl_SalesCommissionRuleTiers (RuleID, StartingCriteria, EndingCriteria, CommissionValue)
+        VALUES (id, SUBSTRING_INDEX(tier, '^', 1), SUBSTRING_INDEX(SUBSTRING_INDEX(tier, '^', 2), '^', -1),
+                SUBSTRING_INDEX(SUBSTRING_INDEX(tier, '^', 3), '^', -1));
+    END WHILE;
+    SELECT id AS ErrorCode, 'The rule is saved.' AS ErrorMessage;
+  END IF;
+END //
+DELIMITER ;
+
+-- ---- The chart of accounts (082 ChartOfAccountsManagerForm, IChartOfAccountManagerService) ---------
+
+CREATE TABLE qb_AccountTypes (
+  ID   INT          NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+INSERT INTO qb_AccountTypes (ID, Name) VALUES (1, 'Income'), (2, 'Cost of Goods Sold'), (3, 'Expense'), (4, 'Asset'), (5, 'Liability');
+
+CREATE TABLE qb_ChartOfAccounts (
+  ID            INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  AccountNumber VARCHAR(50)  NOT NULL UNIQUE,
+  AccountName   VARCHAR(200) NOT NULL,
+  AccountTypeID INT          NOT NULL,
+  isActive      TINYINT(1)   NOT NULL DEFAULT 1,
+  CreatedUser   VARCHAR(100) NULL,
+  CreatedTS     DATETIME     NOT NULL,
+  ModifiedUser  VARCHAR(100) NULL,
+  ModifiedTS    DATETIME     NULL
+);
