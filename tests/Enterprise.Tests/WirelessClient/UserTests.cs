@@ -14,6 +14,7 @@ namespace Enterprise.Tests.WirelessClientJobs
         [Fact]
         public void PasswordResetNeedsTwoEqualEntriesAndStaysOpenWhenTheServiceFails()
         {
+            Server.LoggedOn.Off();
             Program.Started();
             using (var reset = new ResetPassword(ApplicationClient.Instance, "jsmith"))
             {
