@@ -1,0 +1,156 @@
+// Part of the WAS server stand-in (stubs/WasServer): the inventory documents' services of
+// IServiceFacade.DoProcess (037's facades), on Database/22_inventory.sql:
+//   work centers (F90BFDE7)        -> WorkCenterServiceSchema from the wc_* tables of the same names
+//   draft counters (7F06697E)      -> DraftCounter: the user's drafts per document type of a process
+//   document number (A339CC37)     -> the next number of the type (inv_DocumentNumbers)
+//   create/update an order, return, stock maintenance, adjustment, store transfer or invoice
+//                                  -> the document's data set kept in inv_Documents with its header
+//   open (8CF8CCFE)                -> the document's data set as it was saved
+//   void (2111DD21)                -> the document's status becomes voided
+//   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects
+// No posting to stock runs here: a document is kept and read back as the client sent it.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using ValnoLia.Documents.Contract;
+using ValnoLia.Documents.Contract.CreateDocument;
+using ValnoLia.Documents.Contract.SelectDocuments;
+using ValnoLia.Service.Contract;
+using WasServer.Services;
+using WasServer.Sql;
+
+namespace WasServer.Areas.Inventory
+{
+    public static class Documents
+    {
+        const int Voided = 5;
+
+        [DoProcess("F90BFDE7-6729-45DA-BBF1-E1D811B4D182")]
+        public static LowResponseMessage WorkCenters(LowRequestMessage request)
+        {
+            var schema = new WorkCenterServiceSchema();
+            schema.EnforceConstraints = false;
+            // The table names are the typed schema's own, never the caller's.
+            foreach (DataTable table in schema.Tables)
+                Data.Fill(table, "SELECT * FROM wc_" + table.TableName + (table.TableName == "DocumentType" ? " ORDER BY SortOrder, ID" : ""));
+            return Data.Answer(schema);
+        }
+
+        [DoProcess("7F06697E-A82D-4C3A-9926-CCBC447A2CAF")]
+        public static LowResponseMessage DraftCounters(LowRequestMessage request)
+        {
+            var process = request.RequestData.Tables["Process"].Rows[0];
+            var answer = new DraftCounterSchema();
+            Data.Fill(answer.DraftCounter,
+                "SELECT d.DocumentTypeID AS ActionID, COUNT(*) AS DraftCount FROM inv_Documents d " +
+                "JOIN wc_DocumentType t ON t.ID = d.DocumentTypeID " +
+                "WHERE t.ProcessID = @ProcessID AND d.DocumentStatusID = 1 AND d.StoreID = @StoreCode AND d.CreatedUser = @UserVerID " +
+                "GROUP BY d.DocumentTypeID",
+                "ProcessID", process["ProcessID"], "StoreCode", process["StoreCode"], "UserVerID", process["UserVerID"]);
+            return Data.Answer(answer);
+        }
+
+        [DoProcess("A339CC37-5622-4173-BB1E-529B01009E34")]
+        public static LowResponseMessage DocumentNumber(LowRequestMessage request)
+        {
+            var type = Convert.ToInt32(request.RequestData.Tables["GetDocumentNumber"].Rows[0]["DocumentTypeID"]);
+            var parameters = ShellData.Parameters("DocumentTypeID", type);
+            Database.Execute("INSERT INTO inv_DocumentNumbers (DocumentTypeID, Number) VALUES (@DocumentTypeID, 1) " +
+                "ON DUPLICATE KEY UPDATE Number = Number + 1", CommandType.Text, parameters);
+            var answer = new GetDocumentNumberSchema();
+            answer.GetDocumentNumber.AddGetDocumentNumberRow(type,
+                Convert.ToInt32(Database.Fill("SELECT Number FROM inv_DocumentNumbers WHERE DocumentTypeID = @DocumentTypeID", CommandType.Text, parameters).Tables[0].Rows[0][0]),
+                string.Empty);
+            return Data.Answer(answer);
+        }
+
+        [DoProcess("688E1ECB-6DD7-43D5-BEA5-336BB7677139")] // create an order
+        [DoProcess("C538B27A-B652-4984-8167-3E54817C9AA0")] // update an order
+        [DoProcess("7D0EC737-492D-4838-ADC6-5BE3B15339AF")] // create a return
+        [DoProcess("6B12D25E-6557-433C-A37E-4DD38358F967")] // update a return
+        [DoProcess("2ECAA5B5-19F0-4976-9D99-9ACF0D3D6B02")] // create a stock maintenance
+        [DoProcess("9889317A-8FB1-4E3C-A6A0-553A790DF42E")] // create an adjustment
+        [DoProcess("0C38AD86-D312-4E0C-B75B-D50501217B1A")] // update an adjustment
+        [DoProcess("0018A68C-23C5-421B-8858-3DE5E8573213")] // create a store transfer
+        [DoProcess("3A82216F-52E9-420E-A0CC-B72E847C1C64")] // update a store transfer
+        [DoProcess("F80499BF-182C-4C6E-9BD7-8E7C494BCD20")] // create an invoicing document
+        [DoProcess("15D8E748-B6FC-471D-8334-FC81D268D2A0")] // update an invoicing document
+        public static LowResponseMessage Save(LowRequestMessage request)
+        {
+            var document = request.RequestData;
+            var header = Header(document);
+            var session = ShellData.Session();
+            var xml = new StringWriter();
+            document.WriteXml(xml, XmlWriteMode.WriteSchema);
+            var values = new Dictionary<string, object>
+            {
+                { "ID", header["ID"].ToString() },
+                { "SchemaName", document.DataSetName },
+                { "Data", xml.ToString() },
+                { "StoreID", session.LogonedDepartment },
+            };
+            foreach (var column in new[] { "DocumentTypeID", "DocumentNumber", "DocumentStatusID", "SenderID", "SenderCode", "ReceiverID", "ReceiverCode", "CreatedUser", "CreatingDate", "TotalAmount" })
+                values[column] = header.Table.Columns.Contains(column) ? header[column] : null;
+            Database.Execute(
+                "INSERT INTO inv_Documents (ID, DocumentTypeID, DocumentNumber, DocumentStatusID, SenderID, SenderCode, ReceiverID, ReceiverCode, CreatedUser, CreatingDate, TotalAmount, StoreID, SchemaName, Data, SavedTS) " +
+                "VALUES (@ID, @DocumentTypeID, @DocumentNumber, COALESCE(@DocumentStatusID, 1), @SenderID, @SenderCode, @ReceiverID, @ReceiverCode, @CreatedUser, @CreatingDate, @TotalAmount, @StoreID, @SchemaName, @Data, NOW(3)) " +
+                "ON DUPLICATE KEY UPDATE DocumentTypeID = VALUES(DocumentTypeID), DocumentNumber = VALUES(DocumentNumber), DocumentStatusID = VALUES(DocumentStatusID), " +
+                "SenderID = VALUES(SenderID), SenderCode = VALUES(SenderCode), ReceiverID = VALUES(ReceiverID), ReceiverCode = VALUES(ReceiverCode), " +
+                "TotalAmount = VALUES(TotalAmount), SchemaName = VALUES(SchemaName), Data = VALUES(Data), SavedTS = NOW(3)",
+                CommandType.Text, values);
+            return Data.Answer(document);
+        }
+
+        [DoProcess("8CF8CCFE-669A-4D72-8137-5A766B2515E9")]
+        public static LowResponseMessage Open(LowRequestMessage request)
+        {
+            var id = request.RequestData.Tables["OpenDocument"].Rows[0][0].ToString();
+            var rows = Database.Fill("SELECT SchemaName, Data FROM inv_Documents WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", id)).Tables[0];
+            if (rows.Rows.Count == 0)
+                throw new InvalidOperationException("The document " + id + " does not exist.");
+            var document = new DataSet();
+            document.ReadXml(new StringReader((string)rows.Rows[0]["Data"]), XmlReadMode.ReadSchema);
+            document.DataSetName = (string)rows.Rows[0]["SchemaName"];
+            return Data.Answer(document);
+        }
+
+        [DoProcess("2111DD21-90B1-489B-B99D-08A9F378A4CA")]
+        public static LowResponseMessage Void(LowRequestMessage request)
+        {
+            var row = request.RequestData.Tables["VoidDocument"].Rows[0];
+            Database.Execute("UPDATE inv_Documents SET DocumentStatusID = @Voided, VoidedBy = @User, VoidedTS = NOW(3) WHERE ID = @ID", CommandType.Text,
+                ShellData.Parameters("ID", row[0].ToString(), "User", row[1], "Voided", Voided));
+            return Data.Answer(request.RequestData);
+        }
+
+        [DoProcess("D734B3DF-9D2A-493B-A43D-4F5A2B88A41F")]
+        public static LowResponseMessage Find(LowRequestMessage request)
+        {
+            var filter = request.RequestData.Tables["DocumentFilter"].Rows[0];
+            Func<string, object> value = name => filter.Table.Columns.Contains(name) && !filter.IsNull(name) ? filter[name] : null;
+            var answer = new CommonDocumentSchema();
+            Data.Fill(answer.Tables["CommonDocument"],
+                "SELECT ID, DocumentTypeID AS DocumentTypeId, DocumentNumber, DocumentStatusID, SenderID, ReceiverID, CreatingDate, TotalAmount, CreatedUser " +
+                "FROM inv_Documents WHERE (@DocumentType IS NULL OR LOCATE(CONCAT(',', DocumentTypeID, ','), @DocumentType) > 0) " +
+                "AND (@Status IS NULL OR LOCATE(CONCAT(',', DocumentStatusID, ','), @Status) > 0) " +
+                "AND (@SenderID IS NULL OR SenderID = @SenderID) AND (@ReceiverID IS NULL OR ReceiverID = @ReceiverID) " +
+                "AND (@DocNumber IS NULL OR DocumentNumber = @DocNumber) AND (@CreatedBy IS NULL OR CreatedUser = @CreatedBy) " +
+                "AND (@DateFrom IS NULL OR CreatingDate >= @DateFrom) AND (@DateTo IS NULL OR CreatingDate < DATE_ADD(@DateTo, INTERVAL 1 DAY)) " +
+                "ORDER BY SavedTS DESC",
+                "DocumentType", value("DocumentType"), "Status", value("Status"), "SenderID", value("SenderID"), "ReceiverID", value("ReceiverID"),
+                "DocNumber", value("DocNumber"), "CreatedBy", value("CreatedBy"), "DateFrom", value("DateFrom"), "DateTo", value("DateTo"));
+            return Data.Answer(answer);
+        }
+
+        /// <summary>The document's header row: the row of the table that carries its ID and type.</summary>
+        static DataRow Header(DataSet document)
+        {
+            foreach (DataTable table in document.Tables)
+                if (table.Columns.Contains("ID") && table.Columns.Contains("DocumentTypeID") && table.Rows.Count > 0)
+                    return table.Rows[0];
+            throw new InvalidOperationException("The document " + document.DataSetName + " has no header.");
+        }
+    }
+}

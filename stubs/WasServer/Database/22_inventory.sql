@@ -1,0 +1,185 @@
+-- Part of the WAS server stand-in (stubs/WasServer): the inventory area's tables (Areas/Inventory).
+-- The work centers' configuration (wc_*: the tables of the client's WorkCenterServiceSchema, by
+-- name), the inventory documents (inv_Documents: each saved document's header and its data set as
+-- the client sent it, read back on open), their numbers, and the stock the documents list.
+
+-- ---- Work centers (WorkCenterServiceSchema) -----------------------------------------------------
+
+CREATE TABLE wc_WorkCenter (
+  ID    INT          NOT NULL PRIMARY KEY,
+  Title VARCHAR(100) NOT NULL
+);
+
+CREATE TABLE wc_ProcessGroup (
+  ID    INT          NOT NULL PRIMARY KEY,
+  Title VARCHAR(100) NOT NULL
+);
+
+CREATE TABLE wc_ProcessGroup2WorkCenter (
+  WorkCenterID   INT NOT NULL,
+  ProcessGroupID INT NOT NULL,
+  SortOrder      INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (WorkCenterID, ProcessGroupID)
+);
+
+CREATE TABLE wc_Process (
+  ID          INT          NOT NULL PRIMARY KEY,
+  Name        VARCHAR(100) NOT NULL,
+  Description VARCHAR(400) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE wc_Process2ProcessGroup (
+  ProcessGroupID INT NOT NULL,
+  ProcessID      INT NOT NULL,
+  PRIMARY KEY (ProcessGroupID, ProcessID)
+);
+
+-- A document type of a process (ParentDocumentTypeId -1: none; a parent comes before its children).
+CREATE TABLE wc_DocumentType (
+  ID                   INT          NOT NULL PRIMARY KEY,
+  Name                 VARCHAR(100) NOT NULL,
+  FullName             VARCHAR(200) NOT NULL DEFAULT '',
+  SingleName           VARCHAR(100) NOT NULL DEFAULT '',
+  PluralName           VARCHAR(100) NOT NULL DEFAULT '',
+  VerbName             VARCHAR(100) NOT NULL DEFAULT '',
+  NumberTitle          VARCHAR(100) NOT NULL DEFAULT '',
+  Description          VARCHAR(400) NOT NULL DEFAULT '',
+  IsUsed               TINYINT(1)   NOT NULL DEFAULT 1,
+  IsParentMultiSelect  TINYINT(1)   NULL,
+  IsExpress            TINYINT(1)   NOT NULL DEFAULT 0,
+  IsCombine            TINYINT(1)   NOT NULL DEFAULT 0,
+  WorkCounter          INT          NOT NULL DEFAULT 0,
+  ProcessID            INT          NOT NULL,
+  IsStockApplicable    TINYINT(1)   NOT NULL DEFAULT 1,
+  IsSystem             TINYINT(1)   NOT NULL DEFAULT 0,
+  UseDocTypeOnProcess  TINYINT(1)   NOT NULL DEFAULT 1,
+  ActionName           VARCHAR(100) NOT NULL DEFAULT '',
+  ParentDocumentTypeId INT          NOT NULL DEFAULT -1,
+  VendorIsSender       INT          NOT NULL DEFAULT 0,
+  Url                  VARCHAR(400) NOT NULL DEFAULT '',
+  IsInternalBrowser    INT          NOT NULL DEFAULT 0,
+  SortOrder            INT          NOT NULL DEFAULT 0
+);
+
+CREATE TABLE wc_ReasonCodes2DocumentTypes (
+  ManagerId        CHAR(36)     NOT NULL,
+  Name             VARCHAR(100) NOT NULL,
+  IsActive         TINYINT(1)   NOT NULL DEFAULT 1,
+  GradeCodeId      INT          NULL,
+  DocumentTypeId   INT          NOT NULL,
+  BinId            INT          NOT NULL,
+  BinName          VARCHAR(100) NOT NULL,
+  LocationClassId  INT          NOT NULL DEFAULT 0,
+  RightPermissions INT          NOT NULL DEFAULT 0
+);
+
+CREATE TABLE wc_HelpLink (
+  ID    INT          NOT NULL PRIMARY KEY,
+  Title VARCHAR(200) NOT NULL,
+  Url   VARCHAR(400) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE wc_HelpLink2Process (
+  ProcessID  INT NOT NULL,
+  HelpLinkID INT NOT NULL
+);
+
+-- A toolbar button of a process: UserActionID is the client's action id it fires.
+CREATE TABLE wc_Operation (
+  ID           INT          NOT NULL PRIMARY KEY,
+  Title        VARCHAR(200) NOT NULL,
+  UserActionID VARCHAR(100) NOT NULL,
+  URL          VARCHAR(400) NULL,
+  HoverImg     MEDIUMTEXT   NULL,
+  NormalImg    MEDIUMTEXT   NULL,
+  PressedImg   MEDIUMTEXT   NULL
+);
+
+CREATE TABLE wc_Operation2Process (
+  ProcessID   INT NOT NULL,
+  OperationID INT NOT NULL
+);
+
+CREATE TABLE wc_Report (
+  ID         INT          NOT NULL PRIMARY KEY,
+  Name       VARCHAR(200) NOT NULL,
+  Action     VARCHAR(100) NOT NULL DEFAULT '',
+  ReportType INT          NOT NULL DEFAULT 0,
+  Signature  VARCHAR(50)  NOT NULL DEFAULT ''
+);
+
+CREATE TABLE wc_Report2Process (
+  ProcessID    INT NOT NULL,
+  ReportLinkID INT NOT NULL
+);
+
+CREATE TABLE wc_PaymentMethod (
+  PaymentMethodID INT          NOT NULL PRIMARY KEY,
+  Name            VARCHAR(100) NOT NULL,
+  Description     VARCHAR(400) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE wc_ReturnMethod (
+  ReturnMethodID INT          NOT NULL PRIMARY KEY,
+  Name           VARCHAR(100) NOT NULL,
+  Description    VARCHAR(400) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE wc_InvReconciliationType (
+  ReconciliationTypeId INT          NOT NULL PRIMARY KEY,
+  Name                 VARCHAR(100) NOT NULL,
+  InventoryTypeId      INT          NOT NULL DEFAULT 0,
+  SystemCategoryId     INT          NOT NULL DEFAULT 0
+);
+
+CREATE TABLE wc_AdjustmentCode (
+  AdjustmentCodeId CHAR(36)     NOT NULL PRIMARY KEY,
+  Name             VARCHAR(100) NOT NULL,
+  DocumentTypeId   INT          NOT NULL
+);
+
+CREATE TABLE wc_GradeCode (
+  Id                 INT           NOT NULL PRIMARY KEY,
+  Name               VARCHAR(100)  NOT NULL,
+  Description        VARCHAR(400)  NOT NULL DEFAULT '',
+  IsActive           TINYINT(1)    NOT NULL DEFAULT 1,
+  DiscountPercentage DECIMAL(9, 2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE wc_ReturnReason (
+  Id          INT          NOT NULL PRIMARY KEY,
+  Name        VARCHAR(100) NOT NULL,
+  Description VARCHAR(400) NOT NULL DEFAULT ''
+);
+
+-- ---- Documents ----------------------------------------------------------------------------------
+
+-- The last number given per document type (GetDocumentNumber).
+CREATE TABLE inv_DocumentNumbers (
+  DocumentTypeID INT NOT NULL PRIMARY KEY,
+  Number         INT NOT NULL
+);
+
+-- A saved document: the header the lists and finders read, and the document's data set (XML with
+-- its schema; SchemaName is its DataSetName) that opening it answers. Status as the client's
+-- DocumentStatus: 1 draft, 2 open, 3 partially closed, 4 closed, 5 voided.
+CREATE TABLE inv_Documents (
+  ID             CHAR(36)      NOT NULL PRIMARY KEY,
+  DocumentTypeID INT           NOT NULL,
+  DocumentNumber VARCHAR(50)   NULL,
+  DocumentStatusID INT         NOT NULL DEFAULT 1,
+  SenderID       INT           NULL,
+  SenderCode     INT           NULL,
+  ReceiverID     INT           NULL,
+  ReceiverCode   INT           NULL,
+  CreatedUser    INT           NULL,
+  CreatingDate   DATETIME      NULL,
+  TotalAmount    DECIMAL(19, 4) NULL,
+  StoreID        INT           NULL,
+  UserID         INT           NULL,
+  SchemaName     VARCHAR(100)  NOT NULL,
+  Data           LONGTEXT      NOT NULL,
+  SavedTS        DATETIME(3)   NOT NULL,
+  VoidedBy       INT           NULL,
+  VoidedTS       DATETIME(3)   NULL
+);

@@ -1,0 +1,32 @@
+-- The inventory area's rows for the tests (after rows.sql): the inventory work center with the
+-- purchase order, return to vendor, adjustment and store transfer processes and their document
+-- types, reason codes, grade codes and adjustment codes; the manager's document signatures.
+INSERT INTO wc_WorkCenter (ID, Title) VALUES (1, 'Inventory');
+INSERT INTO wc_ProcessGroup (ID, Title) VALUES (1, 'Purchasing'), (2, 'Stock');
+INSERT INTO wc_ProcessGroup2WorkCenter (WorkCenterID, ProcessGroupID, SortOrder) VALUES (1, 1, 1), (1, 2, 2);
+INSERT INTO wc_Process (ID, Name, Description) VALUES
+  (1, 'Purchase Order', 'Order, approve, receive and bill'), (3, 'Return To Vendor', 'Request, approve and ship returns'),
+  (6, 'Inventory Adjustment', 'Count, reconcile, add and subtract'), (8, 'Store Transfer', 'Request, approve, ship and receive');
+INSERT INTO wc_Process2ProcessGroup (ProcessGroupID, ProcessID) VALUES (1, 1), (1, 3), (2, 6), (2, 8);
+INSERT INTO wc_DocumentType (ID, Name, FullName, SingleName, PluralName, VerbName, NumberTitle, ProcessID, ParentDocumentTypeId, VendorIsSender, SortOrder) VALUES
+  (0, 'Ordering', 'Purchase Order', 'Purchase Order', 'Purchase Orders', 'Order', 'PO #', 1, -1, 1, 1),
+  (1, 'Approving', 'PO Approval', 'Approval', 'Approvals', 'Approve', 'Approval #', 1, 0, 1, 2),
+  (2, 'Receiving', 'PO Receiving', 'Receiving', 'Receivings', 'Receive', 'Receiving #', 1, 1, 1, 3),
+  (3, 'Billing', 'PO Billing', 'Bill', 'Bills', 'Bill', 'Bill #', 1, 2, 1, 4),
+  (8, 'Return Request', 'Return Request', 'Return Request', 'Return Requests', 'Request', 'RTV #', 3, -1, 0, 5),
+  (9, 'Return Approval', 'Return Approval', 'Return Approval', 'Return Approvals', 'Approve', 'Approval #', 3, 8, 0, 6),
+  (10, 'Return Shipping', 'Return Shipping', 'Return Shipping', 'Return Shippings', 'Ship', 'Shipping #', 3, 9, 0, 7),
+  (14, 'Count', 'Inventory Count', 'Count', 'Counts', 'Count', 'Count #', 6, -1, 0, 8),
+  (16, 'Reconciliation', 'Inventory Reconciliation', 'Reconciliation', 'Reconciliations', 'Reconcile', 'Reconciliation #', 6, 14, 0, 9),
+  (5, 'Adjustment Add', 'Inventory Adjustment Add', 'Adjustment', 'Adjustments', 'Add', 'Adjustment #', 6, -1, 0, 10),
+  (6, 'Adjustment Subtract', 'Inventory Adjustment Subtract', 'Adjustment', 'Adjustments', 'Subtract', 'Adjustment #', 6, -1, 0, 11),
+  (20, 'Request', 'Transfer Request', 'Request', 'Requests', 'Request', 'Request #', 8, -1, 0, 12),
+  (21, 'Approval', 'Transfer Approval', 'Approval', 'Approvals', 'Approve', 'Approval #', 8, 20, 0, 13),
+  (22, 'Shipping', 'Transfer Shipping', 'Shipping', 'Shippings', 'Ship', 'Shipping #', 8, 21, 0, 14),
+  (23, 'Receiving', 'Transfer Receiving', 'Receiving', 'Receivings', 'Receive', 'Receiving #', 8, 22, 0, 15);
+INSERT INTO wc_GradeCode (Id, Name, Description, IsActive, DiscountPercentage) VALUES (1, 'A', 'New', 1, 0), (2, 'B', 'Open box', 1, 10);
+INSERT INTO wc_AdjustmentCode (AdjustmentCodeId, Name, DocumentTypeId) VALUES
+  ('50000000-0000-0000-0000-000000000000', 'Found', 5), ('60000000-0000-0000-0000-000000000000', 'Damaged', 6);
+INSERT INTO wc_ReasonCodes2DocumentTypes (ManagerId, Name, IsActive, DocumentTypeId, BinId, BinName, LocationClassId, RightPermissions) VALUES
+  ('70000000-0000-0000-0000-000000000001', 'Sellable', 1, 2, 1, 'Sales Floor', 0, 1);
+INSERT INTO wc_InvReconciliationType (ReconciliationTypeId, Name, InventoryTypeId, SystemCategoryId) VALUES (1, 'All products', 0, 0);
