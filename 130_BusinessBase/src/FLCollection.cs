@@ -13,7 +13,11 @@ namespace BusinessBase
 	[Serializable]
 	public class FLCollection : IBindingList, ITypedList
 	{
+		// A Type does not travel in a data contract: the collection is sent with its item type's
+		// name, and the type is found again on arrival.
+		[NonSerialized]
 		private Type _itemType;
+		private string _itemTypeName;
 		private ArrayList _items = new ArrayList();
 		private ArrayList _deletedItems = new ArrayList();
 		private Entity _owner;
@@ -27,6 +31,13 @@ namespace BusinessBase
 		public FLCollection(Type itemType)
 		{
 			_itemType = itemType;
+			_itemTypeName = itemType.AssemblyQualifiedName;
+		}
+
+		[OnDeserialized]
+		private void OnDeserialized(StreamingContext context)
+		{
+			_itemType = Type.GetType(_itemTypeName);
 		}
 
 		/// <summary>

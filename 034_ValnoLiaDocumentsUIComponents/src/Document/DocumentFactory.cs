@@ -151,9 +151,15 @@ namespace ValnoLia.Documents.UI.Components.Document
                 case DocumentTypes.Quotation:
                     wirelessDoc = ValnoLia.Documents.DocumentFactory.NewInvoicingDocument(documenttype, userVersionId, DateTime.Now);
                     break;
-                // Only the types listed above can be created; any other ID throws.
+                // The processes' own steps (the work center's ordering, adjustment, transfer and
+                // return types) come from the documents' factory; any other ID throws.
                 default:
-                    throw new NotImplementedException("Please check document type!");
+                    wirelessDoc = ValnoLia.Documents.DocumentFactory.NewPurchaseOrder(documenttype, userVersionId, DateTime.Today)
+                        ?? ValnoLia.Documents.DocumentFactory.NewInventoryAdjustment(documenttype, userVersionId, DateTime.Today)
+                        ?? ValnoLia.Documents.DocumentFactory.NewSTDocument(documenttype, userVersionId, DateTime.Now)
+                        ?? ValnoLia.Documents.DocumentFactory.NewReturnToVendor(documenttype, userVersionId, DateTime.Today)
+                        ?? throw new NotImplementedException("Please check document type!");
+                    break;
             }
             #endregion
 

@@ -183,3 +183,61 @@ CREATE TABLE inv_Documents (
   VoidedBy       INT           NULL,
   VoidedTS       DATETIME(3)   NULL
 );
+
+-- ---- Dictionaries -------------------------------------------------------------------------------
+
+-- The business address book: vendors, manufacturers, carriers, master dealers and shippers
+-- (BusinessesAndTypes.TypeID 1 vendor, 2 manufacturer, 3 carrier, 4 master dealer, 5 shipper).
+CREATE TABLE BusinessAddressBook (
+  BAN          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ShortName    VARCHAR(100) NOT NULL,
+  LegalName    VARCHAR(200) NULL,
+  ReferenceNum VARCHAR(50)  NULL,
+  Address      VARCHAR(400) NULL,
+  Phone        VARCHAR(50)  NULL,
+  Email        VARCHAR(200) NULL,
+  Active       CHAR(1)      NOT NULL DEFAULT 'Y',
+  IsReturnable TINYINT(1)   NOT NULL DEFAULT 1,
+  IsElectronic TINYINT(1)   NOT NULL DEFAULT 0
+);
+
+CREATE TABLE BusinessesAndTypes (
+  BAN    INT NOT NULL,
+  TypeID INT NOT NULL,
+  PRIMARY KEY (BAN, TypeID)
+);
+
+CREATE TABLE inv_PaymentTerms (
+  ID         INT          NOT NULL PRIMARY KEY,
+  Name       VARCHAR(100) NOT NULL,
+  IsInactive TINYINT(1)   NOT NULL DEFAULT 0
+);
+
+-- The address book's search (077 BusinessAddressBookScreen): by name (0), account (1) or phone
+-- (2), '*' for all, of one business type (0: any), the active ones when p_ShowActiveOnly is 'Y';
+-- the businesses, then their types.
+DELIMITER //
+CREATE PROCEDURE spBABSearch(IN p_SearchBy INT, IN p_SearchText VARCHAR(200), IN p_BusinessType INT, IN p_ShowActiveOnly CHAR(1))
+BEGIN
+  CREATE TEMPORARY TABLE IF NOT EXISTS tmp_BABFound (BAN INT NOT NULL PRIMARY KEY);
+  DELETE FROM tmp_BABFound;
+  INSERT INTO tmp_BABFound (BAN)
+    SELECT b.BAN FROM BusinessAddressBook b
+    WHERE (COALESCE(p_BusinessType, 0) = 0 OR EXISTS (SELECT 1 FROM BusinessesAndTypes t WHERE t.BAN = b.BAN AND t.TypeID = p_BusinessType))
+      AND (COALESCE(p_ShowActiveOnly, 'N') <> 'Y' OR b.Active = 'Y')
+      AND (p_SearchText = '*'
+        OR (COALESCE(p_SearchBy, 0) = 0 AND (b.ShortName LIKE CONCAT('%', p_SearchText, '%') OR b.LegalName LIKE CONCAT('%', p_SearchText, '%')))
+        OR (p_SearchBy = 1 AND CAST(b.BAN AS CHAR) = p_SearchText)
+        OR (p_SearchBy = 2 AND REPLACE(b.Phone, '-', '') LIKE CONCAT('%', p_SearchText, '%')));
+  SELECT b.BAN, b.ShortName, b.LegalName, b.ReferenceNum, b.Address, b.Phone, b.Email, b.Active
+    FROM BusinessAddressBook b JOIN tmp_BABFound f ON f.BAN = b.BAN ORDER BY b.ShortName;
+  SELECT t.BAN, t.TypeID FROM BusinessesAndTypes t JOIN tmp_BABFound f ON f.BAN = t.BAN;
+  DROP TEMPORARY TABLE tmp_BABFound;
+END //
+DELIMITER ;
+
+-- The business types the address book offers (preloaded with the sign-in's data).
+CREATE TABLE BusinessTypes (
+  ID       INT          NOT NULL PRIMARY KEY,
+  TypeName VARCHAR(100) NOT NULL
+);

@@ -4,7 +4,7 @@
 //     XML with its schema inline (what the client's RSDN.Common.DataSerializer reads; never
 //     compressed, whatever the client asks) with the tables the client reads by name: ww_DBInfo,
 //     ClientProfile, BUGReportUrl, ww_ExternalServices, ww_ExternalServiceProperties,
-//     sl_CashRegisterGateway, ww_MyCompany, PackageSignatures, vw_user_profile (the user's row),
+//     sl_CashRegisterGateway, ww_MyCompany, BusinessTypes, PackageSignatures, vw_user_profile (the user's row),
 //     stores and vw_user_StorePermissions (the user's rows).
 //   EnterDepartment: records the store in the session and answers the user's permissions there
 //     (every action's signature, accessible or not); a store the user may not enter is refused.
@@ -31,6 +31,7 @@ namespace WasServer.Services
             data.Tables.Add(ShellData.Table("ww_ExternalServiceProperties", "SELECT * FROM ww_ExternalServiceProperties ORDER BY ServiceCode, PropertyName"));
             data.Tables.Add(ShellData.Table("sl_CashRegisterGateway", "SELECT * FROM sl_CashRegisterGateway ORDER BY StoreID, RegisterID"));
             data.Tables.Add(ShellData.Table("ww_MyCompany", "SELECT * FROM ww_MyCompany"));
+            data.Tables.Add(ShellData.Table("BusinessTypes", "SELECT ID, TypeName FROM BusinessTypes ORDER BY ID"));
             data.Tables.Add(ShellData.Table("PackageSignatures", "SELECT Signature FROM PackageSignatures ORDER BY Signature"));
             data.Tables.Add(ShellData.Table("vw_user_profile", "SELECT * FROM vw_user_profile WHERE username = @userName", user));
             data.Tables.Add(ShellData.Table("stores", "SELECT * FROM stores ORDER BY Nick"));

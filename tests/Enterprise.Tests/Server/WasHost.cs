@@ -56,7 +56,7 @@ namespace Enterprise.Tests.Server
                 Run("bash", Quote(Path.Combine(ActionMapTests.Root, "stubs", "WasServer", "db.sh")) + " " + Quote(Path.Combine(folder, "db")) + " " + port);
                 WasServer.Sql.Database.ConnectionString = ConnectionString;
                 Load(Path.Combine(ActionMapTests.Root, "tests", "Enterprise.Tests", "Server", "rows.sql"));
-                foreach (var rows in Directory.GetFiles(Path.Combine(ActionMapTests.Root, "tests", "Enterprise.Tests", "Server"), "rows_*.sql").OrderBy(f => f, StringComparer.Ordinal))
+                foreach (var rows in Directory.GetFiles(Path.Combine(ActionMapTests.Root, "tests", "Enterprise.Tests", "Server"), "rows_*.sql").OrderBy(f => f))
                     Load(rows);
 
                 var bin = Path.Combine(ActionMapTests.Root, "stubs", "WasServer", "bin", "Debug");

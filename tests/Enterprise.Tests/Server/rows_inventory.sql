@@ -30,3 +30,12 @@ INSERT INTO wc_AdjustmentCode (AdjustmentCodeId, Name, DocumentTypeId) VALUES
 INSERT INTO wc_ReasonCodes2DocumentTypes (ManagerId, Name, IsActive, DocumentTypeId, BinId, BinName, LocationClassId, RightPermissions) VALUES
   ('70000000-0000-0000-0000-000000000001', 'Sellable', 1, 2, 1, 'Sales Floor', 0, 1);
 INSERT INTO wc_InvReconciliationType (ReconciliationTypeId, Name, InventoryTypeId, SystemCategoryId) VALUES (1, 'All products', 0, 0);
+INSERT INTO BusinessAddressBook (BAN, ShortName, LegalName, Active) VALUES (10, 'Acme', 'Acme Phones Inc', 'Y'), (11, 'FastShip', 'Fast Shipping LLC', 'Y');
+INSERT INTO BusinessesAndTypes (BAN, TypeID) VALUES (10, 1), (11, 5);
+INSERT INTO inv_PaymentTerms (ID, Name) VALUES (1, 'Net 30');
+INSERT INTO BusinessTypes (ID, TypeName) VALUES (1, 'Vendor'), (2, 'Manufacturer'), (3, 'Carrier'), (4, 'Master Dealer'), (5, 'Shipper');
+INSERT INTO PackageSignatures (Signature) VALUES ('M003A003'), ('M003A004'), ('M003A005'), ('M029');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('00000000-0000-0000-0000-000000002201', 'M003A003', 'Vendors'), ('00000000-0000-0000-0000-000000002202', 'M003A004', 'Manufacturers'),
+  ('00000000-0000-0000-0000-000000002203', 'M003A005', 'Master dealers'), ('00000000-0000-0000-0000-000000002204', 'M029', 'Document finder');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0000-0000000022%';

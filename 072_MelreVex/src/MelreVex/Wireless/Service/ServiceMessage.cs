@@ -50,6 +50,21 @@ namespace MelreVex.Wireless.Service
         /// The value held under the name (the server's result for that query in an answer), or
         /// null when there is none.
         /// </summary>
+        /// <summary>
+        /// The entities and their collections a message carries, as the entity service's known
+        /// types: the business entities' namespaces (the assembly's other types need WPF, which Mono
+        /// lacks).
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<Type> EntityTypes(System.Reflection.ICustomAttributeProvider provider)
+        {
+            Type[] types;
+            try { types = typeof(BusinessBase.Entity).Assembly.GetTypes(); }
+            catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types; }
+            foreach (var type in types)
+                if (type != null && type.Namespace != null && (type.Namespace.StartsWith("MelreVex.Wireless.Business") || type.Namespace == "BusinessBase") && !type.IsAbstract && !type.ContainsGenericParameters && (typeof(BusinessBase.Entity).IsAssignableFrom(type) || typeof(BusinessBase.FLCollection).IsAssignableFrom(type)))
+                    yield return type;
+        }
+
         public object GetValue(string name)
         {
             if (name == null)

@@ -6,6 +6,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
     /// Server contract reading and saving business entities through service messages.
     /// </summary>
     [ServiceContract()]
+    [ServiceKnownType("EntityTypes", typeof(ServiceMessage))]
     public interface IBusiniessEntityService
     {
         /// <summary>
