@@ -34,12 +34,6 @@ namespace BusinessBase
 			_itemTypeName = itemType.AssemblyQualifiedName;
 		}
 
-		[OnDeserialized]
-		private void OnDeserialized(StreamingContext context)
-		{
-			_itemType = Type.GetType(_itemTypeName);
-		}
-
 		/// <summary>
 		/// Raised after a value of one of the entities in the list changed.
 		/// </summary>
@@ -276,10 +270,11 @@ namespace BusinessBase
 		}
 
 		// The entities' link to their list is not serialized: a list read back (e.g. from the
-		// server's answer) links its entities to itself.
+		// server's answer) links its entities to itself, and finds its item type by name.
 		[OnDeserialized]
 		private void OnDeserializedHandler(StreamingContext context)
 		{
+			_itemType = Type.GetType(_itemTypeName);
 			foreach (Entity item in _items)
 				item.SetOwner(this);
 		}

@@ -192,7 +192,7 @@ namespace ValnoLia.Documents.UI.Components.Document
             var docMngr = new CreateDocumentManager();
             List<int> index = new List<int>();
 
-            // A type with no case here saves nothing and throws nothing.
+            // A type of no kind below saves nothing and throws nothing.
             switch ((DocumentTypes)Document.DocumentTypeID)
             {
                 case DocumentTypes.PurchaseOrder:
@@ -345,10 +345,18 @@ namespace ValnoLia.Documents.UI.Components.Document
                     }
                     docMngr.CreateInvoicingDocument(Document as InvoicingDocument);
                     break;
+                // The processes' own steps (the work center's ordering, return, adjustment and
+                // transfer types) save by their document's kind.
+                default:
+                    if (Document is CommodityWirelessDocument commodity) docMngr.CreateDocument(commodity);
+                    else if (Document is ReturnDocument returnDocument) docMngr.CreateReturnToVendorDocument(returnDocument);
+                    else if (Document is InvAdjustmentDocument adjustment) docMngr.CreateInvAdjustmentDocument(adjustment);
+                    else if (Document is STDocument transfer) docMngr.CreateStoreTransferDocument(transfer);
+                    break;
             }
 
             // The work center dictionaries are refreshed after every save, including for types
-            // that match no case and save nothing.
+            // that save nothing.
             DictionariesUpdater.UpdateWorkCenter();
         }
 
