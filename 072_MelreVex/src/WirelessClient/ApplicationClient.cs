@@ -127,9 +127,10 @@ namespace WirelessClient
                 {
                     _MyPermissionManager = new wscommon.UserAccessControl.PermissionManager();
                     // An item's access is what the logon brought for the store (EnterDepartment's
-                    // permissions, else the server's allowed actions).
+                    // permissions, else the server's allowed actions); logged off, none.
                     _MyPermissionManager.ItemPermissionSource = (signature, storeID) =>
-                        ClientPermissionManager.Instance.IsAccessAllowed(GetCurrentLoggedUser(), storeID, signature);
+                        !WirelessSystemDomain.CurrentWirelessDomain.SessionManager.IsAuthenticated ? wscommon.Accessible.AuthenticationFailed
+                        : ClientPermissionManager.Instance.IsAccessAllowed(GetCurrentLoggedUser(), storeID, signature);
                 }
                 return _MyPermissionManager;
             }
@@ -361,6 +362,12 @@ namespace WirelessClient
                     {
                         MyPermissionManager.AddStore(Convert.ToInt32(dv[i]["ID"]), Convert.ToString(dv[i]["Nick"]));
                     }
+                }
+                else
+                {
+                    // Any other user works in the stores the logon brought as the user's.
+                    foreach (DataRow store in dataset.vw_user_StorePermissions.Rows)
+                        MyPermissionManager.AddStore(Convert.ToInt32(store["StoreID"]), Convert.ToString(store["StoreName"]));
                 }
 
                 if ((dataset.vw_user_profile.Rows.Count > 0) && setUserDefaultStore)

@@ -44,6 +44,8 @@ namespace Enterprise.Tests.Server
                 return;
             }
             WasHost.Start();
+            // The program's folder, which its installer makes (the client's logs go there).
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ValnoLia"));
             var main = Start.Screens.Main;
             var client = WirelessSystemDomain.CurrentWirelessDomain.SessionManager;
             if (client.IsAuthenticated)
@@ -69,7 +71,6 @@ namespace Enterprise.Tests.Server
                 (string)tokens["id_token"], (string)tokens["access_token"]);
             Authenticated(client, request, response);
 
-            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener(true));
             client.PreLogon();
             Preloaded(client);
             // The user accepts the licence agreement that the logon asks for.
@@ -111,18 +112,36 @@ namespace Enterprise.Tests.Server
             WirelessClient.ActionProcessComponents.LoadWidgets();
         }
 
+        // Logged off, with no server and the terminal's settings as they were before the first logon.
         internal static void Off()
         {
-            if (WirelessSystemDomain.CurrentWirelessDomain.SessionManager.IsAuthenticated)
+            var main = Start.Screens.Main;
+            var client = WirelessSystemDomain.CurrentWirelessDomain.SessionManager;
+            if (client.IsAuthenticated)
             {
                 new WirelessClient.ActionProcessComponents().Logoff();
             }
             User = null;
+            // No server known, as before the first sign-in.
+            client.BusinessServices.Clear();
+            client.AuthenticationServices.Clear();
+            foreach (var setting in Saved)
+            {
+                Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(setting.Key), setting.Value);
+            }
+            Saved.Clear();
         }
+
+        private static readonly Dictionary<string, object> Saved = new Dictionary<string, object>();
 
         private static void Set(string parameter, object value)
         {
-            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
+            var type = cfg.core.ConfigurationParameterManager.GetByName(parameter);
+            if (!Saved.ContainsKey(parameter))
+            {
+                Saved[parameter] = Config.GetLocalEnvironment().GetConfigurationParameter(type);
+            }
+            Config.GetLocalEnvironment().SetConfigurationParameter(type, value);
         }
 
         // Authorize's first step: the identity server's tokens for the sign-in's code.
@@ -205,6 +224,7 @@ namespace Enterprise.Tests.Server
             {
                 // PreLogon keeps its error to itself: the call again gives it.
                 client.GetWirelessSvcClient<MelreVex.Wireless.Contract.Security.Messages.WASLogon.ILogonService>().ServiceOperation(c => c.Logon(true));
+                throw new InvalidOperationException("PreLogon kept no preloaded data");
             }
             ApplicationClient.dataset.Clear();
             using (var stream = new MemoryStream(client.PreLoadedData.PreLoadedData))

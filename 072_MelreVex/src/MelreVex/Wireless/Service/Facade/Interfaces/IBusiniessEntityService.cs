@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.ServiceModel;
 
 namespace MelreVex.Wireless.Service.Facade.Interfaces
@@ -6,7 +10,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
     /// Server contract reading and saving business entities through service messages.
     /// </summary>
     [ServiceContract()]
-    [ServiceKnownType("EntityTypes", typeof(ServiceMessage))]
+    [ServiceKnownType("EntityTypes", typeof(BusiniessEntityKnownTypes))]
     public interface IBusiniessEntityService
     {
         /// <summary>
@@ -26,5 +30,59 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
         /// </summary>
         [OperationContract()]
         string GetUsedLanguages();
+    }
+
+    /// <summary>
+    /// What a service message carries as its values: the library's business entities (the
+    /// queries' filters and the answers' items) and the collections of them.
+    /// </summary>
+    public static class BusiniessEntityKnownTypes
+    {
+        private static Type[] types;
+
+        public static IEnumerable<Type> EntityTypes(ICustomAttributeProvider provider)
+        {
+            if (types == null)
+            {
+                Type[] all;
+                try
+                {
+                    all = typeof(BusinessBase.Entity).Assembly.GetTypes();
+                }
+                catch (ReflectionTypeLoadException e)
+                {
+                    all = e.Types.Where(t => t != null).ToArray();
+                }
+                types = all.Where(IsEntity).Concat(new[] { typeof(BusinessBase.FLCollection) }).ToArray();
+            }
+            return types;
+        }
+
+        /// <summary>
+        /// What the named data access commands take and give (IDac): their parameters' tables and
+        /// arrays, the register's product descriptions and lookups, data sets, and the entities.
+        /// </summary>
+        public static IEnumerable<Type> DacTypes(ICustomAttributeProvider provider)
+        {
+            return EntityTypes(provider).Concat(new[]
+            {
+                typeof(System.Collections.Hashtable), typeof(System.Collections.ArrayList), typeof(int[]), typeof(string[]), typeof(System.Data.DataSet),
+                typeof(MelreVex.Wireless.Business.Sales.ProductDescription), typeof(MelreVex.Wireless.Business.Sales.ProductDescription[]),
+                typeof(MelreVex.Wireless.Business.Sales.CashRegisterProductLookUp), typeof(Dictionary<Guid, System.Data.DataSet>)
+            }).Distinct();
+        }
+
+        // A type whose own fields can't load (a control of a missing assembly) is no entity.
+        private static bool IsEntity(Type type)
+        {
+            try
+            {
+                return typeof(BusinessBase.Entity).IsAssignableFrom(type) && !type.IsAbstract && !type.ContainsGenericParameters;
+            }
+            catch (TypeLoadException)
+            {
+                return false;
+            }
+        }
     }
 }

@@ -1,0 +1,334 @@
+-- Part of the WAS server stand-in (stubs/WasServer): the customers area's tables and procedures
+-- (issue 21): the customers and their address book, billing types and referrals, that the account
+-- manager and the customer screen (077 Manage/Accounts) read and write over ISocketServer, and the
+-- states and users the screens' entity queries list (Areas/Customers/Entities.cs). Columns come
+-- from the client's typed tables (129_WW) and the call sites. No rows: the company's data is data.
+
+-- The company's customers (person 'P' or business 'B' accounts); LocationID is the store the
+-- account belongs to (NULL: every store).
+CREATE TABLE customers (
+  CustomerID                 INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  AccountType                CHAR(1)       NOT NULL DEFAULT 'P',
+  FirstName                  VARCHAR(100)  NULL,
+  MI                         VARCHAR(10)   NULL,
+  LastName                   VARCHAR(100)  NULL,
+  CompanyName                VARCHAR(200)  NULL,
+  AddressStreetOne           VARCHAR(200)  NULL,
+  AddressStreetTwo           VARCHAR(200)  NULL,
+  AddressCity                VARCHAR(100)  NULL,
+  AddressState               VARCHAR(20)   NULL,
+  AddressZip                 VARCHAR(20)   NULL,
+  PrimaryPhone               VARCHAR(30)   NULL,
+  WorkPhone                  VARCHAR(30)   NULL,
+  MobilePhone                VARCHAR(30)   NULL,
+  Fax                        VARCHAR(30)   NULL,
+  Email                      VARCHAR(200)  NULL,
+  Notes                      TEXT          NULL,
+  DOB                        DATETIME      NULL,
+  SSN                        VARCHAR(20)   NULL,
+  SSNOriginal                INT           NULL,
+  DriverLicenseNumber        VARCHAR(50)   NULL,
+  DriverLicenseState         VARCHAR(20)   NULL,
+  DandBNumber                VARCHAR(50)   NULL,
+  Password                   VARCHAR(100)  NULL,
+  ReferenceNumber            VARCHAR(100)  NULL,
+  AcceptCheck                TINYINT(1)    NULL,
+  IsNotTax                   TINYINT(1)    NULL,
+  CreditLimit                DECIMAL(19,4) NULL,
+  ReferralID                 INT           NULL,
+  CustomerBillingTypesID     INT           NULL,
+  LocationID                 INT           NULL,
+  Representative             INT           NULL,
+  SubDealer                  TINYINT(1)    NOT NULL DEFAULT 0,
+  PriceProfileID             INT           NULL,
+  PriceProfileName           VARCHAR(200)  NULL,
+  MaritalStatus              INT           NULL,
+  Kids                       INT           NULL,
+  KidsCount                  INT           NULL,
+  Ethnicity                  INT           NULL,
+  CarrierID                  INT           NULL,
+  CarrierName                VARCHAR(100)  NULL,
+  PhoneID                    INT           NULL,
+  PhoneName                  VARCHAR(200)  NULL,
+  ExpirationDate             DATETIME      NULL,
+  IsMarketingDoNotCall       TINYINT(1)    NOT NULL DEFAULT 0,
+  IsMarketingDoNotEmail      TINYINT(1)    NOT NULL DEFAULT 0,
+  IsMarketingDoNotSMS        TINYINT(1)    NOT NULL DEFAULT 0,
+  IsMarketingDoNotDirectMail TINYINT(1)    NOT NULL DEFAULT 0,
+  CreatedUser                VARCHAR(100)  NULL,
+  ModifiedUser               VARCHAR(100)  NULL,
+  strCreatedTS               DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  strModifiedTS              DATETIME      NULL ON UPDATE CURRENT_TIMESTAMP
+);
+
+-- How a customer is billed (the customer screen's billing type list).
+CREATE TABLE CustomerBillingTypes (
+  ID   INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+
+-- Where customers come from (the customer screen's referral lists).
+CREATE TABLE referrals (
+  ID     INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name   VARCHAR(100) NOT NULL,
+  Active TINYINT(1)   NOT NULL DEFAULT 1
+);
+
+-- A customer's other addresses (the address book).
+CREATE TABLE CustomerAddressBook (
+  Id                       INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CustomerId               INT          NOT NULL,
+  Title                    VARCHAR(100) NOT NULL,
+  Address1                 VARCHAR(200) NULL,
+  Address2                 VARCHAR(200) NULL,
+  City                     VARCHAR(100) NULL,
+  Zip                      VARCHAR(20)  NULL,
+  State                    VARCHAR(20)  NULL,
+  Phone                    VARCHAR(30)  NULL,
+  WorkPhone                VARCHAR(30)  NULL,
+  Fax                      VARCHAR(30)  NULL,
+  EMail                    VARCHAR(200) NULL,
+  IsShippingAddress        TINYINT(1)   NOT NULL DEFAULT 0,
+  IsBillingAddress         TINYINT(1)   NOT NULL DEFAULT 0,
+  IsDefaultBillingAddress  TINYINT(1)   NOT NULL DEFAULT 0,
+  IsDefaultShippingAddress TINYINT(1)   NOT NULL DEFAULT 0,
+  Notes                    TEXT         NULL
+);
+
+-- The states of the address pickers (entity query "States").
+CREATE TABLE States (
+  ID   INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Code VARCHAR(10)  NOT NULL,
+  Name VARCHAR(100) NULL
+);
+
+-- The customers' lines (activations) and their notes.
+CREATE TABLE activations (
+  lineNumber             INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  customerID             INT           NOT NULL,
+  StoreID                INT           NOT NULL,
+  carrier_id             INT           NULL,
+  PlanID                 INT           NULL,
+  phoneNumber            VARCHAR(30)   NULL,
+  esn_imei               VARCHAR(50)   NULL,
+  phoneModel             VARCHAR(100)  NULL,
+  sim                    VARCHAR(50)   NULL,
+  SimID                  INT           NULL,
+  accessFee              DECIMAL(19,4) NULL,
+  includedMinutes        INT           NULL,
+  activationDate         DATETIME      NULL,
+  ChangeDate             DATETIME      NULL,
+  cancelDate             DATETIME      NULL,
+  deposit                DECIMAL(19,4) NULL,
+  depositDescription     VARCHAR(200)  NULL,
+  userName               VARCHAR(100)  NULL,
+  BillingAddressStreetOne VARCHAR(200) NULL,
+  BillingAddressStreetTwo VARCHAR(200) NULL,
+  BillingAddressCity     VARCHAR(100)  NULL,
+  BillingAddressState    VARCHAR(20)   NULL,
+  BillingAddressZip      VARCHAR(20)   NULL,
+  referral               VARCHAR(100)  NULL,
+  MasterDealerID         INT           NULL,
+  network                VARCHAR(50)   NULL,
+  contractTerms          VARCHAR(50)   NULL,
+  ContractTermID         INT           NULL,
+  ContractTypeID         INT           NULL,
+  approvedLines          VARCHAR(20)   NULL,
+  applicationID          VARCHAR(50)   NULL,
+  accountNumber          VARCHAR(50)   NULL,
+  CarrierCodeID          INT           NULL,
+  CustomerPhone          VARCHAR(30)   NULL,
+  WorkPhone              VARCHAR(30)   NULL,
+  CustomerSim            VARCHAR(50)   NULL,
+  SaleTransactionID      INT           NULL,
+  ExternalPOSReceiptID   VARCHAR(50)   NULL,
+  PinCode                VARCHAR(200)  NULL,
+  CancelReasonCodeID     INT           NULL,
+  CancelReasonNote       VARCHAR(400)  NULL,
+  ServicePlanCodeID      INT           NULL,
+  IsFeatureOnly          TINYINT(1)    NOT NULL DEFAULT 0
+);
+
+CREATE TABLE activation_notes (
+  ID         INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  lineNumber INT          NOT NULL,
+  Note       TEXT         NULL,
+  UserName   VARCHAR(100) NULL,
+  CreatedTS  DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- A customer's lines as the account manager lists them (the columns of its typed table, 129_WW).
+CREATE VIEW vw_account_activations AS
+  SELECT CAST(EXISTS (SELECT 1 FROM activation_notes n WHERE n.lineNumber = a.lineNumber) AS SIGNED) AS HasNotes,
+         a.StoreID, NULL AS carrier, a.activationDate, a.ChangeDate, a.phoneNumber, a.accessFee, a.includedMinutes,
+         NULL AS ServicePlanName, NULL AS PlanDescription, NULL AS ServiceArea, a.esn_imei, a.phoneModel, a.sim, a.deposit,
+         a.depositDescription, a.userName, a.BillingAddressStreetOne, a.BillingAddressStreetTwo, a.BillingAddressCity,
+         a.BillingAddressState, a.BillingAddressZip, a.cancelDate, a.referral, NULL AS MasterDealer, a.network, a.contractTerms,
+         a.approvedLines, a.applicationID, a.accountNumber, a.customerID AS customerId, a.PlanID, a.carrier_id, a.MasterDealerID,
+         a.CarrierCodeID, a.ContractTermID, a.ContractTypeID, a.lineNumber, a.SimID, a.SaleTransactionID, a.CancelReasonCodeID,
+         a.ServicePlanCodeID, NULL AS ContractTypeName, a.CustomerPhone, a.WorkPhone, a.CustomerSim, a.ExternalPOSReceiptID,
+         a.PinCode, a.CancelReasonNote, NULL AS ActivationActionStatusName, NULL AS ActivationProcessingTypeName,
+         NULL AS ServicePlanCodeName, a.IsFeatureOnly
+  FROM activations a;
+
+-- The register's transactions of a customer (what its sales history lists; the register writes them).
+CREATE TABLE CustomerTransactions (
+  SalesReceiptID       INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CustomerID           INT           NOT NULL,
+  StoreID              INT           NOT NULL,
+  TransactionType      VARCHAR(50)   NULL,
+  ExternalPOSReceiptID VARCHAR(50)   NULL,
+  CreatedTS            DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  TotalSale            DECIMAL(19,4) NOT NULL DEFAULT 0,
+  TotalPayment         DECIMAL(19,4) NOT NULL DEFAULT 0,
+  Voided               TINYINT(1)    NOT NULL DEFAULT 0,
+  isCardTransaction    TINYINT(1)    NOT NULL DEFAULT 0
+);
+
+CREATE VIEW vw_CustomerSalesHistory AS
+  SELECT t.TransactionType, t.ExternalPOSReceiptID, CONCAT_WS(' ', c.FirstName, c.LastName, c.CompanyName) AS CustomerName,
+         s.Nick AS StoreName, t.CreatedTS, UTC_TIMESTAMP() AS CreatedTSUTC, t.StoreID, t.SalesReceiptID, t.CustomerID,
+         t.TotalSale, t.TotalSale - t.TotalPayment AS Balance, t.TotalPayment,
+         (SELECT SUM(x.TotalSale - x.TotalPayment) FROM CustomerTransactions x WHERE x.CustomerID = t.CustomerID) AS CustomerBalance,
+         t.Voided = 0 AS IsVoidAllowed, 0 AS isTIOExists, t.isCardTransaction, t.Voided
+  FROM CustomerTransactions t JOIN customers c ON c.CustomerID = t.CustomerID LEFT JOIN stores s ON s.ID = t.StoreID;
+
+-- The countries of the company's addresses; the selected one sets the address masks (CRM).
+CREATE TABLE CRMCountry (
+  CountryCode VARCHAR(10)  NOT NULL PRIMARY KEY,
+  CountryName VARCHAR(100) NOT NULL,
+  IsSelected  TINYINT(1)   NOT NULL DEFAULT 0
+);
+
+-- The customers' scanned files (their descriptions; the files are on the company's FTP server)
+-- and the titles they are filed under (IScannedDocumentsService).
+CREATE TABLE ScannedDocumentTitles (
+  ID   INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(200) NOT NULL
+);
+
+CREATE TABLE ScannedDocuments (
+  ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CustomerID      INT          NOT NULL,
+  File            VARCHAR(400) NOT NULL,
+  FileExtension   VARCHAR(20)  NULL,
+  DocumentTitleID INT          NULL,
+  Reference       INT          NULL,
+  Notes           TEXT         NULL,
+  UserLastID      INT          NULL,
+  CreatedTS       DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- The activated phones' prices and commissions by carrier, market, plan, contract, product and
+-- store, as the commission tool searches and edits them (IActivatedPhoneService).
+CREATE TABLE ActivatedPhonePricing (
+  ID                       INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CarrierID                INT           NOT NULL,
+  MarketID                 INT           NULL,
+  MarketName               VARCHAR(100)  NULL,
+  ServicePlanGroupID       INT           NULL,
+  ServicePlanGroupName     VARCHAR(100)  NULL,
+  ServicePlanID            INT           NULL,
+  ServicePlanName          VARCHAR(200)  NULL,
+  ContractTypeID           INT           NULL,
+  ContractTypeName         VARCHAR(100)  NULL,
+  ContractTermID           INT           NULL,
+  ContractTermName         VARCHAR(100)  NULL,
+  ProductID                INT           NULL,
+  ProductName              VARCHAR(200)  NULL,
+  LocationID               INT           NULL,
+  LocationName             VARCHAR(100)  NULL,
+  MonthlyFee               DECIMAL(19,4) NOT NULL DEFAULT 0,
+  PlanComission            DECIMAL(19,4) NULL,
+  PlanOptionComission      DECIMAL(19,4) NULL,
+  EquipmentRebate          DECIMAL(19,4) NULL,
+  EquipmentRebateBeginDate DATETIME      NULL,
+  EquipmentRebateEndDate   DATETIME      NULL,
+  Cost                     DECIMAL(19,4) NULL,
+  MinPrice                 DECIMAL(19,4) NULL,
+  MinProfit                DECIMAL(19,4) NULL,
+  RetailPrice              DECIMAL(19,4) NULL,
+  RetailProfit             DECIMAL(19,4) NULL
+);
+
+DELIMITER //
+-- The customers of the stores in CurrentStoreID (a comma list, ending with a comma) and those of
+-- no store, whose FieldName field holds FieldValue (names and text: starting with it).
+CREATE PROCEDURE spFindCustomer(IN FieldName VARCHAR(50), IN FieldValue VARCHAR(200), IN CurrentStoreID TEXT, IN ActiveStoreID INT)
+BEGIN
+  DECLARE v VARCHAR(201) DEFAULT CONCAT(COALESCE(FieldValue, ''), '%');
+  SELECT c.*, b.Name AS CustomerBillingTypesName, c.AccountType AS CustomerType
+  FROM customers c LEFT JOIN CustomerBillingTypes b ON b.ID = c.CustomerBillingTypesID
+  WHERE (c.LocationID IS NULL OR FIND_IN_SET(c.LocationID, COALESCE(CurrentStoreID, '')) > 0)
+    AND CASE FieldName
+      WHEN 'ALL_FIELDS' THEN c.LastName LIKE v OR c.FirstName LIKE v OR c.CompanyName LIKE v OR c.PrimaryPhone LIKE v
+                             OR c.MobilePhone LIKE v OR c.Email LIKE v OR c.ReferenceNumber LIKE v OR CAST(c.CustomerID AS CHAR) = FieldValue
+      WHEN 'LAST_NAME' THEN c.LastName LIKE v
+      WHEN 'LASTFIRST_NAME' THEN CONCAT(COALESCE(c.LastName, ''), ', ', COALESCE(c.FirstName, '')) LIKE v
+                             OR CONCAT(COALESCE(c.LastName, ''), ' ', COALESCE(c.FirstName, '')) LIKE v
+      WHEN 'COMPANY_NAME' THEN c.CompanyName LIKE v
+      WHEN 'PRIMARY_ACCOUNT' THEN c.ReferenceNumber LIKE v
+      WHEN 'PRIMARY_PHONE' THEN c.PrimaryPhone LIKE v
+      WHEN 'MOBILE_PHONE' THEN c.MobilePhone LIKE v
+      WHEN 'SSN' THEN c.SSN LIKE v
+      WHEN 'CUSTOMER_NOTES' THEN c.Notes LIKE CONCAT('%', v)
+      WHEN 'CUSTOMER_ID' THEN c.CustomerID = FieldValue
+      ELSE 0
+    END
+  ORDER BY c.LastName, c.FirstName, c.CompanyName, c.CustomerID;
+END //
+
+CREATE PROCEDURE spCRMCountry_GetList()
+BEGIN
+  SELECT CountryCode, CountryName, IsSelected FROM CRMCountry ORDER BY CountryName;
+END //
+
+CREATE PROCEDURE spCustomerBillingTypes_GetList()
+BEGIN
+  SELECT ID, Name AS BillingType FROM CustomerBillingTypes ORDER BY Name;
+END //
+
+-- The customer's own address first (Id -1, the default for billing and shipping where no other
+-- address is), then the address book.
+CREATE PROCEDURE spCustomerAddressBook_GetInfo(IN CustomerID INT)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tAddresses;
+  CREATE TEMPORARY TABLE tAddresses LIKE CustomerAddressBook;
+  INSERT INTO tAddresses
+    SELECT -1, c.CustomerID, 'Primary', c.AddressStreetOne, c.AddressStreetTwo, c.AddressCity, c.AddressZip, c.AddressState,
+           c.PrimaryPhone, c.WorkPhone, c.Fax, c.Email, 1, 1,
+           NOT EXISTS (SELECT 1 FROM CustomerAddressBook a WHERE a.CustomerId = CustomerID AND a.IsDefaultBillingAddress = 1),
+           NOT EXISTS (SELECT 1 FROM CustomerAddressBook a WHERE a.CustomerId = CustomerID AND a.IsDefaultShippingAddress = 1), NULL
+    FROM customers c WHERE c.CustomerID = CustomerID;
+  INSERT INTO tAddresses SELECT * FROM CustomerAddressBook a WHERE a.CustomerId = CustomerID;
+  SELECT * FROM tAddresses ORDER BY Id;
+  DROP TEMPORARY TABLE tAddresses;
+END //
+
+-- Adds the address (no Id; Id answers the new one) or changes it (Id).
+CREATE PROCEDURE spCustomerAddressBook_Modify(INOUT Id INT, IN CustomerId INT, IN Title VARCHAR(100), IN Address1 VARCHAR(200),
+  IN Address2 VARCHAR(200), IN City VARCHAR(100), IN Zip VARCHAR(20), IN State VARCHAR(20), IN Phone VARCHAR(30),
+  IN WorkPhone VARCHAR(30), IN Fax VARCHAR(30), IN EMail VARCHAR(200), IN IsShippingAddress TINYINT, IN IsBillingAddress TINYINT,
+  IN IsDefaultBillingAddress TINYINT, IN IsDefaultShippingAddress TINYINT, IN Notes TEXT)
+BEGIN
+  IF Id IS NULL THEN
+    INSERT INTO CustomerAddressBook (CustomerId, Title, Address1, Address2, City, Zip, State, Phone, WorkPhone, Fax, EMail,
+      IsShippingAddress, IsBillingAddress, IsDefaultBillingAddress, IsDefaultShippingAddress, Notes)
+    VALUES (CustomerId, Title, Address1, Address2, City, Zip, State, Phone, WorkPhone, Fax, EMail,
+      COALESCE(IsShippingAddress, 0), COALESCE(IsBillingAddress, 0), COALESCE(IsDefaultBillingAddress, 0), COALESCE(IsDefaultShippingAddress, 0), Notes);
+    SET Id = LAST_INSERT_ID();
+  ELSE
+    UPDATE CustomerAddressBook a SET a.Title = Title, a.Address1 = Address1, a.Address2 = Address2, a.City = City, a.Zip = Zip,
+      a.State = State, a.Phone = Phone, a.WorkPhone = WorkPhone, a.Fax = Fax, a.EMail = EMail,
+      a.IsShippingAddress = COALESCE(IsShippingAddress, 0), a.IsBillingAddress = COALESCE(IsBillingAddress, 0),
+      a.IsDefaultBillingAddress = COALESCE(IsDefaultBillingAddress, 0), a.IsDefaultShippingAddress = COALESCE(IsDefaultShippingAddress, 0),
+      a.Notes = Notes
+    WHERE a.Id = Id;
+  END IF;
+END //
+
+CREATE PROCEDURE spCustomerAddressBook_Delete(IN Id INT)
+BEGIN
+  DELETE FROM CustomerAddressBook WHERE CustomerAddressBook.Id = Id;
+END //
+DELIMITER ;
