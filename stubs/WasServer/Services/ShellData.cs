@@ -1,10 +1,14 @@
-// Part of the WAS server stand-in (stubs/WasServer): the small queries the sign-in's and the main
-// window's services share (the session's user, the stores and actions it is allowed).
+// Part of the WAS server stand-in (stubs/WasServer): the small queries and helpers the services
+// share (the session's user, the stores and actions it is allowed, typed tables and entity lists
+// filled from the database, DoProcess answers).
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using BusinessBase;
 using MelreVex.Was.Core;
+using MelreVex.Wireless.Service;
+using ValnoLia.Service.Contract;
 using WasServer.Sql;
 
 namespace WasServer.Services
@@ -52,6 +56,60 @@ namespace WasServer.Services
             for (var i = 0; i + 1 < nameValues.Length; i += 2)
                 result[(string)nameValues[i]] = nameValues[i + 1];
             return result;
+        }
+
+        /// <summary>Adds the query's rows to a typed table: the columns both have, converted to the table's types.</summary>
+        public static void Fill(DataTable target, string sql, params object[] nameValues)
+        {
+            var rows = Database.Fill(sql, CommandType.Text, Parameters(nameValues)).Tables[0];
+            foreach (DataRow source in rows.Rows)
+            {
+                var row = target.NewRow();
+                foreach (DataColumn column in rows.Columns)
+                    if (target.Columns.Contains(column.ColumnName))
+                        row[column.ColumnName] = source.IsNull(column) ? DBNull.Value : ValueOf(source[column], target.Columns[column.ColumnName].DataType);
+                target.Rows.Add(row);
+            }
+        }
+
+        static object ValueOf(object value, Type type)
+        {
+            if (type == typeof(Guid))
+                return value is Guid ? value : new Guid(value.ToString());
+            if (type == typeof(bool))
+                return Convert.ToInt64(value) != 0;
+            return Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The DoProcess answer carrying the data set.</summary>
+        public static LowResponseMessage Answer(DataSet data)
+        {
+            return new LowResponseMessage { ResponseData = data };
+        }
+
+        /// <summary>An entity query's answer: the rows as entities of the type, each column a value of its name (DBNull as null).</summary>
+        public static ServiceMessage Entities(string name, Type type, DataTable rows)
+        {
+            var list = new FLCollection(type);
+            foreach (DataRow row in rows.Rows)
+            {
+                var entity = (Entity)Activator.CreateInstance(type);
+                foreach (DataColumn column in rows.Columns)
+                    entity.FastSetValue(column.ColumnName, row.IsNull(column) ? null : EntityValue(row[column]));
+                list.Add(entity);
+            }
+            list.AcceptChanges();
+            var answer = new ServiceMessage();
+            answer.AddQuery(name, list);
+            return answer;
+        }
+
+        static object EntityValue(object value)
+        {
+            if (value is long l && l >= int.MinValue && l <= int.MaxValue) return (int)l;
+            if (value is ulong u && u <= int.MaxValue) return (int)u;
+            if (value is sbyte || value is byte) return Convert.ToInt32(value) != 0;
+            return value;
         }
     }
 }

@@ -29,21 +29,21 @@ namespace WasServer.Shell
                 case "CMD_LoadWidgetTypes":
                 {
                     var widgets = new WidgetsSchema();
-                    Fill(widgets.WidgetType, "SELECT ID, Name, ClassName, AssemblyName, IsSystem, Signature, SortOrder FROM wid_WidgetTypes ORDER BY SortOrder, ID");
-                    return Answer(widgets);
+                    Services.ShellData.Fill(widgets.WidgetType, "SELECT ID, Name, ClassName, AssemblyName, IsSystem, Signature, SortOrder FROM wid_WidgetTypes ORDER BY SortOrder, ID");
+                    return Services.ShellData.Answer(widgets);
                 }
                 case "CMD_LoadWidgets":
                 {
                     var widgets = new WidgetsSchema();
-                    Fill(widgets.Widget, WidgetColumns + " WHERE UserID = @UserID" + (Convert.ToBoolean(row["IsActive"]) ? " AND IsActive = 1" : "") + " ORDER BY SortOrder, ID",
+                    Services.ShellData.Fill(widgets.Widget, WidgetColumns + " WHERE UserID = @UserID" + (Convert.ToBoolean(row["IsActive"]) ? " AND IsActive = 1" : "") + " ORDER BY SortOrder, ID",
                         "UserID", row["UserID"]);
-                    return Answer(widgets);
+                    return Services.ShellData.Answer(widgets);
                 }
                 case "CMD_LoadWidgetData":
                 {
                     var widgets = new WidgetsSchema();
-                    Fill(widgets.Widget, WidgetColumns + " WHERE ID = @ID", "ID", row["WidgetID"]);
-                    return Answer(widgets);
+                    Services.ShellData.Fill(widgets.Widget, WidgetColumns + " WHERE ID = @ID", "ID", row["WidgetID"]);
+                    return Services.ShellData.Answer(widgets);
                 }
                 case "CMD_InsertWidget":
                 {
@@ -58,17 +58,17 @@ namespace WasServer.Shell
                             id = Convert.ToInt64(last.ExecuteScalar());
                     }
                     var widgets = new WidgetsSchema();
-                    Fill(widgets.Widget, WidgetColumns + " WHERE ID = @ID", "ID", id);
-                    return Answer(widgets);
+                    Services.ShellData.Fill(widgets.Widget, WidgetColumns + " WHERE ID = @ID", "ID", id);
+                    return Services.ShellData.Answer(widgets);
                 }
                 case "CMD_UpdateWidget":
                     Database.Execute("UPDATE wid_Widgets SET WidgetCaption = @Caption, WidgetTypeID = @WidgetTypeID, WidgetData = @Data, UserID = @UserID, " +
                                      "IsActive = @IsActive, IsPublished = @IsPublished, ParentID = @ParentID, SortOrder = @SortOrder WHERE ID = @WidgetID",
                         CommandType.Text, Values(row));
-                    return Answer(new WidgetsSchema());
+                    return Services.ShellData.Answer(new WidgetsSchema());
                 case "CMD_DeleteWidget":
                     Database.Execute("DELETE FROM wid_Widgets WHERE ID = @WidgetID", CommandType.Text, Values(row));
-                    return Answer(new WidgetsSchema());
+                    return Services.ShellData.Answer(new WidgetsSchema());
                 case "CMD_LoadSettings":
                 {
                     var settings = Row(command, "UserSettings");
@@ -78,7 +78,7 @@ namespace WasServer.Shell
                     if (stored.Rows.Count > 0)
                         answer.UserSettings.AddUserSettingsRow(Convert.ToInt32(settings["UserID"]), Convert.ToInt32(settings["SetType"]),
                             stored.Rows[0].IsNull(0) ? null : Convert.ToString(stored.Rows[0][0]));
-                    return Answer(answer);
+                    return Services.ShellData.Answer(answer);
                 }
                 case "CMD_SaveSettings":
                 {
@@ -87,33 +87,33 @@ namespace WasServer.Shell
                                      "ON DUPLICATE KEY UPDATE UserSettings = @UserSettings", CommandType.Text,
                         Services.ShellData.Parameters("UserID", settings["UserID"], "SetType", settings["SetType"],
                             "UserSettings", settings.IsNull("UserSettings") ? null : settings["UserSettings"]));
-                    return Answer(new RequestSchema());
+                    return Services.ShellData.Answer(new RequestSchema());
                 }
                 case "CMD_GetKPIList":
                 {
                     var kpi = new KPI();
-                    Fill(kpi.List, "SELECT KpiID, KpiName FROM wid_Kpi ORDER BY KpiID");
-                    return Answer(kpi);
+                    Services.ShellData.Fill(kpi.List, "SELECT KpiID, KpiName FROM wid_Kpi ORDER BY KpiID");
+                    return Services.ShellData.Answer(kpi);
                 }
                 case "CMD_LoadKPI":
                 {
                     var asked = Row(command, "RequestKPI");
                     var kpi = new KPI();
-                    Fill(kpi.Response, "SELECT IsOnTarget, MTDFact, PaceValue, TargetPercent, TargetValue, YesterdayFact FROM wid_KpiValues " +
+                    Services.ShellData.Fill(kpi.Response, "SELECT IsOnTarget, MTDFact, PaceValue, TargetPercent, TargetValue, YesterdayFact FROM wid_KpiValues " +
                                        "WHERE KpiID = @KpiID AND StoreID = @StoreID AND UserID = @UserID",
                         "KpiID", asked["KpiID"], "StoreID", asked["StoreID"], "UserID", asked["UserID"]);
                     if (kpi.Response.Rows.Count == 0)
                         kpi.Response.Rows.Add(false, 0m, 0m, 0m, 0m, 0m);
-                    return Answer(kpi);
+                    return Services.ShellData.Answer(kpi);
                 }
                 case "CMD_GetCommissions":
                 {
                     var asked = Row(command, "RequestCommission");
                     var commission = new Commission();
-                    Fill(commission.Response, "SELECT COALESCE(SUM(Amount), 0) AS CommissionAmount FROM wid_UserCommissions " +
+                    Services.ShellData.Fill(commission.Response, "SELECT COALESCE(SUM(Amount), 0) AS CommissionAmount FROM wid_UserCommissions " +
                                               "WHERE UserID = @UserID AND CommissionDate >= @DateFrom AND CommissionDate <= @DateTo",
                         "UserID", asked["UserID"], "DateFrom", asked["DateFrom"], "DateTo", asked["DateTo"]);
-                    return Answer(commission);
+                    return Services.ShellData.Answer(commission);
                 }
             }
             throw new NotSupportedException("No widgets command \"" + command.DataSetName + "\".");
@@ -130,26 +130,6 @@ namespace WasServer.Shell
         static System.Collections.Generic.Dictionary<string, object> Values(DataRow row)
         {
             return row.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => row[c]);
-        }
-
-        /// <summary>Fills a typed table with the query's rows (columns by name).</summary>
-        static void Fill(DataTable target, string sql, params object[] nameValues)
-        {
-            var rows = Database.Fill(sql, CommandType.Text, Services.ShellData.Parameters(nameValues)).Tables[0];
-            foreach (DataRow source in rows.Rows)
-            {
-                var row = target.NewRow();
-                foreach (DataColumn column in rows.Columns)
-                    if (target.Columns.Contains(column.ColumnName))
-                        row[column.ColumnName] = source.IsNull(column) ? DBNull.Value
-                            : Convert.ChangeType(source[column], target.Columns[column.ColumnName].DataType, System.Globalization.CultureInfo.InvariantCulture);
-                target.Rows.Add(row);
-            }
-        }
-
-        static LowResponseMessage Answer(DataSet data)
-        {
-            return new LowResponseMessage { ResponseData = data };
         }
     }
 }

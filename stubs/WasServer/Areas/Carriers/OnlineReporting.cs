@@ -21,7 +21,7 @@ namespace WasServer.Areas.Carriers
         {
             ShellData.Session();
             var reports = new OnlineReportDataset();
-            Fill(reports.OnlineReport, "SELECT * FROM OnlineReports ORDER BY SortOrder, FullName", null);
+            ShellData.Fill(reports.OnlineReport, "SELECT * FROM OnlineReports ORDER BY SortOrder, FullName");
             using (var stream = new MemoryStream())
             {
                 reports.WriteXml(stream, XmlWriteMode.WriteSchema);
@@ -33,7 +33,7 @@ namespace WasServer.Areas.Carriers
         {
             ShellData.Session();
             var favorites = new FavoritesDataset();
-            Fill(favorites.Favorites, "SELECT * FROM ReportFavorites WHERE UserID = @UserID ORDER BY Title", ShellData.Parameters("UserID", userId));
+            ShellData.Fill(favorites.Favorites, "SELECT * FROM ReportFavorites WHERE UserID = @UserID ORDER BY Title", "UserID", userId);
             return favorites;
         }
 
@@ -55,23 +55,6 @@ namespace WasServer.Areas.Carriers
             Database.Execute("INSERT INTO OnlineReportMails (ToAddress, FromAddress, Subject, Body, FileNames) VALUES (@To, @From, @Subject, @Body, @FileNames)",
                 CommandType.Text, ShellData.Parameters("To", to, "From", from, "Subject", subject, "Body", body,
                     "FileNames", string.Join(";", fileNames.Where(f => !string.IsNullOrEmpty(f)))));
-        }
-
-        /// <summary>The query's rows into the typed table, column by column of the same name.</summary>
-        static void Fill(DataTable table, string sql, IDictionary<string, object> parameters)
-        {
-            foreach (DataRow row in Database.Fill(sql, CommandType.Text, parameters).Tables[0].Rows)
-            {
-                var added = table.NewRow();
-                foreach (DataColumn column in table.Columns)
-                {
-                    if (!row.Table.Columns.Contains(column.ColumnName) || row[column.ColumnName] == DBNull.Value)
-                        continue;
-                    var value = row[column.ColumnName];
-                    added[column] = column.DataType == typeof(Guid) && !(value is Guid) ? new Guid(Convert.ToString(value)) : Convert.ChangeType(value, column.DataType);
-                }
-                table.Rows.Add(added);
-            }
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Data;
 using BusinessBase;
 using MelreVex.Wireless.Business.Dictionaries;
 using MelreVex.Wireless.Service;
+using WasServer.Services;
 using WasServer.Sql;
 
 namespace WasServer.Areas.Customers
@@ -15,32 +16,7 @@ namespace WasServer.Areas.Customers
         [EntityQuery("States")]
         public static ServiceMessage States(ServiceMessage query)
         {
-            return Answer("States", typeof(State), Database.Fill("SELECT ID, Code, Name FROM States ORDER BY Code", CommandType.Text).Tables[0]);
-        }
-
-        // The rows as entities of the type, each column a value of its name (DBNull as null).
-        internal static ServiceMessage Answer(string name, Type type, DataTable rows)
-        {
-            var list = new FLCollection(type);
-            foreach (DataRow row in rows.Rows)
-            {
-                var entity = (Entity)Activator.CreateInstance(type);
-                foreach (DataColumn column in rows.Columns)
-                    entity.FastSetValue(column.ColumnName, row.IsNull(column) ? null : Value(row[column]));
-                list.Add(entity);
-            }
-            list.AcceptChanges();
-            var answer = new ServiceMessage();
-            answer.AddQuery(name, list);
-            return answer;
-        }
-
-        static object Value(object value)
-        {
-            if (value is long l && l >= int.MinValue && l <= int.MaxValue) return (int)l;
-            if (value is ulong u && u <= int.MaxValue) return (int)u;
-            if (value is sbyte || value is byte) return Convert.ToInt32(value) != 0;
-            return value;
+            return ShellData.Entities("States", typeof(State), Database.Fill("SELECT ID, Code, Name FROM States ORDER BY Code", CommandType.Text).Tables[0]);
         }
     }
 }

@@ -34,8 +34,8 @@ namespace WasServer.Areas.Inventory
             schema.EnforceConstraints = false;
             // The table names are the typed schema's own, never the caller's.
             foreach (DataTable table in schema.Tables)
-                Data.Fill(table, "SELECT * FROM wc_" + table.TableName + (table.TableName == "DocumentType" ? " ORDER BY SortOrder, ID" : ""));
-            return Data.Answer(schema);
+                ShellData.Fill(table, "SELECT * FROM wc_" + table.TableName + (table.TableName == "DocumentType" ? " ORDER BY SortOrder, ID" : ""));
+            return ShellData.Answer(schema);
         }
 
         [DoProcess("7F06697E-A82D-4C3A-9926-CCBC447A2CAF")]
@@ -43,13 +43,13 @@ namespace WasServer.Areas.Inventory
         {
             var process = request.RequestData.Tables["Process"].Rows[0];
             var answer = new DraftCounterSchema();
-            Data.Fill(answer.DraftCounter,
+            ShellData.Fill(answer.DraftCounter,
                 "SELECT d.DocumentTypeID AS ActionID, COUNT(*) AS DraftCount FROM inv_Documents d " +
                 "JOIN wc_DocumentType t ON t.ID = d.DocumentTypeID " +
                 "WHERE t.ProcessID = @ProcessID AND d.DocumentStatusID = 1 AND d.StoreID = @StoreCode AND d.CreatedUser = @UserVerID " +
                 "GROUP BY d.DocumentTypeID",
                 "ProcessID", process["ProcessID"], "StoreCode", process["StoreCode"], "UserVerID", process["UserVerID"]);
-            return Data.Answer(answer);
+            return ShellData.Answer(answer);
         }
 
         [DoProcess("A339CC37-5622-4173-BB1E-529B01009E34")]
@@ -63,7 +63,7 @@ namespace WasServer.Areas.Inventory
             answer.GetDocumentNumber.AddGetDocumentNumberRow(type,
                 Convert.ToInt32(Database.Fill("SELECT Number FROM inv_DocumentNumbers WHERE DocumentTypeID = @DocumentTypeID", CommandType.Text, parameters).Tables[0].Rows[0][0]),
                 string.Empty);
-            return Data.Answer(answer);
+            return ShellData.Answer(answer);
         }
 
         [DoProcess("688E1ECB-6DD7-43D5-BEA5-336BB7677139")] // create an order
@@ -100,7 +100,7 @@ namespace WasServer.Areas.Inventory
                 "SenderID = VALUES(SenderID), SenderCode = VALUES(SenderCode), ReceiverID = VALUES(ReceiverID), ReceiverCode = VALUES(ReceiverCode), " +
                 "TotalAmount = VALUES(TotalAmount), SchemaName = VALUES(SchemaName), Data = VALUES(Data), SavedTS = NOW(3)",
                 CommandType.Text, values);
-            return Data.Answer(document);
+            return ShellData.Answer(document);
         }
 
         [DoProcess("8CF8CCFE-669A-4D72-8137-5A766B2515E9")]
@@ -113,7 +113,7 @@ namespace WasServer.Areas.Inventory
             var document = new DataSet();
             document.ReadXml(new StringReader((string)rows.Rows[0]["Data"]), XmlReadMode.ReadSchema);
             document.DataSetName = (string)rows.Rows[0]["SchemaName"];
-            return Data.Answer(document);
+            return ShellData.Answer(document);
         }
 
         [DoProcess("2111DD21-90B1-489B-B99D-08A9F378A4CA")]
@@ -122,7 +122,7 @@ namespace WasServer.Areas.Inventory
             var row = request.RequestData.Tables["VoidDocument"].Rows[0];
             Database.Execute("UPDATE inv_Documents SET DocumentStatusID = @Voided, VoidedBy = @User, VoidedTS = NOW(3) WHERE ID = @ID", CommandType.Text,
                 ShellData.Parameters("ID", row[0].ToString(), "User", row[1], "Voided", Voided));
-            return Data.Answer(request.RequestData);
+            return ShellData.Answer(request.RequestData);
         }
 
         [DoProcess("D734B3DF-9D2A-493B-A43D-4F5A2B88A41F")]
@@ -131,7 +131,7 @@ namespace WasServer.Areas.Inventory
             var filter = request.RequestData.Tables["DocumentFilter"].Rows[0];
             Func<string, object> value = name => filter.Table.Columns.Contains(name) && !filter.IsNull(name) ? filter[name] : null;
             var answer = new CommonDocumentSchema();
-            Data.Fill(answer.Tables["CommonDocument"],
+            ShellData.Fill(answer.Tables["CommonDocument"],
                 "SELECT ID, DocumentTypeID AS DocumentTypeId, DocumentNumber, DocumentStatusID, SenderID, ReceiverID, CreatingDate, TotalAmount, CreatedUser " +
                 "FROM inv_Documents WHERE (@DocumentType IS NULL OR LOCATE(CONCAT(',', DocumentTypeID, ','), @DocumentType) > 0) " +
                 "AND (@Status IS NULL OR LOCATE(CONCAT(',', DocumentStatusID, ','), @Status) > 0) " +
@@ -141,7 +141,7 @@ namespace WasServer.Areas.Inventory
                 "ORDER BY SavedTS DESC",
                 "DocumentType", value("DocumentType"), "Status", value("Status"), "SenderID", value("SenderID"), "ReceiverID", value("ReceiverID"),
                 "DocNumber", value("DocNumber"), "CreatedBy", value("CreatedBy"), "DateFrom", value("DateFrom"), "DateTo", value("DateTo"));
-            return Data.Answer(answer);
+            return ShellData.Answer(answer);
         }
 
         /// <summary>The document's header row: the row of the table that carries its ID and type.</summary>

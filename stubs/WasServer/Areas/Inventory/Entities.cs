@@ -21,20 +21,20 @@ namespace WasServer.Areas.Inventory
         [EntityQuery("Vendor")]
         public static ServiceMessage Vendors(ServiceMessage query)
         {
-            return Answer("Vendor", typeof(Vendor), Businesses(VendorType, (query.GetValue("Vendor") as Entity)?.GetValue("Active") as string));
+            return ShellData.Entities("Vendor", typeof(Vendor), Businesses(VendorType, (query.GetValue("Vendor") as Entity)?.GetValue("Active") as string));
         }
 
         [EntityQuery("Shipper")]
         public static ServiceMessage Shippers(ServiceMessage query)
         {
-            return Answer("Shipper", typeof(Shipper), Businesses(ShipperType, (query.GetValue("Shipper") as Entity)?.GetValue("Active") as string));
+            return ShellData.Entities("Shipper", typeof(Shipper), Businesses(ShipperType, (query.GetValue("Shipper") as Entity)?.GetValue("Active") as string));
         }
 
         [EntityQuery("PaymentTermItem")]
         public static ServiceMessage PaymentTerms(ServiceMessage query)
         {
             var inactive = (query.GetValue("PaymentTermItem") as Entity)?.GetValue("IsInactive");
-            return Answer("PaymentTermItem", typeof(PaymentTermItem), Database.Fill(
+            return ShellData.Entities("PaymentTermItem", typeof(PaymentTermItem), Database.Fill(
                 "SELECT ID, ID AS LastVersionID, Name, IsInactive FROM inv_PaymentTerms WHERE (@IsInactive IS NULL OR IsInactive = @IsInactive) ORDER BY ID",
                 CommandType.Text, ShellData.Parameters("IsInactive", inactive)).Tables[0]);
         }
@@ -43,7 +43,7 @@ namespace WasServer.Areas.Inventory
         public static ServiceMessage Users(ServiceMessage query)
         {
             var type = query.GetValue("Users") is Entity example ? example.GetType() : typeof(SYS_usersItem);
-            return Answer("Users", type, Database.Fill(
+            return ShellData.Entities("Users", type, Database.Fill(
                 "SELECT ID, ID AS LastVersionID, username, username AS Name, DefaultStoreID AS HomeStore, IsActive AS Active, FirstName, LastName, " +
                 "CONCAT_WS(' ', FirstName, LastName) AS FullName, Email AS email FROM SYS_users ORDER BY FirstName, LastName", CommandType.Text).Tables[0]);
         }
@@ -55,31 +55,6 @@ namespace WasServer.Areas.Inventory
                 "FROM BusinessAddressBook b JOIN BusinessesAndTypes t ON t.BAN = b.BAN AND t.TypeID = @TypeID " +
                 "WHERE (@Active IS NULL OR b.Active = @Active) ORDER BY b.LegalName",
                 CommandType.Text, ShellData.Parameters("TypeID", type, "Active", active)).Tables[0];
-        }
-
-        // The rows as entities of the type, each column a value of its name (DBNull as null).
-        static ServiceMessage Answer(string name, Type type, DataTable rows)
-        {
-            var list = new FLCollection(type);
-            foreach (DataRow row in rows.Rows)
-            {
-                var entity = (Entity)Activator.CreateInstance(type);
-                foreach (DataColumn column in rows.Columns)
-                    entity.FastSetValue(column.ColumnName, row.IsNull(column) ? null : Value(row[column]));
-                list.Add(entity);
-            }
-            list.AcceptChanges();
-            var answer = new ServiceMessage();
-            answer.AddQuery(name, list);
-            return answer;
-        }
-
-        static object Value(object value)
-        {
-            if (value is long l && l >= int.MinValue && l <= int.MaxValue) return (int)l;
-            if (value is ulong u && u <= int.MaxValue) return (int)u;
-            if (value is sbyte || value is byte) return Convert.ToInt32(value) != 0;
-            return value;
         }
     }
 }
