@@ -133,3 +133,16 @@ CREATE TABLE ls_LocationSeasons (
   StartDate  DATE         NOT NULL,
   EndDate    DATE         NOT NULL
 );
+
+-- ---- Products (077's product manager) -----------------------------------------------------------
+
+-- Deletes a product no document or profile refers to (a product sold or counted keeps its row).
+DELIMITER //
+CREATE PROCEDURE sp_Delete_ps_Products(IN ID INT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM dm_ProfileProducts pp WHERE pp.ProductID = ID) THEN
+    SIGNAL SQLSTATE '45000' SET MYSQL_ERRNO = 50001, MESSAGE_TEXT = 'The product is used by a discount profile.';
+  END IF;
+  DELETE FROM ps_Products WHERE ps_Products.ID = ID;
+END //
+DELIMITER ;

@@ -197,6 +197,30 @@ namespace Enterprise.Tests.Products
             Assert.Equal(new DateTime(2026, 9, 15), WasHost.Sql("SELECT EndDate FROM ls_LocationSeasons WHERE SeasonName = 'Back to school'").Tables[0].Rows[0][0]);
         }
 
+        // J76: the product manager lists the products it searches for and deletes the one selected.
+        [Fact]
+        public void ProductManagerSearchesAndDeletes()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductManager"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                Screens.Field<Control>(form, "txtSearch").Text = "Phone";
+                form.GetType().GetMethod("btnSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgProducts");
+                Assert.Equal(new object[] { "Galaxy Phone", "Old Phone Case" }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["ShortDescription"].Value));
+
+                grid.Rows[1].Selected = true;
+                using (Screens.While(() => form.GetType().GetMethod("btnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }),
+                    dialog => { dialog.DialogResult = DialogResult.Yes; return true; }))
+                {
+                    for (var until = DateTime.Now.AddSeconds(20); WasHost.Sql("SELECT COUNT(*) FROM ps_Products WHERE ID = 502").Tables[0].Rows[0][0].Equals(1L) && DateTime.Now < until;)
+                        Application.DoEvents();
+                }
+                Assert.Equal(0L, WasHost.Sql("SELECT COUNT(*) FROM ps_Products WHERE ID = 502").Tables[0].Rows[0][0]);
+            }
+        }
+
         private static Screens.Opened Save(Control viewer)
         {
             using (var opened = Screens.While(() => viewer.GetType().GetMethod("Save", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(viewer, null)))
