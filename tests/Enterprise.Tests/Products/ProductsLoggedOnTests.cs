@@ -214,10 +214,12 @@ namespace Enterprise.Tests.Products
                 using (Screens.While(() => form.GetType().GetMethod("btnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }),
                     dialog => { dialog.DialogResult = DialogResult.Yes; return true; }))
                 {
-                    for (var until = DateTime.Now.AddSeconds(20); WasHost.Sql("SELECT COUNT(*) FROM ps_Products WHERE ID = 502").Tables[0].Rows[0][0].Equals(1L) && DateTime.Now < until;)
+                    // The answer comes back asynchronously.
+                    for (var until = DateTime.Now.AddSeconds(20); grid.Rows.Count > 1 && DateTime.Now < until;)
                         Application.DoEvents();
                 }
                 Assert.Equal(0L, WasHost.Sql("SELECT COUNT(*) FROM ps_Products WHERE ID = 502").Tables[0].Rows[0][0]);
+                Assert.Equal(new object[] { "Galaxy Phone" }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["ShortDescription"].Value));
             }
         }
 
