@@ -223,6 +223,34 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J79: the tax codes manager lists the company's tax codes and saves a new one; a code
+        // without a name is refused.
+        [Fact]
+        public void TaxCodesAreListedAndAdded()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowTaxCodesManagers"))
+            {
+                var form = opened.Windows.OfType<WirelessClient.Manage.Products.TaxCodeManager>().Single();
+                var grid = Screens.Field<DataGridView>(form, "dgTaxCodes");
+                Assert.Equal(WasHost.Sql("SELECT TaxShortName FROM ps_TaxCodes ORDER BY ID").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]),
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TaxShortName"].Value));
+
+                Click(form, "btnNew_Click");
+                using (var refused = Screens.While(() => Click(form, "btnSave_Click")))
+                    Assert.Contains(refused.Dialogs, d => d.EndsWith("Enter the tax code."));
+                var codes = Screens.Field<BusinessBase.FLCollection>(form, "taxCodes");
+                ((MelreVex.Business.Ps_TaxCodesItem)codes[codes.Count - 1]).TaxShortName = "CITY";
+                Click(form, "btnSave_Click");
+                Assert.Equal("Y", WasHost.Sql("SELECT Active FROM ps_TaxCodes WHERE TaxShortName = 'CITY'").Tables[0].Rows[0][0]);
+            }
+        }
+
+        private static void Click(Control form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
         private static Screens.Opened Save(Control viewer)
         {
             using (var opened = Screens.While(() => viewer.GetType().GetMethod("Save", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(viewer, null)))

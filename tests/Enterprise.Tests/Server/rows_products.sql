@@ -17,10 +17,11 @@ INSERT INTO coup_Coupons (ID, SKU, CouponName, Type, coup_DiscountMethodID, Disc
 INSERT INTO dm_Profiles (Id, ManagerType, Code, ProfileName, Active, CreatedUser) VALUES (1, 0, 'STAFF', 'Staff discount', 1, 'manager'), (2, 1, 'RETAIL', 'Retail prices', 1, 'manager');
 INSERT INTO dm_Assignments (StoreID, EmployeeID, ProfileID) VALUES (1, 2, 1);
 INSERT INTO ls_LocationSeasons (LocationID, SeasonName, StartDate, EndDate) VALUES (1, 'Holidays', '2026-11-20', '2026-12-31');
-INSERT INTO PackageSignatures (Signature) VALUES ('M008F002'), ('M008A024S001F001'), ('M008A024S001F002'), ('M008A002'), ('M008A002S001F003');
+INSERT INTO PackageSignatures (Signature) VALUES ('M008F002'), ('M008A024S001F001'), ('M008A024S001F002'), ('M008A002'), ('M008A002S001F003'), ('M008A010');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0000-000000002601', 'M008F002', 'Offer book categories'),
   ('00000000-0000-0000-0000-000000002602', 'M008A024S001F001', 'Product features: add and edit'),
   ('00000000-0000-0000-0000-000000002603', 'M008A024S001F002', 'Product features: delete'),
-  ('00000000-0000-0000-0000-000000002604', 'M008A002', 'Products'), ('00000000-0000-0000-0000-000000002605', 'M008A002S001F003', 'Products: delete');
+  ('00000000-0000-0000-0000-000000002604', 'M008A002', 'Products'), ('00000000-0000-0000-0000-000000002605', 'M008A002S001F003', 'Products: delete'),
+  ('00000000-0000-0000-0000-000000002606', 'M008A010', 'Tax codes');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0000-0000000026%';
