@@ -146,3 +146,21 @@ BEGIN
   DELETE FROM ps_Products WHERE ps_Products.ID = ID;
 END //
 DELIMITER ;
+
+-- The product manager's bulk updates of the ticked products (jsonInfo: [{"id":"12"}, ...]):
+-- active or not; taxable or not with the first of the tax codes given.
+DELIMITER //
+CREATE PROCEDURE spProduct_BulkUpdateActivity(IN jsonInfo LONGTEXT, IN active CHAR(1))
+BEGIN
+  UPDATE ps_Products p JOIN JSON_TABLE(jsonInfo, '$[*]' COLUMNS (id INT PATH '$.id')) j ON j.id = p.ID
+  SET p.Active = IFNULL(active, p.Active);
+END //
+
+CREATE PROCEDURE spProduct_BulkUpdateTaxIDs(IN jsonInfo LONGTEXT, IN IsTaxable TINYINT, IN TaxIDs VARCHAR(1000))
+BEGIN
+  UPDATE ps_Products p JOIN JSON_TABLE(jsonInfo, '$[*]' COLUMNS (id INT PATH '$.id')) j ON j.id = p.ID
+  SET p.IsTaxable = IFNULL(IsTaxable, p.IsTaxable),
+      p.TaxCode = CASE WHEN IsTaxable = 0 THEN NULL WHEN TaxIDs IS NULL OR TaxIDs = '' THEN p.TaxCode
+                       ELSE CAST(SUBSTRING_INDEX(REPLACE(TaxIDs, '|', ','), ',', 1) AS UNSIGNED) END;
+END //
+DELIMITER ;

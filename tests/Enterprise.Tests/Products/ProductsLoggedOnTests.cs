@@ -223,6 +223,35 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J77: the product manager's bulk update of the ticked products: set inactive.
+        [Fact]
+        public void ProductsAreSetInactiveInBulk()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductManager"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                form.GetType().GetField("currentMode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, MelreVex.Manage.Product.ExtendedProductManagerMode.TaxEditMode);
+                Screens.Field<Control>(form, "txtSearch").Text = "Charger";
+                Click(form, "btnSearch_Click");
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgProducts");
+                // One ticked product opens its editor; two are updated in bulk.
+                foreach (var row in grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>())
+                    row.Cells["IsSelected"].Value = true;
+                using (Screens.While(() => form.GetType().GetMethod("SetValue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null), dialog =>
+                {
+                    if (!(dialog is WirelessClient.NewProduct.ProductBulkUpdateScreens.FrmProductManagerSetActiveAndTaxes))
+                        return false;
+                    Screens.Field<CheckBox>(dialog, "cbIsActive").Checked = false;
+                    dialog.DialogResult = DialogResult.OK;
+                    return true;
+                }))
+                {
+                }
+                Assert.Equal(new object[] { "N", "N" }, WasHost.Sql("SELECT Active FROM ps_Products WHERE ID IN (503, 504)").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+            }
+        }
+
         // J79: the tax codes manager lists the company's tax codes and saves a new one; a code
         // without a name is refused.
         [Fact]

@@ -1,5 +1,5 @@
 -- The products area's rows for the tests (after rows.sql): feature categories, features and plan
--- characteristics, two products, offer-book categories (one in use by a product), the carrier's postpaid
+-- characteristics, four products, offer-book categories (one in use by a product), the carrier's postpaid
 -- catalog with a bill-payment service that enables its export, a coupon, discount profiles with
 -- an assignment, a store's seasons; the manager's signatures of these screens.
 INSERT INTO pm_FeatureCategories (ID, Name, ProductFinderOrder, IsActive) VALUES (1, 'Display', 1, 1), (2, 'Camera', 2, 1);
@@ -7,7 +7,8 @@ INSERT INTO pm_Features (ID, CategoryID, Name, IsActive) VALUES (1, 1, 'OLED', 1
 INSERT INTO pm_PlanFeatures (ID, Name, IsActive) VALUES (1, 'Unlimited talk', 1);
 INSERT INTO ob_ProductCategory (ID, CategoryCode, CategoryName) VALUES (1, 'PHN', 'Phones'), (2, 'ACC', 'Accessories');
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, ProductCost, InventoryType, OfferBookCategoryID) VALUES
-  (501, '500000000501', 'Galaxy Phone', 499.99, 450, 380, 2, 1), (502, '500000000502', 'Old Phone Case', 9.99, 5, 2, 1, NULL);
+  (501, '500000000501', 'Galaxy Phone', 499.99, 450, 380, 2, 1), (502, '500000000502', 'Old Phone Case', 9.99, 5, 2, 1, NULL),
+  (503, '500000000503', 'Travel Charger', 19.99, 15, 8, 1, NULL), (504, '500000000504', 'Car Charger', 14.99, 10, 6, 1, NULL);
 INSERT INTO tmo_ProductCatalog (Carrier, ProductType, ProductCode, IsBundledPlan, IncludedPOCode, IncludedPOMRC, IsValuePlan, IsBanLevelSOCPO) VALUES
   ('T-Mobile', 'Plan', 'MAGENTA', 1, 'NETFLIX', 12.5, 0, 1), ('T-Mobile', 'Plan', 'ESSENTIALS', 0, NULL, NULL, 1, 0);
 INSERT INTO ww_ExternalServices (Code, Title) VALUES ('BILLPAYMENT_TESTPAY', 'Bill payment');
