@@ -125,6 +125,8 @@ namespace Enterprise.Tests.Server
             // No server known, as before the first sign-in.
             client.BusinessServices.Clear();
             client.AuthenticationServices.Clear();
+            // Nor the work centers a session loaded (they are built on first use).
+            typeof(ValnoLia.Documents.UI.Dictionaries.DictionarySource).GetField("workCenters", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             foreach (var setting in Saved)
             {
                 Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(setting.Key), setting.Value);
