@@ -13,6 +13,7 @@ namespace Enterprise.Tests.Permissions
         [Fact]
         public void StorePermissionsDecideAccessToPackageFunctions()
         {
+            Server.LoggedOn.Off();
             ApplicationClient.dataset = new WW.Common.Data.WirelessDataSet();
             foreach (var signature in new[] { "M001A001S001", "M001A001S002", "M001A001S003" })
             {

@@ -10,6 +10,7 @@ namespace Enterprise.Tests.WirelessClientJobs
     {
         internal static WirelessDataSet Started()
         {
+            Server.LoggedOn.Off();
             Start.ActionMapTests.LoadActions();
             if (ApplicationClient.dataset == null)
             {
