@@ -4,11 +4,12 @@ namespace APGCashDrawer
 {
     /// <summary>
     /// One APG USB cash drawer. DrawerStatus is 0 when the drawer is shut, 1 when it is open;
-    /// OpenDrawer opens it and returns the new status.
+    /// OpenDrawer opens it and returns the new status. The terminal has one drawer: every driver
+    /// object reaches the same one.
     /// </summary>
     public class USBQFDNETSUSN
     {
-        private bool _open;
+        private static bool _open;
 
         public int DrawerStatus()
         {

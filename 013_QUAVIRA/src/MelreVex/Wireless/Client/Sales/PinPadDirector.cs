@@ -219,7 +219,8 @@ namespace MelreVex.Wireless.Client.Sales
 
 		/// <summary>
 		/// The driver named by POSEquipmets.PinPad on the port POSEquipmets.PinPadPort. The
-		/// Moneris 7800 takes its swipe count and timeout from tPOSPPSwipes and tPOSPPCTimeOut;
+		/// Moneris 7800 takes its swipe count and timeout from tPOSPPSwipes and tPOSPPCTimeOut; the
+		/// PAX terminal (its id in the POS equipment file) its port and timeouts from that file;
 		/// "None", an empty setting or a model this client has no settings for gives the driver
 		/// without a device.
 		/// </summary>
@@ -236,6 +237,11 @@ namespace MelreVex.Wireless.Client.Sales
 				int.TryParse(Convert.ToString(Config.GetConfigurationParameter("POSEquipmets.tPOSPPCTimeOut")), NumberStyles.Integer, CultureInfo.InvariantCulture, out timeout);
 				return new MonerisPinPad(port, string.Empty, swipes, timeout);
 			}
+
+			// The PAX terminal, by its id in the POS equipment file, with that file's settings.
+			QUAVIRA.OPOS.PinPadInfo info = new QUAVIRA.OPOS.PinPadInfo(model);
+			if (info.ID == (int)PinPads.PinPadId.Pax)
+				return new PaxPinPad(port, string.Empty, info.ID, info.DefaultPort, info.CheckInterval, info.CommandTimeout, info.LogFilePath, info.LogLevel, info.LogSwitchMode);
 
 			return new DummyPinPad(port, string.Empty, 0);
 		}
