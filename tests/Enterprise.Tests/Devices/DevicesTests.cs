@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Text;
 using System.Threading;
 using APGCashDrawer;
 using MelreVex.Wireless.Client;
@@ -9,6 +12,7 @@ using MelreVex.Wireless.Client.Sales;
 using POSLink;
 using QUAVIRA.OPOS;
 using ValnoLia.Client.Opos;
+using ValnoLia.Client.UsbLibrary;
 using ValnoLia.Common.Enums;
 using Xunit;
 
@@ -123,6 +127,123 @@ namespace Enterprise.Tests.Devices
                 PosEquipmentInfo.FilePath = equipmentPath;
                 File.Delete(equipment);
                 Restore();
+            }
+        }
+
+        // J117: the director makes the Ingenico RBA pin pad of the setup (its USB ids in the POS
+        // equipment file), which finds the pad on USB and connects; a credit payment starts on the
+        // pad, the customer swipes, the register asks the pad for the card's tracks and holds the
+        // card. With the pad unplugged, the register's driver finds no pad and stays unconnected.
+        [Fact]
+        public void IngenicoPinPadReadsASwipedCard()
+        {
+            var equipmentPath = PosEquipmentInfo.FilePath;
+            var equipment = Path.GetTempFileName();
+            File.WriteAllText(equipment, "<POSEquipment><PinPads><PinPad><Name>Ingenico iSC250</Name><ID>6</ID><USBVendorId>2965</USBVendorId><USBProductId>144</USBProductId></PinPad></PinPads></POSEquipment>");
+            try
+            {
+                PosEquipmentInfo.FilePath = equipment;
+                Set("POSEquipmets.PinPad", "Ingenico iSC250");
+                PinPadDirector.ForceDisconnectPinPad();
+                Assert.Equal((int)ClientResults.StatusInitializeFailed, Assert.IsType<IngenicoPinPad>(PinPadDirector.AcquirePinPad()).StatusID);
+                PinPadDirector.ForceDisconnectPinPad();
+
+                using (var pad = new RbaPad(2965, 144))
+                {
+                    var pinPad = Assert.IsType<IngenicoPinPad>(PinPadDirector.AcquirePinPad());
+                    Assert.Equal((int)ClientResults.StatusReady, pinPad.StatusID);
+                    pinPad.Amount = 12.50m;
+                    pinPad.SwipeCard(CardPaymentType.Credit, false, false, false, false);
+                    Until(() => pad.Got("01."));
+                    pad.Swipe("B4111111111111111^DOE/JANE^2704101000000000000", "4111111111111111=27041010000000000");
+                    Until(() => pinPad.CardNumber == "4111111111111111");
+                    Assert.Equal("JANE DOE", pinPad.CardHolderName);
+                    PinPadDirector.ReleasePinPad();
+                }
+            }
+            finally
+            {
+                PinPadDirector.ForceDisconnectPinPad();
+                SpecifiedDevice.Detach();
+                PosEquipmentInfo.FilePath = equipmentPath;
+                File.Delete(equipment);
+                Restore();
+            }
+        }
+
+        // An Ingenico pin pad on USB speaking RBA: it acknowledges each frame (STX body ETX LRC)
+        // the register sends, names itself, answers the register's online message and, once swiped,
+        // asks for authorization and gives the tracks the register asks for.
+        private sealed class RbaPad : IDisposable
+        {
+            private readonly List<string> _got = new List<string>();
+            private readonly List<byte> _frame = new List<byte>();
+            private readonly BlockingCollection<byte[]> _out = new BlockingCollection<byte[]>();
+            private readonly SpecifiedDevice _device;
+            private string[] _tracks;
+
+            public RbaPad(int vendorId, int productId)
+            {
+                _device = SpecifiedDevice.Attach(vendorId, productId, (device, report) => Received(report));
+                new Thread(() => { foreach (var report in _out.GetConsumingEnumerable()) _device.Report(report); }) { IsBackground = true }.Start();
+            }
+
+            public bool Got(string start)
+            {
+                lock (_got) return _got.Any(body => body.StartsWith(start));
+            }
+
+            public void Swipe(string track1, string track2)
+            {
+                _tracks = new[] { track1, track2 };
+                Send("50." + "0".PadRight(43, '0') + "12345678" + "0" + "0001");
+            }
+
+            // A report: its id and length, then 30 bytes of the register's data.
+            private void Received(byte[] report)
+            {
+                foreach (var b in report.Skip(2))
+                {
+                    if (_frame.Count == 0 && b != 2)
+                    {
+                        continue;
+                    }
+                    _frame.Add(b);
+                    if (_frame.Count > 2 && _frame[_frame.Count - 2] == 3)
+                    {
+                        var body = Encoding.ASCII.GetString(_frame.ToArray(), 1, _frame.Count - 3);
+                        _frame.Clear();
+                        Answer(body);
+                    }
+                }
+            }
+
+            private void Answer(string body)
+            {
+                lock (_got) _got.Add(body);
+                _out.Add(new byte[] { 0, 1, 6 });
+                if (body.StartsWith("08."))
+                    Send("08.0\u001C1\u001C2\u001C3\u001C4\u001C5\u001CiSC250\u001C");
+                else if (body.StartsWith("01."))
+                    Send("01.00000000");
+                else if (body.StartsWith("29.00000406"))
+                    Send("29.20000406" + _tracks[0]);
+                else if (body.StartsWith("29.00000407"))
+                    Send("29.20000407" + _tracks[1]);
+            }
+
+            private void Send(string body)
+            {
+                var frame = new List<byte> { 2 };
+                frame.AddRange(Encoding.ASCII.GetBytes(body));
+                frame.Add(3);
+                frame.Add(frame.Skip(1).Aggregate((byte)0, (lrc, b) => (byte)(lrc ^ b)));
+                _out.Add(new byte[] { 0, (byte)frame.Count }.Concat(frame).ToArray());
+            }
+
+            public void Dispose()
+            {
+                _out.CompleteAdding();
             }
         }
 

@@ -220,9 +220,9 @@ namespace MelreVex.Wireless.Client.Sales
 		/// <summary>
 		/// The driver named by POSEquipmets.PinPad on the port POSEquipmets.PinPadPort. The
 		/// Moneris 7800 takes its swipe count and timeout from tPOSPPSwipes and tPOSPPCTimeOut; the
-		/// PAX terminal (its id in the POS equipment file) its port and timeouts from that file;
-		/// "None", an empty setting or a model this client has no settings for gives the driver
-		/// without a device.
+		/// Ingenico RBA pin pad on USB and the PAX terminal take theirs from the model's entry in the
+		/// POS equipment file; "None", an empty setting or a model this client has no settings for
+		/// gives the driver without a device.
 		/// </summary>
 		private static AbstractPinPad CreatePinPad()
 		{
@@ -238,8 +238,11 @@ namespace MelreVex.Wireless.Client.Sales
 				return new MonerisPinPad(port, string.Empty, swipes, timeout);
 			}
 
-			// The PAX terminal, by its id in the POS equipment file, with that file's settings.
+			// The model's entry in the POS equipment file: the Ingenico RBA pin pad on USB and the PAX
+			// terminal by their ids, each with that entry's settings.
 			QUAVIRA.OPOS.PinPadInfo info = new QUAVIRA.OPOS.PinPadInfo(model);
+			if (info.ID == (int)PinpadType.IsmContactLess_SC250_USB)
+				return new IngenicoPinPad(port, string.Empty, info.ID, info.USBVendorId, info.USBProductId);
 			if (info.ID == (int)PinPads.PinPadId.Pax)
 				return new PaxPinPad(port, string.Empty, info.ID, info.DefaultPort, info.CheckInterval, info.CommandTimeout, info.LogFilePath, info.LogLevel, info.LogSwitchMode);
 
