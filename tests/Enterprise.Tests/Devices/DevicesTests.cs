@@ -12,6 +12,7 @@ using MelreVex.Wireless.Client.Sales;
 using POSLink;
 using QUAVIRA.OPOS;
 using ValnoLia.Client.Opos;
+using Ecr = ValnoLia.Client.IngenicoECR;
 using ValnoLia.Client.UsbLibrary;
 using ValnoLia.Common.Enums;
 using Xunit;
@@ -168,6 +169,40 @@ namespace Enterprise.Tests.Devices
                 PosEquipmentInfo.FilePath = equipmentPath;
                 File.Delete(equipment);
                 Restore();
+            }
+        }
+
+        // J118: the Ingenico ECR terminal on USB (the i6580, which no part makes yet: the test makes
+        // it as a pin pad driver would) connects to the pad found by its USB ids, a credit sale
+        // starts on the pad, and the swiped card's tracks come back to the register. With no pad
+        // plugged in, it does not connect.
+        [Fact]
+        public void IngenicoEcrTerminalReadsASwipedCard()
+        {
+            string swipe = null;
+            using (var log = new Ecr.PinPadActivityLog())
+            {
+                Func<Ecr.IngenicoECR_i6580> terminal = () => new Ecr.IngenicoECR_i6580((card, pin, ksi, id, counter, contactless, emv, data) => swipe = card,
+                    (reason, comment) => { }, (small, big) => { }, (status, text) => { }, 2965, 145, log);
+                Assert.False(terminal().Connect());
+                try
+                {
+                    using (var pad = new RbaPad(2965, 145))
+                    {
+                        var ecr = terminal();
+                        Assert.True(ecr.Connect());
+                        ecr.StartPayment(Ecr.Interfaces.PaymentType.Credit, Ecr.Interfaces.TransactionType.Sale, 12.50m, false, false, false);
+                        Until(() => pad.Got("01."));
+                        pad.Swipe("B4111111111111111^DOE/JANE^2704101000000000000", "4111111111111111=27041010000000000");
+                        Until(() => swipe != null);
+                        Assert.Equal("%B4111111111111111^DOE/JANE^2704101000000000000?;4111111111111111=27041010000000000?", swipe);
+                        ecr.Disconnect();
+                    }
+                }
+                finally
+                {
+                    SpecifiedDevice.Detach();
+                }
             }
         }
 
