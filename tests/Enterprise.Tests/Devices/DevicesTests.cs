@@ -206,6 +206,24 @@ namespace Enterprise.Tests.Devices
             }
         }
 
+        // J120: the signature pad's points (as the OPOS signature capture gives them, in the nibble
+        // conversion) go to the ENFORM signature display on its hidden host form (SignProc, as the
+        // UIA pin pad uses it), which draws them into the register's small and big images. Under
+        // Mono the images' bytes come through SignProc's Encoding.Default (UTF-8 there, not an ANSI
+        // code page) altered, so only their presence and sizes are checked.
+        [Fact]
+        public void SignatureDisplayDrawsThePadsPoints()
+        {
+            var points = new[] { 10, 10, 200, 40, 0xFFFF, 0xFFFF, 20, 40, 180, 5 }
+                .SelectMany(v => new[] { v & 0xFF, v >> 8 }).SelectMany(b => new[] { (char)(0x30 + (b >> 4)), (char)(0x30 + (b & 15)) });
+            var sign = new ValnoLia.Client.IngenicoApi.Uia.SignProc();
+            sign.SetPoints(new string(points.ToArray()));
+
+            var images = sign.GetSignatureImage();
+            Assert.NotEmpty(images.Item1);
+            Assert.True(images.Item2.Length > images.Item1.Length);
+        }
+
         // An Ingenico pin pad on USB speaking RBA: it acknowledges each frame (STX body ETX LRC)
         // the register sends, names itself, answers the register's online message and, once swiped,
         // asks for authorization and gives the tracks the register asks for.
