@@ -160,6 +160,8 @@ namespace Enterprise.Tests.Devices
                     Until(() => pinPad.CardNumber == "4111111111111111");
                     Assert.Equal("JANE DOE", pinPad.CardHolderName);
                     PinPadDirector.ReleasePinPad();
+                    // The register lets go of the pad while it is still plugged in.
+                    PinPadDirector.DisconnectPinPad();
                 }
             }
             finally
