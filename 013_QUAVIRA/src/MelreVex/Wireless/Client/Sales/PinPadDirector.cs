@@ -240,11 +240,14 @@ namespace MelreVex.Wireless.Client.Sales
 
 			// The model's entry in the POS equipment file: the Ingenico RBA pin pad on USB and the PAX
 			// terminal by their ids, each with that entry's settings.
-			QUAVIRA.OPOS.PinPadInfo info = new QUAVIRA.OPOS.PinPadInfo(model);
-			if (info.ID == (int)PinpadType.IsmContactLess_SC250_USB)
-				return new IngenicoPinPad(port, string.Empty, info.ID, info.USBVendorId, info.USBProductId);
-			if (info.ID == (int)PinPads.PinPadId.Pax)
-				return new PaxPinPad(port, string.Empty, info.ID, info.DefaultPort, info.CheckInterval, info.CommandTimeout, info.LogFilePath, info.LogLevel, info.LogSwitchMode);
+			if (!string.IsNullOrEmpty(model) && model != "None")
+			{
+				QUAVIRA.OPOS.PinPadInfo info = new QUAVIRA.OPOS.PinPadInfo(model);
+				if (info.ID == (int)PinpadType.IsmContactLess_SC250_USB)
+					return new IngenicoPinPad(port, string.Empty, info.ID, info.USBVendorId, info.USBProductId);
+				if (info.ID == (int)PinPads.PinPadId.Pax)
+					return new PaxPinPad(port, string.Empty, info.ID, info.DefaultPort, info.CheckInterval, info.CommandTimeout, info.LogFilePath, info.LogLevel, info.LogSwitchMode);
+			}
 
 			return new DummyPinPad(port, string.Empty, 0);
 		}
