@@ -75,16 +75,9 @@ namespace Enterprise.Tests.Devices
         [Fact]
         public void PaxTerminalApprovesACreditSale()
         {
-            var equipmentPath = PosEquipmentInfo.FilePath;
-            var equipment = Path.GetTempFileName();
-            File.WriteAllText(equipment, "<POSEquipment><PinPads><PinPad><Name>PAX S300</Name><ID>3</ID><DefaultPort>10009</DefaultPort><CommandTimeout>1</CommandTimeout></PinPad></PinPads></POSEquipment>");
             var sent = new List<string>();
-            try
+            WithPinPad("PAX S300", "127.0.0.1", "<ID>3</ID><DefaultPort>10009</DefaultPort><CommandTimeout>1</CommandTimeout>", () =>
             {
-                PosEquipmentInfo.FilePath = equipment;
-                Set("POSEquipmets.PinPad", "PAX S300");
-                Set("POSEquipmets.PinPadPort", "127.0.0.1");
-                PinPadDirector.ForceDisconnectPinPad();
                 PosLink.Terminal = link =>
                 {
                     if (link.PendingKind == RequestKind.Report)
@@ -120,15 +113,7 @@ namespace Enterprise.Tests.Devices
                 Until(() => pad.StatusID == 19);
                 Assert.Equal("Operation timed out.", pad.StatusMessage);
                 PinPadDirector.ReleasePinPad();
-            }
-            finally
-            {
-                PosLink.Terminal = null;
-                PinPadDirector.ForceDisconnectPinPad();
-                PosEquipmentInfo.FilePath = equipmentPath;
-                File.Delete(equipment);
-                Restore();
-            }
+            });
         }
 
         // J117: the director makes the Ingenico RBA pin pad of the setup (its USB ids in the POS
@@ -138,14 +123,8 @@ namespace Enterprise.Tests.Devices
         [Fact]
         public void IngenicoPinPadReadsASwipedCard()
         {
-            var equipmentPath = PosEquipmentInfo.FilePath;
-            var equipment = Path.GetTempFileName();
-            File.WriteAllText(equipment, "<POSEquipment><PinPads><PinPad><Name>Ingenico iSC250</Name><ID>6</ID><USBVendorId>2965</USBVendorId><USBProductId>144</USBProductId></PinPad></PinPads></POSEquipment>");
-            try
+            WithPinPad("Ingenico iSC250", "USB", "<ID>6</ID><USBVendorId>2965</USBVendorId><USBProductId>144</USBProductId>", () =>
             {
-                PosEquipmentInfo.FilePath = equipment;
-                Set("POSEquipmets.PinPad", "Ingenico iSC250");
-                PinPadDirector.ForceDisconnectPinPad();
                 Assert.Equal((int)ClientResults.StatusInitializeFailed, Assert.IsType<IngenicoPinPad>(PinPadDirector.AcquirePinPad()).StatusID);
                 PinPadDirector.ForceDisconnectPinPad();
 
@@ -163,15 +142,7 @@ namespace Enterprise.Tests.Devices
                     // The register lets go of the pad while it is still plugged in.
                     PinPadDirector.DisconnectPinPad();
                 }
-            }
-            finally
-            {
-                PinPadDirector.ForceDisconnectPinPad();
-                SpecifiedDevice.Detach();
-                PosEquipmentInfo.FilePath = equipmentPath;
-                File.Delete(equipment);
-                Restore();
-            }
+            });
         }
 
         // J118: the Ingenico ECR terminal on USB (the i6580, which no part makes yet: the test makes
@@ -299,6 +270,32 @@ namespace Enterprise.Tests.Devices
             public void Dispose()
             {
                 _out.CompleteAdding();
+            }
+        }
+
+        // The terminal's pin pad in the setup: its model, its port and its entry in the POS
+        // equipment file, all put back (and the pad unplugged) after the body.
+        private static void WithPinPad(string model, string port, string entry, Action body)
+        {
+            var equipmentPath = PosEquipmentInfo.FilePath;
+            var equipment = Path.GetTempFileName();
+            File.WriteAllText(equipment, "<POSEquipment><PinPads><PinPad><Name>" + model + "</Name>" + entry + "</PinPad></PinPads></POSEquipment>");
+            try
+            {
+                PosEquipmentInfo.FilePath = equipment;
+                Set("POSEquipmets.PinPad", model);
+                Set("POSEquipmets.PinPadPort", port);
+                PinPadDirector.ForceDisconnectPinPad();
+                body();
+            }
+            finally
+            {
+                PosLink.Terminal = null;
+                SpecifiedDevice.Detach();
+                PinPadDirector.ForceDisconnectPinPad();
+                PosEquipmentInfo.FilePath = equipmentPath;
+                File.Delete(equipment);
+                Restore();
             }
         }
 
