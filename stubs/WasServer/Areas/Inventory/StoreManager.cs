@@ -11,7 +11,7 @@ using WasServer.Sql;
 
 namespace WasServer.Areas.Inventory
 {
-    public class StoreManager : IStoreManager
+    public partial class StoreManager : IStoreManager
     {
         const int StoreLevel = 4;
 
@@ -20,7 +20,7 @@ namespace WasServer.Areas.Inventory
             var rows = onlyAllowed && !string.IsNullOrEmpty(userName)
                 ? ShellData.AllowedStores(userName)
                 : Database.Fill("SELECT * FROM stores ORDER BY Nick", CommandType.Text).Tables[0];
-            return rows.Rows.Cast<DataRow>().Select(Location).ToArray();
+            return WithLocations(rows.Rows.Cast<DataRow>().Select(Location));
         }
 
         public LocationItem[] Select1(string displayName)
@@ -54,12 +54,6 @@ namespace WasServer.Areas.Inventory
             return item;
         }
 
-        public LocationItem[] Select3(StoreStatus status, LocationEntity entity, bool withChildren) => throw new NotSupportedException();
-        public LocationContactInformationItem GetLocationContactInformationInfo(LocationContactInformationItem item) => throw new NotSupportedException();
-        public void DeleteContactInformation(LocationContactInformationItem item) => throw new NotSupportedException();
-        public void DeleteLocation(int locationID) => throw new NotSupportedException();
-        public string IsCanDeactivateLocation(int locationID) => throw new NotSupportedException();
-        public void PasteLocationInDistrict(int locationID, int districtID) => throw new NotSupportedException();
         public void ReturnStatusStoreLicensed(ref int storeCount, ref int licenseCount) => throw new NotSupportedException();
     }
 }
