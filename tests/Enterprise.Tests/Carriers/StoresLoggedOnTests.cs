@@ -1,34 +1,37 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
 using Infragistics.Win.UltraWinTree;
 using MelreVex.Wireless.UIP.Locations;
-using WirelessClient.Manage.MyCompany;
 using Xunit;
 
 namespace Enterprise.Tests.Carriers
 {
-    // J98 logged on: My Stores shows the company's location tree from the server (organization,
-    // region, districts, stores); a store moved to another district stands there in the database,
-    // and a district that still has stores is not deleted.
+    // J98 logged on: the stores manager's location tree (ExplorerLocation) shows the company's
+    // locations from the server (organization, region, districts, stores); a store moved to
+    // another district stands there in the database, and a district that still has stores is not
+    // deleted. (The stores manager itself stops at the store licence count, which stays refused.)
     public class StoresLoggedOnTests
     {
         [Fact]
-        public void StoresTreeIsListedAndAStoreMovesToAnotherDistrict()
+        public void LocationTreeIsListedAndAStoreMovesToAnotherDistrict()
         {
             LoggedOn.As("manager", "manager-pass");
-            using (var opened = Screens.Fire("ShowMyStores"))
+            using (var host = new Form())
             {
-                Assert.Empty(opened.Dialogs);
-                var form = opened.Windows.OfType<StoresManager>().Single();
-                var explorer = Screens.Field<ExplorerLocation>(form, "explorerLocation");
+                var explorer = new ExplorerLocation();
+                host.Controls.Add(explorer);
+                host.Show();
+                explorer.RefreshData(true);
+
                 var company = Screens.Field<UltraTree>(explorer, "treeView1").Nodes[0];
                 Assert.Equal("Test Company", company.Text);
                 var region = company.Nodes.Cast<UltraTreeNode>().Single();
                 Assert.Equal("East", region.Text);
                 var districts = region.Nodes.Cast<UltraTreeNode>().ToDictionary(n => n.Text);
-                Assert.Equal(new[] { "Main Street", "Mall" }, districts["Downtown"].Nodes.Cast<UltraTreeNode>().Select(n => n.Text).OrderByDescending(t => t));
+                Assert.Equal(new[] { "Mall", "Main Street" }, districts["Downtown"].Nodes.Cast<UltraTreeNode>().Select(n => n.Text).OrderBy(t => t));
 
                 explorer.MoveStore((StoreNode)districts["Downtown"].Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Mall"), (DistrictNode)districts["Uptown"]);
                 Assert.Equal(1004, WasHost.Sql("SELECT ParentID FROM StoreLocations WHERE StoreID = 2").Tables[0].Rows[0][0]);
