@@ -75,3 +75,49 @@ CREATE TABLE CommissionProfiles (
   CreatedUser     VARCHAR(100) NULL,
   ParentProfileID INT          NOT NULL DEFAULT -1
 );
+
+-- ---- Dealer-claimed transactions (ITransactionLoaderService) -----------------------------------
+-- A user's loads (Status: the client's ProcessStatus) and each load's rows as they came.
+CREATE TABLE DealerClaimedProcesses (
+  ProcessId    INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  UserName     VARCHAR(100) NOT NULL,
+  UserId       INT          NOT NULL DEFAULT 0,
+  Status       INT          NOT NULL,
+  FileName     VARCHAR(500) NOT NULL DEFAULT '',
+  CarrierId    INT          NOT NULL DEFAULT 0,
+  StoreId      INT          NOT NULL DEFAULT 0,
+  IsActivation TINYINT(1)   NOT NULL DEFAULT 1,
+  Comments     VARCHAR(500) NOT NULL DEFAULT '',
+  StartTS      DATETIME     NOT NULL,
+  EndTS        DATETIME     NULL
+);
+
+CREATE TABLE DealerClaimedTransactions (
+  ID        INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ProcessId INT          NOT NULL,
+  RowNumber INT          NOT NULL,
+  Col1 VARCHAR(200) NULL, Col2 VARCHAR(200) NULL, Col3 VARCHAR(200) NULL, Col4 VARCHAR(200) NULL, Col5 VARCHAR(200) NULL,
+  Col6 VARCHAR(200) NULL, Col7 VARCHAR(200) NULL, Col8 VARCHAR(200) NULL, Col9 VARCHAR(200) NULL, Col10 VARCHAR(200) NULL
+);
+
+-- ---- The commission pricing matrix of service plans (ICommissionTool) --------------------------
+-- A plan's commission by contract term, contract type, market and the carrier's commission type,
+-- and the product type entered for the same plan, term, type and market.
+CREATE TABLE CommissionPlanValues (
+  ServicePlanID    INT           NOT NULL,
+  TermID           INT           NOT NULL,
+  ContractTypeID   INT           NOT NULL,
+  MarketID         CHAR(36)      NOT NULL,
+  CommissionTypeID INT           NOT NULL,
+  Value            DECIMAL(12,2) NOT NULL,
+  PRIMARY KEY (ServicePlanID, TermID, ContractTypeID, MarketID, CommissionTypeID)
+);
+
+CREATE TABLE CommissionPlanProductTypes (
+  ServicePlanID  INT          NOT NULL,
+  TermID         INT          NOT NULL,
+  ContractTypeID INT          NOT NULL,
+  MarketID       CHAR(36)     NOT NULL,
+  ProductType    VARCHAR(50)  NULL,
+  PRIMARY KEY (ServicePlanID, TermID, ContractTypeID, MarketID)
+);

@@ -25,13 +25,14 @@ namespace Enterprise.Tests.Carriers
                 host.Controls.Add(explorer);
                 host.Show();
                 explorer.RefreshData(true);
+                // The stores manager's full tree (the control opens on its short list).
+                explorer.InitFull();
 
                 var company = Screens.Field<UltraTree>(explorer, "treeView1").Nodes[0];
                 Assert.Equal("Test Company", company.Text);
-                var region = company.Nodes.Cast<UltraTreeNode>().Single();
-                Assert.Equal("East", region.Text);
+                var region = company.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "East");
                 var districts = region.Nodes.Cast<UltraTreeNode>().ToDictionary(n => n.Text);
-                Assert.Equal(new[] { "Mall", "Main Street" }, districts["Downtown"].Nodes.Cast<UltraTreeNode>().Select(n => n.Text).OrderBy(t => t));
+                Assert.Equal(new[] { "Main Street", "Mall" }, districts["Downtown"].Nodes.Cast<UltraTreeNode>().Select(n => n.Text).OrderBy(t => t));
 
                 explorer.MoveStore((StoreNode)districts["Downtown"].Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Mall"), (DistrictNode)districts["Uptown"]);
                 Assert.Equal(1004, WasHost.Sql("SELECT ParentID FROM StoreLocations WHERE StoreID = 2").Tables[0].Rows[0][0]);

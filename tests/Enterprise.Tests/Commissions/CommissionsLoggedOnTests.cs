@@ -94,5 +94,26 @@ namespace Enterprise.Tests.Commissions
                 Assert.Equal(new object[] { "SD-1" }, WasHost.Sql("SELECT Code FROM CommissionProfiles").Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
             }
         }
+
+        // J92: the pricing matrix lists the carrier's plans by market, term and contract type with
+        // a column for each of its commission types; a commission entered is saved.
+        [Fact]
+        public void PricingMatrixCommissionIsSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowCommPricingMatrix"))
+            {
+                var form = opened.Windows.OfType<ValnoLia.Client.CommissionTool.CommissionTool.CommissionTool>().Single();
+                form.Search();
+                var row = ((System.Data.DataSet)Screens.Field<UltraGrid>(form, "ultraGrid1").DataSource).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(new object[] { "Unlimited Talk", "Springfield", 24, "Postpaid" }, new[] { row["ServicePlanName"], row["MarketName"], row["Term"], row["ContractTypeName"] });
+
+                row["value1"] = 25m;
+                using (Screens.While(() => form.GetType().GetMethod("Save", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null)))
+                {
+                }
+                Assert.Equal(25m, WasHost.Sql("SELECT Value FROM CommissionPlanValues WHERE CommissionTypeID = 1").Tables[0].Rows[0][0]);
+            }
+        }
     }
 }

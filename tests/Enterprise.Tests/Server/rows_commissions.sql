@@ -14,9 +14,10 @@ INSERT INTO acActivationCommissions (StoreID, CarrierID, ActivationDate, PhoneNu
   (1, 1, CURDATE(), '5550100', 'Ann Able', 'Unlimited Talk', 75.00),
   (2, 1, CURDATE() - INTERVAL 2 DAY, '5550101', 'Bob Baker', 'Unlimited Talk', 50.00),
   (1, 1, CURDATE() - INTERVAL 3 MONTH, '5550102', 'Cy Cole', 'Unlimited Talk', 60.00);
-INSERT INTO PackageSignatures (Signature) VALUES ('M014A001S001');
-INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0027-000000000101', 'M014A001S001', 'M014A001S001');
-INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000101');
+INSERT INTO PackageSignatures (Signature) VALUES ('M014A001S001'), ('M014A003');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('00000000-0000-0000-0027-000000000101', 'M014A001S001', 'M014A001S001'), ('00000000-0000-0000-0027-000000000104', 'M014A003', 'M014A003');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000101'), (1, '00000000-0000-0000-0027-000000000104');
 
 INSERT INTO CommissionProfiles (Code, ProfileName, Active, CreatedUser) VALUES ('SD-1', 'Sub-dealer standard', 1, 'manager'), ('SD-2', 'Sub-dealer old', 1, 'manager');
 INSERT INTO PackageSignatures (Signature) VALUES ('M014A008'), ('M014A008S001F004');
