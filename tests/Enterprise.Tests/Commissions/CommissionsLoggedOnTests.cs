@@ -104,7 +104,11 @@ namespace Enterprise.Tests.Commissions
             using (var opened = Screens.Fire("ShowCommPricingMatrix"))
             {
                 var form = opened.Windows.OfType<ValnoLia.Client.CommissionTool.CommissionTool.CommissionTool>().Single();
-                form.Search();
+                var markets = Screens.Field<ValnoLia.Client.CommissionTool.CommissionTool.ComboGridControl>(form, "cgcMarkets");
+                markets.SelectAll();
+                Assert.True(markets.IsItemsChecked(), "checked " + markets.Control.CheckedItems.Count + " of " + markets.Control.Items.Count + " boxes " + markets.Control.CheckBoxes + " item " + markets.Control.Items[0].Checked);
+                using (var searched = Screens.While(form.Search))
+                    Assert.True(searched.Dialogs.Count == 0, string.Join(" / ", searched.Dialogs));
                 var row = ((System.Data.DataSet)Screens.Field<UltraGrid>(form, "ultraGrid1").DataSource).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
                 Assert.Equal(new object[] { "Unlimited Talk", "Springfield", 24, "Postpaid" }, new[] { row["ServicePlanName"], row["MarketName"], row["Term"], row["ContractTypeName"] });
 
@@ -113,6 +117,23 @@ namespace Enterprise.Tests.Commissions
                 {
                 }
                 Assert.Equal(25m, WasHost.Sql("SELECT Value FROM CommissionPlanValues WHERE CommissionTypeID = 1").Tables[0].Rows[0][0]);
+            }
+        }
+
+        // J94: the commission work center opens on the sub-dealer commissions process of the
+        // server's work centers.
+        [Fact]
+        public void CommissionWorkCenterOpensOnItsProcess()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowCommissionWorkCenter"))
+            {
+                Assert.Empty(opened.Dialogs);
+                var form = opened.Windows.OfType<ValnoLia.Documents.UI.Components.WorkCenter.WorkCenterForm>().Single();
+                Assert.Equal("Commissions", form.Text);
+                Assert.Equal(11, Screens.Field<int>(form, "selectedProcessID"));
+                var bar = Screens.Field<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar>(form, "explorerBar");
+                Assert.Equal(new[] { "Sub-dealer Commissions" }, bar.Groups.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup>().SelectMany(g => g.Items.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem>()).Select(i => i.Text));
             }
         }
     }

@@ -24,3 +24,10 @@ INSERT INTO PackageSignatures (Signature) VALUES ('M014A008'), ('M014A008S001F00
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0027-000000000102', 'M014A008', 'M014A008'), ('00000000-0000-0000-0027-000000000103', 'M014A008S001F004', 'M014A008S001F004');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000102'), (1, '00000000-0000-0000-0027-000000000103');
+
+-- The commission work center (2) with the sub-dealer commissions process (11).
+INSERT INTO wc_WorkCenter (ID, Title) VALUES (2, 'Commissions');
+INSERT INTO wc_ProcessGroup (ID, Title) VALUES (11, 'Sub-dealers');
+INSERT INTO wc_ProcessGroup2WorkCenter (WorkCenterID, ProcessGroupID, SortOrder) VALUES (2, 11, 1);
+INSERT INTO wc_Process (ID, Name, Description) VALUES (11, 'Sub-dealer Commissions', 'Pay the sub-dealers their commissions');
+INSERT INTO wc_Process2ProcessGroup (ProcessGroupID, ProcessID) VALUES (11, 11);
