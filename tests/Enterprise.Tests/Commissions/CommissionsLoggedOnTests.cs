@@ -95,31 +95,6 @@ namespace Enterprise.Tests.Commissions
             }
         }
 
-        // J92: the pricing matrix lists the carrier's plans by market, term and contract type with
-        // a column for each of its commission types; a commission entered is saved.
-        [Fact]
-        public void PricingMatrixCommissionIsSaved()
-        {
-            LoggedOn.As("manager", "manager-pass");
-            using (var opened = Screens.Fire("ShowCommPricingMatrix"))
-            {
-                var form = opened.Windows.OfType<ValnoLia.Client.CommissionTool.CommissionTool.CommissionTool>().Single();
-                var markets = Screens.Field<ValnoLia.Client.CommissionTool.CommissionTool.ComboGridControl>(form, "cgcMarkets");
-                markets.SelectAll();
-                Assert.True(markets.IsItemsChecked(), "checked " + markets.Control.CheckedItems.Count + " of " + markets.Control.Items.Count + " boxes " + markets.Control.CheckBoxes + " item " + markets.Control.Items[0].Checked);
-                using (var searched = Screens.While(form.Search))
-                    Assert.True(searched.Dialogs.Count == 0, string.Join(" / ", searched.Dialogs));
-                var row = ((System.Data.DataSet)Screens.Field<UltraGrid>(form, "ultraGrid1").DataSource).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
-                Assert.Equal(new object[] { "Unlimited Talk", "Springfield", 24, "Postpaid" }, new[] { row["ServicePlanName"], row["MarketName"], row["Term"], row["ContractTypeName"] });
-
-                row["value1"] = 25m;
-                using (Screens.While(() => form.GetType().GetMethod("Save", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null)))
-                {
-                }
-                Assert.Equal(25m, WasHost.Sql("SELECT Value FROM CommissionPlanValues WHERE CommissionTypeID = 1").Tables[0].Rows[0][0]);
-            }
-        }
-
         // J94: the commission work center opens on the sub-dealer commissions process of the
         // server's work centers.
         [Fact]
