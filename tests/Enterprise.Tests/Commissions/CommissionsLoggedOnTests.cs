@@ -11,10 +11,10 @@ using Xunit;
 
 namespace Enterprise.Tests.Commissions
 {
-    // The commission screens logged on (J88–J94), each against the server's stored rows.
+    // The commission screens logged on (J88, J89, J90, J94), each against the server's stored rows.
     public class CommissionsLoggedOnTests
     {
-        // Opens the screen of the action and waits until its grid has its rows.
+        // Waits until the grid has its rows (the screen loads them in the background).
         static UltraGrid Loaded(UltraGrid grid)
         {
             for (var until = DateTime.Now.AddSeconds(20); grid.DataSource == null && DateTime.Now < until;)
