@@ -172,9 +172,6 @@ namespace WirelessClient
 		/// </summary>
 		public Accessible isAccessAllowed(string signature, bool closeIfDenied, bool showMessage)
 		{
-			// A screen with no signature (the web applications' windows) needs no permission.
-			if (string.IsNullOrEmpty(signature))
-				return Accessible.AccessAllowed;
 			Accessible permission = ApplicationClient.ItemPermission(signature);
 			return OnAccessChecked(signature, permission, closeIfDenied, showMessage);
 		}
