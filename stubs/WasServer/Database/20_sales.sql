@@ -38,6 +38,17 @@ CREATE TABLE ps_Products (
   IsTaxable        TINYINT(1)    NOT NULL DEFAULT 1
 );
 
+-- The reasons a document type's items are returned for (IBinRuleManagerService.GetList): ListNo 1
+-- the returns', 3 the trade-ins', 4 the FRU swaps'; L1 '1' offered, '2' offered and the default.
+CREATE TABLE sl_ReturnReasons (
+  ID             CHAR(36)     NOT NULL PRIMARY KEY,
+  DocumentTypeID INT          NOT NULL,
+  ListNo         INT          NOT NULL DEFAULT 1,
+  L1             VARCHAR(10)  NOT NULL DEFAULT '1',
+  ReasonCodeName VARCHAR(100) NOT NULL,
+  IsActive       TINYINT(1)   NOT NULL DEFAULT 1
+);
+
 -- ---- Registers and their drawers ---------------------------------------------------------------
 
 -- The registers of a store; ModeID 1 is the desktop register, 2 Web POS, others the kiosk.

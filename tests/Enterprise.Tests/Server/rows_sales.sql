@@ -9,3 +9,7 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES
   (1, '20000000-0000-0000-0000-000000000101'), (1, '20000000-0000-0000-0000-000000000102');
 INSERT INTO sl_CashPickupTypes (Name, SortOrder) VALUES ('Bank deposit', 1), ('Petty cash', 2);
+-- The customer returns' (document type 4) reasons the register offers.
+INSERT INTO sl_ReturnReasons (ID, DocumentTypeID, ListNo, L1, ReasonCodeName, IsActive) VALUES
+  ('20000000-0000-0000-0000-000000000401', 4, 1, '2', 'Changed mind', 1),
+  ('20000000-0000-0000-0000-000000000402', 4, 1, '1', 'Defective', 1);
