@@ -38,6 +38,15 @@ CREATE TABLE ps_Products (
   IsTaxable        TINYINT(1)    NOT NULL DEFAULT 1
 );
 
+-- The add-on items suggested with a product (IProductManager.ContainsSuggestItems); WithActivation 1
+-- when suggested only with an activation.
+CREATE TABLE ps_SuggestItems (
+  ProductID        INT        NOT NULL,
+  SuggestProductID INT        NOT NULL,
+  WithActivation   TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (ProductID, SuggestProductID)
+);
+
 -- The reasons a document type's items are returned for (IBinRuleManagerService.GetList): ListNo 1
 -- the returns', 3 the trade-ins', 4 the FRU swaps'; L1 '1' offered, '2' offered and the default.
 CREATE TABLE sl_ReturnReasons (

@@ -455,7 +455,7 @@ namespace MelreVex.Wireless.Client.Sales
             }
             catch (Exception ex)
             {
-                System.Console.WriteLine("CTOR: " + ex); WorkspaceCore.HandleException(ex);
+                WorkspaceCore.HandleException(ex);
             }
         }
 
