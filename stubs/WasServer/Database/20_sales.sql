@@ -58,6 +58,12 @@ CREATE TABLE sl_ReturnReasons (
   IsActive       TINYINT(1)   NOT NULL DEFAULT 1
 );
 
+-- The credit check sites the register's home page offers (025's CreditChecksManager lists them).
+CREATE TABLE CheckSites (
+  ID   INT          NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+
 -- ---- Registers and their drawers ---------------------------------------------------------------
 
 -- The registers of a store; ModeID 1 is the desktop register, 2 Web POS, others the kiosk.

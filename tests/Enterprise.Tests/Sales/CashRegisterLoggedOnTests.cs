@@ -39,7 +39,6 @@ namespace Enterprise.Tests.Sales
                 var register = opened.Windows.OfType<CashRegisterForm>().Single();
                 Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 1001);
-                System.Console.WriteLine("ITEM: " + string.Join("|", item.Description, item.Quantity, item.UnitPrice, string.Join(",", item.TaxList.Select(t => t.Item2)), item.Tax, register.Text));
                 Assert.Equal("Phone case|1|20.0000|8.2500", string.Join("|", item.Description, item.Quantity, item.UnitPrice, string.Join(",", item.TaxList.Select(t => t.Item2))));
             }
         }

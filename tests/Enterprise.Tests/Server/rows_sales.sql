@@ -18,3 +18,4 @@ INSERT INTO ps_TaxByStore (StoreID, TaxCodeID, TaxRate) VALUES (1, 1, 8.25);
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, ProductCost, SystemCategory, InventoryType, TaxCode, IsTaxable) VALUES
   (1001, '000111222333', 'Phone case', 20, 10, 6, 0, 3, 1, 1),
   (1002, '000111222444', 'Screen setup', 15, 0, 0, 0, 3, 1, 0);
+INSERT INTO CheckSites (ID, Name) VALUES (1, 'Credit check');
