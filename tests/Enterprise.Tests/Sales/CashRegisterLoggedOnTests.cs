@@ -10,8 +10,8 @@ using Xunit;
 namespace Enterprise.Tests.Sales
 {
     // The register's drawer behind the sign-in, on the host's database (rows_sales.sql): this
-    // terminal is store 1's register R1. The register's menu item is fired as the register fires
-    // it (its own form does not open under Mono yet, see the README).
+    // terminal is store 1's register R1. The register opens from its action; its drawer's menu
+    // items are fired as the register fires them.
     public class CashRegisterLoggedOnTests
     {
         private static void Terminal()
