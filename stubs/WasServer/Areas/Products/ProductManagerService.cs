@@ -1,9 +1,10 @@
 // Part of the WAS server stand-in (stubs/WasServer): IProductManager, the product maintenance
 // members the product manager and editor call (issue 22): whether a UPC is used by another
 // product, whether a product is referred to, and the removal of a product's pictures (no picture
-// storage stands behind this host: there is nothing to remove, and nothing is uploaded). The
-// register's members (serials, SIMs, sale and inventory information, trade-in values) are not
-// answered here yet.
+// storage stands behind this host: there is nothing to remove, and nothing is uploaded), and for
+// the register whether a sold product has suggested add-on items (ps_SuggestItems,
+// Database/20_sales.sql). The register's other members (serials, SIMs, sale and inventory
+// information, trade-in values) are not answered here yet.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -34,6 +35,12 @@ namespace WasServer.Areas.Products
                 ShellData.Parameters("ID", productID)).Tables[0].Rows.Count > 0;
         }
 
+        public bool ContainsSuggestItems(int productID, bool withActivation)
+        {
+            return Convert.ToInt32(Database.Fill("SELECT COUNT(*) FROM ps_SuggestItems WHERE ProductID = @ProductID AND (@WithActivation OR WithActivation = 0)",
+                CommandType.Text, ShellData.Parameters("ProductID", productID, "WithActivation", withActivation)).Tables[0].Rows[0][0]) > 0;
+        }
+
         public void RemoveFilesFromAmazonCloud(IEnumerable<Uri> files)
         {
             ShellData.Session();
@@ -44,7 +51,6 @@ namespace WasServer.Areas.Products
         public bool[] AreSerialsAllowed(int productID, string serialColumn, string[] serials, string inventoryStatus, int storeID, int documentTypeID) { throw new NotSupportedException(); }
         public bool IsSerialAllowed(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID) { throw new NotSupportedException(); }
         public int IsSerialAllowedInt(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID) { throw new NotSupportedException(); }
-        public bool ContainsSuggestItems(int productID, bool withActivation) { throw new NotSupportedException(); }
         public bool IsValidSuggestItem(int productID) { throw new NotSupportedException(); }
         public SoldProductInfo GetESNLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
         public SoldProductInfo GetSIMLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
