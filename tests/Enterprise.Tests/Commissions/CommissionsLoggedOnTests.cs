@@ -48,6 +48,11 @@ namespace Enterprise.Tests.Commissions
                 {
                 }
                 Assert.Equal(0L, WasHost.Sql("SELECT COUNT(*) FROM CommissionTemplates WHERE Name = 'Alpha weekly'").Tables[0].Rows[0][0]);
+                // The list is loaded again after the delete (in the background: the form stays open
+                // until it is there).
+                for (var until = DateTime.Now.AddSeconds(20); ((TemplateList)grid.DataSource).Count != 1 && DateTime.Now < until;)
+                    Application.DoEvents();
+                Assert.Equal(new[] { "Alpha monthly" }, ((TemplateList)grid.DataSource).Select(t => t.Name));
             }
         }
 
