@@ -33,7 +33,7 @@ CREATE TABLE customers (
   Password                   VARCHAR(100)  NULL,
   ReferenceNumber            VARCHAR(100)  NULL,
   AcceptCheck                TINYINT(1)    NULL,
-  IsNotTax                   TINYINT(1)    NULL,
+  IsNotTax                   TINYINT(1)    NOT NULL DEFAULT 0,
   CreditLimit                DECIMAL(19,4) NULL,
   ReferralID                 INT           NULL,
   CustomerBillingTypesID     INT           NULL,
@@ -192,6 +192,13 @@ CREATE VIEW vw_CustomerSalesHistory AS
          (SELECT SUM(x.TotalSale - x.TotalPayment) FROM CustomerTransactions x WHERE x.CustomerID = t.CustomerID) AS CustomerBalance,
          t.Voided = 0 AS IsVoidAllowed, 0 AS isTIOExists, t.isCardTransaction, t.Voided
   FROM CustomerTransactions t JOIN customers c ON c.CustomerID = t.CustomerID LEFT JOIN stores s ON s.ID = t.StoreID;
+
+-- The credit check sites (the customer screen's carrier list; the sites themselves are the
+-- carriers' web pages).
+CREATE TABLE CheckSites (
+  ID   INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
 
 -- The countries of the company's addresses; the selected one sets the address masks (CRM).
 CREATE TABLE CRMCountry (

@@ -34,7 +34,7 @@ namespace Enterprise.Tests.Customers
 
         private static void Click(object form, string button)
         {
-            form.GetType().GetMethod(button + "_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            form.GetType().GetMethod(button + "_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
@@ -111,6 +111,35 @@ namespace Enterprise.Tests.Customers
                     Click(screen, "btnSave");
                 }
                 Assert.Equal("2 renewed", Scalar("SELECT CONCAT(DocumentTitleID, ' ', Notes) FROM ScannedDocuments WHERE ID = 1"));
+            }
+        }
+
+        // J47: the chosen customer opens in the customer screen with the stored fields; a wrong
+        // e-mail is refused; the changed name and city are saved to the customer.
+        [Fact]
+        public void J47_TheCustomerScreenEditsAndSavesTheCustomer()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                Search(manager, "Walker");
+                using (var edit = Screens.While(() => Click(manager, "btnEditAccount")))
+                {
+                    var screen = edit.Windows.OfType<CustomerScreen>().Single();
+                    Assert.Equal("Alice", Screens.Field<Control>(screen, "txtFirstName").Text);
+                    Screens.Field<Control>(screen, "txtEmail").Text = "alice@";
+                    var refused = Screens.While(() => Click(screen, "btnAction"));
+                    Assert.Single(refused.Dialogs);
+                    Assert.Equal("alice@example.com", Scalar("SELECT Email FROM customers WHERE CustomerID = 101"));
+
+                    Screens.Field<Control>(screen, "txtEmail").Text = "alice@example.org";
+                    Screens.Field<Control>(screen, "txtFirstName").Text = "Alicia";
+                    Screens.Field<Control>(screen, "txtAddressCity").Text = "Chatham";
+                    Assert.Empty(Screens.While(() => Click(screen, "btnAction")).Dialogs);
+                    Until(() => "Alicia" == (string)Scalar("SELECT FirstName FROM customers WHERE CustomerID = 101"), "the save");
+                    Assert.Equal("Chatham alice@example.org", Scalar("SELECT CONCAT(AddressCity, ' ', Email) FROM customers WHERE CustomerID = 101"));
+                }
             }
         }
     }
