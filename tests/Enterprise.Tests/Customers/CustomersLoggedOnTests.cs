@@ -142,5 +142,36 @@ namespace Enterprise.Tests.Customers
                 }
             }
         }
+
+        // J59: the referral manager (opened by no menu: its module's screen) lists the referrals;
+        // one that customers name is locked against deletion; a new one is saved.
+        [Fact]
+        public void J59_TheReferralManagerKeepsTheReferrals()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var type = typeof(ValnoLia.Client.Referral.Facade).Assembly.GetType("ValnoLia.Client.Referral.ReferralManagerScreen");
+            using (var screen = (Form)Activator.CreateInstance(type))
+            {
+                Screens.While(screen.Show);
+                var grid = Screens.Field<UltraGrid>(screen, "gridReferrals");
+                Until(() => grid.Rows.Count == 2, "the referrals");
+                Assert.Equal(new[] { "Newspaper", "Walk-in" }, grid.Rows.Select(r => (string)r.Cells["Name"].Value).ToArray());
+                var services = Screens.Field<object>(screen, "_services");
+                Action<string> invoke = key =>
+                {
+                    var service = services.GetType().GetProperty("Item", new[] { typeof(string) }).GetValue(services, new object[] { key });
+                    service.GetType().GetMethod("Invoke").Invoke(service, null);
+                };
+
+                grid.Selected.Rows.Add(grid.Rows[1]);
+                Assert.Contains(Screens.While(() => invoke("Delete")).Dialogs, d => d.Contains("This referral is locked and cannot be deleted."));
+
+                var document = (ValnoLia.Contract.Referral.ReferralListDocument)type.GetProperty("Document").GetValue(screen);
+                document.Referrals.Add(new ValnoLia.Contract.Referral.Referral { Name = "Radio" });
+                Assert.Contains(Screens.While(() => invoke("Save")).Dialogs, d => d.Contains("The referral list has been saved."));
+                Assert.Equal("Newspaper Radio Walk-in", Scalar("SELECT GROUP_CONCAT(Name ORDER BY Name SEPARATOR ' ') FROM referrals"));
+                Assert.Equal(3, grid.Rows.Count);
+            }
+        }
     }
 }
