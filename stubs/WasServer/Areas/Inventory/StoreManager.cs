@@ -38,6 +38,7 @@ namespace WasServer.Areas.Inventory
                 ID = id,
                 LastVersionID = id,
                 LocationTypeID = StoreLevel,
+                LocationClassID = LocationClassType.Store,
                 Active = text("active") == "Y",
                 LocationName = text("Nick"),
                 DisplayName = text("Nick"),
@@ -49,8 +50,6 @@ namespace WasServer.Areas.Inventory
                 PrimaryPhone = text("PrimaryPhone"),
                 PrimaryFax = text("Fax"),
             };
-            // As a number: the client's deserializer knows no enum types in an entity's values.
-            item.SetValue("LocationClassID", (int)LocationClassType.Store);
             item.AcceptChanges();
             return item;
         }
