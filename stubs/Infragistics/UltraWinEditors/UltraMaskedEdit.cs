@@ -45,6 +45,13 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
         public EditAsType EditAs { get; set; }
 
+        /// <summary>The text; null clears it (Mono's masked text box throws on null).</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set => base.Text = value ?? string.Empty;
+        }
+
         /// <summary>The text as a value of the EditAs type; DBNull when nothing was typed.</summary>
         [Bindable(true)]
         public object Value
