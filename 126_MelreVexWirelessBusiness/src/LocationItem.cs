@@ -7,8 +7,6 @@ namespace MelreVex.Wireless.Business
 	/// A location of the company tree (organization, division, region, district, store, terminal) with its address, class, time zone and export names.
 	/// </summary>
 	[Serializable]
-	// The class is kept in the entity's values as its enum: a WCF answer names its type.
-	[System.Runtime.Serialization.KnownType(typeof(LocationClassType))]
 	public class LocationItem : BusinessBase.Entity
 	{
 
