@@ -38,7 +38,6 @@ namespace WasServer.Areas.Inventory
                 ID = id,
                 LastVersionID = id,
                 LocationTypeID = StoreLevel,
-                LocationClassID = LocationClassType.Store,
                 Active = text("active") == "Y",
                 LocationName = text("Nick"),
                 DisplayName = text("Nick"),
@@ -50,6 +49,8 @@ namespace WasServer.Areas.Inventory
                 PrimaryPhone = text("PrimaryPhone"),
                 PrimaryFax = text("Fax"),
             };
+            // As a number: the client's contract knows no enum type among an entity's values.
+            item.SetValue("LocationClassID", (int)LocationClassType.Store);
             item.AcceptChanges();
             return item;
         }
