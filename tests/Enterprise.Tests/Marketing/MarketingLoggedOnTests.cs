@@ -1,0 +1,77 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using ValnoLia.Client.BusinessGroups;
+using ValnoLia.Contract.BusinessGroups;
+using Xunit;
+
+namespace Enterprise.Tests.Marketing
+{
+    // Issue 21's marketing jobs logged on (LoggedOn, rows_marketing.sql): each opens the job's screen
+    // from the main window, works it against the server stand-in and checks the result in the
+    // database.
+    public class MarketingLoggedOnTests
+    {
+        // Pumps the UI thread until the condition holds (the client's answers come back on it).
+        private static void Until(Func<bool> condition, string what)
+        {
+            for (var end = DateTime.Now.AddSeconds(30); !condition(); Thread.Sleep(20))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                Application.DoEvents();
+            }
+        }
+
+        private static object Scalar(string sql, params (string, object)[] values)
+        {
+            var table = WasHost.Sql(sql, values).Tables[0];
+            return table.Rows.Count == 0 ? null : table.Rows[0][0];
+        }
+
+        // Runs a screen service of the business groups manager by its key, as its toolbars do.
+        private static void Service(BusinessGroupsManagerForm form, string key)
+        {
+            var service = ((IDictionary)Screens.Field<object>(form, "services"))[key];
+            service.GetType().GetMethod("Invoke").Invoke(service, null);
+        }
+
+        // J58: the linker's business and discount groups come through the module's facade; the
+        // manager lists both, refuses to delete a group a user is in, and saves a new business
+        // group, a renamed discount group and a deleted one.
+        [Fact]
+        public void J58_TheBusinessGroupsManagerListsAndSavesTheGroups()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            Assert.Equal(new[] { "Corporate", "Retail" }, ClientLibraryLinker.Projects32Linker.GetBusinessGroups().Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Name"]).ToArray());
+            Assert.Equal(2, ClientLibraryLinker.Projects32Linker.GetDiscountGroups().Rows.Count);
+
+            using (var opened = Screens.While(() => new BusinessGroupsManagerForm().Show(Screens.Main)))
+            {
+                var form = opened.Windows.OfType<BusinessGroupsManagerForm>().Single();
+                Until(() => form.DiscountDocument != null && form.gridDiscount.Rows.Count == 2, "the groups");
+                Assert.Equal(new[] { true, false }, form.Document.BusinessGroups.Select(g => g.IsLocked).ToArray());
+
+                form.gridGroups.Selected.Rows.Add(form.gridGroups.Rows[0]);
+                var refused = Screens.While(() => Service(form, "Delete"));
+                Assert.Single(refused.Dialogs);
+                Assert.Equal(2, form.Document.BusinessGroups.Count);
+
+                form.Document.BusinessGroups.Add(new BusinessGroup { Name = "Wholesale" });
+                form.DiscountDocument.DiscountGroups.Single(g => g.Name == "Staff").Name = "Employees";
+                var seniors = form.DiscountDocument.DiscountGroups.Single(g => g.Name == "Seniors");
+                form.DiscountDocument.DeletedGroups.Add(seniors);
+                form.DiscountDocument.DiscountGroups.Remove(seniors);
+                var saved = Screens.While(() => Service(form, "Save"));
+                Assert.Single(saved.Dialogs);
+                Assert.Equal(3, form.Document.BusinessGroups.Count);
+            }
+            Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM BusinessGroups WHERE Name IN ('Corporate', 'Retail', 'Wholesale')")));
+            Assert.Equal("Employees", Scalar("SELECT Name FROM DiscountGroups WHERE ID = 1"));
+            Assert.Null(Scalar("SELECT Name FROM DiscountGroups WHERE ID = 2"));
+        }
+    }
+}
