@@ -1,5 +1,6 @@
 -- Part of the WAS server stand-in (stubs/WasServer): the marketing area's tables and procedures
--- (issue 21): the business groups and discount groups (Areas/Marketing/BusinessGroups.cs).
+-- (issue 21): the business groups and discount groups (Areas/Marketing/BusinessGroups.cs) and the
+-- customer statements' report (034 CustomerStatementScreen, over ISocketServer sp_execute).
 -- Columns come from the client's documents and call sites. No rows: the company's data is data.
 
 -- The business groups users belong to (SYS_user_details.BusinessGroupID); a group some user is in
@@ -15,3 +16,46 @@ CREATE TABLE DiscountGroups (
   Name      VARCHAR(100) NOT NULL UNIQUE,
   IsLocked  TINYINT(1)   NOT NULL DEFAULT 0
 );
+
+-- ---- Customer statements (034 CustomerStatementScreen, a BaseReportViewer) --------------------
+
+-- The reports a report screen links to (BaseReportViewer lists them by its ReportID).
+CREATE TABLE OLRRelatedReports (
+  ReportID          VARCHAR(100) NOT NULL,
+  RelatedReportID   VARCHAR(100) NOT NULL,
+  RelatedReportName VARCHAR(200) NOT NULL,
+  Signature         VARCHAR(50)  NULL,
+  PRIMARY KEY (ReportID, RelatedReportID)
+);
+
+DELIMITER //
+CREATE PROCEDURE spOLRRelatedReportsGetList(IN ReportID VARCHAR(100))
+BEGIN
+  SELECT r.RelatedReportID, r.RelatedReportName, r.Signature FROM OLRRelatedReports r WHERE r.ReportID = ReportID ORDER BY r.RelatedReportName;
+END //
+
+-- The statement lines: the customers' register transactions (CustomerTransactions, 21_customers.sql)
+-- up to the statement date, of one customer (pCustomerID >= 0), of one account type
+-- (pCustomerGroup 'P' or 'B') or of all; paid-in-full ones only with pFullPaid = 1, customers
+-- whose balance is zero only with pZeroBalanceInvoices = 1. pDetails is the report's own choice.
+CREATE PROCEDURE spCustomerStatement(IN pCustomerID BIGINT, IN pCustomerGroup VARCHAR(10), IN pDateStmtFrom DATETIME,
+                                     IN pDateStmtTo DATETIME, IN pDetails INT, IN pFullPaid INT, IN pZeroBalanceInvoices INT)
+BEGIN
+  SELECT c.CustomerID, c.AccountType,
+         CASE WHEN c.AccountType = 'B' THEN c.CompanyName ELSE CONCAT_WS(' ', c.FirstName, c.LastName) END AS CustomerName,
+         c.AddressStreetOne AS Address1, c.AddressStreetTwo AS Address2, c.AddressCity AS City, c.AddressState AS State,
+         c.AddressZip AS Zip, c.PrimaryPhone AS Phone, t.SalesReceiptID, t.TransactionType, t.ExternalPOSReceiptID,
+         t.CreatedTS AS TransactionDate, t.StoreID, t.TotalSale, t.TotalPayment, t.TotalSale - t.TotalPayment AS Balance,
+         b.CustomerBalance
+  FROM CustomerTransactions t
+  JOIN customers c ON c.CustomerID = t.CustomerID
+  JOIN (SELECT x.CustomerID, SUM(x.TotalSale - x.TotalPayment) AS CustomerBalance FROM CustomerTransactions x
+        WHERE x.Voided = 0 AND x.CreatedTS <= pDateStmtTo GROUP BY x.CustomerID) b ON b.CustomerID = t.CustomerID
+  WHERE t.Voided = 0 AND t.CreatedTS <= pDateStmtTo AND (pDateStmtFrom IS NULL OR t.CreatedTS >= pDateStmtFrom)
+    AND (pCustomerID < 0 OR c.CustomerID = pCustomerID)
+    AND (COALESCE(pCustomerGroup, '') = '' OR c.AccountType = pCustomerGroup)
+    AND (pFullPaid = 1 OR t.TotalSale <> t.TotalPayment)
+    AND (pZeroBalanceInvoices = 1 OR b.CustomerBalance <> 0)
+  ORDER BY c.CustomerID, t.CreatedTS;
+END //
+DELIMITER ;

@@ -7,6 +7,7 @@ using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
 using ValnoLia.Client.BusinessGroups;
 using ValnoLia.Contract.BusinessGroups;
+using ValnoLia.Documents.UI.Components.Document.Customers;
 using Xunit;
 
 namespace Enterprise.Tests.Marketing
@@ -72,6 +73,34 @@ namespace Enterprise.Tests.Marketing
             Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM BusinessGroups WHERE Name IN ('Corporate', 'Retail', 'Wholesale')")));
             Assert.Equal("Employees", Scalar("SELECT Name FROM DiscountGroups WHERE ID = 1"));
             Assert.Null(Scalar("SELECT Name FROM DiscountGroups WHERE ID = 2"));
+        }
+
+        // J53: the customer statements action opens the statements report; one customer with none
+        // chosen is refused; the personal customers' open transactions as of the statement date
+        // come back from spCustomerStatement (the paid-in-full one and the business one left out).
+        [Fact]
+        public void J53_TheCustomerStatementsListTheOpenTransactions()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("CustomerStatements"))
+            {
+                var screen = opened.Windows.OfType<CustomerStatementScreen>().Single();
+                Screens.Field<RadioButton>(screen, "rbOneCustomer").Checked = true;
+                var refused = Screens.While(() => screen.btnGetReport_Click(screen, EventArgs.Empty));
+                Assert.Contains(refused.Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.Err_CustomerType)));
+
+                Screens.Field<RadioButton>(screen, "rbCustomersByType").Checked = true;
+                Screens.Field<RadioButton>(screen, "rbAllTrans").Checked = true;
+                Screens.Field<CheckBox>(screen, "cbPaidInFull").Checked = false;
+                Screens.Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(screen, "dtStatementDate").Value = DateTime.Today.AddDays(2);
+                var finished = false;
+                screen.GetReportFinished += (sender, e) => finished = true;
+                Screens.While(() => screen.btnGetReport_Click(screen, EventArgs.Empty));
+                Until(() => finished, "the statements");
+                var lines = screen.dataset.Tables["spCustomerStatement"].Rows.Cast<System.Data.DataRow>();
+                Assert.Equal(new[] { "Quinn Rhodes 60" }, lines.Where(r => Convert.ToInt32(r["CustomerID"]) > 280)
+                    .Select(r => r["CustomerName"] + " " + Convert.ToDecimal(r["Balance"]).ToString("0")).ToArray());
+            }
         }
     }
 }

@@ -1,5 +1,13 @@
 -- The tests' rows of the marketing area (loaded after rows.sql): business groups, the clerk in one
--- (so it is locked), and discount groups, one kept by the company.
+-- (so it is locked), discount groups, one kept by the company; the customer statements' signature
+-- for the manager's role, and customers of their own with register transactions.
 INSERT INTO BusinessGroups (ID, Name) VALUES (1, 'Corporate'), (2, 'Retail');
 UPDATE SYS_user_details SET BusinessGroupID = 1 WHERE username = 'clerk';
 INSERT INTO DiscountGroups (ID, Name, IsLocked) VALUES (1, 'Staff', 1), (2, 'Seniors', 0);
+INSERT INTO PackageSignatures (Signature) VALUES ('M002A005');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0028-000000000001', 'M002A005', 'Customer statements');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0028-000000000001');
+INSERT INTO customers (CustomerID, AccountType, FirstName, LastName, CompanyName, AddressCity, LocationID) VALUES
+  (281, 'P', 'Quinn', 'Rhodes', NULL, 'Springfield', 1), (282, 'P', 'Rita', 'Quade', NULL, 'Springfield', 1), (283, 'B', NULL, NULL, 'Zenith Ltd', 'Springfield', 1);
+INSERT INTO CustomerTransactions (CustomerID, StoreID, TransactionType, CreatedTS, TotalSale, TotalPayment) VALUES
+  (281, 1, 'Sale', '2026-11-02 10:00:00', 100, 40), (282, 1, 'Sale', '2026-11-03 10:00:00', 50, 50), (283, 1, 'Sale', '2026-11-04 10:00:00', 80, 0);
