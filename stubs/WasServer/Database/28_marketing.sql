@@ -1,6 +1,7 @@
 -- Part of the WAS server stand-in (stubs/WasServer): the marketing area's tables and procedures
 -- (issue 21): the business groups and discount groups (Areas/Marketing/BusinessGroups.cs) and the
--- customer statements' report (034 CustomerStatementScreen, over ISocketServer sp_execute).
+-- customer statements' report (034 CustomerStatementScreen, over ISocketServer sp_execute) and the
+-- CRM's customer lists, templates and campaigns (Areas/Marketing/Crm.cs).
 -- Columns come from the client's documents and call sites. No rows: the company's data is data.
 
 -- The business groups users belong to (SYS_user_details.BusinessGroupID); a group some user is in
@@ -59,3 +60,52 @@ BEGIN
   ORDER BY c.CustomerID, t.CreatedTS;
 END //
 DELIMITER ;
+
+-- ---- CRM (065, Areas/Marketing/Crm.cs) ---------------------------------------------------------
+
+-- The customer lists (filters) with their main criteria, as the wizard's Filters table has them.
+CREATE TABLE crm_Filters (
+  ID                INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name              VARCHAR(200) NOT NULL,
+  Summary           TEXT         NULL,
+  IsDraft           TINYINT(1)   NOT NULL DEFAULT 0,
+  AccountType       VARCHAR(10)  NULL,
+  CustomerType      VARCHAR(10)  NULL,
+  Kids              VARCHAR(10)  NULL,
+  MartialStatus     VARCHAR(10)  NULL,
+  LastSaleDate      VARCHAR(30)  NULL,
+  ContractStartFrom VARCHAR(30)  NULL,
+  ContractStartTo   VARCHAR(30)  NULL,
+  ContractEndFrom   VARCHAR(30)  NULL,
+  ContractEndTo     VARCHAR(30)  NULL,
+  DOB_From          VARCHAR(30)  NULL,
+  DOB_To            VARCHAR(30)  NULL,
+  CreatedBy         VARCHAR(100) NULL
+);
+
+-- The campaign templates (e-mail, SMS or mail-merge documents).
+CREATE TABLE crm_Templates (
+  ID            INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name          VARCHAR(200) NOT NULL,
+  TemplateType  INT          NOT NULL DEFAULT 0,
+  EditorVersion INT          NULL,
+  Data          MEDIUMTEXT   NULL,
+  Size          INT          NULL,
+  CustomerType  VARCHAR(10)  NULL,
+  CreatedBy     VARCHAR(100) NULL,
+  Thumbnail     MEDIUMTEXT   NULL
+);
+
+-- The campaigns run (a filter with a template) by client and store.
+CREATE TABLE crm_Jobs (
+  ID             INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  FilterID       INT          NOT NULL,
+  TemplateID     INT          NOT NULL,
+  LocationID     INT          NOT NULL,
+  Status         INT          NOT NULL DEFAULT 0,
+  CreateUser     VARCHAR(100) NULL,
+  ClientIdentity VARCHAR(100) NULL,
+  Filter         VARCHAR(200) NULL,
+  Template       VARCHAR(200) NULL,
+  QtyRows        INT          NULL
+);

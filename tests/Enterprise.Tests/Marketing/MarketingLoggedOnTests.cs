@@ -102,5 +102,60 @@ namespace Enterprise.Tests.Marketing
                     .Select(r => r["CustomerName"] + " " + Convert.ToDecimal(r["Balance"]).ToString("0")).ToArray());
             }
         }
+
+        // Presses a button of a CRM wizard (its WizardButtons value by name), as its buttons do.
+        private static void Press(Form wizard, string button)
+        {
+            var press = wizard.GetType().GetMethod("PressButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            press.Invoke(wizard, new[] { Enum.Parse(press.GetParameters()[0].ParameterType, button) });
+        }
+
+        // J56: the CRM action opens the wizard; its customer lists page lists the lists from the
+        // server, and one deleted (after the confirmation) is gone from the database.
+        [Fact]
+        public void J56_TheCrmWizardListsAndDeletesCustomerLists()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var step = 0;
+            var busy = false;
+            var driver = new System.Windows.Forms.Timer { Interval = 50 };
+            driver.Tick += (sender, e) =>
+            {
+                var wizard = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "CRMScreenWizard" && f.Visible);
+                if (busy || wizard == null) return;
+                busy = true;
+                var page = wizard.GetType().GetMethod("GetActivePage").Invoke(wizard, null);
+                var name = page == null ? "" : page.GetType().Name;
+                if (step == 0 && name == "FrontPage") { step = 1; Press(wizard, "Next"); }
+                else if (name == "CustomerListsPage")
+                {
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)page.GetType().GetProperty("Grid").GetValue(page);
+                    if (step == 1 && grid.Rows.Count == 2)
+                    {
+                        step = 2;
+                        grid.Selected.Rows.Clear();
+                        grid.Selected.Rows.Add(grid.Rows[0]);
+                        var services = (IDictionary)page.GetType().GetProperty("Services").GetValue(page);
+                        services["Delete"].GetType().GetMethod("Invoke").Invoke(services["Delete"], null);
+                    }
+                    else if (step == 2 && grid.Rows.Count == 1) { step = 3; Press(wizard, "Finish"); }
+                }
+                busy = false;
+            };
+            driver.Start();
+            try
+            {
+                using (var opened = Screens.Fire("OpenCRMWizard"))
+                {
+                    Assert.Equal(3, step);
+                    Assert.Single(opened.Dialogs);
+                }
+            }
+            finally
+            {
+                driver.Dispose();
+            }
+            Assert.Equal("New businesses", Scalar("SELECT GROUP_CONCAT(Name) FROM crm_Filters"));
+        }
     }
 }

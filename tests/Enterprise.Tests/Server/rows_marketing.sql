@@ -1,6 +1,7 @@
 -- The tests' rows of the marketing area (loaded after rows.sql): business groups, the clerk in one
 -- (so it is locked), discount groups, one kept by the company; the customer statements' signature
--- for the manager's role, and customers of their own with register transactions.
+-- for the manager's role, and customers of their own with register transactions; the CRM's
+-- signatures and two customer lists.
 INSERT INTO BusinessGroups (ID, Name) VALUES (1, 'Corporate'), (2, 'Retail');
 UPDATE SYS_user_details SET BusinessGroupID = 1 WHERE username = 'clerk';
 INSERT INTO DiscountGroups (ID, Name, IsLocked) VALUES (1, 'Staff', 1), (2, 'Seniors', 0);
@@ -11,3 +12,7 @@ INSERT INTO customers (CustomerID, AccountType, FirstName, LastName, CompanyName
   (281, 'P', 'Quinn', 'Rhodes', NULL, 'Springfield', 1), (282, 'P', 'Rita', 'Quade', NULL, 'Springfield', 1), (283, 'B', NULL, NULL, 'Zenith Ltd', 'Springfield', 1);
 INSERT INTO CustomerTransactions (CustomerID, StoreID, TransactionType, CreatedTS, TotalSale, TotalPayment) VALUES
   (281, 1, 'Sale', '2026-11-02 10:00:00', 100, 40), (282, 1, 'Sale', '2026-11-03 10:00:00', 50, 50), (283, 1, 'Sale', '2026-11-04 10:00:00', 80, 0);
+INSERT INTO PackageSignatures (Signature) VALUES ('M0050'), ('M0050A001A004');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0028-000000000002', 'M0050', 'CRM'), ('00000000-0000-0000-0028-000000000003', 'M0050A001A004', 'Delete customer list');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0028-000000000002'), (1, '00000000-0000-0000-0028-000000000003');
+INSERT INTO crm_Filters (ID, Name, AccountType, CustomerType) VALUES (1, 'Lapsed customers', 'P', '0'), (2, 'New businesses', 'B', '0');
