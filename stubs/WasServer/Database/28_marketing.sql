@@ -1,7 +1,9 @@
 -- Part of the WAS server stand-in (stubs/WasServer): the marketing area's tables and procedures
 -- (issue 21): the business groups and discount groups (Areas/Marketing/BusinessGroups.cs) and the
 -- customer statements' report (034 CustomerStatementScreen, over ISocketServer sp_execute) and the
--- CRM's customer lists, templates and campaigns (Areas/Marketing/Crm.cs).
+-- CRM's customer lists, templates and campaigns (Areas/Marketing/Crm.cs), the customers' mailing
+-- and e-mail lists and the e-mail campaigns (077 Marketing's list screens, sp_execute) and the
+-- e-mails the server is asked to send (Areas/Marketing/EmailSender.cs).
 -- Columns come from the client's documents and call sites. No rows: the company's data is data.
 
 -- The business groups users belong to (SYS_user_details.BusinessGroupID); a group some user is in
@@ -108,4 +110,42 @@ CREATE TABLE crm_Jobs (
   Filter         VARCHAR(200) NULL,
   Template       VARCHAR(200) NULL,
   QtyRows        INT          NULL
+);
+
+-- ---- Mailing and e-mail lists (077 MailMergeWizard, EmailListGenerator, EmailCompain) -------------
+
+DELIMITER //
+-- The customers with an address, for the mail merge's letters.
+CREATE PROCEDURE spCustomer_GetMailingList()
+BEGIN
+  SELECT c.FirstName, c.LastName, c.CompanyName, c.AddressStreetOne AS Address1, c.AddressCity AS City,
+         c.AddressState AS State, c.AddressZip AS Zip
+  FROM customers c WHERE COALESCE(c.AddressStreetOne, '') <> '' OR COALESCE(c.AddressCity, '') <> ''
+  ORDER BY c.LastName, c.FirstName, c.CompanyName;
+END //
+
+-- The customers with an e-mail address.
+CREATE PROCEDURE spCustomer_GetEmailList()
+BEGIN
+  SELECT c.FirstName, c.LastName, c.CompanyName, c.Email FROM customers c WHERE COALESCE(c.Email, '') <> ''
+  ORDER BY c.LastName, c.FirstName, c.CompanyName;
+END //
+
+-- The CRM campaigns run with e-mail templates (TemplateType 0) and their state.
+CREATE PROCEDURE spEmailCampaign_GetList()
+BEGIN
+  SELECT j.ID, j.Filter, j.Template, j.Status, j.CreateUser, j.QtyRows, j.LocationID
+  FROM crm_Jobs j JOIN crm_Templates t ON t.ID = j.TemplateID WHERE t.TemplateType = 0 ORDER BY j.ID DESC;
+END //
+DELIMITER ;
+
+-- The e-mails the server was asked to send (kept, not sent: no mail server stands behind it).
+CREATE TABLE EmailOutbox (
+  ID          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  EmailFrom   VARCHAR(200) NULL,
+  EmailTo     VARCHAR(200) NULL,
+  Subject     VARCHAR(500) NULL,
+  Body        MEDIUMTEXT   NULL,
+  Attachments TEXT         NULL,
+  CreatedTS   DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
 );

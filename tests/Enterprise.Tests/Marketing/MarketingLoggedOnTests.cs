@@ -157,5 +157,41 @@ namespace Enterprise.Tests.Marketing
             }
             Assert.Equal("New businesses", Scalar("SELECT GROUP_CONCAT(Name) FROM crm_Filters"));
         }
+
+        // The rows a list screen of 077's Marketing shows once its procedure answered.
+        private static System.Data.DataTable List(Form screen)
+        {
+            var grid = Screens.Field<DataGridView>(screen, "grid");
+            Until(() => grid.DataSource is System.Data.DataTable, "the list");
+            return (System.Data.DataTable)grid.DataSource;
+        }
+
+        // J57: the mail merge's mailing list and the e-mail list come from the customers; the
+        // merge fills a Word template (the interop stand-in's form) with the list's rows.
+        [Fact]
+        public void J57_TheMailMergeFillsTheTemplateFromTheMailingList()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("EmailListGenerator"))
+            {
+                var emails = List(opened.Windows.Single(w => w.GetType().Name == "EmailListGenerator"));
+                Assert.Contains(emails.Rows.Cast<System.Data.DataRow>(), r => (string)r["Email"] == "quinn@example.com");
+            }
+            using (var opened = Screens.Fire("MailMergeWizard"))
+            {
+                var letters = List(opened.Windows.Single(w => w.GetType().Name == "MailMergeWizard"));
+                var quinn = letters.Clone();
+                quinn.ImportRow(letters.Rows.Cast<System.Data.DataRow>().Single(r => r["LastName"] as string == "Rhodes"));
+                var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mailmerge-" + Guid.NewGuid().ToString("N"));
+                System.IO.Directory.CreateDirectory(folder);
+                var template = System.IO.Path.Combine(folder, "letter.xml");
+                System.IO.File.WriteAllText(template, "<document><text>Dear \u00abFirstName\u00bb \u00abLastName\u00bb of \u00abAddress1\u00bb</text></document>");
+                var started = DateTime.Now.AddSeconds(-1);
+                QUAVIRA.MailDistribution.MSWordMailMerge.PerformMailMerge(quinn, template);
+                var merged = new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles("Document-*.xml").Where(f => f.LastWriteTime >= started)
+                    .Select(f => System.IO.File.ReadAllText(f.FullName));
+                Assert.Contains(merged, text => text.Contains("Dear Quinn Rhodes of 5 Pine Rd"));
+            }
+        }
     }
 }

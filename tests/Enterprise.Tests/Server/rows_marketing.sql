@@ -16,3 +16,4 @@ INSERT INTO PackageSignatures (Signature) VALUES ('M0050'), ('M0050A001A004');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0028-000000000002', 'M0050', 'CRM'), ('00000000-0000-0000-0028-000000000003', 'M0050A001A004', 'Delete customer list');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0028-000000000002'), (1, '00000000-0000-0000-0028-000000000003');
 INSERT INTO crm_Filters (ID, Name, AccountType, CustomerType) VALUES (1, 'Lapsed customers', 'P', '0'), (2, 'New businesses', 'B', '0');
+UPDATE customers SET AddressStreetOne = '5 Pine Rd', Email = 'quinn@example.com' WHERE CustomerID = 281;
