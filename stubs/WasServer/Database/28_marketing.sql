@@ -6,11 +6,13 @@
 -- e-mails the server is asked to send (Areas/Marketing/EmailSender.cs).
 -- Columns come from the client's documents and call sites. No rows: the company's data is data.
 
--- The business groups users belong to (SYS_user_details.BusinessGroupID); a group some user is in
--- is answered locked.
-CREATE TABLE BusinessGroups (
-  ID    INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  Name  VARCHAR(100) NOT NULL UNIQUE
+-- The business groups users belong to (SYS_user_details.BusinessGroupID); IsLocked marks the ones
+-- the company keeps, and a group some user is in is answered locked too. The back office's user
+-- manager reads the same table (created there too: hence IF NOT EXISTS, the same columns).
+CREATE TABLE IF NOT EXISTS ww_BusinessGroups (
+  ID       INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name     VARCHAR(100) NOT NULL,
+  IsLocked TINYINT(1)   NOT NULL DEFAULT 0
 );
 
 -- The discount groups the coupons are given to; IsLocked marks the ones the company keeps.

@@ -47,19 +47,22 @@ namespace Enterprise.Tests.Marketing
         public void J58_TheBusinessGroupsManagerListsAndSavesTheGroups()
         {
             LoggedOn.As("manager", "manager-pass");
-            Assert.Equal(new[] { "Corporate", "Retail" }, ClientLibraryLinker.Projects32Linker.GetBusinessGroups().Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Name"]).ToArray());
+            var names = ClientLibraryLinker.Projects32Linker.GetBusinessGroups().Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Name"]).ToList();
+            Assert.Contains("Corporate", names);
+            Assert.Contains("Retail", names);
             Assert.Equal(2, ClientLibraryLinker.Projects32Linker.GetDiscountGroups().Rows.Count);
 
             using (var opened = Screens.While(() => new BusinessGroupsManagerForm().Show(Screens.Main)))
             {
                 var form = opened.Windows.OfType<BusinessGroupsManagerForm>().Single();
                 Until(() => form.DiscountDocument != null && form.gridDiscount.Rows.Count == 2, "the groups");
-                Assert.Equal(new[] { true, false }, form.Document.BusinessGroups.Select(g => g.IsLocked).ToArray());
+                Assert.True(form.Document.BusinessGroups.Single(g => g.Name == "Corporate").IsLocked);
+                Assert.False(form.Document.BusinessGroups.Single(g => g.Name == "Retail").IsLocked);
 
-                form.gridGroups.Selected.Rows.Add(form.gridGroups.Rows[0]);
+                form.gridGroups.Selected.Rows.Add(form.gridGroups.Rows.Single(r => (string)r.Cells["Name"].Value == "Corporate"));
                 var refused = Screens.While(() => Service(form, "Delete"));
                 Assert.Single(refused.Dialogs);
-                Assert.Equal(2, form.Document.BusinessGroups.Count);
+                Assert.Equal(names.Count, form.Document.BusinessGroups.Count);
 
                 form.Document.BusinessGroups.Add(new BusinessGroup { Name = "Wholesale" });
                 form.DiscountDocument.DiscountGroups.Single(g => g.Name == "Staff").Name = "Employees";
@@ -68,9 +71,9 @@ namespace Enterprise.Tests.Marketing
                 form.DiscountDocument.DiscountGroups.Remove(seniors);
                 var saved = Screens.While(() => Service(form, "Save"));
                 Assert.Single(saved.Dialogs);
-                Assert.Equal(3, form.Document.BusinessGroups.Count);
+                Assert.Equal(names.Count + 1, form.Document.BusinessGroups.Count);
             }
-            Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM BusinessGroups WHERE Name IN ('Corporate', 'Retail', 'Wholesale')")));
+            Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ww_BusinessGroups WHERE Name IN ('Corporate', 'Retail', 'Wholesale')")));
             Assert.Equal("Employees", Scalar("SELECT Name FROM DiscountGroups WHERE ID = 1"));
             Assert.Null(Scalar("SELECT Name FROM DiscountGroups WHERE ID = 2"));
         }

@@ -1,9 +1,8 @@
--- The tests' rows of the marketing area (loaded after rows.sql): business groups, the clerk in one
--- (so it is locked), discount groups, one kept by the company; the customer statements' signature
+-- The tests' rows of the marketing area (loaded after rows.sql): business and discount groups, one
+-- of each kept by the company (locked); the customer statements' signature
 -- for the manager's role, and customers of their own with register transactions; the CRM's
 -- signatures and two customer lists.
-INSERT INTO BusinessGroups (ID, Name) VALUES (1, 'Corporate'), (2, 'Retail');
-UPDATE SYS_user_details SET BusinessGroupID = 1 WHERE username = 'clerk';
+INSERT INTO ww_BusinessGroups (ID, Name, IsLocked) VALUES (11, 'Corporate', 1), (12, 'Retail', 0);
 INSERT INTO DiscountGroups (ID, Name, IsLocked) VALUES (1, 'Staff', 1), (2, 'Seniors', 0);
 INSERT INTO PackageSignatures (Signature) VALUES ('M002A005');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0028-000000000001', 'M002A005', 'Customer statements');

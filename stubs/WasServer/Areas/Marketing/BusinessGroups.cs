@@ -1,8 +1,8 @@
 // Part of the WAS server stand-in (stubs/WasServer): IBusinessGroups and IDiscountGroups, the
-// business groups of the users and the discount groups of the coupons (tables BusinessGroups and
-// DiscountGroups, Database/28_marketing.sql), as the business groups manager (029) and the
-// coupon screens list and save them. Load answers the groups by name, a business group some user
-// is in locked; Save deletes the deleted ones (locked ones are refused), adds the new ones,
+// business groups of the users and the discount groups of the coupons (tables ww_BusinessGroups
+// and DiscountGroups, Database/28_marketing.sql), as the business groups manager (029), the user
+// manager and the coupon screens list and save them. Load answers the groups by name, those
+// stored locked and the business groups some user is in locked; Save deletes the deleted ones (locked ones are refused), adds the new ones,
 // renames the changed ones and answers the list again.
 using System;
 using System.Collections.Generic;
@@ -18,8 +18,8 @@ namespace WasServer.Areas.Marketing
         public BusinessGroupDocument Load()
         {
             var document = BusinessGroupFactory.CreateBusinessGroupDocument();
-            foreach (DataRow row in Database.Fill("SELECT g.ID, g.Name, EXISTS (SELECT 1 FROM SYS_user_details d WHERE d.BusinessGroupID = g.ID) AS Used " +
-                                                  "FROM BusinessGroups g ORDER BY g.Name", CommandType.Text).Tables[0].Rows)
+            foreach (DataRow row in Database.Fill("SELECT g.ID, g.Name, g.IsLocked OR EXISTS (SELECT 1 FROM SYS_user_details d WHERE d.BusinessGroupID = g.ID) AS Used " +
+                                                  "FROM ww_BusinessGroups g ORDER BY g.Name", CommandType.Text).Tables[0].Rows)
                 document.BusinessGroups.Add(new BusinessGroup { Id = Convert.ToInt32(row["ID"]), Name = Convert.ToString(row["Name"]), IsLocked = Convert.ToInt32(row["Used"]) != 0 });
             document.AcceptChanges();
             return document;
@@ -29,10 +29,10 @@ namespace WasServer.Areas.Marketing
         {
             foreach (var group in document.DeletedGroups)
                 if (!group.IsNew)
-                    Groups.Delete("BusinessGroups", "SELECT COUNT(*) FROM SYS_user_details WHERE BusinessGroupID = @ID", group.Id, group.Name);
+                    Groups.Delete("ww_BusinessGroups", "SELECT g.IsLocked + (SELECT COUNT(*) FROM SYS_user_details d WHERE d.BusinessGroupID = g.ID) FROM ww_BusinessGroups g WHERE g.ID = @ID", group.Id, group.Name);
             foreach (var group in document.BusinessGroups)
                 if (group.IsChanged)
-                    Groups.Keep("BusinessGroups", group.Id, group.Name);
+                    Groups.Keep("ww_BusinessGroups", group.Id, group.Name);
             return Load();
         }
     }
