@@ -4,21 +4,33 @@ using ValnoLia.Contract.BusinessGroups;
 namespace ValnoLia.Client.BusinessGroups
 {
     /// <summary>
-    /// What other parts ask of the business groups by name (103 Projects32Linker).
+    /// The business groups module's entry for the screens that reach it by name (103's
+    /// Projects32Linker, for the user manager): the business groups and the discount groups as
+    /// tables of Id and Name, read through the wireless service clients.
     /// </summary>
     public static class Facade
     {
-        /// <summary>
-        /// The business groups the service lists, one row each (Id, Name): the user manager's
-        /// business group column shows them by name.
-        /// </summary>
         public static DataTable GetBusinessGroups()
         {
-            DataTable table = new DataTable("BusinessGroups");
-            table.Columns.Add("Id", typeof(int));
-            table.Columns.Add("Name", typeof(string));
+            DataTable table = NewTable("BusinessGroups");
             foreach (BusinessGroup group in Manager.Read().BusinessGroups)
                 table.Rows.Add(group.Id, group.Name);
+            return table;
+        }
+
+        public static DataTable GetDiscountGroups()
+        {
+            DataTable table = NewTable("DiscountGroups");
+            foreach (DiscountGroup group in Manager.ReadDiscountGroups().DiscountGroups)
+                table.Rows.Add(group.Id, group.Name);
+            return table;
+        }
+
+        private static DataTable NewTable(string name)
+        {
+            DataTable table = new DataTable(name);
+            table.Columns.Add("Id", typeof(int));
+            table.Columns.Add("Name", typeof(string));
             return table;
         }
     }
