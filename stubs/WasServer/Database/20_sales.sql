@@ -58,7 +58,8 @@ CREATE TABLE sl_ReturnReasons (
   IsActive       TINYINT(1)   NOT NULL DEFAULT 1
 );
 
--- The credit check sites the register's home page offers (025's CreditChecksManager lists them).
+-- The credit check sites the register's home page offers (025's CreditChecksManager lists them)
+-- and the customer screen's carrier list (the sites themselves are the carriers' web pages).
 CREATE TABLE CheckSites (
   ID   INT          NOT NULL PRIMARY KEY,
   Name VARCHAR(100) NOT NULL

@@ -193,13 +193,6 @@ CREATE VIEW vw_CustomerSalesHistory AS
          t.Voided = 0 AS IsVoidAllowed, 0 AS isTIOExists, t.isCardTransaction, t.Voided
   FROM CustomerTransactions t JOIN customers c ON c.CustomerID = t.CustomerID LEFT JOIN stores s ON s.ID = t.StoreID;
 
--- The credit check sites (the customer screen's carrier list; the sites themselves are the
--- carriers' web pages).
-CREATE TABLE CheckSites (
-  ID   INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  Name VARCHAR(100) NOT NULL
-);
-
 -- The countries of the company's addresses; the selected one sets the address masks (CRM).
 CREATE TABLE CRMCountry (
   CountryCode VARCHAR(10)  NOT NULL PRIMARY KEY,

@@ -31,4 +31,3 @@ INSERT INTO LocalizationLabels (ReferenceCaption, Caption) VALUES ('SSN', 'SSN')
 INSERT INTO CRMCountry (CountryCode, CountryName, IsSelected) VALUES ('US', 'United States', 1);
 INSERT INTO ScannedDocumentTitles (ID, Name) VALUES (1, 'Contract'), (2, 'ID card');
 INSERT INTO ScannedDocuments (ID, CustomerID, File, FileExtension, DocumentTitleID, Notes, UserLastID) VALUES (1, 101, 'walker-contract', '.pdf', 1, 'signed', 1);
-INSERT INTO CheckSites (ID, Name) VALUES (1, 'Sprint');
