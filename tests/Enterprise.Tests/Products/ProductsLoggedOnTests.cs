@@ -208,18 +208,18 @@ namespace Enterprise.Tests.Products
                 Screens.Field<Control>(form, "txtSearch").Text = "Phone";
                 form.GetType().GetMethod("btnSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgProducts");
-                Assert.Equal(new object[] { "Galaxy Phone", "Old Phone Case" }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["ShortDescription"].Value));
+                Assert.Equal(new object[] { "Galaxy Phone", "Old Phone Case", "Phone case" }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["ShortDescription"].Value));
 
                 grid.Rows[1].Selected = true;
                 using (Screens.While(() => form.GetType().GetMethod("btnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }),
                     dialog => { dialog.DialogResult = DialogResult.Yes; return true; }))
                 {
                     // The answer comes back asynchronously.
-                    for (var until = DateTime.Now.AddSeconds(20); grid.Rows.Count > 1 && DateTime.Now < until;)
+                    for (var until = DateTime.Now.AddSeconds(20); grid.Rows.Count > 2 && DateTime.Now < until;)
                         Application.DoEvents();
                 }
                 Assert.Equal(0L, WasHost.Sql("SELECT COUNT(*) FROM ps_Products WHERE ID = 502").Tables[0].Rows[0][0]);
-                Assert.Equal(new object[] { "Galaxy Phone" }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["ShortDescription"].Value));
+                Assert.Equal(new object[] { "Galaxy Phone", "Phone case" }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["ShortDescription"].Value));
             }
         }
 
