@@ -10,8 +10,6 @@ namespace WirelessClient
     public EmailCompain(ApplicationClient applicationClient)
       : base(applicationClient, "E-mail Campaigns", "spEmailCampaign_GetList", "EmailCampaigns")
     {
-      // The task manager shows the screen to those who may run the CRM (the marketing signature).
-      Signature = "M0050";
     }
   }
 }

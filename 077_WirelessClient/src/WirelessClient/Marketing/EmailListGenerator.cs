@@ -20,8 +20,6 @@ namespace WirelessClient
     public EmailListGenerator(ApplicationClient applicationClient)
       : base(applicationClient, "E-mail List", "spCustomer_GetEmailList", "EmailList")
     {
-      // The task manager shows the screen to those who may run the CRM (the marketing signature).
-      Signature = "M0050";
       btnSave = new Button();
       btnSave.Name = "btnSave";
       btnSave.Text = "Save...";

@@ -19,8 +19,6 @@ namespace WirelessClient
     public MailMergeWizard(ApplicationClient applicationClient)
       : base(applicationClient, "Mail Merge", "spCustomer_GetMailingList", "MailingList")
     {
-      // The task manager shows the screen to those who may run the CRM (the marketing signature).
-      Signature = "M0050";
       btnMerge = new Button();
       btnMerge.Name = "btnMerge";
       btnMerge.Text = "Merge...";
