@@ -69,40 +69,6 @@ namespace ValnoLia.Localization
         #endregion
 
 
-        #region OnLocationChanged, OnSizeChanged
-        // The screens taken out of the MDI area to be shown as dialogs (MdiParent = null): under
-        // Mono the MDI window manager stays subscribed to their moves and sizes and fails on the
-        // parent they no longer have, so its handlers go with the parent.
-        protected override void OnLocationChanged(EventArgs e)
-        {
-            DropMdiHandlers();
-            base.OnLocationChanged(e);
-        }
-
-        protected override void OnSizeChanged(EventArgs e)
-        {
-            DropMdiHandlers();
-            base.OnSizeChanged(e);
-        }
-
-        private void DropMdiHandlers()
-        {
-            if (MdiParent != null)
-                return;
-            var events = Events;
-            foreach (string name in new[] { "LocationChangedEvent", "SizeChangedEvent" })
-            {
-                var key = typeof(Control).GetField(name, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
-                var handlers = key == null ? null : events[key.GetValue(null)];
-                if (handlers == null)
-                    continue;
-                foreach (Delegate handler in handlers.GetInvocationList())
-                    if (handler.Target != null && handler.Target.GetType().Name == "MdiWindowManager")
-                        events.RemoveHandler(key.GetValue(null), handler);
-            }
-        }
-        #endregion
-
         #region OnLoad
         protected override void OnLoad(EventArgs e)
 		{
