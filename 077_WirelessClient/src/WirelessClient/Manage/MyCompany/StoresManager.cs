@@ -114,7 +114,9 @@ namespace WirelessClient.Manage.MyCompany {
             MdiParent = applicationClient;
             // Manager checks permissions of user
             Signature = signature_LocationManager;
-            if (isAccessAllowed() != Accessible.AccessAllowed) return;
+            // The form is built only when isAccessAllowed returns wsNoAccess; otherwise the
+            // constructor stops before InitializeComponent.
+            if (isAccessAllowed() != Accessible.wsNoAccess) return;
 
             InitializeComponent();
 
