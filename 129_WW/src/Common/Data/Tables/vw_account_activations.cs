@@ -100,26 +100,22 @@ namespace WW.Common.Data
                 // The account manager's activations grid reads columns 0-10 by position (notes,
                 // store, carrier, dates, number, fee, minutes, plan, description, area) and the
                 // others by name.
-                foreach (var name in new[] { "HasNotes" })
-                    Columns.Add(name, typeof(int));
+                Columns.Add("HasNotes", typeof(int));
                 columnStoreID = new DataColumn("StoreID", typeof(int), null, MappingType.Element);
                 Columns.Add(columnStoreID);
-                foreach (var name in new[] { "carrier" })
-                    Columns.Add(name, typeof(string));
+                Columns.Add("carrier", typeof(string));
                 columnactivationDate = new DataColumn("activationDate", typeof(global::System.DateTime), null, MappingType.Element);
                 Columns.Add(columnactivationDate);
                 columnChangeDate = new DataColumn("ChangeDate", typeof(global::System.DateTime), null, MappingType.Element);
                 Columns.Add(columnChangeDate);
                 columnphoneNumber = new DataColumn("phoneNumber", typeof(string), null, MappingType.Element);
                 Columns.Add(columnphoneNumber);
-                foreach (var name in new[] { "accessFee" })
-                    Columns.Add(name, typeof(decimal));
+                Columns.Add("accessFee", typeof(decimal));
                 columnincludedMinutes = new DataColumn("includedMinutes", typeof(int), null, MappingType.Element);
                 Columns.Add(columnincludedMinutes);
                 foreach (var name in new[] { "ServicePlanName", "PlanDescription", "ServiceArea", "esn_imei", "phoneModel", "sim" })
                     Columns.Add(name, typeof(string));
-                foreach (var name in new[] { "deposit" })
-                    Columns.Add(name, typeof(decimal));
+                Columns.Add("deposit", typeof(decimal));
                 foreach (var name in new[] { "depositDescription", "userName", "BillingAddressStreetOne", "BillingAddressStreetTwo", "BillingAddressCity", "BillingAddressState", "BillingAddressZip" })
                     Columns.Add(name, typeof(string));
                 columncancelDate = new DataColumn("cancelDate", typeof(global::System.DateTime), null, MappingType.Element);
@@ -130,8 +126,7 @@ namespace WW.Common.Data
                     Columns.Add(name, typeof(int));
                 foreach (var name in new[] { "ContractTypeName", "CustomerPhone", "WorkPhone", "CustomerSim", "ExternalPOSReceiptID", "PinCode", "CancelReasonNote", "ActivationActionStatusName", "ActivationProcessingTypeName", "ServicePlanCodeName" })
                     Columns.Add(name, typeof(string));
-                foreach (var name in new[] { "IsFeatureOnly" })
-                    Columns.Add(name, typeof(bool));
+                Columns.Add("IsFeatureOnly", typeof(bool));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
