@@ -46,6 +46,13 @@ namespace ValnoLia.Documents.Client.Common
                 ServiceIdentifier = serviceIdentifier,
                 RequestData = requestData
             };
+            // Sent as a plain data set: a typed schema read back on the server keeps its own
+            // tables, which declare no columns, and drops the request's.
+            if (requestData != null && requestData.GetType() != typeof(DataSet))
+            {
+                request.RequestData = new DataSet(requestData.DataSetName) { Namespace = requestData.Namespace, EnforceConstraints = false };
+                request.RequestData.Merge(requestData);
+            }
             // Returns only the response data set; any failure surfaces from ServiceOperation.
             return ServiceFacade.ServiceOperation(c => c.DoProcess(request).ResponseData);
 		}

@@ -88,7 +88,8 @@ namespace ValnoLia.Documents.ORMProcessors
             // Turning normalization off keeps whitespace and line breaks in field values as
             // written.
             reader.Normalization = false;
-            ds.ReadXml(reader);
+            // The typed schemas declare their tables only: the columns come from the document.
+            ds.ReadXml(reader, XmlReadMode.InferSchema);
         }
     }
 }

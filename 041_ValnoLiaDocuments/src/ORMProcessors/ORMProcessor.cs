@@ -14,6 +14,7 @@ namespace ValnoLia.Documents.ORMProcessors
         bool IDocumentORMProcessor.RestoreDocument(DataSet dataSet, ref WirelessDocument document)
         {
             DataSet dataClone = DataSetFactory.CreateDataSet(document);
+            dataClone.Namespace = ORMHelpers.Namespace;
             // The schema copy takes the caller's constraint setting, so Merge enforces only what
             // the source enforced.
             dataClone.EnforceConstraints = dataSet.EnforceConstraints;
@@ -58,6 +59,7 @@ namespace ValnoLia.Documents.ORMProcessors
         bool IDocumentORMProcessor.StoreDocument(WirelessDocument document, out DataSet dataSet)
         {
             dataSet = DataSetFactory.CreateDataSet(document);
+            dataSet.Namespace = ORMHelpers.Namespace;
             ORMMapper mapper = new ORMMapper();
             try
             {

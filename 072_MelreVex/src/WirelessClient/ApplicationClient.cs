@@ -128,8 +128,10 @@ namespace WirelessClient
                     _MyPermissionManager = new wscommon.UserAccessControl.PermissionManager();
                     // An item's access is what the logon brought for the store (EnterDepartment's
                     // permissions, else the server's allowed actions); logged off, none.
+                    // A screen with no signature (the web applications' windows) needs no permission.
                     _MyPermissionManager.ItemPermissionSource = (signature, storeID) =>
                         !WirelessSystemDomain.CurrentWirelessDomain.SessionManager.IsAuthenticated ? wscommon.Accessible.AuthenticationFailed
+                        : string.IsNullOrEmpty(signature) ? wscommon.Accessible.AccessAllowed
                         : ClientPermissionManager.Instance.IsAccessAllowed(GetCurrentLoggedUser(), storeID, signature);
                 }
                 return _MyPermissionManager;

@@ -45,7 +45,14 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
         public EditAsType EditAs { get; set; }
 
-        /// <summary>The text as a value of the EditAs type; null when nothing was typed.</summary>
+        /// <summary>The text; null clears it (Mono's masked text box throws on null).</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set => base.Text = value ?? string.Empty;
+        }
+
+        /// <summary>The text as a value of the EditAs type; DBNull when nothing was typed.</summary>
         [Bindable(true)]
         public object Value
         {
@@ -53,7 +60,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             {
                 string raw = GetText(MaskMode.Raw).Trim();
                 if (raw.Length == 0)
-                    return null;
+                    return DBNull.Value;
                 string text = GetText(dataMode);
                 switch (EditAs)
                 {

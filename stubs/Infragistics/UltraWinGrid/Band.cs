@@ -67,7 +67,12 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (PropertyDescriptor property in properties)
             {
                 if (IsChildList(property))
+                {
+                    // A child list's chaptered column is one of the band's columns too (hidden here).
+                    if (Columns.Find(property.Name) == null)
+                        Columns.Attach(new UltraGridColumn(property.Name) { Hidden = true });
                     continue;
+                }
                 var column = Columns.Find(property.Name);
                 if (column == null)
                 {

@@ -38,6 +38,33 @@ CREATE TABLE ps_Products (
   IsTaxable        TINYINT(1)    NOT NULL DEFAULT 1
 );
 
+-- The add-on items suggested with a product (IProductManager.ContainsSuggestItems); WithActivation 1
+-- when suggested only with an activation.
+CREATE TABLE ps_SuggestItems (
+  ProductID        INT        NOT NULL,
+  SuggestProductID INT        NOT NULL,
+  WithActivation   TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (ProductID, SuggestProductID)
+);
+
+-- The reasons a document type's items are returned for (IBinRuleManagerService.GetList): ListNo 1
+-- the returns', 3 the trade-ins', 4 the FRU swaps'; L1 '1' offered, '2' offered and the default.
+CREATE TABLE sl_ReturnReasons (
+  ID             CHAR(36)     NOT NULL PRIMARY KEY,
+  DocumentTypeID INT          NOT NULL,
+  ListNo         INT          NOT NULL DEFAULT 1,
+  L1             VARCHAR(10)  NOT NULL DEFAULT '1',
+  ReasonCodeName VARCHAR(100) NOT NULL,
+  IsActive       TINYINT(1)   NOT NULL DEFAULT 1
+);
+
+-- The credit check sites the register's home page offers (025's CreditChecksManager lists them)
+-- and the customer screen's carrier list (the sites themselves are the carriers' web pages).
+CREATE TABLE CheckSites (
+  ID   INT          NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+
 -- ---- Registers and their drawers ---------------------------------------------------------------
 
 -- The registers of a store; ModeID 1 is the desktop register, 2 Web POS, others the kiosk.

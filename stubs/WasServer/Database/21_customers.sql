@@ -33,7 +33,7 @@ CREATE TABLE customers (
   Password                   VARCHAR(100)  NULL,
   ReferenceNumber            VARCHAR(100)  NULL,
   AcceptCheck                TINYINT(1)    NULL,
-  IsNotTax                   TINYINT(1)    NULL,
+  IsNotTax                   TINYINT(1)    NOT NULL DEFAULT 0,
   CreditLimit                DECIMAL(19,4) NULL,
   ReferralID                 INT           NULL,
   CustomerBillingTypesID     INT           NULL,

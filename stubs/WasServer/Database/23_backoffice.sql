@@ -21,6 +21,13 @@ CREATE TABLE SYS_user_details (
   EmployeedSince          DATETIME      NULL
 );
 
+-- The business groups a user belongs to (the user manager shows them by name; IBusinessGroups).
+CREATE TABLE ww_BusinessGroups (
+  ID       INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name     VARCHAR(100) NOT NULL,
+  IsLocked TINYINT(1)   NOT NULL DEFAULT 0
+);
+
 -- The users of the user manager: every user for a supervisor or when OnlyAvailableLocations is
 -- 0, else the users who may enter a store the current user may enter (and those of no store).
 DELIMITER //
@@ -211,4 +218,12 @@ CREATE TABLE qb_ChartOfAccounts (
   CreatedTS     DATETIME     NOT NULL,
   ModifiedUser  VARCHAR(100) NULL,
   ModifiedTS    DATETIME     NULL
+);
+
+-- ---- The server's web configuration (IConfigurationService) -----------------------------------------
+
+-- The web applications' addresses the client opens by name (ScheduleManagerWebUrl, ...).
+CREATE TABLE ww_WebConfiguration (
+  Name  VARCHAR(100) NOT NULL PRIMARY KEY,
+  Value TEXT         NULL
 );

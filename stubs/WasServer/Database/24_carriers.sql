@@ -284,3 +284,31 @@ CREATE TABLE PlanOptionCodes (
   IsLocked     TINYINT(1)   NOT NULL DEFAULT 0,
   ModifiedUser VARCHAR(100) NULL
 );
+
+-- ---- The location tree above the stores (IStoreManager, Areas/Carriers/StoreManager.Locations.cs) --
+-- The organization (LocationTypeID 5, ParentID -1), divisions (2), regions (1) and districts (3), with
+-- ids apart from the stores'; the district each store stands in (a store not listed stands in the
+-- organization); the locations' contacts.
+
+CREATE TABLE Locations (
+  ID             INT          NOT NULL PRIMARY KEY,
+  ParentID       INT          NOT NULL DEFAULT -1,
+  LocationTypeID INT          NOT NULL,
+  Name           VARCHAR(100) NOT NULL,
+  Active         TINYINT(1)   NOT NULL DEFAULT 1
+);
+
+CREATE TABLE StoreLocations (
+  StoreID  INT NOT NULL PRIMARY KEY,
+  ParentID INT NOT NULL
+);
+
+CREATE TABLE LocationContactInformation (
+  ID                 INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ID_GUID            CHAR(36)     NOT NULL,
+  LocationID         INT          NOT NULL,
+  ContactTypeID      INT          NOT NULL DEFAULT 0,
+  ContactInformation VARCHAR(200) NOT NULL DEFAULT '',
+  ContactDescription VARCHAR(200) NOT NULL DEFAULT '',
+  Active             TINYINT(1)   NOT NULL DEFAULT 1
+);

@@ -103,7 +103,7 @@ namespace WasServer.Services
         {
             var sql = "SELECT " + select.Select + " FROM " + select.Name;
             if (!string.IsNullOrEmpty(select.Where))
-                sql += (HasWhere.IsMatch(" " + select.Name + " ") ? " AND (" : " WHERE (") + select.Where + ")";
+                sql += (HasWhere.IsMatch(" " + select.Name + " ") ? " AND (" : " WHERE (") + select.Where.TrimEnd(' ', ';') + ")";
             if (!string.IsNullOrEmpty(select.sortingList))
                 sql += " ORDER BY " + select.sortingList;
             var data = Database.Fill(sql, CommandType.Text, values.ToDictionary(p => p.Key, p => p.Value));
@@ -203,9 +203,20 @@ namespace WasServer.Services
             return "`" + name.TrimStart('@').Replace("`", "``") + "`";
         }
 
+        // The client sends "DB_NULL" for a value it clears, and dates in its short date form (as
+        // the company's server takes them).
         static Dictionary<string, object> Numbered(List<KeyValuePair<string, object>> values)
         {
-            return values.Select((p, i) => new KeyValuePair<string, object>("p" + i, p.Value)).ToDictionary(p => p.Key, p => p.Value);
+            return values.Select((p, i) => new KeyValuePair<string, object>("p" + i, Value(p.Value))).ToDictionary(p => p.Key, p => p.Value);
+        }
+
+        static readonly Regex ShortDate = new Regex(@"^\d{1,2}/\d{1,2}/\d{4}$");
+
+        static object Value(object value)
+        {
+            if ("DB_NULL".Equals(value))
+                return DBNull.Value;
+            return value is string text && ShortDate.IsMatch(text) && DateTime.TryParse(text, out var date) ? date : value;
         }
     }
 }

@@ -6,6 +6,13 @@ using System.Threading;
 using System.Windows.Forms;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
+using CefSharp.WinForms;
+using Infragistics.Win.UltraWinGrid;
+using MelreVex.Wireless.Client;
+using WirelessClient;
+using WirelessClient.ClockInOut;
+using WirelessClient.DealerProcessingCharge;
+using WirelessClient.Manage.Admin.UserManagement;
 using Xunit;
 
 namespace Enterprise.Tests.BackOffice
@@ -61,6 +68,73 @@ namespace Enterprise.Tests.BackOffice
                 var rows = Rows(opened.Windows.Single(w => w.Name == "ViewOnLineUsers"));
                 Assert.Contains(rows, r => (string)r["UserName"] == "manager");
             }
+        }
+
+        // J107: the user manager lists the users the server answers with their business group;
+        // modifying asks for a user first.
+        [Fact]
+        public void UserManagerListsTheUsersWithTheirBusinessGroup()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowUserManager"))
+            {
+                var manager = opened.Windows.Single(w => w is UserManager);
+                var grid = Screens.Field<UltraGrid>(manager, "dgUsers");
+                Until(() => grid.Rows.Count == 2);
+                var clerk = grid.Rows.Single(r => (string)r.Cells["username"].Value == "clerk");
+                Assert.Equal("North region", clerk.Cells["BusinessGroupID"].Text);
+                Assert.Equal("Sales clerk", clerk.Cells["role"].Value);
+
+                grid.Selected.Rows.Clear();
+                using (var modify = Screens.While(Screens.Field<Button>(manager, "btnModify").PerformClick))
+                {
+                    Assert.Contains(ResManager.GetString(ResourceMessage.PleaseSelectRow), Assert.Single(modify.Dialogs));
+                }
+            }
+        }
+
+        // J97: the schedule manager is the web application the server names, opened with the
+        // user's access token.
+        [Fact]
+        public void ScheduleManagerOpensTheServersPage()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowScheduleManager"))
+            {
+                Assert.Contains(typeof(ScheduleManagerWebForm).FullName, opened.Names);
+                Assert.StartsWith("https://apps.example/schedule?accessToken=", Page(opened.Windows.Single(w => w is ScheduleManagerWebForm)));
+            }
+        }
+
+        // J99: the dealer processing charges are the Elevate carrier's only: its page opens with
+        // the user's access token.
+        [Fact]
+        public void DealerProcessingChargeOpensForTheElevateCarrier()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var carrier = ApplicationClient.dataset.ww_ExternalServiceProperties.Select("PropertyName = 'CarrierQUAVONIXId'").Single();
+            var was = carrier["PropertyValue"];
+            carrier["PropertyValue"] = "CARR.QUAVONIX.ELEVATE";
+            try
+            {
+                using (var opened = Screens.Fire("ShowDealerProcessingChargeBrowser"))
+                {
+                    Assert.Contains(typeof(DealerProcessingChargeBrowser).FullName, opened.Names);
+                    Assert.StartsWith("https://apps.example/dealer-charges?accessToken=", Page(opened.Windows.Single(w => w is DealerProcessingChargeBrowser)));
+                }
+            }
+            finally
+            {
+                carrier["PropertyValue"] = was;
+            }
+        }
+
+        // The address a web application's window shows once its browser has loaded it.
+        private static string Page(Form window)
+        {
+            var frame = window.Controls.OfType<ChromiumWebBrowser>().Single().GetMainFrame();
+            Until(() => frame.Url != null);
+            return frame.Url;
         }
 
         private static long Clock(string where)

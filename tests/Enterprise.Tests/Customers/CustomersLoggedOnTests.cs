@@ -34,7 +34,7 @@ namespace Enterprise.Tests.Customers
 
         private static void Click(object form, string button)
         {
-            form.GetType().GetMethod(button + "_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            form.GetType().GetMethod(button + "_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
@@ -111,6 +111,66 @@ namespace Enterprise.Tests.Customers
                     Click(screen, "btnSave");
                 }
                 Assert.Equal("2 renewed", Scalar("SELECT CONCAT(DocumentTitleID, ' ', Notes) FROM ScannedDocuments WHERE ID = 1"));
+            }
+        }
+
+        // J47: the chosen customer opens in the customer screen with the stored fields; a wrong
+        // e-mail is refused; the changed name and city are saved to the customer.
+        [Fact]
+        public void J47_TheCustomerScreenEditsAndSavesTheCustomer()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                Search(manager, "Walker");
+                using (var edit = Screens.While(() => Click(manager, "btnEditAccount")))
+                {
+                    var screen = edit.Windows.OfType<CustomerScreen>().Single();
+                    Assert.Equal("Alice", Screens.Field<Control>(screen, "txtFirstName").Text);
+                    Screens.Field<Control>(screen, "txtEmail").Text = "alice@";
+                    var refused = Screens.While(() => Click(screen, "btnAction"));
+                    Assert.Single(refused.Dialogs);
+                    Assert.Equal("alice@example.com", Scalar("SELECT Email FROM customers WHERE CustomerID = 101"));
+
+                    Screens.Field<Control>(screen, "txtEmail").Text = "alice@example.org";
+                    Screens.Field<Control>(screen, "txtFirstName").Text = "Alicia";
+                    Screens.Field<Control>(screen, "txtAddressCity").Text = "Chatham";
+                    Assert.Empty(Screens.While(() => Click(screen, "btnAction")).Dialogs);
+                    Until(() => "Alicia" == (string)Scalar("SELECT FirstName FROM customers WHERE CustomerID = 101"), "the save");
+                    Assert.Equal("Chatham alice@example.org", Scalar("SELECT CONCAT(AddressCity, ' ', Email) FROM customers WHERE CustomerID = 101"));
+                }
+            }
+        }
+
+        // J59: the referral manager (opened by no menu: its module's screen) lists the referrals;
+        // one that customers name is locked against deletion; a new one is saved.
+        [Fact]
+        public void J59_TheReferralManagerKeepsTheReferrals()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var type = typeof(ValnoLia.Client.Referral.Facade).Assembly.GetType("ValnoLia.Client.Referral.ReferralManagerScreen");
+            using (var screen = (Form)Activator.CreateInstance(type))
+            {
+                Screens.While(screen.Show);
+                var grid = Screens.Field<UltraGrid>(screen, "gridReferrals");
+                Until(() => grid.Rows.Count == 2, "the referrals");
+                Assert.Equal(new[] { "Newspaper", "Walk-in" }, grid.Rows.Select(r => (string)r.Cells["Name"].Value).ToArray());
+                var services = Screens.Field<object>(screen, "_services");
+                Action<string> invoke = key =>
+                {
+                    var service = services.GetType().GetProperty("Item", new[] { typeof(string) }).GetValue(services, new object[] { key });
+                    service.GetType().GetMethod("Invoke").Invoke(service, null);
+                };
+
+                grid.Selected.Rows.Add(grid.Rows[1]);
+                Assert.Contains(Screens.While(() => invoke("Delete")).Dialogs, d => d.Contains("This referral is locked and cannot be deleted."));
+
+                var document = (ValnoLia.Contract.Referral.ReferralListDocument)type.GetProperty("Document").GetValue(screen);
+                document.Referrals.Add(new ValnoLia.Contract.Referral.Referral { Name = "Radio" });
+                Assert.Contains(Screens.While(() => invoke("Save")).Dialogs, d => d.Contains("The referral list has been saved."));
+                Assert.Equal("Newspaper Radio Walk-in", Scalar("SELECT GROUP_CONCAT(Name ORDER BY Name SEPARATOR ' ') FROM referrals"));
+                Assert.Equal(3, grid.Rows.Count);
             }
         }
     }

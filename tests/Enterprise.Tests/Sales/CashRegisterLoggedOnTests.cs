@@ -1,14 +1,17 @@
+using System.Linq;
 using System.Windows.Forms;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
+using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
+using MelreVex.Wireless.Client.Sales;
 using Xunit;
 
 namespace Enterprise.Tests.Sales
 {
     // The register's drawer behind the sign-in, on the host's database (rows_sales.sql): this
-    // terminal is store 1's register R1. The register's menu item is fired as the register fires
-    // it (its own form does not open under Mono yet, see the README).
+    // terminal is store 1's register R1. The register opens from its action; its drawer's menu
+    // items are fired as the register fires them.
     public class CashRegisterLoggedOnTests
     {
         private static void Terminal()
@@ -22,6 +25,27 @@ namespace Enterprise.Tests.Sales
         private static void Set(string parameter, object value)
         {
             Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
+        }
+
+        // J14: the register (its menu action) opens on this terminal's open drawer; a scanned UPC
+        // rings up the database's product at its price, quantity 1, with the store's tax rate.
+        [Fact]
+        public void RingUpAScannedProduct()
+        {
+            Terminal();
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            using (var opened = Screens.Fire("ShowCashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
+                var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 1001);
+                Assert.Equal("Phone case|1|20.0000|8.2500", string.Join("|", item.Description, item.Quantity, item.UnitPrice, string.Join(",", item.TaxList.Select(t => t.Item2))));
+            }
+        }
+
+        private static void Call(object owner, string method, params object[] arguments)
+        {
+            owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(owner, arguments);
         }
 
         // J43: cash picked up from the open drawer is recorded in its batch as a negative amount

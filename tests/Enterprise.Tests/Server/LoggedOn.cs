@@ -125,8 +125,10 @@ namespace Enterprise.Tests.Server
             // No server known, as before the first sign-in.
             client.BusinessServices.Clear();
             client.AuthenticationServices.Clear();
-            // Nor the work centers a session loaded (they are built on first use).
+            // Nor the work centers a session loaded (they are built on first use), nor the work
+            // center windows the tests disposed without closing (each would reload its counts).
             typeof(ValnoLia.Documents.UI.Dictionaries.DictionarySource).GetField("workCenters", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            ((System.Collections.IList)typeof(ValnoLia.Documents.UI.Components.WorkCenter.WorkCenterForm).GetField("Workcenters", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
             foreach (var setting in Saved)
             {
                 Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(setting.Key), setting.Value);

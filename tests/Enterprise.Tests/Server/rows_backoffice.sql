@@ -1,8 +1,9 @@
 -- The back office's rows for the tests (after rows.sql): the manager's role holds the signatures
--- of the back-office screens (users, roles and permissions, the time clock's review, the sales-person
--- commission rules), and the clerk's time clock has a closed record of yesterday.
+-- of the back-office screens (users and their details, roles and permissions, the time clock's
+-- review, the sales-person commission rules), and the clerk's time clock has a closed record of
+-- yesterday.
 INSERT INTO PackageSignatures (Signature) VALUES
-  ('M909A001'), ('M909A001S001F001'), ('M909A001S001F002'), ('M909A002S001'), ('M909A002S002'), ('M909A002S003'), ('M020A008'), ('M020A003'), ('M020A003S001F001');
+  ('M909A001'), ('M909A001S001F001'), ('M909A001S001F002'), ('M909A006'), ('M909A002S001'), ('M909A002S002'), ('M909A002S003'), ('M020A008'), ('M020A003'), ('M020A003S001F001');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0023-000000000001', 'M909A001', 'Users'),
   ('00000000-0000-0000-0023-000000000002', 'M909A001S001F001', 'Add user'),
@@ -12,11 +13,13 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0023-000000000006', 'M909A002S003', 'User permissions'),
   ('00000000-0000-0000-0023-000000000007', 'M020A008', 'Time clock review'),
   ('00000000-0000-0000-0023-000000000008', 'M020A003', 'Sales-person commission rules'),
-  ('00000000-0000-0000-0023-000000000009', 'M020A003S001F001', 'Add commission profile');
+  ('00000000-0000-0000-0023-000000000009', 'M020A003S001F001', 'Add commission profile'),
+  ('00000000-0000-0000-0023-000000000011', 'M909A006', 'User details');
 INSERT INTO SYS_RolesActions (RoleID, ActionID)
   SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0023-%';
 
-INSERT INTO SYS_user_details (username, role, HomeStoreID) VALUES ('manager', 'Store manager', 1), ('clerk', 'Sales clerk', 1);
+INSERT INTO ww_BusinessGroups (ID, Name) VALUES (1, 'North region');
+INSERT INTO SYS_user_details (username, role, HomeStoreID, BusinessGroupID) VALUES ('manager', 'Store manager', 1, NULL), ('clerk', 'Sales clerk', 1, 1);
 INSERT INTO ww_EmployeeWorkTime (StoreID, UserID, LoginDateTime, LogoffDateTime, Notes) VALUES
   (1, 2, DATE_SUB(CURDATE(), INTERVAL 1 DAY) + INTERVAL 9 HOUR, DATE_SUB(CURDATE(), INTERVAL 1 DAY) + INTERVAL 17 HOUR, 'day shift');
 
@@ -30,3 +33,7 @@ INSERT INTO qb_ChartOfAccounts (AccountNumber, AccountName, AccountTypeID, Creat
 INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyValue) VALUES ('REPORTING', 'Url', 'https://reports.example/Account/Login');
 INSERT INTO ww_WsrReportFolders (ID, Name) VALUES (1, 'Sales');
 INSERT INTO ww_WsrReports (FolderID, ReportId, Name, UrlPath) VALUES (1, 'R1', 'Daily sales', '/reports/daily-sales');
+
+-- The web applications the schedule manager and the dealer processing charges open.
+INSERT INTO ww_WebConfiguration (Name, Value) VALUES
+  ('ScheduleManagerWebUrl', 'https://apps.example/schedule'), ('DealerProcessingChargeWebUrl', 'https://apps.example/dealer-charges');

@@ -33,3 +33,7 @@ INSERT INTO OnlineReports (ReportID, Name, FullName, URL, IsFolder, SortOrder) V
 INSERT INTO ww_ExternalServices (Code, Title) VALUES ('DASHBOARD', 'Store Dashboard');
 INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyValue) VALUES
   ('DASHBOARD', 'URL', 'about:blank'), ('DASHBOARD', 'Title', 'Store Dashboard');
+
+INSERT INTO Locations (ID, ParentID, LocationTypeID, Name) VALUES
+  (1001, -1, 5, 'Test Company'), (1002, 1001, 1, 'East'), (1003, 1002, 3, 'Downtown'), (1004, 1002, 3, 'Uptown');
+INSERT INTO StoreLocations (StoreID, ParentID) VALUES (1, 1003), (2, 1003);

@@ -18,10 +18,10 @@ INSERT INTO PackageSignatures (Signature) SELECT Signature FROM t_customers;
 INSERT INTO SYS_Actions (ID, Signature, Name) SELECT UUID(), Signature, Signature FROM t_customers;
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, a.ID FROM SYS_Actions a JOIN t_customers t ON t.Signature = a.Signature;
 
-INSERT INTO customers (CustomerID, AccountType, FirstName, LastName, AddressCity, AddressState, AddressZip, PrimaryPhone, Email, LocationID) VALUES
-  (101, 'P', 'Alice', 'Walker', 'Springfield', 'IL', '62701', '2175550101', 'alice@example.com', 1),
-  (102, 'P', 'Bob', 'Walters', 'Springfield', 'IL', '62702', '2175550102', NULL, 1),
-  (103, 'P', 'Wanda', 'Walsh', 'Shelbyville', 'IL', '62565', '2175550103', NULL, 2);
+INSERT INTO customers (CustomerID, AccountType, FirstName, LastName, AddressCity, AddressState, AddressZip, PrimaryPhone, Email, LocationID, ReferralID) VALUES
+  (101, 'P', 'Alice', 'Walker', 'Springfield', 'IL', '62701', '2175550101', 'alice@example.com', 1, 1),
+  (102, 'P', 'Bob', 'Walters', 'Springfield', 'IL', '62702', '2175550102', NULL, 1, 1),
+  (103, 'P', 'Wanda', 'Walsh', 'Shelbyville', 'IL', '62565', '2175550103', NULL, 2, 1);
 INSERT INTO customers (CustomerID, AccountType, CompanyName, PrimaryPhone, LocationID) VALUES (104, 'B', 'Acme Phones', '2175550104', 1);
 INSERT INTO CustomerBillingTypes (ID, Name) VALUES (1, 'Prepaid'), (2, 'Postpaid');
 INSERT INTO referrals (ID, Name) VALUES (1, 'Walk-in'), (2, 'Newspaper');

@@ -9,3 +9,13 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES
   (1, '20000000-0000-0000-0000-000000000101'), (1, '20000000-0000-0000-0000-000000000102');
 INSERT INTO sl_CashPickupTypes (Name, SortOrder) VALUES ('Bank deposit', 1), ('Petty cash', 2);
+-- The customer returns' (document type 4) reasons the register offers.
+INSERT INTO sl_ReturnReasons (ID, DocumentTypeID, ListNo, L1, ReasonCodeName, IsActive) VALUES
+  ('20000000-0000-0000-0000-000000000401', 4, 1, '2', 'Changed mind', 1),
+  ('20000000-0000-0000-0000-000000000402', 4, 1, '1', 'Defective', 1);
+-- What the register sells: a case (taxable at the store's 8.25 %) and a service (not taxable).
+INSERT INTO ps_TaxByStore (StoreID, TaxCodeID, TaxRate) VALUES (1, 1, 8.25);
+INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, ProductCost, SystemCategory, InventoryType, TaxCode, IsTaxable) VALUES
+  (1001, '000111222333', 'Phone case', 20, 10, 6, 0, 3, 1, 1),
+  (1002, '000111222444', 'Screen setup', 15, 0, 0, 0, 3, 1, 0);
+INSERT INTO CheckSites (ID, Name) VALUES (1, 'Credit check');

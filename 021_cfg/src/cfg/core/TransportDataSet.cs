@@ -58,7 +58,7 @@ namespace cfg.core
             _colTypeOf = Columns.Add("TypeOf", typeof(string));
             _colTypeOf.AllowDBNull=true;
 
-            _colValue = Columns.Add("Value", typeof(object));
+            _colValue = Columns.Add("Value", typeof(string));
             _colContextIdentity = Columns.Add("ContextIdentity", typeof(int));
             _colOrder = Columns.Add("Order", typeof(int));
         }

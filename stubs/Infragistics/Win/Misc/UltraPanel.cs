@@ -1,12 +1,13 @@
 // Stand-in for the Infragistics WinForms controls (not the original library): UltraPanel, a WinForms
 // Panel whose child controls sit in its ClientArea.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinScrollBar;
 
 namespace Infragistics.Win.Misc
 {
-    public partial class UltraPanel : Panel
+    public partial class UltraPanel : Panel, ISupportInitialize
     {
         private readonly AppearanceHolder appearance;
         private readonly Panel clientArea = new Panel { Dock = DockStyle.Fill };
@@ -67,6 +68,15 @@ namespace Infragistics.Win.Misc
 
         /// <summary>Raised when the client area is double-clicked.</summary>
         public event EventHandler DoubleClickClient;
+
+        /// <summary>The designer brackets its settings with these; the panel needs nothing done.</summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public void BeginUpdate()
         {

@@ -82,17 +82,35 @@ namespace WasServer.Areas.Inventory
             var document = request.RequestData;
             var header = Header(document);
             var session = ShellData.Session();
+            // What the server adds to the header before the client reads it back (041 WirelessDocument.OnReadXml
+            // reads them in this order): the quantities and amounts of the later steps (none: nothing posts
+            // here) and the confirming user's name.
+            foreach (var added in new[] { "BackTotalAmount:SubTotalAmount:0", "BackTotalQuantity:TotalQuantity:0", "ConfirmedByName:ConfirmedBy:" })
+            {
+                var parts = added.Split(':');
+                if (header.Table.Columns.Contains(parts[0]) || !header.Table.Columns.Contains(parts[1]))
+                    continue;
+                var column = header.Table.Columns.Add(parts[0], typeof(string));
+                column.SetOrdinal(header.Table.Columns[parts[1]].Ordinal + 1);
+                foreach (DataRow row in header.Table.Rows)
+                    row[column] = parts[2];
+            }
             var xml = new StringWriter();
             document.WriteXml(xml, XmlWriteMode.WriteSchema);
             var values = new Dictionary<string, object>
             {
-                { "ID", header["ID"].ToString() },
+                { "ID", header["Id"].ToString() },
                 { "SchemaName", document.DataSetName },
                 { "Data", xml.ToString() },
                 { "StoreID", session.LogonedDepartment },
             };
-            foreach (var column in new[] { "DocumentTypeID", "DocumentNumber", "DocumentStatusID", "SenderID", "SenderCode", "ReceiverID", "ReceiverCode", "CreatedUser", "CreatingDate", "TotalAmount" })
-                values[column] = header.Table.Columns.Contains(column) ? header[column] : null;
+            // The header's columns by the names the client's documents write (041 WirelessDocument.OnWriteXml).
+            foreach (var column in new[] { "DocumentTypeID:DocumentTypeId", "DocumentNumber:DocNumber", "DocumentStatusID:DocumentStatusId", "SenderID:SenderId", "SenderCode:SenderCode",
+                "ReceiverID:ReceiverId", "ReceiverCode:ReceiverCode", "CreatedUser:CreatedUser", "CreatingDate:CreatingDateST", "TotalAmount:TotalAmount" })
+            {
+                var names = column.Split(':');
+                values[names[0]] = header.Table.Columns.Contains(names[1]) && !header.IsNull(names[1]) ? header[names[1]] : null;
+            }
             Database.Execute(
                 "INSERT INTO inv_Documents (ID, DocumentTypeID, DocumentNumber, DocumentStatusID, SenderID, SenderCode, ReceiverID, ReceiverCode, CreatedUser, CreatingDate, TotalAmount, StoreID, SchemaName, Data, SavedTS) " +
                 "VALUES (@ID, @DocumentTypeID, @DocumentNumber, COALESCE(@DocumentStatusID, 1), @SenderID, @SenderCode, @ReceiverID, @ReceiverCode, @CreatedUser, @CreatingDate, @TotalAmount, @StoreID, @SchemaName, @Data, NOW(3)) " +
@@ -144,11 +162,11 @@ namespace WasServer.Areas.Inventory
             return ShellData.Answer(answer);
         }
 
-        /// <summary>The document's header row: the row of the table that carries its ID and type.</summary>
+        /// <summary>The document's header row: the row of the table that carries its Id and type.</summary>
         static DataRow Header(DataSet document)
         {
             foreach (DataTable table in document.Tables)
-                if (table.Columns.Contains("ID") && table.Columns.Contains("DocumentTypeID") && table.Rows.Count > 0)
+                if (table.Columns.Contains("Id") && table.Columns.Contains("DocumentTypeId") && table.Rows.Count > 0)
                     return table.Rows[0];
             throw new InvalidOperationException("The document " + document.DataSetName + " has no header.");
         }

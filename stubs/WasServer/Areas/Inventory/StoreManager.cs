@@ -11,7 +11,7 @@ using WasServer.Sql;
 
 namespace WasServer.Areas.Inventory
 {
-    public class StoreManager : IStoreManager
+    public partial class StoreManager : IStoreManager
     {
         const int StoreLevel = 4;
 
@@ -20,7 +20,7 @@ namespace WasServer.Areas.Inventory
             var rows = onlyAllowed && !string.IsNullOrEmpty(userName)
                 ? ShellData.AllowedStores(userName)
                 : Database.Fill("SELECT * FROM stores ORDER BY Nick", CommandType.Text).Tables[0];
-            return rows.Rows.Cast<DataRow>().Select(Location).ToArray();
+            return WithLocations(rows.Rows.Cast<DataRow>().Select(Location));
         }
 
         public LocationItem[] Select1(string displayName)
@@ -38,7 +38,6 @@ namespace WasServer.Areas.Inventory
                 ID = id,
                 LastVersionID = id,
                 LocationTypeID = StoreLevel,
-                LocationClassID = LocationClassType.Store,
                 Active = text("active") == "Y",
                 LocationName = text("Nick"),
                 DisplayName = text("Nick"),
@@ -50,16 +49,12 @@ namespace WasServer.Areas.Inventory
                 PrimaryPhone = text("PrimaryPhone"),
                 PrimaryFax = text("Fax"),
             };
+            // As a number: the client's contract knows no enum type among an entity's values.
+            item.SetValue("LocationClassID", (int)LocationClassType.Store);
             item.AcceptChanges();
             return item;
         }
 
-        public LocationItem[] Select3(StoreStatus status, LocationEntity entity, bool withChildren) => throw new NotSupportedException();
-        public LocationContactInformationItem GetLocationContactInformationInfo(LocationContactInformationItem item) => throw new NotSupportedException();
-        public void DeleteContactInformation(LocationContactInformationItem item) => throw new NotSupportedException();
-        public void DeleteLocation(int locationID) => throw new NotSupportedException();
-        public string IsCanDeactivateLocation(int locationID) => throw new NotSupportedException();
-        public void PasteLocationInDistrict(int locationID, int districtID) => throw new NotSupportedException();
         public void ReturnStatusStoreLicensed(ref int storeCount, ref int licenseCount) => throw new NotSupportedException();
     }
 }

@@ -477,8 +477,7 @@ namespace WirelessClient.Manage.Accounts
             cbxDLState.ValueMember = "Code";
             cbxDLState.SelectedIndex = 0;
 
-            // Throws if the carrier combo has no items at this point.
-            cbxCarrier.SelectedIndex = 0;
+            if (cbxCarrier.Items.Count > 0) cbxCarrier.SelectedIndex = 0;
 
             grpAccountType.Enabled = true;
             rbtnBusinessAccount.Enabled = true;

@@ -112,7 +112,7 @@ namespace WirelessClient.Manage.Accounts
             cbxDLState.ValueMember = "Code";
             cbxDLState.SelectedIndex = 0;
 
-            cbxCarrier.SelectedIndex = 0;
+            if (cbxCarrier.Items.Count > 0) cbxCarrier.SelectedIndex = 0;
 
 
             // And finally Read in all the customer data!! :D
@@ -482,7 +482,7 @@ namespace WirelessClient.Manage.Accounts
             cbxDLState.ValueMember = "Code";
             cbxDLState.SelectedIndex = 0;
 
-            cbxCarrier.SelectedIndex = 0;
+            if (cbxCarrier.Items.Count > 0) cbxCarrier.SelectedIndex = 0;
 
 
             // And finally Read in all the customer data!! :D

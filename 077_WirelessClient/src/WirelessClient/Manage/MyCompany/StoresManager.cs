@@ -114,9 +114,7 @@ namespace WirelessClient.Manage.MyCompany {
             MdiParent = applicationClient;
             // Manager checks permissions of user
             Signature = signature_LocationManager;
-            // The form is built only when isAccessAllowed returns wsNoAccess; otherwise the
-            // constructor stops before InitializeComponent.
-            if (isAccessAllowed() != Accessible.wsNoAccess) return;
+            if (isAccessAllowed() != Accessible.AccessAllowed) return;
 
             InitializeComponent();
 

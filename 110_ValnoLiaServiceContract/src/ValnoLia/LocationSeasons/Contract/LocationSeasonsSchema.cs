@@ -198,6 +198,12 @@ namespace ValnoLia.LocationSeasons.Contract
 
             private void InitClass()
             {
+                // A season of a location (the columns the server answers and reads back).
+                this.Columns.Add(new DataColumn("ID", typeof(int), null, MappingType.Element));
+                this.Columns.Add(new DataColumn("LocationID", typeof(int), null, MappingType.Element));
+                this.Columns.Add(new DataColumn("SeasonName", typeof(string), null, MappingType.Element));
+                this.Columns.Add(new DataColumn("StartDate", typeof(DateTime), null, MappingType.Element));
+                this.Columns.Add(new DataColumn("EndDate", typeof(DateTime), null, MappingType.Element));
             }
 
             public LocationTableRow NewLocationTableRow()

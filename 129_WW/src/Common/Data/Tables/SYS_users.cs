@@ -87,6 +87,19 @@ namespace WW.Common.Data
                 Columns.Add(columnFirstName);
                 columnLastName = new DataColumn("LastName", typeof(string), null, MappingType.Element);
                 Columns.Add(columnLastName);
+                // The user manager's grid (077 UserManager) lays these out before sp_SelectUsers answers.
+                foreach (string name in new[] { "fullname", "role", "ID_GUID", "TMOPOSOperatorID", "TMODealerCode", "swipecarddata", "userpassword",
+                    "ExternalPOSId", "ExternalPOSSyncError", "AvailableStores", "UserMI", "UserSSN", "Gender", "DrLicenseNum", "DrLicenseState",
+                    "Address1", "Address2", "Zip", "City", "State", "HomePhone", "AdditionalPhone", "email" })
+                    Columns.Add(name, typeof(string));
+                foreach (string name in new[] { "ID", "default_store_id", "home_store_id", "SaleCommissionProfileID", "BusinessGroupID", "Coup_DiscountsUsersGroupID",
+                    "ExternalPOSSyncStatusId", "EmploymentStatus", "VocationDays", "VocationDaysPaid", "SickDays", "SickDaysPaid", "PersonalDays", "PersonalDaysPaid", "LanguageID" })
+                    Columns.Add(name, typeof(int));
+                foreach (string name in new[] { "NormalHours", "OvertimeHours", "AdditionalHours", "RegularRate", "OvertimeRate", "Advance" })
+                    Columns.Add(name, typeof(decimal));
+                Columns.Add("Active", typeof(bool));
+                Columns.Add("EmployeedSince", typeof(DateTime));
+                Columns.Add("UserDOB", typeof(DateTime));
                 Constraints.Add(new UniqueConstraint("SYS_users_Key", new DataColumn[] { columnusername }, true));
                 columnusername.AllowDBNull = false;
                 columnusername.Unique = true;

@@ -156,7 +156,7 @@ namespace MelreVex.Wireless.Client.Sales
                         }
 
                         //Clear coupon to deal issue where entitlements are included.
-                        WirelessClient.Coupons.UI.CouponPageControl.ClearTaxesForReturnWithoutReceiptForVELTADEX(item);
+                        WirelessClient.Coupons.UI.CouponTaxes.ClearTaxesForReturnWithoutReceiptForVELTADEX(item);
 
                         // Amounts embedded in the delimited strings are formatted with en-US, so
                         // the decimal separator is always '.', whatever the workstation culture.
@@ -312,7 +312,7 @@ namespace MelreVex.Wireless.Client.Sales
                         // FinancingProductID and QUAVONIXId end up holding the last financed item.
                         // Adding a new payment assumes FinancingPayments is not null, even though
                         // the loop above allows for null.
-                        if (WirelessClient.Coupons.UI.CouponPageControl.CalcFinancedValue(item, out financedAmount, out financingProduct, this.FinManager))
+                        if (WirelessClient.Coupons.UI.CouponTaxes.CalcFinancedValue(item, out financedAmount, out financingProduct, this.FinManager))
                         {
                             saleSlip.IsFinancing = true;
                             bool isExistPaymentType = false;

@@ -277,10 +277,10 @@ namespace MelreVex.Wireless.Client.Sales
                         {
                             if ((bool)Config.GetConfigurationParameter("Sales.EnableTaxCap"))
                             {
-                                CouponPageControl.LoadTaxCaps(currSaleItem, null);
+                                CouponTaxes.LoadTaxCaps(currSaleItem, null);
                             }
 
-                            CouponPageControl.ClearTaxesForReturnWithoutReceiptForVELTADEX(currSaleItem);
+                            CouponTaxes.ClearTaxesForReturnWithoutReceiptForVELTADEX(currSaleItem);
 
                             
                             LocalAmountCost += (currSaleItem.UnitPrice * currSaleItem.Quantity);
@@ -301,7 +301,7 @@ namespace MelreVex.Wireless.Client.Sales
                                     {
                                         LocalAmountTax += SaleItemHelper.CalculateTax(calculatedSaleItems, saleItemsForCalculation,
                                             discountList, this._sourceList.CurrentReceipt.SaleItems.Count, currSaleItem, this.TaxCalculator, false,
-                                            CouponPageControl.IsTaxWithCapForReceiptExists, decimal.Zero);
+                                            CouponTaxes.IsTaxWithCapForReceiptExists, decimal.Zero);
                                     }
                                 }
                                 catch
@@ -311,14 +311,14 @@ namespace MelreVex.Wireless.Client.Sales
                                     // when reading that flag fails.
                                     LocalAmountTax += SaleItemHelper.CalculateTax(calculatedSaleItems, saleItemsForCalculation,
                                         discountList, this._sourceList.CurrentReceipt.SaleItems.Count, currSaleItem, this.TaxCalculator, false,
-                                        CouponPageControl.IsTaxWithCapForReceiptExists, decimal.Zero);
+                                        CouponTaxes.IsTaxWithCapForReceiptExists, decimal.Zero);
                                 }
                             }
                             else
                             {
                                 LocalAmountTax += SaleItemHelper.CalculateTax(calculatedSaleItems, saleItemsForCalculation,
                                     discountList, this._sourceList.CurrentReceipt.SaleItems.Count, currSaleItem, this.TaxCalculator, false,
-                                    CouponPageControl.IsTaxWithCapForReceiptExists, decimal.Zero);
+                                    CouponTaxes.IsTaxWithCapForReceiptExists, decimal.Zero);
 
                             }
 
@@ -332,8 +332,8 @@ namespace MelreVex.Wireless.Client.Sales
 
                     // Only these corrections write ZeroCIOAmountTax. LocalAmountTax is accumulated
                     // but never used in the result.
-                    CouponPageControl.CorrectTaxAccordingToTotal(saleItemsForCalculation, ref ZeroCIOAmountTax);
-                    CouponPageControl.CorrectTaxCapsAccordingToTotal(saleItemsForCalculation, ref ZeroCIOAmountTax);
+                    CouponTaxes.CorrectTaxAccordingToTotal(saleItemsForCalculation, ref ZeroCIOAmountTax);
+                    CouponTaxes.CorrectTaxCapsAccordingToTotal(saleItemsForCalculation, ref ZeroCIOAmountTax);
 
                 }
             }

@@ -208,13 +208,26 @@ namespace MelreVex.Wireless.Client.Sales
             _pages.Add(POSPages.ReturnModePage,     new ControllerEntity(PageFactory.CreatePage(typeof(ReturnChooserPaintPage)),  new ReturnChooserController()));
             _pages.Add(POSPages.CustomerChoosePage, new ControllerEntity(PageFactory.CreatePage(typeof(CustomerChooserPaintPage)), new CustomerChooserController()));
             _pages.Add(POSPages.MainPOSPage,        new ControllerEntity(_context.Form.midpanel,                                  new MainPageController()));
-            _pages.Add(POSPages.CouponChoosePage,   new ControllerEntity(PageFactory.CreatePage(typeof(CouponChooserPaintPage)),  new CouponChooserController()));
+            try
+            {
+                AddCouponPage();
+            }
+            catch (TypeLoadException)
+            {
+                // The coupon page hosts a WPF control; where WPF is missing the register runs without it.
+            }
 
             // Every page controller shares this one Context.
             foreach (var page in _pages.Values)
                 page.Controller.Initialize(_context);
 
             IsInitialized = true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void AddCouponPage()
+        {
+            _pages.Add(POSPages.CouponChoosePage,   new ControllerEntity(PageFactory.CreatePage(typeof(CouponChooserPaintPage)),  new CouponChooserController()));
         }
         #endregion
 

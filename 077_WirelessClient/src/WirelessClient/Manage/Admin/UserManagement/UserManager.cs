@@ -82,11 +82,12 @@ namespace WirelessClient.Manage.Admin.UserManagement
 			InitializeComponent();
 
             sfpManager = new ScreenFunctionPermissionManager(applicationClient.MyPermissionManager);
-            // These buttons are enabled or disabled from the permissions of their signatures once
+            // The add button is enabled or disabled from the permission of its signature once
             // CheckManagedItemsPermissions runs.
             sfpManager.Add(new ItemSignature("M909A001S001F001"), btnAddUser, true);
-            sfpManager.Add(new ItemSignature("M934P982N454L658"), btnResetPassword, true);
             sfpManager.CheckManagedItemsPermissions();
+            // The reset's signature has no ItemSignature form (its blocks are not M, A, S, F).
+            btnResetPassword.Enabled = ApplicationClient.ItemPermission(PermissionManager.ResetPassword) == Accessible.Permitted;
 
             // The grid is bound to a copy of the shared SYS_users table. Edits and deletes in the
             // grid act on that copy.

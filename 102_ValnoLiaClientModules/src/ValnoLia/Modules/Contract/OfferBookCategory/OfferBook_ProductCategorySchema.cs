@@ -153,6 +153,8 @@ namespace ValnoLia.Modules.Contract.OfferBookCategory
                 Columns.Add(columnCategoryCode);
                 columnCategoryName = new DataColumn("CategoryName", typeof(string), null, MappingType.Element);
                 Columns.Add(columnCategoryName);
+                // The viewer's grid lays it out (hidden).
+                Columns.Add(new DataColumn("CategoryDescription", typeof(string), null, MappingType.Element));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

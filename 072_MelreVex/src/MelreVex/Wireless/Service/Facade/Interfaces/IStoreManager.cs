@@ -6,6 +6,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
     /// Server contract for stores.
     /// </summary>
     [ServiceContract()]
+    [ServiceKnownType(typeof(MelreVex.Wireless.Business.LocationClassType))]
     public partial interface IStoreManager
     {
     }

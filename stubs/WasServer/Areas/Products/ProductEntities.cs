@@ -1,0 +1,47 @@
+// Part of the WAS server stand-in (stubs/WasServer): the product manager's list (issue 22, J76),
+// the entity query "Products" (IBusiniessEntityService.GetItems): the products of ps_Products
+// (Database/20_sales.sql, 26_products.sql) that the query's Ps_ProductsItem selects (its ID, UPC
+// or description text, active only, inventory type, system category), as Ps_ProductsItem
+// entities (no pictures: an empty picture list); "Features": the product features (pm_Features), the active ones when the query's
+// ProductFeature asks so. The delete is the procedure sp_Delete_ps_Products (26_products.sql).
+using System.Data;
+using BusinessBase;
+using MelreVex.Business;
+using MelreVex.Wireless.Business.Entities.Product;
+using MelreVex.Wireless.Service;
+using WasServer.Services;
+using WasServer.Sql;
+
+namespace WasServer.Areas.Products
+{
+    public static class ProductEntities
+    {
+        [EntityQuery("Features")]
+        public static ServiceMessage Features(ServiceMessage query)
+        {
+            ShellData.Session();
+            var active = (query.GetValue("Features") as Entity)?.GetValue("IsActive");
+            return ShellData.Entities("Features", typeof(ProductFeature), Database.Fill(
+                "SELECT ID, ID AS LastVersionID, Name, ID AS `Index`, IsActive FROM pm_Features WHERE (@IsActive IS NULL OR IsActive = @IsActive) ORDER BY Name",
+                CommandType.Text, ShellData.Parameters("IsActive", active)).Tables[0]);
+        }
+
+        [EntityQuery("Products")]
+        public static ServiceMessage Products(ServiceMessage query)
+        {
+            ShellData.Session();
+            var condition = query.GetValue("Products") as Entity;
+            object Value(string name) => condition?.GetValue(name);
+            return ShellData.Entities("Products", typeof(Ps_ProductsItem), Database.Fill(
+                "SELECT p.ID, p.ID AS LastVersionID, p.UPC, p.ShortDescription, p.ShortDescription AS FullDescription, p.SystemCategory, p.InventoryType, p.Active, 'N' AS SystemProduct, " +
+                "p.RetailSalePrice, p.RetailSalePrice AS SalePrice, p.MinSalePrice, p.MinSalePrice AS MinPrice, p.ProductCost, p.ProductCost AS Cost, " +
+                "IFNULL(p.TaxCode, 0) AS TaxCode, p.IsTaxable, IFNULL(t.TaxShortName, '') AS TaxShortName, p.OfferBookCategoryID, 0 AS Quantity, 0 AS CompanyQty, " +
+                "'<ArrayOfImageDescriptor />' AS ImageListURL, @StoreId AS StoreId FROM ps_Products p LEFT JOIN ps_TaxCodes t ON t.ID = p.TaxCode " +
+                "WHERE (@ID IS NULL AND @Text IS NULL OR p.ID = @ID OR p.UPC LIKE CONCAT('%', @Text, '%') OR p.ShortDescription LIKE CONCAT('%', @Text, '%')) " +
+                "AND (@Active IS NULL OR p.Active = @Active) AND (@InventoryType IS NULL OR p.InventoryType = @InventoryType) " +
+                "AND (@SystemCategory IS NULL OR p.SystemCategory = @SystemCategory) ORDER BY p.ID",
+                CommandType.Text, ShellData.Parameters("ID", Value("ID"), "Text", Value("ShortDescription") ?? Value("UPC"), "Active", Value("Active"),
+                    "InventoryType", Value("InventoryType"), "SystemCategory", Value("SystemCategory"), "StoreId", Value("StoreId"))).Tables[0]);
+        }
+    }
+}

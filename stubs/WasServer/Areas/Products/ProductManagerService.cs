@@ -1,0 +1,72 @@
+// Part of the WAS server stand-in (stubs/WasServer): IProductManager, the product maintenance
+// members the product manager and editor call (issue 22): whether a UPC is used by another
+// product, whether a product is referred to, and the removal of a product's pictures (no picture
+// storage stands behind this host: there is nothing to remove, and nothing is uploaded), and for
+// the register whether a sold product has suggested add-on items (ps_SuggestItems,
+// Database/20_sales.sql). The register's other members (serials, SIMs, sale and inventory
+// information, trade-in values) are not answered here yet.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MelreVex.Business;
+using MelreVex.Wireless.Business.Entities.Product;
+using MelreVex.Wireless.Business.Sales;
+using MelreVex.Wireless.Service.Facade.Interfaces;
+using ValnoLia.ProductCatalogService.Contract;
+using WasServer.Services;
+using WasServer.Sql;
+
+namespace WasServer.Areas.Products
+{
+    public class ProductManagerService : IProductManager
+    {
+        public bool IsUPCExists(int productID, string upc)
+        {
+            ShellData.Session();
+            return Database.Fill("SELECT 1 FROM ps_Products WHERE UPC = @UPC AND ID <> @ID", CommandType.Text,
+                ShellData.Parameters("UPC", upc, "ID", productID)).Tables[0].Rows.Count > 0;
+        }
+
+        // A product a discount profile or an offer of the catalog refers to.
+        public bool IsProductInAnyTransactions(int productID)
+        {
+            ShellData.Session();
+            return Database.Fill("SELECT 1 FROM dm_ProfileProducts WHERE ProductID = @ID", CommandType.Text,
+                ShellData.Parameters("ID", productID)).Tables[0].Rows.Count > 0;
+        }
+
+        public bool ContainsSuggestItems(int productID, bool withActivation)
+        {
+            return Convert.ToInt32(Database.Fill("SELECT COUNT(*) FROM ps_SuggestItems WHERE ProductID = @ProductID AND (@WithActivation OR WithActivation = 0)",
+                CommandType.Text, ShellData.Parameters("ProductID", productID, "WithActivation", withActivation)).Tables[0].Rows[0][0]) > 0;
+        }
+
+        public void RemoveFilesFromAmazonCloud(IEnumerable<Uri> files)
+        {
+            ShellData.Session();
+        }
+
+        public bool AllowDeleteCategory(int categoryCode) { throw new NotSupportedException(); }
+        public bool AllowDeleteDepartment(int departmentCode) { throw new NotSupportedException(); }
+        public bool[] AreSerialsAllowed(int productID, string serialColumn, string[] serials, string inventoryStatus, int storeID, int documentTypeID) { throw new NotSupportedException(); }
+        public bool IsSerialAllowed(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID) { throw new NotSupportedException(); }
+        public int IsSerialAllowedInt(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID) { throw new NotSupportedException(); }
+        public bool IsValidSuggestItem(int productID) { throw new NotSupportedException(); }
+        public SoldProductInfo GetESNLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
+        public SoldProductInfo GetSIMLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
+        public SaleItem GetLinkedSIM(int productID, string serial) { throw new NotSupportedException(); }
+        public void UnlinkSIM2(int productID, string serial) { throw new NotSupportedException(); }
+        public bool IsCellLinkedWithSIMs(int cellProductID, int simProductID) { throw new NotSupportedException(); }
+        public void UnlinkSIMs(int cellProductID, int simProductID) { throw new NotSupportedException(); }
+        public decimal GetProductCommission(int productID) { throw new NotSupportedException(); }
+        public StoreProductInfo GetProductSaleInfo(int productID, int storeID) { throw new NotSupportedException(); }
+        public int GetProductRestQuantity(int productID, int storeID) { throw new NotSupportedException(); }
+        public global::Service.Facade.Common.InventoryLevelInfo GetInventoryLevelInfo(int productID, int locationID, Guid locationGuid,
+            int salesTrendPeriod, int reorderPointPeriod, int restockLevelPeriod, int sosCalcType) { throw new NotSupportedException(); }
+        public WhiteListInfo CheckProductInWhiteList(string upc, int? productID, int? vendorID) { throw new NotSupportedException(); }
+        public Ps_ProductsItem[] ProductLookUp(string lookup, int vendorID) { throw new NotSupportedException(); }
+        public DataTable GetProductTradeInValues(int productID) { throw new NotSupportedException(); }
+        public void UpdateProductTradeInValues(int productID, DataTable changes) { throw new NotSupportedException(); }
+        public Uri UploadProductFile(byte[] data, string fileExtension, was.server.business.v2108.FileFosting.ResourceType resourceType, string olrIdentity) { throw new NotSupportedException(); }
+    }
+}

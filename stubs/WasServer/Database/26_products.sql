@@ -1,0 +1,166 @@
+-- Part of the WAS server stand-in (stubs/WasServer): the products' managers (issue 22, J83–J87):
+-- product features and offer-book categories, the carrier's postpaid product catalog, coupons,
+-- discount and price profiles with their assignments, and the locations' seasons. Columns come
+-- from the client's typed schemas (102, 020, 012, 076, 016's service). No rows.
+-- ps_Products (20_sales.sql) gains the offer-book category a product is filed under.
+
+-- ---- Product features (102 ProductFeaturesSchema) -----------------------------------------------
+
+CREATE TABLE pm_FeatureCategories (
+  ID                 INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name               VARCHAR(100) NOT NULL UNIQUE,
+  ProductFinderOrder INT          NULL,
+  IsActive           TINYINT(1)   NOT NULL DEFAULT 1
+);
+
+CREATE TABLE pm_Features (
+  ID         INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CategoryID INT          NULL,
+  Name       VARCHAR(100) NOT NULL UNIQUE,
+  IsActive   TINYINT(1)   NOT NULL DEFAULT 1
+);
+
+-- The service plans' characteristics.
+CREATE TABLE pm_PlanFeatures (
+  ID       INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name     VARCHAR(100) NOT NULL UNIQUE,
+  IsActive TINYINT(1)   NOT NULL DEFAULT 1
+);
+
+-- ---- Offer-book categories (IOfferBookCategory) -------------------------------------------------
+
+CREATE TABLE ob_ProductCategory (
+  ID           INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CategoryCode VARCHAR(50)  NOT NULL UNIQUE,
+  CategoryName VARCHAR(100) NOT NULL UNIQUE,
+  CategoryDescription VARCHAR(200) NULL
+);
+
+ALTER TABLE ps_Products ADD COLUMN OfferBookCategoryID INT NULL;
+
+-- ---- A carrier's postpaid product catalog (ITMOService.ExportGetInfo) ---------------------------
+
+CREATE TABLE tmo_ProductCatalog (
+  ID              INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Carrier         VARCHAR(100)  NOT NULL,
+  ProductType     VARCHAR(50)   NOT NULL,
+  ProductCode     VARCHAR(50)   NOT NULL,
+  IsBundledPlan   TINYINT(1)    NOT NULL DEFAULT 0,
+  IncludedPOCode  VARCHAR(50)   NULL,
+  IncludedPOMRC   DECIMAL(19,4) NULL,
+  IsValuePlan     TINYINT(1)    NOT NULL DEFAULT 0,
+  IsBanLevelSOCPO TINYINT(1)    NOT NULL DEFAULT 0
+);
+
+-- ---- Coupons (ICouponService, 012 CouponDataSet) ------------------------------------------------
+
+-- The columns the coupon manager lists and filters by; Data is the coupon's whole data set
+-- (its Coupon row and lists) as the client last saved it.
+CREATE TABLE coup_Coupons (
+  ID                      INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  SKU                     VARCHAR(50)   NOT NULL UNIQUE,
+  CouponName              VARCHAR(200)  NOT NULL,
+  Type                    VARCHAR(100)  NULL,
+  coup_DiscountMethodID   INT           NULL,
+  DiscountMethod          VARCHAR(100)  NULL,
+  DiscountValue           DECIMAL(19,4) NULL,
+  IsActive                TINYINT(1)    NOT NULL DEFAULT 1,
+  IsAutomaticallyApplied  TINYINT(1)    NOT NULL DEFAULT 0,
+  IsCouponPresentReguired TINYINT(1)    NOT NULL DEFAULT 0,
+  IsPrintWithSalesRecept  TINYINT(1)    NOT NULL DEFAULT 0,
+  EffectiveDateFrom       VARCHAR(30)   NULL,
+  EffectiveDateTo         VARCHAR(30)   NULL,
+  Source                  VARCHAR(50)   NULL,
+  CreatedTS               DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  CreatedBy               VARCHAR(100)  NULL,
+  ModifiedTS              DATETIME      NULL,
+  ModifiedBy              VARCHAR(100)  NULL,
+  Data                    LONGTEXT      NOT NULL
+);
+
+-- ---- Discount and price profiles (076 IPriceProfileLoaderService) -------------------------------
+
+-- ManagerType 0 discount, 1 price, 2 cash.
+CREATE TABLE dm_Profiles (
+  Id               INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ManagerType      INT          NOT NULL,
+  Code             VARCHAR(50)  NOT NULL,
+  ProfileName      VARCHAR(200) NOT NULL,
+  ProfileType      INT          NULL,
+  PlanDiscountType INT          NULL,
+  PriceListType    INT          NULL,
+  Active           TINYINT(1)   NOT NULL DEFAULT 1,
+  CreatedTS        DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  CreatedByID      INT          NULL,
+  CreatedUser      VARCHAR(100) NULL,
+  ParentProfileID  INT          NULL,
+  UNIQUE KEY (ManagerType, Code)
+);
+
+CREATE TABLE dm_ProfileProducts (
+  ProfileID       INT           NOT NULL,
+  ProductID       INT           NOT NULL,
+  MarginPercent   DECIMAL(19,4) NULL,
+  DiscountPercent DECIMAL(19,4) NULL,
+  PRIMARY KEY (ProfileID, ProductID)
+);
+
+CREATE TABLE dm_ProfileActivatedPhones (
+  ProfileID       INT           NOT NULL,
+  CarrierID       INT           NOT NULL,
+  ContractTypeID  INT           NOT NULL,
+  ContractTermID  INT           NOT NULL,
+  MinProfit       DECIMAL(19,4) NULL,
+  DiscountPercent DECIMAL(19,4) NULL,
+  DiscountAmount  DECIMAL(19,4) NULL,
+  PRIMARY KEY (ProfileID, CarrierID, ContractTypeID, ContractTermID)
+);
+
+-- The discount profile an employee (SYS_users.ID) sells with in a store.
+CREATE TABLE dm_Assignments (
+  StoreID    INT NOT NULL,
+  EmployeeID INT NOT NULL,
+  ProfileID  INT NOT NULL,
+  PRIMARY KEY (StoreID, EmployeeID)
+);
+
+-- ---- Location seasons (016 LocationSeasonsManager) ----------------------------------------------
+
+CREATE TABLE ls_LocationSeasons (
+  ID         INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  LocationID INT          NOT NULL,
+  SeasonName VARCHAR(100) NOT NULL,
+  StartDate  DATE         NOT NULL,
+  EndDate    DATE         NOT NULL
+);
+
+-- ---- Products (077's product manager) -----------------------------------------------------------
+
+-- Deletes a product no document or profile refers to (a product sold or counted keeps its row).
+DELIMITER //
+CREATE PROCEDURE sp_Delete_ps_Products(IN ID INT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM dm_ProfileProducts pp WHERE pp.ProductID = ID) THEN
+    SIGNAL SQLSTATE '45000' SET MYSQL_ERRNO = 50001, MESSAGE_TEXT = 'The product is used by a discount profile.';
+  END IF;
+  DELETE FROM ps_Products WHERE ps_Products.ID = ID;
+END //
+DELIMITER ;
+
+-- The product manager's bulk updates of the ticked products (jsonInfo: [{"id":"12"}, ...]):
+-- active or not; taxable or not with the first of the tax codes given.
+DELIMITER //
+CREATE PROCEDURE spProduct_BulkUpdateActivity(IN jsonInfo LONGTEXT, IN active CHAR(1))
+BEGIN
+  UPDATE ps_Products p JOIN JSON_TABLE(jsonInfo, '$[*]' COLUMNS (id INT PATH '$.id')) j ON j.id = p.ID
+  SET p.Active = IFNULL(active, p.Active);
+END //
+
+CREATE PROCEDURE spProduct_BulkUpdateTaxIDs(IN jsonInfo LONGTEXT, IN IsTaxable TINYINT, IN TaxIDs VARCHAR(1000))
+BEGIN
+  UPDATE ps_Products p JOIN JSON_TABLE(jsonInfo, '$[*]' COLUMNS (id INT PATH '$.id')) j ON j.id = p.ID
+  SET p.IsTaxable = IFNULL(IsTaxable, p.IsTaxable),
+      p.TaxCode = CASE WHEN IsTaxable = 0 THEN NULL WHEN TaxIDs IS NULL OR TaxIDs = '' THEN p.TaxCode
+                       ELSE CAST(SUBSTRING_INDEX(REPLACE(TaxIDs, '|', ','), ',', 1) AS UNSIGNED) END;
+END //
+DELIMITER ;

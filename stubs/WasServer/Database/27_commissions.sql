@@ -1,0 +1,123 @@
+-- Part of the WAS server stand-in (stubs/WasServer): the commissions' tables (Areas/Commissions).
+
+-- ---- Carrier commission reconciliation (ICommissionReconciliationManagerService) -------------
+-- A template as the client sent it (Body: the Template serialized), its carrier and default mark.
+CREATE TABLE CommissionTemplates (
+  ID           INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name         VARCHAR(200) NOT NULL,
+  CarrierID    INT          NOT NULL DEFAULT -1,
+  IsDefault    TINYINT(1)   NOT NULL DEFAULT 0,
+  Body         LONGTEXT     NOT NULL,
+  CreatedTS    DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  CreatedUser  VARCHAR(100) NOT NULL DEFAULT '',
+  ModifiedTS   DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedUser VARCHAR(100) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE CommissionPaymentStates (
+  ID   INT          NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+
+-- The reconciliation runs, matches and posts asked for (none is carried out).
+CREATE TABLE CommissionReconciliationRequests (
+  ID                  INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Operation           VARCHAR(50)  NOT NULL,
+  ProcessID           INT          NOT NULL DEFAULT 0,
+  CarrierCommissionID INT          NOT NULL DEFAULT 0,
+  DealerCommissionID  INT          NOT NULL DEFAULT 0,
+  UserName            VARCHAR(100) NULL,
+  RequestedTS         DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- ---- Activation commissions (the activation commission manager, 077 CommissionsManager) --------
+-- Each activation line's expected commission and what the carrier paid of it.
+CREATE TABLE acActivationCommissions (
+  ID                 INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  StoreID            INT           NOT NULL,
+  CarrierID          INT           NULL,
+  ActivationDate     DATETIME      NOT NULL,
+  PhoneNumber        VARCHAR(30)   NULL,
+  CustomerName       VARCHAR(200)  NULL,
+  ServicePlanName    VARCHAR(200)  NULL,
+  CommissionAmount   DECIMAL(12,2) NOT NULL DEFAULT 0,
+  CommissionPayments DECIMAL(12,2) NOT NULL DEFAULT 0,
+  CommissionReceived INT           NOT NULL DEFAULT 0
+);
+
+-- The activation commissions between the dates in the stores the user may enter (one store when
+-- pStoreID is given); lines without a commission only with pShowZero.
+DELIMITER //
+CREATE PROCEDURE spacActivationCommissions(IN pDateFrom DATETIME, IN pDateTo DATETIME, IN UserName VARCHAR(100),
+  IN Signature VARCHAR(50), IN pStoreID INT, IN pShowZero INT)
+BEGIN
+  SELECT a.ID AS lineNumber, s.Nick AS StoreName, c.Name AS CarrierName, a.ActivationDate, a.PhoneNumber, a.CustomerName,
+         a.ServicePlanName, a.CommissionAmount, a.CommissionPayments, a.CommissionReceived
+  FROM acActivationCommissions a
+  JOIN stores s ON s.ID = a.StoreID
+  LEFT JOIN Carriers c ON c.ID = a.CarrierID
+  WHERE a.ActivationDate BETWEEN pDateFrom AND pDateTo
+    AND (pStoreID IS NULL OR a.StoreID = pStoreID)
+    AND a.StoreID IN (SELECT storeId FROM SYS_StorePermissions p WHERE p.username = UserName)
+    AND (IFNULL(pShowZero, 0) = 1 OR a.CommissionAmount <> 0)
+  ORDER BY a.ActivationDate, a.ID;
+END //
+DELIMITER ;
+
+-- ---- Sub-dealer commission profiles (IProfileLoaderService) ------------------------------------
+CREATE TABLE CommissionProfiles (
+  Id              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Code            VARCHAR(50)  NOT NULL,
+  ProfileName     VARCHAR(200) NOT NULL,
+  ProfileType     INT          NOT NULL DEFAULT 0,
+  Active          INT          NOT NULL DEFAULT 1,
+  CreatedTS       DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  CreatedUser     VARCHAR(100) NULL,
+  ParentProfileID INT          NOT NULL DEFAULT -1
+);
+
+-- ---- Dealer-claimed transactions (ITransactionLoaderService) -----------------------------------
+-- A user's loads (Status: the client's ProcessStatus) and each load's rows as they came.
+CREATE TABLE DealerClaimedProcesses (
+  ProcessId    INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  UserName     VARCHAR(100) NOT NULL,
+  UserId       INT          NOT NULL DEFAULT 0,
+  Status       INT          NOT NULL,
+  FileName     VARCHAR(500) NOT NULL DEFAULT '',
+  CarrierId    INT          NOT NULL DEFAULT 0,
+  StoreId      INT          NOT NULL DEFAULT 0,
+  IsActivation TINYINT(1)   NOT NULL DEFAULT 1,
+  Comments     VARCHAR(500) NOT NULL DEFAULT '',
+  StartTS      DATETIME     NOT NULL,
+  EndTS        DATETIME     NULL
+);
+
+CREATE TABLE DealerClaimedTransactions (
+  ID        INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ProcessId INT          NOT NULL,
+  RowNumber INT          NOT NULL,
+  Col1 VARCHAR(200) NULL, Col2 VARCHAR(200) NULL, Col3 VARCHAR(200) NULL, Col4 VARCHAR(200) NULL, Col5 VARCHAR(200) NULL,
+  Col6 VARCHAR(200) NULL, Col7 VARCHAR(200) NULL, Col8 VARCHAR(200) NULL, Col9 VARCHAR(200) NULL, Col10 VARCHAR(200) NULL
+);
+
+-- ---- The commission pricing matrix of service plans (ICommissionTool) --------------------------
+-- A plan's commission by contract term, contract type, market and the carrier's commission type,
+-- and the product type entered for the same plan, term, type and market.
+CREATE TABLE CommissionPlanValues (
+  ServicePlanID    INT           NOT NULL,
+  TermID           INT           NOT NULL,
+  ContractTypeID   INT           NOT NULL,
+  MarketID         CHAR(36)      NOT NULL,
+  CommissionTypeID INT           NOT NULL,
+  Value            DECIMAL(12,2) NOT NULL,
+  PRIMARY KEY (ServicePlanID, TermID, ContractTypeID, MarketID, CommissionTypeID)
+);
+
+CREATE TABLE CommissionPlanProductTypes (
+  ServicePlanID  INT          NOT NULL,
+  TermID         INT          NOT NULL,
+  ContractTypeID INT          NOT NULL,
+  MarketID       CHAR(36)     NOT NULL,
+  ProductType    VARCHAR(50)  NULL,
+  PRIMARY KEY (ServicePlanID, TermID, ContractTypeID, MarketID)
+);

@@ -1,0 +1,153 @@
+-- Part of the WAS server stand-in (stubs/WasServer): the marketing area's tables and procedures
+-- (issue 21): the business groups and discount groups (Areas/Marketing/BusinessGroups.cs) and the
+-- customer statements' report (034 CustomerStatementScreen, over ISocketServer sp_execute) and the
+-- CRM's customer lists, templates and campaigns (Areas/Marketing/Crm.cs), the customers' mailing
+-- and e-mail lists and the e-mail campaigns (077 Marketing's list screens, sp_execute) and the
+-- e-mails the server is asked to send (Areas/Marketing/EmailSender.cs).
+-- Columns come from the client's documents and call sites. No rows: the company's data is data.
+
+-- The business groups users belong to (SYS_user_details.BusinessGroupID); IsLocked marks the ones
+-- the company keeps, and a group some user is in is answered locked too. The back office's user
+-- manager reads the same table (created there too: hence IF NOT EXISTS, the same columns).
+CREATE TABLE IF NOT EXISTS ww_BusinessGroups (
+  ID       INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name     VARCHAR(100) NOT NULL,
+  IsLocked TINYINT(1)   NOT NULL DEFAULT 0
+);
+
+-- The discount groups the coupons are given to; IsLocked marks the ones the company keeps.
+CREATE TABLE DiscountGroups (
+  ID        INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name      VARCHAR(100) NOT NULL UNIQUE,
+  IsLocked  TINYINT(1)   NOT NULL DEFAULT 0
+);
+
+-- ---- Customer statements (034 CustomerStatementScreen, a BaseReportViewer) --------------------
+
+-- The reports a report screen links to (BaseReportViewer lists them by its ReportID).
+CREATE TABLE OLRRelatedReports (
+  ReportID          VARCHAR(100) NOT NULL,
+  RelatedReportID   VARCHAR(100) NOT NULL,
+  RelatedReportName VARCHAR(200) NOT NULL,
+  Signature         VARCHAR(50)  NULL,
+  PRIMARY KEY (ReportID, RelatedReportID)
+);
+
+DELIMITER //
+CREATE PROCEDURE spOLRRelatedReportsGetList(IN ReportID VARCHAR(100))
+BEGIN
+  SELECT r.RelatedReportID, r.RelatedReportName, r.Signature FROM OLRRelatedReports r WHERE r.ReportID = ReportID ORDER BY r.RelatedReportName;
+END //
+
+-- The statement lines: the customers' register transactions (CustomerTransactions, 21_customers.sql)
+-- up to the statement date, of one customer (pCustomerID >= 0), of one account type
+-- (pCustomerGroup 'P' or 'B') or of all; paid-in-full ones only with pFullPaid = 1, customers
+-- whose balance is zero only with pZeroBalanceInvoices = 1. pDetails is the report's own choice.
+CREATE PROCEDURE spCustomerStatement(IN pCustomerID BIGINT, IN pCustomerGroup VARCHAR(10), IN pDateStmtFrom DATETIME,
+                                     IN pDateStmtTo DATETIME, IN pDetails INT, IN pFullPaid INT, IN pZeroBalanceInvoices INT)
+BEGIN
+  SELECT c.CustomerID, c.AccountType,
+         CASE WHEN c.AccountType = 'B' THEN c.CompanyName ELSE CONCAT_WS(' ', c.FirstName, c.LastName) END AS CustomerName,
+         c.AddressStreetOne AS Address1, c.AddressStreetTwo AS Address2, c.AddressCity AS City, c.AddressState AS State,
+         c.AddressZip AS Zip, c.PrimaryPhone AS Phone, t.SalesReceiptID, t.TransactionType, t.ExternalPOSReceiptID,
+         t.CreatedTS AS TransactionDate, t.StoreID, t.TotalSale, t.TotalPayment, t.TotalSale - t.TotalPayment AS Balance,
+         b.CustomerBalance
+  FROM CustomerTransactions t
+  JOIN customers c ON c.CustomerID = t.CustomerID
+  JOIN (SELECT x.CustomerID, SUM(x.TotalSale - x.TotalPayment) AS CustomerBalance FROM CustomerTransactions x
+        WHERE x.Voided = 0 AND x.CreatedTS <= pDateStmtTo GROUP BY x.CustomerID) b ON b.CustomerID = t.CustomerID
+  WHERE t.Voided = 0 AND t.CreatedTS <= pDateStmtTo AND (pDateStmtFrom IS NULL OR t.CreatedTS >= pDateStmtFrom)
+    AND (pCustomerID < 0 OR c.CustomerID = pCustomerID)
+    AND (COALESCE(pCustomerGroup, '') = '' OR c.AccountType = pCustomerGroup)
+    AND (pFullPaid = 1 OR t.TotalSale <> t.TotalPayment)
+    AND (pZeroBalanceInvoices = 1 OR b.CustomerBalance <> 0)
+  ORDER BY c.CustomerID, t.CreatedTS;
+END //
+DELIMITER ;
+
+-- ---- CRM (065, Areas/Marketing/Crm.cs) ---------------------------------------------------------
+
+-- The customer lists (filters) with their main criteria, as the wizard's Filters table has them.
+CREATE TABLE crm_Filters (
+  ID                INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name              VARCHAR(200) NOT NULL,
+  Summary           TEXT         NULL,
+  IsDraft           TINYINT(1)   NOT NULL DEFAULT 0,
+  AccountType       VARCHAR(10)  NULL,
+  CustomerType      VARCHAR(10)  NULL,
+  Kids              VARCHAR(10)  NULL,
+  MartialStatus     VARCHAR(10)  NULL,
+  LastSaleDate      VARCHAR(30)  NULL,
+  ContractStartFrom VARCHAR(30)  NULL,
+  ContractStartTo   VARCHAR(30)  NULL,
+  ContractEndFrom   VARCHAR(30)  NULL,
+  ContractEndTo     VARCHAR(30)  NULL,
+  DOB_From          VARCHAR(30)  NULL,
+  DOB_To            VARCHAR(30)  NULL,
+  CreatedBy         VARCHAR(100) NULL
+);
+
+-- The campaign templates (e-mail, SMS or mail-merge documents).
+CREATE TABLE crm_Templates (
+  ID            INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name          VARCHAR(200) NOT NULL,
+  TemplateType  INT          NOT NULL DEFAULT 0,
+  EditorVersion INT          NULL,
+  Data          MEDIUMTEXT   NULL,
+  Size          INT          NULL,
+  CustomerType  VARCHAR(10)  NULL,
+  CreatedBy     VARCHAR(100) NULL,
+  Thumbnail     MEDIUMTEXT   NULL
+);
+
+-- The campaigns run (a filter with a template) by client and store.
+CREATE TABLE crm_Jobs (
+  ID             INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  FilterID       INT          NOT NULL,
+  TemplateID     INT          NOT NULL,
+  LocationID     INT          NOT NULL,
+  Status         INT          NOT NULL DEFAULT 0,
+  CreateUser     VARCHAR(100) NULL,
+  ClientIdentity VARCHAR(100) NULL,
+  Filter         VARCHAR(200) NULL,
+  Template       VARCHAR(200) NULL,
+  QtyRows        INT          NULL
+);
+
+-- ---- Mailing and e-mail lists (077 MailMergeWizard, EmailListGenerator, EmailCompain) -------------
+
+DELIMITER //
+-- The customers with an address, for the mail merge's letters.
+CREATE PROCEDURE spCustomer_GetMailingList()
+BEGIN
+  SELECT c.FirstName, c.LastName, c.CompanyName, c.AddressStreetOne AS Address1, c.AddressCity AS City,
+         c.AddressState AS State, c.AddressZip AS Zip
+  FROM customers c WHERE COALESCE(c.AddressStreetOne, '') <> '' OR COALESCE(c.AddressCity, '') <> ''
+  ORDER BY c.LastName, c.FirstName, c.CompanyName;
+END //
+
+-- The customers with an e-mail address.
+CREATE PROCEDURE spCustomer_GetEmailList()
+BEGIN
+  SELECT c.FirstName, c.LastName, c.CompanyName, c.Email FROM customers c WHERE COALESCE(c.Email, '') <> ''
+  ORDER BY c.LastName, c.FirstName, c.CompanyName;
+END //
+
+-- The CRM campaigns run with e-mail templates (TemplateType 0) and their state.
+CREATE PROCEDURE spEmailCampaign_GetList()
+BEGIN
+  SELECT j.ID, j.Filter, j.Template, j.Status, j.CreateUser, j.QtyRows, j.LocationID
+  FROM crm_Jobs j JOIN crm_Templates t ON t.ID = j.TemplateID WHERE t.TemplateType = 0 ORDER BY j.ID DESC;
+END //
+DELIMITER ;
+
+-- The e-mails the server was asked to send (kept, not sent: no mail server stands behind it).
+CREATE TABLE EmailOutbox (
+  ID          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  EmailFrom   VARCHAR(200) NULL,
+  EmailTo     VARCHAR(200) NULL,
+  Subject     VARCHAR(500) NULL,
+  Body        MEDIUMTEXT   NULL,
+  Attachments TEXT         NULL,
+  CreatedTS   DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
+);

@@ -1,0 +1,200 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using ValnoLia.Client.BusinessGroups;
+using ValnoLia.Contract.BusinessGroups;
+using ValnoLia.Documents.UI.Components.Document.Customers;
+using Xunit;
+
+namespace Enterprise.Tests.Marketing
+{
+    // Issue 21's marketing jobs logged on (LoggedOn, rows_marketing.sql): each opens the job's screen
+    // from the main window, works it against the server stand-in and checks the result in the
+    // database.
+    public class MarketingLoggedOnTests
+    {
+        // Pumps the UI thread until the condition holds (the client's answers come back on it).
+        private static void Until(Func<bool> condition, string what)
+        {
+            for (var end = DateTime.Now.AddSeconds(30); !condition(); Thread.Sleep(20))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                Application.DoEvents();
+            }
+        }
+
+        private static object Scalar(string sql, params (string, object)[] values)
+        {
+            var table = WasHost.Sql(sql, values).Tables[0];
+            return table.Rows.Count == 0 ? null : table.Rows[0][0];
+        }
+
+        // Runs a screen service of the business groups manager by its key, as its toolbars do.
+        private static void Service(BusinessGroupsManagerForm form, string key)
+        {
+            var service = ((IDictionary)Screens.Field<object>(form, "services"))[key];
+            service.GetType().GetMethod("Invoke").Invoke(service, null);
+        }
+
+        // J58: the linker's business and discount groups come through the module's facade; the
+        // manager lists both, refuses to delete a group a user is in, and saves a new business
+        // group, a renamed discount group and a deleted one.
+        [Fact]
+        public void J58_TheBusinessGroupsManagerListsAndSavesTheGroups()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var names = ClientLibraryLinker.Projects32Linker.GetBusinessGroups().Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Name"]).ToList();
+            Assert.Contains("Corporate", names);
+            Assert.Contains("Retail", names);
+            Assert.Equal(2, ClientLibraryLinker.Projects32Linker.GetDiscountGroups().Rows.Count);
+
+            using (var opened = Screens.While(() => new BusinessGroupsManagerForm().Show(Screens.Main)))
+            {
+                var form = opened.Windows.OfType<BusinessGroupsManagerForm>().Single();
+                Until(() => form.DiscountDocument != null && form.gridDiscount.Rows.Count == 2, "the groups");
+                Assert.True(form.Document.BusinessGroups.Single(g => g.Name == "Corporate").IsLocked);
+                Assert.False(form.Document.BusinessGroups.Single(g => g.Name == "Retail").IsLocked);
+
+                form.gridGroups.Selected.Rows.Add(form.gridGroups.Rows.Single(r => (string)r.Cells["Name"].Value == "Corporate"));
+                var refused = Screens.While(() => Service(form, "Delete"));
+                Assert.Single(refused.Dialogs);
+                Assert.Equal(names.Count, form.Document.BusinessGroups.Count);
+
+                form.Document.BusinessGroups.Add(new BusinessGroup { Name = "Wholesale" });
+                form.DiscountDocument.DiscountGroups.Single(g => g.Name == "Staff").Name = "Employees";
+                var seniors = form.DiscountDocument.DiscountGroups.Single(g => g.Name == "Seniors");
+                form.DiscountDocument.DeletedGroups.Add(seniors);
+                form.DiscountDocument.DiscountGroups.Remove(seniors);
+                var saved = Screens.While(() => Service(form, "Save"));
+                Assert.Single(saved.Dialogs);
+                Assert.Equal(names.Count + 1, form.Document.BusinessGroups.Count);
+            }
+            Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ww_BusinessGroups WHERE Name IN ('Corporate', 'Retail', 'Wholesale')")));
+            Assert.Equal("Employees", Scalar("SELECT Name FROM DiscountGroups WHERE ID = 1"));
+            Assert.Null(Scalar("SELECT Name FROM DiscountGroups WHERE ID = 2"));
+        }
+
+        // J53: the customer statements action opens the statements report; one customer with none
+        // chosen is refused; the personal customers' open transactions as of the statement date
+        // come back from spCustomerStatement (the paid-in-full one and the business one left out).
+        [Fact]
+        public void J53_TheCustomerStatementsListTheOpenTransactions()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("CustomerStatements"))
+            {
+                var screen = opened.Windows.OfType<CustomerStatementScreen>().Single();
+                Screens.Field<RadioButton>(screen, "rbOneCustomer").Checked = true;
+                var refused = Screens.While(() => screen.btnGetReport_Click(screen, EventArgs.Empty));
+                Assert.Contains(refused.Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.Err_CustomerType)));
+
+                Screens.Field<RadioButton>(screen, "rbCustomersByType").Checked = true;
+                Screens.Field<RadioButton>(screen, "rbAllTrans").Checked = true;
+                Screens.Field<CheckBox>(screen, "cbPaidInFull").Checked = false;
+                Screens.Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(screen, "dtStatementDate").Value = DateTime.Today.AddDays(2);
+                var finished = false;
+                screen.GetReportFinished += (sender, e) => finished = true;
+                Screens.While(() => screen.btnGetReport_Click(screen, EventArgs.Empty));
+                Until(() => finished, "the statements");
+                var lines = screen.dataset.Tables["spCustomerStatement"].Rows.Cast<System.Data.DataRow>();
+                Assert.Equal(new[] { "Quinn Rhodes 60" }, lines.Where(r => Convert.ToInt32(r["CustomerID"]) > 280)
+                    .Select(r => r["CustomerName"] + " " + Convert.ToDecimal(r["Balance"]).ToString("0")).ToArray());
+            }
+        }
+
+        // Presses a button of a CRM wizard (its WizardButtons value by name), as its buttons do.
+        private static void Press(Form wizard, string button)
+        {
+            var press = wizard.GetType().GetMethod("PressButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            press.Invoke(wizard, new[] { Enum.Parse(press.GetParameters()[0].ParameterType, button) });
+        }
+
+        // J56: the CRM action opens the wizard; its customer lists page lists the lists from the
+        // server, and one deleted (after the confirmation) is gone from the database.
+        [Fact]
+        public void J56_TheCrmWizardListsAndDeletesCustomerLists()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var step = 0;
+            var busy = false;
+            var driver = new System.Windows.Forms.Timer { Interval = 50 };
+            driver.Tick += (sender, e) =>
+            {
+                var wizard = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "CRMScreenWizard" && f.Visible);
+                if (busy || wizard == null) return;
+                busy = true;
+                var page = wizard.GetType().GetMethod("GetActivePage").Invoke(wizard, null);
+                var name = page == null ? "" : page.GetType().Name;
+                if (step == 0 && name == "FrontPage") { step = 1; Press(wizard, "Next"); }
+                else if (name == "CustomerListsPage")
+                {
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)page.GetType().GetProperty("Grid").GetValue(page);
+                    if (step == 1 && grid.Rows.Count == 2)
+                    {
+                        step = 2;
+                        grid.Selected.Rows.Clear();
+                        grid.Selected.Rows.Add(grid.Rows[0]);
+                        var services = (IDictionary)page.GetType().GetProperty("Services").GetValue(page);
+                        services["Delete"].GetType().GetMethod("Invoke").Invoke(services["Delete"], null);
+                    }
+                    else if (step == 2 && grid.Rows.Count == 1) { step = 3; Press(wizard, "Finish"); }
+                }
+                busy = false;
+            };
+            driver.Start();
+            try
+            {
+                using (var opened = Screens.Fire("OpenCRMWizard"))
+                {
+                    Assert.Equal(3, step);
+                    Assert.Single(opened.Dialogs);
+                }
+            }
+            finally
+            {
+                driver.Dispose();
+            }
+            Assert.Equal("New businesses", Scalar("SELECT GROUP_CONCAT(Name) FROM crm_Filters"));
+        }
+
+        // The rows a list screen of 077's Marketing shows once its procedure answered.
+        private static System.Data.DataTable List(Form screen)
+        {
+            var grid = Screens.Field<DataGridView>(screen, "grid");
+            Until(() => grid.DataSource is System.Data.DataTable, "the list");
+            return (System.Data.DataTable)grid.DataSource;
+        }
+
+        // J57: the mail merge's mailing list and the e-mail list come from the customers; the
+        // merge fills a Word template (the interop stand-in's form) with the list's rows.
+        [Fact]
+        public void J57_TheMailMergeFillsTheTemplateFromTheMailingList()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("EmailListGenerator"))
+            {
+                var emails = List(opened.Windows.Single(w => w.GetType().Name == "EmailListGenerator"));
+                Assert.Contains(emails.Rows.Cast<System.Data.DataRow>(), r => (string)r["Email"] == "quinn@example.com");
+            }
+            using (var opened = Screens.Fire("MailMergeWizard"))
+            {
+                var letters = List(opened.Windows.Single(w => w.GetType().Name == "MailMergeWizard"));
+                var quinn = letters.Clone();
+                quinn.ImportRow(letters.Rows.Cast<System.Data.DataRow>().Single(r => r["LastName"] as string == "Rhodes"));
+                var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mailmerge-" + Guid.NewGuid().ToString("N"));
+                System.IO.Directory.CreateDirectory(folder);
+                var template = System.IO.Path.Combine(folder, "letter.xml");
+                System.IO.File.WriteAllText(template, "<document><text>Dear \u00abFirstName\u00bb \u00abLastName\u00bb of \u00abAddress1\u00bb</text></document>");
+                var started = DateTime.Now.AddSeconds(-1);
+                QUAVIRA.MailDistribution.MSWordMailMerge.PerformMailMerge(quinn, template);
+                var merged = new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles("Document-*.xml").Where(f => f.LastWriteTime >= started)
+                    .Select(f => System.IO.File.ReadAllText(f.FullName));
+                Assert.Contains(merged, text => text.Contains("Dear Quinn Rhodes of 5 Pine Rd"));
+            }
+        }
+    }
+}

@@ -1,0 +1,301 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using ValnoLia.Client.LocationSeasons;
+using ValnoLia.Contract.Coupons;
+using ValnoLia.Contract.DiscountManager;
+using ValnoLia.Modules.Contract.OfferBookCategory;
+using ValnoLia.Modules.Contract.ProductFeatures;
+using Xunit;
+
+namespace Enterprise.Tests.Products
+{
+    // The products' managers logged on (J83–J87): each opens with the database's rows and saves
+    // one change, checked in the database.
+    public class ProductsLoggedOnTests
+    {
+        // J83: the product features manager lists the features, refuses a nameless category and
+        // saves a new category with a feature in it; the offer-book categories manager saves a
+        // new category and refuses a code used twice.
+        [Fact]
+        public void FeaturesAndOfferBookCategoriesAreSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.While(() => new ValnoLia.Client.Modules.ProductFeatures.ProductFeaturesComponent().Open()))
+            {
+                var viewer = Descendants(opened.Windows.Single()).Single(c => c.GetType().Name == "ProductFeaturesViewer");
+                var document = (ProductFeaturesSchema)viewer.GetType().GetProperty("Document", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly).GetValue(viewer);
+                Assert.Equal(new[] { "Display", "Camera" }, document.ProductFeatureCategories.Select(c => c.Name));
+                Assert.Equal(new[] { "OLED", "Dual lens" }, document.ProductFeatures.Select(f => f.Name));
+
+                var category = document.ProductFeatureCategories.AddProductFeatureCategoriesRow(-1, "", 3, true);
+                Assert.Contains(Save(viewer).Dialogs, d => d.EndsWith("Name can not be empty"));
+                category.Name = "Battery";
+                document.ProductFeatures.AddProductFeaturesRow(-1, -1, "Fast charge", true);
+                Save(viewer);
+                Assert.Equal("Battery", WasHost.Sql("SELECT c.Name FROM pm_Features f JOIN pm_FeatureCategories c ON c.ID = f.CategoryID WHERE f.Name = 'Fast charge'").Tables[0].Rows[0][0]);
+            }
+
+            using (var opened = Screens.While(() => new ValnoLia.Client.Modules.OfferBookCategory.OfferBookCategoryComponent().Open()))
+            {
+                var viewer = Descendants(opened.Windows.Single()).Single(c => c.GetType().Name == "OfferBookCategoryViewer");
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(viewer, "gridCategories");
+                var categories = (OfferBook_ProductCategorySchema)grid.DataSource;
+                Assert.Equal(new[] { "PHN", "ACC" }, categories.ProductCategory.Select(c => c.CategoryCode));
+
+                var added = categories.ProductCategory.NewProductCategoryRow();
+                added.CategoryCode = "PHN";
+                added.CategoryName = "Tablets";
+                categories.ProductCategory.AddProductCategoryRow(added);
+                Assert.Contains(Save(viewer).Dialogs, d => d.EndsWith("Unique Category Code and Category Name are required"));
+                added.CategoryCode = "TAB";
+                Save(viewer);
+                Assert.Equal("Tablets", WasHost.Sql("SELECT CategoryName FROM ob_ProductCategory WHERE CategoryCode = 'TAB'").Tables[0].Rows[0][0]);
+            }
+        }
+
+        // J84: the postpaid product catalog is exported to Excel with the carrier's rows.
+        [Fact]
+        public void PostpaidCatalogIsExported()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            foreach (var old in Directory.GetFiles(Path.GetTempPath(), "TMO Product Catalog*.xlsx"))
+                File.Delete(old);
+            using (var opened = Screens.While(() => new WirelessClient.Manage.Products.PostpaidProductCatalogExport().Export(),
+                dialog => dialog is MelreVex.Wireless.Client.Common.Dialogs.WaitDialog))
+            {
+                Assert.All(opened.Dialogs, d => Assert.StartsWith(typeof(MelreVex.Wireless.Client.Common.Dialogs.WaitDialog).FullName, d));
+            }
+            // The export runs in the background.
+            for (var until = DateTime.Now.AddSeconds(20); Directory.GetFiles(Path.GetTempPath(), "TMO Product Catalog*.xlsx").Length == 0 && DateTime.Now < until;)
+                Application.DoEvents();
+            var path = Directory.GetFiles(Path.GetTempPath(), "TMO Product Catalog*.xlsx").Single();
+            try
+            {
+                using (var book = new XLWorkbook(path))
+                {
+                    var sheet = book.Worksheets.First();
+                    var codes = sheet.Column(2).CellsUsed().Select(c => c.GetString()).ToList();
+                    Assert.Contains("MAGENTA", codes);
+                    Assert.Contains("ESSENTIALS", codes);
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        // J85: the coupon manager is a WPF screen, which Mono can't show; its code-behind's calls
+        // run: the search lists the active coupons, a new coupon is added, a SKU in use refused,
+        // and the coupon deleted.
+        [Fact]
+        public void CouponsAreSearchedAddedAndDeleted()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var service = MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<ICouponService>();
+            var filter = new CouponDataSet();
+            var search = filter.CouponsFilter.NewCouponsFilterRow();
+            search.ActiveOnly = true;
+            filter.CouponsFilter.AddCouponsFilterRow(search);
+            Assert.Equal(new[] { "SPRING10" }, service.ServiceOperation(o => o.Load(filter)).CouponsResult.Select(c => c.SKU));
+
+            var coupon = new CouponDataSet();
+            var row = coupon.Coupon.NewCouponRow();
+            row.SKU = "SUMMER5";
+            row.CouponName = "Summer five off";
+            row.DiscountValue = 5;
+            row.IsActive = true;
+            coupon.Coupon.AddCouponRow(row);
+            var added = service.ServiceOperation(o => o.Insert(coupon));
+            Assert.Equal(0, added.CouponResult[0].Code);
+            Assert.Equal("Summer five off", WasHost.Sql("SELECT CouponName FROM coup_Coupons WHERE SKU = 'SUMMER5'").Tables[0].Rows[0][0]);
+            Assert.NotEqual(0, service.ServiceOperation(o => o.Insert(coupon)).CouponResult[0].Code);
+
+            Assert.Equal(0, service.ServiceOperation(o => o.Delete(added.Coupon[0].ID)).CouponResult[0].Code);
+            Assert.Equal(0L, WasHost.Sql("SELECT COUNT(*) FROM coup_Coupons WHERE SKU = 'SUMMER5'").Tables[0].Rows[0][0]);
+        }
+
+        // J86: the discount profile manager lists the discount profiles and creates one through its
+        // form (a code in use is refused first); the new profile is assigned to the clerk in the
+        // home store through the assignments' save.
+        [Fact]
+        public void DiscountProfilesAreCreatedAndAssigned()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var manager = new ValnoLia.Client.DiscountManager.ProfileManager();
+            using (var opened = Screens.While(() => manager.GetType().GetMethod("ShowProfileManager", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(manager, new object[] { ManagerType.Discount })))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProfileManagerForm");
+                var profiles = Screens.Field<ProfileListSchema>(form, "profileListSchema");
+                Assert.Equal(new[] { "STAFF" }, profiles.ProfileList.Select(p => p.Code));
+
+                var toolbar = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "toolbarsMgr");
+                var dialogs = new List<string>();
+                using (var created = Screens.While(() => form.GetType().GetMethod("toolbarsMgr_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { toolbar, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbar.Tools["Create New"]) }), dialog =>
+                {
+                    if (dialog.GetType().Name != "ProfileForm")
+                        return false;
+                    var add = dialog.GetType().GetMethod("btnAddProfile_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Screens.Field<Control>(dialog, "txtProfileName").Text = "Summer staff";
+                    Screens.Field<Control>(dialog, "txtCode").Text = "staff";
+                    using (var refused = Screens.While(() => add.Invoke(dialog, new object[] { null, EventArgs.Empty })))
+                        dialogs.AddRange(refused.Dialogs);
+                    Screens.Field<Control>(dialog, "txtCode").Text = "SUMMER";
+                    add.Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    return true;
+                }))
+                {
+                    Assert.Single(dialogs);
+                    Assert.Equal(new[] { "STAFF", "SUMMER" }, profiles.ProfileList.Select(p => p.Code));
+                }
+            }
+            var id = Convert.ToInt32(WasHost.Sql("SELECT Id FROM dm_Profiles WHERE Code = 'SUMMER' AND ManagerType = 0").Tables[0].Rows[0][0]);
+
+            var service = MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<IPriceProfileLoaderService>();
+            var filter = new AssignmentFilterSchema();
+            var stores = filter.AssignmentFilter.NewAssignmentFilterRow();
+            stores.Stores = "1,";
+            stores.Employees = "1,2,";
+            filter.AssignmentFilter.AddAssignmentFilterRow(stores);
+            var assignments = service.ServiceOperation(o => o.GetAssignments(filter));
+            Assert.Equal(new[] { "STAFF" }, assignments.Assignment.Where(a => !a.IsNull("ProfileCode")).Select(a => a.ProfileCode));
+            var modify = new AssignmentModifySchema();
+            var assignment = modify.AssignmentModify.NewAssignmentModifyRow();
+            assignment.StoreID = 1;
+            assignment.EmployeeID = 2;
+            assignment.ProfileID = id;
+            assignment.Restored = 0;
+            modify.AssignmentModify.AddAssignmentModifyRow(assignment);
+            service.ServiceOperation(o => o.ModifyAssignments(modify));
+            Assert.Equal(id, Convert.ToInt32(WasHost.Sql("SELECT ProfileID FROM dm_Assignments WHERE StoreID = 1 AND EmployeeID = 2").Tables[0].Rows[0][0]));
+        }
+
+        // J87: a store's seasons are loaded, a new one saved; a season ending before it starts is refused.
+        [Fact]
+        public void LocationSeasonsAreLoadedAndSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var seasons = LocationSeasonsManager.LoadLocationSeasons(1).Tables["LocationTable"];
+            Assert.Equal(new object[] { "Holidays" }, seasons.Rows.Cast<DataRow>().Select(r => r["SeasonName"]));
+
+            var season = seasons.Rows.Add(DBNull.Value, 1, "Back to school", new DateTime(2026, 9, 15), new DateTime(2026, 8, 1));
+            Assert.ThrowsAny<Exception>(() => LocationSeasonsManager.SaveLocationSeasons(seasons, 0));
+            season["StartDate"] = new DateTime(2026, 8, 1);
+            season["EndDate"] = new DateTime(2026, 9, 15);
+            var saved = LocationSeasonsManager.SaveLocationSeasons(seasons, 0).Tables["LocationTable"];
+            Assert.Equal(new object[] { "Back to school", "Holidays" }, saved.Rows.Cast<DataRow>().Select(r => r["SeasonName"]));
+            Assert.Equal(new DateTime(2026, 9, 15), WasHost.Sql("SELECT EndDate FROM ls_LocationSeasons WHERE SeasonName = 'Back to school'").Tables[0].Rows[0][0]);
+        }
+
+        // J76: the product manager lists the products it searches for and deletes the one selected.
+        [Fact]
+        public void ProductManagerSearchesAndDeletes()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductManager"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                Screens.Field<Control>(form, "txtSearch").Text = "Phone";
+                form.GetType().GetMethod("btnSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgProducts");
+                Assert.Equal(new object[] { "Galaxy Phone", "Old Phone Case", "Phone case" }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["ShortDescription"].Value));
+
+                grid.Rows[1].Selected = true;
+                using (Screens.While(() => form.GetType().GetMethod("btnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }),
+                    dialog => { dialog.DialogResult = DialogResult.Yes; return true; }))
+                {
+                    // The answer comes back asynchronously.
+                    for (var until = DateTime.Now.AddSeconds(20); grid.Rows.Count > 2 && DateTime.Now < until;)
+                        Application.DoEvents();
+                }
+                Assert.Equal(0L, WasHost.Sql("SELECT COUNT(*) FROM ps_Products WHERE ID = 502").Tables[0].Rows[0][0]);
+                Assert.Equal(new object[] { "Galaxy Phone", "Phone case" }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["ShortDescription"].Value));
+            }
+        }
+
+        // J77: the product manager's bulk update of the ticked products: set inactive.
+        [Fact]
+        public void ProductsAreSetInactiveInBulk()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductManager"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                form.GetType().GetField("currentMode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, MelreVex.Manage.Product.ExtendedProductManagerMode.TaxEditMode);
+                Screens.Field<Control>(form, "txtSearch").Text = "Charger";
+                Click(form, "btnSearch_Click");
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgProducts");
+                // One ticked product opens its editor; two are updated in bulk.
+                foreach (var row in grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>())
+                    row.Cells["IsSelected"].Value = true;
+                using (Screens.While(() => form.GetType().GetMethod("SetValue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null), dialog =>
+                {
+                    if (!(dialog is WirelessClient.NewProduct.ProductBulkUpdateScreens.FrmProductManagerSetActiveAndTaxes))
+                        return false;
+                    Screens.Field<CheckBox>(dialog, "cbIsActive").Checked = false;
+                    dialog.DialogResult = DialogResult.OK;
+                    return true;
+                }))
+                {
+                }
+                Assert.Equal(new object[] { "N", "N" }, WasHost.Sql("SELECT Active FROM ps_Products WHERE ID IN (503, 504)").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+            }
+        }
+
+        // J79: the tax codes manager lists the company's tax codes and saves a new one; a code
+        // without a name is refused.
+        [Fact]
+        public void TaxCodesAreListedAndAdded()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowTaxCodesManagers"))
+            {
+                var form = opened.Windows.OfType<WirelessClient.Manage.Products.TaxCodeManager>().Single();
+                var grid = Screens.Field<DataGridView>(form, "dgTaxCodes");
+                Assert.Equal(WasHost.Sql("SELECT TaxShortName FROM ps_TaxCodes ORDER BY ID").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]),
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TaxShortName"].Value));
+
+                Click(form, "btnNew_Click");
+                using (var refused = Screens.While(() => Click(form, "btnSave_Click")))
+                    Assert.Contains(refused.Dialogs, d => d.EndsWith("Enter the tax code."));
+                var codes = Screens.Field<BusinessBase.FLCollection>(form, "taxCodes");
+                ((MelreVex.Business.Ps_TaxCodesItem)codes[codes.Count - 1]).TaxShortName = "CITY";
+                Click(form, "btnSave_Click");
+                Assert.Equal("Y", WasHost.Sql("SELECT Active FROM ps_TaxCodes WHERE TaxShortName = 'CITY'").Tables[0].Rows[0][0]);
+            }
+        }
+
+        private static void Click(Control form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        private static Screens.Opened Save(Control viewer)
+        {
+            using (var opened = Screens.While(() => viewer.GetType().GetMethod("Save", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(viewer, null)))
+            {
+                return opened;
+            }
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (var inner in Descendants(child))
+                    yield return inner;
+            }
+        }
+    }
+}

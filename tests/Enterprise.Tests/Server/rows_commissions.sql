@@ -1,0 +1,33 @@
+-- The tests' commission rows (J88–J94) and the manager's permissions on their screens.
+INSERT INTO PackageSignatures (Signature) VALUES
+  ('M014A005'), ('M014A005S001F001'), ('M014A005S001F002'), ('M014A006'), ('M014A006S001F006');
+INSERT INTO SYS_Actions (ID, Signature, Name)
+  SELECT CONCAT('00000000-0000-0000-0027-', LPAD(ROW_NUMBER() OVER (ORDER BY Signature), 12, '0')), Signature, Signature
+  FROM PackageSignatures WHERE Signature LIKE 'M014A005%' OR Signature LIKE 'M014A006%';
+INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0027-%';
+
+INSERT INTO CommissionPaymentStates (ID, Name) VALUES (1, 'Paid'), (2, 'Charged back');
+INSERT INTO CommissionTemplates (Name, CarrierID, IsDefault, Body, CreatedUser, ModifiedUser) VALUES
+  ('Alpha monthly', 1, 1, '', 'manager', 'manager'), ('Alpha weekly', 1, 0, '', 'manager', 'manager');
+
+INSERT INTO acActivationCommissions (StoreID, CarrierID, ActivationDate, PhoneNumber, CustomerName, ServicePlanName, CommissionAmount) VALUES
+  (1, 1, CURDATE(), '5550100', 'Ann Able', 'Unlimited Talk', 75.00),
+  (2, 1, CURDATE() - INTERVAL 2 DAY, '5550101', 'Bob Baker', 'Unlimited Talk', 50.00),
+  (1, 1, CURDATE() - INTERVAL 3 MONTH, '5550102', 'Cy Cole', 'Unlimited Talk', 60.00);
+INSERT INTO PackageSignatures (Signature) VALUES ('M014A001S001'), ('M014A003');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('00000000-0000-0000-0027-000000000101', 'M014A001S001', 'M014A001S001'), ('00000000-0000-0000-0027-000000000104', 'M014A003', 'M014A003');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000101'), (1, '00000000-0000-0000-0027-000000000104');
+
+INSERT INTO CommissionProfiles (Code, ProfileName, Active, CreatedUser) VALUES ('SD-1', 'Sub-dealer standard', 1, 'manager'), ('SD-2', 'Sub-dealer old', 1, 'manager');
+INSERT INTO PackageSignatures (Signature) VALUES ('M014A008'), ('M014A008S001F004');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('00000000-0000-0000-0027-000000000102', 'M014A008', 'M014A008'), ('00000000-0000-0000-0027-000000000103', 'M014A008S001F004', 'M014A008S001F004');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000102'), (1, '00000000-0000-0000-0027-000000000103');
+
+-- The commission work center (2) with the sub-dealer commissions process (11).
+INSERT INTO wc_WorkCenter (ID, Title) VALUES (2, 'Commissions');
+INSERT INTO wc_ProcessGroup (ID, Title) VALUES (11, 'Sub-dealers');
+INSERT INTO wc_ProcessGroup2WorkCenter (WorkCenterID, ProcessGroupID, SortOrder) VALUES (2, 11, 1);
+INSERT INTO wc_Process (ID, Name, Description) VALUES (11, 'Sub-dealer Commissions', 'Pay the sub-dealers their commissions');
+INSERT INTO wc_Process2ProcessGroup (ProcessGroupID, ProcessID) VALUES (11, 11);

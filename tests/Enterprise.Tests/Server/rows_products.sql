@@ -1,0 +1,28 @@
+-- The products area's rows for the tests (after rows.sql): feature categories, features and plan
+-- characteristics, four products, offer-book categories (one in use by a product), the carrier's postpaid
+-- catalog with a bill-payment service that enables its export, a coupon, discount profiles with
+-- an assignment, a store's seasons; the manager's signatures of these screens.
+INSERT INTO pm_FeatureCategories (ID, Name, ProductFinderOrder, IsActive) VALUES (1, 'Display', 1, 1), (2, 'Camera', 2, 1);
+INSERT INTO pm_Features (ID, CategoryID, Name, IsActive) VALUES (1, 1, 'OLED', 1), (2, 2, 'Dual lens', 1);
+INSERT INTO pm_PlanFeatures (ID, Name, IsActive) VALUES (1, 'Unlimited talk', 1);
+INSERT INTO ob_ProductCategory (ID, CategoryCode, CategoryName) VALUES (1, 'PHN', 'Phones'), (2, 'ACC', 'Accessories');
+INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, ProductCost, InventoryType, OfferBookCategoryID) VALUES
+  (501, '500000000501', 'Galaxy Phone', 499.99, 450, 380, 2, 1), (502, '500000000502', 'Old Phone Case', 9.99, 5, 2, 1, NULL),
+  (503, '500000000503', 'Travel Charger', 19.99, 15, 8, 1, NULL), (504, '500000000504', 'Car Charger', 14.99, 10, 6, 1, NULL);
+INSERT INTO tmo_ProductCatalog (Carrier, ProductType, ProductCode, IsBundledPlan, IncludedPOCode, IncludedPOMRC, IsValuePlan, IsBanLevelSOCPO) VALUES
+  ('T-Mobile', 'Plan', 'MAGENTA', 1, 'NETFLIX', 12.5, 0, 1), ('T-Mobile', 'Plan', 'ESSENTIALS', 0, NULL, NULL, 1, 0);
+INSERT INTO ww_ExternalServices (Code, Title) VALUES ('BILLPAYMENT_TESTPAY', 'Bill payment');
+INSERT INTO coup_Coupons (ID, SKU, CouponName, Type, coup_DiscountMethodID, DiscountMethod, DiscountValue, IsActive, Data) VALUES
+  (1, 'SPRING10', 'Spring ten off', 'Discount', 2, 'Discount Amount', 10, 1,
+   '<CouponDataSet><Coupon><ID>1</ID><SKU>SPRING10</SKU><CouponName>Spring ten off</CouponName><DiscountValue>10</DiscountValue><IsActive>true</IsActive></Coupon></CouponDataSet>');
+INSERT INTO dm_Profiles (Id, ManagerType, Code, ProfileName, Active, CreatedUser) VALUES (1, 0, 'STAFF', 'Staff discount', 1, 'manager'), (2, 1, 'RETAIL', 'Retail prices', 1, 'manager');
+INSERT INTO dm_Assignments (StoreID, EmployeeID, ProfileID) VALUES (1, 2, 1);
+INSERT INTO ls_LocationSeasons (LocationID, SeasonName, StartDate, EndDate) VALUES (1, 'Holidays', '2026-11-20', '2026-12-31');
+INSERT INTO PackageSignatures (Signature) VALUES ('M008F002'), ('M008A024S001F001'), ('M008A024S001F002'), ('M008A002'), ('M008A002S001F003'), ('M008A010');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('00000000-0000-0000-0000-000000002601', 'M008F002', 'Offer book categories'),
+  ('00000000-0000-0000-0000-000000002602', 'M008A024S001F001', 'Product features: add and edit'),
+  ('00000000-0000-0000-0000-000000002603', 'M008A024S001F002', 'Product features: delete'),
+  ('00000000-0000-0000-0000-000000002604', 'M008A002', 'Products'), ('00000000-0000-0000-0000-000000002605', 'M008A002S001F003', 'Products: delete'),
+  ('00000000-0000-0000-0000-000000002606', 'M008A010', 'Tax codes');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0000-0000000026%';
