@@ -10,8 +10,8 @@ namespace cfg.core
         Company = 2,
         Store = 4,
         User = 8,
-        // The global company root (identity 0); Company stays the selected location.
-        Department = 16,
+        // The global company root (identity 0): it holds the company's own (Company) parameters.
+        Department = Company,
         // Names the parameter classes use for the scopes above: a machine is a terminal,
         // an area or location is the selected location, a user group is the user scope.
         Machine = Terminal,

@@ -10,8 +10,6 @@ namespace WirelessClient.Manage.Admin.UserManagement
     public ViewOnLineUsers(ApplicationClient applicationClient)
       : base(applicationClient, "Users Online", "spUsersOnline_GetList", "OnlineUsers")
     {
-      // The task manager shows the screen to those who may see the users (the user manager's signature).
-      Signature = "M909A001";
     }
   }
 }

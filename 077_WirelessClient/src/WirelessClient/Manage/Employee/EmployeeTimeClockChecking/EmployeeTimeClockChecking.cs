@@ -22,8 +22,6 @@ namespace WirelessClient.Manage.Employee.EmployeeTimeClockChecking
     public EmployeeTimeClockChecking(ApplicationClient applicationClient)
       : base(applicationClient, "Time Clock Review", "spEmployeeWorkTime_GetList", "EmployeeWorkTime")
     {
-      // The task manager shows the screen to those who hold its menu action's signature.
-      Signature = "M020A008";
       dtpFrom = new DateTimePicker();
       dtpFrom.Format = DateTimePickerFormat.Short;
       dtpFrom.Value = DateTime.Today.AddDays(-7);
