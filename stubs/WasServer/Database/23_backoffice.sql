@@ -227,3 +227,36 @@ CREATE TABLE ww_WebConfiguration (
   Name  VARCHAR(100) NOT NULL PRIMARY KEY,
   Value TEXT         NULL
 );
+
+-- ---- Register reports (034 CashRegisterXReportScreen, J103) -------------------------------------
+
+-- The X report of the chosen stores (",1,2,") from DateFrom to the end of DateTill, answered plainly
+-- from the drawers' events (20_sales.sql's sl_CashRegisterLog): the events as its log, the sales'
+-- takings by payment media, the drops and pickups as its deposits, the sales by register. The
+-- register's discounts and coupons are not stored: those sets come back empty.
+DELIMITER //
+CREATE PROCEDURE spOLRCashRegisterX_Report(IN DateFrom DATETIME, IN DateTill DATETIME, IN StoresList VARCHAR(4000),
+  IN TZDiff DOUBLE, IN DaylightChanges DOUBLE)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS xr_Log;
+  CREATE TEMPORARY TABLE xr_Log AS
+    SELECT l.ID, l.StoreID, s.Nick AS StoreName, l.RegisterID, l.BatchId AS BatchID, l.ActionType, l.UserName, l.CreatedOn,
+           l.CashAmount, l.CCAmount, l.CheckAmount, l.StoreCreditAmount, l.Notes
+    FROM sl_CashRegisterLog l JOIN stores s ON s.ID = l.StoreID
+    WHERE LOCATE(CONCAT(',', l.StoreID, ','), StoresList) > 0
+      AND l.CreatedOn >= DateFrom AND l.CreatedOn < DATE_ADD(DateTill, INTERVAL 1 DAY);
+  SELECT * FROM xr_Log ORDER BY StoreID, RegisterID, ID;
+  SELECT StoreID, StoreName, RegisterID, m.PaymentMedia,
+         SUM(CASE m.PaymentMedia WHEN 'Cash' THEN CashAmount WHEN 'Credit card' THEN CCAmount
+                                 WHEN 'Check' THEN CheckAmount ELSE StoreCreditAmount END) AS NetAmount
+  FROM xr_Log, (SELECT 'Cash' AS PaymentMedia UNION ALL SELECT 'Credit card' UNION ALL SELECT 'Check' UNION ALL SELECT 'Store credit') m
+  WHERE ActionType = 'SALE' GROUP BY StoreID, StoreName, RegisterID, m.PaymentMedia HAVING NetAmount <> 0;
+  SELECT StoreID, RegisterID, CAST(NULL AS CHAR(100)) AS Discount, CAST(0 AS DECIMAL(19,4)) AS Amount FROM xr_Log WHERE FALSE;
+  SELECT StoreID, RegisterID, CAST(NULL AS CHAR(100)) AS Coupon, CAST(0 AS DECIMAL(19,4)) AS Amount FROM xr_Log WHERE FALSE;
+  SELECT StoreID, StoreName, RegisterID, BatchID, ActionType, UserName, CreatedOn, CashAmount AS Amount, Notes
+  FROM xr_Log WHERE ActionType IN ('DROP', 'PICKUP') ORDER BY StoreID, RegisterID, ID;
+  SELECT StoreID, StoreName, RegisterID, COUNT(*) AS Sales, SUM(CashAmount + CCAmount + CheckAmount + StoreCreditAmount) AS Total
+  FROM xr_Log WHERE ActionType = 'SALE' GROUP BY StoreID, StoreName, RegisterID;
+  DROP TEMPORARY TABLE xr_Log;
+END //
+DELIMITER ;

@@ -100,6 +100,31 @@ namespace Enterprise.Tests.Commissions
             }
         }
 
+        // J92: the pricing matrix lists the carrier's plans by market, term and contract type with
+        // a column for each of its commission types; a commission entered is saved.
+        [Fact]
+        public void PricingMatrixCommissionIsSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowCommPricingMatrix"))
+            {
+                var form = opened.Windows.OfType<ValnoLia.Client.CommissionTool.CommissionTool.CommissionTool>().Single();
+                Screens.Field<ValnoLia.Client.CommissionTool.CommissionTool.ComboGridControl>(form, "cgcMarkets").SelectAll();
+                using (var searched = Screens.While(form.Search))
+                    Assert.True(searched.Dialogs.Count == 0, string.Join(" / ", searched.Dialogs));
+                var rows = ((System.Data.DataSet)Screens.Field<UltraGrid>(form, "ultraGrid1").DataSource).Tables[0].Rows.Cast<System.Data.DataRow>().ToList();
+                Assert.Equal(new[] { "Unlimited Talk Springfield 12 Postpaid", "Unlimited Talk Springfield 24 Postpaid" },
+                    rows.Select(r => r["ServicePlanName"] + " " + r["MarketName"] + " " + r["Term"] + " " + r["ContractTypeName"]).OrderBy(t => t).ToArray());
+
+                rows.Single(r => Convert.ToInt32(r["Term"]) == 24)["value1"] = 25m;
+                using (Screens.While(() => form.GetType().GetMethod("Save", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null)))
+                {
+                }
+                Assert.Equal(25m, WasHost.Sql("SELECT Value FROM CommissionPlanValues WHERE CommissionTypeID = 1").Tables[0].Rows[0][0]);
+                form.Close();
+            }
+        }
+
         // J94: the commission work center opens on the sub-dealer commissions process of the
         // server's work centers.
         [Fact]

@@ -37,3 +37,8 @@ INSERT INTO ww_WsrReports (FolderID, ReportId, Name, UrlPath) VALUES (1, 'R1', '
 -- The web applications the schedule manager and the dealer processing charges open.
 INSERT INTO ww_WebConfiguration (Name, Value) VALUES
   ('ScheduleManagerWebUrl', 'https://apps.example/schedule'), ('DealerProcessingChargeWebUrl', 'https://apps.example/dealer-charges');
+
+-- The X report (J103).
+INSERT INTO PackageSignatures (Signature) VALUES ('M010A037');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000012', 'M010A037', 'X report');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000012');

@@ -195,16 +195,20 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 
 		private void InternalSuncronieze(ListBase list)
 		{
-			// Skips the rebuild on copies, which never take their contents from the cache.
-			if (_disableSuncronieze)
+			// Skips the rebuild on copies, which never take their contents from the cache, and
+			// the base constructor's, which runs before the owner is set (the cache's follows).
+			if (_disableSuncronieze || _ownerCarrier == null)
 				return;
             Clear();
-			// The default flag is read from the owner's current term with the same length, so the
-			// owner must be non-null here and GetByTerm must find a match, even though a null
-			// check comes only further down.
+			// The default flag is the one of the owner's cached term with the same length (the
+			// owner's ContractTerms is this list, still being built).
 			ContractTermDictionary dictionary = new ContractTermDictionary();
 			for (int idx = 0; idx < dictionary.Terms.Count; ++idx)
 			{
+				CarrierContractTerm cached = null;
+				foreach (CarrierContractTerm item in ServicePlanManager.Instance.CashCarrierContractTerms)
+					if (item.OwnerCarrier.Identity == _ownerCarrier.Identity && item.Term == dictionary.Terms[idx].Term)
+						cached = item;
 				Add(
 					new CarrierContractTerm(
 						_ownerCarrier,
@@ -212,7 +216,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 						dictionary.Terms[idx].Term,
 						true,
 						true,
-						_ownerCarrier.ContractTerms.GetByTerm(dictionary.Terms[idx].Term).IsDefault));
+						cached != null && cached.IsDefault));
 			}
 
 			if (_ownerCarrier != null)
