@@ -112,11 +112,10 @@ namespace Enterprise.Tests.Commissions
                 Screens.Field<ValnoLia.Client.CommissionTool.CommissionTool.ComboGridControl>(form, "cgcMarkets").SelectAll();
                 using (var searched = Screens.While(form.Search))
                     Assert.True(searched.Dialogs.Count == 0, string.Join(" / ", searched.Dialogs));
-                var rows = ((System.Data.DataSet)Screens.Field<UltraGrid>(form, "ultraGrid1").DataSource).Tables[0].Rows.Cast<System.Data.DataRow>().ToList();
-                Assert.Equal(new[] { "Unlimited Talk Springfield 12 Postpaid", "Unlimited Talk Springfield 24 Postpaid" },
-                    rows.Select(r => r["ServicePlanName"] + " " + r["MarketName"] + " " + r["Term"] + " " + r["ContractTypeName"]).OrderBy(t => t).ToArray());
+                var row = ((System.Data.DataSet)Screens.Field<UltraGrid>(form, "ultraGrid1").DataSource).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(new object[] { "Unlimited Talk", "Springfield", 24, "Postpaid" }, new[] { row["ServicePlanName"], row["MarketName"], row["Term"], row["ContractTypeName"] });
 
-                rows.Single(r => Convert.ToInt32(r["Term"]) == 24)["value1"] = 25m;
+                row["value1"] = 25m;
                 using (Screens.While(() => form.GetType().GetMethod("Save", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null)))
                 {
                 }
