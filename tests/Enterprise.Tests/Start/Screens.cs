@@ -35,9 +35,14 @@ namespace Enterprise.Tests.Start
                 get { return Dialogs.Concat(Windows.Select(w => w.GetType().FullName)); }
             }
 
+            // The windows close as a user closes them, so their FormClosed handlers run (a work
+            // center leaves the list that later count reloads walk on background threads); what
+            // they ask on closing is answered as While answers it.
             public void Dispose()
             {
-                foreach (var window in Windows.Where(w => !w.IsDisposed))
+                var open = Windows.Where(w => !w.IsDisposed).ToList();
+                While(() => open.ForEach(w => w.Close()));
+                foreach (var window in open.Where(w => !w.IsDisposed))
                 {
                     window.Dispose();
                 }
