@@ -123,9 +123,22 @@ namespace Enterprise.Tests.Server
             {
                 try
                 {
-                    Process.GetProcessById(int.Parse(File.ReadAllText(pid).Trim())).Kill();
+                    var db = Process.GetProcessById(int.Parse(File.ReadAllText(pid).Trim()));
+                    db.Kill();
+                    db.WaitForExit(10000);
                 }
                 catch (ArgumentException)
+                {
+                }
+            }
+            // The database's files go with it.
+            if (folder != null && Directory.Exists(folder))
+            {
+                try
+                {
+                    Directory.Delete(folder, true);
+                }
+                catch (IOException)
                 {
                 }
             }
