@@ -157,6 +157,25 @@ CREATE TABLE activation_notes (
   CreatedTS  DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
+-- What was done to a line (activation screen's history: the carriers' "LoadActivationHistoryLog").
+CREATE TABLE ActivationHistoryLog (
+  ID           INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ActivationID INT          NOT NULL,
+  ActionType   VARCHAR(100) NOT NULL,
+  EventDate    DATETIME     NULL,
+  EventSource  VARCHAR(100) NULL,
+  CreatedTS    DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  CreatedUser  VARCHAR(100) NULL
+);
+
+-- The master dealers (agents) a line is activated under (the activation screen's list).
+CREATE TABLE MasterDealers (
+  ID        INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BAN       VARCHAR(50)  NOT NULL,
+  ShortName VARCHAR(100) NOT NULL
+);
+CREATE VIEW vw_MasterDealders AS SELECT ID, BAN, ShortName FROM MasterDealers;
+
 -- A customer's lines as the account manager lists them (the columns of its typed table, 129_WW).
 CREATE VIEW vw_account_activations AS
   SELECT CAST(EXISTS (SELECT 1 FROM activation_notes n WHERE n.lineNumber = a.lineNumber) AS SIGNED) AS HasNotes,

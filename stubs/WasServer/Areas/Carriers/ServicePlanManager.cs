@@ -324,6 +324,7 @@ namespace WasServer.Areas.Carriers
         public DataSet ExecuteCustomCommand(string cmdName, DataSet data)
         {
             ShellData.Session();
+            if (cmdName == "LoadActivationHistoryLog") return Customers.ActivationHistory.Load(data);
             var row = data.Tables["Carrier"].Rows[0];
             switch (cmdName)
             {
