@@ -195,16 +195,19 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 
 		private void InternalSuncronieze(ListBase list)
 		{
-			// Skips the rebuild on copies, which never take their contents from the cache.
-			if (_disableSuncronieze)
+			// Skips the rebuild on copies, which never take their contents from the cache, and
+			// the base constructor's call, made before the owner is set (the constructor syncs again).
+			if (_disableSuncronieze || _ownerCarrier == null)
 				return;
             Clear();
-			// The default flag is read from the owner's current term with the same length, so the
-			// owner must be non-null here and GetByTerm must find a match, even though a null
-			// check comes only further down.
+			// The default flag is read from the owner's cached term with the same length (not
+			// through the owner's ContractTerms, which is being built by this call).
 			ContractTermDictionary dictionary = new ContractTermDictionary();
 			for (int idx = 0; idx < dictionary.Terms.Count; ++idx)
 			{
+				bool isDefault = false;
+				foreach (CarrierContractTerm item in ServicePlanManager.Instance.CashCarrierContractTerms)
+					if (item.OwnerCarrier.Identity == _ownerCarrier.Identity && item.Term == dictionary.Terms[idx].Term) isDefault = item.IsDefault;
 				Add(
 					new CarrierContractTerm(
 						_ownerCarrier,
@@ -212,7 +215,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 						dictionary.Terms[idx].Term,
 						true,
 						true,
-						_ownerCarrier.ContractTerms.GetByTerm(dictionary.Terms[idx].Term).IsDefault));
+						isDefault));
 			}
 
 			if (_ownerCarrier != null)
