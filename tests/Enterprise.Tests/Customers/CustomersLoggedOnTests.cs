@@ -173,5 +173,74 @@ namespace Enterprise.Tests.Customers
                 Assert.Equal(3, grid.Rows.Count);
             }
         }
+    
+
+        // J48: a new line for the chosen customer opens the activation screen with the master
+        // dealers stored and the line's (empty) history; processing it with no plan type chosen
+        // is refused.
+        [Fact]
+        public void J48_TheActivationScreenOpensForTheCustomerAndWantsAPlanType()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                Search(manager, "Walker");
+                using (var activation = Screens.While(() => Click(manager, "btnCreateActivation")))
+                {
+                    var screen = activation.Windows.OfType<ActivationScreen>().Single();
+                    var dealers = Screens.Field<ComboBox>(screen, "cbxMasterDealer");
+                    Until(() => dealers.Items.Count == 2, "the master dealers");
+                    Assert.Equal("Central Agents", dealers.GetItemText(dealers.Items[0]));
+                    Assert.Equal(0, Screens.Field<UltraGrid>(screen, "grActivationHistory").Rows.Count);
+                    Assert.Contains(Screens.While(() => Click(screen, "btnAction")).Dialogs, d => d.Contains("Kindly select plan type from the dropdown"));
+                }
+            }
+        }
+
+        // J55: the commission tool (the store's pricing mode "OLD", kept on the server) opens on the
+        // carrier's activated phones; a search with no phone model chosen is refused; the home store's
+        // search lists its row, whose edited retail price is saved.
+        [Fact]
+        public void J55_TheActivatedPhonesAreSearchedAndTheirPricesKept()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var env = MelreVex.Wireless.Client.Config.GetLocalEnvironment();
+            var mode = cfg.core.ConfigurationParameterManager.GetByName("ActivatedPhone.PricingMode");
+            WasHost.Sql("INSERT INTO csParameters (ID_GUID, ParameterName, TypeOf) VALUES (UUID(), 'ActivatedPhone.PricingMode', 'xsd:string'); " +
+                        "INSERT INTO csScope2ParameterData (ParameterID_GUID, ScopeID, ParameterValue) SELECT ID_GUID, 1, 'OLD' FROM csParameters WHERE ParameterName = 'ActivatedPhone.PricingMode'");
+            env.SetActiveContext(LoggedOn.HomeStore);
+            try
+            {
+                using (var opened = Screens.While(() => new WirelessClient.ActionProcessComponents().ShowCommPricingMatrix()))
+                {
+                    var tool = (ValnoLia.Client.CommissionTool.CommissionTool.CommissionTool)opened.Windows.Single();
+                    var category = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(tool, "cmbCommissionCategory");
+                    Assert.Empty(Screens.While(() => category.SelectedIndex = category.Items.Count - 1).Dialogs);
+                    Assert.Contains(Screens.While(tool.Search).Dialogs, d => d.Contains("Error empty list: Phone Model"));
+
+                    foreach (var list in new[] { "cgcMarkets", "cgcPlanGroups", "cgcPlanOptions", "cgcProducts" })
+                        Screens.Field<ValnoLia.Client.CommissionTool.CommissionTool.ComboGridControl>(tool, list).SelectAll();
+                    Screens.Field<MelreVex.Wireless.UIP.Locations.LocationTreeControl>(tool, "cgcLocations").SelectedRecords = "1";
+                    Assert.Empty(Screens.While(tool.Search).Dialogs);
+                    var grid = Screens.Field<UltraGrid>(tool, "ultraGrid1");
+                    Assert.Equal("Home store", grid.Rows.Single().Cells["LocationName"].Value);
+
+                    grid.Rows[0].Cells["RetailPrice"].Value = 459.99m;
+                    var toolbars = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(tool, "ultraToolbarsManager1");
+                    var saved = Screens.While(() => tool.GetType().GetMethod("ultraToolbarsManager1_ToolClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(tool, new object[] { toolbars, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbars.Tools["Save"]) }));
+                    Assert.Single(saved.Dialogs);
+                    Assert.Equal(459.99m, Scalar("SELECT RetailPrice FROM ActivatedPhonePricing WHERE LocationID = 1"));
+                    tool.Close();
+                }
+            }
+            finally
+            {
+                env.SetConfigurationParameter(mode, null);
+                env.SetActiveContext(0);
+                WasHost.Sql("DELETE FROM csScope2ParameterData WHERE ScopeID = 1 AND ParameterValue = 'OLD'");
+            }
+        }
     }
 }

@@ -13,7 +13,7 @@ INSERT INTO t_customers (Signature) VALUES
   ('M002A001S006F001'), ('M002A001S006F002'), ('M002A001S006F003'), ('M002A001S007'), ('M002A001S007F001'),
   ('M002A001S007F002'), ('M002A001S007F003'), ('M002A001S008'), ('M002A001S009'), ('M002A001S009F001'),
   ('M002A001S009F002'), ('M002A001S009F003'), ('M002A001S010'), ('M002A001S015'), ('M002A001S015F001'),
-  ('M002A001S015F002'), ('M002A001S015F003'), ('M002A001S015F004'), ('M002A001S015F005'), ('M002A001S015F006');
+  ('M002A001S015F002'), ('M002A001S015F003'), ('M002A001S015F004'), ('M002A001S015F005'), ('M002A001S015F006'), ('M010A002F034');
 INSERT INTO PackageSignatures (Signature) SELECT Signature FROM t_customers;
 INSERT INTO SYS_Actions (ID, Signature, Name) SELECT UUID(), Signature, Signature FROM t_customers;
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, a.ID FROM SYS_Actions a JOIN t_customers t ON t.Signature = a.Signature;
@@ -31,3 +31,6 @@ INSERT INTO LocalizationLabels (ReferenceCaption, Caption) VALUES ('SSN', 'SSN')
 INSERT INTO CRMCountry (CountryCode, CountryName, IsSelected) VALUES ('US', 'United States', 1);
 INSERT INTO ScannedDocumentTitles (ID, Name) VALUES (1, 'Contract'), (2, 'ID card');
 INSERT INTO ScannedDocuments (ID, CustomerID, File, FileExtension, DocumentTitleID, Notes, UserLastID) VALUES (1, 101, 'walker-contract', '.pdf', 1, 'signed', 1);
+INSERT INTO MasterDealers (ID, BAN, ShortName) VALUES (1, '880011', 'Central Agents');
+INSERT INTO ActivatedPhonePricing (CarrierID, ServicePlanGroupID, ServicePlanID, ServicePlanName, ContractTypeID, ContractTermID, ProductID, ProductName, LocationID, LocationName, MonthlyFee, Cost, RetailPrice) VALUES
+  (1, 1, 1, 'Unlimited Talk', 1, 2, 1, 'Phone X', 1, 'Home store', 39.50, 300, 499.99), (1, 1, 1, 'Unlimited Talk', 1, 2, 1, 'Phone X', 2, 'Other store', 39.50, 300, 479.99);

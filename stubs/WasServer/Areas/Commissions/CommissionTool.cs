@@ -79,7 +79,7 @@ namespace WasServer.Areas.Commissions
             return true;
         }
 
-        public UTCDataSetResponse GetProductListByCarrier(int carrierId) => throw new NotSupportedException();
+        public UTCDataSetResponse GetProductListByCarrier(int carrierId) => Customers.ActivatedPhoneService.ProductsOf(carrierId);
         public UTCDataSetResponse GetServicePlanOptionByMarckets(int carrierId, string markets) => throw new NotSupportedException();
         public bool SavePlanOptions(ComissionValue[] values) => throw new NotSupportedException();
         public bool SaveEquipmentRebate(ProductServicePlan[] values) => throw new NotSupportedException();

@@ -1,9 +1,10 @@
 // Part of the WAS server stand-in (stubs/WasServer): IActivatedPhoneService, the activated-phone
 // pricing rows the commission tool searches and edits (ActivatedPhonePricing,
 // Database/21_customers.sql): Search filters them by the filter's carrier, its id lists (comma
-// separated; empty: any) and its monthly fee range; Modify keeps the changed rows' figures;
-// FilterStore answers the stores that have rows of the carrier, markets and plans. No pricing or
-// commission engine stands behind them: the figures are what is stored.
+// separated; empty: any; a row of no market is for every market) and its monthly fee range; Modify keeps the changed rows' figures;
+// FilterStore answers the stores that have rows of the carrier, markets and plans; ProductsOf (the
+// commission tool's ICommissionTool.GetProductListByCarrier) the products the carrier's rows name.
+// No pricing or commission engine stands behind them: the figures are what is stored.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -24,7 +25,7 @@ namespace WasServer.Areas.Customers
         {
             var filter = Read<ActivatedPhoneFilter>(filterSchema);
             var rows = Database.Fill("SELECT * FROM ActivatedPhonePricing WHERE (@CarrierID <= 0 OR CarrierID = @CarrierID) " +
-                                     "AND (@MarketsID = '' OR FIND_IN_SET(MarketID, @MarketsID)) AND (@ServicePlansID = '' OR FIND_IN_SET(ServicePlanID, @ServicePlansID)) " +
+                                     "AND (@MarketsID = '' OR MarketID IS NULL OR FIND_IN_SET(MarketID, @MarketsID)) AND (@ServicePlansID = '' OR FIND_IN_SET(ServicePlanID, @ServicePlansID)) " +
                                      "AND (@PlanGroupsID = '' OR FIND_IN_SET(ServicePlanGroupID, @PlanGroupsID)) AND (@ContractTermsID = '' OR FIND_IN_SET(ContractTermID, @ContractTermsID)) " +
                                      "AND (@ContractTypesID = '' OR FIND_IN_SET(ContractTypeID, @ContractTypesID)) AND (@ProductsID = '' OR FIND_IN_SET(ProductID, @ProductsID)) " +
                                      "AND (@LocationsID = '' OR FIND_IN_SET(LocationID, @LocationsID)) AND MonthlyFee >= @MonthlyFeeFrom " +
@@ -65,6 +66,18 @@ namespace WasServer.Areas.Customers
                 result.StoreResult.Rows.Add(Convert.ToInt32(row["ID"]));
             result.AcceptChanges();
             return result;
+        }
+
+        public static MelreVex.Wireless.Service.Facade.Interfaces.UTCDataSetResponse ProductsOf(int carrierId)
+        {
+            WasServer.Services.ShellData.Session();
+            var table = Database.Fill("SELECT DISTINCT a.ProductID AS ID, COALESCE(p.ShortDescription, a.ProductName) AS ShortDescription FROM ActivatedPhonePricing a " +
+                                      "LEFT JOIN ps_Products p ON p.ID = a.ProductID WHERE a.CarrierID = @CarrierID AND a.ProductID IS NOT NULL ORDER BY a.ProductID",
+                CommandType.Text, new Dictionary<string, object> { { "CarrierID", carrierId } }).Tables[0].Copy();
+            table.TableName = "products";
+            var result = new DataSet();
+            result.Tables.Add(table);
+            return new MelreVex.Wireless.Service.Facade.Interfaces.UTCDataSetResponse(result);
         }
 
         static T Read<T>(string xml)
