@@ -207,7 +207,7 @@ namespace Enterprise.Tests.Customers
             LoggedOn.As("manager", "manager-pass");
             var env = MelreVex.Wireless.Client.Config.GetLocalEnvironment();
             var mode = cfg.core.ConfigurationParameterManager.GetByName("ActivatedPhone.PricingMode");
-            WasHost.Sql("INSERT INTO csParameters (ID_GUID, ParameterName, TypeOf) VALUES (UUID(), 'ActivatedPhone.PricingMode', 'xsd:string'); " +
+            WasHost.Sql("INSERT IGNORE INTO csParameters (ID_GUID, ParameterName, TypeOf) VALUES (UUID(), 'ActivatedPhone.PricingMode', 'xsd:string'); " +
                         "INSERT INTO csScope2ParameterData (ParameterID_GUID, ScopeID, ParameterValue) SELECT ID_GUID, 1, 'OLD' FROM csParameters WHERE ParameterName = 'ActivatedPhone.PricingMode'");
             env.SetActiveContext(LoggedOn.HomeStore);
             try
