@@ -196,19 +196,18 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 		private void InternalSuncronieze(ListBase list)
 		{
 			// Skips the rebuild on copies, which never take their contents from the cache, and
-			// the base constructor's, which runs before the owner is set (the cache's follows).
+			// the base constructor's call, made before the owner is set (the constructor syncs again).
 			if (_disableSuncronieze || _ownerCarrier == null)
 				return;
             Clear();
-			// The default flag is the one of the owner's cached term with the same length (the
-			// owner's ContractTerms is this list, still being built).
+			// The default flag is read from the owner's cached term with the same length (not
+			// through the owner's ContractTerms, which is being built by this call).
 			ContractTermDictionary dictionary = new ContractTermDictionary();
 			for (int idx = 0; idx < dictionary.Terms.Count; ++idx)
 			{
-				CarrierContractTerm cached = null;
+				bool isDefault = false;
 				foreach (CarrierContractTerm item in ServicePlanManager.Instance.CashCarrierContractTerms)
-					if (item.OwnerCarrier.Identity == _ownerCarrier.Identity && item.Term == dictionary.Terms[idx].Term)
-						cached = item;
+					if (item.OwnerCarrier.Identity == _ownerCarrier.Identity && item.Term == dictionary.Terms[idx].Term) isDefault = item.IsDefault;
 				Add(
 					new CarrierContractTerm(
 						_ownerCarrier,
@@ -216,7 +215,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 						dictionary.Terms[idx].Term,
 						true,
 						true,
-						cached != null && cached.IsDefault));
+						isDefault));
 			}
 
 			if (_ownerCarrier != null)
