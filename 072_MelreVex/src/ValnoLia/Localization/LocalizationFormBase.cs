@@ -69,6 +69,37 @@ namespace ValnoLia.Localization
         #endregion
 
 
+        #region Out of the MDI area
+        // Under Mono a form taken out of the MDI area (MdiParent = null, as the screens shown as
+        // dialogs are) keeps the MDI window manager's handlers on its moves, size, text, visibility
+        // and closing, which fail on the parent it no longer has: they go with the parent.
+        private static readonly object[] MdiEventKeys = new[] { "LocationChangedEvent", "SizeChangedEvent", "TextChangedEvent", "VisibleChangedEvent", "ClosedEvent" }
+            .Select(name => (name == "ClosedEvent" ? typeof(Form) : typeof(Control)).GetField(name, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic))
+            .Where(field => field != null).Select(field => field.GetValue(null)).ToArray();
+
+        private void DropMdiHandlers()
+        {
+            if (MdiParent != null)
+                return;
+            foreach (object key in MdiEventKeys)
+            {
+                Delegate handlers = Events[key];
+                if (handlers != null)
+                    foreach (Delegate handler in handlers.GetInvocationList())
+                        if (handler.Target != null && handler.Target.GetType().Name == "MdiWindowManager")
+                            Events.RemoveHandler(key, handler);
+            }
+        }
+
+        protected override void OnLocationChanged(EventArgs e) { DropMdiHandlers(); base.OnLocationChanged(e); }
+
+        protected override void OnSizeChanged(EventArgs e) { DropMdiHandlers(); base.OnSizeChanged(e); }
+
+        protected override void OnTextChanged(EventArgs e) { DropMdiHandlers(); base.OnTextChanged(e); }
+
+        protected override void OnVisibleChanged(EventArgs e) { DropMdiHandlers(); base.OnVisibleChanged(e); }
+        #endregion
+
         #region OnLoad
         protected override void OnLoad(EventArgs e)
 		{
