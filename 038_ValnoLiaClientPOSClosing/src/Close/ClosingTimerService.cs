@@ -13,6 +13,7 @@ namespace ValnoLia.Client.POSClosing.Close
             _timer.Interval = 1000;
             _timer.Tick += Timer_Tick;
             _timer.Start();
+            Screen.FormClosed += (sender, e) => _timer.Stop();
         }
 
         private void Timer_Tick(object sender, EventArgs e)

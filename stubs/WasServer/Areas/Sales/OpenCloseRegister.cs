@@ -24,6 +24,8 @@ namespace WasServer.Areas.Sales
                                    "(SELECT r.DefaultFloat FROM sl_RegisterList r WHERE r.StoreID = @StoreID AND r.CashRegister = @Register))", pos);
             var document = OpenRegisterFactory.CreateOpenRegisterDocument(floatLeft, pos);
             document.Pos.BatchId = Convert.ToString(Batch(pos) + 1, CultureInfo.InvariantCulture);
+            // The cash row the screen's denomination count fills (the client's factory makes none).
+            document.Reconciles.Add(CloseRegisterDocument.RecordTypeCash, floatLeft, "Cash", false, true);
             return document;
         }
 
