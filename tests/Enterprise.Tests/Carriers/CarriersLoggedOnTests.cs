@@ -1,7 +1,9 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.UIP.ServicePlanManagements.Carriers;
@@ -11,7 +13,8 @@ using Xunit;
 
 namespace Enterprise.Tests.Carriers
 {
-    // J80 logged on: the carriers window lists the server's active carriers; a carrier created
+    // J80 logged on: the carriers window lists the server's active carriers, and a carrier selected
+    // shows its terms, types, dealer codes and markets and saves an edit; a carrier created
     // through the carriers' "Create New" process is stored, and marked inactive when confirmed;
     // the dealer codes list shows the carriers' codes.
     public class CarriersLoggedOnTests
@@ -25,6 +28,22 @@ namespace Enterprise.Tests.Carriers
                 var form = opened.Windows.OfType<CarriersForm>().Single();
                 var tree = Screens.Field<CarrierTreeViewControlBase>(form, "CarriersTree").TreeControl;
                 Assert.Equal(new[] { "Alpha Wireless" }, tree.Nodes[0].Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+
+                // A carrier selected shows its details from the server; its reference number edited
+                // and applied is stored.
+                using (Screens.While(() => tree.Nodes[0].Nodes[0].Selected = true))
+                {
+                }
+                Assert.Equal("Alpha Wireless", Screens.Field<Control>(form, "edCarrierName").Text);
+                Assert.Equal(new object[] { 24 }, Cells(form, "ContractTermsGrid", "Term"));
+                Assert.Equal(new object[] { "New", "Postpaid" }, Cells(form, "ContractTypesGrid", "Name"));
+                Assert.Equal(new object[] { "AW-001" }, Cells(form, "DealerCodesGrid", "Code"));
+                Assert.Equal("Springfield", Screens.Field<CarrierTreeViewControlBase>(form, "MarketsTree").TreeControl.Nodes[0].Nodes[0].Text);
+                Screens.Field<Control>(form, "edReferenceNum").Text = "AW2";
+                using (Screens.While(() => form.GetType().GetMethod("btApply_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, System.EventArgs.Empty })))
+                {
+                }
+                Assert.Equal("AW2", WasHost.Sql("SELECT ReferenceNumber FROM Carriers WHERE ID = 1").Tables[0].Rows[0][0]);
             }
 
             using (Screens.While(() => CarrierProcesses.CreateNew(new CarrierDictionary()), dialog =>
@@ -60,6 +79,11 @@ namespace Enterprise.Tests.Carriers
                 var code = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>().Single();
                 Assert.Equal(new object[] { "Alpha Wireless", "AW-001", "Main Street" }, new[] { code["CarrierName"], code["DealerCode"], code["StoreName"] });
             }
+        }
+
+        static object[] Cells(Form form, string grid, string column)
+        {
+            return Screens.Field<CarrierGridControlBase>(form, grid).GridControl.Rows.Cast<UltraGridRow>().Select(r => r.Cells[column].Value).ToArray();
         }
     }
 }

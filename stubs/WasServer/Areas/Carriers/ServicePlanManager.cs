@@ -311,6 +311,20 @@ namespace WasServer.Areas.Carriers
             return new LoadCarrierNoteRuleOutMsg { items = new CarrierNoteRuleData[0] };
         }
 
+        /// <summary>The carriers window's save: no note rule is stored, so none is deleted.</summary>
+        public DeleteCarrierNoteRuleOutMsg DeleteCarrierNoteRule(DeleteCarrierNoteRuleInputMsg inputMsg)
+        {
+            ShellData.Session();
+            return new DeleteCarrierNoteRuleOutMsg { indentityDeletedItems = new int[0] };
+        }
+
+        /// <summary>The carriers window's save: no note rule is stored, so none is updated.</summary>
+        public UpdateCarrierNoteRuleOutMsg UpdateCarrierNoteRule(UpdateCarrierNoteRuleInputMsg inputMsg)
+        {
+            ShellData.Session();
+            return new UpdateCarrierNoteRuleOutMsg { updatedItemIdentities = new int[0] };
+        }
+
         /// <summary>No chargeback rule is stored.</summary>
         public LoadChargebackRuleOutMsg LoadChargebackRule(LoadChargebackRuleInputMsg inputMsg)
         {
@@ -412,8 +426,6 @@ namespace WasServer.Areas.Carriers
         public void UpdateReconciliationTemplate(UpdateReconciliationTemplateInputMsg msg) { throw new NotSupportedException(); }
         public CreateNewReconciliationTemplateOutMsg CreateNewReconciliationTemplate(UpdateReconciliationTemplateInputMsg msg) { throw new NotSupportedException(); }
         public CreateNewCarrierNoteRuleOutMsg CreateNewCarrierNoteRule(CreateNewCarrierNoteRuleInputMsg inputMsg) { throw new NotSupportedException(); }
-        public DeleteCarrierNoteRuleOutMsg DeleteCarrierNoteRule(DeleteCarrierNoteRuleInputMsg inputMsg) { throw new NotSupportedException(); }
-        public UpdateCarrierNoteRuleOutMsg UpdateCarrierNoteRule(UpdateCarrierNoteRuleInputMsg inputMsg) { throw new NotSupportedException(); }
         public LoadServicePlanOptionCodesOutMsg LoadServicePlanOptionCodes4ServicePlan(int servicePlanId) { throw new NotSupportedException(); }
 
         // ---- Helpers -------------------------------------------------------------------------
