@@ -312,3 +312,9 @@ CREATE TABLE LocationContactInformation (
   ContactDescription VARCHAR(200) NOT NULL DEFAULT '',
   Active             TINYINT(1)   NOT NULL DEFAULT 1
 );
+
+-- The contact information types of a location's contacts (the location page's "DictItems").
+CREATE TABLE DictContactInformationType (
+  ID   INT          NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);

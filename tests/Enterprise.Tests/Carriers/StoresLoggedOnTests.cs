@@ -11,8 +11,9 @@ namespace Enterprise.Tests.Carriers
 {
     // J98 logged on: the stores manager's location tree (ExplorerLocation) shows the company's
     // locations from the server (organization, region, districts, stores); a store moved to
-    // another district stands there in the database, and a district that still has stores is not
-    // deleted. (The stores manager itself stops at the store licence count, which stays refused.)
+    // another district stands there in the database, a district that still has stores is not
+    // deleted, and a location added under a region is stored below it. (The stores manager itself
+    // stops at the store licence count, which stays refused.)
     public class StoresLoggedOnTests
     {
         [Fact]
@@ -39,6 +40,28 @@ namespace Enterprise.Tests.Carriers
 
                 Assert.ThrowsAny<Exception>(() => explorer.DeleteLocation((DistrictNode)districts["Downtown"]));
                 Assert.Equal(1L, WasHost.Sql("SELECT COUNT(*) FROM Locations WHERE ID = 1003").Tables[0].Rows[0][0]);
+
+                // A location added under a region (the region's "create" menu) is stored below it;
+                // the form's store list reload answers later, then the form is done.
+                var create = new CreatedLocationForm((RegionNode)region);
+                using (Screens.While(() => create.Show(), dialog =>
+                {
+                    if (!(dialog is CreatedLocationForm))
+                        return false;
+                    Screens.Field<TextBox>(Screens.Field<LocationDateControl>(dialog, "locationDateControl1"), "txbDisplayName").Text = "Midtown";
+                    dialog.BeginInvoke(new Action(() =>
+                    {
+                        ((CreatedLocationForm)dialog).btnAdd_Click(null, EventArgs.Empty);
+                        if (dialog.Visible) dialog.Close();
+                    }));
+                    return true;
+                }))
+                {
+                }
+                for (var until = DateTime.Now.AddSeconds(20); create.DialogResult != DialogResult.Yes && DateTime.Now < until;)
+                    Application.DoEvents();
+                create.Dispose();
+                Assert.Equal(1002, WasHost.Sql("SELECT ParentID FROM Locations WHERE Name = 'Midtown'").Tables[0].Rows[0][0]);
             }
         }
     }

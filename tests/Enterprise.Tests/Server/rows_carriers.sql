@@ -37,3 +37,4 @@ INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyVal
 INSERT INTO Locations (ID, ParentID, LocationTypeID, Name) VALUES
   (1001, -1, 5, 'Test Company'), (1002, 1001, 1, 'East'), (1003, 1002, 3, 'Downtown'), (1004, 1002, 3, 'Uptown');
 INSERT INTO StoreLocations (StoreID, ParentID) VALUES (1, 1003), (2, 1003);
+INSERT INTO DictContactInformationType (ID, Name) VALUES (5, 'Primary Phone'), (6, 'Fax'), (7, 'E-mail');

@@ -1,8 +1,10 @@
 // Part of the WAS server stand-in (stubs/WasServer): the entity query of the stores manager's
 // location page (104 LocationDateControlComponent): "LocationContactInformation", the location's
 // stored contacts (LocationContactInformation, Database/24_carriers.sql), the active ones when the
-// query's example is active.
+// query's example is active; "DictItems", the contact information types; and the save of a new
+// location of the location tree ("CreatedLocation", 104 CreatedLocationForm) under its parent.
 using System;
+using System.Collections;
 using System.Data;
 using BusinessBase;
 using MelreVex.Wireless.Business;
@@ -29,6 +31,23 @@ namespace WasServer.Areas.Carriers
             rows.Columns.Remove("ID_GUID");
             guid.ColumnName = "ID_GUID";
             return ShellData.Entities("LocationContactInformation", typeof(LocationContactInformationItem), rows);
+        }
+
+        [EntityQuery("DictItems")]
+        public static ServiceMessage ContactInformationTypes(ServiceMessage query)
+        {
+            return ShellData.Entities("DictItems", typeof(DictContactInformationTypeItem),
+                Database.Fill("SELECT ID, Name FROM DictContactInformationType ORDER BY ID", CommandType.Text).Tables[0]);
+        }
+
+        [EntityQuery("CreatedLocation")]
+        public static ServiceMessage CreatedLocation(ServiceMessage save)
+        {
+            foreach (LocationItem item in (IEnumerable)save.GetValue("CreatedLocation"))
+                Database.Execute("INSERT INTO Locations (ID, ParentID, LocationTypeID, Name, Active) " +
+                                 "SELECT COALESCE(MAX(ID), 0) + 1, @ParentID, @LocationTypeID, @Name, @Active FROM Locations",
+                    CommandType.Text, ShellData.Parameters("ParentID", item.ParentID, "LocationTypeID", item.LocationTypeID, "Name", item.DisplayName, "Active", item.Active));
+            return null;
         }
     }
 }

@@ -34,7 +34,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
 
     /// <summary>
     /// What a service message carries as its values: the library's business entities (the
-    /// queries' filters and the answers' items) and the collections of them.
+    /// queries' filters and the answers' items), their properties' enums and the collections of them.
     /// </summary>
     public static class BusiniessEntityKnownTypes
     {
@@ -53,7 +53,10 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
                 {
                     all = e.Types.Where(t => t != null).ToArray();
                 }
-                types = all.Where(IsEntity).Concat(new[] { typeof(BusinessBase.FLCollection) }).ToArray();
+                var entities = all.Where(IsEntity).ToArray();
+                // An entity's values hold its properties' enums (a location's class) as they are.
+                var enums = entities.SelectMany(t => t.GetProperties()).Select(p => p.PropertyType).Where(t => t.IsEnum).Distinct();
+                types = entities.Concat(enums).Concat(new[] { typeof(BusinessBase.FLCollection) }).ToArray();
             }
             return types;
         }
