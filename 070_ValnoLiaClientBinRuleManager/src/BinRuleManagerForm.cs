@@ -150,7 +150,7 @@ namespace ValnoLia.Client.BinRuleManager
 			Compose();
 
 			//Necessary to Set a Permissions Setting For Security
-			this.Signature = "M033A003";
+			this.Signature = "M033A004";
 
 			// When access is refused the constructor stops here, before InitializeComponent, so
 			// every designer control and selector stays null for the life of the form.

@@ -164,3 +164,30 @@ BEGIN
                        ELSE CAST(SUBSTRING_INDEX(REPLACE(TaxIDs, '|', ','), ',', 1) AS UNSIGNED) END;
 END //
 DELIMITER ;
+
+-- ---- Stock by location and bin (039 StockViewerSchema; issue 22, J70, J71) ----------------------
+
+-- The bins stock is kept in (106 BinsSchema); IsHidden bins are listed only when asked for.
+CREATE TABLE inv_Bins (
+  ID          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name        VARCHAR(100) NOT NULL,
+  IsActive    TINYINT(1)   NOT NULL DEFAULT 1,
+  Description VARCHAR(400) NOT NULL DEFAULT '',
+  IsHidden    TINYINT(1)   NOT NULL DEFAULT 0
+);
+
+-- What each store holds: a serialized item is one row of quantity 1, a lot one row per bin and grade.
+CREATE TABLE inv_Stock (
+  ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  StoreID         INT          NOT NULL,
+  BinID           INT          NOT NULL,
+  ProductID       INT          NOT NULL,
+  Serial          VARCHAR(100) NULL,
+  Quantity        INT          NOT NULL DEFAULT 1,
+  GradeCodeID     INT          NOT NULL DEFAULT 1,
+  ReasonCodeID    CHAR(36)     NULL,
+  VendorID        INT          NULL,
+  LinkedProductID INT          NULL,
+  LinkedSerial    VARCHAR(100) NULL,
+  ReceivedDate    DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
+);

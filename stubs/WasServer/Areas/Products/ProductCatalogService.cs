@@ -1,0 +1,49 @@
+// Part of the WAS server stand-in (stubs/WasServer): the product catalog lookup (issue 22, J73) that
+// 109's ProductLookupComponent orders and receives products through. PurchaseOrderLookUp and
+// PurchaseOrderReceivingLookUp answer the ps_Products rows whose code is the search text or whose
+// UPC or description contains it (Product), the exact code or UPC hits also as TargetProduct; the
+// vendor's reference code does not narrow the catalog here (no vendor catalog is stored). The other
+// lookups (serials, adjustments, invoicing, vendor catalogs) are not answered.
+using System;
+using System.Data;
+using ValnoLia.ProductCatalogService.Contract;
+using ValnoLia.ProductCatalogService.Contract.Vendor_Product_Catalog;
+using WasServer.Services;
+
+namespace WasServer.Areas.Products
+{
+    public class ProductCatalogService : IProductCatalogService
+    {
+        public ProductCatalogResponse PurchaseOrderLookUp(PurchaseOrderLookUpRequest request)
+        {
+            ShellData.Session();
+            var answer = new ProductCatalogResponse();
+            var text = (request.SearchText ?? "").Trim();
+            ShellData.Fill(answer.Product,
+                "SELECT ID AS VersionID, CAST(ID AS CHAR) AS Code, UPC, '' AS UPCAlias, UPC AS SKU, ShortDescription AS ShortName, ShortDescription AS FullName, " +
+                "InventoryType AS InventoryTypeID, SystemCategory AS SystemCategoryID, ProductCost AS Cost, MinSalePrice AS MinPrice, RetailSalePrice AS Price, " +
+                "0 AS Rest, 0 AS Quantity, 0 AS IsEOL FROM ps_Products " +
+                "WHERE CAST(ID AS CHAR) = @Text OR UPC LIKE CONCAT('%', @Text, '%') OR ShortDescription LIKE CONCAT('%', @Text, '%') ORDER BY ID", "Text", text);
+            foreach (var product in answer.Product)
+                if (product.Code == text || (!product.IsUPCNull() && product.UPC == text))
+                    answer.TargetProduct.AddTargetProductRow(product.Code);
+            answer.AcceptChanges();
+            return answer;
+        }
+
+        public ProductCatalogResponse PurchaseOrderReceivingLookUp(PurchaseReceivingLookUpRequest request) => PurchaseOrderLookUp(request);
+
+        public ProductCatalogResponse SerialLookUp(SerialLookUpRequest request) => throw new NotSupportedException();
+        public ProductCatalogResponse SerialListLookUp(SerialLookUpRequest request, byte[] fileArray, string fileName) => throw new NotSupportedException();
+        public ProductCatalogResponse InvAdjCountLookUp(InvAdjCountLookUpRequest request) => throw new NotSupportedException();
+        public ProductCatalogResponse InvAdjLookUp(InvAdjCountLookUpRequest request) => throw new NotSupportedException();
+        public ProductCatalogResponse InvAdjSubSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => throw new NotSupportedException();
+        public ProductCatalogResponse InvAdjSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => throw new NotSupportedException();
+        public VendorCategoriesSchema.VendorCategoriesResponceDataTable VendorCategoriesSelect(bool WithAllItems, string VendorID) => throw new NotSupportedException();
+        public VendorCatalogResponce SelectVendorProductCatalog(VendorCatalogRequest searchRequest) => throw new NotSupportedException();
+        public ProductCatalogItem[] VendorProductCatalogLookUp(VendorCatalogRequest searchRequest) => throw new NotSupportedException();
+        public ProductVendorResponce VendorProductCatalogGetID(ProductVendorRequest request) => throw new NotSupportedException();
+        public ProductCatalogResponse InvoicingProductLookup(InvoicingLookupRequest request) => throw new NotSupportedException();
+        public ProductCatalogResponse InvAdjBlindCountLookUp(InvAdjCountLookUpRequest request) => throw new NotSupportedException();
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using ValnoLia.BinAndGradeCodes.Contract.SelectBins;
+using ValnoLia.Client.StockViewer;
+using Xunit;
+
+namespace Enterprise.Tests.Products
+{
+    // Stock, bins and grade codes logged on (J70–J71): the rows come from the database and a
+    // change is checked there.
+    public class StockLoggedOnTests
+    {
+        // J70: the stock viewer's list of a store's stock, and of one bin.
+        [Fact]
+        public void StockIsListedByStoreAndBin()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var stock = StockViewerManager.StockViewerGetList("1|", "", -1, -1, -1, -1, Guid.Empty, -1, -1, "", false, false, false, true, 0, "", false).StockViewer;
+            Assert.Equal(new object[] { "Galaxy Phone", "Travel Charger" }, stock.Select(r => r["Description"]));
+            Assert.Equal("356000000000501", stock[0]["Serial"]);
+            Assert.Equal(7, stock[1]["Quantity"]);
+            Assert.Equal(new object[] { 503 }, StockViewerManager.StockViewerGetList("1|", "2|", -1, -1, -1, -1, Guid.Empty, -1, -1, "", false, false, false, true, 0, "", false)
+                .StockViewer.Select(r => r["ProductID"]));
+        }
+
+        // J71: the bins and grade codes window lists the bins, refuses a nameless bin and saves a
+        // named one.
+        [Fact]
+        public void BinsAreListedAndAdded()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.While(() => new ValnoLia.Client.BinMenuManager.BinMenuManager().ShowBinAndCodes()))
+            {
+                var form = opened.Windows.OfType<ValnoLia.Client.BinAndGradeCodes.BinAndGradeCodesForm>().Single();
+                var bins = (BinsSchema)Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "ultraGridBins").DataSource;
+                Assert.Equal(new[] { "Sales floor", "Back room" }, bins.BinDictionary.Select(b => b.Name));
+
+                var bin = bins.BinDictionary.NewBinDictionaryRow();
+                bin.ID = -1;
+                bin.Name = " ";
+                bin.IsActive = true;
+                bin.Description = "";
+                bins.BinDictionary.AddBinDictionaryRow(bin);
+                using (var refused = Screens.While(() => form.SaveChanges()))
+                    Assert.Single(refused.Dialogs);
+                bin.Name = "Repairs";
+                Assert.False(form.SaveChanges());
+                Assert.Equal(1L, WasHost.Sql("SELECT COUNT(*) FROM inv_Bins WHERE Name = 'Repairs' AND ID = @ID", ("ID", bin.ID)).Tables[0].Rows[0][0]);
+            }
+        }
+
+        // J73: the catalog lookup selects the product whose UPC is entered; a part of a UPC that
+        // several products share opens the product selector.
+        [Fact]
+        public void CatalogLookupSelectsTheProduct()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var lookup = new ValnoLia.Client.ProductCatalog.ProductLookupComponent(Screens.Main);
+            string selected = null;
+            lookup.OnProductSelected += (product, sim) => selected = product?.ShortName;
+            lookup.LookupProduct("500000000503", -1);
+            Assert.Equal("Travel Charger", selected);
+
+            using (var opened = Screens.While(() => lookup.LookupProduct("50000000050", -1)))
+                Assert.StartsWith(typeof(ValnoLia.Client.ProductCatalog.ProductSelectorForm).FullName + ":", Assert.Single(opened.Dialogs));
+        }
+    }
+}
