@@ -1,7 +1,7 @@
 // Part of the WAS server stand-in (stubs/WasServer): the product catalog lookup (issue 22, J73) that
 // 109's ProductLookupComponent orders and receives products through. PurchaseOrderLookUp and
 // PurchaseOrderReceivingLookUp answer the ps_Products rows whose code is the search text or whose
-// UPC or description contains it (Product), the exact code or UPC hits also as TargetProduct; the
+// UPC or description contains it (Product, each also a TargetProduct the client chooses from); the
 // vendor's reference code does not narrow the catalog here (no vendor catalog is stored). The other
 // lookups (serials, adjustments, invoicing, vendor catalogs) are not answered.
 using System;
@@ -20,13 +20,12 @@ namespace WasServer.Areas.Products
             var answer = new ProductCatalogResponse();
             var text = (request.SearchText ?? "").Trim();
             ShellData.Fill(answer.Product,
-                "SELECT ID AS VersionID, CAST(ID AS CHAR) AS Code, UPC, '' AS UPCAlias, UPC AS SKU, ShortDescription AS ShortName, ShortDescription AS FullName, " +
+                "SELECT ID AS VersionID, CAST(ID AS CHAR) AS Code, UPC, '' AS UPCAlias, UPC AS SKU, '' AS Serial, ShortDescription AS ShortName, ShortDescription AS FullName, " +
                 "InventoryType AS InventoryTypeID, SystemCategory AS SystemCategoryID, ProductCost AS Cost, MinSalePrice AS MinPrice, RetailSalePrice AS Price, " +
                 "0 AS Rest, 0 AS Quantity, 0 AS IsEOL FROM ps_Products " +
                 "WHERE CAST(ID AS CHAR) = @Text OR UPC LIKE CONCAT('%', @Text, '%') OR ShortDescription LIKE CONCAT('%', @Text, '%') ORDER BY ID", "Text", text);
             foreach (var product in answer.Product)
-                if (product.Code == text || (!product.IsUPCNull() && product.UPC == text))
-                    answer.TargetProduct.AddTargetProductRow(product.Code);
+                answer.TargetProduct.AddTargetProductRow(product.Code);
             answer.AcceptChanges();
             return answer;
         }
