@@ -191,3 +191,73 @@ CREATE TABLE inv_Stock (
   LinkedSerial    VARCHAR(100) NULL,
   ReceivedDate    DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
+
+-- ---- Departments and categories (129 ps_Departments, ps_Categories; issue 22, J78) ---------------
+-- Preloaded with the sign-in's data; the department editor creates and updates through the
+-- procedures below, the manager deletes rows through the message channel.
+
+CREATE TABLE ps_Departments (
+  ID                 INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  DepartmentName     VARCHAR(100) NOT NULL,
+  DepartmentFullName VARCHAR(200) NOT NULL DEFAULT '',
+  ReferenceNum       VARCHAR(50)  NULL,
+  Active             CHAR(1)      NOT NULL DEFAULT 'Y',
+  IsGlobal           TINYINT(1)   NOT NULL DEFAULT 1,
+  IsTaxable          TINYINT(1)   NULL,
+  TaxCodes           VARCHAR(1000) NULL,
+  quavonixID         VARCHAR(100) NULL
+);
+
+-- The stores a department that is not global is offered in.
+CREATE TABLE ps_DepartmentStores (
+  DepartmentID INT NOT NULL,
+  StoreID      INT NOT NULL,
+  PRIMARY KEY (DepartmentID, StoreID)
+);
+
+CREATE TABLE ps_Categories (
+  ID             INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CategoryName   VARCHAR(100) NOT NULL,
+  DepartmentCode INT          NOT NULL
+);
+
+DELIMITER //
+CREATE PROCEDURE spDepartmentCreate(IN DepartmentName VARCHAR(100), IN DepartmentFullName VARCHAR(200), IN ReferenceNum VARCHAR(50),
+  IN Active CHAR(1), IN pStoreList VARCHAR(1000), IN IsTaxable TINYINT, IN TaxCodes VARCHAR(1000), OUT DepartmentID INT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM ps_Departments d WHERE d.DepartmentName = DepartmentName) THEN
+    SIGNAL SQLSTATE '45000' SET MYSQL_ERRNO = 50001, MESSAGE_TEXT = 'A department of this name exists.';
+  END IF;
+  INSERT INTO ps_Departments (DepartmentName, DepartmentFullName, ReferenceNum, Active, IsGlobal, IsTaxable, TaxCodes)
+  VALUES (DepartmentName, DepartmentFullName, ReferenceNum, IFNULL(Active, 'Y'), IFNULL(pStoreList, '') = '', IsTaxable, TaxCodes);
+  SET DepartmentID = LAST_INSERT_ID();
+  INSERT INTO ps_DepartmentStores (DepartmentID, StoreID)
+    SELECT DepartmentID, j.StoreID FROM JSON_TABLE(CONCAT('[', TRIM(BOTH ',' FROM REPLACE(IFNULL(pStoreList, ''), '|', ',')), ']'),
+      '$[*]' COLUMNS (StoreID INT PATH '$')) j;
+END //
+
+CREATE PROCEDURE spDepartmentUpdate(IN DepartmentID INT, IN DepartmentName VARCHAR(100), IN DepartmentFullName VARCHAR(200), IN ReferenceNum VARCHAR(50),
+  IN Active CHAR(1), IN pStoreList VARCHAR(1000), IN IsTaxable TINYINT, IN TaxCodes VARCHAR(1000))
+BEGIN
+  UPDATE ps_Departments d SET d.DepartmentName = DepartmentName, d.DepartmentFullName = DepartmentFullName, d.ReferenceNum = ReferenceNum,
+    d.Active = IFNULL(Active, d.Active), d.IsGlobal = IFNULL(pStoreList, '') = '', d.IsTaxable = IsTaxable, d.TaxCodes = TaxCodes
+  WHERE d.ID = DepartmentID;
+  DELETE FROM ps_DepartmentStores WHERE ps_DepartmentStores.DepartmentID = DepartmentID;
+  INSERT INTO ps_DepartmentStores (DepartmentID, StoreID)
+    SELECT DepartmentID, j.StoreID FROM JSON_TABLE(CONCAT('[', TRIM(BOTH ',' FROM REPLACE(IFNULL(pStoreList, ''), '|', ',')), ']'),
+      '$[*]' COLUMNS (StoreID INT PATH '$')) j;
+END //
+
+-- The stores a department is offered in (the editor's locations).
+CREATE PROCEDURE spGetDepartmentsLocation(IN DepartmentId INT)
+BEGIN
+  SELECT s.StoreID FROM ps_DepartmentStores s WHERE s.DepartmentID = DepartmentId;
+END //
+
+-- The departments offered in a store: the global ones and the store's own.
+CREATE PROCEDURE spGetDepartmentsByCurrentLocation(IN storeid INT)
+BEGIN
+  SELECT d.ID, d.DepartmentName, d.IsGlobal = 1 AS IsGlobal, d.DepartmentFullName FROM ps_Departments d
+  WHERE d.IsGlobal = 1 OR EXISTS (SELECT 1 FROM ps_DepartmentStores s WHERE s.DepartmentID = d.ID AND s.StoreID = storeid) ORDER BY d.DepartmentName;
+END //
+DELIMITER ;

@@ -73,6 +73,11 @@ namespace WW.Common.Data
                 Columns.Add(columnID);
                 columnDepartmentName = new DataColumn("DepartmentName", typeof(string), null, MappingType.Element);
                 Columns.Add(columnDepartmentName);
+                Columns.Add("DepartmentFullName", typeof(string));
+                Columns.Add("ReferenceNum", typeof(string));
+                Columns.Add("Active", typeof(string));
+                Columns.Add("IsGlobal", typeof(bool));
+                Columns.Add("quavonixID", typeof(string));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

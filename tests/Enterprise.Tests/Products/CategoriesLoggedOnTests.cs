@@ -1,0 +1,55 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using Xunit;
+
+namespace Enterprise.Tests.Products
+{
+    // Departments and categories logged on (J78).
+    public class CategoriesLoggedOnTests
+    {
+        // J78: the category manager lists the departments and the selected one's categories; the
+        // department editor refuses a nameless department and creates a named one.
+        [Fact]
+        public void DepartmentsAreListedAndCreated()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductCatergoryManager"))
+            {
+                var form = opened.Windows.OfType<WirelessClient.Manage.Products.ProductCategoryManager>().Single();
+                var departments = Screens.Field<ListBox>(form, "lbxDepartments");
+                Assert.Equal(new object[] { "Phones", "Accessories" }, departments.Items.Cast<DataRowView>().Select(r => r["DepartmentName"]));
+                departments.SelectedIndex = 1;
+                Assert.Equal(new object[] { "Cases", "Chargers" }, Screens.Field<ListBox>(form, "lbxCategories").Items.Cast<DataRowView>().Select(r => r["CategoryName"]));
+
+                using (var editing = Screens.While(() => Click(form, "btnAddDepartment_Click")))
+                {
+                    var editor = editing.Windows.OfType<WirelessClient.Manage.Products.DepartmentEditor>().Single();
+                    using (var refused = Screens.While(() => editor.DoDepartmentSave(false)))
+                        Assert.Single(refused.Dialogs);
+                    Screens.Field<Control>(editor, "txtDepartmentShortDescription").Text = "Tablets";
+                    Screens.Field<Control>(editor, "txtDepartmentFullDescription").Text = "Tablets and e-readers";
+                    using (var saved = Screens.While(() =>
+                    {
+                        editor.DoDepartmentSave(false);
+                        // The answer comes back asynchronously.
+                        for (var until = DateTime.Now.AddSeconds(20); DateTime.Now < until &&
+                             !WirelessClient.ApplicationClient.dataset.ps_Departments.Rows.Cast<DataRow>().Any(r => (string)r["DepartmentName"] == "Tablets");)
+                            Application.DoEvents();
+                    }))
+                        Assert.Single(saved.Dialogs);
+                    Assert.Equal("Tablets and e-readers", WasHost.Sql("SELECT DepartmentFullName FROM ps_Departments WHERE DepartmentName = 'Tablets'").Tables[0].Rows[0][0]);
+                }
+            }
+        }
+
+        private static void Click(Control form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+    }
+}
