@@ -1,6 +1,7 @@
--- Part of the WAS server stand-in (stubs/WasServer): the products' managers (issue 22, J83–J87):
+-- Part of the WAS server stand-in (stubs/WasServer): the products' managers (issue 22, J70–J87):
 -- product features and offer-book categories, the carrier's postpaid product catalog, coupons,
--- discount and price profiles with their assignments, and the locations' seasons. Columns come
+-- discount and price profiles with their assignments, the locations' seasons, stock by store and
+-- bin, the bins, and departments and categories. Columns come
 -- from the client's typed schemas (102, 020, 012, 076, 016's service). No rows.
 -- ps_Products (20_sales.sql) gains the offer-book category a product is filed under.
 
