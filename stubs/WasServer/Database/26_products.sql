@@ -1,6 +1,7 @@
--- Part of the WAS server stand-in (stubs/WasServer): the products' managers (issue 22, J83–J87):
+-- Part of the WAS server stand-in (stubs/WasServer): the products' managers (issue 22, J70–J87):
 -- product features and offer-book categories, the carrier's postpaid product catalog, coupons,
--- discount and price profiles with their assignments, and the locations' seasons. Columns come
+-- discount and price profiles with their assignments, the locations' seasons, stock by store and
+-- bin, the bins, and departments and categories. Columns come
 -- from the client's typed schemas (102, 020, 012, 076, 016's service). No rows.
 -- ps_Products (20_sales.sql) gains the offer-book category a product is filed under.
 
@@ -162,5 +163,102 @@ BEGIN
   SET p.IsTaxable = IFNULL(IsTaxable, p.IsTaxable),
       p.TaxCode = CASE WHEN IsTaxable = 0 THEN NULL WHEN TaxIDs IS NULL OR TaxIDs = '' THEN p.TaxCode
                        ELSE CAST(SUBSTRING_INDEX(REPLACE(TaxIDs, '|', ','), ',', 1) AS UNSIGNED) END;
+END //
+DELIMITER ;
+
+-- ---- Stock by location and bin (039 StockViewerSchema; issue 22, J70, J71) ----------------------
+
+-- The bins stock is kept in (106 BinsSchema); IsHidden bins are listed only when asked for.
+CREATE TABLE inv_Bins (
+  ID          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name        VARCHAR(100) NOT NULL,
+  IsActive    TINYINT(1)   NOT NULL DEFAULT 1,
+  Description VARCHAR(400) NOT NULL DEFAULT '',
+  IsHidden    TINYINT(1)   NOT NULL DEFAULT 0
+);
+
+-- What each store holds: a serialized item is one row of quantity 1, a lot one row per bin and grade.
+CREATE TABLE inv_Stock (
+  ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  StoreID         INT          NOT NULL,
+  BinID           INT          NOT NULL,
+  ProductID       INT          NOT NULL,
+  Serial          VARCHAR(100) NULL,
+  Quantity        INT          NOT NULL DEFAULT 1,
+  GradeCodeID     INT          NOT NULL DEFAULT 1,
+  ReasonCodeID    CHAR(36)     NULL,
+  VendorID        INT          NULL,
+  LinkedProductID INT          NULL,
+  LinkedSerial    VARCHAR(100) NULL,
+  ReceivedDate    DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- ---- Departments and categories (129 ps_Departments, ps_Categories; issue 22, J78) ---------------
+-- Preloaded with the sign-in's data; the department editor creates and updates through the
+-- procedures below, the manager deletes rows through the message channel.
+
+CREATE TABLE ps_Departments (
+  ID                 INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  DepartmentName     VARCHAR(100) NOT NULL,
+  DepartmentFullName VARCHAR(200) NOT NULL DEFAULT '',
+  ReferenceNum       VARCHAR(50)  NULL,
+  Active             CHAR(1)      NOT NULL DEFAULT 'Y',
+  IsGlobal           TINYINT(1)   NOT NULL DEFAULT 1,
+  IsTaxable          TINYINT(1)   NULL,
+  TaxCodes           VARCHAR(1000) NULL,
+  quavonixID         VARCHAR(100) NULL
+);
+
+-- The stores a department that is not global is offered in.
+CREATE TABLE ps_DepartmentStores (
+  DepartmentID INT NOT NULL,
+  StoreID      INT NOT NULL,
+  PRIMARY KEY (DepartmentID, StoreID)
+);
+
+CREATE TABLE ps_Categories (
+  ID             INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CategoryName   VARCHAR(100) NOT NULL,
+  DepartmentCode INT          NOT NULL
+);
+
+DELIMITER //
+CREATE PROCEDURE spDepartmentCreate(IN DepartmentName VARCHAR(100), IN DepartmentFullName VARCHAR(200), IN ReferenceNum VARCHAR(50),
+  IN Active CHAR(1), IN pStoreList VARCHAR(1000), IN IsTaxable TINYINT, IN TaxCodes VARCHAR(1000), OUT DepartmentID INT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM ps_Departments d WHERE d.DepartmentName = DepartmentName) THEN
+    SIGNAL SQLSTATE '45000' SET MYSQL_ERRNO = 50001, MESSAGE_TEXT = 'A department of this name exists.';
+  END IF;
+  INSERT INTO ps_Departments (DepartmentName, DepartmentFullName, ReferenceNum, Active, IsGlobal, IsTaxable, TaxCodes)
+  VALUES (DepartmentName, DepartmentFullName, ReferenceNum, IFNULL(Active, 'Y'), IFNULL(pStoreList, '') = '', IsTaxable, TaxCodes);
+  SET DepartmentID = LAST_INSERT_ID();
+  INSERT INTO ps_DepartmentStores (DepartmentID, StoreID)
+    SELECT DepartmentID, j.StoreID FROM JSON_TABLE(CONCAT('[', TRIM(BOTH ',' FROM REPLACE(IFNULL(pStoreList, ''), '|', ',')), ']'),
+      '$[*]' COLUMNS (StoreID INT PATH '$')) j;
+END //
+
+CREATE PROCEDURE spDepartmentUpdate(IN DepartmentID INT, IN DepartmentName VARCHAR(100), IN DepartmentFullName VARCHAR(200), IN ReferenceNum VARCHAR(50),
+  IN Active CHAR(1), IN pStoreList VARCHAR(1000), IN IsTaxable TINYINT, IN TaxCodes VARCHAR(1000))
+BEGIN
+  UPDATE ps_Departments d SET d.DepartmentName = DepartmentName, d.DepartmentFullName = DepartmentFullName, d.ReferenceNum = ReferenceNum,
+    d.Active = IFNULL(Active, d.Active), d.IsGlobal = IFNULL(pStoreList, '') = '', d.IsTaxable = IsTaxable, d.TaxCodes = TaxCodes
+  WHERE d.ID = DepartmentID;
+  DELETE FROM ps_DepartmentStores WHERE ps_DepartmentStores.DepartmentID = DepartmentID;
+  INSERT INTO ps_DepartmentStores (DepartmentID, StoreID)
+    SELECT DepartmentID, j.StoreID FROM JSON_TABLE(CONCAT('[', TRIM(BOTH ',' FROM REPLACE(IFNULL(pStoreList, ''), '|', ',')), ']'),
+      '$[*]' COLUMNS (StoreID INT PATH '$')) j;
+END //
+
+-- The stores a department is offered in (the editor's locations).
+CREATE PROCEDURE spGetDepartmentsLocation(IN DepartmentId INT)
+BEGIN
+  SELECT s.StoreID FROM ps_DepartmentStores s WHERE s.DepartmentID = DepartmentId;
+END //
+
+-- The departments offered in a store: the global ones and the store's own.
+CREATE PROCEDURE spGetDepartmentsByCurrentLocation(IN storeid INT)
+BEGIN
+  SELECT d.ID, d.DepartmentName, d.IsGlobal = 1 AS IsGlobal, d.DepartmentFullName FROM ps_Departments d
+  WHERE d.IsGlobal = 1 OR EXISTS (SELECT 1 FROM ps_DepartmentStores s WHERE s.DepartmentID = d.ID AND s.StoreID = storeid) ORDER BY d.DepartmentName;
 END //
 DELIMITER ;
