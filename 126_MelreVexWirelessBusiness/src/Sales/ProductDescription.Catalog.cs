@@ -25,7 +25,8 @@ namespace MelreVex.Wireless.Business.Sales
 		}
 
 		/// <summary>
-		/// A description with the catalog data of the product as the register reads it.
+		/// A description with the catalog data of the product as the register reads it: a
+		/// completed line (the register adds it and opens the next new line).
 		/// </summary>
 		/// <param name="minPrice">The lowest unit price; zero when none.</param>
 		/// <param name="maxPrice">The highest unit price; zero when none.</param>
@@ -54,6 +55,7 @@ namespace MelreVex.Wireless.Business.Sales
 			TaxCode = taxCode;
 			ProductCost = productCost;
 			IsTaxable = isTaxable;
+			IsCompleted = true;
 		}
 
 		/// <summary>

@@ -151,3 +151,125 @@ BEGIN
   END IF;
 END //
 DELIMITER ;
+
+-- The payment types the tender offers: PaymentTypeID_Payment/_Refund are the tender's panels for
+-- a sale and a refund (1/5 cash, 2/6 card, 3/7 check, 4/8 store account, 10/11 gift card);
+-- IsShowInPaymentInfo when the tender asks the payment's details (a check's number).
+CREATE TABLE sl_PaymentTypes (
+  PaymentMedia1         VARCHAR(50)  NOT NULL PRIMARY KEY,
+  PaymentTypeID_Payment INT          NOT NULL,
+  PaymentTypeID_Refund  INT          NOT NULL,
+  Signature_Payment     VARCHAR(50)  NOT NULL DEFAULT '',
+  Signature_Refund      VARCHAR(50)  NOT NULL DEFAULT '',
+  IsActive              INT          NOT NULL DEFAULT 1,
+  IsShowInPaymentInfo   TINYINT(1)   NOT NULL DEFAULT 0,
+  IsUniquePayment       TINYINT(1)   NOT NULL DEFAULT 0,
+  SortOrder             INT          NOT NULL DEFAULT 0
+);
+
+-- ---- The sales ---------------------------------------------------------------------------------
+
+-- A receipt the register registered (SalesSpec.RegisterSale_New): ReceiptType S sale, R return,
+-- E exchange, P payment; Status COMPLETED or VOIDED. SessionID is the tender's retry key.
+CREATE TABLE sl_Receipts (
+  ReceiptID       INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ReceiptType     VARCHAR(5)    NOT NULL,
+  PaymentType     VARCHAR(5)    NULL,
+  StoreID         INT           NOT NULL,
+  TerminalID      VARCHAR(50)   NULL,
+  BatchId         INT           NOT NULL DEFAULT 0,
+  UserName        VARCHAR(100)  NULL,
+  CashierName     VARCHAR(100)  NULL,
+  CustomerID      INT           NOT NULL DEFAULT 0,
+  SessionID       VARCHAR(50)   NULL,
+  RefId           INT           NULL,
+  Notes           TEXT          NULL,
+  ReferenceNumber VARCHAR(100)  NULL,
+  IsFinancing     TINYINT(1)    NOT NULL DEFAULT 0,
+  Status          VARCHAR(20)   NOT NULL DEFAULT 'COMPLETED',
+  CreatedOn       DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- A receipt's lines as the register sent them (its items table); TransactionID is the receipt a
+-- returned line was sold on.
+CREATE TABLE sl_ReceiptItems (
+  ID            INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ReceiptID     INT           NOT NULL,
+  ProductID     INT           NOT NULL,
+  Description   VARCHAR(200)  NULL,
+  Serial        VARCHAR(100)  NULL,
+  Quantity      INT           NOT NULL DEFAULT 1,
+  UnitPrice     DECIMAL(19,4) NOT NULL DEFAULT 0,
+  Discount      DECIMAL(19,4) NOT NULL DEFAULT 0,
+  ExtendedPrice DECIMAL(19,4) NOT NULL DEFAULT 0,
+  Tax           DECIMAL(19,4) NOT NULL DEFAULT 0,
+  ProductType   VARCHAR(10)   NULL,
+  TransactionID INT           NULL
+);
+
+-- A receipt's payments (PaymentID as RegisterSaleSlip.PAYMENT_TYPES: 1 cash, 12 credit ...).
+CREATE TABLE sl_ReceiptPayments (
+  ID                     INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ReceiptID              INT           NOT NULL,
+  PaymentID              INT           NOT NULL,
+  Amount                 DECIMAL(19,4) NOT NULL DEFAULT 0,
+  PaymentName            VARCHAR(100)  NULL,
+  Information            VARCHAR(200)  NULL,
+  CreditCardNumberMasked VARCHAR(50)   NULL
+);
+
+DELIMITER //
+-- A value of a DataSet's XML (text, entities decoded); NULL when empty.
+CREATE FUNCTION sl_XmlValue(xml LONGTEXT, path VARCHAR(200)) RETURNS TEXT DETERMINISTIC
+BEGIN
+  RETURN NULLIF(REPLACE(REPLACE(REPLACE(REPLACE(ExtractValue(xml, path), '&lt;', '<'), '&gt;', '>'), '&quot;', '"'), '&amp;', '&'), '');
+END //
+
+-- The tender: the receipt with its items and payments (DataSet XML SaleItems/Items and
+-- SalePayments/Payments), its cash in the register's drawer as a SALE; a retry with the same
+-- SessionID answers the receipt already registered. Answers ww_ErrorMessage: ErrorCode the
+-- receipt (0 with the message when refused), ID the receipt.
+CREATE PROCEDURE SalesSpec_RegisterSale_New(IN ReceiptType VARCHAR(5), IN PaymentType VARCHAR(5), IN UserName VARCHAR(100),
+  IN CashierName VARCHAR(100), IN StoreID INT, IN TerminalID VARCHAR(50), IN SessionID VARCHAR(50), IN CustomerID INT,
+  IN RefId INT, IN Notes TEXT, IN ReferenceNumber VARCHAR(100), IN IsFinancing TINYINT, IN SoldItems LONGTEXT, IN Payments LONGTEXT)
+BEGIN
+  DECLARE receipt INT DEFAULT (SELECT MAX(r.ReceiptID) FROM sl_Receipts r WHERE r.SessionID = SessionID);
+  DECLARE i INT DEFAULT 1;
+  DECLARE cash DECIMAL(19,4);
+  IF receipt IS NULL AND IFNULL(SoldItems, '') = '' AND IFNULL(Payments, '') = '' THEN
+    SELECT 0 AS ErrorCode, 'The sale has no items.' AS ErrorMessage, 0 AS ID;
+  ELSEIF receipt IS NOT NULL THEN
+    SELECT receipt AS ErrorCode, '' AS ErrorMessage, receipt AS ID;
+  ELSE
+    INSERT INTO sl_Receipts (ReceiptType, PaymentType, StoreID, TerminalID, BatchId, UserName, CashierName, CustomerID, SessionID, RefId, Notes, ReferenceNumber, IsFinancing)
+    VALUES (ReceiptType, PaymentType, StoreID, TerminalID, sl_RegisterBatch(StoreID, TerminalID), UserName, CashierName, IFNULL(CustomerID, 0),
+            SessionID, RefId, Notes, ReferenceNumber, IFNULL(IsFinancing, 0));
+    SET receipt = LAST_INSERT_ID();
+    WHILE i <= ExtractValue(IFNULL(SoldItems, ''), 'count(/SaleItems/Items)') DO
+      INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Serial, Quantity, UnitPrice, Discount, ExtendedPrice, Tax, ProductType, TransactionID)
+      VALUES (receipt, sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/ProductID')), sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Description')),
+              sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Serial')), IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Quantity')), 1),
+              IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/UnitPrice')), 0), IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Discount')), 0),
+              IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/ExtendedPrice')), 0), IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Tax')), 0),
+              sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/ProductType')), sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/TransactionID')));
+      SET i = i + 1;
+    END WHILE;
+    SET i = 1;
+    WHILE i <= ExtractValue(IFNULL(Payments, ''), 'count(/SalePayments/Payments)') DO
+      INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName, Information, CreditCardNumberMasked)
+      VALUES (receipt, sl_XmlValue(Payments, CONCAT('/SalePayments/Payments[', i, ']/PaymentID')), IFNULL(sl_XmlValue(Payments, CONCAT('/SalePayments/Payments[', i, ']/Amount')), 0),
+              sl_XmlValue(Payments, CONCAT('/SalePayments/Payments[', i, ']/PaymentName')), sl_XmlValue(Payments, CONCAT('/SalePayments/Payments[', i, ']/Information')),
+              sl_XmlValue(Payments, CONCAT('/SalePayments/Payments[', i, ']/CreditCardNumberMasked')));
+      SET i = i + 1;
+    END WHILE;
+    -- The drawer's cash: cash in (1, cash back 9), change and cash refunds out (29, 32).
+    SET cash = (SELECT SUM(CASE WHEN p.PaymentID IN (29, 32) THEN -ABS(p.Amount) ELSE p.Amount END) FROM sl_ReceiptPayments p
+                WHERE p.ReceiptID = receipt AND p.PaymentID IN (1, 9, 29, 32));
+    IF cash IS NOT NULL AND sl_RegisterState(StoreID, TerminalID) = 1 THEN
+      INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName, Notes)
+      VALUES (StoreID, TerminalID, sl_RegisterBatch(StoreID, TerminalID), 'SALE', cash, UserName, CONCAT('Receipt ', receipt));
+    END IF;
+    SELECT receipt AS ErrorCode, '' AS ErrorMessage, receipt AS ID;
+  END IF;
+END //
+DELIMITER ;

@@ -28,7 +28,8 @@ namespace Enterprise.Tests.Sales
         }
 
         // J14: the register (its menu action) opens on this terminal's open drawer; a scanned UPC
-        // rings up the database's product at its price, quantity 1, with the store's tax rate.
+        // rings up the database's product as a completed line at its price, quantity 1, with the
+        // store's tax rate, and the register's total counts it.
         [Fact]
         public void RingUpAScannedProduct()
         {
@@ -39,7 +40,8 @@ namespace Enterprise.Tests.Sales
                 var register = opened.Windows.OfType<CashRegisterForm>().Single();
                 Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 1001);
-                Assert.Equal("Phone case|1|20.0000|8.2500", string.Join("|", item.Description, item.Quantity, item.UnitPrice, string.Join(",", item.TaxList.Select(t => t.Item2))));
+                Assert.Equal("Phone case|1|20.0000|8.2500|True", string.Join("|", item.Description, item.Quantity, item.UnitPrice, string.Join(",", item.TaxList.Select(t => t.Item2)), item.IsCompleted));
+                Assert.Equal(20m, Screens.Field<CashRegisterTotals>(register, "_totals").SaleAmount);
             }
         }
 

@@ -2,12 +2,13 @@
 -- only with one), the manager's register signatures and the cash pickup types.
 INSERT INTO sl_RegisterList (StoreID, CashRegister, PosName, ModeID, DefaultFloat) VALUES (1, 'R1', 'Front register', 1, 100);
 INSERT INTO ps_TaxCodes (TaxShortName, Active) VALUES ('STATE', 'Y');
-INSERT INTO PackageSignatures (Signature) VALUES ('M010A002'), ('M07701');
+INSERT INTO PackageSignatures (Signature) VALUES ('M010A002'), ('M07701'), ('M010A002S001F001');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('20000000-0000-0000-0000-000000000101', 'M010A002', 'Cash register'),
-  ('20000000-0000-0000-0000-000000000102', 'M07701', 'Cash register totals');
+  ('20000000-0000-0000-0000-000000000102', 'M07701', 'Cash register totals'),
+  ('20000000-0000-0000-0000-000000000103', 'M010A002S001F001', 'Tender');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES
-  (1, '20000000-0000-0000-0000-000000000101'), (1, '20000000-0000-0000-0000-000000000102');
+  (1, '20000000-0000-0000-0000-000000000101'), (1, '20000000-0000-0000-0000-000000000102'), (1, '20000000-0000-0000-0000-000000000103');
 INSERT INTO sl_CashPickupTypes (Name, SortOrder) VALUES ('Bank deposit', 1), ('Petty cash', 2);
 -- The customer returns' (document type 4) reasons the register offers.
 INSERT INTO sl_ReturnReasons (ID, DocumentTypeID, ListNo, L1, ReasonCodeName, IsActive) VALUES
@@ -19,3 +20,6 @@ INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePric
   (1001, '000111222333', 'Phone case', 20, 10, 6, 0, 3, 1, 1),
   (1002, '000111222444', 'Screen setup', 15, 0, 0, 0, 3, 1, 0);
 INSERT INTO CheckSites (ID, Name) VALUES (1, 'Credit check');
+-- The tender's payment types: cash, card and check.
+INSERT INTO sl_PaymentTypes (PaymentMedia1, PaymentTypeID_Payment, PaymentTypeID_Refund, SortOrder) VALUES
+  ('txtCash', 1, 5, 1), ('txtCredit', 2, 6, 2), ('txtCheck', 3, 7, 3);

@@ -546,7 +546,7 @@ namespace MelreVex.Wireless.Client.Sales
                         }
 
                         //create new product coupon item.
-                        var couponChoser = _controller.Pages[POSPages.CouponChoosePage].Page as ICouponChooser;
+                        var couponChoser = _controller.Pages.ContainsKey(POSPages.CouponChoosePage) ? _controller.Pages[POSPages.CouponChoosePage].Page as ICouponChooser : null;
                         // Coupons are attached only when the coupon page exists and lists this
                         // exact SaleItem instance. Serial coupons also carry the serial coupon id.
                         if (couponChoser != null)
