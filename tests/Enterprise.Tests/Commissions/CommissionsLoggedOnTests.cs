@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Commissions
 {
-    // The commission screens logged on (J88, J89, J90, J94), each against the server's stored rows.
+    // The commission screens logged on (J88–J92, J94), each against the server's stored rows.
     public class CommissionsLoggedOnTests
     {
         // Waits until the grid has its rows (the screen loads them in the background).
@@ -122,6 +122,34 @@ namespace Enterprise.Tests.Commissions
                 Assert.Equal(25m, WasHost.Sql("SELECT Value FROM CommissionPlanValues WHERE CommissionTypeID = 1").Tables[0].Rows[0][0]);
                 form.Close();
             }
+        }
+
+        // J91: a new load of dealer-claimed transactions from a spreadsheet (here its CSV form)
+        // keeps its rows on the server; the dialog then shows the load completed.
+        [Fact]
+        public void DealerClaimedTransactionsAreLoaded()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "claims.csv");
+            System.IO.File.WriteAllText(file, "Store,Customer,ESN,SIM,Mobile,Date,Plan,,,\n1,Ann Able,3500001,8901,5550100,12/01/2026,UT39,,,\n1,Bob Baker,3500002,8902,5550101,12/02/2026,UT39,,,\n");
+            string status = null;
+            using (Screens.While(ValnoLia.Client.CommissionReconciliation.TransactionLoader.DealerClaimedTransactionLoader.OpenNewLoad, dialog =>
+            {
+                if (!(dialog is ValnoLia.Client.CommissionReconciliation.TransactionLoader.DealerClaimedTransactionLoader)) return false;
+                Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(dialog, "cbCarrier").SelectedIndex = 0;
+                Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(dialog, "cbStore").SelectedIndex = 0;
+                Screens.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(dialog, "edFileName").Text = file;
+                var load = Screens.Field<Infragistics.Win.Misc.UltraButton>(dialog, "btCmdBut1");
+                dialog.GetType().GetMethod("btCmdBut1_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, new object[] { load, EventArgs.Empty });
+                status = Screens.Field<TextBox>(dialog, "edStatus").Text;
+                dialog.Close();
+                return true;
+            }))
+            {
+            }
+            Assert.StartsWith("Completed", status);
+            var rows = WasHost.Sql("SELECT Col2, Col5 FROM DealerClaimedTransactions ORDER BY RowNumber").Tables[0].Rows.Cast<System.Data.DataRow>();
+            Assert.Equal(new[] { "Ann Able 5550100", "Bob Baker 5550101" }, rows.Select(r => r[0] + " " + r[1]).ToArray());
         }
 
         // J94: the commission work center opens on the sub-dealer commissions process of the
