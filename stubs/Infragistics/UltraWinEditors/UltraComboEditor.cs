@@ -24,6 +24,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public UltraComboEditor()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             appearance = new AppearanceHolder(() => EditorLook.Apply(this, appearance.Value));
             ValueList = new ValueList();
         }

@@ -18,6 +18,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public UltraTrackBar()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             appearance = new AppearanceHolder(() => EditorLook.Apply(this, appearance.Value));
             TickmarkSettingsMajor = new TickmarkSettings(this);
             TickmarkSettingsMinor = new TickmarkSettings(this);

@@ -169,7 +169,10 @@ namespace Infragistics.Win.Misc
     }
 
     /// <summary>A panel laid out in a grid-bag manner.</summary>
-    public partial class UltraGridBagLayoutPanel : Panel
+    public partial class UltraGridBagLayoutPanel : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
     }
 }
