@@ -155,7 +155,7 @@ namespace MelreVex.Wireless.Client.Sales {
             if (MdiParent == null) return;
             if (MdiParent.ActiveMdiChild != this) return;
             if (!Enabled) return;
-            if (GetActiveWindow() != MdiParent.Handle) return;
+            if (Form.ActiveForm != MdiParent) return;
             if (_customerPanelN.textEditorScanHere.Focused) return;
 
             if (dgSaleItems.ActiveCell != null && ((dgSaleItems.ActiveCell.Column).Key) == "LookUp")

@@ -405,18 +405,15 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
                 dvProducts.Sort = "FaceValue";
                 cbxProduct.Enabled = true;
                 btnSubmit.Enabled = false;
-                // The placeholder is added first, but Sorted is switched on afterwards and
-                // reorders every item, so index 0 is whatever sorts first, not necessarily the
-                // placeholder.
+                // The placeholder is index 0, the carriers follow in name order.
                 this.cbxCarrier.Items.Add(GetLocalizedString("SelectWord"));
-                foreach (DataRow dr in ApplicationClient.dataset.es_ePinsProductList.Rows)
+                foreach (DataRow dr in ApplicationClient.dataset.es_ePinsProductList.Select("", "Carrier"))
                 {
                     // Items hold the raw cell values, so a carrier is listed only once however
                     // many products it has.
                     if (!cbxCarrier.Items.Contains(dr["Carrier"]))
                         cbxCarrier.Items.Add(dr["Carrier"]);
                 }
-                cbxCarrier.Sorted = true;
                 cbxCarrier.SelectedIndex = 0;
 
                 List<MappedValue> items = new List<MappedValue>();

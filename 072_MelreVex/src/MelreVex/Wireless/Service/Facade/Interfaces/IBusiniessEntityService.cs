@@ -68,7 +68,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
             {
                 typeof(System.Collections.Hashtable), typeof(System.Collections.ArrayList), typeof(int[]), typeof(string[]), typeof(System.Data.DataSet),
                 typeof(MelreVex.Wireless.Business.Sales.ProductDescription), typeof(MelreVex.Wireless.Business.Sales.ProductDescription[]),
-                typeof(MelreVex.Wireless.Business.Sales.CashRegisterProductLookUp), typeof(Dictionary<Guid, System.Data.DataSet>)
+                typeof(MelreVex.Wireless.Business.Sales.CashRegisterProductLookUp), typeof(Dictionary<Guid, System.Data.DataSet>), typeof(DataSetResponse)
             }).Distinct();
         }
 

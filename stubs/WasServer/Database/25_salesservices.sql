@@ -1,0 +1,68 @@
+-- Part of the WAS server stand-in (stubs/WasServer): the register's services beside the sale
+-- (issue 20): the ePins it sells and their transactions (077 BuyWirelessPin, TransactionHistoryScreen;
+-- Areas/SalesServices/EPins.cs). The products themselves are the register's ps_Products (20_sales.sql).
+-- Columns come from the client's call sites. No rows: the company's data is data.
+
+-- The ePin products a carrier sells (ps_Products rows of system category 3, or 12 for a top-up):
+-- the carrier's name and the card's face value ("Accounts.EPinList").
+CREATE TABLE es_ePinProducts (
+  ProductID  INT           NOT NULL PRIMARY KEY,
+  CarrierID  INT           NOT NULL,
+  Carrier    VARCHAR(100)  NOT NULL,
+  FaceValue  DECIMAL(19,4) NOT NULL DEFAULT 0
+);
+
+-- The PINs sold (the provider's answer to each request): ErrorCode 0 for a PIN issued.
+CREATE TABLE es_WirelessPrePaidTransactions (
+  ID                 INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  TransactionID      VARCHAR(50)   NULL,
+  ProductID          INT           NULL,
+  ErrorCode          INT           NOT NULL DEFAULT 0,
+  ErrorDescription   VARCHAR(200)  NULL,
+  ProductDescription VARCHAR(200)  NULL,
+  ProductFaceValue   DECIMAL(19,4) NULL,
+  pin                VARCHAR(50)   NULL,
+  CarrierID          INT           NULL,
+  Carrier            VARCHAR(100)  NULL,
+  serial             VARCHAR(50)   NULL,
+  StoreID            INT           NOT NULL,
+  CreatedUser        VARCHAR(50)   NULL,
+  CreatedTS          DATETIME      NOT NULL DEFAULT UTC_TIMESTAMP(),
+  Notes              VARCHAR(500)  NULL
+);
+
+-- The history screen's view: CreatedTS is UTC, shown local from CreatedTSUTC.
+CREATE VIEW vw_es_WirelessPrePaidTransactions AS
+  SELECT ID, TransactionID, ErrorCode, ErrorDescription, ProductDescription, ProductFaceValue, pin, CarrierID, Carrier,
+         serial, StoreID, CreatedUser, CreatedTS, CreatedTS AS CreatedTSUTC, Notes
+  FROM es_WirelessPrePaidTransactions;
+
+DELIMITER //
+
+-- ---- Closed registers (077 ClosedCashRegistersScreen) ------------------------------------------
+
+-- The registers (sl_RegisterList, 20_sales.sql), with "<All available>" (ID 0) first when asked.
+CREATE PROCEDURE spRegisterList_GetInfo(IN IsIncludeAllRecord TINYINT, IN IsSytem TINYINT)
+BEGIN
+  SELECT 0 AS ID, 0 AS StoreID, '<All available>' AS CashRegister, NULL AS PosName FROM DUAL WHERE IFNULL(IsIncludeAllRecord, 0) = 1
+  UNION ALL
+  SELECT ID, StoreID, CashRegister, PosName FROM (SELECT ID, StoreID, CashRegister, PosName FROM sl_RegisterList ORDER BY StoreID, CashRegister) r;
+END //
+
+-- The batches closed between the dates in the listed stores (a CSV of IDs), of one register or all:
+-- who opened and closed them, and the closing's count less what the drawer should have held.
+CREATE PROCEDURE spsl_getClosedBatchList(IN RegisterId VARCHAR(50), IN StoreID TEXT, IN DateFrom DATETIME, IN DateTill DATETIME)
+BEGIN
+  SELECT c.StoreID, c.BatchId AS BatchID, c.RegisterID AS CashRegister, o.UserName AS Openedby, o.CreatedOn AS Openeddate,
+         c.UserName AS Closingby, c.CreatedOn AS Closeddate,
+         c.CashAmount - (SELECT IFNULL(SUM(l.CashAmount), 0) FROM sl_CashRegisterLog l
+                         WHERE l.StoreID = c.StoreID AND l.RegisterID = c.RegisterID AND l.BatchId = c.BatchId AND l.ActionType <> 'CLOSE') AS TotalVariance,
+         CAST(NULL AS CHAR(100)) AS Modifiedby, CAST(NULL AS DATETIME) AS Modifieddate
+  FROM sl_CashRegisterLog c
+  LEFT JOIN sl_CashRegisterLog o ON o.StoreID = c.StoreID AND o.RegisterID = c.RegisterID AND o.BatchId = c.BatchId AND o.ActionType = 'OPEN'
+  WHERE c.ActionType = 'CLOSE' AND FIND_IN_SET(c.StoreID, REPLACE(StoreID, ' ', '')) > 0
+    AND (RegisterId IS NULL OR c.RegisterID = RegisterId) AND c.CreatedOn BETWEEN DateFrom AND DateTill
+  ORDER BY c.StoreID, c.BatchId;
+END //
+
+DELIMITER ;

@@ -1,0 +1,85 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using MelreVex.Wireless.Business.Sales;
+using MelreVex.Wireless.Client;
+using MelreVex.Wireless.Client.Sales;
+using Xunit;
+
+namespace Enterprise.Tests.SalesServices
+{
+    // The register's services behind the sign-in (issue 20; rows_salesservices.sql): each job's action
+    // fired from the logged-on main window, its screen worked against the host's database. This
+    // terminal is store 1's register R1, open.
+    public class SalesServicesLoggedOnTests
+    {
+        private static void Terminal()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM sl_CashRegisterLog");
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("Connection.CashRegisterNumber"), "R1");
+        }
+
+        // Pumps the UI thread until the condition holds (the client's answers come back on it).
+        private static void Until(Func<bool> condition, string what)
+        {
+            for (var end = DateTime.Now.AddSeconds(30); !condition(); Thread.Sleep(20))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                Application.DoEvents();
+            }
+        }
+
+        private static void Click(object form, string button)
+        {
+            form.GetType().GetMethod(button + "_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        // J27: the ePins screen lists the carrier's PINs; buying one rings it up on the register as an
+        // ePin line at its price.
+        [Fact]
+        public void J27_BuyAnEPin()
+        {
+            Terminal();
+            using (var opened = Screens.Fire("ShowByEpins"))
+            {
+                var buy = opened.Windows.OfType<WirelessClient.Manage.Sales.WirelessPrePaid.BuyWirelessPin>().Single();
+                var carriers = Screens.Field<ComboBox>(buy, "cbxCarrier");
+                carriers.SelectedIndex = carriers.Items.IndexOf("Prepaid Wireless");
+                var products = Screens.Field<ComboBox>(buy, "cbxProduct");
+                Assert.Equal(3, products.Items.Count);
+                products.SelectedIndex = 2;
+                using (var register = Screens.While(() => Click(buy, "btnSubmit")))
+                {
+                    var form = register.Windows.OfType<CashRegisterForm>().Single();
+                    var item = form.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 2502);
+                    Assert.Equal("EPN|Prepaid PIN $25|25.0000", string.Join("|", item.ProductType, item.Description, item.UnitPrice));
+                }
+            }
+        }
+
+        // J41: the closed registers screen lists the store's registers and finds today's closed
+        // batch of R1 with who opened and closed it and the count's variance.
+        [Fact]
+        public void J41_FindAClosedBatch()
+        {
+            Terminal();
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'PICKUP', -30, 'manager'), (1, 'R1', 1, 'CLOSE', 65, 'clerk')");
+            using (var opened = Screens.Fire("ShowEditClosedBatch"))
+            {
+                var screen = opened.Windows.OfType<WirelessClient.Manage.Sales.ClosedCashRegistersScreen>().Single();
+                Assert.Equal(2, Screens.Field<ComboBox>(screen, "cbxRegisterList").Items.Count);
+                Click(screen, "btnSearch");
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(screen, "dgHeaders");
+                Until(() => grid.Rows.Count == 1, "the closed batches");
+                var batch = ((System.Data.DataTable)grid.DataSource).Rows[0];
+                Assert.Equal("R1|manager|clerk|-5.0000", string.Join("|", batch["CashRegister"], batch["Openedby"], batch["Closingby"], batch["TotalVariance"]));
+            }
+        }
+    }
+}

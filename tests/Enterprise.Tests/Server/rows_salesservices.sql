@@ -1,0 +1,19 @@
+-- The tests' rows of the register's services (issue 20): the manager's signatures of their screens,
+-- a carrier's ePins (a $10 PIN and a $25 PIN) and a PIN sold before.
+INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010A005S001'), ('M010A005S002'), ('M010A001');
+INSERT IGNORE INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('25000000-0000-0000-0000-000000000101', 'M010A005S001', 'Buy ePins'),
+  ('25000000-0000-0000-0000-000000000102', 'M010A005S002', 'ePin transaction history'),
+  ('25000000-0000-0000-0000-000000000103', 'M010A001', 'Sales');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES
+  (1, '25000000-0000-0000-0000-000000000101'), (1, '25000000-0000-0000-0000-000000000102'), (1, '25000000-0000-0000-0000-000000000103');
+INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, SystemCategory, InventoryType, TaxCode, IsTaxable) VALUES
+  (2501, '250000000010', 'Prepaid PIN $10', 10, 3, 3, 1, 0),
+  (2502, '250000000025', 'Prepaid PIN $25', 25, 3, 3, 1, 0);
+INSERT INTO es_ePinProducts (ProductID, CarrierID, Carrier, FaceValue) VALUES (2501, 7, 'Prepaid Wireless', 10), (2502, 7, 'Prepaid Wireless', 25);
+INSERT INTO es_WirelessPrePaidTransactions (TransactionID, ProductID, ErrorCode, ProductDescription, ProductFaceValue, pin, CarrierID, Carrier, StoreID, CreatedUser) VALUES
+  ('T-1', 2502, 0, 'Prepaid PIN $25', 25, '1234-5678', 7, 'Prepaid Wireless', 1, 'manager');
+-- The right to edit a closed batch (the closed registers' screen is the sales log's, M010A020, in rows.sql).
+INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010F001');
+INSERT IGNORE INTO SYS_Actions (ID, Signature, Name) VALUES ('25000000-0000-0000-0000-000000000104', 'M010F001', 'Edit closed batch');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '25000000-0000-0000-0000-000000000104');
