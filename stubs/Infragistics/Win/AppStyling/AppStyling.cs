@@ -51,8 +51,16 @@ namespace Infragistics.Win.AppStyling.Runtime
     }
 
     /// <summary>Keeps the style settings of plain WinForms controls.</summary>
-    public partial class InboxControlStyler : Component
+    public partial class InboxControlStyler : Component, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         private readonly Dictionary<Control, InboxControlStyleSettings> settings = new Dictionary<Control, InboxControlStyleSettings>();
 
         public InboxControlStyler()
