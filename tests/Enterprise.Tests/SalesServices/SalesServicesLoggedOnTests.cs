@@ -59,7 +59,6 @@ namespace Enterprise.Tests.SalesServices
                     var form = register.Windows.OfType<CashRegisterForm>().Single();
                     var item = form.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 2502);
                     Assert.Equal("EPN|Prepaid PIN $25|25.0000", string.Join("|", item.ProductType, item.Description, item.UnitPrice));
-                    form.Close();
                 }
             }
         }
