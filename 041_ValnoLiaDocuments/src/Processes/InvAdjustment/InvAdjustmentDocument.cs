@@ -730,7 +730,6 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
 
             writer.WriteElementString("InventoryMethodId", this.ReconciliationType.ToString());
             writer.WriteElementString("StartDateTime", StartDateTime.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss"));
-            writer.WriteElementString("CreatingDateST", CreatingDate.ToString("yyyy-MM-dd"));
             writer.WriteElementString("Title", Title);
             writer.WriteElementString("Note", Note);
             writer.WriteElementString("Memo", this.Memo);

@@ -95,6 +95,17 @@ namespace WasServer.Areas.Inventory
                 foreach (DataRow row in header.Table.Rows)
                     row[column] = parts[2];
             }
+            // An adjustment's or count's header ends as its reader (041 InvAdjustmentDocument.OnReadXml) reads
+            // a server's: Title, ReferenceNumber, Memo, LockID, Note, then the start time (UTC) as DopDt1.
+            if (header.Table.Columns.Contains("StartDateTime") && !header.Table.Columns.Contains("DopDt1"))
+            {
+                header.Table.Columns.Add("DopDt1", typeof(string));
+                foreach (DataRow row in header.Table.Rows)
+                    row["DopDt1"] = row["StartDateTime"];
+                foreach (var name in new[] { "Title", "ReferenceNumber", "Memo", "LockID", "Note", "DopDt1" })
+                    if (header.Table.Columns.Contains(name))
+                        header.Table.Columns[name].SetOrdinal(header.Table.Columns.Count - 1);
+            }
             var xml = new StringWriter();
             document.WriteXml(xml, XmlWriteMode.WriteSchema);
             var values = new Dictionary<string, object>
@@ -148,17 +159,30 @@ namespace WasServer.Areas.Inventory
         {
             var filter = request.RequestData.Tables["DocumentFilter"].Rows[0];
             Func<string, object> value = name => filter.Table.Columns.Contains(name) && !filter.IsNull(name) ? filter[name] : null;
-            var answer = new CommonDocumentSchema();
-            ShellData.Fill(answer.Tables["CommonDocument"],
-                "SELECT ID, DocumentTypeID AS DocumentTypeId, DocumentNumber, DocumentStatusID, SenderID, ReceiverID, CreatingDate, TotalAmount, CreatedUser " +
-                "FROM inv_Documents WHERE (@DocumentType IS NULL OR LOCATE(CONCAT(',', DocumentTypeID, ','), @DocumentType) > 0) " +
-                "AND (@Status IS NULL OR LOCATE(CONCAT(',', DocumentStatusID, ','), @Status) > 0) " +
-                "AND (@SenderID IS NULL OR SenderID = @SenderID) AND (@ReceiverID IS NULL OR ReceiverID = @ReceiverID) " +
-                "AND (@DocNumber IS NULL OR DocumentNumber = @DocNumber) AND (@CreatedBy IS NULL OR CreatedUser = @CreatedBy) " +
-                "AND (@DateFrom IS NULL OR CreatingDate >= @DateFrom) AND (@DateTo IS NULL OR CreatingDate < DATE_ADD(@DateTo, INTERVAL 1 DAY)) " +
-                "ORDER BY SavedTS DESC",
+            var rows = Database.Fill(
+                "SELECT d.ID, d.DocumentTypeID AS DocumentTypeId, t.FullName AS DocumentTypeName, d.DocumentNumber, d.DocumentStatusID, d.SenderID, d.ReceiverID, d.CreatingDate, d.TotalAmount, d.CreatedUser " +
+                "FROM inv_Documents d LEFT JOIN wc_DocumentType t ON t.ID = d.DocumentTypeID WHERE (@DocumentType IS NULL OR LOCATE(CONCAT(',', d.DocumentTypeID, ','), @DocumentType) > 0) " +
+                "AND (@Status IS NULL OR LOCATE(CONCAT(',', d.DocumentStatusID, ','), @Status) > 0) " +
+                "AND (@SenderID IS NULL OR d.SenderID = @SenderID) AND (@ReceiverID IS NULL OR d.ReceiverID = @ReceiverID) " +
+                "AND (@DocNumber IS NULL OR d.DocumentNumber = @DocNumber) AND (@CreatedBy IS NULL OR d.CreatedUser = @CreatedBy) " +
+                "AND (@DateFrom IS NULL OR d.CreatingDate >= @DateFrom) AND (@DateTo IS NULL OR d.CreatingDate < DATE_ADD(@DateTo, INTERVAL 1 DAY)) " +
+                "ORDER BY d.SavedTS DESC", CommandType.Text, ShellData.Parameters(
                 "DocumentType", value("DocumentType"), "Status", value("Status"), "SenderID", value("SenderID"), "ReceiverID", value("ReceiverID"),
-                "DocNumber", value("DocNumber"), "CreatedBy", value("CreatedBy"), "DateFrom", value("DateFrom"), "DateTo", value("DateTo"));
+                "DocNumber", value("DocNumber"), "CreatedBy", value("CreatedBy"), "DateFrom", value("DateFrom"), "DateTo", value("DateTo"))).Tables[0];
+            var answer = new CommonDocumentSchema();
+            // The finder's grid (034 DocFinderForm) reads the answer's second table, by its columns' names.
+            var found = answer.Tables.Add("FoundDocument");
+            foreach (var column in new[] { "DocHeaderId:Guid", "DocumentTypeId:Int32", "DocumentTypeName:String", "DocNumber:String", "StatusId:Int32", "StatusName:String",
+                "SenderID:Int32", "SenderCode:Int32", "ReceiverID:Int32", "ReceiverCode:Int32", "CreatingDate:String", "TotalAmount:Decimal", "TrackingNumber:String", "Title:String" })
+                found.Columns.Add(column.Split(':')[0], Type.GetType("System." + column.Split(':')[1]));
+            var statuses = new[] { "", "Draft", "Open", "Partially closed", "Closed", "Voided" };
+            foreach (DataRow row in rows.Rows)
+            {
+                var status = Convert.ToInt32(row["DocumentStatusID"]);
+                answer.CommonDocument.Rows.Add(row["DocumentTypeId"], row["DocumentNumber"], row["ID"]);
+                found.Rows.Add(new Guid(row["ID"].ToString()), row["DocumentTypeId"], row["DocumentTypeName"], row["DocumentNumber"], status, status < statuses.Length ? statuses[status] : "",
+                    row["SenderID"], row["SenderID"], row["ReceiverID"], row["ReceiverID"], row["CreatingDate"].ToString(), row["TotalAmount"], "", "");
+            }
             return ShellData.Answer(answer);
         }
 
