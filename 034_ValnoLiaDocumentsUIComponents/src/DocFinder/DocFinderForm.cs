@@ -136,7 +136,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
 
             // Fills the EStatus value list that the designer leaves empty, so the E-Status column
             // shows names instead of ids.
-            foreach (DictionaryItem obj in DictionarySource.EStatusesSimple)
+            foreach (DictionaryItem obj in DictionarySource.GetEStatusesSimple())
             {
                 gridDocuments.DisplayLayout.ValueLists["EStatus"].ValueListItems.Add(obj.ID, obj.Name);
             }
@@ -612,7 +612,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
             {
                 if (gridDocuments.Rows.Count > 0)
                 {
-                    documentsCount = string.Format(GetLocalizedString("NoneDocumentsWords"), gridDocuments.Rows.Count);
+                    documentsCount = string.Format(GetLocalizedString("NoneDocumentsWords") ?? "{0} documents", gridDocuments.Rows.Count);
                 }
                 else
                 {

@@ -241,3 +241,9 @@ CREATE TABLE BusinessTypes (
   ID       INT          NOT NULL PRIMARY KEY,
   TypeName VARCHAR(100) NOT NULL
 );
+
+-- The documents' e-statuses (the finder's E-Status column names them).
+CREATE TABLE inv_EStatuses (
+  ID   INT          NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);

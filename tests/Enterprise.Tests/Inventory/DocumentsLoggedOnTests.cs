@@ -29,13 +29,14 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
-        // J61 purchase order, J62 return to vendor, J63 store transfer:
+        // J61 purchase order, J62 return to vendor, J63 store transfer, J64 adjustment:
         // the process's first step of its diagram, made and saved as the editor's Save does
         // (DocumentFactory.SaveWirelessDocument), is kept by the server and opens again.
         [Theory]
         [InlineData("ShowInventoryWorkCenterPurchaseOrder", 0, 10, 1)]
         [InlineData("ShowInventoryWorkCenterReturnToVendor", 8, 1, 10)]
         [InlineData("ShowInventoryWorkCenterStoreTransfer", 20, 2, 1)]
+        [InlineData("ShowInventoryWorkCenterInventoryAdjustment", 5, 1, 1)]
         public void ADocumentFromTheDiagramIsKeptAndOpensAgain(string action, int type, int sender, int receiver)
         {
             LoggedOn.As("manager", "manager-pass");
@@ -54,6 +55,34 @@ namespace Enterprise.Tests.Inventory
                 Assert.Equal(type, again.DocumentTypeID);
                 Assert.Equal(sender, again.SenderID);
             }
+        }
+
+        // J66: the document finder lists the server's documents of the chosen type and voids the selected one.
+        [Fact]
+        public void TheFinderFindsAndVoidsADocument()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("REPLACE INTO inv_Documents (ID, DocumentTypeID, DocumentNumber, DocumentStatusID, SenderID, ReceiverID, CreatingDate, TotalAmount, SchemaName, Data, SavedTS) " +
+                "VALUES ('0000000a-0000-0000-0000-000000000066', 0, '66', 2, 10, 1, NOW(), 12.5, 'OrderingSchema', '', NOW(3))");
+            using (var opened = Screens.Fire("ShowDocumentFinder"))
+            {
+                var form = Assert.IsType<ValnoLia.Documents.UI.Components.DocFinder.DocFinderForm>(opened.Windows.Single());
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridDocuments");
+                using (var searched = Screens.While(() => Invoke(form, "buttonSearch_Click", null, null)))
+                    Assert.Empty(searched.Dialogs);
+                var row = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => "66".Equals(r.Cells["DocNumber"].Value));
+                // The finder's own void of the selected row (its confirmation dialog, a FormBase that clears its MDI
+                // parent, ends in Mono's MdiWindowManager until LocalizationFormBase is mended).
+                using (var voided = Screens.While(() => Invoke(form, "VoidDocument", row.Cells["DocHeaderId"].Value, 0)))
+                    Assert.Empty(voided.Dialogs);
+                Assert.Equal(5, Convert.ToInt32(WasHost.Sql("SELECT DocumentStatusID FROM inv_Documents WHERE DocumentNumber = '66'").Tables[0].Rows[0][0]));
+                form.Close();
+            }
+        }
+
+        static void Invoke(object owner, string method, params object[] arguments)
+        {
+            owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(owner, arguments);
         }
 
         // The diagram's button of a document type (a process with its own diagram control keeps

@@ -7,7 +7,8 @@
 //                                  -> the document's data set kept in inv_Documents with its header
 //   open (8CF8CCFE)                -> the document's data set as it was saved
 //   void (2111DD21)                -> the document's status becomes voided
-//   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects
+//   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects, and the finder's grid rows
+//   e-statuses (82F46170)          -> inv_EStatuses (ID, Name)
 // No posting to stock runs here: a document is kept and read back as the client sent it.
 using System;
 using System.Collections.Generic;
@@ -184,6 +185,12 @@ namespace WasServer.Areas.Inventory
                     row["SenderID"], row["SenderID"], row["ReceiverID"], row["ReceiverID"], row["CreatingDate"].ToString(), row["TotalAmount"], "", "");
             }
             return ShellData.Answer(answer);
+        }
+
+        [DoProcess("82F46170-433C-4108-9D53-E50690458B06")]
+        public static LowResponseMessage EStatuses(LowRequestMessage request)
+        {
+            return ShellData.Answer(Database.Fill("SELECT ID, Name FROM inv_EStatuses ORDER BY ID", CommandType.Text, ShellData.Parameters()));
         }
 
         /// <summary>The document's header row: the row of the table that carries its Id and type.</summary>
