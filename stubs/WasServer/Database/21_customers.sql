@@ -351,3 +351,19 @@ BEGIN
   DELETE FROM CustomerAddressBook WHERE CustomerAddressBook.Id = Id;
 END //
 DELIMITER ;
+
+-- The phones the phone chooser (084, Areas/Customers/PhoneChooserService.cs) offers: the product,
+-- its manufacturer (BusinessAddressBook), carrier (NULL: every carrier), body style and image.
+CREATE TABLE pc_ChooserPhones (
+  ProductID       INT        NOT NULL PRIMARY KEY,
+  ManufacturerBAN INT        NULL,
+  CarrierID       INT        NULL,
+  BodyStyleID     INT        NULL,
+  ProductImage    MEDIUMBLOB NULL
+);
+
+-- The phones' body styles (the "BodyStyles" entity query, Areas/Customers/Entities.cs).
+CREATE TABLE pc_BodyStyles (
+  BodyStyleID   INT          NOT NULL PRIMARY KEY,
+  BodyStyleName VARCHAR(100) NOT NULL
+);

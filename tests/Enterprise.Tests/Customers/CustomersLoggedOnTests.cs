@@ -198,6 +198,32 @@ namespace Enterprise.Tests.Customers
             }
         }
 
+        // J51: the phone chooser's phone search lists the database's phones of the chosen carrier
+        // (the single active carrier, chosen by itself; a phone of no carrier is for every carrier);
+        // a highest price narrows them.
+        [Fact]
+        public void J51_ThePhoneChooserListsThePhonesAndAPriceNarrowsThem()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowPhoneChooser"))
+            {
+                Assert.Empty(opened.Dialogs);
+                var form = opened.Windows.Single(w => w.GetType().Name == "PhoneChooserForm");
+                Assert.Empty(Screens.While(() => Click(form, "btnPhone")).Dialogs);
+                var filter = Screens.Field<ValnoLia.Client.PhoneChooser.FilterPage>(form, "filter");
+                Assert.Empty(Screens.While(() => Click(filter, "btnNext")).Dialogs);
+                var selection = Screens.Field<ValnoLia.Client.PhoneChooser.SelectionPage>(form, "selection");
+                var phones = Screens.Field<Control>(selection, "pnlPhones");
+                Func<string> names = () => string.Join(",", phones.Controls.OfType<ValnoLia.Client.PhoneChooser.SelectionPhoneControl>().Select(p => p.ShortName));
+                Until(() => names() == "Chooser Flip,Chooser Max", "the phones");
+
+                selection.GetType().GetProperty("Price", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(selection, (decimal?)200m);
+                Assert.Empty(Screens.While(() => Click(selection, "btnApply")).Dialogs);
+                Until(() => names() == "Chooser Flip", "the narrowed phones");
+                form.Close();
+            }
+        }
+
         // J55: the commission tool (the store's pricing mode "OLD", kept on the server) opens on the
         // carrier's activated phones; a search with no phone model chosen is refused; the home store's
         // search lists its row, whose edited retail price is saved.

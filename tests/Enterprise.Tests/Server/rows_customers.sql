@@ -13,7 +13,7 @@ INSERT INTO t_customers (Signature) VALUES
   ('M002A001S006F001'), ('M002A001S006F002'), ('M002A001S006F003'), ('M002A001S007'), ('M002A001S007F001'),
   ('M002A001S007F002'), ('M002A001S007F003'), ('M002A001S008'), ('M002A001S009'), ('M002A001S009F001'),
   ('M002A001S009F002'), ('M002A001S009F003'), ('M002A001S010'), ('M002A001S015'), ('M002A001S015F001'),
-  ('M002A001S015F002'), ('M002A001S015F003'), ('M002A001S015F004'), ('M002A001S015F005'), ('M002A001S015F006'), ('M010A002F034');
+  ('M002A001S015F002'), ('M002A001S015F003'), ('M002A001S015F004'), ('M002A001S015F005'), ('M002A001S015F006'), ('M010A002F034'), ('M010A006');
 INSERT INTO PackageSignatures (Signature) SELECT Signature FROM t_customers;
 INSERT INTO SYS_Actions (ID, Signature, Name) SELECT UUID(), Signature, Signature FROM t_customers;
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, a.ID FROM SYS_Actions a JOIN t_customers t ON t.Signature = a.Signature;
@@ -34,3 +34,6 @@ INSERT INTO ScannedDocuments (ID, CustomerID, File, FileExtension, DocumentTitle
 INSERT INTO MasterDealers (ID, BAN, ShortName) VALUES (1, '880011', 'Central Agents');
 INSERT INTO ActivatedPhonePricing (CarrierID, ServicePlanGroupID, ServicePlanID, ServicePlanName, ContractTypeID, ContractTermID, ProductID, ProductName, LocationID, LocationName, MonthlyFee, Cost, RetailPrice) VALUES
   (1, 1, 1, 'Unlimited Talk', 1, 2, 1, 'Phone X', 1, 'Home store', 39.50, 300, 499.99), (1, 1, 1, 'Unlimited Talk', 1, 2, 1, 'Phone X', 2, 'Other store', 39.50, 300, 479.99);
+INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, InventoryType) VALUES (5101, 'PC5101', 'Chooser Flip', 149.00, 3), (5102, 'PC5102', 'Chooser Max', 699.00, 3);
+INSERT INTO pc_ChooserPhones (ProductID, CarrierID, BodyStyleID) VALUES (5101, 1, 1), (5102, NULL, 2);
+INSERT INTO pc_BodyStyles (BodyStyleID, BodyStyleName) VALUES (1, 'Flip'), (2, 'Bar');
