@@ -48,8 +48,7 @@ namespace ValnoLia.Client.QBIntegration
             InitializeComponent();
             if (!this.DesignMode)
             {
-                // A dialog of the manager, not an MDI child: Mono's MDI manager keeps following a
-                // form that was one and fails when it moves as a dialog.
+                this.MdiParent = ApplicationClient.ApplicationMainForm;
                 Icon = ApplicationClient.ApplicationMainForm.Icon;
             }
 
