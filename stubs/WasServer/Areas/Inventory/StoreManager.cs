@@ -49,7 +49,6 @@ namespace WasServer.Areas.Inventory
                 PrimaryPhone = text("PrimaryPhone"),
                 PrimaryFax = text("Fax"),
             };
-            // As a number: the client's contract knows no enum type among an entity's values.
             item.SetValue("LocationClassID", (int)LocationClassType.Store);
             item.AcceptChanges();
             return item;
