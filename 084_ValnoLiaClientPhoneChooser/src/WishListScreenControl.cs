@@ -315,8 +315,6 @@ namespace ValnoLia.Client.PhoneChooser
                     string path = reportViewer.LocalReport.ReportEmbeddedResource;
                     reportViewer.Reset();
                     rptDocument = ValnoLia.Documents.UI.Components.Document.BaseReportViewer.LocalateReport(path, this);
-                    // A definition missing from the assembly loads as an empty document: there is no header to hide.
-                    if (rptDocument.DocumentElement == null) { rptDocument = null; return; }
                     rptPageHeader = (XmlElement)rptDocument.DocumentElement.GetElementsByTagName("PageHeader")[0];
 
                     subreports = new Dictionary<string, XmlDocument>();
