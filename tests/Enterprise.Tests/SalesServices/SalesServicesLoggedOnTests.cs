@@ -63,6 +63,21 @@ namespace Enterprise.Tests.SalesServices
             }
         }
 
+        // J27: the PIN history finds this month's PIN sold in the store with its PIN and face value.
+        [Fact]
+        public void J27_FindAPinInTheHistory()
+        {
+            Terminal();
+            using (var opened = Screens.Fire("ShowEpinsTransactionHistory"))
+            {
+                var screen = opened.Windows.OfType<WirelessClient.Manage.Sales.WirelessPrePaid.TransactionHistoryScreen>().Single();
+                Click(screen, "btnSearch");
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(screen, "dgTransactions");
+                Until(() => grid.Rows.Count == 1, "the PINs sold");
+                Assert.Equal("T-1|1234-5678|25.0000", string.Join("|", grid.Rows[0].Cells["TransactionID"].Value, grid.Rows[0].Cells["pin"].Value, grid.Rows[0].Cells["ProductFaceValue"].Value));
+            }
+        }
+
         // J41: the closed registers screen lists the store's registers and finds today's closed
         // batch of R1 with who opened and closed it and the count's variance.
         [Fact]

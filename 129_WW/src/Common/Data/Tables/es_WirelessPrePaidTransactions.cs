@@ -55,6 +55,13 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
+                foreach (string name in new[] { "TransactionID", "ErrorDescription", "ProductDescription", "pin", "Carrier", "serial", "CreatedUser", "Notes" })
+                    Columns.Add(name, typeof(string));
+                foreach (string name in new[] { "ID", "ErrorCode", "CarrierID", "StoreID" })
+                    Columns.Add(name, typeof(int));
+                Columns.Add("ProductFaceValue", typeof(decimal));
+                Columns.Add("CreatedTS", typeof(DateTime));
+                Columns.Add("CreatedTSUTC", typeof(DateTime));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
