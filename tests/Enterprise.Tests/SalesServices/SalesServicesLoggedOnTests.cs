@@ -78,6 +78,28 @@ namespace Enterprise.Tests.SalesServices
             }
         }
 
+        // J32: the long-distance and ZTel resale portals open under their services' titles, signed in
+        // with the store's account; their refresh goes back to their start pages.
+        [Fact]
+        public void J32_OpenTheResalePortals()
+        {
+            Terminal();
+            foreach (var portal in new[] { "ShowLongDistance|Long Distance PINs|https://ld.example/start", "ShowZTelRecellerCenter|ZTel Resale Center|https://ztel.example/home" })
+            {
+                var expected = portal.Split('|');
+                using (var opened = Screens.Fire(expected[0]))
+                {
+                    var window = opened.Windows.OfType<WirelessClient.WirelessBaseForm>().Single(w => w.Text == expected[1]);
+                    Assert.Equal("Your Account # " + (expected[0] == "ShowLongDistance" ? "5550001" : "77"), Screens.Field<Label>(window, "lblAccount").Text);
+                    string url = null;
+                    Screens.Field<QUAVIRA.SimpleWebBrowser.SimpleWebBrowser>(window, "simpleWebBrowser1").BeforeNavigateEvent += e => url = url ?? ((string)e.uRL == "about:Blank" ? null : (string)e.uRL);
+                    Click(window, "btnRefresh");
+                    Until(() => url != null, "the portal's start page");
+                    Assert.Equal(expected[2], url);
+                }
+            }
+        }
+
         // J41: the closed registers screen lists the store's registers and finds today's closed
         // batch of R1 with who opened and closed it and the count's variance.
         [Fact]

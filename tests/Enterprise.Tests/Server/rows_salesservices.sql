@@ -17,3 +17,13 @@ INSERT INTO es_WirelessPrePaidTransactions (TransactionID, ProductID, ErrorCode,
 INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010F001');
 INSERT IGNORE INTO SYS_Actions (ID, Signature, Name) VALUES ('25000000-0000-0000-0000-000000000104', 'M010F001', 'Edit closed batch');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '25000000-0000-0000-0000-000000000104');
+-- The long-distance and ZTel resale portals (J32): their signatures, titles and sign-in properties.
+INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010A010'), ('M010A015');
+INSERT IGNORE INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('25000000-0000-0000-0000-000000000105', 'M010A010', 'Long distance'),
+  ('25000000-0000-0000-0000-000000000106', 'M010A015', 'ZTel resale center');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '25000000-0000-0000-0000-000000000105'), (1, '25000000-0000-0000-0000-000000000106');
+INSERT INTO ww_ExternalServices (Code, Title) VALUES ('LONGDISTANCE', 'Long Distance PINs'), ('ZTEL', 'ZTel Resale Center');
+INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyValue) VALUES
+  ('LONGDISTANCE', 'STARTURL', 'https://ld.example/start'), ('LONGDISTANCE', 'ACCOUNT', '5550001'), ('LONGDISTANCE', 'AUTOLOGIN', 'Y'),
+  ('ZTEL', 'HOMEPAGEURL', 'https://ztel.example/home'), ('ZTEL', 'ACCOUNT', '77'), ('ZTEL', 'AUTOLOGIN', 'Y');
