@@ -46,6 +46,11 @@ namespace Enterprise.Tests.Start
                 {
                     window.Dispose();
                 }
+                // Their fonts are finalized now, while this thread waits, and not later on the
+                // finalizer thread beside another test's drawing: libgdiplus freed a font family
+                // twice (a native abort) when the two met.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             }
         }
 
