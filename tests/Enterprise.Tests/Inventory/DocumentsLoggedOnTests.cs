@@ -71,10 +71,11 @@ namespace Enterprise.Tests.Inventory
                 using (var searched = Screens.While(() => Invoke(form, "buttonSearch_Click", null, null)))
                     Assert.Empty(searched.Dialogs);
                 var row = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => "66".Equals(r.Cells["DocNumber"].Value));
-                // The finder's own void of the selected row (its confirmation dialog, a FormBase that clears its MDI
-                // parent, ends in Mono's MdiWindowManager until LocalizationFormBase is mended).
-                using (var voided = Screens.While(() => Invoke(form, "VoidDocument", row.Cells["DocHeaderId"].Value, 0)))
-                    Assert.Empty(voided.Dialogs);
+                // The Void button: its confirmation is answered Void, the success message closed.
+                row.Selected = true;
+                using (var voided = Screens.While(() => Invoke(form, "BtnVoidClick"),
+                    d => d is ValnoLia.Documents.UI.Components.Document.Forms.VoidConfirmationForm && Pressed(d, "buttonVoid_Click")))
+                    Assert.Equal(2, voided.Dialogs.Count);
                 Assert.Equal(5, Convert.ToInt32(WasHost.Sql("SELECT DocumentStatusID FROM inv_Documents WHERE DocumentNumber = '66'").Tables[0].Rows[0][0]));
                 form.Close();
             }
@@ -83,6 +84,12 @@ namespace Enterprise.Tests.Inventory
         static void Invoke(object owner, string method, params object[] arguments)
         {
             owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(owner, arguments);
+        }
+
+        static bool Pressed(System.Windows.Forms.Form dialog, string click)
+        {
+            Invoke(dialog, click, null, EventArgs.Empty);
+            return true;
         }
 
         // The diagram's button of a document type (a process with its own diagram control keeps
