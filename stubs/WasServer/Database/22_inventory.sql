@@ -247,3 +247,28 @@ CREATE TABLE inv_EStatuses (
   ID   INT          NOT NULL PRIMARY KEY,
   Name VARCHAR(100) NOT NULL
 );
+
+-- The products a store's sales have put in its Reserved Bin and the back office has not yet
+-- taken (a count waits while there are any: spCheckReservedBin).
+CREATE TABLE inv_ReservedBin (
+  LocationID BIGINT NOT NULL,
+  ProductID  INT    NOT NULL,
+  Qty        INT    NOT NULL,
+  PRIMARY KEY (LocationID, ProductID)
+);
+
+DELIMITER //
+CREATE PROCEDURE spCheckReservedBin(IN locationID BIGINT)
+BEGIN
+  SELECT EXISTS (SELECT 1 FROM inv_ReservedBin r WHERE r.LocationID = locationID AND r.Qty > 0) AS HasReserved;
+END //
+DELIMITER ;
+
+-- The bins (26_products.sql's inv_Bins) the count's and reconciliation's bin choosers list.
+DELIMITER //
+CREATE PROCEDURE spOLRBinList(IN pIsActive INT, IN pIncludeAllRecord INT)
+BEGIN
+  SELECT Id, Name FROM (SELECT -1 AS Id, 'All' AS Name, 0 AS Sort FROM DUAL WHERE pIncludeAllRecord = 1
+    UNION ALL SELECT ID, Name, 1 FROM inv_Bins WHERE COALESCE(pIsActive, 0) = 0 OR IsActive = 1) b ORDER BY Sort, Name;
+END //
+DELIMITER ;
