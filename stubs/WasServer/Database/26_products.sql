@@ -262,3 +262,15 @@ BEGIN
   WHERE d.IsGlobal = 1 OR EXISTS (SELECT 1 FROM ps_DepartmentStores s WHERE s.DepartmentID = d.ID AND s.StoreID = storeid) ORDER BY d.DepartmentName;
 END //
 DELIMITER ;
+
+-- ---- Suggested orders (064 IProductFinder, J72) -------------------------------------------------
+
+-- A product's reorder point and restock level in a store: at or below the point, the suggested
+-- order fills it up to the level.
+CREATE TABLE ps_ReorderLevels (
+  ProductID    INT NOT NULL,
+  StoreID      INT NOT NULL,
+  ReorderPoint INT NOT NULL DEFAULT 0,
+  RestockLevel INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (ProductID, StoreID)
+);

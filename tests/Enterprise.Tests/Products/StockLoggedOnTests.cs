@@ -67,5 +67,27 @@ namespace Enterprise.Tests.Products
             using (var opened = Screens.While(() => lookup.LookupProduct("50000000050", -1)))
                 Assert.StartsWith(typeof(ValnoLia.Client.ProductCatalog.ProductSelectorForm).FullName + ":", Assert.Single(opened.Dialogs));
         }
+    
+
+        // J72: the suggested orders window lists, for the ticked store, the products at or below
+        // their reorder point with the quantity up to their restock level.
+        [Fact]
+        public void SuggestedOrdersAreListedForTheStore()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.While(() => new ValnoLia.Client.SOS.RequestManager().ShowSORManager()))
+            {
+                var form = opened.Windows.OfType<ValnoLia.Client.SOS.RequestManagerForm>().Single();
+                var search = typeof(ValnoLia.Client.SOS.RequestManagerForm).GetMethod("btnSearch_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                var stores = Screens.Field<MelreVex.Wireless.UIP.Locations.LocationTreeControl>(form, "cgcLocations");
+                stores.SelectedRecords = "1";
+                using (var searched = Screens.While(() => search.Invoke(form, new object[] { null, EventArgs.Empty })))
+                    Assert.True(searched.Dialogs.Count == 0, string.Join(";", searched.Dialogs));
+                var found = (ValnoLia.Contract.SOS.ProductResultSchema)Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgProducts").DataSource;
+                Assert.Equal(new object[] { "Old Phone Case", "Travel Charger" }, found.ProductResult.Rows.Cast<System.Data.DataRow>().Select(r => r["Description"]));
+                Assert.Equal(new object[] { 5, 13 }, found.ProductResult.Rows.Cast<System.Data.DataRow>().Select(r => r["SuggQty"]));
+                form.Close();
+            }
+        }
     }
 }

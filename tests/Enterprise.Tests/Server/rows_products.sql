@@ -46,3 +46,5 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0000-000000002625', 'M008A003S001F004', 'Categories: add'), ('00000000-0000-0000-0000-000000002626', 'M008A003S001F005', 'Categories: edit'),
   ('00000000-0000-0000-0000-000000002627', 'M008A003S001F006', 'Categories: delete');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0000-0000000026__' AND ID > '00000000-0000-0000-0000-000000002620';
+-- Suggested orders (J72): in store 1 the chargers (7 on hand) reorder at 10 up to 20, the case (none) at 0 up to 5.
+INSERT INTO ps_ReorderLevels (ProductID, StoreID, ReorderPoint, RestockLevel) VALUES (503, 1, 10, 20), (502, 1, 0, 5), (501, 1, 0, 0);

@@ -1,0 +1,54 @@
+// Part of the WAS server stand-in (stubs/WasServer): suggested orders (issue 22, J72).
+// IProductFinder.FindProduct answers each active product of the ticked stores ("1,2" or "1|2|")
+// with its stock there (inv_Stock) and the store's reorder point and restock level
+// (ps_ReorderLevels, Database/26_products.sql): a product at or below its reorder point is
+// suggested up to its restock level; without ShowWithZeroQty only suggested lines are listed. No
+// sales trend or vendor catalog stands behind the host; posting and drafts are not answered.
+using System;
+using ValnoLia.Contract.SOS;
+using WasServer.Services;
+
+namespace WasServer.Areas.Products
+{
+    public class ProductFinder : IProductFinder
+    {
+        public ProductResultSchema FindProduct(ProductFilterSchema filter)
+        {
+            ShellData.Session();
+            var f = filter.ProductFilter.Rows[0];
+            var answer = new ProductResultSchema();
+            ShellData.Fill(answer.ProductResult,
+                "SELECT * FROM (SELECT p.ID AS ProductID, p.ShortDescription AS Description, p.UPC, p.ProductCost AS Cost, p.InventoryType, p.SystemCategory, " +
+                "l.ID AS OrderForId, l.Nick AS OrderForName, 0 AS RequestType, -1 AS SupplierId, " +
+                "CAST(IFNULL((SELECT SUM(s.Quantity) FROM inv_Stock s WHERE s.ProductID = p.ID AND s.StoreID = l.ID), 0) AS INT) AS OnHand, " +
+                "IFNULL(r.ReorderPoint, 0) AS ReorderPoint, IFNULL(r.RestockLevel, 0) AS RestockLevel, 0 AS MinQty, 0 AS OnOrder, 0 AS InTransit, 0 AS QtyDrafts " +
+                "FROM ps_Products p JOIN stores l ON FIND_IN_SET(l.ID, @Locations) LEFT JOIN ps_ReorderLevels r ON r.ProductID = p.ID AND r.StoreID = l.ID " +
+                "WHERE p.Active = 'Y' AND (@InventoryType <= 0 OR p.InventoryType = @InventoryType) AND (@SystemCategory < 0 OR p.SystemCategory = @SystemCategory)) x " +
+                "ORDER BY OrderForId, Description",
+                "Locations", (f["Locations"] as string ?? "").Replace('|', ',').Trim(','),
+                "InventoryType", f["InventoryType"] is int t ? t : -1, "SystemCategory", f["SystemCategory"] is int c ? c : -1);
+            bool zero = f["ShowWithZeroQty"] is bool z && z;
+            foreach (var row in answer.ProductResult.Select())
+            {
+                int onHand = (int)row["OnHand"], suggested = onHand <= (int)row["ReorderPoint"] ? Math.Max((int)row["RestockLevel"] - onHand, 0) : 0;
+                if (suggested == 0 && !zero) { row.Delete(); continue; }
+                row["SuggQty"] = row["OrderQty"] = suggested;
+                row["ExtendedCost"] = suggested * (decimal)row["Cost"];
+                row["Sugg_DateOrder"] = DateTime.Today.ToString("yyyy-MM-dd");
+                foreach (System.Data.DataColumn column in answer.ProductResult.Columns)
+                    if (row.IsNull(column)) row[column] = column.DataType == typeof(string) ? (object)"" : Convert.ChangeType(0, column.DataType);
+            }
+            answer.ProductResult.AcceptChanges();
+            var count = answer.ProductResultCount.NewRow();
+            count["ProductCount"] = answer.ProductResult.Rows.Count;
+            answer.ProductResultCount.Rows.Add(count);
+            answer.AcceptChanges();
+            return answer;
+        }
+
+        public ProductVendorResultSchema FindVendor(ProductVendorFilterSchema filter) => new ProductVendorResultSchema();
+        public CreatedDocumentsSchema Post(ProductRequestSchema request) => throw new NotSupportedException();
+        public CreatedDocumentsSchema SaveDraft(ProductRequestSchema request) => throw new NotSupportedException();
+        public ProductDataRefreshSchema ProductDataUpdate(ProductDataUpdateSchema update) => throw new NotSupportedException();
+    }
+}
