@@ -76,8 +76,9 @@ namespace Enterprise.Tests.Products
         {
             LoggedOn.As("manager", "manager-pass");
             // The product tests delete the case and make the charger inactive: both as rows_products gives them.
-            WasHost.Sql("INSERT IGNORE INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, ProductCost, InventoryType) VALUES (502, '500000000502', 'Old Phone Case', 9.99, 5, 2, 1)");
-            WasHost.Sql("UPDATE ps_Products SET Active = 'Y' WHERE ID IN (502, 503)");
+            WasHost.Sql("INSERT IGNORE INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, ProductCost, InventoryType) VALUES (@ID, @UPC, @Name, 9.99, 5, 2, 1)",
+                ("ID", 502), ("UPC", "500000000502"), ("Name", "Old Phone Case"));
+            WasHost.Sql("UPDATE ps_Products SET Active = @Active WHERE ID IN (502, 503)", ("Active", "Y"));
             using (var opened = Screens.While(() => new ValnoLia.Client.SOS.RequestManager().ShowSORManager()))
             {
                 var form = opened.Windows.OfType<ValnoLia.Client.SOS.RequestManagerForm>().Single();
