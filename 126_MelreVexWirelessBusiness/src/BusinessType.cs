@@ -8,8 +8,8 @@ namespace MelreVex.Wireless.Business
 		VENDOR = 1,
 		Vendor = VENDOR,
 		COMPANY = 2,
-		MasterDealer = 3,
-		Manufacturer = 4,
+		Manufacturer = COMPANY,
+		MasterDealer = 4,
 		Retailer = 5
 	}
 }

@@ -229,7 +229,8 @@ BEGIN
         OR (COALESCE(p_SearchBy, 0) = 0 AND (b.ShortName LIKE CONCAT('%', p_SearchText, '%') OR b.LegalName LIKE CONCAT('%', p_SearchText, '%')))
         OR (p_SearchBy = 1 AND CAST(b.BAN AS CHAR) = p_SearchText)
         OR (p_SearchBy = 2 AND REPLACE(b.Phone, '-', '') LIKE CONCAT('%', p_SearchText, '%')));
-  SELECT b.BAN, b.ShortName, b.LegalName, b.ReferenceNum, b.Address, b.Phone, b.Email, b.Active
+  SELECT b.BAN, b.ShortName, b.LegalName, b.ReferenceNum, b.Address, b.Phone, b.Email, b.Active, b.Fax, b.State, b.Zip, b.TaxID, b.Notes,
+    b.SystemEntry, b.IsShowInProductFinder, b.IsReturnable, b.TransitTime, b.ProcessingTime, b.DefectPercentage, b.CreatedUser, b.CreatedTS, b.ModifiedUser, b.ModifiedTS
     FROM BusinessAddressBook b JOIN tmp_BABFound f ON f.BAN = b.BAN ORDER BY b.ShortName;
   SELECT t.BAN, t.TypeID FROM BusinessesAndTypes t JOIN tmp_BABFound f ON f.BAN = t.BAN;
   DROP TEMPORARY TABLE tmp_BABFound;

@@ -274,3 +274,63 @@ CREATE TABLE ps_ReorderLevels (
   RestockLevel INT NOT NULL DEFAULT 0,
   PRIMARY KEY (ProductID, StoreID)
 );
+
+-- ---- Vendors, manufacturers, master dealers (077 BusinessAddressBookScreen, J82) ---------------
+
+-- The address book's columns its grid lays out (the table is inventory's): a system entry ('Y')
+-- is neither edited nor deleted.
+ALTER TABLE BusinessAddressBook
+  ADD COLUMN Fax VARCHAR(50) NULL, ADD COLUMN State VARCHAR(50) NULL, ADD COLUMN Zip VARCHAR(20) NULL,
+  ADD COLUMN TaxID VARCHAR(20) NULL, ADD COLUMN Notes VARCHAR(1000) NULL, ADD COLUMN SystemEntry CHAR(1) NOT NULL DEFAULT 'N',
+  ADD COLUMN IsShowInProductFinder CHAR(1) NOT NULL DEFAULT 'N', ADD COLUMN TransitTime INT NULL,
+  ADD COLUMN ProcessingTime INT NULL, ADD COLUMN DefectPercentage DECIMAL(5,2) NULL,
+  ADD COLUMN CreatedUser VARCHAR(50) NULL, ADD COLUMN CreatedTS DATETIME NULL DEFAULT CURRENT_TIMESTAMP,
+  ADD COLUMN ModifiedUser VARCHAR(50) NULL, ADD COLUMN ModifiedTS DATETIME NULL;
+
+-- ---- Inventory views and transfer log (077 ProductInventoryViewer, InventoryTransferLogViewer, J74) --
+
+-- A product's stock in a store as the inventory viewer asks for it: in stock ('I') while a
+-- quantity is left, else out ('O'); the serial as Serial1.
+CREATE VIEW vw_SerialItemInventoryLookup AS
+  SELECT s.StoreID, s.BinID, b.Name AS BinName, s.ProductID, p.ShortDescription, s.Serial AS Serial1, s.Quantity,
+         s.GradeCodeID, s.ReceivedDate, CASE WHEN s.Quantity > 0 THEN 'I' ELSE 'O' END AS InventoryStatus
+  FROM inv_Stock s JOIN ps_Products p ON p.ID = s.ProductID LEFT JOIN inv_Bins b ON b.ID = s.BinID;
+
+-- The store transfers' log: the documents of the store transfer process (wc_DocumentType
+-- ProcessID 8), newest first, with their sending and receiving stores.
+DELIMITER //
+CREATE PROCEDURE spInventoryTransferLog_GetList()
+BEGIN
+  SELECT d.DocumentNumber, t.FullName AS DocumentType, ss.Nick AS FromStore, rs.Nick AS ToStore, d.CreatingDate, d.TotalAmount,
+         CASE WHEN d.VoidedTS IS NULL THEN 'N' ELSE 'Y' END AS Voided
+  FROM inv_Documents d JOIN wc_DocumentType t ON t.ID = d.DocumentTypeID AND t.ProcessID = 8
+  LEFT JOIN stores ss ON ss.ID = d.SenderCode LEFT JOIN stores rs ON rs.ID = d.ReceiverCode
+  ORDER BY d.CreatingDate DESC, d.DocumentNumber;
+END //
+DELIMITER ;
+
+-- The inventory overview report's departments and categories (034 InventoryOverviewReport).
+CREATE VIEW vw_DepartmentsCategories AS
+  SELECT d.ID AS DepartmentID, d.DepartmentName, c.ID AS CategoryID, c.CategoryName
+  FROM ps_Departments d LEFT JOIN ps_Categories c ON c.DepartmentCode = d.ID;
+
+-- The inventory overview (034 InventoryOverviewReport): the stock of the listed stores (a comma
+-- list) or of all of them together (pConsolidated), of one bin or all (-1, spOLRBinList's 'All'), by product or by
+-- serial (pShowSerial), the products without stock too (pShowZero), the active products only
+-- (pShowActive); pProductName 0 short name, 1 full, 2 both (a product has one description here).
+-- No product is filed under a department or category here: those filters are not applied.
+DELIMITER //
+CREATE PROCEDURE spOLRInventoryOverviewReport(IN pStoresIDList VARCHAR(1000), IN pBinID INT, IN pConsolidated INT, IN pShowSerial INT,
+  IN pDepartmentID INT, IN pCategoryID INT, IN pShowZero INT, IN pShowActive INT, IN pProductName INT)
+BEGIN
+  SELECT IF(pConsolidated = 1, NULL, st.ID) AS StoreID, IF(pConsolidated = 1, NULL, st.Nick) AS StoreName,
+         p.ID AS ProductID, p.UPC, p.ShortDescription AS ProductName, IF(pShowSerial = 1, s.Serial, NULL) AS Serial,
+         COALESCE(SUM(s.Quantity), 0) AS Quantity, p.ProductCost AS AvgCost, COALESCE(SUM(s.Quantity), 0) * p.ProductCost AS TotalCost
+  FROM ps_Products p CROSS JOIN stores st
+  LEFT JOIN inv_Stock s ON s.ProductID = p.ID AND s.StoreID = st.ID AND (COALESCE(pBinID, -1) = -1 OR s.BinID = pBinID)
+  WHERE FIND_IN_SET(st.ID, REPLACE(pStoresIDList, ' ', '')) > 0 AND (COALESCE(pShowActive, 0) = 0 OR p.Active = 'Y')
+  GROUP BY IF(pConsolidated = 1, NULL, st.ID), IF(pConsolidated = 1, NULL, st.Nick), p.ID, p.UPC, p.ShortDescription, p.ProductCost, IF(pShowSerial = 1, s.Serial, NULL)
+  HAVING pShowZero = 1 OR Quantity > 0
+  ORDER BY StoreName, ProductName, Serial;
+END //
+DELIMITER ;

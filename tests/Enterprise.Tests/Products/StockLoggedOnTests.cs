@@ -52,6 +52,25 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J71: the bin transfer tool offers the bins to move stock to and refuses to post without
+        // lines.
+        [Fact]
+        public void BinTransferToolRefusesAnEmptyPost()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowBinTransferTool"))
+            {
+                var form = opened.Windows.OfType<ValnoLia.Client.BinTransferTool.BinTransferToolForm>().Single();
+                var toBins = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "uceToBin").Items.Cast<Infragistics.Win.ValueListItem>();
+                Assert.Subset(new System.Collections.Generic.HashSet<string>(toBins.Select(i => i.DisplayText)), new System.Collections.Generic.HashSet<string> { "Sales floor", "Back room" });
+                var toolbar = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "ultraToolbarsManager1");
+                using (var refused = Screens.While(() => form.GetType().GetMethod("ultraToolbarsManager1_ToolClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { toolbar, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbar.Tools["Post"]) })))
+                    Assert.Single(refused.Dialogs);
+                Assert.False(form.IsDisposed);
+            }
+        }
+
         // J73: the catalog lookup selects the product whose UPC is entered; a part of a UPC that
         // several products share opens the product selector.
         [Fact]

@@ -82,6 +82,15 @@ namespace WW.Common.Data
                 Columns.Add(columnBAN);
                 columnShortName = new DataColumn("ShortName", typeof(string), null, MappingType.Element);
                 Columns.Add(columnShortName);
+                // The address book screen's grid lays these out.
+                foreach (string name in new[] { "Phone", "Fax", "State", "Zip", "TaxID", "Notes", "SystemEntry", "IsShowInProductFinder", "CreatedUser", "ModifiedUser" })
+                    Columns.Add(new DataColumn(name, typeof(string), null, MappingType.Element));
+                Columns.Add(new DataColumn("IsReturnable", typeof(bool), null, MappingType.Element));
+                Columns.Add(new DataColumn("CreatedTS", typeof(DateTime), null, MappingType.Element));
+                Columns.Add(new DataColumn("ModifiedTS", typeof(DateTime), null, MappingType.Element));
+                Columns.Add(new DataColumn("TransitTime", typeof(int), null, MappingType.Element));
+                Columns.Add(new DataColumn("ProcessingTime", typeof(int), null, MappingType.Element));
+                Columns.Add(new DataColumn("DefectPercentage", typeof(decimal), null, MappingType.Element));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
