@@ -290,10 +290,12 @@ ALTER TABLE BusinessAddressBook
 -- ---- Inventory views and transfer log (077 ProductInventoryViewer, InventoryTransferLogViewer, J74) --
 
 -- A product's stock in a store as the inventory viewer asks for it: in stock ('I') while a
--- quantity is left, else out ('O'); the serial as Serial1.
+-- quantity is left, else out ('O'); the serial as Serial1 (its linked serial as Serial2).
 CREATE VIEW vw_SerialItemInventoryLookup AS
-  SELECT s.StoreID, s.BinID, b.Name AS BinName, s.ProductID, p.ShortDescription, s.Serial AS Serial1, s.Quantity,
-         s.GradeCodeID, s.ReceivedDate, CASE WHEN s.Quantity > 0 THEN 'I' ELSE 'O' END AS InventoryStatus
+  SELECT s.StoreID, s.BinID, b.Name AS BinName, s.ProductID, p.ShortDescription, s.Serial AS Serial1, s.LinkedSerial AS Serial2,
+         NULL AS Serial3, NULL AS Serial4, NULL AS Serial1Label, NULL AS Serial2Label, NULL AS Serial3Label, NULL AS Serial4Label,
+         s.Quantity, s.GradeCodeID, s.ReceivedDate, p.ProductCost, p.RetailSalePrice AS SalePrice,
+         CASE WHEN s.Quantity > 0 THEN 'I' ELSE 'O' END AS InventoryStatus
   FROM inv_Stock s JOIN ps_Products p ON p.ID = s.ProductID LEFT JOIN inv_Bins b ON b.ID = s.BinID;
 
 -- The store transfers' log: the documents of the store transfer process (wc_DocumentType
@@ -332,5 +334,33 @@ BEGIN
   GROUP BY IF(pConsolidated = 1, NULL, st.ID), IF(pConsolidated = 1, NULL, st.Nick), p.ID, p.UPC, p.ShortDescription, p.ProductCost, IF(pShowSerial = 1, s.Serial, NULL)
   HAVING pShowZero = 1 OR Quantity > 0
   ORDER BY StoreName, ProductName, Serial;
+END //
+DELIMITER ;
+
+-- The serial item tracking report (034 SerialItemTrackingReport): the stock rows of a serial, the
+-- caller's store first; then the serial's history: the documents that carry it (their data set
+-- holds it as a value) and the receipts that sold or took it back, oldest first. pTZDiff and
+-- pDaylightChanges (hours) are not applied: the dates are stored as the client sent them.
+DELIMITER //
+CREATE PROCEDURE spOLRSerialItemInventoryLookup(IN pSerial VARCHAR(100), IN StoreId INT)
+BEGIN
+  SELECT v.* FROM vw_SerialItemInventoryLookup v WHERE v.Serial1 = pSerial ORDER BY v.StoreID = StoreId DESC, v.ProductID;
+END //
+
+CREATE PROCEDURE spOLRSerialItemTracking(IN pSerialItemID VARCHAR(100), IN pProductID INT, IN pTZDiff DOUBLE, IN pDaylightChanges DOUBLE)
+BEGIN
+  SELECT * FROM (
+    SELECT d.ID, d.DocumentNumber AS DocNumber, d.DocumentTypeID AS DocumentTypeId, t.FullName AS DocumentType, d.CreatingDate,
+           DATE_FORMAT(d.CreatingDate, '%m/%d/%Y %h:%i %p') AS CreatingDateString, ss.Nick AS SenderName, rs.Nick AS ReceiverName,
+           d.TotalAmount, CAST(d.CreatedUser AS CHAR) AS UserName, d.SavedTS AS CreatedTS
+    FROM inv_Documents d LEFT JOIN wc_DocumentType t ON t.ID = d.DocumentTypeID
+    LEFT JOIN stores ss ON ss.ID = d.SenderCode LEFT JOIN stores rs ON rs.ID = d.ReceiverCode
+    WHERE d.VoidedTS IS NULL AND d.Data LIKE CONCAT('%>', pSerialItemID, '<%')
+    UNION ALL
+    SELECT CAST(r.ReceiptID AS CHAR), CAST(r.ReceiptID AS CHAR), NULL, IF(r.ReceiptType = 'R', 'Return', 'Sale'), r.CreatedOn,
+           DATE_FORMAT(r.CreatedOn, '%m/%d/%Y %h:%i %p'), st.Nick, NULL, i.ExtendedPrice, r.UserName, r.CreatedOn
+    FROM sl_ReceiptItems i JOIN sl_Receipts r ON r.ReceiptID = i.ReceiptID LEFT JOIN stores st ON st.ID = r.StoreID
+    WHERE i.Serial = pSerialItemID AND (COALESCE(pProductID, 0) <= 0 OR i.ProductID = pProductID)) h
+  ORDER BY CreatedTS;
 END //
 DELIMITER ;

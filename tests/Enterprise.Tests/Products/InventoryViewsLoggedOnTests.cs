@@ -18,6 +18,7 @@ namespace Enterprise.Tests.Products
         public void TransferLogListsTheStoreTransfers()
         {
             LoggedOn.As("manager", "manager-pass");
+            Document("26000000-0000-0000-0000-000000000001", 22, "TS-1001", "<StoreTransferSchema />");
             using (var opened = Screens.Fire("ShowInventoryTranfserLogViewer"))
             {
                 var form = opened.Windows.OfType<WirelessClient.Manage.Inventory.InventoryTransferLogViewer>().Single();
@@ -44,6 +45,30 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J74: the serial item tracking report finds the serial's product and lists the documents
+        // that carry it; an empty serial is refused.
+        [Fact]
+        public void SerialTrackingListsTheSerialsDocuments()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            Document("26000000-0000-0000-0000-000000000002", 2, "RC-501", "<ReceivingSchema><Serial>356000000000501</Serial></ReceivingSchema>");
+            using (var opened = Screens.Fire("SerialItemTrackingReport"))
+            {
+                var screen = opened.Windows.OfType<SerialItemTrackingReport>().Single();
+                var click = typeof(SerialItemTrackingReport).GetMethod("btnGetReport_Click_2", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                using (var refused = Screens.While(() => click.Invoke(screen, new object[] { null, EventArgs.Empty })))
+                    Assert.Single(refused.Dialogs);
+                var finished = false;
+                screen.GetReportFinished += (sender, e) => finished = true;
+                Screens.Field<Control>(screen, "txtSerial").Text = "356000000000501";
+                Screens.While(() => click.Invoke(screen, new object[] { null, EventArgs.Empty }));
+                for (var until = DateTime.Now.AddSeconds(20); !finished && DateTime.Now < until;)
+                    Application.DoEvents();
+                Assert.Equal("Galaxy Phone", Screens.Field<Control>(screen, "lblProduct").Text);
+                Assert.Equal(new object[] { "RC-501 PO Receiving" }, screen.dataset.Tables["spOLRSerialItemTracking"].Rows.Cast<DataRow>().Select(r => r["DocNumber"] + " " + r["DocumentType"]));
+            }
+        }
+
         // J74: the inventory overview reports the store's stock by product, with its cost.
         [Fact]
         public void InventoryOverviewReportsTheStock()
@@ -61,6 +86,13 @@ namespace Enterprise.Tests.Products
                 Assert.Equal(new[] { "Galaxy Phone 1 380", "Travel Charger 7 56" },
                     rows.Select(r => r["ProductName"] + " " + r["Quantity"] + " " + Convert.ToDecimal(r["TotalCost"]).ToString("0")).ToArray());
             }
+        }
+
+        // A document as the inventory documents keep it.
+        private static void Document(string id, int type, string number, string data)
+        {
+            WasHost.Sql("INSERT IGNORE INTO inv_Documents (ID, DocumentTypeID, DocumentNumber, SenderCode, ReceiverCode, CreatingDate, TotalAmount, StoreID, SchemaName, Data, SavedTS) " +
+                        "VALUES (@ID, @Type, @Number, 1, 2, '2026-12-01 10:00:00', 24, 1, 'Schema', @Data, '2026-12-01 10:00:00')", ("ID", id), ("Type", type), ("Number", number), ("Data", data));
         }
     }
 }

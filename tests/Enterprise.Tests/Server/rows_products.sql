@@ -52,9 +52,10 @@ INSERT INTO ps_ReorderLevels (ProductID, StoreID, ReorderPoint, RestockLevel) VA
 INSERT INTO BusinessAddressBook (BAN, ShortName, Phone, Zip, Active, SystemEntry) VALUES
   (20, 'Samsung', '2015550100', '07660', 'Y', 'N'), (21, 'Wireless Direct', '3125550100', '60601', 'Y', 'N'), (22, 'House Vendor', NULL, NULL, 'Y', 'Y');
 INSERT INTO BusinessesAndTypes (BAN, TypeID) VALUES (20, 2), (21, 4), (22, 1);
--- The inventory overview report (J74) and a store transfer shipped from store 1 to store 2 for the transfer log.
+-- The inventory overview and serial item tracking reports (J74).
 INSERT INTO PackageSignatures (Signature) VALUES ('M012A015');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0000-000000002631', 'M012A015', 'Inventory overview');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0000-000000002631');
-INSERT INTO inv_Documents (ID, DocumentTypeID, DocumentNumber, SenderCode, ReceiverCode, CreatingDate, TotalAmount, StoreID, SchemaName, Data, SavedTS) VALUES
-  ('26000000-0000-0000-0000-000000000001', 22, 'TS-1001', 1, 2, '2026-12-01 10:00:00', 24, 1, 'StoreTransferSchema', '<StoreTransferSchema />', '2026-12-01 10:00:00');
+INSERT INTO PackageSignatures (Signature) VALUES ('M012A025');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0000-000000002632', 'M012A025', 'Serial item tracking');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0000-000000002632');
