@@ -233,6 +233,9 @@ namespace ValnoLia.StockViewer.Contract
                 base.Columns.Add(this.columnShortDescription);
                 this.columnSerial = new DataColumn("Serial", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnSerial);
+                // The bin transfer tool reads the serial's other numbers too.
+                foreach (string name in new[] { "Serial2", "Serial3", "Serial4" })
+                    base.Columns.Add(new DataColumn(name, typeof(string), null, MappingType.Element));
                 this.columnQuantity = new DataColumn("Quantity", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnQuantity);
                 this.columnBinID = new DataColumn("BinID", typeof(int), null, MappingType.Element);

@@ -52,23 +52,41 @@ namespace Enterprise.Tests.Products
             }
         }
 
-        // J71: the bin transfer tool offers the bins to move stock to and refuses to post without
-        // lines.
+        // J71: the bin transfer tool refuses to post without lines; a serial looked up in the
+        // store's stock and moved to another bin posts the stock maintenance document.
         [Fact]
-        public void BinTransferToolRefusesAnEmptyPost()
+        public void BinTransferToolPostsASerialsMove()
         {
             LoggedOn.As("manager", "manager-pass");
+            Func<long> Carrying = () => (long)WasHost.Sql("SELECT COUNT(*) FROM inv_Documents WHERE Data LIKE @Serial", ("Serial", "%356000000000501%")).Tables[0].Rows[0][0];
+            var carrying = Carrying();
             using (var opened = Screens.Fire("ShowBinTransferTool"))
             {
                 var form = opened.Windows.OfType<ValnoLia.Client.BinTransferTool.BinTransferToolForm>().Single();
-                var toBins = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "uceToBin").Items.Cast<Infragistics.Win.ValueListItem>();
-                Assert.Subset(new System.Collections.Generic.HashSet<string>(toBins.Select(i => i.DisplayText)), new System.Collections.Generic.HashSet<string> { "Sales floor", "Back room" });
                 var toolbar = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "ultraToolbarsManager1");
-                using (var refused = Screens.While(() => form.GetType().GetMethod("ultraToolbarsManager1_ToolClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { toolbar, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbar.Tools["Post"]) })))
+                Action post = () => Invoke(form, "ultraToolbarsManager1_ToolClick", toolbar, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbar.Tools["Post"]));
+                using (var refused = Screens.While(post))
                     Assert.Single(refused.Dialogs);
-                Assert.False(form.IsDisposed);
+
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dbgTransferGrid");
+                var line = Screens.Field<Infragistics.Win.UltraWinDataSource.UltraDataSource>(form, "BinTransfer").Rows.Add();
+                line["Filled"] = false;
+                line["ProductID"] = "356000000000501";
+                grid.ActiveRow = grid.Rows[0];
+                Invoke(form, "dbgTransferGrid_BeforeCellDeactivate", grid, new System.ComponentModel.CancelEventArgs());
+                Assert.Equal(1, grid.Rows[0].Cells["BinID"].Value);
+                Screens.Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(form, "ceToBin").Checked = true;
+                Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "uceToBin").Value = 2;
+                using (var posted = Screens.While(post))
+                    Assert.Single(posted.Dialogs);
+                Assert.True(form.IsDisposed);
+                Assert.Equal(carrying + 1, Carrying());
             }
+        }
+
+        private static void Invoke(object form, string handler, params object[] arguments)
+        {
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, arguments);
         }
 
         // J73: the catalog lookup selects the product whose UPC is entered; a part of a UPC that

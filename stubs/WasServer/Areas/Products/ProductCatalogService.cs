@@ -2,8 +2,9 @@
 // 109's ProductLookupComponent orders and receives products through. PurchaseOrderLookUp and
 // PurchaseOrderReceivingLookUp answer the ps_Products rows whose code is the search text or whose
 // UPC or description contains it (Product, each also a TargetProduct the client chooses from); the
-// vendor's reference code does not narrow the catalog here (no vendor catalog is stored). The other
-// lookups (serials, adjustments, invoicing, vendor catalogs) are not answered.
+// vendor's reference code does not narrow the catalog here (no vendor catalog is stored).
+// SerialLookUp (the bin transfer tool's, J71) finds a serial in the store's stock. The other lookups
+// (serial lists, adjustments, invoicing, vendor catalogs) are not answered.
 using System;
 using System.Data;
 using ValnoLia.ProductCatalogService.Contract;
@@ -32,7 +33,26 @@ namespace WasServer.Areas.Products
 
         public ProductCatalogResponse PurchaseOrderReceivingLookUp(PurchaseReceivingLookUpRequest request) => PurchaseOrderLookUp(request);
 
-        public ProductCatalogResponse SerialLookUp(SerialLookUpRequest request) => throw new NotSupportedException();
+        // A serial in the store's stock (in the request's bin when one is given) is the product with
+        // that serial; other text is looked up as PurchaseOrderLookUp looks it up.
+        public ProductCatalogResponse SerialLookUp(SerialLookUpRequest request)
+        {
+            ShellData.Session();
+            var answer = new ProductCatalogResponse();
+            ShellData.Fill(answer.Product,
+                "SELECT p.ID AS VersionID, CAST(p.ID AS CHAR) AS Code, p.UPC, '' AS UPCAlias, p.UPC AS SKU, s.Serial, p.ShortDescription AS ShortName, p.ShortDescription AS FullName, " +
+                "p.InventoryType AS InventoryTypeID, p.SystemCategory AS SystemCategoryID, p.ProductCost AS Cost, p.MinSalePrice AS MinPrice, p.RetailSalePrice AS Price, " +
+                "s.Quantity AS Rest, s.Quantity, 0 AS IsEOL FROM inv_Stock s JOIN ps_Products p ON p.ID = s.ProductID " +
+                "WHERE s.Serial = @Text AND s.Quantity > 0 AND (@Store <= 0 OR s.StoreID = @Store) AND (@Bin <= 0 OR s.BinID = @Bin) ORDER BY p.ID",
+                "Text", (request.SearchText ?? "").Trim(), "Store", request.StoreID, "Bin", request.BinID);
+            if (answer.Product.Count == 0)
+                return PurchaseOrderLookUp(request);
+            foreach (var product in answer.Product)
+                answer.TargetProduct.AddTargetProductRow(product.Code);
+            answer.AcceptChanges();
+            return answer;
+        }
+
         public ProductCatalogResponse SerialListLookUp(SerialLookUpRequest request, byte[] fileArray, string fileName) => throw new NotSupportedException();
         public ProductCatalogResponse InvAdjCountLookUp(InvAdjCountLookUpRequest request) => throw new NotSupportedException();
         public ProductCatalogResponse InvAdjLookUp(InvAdjCountLookUpRequest request) => throw new NotSupportedException();

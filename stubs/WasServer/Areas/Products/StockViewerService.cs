@@ -20,7 +20,7 @@ namespace WasServer.Areas.Products
             var answer = new StockViewerSchema();
             ShellData.Fill(answer.StockViewer,
                 "SELECT s.ProductID, s.ProductID AS ProductVersionID, p.UPC, p.ShortDescription AS Description, p.ShortDescription AS FullDescription, " +
-                "p.ShortDescription, s.Serial, s.Quantity, s.BinID, s.GradeCodeID, IFNULL(s.ReasonCodeID, @NoReason) AS ReasonCodeID, p.SystemCategory, " +
+                "p.ShortDescription, s.Serial, NULL AS Serial2, NULL AS Serial3, NULL AS Serial4, s.Quantity, s.BinID, s.GradeCodeID, IFNULL(s.ReasonCodeID, @NoReason) AS ReasonCodeID, p.SystemCategory, " +
                 "s.LinkedProductID AS LinkedProduct_ID, s.LinkedProductID AS LinkedProductVersionID, l.UPC AS LinkedUPC, l.ShortDescription AS LinkedDescription, " +
                 "s.LinkedSerial AS LinkedSeria_l, CASE WHEN s.LinkedProductID IS NULL THEN NULL ELSE s.BinID END AS LinkedBinID, " +
                 "CASE WHEN s.LinkedProductID IS NULL THEN NULL ELSE s.GradeCodeID END AS LinkedGradeCodeID, p.SystemCategory AS LinkedSystemCategory " +
