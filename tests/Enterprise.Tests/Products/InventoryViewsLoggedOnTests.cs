@@ -30,11 +30,14 @@ namespace Enterprise.Tests.Products
             }
         }
 
-        // J74: the product inventory viewer lists a serialized product's serials in the store.
+        // J74: the menu opens the product inventory viewer; given a serialized product (as the
+        // screens that pick serials give it), it lists the product's serials in the store.
         [Fact]
         public void InventoryViewerListsTheSerials()
         {
             LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductInventoryViewer"))
+                Assert.IsType<WirelessClient.Manage.Inventory.ProductInventoryViewer>(opened.Windows.Single());
             using (var opened = Screens.While(() => new WirelessClient.Manage.Inventory.ProductInventoryViewer(WirelessClient.ApplicationClient.Instance, 2, 1, 501, "Galaxy Phone", false, 0).Show()))
             {
                 var viewer = opened.Windows.OfType<WirelessClient.Manage.Inventory.ProductInventoryViewer>().Single();
