@@ -272,3 +272,16 @@ BEGIN
     UNION ALL SELECT ID, Name, 1 FROM inv_Bins WHERE COALESCE(pIsActive, 0) = 0 OR IsActive = 1) b ORDER BY Sort, Name;
 END //
 DELIMITER ;
+
+-- The counts' stock locks (037 StockListManager's lock service): a location's stock stays locked
+-- while it has a lock not released.
+CREATE TABLE inv_StockLocks (
+  LockID               INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  LocationID           INT          NOT NULL,
+  ReconciliationTypeID INT          NULL,
+  BinIDs               VARCHAR(400) NULL,
+  DepartmentIDs        VARCHAR(400) NULL,
+  CategoryIDs          VARCHAR(400) NULL,
+  SystemCategoryID     INT          NULL,
+  Released             TINYINT(1)   NOT NULL DEFAULT 0
+);

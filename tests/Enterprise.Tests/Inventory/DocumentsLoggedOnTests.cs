@@ -81,6 +81,68 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // J65: a new count picks its reconciliation type and bins, locks the store's stock at the server and
+        // lists the stock as its lines; a second count is refused while the stock is locked.
+        [Fact]
+        public void ACountLocksAndListsTheStoresStock()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("UPDATE inv_StockLocks SET Released = 1 WHERE LocationID = @Store", ("Store", LoggedOn.HomeStore));
+            WasHost.Sql("REPLACE INTO ps_Products (ID, UPC, ShortDescription, InventoryType) VALUES (2265, 'CNT-2265', 'Counted case', 3)");
+            WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2265");
+            WasHost.Sql("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Quantity) VALUES (@Store, 1, 2265, 4)", ("Store", LoggedOn.HomeStore));
+            // The check-list mode, where a new count lists the stock (the scanning mode starts empty).
+            var mode = cfg.core.ConfigurationParameterManager.GetByName("InvAdjustment.FillInMode_Scanning");
+            var environment = MelreVex.Wireless.Client.Config.GetLocalEnvironment();
+            var scanning = environment.GetConfigurationParameter(mode);
+            environment.SetConfigurationParameter(mode, false);
+            using (var center = Screens.Fire("ShowInventoryWorkCenterInventoryAdjustment"))
+            try
+            {
+                var diagram = Screens.Field<ProcessDiagramControl>(center.Windows.Single(), "processDiagramControl");
+                var count = (ValnoLia.Documents.Processes.InvAdjustment.InvCount)DocumentFactory.NewWirelessDocument(Button(diagram, 14).Action.SystemDocumentType, out _);
+                using (var opened = Screens.While(() => DocumentFactory.OpenDocumentEditor(count), Answer))
+                {
+                    Assert.StartsWith(typeof(ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms.SelectReconciliationTypeForm).FullName, opened.Dialogs[0]);
+                    Assert.Equal(4, count.Details.Single(d => d.ProductID == 2265).Quantity);
+                    Assert.Equal(count.LockID, Convert.ToInt32(WasHost.Sql("SELECT LockID FROM inv_StockLocks WHERE LocationID = @Store AND Released = 0 AND ReconciliationTypeID = 1",
+                        ("Store", LoggedOn.HomeStore)).Tables[0].Rows[0][0]));
+                    var second = DocumentFactory.NewWirelessDocument(Button(diagram, 14).Action.SystemDocumentType, out _);
+                    using (var refused = Screens.While(() => DocumentFactory.OpenDocumentEditor(second), Answer))
+                    {
+                        Assert.Contains(refused.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox"));
+                        Assert.Empty(refused.Windows.Where(w => !w.IsDisposed));
+                    }
+                }
+            }
+            finally
+            {
+                environment.SetConfigurationParameter(mode, scanning);
+            }
+        }
+
+        // The count's dialogs: the reconciliation type with all bins (its close is refused while none is
+        // checked: the test waits for the bins, and disposes a form that would stay), the warning OK.
+        static bool Answer(System.Windows.Forms.Form dialog)
+        {
+            if (dialog is ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms.SelectReconciliationTypeForm)
+            {
+                var bins = Screens.Field<ValnoLia.Documents.UI.Components.Document.Control.ComboGridControl>(dialog, "multiBins");
+                for (var waited = 0; bins.IsNoneItemsChecked && waited < 200; waited++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                if (bins.IsNoneItemsChecked)
+                {
+                    dialog.Dispose();
+                    return true;
+                }
+            }
+            dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
+            return true;
+        }
+
         static void Invoke(object owner, string method, params object[] arguments)
         {
             owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(owner, arguments);
