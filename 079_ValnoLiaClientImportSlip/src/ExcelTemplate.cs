@@ -193,7 +193,8 @@ namespace ValnoLia.Client.ImportSlip
 				return;
 			}
 			_excelApp.Workbooks.Close();
-			Marshal.ReleaseComObject(_excelApp);
+			if (Marshal.IsComObject(_excelApp))
+				Marshal.ReleaseComObject(_excelApp);
 			_excelApp = null;
 
 			// Forced collections finalize leftover COM wrappers so the Excel process can exit.

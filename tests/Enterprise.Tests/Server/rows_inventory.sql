@@ -34,10 +34,10 @@ INSERT INTO BusinessAddressBook (BAN, ShortName, LegalName, Active) VALUES (10, 
 INSERT INTO BusinessesAndTypes (BAN, TypeID) VALUES (10, 1), (11, 5);
 INSERT INTO inv_PaymentTerms (ID, Name) VALUES (1, 'Net 30');
 INSERT INTO BusinessTypes (ID, TypeName) VALUES (1, 'Vendor'), (2, 'Manufacturer'), (3, 'Carrier'), (4, 'Master Dealer'), (5, 'Shipper');
-INSERT INTO PackageSignatures (Signature) VALUES ('M003A003'), ('M003A004'), ('M003A005'), ('M029'), ('M032A002');
+INSERT INTO PackageSignatures (Signature) VALUES ('M003A003'), ('M003A004'), ('M003A005'), ('M029'), ('M032A002'), ('M008A022');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0000-000000002201', 'M003A003', 'Vendors'), ('00000000-0000-0000-0000-000000002202', 'M003A004', 'Manufacturers'),
   ('00000000-0000-0000-0000-000000002203', 'M003A005', 'Master dealers'), ('00000000-0000-0000-0000-000000002204', 'M029', 'Document finder'),
-  ('00000000-0000-0000-0000-000000002205', 'M032A002', 'Inventory count');
+  ('00000000-0000-0000-0000-000000002205', 'M032A002', 'Inventory count'), ('00000000-0000-0000-0000-000000002206', 'M008A022', 'Barcode labels');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0000-0000000022%';
 INSERT INTO inv_EStatuses (ID, Name) VALUES (0, 'None'), (1, 'Sent'), (2, 'Confirmed');

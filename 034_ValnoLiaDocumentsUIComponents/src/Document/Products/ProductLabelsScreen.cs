@@ -243,9 +243,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Products
 
         private void sbxProduct_SelectButtonClickedEvent()
         {
-            // The product manager is loaded by name through reflection, so renaming its type,
-            // methods or event breaks this only when it runs.
-            Type pmType = Assembly.Load("ClientLibrary").GetType("MelreVex.Manage.Product.ProductManager");
+            // The product manager (in this library) is found by name through reflection, so renaming
+            // its type, methods or event breaks this only when it runs.
+            Type pmType = typeof(ProductLabelsScreen).Assembly.GetType("MelreVex.Manage.Product.ProductManager");
             object productManager = Activator.CreateInstance(pmType, applicationClient);
 
             // The result is compared through GetHashCode, so a boxed false, which hashes to 0, is

@@ -33,10 +33,10 @@ namespace WasServer.Areas.Products
             var condition = query.GetValue("Products") as Entity;
             object Value(string name) => condition?.GetValue(name);
             return ShellData.Entities("Products", typeof(Ps_ProductsItem), Database.Fill(
-                "SELECT p.ID, p.ID AS LastVersionID, p.UPC, p.ShortDescription, p.ShortDescription AS FullDescription, p.SystemCategory, p.InventoryType, p.Active, 'N' AS SystemProduct, " +
+                "SELECT p.ID, p.ID AS LastVersionID, p.UPC, p.ShortDescription, p.ShortDescription AS FullDescription, p.SystemCategory, p.InventoryType, p.Active, p.Active = 'Y' AS IsActive, 'N' AS SystemProduct, " +
                 "p.RetailSalePrice, p.RetailSalePrice AS SalePrice, p.MinSalePrice, p.MinSalePrice AS MinPrice, p.ProductCost, p.ProductCost AS Cost, " +
                 "IFNULL(p.TaxCode, 0) AS TaxCode, p.IsTaxable, IFNULL(t.TaxShortName, '') AS TaxShortName, p.OfferBookCategoryID, 0 AS Quantity, 0 AS CompanyQty, " +
-                "'<ArrayOfImageDescriptor />' AS ImageListURL, @StoreId AS StoreId FROM ps_Products p LEFT JOIN ps_TaxCodes t ON t.ID = p.TaxCode " +
+                "'<ArrayOfImageDescriptor />' AS ImageListURL, '' AS DepartmentName, '' AS CategoryName, '' AS Manufacturer, 0 AS ManufacturerCode, @StoreId AS StoreId FROM ps_Products p LEFT JOIN ps_TaxCodes t ON t.ID = p.TaxCode " +
                 "WHERE (@ID IS NULL AND @Text IS NULL OR p.ID = @ID OR p.UPC LIKE CONCAT('%', @Text, '%') OR p.ShortDescription LIKE CONCAT('%', @Text, '%')) " +
                 "AND (@Active IS NULL OR p.Active = @Active) AND (@InventoryType IS NULL OR p.InventoryType = @InventoryType) " +
                 "AND (@SystemCategory IS NULL OR p.SystemCategory = @SystemCategory) ORDER BY p.ID",
