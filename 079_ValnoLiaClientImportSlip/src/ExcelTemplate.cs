@@ -193,8 +193,7 @@ namespace ValnoLia.Client.ImportSlip
 				return;
 			}
 			_excelApp.Workbooks.Close();
-			if (Marshal.IsComObject(_excelApp))
-				Marshal.ReleaseComObject(_excelApp);
+			Marshal.ReleaseComObject(_excelApp);
 			_excelApp = null;
 
 			// Forced collections finalize leftover COM wrappers so the Excel process can exit.
