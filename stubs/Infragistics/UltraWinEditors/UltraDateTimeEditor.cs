@@ -47,6 +47,13 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        /// <summary>Setting the text sets the date it names (a blank text empties the editor), as Value does.</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set => Value = value;
+        }
+
         /// <summary>The date shown (today's date when the editor is empty).</summary>
         public DateTime DateTime
         {

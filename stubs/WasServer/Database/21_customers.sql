@@ -149,6 +149,19 @@ CREATE TABLE activations (
   IsFeatureOnly          TINYINT(1)    NOT NULL DEFAULT 0
 );
 
+-- A service plan's plan codes (the carriers' custom command "GetServicePlanCodes", Areas/Customers/ServicePlans.cs).
+CREATE TABLE ServicePlanCodes (
+  ID            INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ServicePlanID INT          NOT NULL,
+  Code          VARCHAR(100) NOT NULL
+);
+
+-- Why a line was cancelled (the activation screen's cancel reasons, Areas/Customers/CancellationReasons.cs).
+CREATE TABLE ReasonCancellationCodes (
+  ID   INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+
 CREATE TABLE activation_notes (
   ID         INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
   lineNumber INT          NOT NULL,
@@ -179,7 +192,7 @@ CREATE VIEW vw_MasterDealders AS SELECT ID, BAN, ShortName FROM MasterDealers;
 -- A customer's lines as the account manager lists them (the columns of its typed table, 129_WW).
 CREATE VIEW vw_account_activations AS
   SELECT CAST(EXISTS (SELECT 1 FROM activation_notes n WHERE n.lineNumber = a.lineNumber) AS SIGNED) AS HasNotes,
-         a.StoreID, NULL AS carrier, a.activationDate, a.ChangeDate, a.phoneNumber, a.accessFee, a.includedMinutes,
+         a.StoreID, s.Nick, NULL AS carrier, a.activationDate, a.ChangeDate, a.phoneNumber, a.accessFee, a.includedMinutes,
          NULL AS ServicePlanName, NULL AS PlanDescription, NULL AS ServiceArea, a.esn_imei, a.phoneModel, a.sim, a.deposit,
          a.depositDescription, a.userName, a.BillingAddressStreetOne, a.BillingAddressStreetTwo, a.BillingAddressCity,
          a.BillingAddressState, a.BillingAddressZip, a.cancelDate, a.referral, NULL AS MasterDealer, a.network, a.contractTerms,
@@ -188,7 +201,22 @@ CREATE VIEW vw_account_activations AS
          a.ServicePlanCodeID, NULL AS ContractTypeName, a.CustomerPhone, a.WorkPhone, a.CustomerSim, a.ExternalPOSReceiptID,
          a.PinCode, a.CancelReasonNote, NULL AS ActivationActionStatusName, NULL AS ActivationProcessingTypeName,
          NULL AS ServicePlanCodeName, a.IsFeatureOnly
-  FROM activations a;
+  FROM activations a LEFT JOIN stores s ON s.ID = a.StoreID;
+
+-- A line's plan changes (the upgrade screen's history, the newest the line's plan; vw_activation_details).
+CREATE TABLE activation_details (
+  ID                 INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  lineNumber         INT          NOT NULL,
+  StoreID            INT          NOT NULL,
+  PlanID             INT          NULL,
+  ChangeDate         DATETIME     NULL,
+  planDescription    VARCHAR(400) NULL,
+  TermID             INT          NULL,
+  activationTypeID   INT          NULL,
+  ActivationTypeName VARCHAR(100) NULL,
+  ContractItems      INT          NULL
+);
+CREATE VIEW vw_activation_details AS SELECT * FROM activation_details;
 
 -- The register's transactions of a customer (what its sales history lists; the register writes them).
 CREATE TABLE CustomerTransactions (

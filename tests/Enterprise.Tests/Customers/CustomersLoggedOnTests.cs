@@ -194,6 +194,43 @@ namespace Enterprise.Tests.Customers
                     Assert.Equal("Central Agents", dealers.GetItemText(dealers.Items[0]));
                     Assert.Equal(0, Screens.Field<UltraGrid>(screen, "grActivationHistory").Rows.Count);
                     Assert.Contains(Screens.While(() => Click(screen, "btnAction")).Dialogs, d => d.Contains("Kindly select plan type from the dropdown"));
+
+                    // The plan chooser's choice: the stored plan, its carrier and its one plan code.
+                    var chosen = new DataTable();
+                    chosen.Columns.Add("ID", typeof(int));
+                    chosen.Columns.Add("CarrierID", typeof(int));
+                    chosen.Rows.Add(1, 1);
+                    var selected = Screens.While(() => screen.GetType().GetMethod("OnGetSelectedServicePlan", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, new object[] { chosen.Rows[0] }));
+                    Assert.Empty(selected.Dialogs);
+                    Assert.Equal("Unlimited Talk", Screens.Field<Control>(screen, "txtServicePlan").Text);
+                    Assert.Equal("Alpha Wireless", Screens.Field<Control>(screen, "txtCarrier").Text);
+                    Assert.Equal("UT39", Screens.Field<Control>(screen, "cbPlanCode").Text);
+                }
+            }
+        }
+
+        // J49: a stored line of the customer opens for editing (its plan looked up, the cancel
+        // reasons listed), where its upgrade, ESN and SIM changes start.
+        [Fact]
+        public void J49_TheCustomersLineOpensForEditing()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, activationDate, ContractTermID, ContractTypeID) " +
+                        "VALUES (101, 1, 1, 1, '2175550199', '990000862471854', '2026-11-02', 1, 1)");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                Search(manager, "Walker");
+                var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
+                Until(() => lines.Rows.Count == 1, "the customer's line");
+                lines.Selected.Rows.Add(lines.Rows[0]);
+                using (var edit = Screens.While(() => Click(manager, "btnEditActivation")))
+                {
+                    var screen = edit.Windows.OfType<ActivationScreen>().Single();
+                    Assert.Empty(edit.Dialogs);
+                    Assert.Equal("990000862471854", Screens.Field<Control>(screen, "txtESN").Text);
+                    var reasons = Screens.Field<ComboBox>(screen, "comboBox_cancelReasonCode");
+                    Assert.Equal("Changed carrier", reasons.GetItemText(reasons.Items[0]));
                 }
             }
         }

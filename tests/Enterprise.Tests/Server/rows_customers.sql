@@ -37,3 +37,5 @@ INSERT INTO ActivatedPhonePricing (CarrierID, ServicePlanGroupID, ServicePlanID,
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, InventoryType) VALUES (5101, 'PC5101', 'Chooser Flip', 149.00, 3), (5102, 'PC5102', 'Chooser Max', 699.00, 3);
 INSERT INTO pc_ChooserPhones (ProductID, CarrierID, BodyStyleID) VALUES (5101, 1, 1), (5102, NULL, 2);
 INSERT INTO pc_BodyStyles (BodyStyleID, BodyStyleName) VALUES (1, 'Flip'), (2, 'Bar');
+INSERT INTO ServicePlanCodes (ServicePlanID, Code) VALUES (1, 'UT39');
+INSERT INTO ReasonCancellationCodes (ID, Name) VALUES (1, 'Moved away'), (2, 'Changed carrier');

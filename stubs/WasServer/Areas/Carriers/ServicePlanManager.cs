@@ -339,6 +339,7 @@ namespace WasServer.Areas.Carriers
         {
             ShellData.Session();
             if (cmdName == "LoadActivationHistoryLog") return Customers.ActivationHistory.Load(data);
+            if (cmdName == "GetServicePlanCodes") return Customers.ServicePlans.Codes();
             var row = data.Tables["Carrier"].Rows[0];
             switch (cmdName)
             {
@@ -394,11 +395,11 @@ namespace WasServer.Areas.Carriers
         public bool UpdateServicePlansAccCategory(int servicePlanId, string xmlItemsIDs, bool isAll) { throw new NotSupportedException(); }
         public bool UpdateServicePlanOptionsAccCategory(int servicePlanOptionId, string xmlItemsIDs, bool isAll) { throw new NotSupportedException(); }
         public void RemoveReconciliationTermplateCommissionType(int[] ids) { throw new NotSupportedException(); }
-        public LoadServicePlanGroupItemOutMsg GetServicePlanGroupItem(LoadServicePlanGroupItemInputMsg inMsg) { throw new NotSupportedException(); }
+        public LoadServicePlanGroupItemOutMsg GetServicePlanGroupItem(LoadServicePlanGroupItemInputMsg inMsg) { return Customers.ServicePlans.Group(inMsg); }
         public LoadServicePlanOptionGroupItemOutMsg GetServicePlanOptionGroupItem(LoadServicePlanOptionGroupItemInputMsg inMsg) { throw new NotSupportedException(); }
-        public LoadServicePlanOutMsg LoadServicePlan(LoadServicePlanInputMsg inMsg) { throw new NotSupportedException(); }
-        public LoadServicePlanOptionsOutMsg LoadServicePlanOptions(LoadServicePlanOptionsInputMsg inputMsg) { throw new NotSupportedException(); }
-        public LoadServicePlanOptionGroupOutMsg LoadServicePlanOptionGroupAndServicePlanOptions(LoadServicePlanOptionGroupInputMsg inputMsg) { throw new NotSupportedException(); }
+        public LoadServicePlanOutMsg LoadServicePlan(LoadServicePlanInputMsg inMsg) { return Customers.ServicePlans.Plan(inMsg); }
+        public LoadServicePlanOptionsOutMsg LoadServicePlanOptions(LoadServicePlanOptionsInputMsg inputMsg) { return Customers.ServicePlans.Options(inputMsg); }
+        public LoadServicePlanOptionGroupOutMsg LoadServicePlanOptionGroupAndServicePlanOptions(LoadServicePlanOptionGroupInputMsg inputMsg) { return Customers.ServicePlans.OptionGroups(); }
         public LoadServicePlanGroupOutMsg ServicePlanGroupGet(LoadServicePlanGroupInputMsg inputMsg) { throw new NotSupportedException(); }
         public void RemoveServicePlanGroups(RemoveServicePlanGroupInputMsg inMsg) { throw new NotSupportedException(); }
         public void RemoveServicePlanOptionGroups(RemoveServicePlanOptionGroupInputMsg inMsg) { throw new NotSupportedException(); }
@@ -408,8 +409,8 @@ namespace WasServer.Areas.Carriers
         public void UpdateServicePlanOption(ServicePlanOptionCreateNewInputMsg inputMsg) { throw new NotSupportedException(); }
         public byte[] GetServicePlanOptionsByCarrier(int storeID, int servicePlanID, int productID) { throw new NotSupportedException(); }
         public void SavePlanOptions(ProductServicePlan[] servicePlans) { throw new NotSupportedException(); }
-        public LoadAvailableMarketStatusoutMsg ServicePlanLoadAvailableMarketData() { throw new NotSupportedException(); }
-        public LoadAvailableMarketStatusoutMsg PlanOptionLoadAvailableMarketData() { throw new NotSupportedException(); }
+        public LoadAvailableMarketStatusoutMsg ServicePlanLoadAvailableMarketData() { return Customers.ServicePlans.Markets(); }
+        public LoadAvailableMarketStatusoutMsg PlanOptionLoadAvailableMarketData() { return Customers.ServicePlans.Markets(); }
         public void UpdateServicePlanAvailableStatus(LoadAvailableMarketStatusoutMsg inMsg) { throw new NotSupportedException(); }
         public void UpdatePlanOptionAvailableStatus(LoadAvailableMarketStatusoutMsg inMsg) { throw new NotSupportedException(); }
         public byte[] LoadServicePlanCommission(int servicePlanID) { throw new NotSupportedException(); }
@@ -417,7 +418,7 @@ namespace WasServer.Areas.Carriers
         public void SaveServicePlanCommission(SaveServicePlanCommissionInputMsg msg) { throw new NotSupportedException(); }
         public void SavePlanOptionCommission(SavePlanOptionCommissionInputMsg msg) { throw new NotSupportedException(); }
         public void ActivationUpdate(UpdateActivationInputMsg inMsg) { throw new NotSupportedException(); }
-        public ActivationGetOutMsg ActivationGet(ActivationGetInputMsg inMsg) { throw new NotSupportedException(); }
+        public ActivationGetOutMsg ActivationGet(ActivationGetInputMsg inMsg) { return Customers.ServicePlans.Activation(); }
         public GetCommissionItemTypeOutMsg GetCommissionItemTypes() { throw new NotSupportedException(); }
         public int CommissionExpressUpdate(CommissionExpressUpdateInputMsg inputMsg) { throw new NotSupportedException(); }
         public GetCommissionOutMsg SearchCommissions(GetCommissionInputMsg searchParam) { throw new NotSupportedException(); }
@@ -427,7 +428,7 @@ namespace WasServer.Areas.Carriers
         public void UpdateReconciliationTemplate(UpdateReconciliationTemplateInputMsg msg) { throw new NotSupportedException(); }
         public CreateNewReconciliationTemplateOutMsg CreateNewReconciliationTemplate(UpdateReconciliationTemplateInputMsg msg) { throw new NotSupportedException(); }
         public CreateNewCarrierNoteRuleOutMsg CreateNewCarrierNoteRule(CreateNewCarrierNoteRuleInputMsg inputMsg) { throw new NotSupportedException(); }
-        public LoadServicePlanOptionCodesOutMsg LoadServicePlanOptionCodes4ServicePlan(int servicePlanId) { throw new NotSupportedException(); }
+        public LoadServicePlanOptionCodesOutMsg LoadServicePlanOptionCodes4ServicePlan(int servicePlanId) { return Customers.ServicePlans.OptionCodes(servicePlanId); }
 
         // ---- Helpers -------------------------------------------------------------------------
 

@@ -1,0 +1,131 @@
+// Part of the WAS server stand-in (stubs/WasServer): the stored service plans as the activation
+// screens look them up one by one (072's InternalServicePlanManager.FindServicePlanByID and
+// FindServicePlanOptionByID, through the carriers' IServicePlanManager, Areas/Carriers, which
+// hands them here): a plan (ps_ServicePlans), the plan options and their groups
+// (ps_ServicePlanOptions, ps_ServicePlanOptionGroups), a plan group (ps_ServicePlanGroups), the
+// plans' codes (ServicePlanCodes, Database/21_customers.sql) and the option codes of a plan's
+// carrier (PlanOptionCodes). No plan-to-option link and no market availability is stored: a plan
+// answers no options, and every plan and option is available in every market.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using MelreVex.Wireless.Contract.ServicePlanManagements;
+using MelreVex.Wireless.Contracts.CommissionTools;
+using WasServer.Services;
+using WasServer.Sql;
+
+namespace WasServer.Areas.Customers
+{
+    public static class ServicePlans
+    {
+        public static LoadServicePlanOutMsg Plan(LoadServicePlanInputMsg inMsg)
+        {
+            ShellData.Session();
+            return new LoadServicePlanOutMsg
+            {
+                ServicePlans = Rows("SELECT * FROM ps_ServicePlans WHERE ID = @ID", "ID", inMsg.ServicePlanID).Select(r => new ServicePlanData
+                {
+                    ID = Convert.ToInt32(r["ID"]), ServicePlanGroupID = Convert.ToInt32(r["GroupID"]), ServicePlanName = (string)r["ServicePlanName"],
+                    PlanDescription = Text(r["PlanDescription"]), Network = Text(r["Network"]), ServiceArea = Text(r["ServiceArea"]),
+                    AirtimeMinutes = r["AirtimeMinutes"] as int? ?? 0, AirtimeMinutesSpecified = r["AirtimeMinutes"] != DBNull.Value,
+                    MonthlyFee = r["MonthlyFee"] as decimal? ?? 0, ReportingMonthlyFee = r["MonthlyFee"] as decimal? ?? 0, MonthlyFeeSpecified = r["MonthlyFee"] != DBNull.Value,
+                    StartDate = r["StartDate"] as DateTime? ?? DateTime.MinValue, StartDateSpecified = r["StartDate"] != DBNull.Value,
+                    EndDate = r["EndDate"] as DateTime? ?? DateTime.MinValue, EndDateSpecified = r["EndDate"] != DBNull.Value,
+                    IsActive = Convert.ToBoolean(r["IsActive"]), ReferenceNumber = Text(r["ReferenceNum"])
+                }).ToArray(),
+                ServicePlan2PlanOptions = new ServicePlan2ServicePlanOptionData[0]
+            };
+        }
+
+        /// <summary>Every option, or the one asked for ([null] when there is none, as the caller reads it).</summary>
+        public static LoadServicePlanOptionsOutMsg Options(LoadServicePlanOptionsInputMsg inputMsg)
+        {
+            ShellData.Session();
+            var one = inputMsg != null && inputMsg.ServicePlanOptionIDSpecified;
+            var options = Rows("SELECT * FROM ps_ServicePlanOptions" + (one ? " WHERE ID = @ID" : "") + " ORDER BY ShortName", "ID", one ? inputMsg.ServicePlanOptionID : 0).Select(Option).ToArray();
+            return new LoadServicePlanOptionsOutMsg
+            {
+                ServicePlanOptions = one && options.Length == 0 ? new ServicePlanOptionData[1] : options,
+                ServicePlan2PlanOptions = new ServicePlan2ServicePlanOptionData[0]
+            };
+        }
+
+        public static LoadServicePlanOptionGroupOutMsg OptionGroups()
+        {
+            ShellData.Session();
+            return new LoadServicePlanOptionGroupOutMsg
+            {
+                ServicePlanOptionGroups = Rows("SELECT * FROM ps_ServicePlanOptionGroups ORDER BY GroupName").Select(r => new ServicePlanOptionGroupData
+                    { ID = Convert.ToInt32(r["ID"]), Name = (string)r["GroupName"], IsActive = Convert.ToBoolean(r["IsActive"]), CarrierID = Convert.ToInt32(r["CarrierID"]), ReferenceNumber = Text(r["ReferenceNum"]) }).ToArray(),
+                ServicePlanOptions = Options(null).ServicePlanOptions
+            };
+        }
+
+        public static LoadServicePlanGroupItemOutMsg Group(LoadServicePlanGroupItemInputMsg inMsg)
+        {
+            ShellData.Session();
+            return new LoadServicePlanGroupItemOutMsg
+            {
+                ServicePlanGroup = Rows("SELECT * FROM ps_ServicePlanGroups WHERE ID = @ID", "ID", inMsg.ServicePlanGroupID).Select(r => new ServicePlanGroupData
+                    { ID = Convert.ToInt32(r["ID"]), Name = (string)r["GroupName"], IsActive = Convert.ToBoolean(r["IsActive"]), CarrierID = Convert.ToInt32(r["CarrierID"]), ReferenceNumber = Text(r["ReferenceNum"]) }).FirstOrDefault()
+            };
+        }
+
+        /// <summary>The plans' and options' availability by market: none is stored (so each is available everywhere).</summary>
+        public static LoadAvailableMarketStatusoutMsg Markets()
+        {
+            ShellData.Session();
+            return new LoadAvailableMarketStatusoutMsg { AvailableMarkets = new AvailableMarketData[0] };
+        }
+
+        /// <summary>A line's plan options: none is stored (ActivationUpdate, which would keep them, is refused).</summary>
+        public static ActivationGetOutMsg Activation()
+        {
+            ShellData.Session();
+            return new ActivationGetOutMsg { ActivationPlanOptions = new ActivationPlanOptionData[0] };
+        }
+
+        /// <summary>The carriers' custom command "GetServicePlanCodes": every plan's codes.</summary>
+        public static DataSet Codes()
+        {
+            var result = new DataSet();
+            result.Tables.Add(Database.Fill("SELECT ID AS ServicePlanCodeID, Code, ServicePlanID AS ServicePlanId FROM ServicePlanCodes ORDER BY Code", CommandType.Text).Tables[0].Copy());
+            return result;
+        }
+
+        /// <summary>The option codes of the options of the plan's carrier.</summary>
+        public static LoadServicePlanOptionCodesOutMsg OptionCodes(int servicePlanId)
+        {
+            ShellData.Session();
+            return new LoadServicePlanOptionCodesOutMsg
+            {
+                ServicePlanOptionCodes = Rows("SELECT c.ID, c.PlanOptionID, c.Name FROM PlanOptionCodes c JOIN ps_ServicePlanOptions o ON o.ID = c.PlanOptionID " +
+                                              "JOIN ps_ServicePlans p ON p.CarrierID = o.CarrierID WHERE p.ID = @ID ORDER BY c.Name", "ID", servicePlanId)
+                    .Select(r => new ServicePlanOptionCodeData { ID = Convert.ToInt32(r["ID"]), ServicePlanOptionID = Convert.ToInt32(r["PlanOptionID"]), Name = (string)r["Name"] }).ToArray()
+            };
+        }
+
+        static ServicePlanOptionData Option(DataRow r)
+        {
+            return new ServicePlanOptionData
+            {
+                ID = Convert.ToInt32(r["ID"]), CarrierID = Convert.ToInt32(r["CarrierID"]), GroupID = Convert.ToInt32(r["GroupID"]), ShortName = (string)r["ShortName"],
+                FullName = Text(r["FullName"]), ReferenceNumber = Text(r["ReferenceNum"]), IsActive = Convert.ToBoolean(r["IsActive"]),
+                MonthlyFee = r["MonthlyFee"] as decimal? ?? 0, MonthlyFeeSpecified = r["MonthlyFee"] != DBNull.Value,
+                EffectiveStartDate = r["EffectiveStartDate"] as DateTime? ?? DateTime.MinValue, EffectiveStartDateSpecified = r["EffectiveStartDate"] != DBNull.Value,
+                EffectiveEndDate = r["EffectiveEndDate"] as DateTime? ?? DateTime.MinValue, EffectiveEndDateSpecified = r["EffectiveEndDate"] != DBNull.Value
+            };
+        }
+
+        static IEnumerable<DataRow> Rows(string sql, params object[] nameValues)
+        {
+            return Database.Fill(sql, CommandType.Text, ShellData.Parameters(nameValues)).Tables[0].Rows.Cast<DataRow>();
+        }
+
+        static string Text(object value)
+        {
+            return value == DBNull.Value ? null : Convert.ToString(value);
+        }
+    }
+}
