@@ -203,21 +203,6 @@ CREATE VIEW vw_account_activations AS
          NULL AS ServicePlanCodeName, a.IsFeatureOnly
   FROM activations a LEFT JOIN stores s ON s.ID = a.StoreID;
 
--- A line's plan changes (the upgrade screen's history, the newest the line's plan; vw_activation_details).
-CREATE TABLE activation_details (
-  ID                 INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  lineNumber         INT          NOT NULL,
-  StoreID            INT          NOT NULL,
-  PlanID             INT          NULL,
-  ChangeDate         DATETIME     NULL,
-  planDescription    VARCHAR(400) NULL,
-  TermID             INT          NULL,
-  activationTypeID   INT          NULL,
-  ActivationTypeName VARCHAR(100) NULL,
-  ContractItems      INT          NULL
-);
-CREATE VIEW vw_activation_details AS SELECT * FROM activation_details;
-
 -- The register's transactions of a customer (what its sales history lists; the register writes them).
 CREATE TABLE CustomerTransactions (
   SalesReceiptID       INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
