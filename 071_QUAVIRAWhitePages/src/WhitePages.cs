@@ -75,9 +75,10 @@ namespace QUAVIRA.WhitePages
             string pResult = null;
             while (pRetriesConut > 0)
             {
-                // The phone number is appended to the query unencoded, so characters such as '&'
-                // or spaces in sPhone become part of the URL as given.
-                WebRequest wrq = WebRequest.Create("http://www.google.com/search?hl=en&lr=&ie=UTF-8&q=" + sPhone);
+                // The search page is the setting "WhitePages.SearchUrl" (the launcher's App.config).
+                // The phone number is appended to it unencoded, so characters such as '&' or spaces
+                // in sPhone become part of the URL as given.
+                WebRequest wrq = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["WhitePages.SearchUrl"] + sPhone);
                 // An exception from GetResponse is not caught here, so it ends the retry loop and
                 // reaches the caller's catch.
                 using (StreamReader sr = new StreamReader(wrq.GetResponse().GetResponseStream()))

@@ -162,6 +162,16 @@ CREATE TABLE ReasonCancellationCodes (
   Name VARCHAR(100) NOT NULL
 );
 
+-- The zip codes' cities and states (the zip code web service, Areas/Customers/ZipService.cs).
+CREATE TABLE ZipCodes (
+  ZIPCODE   VARCHAR(10)  NOT NULL PRIMARY KEY,
+  CITY      VARCHAR(100) NOT NULL,
+  STATE     VARCHAR(100) NULL,
+  ABBR      VARCHAR(10)  NULL,
+  LATITUDE  VARCHAR(20)  NULL,
+  LONGITUDE VARCHAR(20)  NULL
+);
+
 CREATE TABLE activation_notes (
   ID         INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
   lineNumber INT          NOT NULL,

@@ -8,6 +8,7 @@
 //   GET {Url}/news?SessionID=                JSON Url, UnreadedCount of the session's user (077 NewsObserver)
 //   GET {Url}/CompanyProfile/api/cashpickuptypes  JSON list of the cash pickup types (088 CompanyProfileService)
 //   {Url}//WirelessFacade/{contract}.svc     the client's business calls, passed on to the contract (Relay)
+//   POST {Url}/ZipService/ZipService.asmx    the zip code web service (Areas/Customers/ZipService.cs)
 // All from the database (Database/01_was.sql's company and version, 02_shell.sql's web_* tables);
 // an unknown address is a 404.
 using System;
@@ -76,6 +77,8 @@ namespace WasServer.Hosting
                     Relay(context);
                     return;
                 }
+                if (Areas.Customers.ZipService.Serve(context))
+                    return;
                 var answer = Answer(context.Request.Url.AbsolutePath.Trim('/').Split('/'), context.Request.QueryString);
                 if (answer == null)
                     response.StatusCode = 404;

@@ -235,6 +235,30 @@ namespace Enterprise.Tests.Customers
             }
         }
 
+        // J54: the customer screen's zip look-up (the zip code web service at the "ZipWebService"
+        // URL, served by the host) fills the city and state of a stored zip.
+        [Fact]
+        public void J54_TheZipFillsTheCityAndState()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                Search(manager, "Walker");
+                using (var edit = Screens.While(() => Click(manager, "btnEditAccount")))
+                {
+                    var screen = edit.Windows.OfType<CustomerScreen>().Single();
+                    var city = Screens.Field<Control>(screen, "txtAddressCity");
+                    var before = city.Text;
+                    Screens.Field<Control>(screen, "txtAddressZip").Text = "62565";
+                    screen.GetType().GetMethod("OnStartSearchZipData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, new object[] { "62565" });
+                    Until(() => city.Text == "Shelbyville", "the zip's city");
+                    Assert.StartsWith("IL", Screens.Field<ComboBox>(screen, "cbxAddressState").Text);
+                    city.Text = before;
+                }
+            }
+        }
+
         // J51: the phone chooser's phone search lists the database's phones of the chosen carrier
         // (the single active carrier, chosen by itself; a phone of no carrier is for every carrier);
         // a highest price narrows them.

@@ -39,3 +39,5 @@ INSERT INTO pc_ChooserPhones (ProductID, CarrierID, BodyStyleID) VALUES (5101, 1
 INSERT INTO pc_BodyStyles (BodyStyleID, BodyStyleName) VALUES (1, 'Flip'), (2, 'Bar');
 INSERT INTO ServicePlanCodes (ServicePlanID, Code) VALUES (1, 'UT39');
 INSERT INTO ReasonCancellationCodes (ID, Name) VALUES (1, 'Moved away'), (2, 'Changed carrier');
+INSERT INTO ZipCodes (ZIPCODE, CITY, STATE, ABBR) VALUES ('62565', 'Shelbyville', 'Illinois', 'IL');
+INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyValue) VALUES ('ZipWebService', 'URL', 'http://127.0.0.1:8780/ZipService/ZipService.asmx');
