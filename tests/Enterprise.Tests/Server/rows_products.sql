@@ -59,3 +59,7 @@ INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0
 INSERT INTO PackageSignatures (Signature) VALUES ('M012A025');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0000-000000002632', 'M012A025', 'Serial item tracking');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0000-000000002632');
+-- The product barcode labels (J69).
+INSERT INTO PackageSignatures (Signature) VALUES ('M008A022');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0000-000000002641', 'M008A022', 'Product barcode labels');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0000-000000002641');

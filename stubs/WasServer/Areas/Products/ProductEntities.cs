@@ -2,7 +2,7 @@
 // the entity query "Products" (IBusiniessEntityService.GetItems): the products of ps_Products
 // (Database/20_sales.sql, 26_products.sql) that the query's Ps_ProductsItem selects (its ID, UPC
 // or description text, active only, inventory type, system category), as Ps_ProductsItem
-// entities (no pictures: an empty picture list); "Features": the product features (pm_Features), the active ones when the query's
+// entities (no pictures: an empty picture list; no department, category or manufacturer: empty ones); "Features": the product features (pm_Features), the active ones when the query's
 // ProductFeature asks so. The delete is the procedure sp_Delete_ps_Products (26_products.sql).
 using System.Data;
 using BusinessBase;
@@ -36,7 +36,8 @@ namespace WasServer.Areas.Products
                 "SELECT p.ID, p.ID AS LastVersionID, p.UPC, p.ShortDescription, p.ShortDescription AS FullDescription, p.SystemCategory, p.InventoryType, p.Active, 'N' AS SystemProduct, " +
                 "p.RetailSalePrice, p.RetailSalePrice AS SalePrice, p.MinSalePrice, p.MinSalePrice AS MinPrice, p.ProductCost, p.ProductCost AS Cost, " +
                 "IFNULL(p.TaxCode, 0) AS TaxCode, p.IsTaxable, IFNULL(t.TaxShortName, '') AS TaxShortName, p.OfferBookCategoryID, 0 AS Quantity, 0 AS CompanyQty, " +
-                "'<ArrayOfImageDescriptor />' AS ImageListURL, @StoreId AS StoreId FROM ps_Products p LEFT JOIN ps_TaxCodes t ON t.ID = p.TaxCode " +
+                "'<ArrayOfImageDescriptor />' AS ImageListURL, @StoreId AS StoreId, p.Active = 'Y' AS IsActive, 0 AS IsEOL, " +
+                "'' AS DepartmentName, '' AS CategoryName, 0 AS CategoryCode, '' AS Manufacturer, 0 AS ManufacturerCode FROM ps_Products p LEFT JOIN ps_TaxCodes t ON t.ID = p.TaxCode " +
                 "WHERE (@ID IS NULL AND @Text IS NULL OR p.ID = @ID OR p.UPC LIKE CONCAT('%', @Text, '%') OR p.ShortDescription LIKE CONCAT('%', @Text, '%')) " +
                 "AND (@Active IS NULL OR p.Active = @Active) AND (@InventoryType IS NULL OR p.InventoryType = @InventoryType) " +
                 "AND (@SystemCategory IS NULL OR p.SystemCategory = @SystemCategory) ORDER BY p.ID",
