@@ -260,3 +260,51 @@ BEGIN
   DROP TEMPORARY TABLE xr_Log;
 END //
 DELIMITER ;
+
+-- The register's other reports (034 SalesTransactionReport, SalesTransactionDetailReport,
+-- CashRegisterTransactionReport, J103) read the stored sales (20_sales.sql's sl_Receipts, its items
+-- and payments) and the drawers' events of the listed stores ("1,2") from the day of pDateFrom to
+-- the end of the day of pDateTo. A product's department and category are not stored: the detail's
+-- filters on them pick nothing out.
+DELIMITER //
+CREATE PROCEDURE spOLRSalesTransaction(IN pDateFrom DATETIME, IN pDateTo DATETIME, IN pStoresIDList VARCHAR(4000),
+  IN pTZDiff DOUBLE, IN pDaylightChanges DOUBLE)
+BEGIN
+  SELECT r.ReceiptID, r.StoreID, s.Nick AS StoreName, r.TerminalID AS Register, r.ReceiptType, r.Status, r.CreatedOn AS TransactionDate,
+         r.UserName, r.CashierName, r.CustomerID,
+         (SELECT IFNULL(SUM(i.ExtendedPrice), 0) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID) AS SubTotal,
+         (SELECT IFNULL(SUM(i.Tax), 0) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID) AS Tax,
+         (SELECT IFNULL(SUM(p.Amount), 0) FROM sl_ReceiptPayments p WHERE p.ReceiptID = r.ReceiptID) AS Total
+  FROM sl_Receipts r JOIN stores s ON s.ID = r.StoreID
+  WHERE FIND_IN_SET(r.StoreID, REPLACE(pStoresIDList, ' ', '')) > 0
+    AND r.CreatedOn >= DATE(pDateFrom) AND r.CreatedOn < DATE(pDateTo) + INTERVAL 1 DAY
+  ORDER BY r.StoreID, r.ReceiptID;
+END //
+
+CREATE PROCEDURE spOLRSalesTransactionDetail(IN pDateFrom DATETIME, IN pDateTo DATETIME, IN pStoresIDList VARCHAR(4000),
+  IN pCustomerID BIGINT, IN pSalePerson VARCHAR(100), IN ProductType VARCHAR(10), IN pProductID INT, IN pDepartmentID INT,
+  IN pCategoryID INT, IN pGroupBy BIGINT, IN pTZDiff DOUBLE, IN pDaylightChanges DOUBLE)
+BEGIN
+  SELECT r.ReceiptID AS ID, r.StoreID, s.Nick AS StoreName, r.TerminalID AS Register, r.ReceiptType, r.CreatedOn AS TransactionDate,
+         r.UserName AS SalePerson, r.CustomerID, i.ProductID, i.Description, i.Serial, i.ProductType, i.Quantity, i.UnitPrice,
+         i.Discount, i.ExtendedPrice, i.Tax
+  FROM sl_Receipts r JOIN stores s ON s.ID = r.StoreID JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID
+  WHERE FIND_IN_SET(r.StoreID, REPLACE(pStoresIDList, ' ', '')) > 0
+    AND r.CreatedOn >= DATE(pDateFrom) AND r.CreatedOn < DATE(pDateTo) + INTERVAL 1 DAY
+    AND (pCustomerID IS NULL OR r.CustomerID = pCustomerID) AND (pSalePerson IS NULL OR r.UserName = pSalePerson)
+    AND (ProductType IS NULL OR i.ProductType = ProductType) AND (pProductID IS NULL OR i.ProductID = pProductID)
+    AND pDepartmentID IS NULL AND pCategoryID IS NULL
+  ORDER BY r.StoreID, r.ReceiptID, i.ID;
+END //
+
+CREATE PROCEDURE spOLRCashRegisterTransaction(IN pDateFrom DATETIME, IN pDateTo DATETIME, IN pStoresIDList VARCHAR(4000),
+  IN pRegister VARCHAR(50), IN pTZDiff DOUBLE, IN pDaylightChanges DOUBLE)
+BEGIN
+  SELECT l.ID, l.StoreID, s.Nick AS StoreName, l.RegisterID AS Register, l.BatchId AS BatchID, l.ActionType AS TransactionType,
+         l.UserName, l.CreatedOn AS TransactionDate, l.CashAmount, l.CCAmount, l.CheckAmount, l.StoreCreditAmount, l.CashPickupType, l.Notes
+  FROM sl_CashRegisterLog l JOIN stores s ON s.ID = l.StoreID
+  WHERE FIND_IN_SET(l.StoreID, REPLACE(pStoresIDList, ' ', '')) > 0 AND (pRegister IS NULL OR l.RegisterID = pRegister)
+    AND l.CreatedOn >= DATE(pDateFrom) AND l.CreatedOn < DATE(pDateTo) + INTERVAL 1 DAY
+  ORDER BY l.StoreID, l.RegisterID, l.ID;
+END //
+DELIMITER ;

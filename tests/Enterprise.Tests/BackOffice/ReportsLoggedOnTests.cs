@@ -4,6 +4,7 @@ using System.Reflection;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
 using Infragistics.Win.UltraWinToolbars;
+using ValnoLia.Documents.UI.Components.Document;
 using ValnoLia.Documents.UI.Components.Document.PO;
 using ValnoLia.Client.Launcher;
 using WirelessClient.Manage;
@@ -50,20 +51,49 @@ namespace Enterprise.Tests.BackOffice
             using (var opened = Screens.Fire("XReport"))
             {
                 var screen = opened.Windows.OfType<CashRegisterXReportScreen>().Single();
-                var finished = false;
-                screen.GetReportFinished += (sender, e) => finished = true;
-                Screens.While(() => screen.btnGetReport_Click(screen, EventArgs.Empty));
-                for (var i = 0; i < 500 && !finished; i++)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-                Assert.True(finished);
+                Assert.True(Report(screen).Finished);
                 var pays = screen.dataset.Tables["spOLRCashRegisterXReport_Pays"].Rows.Cast<System.Data.DataRow>();
                 Assert.Equal(new[] { "Cash 20", "Credit card 35" }, pays.Select(r => r["PaymentMedia"] + " " + Convert.ToDecimal(r["NetAmount"]).ToString("0")).OrderBy(t => t).ToArray());
                 Assert.Equal(1, screen.dataset.Tables["spOLRCashRegisterXReport_Deposits"].Rows.Count);
                 screen.Close();
             }
+        }
+
+        // J103: the sales transactions report lists the stored sales of the chosen dates (rows_backoffice.sql's
+        // two sales on register RPT1) with their totals; a range that ends before it begins is refused.
+        [Fact]
+        public void TheSalesTransactionsReportListsTheStoredSales()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("SalesTransactionReport"))
+            {
+                var screen = opened.Windows.OfType<SalesTransactionReport>().Single();
+                Screens.Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(screen, "txtDateFrom").DateTime = DateTime.Today.AddDays(1);
+                var refused = Report(screen);
+                Assert.False(refused.Finished);
+                Assert.Single(refused.Dialogs);
+
+                Assert.True(Report(screen).Finished);
+                var sales = screen.dataset.Tables["spOLRSalesTransaction"].Rows.Cast<System.Data.DataRow>().Where(r => (string)r["Register"] == "RPT1");
+                Assert.Equal(new[] { "108.00", "21.60" }, sales.Select(r => Convert.ToDecimal(r["Total"]).ToString("0.00")).ToArray());
+                screen.Close();
+            }
+        }
+
+        // Presses the screen's Get Report and waits for the report to end; what it showed meanwhile.
+        private static (bool Finished, System.Collections.Generic.List<string> Dialogs) Report(BaseReportViewer screen)
+        {
+            var finished = false;
+            EventHandler done = (sender, e) => finished = true;
+            screen.GetReportFinished += done;
+            var shown = Screens.While(() => screen.btnGetReport_Click(screen, EventArgs.Empty));
+            for (var i = 0; i < 500 && !finished && shown.Dialogs.Count == 0; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            screen.GetReportFinished -= done;
+            return (finished, shown.Dialogs);
         }
     }
 }

@@ -42,3 +42,19 @@ INSERT INTO ww_WebConfiguration (Name, Value) VALUES
 INSERT INTO PackageSignatures (Signature) VALUES ('M010A037');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000012', 'M010A037', 'X report');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000012');
+
+-- The register's other reports (J103): the sales and cash-register transactions reports, and two
+-- sales of today on the Main Street store's register RPT1 (a phone paid in cash, a case by card).
+INSERT INTO PackageSignatures (Signature) VALUES ('M010A027'), ('M010A003');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('00000000-0000-0000-0023-000000000013', 'M010A027', 'Sales transactions report'),
+  ('00000000-0000-0000-0023-000000000014', 'M010A003', 'Cash register transactions report');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000013'), (1, '00000000-0000-0000-0023-000000000014');
+INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName, CashierName, CreatedOn) VALUES ('S', 1, 'RPT1', 'manager', 'Mary', CURDATE() + INTERVAL 1 SECOND);
+SET @sale = LAST_INSERT_ID();
+INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, ExtendedPrice, Tax, ProductType) VALUES (@sale, 1, 'Phone', 100, 8, 'PRD');
+INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName) VALUES (@sale, 1, 108, 'Cash');
+INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName, CashierName, CreatedOn) VALUES ('S', 1, 'RPT1', 'manager', 'Mary', CURDATE() + INTERVAL 2 SECOND);
+SET @sale = LAST_INSERT_ID();
+INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, ExtendedPrice, Tax, ProductType) VALUES (@sale, 2, 'Case', 20, 1.6, 'PRD');
+INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName, CreditCardNumberMasked) VALUES (@sale, 12, 21.6, 'Visa', '************1111');
