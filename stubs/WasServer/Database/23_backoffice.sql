@@ -308,3 +308,36 @@ BEGIN
   ORDER BY l.StoreID, l.RegisterID, l.ID;
 END //
 DELIMITER ;
+
+-- A register's system flag (spRegisterList_GetInfo's IsSytem), which the Z report's register list
+-- sets on the row it adds.
+ALTER TABLE sl_RegisterList ADD COLUMN isSytem INT NOT NULL DEFAULT 0;
+
+-- The older Z report (034 CashRegisterZReportScreen_OLD, J103) of the listed stores ("1,2" or one
+-- ID) and one register or all (pRegisterID NULL) from pDateFrom to pDateTo: the stored sales, their
+-- totals by register and their payments and refunds by payment. Activations and deposits by carrier
+-- are not kept with a sale: those sets come back empty.
+DELIMITER //
+CREATE PROCEDURE spCashRegisterZReport(IN StoresIdList VARCHAR(4000), IN pRegisterID VARCHAR(50), IN pDateFrom DATETIME,
+  IN pDateTo DATETIME, IN pDateFromLocal DATETIME, IN pDateToLocal DATETIME)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS zr_Sales;
+  CREATE TEMPORARY TABLE zr_Sales AS
+    SELECT r.ReceiptID, r.StoreID, s.Nick AS StoreName, r.TerminalID AS RegisterID, r.ReceiptType, r.CreatedOn AS TransactionDate, r.UserName,
+           (SELECT IFNULL(SUM(i.ExtendedPrice), 0) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID) AS SubTotal,
+           (SELECT IFNULL(SUM(i.Tax), 0) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID) AS Tax
+    FROM sl_Receipts r JOIN stores s ON s.ID = r.StoreID
+    WHERE FIND_IN_SET(r.StoreID, REPLACE(StoresIdList, ' ', '')) > 0 AND (pRegisterID IS NULL OR r.TerminalID = pRegisterID)
+      AND r.Status = 'COMPLETED' AND r.CreatedOn BETWEEN pDateFrom AND pDateTo;
+  SELECT *, SubTotal + Tax AS Total FROM zr_Sales ORDER BY StoreID, RegisterID, ReceiptID;
+  SELECT StoreID, StoreName, RegisterID, COUNT(*) AS Sales, SUM(SubTotal) AS SubTotal, SUM(Tax) AS Tax, SUM(SubTotal + Tax) AS Total
+  FROM zr_Sales GROUP BY StoreID, StoreName, RegisterID;
+  SELECT z.StoreID, z.StoreName, z.RegisterID, p.PaymentName AS PaymentMedia,
+         SUM(CASE WHEN p.Amount > 0 THEN p.Amount ELSE 0 END) AS Payments, SUM(CASE WHEN p.Amount < 0 THEN -p.Amount ELSE 0 END) AS Refunds
+  FROM zr_Sales z JOIN sl_ReceiptPayments p ON p.ReceiptID = z.ReceiptID
+  GROUP BY z.StoreID, z.StoreName, z.RegisterID, p.PaymentName;
+  SELECT CAST(NULL AS CHAR(100)) AS Carrier, 0 AS Activations FROM DUAL WHERE FALSE;
+  SELECT CAST(NULL AS CHAR(100)) AS Carrier, CAST(NULL AS CHAR(100)) AS Description, CAST(0 AS DECIMAL(19,4)) AS Amount FROM DUAL WHERE FALSE;
+  DROP TEMPORARY TABLE zr_Sales;
+END //
+DELIMITER ;

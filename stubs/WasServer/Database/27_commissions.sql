@@ -76,6 +76,27 @@ CREATE TABLE CommissionProfiles (
   ParentProfileID INT          NOT NULL DEFAULT -1
 );
 
+-- A profile's Commission Express updates as requested (051 CommissionExpressUpdaterToolForm): the
+-- filters' ID lists as sent; Mode 0 set, 1 add, 2 subtract.
+CREATE TABLE CommissionProfileExpressUpdates (
+  ID                           INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  SubDealerCommissionProfileID INT          NOT NULL,
+  CarrierID                    INT          NOT NULL,
+  CommissionItemID             INT          NOT NULL,
+  Mode                         INT          NOT NULL,
+  MarketIDList                 TEXT         NULL,
+  ServicePlanGroupIdList       TEXT         NULL,
+  ServiceItemIdList            TEXT         NULL,
+  ContractTermIDList           TEXT         NULL,
+  ContractTypeIdList           TEXT         NULL,
+  MonthlyFeeFrom               DOUBLE       NULL,
+  MonthlyFeeTo                 DOUBLE       NULL,
+  CommissionTypeId             INT          NOT NULL,
+  CommissionValue              DOUBLE       NOT NULL,
+  UserName                     VARCHAR(100) NULL,
+  RequestedTS                  DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
 -- ---- Dealer-claimed transactions (ITransactionLoaderService) -----------------------------------
 -- A user's loads (Status: the client's ProcessStatus) and each load's rows as they came.
 CREATE TABLE DealerClaimedProcesses (

@@ -58,3 +58,6 @@ INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName, CashierName
 SET @sale = LAST_INSERT_ID();
 INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, ExtendedPrice, Tax, ProductType) VALUES (@sale, 2, 'Case', 20, 1.6, 'PRD');
 INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName, CreditCardNumberMasked) VALUES (@sale, 12, 21.6, 'Visa', '************1111');
+INSERT INTO PackageSignatures (Signature) VALUES ('M010A039');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000015', 'M010A039', 'Z report');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000015');

@@ -31,3 +31,9 @@ INSERT INTO wc_ProcessGroup (ID, Title) VALUES (11, 'Sub-dealers');
 INSERT INTO wc_ProcessGroup2WorkCenter (WorkCenterID, ProcessGroupID, SortOrder) VALUES (2, 11, 1);
 INSERT INTO wc_Process (ID, Name, Description) VALUES (11, 'Sub-dealer Commissions', 'Pay the sub-dealers their commissions');
 INSERT INTO wc_Process2ProcessGroup (ProcessGroupID, ProcessID) VALUES (11, 11);
+
+-- J91: a profile opens in its editor and its grid's tools (the Commission Express updater) are on.
+INSERT INTO PackageSignatures (Signature) VALUES ('M014A008S001F002'), ('M014A008S001F003');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('00000000-0000-0000-0027-000000000105', 'M014A008S001F002', 'M014A008S001F002'), ('00000000-0000-0000-0027-000000000106', 'M014A008S001F003', 'M014A008S001F003');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000105'), (1, '00000000-0000-0000-0027-000000000106');

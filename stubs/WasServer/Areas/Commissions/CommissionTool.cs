@@ -4,7 +4,8 @@
 // stored for each of the carrier's commission types, and the values saved back
 // (CommissionPlanValues, CommissionPlanProductTypes, Database/27_commissions.sql). A plan is
 // offered in every market of its carrier. No commission engine stands behind it: the values are
-// kept as entered. The plan options', equipment rebates' and activated phones' matrices are refused.
+// kept as entered. The carrier's plan options are listed (as its plans, in every market); the plan
+// options', equipment rebates' and activated phones' matrices are refused.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -80,7 +81,12 @@ namespace WasServer.Areas.Commissions
         }
 
         public UTCDataSetResponse GetProductListByCarrier(int carrierId) => Customers.ActivatedPhoneService.ProductsOf(carrierId);
-        public UTCDataSetResponse GetServicePlanOptionByMarckets(int carrierId, string markets) => throw new NotSupportedException();
+        public UTCDataSetResponse GetServicePlanOptionByMarckets(int carrierId, string markets)
+        {
+            ShellData.Session();
+            return Answer("SELECT ID, ShortName, MonthlyFee FROM ps_ServicePlanOptions WHERE CarrierID = @CarrierID AND Active = 'Y' ORDER BY ShortName",
+                "CarrierID", carrierId);
+        }
         public bool SavePlanOptions(ComissionValue[] values) => throw new NotSupportedException();
         public bool SaveEquipmentRebate(ProductServicePlan[] values) => throw new NotSupportedException();
 

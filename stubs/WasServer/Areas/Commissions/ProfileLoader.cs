@@ -1,8 +1,9 @@
 // Part of the WAS server stand-in (stubs/WasServer): IProfileLoaderService, the sub-dealer
 // commission profiles of 051's profile manager: the list (all or the active ones), a new profile
 // and a deleted one, on CommissionProfiles (Database/27_commissions.sql). No commission engine
-// stands behind it: a profile's products, its edits and the express update are refused (no
-// profile editor's data is kept).
+// stands behind it: a profile's products and its edits are refused (no profile editor's data is
+// kept); an express update is recorded in CommissionProfileExpressUpdates and answers that it
+// changed none of the profile's commissions (none is stored).
 using System;
 using System.Data;
 using ValnoLia.Contract.ComissionReconciliation.ProfileManager;
@@ -51,6 +52,22 @@ namespace WasServer.Areas.Commissions
 
         public void ModifyProfile(ProfileUpdateSchema data) => throw new NotSupportedException();
         public ProfileProductsSchema GetProfileProducts(ProfileProductsFilterSchema filter) => throw new NotSupportedException();
-        public int CommissionProfileExpressUpdate(CommissionProfileExpressUpdateSchema data) => throw new NotSupportedException();
+        public int CommissionProfileExpressUpdate(CommissionProfileExpressUpdateSchema data)
+        {
+            var user = ShellData.Session().AccountName;
+            foreach (DataRow row in data.CommissionProfileExpressUpdate.Rows)
+            {
+                var p = ShellData.Parameters("UserName", user);
+                foreach (DataColumn column in data.CommissionProfileExpressUpdate.Columns)
+                {
+                    p[column.ColumnName] = row[column];
+                }
+                Database.Execute("INSERT INTO CommissionProfileExpressUpdates (SubDealerCommissionProfileID, CarrierID, CommissionItemID, Mode, MarketIDList, " +
+                    "ServicePlanGroupIdList, ServiceItemIdList, ContractTermIDList, ContractTypeIdList, MonthlyFeeFrom, MonthlyFeeTo, CommissionTypeId, CommissionValue, UserName) " +
+                    "VALUES (@SubDealerCommissionProfileID, @CarrierID, @CommissionItemID, @Mode, @MarketIDList, @ServicePlanGroupIdList, @ServiceItemIdList, " +
+                    "@ContractTermIDList, @ContractTypeIdList, @MonthlyFeeFrom, @MonthlyFeeTo, @CommissionTypeId, @CommissionValue, @UserName)", CommandType.Text, p);
+            }
+            return 0;
+        }
     }
 }

@@ -134,6 +134,8 @@ namespace WW.Common.Data
             {
                 columnID = new DataColumn("ID", typeof(int), null, MappingType.Element);
                 Columns.Add(columnID);
+                // The report screens find a store by its ID (stores.Rows.Find).
+                PrimaryKey = new[] { columnID };
                 columnNick = new DataColumn("Nick", typeof(string), null, MappingType.Element);
                 Columns.Add(columnNick);
                 columnAddressStreetOne = new DataColumn("AddressStreetOne", typeof(string), null, MappingType.Element);
