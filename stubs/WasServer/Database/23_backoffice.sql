@@ -260,3 +260,84 @@ BEGIN
   DROP TEMPORARY TABLE xr_Log;
 END //
 DELIMITER ;
+
+-- The register's other reports (034 SalesTransactionReport, SalesTransactionDetailReport,
+-- CashRegisterTransactionReport, J103) read the stored sales (20_sales.sql's sl_Receipts, its items
+-- and payments) and the drawers' events of the listed stores ("1,2") from the day of pDateFrom to
+-- the end of the day of pDateTo. A product's department and category are not stored: the detail's
+-- filters on them pick nothing out.
+DELIMITER //
+CREATE PROCEDURE spOLRSalesTransaction(IN pDateFrom DATETIME, IN pDateTo DATETIME, IN pStoresIDList VARCHAR(4000),
+  IN pTZDiff DOUBLE, IN pDaylightChanges DOUBLE)
+BEGIN
+  SELECT r.ReceiptID, r.StoreID, s.Nick AS StoreName, r.TerminalID AS Register, r.ReceiptType, r.Status, r.CreatedOn AS TransactionDate,
+         r.UserName, r.CashierName, r.CustomerID,
+         (SELECT IFNULL(SUM(i.ExtendedPrice), 0) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID) AS SubTotal,
+         (SELECT IFNULL(SUM(i.Tax), 0) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID) AS Tax,
+         (SELECT IFNULL(SUM(p.Amount), 0) FROM sl_ReceiptPayments p WHERE p.ReceiptID = r.ReceiptID) AS Total
+  FROM sl_Receipts r JOIN stores s ON s.ID = r.StoreID
+  WHERE FIND_IN_SET(r.StoreID, REPLACE(pStoresIDList, ' ', '')) > 0
+    AND r.CreatedOn >= DATE(pDateFrom) AND r.CreatedOn < DATE(pDateTo) + INTERVAL 1 DAY
+  ORDER BY r.StoreID, r.ReceiptID;
+END //
+
+CREATE PROCEDURE spOLRSalesTransactionDetail(IN pDateFrom DATETIME, IN pDateTo DATETIME, IN pStoresIDList VARCHAR(4000),
+  IN pCustomerID BIGINT, IN pSalePerson VARCHAR(100), IN ProductType VARCHAR(10), IN pProductID INT, IN pDepartmentID INT,
+  IN pCategoryID INT, IN pGroupBy BIGINT, IN pTZDiff DOUBLE, IN pDaylightChanges DOUBLE)
+BEGIN
+  SELECT r.ReceiptID AS ID, r.StoreID, s.Nick AS StoreName, r.TerminalID AS Register, r.ReceiptType, r.CreatedOn AS TransactionDate,
+         r.UserName AS SalePerson, r.CustomerID, i.ProductID, i.Description, i.Serial, i.ProductType, i.Quantity, i.UnitPrice,
+         i.Discount, i.ExtendedPrice, i.Tax
+  FROM sl_Receipts r JOIN stores s ON s.ID = r.StoreID JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID
+  WHERE FIND_IN_SET(r.StoreID, REPLACE(pStoresIDList, ' ', '')) > 0
+    AND r.CreatedOn >= DATE(pDateFrom) AND r.CreatedOn < DATE(pDateTo) + INTERVAL 1 DAY
+    AND (pCustomerID IS NULL OR r.CustomerID = pCustomerID) AND (pSalePerson IS NULL OR r.UserName = pSalePerson)
+    AND (ProductType IS NULL OR i.ProductType = ProductType) AND (pProductID IS NULL OR i.ProductID = pProductID)
+    AND pDepartmentID IS NULL AND pCategoryID IS NULL
+  ORDER BY r.StoreID, r.ReceiptID, i.ID;
+END //
+
+CREATE PROCEDURE spOLRCashRegisterTransaction(IN pDateFrom DATETIME, IN pDateTo DATETIME, IN pStoresIDList VARCHAR(4000),
+  IN pRegister VARCHAR(50), IN pTZDiff DOUBLE, IN pDaylightChanges DOUBLE)
+BEGIN
+  SELECT l.ID, l.StoreID, s.Nick AS StoreName, l.RegisterID AS Register, l.BatchId AS BatchID, l.ActionType AS TransactionType,
+         l.UserName, l.CreatedOn AS TransactionDate, l.CashAmount, l.CCAmount, l.CheckAmount, l.StoreCreditAmount, l.CashPickupType, l.Notes
+  FROM sl_CashRegisterLog l JOIN stores s ON s.ID = l.StoreID
+  WHERE FIND_IN_SET(l.StoreID, REPLACE(pStoresIDList, ' ', '')) > 0 AND (pRegister IS NULL OR l.RegisterID = pRegister)
+    AND l.CreatedOn >= DATE(pDateFrom) AND l.CreatedOn < DATE(pDateTo) + INTERVAL 1 DAY
+  ORDER BY l.StoreID, l.RegisterID, l.ID;
+END //
+DELIMITER ;
+
+-- A register's system flag (spRegisterList_GetInfo's IsSytem), which the Z report's register list
+-- sets on the row it adds.
+ALTER TABLE sl_RegisterList ADD COLUMN isSytem INT NOT NULL DEFAULT 0;
+
+-- The older Z report (034 CashRegisterZReportScreen_OLD, J103) of the listed stores ("1,2" or one
+-- ID) and one register or all (pRegisterID NULL) from pDateFrom to pDateTo: the stored sales, their
+-- totals by register and their payments and refunds by payment. Activations and deposits by carrier
+-- are not kept with a sale: those sets come back empty.
+DELIMITER //
+CREATE PROCEDURE spCashRegisterZReport(IN StoresIdList VARCHAR(4000), IN pRegisterID VARCHAR(50), IN pDateFrom DATETIME,
+  IN pDateTo DATETIME, IN pDateFromLocal DATETIME, IN pDateToLocal DATETIME)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS zr_Sales;
+  CREATE TEMPORARY TABLE zr_Sales AS
+    SELECT r.ReceiptID, r.StoreID, s.Nick AS StoreName, r.TerminalID AS RegisterID, r.ReceiptType, r.CreatedOn AS TransactionDate, r.UserName,
+           (SELECT IFNULL(SUM(i.ExtendedPrice), 0) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID) AS SubTotal,
+           (SELECT IFNULL(SUM(i.Tax), 0) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID) AS Tax
+    FROM sl_Receipts r JOIN stores s ON s.ID = r.StoreID
+    WHERE FIND_IN_SET(r.StoreID, REPLACE(StoresIdList, ' ', '')) > 0 AND (pRegisterID IS NULL OR r.TerminalID = pRegisterID)
+      AND r.Status = 'COMPLETED' AND r.CreatedOn BETWEEN pDateFrom AND pDateTo;
+  SELECT *, SubTotal + Tax AS Total FROM zr_Sales ORDER BY StoreID, RegisterID, ReceiptID;
+  SELECT StoreID, StoreName, RegisterID, COUNT(*) AS Sales, SUM(SubTotal) AS SubTotal, SUM(Tax) AS Tax, SUM(SubTotal + Tax) AS Total
+  FROM zr_Sales GROUP BY StoreID, StoreName, RegisterID;
+  SELECT z.StoreID, z.StoreName, z.RegisterID, p.PaymentName AS PaymentMedia,
+         SUM(CASE WHEN p.Amount > 0 THEN p.Amount ELSE 0 END) AS Payments, SUM(CASE WHEN p.Amount < 0 THEN -p.Amount ELSE 0 END) AS Refunds
+  FROM zr_Sales z JOIN sl_ReceiptPayments p ON p.ReceiptID = z.ReceiptID
+  GROUP BY z.StoreID, z.StoreName, z.RegisterID, p.PaymentName;
+  SELECT CAST(NULL AS CHAR(100)) AS Carrier, 0 AS Activations FROM DUAL WHERE FALSE;
+  SELECT CAST(NULL AS CHAR(100)) AS Carrier, CAST(NULL AS CHAR(100)) AS Description, CAST(0 AS DECIMAL(19,4)) AS Amount FROM DUAL WHERE FALSE;
+  DROP TEMPORARY TABLE zr_Sales;
+END //
+DELIMITER ;
