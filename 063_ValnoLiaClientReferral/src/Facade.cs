@@ -21,5 +21,14 @@ namespace ValnoLia.Client.Referral
             data.Tables.Add(table);
             return data;
         }
+
+        /// <summary>
+        /// The referrals the register and its tender offer, as GetReferrals gives them: the
+        /// "None" entry first, so that index 0 is no referral chosen.
+        /// </summary>
+        public DataSet GetReferralsForTender()
+        {
+            return GetReferrals();
+        }
     }
 }

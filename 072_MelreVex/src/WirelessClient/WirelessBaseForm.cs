@@ -507,7 +507,7 @@ namespace WirelessClient
 		#region Busy window
 		/// <summary>
 		/// Marks the screen busy while an operation that must not be interrupted runs: the wait
-		/// cursor is shown and the user cannot close the screen until UnlockWindow.
+		/// cursor is shown until UnlockWindow.
 		/// </summary>
 		protected void LockWindow()
 		{
@@ -522,17 +522,6 @@ namespace WirelessClient
 		{
 			windowLocked = false;
 			this.UseWaitCursor = false;
-		}
-
-		protected override void OnFormClosing(FormClosingEventArgs e)
-		{
-			// Only the user is kept from closing a locked screen; Windows shutdown, the MDI
-			// parent closing and the code itself still close it.
-			if (windowLocked && e.CloseReason == CloseReason.UserClosing)
-			{
-				e.Cancel = true;
-			}
-			base.OnFormClosing(e);
 		}
 		#endregion
 

@@ -104,6 +104,13 @@ namespace MelreVex.Wireless.Business.Sales
 			decimal total = decimal.Zero;
 			foreach (CalcEntities.Tax tax in result)
 				total += TaxCalculator.RoundValue(tax.TaxAmount);
+			// The line keeps each tax's amount: the register's totals sum them from its lists.
+			for (int i = 0; saleItem.TaxList != null && i < saleItem.TaxList.Length; i++)
+				foreach (CalcEntities.Tax tax in result.Where(t => t.Id == saleItem.TaxList[i].Item1))
+					saleItem.TaxList[i] = Tuple.Create(saleItem.TaxList[i].Item1, saleItem.TaxList[i].Item2, tax.TaxAmount);
+			for (int i = 0; capTaxes != null && i < capTaxes.Length; i++)
+				foreach (CalcEntities.Tax tax in result.Where(t => t.Id == capTaxes[i].Item1))
+					capTaxes[i] = Tuple.Create(capTaxes[i].Item1, capTaxes[i].Item2, tax.TaxAmount, capTaxes[i].Item4, capTaxes[i].Item5);
 			return total;
 		}
 	}

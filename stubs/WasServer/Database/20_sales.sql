@@ -273,3 +273,52 @@ BEGIN
   END IF;
 END //
 DELIMITER ;
+
+DELIMITER //
+-- The receipt of a stored sale for its printing (the tender's RETURN_TABLEs in order): its header
+-- (ReceiptType by name, ReceiptTypeID as MelreVex.Wireless.Business.ReceiptType), its lines, its
+-- payments and its customer; the ePins, logo, signature, tax report, external responses, coupons
+-- and EMV data are none (nothing stores them).
+CREATE PROCEDURE spGetSaleReceipt(IN TransactionID INT)
+BEGIN
+  SELECT r.ReceiptID AS ID, r.StoreID, ELT(FIELD(r.ReceiptType, 'S', 'R', 'E', 'P', 'F'), 'Sale', 'Return', 'Exchange', 'Payment', 'Refund') AS ReceiptType,
+         FIELD(r.ReceiptType, 'S', 'R', 'E', 'P', 'F') AS ReceiptTypeID, r.ReferenceNumber, r.CustomerID, r.CreatedOn AS CreatedTS, r.UserName AS CreatedUser,
+         r.UserName AS Salesperson, r.CashierName, r.TerminalID, (SELECT SUM(p.Amount) FROM sl_ReceiptPayments p WHERE p.ReceiptID = r.ReceiptID) AS TotalPayment,
+         1 AS IsCompletedTransaction, IF(r.Status = 'VOIDED', 'Y', 'N') AS Voided
+  FROM sl_Receipts r WHERE r.ReceiptID = TransactionID;
+  SELECT i.ReceiptID AS TransactionID, i.ID AS ItemID, i.ProductID, i.Description, i.Serial, i.Quantity, i.UnitPrice, i.Discount, i.ExtendedPrice, i.Tax,
+         IFNULL(i.ProductType, 'PRD') AS ProductType, 0 AS IsFinancing
+  FROM sl_ReceiptItems i WHERE i.ReceiptID = TransactionID ORDER BY i.ID;
+  SELECT p.ID, p.ReceiptID AS TransactionID, p.PaymentID AS PaymentType, p.Amount, p.PaymentName AS PaymentTypeMedia, p.Information AS Notes
+  FROM sl_ReceiptPayments p WHERE p.ReceiptID = TransactionID AND p.Amount <> 0 ORDER BY p.ID;
+  SELECT c.* FROM customers c JOIN sl_Receipts r ON r.CustomerID = c.CustomerID WHERE r.ReceiptID = TransactionID;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- The void of a stored sale (VoidComponent), in two stages as the client calls it. Stage 0 answers
+-- the receipt's card transactions to void on the pin pad first (Result; none is stored, no card
+-- processor stands behind the tender); stage 1 voids the receipt: its status VOIDED, its cash
+-- back out of the drawer's batch (a negative SALE while the register is open); a receipt not
+-- found or already voided is refused (ww_ErrorMessage: ErrorCode 0 when voided).
+CREATE PROCEDURE SalesSpec_ExternalVoidSale(IN CashRegister VARCHAR(50), IN StoreID INT, IN SaleTransactionID INT, IN `User` VARCHAR(100),
+  IN Stage INT, IN Notes TEXT)
+BEGIN
+  DECLARE cash DECIMAL(19,4);
+  IF IFNULL(Stage, 0) = 0 THEN
+    SELECT NULL AS ResponseTransactionID, 0 AS IsManualEntered, NULL AS CreditCardNumber, NULL AS CreditCardExpDate, 0 AS Amount,
+           NULL AS OrderID, 0 AS PaymentType, NULL AS TransactionType FROM DUAL WHERE FALSE;
+  ELSEIF NOT EXISTS (SELECT 1 FROM sl_Receipts r WHERE r.ReceiptID = SaleTransactionID AND r.StoreID = StoreID AND r.Status <> 'VOIDED') THEN
+    SELECT -1 AS ErrorCode, CONCAT('Receipt ', SaleTransactionID, ' is voided already or not found.') AS ErrorMessage;
+  ELSE
+    UPDATE sl_Receipts r SET r.Status = 'VOIDED', r.Notes = CONCAT_WS('\n', NULLIF(r.Notes, ''), Notes) WHERE r.ReceiptID = SaleTransactionID;
+    SET cash = (SELECT SUM(CASE WHEN p.PaymentID IN (29, 32) THEN -ABS(p.Amount) ELSE p.Amount END) FROM sl_ReceiptPayments p
+                WHERE p.ReceiptID = SaleTransactionID AND p.PaymentID IN (1, 9, 29, 32));
+    IF cash IS NOT NULL AND cash <> 0 AND sl_RegisterState(StoreID, CashRegister) = 1 THEN
+      INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName, Notes)
+      VALUES (StoreID, CashRegister, sl_RegisterBatch(StoreID, CashRegister), 'SALE', -cash, `User`, CONCAT('Void of receipt ', SaleTransactionID));
+    END IF;
+    SELECT 0 AS ErrorCode, CONCAT('Receipt ', SaleTransactionID, ' is voided.') AS ErrorMessage;
+  END IF;
+END //
+DELIMITER ;
