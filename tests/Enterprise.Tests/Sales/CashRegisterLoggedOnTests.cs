@@ -29,7 +29,7 @@ namespace Enterprise.Tests.Sales
 
         // J14: the register (its menu action) opens on this terminal's open drawer; a scanned UPC
         // rings up the database's product as a completed line at its price, quantity 1, with the
-        // store's tax rate, and the register's total counts it.
+        // store's tax rate, and the register's total counts it with its tax.
         [Fact]
         public void RingUpAScannedProduct()
         {
@@ -41,8 +41,93 @@ namespace Enterprise.Tests.Sales
                 Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 1001);
                 Assert.Equal("Phone case|1|20.0000|8.2500|True", string.Join("|", item.Description, item.Quantity, item.UnitPrice, string.Join(",", item.TaxList.Select(t => t.Item2)), item.IsCompleted));
-                Assert.Equal(20m, Screens.Field<CashRegisterTotals>(register, "_totals").SaleAmount);
+                Assert.Equal(21.65m, Screens.Field<CashRegisterTotals>(register, "_totals").SaleAmount);
             }
+        }
+
+        // J16: the register's Tender opens the tender on the sale's total; cash short of it leaves
+        // Tender off, the whole amount entered (Enter) stores the sale with its line and cash
+        // payment, the drawer's batch takes the cash and the tender closes on a new sale.
+        [Fact]
+        public void TenderASaleInCash()
+        {
+            Terminal();
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            var before = WasHost.Sql("SELECT IFNULL(MAX(ReceiptID), 0) FROM sl_Receipts").Tables[0].Rows[0][0];
+            bool? shortTender = null;
+            using (var opened = Screens.Fire("ShowCashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
+                Screens.While(() => Call(register, "btnTender_Click", register, System.EventArgs.Empty), dialog =>
+                {
+                    var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
+                    if (tender == null)
+                    {
+                        return false;
+                    }
+                    // Its Load reads the payment types first.
+                    var loaded = new Timer { Interval = 50 };
+                    loaded.Tick += (sender, e) =>
+                    {
+                        if (!Screens.Field<bool>(tender, "_isFormWasLoaded"))
+                        {
+                            return;
+                        }
+                        loaded.Dispose();
+                        var button = Screens.Field<Control>(tender, "btnTender");
+                        Cash(tender, 10m);
+                        shortTender = button.Enabled;
+                        Cash(tender, 21.65m);
+                        button.GetType().GetMethod("PerformClick").Invoke(button, null);
+                    };
+                    loaded.Start();
+                    return true;
+                });
+                // The tender closed after the sale and the register starts a new sale.
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is WirelessClient.Manage.Sales.New.CashRegisterTender);
+                Assert.Empty(register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.IsCompleted));
+            }
+            Assert.False(shortTender);
+            var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0", ("before", before)).Tables[0];
+            Assert.Equal("S|1001|20.0000|1|21.6500", string.Join("|", sale.Rows.Cast<System.Data.DataRow>().Single().ItemArray));
+            Assert.Equal(21.65m, WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE'").Tables[0].Rows[0][0]);
+        }
+
+        // J18: a stored cash sale is voided as the tender voids it: the receipt is VOIDED and its
+        // cash leaves the open drawer's batch; a second void is refused.
+        [Fact]
+        public void VoidAStoredSale()
+        {
+            Terminal();
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            WasHost.Sql("INSERT INTO sl_Receipts (ReceiptType, PaymentType, StoreID, TerminalID, BatchId, UserName) VALUES ('S', 'S', 1, 'R1', 1, 'manager')");
+            var receipt = System.Convert.ToInt32(WasHost.Sql("SELECT MAX(ReceiptID) FROM sl_Receipts").Tables[0].Rows[0][0]);
+            WasHost.Sql("INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount) VALUES (@receipt, 1, 21.65)", ("receipt", receipt));
+            string voided = null, again = null;
+            Screens.While(() =>
+            {
+                voided = Answer(new WirelessClient.Manage.Sales.VoidComponent { VoidFromTender = true }.Void(receipt, false, null, "Transaction voided by user manager"));
+                again = Answer(new WirelessClient.Manage.Sales.VoidComponent { VoidFromTender = true }.Void(receipt, false, null));
+            });
+            Assert.Equal("0|Receipt " + receipt + " is voided.", voided);
+            Assert.StartsWith("-1|", again);
+            Assert.Equal("VOIDED", WasHost.Sql("SELECT Status FROM sl_Receipts WHERE ReceiptID = @receipt", ("receipt", receipt)).Tables[0].Rows[0][0]);
+            Assert.Equal(-21.65m, WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE'").Tables[0].Rows[0][0]);
+        }
+
+        private static string Answer(wscommon.ResponseMessage response)
+        {
+            var data = new System.Data.DataSet();
+            data.ReadXml(new System.IO.StringReader(response.Data));
+            var row = data.Tables["ww_ErrorMessage"].Rows[0];
+            return row["ErrorCode"] + "|" + row["ErrorMessage"];
+        }
+
+        private static void Cash(WirelessClient.Manage.Sales.New.CashRegisterTender tender, decimal amount)
+        {
+            tender.txtCash.Value = amount;
+            Call(tender, "txtMoney_KeyUp", tender.txtCash, new KeyEventArgs(Keys.Enter));
         }
 
         private static void Call(object owner, string method, params object[] arguments)
