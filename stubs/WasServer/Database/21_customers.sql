@@ -279,7 +279,7 @@ BEGIN
   SELECT c.*, b.Name AS CustomerBillingTypesName, c.AccountType AS CustomerType
   FROM customers c LEFT JOIN CustomerBillingTypes b ON b.ID = c.CustomerBillingTypesID
   WHERE (c.LocationID IS NULL OR FIND_IN_SET(c.LocationID, COALESCE(CurrentStoreID, '')) > 0)
-    AND CASE FieldName
+    AND CASE IF(FieldName = 'POS', 'ALL_FIELDS', FieldName) -- the register's customer box (POS) looks in all fields
       WHEN 'ALL_FIELDS' THEN c.LastName LIKE v OR c.FirstName LIKE v OR c.CompanyName LIKE v OR c.PrimaryPhone LIKE v
                              OR c.MobilePhone LIKE v OR c.Email LIKE v OR c.ReferenceNumber LIKE v OR CAST(c.CustomerID AS CHAR) = FieldValue
       WHEN 'LAST_NAME' THEN c.LastName LIKE v

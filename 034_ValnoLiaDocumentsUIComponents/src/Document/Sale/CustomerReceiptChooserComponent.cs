@@ -10,6 +10,12 @@ namespace ValnoLia.Documents.UI.Components.Document.Sale
     /// </summary>
     public class CustomerReceiptChooserComponent
     {
+        static CustomerReceiptChooserComponent()
+        {
+            // The document form opens the viewers registered for their documents.
+            RegularFormFactory.AddViewer(typeof(CustomerReceiptChooserDocument), typeof(CustomerReceiptChooserViewer));
+        }
+
         // Methods
 
         public CustomerReceiptChooserDocument Open(System.Windows.Forms.Form ParentForm, 

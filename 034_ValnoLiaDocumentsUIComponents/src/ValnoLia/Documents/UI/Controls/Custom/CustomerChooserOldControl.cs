@@ -144,8 +144,10 @@ namespace ValnoLia.Documents.UI.Controls.Custom
                 if (this.customerID == (int)value)
                     return;
 
-                base.Value = value;
+                // Held before the document is written: Mono's binding pushes the written value
+                // back into this setter at once, which then finds it held.
                 this.customerID = (int)value;
+                base.Value = value;
 
                 // Zero means no customer. The text is cleared without a server call. customerID
                 // starts at -1, so even the first assignment of 0 reaches this point.

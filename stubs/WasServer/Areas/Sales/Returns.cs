@@ -1,0 +1,61 @@
+// Part of the WAS server stand-in (stubs/WasServer): the receipts a customer return is made from
+// (issue 20, J19), on 20_sales.sql's stored sales (sl_Receipts, sl_ReceiptItems).
+//   DoProcess BF28884C (037's CustomerReceiptFinderFacade), ServiceMode 0: the completed sales the
+//     filter selects (a receipt number, else the customer and the days from DateFrom to DateTo),
+//     in the filter's stores (Stores, else Store; the current location only unless
+//     IsReturnFromAllStores) -> Invoices.
+//   ServiceMode 1: the lines of the receipt (Invoices' ID) -> Products, each returnable unless a
+//     return line already names its receipt and product; their taxes (sl_SaleReceiptItems) are
+//     not stored by line, so none are answered.
+// The procedure spSalesReceipts_GetList (20b_salesflow.sql) answers the receipt itself.
+using System;
+using System.Data;
+using ValnoLia.Documents.Contract.Sale;
+using ValnoLia.Service.Contract;
+using WasServer.Services;
+
+namespace WasServer.Areas.Sales
+{
+    public static class Returns
+    {
+        [DoProcess("BF28884C-707C-4AA5-8D02-DD688F0A9DB1")]
+        public static LowResponseMessage FindReceipts(LowRequestMessage request)
+        {
+            var answer = new CustomerReceiptChooserSchema { EnforceConstraints = false };
+            if (Convert.ToInt32(request.RequestData.Tables["ServiceMode"].Rows[0]["Mode"]) == 1)
+            {
+                ShellData.Fill(answer.Products,
+                    "SELECT i.ID, i.ReceiptID AS TransactionID, i.ProductID, IFNULL(p.UPC, '') AS UPC, IFNULL(i.Description, p.ShortDescription) AS Description, " +
+                    "IFNULL(i.ProductType, '') AS ProductType, IFNULL(i.Serial, '') AS Serial, i.Quantity, i.UnitPrice, IFNULL(p.RetailSalePrice, i.UnitPrice) AS RetailSalePrice, " +
+                    "IFNULL(p.MinSalePrice, 0) AS MinSalePrice, IFNULL(p.ProductCost, 0) AS ProductCost, i.ExtendedPrice, i.Discount, 0 AS CouponDiscount, i.Tax, 0 AS TaxValue, " +
+                    "IFNULL(p.TaxCode, 0) AS TaxCode, 0 AS IsAllowedTaxChange, 0 AS valueMethodOfTaxCalculation, 0 AS valueTaxOption, IFNULL(p.Active, 'Y') AS Active, " +
+                    "IFNULL(p.SystemCategory, 0) AS SystemCategory, IFNULL(p.InventoryType, 0) AS InventoryType, r.StoreID, 0 AS BundleID, 0 AS IsProfitProduct, " +
+                    "0 AS LinkSimFreeSell, 0 AS LinkSimFreeReceive, '' AS CarrierName, '' AS ServicePlanName, '' AS activationTypeName, 0 AS contractTerms, " +
+                    "'' AS CellPhoneNumber, '' AS ESN, '' AS SIM, '' AS PhoneModel, r.IsFinancing, 0 AS FinancedAmount, 0 AS IsCompensated, " +
+                    "i.Quantity > 0 AND NOT EXISTS (SELECT 1 FROM sl_ReceiptItems x WHERE x.TransactionID = i.ReceiptID AND x.ProductID = i.ProductID AND x.Quantity < 0) AS IsCanReturn, " +
+                    "0 AS IsReturnPolicyViolated, 0 AS Selected, 0 AS IsExistsDiscounts " +
+                    "FROM sl_ReceiptItems i JOIN sl_Receipts r ON r.ReceiptID = i.ReceiptID LEFT JOIN ps_Products p ON p.ID = i.ProductID " +
+                    "WHERE i.ReceiptID = @ReceiptID ORDER BY i.ID",
+                    "ReceiptID", request.RequestData.Tables["Invoices"].Rows[0]["ID"]);
+                return ShellData.Answer(answer);
+            }
+            // The chooser merges the receipts' times as UTC (the database's time).
+            answer.Invoices.CreatedTSColumn.DateTimeMode = DataSetDateTime.Utc;
+            var filter = request.RequestData.Tables["Filter"].Rows[0];
+            Func<string, object> value = name => filter.Table.Columns.Contains(name) && !filter.IsNull(name) ? filter[name] : null;
+            var number = Convert.ToString(value("ReceiptNum"));
+            ShellData.Fill(answer.Invoices,
+                "SELECT r.ReceiptID AS ID, r.CreatedOn AS CreatedTS, NULL AS ExternalPOSReceiptID, r.CustomerID, '' AS ExternalID, '' AS OrderID, " +
+                "IFNULL(c.IsNotTax, 0) AS IsNotTax FROM sl_Receipts r LEFT JOIN customers c ON c.CustomerID = r.CustomerID " +
+                "WHERE r.ReceiptType = 'S' AND r.Status = 'COMPLETED' " +
+                "AND (@ReceiptNum = '' OR CAST(r.ReceiptID AS CHAR) = @ReceiptNum) " +
+                "AND (@ReceiptNum <> '' OR ((@Customer = 0 OR r.CustomerID = @Customer) AND DATE(r.CreatedOn) BETWEEN DATE(@DateFrom) AND DATE(@DateTo))) " +
+                "AND (IFNULL(@Stores, '') = '' OR FIND_IN_SET(r.StoreID, @Stores) > 0) AND (@Store = 0 OR r.StoreID = @Store) " +
+                "AND (@AllStores OR r.StoreID = @CurrentLocationID) ORDER BY r.ReceiptID DESC",
+                "ReceiptNum", number.Trim(), "Customer", value("Customer") ?? 0, "DateFrom", value("DateFrom"), "DateTo", value("DateTo"),
+                "Stores", value("Stores"), "Store", value("Store") ?? 0, "AllStores", value("IsReturnFromAllStores") ?? false,
+                "CurrentLocationID", value("CurrentLocationID"));
+            return ShellData.Answer(answer);
+        }
+    }
+}

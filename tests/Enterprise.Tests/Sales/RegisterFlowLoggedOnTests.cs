@@ -1,0 +1,137 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using MelreVex.Wireless.Business.Sales;
+using MelreVex.Wireless.Client;
+using MelreVex.Wireless.Client.Sales;
+using MelreVex.Wireless.Documents.Sales;
+using Xunit;
+
+namespace Enterprise.Tests.Sales
+{
+    // The register's pages along a sale (rows_salesflow.sql): this terminal is store 1's register
+    // R1 with an open drawer; the register's page loop shows its pages, whose buttons are pressed
+    // as a user presses them.
+    public class RegisterFlowLoggedOnTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private static Screens.Opened Register(out CashRegisterForm register)
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM sl_CashRegisterLog");
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            Set("Connection.CashRegisterNumber", "R1");
+            var opened = Screens.Fire("ShowCashRegister");
+            register = opened.Windows.OfType<CashRegisterForm>().Single();
+            Shows(register, "SaleChooserPaintPage");
+            return opened;
+        }
+
+        private static void Set(string parameter, object value)
+        {
+            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
+        }
+
+        // Waits (the page loop runs on its own thread) until the register shows the named page.
+        private static Control Shows(CashRegisterForm register, string page)
+        {
+            var end = DateTime.Now.AddSeconds(30);
+            while (register.Controls.Count == 0 || register.Controls[0].GetType().Name != page)
+            {
+                Assert.True(DateTime.Now < end, "The register shows " + register.Controls[0].GetType().Name + ", not " + page);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return register.Controls[0];
+        }
+
+        private static object Call(object owner, string method, params object[] arguments)
+        {
+            return owner.GetType().GetMethod(method, Any).Invoke(owner, arguments);
+        }
+
+        private static object Context(CashRegisterForm register)
+        {
+            var controller = Screens.Field<object>(register, "_controller");
+            return controller.GetType().GetProperty("Context", Any).GetValue(controller);
+        }
+
+        // J20: the sale chooser's customer sale shows the customer chooser with the customer not
+        // required (Next enabled); its return button shows the return's choices.
+        [Fact]
+        public void PickTheSaleType()
+        {
+            CashRegisterForm register;
+            using (Register(out register))
+            {
+                var chooser = register.Controls[0];
+                Call(chooser, "buttonSale_Click", null, EventArgs.Empty);
+                var customers = Shows(register, "CustomerChooserPaintPage");
+                var context = Context(register);
+                Assert.False((bool)context.GetType().GetProperty("IsCustomerMandatory", Any).GetValue(context));
+                Assert.True(Screens.Field<Button>(Screens.Field<Control>(customers, "navigationControl"), "buttonNext").Enabled);
+                Call(customers, "buttonStartOver_Click", null, EventArgs.Empty);
+                Shows(register, "SaleChooserPaintPage");
+                Call(register.Controls[0], "buttonReturns_Click", null, EventArgs.Empty);
+                Shows(register, "ReturnChooserPaintPage");
+            }
+        }
+
+        // J23: where a sale needs a customer, Next without one is refused; the customer box finds
+        // the typed customer, who becomes the register's customer on its main page.
+        [Fact]
+        public void ChooseTheSaleCustomer()
+        {
+            Set("Sales.NotAllowSellWithoutCustomer", true);
+            try
+            {
+                CashRegisterForm register;
+                using (Register(out register))
+                {
+                    Call(register.Controls[0], "buttonSale_Click", null, EventArgs.Empty);
+                    var customers = Shows(register, "CustomerChooserPaintPage");
+                    var refused = Screens.While(() => Call(customers, "navigationControl_OnNextPressed", null, EventArgs.Empty));
+                    Assert.Contains(refused.Dialogs, d => d.Contains("You can not sell products without a customer selected."));
+                    var box = Screens.Field<Control>(customers, "textEditorCustomer");
+                    box.Text = "Registerbuyer";
+                    Screens.While(() =>
+                    {
+                        Call(customers, "textEditorCustomer_KeyUp", box, new KeyEventArgs(Keys.Enter));
+                        Shows(register, "MainPage");
+                    });
+                    Assert.Equal("120|Rita Registerbuyer", register.Customer.CustomerID + "|" + register.Customer.FirstName + " " + register.Customer.LastName);
+                }
+            }
+            finally
+            {
+                Set("Sales.NotAllowSellWithoutCustomer", false);
+            }
+        }
+
+        // J26: a financing program applied to a rung-up phone by its name (rows_salesflow: the
+        // carrier collects the tax, the phone is $0.00 at the register); an unknown program leaves
+        // the line as it was. The receipt reads the program's disclaimer as its printer does.
+        [Fact]
+        public void FinanceALineByItsProgram()
+        {
+            CashRegisterForm register;
+            using (Register(out register))
+            {
+                Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
+                var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 1001);
+                ((ICashRegister)register).SetFinancingProgramParams(item, "No such plan");
+                Assert.Equal("False|20.0000", item.ProductDescription.IsFinanced + "|" + item.UnitPrice);
+                ((ICashRegister)register).SetFinancingProgramParams(item, "EasyPay 24");
+                Assert.Equal("True|0|0", item.ProductDescription.IsFinanced + "|" + item.UnitPrice + "|" + item.Tax);
+                var manager = Type.GetType("MelreVex.Wireless.Client.Sales.FinancingManager, Client.Sales");
+                Assert.Equal("Financed by the carrier over 24 months",
+                    manager.GetMethod("GetConfigValue").Invoke(null, new object[] { 1, "FinancingReceiptDesclaminer_CaptionText" }));
+            }
+        }
+    }
+}

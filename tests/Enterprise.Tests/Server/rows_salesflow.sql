@@ -1,0 +1,9 @@
+-- The tests' rows of the register's sale flow (issue 20, J19-J26): a financing program the carrier
+-- collects the tax of (the phone rung up at $0.00), and a customer the register's customer box finds.
+INSERT INTO sl_FinancingPrograms (ProgramID, LocationID, ProgramName, quavonixID, FinancingCriteriaID, TaxCollector, FinancingPOSUnitPrice, FinancingReceiptDesclaminer_CaptionText) VALUES
+  (1, 1, 'EasyPay 24', NULL, 2, 'Carrier', '$0.00', 'Financed by the carrier over 24 months');
+INSERT INTO customers (CustomerID, AccountType, FirstName, LastName, PrimaryPhone, AcceptCheck) VALUES (120, 'P', 'Rita', 'Registerbuyer', '3125550120', 0);
+-- The manager may make returns (the register's return buttons).
+INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010A002S001F005');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('20000000-0000-0000-0000-000000000201', 'M010A002S001F005', 'Customer return');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '20000000-0000-0000-0000-000000000201');
