@@ -55,7 +55,10 @@ namespace WasServer.Areas.Sales
                 "ReceiptNum", number.Trim(), "Customer", value("Customer") ?? 0, "DateFrom", value("DateFrom"), "DateTo", value("DateTo"),
                 "Stores", value("Stores"), "Store", value("Store") ?? 0, "AllStores", value("IsReturnFromAllStores") ?? false,
                 "CurrentLocationID", value("CurrentLocationID"));
-            return ShellData.Answer(answer);
+            // As a plain data set: the typed one writes its declared schema, without the UTC mode.
+            var plain = new DataSet(answer.DataSetName);
+            plain.Merge(answer.Invoices);
+            return ShellData.Answer(plain);
         }
     }
 }
