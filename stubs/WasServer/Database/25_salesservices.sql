@@ -67,3 +67,58 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- An outside service's properties set for one store (LocationID), over the company's
+-- (ww_ExternalServiceProperties): the carriers' "LoadExternalServiceProperties".
+CREATE TABLE ww_ExternalServiceStoreProperties (
+  ServiceCode   VARCHAR(100) NOT NULL,
+  LocationID    INT          NOT NULL,
+  PropertyName  VARCHAR(100) NOT NULL,
+  PropertyValue TEXT         NULL,
+  PRIMARY KEY (ServiceCode, LocationID, PropertyName)
+);
+
+-- The store system's notifications (IRabbitMqService), recorded: no broker stands behind the host.
+CREATE TABLE rabbit_Notifications (
+  ID                 INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ExchangeSettingKey VARCHAR(100) NULL,
+  RoutingKey         VARCHAR(300) NULL,
+  Message            TEXT         NULL,
+  CreatedTS          DATETIME     NOT NULL DEFAULT UTC_TIMESTAMP()
+);
+
+-- The TIO network's services (J35; ID as the configuration's TIO.TIOService_NN), the product each adds.
+CREATE TABLE tio_Services (
+  ID              INT          NOT NULL PRIMARY KEY,
+  Name            VARCHAR(100) NOT NULL,
+  SystemProductID INT          NULL,
+  InfoMask        VARCHAR(50)  NULL
+);
+
+-- The accounts the inquiries are answered from (no TIO network stands behind the host).
+CREATE TABLE tio_Accounts (
+  ServiceID            INT           NOT NULL,
+  MobilePhoneNumber    VARCHAR(20)   NOT NULL,
+  AccountNumber        VARCHAR(50)   NULL,
+  FirstName            VARCHAR(50)   NULL,
+  LastName             VARCHAR(50)   NULL,
+  ResponseCode         VARCHAR(20)   NULL,
+  ResponseDescription  VARCHAR(200)  NULL,
+  BillDueDate          VARCHAR(20)   NULL,
+  CurrentAmountDue     DECIMAL(19,4) NULL,
+  PastAmountDue        DECIMAL(19,4) NULL,
+  TotalAmountDue       DECIMAL(19,4) NULL,
+  TransactionFeeAmount DECIMAL(19,4) NULL,
+  CustomerPromptAmount DECIMAL(19,4) NULL,
+  MinTIOPayment        DECIMAL(19,4) NULL,
+  PRIMARY KEY (ServiceID, MobilePhoneNumber)
+);
+
+-- The inquiries made.
+CREATE TABLE tio_Inquiries (
+  ID                INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ServiceID         INT         NULL,
+  MobilePhoneNumber VARCHAR(20) NULL,
+  StoreID           INT         NULL,
+  CreatedTS         DATETIME    NOT NULL DEFAULT UTC_TIMESTAMP()
+);

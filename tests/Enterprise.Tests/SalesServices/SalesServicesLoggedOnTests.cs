@@ -118,5 +118,65 @@ namespace Enterprise.Tests.SalesServices
                 Assert.Equal("R1|manager|clerk|-5.0000", string.Join("|", batch["CashRegister"], batch["Openedby"], batch["Closingby"], batch["TotalVariance"]));
             }
         }
+
+        // J34: the Incomm inventory browser opens the site at store 1's own address (over the
+        // company's) in the company's window width; closing it is confirmed.
+        [Fact]
+        public void J34_BrowseTheIncommInventory()
+        {
+            Terminal();
+            string address = null;
+            var width = 0;
+            using (var opened = Screens.Fire("ShowIncommInventory", dialog =>
+            {
+                if (dialog is ValnoLia.Documents.UI.Components.Document.AlreRenInventoryBrowser)
+                {
+                    var browser = Screens.Field<CefSharp.WinForms.ChromiumWebBrowser>(dialog, "chromiumWebBrowser");
+                    Until(() => browser.GetMainFrame().Url != null, "the inventory site");
+                    address = browser.GetMainFrame().Url;
+                    width = dialog.Width;
+                    // Closed from the message loop, not from within this tick: its question shows then.
+                    dialog.BeginInvoke(new Action(dialog.Close));
+                    return true;
+                }
+                dialog.DialogResult = DialogResult.OK;
+                return true;
+            }))
+            {
+                Assert.Equal("https://inventory.example/store1|800", address + "|" + width);
+                Assert.Contains(opened.Dialogs, d => d.Contains("really sure"));
+            }
+        }
+
+        // J75: an order saved where the alerting service is on and the store exports orders is
+        // announced to the store system with its type, vendor, carrier and company in the key.
+        [Fact]
+        public void J75_ASavedOrderIsAnnounced()
+        {
+            Terminal();
+            WasHost.Sql("DELETE FROM rabbit_Notifications");
+            WasHost.Sql("REPLACE INTO ww_ExternalServiceStoreProperties (ServiceCode, LocationID, PropertyName, PropertyValue) VALUES ('ALERTINGSERVICE', 1, 'OrdersExportDocumentTypes', @Types)", ("Types", "Ordering; Receiving"));
+            var services = WirelessClient.ApplicationClient.dataset.ww_ExternalServices;
+            var alerting = services.NewRow();
+            alerting[services.CodeColumn] = "ALERTINGSERVICE";
+            alerting[services.InstalledColumn] = "Y";
+            alerting[services.ActiveColumn] = "Y";
+            services.Rows.Add(alerting);
+            try
+            {
+                var order = (ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)ValnoLia.Documents.DocumentFactory.NewPurchaseOrder(ValnoLia.Documents.Processes.DocumentTypes.Ordering, 1, DateTime.Now);
+                order.SenderID = order.SenderCode = 2510;
+                using (var saved = Screens.While(() => ValnoLia.Documents.UI.Components.Document.DocumentFactory.SaveWirelessDocument(order)))
+                    Assert.Empty(saved.Dialogs);
+            }
+            finally
+            {
+                services.Rows.Remove(alerting);
+            }
+            var sent = WasHost.Sql("SELECT RoutingKey, Message FROM rabbit_Notifications").Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+            // The type's name is the one Mono's Enum.ToString picks among 041's synonyms of 0 (README).
+            Assert.Matches(@"^ORD\.[A-Z]*ORDERING\.V-2510\.TESTCARRIER\.TESTCO$", (string)sent["RoutingKey"]);
+            Assert.Contains("manager", (string)sent["Message"]);
+        }
     }
 }

@@ -339,6 +339,7 @@ namespace WasServer.Areas.Carriers
         {
             ShellData.Session();
             if (cmdName == "LoadActivationHistoryLog") return Customers.ActivationHistory.Load(data);
+            if (cmdName == "LoadExternalServiceProperties") return SalesServices.ExternalServices.Properties(data);
             var row = data.Tables["Carrier"].Rows[0];
             switch (cmdName)
             {
