@@ -38,11 +38,3 @@ INSERT INTO ww_ExternalServiceStoreProperties (ServiceCode, LocationID, Property
   ('QPAYINVENTORY', 1, 'Navigate.Url', 'https://inventory.example/store1'), ('QPAYINVENTORY', 1, 'Username', 'store1');
 -- A vendor of the posted orders' notification (J75).
 INSERT INTO BusinessAddressBook (BAN, ShortName, LegalName, ReferenceNum) VALUES (2510, 'PinCo', 'PinCo Wholesale', 'V-2510');
--- The TIO services (J35): bill pay (offered by the tests' store), top-up; the right to use TIO at the
--- register (M010A002S004F000) and a stored account.
-INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010A002S004F000');
-INSERT IGNORE INTO SYS_Actions (ID, Signature, Name) VALUES ('25000000-0000-0000-0000-000000000108', 'M010A002S004F000', 'TIO');
-INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '25000000-0000-0000-0000-000000000108');
-INSERT INTO tio_Services (ID, Name, SystemProductID, InfoMask) VALUES (1, 'Bill pay', 2501, NULL), (2, 'Top-up', 2502, NULL);
-INSERT INTO tio_Accounts (ServiceID, MobilePhoneNumber, AccountNumber, FirstName, LastName, TotalAmountDue, CustomerPromptAmount) VALUES
-  (1, '5551234', 'ACC-77', 'Tina', 'Tio', 42.5, 42.5);
