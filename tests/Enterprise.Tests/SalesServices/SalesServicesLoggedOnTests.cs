@@ -155,7 +155,7 @@ namespace Enterprise.Tests.SalesServices
         {
             Terminal();
             WasHost.Sql("DELETE FROM rabbit_Notifications");
-            WasHost.Sql("REPLACE INTO ww_ExternalServiceStoreProperties (ServiceCode, LocationID, PropertyName, PropertyValue) VALUES ('ALERTINGSERVICE', 1, 'OrdersExportDocumentTypes', @Types)", ("Types", "Ordering; Receiving"));
+            const string exported = "REPLACE INTO ww_ExternalServiceStoreProperties (ServiceCode, LocationID, PropertyName, PropertyValue) VALUES ('ALERTINGSERVICE', 1, 'OrdersExportDocumentTypes', @Types)";
             var services = WirelessClient.ApplicationClient.dataset.ww_ExternalServices;
             var alerting = services.NewRow();
             alerting[services.CodeColumn] = "ALERTINGSERVICE";
@@ -164,10 +164,15 @@ namespace Enterprise.Tests.SalesServices
             services.Rows.Add(alerting);
             try
             {
-                var order = (ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)ValnoLia.Documents.DocumentFactory.NewPurchaseOrder(ValnoLia.Documents.Processes.DocumentTypes.Ordering, 1, DateTime.Now);
-                order.SenderID = order.SenderCode = 2510;
-                using (var saved = Screens.While(() => ValnoLia.Documents.UI.Components.Document.DocumentFactory.SaveWirelessDocument(order)))
-                    Assert.Empty(saved.Dialogs);
+                // A store that exports receivings only announces no order; then it exports orders too.
+                foreach (var types in new[] { "Receiving", "Ordering; Receiving" })
+                {
+                    WasHost.Sql(exported, ("Types", types));
+                    var order = (ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)ValnoLia.Documents.DocumentFactory.NewPurchaseOrder(ValnoLia.Documents.Processes.DocumentTypes.Ordering, 1, DateTime.Now);
+                    order.SenderID = order.SenderCode = 2510;
+                    using (var saved = Screens.While(() => ValnoLia.Documents.UI.Components.Document.DocumentFactory.SaveWirelessDocument(order)))
+                        Assert.Empty(saved.Dialogs);
+                }
             }
             finally
             {
