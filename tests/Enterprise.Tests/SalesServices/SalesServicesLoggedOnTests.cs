@@ -183,5 +183,20 @@ namespace Enterprise.Tests.SalesServices
             Assert.Matches(@"^ORD\.[A-Z]*ORDERING\.V-2510\.TESTCARRIER\.TESTCO$", (string)sent["RoutingKey"]);
             Assert.Contains("manager", (string)sent["Message"]);
         }
+
+        // J44: the sales log opens with its receipts, items and payments grids laid out (129's
+        // typed tables declare the columns they name) and the user's store chosen.
+        [Fact]
+        public void J44_TheSalesLogOpens()
+        {
+            Terminal();
+            using (var opened = Screens.Fire("ShowSalesLogViewer"))
+            {
+                Assert.Empty(opened.Dialogs);
+                var log = opened.Windows.OfType<WirelessClient.Manage.Sales.SalesLogViewer>().Single();
+                Assert.Equal("Transaction ID", log.dgHeaders.DisplayLayout.Bands[0].Columns["ExternalPOSReceiptID"].Header.Caption);
+                Assert.Equal(1, Convert.ToInt32(Screens.Field<ComboBox>(log, "cbxUserStores").SelectedValue));
+            }
+        }
     }
 }

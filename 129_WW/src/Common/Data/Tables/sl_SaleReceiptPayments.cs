@@ -271,6 +271,12 @@ namespace WW.Common.Data
                 Columns.Add(columnAmountLimit);
                 columnAuthorizationCode = new DataColumn("AuthorizationCode", typeof(string), null, MappingType.Element);
                 Columns.Add(columnAuthorizationCode);
+                foreach (string name in new[] { "CardNumber", "CardType", "CustomerSignature", "ExternalInfo", "ModifiedUser", "OwnerCard", "PaymentTypeDescription",
+                    "PaymentTypeName", "ResponseCode", "Status" })
+                    Columns.Add(name, typeof(string));
+                Columns.Add("IsCreditCard", typeof(bool));
+                Columns.Add("IsExternalTransaction", typeof(bool));
+                Columns.Add("ModifiedTS", typeof(DateTime));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

@@ -55,6 +55,19 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
+                foreach (string name in new[] { "CustomerName", "Voided", "ExternalPOSReceiptID", "ProductType", "ReferenceNumber", "StoreName", "BillingAddressStreetOne",
+                    "BillingAddressStreetTwo", "BillingAddressCity", "BillingAddressState", "BillingAddressZip", "ShippingAddressStreetOne", "ShippingAddressStreetTwo",
+                    "ShippingAddressCity", "ShippingAddressState", "ShippingAddressZip", "CreatedUser", "ModifiedUser", "ReceiptType", "CreditCardNumber", "CreditCardName",
+                    "CreditCardExpDate", "CreditCardType", "CreditCardProcessor", "AuthorizationCode", "CheckNumber", "GiftCardNumber", "Notes", "Status", "TerminalID", "isTIOExists" })
+                    Columns.Add(name, typeof(string));
+                foreach (string name in new[] { "ID", "CustomerID", "StoreID", "EMVPaymentStatusID", "TransactionChannelID", "IsCardTransaction", "IsXChargeCard" })
+                    Columns.Add(name, typeof(int));
+                foreach (string name in new[] { "TotalSale", "TotalPayment", "Balance" })
+                    Columns.Add(name, typeof(decimal));
+                foreach (string name in new[] { "CreatedTS", "CreatedTSUTC", "ModifiedTS", "ModifiedTSUTC" })
+                    Columns.Add(name, typeof(DateTime));
+                foreach (string name in new[] { "IsVoidAllowed", "IsSplitPayment", "IsCarrierOriginalDataExists" })
+                    Columns.Add(name, typeof(bool));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

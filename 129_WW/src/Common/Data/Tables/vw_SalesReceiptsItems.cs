@@ -91,6 +91,14 @@ namespace WW.Common.Data
                 Columns.Add(columnIsFinancing);
                 columnFinancingProgramID = new DataColumn("FinancingProgramID", typeof(int), null, MappingType.Element);
                 Columns.Add(columnFinancingProgramID);
+                foreach (string name in new[] { "ActPhone", "Coupons", "CouponsDiscountDiscountType", "Description", "Serial", "Upc" })
+                    Columns.Add(name, typeof(string));
+                foreach (string name in new[] { "ID", "ProductID", "Quantity", "SystemCategory" })
+                    Columns.Add(name, typeof(int));
+                foreach (string name in new[] { "CouponsDiscount", "Coupons_DiscountIsIncluded", "Discount", "ExtendedPrice", "ExtendedPriceNewReceipt",
+                    "ExtendedPriceNewReceipt_DiscountIsIncluded", "ExtendedPriceNewReceipt_Money", "Tax", "TaxValue", "UnitPrice", "UnitPrice_DiscountIsIncluded" })
+                    Columns.Add(name, typeof(decimal));
+                Columns.Add("IsElteto", typeof(bool));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
