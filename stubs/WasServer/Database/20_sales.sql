@@ -322,3 +322,48 @@ BEGIN
   END IF;
 END //
 DELIMITER ;
+
+-- The card transactions of the tender (CreditCardTransactionProcessor): a record is opened before
+-- the pin pad is asked (process step 1) and closed with the pad's status and message. No card
+-- processor stands behind it: the pin pad's own answer (its stand-in) approves or declines.
+CREATE TABLE sl_CreditCardAuthorizationLog (
+  CreditCardAuthorizationLogID INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  TransactionType   VARCHAR(5),
+  StoreID           INT,
+  RegisterID        VARCHAR(50),
+  TransactionGuidID VARCHAR(50)  NOT NULL,
+  PinPadID          INT,
+  Amount            DECIMAL(19,4),
+  CreditCardNumber  VARCHAR(50),
+  CardHolderName    VARCHAR(100),
+  CreditCardType    VARCHAR(50),
+  StatusID          INT,
+  ProcessStepID     INT,
+  Gateway_response  TEXT,
+  EmvData           TEXT,
+  CreatedUser       VARCHAR(100),
+  CreatedOn         DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+DELIMITER //
+-- Opens a card transaction's record; answers its CreditCardAuthorizationLogID (Result).
+CREATE PROCEDURE spsl_CreditCardAuthorizationLog_Insert(IN TransactionType VARCHAR(5), IN StoreID INT, IN RegisterID VARCHAR(50),
+  IN TransactionGuidID VARCHAR(50), IN PinPadID INT, IN Amount DECIMAL(19,4), IN CreditCardNumber VARCHAR(50),
+  IN CardHolderName VARCHAR(100), IN CreditCardType VARCHAR(50), IN StatusID INT, IN ProcessStepID INT,
+  IN CreatedUser VARCHAR(100), IN EmvData TEXT)
+BEGIN
+  INSERT INTO sl_CreditCardAuthorizationLog (TransactionType, StoreID, RegisterID, TransactionGuidID, PinPadID, Amount, CreditCardNumber,
+    CardHolderName, CreditCardType, StatusID, ProcessStepID, CreatedUser, EmvData)
+  VALUES (TransactionType, StoreID, RegisterID, TransactionGuidID, PinPadID, Amount, CreditCardNumber, CardHolderName, CreditCardType,
+    StatusID, ProcessStepID, CreatedUser, EmvData);
+  SELECT l.CreditCardAuthorizationLogID FROM sl_CreditCardAuthorizationLog l WHERE l.CreditCardAuthorizationLogID = LAST_INSERT_ID();
+END //
+
+-- A card transaction's status, step and the pin pad's message.
+CREATE PROCEDURE spsl_CreditCardAuthorizationLog_UPDATE(IN TransactionGuidID VARCHAR(50), IN StatusID INT, IN ProcessStepID INT,
+  IN Gateway_response TEXT, IN CreditCardAuthorizationLogID INT)
+BEGIN
+  UPDATE sl_CreditCardAuthorizationLog l SET l.StatusID = StatusID, l.ProcessStepID = ProcessStepID, l.Gateway_response = Gateway_response
+  WHERE l.CreditCardAuthorizationLogID = CreditCardAuthorizationLogID AND l.TransactionGuidID = TransactionGuidID;
+END //
+DELIMITER ;
