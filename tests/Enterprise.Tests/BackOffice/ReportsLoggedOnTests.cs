@@ -80,6 +80,23 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J103: the cash-register transactions report lists the drawer events stored today (sl_CashRegisterLog).
+        [Fact]
+        public void TheCashRegisterTransactionsReportListsTheDrawersEvents()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, CCAmount, UserName) VALUES " +
+                        "(1, 'CRT1', 1, 'OPEN', 100, 0, 'manager'), (1, 'CRT1', 1, 'DROP', -40, 0, 'manager')");
+            using (var opened = Screens.Fire("CashRegisterTransactionReport"))
+            {
+                var screen = opened.Windows.OfType<CashRegisterTransactionReport>().Single();
+                Assert.True(Report(screen).Finished);
+                var events = screen.dataset.Tables["spOLRCashRegisterTransaction"].Rows.Cast<System.Data.DataRow>().Where(r => (string)r["Register"] == "CRT1");
+                Assert.Equal(new[] { "OPEN 100", "DROP -40" }, events.Select(r => r["TransactionType"] + " " + Convert.ToDecimal(r["CashAmount"]).ToString("0")).ToArray());
+                screen.Close();
+            }
+        }
+
         // Presses the screen's Get Report and waits for the report to end; what it showed meanwhile.
         private static (bool Finished, System.Collections.Generic.List<string> Dialogs) Report(BaseReportViewer screen)
         {
