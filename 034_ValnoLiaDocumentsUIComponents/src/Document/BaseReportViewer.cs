@@ -1186,7 +1186,7 @@ namespace ValnoLia.Documents.UI.Components.Document
                     drExternal["id"] = 0;
                     drExternal["GateWayTypeName"] = "External";
                     drExternal["SupportsDebitCards"] = true;
-                    drExternal["SupportsDebitEmv"] = false;
+                    drExternal["SupportsEmv"] = false;
                     this.dataset.sl_GatewayType.Rows.Add(drExternal);
                 }
                 catch (Exception e)

@@ -341,3 +341,39 @@ BEGIN
   DROP TEMPORARY TABLE zr_Sales;
 END //
 DELIMITER ;
+
+-- The credit-card history (034 CreditCardTransactionHistoryReport, J103): the card types the tender
+-- and the report list (sent with the logon), the gateways of the processor list, and the stored card
+-- payments (PaymentID 12, a refund's 13) of the listed stores, of one register or all (pRegister NULL),
+-- one processor or all (NULL; a register without a gateway is "External") and one card type or all
+-- (''), by the sale's payment name, from the day of pDateFrom to the end of the day of pDateTo.
+CREATE TABLE sl_CreditCardType (
+  id       INT          NOT NULL PRIMARY KEY,
+  name     VARCHAR(50)  NOT NULL,
+  IsActive INT          NOT NULL DEFAULT 1
+);
+
+CREATE TABLE sl_GatewayType (
+  id                 INT          NOT NULL PRIMARY KEY,
+  GateWayTypeName    VARCHAR(100) NOT NULL,
+  SupportsDebitCards TINYINT(1)   NOT NULL DEFAULT 0,
+  SupportsEmv        TINYINT(1)   NOT NULL DEFAULT 0
+);
+
+DELIMITER //
+CREATE PROCEDURE spOLRCreditCardTransactionHistory(IN pStoresIDList VARCHAR(4000), IN pDateFrom DATETIME, IN pDateTo DATETIME,
+  IN pRegister VARCHAR(50), IN pCreditCardProcessor VARCHAR(100), IN pCreditCardType VARCHAR(50), IN pTZDiff DOUBLE, IN pDaylightChanges DOUBLE)
+BEGIN
+  SELECT r.ReceiptID, r.StoreID, s.Nick AS StoreName, r.TerminalID AS Register, r.CreatedOn AS TransactionDate, r.UserName,
+         IFNULL(g.GatewayTypeName, 'External') AS CreditCardProcessor, p.PaymentName AS CreditCardType,
+         p.CreditCardNumberMasked AS CardNumber, p.Amount
+  FROM sl_ReceiptPayments p JOIN sl_Receipts r ON r.ReceiptID = p.ReceiptID JOIN stores s ON s.ID = r.StoreID
+    LEFT JOIN sl_CashRegisterGateway g ON g.StoreID = r.StoreID AND g.RegisterID = r.TerminalID
+  WHERE p.PaymentID IN (12, 13) AND FIND_IN_SET(r.StoreID, REPLACE(pStoresIDList, ' ', '')) > 0
+    AND (pRegister IS NULL OR r.TerminalID = pRegister)
+    AND (pCreditCardProcessor IS NULL OR IFNULL(g.GatewayTypeName, 'External') = pCreditCardProcessor)
+    AND (IFNULL(pCreditCardType, '') = '' OR p.PaymentName = pCreditCardType)
+    AND r.CreatedOn >= DATE(pDateFrom) AND r.CreatedOn < DATE(pDateTo) + INTERVAL 1 DAY
+  ORDER BY r.StoreID, r.TerminalID, r.ReceiptID;
+END //
+DELIMITER ;

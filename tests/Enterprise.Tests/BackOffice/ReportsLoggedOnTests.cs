@@ -97,6 +97,23 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J103: the credit-card history lists the stored card payments (rows_backoffice.sql's Visa payment on
+        // RPT1, its register without a gateway: "External"), with the stored card types and processors to pick.
+        [Fact]
+        public void TheCreditCardHistoryListsTheStoredCardPayments()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("CreditCardTransactionHistoryReport"))
+            {
+                var screen = opened.Windows.OfType<CreditCardTransactionHistoryReport>().Single();
+                Assert.True(Report(screen).Finished);
+                Assert.Contains("Card processor", screen.dataset.sl_GatewayType.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["GateWayTypeName"]));
+                var payments = screen.dataset.Tables["spOLRCreditCardTransactionHistory"].Rows.Cast<System.Data.DataRow>().Where(r => (string)r["Register"] == "RPT1");
+                Assert.Equal(new[] { "External Visa 21.60" }, payments.Select(r => r["CreditCardProcessor"] + " " + r["CreditCardType"] + " " + Convert.ToDecimal(r["Amount"]).ToString("0.00")).ToArray());
+                screen.Close();
+            }
+        }
+
         // Presses the screen's Get Report and waits for the report to end; what it showed meanwhile.
         private static (bool Finished, System.Collections.Generic.List<string> Dialogs) Report(BaseReportViewer screen)
         {

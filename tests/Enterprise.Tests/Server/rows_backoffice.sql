@@ -58,6 +58,12 @@ INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName, CashierName
 SET @sale = LAST_INSERT_ID();
 INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, ExtendedPrice, Tax, ProductType) VALUES (@sale, 2, 'Case', 20, 1.6, 'PRD');
 INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName, CreditCardNumberMasked) VALUES (@sale, 12, 21.6, 'Visa', '************1111');
+-- The credit-card history's signature, card types and processors.
+INSERT INTO PackageSignatures (Signature) VALUES ('M010A034');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000016', 'M010A034', 'Credit card transactions report');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000016');
+INSERT INTO sl_CreditCardType (id, name, IsActive) VALUES (1, 'Visa', 1), (2, 'MasterCard', 1), (4, 'American Express', 1);
+INSERT INTO sl_GatewayType (id, GateWayTypeName, SupportsDebitCards, SupportsEmv) VALUES (1, 'Card processor', 1, 0);
 INSERT INTO PackageSignatures (Signature) VALUES ('M010A039');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000015', 'M010A039', 'Z report');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000015');

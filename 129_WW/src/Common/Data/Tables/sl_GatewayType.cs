@@ -55,6 +55,10 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
+                Columns.Add(new DataColumn("id", typeof(int), null, MappingType.Element));
+                Columns.Add(new DataColumn("GateWayTypeName", typeof(string), null, MappingType.Element));
+                Columns.Add(new DataColumn("SupportsDebitCards", typeof(bool), null, MappingType.Element));
+                Columns.Add(new DataColumn("SupportsEmv", typeof(bool), null, MappingType.Element));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
