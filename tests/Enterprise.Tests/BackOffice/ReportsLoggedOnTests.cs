@@ -86,13 +86,13 @@ namespace Enterprise.Tests.BackOffice
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, CCAmount, UserName) VALUES " +
-                        "(1, 'CRT1', 1, 'OPEN', 100, 0, 'manager'), (1, 'CRT1', 1, 'DROP', -40, 0, 'manager')");
+                        "(1, 'CRT1', 1, 'OPEN', 100, 0, 'manager'), (1, 'CRT1', 1, 'CLOSE', 90, 0, 'manager')");
             using (var opened = Screens.Fire("CashRegisterTransactionReport"))
             {
                 var screen = opened.Windows.OfType<CashRegisterTransactionReport>().Single();
                 Assert.True(Report(screen).Finished);
                 var events = screen.dataset.Tables["spOLRCashRegisterTransaction"].Rows.Cast<System.Data.DataRow>().Where(r => (string)r["Register"] == "CRT1");
-                Assert.Equal(new[] { "OPEN 100", "DROP -40" }, events.Select(r => r["TransactionType"] + " " + Convert.ToDecimal(r["CashAmount"]).ToString("0")).ToArray());
+                Assert.Equal(new[] { "OPEN 100", "CLOSE 90" }, events.Select(r => r["TransactionType"] + " " + Convert.ToDecimal(r["CashAmount"]).ToString("0")).ToArray());
                 screen.Close();
             }
         }
