@@ -226,8 +226,8 @@ namespace Enterprise.Tests.Customers
                 lines.Selected.Rows.Add(lines.Rows[0]);
                 using (var edit = Screens.While(() => Click(manager, "btnEditActivation")))
                 {
-                    var screen = edit.Windows.OfType<ActivationScreen>().Single();
                     Assert.Empty(edit.Dialogs);
+                    var screen = edit.Windows.OfType<ActivationScreen>().Single();
                     Assert.Equal("990000862471854", Screens.Field<Control>(screen, "txtESN").Text);
                     var reasons = Screens.Field<ComboBox>(screen, "comboBox_cancelReasonCode");
                     Assert.Equal("Changed carrier", reasons.GetItemText(reasons.Items[0]));
