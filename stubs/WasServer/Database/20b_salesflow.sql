@@ -42,11 +42,29 @@ DELIMITER ;
 -- ---- Returns (J19) -----------------------------------------------------------------------------
 
 DELIMITER //
--- A stored sale as the receipt chooser reads it (result_table: ID, ExternalPOSReceiptID; the
--- register's own sales were processed by no outside POS, so the latter is NULL).
-CREATE PROCEDURE spSalesReceipts_GetList(IN ReceiptID INT)
+-- The stored sales as the receipt chooser (ReceiptID only; result_table: ID, ExternalPOSReceiptID)
+-- and the sales log's search (its criteria, NULL when unused; columns as 129's typed table) read
+-- them. The register's own sales were processed by no outside POS (ExternalPOSReceiptID NULL);
+-- the log's transaction ID finds such a sale by its receipt number.
+CREATE PROCEDURE spSalesReceipts_GetList(IN ReceiptID INT, IN CustomerID INT, IN AmmountFrom DECIMAL(19,4), IN AmmountTo DECIMAL(19,4),
+  IN Serial VARCHAR(100), IN CardNumber VARCHAR(50), IN CheckNumber VARCHAR(50), IN ExternalPOSReceiptID BIGINT,
+  IN StoresList TEXT, IN DateFrom DATETIME, IN DateTo DATETIME, IN ProductType VARCHAR(10))
 BEGIN
-  SELECT r.ReceiptID AS ID, CAST(NULL AS CHAR) AS ExternalPOSReceiptID, r.StoreID, r.CustomerID, r.CreatedOn
-  FROM sl_Receipts r WHERE r.ReceiptID = ReceiptID;
+  SELECT r.ReceiptID AS ID, CAST(NULL AS CHAR) AS ExternalPOSReceiptID, r.StoreID, s.Nick AS StoreName, r.CustomerID,
+    TRIM(CONCAT(IFNULL(c.FirstName, ''), ' ', IFNULL(c.LastName, ''))) AS CustomerName, r.ReceiptType, r.TerminalID, r.Notes,
+    r.ReferenceNumber, r.Status, IF(r.Status = 'VOIDED', 'Y', 'N') AS Voided, r.Status <> 'VOIDED' AS IsVoidAllowed,
+    r.UserName AS CreatedUser, r.CreatedOn AS CreatedTS, t.TotalSale, p.TotalPayment, t.TotalSale - p.TotalPayment AS Balance
+  FROM sl_Receipts r LEFT JOIN stores s ON s.ID = r.StoreID LEFT JOIN customers c ON c.CustomerID = r.CustomerID
+    JOIN (SELECT r2.ReceiptID, IFNULL(SUM(i.ExtendedPrice + i.Tax), 0) AS TotalSale FROM sl_Receipts r2 LEFT JOIN sl_ReceiptItems i ON i.ReceiptID = r2.ReceiptID GROUP BY r2.ReceiptID) t ON t.ReceiptID = r.ReceiptID
+    JOIN (SELECT r3.ReceiptID, IFNULL(SUM(y.Amount), 0) AS TotalPayment FROM sl_Receipts r3 LEFT JOIN sl_ReceiptPayments y ON y.ReceiptID = r3.ReceiptID GROUP BY r3.ReceiptID) p ON p.ReceiptID = r.ReceiptID
+  WHERE (ReceiptID IS NULL OR r.ReceiptID = ReceiptID) AND (ExternalPOSReceiptID IS NULL OR r.ReceiptID = ExternalPOSReceiptID)
+    AND (CustomerID IS NULL OR r.CustomerID = CustomerID) AND (IFNULL(StoresList, '') = '' OR FIND_IN_SET(r.StoreID, REPLACE(StoresList, ' ', '')) > 0)
+    AND (DateFrom IS NULL OR r.CreatedOn >= DateFrom) AND (DateTo IS NULL OR r.CreatedOn <= DateTo)
+    AND (AmmountFrom IS NULL OR t.TotalSale >= AmmountFrom) AND (AmmountTo IS NULL OR t.TotalSale <= AmmountTo)
+    AND (Serial IS NULL OR EXISTS (SELECT 1 FROM sl_ReceiptItems x WHERE x.ReceiptID = r.ReceiptID AND x.Serial = Serial))
+    AND (ProductType IS NULL OR EXISTS (SELECT 1 FROM sl_ReceiptItems x WHERE x.ReceiptID = r.ReceiptID AND x.ProductType = ProductType))
+    AND (IFNULL(CardNumber, '') = '' OR EXISTS (SELECT 1 FROM sl_ReceiptPayments x WHERE x.ReceiptID = r.ReceiptID AND x.CreditCardNumberMasked LIKE CONCAT('%', CardNumber)))
+    AND (CheckNumber IS NULL OR EXISTS (SELECT 1 FROM sl_ReceiptPayments x WHERE x.ReceiptID = r.ReceiptID AND x.Information = CheckNumber))
+  ORDER BY r.ReceiptID;
 END //
 DELIMITER ;

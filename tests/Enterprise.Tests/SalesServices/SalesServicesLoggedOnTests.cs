@@ -185,17 +185,31 @@ namespace Enterprise.Tests.SalesServices
         }
 
         // J44: the sales log opens with its receipts, items and payments grids laid out (129's
-        // typed tables declare the columns they name) and the user's store chosen.
+        // typed tables declare the columns they name) and the user's store chosen; its search finds
+        // today's stored sale of a serial with its total, once a reversed date range is refused.
         [Fact]
-        public void J44_TheSalesLogOpens()
+        public void J44_TheSalesLogFindsASale()
         {
             Terminal();
+            var id = Convert.ToInt32(WasHost.Sql("INSERT INTO sl_Receipts (ReceiptType, StoreID, UserName) VALUES ('S', 1, 'manager'); SELECT LAST_INSERT_ID()").Tables[0].Rows[0][0]);
+            WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Serial, UnitPrice, ExtendedPrice, Tax) VALUES (@Id, 1, 'J44-SERIAL', 40, 40, 2)", ("Id", id));
             using (var opened = Screens.Fire("ShowSalesLogViewer"))
             {
                 Assert.Empty(opened.Dialogs);
                 var log = opened.Windows.OfType<WirelessClient.Manage.Sales.SalesLogViewer>().Single();
                 Assert.Equal("Transaction ID", log.dgHeaders.DisplayLayout.Bands[0].Columns["ExternalPOSReceiptID"].Header.Caption);
                 Assert.Equal(1, Convert.ToInt32(Screens.Field<ComboBox>(log, "cbxUserStores").SelectedValue));
+                // A range ending before it starts is refused and both dates go back to today.
+                log.txtDateFrom.DateTime = DateTime.Now.AddDays(1);
+                using (var refused = Screens.While(() => Click(log, "btnSearch")))
+                    Assert.Contains("Invalid date range", Assert.Single(refused.Dialogs));
+                Assert.Equal(DateTime.Today, log.txtDateFrom.DateTime.Date);
+                Screens.Field<TextBox>(log, "tbSerial").Text = "J44-SERIAL";
+                using (Screens.While(() => { Click(log, "btnSearch"); Until(() => log.dgHeaders.Rows.Count == 1, "the sale found"); }))
+                {
+                }
+                var sale = log.dgHeaders.Rows[0];
+                Assert.Equal(id + "|42.0000|N", string.Join("|", sale.Cells["ID"].Value, sale.Cells["TotalSale"].Value, sale.Cells["Voided"].Value));
             }
         }
     }
