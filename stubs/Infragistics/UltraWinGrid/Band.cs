@@ -115,7 +115,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridLayout Layout { get; }
         public int Count => items.Count;
-        public UltraGridBand this[int index] => items[index];
+        /// <summary>A grid's root band is there before it binds (its settings are kept when it binds).</summary>
+        public UltraGridBand this[int index] => index == 0 && items.Count == 0 && Layout.Grid != null ? Layout.Grid.RootBand() : items[index];
 
         public UltraGridBand this[string key]
         {

@@ -82,7 +82,7 @@ namespace Enterprise.Tests.Inventory
         }
 
         // J65: a new count picks its reconciliation type and bins, locks the store's stock at the server and
-        // lists the stock as its lines; a second count is refused while the stock is locked.
+        // lists the stock as its lines (its editor's grid shows them); a second count is refused while the stock is locked.
         [Fact]
         public void ACountLocksAndListsTheStoresStock()
         {
@@ -105,6 +105,8 @@ namespace Enterprise.Tests.Inventory
                 {
                     Assert.StartsWith(typeof(ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms.SelectReconciliationTypeForm).FullName, opened.Dialogs[0]);
                     Assert.Equal(4, count.Details.Single(d => d.ProductID == 2265).Quantity);
+                    var grid = opened.Windows.SelectMany(All).OfType<ValnoLia.Documents.UI.Components.Document.Control.Grid.InvCountGrid>().Single();
+                    Assert.Contains(grid.Rows, r => Equals(r.Cells["ProductID"].Value, 2265));
                     Assert.Equal(count.LockID, Convert.ToInt32(WasHost.Sql("SELECT LockID FROM inv_StockLocks WHERE LocationID = @Store AND Released = 0 AND ReconciliationTypeID = 1",
                         ("Store", LoggedOn.HomeStore)).Tables[0].Rows[0][0]));
                     var second = DocumentFactory.NewWirelessDocument(Button(diagram, 14).Action.SystemDocumentType, out _);
@@ -142,6 +144,9 @@ namespace Enterprise.Tests.Inventory
             dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
             return true;
         }
+
+        static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control control) =>
+            control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         static void Invoke(object owner, string method, params object[] arguments)
         {
