@@ -1602,6 +1602,7 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Cancel = true;
                 return;
             }
+            activeCell = cell; // the cell entering edit mode is the active one, as the grid's handlers read it
             var args = new CancelEventArgs();
             BeforeEnterEditMode?.Invoke(this, args);
             e.Cancel = args.Cancel || !cell.EditorResolved.RaiseBeforeEnterEditMode();

@@ -133,5 +133,47 @@ namespace Enterprise.Tests.Sales
                     manager.GetMethod("GetConfigValue").Invoke(null, new object[] { 1, "FinancingReceiptDesclaminer_CaptionText" }));
             }
         }
+
+        // J24: the price check finds the typed UPC through the product search (its select button)
+        // and shows the product's prices.
+        [Fact]
+        public void CheckAProductsPrice()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowPriceCheck"))
+            {
+                var check = opened.Windows.Single(w => w.GetType().Name == "PriceCheck");
+                Screens.Field<TextBox>(check, "txtLookUp").Text = "SF2401";
+                Screens.While(() => Call(check, "btnCheck_Click", null, EventArgs.Empty), dialog =>
+                {
+                    Call(dialog, "btnSearch_Click", null, EventArgs.Empty);
+                    var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "dgProducts");
+                    grid.ActiveRow = grid.Rows[0];
+                    grid.Rows[0].Selected = true;
+                    Call(dialog, "btnSelect_Click", null, EventArgs.Empty);
+                    return true;
+                });
+                Assert.Equal("Flow phone|399.00|350.00", Screens.Field<Label>(check, "lblDescriptionValue").Text + "|"
+                    + Screens.Field<Label>(check, "lblRetailPriceValue").Text.TrimStart('$', '\u00a4') + "|" + Screens.Field<Label>(check, "lblMinSalePriceValue").Text.TrimStart('$', '\u00a4'));
+            }
+        }
+
+        // J24: the items suggested with a phone (rows_salesflow): without an activation only the
+        // screen guard, with one the protection plan as well.
+        [Fact]
+        public void ListTheSuggestedItems()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var suggest = TaskManager.Instance.CallSuggestItems();
+            using ((Form)suggest)
+            {
+                var phone = new SaleItem { ProductID = 2401, Description = "Flow phone" };
+                suggest.Initialize(2401, 1, phone);
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(suggest, "dgSuggestItems");
+                Assert.Equal(new object[] { "Flow screen guard" }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["Description"].Value));
+                suggest.Initialize(2401, 1, true, phone);
+                Assert.Equal(2, suggest.siCount);
+            }
+        }
     }
 }

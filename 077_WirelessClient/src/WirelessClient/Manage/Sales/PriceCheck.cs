@@ -127,7 +127,7 @@ namespace WirelessClient.Manage.Sales
         private Ps_ProductsItem FindProduct(string lookUp)
         {
             ISearchPage searcher = TaskManager.Instance.CallSearchTask(PRODUCT_SEARCH_PAGE, PRODUCT_SEARCH_ASSEMBLY,
-                new object[] { ApplicationClient.Instance, false });
+                new object[] { ApplicationClient.Instance });
             searcher.Initialize(null);
 
             if (lookUp.Length > 0)
