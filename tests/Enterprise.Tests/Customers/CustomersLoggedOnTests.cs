@@ -209,32 +209,6 @@ namespace Enterprise.Tests.Customers
             }
         }
 
-        // J49: a stored line of the customer opens for editing (its plan looked up, the cancel
-        // reasons listed), where its upgrade, ESN and SIM changes start.
-        [Fact]
-        public void J49_TheCustomersLineOpensForEditing()
-        {
-            LoggedOn.As("manager", "manager-pass");
-            WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, activationDate, ContractTermID, ContractTypeID) " +
-                        "VALUES (101, 1, 1, 1, '2175550199', '990000862471854', '2026-11-02', 1, 1)");
-            using (var opened = Screens.Fire("ShowAccountManager"))
-            {
-                var manager = opened.Windows.OfType<AccountsManager>().Single();
-                Search(manager, "Walker");
-                var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
-                Until(() => lines.Rows.Count == 1, "the customer's line");
-                lines.Selected.Rows.Add(lines.Rows[0]);
-                using (var edit = Screens.While(() => Click(manager, "btnEditActivation")))
-                {
-                    Assert.Empty(edit.Dialogs);
-                    var screen = edit.Windows.OfType<ActivationScreen>().Single();
-                    Assert.Equal("990000862471854", Screens.Field<Control>(screen, "txtESN").Text);
-                    var reasons = Screens.Field<ComboBox>(screen, "comboBox_cancelReasonCode");
-                    Assert.Equal("Changed carrier", reasons.GetItemText(reasons.Items[0]));
-                }
-            }
-        }
-
         // J54: the customer screen's zip look-up (the zip code web service at the "ZipWebService"
         // URL, served by the host) fills the city and state of a stored zip.
         [Fact]

@@ -120,6 +120,8 @@ namespace Enterprise.Tests.Inventory
             finally
             {
                 environment.SetConfigurationParameter(mode, scanning);
+                // The counted stock is this test's own: the stock lists of later tests don't show it.
+                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2265");
             }
         }
 

@@ -153,7 +153,7 @@ namespace Enterprise.Tests.Sales
                     Call(dialog, "btnSelect_Click", null, EventArgs.Empty);
                     return true;
                 });
-                Assert.Equal("Flow phone|399.00|350.00", Screens.Field<Label>(check, "lblDescriptionValue").Text + "|"
+                Assert.Equal("Flow handset|399.00|350.00", Screens.Field<Label>(check, "lblDescriptionValue").Text + "|"
                     + Screens.Field<Label>(check, "lblRetailPriceValue").Text.TrimStart('$', '\u00a4') + "|" + Screens.Field<Label>(check, "lblMinSalePriceValue").Text.TrimStart('$', '\u00a4'));
             }
         }
@@ -167,7 +167,7 @@ namespace Enterprise.Tests.Sales
             var suggest = TaskManager.Instance.CallSuggestItems();
             using ((Form)suggest)
             {
-                var phone = new SaleItem { ProductID = 2401, Description = "Flow phone" };
+                var phone = new SaleItem { ProductID = 2401, Description = "Flow handset" };
                 suggest.Initialize(2401, 1, phone);
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(suggest, "dgSuggestItems");
                 Assert.Equal(new object[] { "Flow screen guard" }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["Description"].Value));

@@ -9,5 +9,5 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('20000000-0000-0000-0000-0
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '20000000-0000-0000-0000-000000000201');
 -- J24: a phone with a screen guard suggested always and a protection plan only with an activation.
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, InventoryType) VALUES
-  (2401, 'SF2401', 'Flow phone', 399.00, 350.00, 2), (2402, 'SF2402', 'Flow screen guard', 12.50, 10.00, 3), (2403, 'SF2403', 'Flow protection plan', 9.99, 9.99, 3);
+  (2401, 'SF2401', 'Flow handset', 399.00, 350.00, 2), (2402, 'SF2402', 'Flow screen guard', 12.50, 10.00, 3), (2403, 'SF2403', 'Flow protection plan', 9.99, 9.99, 3);
 INSERT INTO ps_SuggestItems (ProductID, SuggestProductID, WithActivation) VALUES (2401, 2402, 0), (2401, 2403, 1);
