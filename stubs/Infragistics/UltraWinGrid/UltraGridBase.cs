@@ -1301,8 +1301,7 @@ namespace Infragistics.Win.UltraWinGrid
                 var firstShown = view.FirstDisplayedScrollingRowIndex;
                 view.Rows.Clear();
                 var count = visibleRows.Count + (view.AllowUserToAddRows ? 1 : 0);
-                // A view without columns (all hidden) has no rows (Mono's DataGridView refuses them).
-                if (count > view.RowCount && view.ColumnCount > 0)
+                if (count > view.RowCount)
                     view.RowCount = count;
                 if (firstShown > 0 && firstShown < view.RowCount)
                 {
