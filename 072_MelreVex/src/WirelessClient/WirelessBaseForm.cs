@@ -52,8 +52,6 @@ namespace WirelessClient
 		private string deniedSignatureReported;
 
 		private bool isGenerating;
-
-		private bool windowLocked;
 		#endregion
 
 		#region Public Variables
@@ -511,7 +509,6 @@ namespace WirelessClient
 		/// </summary>
 		protected void LockWindow()
 		{
-			windowLocked = true;
 			this.UseWaitCursor = true;
 		}
 
@@ -520,7 +517,6 @@ namespace WirelessClient
 		/// </summary>
 		protected void UnlockWindow()
 		{
-			windowLocked = false;
 			this.UseWaitCursor = false;
 		}
 		#endregion
