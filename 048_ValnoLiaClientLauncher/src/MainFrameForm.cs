@@ -896,7 +896,8 @@ namespace ValnoLia.Client.Launcher
                                                     0x0200, //WM_MOUSEMOVE
                                                     0x0010  //WM_CLOSE
                                                    };
-            if ((m.Msg != WM_TIMER) &&                                   // extra timer tick
+            if (!InvokeRequired &&
+                (m.Msg != WM_TIMER) &&                                   // extra timer tick
                 (m.Msg != 49581) &&                                   // extra balloon tooltip displaying
                 (m.Msg != WM_PAINT) &&                                                      // We need to skip all WM_PAINT messages
                 (timerMessages.Contains(m.Msg)))
@@ -1029,6 +1030,12 @@ namespace ValnoLia.Client.Launcher
         /// </summary>
         private void Application_Idle(object sender, EventArgs e)
         {
+            // Mono raises Idle, and runs the message filter below, for every thread's message loop
+            // (a logon thread's message box too); the timers belong to this form's thread.
+            if (InvokeRequired)
+            {
+                return;
+            }
             if (!_idleTimer.Enabled)
             {
                 // Logged off, the company's settings read null: no idle log-off then.

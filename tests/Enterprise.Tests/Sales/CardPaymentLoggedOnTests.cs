@@ -102,10 +102,11 @@ namespace Enterprise.Tests.Sales
             Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
         }
 
+        // A timed-out payment is tried twice, 10 s apart.
         private static void Until(Func<bool> done)
         {
             var watch = Stopwatch.StartNew();
-            while (!done() && watch.Elapsed < TimeSpan.FromSeconds(15))
+            while (!done() && watch.Elapsed < TimeSpan.FromSeconds(40))
             {
                 Thread.Sleep(50);
             }

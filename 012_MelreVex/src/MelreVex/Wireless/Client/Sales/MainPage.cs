@@ -37,12 +37,24 @@ namespace MelreVex.Wireless.Client.Sales
 
         public void OnActivatePage()
         {
+            // The register's page loop runs on a pool thread; the register's handlers touch its
+            // controls and timers, so they run on the main form's thread.
+            if (ApplicationClient.ApplicationMainForm != null && ApplicationClient.ApplicationMainForm.InvokeRequired)
+            {
+                ApplicationClient.ApplicationMainForm.Invoke(new MethodInvoker(OnActivatePage));
+                return;
+            }
             if (OnActivated != null)
                 OnActivated(null, null);
         }
 
         public void OnDeactivatePage()
         {
+            if (ApplicationClient.ApplicationMainForm != null && ApplicationClient.ApplicationMainForm.InvokeRequired)
+            {
+                ApplicationClient.ApplicationMainForm.Invoke(new MethodInvoker(OnDeactivatePage));
+                return;
+            }
             if (OnDeactivated != null)
                 OnDeactivated(null, null);
         }
