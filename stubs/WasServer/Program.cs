@@ -24,6 +24,9 @@ namespace WasServer
             // The web front relays the client's calls to this host's own addresses: as many at once
             // as the client makes.
             System.Net.ServicePointManager.DefaultConnectionLimit = 64;
+            // Mono's WCF keeps a pool thread waiting in each service's receive loop: with the pool's
+            // usual minimum (the cores) a request waited, the first sign-in ~45 s, for it to grow.
+            ThreadPool.SetMinThreads(128, 128);
             // What 088's services take from the SimpleInjector container.
             var container = Quavonix.Wireless.SimpleInjector.SimpleInjectorContainer.Instance;
             container.Register<Quavonix.Infrastructure.Logging.Interface.ILog, MelreVex.Was.Core.Logging.NLogLog>(SimpleInjector.Lifestyle.Singleton);
