@@ -114,18 +114,50 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J103: the older Z report, once its register list has loaded, sums the stored sales of
+        // today (rows_backoffice.sql's two sales on RPT1) by register and their payments by media.
+        [Fact]
+        public void TheOlderZReportSumsTheStoredSales()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ZReportOld"))
+            {
+                var screen = opened.Windows.OfType<CashRegisterZReportScreen_OLD>().Single();
+                EmployeesLoggedOnTests.Until(() => Screens.Field<System.Data.DataView>(screen, "m_dv") != null);
+                // Every register of the store, as the user picks it in the register list.
+                var registers = Screens.Field<System.Windows.Forms.ComboBox>(screen, "cbxCashRegister");
+                registers.SelectedItem = registers.Items.Cast<System.Data.DataRowView>().Single(r => (string)r["CashRegister"] == "<All Available>");
+                var report = Report(screen);
+                Assert.True(report.Finished);
+                var totals = screen.dataset.Tables["spCashRegisterZReport_SalesTotals"].Rows.Cast<System.Data.DataRow>().Single(r => (string)r["RegisterID"] == "RPT1");
+                Assert.Equal("129.60", Convert.ToDecimal(totals["Total"]).ToString("0.00"));
+                var pays = screen.dataset.Tables["spCashRegisterZReport_PaymentsRefunds"].Rows.Cast<System.Data.DataRow>().Where(r => (string)r["RegisterID"] == "RPT1");
+                Assert.Equal(new[] { "Cash 108.00", "Visa 21.60" }, pays.Select(r => r["PaymentMedia"] + " " + Convert.ToDecimal(r["Payments"]).ToString("0.00")).OrderBy(t => t).ToArray());
+                screen.Close();
+            }
+        }
+
         // Presses the screen's Get Report and waits for the report to end; what it showed meanwhile.
         private static (bool Finished, System.Collections.Generic.List<string> Dialogs) Report(BaseReportViewer screen)
         {
             var finished = false;
             EventHandler done = (sender, e) => finished = true;
             screen.GetReportFinished += done;
-            var shown = Screens.While(() => screen.btnGetReport_Click(screen, EventArgs.Empty));
-            for (var i = 0; i < 500 && !finished && shown.Dialogs.Count == 0; i++)
+            // The answer comes while it waits: a message it brings (no data) is closed too.
+            var showed = false;
+            var shown = Screens.While(() =>
             {
-                System.Windows.Forms.Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
+                screen.btnGetReport_Click(screen, EventArgs.Empty);
+                for (var i = 0; i < 500 && !finished && !showed; i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            }, dialog =>
+            {
+                showed = true;
+                return false;
+            });
             screen.GetReportFinished -= done;
             return (finished, shown.Dialogs);
         }
