@@ -377,3 +377,43 @@ BEGIN
   ORDER BY r.StoreID, r.TerminalID, r.ReceiptID;
 END //
 DELIMITER ;
+
+-- The company's payment types, which the logon sends as the client's PaymentType cache: the
+-- tender's panel ids (1/5 cash, 2/6 card, 3/7 check, 4/8 store account), IsEditable for the
+-- tender's boxes, and the media the cash-register reconciliation lists.
+CREATE TABLE PaymentType (
+  PaymentTypeID INT          NOT NULL PRIMARY KEY,
+  Description   VARCHAR(100) NOT NULL,
+  IsEditable    TINYINT(1)   NOT NULL DEFAULT 1,
+  PaymentMedia  VARCHAR(50)  NOT NULL
+);
+
+-- The cash-register reconciliation (034 CashRegisterReconciliationReport, J103): each batch of the
+-- listed stores' registers with events from the day of pDateFrom to the end of the day of pDateTo,
+-- for each chosen payment type ("1,2"), from the drawers' events (sl_CashRegisterLog, the media's
+-- amount column): the opening, the sales' takings, the drops and pickups, the expected amount, the
+-- count at the close (NULL while open) and its variance. No count is kept apart from the opening,
+-- so the opening variance is 0.
+DELIMITER //
+CREATE PROCEDURE spOLRCashRegisterReconciliation(IN pDateFrom DATETIME, IN pDateTo DATETIME, IN pStoresIDList VARCHAR(4000),
+  IN pTZDiff DOUBLE, IN pDaylightChanges DOUBLE, IN pPaymentTypes VARCHAR(4000), IN pOpeningVarNotZero TINYINT, IN pClosingVarNotZero TINYINT)
+BEGIN
+  SELECT b.*, b.Opening + b.Takings + b.DropsPickups AS Expected, b.Counted - (b.Opening + b.Takings + b.DropsPickups) AS ClosingVariance
+  FROM (SELECT a.StoreID, s.Nick AS StoreName, a.RegisterID AS Register, a.BatchId AS BatchID, a.PaymentTypeID AS PaymentType,
+               a.PaymentMedia, 0 AS IsExternal, MIN(a.CreatedOn) AS OpenedOn, MAX(IF(a.ActionType = 'CLOSE', a.CreatedOn, NULL)) AS ClosedOn,
+               SUM(IF(a.ActionType = 'OPEN', a.Amount, 0)) AS Opening, 0 AS OpeningVariance,
+               SUM(IF(a.ActionType = 'SALE', a.Amount, 0)) AS Takings, SUM(IF(a.ActionType IN ('DROP', 'PICKUP'), a.Amount, 0)) AS DropsPickups,
+               SUM(IF(a.ActionType = 'CLOSE', a.Amount, NULL)) AS Counted
+        FROM (SELECT l.StoreID, l.RegisterID, l.BatchId, l.ActionType, l.CreatedOn, t.PaymentTypeID, t.PaymentMedia,
+                     CASE t.PaymentMedia WHEN 'Cash' THEN l.CashAmount WHEN 'Credit card' THEN l.CCAmount WHEN 'Check' THEN l.CheckAmount
+                                         ELSE l.StoreCreditAmount END AS Amount
+              FROM sl_CashRegisterLog l JOIN PaymentType t ON FIND_IN_SET(t.PaymentTypeID, REPLACE(pPaymentTypes, ' ', '')) > 0
+              WHERE FIND_IN_SET(l.StoreID, REPLACE(pStoresIDList, ' ', '')) > 0
+                AND l.CreatedOn >= DATE(pDateFrom) AND l.CreatedOn < DATE(pDateTo) + INTERVAL 1 DAY) a
+        JOIN stores s ON s.ID = a.StoreID
+        GROUP BY a.StoreID, s.Nick, a.RegisterID, a.BatchId, a.PaymentTypeID, a.PaymentMedia) b
+  WHERE (IFNULL(pOpeningVarNotZero, 0) = 0 OR b.OpeningVariance <> 0)
+    AND (IFNULL(pClosingVarNotZero, 0) = 0 OR b.Counted - (b.Opening + b.Takings + b.DropsPickups) <> 0)
+  ORDER BY b.StoreID, b.Register, b.BatchID, b.PaymentType;
+END //
+DELIMITER ;

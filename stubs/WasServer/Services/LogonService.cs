@@ -5,7 +5,7 @@
 //     compressed, whatever the client asks) with the tables the client reads by name: ww_DBInfo,
 //     ClientProfile, BUGReportUrl, ww_ExternalServices, ww_ExternalServiceProperties,
 //     sl_CashRegisterGateway, ww_MyCompany, BusinessTypes, PackageSignatures, vw_user_profile (the user's row),
-//     LocalizationLabels,
+//     LocalizationLabels, PaymentType,
 //     stores and vw_user_StorePermissions (the user's rows).
 //   EnterDepartment: records the store in the session and answers the user's permissions there
 //     (every action's signature, accessible or not); a store the user may not enter is refused.
@@ -40,6 +40,7 @@ namespace WasServer.Services
             data.Tables.Add(ShellData.Table("ps_Departments", "SELECT ID, DepartmentName, DepartmentFullName, ReferenceNum, Active, IsGlobal, quavonixID FROM ps_Departments ORDER BY ID"));
             data.Tables.Add(ShellData.Table("ps_Categories", "SELECT ID, CategoryName, DepartmentCode FROM ps_Categories ORDER BY ID"));
             data.Tables.Add(ShellData.Table("sl_CreditCardType", "SELECT id, name, IsActive FROM sl_CreditCardType ORDER BY id"));
+            data.Tables.Add(ShellData.Table("PaymentType", "SELECT PaymentTypeID, Description, IsEditable, PaymentMedia FROM PaymentType ORDER BY PaymentTypeID"));
             data.Tables.Add(ShellData.Table("vw_user_StorePermissions", "SELECT * FROM vw_user_StorePermissions WHERE username = @userName", user));
 
             byte[] preLoaded;

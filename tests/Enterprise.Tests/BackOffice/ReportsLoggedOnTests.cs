@@ -137,6 +137,46 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J103: the cash-register reconciliation lists the logon's payment types; a batch of today
+        // (register REC1: opened with 100, a sale of 20 in cash, a drop of 50, closed counting 75)
+        // is reconciled for cash: 70 expected, 5 over. No payment type chosen is refused.
+        [Fact]
+        public void TheCashRegisterReconciliationFindsTheClosingVariance()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, CCAmount, UserName) VALUES " +
+                        "(1, 'REC1', 1, 'OPEN', 100, 0, 'manager'), (1, 'REC1', 1, 'SALE', 20, 35, 'manager'), " +
+                        "(1, 'REC1', 1, 'DROP', -50, 0, 'manager'), (1, 'REC1', 1, 'CLOSE', 75, 35, 'manager')");
+            // The store tree lists a store under its district, region and division: the home
+            // store's district (rows_carriers.sql) stands in a region for this test.
+            WasHost.Sql("INSERT INTO Locations (ID, ParentID, LocationTypeID, Name) VALUES (1090, 1002, 2, 'East region')");
+            WasHost.Sql("UPDATE Locations SET ParentID = 1090 WHERE ID = 1003");
+            try
+            {
+                using (var opened = Screens.Fire("CashRegisterReconciliationReport"))
+                {
+                    var screen = opened.Windows.OfType<CashRegisterReconciliationReport>().Single();
+                    var types = Screens.Field<ValnoLia.Documents.UI.Components.Document.Control.ComboGridControl>(screen, "cbxPaymentTypes");
+                    types.UnSelectAll();
+                    var refused = Report(screen);
+                    Assert.False(refused.Finished);
+                    Assert.EndsWith("Please, select payment type(s)", Assert.Single(refused.Dialogs));
+
+                    types.UnSelectAll();
+                    types.Control.Items.Cast<System.Windows.Forms.ListViewItem>().Single(i => i.Text == "Cash").Checked = true;
+                    Assert.True(Report(screen).Finished);
+                    var cash = screen.dataset.Tables["spOLRCashRegisterReconciliation"].Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Register"] == "REC1");
+                    Assert.Equal("70 75 5", Convert.ToDecimal(cash["Expected"]).ToString("0") + " " + Convert.ToDecimal(cash["Counted"]).ToString("0") + " " + Convert.ToDecimal(cash["ClosingVariance"]).ToString("0"));
+                    screen.Close();
+                }
+            }
+            finally
+            {
+                WasHost.Sql("UPDATE Locations SET ParentID = 1002 WHERE ID = 1003");
+                WasHost.Sql("DELETE FROM Locations WHERE ID = 1090");
+            }
+        }
+
         // Presses the screen's Get Report and waits for the report to end; what it showed meanwhile.
         private static (bool Finished, System.Collections.Generic.List<string> Dialogs) Report(BaseReportViewer screen)
         {

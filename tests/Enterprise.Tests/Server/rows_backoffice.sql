@@ -67,3 +67,10 @@ INSERT INTO sl_GatewayType (id, GateWayTypeName, SupportsDebitCards, SupportsEmv
 INSERT INTO PackageSignatures (Signature) VALUES ('M010A039');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000015', 'M010A039', 'Z report');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000015');
+-- The cash-register reconciliation's signature and the company's payment types (the logon's cache).
+INSERT INTO PackageSignatures (Signature) VALUES ('M010A004');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000017', 'M010A004', 'Cash register reconciliation');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000017');
+INSERT INTO PaymentType (PaymentTypeID, Description, IsEditable, PaymentMedia) VALUES
+  (1, 'Cash payment', 1, 'Cash'), (5, 'Cash refund', 1, 'Cash'), (2, 'Card payment', 1, 'Credit card'), (6, 'Card refund', 1, 'Credit card'),
+  (3, 'Check payment', 1, 'Check'), (7, 'Check refund', 1, 'Check'), (4, 'Store account payment', 1, 'Store credit'), (8, 'Store account refund', 1, 'Store credit');
