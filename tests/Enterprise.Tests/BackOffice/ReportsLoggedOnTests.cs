@@ -174,6 +174,8 @@ namespace Enterprise.Tests.BackOffice
             {
                 WasHost.Sql("UPDATE Locations SET ParentID = 1002 WHERE ID = 1003");
                 WasHost.Sql("DELETE FROM Locations WHERE ID = 1090");
+                // The X report sums the store's sales events of today.
+                WasHost.Sql("DELETE FROM sl_CashRegisterLog WHERE RegisterID = 'REC1'");
             }
         }
 
