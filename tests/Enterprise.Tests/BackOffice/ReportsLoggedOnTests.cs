@@ -179,6 +179,56 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J103: the account manager prints the chosen line's activation slip with the line's plan
+        // options (a line of Alice Walker's with an option added and one since cancelled).
+        [Fact]
+        public void TheActivationSlipListsTheLinesPlanOptions()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO activations (customerID, StoreID, phoneNumber, activationDate, ChangeDate) VALUES (101, 1, '2175550199', CURDATE(), CURDATE())");
+            var line = Convert.ToInt32(WasHost.Sql("SELECT MAX(lineNumber) FROM activations WHERE phoneNumber = '2175550199'").Tables[0].Rows[0][0]);
+            WasHost.Sql("INSERT INTO ps_ServicePlanOptions (ID, GroupID, CarrierID, ShortName, FullName, MonthlyFee) VALUES (9101, 1, 1, 'Text', 'Unlimited text', 10), (9102, 1, 1, 'Data', 'Data 5 GB', 25)");
+            WasHost.Sql("INSERT INTO acActivationServicePlanOptions (LineNumber, ServicePlanOptionID, ActivationDate, CancelDate) VALUES " +
+                        "(@line, 9101, CURDATE(), NULL), (@line, 9102, CURDATE(), CURDATE())", ("line", line));
+            try
+            {
+                using (var opened = Screens.Fire("ShowAccountManager"))
+                {
+                    var manager = opened.Windows.OfType<WirelessClient.Manage.Accounts.AccountsManager>().Single();
+                    Screens.Field<System.Windows.Forms.ComboBox>(manager, "cbSearchField").SelectedIndex = 2;
+                    Screens.Field<System.Windows.Forms.Control>(manager, "txtSearchValue").Text = "Walker";
+                    Call(manager, "btnSearch_Click");
+                    var accounts = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(manager, "dgAccounts");
+                    EmployeesLoggedOnTests.Until(() => accounts.Rows.Count > 0);
+                    accounts.Selected.Rows.Add(accounts.Rows[0]);
+                    manager.GetType().GetMethod("updateActivations", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, null);
+                    var activations = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(manager, "dgActivations");
+                    EmployeesLoggedOnTests.Until(() => activations.Rows.Any(r => Convert.ToInt32(r.Cells["lineNumber"].Value) == line));
+                    activations.Selected.Rows.Add(activations.Rows.First(r => Convert.ToInt32(r.Cells["lineNumber"].Value) == line));
+
+                    using (var printed = Screens.While(() => Call(manager, "btnPrintSalesReciept_Click")))
+                    {
+                        var slip = printed.Windows.OfType<ValnoLia.Documents.UI.Components.Document.Accounts.ActivationSlipReportScreen>().Single();
+                        var options = slip.dataset.vw_acActivationServicePlanOptions;
+                        EmployeesLoggedOnTests.Until(() => options.Rows.Count == 2);
+                        Assert.Equal(new[] { "Data 5 GB cancelled", "Unlimited text" },
+                            options.Rows.Cast<System.Data.DataRow>().Select(r => r["FullName"] + (r["CancelDate"] is DBNull ? "" : " cancelled")).OrderBy(t => t).ToArray());
+                    }
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM acActivationServicePlanOptions WHERE LineNumber = @line", ("line", line));
+                WasHost.Sql("DELETE FROM ps_ServicePlanOptions WHERE ID IN (9101, 9102)");
+                WasHost.Sql("DELETE FROM activations WHERE lineNumber = @line", ("line", line));
+            }
+        }
+
+        private static void Call(object owner, string method)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        }
+
         // Presses the screen's Get Report and waits for the report to end; what it showed meanwhile.
         private static (bool Finished, System.Collections.Generic.List<string> Dialogs) Report(BaseReportViewer screen)
         {

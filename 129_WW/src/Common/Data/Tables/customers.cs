@@ -272,6 +272,8 @@ namespace WW.Common.Data
             {
                 columnCustomerID = new DataColumn("CustomerID", typeof(int), null, MappingType.Element);
                 Columns.Add(columnCustomerID);
+                // The activation slip finds the customer by its ID (FindByCustomerID).
+                PrimaryKey = new[] { columnCustomerID };
                 columnAccountType = new DataColumn("AccountType", typeof(string), null, MappingType.Element);
                 Columns.Add(columnAccountType);
                 columnCompanyName = new DataColumn("CompanyName", typeof(string), null, MappingType.Element);

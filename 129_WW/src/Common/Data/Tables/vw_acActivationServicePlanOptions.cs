@@ -55,6 +55,13 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
+                // The activation slip sorts the options by FullName and sets each date from its
+                // absolute column.
+                Columns.Add(new DataColumn("FullName", typeof(string), null, MappingType.Element));
+                Columns.Add(new DataColumn("ActivationDate", typeof(DateTime), null, MappingType.Element));
+                Columns.Add(new DataColumn("ActivationDateAbsolute", typeof(DateTime), null, MappingType.Element));
+                Columns.Add(new DataColumn("CancelDate", typeof(DateTime), null, MappingType.Element));
+                Columns.Add(new DataColumn("CancelDateAbsolute", typeof(DateTime), null, MappingType.Element));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
