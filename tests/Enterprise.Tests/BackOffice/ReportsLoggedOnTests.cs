@@ -114,18 +114,142 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J103: the older Z report, once its register list has loaded, sums the stored sales of
+        // today (rows_backoffice.sql's two sales on RPT1) by register and their payments by media.
+        [Fact]
+        public void TheOlderZReportSumsTheStoredSales()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ZReportOld"))
+            {
+                var screen = opened.Windows.OfType<CashRegisterZReportScreen_OLD>().Single();
+                EmployeesLoggedOnTests.Until(() => Screens.Field<System.Data.DataView>(screen, "m_dv") != null);
+                // Every register of the store, as the user picks it in the register list.
+                var registers = Screens.Field<System.Windows.Forms.ComboBox>(screen, "cbxCashRegister");
+                registers.SelectedItem = registers.Items.Cast<System.Data.DataRowView>().Single(r => (string)r["CashRegister"] == "<All Available>");
+                var report = Report(screen);
+                Assert.True(report.Finished);
+                var totals = screen.dataset.Tables["spCashRegisterZReport_SalesTotals"].Rows.Cast<System.Data.DataRow>().Single(r => (string)r["RegisterID"] == "RPT1");
+                Assert.Equal("129.60", Convert.ToDecimal(totals["Total"]).ToString("0.00"));
+                var pays = screen.dataset.Tables["spCashRegisterZReport_PaymentsRefunds"].Rows.Cast<System.Data.DataRow>().Where(r => (string)r["RegisterID"] == "RPT1");
+                Assert.Equal(new[] { "Cash 108.00", "Visa 21.60" }, pays.Select(r => r["PaymentMedia"] + " " + Convert.ToDecimal(r["Payments"]).ToString("0.00")).OrderBy(t => t).ToArray());
+                screen.Close();
+            }
+        }
+
+        // J103: the cash-register reconciliation lists the logon's payment types; a batch of today
+        // (register REC1: opened with 100, a sale of 20 in cash, a drop of 50, closed counting 75)
+        // is reconciled for cash: 70 expected, 5 over. No payment type chosen is refused.
+        [Fact]
+        public void TheCashRegisterReconciliationFindsTheClosingVariance()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, CCAmount, UserName) VALUES " +
+                        "(1, 'REC1', 1, 'OPEN', 100, 0, 'manager'), (1, 'REC1', 1, 'SALE', 20, 35, 'manager'), " +
+                        "(1, 'REC1', 1, 'DROP', -50, 0, 'manager'), (1, 'REC1', 1, 'CLOSE', 75, 35, 'manager')");
+            // The store tree lists a store under its district, region and division: the home
+            // store's district (rows_carriers.sql) stands in a region for this test.
+            WasHost.Sql("INSERT INTO Locations (ID, ParentID, LocationTypeID, Name) VALUES (1090, 1002, 2, 'East region')");
+            WasHost.Sql("UPDATE Locations SET ParentID = 1090 WHERE ID = 1003");
+            try
+            {
+                using (var opened = Screens.Fire("CashRegisterReconciliationReport"))
+                {
+                    var screen = opened.Windows.OfType<CashRegisterReconciliationReport>().Single();
+                    var types = Screens.Field<ValnoLia.Documents.UI.Components.Document.Control.ComboGridControl>(screen, "cbxPaymentTypes");
+                    types.UnSelectAll();
+                    var refused = Report(screen);
+                    Assert.False(refused.Finished);
+                    Assert.EndsWith("Please, select payment type(s)", Assert.Single(refused.Dialogs));
+
+                    types.UnSelectAll();
+                    types.Control.Items.Cast<System.Windows.Forms.ListViewItem>().Single(i => i.Text == "Cash").Checked = true;
+                    Assert.True(Report(screen).Finished);
+                    var cash = screen.dataset.Tables["spOLRCashRegisterReconciliation"].Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Register"] == "REC1");
+                    Assert.Equal("70 75 5", Convert.ToDecimal(cash["Expected"]).ToString("0") + " " + Convert.ToDecimal(cash["Counted"]).ToString("0") + " " + Convert.ToDecimal(cash["ClosingVariance"]).ToString("0"));
+                    screen.Close();
+                }
+            }
+            finally
+            {
+                WasHost.Sql("UPDATE Locations SET ParentID = 1002 WHERE ID = 1003");
+                WasHost.Sql("DELETE FROM Locations WHERE ID = 1090");
+                // The X report sums the store's sales events of today.
+                WasHost.Sql("DELETE FROM sl_CashRegisterLog WHERE RegisterID = 'REC1'");
+            }
+        }
+
+        // J103: the account manager prints the chosen line's activation slip with the line's plan
+        // options (a line of Alice Walker's with an option added and one since cancelled).
+        [Fact]
+        public void TheActivationSlipListsTheLinesPlanOptions()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO activations (customerID, StoreID, phoneNumber, activationDate, ChangeDate) VALUES (101, 1, '2175550199', CURDATE(), CURDATE())");
+            var line = Convert.ToInt32(WasHost.Sql("SELECT MAX(lineNumber) FROM activations WHERE phoneNumber = '2175550199'").Tables[0].Rows[0][0]);
+            WasHost.Sql("INSERT INTO ps_ServicePlanOptions (ID, GroupID, CarrierID, ShortName, FullName, MonthlyFee) VALUES (9101, 1, 1, 'Text', 'Unlimited text', 10), (9102, 1, 1, 'Data', 'Data 5 GB', 25)");
+            WasHost.Sql("INSERT INTO acActivationServicePlanOptions (LineNumber, ServicePlanOptionID, ActivationDate, CancelDate) VALUES " +
+                        "(@line, 9101, CURDATE(), NULL), (@line, 9102, CURDATE(), CURDATE())", ("line", line));
+            try
+            {
+                using (var opened = Screens.Fire("ShowAccountManager"))
+                {
+                    var manager = opened.Windows.OfType<WirelessClient.Manage.Accounts.AccountsManager>().Single();
+                    Screens.Field<System.Windows.Forms.ComboBox>(manager, "cbSearchField").SelectedIndex = 2;
+                    Screens.Field<System.Windows.Forms.Control>(manager, "txtSearchValue").Text = "Walker";
+                    Call(manager, "btnSearch_Click");
+                    var accounts = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(manager, "dgAccounts");
+                    EmployeesLoggedOnTests.Until(() => accounts.Rows.Count > 0);
+                    accounts.Selected.Rows.Add(accounts.Rows[0]);
+                    manager.GetType().GetMethod("updateActivations", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, null);
+                    var activations = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(manager, "dgActivations");
+                    EmployeesLoggedOnTests.Until(() => activations.Rows.Any(r => Convert.ToInt32(r.Cells["lineNumber"].Value) == line));
+                    activations.Selected.Rows.Add(activations.Rows.First(r => Convert.ToInt32(r.Cells["lineNumber"].Value) == line));
+
+                    using (var printed = Screens.While(() => Call(manager, "btnPrintSalesReciept_Click")))
+                    {
+                        var slip = printed.Windows.OfType<ValnoLia.Documents.UI.Components.Document.Accounts.ActivationSlipReportScreen>().Single();
+                        var options = slip.dataset.vw_acActivationServicePlanOptions;
+                        EmployeesLoggedOnTests.Until(() => options.Rows.Count == 2);
+                        Assert.Equal(new[] { "Data 5 GB cancelled", "Unlimited text" },
+                            options.Rows.Cast<System.Data.DataRow>().Select(r => r["FullName"] + (r["CancelDate"] is DBNull ? "" : " cancelled")).OrderBy(t => t).ToArray());
+                    }
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM acActivationServicePlanOptions WHERE LineNumber = @line", ("line", line));
+                WasHost.Sql("DELETE FROM ps_ServicePlanOptions WHERE ID IN (9101, 9102)");
+                WasHost.Sql("DELETE FROM activations WHERE lineNumber = @line", ("line", line));
+            }
+        }
+
+        private static void Call(object owner, string method)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        }
+
         // Presses the screen's Get Report and waits for the report to end; what it showed meanwhile.
         private static (bool Finished, System.Collections.Generic.List<string> Dialogs) Report(BaseReportViewer screen)
         {
             var finished = false;
             EventHandler done = (sender, e) => finished = true;
             screen.GetReportFinished += done;
-            var shown = Screens.While(() => screen.btnGetReport_Click(screen, EventArgs.Empty));
-            for (var i = 0; i < 500 && !finished && shown.Dialogs.Count == 0; i++)
+            // The answer comes while it waits: a message it brings (no data) is closed too.
+            var showed = false;
+            var shown = Screens.While(() =>
             {
-                System.Windows.Forms.Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
+                screen.btnGetReport_Click(screen, EventArgs.Empty);
+                for (var i = 0; i < 500 && !finished && !showed; i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            }, dialog =>
+            {
+                showed = true;
+                return false;
+            });
             screen.GetReportFinished -= done;
             return (finished, shown.Dialogs);
         }
