@@ -1063,6 +1063,9 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Runs a handler of a view event; layout and row changes it causes reach the view after the event.</summary>
         private void InViewEvent(Action handler)
         {
+            // The view clears its selection as it is disposed: no grid event comes of that.
+            if (disposingGrid)
+                return;
             viewEventDepth++;
             try
             {
@@ -1917,10 +1920,13 @@ namespace Infragistics.Win.UltraWinGrid
             view.Focus();
         }
 
+        private bool disposingGrid;
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
+                disposingGrid = true;
                 Unhook();
                 if (currencyManager != null)
                     currencyManager.PositionChanged -= OnCurrencyPositionChanged;

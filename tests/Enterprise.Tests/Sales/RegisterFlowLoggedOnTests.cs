@@ -9,6 +9,7 @@ using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
 using MelreVex.Wireless.Documents.Sales;
+using ValnoLia.Documents.UI.Components.Document.Sale;
 using Xunit;
 
 namespace Enterprise.Tests.Sales
@@ -132,6 +133,66 @@ namespace Enterprise.Tests.Sales
                 Assert.Equal("Financed by the carrier over 24 months",
                     manager.GetMethod("GetConfigValue").Invoke(null, new object[] { 1, "FinancingReceiptDesclaminer_CaptionText" }));
             }
+        }
+
+        // J19: a return by receipt: the receipt chooser finds the sale by the number typed on its
+        // receipt tab, and the line ticked there comes to the register's return from that receipt.
+        [Fact]
+        public void ReturnALineFromItsReceipt()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM sl_ReceiptItems WHERE ReceiptID = 19019");
+            WasHost.Sql("DELETE FROM sl_Receipts WHERE ReceiptID = 19019");
+            WasHost.Sql("INSERT INTO sl_Receipts (ReceiptID, ReceiptType, StoreID, TerminalID, UserName) VALUES (19019, 'S', 1, 'R1', 'manager')");
+            WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Quantity, UnitPrice, ExtendedPrice) VALUES (19019, 2402, 'Flow screen guard', 1, 12.50, 12.50)");
+            CashRegisterForm register;
+            using (Register(out register))
+            {
+                // The chooser is shown beside the register (semi-modal): it is driven from a timer.
+                var end = DateTime.Now.AddSeconds(30);
+                var found = "";
+                var timer = new System.Windows.Forms.Timer { Interval = 20 };
+                timer.Tick += (sender, e) =>
+                {
+                    var viewer = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => Find(f, "CustomerReceiptChooserViewer")).FirstOrDefault(v => v != null) as CustomerReceiptChooserViewer;
+                    if (viewer == null)
+                    {
+                        return;
+                    }
+                    var document = viewer.Document;
+                    if (document.GetFilter().IsReceiptNumNull())
+                    {
+                        var tab = viewer.GetType().GetProperty("FilterTab", Any);
+                        tab.SetValue(viewer, Enum.ToObject(tab.PropertyType, 1));
+                        document.GetFilter().ReceiptNum = "19019";
+                        Call(viewer, "searchButton_Click", null, EventArgs.Empty);
+                    }
+                    else if (document.Products.Count > 0 || DateTime.Now > end)
+                    {
+                        timer.Stop();
+                        found = string.Join(",", document.Invoices.Select(r => r.ID));
+                        document.Products.Where(p => p.ProductID == 2402).ToList().ForEach(p => p.Selected = true);
+                        Call(viewer, document.SelectedProducts.Length > 0 ? "OnOK" : "OnCancel");
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    Screens.While(() => Call(register, "miNewReturn_Click", null, EventArgs.Empty));
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+                Assert.Equal("19019", found);
+                var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 2402);
+                Assert.Equal("19019|-1|12.50", item.TransactionID + "|" + item.Quantity + "|" + item.UnitPrice.ToString("0.00"));
+            }
+        }
+
+        private static Control Find(Control parent, string type)
+        {
+            return parent.GetType().Name == type ? parent : parent.Controls.Cast<Control>().Select(c => Find(c, type)).FirstOrDefault(c => c != null);
         }
 
         // J24: the price check finds the typed UPC through the product search (its select button)

@@ -367,6 +367,9 @@ namespace ValnoLia.Documents.Contract.Sale
                 base.Columns.Add(this.columnDateFrom);
                 this.columnDateTo = new DataColumn("DateTo", typeof(global::System.DateTime), null, MappingType.Element);
                 base.Columns.Add(this.columnDateTo);
+                // Local as the chooser's document keeps them, so the receipt's lines merge into it.
+                this.columnDateFrom.DateTimeMode = DataSetDateTime.Local;
+                this.columnDateTo.DateTimeMode = DataSetDateTime.Local;
                 this.columnCustomer = new DataColumn("Customer", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnCustomer);
                 this.columnStore = new DataColumn("Store", typeof(int), null, MappingType.Element);
@@ -383,6 +386,9 @@ namespace ValnoLia.Documents.Contract.Sale
                 base.Columns.Add(this.columnProductID);
                 this.columnBundleID = new DataColumn("BundleID", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnBundleID);
+                // The chooser's amount boxes bind these.
+                base.Columns.Add(new DataColumn("AmountFrom", typeof(decimal), null, MappingType.Element));
+                base.Columns.Add(new DataColumn("AmountTo", typeof(decimal), null, MappingType.Element));
             }
 
             public FilterRow NewFilterRow()
