@@ -151,13 +151,14 @@ namespace ValnoLia.Documents.UI.Components.Document
                 case DocumentTypes.Quotation:
                     wirelessDoc = ValnoLia.Documents.DocumentFactory.NewInvoicingDocument(documenttype, userVersionId, DateTime.Now);
                     break;
-                // The processes' own steps (the work center's ordering, adjustment, transfer and
-                // return types) come from the documents' factory; any other ID throws.
+                // The processes' own steps (the work center's ordering, adjustment, transfer,
+                // return and invoicing types) come from the documents' factory; any other ID throws.
                 default:
                     wirelessDoc = ValnoLia.Documents.DocumentFactory.NewPurchaseOrder(documenttype, userVersionId, DateTime.Today)
                         ?? ValnoLia.Documents.DocumentFactory.NewInventoryAdjustment(documenttype, userVersionId, DateTime.Today)
                         ?? ValnoLia.Documents.DocumentFactory.NewSTDocument(documenttype, userVersionId, DateTime.Now)
                         ?? ValnoLia.Documents.DocumentFactory.NewReturnToVendor(documenttype, userVersionId, DateTime.Today)
+                        ?? ValnoLia.Documents.DocumentFactory.NewInvoicingDocument(documenttype, userVersionId, DateTime.Now)
                         ?? throw new NotImplementedException("Please check document type!");
                     break;
             }
@@ -345,13 +346,14 @@ namespace ValnoLia.Documents.UI.Components.Document
                     }
                     docMngr.CreateInvoicingDocument(Document as InvoicingDocument);
                     break;
-                // The processes' own steps (the work center's ordering, return, adjustment and
-                // transfer types) save by their document's kind.
+                // The processes' own steps (the work center's ordering, return, adjustment,
+                // transfer and invoicing types) save by their document's kind.
                 default:
                     if (Document is CommodityWirelessDocument commodity) docMngr.CreateDocument(commodity);
                     else if (Document is ReturnDocument returnDocument) docMngr.CreateReturnToVendorDocument(returnDocument);
                     else if (Document is InvAdjustmentDocument adjustment) docMngr.CreateInvAdjustmentDocument(adjustment);
                     else if (Document is STDocument transfer) docMngr.CreateStoreTransferDocument(transfer);
+                    else if (Document is InvoicingDocument invoicing) docMngr.CreateInvoicingDocument(invoicing);
                     break;
             }
 

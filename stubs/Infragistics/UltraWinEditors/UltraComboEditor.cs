@@ -315,6 +315,10 @@ namespace Infragistics.Win.UltraWinEditors
 
         public DefaultableBoolean UseFlatMode { get; set; }
 
+        public bool FlatMode { get; set; }
+
+        public UIElementBorderStyle BorderStyle { get; set; }
+
         public bool ShowOverflowIndicator { get; set; }
 
         public ValueListSortStyle SortStyle

@@ -77,6 +77,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         public bool SupportThemes { get; set; }
 
+        public bool FlatMode { get; set; }
+
         public AlphaBlendMode AlphaBlendMode { get; set; }
 
         public bool AlwaysInEditMode { get; set; }

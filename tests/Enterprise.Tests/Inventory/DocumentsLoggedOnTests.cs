@@ -25,7 +25,7 @@ namespace Enterprise.Tests.Inventory
                 Assert.Empty(opened.Dialogs);
                 var items = Screens.Field<UltraExplorerBar>(form, "explorerBar").Groups.Cast<UltraExplorerBarGroup>()
                     .SelectMany(g => g.Items.Cast<UltraExplorerBarItem>()).Select(i => i.Text);
-                Assert.Equal(new[] { "Purchase Order", "Return To Vendor", "Inventory Adjustment", "Store Transfer" }, items);
+                Assert.Equal(new[] { "Purchase Order", "Return To Vendor", "Inventory Adjustment", "Store Transfer", "Invoicing" }, items);
             }
         }
 

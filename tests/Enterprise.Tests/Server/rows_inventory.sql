@@ -2,12 +2,13 @@
 -- purchase order, return to vendor, adjustment and store transfer processes and their document
 -- types, reason codes, grade codes and adjustment codes; the manager's document signatures.
 INSERT INTO wc_WorkCenter (ID, Title) VALUES (1, 'Inventory');
-INSERT INTO wc_ProcessGroup (ID, Title) VALUES (1, 'Purchasing'), (2, 'Stock');
-INSERT INTO wc_ProcessGroup2WorkCenter (WorkCenterID, ProcessGroupID, SortOrder) VALUES (1, 1, 1), (1, 2, 2);
+INSERT INTO wc_ProcessGroup (ID, Title) VALUES (1, 'Purchasing'), (2, 'Stock'), (3, 'Sales');
+INSERT INTO wc_ProcessGroup2WorkCenter (WorkCenterID, ProcessGroupID, SortOrder) VALUES (1, 1, 1), (1, 2, 2), (1, 3, 3);
 INSERT INTO wc_Process (ID, Name, Description) VALUES
   (1, 'Purchase Order', 'Order, approve, receive and bill'), (3, 'Return To Vendor', 'Request, approve and ship returns'),
-  (6, 'Inventory Adjustment', 'Count, reconcile, add and subtract'), (8, 'Store Transfer', 'Request, approve, ship and receive');
-INSERT INTO wc_Process2ProcessGroup (ProcessGroupID, ProcessID) VALUES (1, 1), (1, 3), (2, 6), (2, 8);
+  (6, 'Inventory Adjustment', 'Count, reconcile, add and subtract'), (8, 'Store Transfer', 'Request, approve, ship and receive'),
+  (10, 'Invoicing', 'Sale orders and invoices of customers');
+INSERT INTO wc_Process2ProcessGroup (ProcessGroupID, ProcessID) VALUES (1, 1), (1, 3), (2, 6), (2, 8), (3, 10);
 INSERT INTO wc_DocumentType (ID, Name, FullName, SingleName, PluralName, VerbName, NumberTitle, ProcessID, ParentDocumentTypeId, VendorIsSender, SortOrder) VALUES
   (0, 'Ordering', 'Purchase Order', 'Purchase Order', 'Purchase Orders', 'Order', 'PO #', 1, -1, 1, 1),
   (1, 'Approving', 'PO Approval', 'Approval', 'Approvals', 'Approve', 'Approval #', 1, 0, 1, 2),
@@ -23,7 +24,9 @@ INSERT INTO wc_DocumentType (ID, Name, FullName, SingleName, PluralName, VerbNam
   (20, 'Request', 'Transfer Request', 'Request', 'Requests', 'Request', 'Request #', 8, -1, 0, 12),
   (21, 'Approval', 'Transfer Approval', 'Approval', 'Approvals', 'Approve', 'Approval #', 8, 20, 0, 13),
   (22, 'Shipping', 'Transfer Shipping', 'Shipping', 'Shippings', 'Ship', 'Shipping #', 8, 21, 0, 14),
-  (23, 'Receiving', 'Transfer Receiving', 'Receiving', 'Receivings', 'Receive', 'Receiving #', 8, 22, 0, 15);
+  (23, 'Receiving', 'Transfer Receiving', 'Receiving', 'Receivings', 'Receive', 'Receiving #', 8, 22, 0, 15),
+  (24, 'Sale Order', 'Sale Order', 'Sale Order', 'Sale Orders', 'Order', 'Order #', 10, -1, 0, 16),
+  (25, 'Invoice', 'Customer Invoice', 'Invoice', 'Invoices', 'Invoice', 'Invoice #', 10, 24, 0, 17);
 INSERT INTO wc_GradeCode (Id, Name, Description, IsActive, DiscountPercentage) VALUES (1, 'A', 'New', 1, 0), (2, 'B', 'Open box', 1, 10);
 INSERT INTO wc_AdjustmentCode (AdjustmentCodeId, Name, DocumentTypeId) VALUES
   ('50000000-0000-0000-0000-000000000000', 'Found', 5), ('60000000-0000-0000-0000-000000000000', 'Damaged', 6);

@@ -377,6 +377,10 @@ namespace ValnoLia.Modules.Contract.Customer
                 Columns.Add(columnNotes);
                 columnLocationID = new DataColumn("LocationID", typeof(int), null, MappingType.Element);
                 Columns.Add(columnLocationID);
+                // What the invoicing customer chooser's grid lays out and reads besides (034 InvoicingCustomerChooser).
+                foreach (var column in new[] { "CreditLimit:Decimal", "DandBNumber:String", "LastVersionId:Int32", "AcceptCheck:Boolean", "Duplicates:Int32", "IsNotTax:Boolean",
+                    "PriceProfileID:Int32", "PriceProfileName:String", "ReferralID:Int32", "Representative:Int32", "SubDealer:Boolean" })
+                    Columns.Add(new DataColumn(column.Split(':')[0], Type.GetType("System." + column.Split(':')[1]), null, MappingType.Element));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
