@@ -286,3 +286,18 @@ CREATE TABLE inv_StockLocks (
   SystemCategoryID     INT          NULL,
   Released             TINYINT(1)   NOT NULL DEFAULT 0
 );
+
+-- The import templates (059 ITemplateManager, J68): a template's XML as the parser reads it, and
+-- the vendors it is assigned to.
+CREATE TABLE inv_ImportTemplates (
+  TemplateID   INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  TemplateName VARCHAR(100) NOT NULL,
+  XML          TEXT         NOT NULL,
+  IsActive     TINYINT(1)   NOT NULL DEFAULT 1
+);
+
+CREATE TABLE inv_ImportTemplateVendors (
+  TemplateID INT NOT NULL,
+  VendorID   INT NOT NULL,
+  PRIMARY KEY (TemplateID, VendorID)
+);
