@@ -59,6 +59,8 @@ namespace Enterprise.Tests.Inventory
             {
                 timer.Stop();
                 timer.Dispose();
+                // The customer is this test's own: the customer lists of later tests don't show it.
+                WasHost.Sql("DELETE FROM customers WHERE CustomerID = 4501");
             }
             var row = WasHost.Sql("SELECT DocumentTypeID, ReceiverID FROM inv_Documents WHERE ID = @ID", ("ID", order.ID.ToString())).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
             Assert.Equal(24, Convert.ToInt32(row["DocumentTypeID"]));
