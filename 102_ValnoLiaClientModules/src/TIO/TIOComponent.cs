@@ -67,10 +67,14 @@ namespace ValnoLia.Client.Modules.TIO
 			try
 			{
 				TIOWizardForm wizard = new TIOWizardForm();
-				lock (_syncRoot)
+				// Published once its Load has added the pages (under Mono it is Visible before Load).
+				wizard.Load += delegate
 				{
-					(obj as ThreadSlip).Wizard = wizard;
-				}
+					lock (_syncRoot)
+					{
+						(obj as ThreadSlip).Wizard = wizard;
+					}
+				};
 				wizard.ShowDialog((obj as ThreadSlip).ParentForm);
 			}
 			catch(Exception ex)

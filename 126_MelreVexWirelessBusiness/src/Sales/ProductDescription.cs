@@ -124,10 +124,14 @@ namespace MelreVex.Wireless.Business.Sales
 			set { SetField(ref _productLastVersionID, value); }
 		}
 
+		/// <summary>
+		/// The price the line is sold at: setting it sets the line's unit price too (the register
+		/// prices the lines it adds through it).
+		/// </summary>
 		public decimal SalePrice
 		{
 			get { return _salePrice; }
-			set { SetField(ref _salePrice, value); }
+			set { SetField(ref _salePrice, value); UnitPrice = value; }
 		}
 
 		/// <summary>

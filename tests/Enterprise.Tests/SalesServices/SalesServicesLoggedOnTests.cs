@@ -40,6 +40,126 @@ namespace Enterprise.Tests.SalesServices
                 .Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
+        private static void Call(object owner, string method, params object[] arguments)
+        {
+            owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(owner, arguments);
+        }
+
+        private static void Set(string parameter, object value)
+        {
+            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
+        }
+
+        // J38: the tender offers 063's referrals ("None" first); where a referral is required a sale
+        // without one is refused, and the referral chosen is stored with the sale.
+        [Fact]
+        public void J38_TheSaleKeepsItsReferral()
+        {
+            Terminal();
+            Set("Sales.ReferralRequired", true);
+            var before = WasHost.Sql("SELECT IFNULL(MAX(ReceiptID), 0) FROM sl_Receipts").Tables[0].Rows[0][0];
+            string offered = null;
+            try
+            {
+                using (var opened = Screens.Fire("ShowCashRegister"))
+                {
+                    var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                    Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
+                    var tendered = Screens.While(() => Call(register, "btnTender_Click", register, EventArgs.Empty), dialog =>
+                    {
+                        var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
+                        if (tender == null)
+                        {
+                            return false;
+                        }
+                        var loaded = new System.Windows.Forms.Timer { Interval = 50 };
+                        loaded.Tick += (sender, e) =>
+                        {
+                            if (!Screens.Field<bool>(tender, "_isFormWasLoaded"))
+                            {
+                                return;
+                            }
+                            loaded.Dispose();
+                            var referrals = Screens.Field<ComboBox>(tender, "cbxReferrals");
+                            var names = ((System.Data.DataTable)referrals.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Name"]).ToList();
+                            offered = string.Join("|", names.Take(1).Concat(names.Where(n => n == "Newspaper")));
+                            tender.txtCash.Value = 21.65m;
+                            Call(tender, "txtMoney_KeyUp", tender.txtCash, new KeyEventArgs(Keys.Enter));
+                            var button = Screens.Field<Control>(tender, "btnTender");
+                            button.GetType().GetMethod("PerformClick").Invoke(button, null);
+                            referrals.DroppedDown = false;
+                            referrals.SelectedIndex = names.IndexOf("Newspaper");
+                            button.GetType().GetMethod("PerformClick").Invoke(button, null);
+                        };
+                        loaded.Start();
+                        return true;
+                    });
+                    // The refusal's message box (its text is a resource the tender's .resx lacks).
+                    Assert.Single(tendered.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox"));
+                }
+            }
+            finally
+            {
+                Set("Sales.ReferralRequired", false);
+            }
+            Assert.Equal("None|Newspaper", offered);
+            Assert.Equal("Newspaper", WasHost.Sql("SELECT f.Name FROM sl_Receipts r JOIN referrals f ON f.ID = r.RefId WHERE r.ReceiptID > @before", ("before", before)).Tables[0].Rows.Cast<System.Data.DataRow>().Single()[0]);
+        }
+
+        // J35: the register's TIO button runs the wizard (on its own thread) through its pages: the
+        // store's service, a phone with no account (its page goes back), the stored account's phone;
+        // Finish rings up the service's product at the amount due for the customer it found.
+        [Fact]
+        public void J35_ATIOPaymentIsRungUp()
+        {
+            Terminal();
+            WasHost.Sql("DELETE FROM tio_Inquiries; DELETE FROM customers WHERE LastName = 'Tiopayer'");
+            Set("TIO.TIOService_03", true);
+            // Each step acts on its page on the wizard's own thread, in turn.
+            var steps = new System.Collections.Generic.Queue<Tuple<string, string, string>>(new[]
+            {
+                Tuple.Create("ServiceSelector", (string)null, "buttonNext"), Tuple.Create("CustomerInquire", "5550000", "buttonNext"),
+                Tuple.Create("CustomerNotFound", (string)null, "buttonPrev"), Tuple.Create("CustomerInquire", "5553501", "buttonNext"),
+                Tuple.Create("CustomerInformation", (string)null, "buttonFinish"),
+            });
+            var driver = new System.Windows.Forms.Timer { Interval = 50 };
+            driver.Tick += (sender, e) =>
+            {
+                var wizard = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "TIOWizardForm");
+                var tabs = wizard == null ? null : Screens.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(wizard, "tabControl");
+                // Not before its Load has added the seven pages (each selected as it is added).
+                if (steps.Count == 0 || tabs == null || tabs.Tabs.Count < 7 || tabs.SelectedTab.Key != steps.Peek().Item1)
+                {
+                    return;
+                }
+                var step = steps.Dequeue();
+                wizard.BeginInvoke(new Action(() =>
+                {
+                    if (step.Item2 != null)
+                        Screens.Field<TextBox>(tabs.SelectedTab.Tag, "textMobilePhone").Text = step.Item2;
+                    Click(wizard, step.Item3);
+                }));
+            };
+            using (var opened = Screens.Fire("ShowCashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                driver.Start();
+                try
+                {
+                    Screens.While(() => Call(register, "btnTIO_Click", register, EventArgs.Empty), dialog => dialog.GetType().Name == "TIOWizardForm");
+                }
+                finally
+                {
+                    driver.Dispose();
+                    Set("TIO.TIOService_03", false);
+                }
+                Assert.Empty(steps);
+                var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 3501);
+                Assert.Equal("40.0000|Tia Tiopayer", item.UnitPrice + "|" + register.Customer.FirstName + " " + register.Customer.LastName);
+            }
+            Assert.Equal("5550000 5553501", WasHost.Sql("SELECT GROUP_CONCAT(MobilePhoneNumber ORDER BY ID SEPARATOR ' ') FROM tio_Inquiries").Tables[0].Rows[0][0]);
+        }
+
         // J27: the ePins screen lists the carrier's PINs; buying one rings it up on the register as an
         // ePin line at its price.
         [Fact]

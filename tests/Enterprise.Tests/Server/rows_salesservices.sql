@@ -38,3 +38,14 @@ INSERT INTO ww_ExternalServiceStoreProperties (ServiceCode, LocationID, Property
   ('QPAYINVENTORY', 1, 'Navigate.Url', 'https://inventory.example/store1'), ('QPAYINVENTORY', 1, 'Username', 'store1');
 -- A vendor of the posted orders' notification (J75).
 INSERT INTO BusinessAddressBook (BAN, ShortName, LegalName, ReferenceNum) VALUES (2510, 'PinCo', 'PinCo Wholesale', 'V-2510');
+-- TIO payments (J35): the manager's right, a service (ID 3, TIO.TIOService_03), its product and an
+-- account of the service.
+INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010A002S004F000');
+INSERT IGNORE INTO SYS_Actions (ID, Signature, Name) VALUES ('25000000-0000-0000-0000-000000000108', 'M010A002S004F000', 'TIO payments');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '25000000-0000-0000-0000-000000000108');
+INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, SystemCategory, InventoryType, TaxCode, IsTaxable) VALUES
+  (3501, '350100000000', 'TIO payment', 0, 0, 3, 1, 0);
+INSERT INTO tio_Services (ID, Name, SystemProductID, InfoMask) VALUES (3, 'J35 Power', 3501, '11111111');
+INSERT INTO tio_Accounts (ServiceID, MobilePhoneNumber, AccountNumber, FirstName, LastName, ResponseCode, ResponseDescription, BillDueDate,
+  CurrentAmountDue, PastAmountDue, TotalAmountDue, TransactionFeeAmount, CustomerPromptAmount, MinTIOPayment) VALUES
+  (3, '5553501', 'A-3501', 'Tia', 'Tiopayer', '0', 'OK', '2026-12-31', 40, 0, 40, 0, 40, 0);

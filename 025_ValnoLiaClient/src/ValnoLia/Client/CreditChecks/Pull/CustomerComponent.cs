@@ -66,20 +66,22 @@ namespace ValnoLia.Client.CreditChecks.Pull
 
         /// <summary>
         /// The system customer of the row. Null text columns become empty strings and null
-        /// numbers 0; a missing billing type becomes -1 and CreditLimit stays DBNull.
+        /// numbers 0; a missing billing type becomes -1 and CreditLimit and AcceptCheck stay DBNull.
         /// </summary>
         public static MelreVex.Wireless.Business.Dictionaries.Customer FromSystemCustomer(WirelessDataSet.customersRow row)
         {
             MelreVex.Wireless.Business.Dictionaries.Customer result = new MelreVex.Wireless.Business.Dictionaries.Customer();
 
             result.CustomerID = row.CustomerID;
-            result.AcceptCheck = row.AcceptCheck;
+            result.AcceptCheck = row.IsNull("AcceptCheck") ? (object)DBNull.Value : row.AcceptCheck;
             result.AccountType = row.AccountType;
             result.AddressCity = row.IsAddressCityNull() ? string.Empty : row.AddressCity;
             result.AddressState = row.IsAddressStateNull() ? string.Empty : row.AddressState;
             result.AddressStreetOne = row.IsAddressStreetOneNull() ? string.Empty : row.AddressStreetOne;
             result.AddressStreetTwo = row.IsAddressStreetTwoNull() ? string.Empty : row.AddressStreetTwo;
             result.AddressZip = row.IsAddressZipNull() ? string.Empty : row.AddressZip;
+            // The customers row has no shipping address (the register reads these as text).
+            result.ShippingAddressStreetOne = result.ShippingAddressCity = result.ShippingAddressState = result.ShippingAddressZip = string.Empty;
             result.CompanyName = row.IsCompanyNameNull() ? string.Empty : row.CompanyName;
             result.CreditLimit = row.IsCreditLimitNull() ? (object)DBNull.Value : row.CreditLimit;
             result.DandBNumber = row.IsDandBNumberNull() ? string.Empty : row.DandBNumber;
