@@ -122,3 +122,15 @@ CREATE TABLE tio_Inquiries (
   StoreID           INT         NULL,
   CreatedTS         DATETIME    NOT NULL DEFAULT UTC_TIMESTAMP()
 );
+
+-- The outside services' calls the client makes through the host (J39, ExternalServiceCalls.cs), as
+-- asked: no carrier's service stands behind them.
+CREATE TABLE ext_ServiceCalls (
+  ID          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ServiceCode VARCHAR(50)  NULL,
+  CommandName VARCHAR(100) NULL,
+  Params      TEXT         NULL,
+  LocationID  INT          NULL,
+  UserName    VARCHAR(100) NULL,
+  CreatedTS   DATETIME     NOT NULL DEFAULT UTC_TIMESTAMP()
+);

@@ -160,6 +160,21 @@ namespace Enterprise.Tests.SalesServices
             Assert.Equal("5550000 5553501", WasHost.Sql("SELECT GROUP_CONCAT(MobilePhoneNumber ORDER BY ID SEPARATOR ' ') FROM tio_Inquiries").Tables[0].Rows[0][0]);
         }
 
+        // J39: a stored sale voided as the sales log voids it first asks the host whether its outside
+        // services must be voided on the terminal (the call recorded with the receipt); none are, and
+        // the sale is voided.
+        [Fact]
+        public void J39_AVoidAsksAboutTheSalesOutsideServices()
+        {
+            Terminal();
+            var id = Convert.ToInt32(WasHost.Sql("INSERT INTO sl_Receipts (ReceiptType, PaymentType, StoreID, TerminalID, BatchId, UserName) VALUES ('S', 'S', 1, 'R1', 1, 'manager'); SELECT LAST_INSERT_ID()").Tables[0].Rows[0][0]);
+            WasHost.Sql("INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount) VALUES (@Id, 1, 10)", ("Id", id));
+            Screens.While(() => new WirelessClient.Manage.Sales.VoidComponent().Void(id, false, null));
+            Assert.Equal("VOIDED", WasHost.Sql("SELECT Status FROM sl_Receipts WHERE ReceiptID = @Id", ("Id", id)).Tables[0].Rows[0][0]);
+            Assert.Equal("CheckTransactionRequiresClientSideProcessing|" + id,
+                WasHost.Sql("SELECT CONCAT(CommandName, '|', Params) FROM ext_ServiceCalls ORDER BY ID DESC LIMIT 1").Tables[0].Rows[0][0]);
+        }
+
         // J27: the ePins screen lists the carrier's PINs; buying one rings it up on the register as an
         // ePin line at its price.
         [Fact]
