@@ -71,6 +71,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                     case EditAsType.Numeric:
                     case EditAsType.Currency:
                         return decimal.TryParse(GetText(MaskMode.IncludeLiterals).Trim(), NumberStyles.Any, CultureInfo.CurrentCulture, out decimal number)
+                            || decimal.TryParse(raw, NumberStyles.Any, CultureInfo.CurrentCulture, out number)
                             ? (object)number : null;
                     default:
                         return text;

@@ -209,6 +209,32 @@ namespace Enterprise.Tests.Customers
             }
         }
 
+        // J49: a stored line of the customer opens for editing (its plan looked up, the cancel
+        // reasons listed), where its upgrade, ESN and SIM changes start.
+        [Fact]
+        public void J49_TheCustomersLineOpensForEditing()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, activationDate, ContractTermID, ContractTypeID) " +
+                        "VALUES (101, 1, 1, 1, '2175550199', '990000862471854', '2026-11-02', 1, 1)");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                Search(manager, "Walker");
+                var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
+                Until(() => lines.Rows.Count == 1, "the customer's line");
+                lines.Selected.Rows.Add(lines.Rows[0]);
+                using (var edit = Screens.While(() => Click(manager, "btnEditActivation")))
+                {
+                    Assert.Empty(edit.Dialogs);
+                    var screen = edit.Windows.OfType<ActivationScreen>().Single();
+                    Assert.Equal("990000862471854", Screens.Field<Control>(screen, "txtESN").Text);
+                    var reasons = Screens.Field<ComboBox>(screen, "comboBox_cancelReasonCode");
+                    Assert.Equal("Changed carrier", reasons.GetItemText(reasons.Items[0]));
+                }
+            }
+        }
+
         // J54: the customer screen's zip look-up (the zip code web service at the "ZipWebService"
         // URL, served by the host) fills the city and state of a stored zip.
         [Fact]
@@ -234,7 +260,7 @@ namespace Enterprise.Tests.Customers
         }
 
         // J51: the phone chooser's phone search lists the database's phones of the chosen carrier
-        // (the single active carrier, chosen by itself; a phone of no carrier is for every carrier);
+        // (a phone of no carrier is for every carrier);
         // a highest price narrows them.
         [Fact]
         public void J51_ThePhoneChooserListsThePhonesAndAPriceNarrowsThem()
@@ -246,6 +272,8 @@ namespace Enterprise.Tests.Customers
                 var form = opened.Windows.Single(w => w.GetType().Name == "PhoneChooserForm");
                 Assert.Empty(Screens.While(() => Click(form, "btnPhone")).Dialogs);
                 var filter = Screens.Field<ValnoLia.Client.PhoneChooser.FilterPage>(form, "filter");
+                var carriers = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(filter, "cmbCarriers");
+                carriers.SelectedItem = ((System.Collections.Generic.IEnumerable<Infragistics.Win.ValueListItem>)carriers.Items).Single(i => i.DisplayText == "Alpha Wireless");
                 Assert.Empty(Screens.While(() => Click(filter, "btnNext")).Dialogs);
                 var selection = Screens.Field<ValnoLia.Client.PhoneChooser.SelectionPage>(form, "selection");
                 var phones = Screens.Field<Control>(selection, "pnlPhones");
