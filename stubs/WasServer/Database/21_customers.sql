@@ -191,6 +191,19 @@ CREATE TABLE ActivationHistoryLog (
   CreatedUser  VARCHAR(100) NULL
 );
 
+-- A line's SIM cards (the SIM change screen, J49: DAC Accounts.SIMHistory, spSIMCardExchange).
+CREATE TABLE simcardHistory (
+  ID          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  lineNumber  INT          NOT NULL,
+  sim         VARCHAR(50)  NOT NULL,
+  ProductID   INT          NOT NULL DEFAULT 0,
+  CustomerSim CHAR(1)      NOT NULL DEFAULT 'N',
+  ChangeDate  DATETIME     NULL,
+  Notes       TEXT         NULL,
+  StoreID     INT          NULL,
+  CreatedUser VARCHAR(100) NULL
+);
+
 -- The master dealers (agents) a line is activated under (the activation screen's list).
 CREATE TABLE MasterDealers (
   ID        INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -367,6 +380,16 @@ BEGIN
       a.Notes = Notes
     WHERE a.Id = Id;
   END IF;
+END //
+
+-- Records the line's new SIM card (NEXT_ID answers its history row) and makes it the line's SIM.
+CREATE PROCEDURE spSIMCardExchange(IN linenumber INT, IN SIM VARCHAR(50), IN SIM_PROD_ID INT, IN IsCustomerSIM CHAR(1),
+  IN ChangeDate DATETIME, IN Notes TEXT, IN StoreID INT, IN `User` VARCHAR(100), OUT NEXT_ID INT)
+BEGIN
+  INSERT INTO simcardHistory (lineNumber, sim, ProductID, CustomerSim, ChangeDate, Notes, StoreID, CreatedUser)
+    VALUES (linenumber, SIM, COALESCE(SIM_PROD_ID, 0), COALESCE(IsCustomerSIM, 'N'), ChangeDate, Notes, StoreID, `User`);
+  SET NEXT_ID = LAST_INSERT_ID();
+  UPDATE activations a SET a.sim = SIM WHERE a.lineNumber = linenumber;
 END //
 
 CREATE PROCEDURE spCustomerAddressBook_Delete(IN Id INT)

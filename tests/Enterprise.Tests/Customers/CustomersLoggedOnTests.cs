@@ -209,29 +209,37 @@ namespace Enterprise.Tests.Customers
             }
         }
 
-        // J49: a stored line of the customer opens for editing (its plan looked up, the cancel
-        // reasons listed), where its upgrade, ESN and SIM changes start.
+        // J49: a stored line of the customer opens for editing (its plan looked up, its carrier's
+        // phone rule read, the cancel reasons listed), where its upgrade, ESN and SIM changes start.
         [Fact]
         public void J49_TheCustomersLineOpensForEditing()
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, activationDate, ContractTermID, ContractTypeID) " +
-                        "VALUES (101, 1, 1, 1, '2175550199', '990000862471854', '2026-11-02', 1, 1)");
-            using (var opened = Screens.Fire("ShowAccountManager"))
+                        "VALUES (101, 1, 1, 1, '2175550199', '990000862471854', '2026-11-02', 1, 1); " +
+                        "DELETE FROM CarrierValidations WHERE CarrierID = 1; INSERT INTO CarrierValidations VALUES ('4a490000-0000-0000-0000-000000000049', 1, 2, 3, '10')");
+            try
             {
-                var manager = opened.Windows.OfType<AccountsManager>().Single();
-                Search(manager, "Walker");
-                var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
-                Until(() => lines.Rows.Count == 1, "the customer's line");
-                lines.Selected.Rows.Add(lines.Rows[0]);
-                using (var edit = Screens.While(() => Click(manager, "btnEditActivation")))
+                using (var opened = Screens.Fire("ShowAccountManager"))
                 {
-                    Assert.Empty(edit.Dialogs);
-                    var screen = edit.Windows.OfType<ActivationScreen>().Single();
-                    Assert.Equal("990000862471854", Screens.Field<Control>(screen, "txtESN").Text);
-                    var reasons = Screens.Field<ComboBox>(screen, "comboBox_cancelReasonCode");
-                    Assert.Equal("Changed carrier", reasons.GetItemText(reasons.Items[0]));
+                    var manager = opened.Windows.OfType<AccountsManager>().Single();
+                    Search(manager, "Walker");
+                    var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
+                    Until(() => lines.Rows.Count == 1, "the customer's line");
+                    lines.Selected.Rows.Add(lines.Rows[0]);
+                    using (var edit = Screens.While(() => Click(manager, "btnEditActivation")))
+                    {
+                        Assert.Empty(edit.Dialogs);
+                        var screen = edit.Windows.OfType<ActivationScreen>().Single();
+                        Assert.Equal("990000862471854", Screens.Field<Control>(screen, "txtESN").Text);
+                        var reasons = Screens.Field<ComboBox>(screen, "comboBox_cancelReasonCode");
+                        Assert.Equal("Changed carrier", reasons.GetItemText(reasons.Items[0]));
+                    }
                 }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM CarrierValidations WHERE Identity = '4a490000-0000-0000-0000-000000000049'");
             }
         }
 

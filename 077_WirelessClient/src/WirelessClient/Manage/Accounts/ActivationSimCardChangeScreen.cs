@@ -108,9 +108,9 @@ namespace WirelessClient.Manage.Accounts
 		
 			Signature = "M002A001S009" ;
 
-			// Any result other than NONE ends construction here, before InitializeComponent runs.
+			// Any result other than allowed ends construction here, before InitializeComponent runs.
 			// The form then has no controls, and callers must not show it.
-			if ( isAccessAllowed() != wscommon.Accessible.NONE )
+			if ( isAccessAllowed() != wscommon.Accessible.AllowSuccess )
 				return ;
 
 			InitializeComponent();
@@ -2241,7 +2241,7 @@ namespace WirelessClient.Manage.Accounts
 				MelreVex.Manage.Product.ProductManager productManager;
 
 				productManager = new MelreVex.Manage.Product.ProductManager(applicationClient);
-				if(productManager.isAccessAllowed() == wscommon.Accessible.NONE) 
+				if(productManager.isAccessAllowed() == wscommon.Accessible.AllowSuccess) 
 				{
 					productManager.EnableSelect();
 					productManager.SetSelectMode();
@@ -2267,7 +2267,7 @@ namespace WirelessClient.Manage.Accounts
 				{
 					WirelessClient.Manage.Inventory.ProductInventoryViewer productInventoryViewer;
 					productInventoryViewer = new WirelessClient.Manage.Inventory.ProductInventoryViewer(applicationClient, (int)InventoryType.SingleSerialItem, applicationClient.MyPermissionManager.DEFAULT_STORE, (int)p_DataRow["ID"], (string)p_DataRow["ShortDescription"],-10);
-					if(productInventoryViewer.isAccessAllowed() == wscommon.Accessible.NONE) 
+					if(productInventoryViewer.isAccessAllowed() == wscommon.Accessible.AllowSuccess) 
 					{
 						productInventoryViewer.SetSelectMode(WirelessClient.Manage.Inventory.SelectModeState.NORMAL);	// Show select button with a check box amd hide the regular toolbar buttons
 						productInventoryViewer.GridSelectType = Infragistics.Win.UltraWinGrid.SelectType.Single;

@@ -51,10 +51,10 @@ namespace WirelessClient.Manage.Accounts
 
             this.Signature = "M002A001S006";
 
-            // The screen builds only when this returns Accessible.NONE; any other value returns
+            // The screen builds only when this returns Accessible.AllowSuccess; any other value returns
             // before InitializeComponent, leaving every control null. The entry screen is tested
             // the same way before DoModal.
-            if (isAccessAllowed() != Accessible.NONE)
+            if (isAccessAllowed() != Accessible.AllowSuccess)
                 return;
 
             InitializeComponent();
@@ -672,7 +672,7 @@ namespace WirelessClient.Manage.Accounts
             {
                 ActivationUpgradeEntryScreen ActivationUpgradeEntryScreen = new ActivationUpgradeEntryScreen(this.lineNumber, this.dgUpgrades.Rows[0], ActivationUpgradeEntryScreen.ScreenModeType.Upgrade);
                 ActivationUpgradeEntryScreen.OnPlanUpgradeCompleletedEvent += new OnPlanUpgradeCompleletedDelegate(OnPlanUpgradeCompleleted);
-                if (ActivationUpgradeEntryScreen.isAccessAllowed() == Accessible.NONE)
+                if (ActivationUpgradeEntryScreen.isAccessAllowed() == Accessible.AllowSuccess)
                     DoModal(ActivationUpgradeEntryScreen);
             }
         }
@@ -766,7 +766,7 @@ namespace WirelessClient.Manage.Accounts
                 this.lineNumber, this.dgUpgrades.Selected.Rows[0], ActivationUpgradeEntryScreen.ScreenModeType.Modify);
             ActivationUpgradeEntryScreen.OnPlanUpgradeRecordUpdatedEvent += new OnPlanUpgradeRecordUpdatedDelegate(OnPlanUpgradeRecordUpdated);
 
-            if (ActivationUpgradeEntryScreen.isAccessAllowed() == Accessible.NONE)
+            if (ActivationUpgradeEntryScreen.isAccessAllowed() == Accessible.AllowSuccess)
                 DoModal(ActivationUpgradeEntryScreen);
 
         }

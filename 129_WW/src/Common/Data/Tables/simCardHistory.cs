@@ -55,6 +55,15 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
+                // The columns the SIM change screen's grid lays out and its rows fill.
+                foreach (var name in new[] { "ID", "lineNumber", "ProductID", "storeID", "TaxMethod" })
+                    Columns.Add(name, typeof(int));
+                foreach (var name in new[] { "changeDate", "CreatedTS", "ModifiedTS" })
+                    Columns.Add(name, typeof(DateTime));
+                foreach (var name in new[] { "UnitPrice", "Discount", "Tax", "TaxValue", "ProductCost", "ExtendedPrice" })
+                    Columns.Add(name, typeof(decimal));
+                foreach (var name in new[] { "sim", "notes", "CustomerSIM", "IsSalesTaxOption", "CreatedUser", "ModifiedUser" })
+                    Columns.Add(name, typeof(string));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
