@@ -8,6 +8,8 @@ using Enterprise.Tests.Start;
 using Infragistics.Win.UltraWinGrid;
 using WirelessClient.Manage.Accounts;
 using Xunit;
+using static Enterprise.Tests.Start.Screens;
+using static Enterprise.Tests.Server.WasHost;
 
 namespace Enterprise.Tests.Customers
 {
@@ -16,22 +18,6 @@ namespace Enterprise.Tests.Customers
     // database.
     public class CustomersLoggedOnTests
     {
-        // Pumps the UI thread until the condition holds (the client's answers come back on it).
-        private static void Until(Func<bool> condition, string what)
-        {
-            for (var end = DateTime.Now.AddSeconds(30); !condition(); Thread.Sleep(20))
-            {
-                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
-                Application.DoEvents();
-            }
-        }
-
-        private static object Scalar(string sql, params (string, object)[] values)
-        {
-            var table = WasHost.Sql(sql, values).Tables[0];
-            return table.Rows.Count == 0 ? null : table.Rows[0][0];
-        }
-
         private static void Click(object form, string button)
         {
             form.GetType().GetMethod(button + "_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)

@@ -300,7 +300,7 @@ namespace Enterprise.Tests.Devices
         }
 
         // Waits for the pin pad's worker thread (a timed-out payment is tried twice, 10 s apart).
-        private static void Until(Func<bool> done)
+        internal static void Until(Func<bool> done)
         {
             var watch = Stopwatch.StartNew();
             while (!done() && watch.Elapsed < TimeSpan.FromSeconds(40))

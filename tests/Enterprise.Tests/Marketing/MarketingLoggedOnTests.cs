@@ -9,6 +9,8 @@ using ValnoLia.Client.BusinessGroups;
 using ValnoLia.Contract.BusinessGroups;
 using ValnoLia.Documents.UI.Components.Document.Customers;
 using Xunit;
+using static Enterprise.Tests.Start.Screens;
+using static Enterprise.Tests.Server.WasHost;
 
 namespace Enterprise.Tests.Marketing
 {
@@ -17,22 +19,6 @@ namespace Enterprise.Tests.Marketing
     // database.
     public class MarketingLoggedOnTests
     {
-        // Pumps the UI thread until the condition holds (the client's answers come back on it).
-        private static void Until(Func<bool> condition, string what)
-        {
-            for (var end = DateTime.Now.AddSeconds(30); !condition(); Thread.Sleep(20))
-            {
-                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
-                Application.DoEvents();
-            }
-        }
-
-        private static object Scalar(string sql, params (string, object)[] values)
-        {
-            var table = WasHost.Sql(sql, values).Tables[0];
-            return table.Rows.Count == 0 ? null : table.Rows[0][0];
-        }
-
         // Runs a screen service of the business groups manager by its key, as its toolbars do.
         private static void Service(BusinessGroupsManagerForm form, string key)
         {

@@ -13,6 +13,7 @@ using ValnoLia.Client.Opos;
 using ValnoLia.Common.Enums;
 using WirelessClient.Manage.Sales;
 using Xunit;
+using static Enterprise.Tests.Start.Screens;
 
 namespace Enterprise.Tests.Sales
 {
@@ -63,7 +64,7 @@ namespace Enterprise.Tests.Sales
                 pad.Amount = 21.65m;
                 pad.CashRegisterAmount = 21.65m;
                 pad.SwipeCard(CardPaymentType.Credit, true, true, false, false);
-                Until(() => pad.RespAuthCode == "A12345");
+                Devices.DevicesTests.Until(() => pad.RespAuthCode == "A12345");
                 bool approved = false;
                 int logId = -1;
                 Screens.While(() => approved = new CreditCardTransactionProcessor(slip, pad).ProcessTransactionAuthorize(out logId));
@@ -73,7 +74,7 @@ namespace Enterprise.Tests.Sales
                 // The terminal is unplugged: no answer, no authorization.
                 PosLink.Terminal = null;
                 pad.SwipeCard(CardPaymentType.Credit, true, true, false, false);
-                Until(() => pad.StatusID == 19);
+                Devices.DevicesTests.Until(() => pad.StatusID == 19);
                 var opened = Screens.While(() => approved = new CreditCardTransactionProcessor(slip, pad).ProcessTransactionAuthorize(out logId));
                 Assert.False(approved);
                 Assert.Equal("C1|1|R1|21.6500|19|2|manager", Log(logId));
@@ -95,22 +96,6 @@ namespace Enterprise.Tests.Sales
         {
             var row = WasHost.Sql("SELECT TransactionType, StoreID, RegisterID, Amount, StatusID, ProcessStepID, CreatedUser FROM sl_CreditCardAuthorizationLog WHERE CreditCardAuthorizationLogID = @id", ("id", logId)).Tables[0];
             return row.Rows.Count == 0 ? "none " + logId : string.Join("|", row.Rows[0].ItemArray);
-        }
-
-        private static void Set(string parameter, object value)
-        {
-            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
-        }
-
-        // A timed-out payment is tried twice, 10 s apart.
-        private static void Until(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.Elapsed < TimeSpan.FromSeconds(40))
-            {
-                Thread.Sleep(50);
-            }
-            Assert.True(done());
         }
     }
 }

@@ -6,6 +6,7 @@ using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
 using Xunit;
+using static Enterprise.Tests.Start.Screens;
 
 namespace Enterprise.Tests.Sales
 {
@@ -20,11 +21,6 @@ namespace Enterprise.Tests.Sales
             WasHost.Sql("DELETE FROM sl_CashRegisterLog");
             // The terminal's register (a terminal setting).
             Set("Connection.CashRegisterNumber", "R1");
-        }
-
-        private static void Set(string parameter, object value)
-        {
-            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
         }
 
         // J14: the register (its menu action) opens on this terminal's open drawer; a scanned UPC

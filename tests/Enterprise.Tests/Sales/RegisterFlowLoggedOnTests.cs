@@ -11,6 +11,7 @@ using MelreVex.Wireless.Client.Sales;
 using MelreVex.Wireless.Documents.Sales;
 using ValnoLia.Documents.UI.Components.Document.Sale;
 using Xunit;
+using static Enterprise.Tests.Start.Screens;
 
 namespace Enterprise.Tests.Sales
 {
@@ -31,11 +32,6 @@ namespace Enterprise.Tests.Sales
             register = opened.Windows.OfType<CashRegisterForm>().Single();
             Shows(register, "SaleChooserPaintPage");
             return opened;
-        }
-
-        private static void Set(string parameter, object value)
-        {
-            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
         }
 
         // Waits (the page loop runs on its own thread) until the register shows the named page.

@@ -8,6 +8,7 @@ using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
 using Xunit;
+using static Enterprise.Tests.Start.Screens;
 
 namespace Enterprise.Tests.SalesServices
 {
@@ -24,16 +25,6 @@ namespace Enterprise.Tests.SalesServices
             Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("Connection.CashRegisterNumber"), "R1");
         }
 
-        // Pumps the UI thread until the condition holds (the client's answers come back on it).
-        private static void Until(Func<bool> condition, string what)
-        {
-            for (var end = DateTime.Now.AddSeconds(30); !condition(); Thread.Sleep(20))
-            {
-                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
-                Application.DoEvents();
-            }
-        }
-
         private static void Click(object form, string button)
         {
             form.GetType().GetMethod(button + "_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
@@ -43,11 +34,6 @@ namespace Enterprise.Tests.SalesServices
         private static void Call(object owner, string method, params object[] arguments)
         {
             owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(owner, arguments);
-        }
-
-        private static void Set(string parameter, object value)
-        {
-            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
         }
 
         // J38: the tender offers 063's referrals ("None" first); where a referral is required a sale

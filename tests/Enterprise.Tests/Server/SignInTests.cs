@@ -9,6 +9,7 @@ using MelreVex.Wireless.Contract.Security.Messages;
 using MelreVex.Wireless.Security.Client;
 using WirelessClient;
 using Xunit;
+using static Enterprise.Tests.Start.Screens;
 
 namespace Enterprise.Tests.Server
 {
@@ -35,11 +36,6 @@ namespace Enterprise.Tests.Server
             Set("Connection.CompanyIdentity", name + "-company");
             Set("Connection.ServiceUrl", WasHost.Url);
             return name;
-        }
-
-        private static void Set(string parameter, object value)
-        {
-            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
         }
 
         // Fires the login action, logs on with the name and password on the login screen, and

@@ -86,6 +86,13 @@ namespace Enterprise.Tests.Server
         }
 
         // The test's own statements on the server's database, with their values as parameters.
+        // The first column of the first row of a query on the test database, or null.
+        internal static object Scalar(string sql, params (string, object)[] values)
+        {
+            var table = Sql(sql, values).Tables[0];
+            return table.Rows.Count == 0 ? null : table.Rows[0][0];
+        }
+
         internal static DataSet Sql(string sql, params (string Name, object Value)[] parameters)
         {
             return WasServer.Sql.Database.Fill(sql, CommandType.Text, parameters.ToDictionary(p => p.Name, p => p.Value));

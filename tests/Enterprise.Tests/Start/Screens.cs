@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MelreVex.Wireless.Client;
+using Xunit;
 
 namespace Enterprise.Tests.Start
 {
@@ -104,6 +105,22 @@ namespace Enterprise.Tests.Start
             var text = message != null ? (string)message.GetValue(form)
                 : string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)));
             return form.GetType().FullName + ": " + form.Text + ": " + text;
+        }
+
+        // Waits up to 30 s for a screen's answer, the program's messages running meanwhile.
+        internal static void Until(Func<bool> condition, string what)
+        {
+            for (var end = DateTime.Now.AddSeconds(30); !condition(); System.Threading.Thread.Sleep(20))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                Application.DoEvents();
+            }
+        }
+
+        // Sets a configuration parameter of this terminal, as the configuration screen does.
+        internal static void Set(string parameter, object value)
+        {
+            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
         }
 
         // A field of a form or control (the designer's controls are private fields).
