@@ -68,3 +68,76 @@ BEGIN
   ORDER BY r.ReceiptID;
 END //
 DELIMITER ;
+
+-- A stored sale's lines and payments as the sales log reads them for the selected receipt (its
+-- Items and Payments tabs; columns as 129's typed tables vw_SalesReceiptsItems, sl_SaleReceiptPayments).
+CREATE VIEW vw_SalesReceiptsItems AS
+  SELECT i.ReceiptID AS TransactionID, i.ID, i.ProductID, i.Description, i.Serial, i.Quantity, i.UnitPrice, i.Discount, i.ExtendedPrice,
+         i.Tax, IFNULL(i.ProductType, 'PRD') AS ProductType, 0 AS IsFinancing
+  FROM sl_ReceiptItems i;
+
+DELIMITER //
+CREATE PROCEDURE spGetPaymentsByTransactionID(IN TransactionID BIGINT)
+BEGIN
+  SELECT p.ID, p.ReceiptID AS TransactionID, p.PaymentID AS PaymentType, p.Amount, p.PaymentName AS PaymentTypeMedia, p.Information AS Notes,
+         r.CreatedOn AS CreatedTS, r.UserName AS CreatedUser
+  FROM sl_ReceiptPayments p JOIN sl_Receipts r ON r.ReceiptID = p.ReceiptID WHERE p.ReceiptID = TransactionID ORDER BY p.ID;
+END //
+DELIMITER ;
+
+-- ---- Coupons at the register (J21, J22, J25) ---------------------------------------------------
+
+-- A coupon's serials (a serial coupon is applied with one): StoreID NULL is every store's; no part
+-- makes them (rows_salesflow.sql does).
+CREATE TABLE coup_CouponSerials (
+  ID        INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CouponID  INT           NOT NULL,
+  StoreID   INT           NULL,
+  Serial    VARCHAR(100)  NOT NULL UNIQUE,
+  MaxUse    INT           NOT NULL DEFAULT 1,
+  UsedCount INT           NOT NULL DEFAULT 0
+);
+
+-- The competitors a price-match coupon names (058's competitor list, ICompetitorService; the
+-- register's competitor choice, spCompetitorList_*).
+CREATE TABLE coup_Competitors (
+  ID           INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name         VARCHAR(100)  NOT NULL UNIQUE,
+  IsActive     TINYINT(1)    NOT NULL DEFAULT 1,
+  CreatedTS    DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  CreatedUser  VARCHAR(100)  NULL,
+  ModifiedTS   DATETIME      NULL,
+  ModifiedUser VARCHAR(100)  NULL
+);
+
+DELIMITER //
+CREATE PROCEDURE spCompetitorList_GetInfo(IN IsActive INT)
+BEGIN
+  SELECT c.ID, c.Name FROM coup_Competitors c WHERE IsActive IS NULL OR c.IsActive = IsActive ORDER BY c.Name;
+END //
+
+-- A competitor the cashier typed in (its ID answered; a name already listed answers its ID).
+CREATE PROCEDURE spCompetitorList_Insert(IN Name VARCHAR(100), IN IsActive INT, IN CreatedTS VARCHAR(30), IN CreatedUser VARCHAR(100), OUT ID INT)
+BEGIN
+  INSERT INTO coup_Competitors (Name, IsActive, CreatedTS, CreatedUser)
+  VALUES (Name, IFNULL(IsActive, 1), IFNULL(STR_TO_DATE(CreatedTS, '%Y-%m-%dT%H:%i:%s'), NOW()), CreatedUser)
+  ON DUPLICATE KEY UPDATE IsActive = 1;
+  SET ID = (SELECT c.ID FROM coup_Competitors c WHERE c.Name = Name);
+END //
+DELIMITER ;
+
+-- A manager's approval of postponed coupons (IManagerOverride): the register's request to the
+-- manager by its channel, and the decision (NULL while none is made; 1 approved, 0 declined) with
+-- the coupons the manager removed (their register ids, with commas). No part makes the decision.
+CREATE TABLE mo_ApprovalRequests (
+  Channel        VARCHAR(50)   NOT NULL PRIMARY KEY,
+  ManagerId      INT           NOT NULL,
+  Employee       VARCHAR(200)  NULL,
+  StoreName      VARCHAR(100)  NULL,
+  Comment        TEXT          NULL,
+  Request        LONGTEXT      NOT NULL,
+  Decision       TINYINT       NULL,
+  Comments       TEXT          NULL,
+  CouponsRemoved TEXT          NULL,
+  CreatedOn      DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
+);

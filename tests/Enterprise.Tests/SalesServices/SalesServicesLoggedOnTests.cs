@@ -307,13 +307,15 @@ namespace Enterprise.Tests.SalesServices
 
         // J44: the sales log opens with its receipts, items and payments grids laid out (129's
         // typed tables declare the columns they name) and the user's store chosen; its search finds
-        // today's stored sale of a serial with its total, once a reversed date range is refused.
+        // today's stored sale of a serial with its total, once a reversed date range is refused, and
+        // the selected sale's line and payment are shown.
         [Fact]
         public void J44_TheSalesLogFindsASale()
         {
             Terminal();
             var id = Convert.ToInt32(WasHost.Sql("INSERT INTO sl_Receipts (ReceiptType, StoreID, UserName) VALUES ('S', 1, 'manager'); SELECT LAST_INSERT_ID()").Tables[0].Rows[0][0]);
             WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Serial, UnitPrice, ExtendedPrice, Tax) VALUES (@Id, 1, 'J44-SERIAL', 40, 40, 2)", ("Id", id));
+            WasHost.Sql("INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName) VALUES (@Id, 1, 42, 'Cash')", ("Id", id));
             using (var opened = Screens.Fire("ShowSalesLogViewer"))
             {
                 Assert.Empty(opened.Dialogs);
@@ -331,6 +333,10 @@ namespace Enterprise.Tests.SalesServices
                 }
                 var sale = log.dgHeaders.Rows[0];
                 Assert.Equal(id + "|42.0000|N", string.Join("|", sale.Cells["ID"].Value, sale.Cells["TotalSale"].Value, sale.Cells["Voided"].Value));
+                var data = log.dataset;
+                Until(() => data.vw_SalesReceiptsItems.Count == 1 && data.sl_SaleReceiptPayments.Count == 1, "the sale's line and payment");
+                Assert.Equal("J44-SERIAL|40.0000|Cash|42.0000", string.Join("|", data.vw_SalesReceiptsItems[0]["Serial"], data.vw_SalesReceiptsItems[0]["ExtendedPrice"],
+                    data.sl_SaleReceiptPayments[0].PaymentTypeMedia, data.sl_SaleReceiptPayments[0].Amount));
             }
         }
     }
