@@ -1,14 +1,18 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
+using MelreVex.Wireless;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
 using MelreVex.Wireless.Documents.Sales;
+using ValnoLia.Client.Coupons.Competitors;
+using ValnoLia.Contract.Coupons;
 using ValnoLia.Documents.UI.Components.Document.Sale;
 using Xunit;
 using static Enterprise.Tests.Start.Screens;
@@ -189,6 +193,97 @@ namespace Enterprise.Tests.Sales
         private static Control Find(Control parent, string type)
         {
             return parent.GetType().Name == type ? parent : parent.Controls.Cast<Control>().Select(c => Find(c, type)).FirstOrDefault(c => c != null);
+        }
+
+        // The register's coupon page (CouponChooserPaintPage hosts WPF in an ElementHost, which Mono
+        // can't load): what its controller reads and writes.
+        private class CouponPage : ICouponChooser
+        {
+            public event EventHandler StartOverButtonPressed;
+            public event EventHandler TenderButtonPressed;
+            public Domain DataSource { get; set; } = new Domain();
+            public void OnShowPage(MelreVex.Wireless.Client.Sales.Context context) { }
+            public void Cleanup() { }
+        }
+
+        // J21: the coupon page's controller as the register activates it on a rung-up phone case
+        // ($20): its automatic $5 coupon is applied, lowering the line to $15; its serial coupon is
+        // offered unapplied (its serial is asked for first); another product's coupon is not offered.
+        [Fact]
+        public void ApplyTheLinesCoupons()
+        {
+            CashRegisterForm register;
+            using (Register(out register))
+            {
+                var service = WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<ICouponService>();
+                try
+                {
+                    foreach (var sku in new[] { "J21-OFF5:1001", "J21-SERIAL:1001", "J21-OTHER:2402" })
+                    {
+                        var coupon = new CouponDataSet();
+                        var row = coupon.Coupon.NewCouponRow();
+                        row.SKU = sku.Split(':')[0];
+                        row.CouponName = row.SKU;
+                        row.TypeDiscountID = 1;
+                        row.ProductIDs = sku.Split(':')[1];
+                        row.coup_DiscountMethodID = 1;
+                        row.DiscountValue = 5;
+                        row.IsAutomaticallyApplied = true;
+                        row.IsCanBeCombined = true;
+                        row.IsActive = true;
+                        coupon.Coupon.AddCouponRow(row);
+                        Assert.Equal(0, service.ServiceOperation(o => o.Insert(coupon)).CouponResult[0].Code);
+                    }
+                    WasHost.Sql("INSERT INTO coup_CouponSerials (CouponID, Serial) SELECT ID, 'J21-0001' FROM coup_Coupons WHERE SKU = 'J21-SERIAL'");
+                    Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
+                    var page = new CouponPage();
+                    IPageController controller = new CouponChooserController();
+                    controller.Initialize((MelreVex.Wireless.Client.Sales.Context)Context(register));
+                    controller.Activate(page);
+                    controller.Deactivate(page);
+                    var line = page.DataSource.Products.Single(p => p.ID == 1001);
+                    Assert.Equal("J21-OFF5,J21-SERIAL", string.Join(",", line.Coupons.Select(c => c.SKU)));
+                    var applied = line.SelectedCoupons.Single();
+                    Assert.Equal("J21-OFF5|5|15", applied.SKU + "|" + applied.DiscountValue.ToString("0") + "|" + (line.ExtendedPrice - applied.DiscountValue).ToString("0"));
+                }
+                finally
+                {
+                    WasHost.Sql("DELETE s FROM coup_CouponSerials s JOIN coup_Coupons c ON c.ID = s.CouponID WHERE c.SKU LIKE 'J21-%'");
+                    WasHost.Sql("DELETE FROM coup_Coupons WHERE SKU LIKE 'J21-%'");
+                }
+            }
+        }
+
+        // J22: the competitor list (058's CompetitorWindow hosts WPF; its provider runs): a new
+        // competitor without a name is refused, a named one stored; the register's competitor
+        // choice (SelectCompetitorForm, WPF-hosted too) lists it and stores one the cashier types in.
+        [Fact]
+        public void KeepTheCompetitors()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM coup_Competitors WHERE Name LIKE 'J22 %'");
+            var provider = new CompetitorServiceProvider();
+            var added = provider.Load().AddNew();
+            added.EndEdit();
+            Assert.Throws<WirelessException>(() => provider.UpdateRow());
+            added["Name"] = "J22 Phone Barn";
+            added.EndEdit();
+            provider.UpdateRow();
+            provider.Save();
+            Assert.Contains("J22 Phone Barn", new CompetitorServiceProvider().Load().Cast<DataRowView>().Select(r => (string)r["Name"]));
+            var insert = new wscommon.RequestMessage("sp_execute", "spCompetitorList_Insert");
+            insert.addParameter("Name", "J22 Corner Store");
+            insert.addParameter("IsActive", 1);
+            insert.addParameter("CreatedTS", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"));
+            insert.addParameter("CreatedUser", "manager");
+            insert.addReturnValue("ID");
+            var id = Convert.ToInt32(wscommon.ResponseMessage.RestoreObject(TransportFacade.CallSendToServer(insert.ToString())).Data);
+            var list = new wscommon.RequestMessage("sp_execute", "spCompetitorList_GetInfo");
+            list.addParameter("IsActive", 1);
+            list.addParameter("RETURN_TABLE", "CompetitorList");
+            var listed = wscommon.ResponseMessage.RestoreObject(TransportFacade.CallSendToServer(list.ToString())).GetDataSet().Tables["CompetitorList"];
+            Assert.Equal(new[] { id + "|J22 Corner Store" }, listed.Rows.Cast<DataRow>().Where(r => ((string)r["Name"]).StartsWith("J22 C")).Select(r => r["ID"] + "|" + r["Name"]));
+            Assert.Contains(listed.Rows.Cast<DataRow>(), r => (string)r["Name"] == "J22 Phone Barn");
         }
 
         // J24: the price check finds the typed UPC through the product search (its select button)

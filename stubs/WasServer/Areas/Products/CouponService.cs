@@ -3,8 +3,7 @@
 // it (its data set's Coupon row, with the columns the manager lists and filters by beside it):
 //   Insert/Modify -> stored (a SKU used by another coupon is refused in CouponResult), Get -> the
 //   stored coupon, Delete, Load -> the CouponsResult rows matching the filter's name and activity.
-// The register's serial coupons (GetCouponSerialID ... GetOriginalTransactionItemID) are not
-// answered here.
+// The register's members (serial coupons) are in Areas/Sales/RegisterCoupons.cs.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -16,7 +15,7 @@ using WasServer.Sql;
 
 namespace WasServer.Areas.Products
 {
-    public class CouponService : ICouponService
+    public partial class CouponService : ICouponService
     {
         public CouponDataSet Get(int couponId, bool forPreview)
         {
@@ -109,12 +108,5 @@ namespace WasServer.Areas.Products
             answer.CouponResult.AcceptChanges();
             return answer;
         }
-
-        public int? GetCouponSerialID(string serial) { throw new NotSupportedException(); }
-        public CouponSerialDTO GetCouponSerialByStore(int couponSerialId, int storeId) { throw new NotSupportedException(); }
-        public void UseCouponSerial(int couponSerialId) { throw new NotSupportedException(); }
-        public void RollBackSerialUsage(int couponSerialId) { throw new NotSupportedException(); }
-        public List<int> GetCouponSerialIdBySaleReceiptId(int saleReceiptId) { throw new NotSupportedException(); }
-        public int? GetOriginalTransactionItemID(int receiptItemId) { throw new NotSupportedException(); }
     }
 }
