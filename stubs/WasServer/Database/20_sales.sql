@@ -231,7 +231,9 @@ END //
 -- receipt (0 with the message when refused), ID the receipt.
 CREATE PROCEDURE SalesSpec_RegisterSale_New(IN ReceiptType VARCHAR(5), IN PaymentType VARCHAR(5), IN UserName VARCHAR(100),
   IN CashierName VARCHAR(100), IN StoreID INT, IN TerminalID VARCHAR(50), IN SessionID VARCHAR(50), IN CustomerID INT,
-  IN RefId INT, IN Notes TEXT, IN ReferenceNumber VARCHAR(100), IN IsFinancing TINYINT, IN SoldItems LONGTEXT, IN Payments LONGTEXT)
+  IN RefId INT, IN Notes TEXT, IN ReferenceNumber VARCHAR(100), IN IsFinancing TINYINT, IN SoldItems LONGTEXT, IN Payments LONGTEXT,
+  IN XchargeService TINYINT, IN CreditAmount DECIMAL(19,4), IN TransactionGuidID VARCHAR(50), IN ResponseTransactionID VARCHAR(50),
+  IN AuthorizationCode VARCHAR(50), IN GatewayResponse TEXT)
 BEGIN
   DECLARE receipt INT DEFAULT (SELECT MAX(r.ReceiptID) FROM sl_Receipts r WHERE r.SessionID = SessionID);
   DECLARE i INT DEFAULT 1;
@@ -262,6 +264,14 @@ BEGIN
               sl_XmlValue(Payments, CONCAT('/SalePayments/Payments[', i, ']/CreditCardNumberMasked')));
       SET i = i + 1;
     END WHILE;
+    -- The card charged on the pin pad: its transaction's record joins the receipt, approved (status 3,
+    -- step 4 as the client's own update), the card payment kept with the pad's reference and code.
+    IF IFNULL(XchargeService, 0) = 1 AND TransactionGuidID IS NOT NULL THEN
+      UPDATE sl_CreditCardTransactionLog l SET l.ReceiptID = receipt, l.COUNTER = 1, l.StatusID = 3, l.ProcessStepID = 4,
+        l.Gateway_response = GatewayResponse WHERE l.TransactionGuidID = TransactionGuidID;
+      INSERT INTO sl_XChargeTransactions (ReceiptID, Counter, ResponseTransactionID, AuthorizationCode, Amount)
+      VALUES (receipt, 1, ResponseTransactionID, AuthorizationCode, CreditAmount);
+    END IF;
     -- The drawer's cash: cash in (1, cash back 9), change and cash refunds out (29, 32).
     SET cash = (SELECT SUM(CASE WHEN p.PaymentID IN (29, 32) THEN -ABS(p.Amount) ELSE p.Amount END) FROM sl_ReceiptPayments p
                 WHERE p.ReceiptID = receipt AND p.PaymentID IN (1, 9, 29, 32));
@@ -365,5 +375,98 @@ CREATE PROCEDURE spsl_CreditCardAuthorizationLog_UPDATE(IN TransactionGuidID VAR
 BEGIN
   UPDATE sl_CreditCardAuthorizationLog l SET l.StatusID = StatusID, l.ProcessStepID = ProcessStepID, l.Gateway_response = Gateway_response
   WHERE l.CreditCardAuthorizationLogID = CreditCardAuthorizationLogID AND l.TransactionGuidID = TransactionGuidID;
+END //
+DELIMITER ;
+
+-- The PAX terminals the company registered by serial number, with the network address each has
+-- now (the tender rebuilds its PAX pin pad when the pad's address is not this one).
+CREATE TABLE sl_PaxTerminals (
+  SerialNumber VARCHAR(50) NOT NULL PRIMARY KEY,
+  IPAddress    VARCHAR(50) NOT NULL
+);
+
+DELIMITER //
+-- The address of a PAX terminal by its serial number (the client reads it from ErrorMessage); ''
+-- for a serial not registered.
+CREATE PROCEDURE SalesSpec_GetPaxIpBySerial(IN Parameter VARCHAR(50))
+BEGIN
+  SELECT IFNULL((SELECT t.IPAddress FROM sl_PaxTerminals t WHERE t.SerialNumber = Parameter), '') AS ErrorMessage;
+END //
+DELIMITER ;
+
+-- A card gateway's properties by name (the tender reads TAActivated and TAKeyId, the TransArmor
+-- encryption of its gateway).
+CREATE TABLE sl_GatewayProperties (
+  GatewayID  INT          NOT NULL,
+  Prop_Name  VARCHAR(100) NOT NULL,
+  prop_value VARCHAR(200) NULL,
+  PRIMARY KEY (GatewayID, Prop_Name)
+);
+
+DELIMITER //
+-- The register's gateway (sl_CashRegisterGateway, the store's row before the company's): its type
+-- name first (the tender reads the first cell as the gateway's name), one row a property.
+CREATE PROCEDURE SalesSpec_GetTAGatewayProperties(IN StoreID INT, IN RegisterID VARCHAR(50))
+BEGIN
+  SELECT g.GatewayTypeName, p.Prop_Name, p.prop_value FROM sl_CashRegisterGateway g
+  LEFT JOIN sl_GatewayProperties p ON p.GatewayID = g.GatewayID
+  WHERE g.StoreID IN (0, StoreID) AND g.RegisterID = RegisterID ORDER BY g.StoreID DESC;
+END //
+DELIMITER ;
+
+-- A card charged on the pin pad by the tender (CreditCardTransactionProcessor): its record is
+-- opened before the pad is asked (spPreRegisterSale: status and step 1), closed with the pad's
+-- status and message, and joined to its receipt when the sale is registered. No card processor
+-- stands behind it: the pad's own answer approves or declines.
+CREATE TABLE sl_CreditCardTransactionLog (
+  ID                INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  TransactionGuidID VARCHAR(50)   NOT NULL,
+  ReceiptType       VARCHAR(5),
+  StoreID           INT,
+  TerminalID        VARCHAR(50),
+  PinPadID          INT,
+  Amount            DECIMAL(19,4),
+  CreditCardNumber  VARCHAR(50),
+  CardHolderName    VARCHAR(100),
+  CreditCardType    VARCHAR(50),
+  StatusID          INT,
+  ProcessStepID     INT,
+  Gateway_response  TEXT,
+  ReceiptID         INT,
+  COUNTER           INT,
+  CreatedUser       VARCHAR(100),
+  CreatedOn         DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- A receipt's card payments as the pin pad answered them (the register looks up a pad's last
+-- transaction here to tell whether its sale was stored).
+CREATE TABLE sl_XChargeTransactions (
+  ID                    INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ReceiptID             INT           NOT NULL,
+  Counter               INT           NOT NULL,
+  ResponseTransactionID VARCHAR(50),
+  AuthorizationCode     VARCHAR(50),
+  Amount                DECIMAL(19,4)
+);
+
+DELIMITER //
+-- Opens a card transaction's record; answers Result: ErrorCode 0 (an INT, as the client reads it).
+CREATE PROCEDURE spPreRegisterSale(IN ReceiptType VARCHAR(5), IN StoreID INT, IN TerminalID VARCHAR(50), IN pSoldItems LONGTEXT,
+  IN TransactionGuidID VARCHAR(50), IN PinPadID INT, IN Amount DECIMAL(19,4), IN CreditCardNumber VARCHAR(50),
+  IN CardHolderName VARCHAR(100), IN CreditCardType VARCHAR(50), IN CreatedUser VARCHAR(100))
+BEGIN
+  DECLARE code INT DEFAULT 0;
+  INSERT INTO sl_CreditCardTransactionLog (TransactionGuidID, ReceiptType, StoreID, TerminalID, PinPadID, Amount, CreditCardNumber,
+    CardHolderName, CreditCardType, StatusID, ProcessStepID, CreatedUser)
+  VALUES (TransactionGuidID, ReceiptType, StoreID, TerminalID, PinPadID, Amount, CreditCardNumber, CardHolderName, CreditCardType, 1, 1, CreatedUser);
+  SELECT code AS ErrorCode, '' AS ErrorMessage;
+END //
+
+-- A card transaction's status, step and the pin pad's message.
+CREATE PROCEDURE spCreditCardTransactionLogUpdateStatus(IN TransactionGuidID VARCHAR(50), IN StatusID INT, IN ProcessStepID INT,
+  IN Gateway_response TEXT)
+BEGIN
+  UPDATE sl_CreditCardTransactionLog l SET l.StatusID = StatusID, l.ProcessStepID = ProcessStepID, l.Gateway_response = Gateway_response
+  WHERE l.TransactionGuidID = TransactionGuidID;
 END //
 DELIMITER ;

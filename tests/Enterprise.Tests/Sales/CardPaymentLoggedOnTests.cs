@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
@@ -12,6 +14,7 @@ using POSLink;
 using ValnoLia.Client.Opos;
 using ValnoLia.Common.Enums;
 using WirelessClient.Manage.Sales;
+using WirelessClient.Manage.Sales.New;
 using Xunit;
 using static Enterprise.Tests.Start.Screens;
 
@@ -90,6 +93,160 @@ namespace Enterprise.Tests.Sales
                 Set("POSEquipmets.PinPad", pinPad);
                 Set("POSEquipmets.PinPadPort", port);
             }
+        }
+
+        // J17 on the tender: a sale paid by card on the register's PAX pad. The tender checks the
+        // pad (its terminal answers the pad's HTTP check with an error status, as a PAX terminal
+        // does), asks credit or debit and the card screen has the pad read the card: a declined
+        // card leaves the sale unpaid (the cashier cancels the card screen); approved, the sale is
+        // stored with its card payment and the card transaction's record.
+        [Fact]
+        public void PayASaleByCardOnThePaxPinPad()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM sl_CashRegisterLog");
+            WasHost.Sql("DELETE FROM sl_CreditCardTransactionLog");
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            var before = WasHost.Sql("SELECT IFNULL(MAX(ReceiptID), 0) FROM sl_Receipts").Tables[0].Rows[0][0];
+            var http = new TcpListener(IPAddress.Loopback, 0);
+            http.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    for (;;)
+                        using (var client = http.AcceptTcpClient())
+                        {
+                            var stream = client.GetStream();
+                            stream.Read(new byte[4096], 0, 4096);
+                            var answer = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 400 Bad Request\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                            stream.Write(answer, 0, answer.Length);
+                        }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+            var equipment = Path.GetTempFileName();
+            var terminal = Path.GetTempFileName();
+            File.WriteAllText(equipment, "<POSEquipment><PinPads><PinPad><Name>PAX S300</Name><ID>3</ID><DefaultPort>" + ((IPEndPoint)http.LocalEndpoint).Port + "</DefaultPort><CommandTimeout>1</CommandTimeout></PinPad></PinPads></POSEquipment>");
+            File.WriteAllText(terminal, "<NewDataSet><TransportValue><Name>POSEquipmets.PinPadPort</Name><Value>127.0.0.1</Value></TransportValue></NewDataSet>");
+            var equipmentPath = PosEquipmentInfo.FilePath;
+            var pinPad = Config.GetLocalEnvironment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("POSEquipmets.PinPad"));
+            var port = Config.GetLocalEnvironment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("POSEquipmets.PinPadPort"));
+            // The register's card gateway names the PAX pad (the logon loads the gateways).
+            WasHost.Sql("INSERT INTO sl_CashRegisterGateway VALUES (1, 'R1', 1, 'PAX', 1, 0, 3, 'PAX S300')");
+            var gateway = WirelessClient.ApplicationClient.dataset.sl_CashRegisterGateway.Rows.Add(1, "R1", 1, "PAX", 1, 0, 3, "PAX S300");
+            var resultCode = "000100";
+            try
+            {
+                PosEquipmentInfo.FilePath = equipment;
+                MelreVex.Configuration.Core.UIP.ConfigurationExplorerConfig.LocalFilePath = terminal;
+                Set("Connection.CashRegisterNumber", "R1");
+                Set("POSEquipmets.PinPad", "PAX S300");
+                Set("POSEquipmets.PinPadPort", "127.0.0.1");
+                PinPadDirector.ForceDisconnectPinPad();
+                PosLink.Terminal = link =>
+                {
+                    if (link.PendingKind == RequestKind.Report)
+                        link.ReportResponse = new ReportResponse { ResultCode = "000000", TotalRecord = "40", Timestamp = "200001010000", PaymentType = "SALE" };
+                    else
+                        link.PaymentResponse = new PaymentResponse
+                        {
+                            ResultCode = resultCode, ResultTxt = "OK", Message = resultCode == "000000" ? "APPROVED" : "DECLINED", HostResponse = "00", AuthCode = "A12345", RefNum = "42",
+                            RequestedAmount = "2165", ApprovedAmount = "2165", CardType = "VISA", BogusAccountNum = "1111",
+                            ExtData = "<PLNameOnCard>JANE DOE</PLNameOnCard><ExpDate>0427</ExpDate><CARDBIN>411111</CARDBIN><PLEntryMode>4</PLEntryMode>"
+                        };
+                    return new ProcessTransResult { Code = ProcessTransResultCode.OK };
+                };
+                object unpaid = null;
+                using (var opened = Screens.Fire("ShowCashRegister"))
+                {
+                    var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                    Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
+                    Screens.While(() => Call(register, "btnTender_Click", register, EventArgs.Empty), dialog =>
+                    {
+                        if (dialog is WirelessClient.Manage.Sales.CreditOrDebitCard)
+                        {
+                            dialog.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                            return true;
+                        }
+                        var card = dialog as CreditCardInformationScreen;
+                        if (card != null)
+                        {
+                            // The declined card is never read: the cashier cancels (as after 30 s
+                            // a card not read).
+                            var declined = resultCode != "000000";
+                            var until = DateTime.Now.AddSeconds(30);
+                            Later(() => declined ? PinPadDirector.PinPad.StatusID == 17 : DateTime.Now > until, () =>
+                            {
+                                if (!card.IsDisposed)
+                                    Screens.Field<System.Windows.Forms.Button>(card, "btnCancel").PerformClick();
+                            });
+                            return true;
+                        }
+                        var tender = dialog as CashRegisterTender;
+                        if (tender == null)
+                            return false;
+                        Later(() => Screens.Field<bool>(tender, "_isFormWasLoaded"), () =>
+                        {
+                            tender.txtCredit.Value = 21.65m;
+                            Call(tender, "txtMoney_KeyUp", tender.txtCredit, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter));
+                            var button = Screens.Field<System.Windows.Forms.Control>(tender, "btnTender");
+                            button.GetType().GetMethod("PerformClick").Invoke(button, null);
+                            unpaid = WasHost.Sql("SELECT IFNULL(MAX(ReceiptID), 0) FROM sl_Receipts").Tables[0].Rows[0][0];
+                            resultCode = "000000";
+                            button.GetType().GetMethod("PerformClick").Invoke(button, null);
+                            // The sale closes the tender; a failed one leaves it open.
+                            var closed = DateTime.Now.AddSeconds(30);
+                            Later(() => tender.IsDisposed || DateTime.Now > closed, () =>
+                            {
+                                if (!tender.IsDisposed)
+                                    tender.Dispose();
+                            });
+                        });
+                        return true;
+                    });
+                    Assert.DoesNotContain(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>(), f => f is CashRegisterTender);
+                }
+                Assert.Equal(before, unpaid);
+                var sale = WasHost.Sql("SELECT p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0", ("before", before)).Tables[0];
+                Assert.Equal("12|21.6500", string.Join(",", sale.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
+                var log = WasHost.Sql("SELECT l.StatusID, l.ProcessStepID, l.Amount, x.ResponseTransactionID, x.AuthorizationCode, x.Amount FROM sl_CreditCardTransactionLog l " +
+                    "LEFT JOIN sl_XChargeTransactions x ON x.ReceiptID = l.ReceiptID AND x.Counter = l.COUNTER ORDER BY l.ID").Tables[0];
+                Assert.Equal("3|4|21.6500|42|A12345|21.6500", string.Join(",", log.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
+            }
+            finally
+            {
+                http.Stop();
+                WasHost.Sql("DELETE FROM sl_CashRegisterGateway WHERE StoreID = 1 AND RegisterID = 'R1'");
+                WirelessClient.ApplicationClient.dataset.sl_CashRegisterGateway.Rows.Remove(gateway);
+                PosLink.Terminal = null;
+                PinPadDirector.ForceDisconnectPinPad();
+                PosEquipmentInfo.FilePath = equipmentPath;
+                MelreVex.Configuration.Core.UIP.ConfigurationExplorerConfig.LocalFilePath = null;
+                File.Delete(equipment);
+                File.Delete(terminal);
+                Set("POSEquipmets.PinPad", pinPad);
+                Set("POSEquipmets.PinPadPort", port);
+            }
+        }
+
+        // Runs act once ready holds, on a timer of the program's loop (the screens wait meanwhile).
+        private static void Later(Func<bool> ready, Action act)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                if (!ready())
+                    return;
+                timer.Dispose();
+                act();
+            };
+            timer.Start();
+        }
+
+        private static void Call(object owner, string method, params object[] arguments)
+        {
+            owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(owner, arguments);
         }
 
         private static string Log(int logId)

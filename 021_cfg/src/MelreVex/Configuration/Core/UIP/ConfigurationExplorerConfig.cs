@@ -55,6 +55,7 @@ namespace MelreVex.Configuration.Core.UIP
                         newConfigPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase.TrimEnd('\\');
 
                     if (!string.IsNullOrEmpty(oldConfigPath)) { oldConfigPath = oldConfigPath.Replace("Desktop", "ValnoLia"); }
+                    else { oldConfigPath = newConfigPath; }
                     if (!System.IO.Directory.Exists(oldConfigPath))
                     { System.IO.Directory.CreateDirectory(oldConfigPath); }
 

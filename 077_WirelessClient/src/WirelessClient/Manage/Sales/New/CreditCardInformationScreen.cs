@@ -255,7 +255,7 @@ namespace WirelessClient.Manage.Sales.New
                 return;
             }
 
-            if (!_pinPad.CardInfoObtained)
+            if (!CardRead)
                 return;
 
             if (_pinPad.SupportsSignatureCapture && _pinPad.IsRequiredSignatureCapture && !TransactionWasSigned)
@@ -276,6 +276,15 @@ namespace WirelessClient.Manage.Sales.New
             Accept();
         }
 
+        /// <summary>
+        /// The pin pad has the card: a driver that processes the card itself (the PAX terminal)
+        /// passes CardInfoObtained at once on to ReadyProcessing (9), which a poll may see instead.
+        /// </summary>
+        private bool CardRead
+        {
+            get { return _pinPad.CardInfoObtained || _pinPad.StatusID == MelreVex.Wireless.Client.Sales.PinPadStatus.ReadyProcessing; }
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             string cardNumber = txtCardNumber.Text.Trim();
@@ -290,7 +299,7 @@ namespace WirelessClient.Manage.Sales.New
                     _pinPad.ManualEnterCardData(cardNumber, txtExpDate.Text.Trim(), null, null, null, null);
                 ManualKeyEnterCardNum = true;
             }
-            else if (IsPaymentCard && _realGateway && _pinPad != null && !_pinPad.CardInfoObtained)
+            else if (IsPaymentCard && _realGateway && _pinPad != null && !CardRead)
             {
                 MessageBox.Show(this, "The card has not been read yet.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
