@@ -60,6 +60,61 @@ namespace Enterprise.Tests.Sales
             }
         }
 
+        // The opening screen of a closed register reopens its last batch (an OPEN of the same
+        // batch) instead of beginning the next.
+        [Fact]
+        public void ReopenTheLastClosedBatch()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM sl_CashRegisterLog");
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager'), (1, 'R1', 1, 'CLOSE', 100, 'manager')");
+            Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("Connection.CashRegisterNumber"), "R1");
+            using (var opened = Screens.Fire("ShowCashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                var reopened = Screens.While(() => OpenOrClose(register), dialog =>
+                {
+                    if (dialog.GetType().Name != "OpenRegisterScreen")
+                    {
+                        return false;
+                    }
+                    dialog.BeginInvoke(new System.Action(() => Screens.Field<Infragistics.Win.Misc.UltraButton>(dialog, "btReopenRegister").PerformClick()));
+                    return true;
+                });
+                Assert.Contains(reopened.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox"));
+            }
+            var log = WasHost.Sql("SELECT ActionType, BatchId FROM sl_CashRegisterLog ORDER BY ID").Tables[0];
+            Assert.Equal("OPEN|1,CLOSE|1,OPEN|1", string.Join(",", log.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
+        }
+
+        // J41: a closed batch opens in the edit screen from the closed registers' list (its
+        // Projects32Linker call): the float left is changed and saved in its closing; the open
+        // batch is refused ("Register info wasn't received").
+        [Fact]
+        public void EditAClosedBatch()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM sl_CashRegisterLog");
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager'), " +
+                        "(1, 'R1', 1, 'SALE', 21.65, 'manager'), (1, 'R1', 1, 'CLOSE', 0, 'manager'), (1, 'R1', 2, 'OPEN', 0, 'manager')");
+            var refused = Screens.While(() => ClientLibraryLinker.Projects32Linker.ShowEditScreen(Screens.Main, "2", "R1", 1));
+            Assert.Contains(refused.Dialogs, d => d.Contains("Register info wasn't received"));
+            var edited = Screens.While(() => ClientLibraryLinker.Projects32Linker.ShowEditScreen(Screens.Main, "1", "R1", 1), dialog =>
+            {
+                if (dialog.GetType().Name != "EditRegisterScreen")
+                {
+                    return false;
+                }
+                var document = (ValnoLia.Contract.POSClosing.EditRegisterDocument)dialog.GetType().GetProperty("Document").GetValue(dialog);
+                document.Float = 40m;
+                document.Notes = "Recounted";
+                dialog.BeginInvoke(new System.Action(() => Screens.Field<Infragistics.Win.Misc.UltraButton>(dialog, "buttonOK").PerformClick()));
+                return true;
+            });
+            Assert.Contains(edited.Dialogs, d => d.Contains("is updated by manager; deposit 81.65."));
+            Assert.Equal("40.0000|Recounted", string.Join("|", WasHost.Sql("SELECT CashAmount, Notes FROM sl_CashRegisterLog WHERE ActionType = 'CLOSE'").Tables[0].Rows[0].ItemArray));
+        }
+
         private static void OpenOrClose(CashRegisterForm register)
         {
             register.GetType().GetMethod("miOpenCloseRegister_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(register, new object[] { null, null });

@@ -3,6 +3,8 @@
 //     float the last closing left (else the register's default float); saving it records an OPEN
 //     in sl_CashRegisterLog that begins the next batch; the closing document reconciles the open
 //     batch's cash (sl_CashRegisterLog) and checks (sl_SalePayments); saving it records the CLOSE.
+//     A closed batch reopens (an OPEN of the same batch); a closed batch's edit changes what its
+//     closing left (the CLOSE row's float, checks and notes).
 //   DAC CashRegister.GetCashState: the register's state (1 open, 0 closed, -1 not set up).
 // Tables and procedures in Database/20_sales.sql.
 using System;
@@ -57,10 +59,8 @@ namespace WasServer.Areas.Sales
                 document.FloatOpenning = Convert.ToDecimal(opened.Rows[0]["CashAmount"]);
             }
             document.BatchId = batch;
-            document.Reconciles.Add(CloseRegisterDocument.RecordTypeCash, Scalar("SELECT IFNULL(SUM(CashAmount), 0) FROM sl_CashRegisterLog " +
-                "WHERE StoreID = @StoreID AND RegisterID = @Register AND BatchId = @BatchId", pos, batch), "Cash", false, true);
-            document.Reconciles.Add(CloseRegisterDocument.RecordTypeCheck, Scalar("SELECT IFNULL(SUM(CheckAmount), 0) FROM sl_CashRegisterLog " +
-                "WHERE StoreID = @StoreID AND RegisterID = @Register AND BatchId = @BatchId", pos, batch), "Check", false, true);
+            document.Reconciles.Add(CloseRegisterDocument.RecordTypeCash, Scalar(SystemCount("CashAmount"), pos, batch), "Cash", false, true);
+            document.Reconciles.Add(CloseRegisterDocument.RecordTypeCheck, Scalar(SystemCount("CheckAmount"), pos, batch), "Check", false, true);
             return document;
         }
 
@@ -74,11 +74,58 @@ namespace WasServer.Areas.Sales
             return string.Format(CultureInfo.InvariantCulture, "Cash register {0} is closed; deposit {1:0.00}.", pos.PosID, document.TotalDeposit);
         }
 
-        public EditRegisterDocument GetClosedEditDocument(PosInfo pos) => throw new NotSupportedException();
+        public EditRegisterDocument GetClosedEditDocument(PosInfo pos)
+        {
+            var batch = Convert.ToInt32(pos.BatchId, CultureInfo.InvariantCulture);
+            var rows = Database.Fill("SELECT ActionType, UserName, CreatedOn, CashAmount, CheckAmount, Notes FROM sl_CashRegisterLog WHERE StoreID = @StoreID " +
+                                     "AND RegisterID = @Register AND BatchId = @BatchId AND ActionType IN ('OPEN', 'CLOSE') ORDER BY ID", CommandType.Text, Values(pos, batch)).Tables[0];
+            var opened = rows.Select("ActionType = 'OPEN'");
+            var closed = rows.Select("ActionType = 'CLOSE'");
+            if (opened.Length == 0 || closed.Length == 0 || batch == Batch(pos) && State(pos) == 1)
+                throw new InvalidOperationException("Batch " + batch + " of cash register " + pos.PosID + " is not closed.");
+            var close = closed[closed.Length - 1];
+            var document = CloseRegisterFactory.CreateOpenEditRegisterDocument(pos);
+            document.PosOpened.CopyFrom(new PosInfo(pos.PosID, pos.LocationID, Convert.ToString(opened[0]["UserName"]), (DateTime)opened[0]["CreatedOn"]));
+            document.PosClosing.CopyFrom(new PosInfo(pos.PosID, pos.LocationID, Convert.ToString(close["UserName"]), (DateTime)close["CreatedOn"]));
+            document.BatchId = batch;
+            document.Float = Convert.ToDecimal(close["CashAmount"]);
+            document.Notes = Convert.ToString(close["Notes"]);
+            // The drawer log keeps what the closing left (the float, the checks deposited), not the
+            // cash counted: the cash is taken as counted as the system has it.
+            var cash = Scalar(SystemCount("CashAmount"), pos, batch);
+            document.Reconciles.Add(EditRegisterDocument.RecordTypeCash, cash, cash, "Cash", true, false);
+            document.Reconciles.Add(EditRegisterDocument.RecordTypeCheck, Convert.ToDecimal(close["CheckAmount"]), Scalar(SystemCount("CheckAmount"), pos, batch), "Check", true, false);
+            return document;
+        }
 
-        public string SaveEditClosedDocument(EditRegisterDocument document) => throw new NotSupportedException();
+        public string SaveEditClosedDocument(EditRegisterDocument document)
+        {
+            var pos = document.PosClosing;
+            var values = Values(pos, document.BatchId);
+            values["CashAmount"] = document.CashFloat;
+            values["CheckAmount"] = document.CheckDeposit;
+            values["Notes"] = document.Notes;
+            Database.Execute("UPDATE sl_CashRegisterLog SET CashAmount = @CashAmount, CheckAmount = @CheckAmount, Notes = @Notes WHERE ID = (SELECT * FROM " +
+                             "(SELECT MAX(ID) FROM sl_CashRegisterLog WHERE StoreID = @StoreID AND RegisterID = @Register AND BatchId = @BatchId AND ActionType = 'CLOSE') c)",
+                             CommandType.Text, values);
+            return string.Format(CultureInfo.InvariantCulture, "Batch {0} of cash register {1} is updated by {2}; deposit {3:0.00}.", document.BatchId, pos.PosID,
+                                 document.EditedBy, document.TotalDeposit);
+        }
 
-        public string SaveReopeningDocument(OpenRegisterDocument document) => throw new NotSupportedException();
+        // The last batch, closed, goes on: an OPEN of the same batch.
+        public string SaveReopeningDocument(OpenRegisterDocument document)
+        {
+            var pos = document.Pos;
+            var batch = Batch(pos);
+            if (State(pos) != 0 || batch == 0)
+                throw new InvalidOperationException("Cash register " + pos.PosID + " has no closed batch to reopen.");
+            Log(pos, batch, "OPEN", 0m, document.Notes);
+            return string.Format(CultureInfo.InvariantCulture, "Cash register {0} is reopened (batch {1}).", pos.PosID, batch);
+        }
+
+        // The batch's own movements (the closing's row keeps what the closing left).
+        static string SystemCount(string column) => "SELECT IFNULL(SUM(" + column + "), 0) FROM sl_CashRegisterLog " +
+            "WHERE StoreID = @StoreID AND RegisterID = @Register AND BatchId = @BatchId AND ActionType <> 'CLOSE'";
 
         [Dac("CashRegister.GetCashState")]
         public static object GetCashState(object param)
