@@ -470,3 +470,51 @@ BEGIN
   WHERE l.TransactionGuidID = TransactionGuidID;
 END //
 DELIMITER ;
+
+DELIMITER //
+-- The Z report of a drawer's batch (the closing screen's X report; its RETURN_TABLEs in order): the
+-- batch's opening and closing, the closing's cash and checks, the receipts' payments by type, the
+-- drawer's pickups and drops, the receipts, their totals and counts. The client sends the batch
+-- alone: the register is the one whose drawer log last has that batch. Discounts, coupons,
+-- denominations and checks by number are none (nothing stores them). TZDiff and DaylightChanges
+-- are not needed (the times are the server's).
+CREATE PROCEDURE spOLRCashRegisterZ_Report_Enhancement(IN BatchState INT, IN BatchID INT, IN TZDiff DECIMAL(9,2), IN DaylightChanges DECIMAL(9,2))
+BEGIN
+  DECLARE store INT;
+  DECLARE register VARCHAR(50);
+  DECLARE cntSale, cntReturn, cntVoids, zero INT DEFAULT 0;
+  SELECT l.StoreID, l.RegisterID INTO store, register FROM sl_CashRegisterLog l WHERE l.BatchId = BatchID ORDER BY l.ID DESC LIMIT 1;
+  SELECT c.UserName AS ClosedBy, s.Nick AS StoreName, register AS RegisterID, BatchID AS BatchID, o.CreatedOn AS OpenedOn, o.UserName AS OpenedBy,
+         o.Notes AS OpenedNote, c.CreatedOn AS ClosedOn, c.Notes AS ClosedNote
+  FROM stores s LEFT JOIN sl_CashRegisterLog o ON o.ID = (SELECT MIN(x.ID) FROM sl_CashRegisterLog x WHERE x.StoreID = store AND x.RegisterID = register AND x.BatchId = BatchID AND x.ActionType = 'OPEN')
+  LEFT JOIN sl_CashRegisterLog c ON c.ID = (SELECT MAX(x.ID) FROM sl_CashRegisterLog x WHERE x.StoreID = store AND x.RegisterID = register AND x.BatchId = BatchID AND x.ActionType = 'CLOSE')
+  WHERE s.ID = store;
+  SELECT t.PaymentTypeID, t.FloatValue, zero AS ManualCount, zero AS ChecksManualCount, t.PaymentTypeName, zero AS SystemCount, t.Variance FROM (
+    SELECT 1 AS PaymentTypeID, IFNULL(SUM(CASE WHEN l.ActionType = 'CLOSE' THEN l.CashAmount END), 0) AS FloatValue, 'Cash' AS PaymentTypeName,
+           CAST(0 AS DECIMAL(19,4)) AS Variance FROM sl_CashRegisterLog l WHERE l.StoreID = store AND l.RegisterID = register AND l.BatchId = BatchID
+    UNION ALL
+    SELECT 3, IFNULL(SUM(CASE WHEN l.ActionType = 'CLOSE' THEN l.CheckAmount END), 0), 'Check', 0 FROM sl_CashRegisterLog l
+    WHERE l.StoreID = store AND l.RegisterID = register AND l.BatchId = BatchID) t;
+  SELECT p.PaymentID, MAX(p.PaymentName) AS PaymentName, SUM(p.Amount) AS Amount FROM sl_Receipts r JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID
+  WHERE r.StoreID = store AND r.TerminalID = register AND r.BatchId = BatchID AND r.Status <> 'VOIDED' GROUP BY p.PaymentID;
+  SELECT '' AS Name, CAST(0 AS DECIMAL(19,4)) AS Amount FROM DUAL WHERE FALSE;
+  SELECT '' AS Name, CAST(0 AS DECIMAL(19,4)) AS Amount FROM DUAL WHERE FALSE;
+  SELECT l.ActionType, l.CashAmount AS Amount, l.CashPickupType, l.UserName FROM sl_CashRegisterLog l
+  WHERE l.StoreID = store AND l.RegisterID = register AND l.BatchId = BatchID AND l.ActionType IN ('PICKUP', 'DROP');
+  SELECT r.ReceiptID, r.ReceiptType, r.Status, (SELECT SUM(p.Amount) FROM sl_ReceiptPayments p WHERE p.ReceiptID = r.ReceiptID) AS Amount FROM sl_Receipts r
+  WHERE r.StoreID = store AND r.TerminalID = register AND r.BatchId = BatchID;
+  SELECT CAST(0 AS DECIMAL(19,4)) AS Nominal, zero AS Quantity, CAST(0 AS DECIMAL(19,4)) AS NominalAmount, '' AS ActionType FROM DUAL WHERE FALSE;
+  SET cntSale = (SELECT COUNT(*) FROM sl_Receipts r WHERE r.StoreID = store AND r.TerminalID = register AND r.BatchId = BatchID AND r.ReceiptType = 'S' AND r.Status <> 'VOIDED');
+  SET cntReturn = (SELECT COUNT(*) FROM sl_Receipts r WHERE r.StoreID = store AND r.TerminalID = register AND r.BatchId = BatchID AND r.ReceiptType = 'R' AND r.Status <> 'VOIDED');
+  SET cntVoids = (SELECT COUNT(*) FROM sl_Receipts r WHERE r.StoreID = store AND r.TerminalID = register AND r.BatchId = BatchID AND r.Status = 'VOIDED');
+  SELECT IFNULL(SUM(CASE WHEN r.ReceiptType = 'S' THEN i.ExtendedPrice END), 0) AS SaleAmount, IFNULL(SUM(CASE WHEN r.ReceiptType = 'S' THEN i.Tax END), 0) AS SaleTaxAmount,
+         CAST(0 AS DECIMAL(19,4)) AS SaleFeeAmount, CAST(0 AS DECIMAL(19,4)) AS SaleCarrierDepositAmount, CAST(0 AS DECIMAL(19,4)) AS SaleBillProductAmount,
+         IFNULL(SUM(CASE WHEN r.ReceiptType = 'R' THEN i.ExtendedPrice END), 0) AS ReturnAmount, IFNULL(SUM(CASE WHEN r.ReceiptType = 'R' THEN i.Tax END), 0) AS ReturnTaxAmount,
+         CAST(0 AS DECIMAL(19,4)) AS ReturnFeeAmount, CAST(0 AS DECIMAL(19,4)) AS ReturnCarrierDepositAmount, CAST(0 AS DECIMAL(19,4)) AS ReturnBillProductAmount,
+         cntSale AS CntTranSale, cntReturn AS CntTranReturn, cntVoids AS CntTranVoids, zero AS CntTranESNHistory, zero AS CntTranTradeIN, zero AS CntTranActivations,
+         zero AS CntTranBillPayments
+  FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID
+  WHERE r.StoreID = store AND r.TerminalID = register AND r.BatchId = BatchID AND r.Status <> 'VOIDED';
+  SELECT '' AS CheckNumber, CAST(0 AS DECIMAL(19,4)) AS Amount FROM DUAL WHERE FALSE;
+END //
+DELIMITER ;
