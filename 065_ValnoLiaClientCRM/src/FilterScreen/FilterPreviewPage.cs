@@ -130,11 +130,8 @@ namespace ValnoLia.Client.CRM.FilterScreen
                 CRMFilters results = CRMManager.RunFilter(_document.Filters[0].ID, true);
 
                 // Results are merged into the table the grid is already bound to, so no rebinding
-                // is needed.
-                _document.Customers.Merge(results.Customers);
-              
-                this.tableLayoutProgress.Visible = false;
-                this.WizardForm.SetupButtons(WizardButtons.Next, WizardButtons.Prev, WizardButtons.Cancel);
+                // is needed; the grid follows on the page's thread.
+                this.Invoke((MethodInvoker)delegate { _document.Customers.Merge(results.Customers); });
             }
             catch (Exception ex)
             {
@@ -143,8 +140,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
             finally
             {
                 // Runs after success or failure alike, so the user can always go Next or Prev.
-                this.labelPreview.Visible = true;
-                this.tableLayoutProgress.Visible = false;
+                this.Invoke((MethodInvoker)delegate { this.labelPreview.Visible = true; this.tableLayoutProgress.Visible = false; });
                 this.WizardForm.SetupButtons(WizardButtons.Next, WizardButtons.Prev, WizardButtons.Cancel);
             }
         }

@@ -73,8 +73,10 @@ namespace ValnoLia.Client.CRM.MainScreen
                 // The row is only created from the grid's CRMFilters table and is not added to it
                 // here; it becomes visible only after the save triggers a refresh.
                 CRMFilters.TemplatesRow row = (_gridHelper.Grid.DataSource as CRMFilters).Templates.NewTemplatesRow();
-                // ID -1 marks the row as not yet stored.
+                // ID -1 marks the row as not yet stored; the editor reads its name and text, empty
+                // until the user writes them.
                 row.ID = -1;
+                row.Name = row.Data = string.Empty;
                 if (slip.CustomerType.HasValue)
                 {
                     // CustomerType is held as the text of the enum's integer, so AllCustomers

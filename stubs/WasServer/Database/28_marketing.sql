@@ -84,8 +84,45 @@ CREATE TABLE crm_Filters (
   ContractEndTo     VARCHAR(30)  NULL,
   DOB_From          VARCHAR(30)  NULL,
   DOB_To            VARCHAR(30)  NULL,
-  CreatedBy         VARCHAR(100) NULL
+  CreatedBy         VARCHAR(100) NULL,
+  -- The criteria lists as the filter's save slip sends them (ids or names, each ended by '|';
+  -- empty: all).
+  Carriers TEXT NULL, Cities TEXT NULL, ContractTerms TEXT NULL, ContractTypes TEXT NULL, Ethnicity TEXT NULL,
+  Locations TEXT NULL, PlanCharacteristics TEXT NULL, PlanOptions TEXT NULL, Plans TEXT NULL, ProductFeatures TEXT NULL,
+  Referals TEXT NULL, SalesPeople TEXT NULL, SalesPeopleActivations TEXT NULL, States TEXT NULL, Zips TEXT NULL,
+  MobilePhones TEXT NULL
 );
+
+DELIMITER //
+-- The customers a stored filter matches, by the criteria the customers' table holds: account type
+-- ('0' personal, '1' business), birth dates (yyyyMMdd hh:mm:ss), marital status, kids, and the
+-- lists of cities, zips, states, stores, referrals, ethnicities, carriers and phones (an empty
+-- list matches all). The other criteria (contracts, plans, product features, sales people, the
+-- last sale date) are kept but not matched here.
+CREATE PROCEDURE crm_RunFilter(pFilterID INT)
+BEGIN
+  SELECT c.CustomerID, c.AccountType, c.FirstName, c.MI, c.LastName, c.CompanyName, c.AddressStreetOne, c.AddressStreetTwo,
+         c.AddressCity, c.AddressState, c.AddressZip, c.PrimaryPhone, c.WorkPhone, c.MobilePhone, c.Email, c.CarrierID,
+         c.CarrierName, c.PhoneID, c.PhoneName, c.IsMarketingDoNotCall, c.IsMarketingDoNotEmail, c.IsMarketingDoNotSMS,
+         c.IsMarketingDoNotDirectMail
+  FROM crm_Filters f JOIN customers c
+  WHERE f.ID = pFilterID
+    AND (COALESCE(f.AccountType, '') = '' OR c.AccountType = IF(f.AccountType = '1', 'B', 'P'))
+    AND (COALESCE(f.DOB_From, '') = '' OR c.DOB >= STR_TO_DATE(f.DOB_From, '%Y%m%d %H:%i:%s'))
+    AND (COALESCE(f.DOB_To, '') = '' OR c.DOB <= STR_TO_DATE(f.DOB_To, '%Y%m%d %H:%i:%s'))
+    AND (COALESCE(f.MartialStatus, '') = '' OR c.MaritalStatus = f.MartialStatus)
+    AND (COALESCE(f.Kids, '') = '' OR c.Kids = f.Kids)
+    AND (COALESCE(f.Cities, '') = '' OR CONCAT('|', f.Cities) LIKE CONCAT('%|', c.AddressCity, '|%'))
+    AND (COALESCE(f.Zips, '') = '' OR CONCAT('|', f.Zips) LIKE CONCAT('%|', c.AddressZip, '|%'))
+    AND (COALESCE(f.States, '') = '' OR EXISTS (SELECT 1 FROM States s WHERE s.Code = c.AddressState AND CONCAT('|', f.States) LIKE CONCAT('%|', s.ID, '|%')))
+    AND (COALESCE(f.Locations, '') = '' OR CONCAT('|', f.Locations) LIKE CONCAT('%|', c.LocationID, '|%'))
+    AND (COALESCE(f.Referals, '') = '' OR CONCAT('|', f.Referals) LIKE CONCAT('%|', c.ReferralID, '|%'))
+    AND (COALESCE(f.Ethnicity, '') = '' OR CONCAT('|', f.Ethnicity) LIKE CONCAT('%|', c.Ethnicity, '|%'))
+    AND (COALESCE(f.Carriers, '') = '' OR CONCAT('|', f.Carriers) LIKE CONCAT('%|', c.CarrierID, '|%'))
+    AND (COALESCE(f.MobilePhones, '') = '' OR CONCAT('|', f.MobilePhones) LIKE CONCAT('%|', c.PhoneID, '|%'))
+  ORDER BY c.CustomerID;
+END //
+DELIMITER ;
 
 -- The campaign templates (e-mail, SMS or mail-merge documents).
 CREATE TABLE crm_Templates (

@@ -147,6 +147,159 @@ namespace Enterprise.Tests.Marketing
             Assert.Equal("New businesses", Scalar("SELECT GROUP_CONCAT(Name) FROM crm_Filters"));
         }
 
+        // The active page of a CRM wizard, and a screen service of a manager page.
+        private static object Page(Form wizard) => wizard.GetType().GetMethod("GetActivePage").Invoke(wizard, null);
+        private static object Service(object owner, string key) => ((IDictionary)owner.GetType().GetProperty("Services").GetValue(owner))[key];
+        private static void Invoke(object service) => service.GetType().GetMethod("Invoke").Invoke(service, null);
+
+        // A manager page's grid once its list is loaded, and the grid row of the given name.
+        private static Infragistics.Win.UltraWinGrid.UltraGrid Loaded(object page)
+        {
+            var refresh = Service(page, "Refresh");
+            return refresh.GetType().GetProperty("Status").GetValue(refresh).ToString() == "Enable"
+                ? (Infragistics.Win.UltraWinGrid.UltraGrid)page.GetType().GetProperty("Grid").GetValue(page) : null;
+        }
+        private static Infragistics.Win.UltraWinGrid.UltraGridRow Row(object page, string name) =>
+            Loaded(page)?.Rows.FirstOrDefault(r => (string)r.Cells["Name"].Value == name);
+
+        // Ticks the "All" box of each list of a customer list's criteria page, as a user choosing
+        // all of each (the lists this server has no rows for included).
+        private static void All(Control page)
+        {
+            foreach (Control control in page.Controls)
+                if (control.GetType().GetField("checkEditorSelectAll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) != null)
+                    Screens.Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(control, "checkEditorSelectAll").Checked = true;
+                else
+                    All(control);
+        }
+
+        // J56: from the CRM wizard a new customer list (the personal customers of Marlow) is saved
+        // and run, a text message template is refused without a name and saved with one, and a
+        // campaign of the stored e-mail template on the new list is logged with its customers,
+        // its message recorded for the one of them with an e-mail address.
+        [Fact]
+        public void J56_TheCrmWizardRunsAnEmailCampaignOnANewCustomerList()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var templates = Scalar("SELECT COUNT(*) FROM crm_Templates");
+            object refused = null;
+            var step = 0;
+            var matched = -1;
+            var busy = false;
+            // Presses the wizards' buttons as a user does, page by page; a service that opens another
+            // wizard or the editor (and waits for it) is started from the message loop; past the
+            // deadline everything open is cancelled.
+            var deadline = DateTime.Now.AddSeconds(90);
+            var driver = new System.Windows.Forms.Timer { Interval = 50 };
+            driver.Tick += (sender, e) =>
+            {
+                var forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                if (busy || forms.Any(f => f.Modal)) return;
+                busy = true;
+                try
+                {
+                    var editor = forms.FirstOrDefault(f => f.GetType().Name == "TemplateEditorFrameForm");
+                    var wizard = forms.LastOrDefault(f => f.GetType().Name.EndsWith("Wizard"));
+                    var page = wizard == null ? null : Page(wizard);
+                    var name = page?.GetType().Name;
+                    if (DateTime.Now > deadline)
+                    {
+                        editor?.Close();
+                        if (wizard != null) Press(wizard, "Cancel");
+                    }
+                    else if (step == 0 && name == "FrontPage") { step = 1; Press(wizard, "Next"); }
+                    else if (step == 1 && name == "CustomerListsPage" && Loaded(page) != null) { step = 2; wizard.BeginInvoke((Action)(() => Invoke(Service(page, "New")))); }
+                    else if (step == 2 && name == "CommonPage")
+                    {
+                        var filter = (ValnoLia.CRM.Contract.CRMFilters)wizard.GetType().GetProperty("Document").GetValue(wizard);
+                        All((Control)page);
+                        filter.Filters[0].Name = "Marlow customers";
+                        filter.FilterCities.Rows.Add("Marlow");
+                        Screens.Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(page, "optionSetAccountType").Value = 0;
+                        step = 3; Press(wizard, "Next");
+                    }
+                    else if ((step == 3 && name == "CarrierScreenPage") || (step == 4 && name == "ActivatedPhonePage")) { step++; All((Control)page); Press(wizard, "Next"); }
+                    else if (step == 5 && name == "FilterPreviewPage" && Screens.Field<Control>(page, "labelPreview").Visible)
+                    {
+                        matched = ((ValnoLia.CRM.Contract.CRMFilters)wizard.GetType().GetProperty("Document").GetValue(wizard)).Customers.Rows.Count;
+                        step = 6; Press(wizard, "Next");
+                    }
+                    else if (step == 6 && name == "CustomerListsPage" && Row(page, "Marlow customers") != null) { step = 7; Press(wizard, "Prev"); }
+                    else if ((step == 7 || step == 14) && name == "FrontPage")
+                    {
+                        Screens.Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(page, "optionSetOperation").Value = step == 7 ? 1 : 2;
+                        step++; Press(wizard, "Next");
+                    }
+                    else if (step == 8 && name == "TemplateListPage" && Loaded(page) != null) { step = 9; wizard.BeginInvoke((Action)(() => Invoke(Service(page, "New")))); }
+                    else if (step == 9 && name == "TemplateTypePage")
+                    {
+                        Screens.Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(page, "optionSetType").Value = 1;
+                        step = 10; Press(wizard, "Next");
+                    }
+                    else if (step == 10 && name == "CustomerTypePage")
+                    {
+                        Screens.Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(page, "optionSetCustomerType").Value = 0;
+                        step = 11; Press(wizard, "Finish");
+                    }
+                    else if (step == 11 && editor?.GetType().GetProperty("Editor").GetValue(editor) is Control text && !Screens.Field<Control>(editor, "layoutPanelInitializing").Visible)
+                    {
+                        var save = ((IDictionary)Screens.Field<object>(editor, "_services"))["Save"];
+                        Invoke(save);
+                        refused = Scalar("SELECT COUNT(*) FROM crm_Templates");
+                        Screens.Field<Control>(editor, "textEditorTemplateName").Text = "Marlow text";
+                        ((RichTextBox)text.GetType().GetProperty("EditorControl").GetValue(text)).Text = "Cases half price at Marlow";
+                        step = 12; editor.BeginInvoke((Action)(() => Invoke(save)));
+                    }
+                    else if (step == 12 && name == "TemplateListPage" && Row(page, "Marlow text") != null) { step = 13; editor.Close(); }
+                    else if (step == 13 && editor == null && name == "TemplateListPage") { step = 14; Press(wizard, "Prev"); }
+                    else if ((step == 15 && name == "CustomerTypePage") || (step == 18 && name == "CampaignPreviewPage")) { step++; Press(wizard, "Next"); }
+                    else if (((step == 16 && name == "CustomerListsPage") || (step == 17 && name == "TemplateListPage"))
+                        && Row(page, step == 16 ? "Marlow customers" : "Spring offer") is Infragistics.Win.UltraWinGrid.UltraGridRow row)
+                    {
+                        Loaded(page).Selected.Rows.Clear();
+                        row.Selected = true;
+                        step++; Press(wizard, "Next");
+                    }
+                    else if (step == 19 && name == "CampaignProgressPage"
+                        && ((Control)wizard.GetType().BaseType.GetField("buttonFinish", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(wizard)).Visible)
+                    {
+                        step = 20; Press(wizard, "Finish");
+                    }
+                }
+                finally
+                {
+                    busy = false;
+                }
+            };
+            driver.Start();
+            Screens.Opened opened;
+            try
+            {
+                opened = Screens.Fire("OpenCRMWizard");
+                opened.Dispose();
+            }
+            finally
+            {
+                driver.Dispose();
+            }
+            try
+            {
+                Assert.Equal(20, step);
+                Assert.Equal(2, matched);
+                Assert.Equal(templates, refused);
+                Assert.Single(opened.Dialogs);
+                Assert.Equal("0 Marlow|", Scalar("SELECT CONCAT(AccountType, ' ', Cities) FROM crm_Filters WHERE Name = 'Marlow customers'"));
+                Assert.Equal("Cases half price at Marlow", Scalar("SELECT Data FROM crm_Templates WHERE Name = 'Marlow text' AND TemplateType = 1"));
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT QtyRows FROM crm_Jobs WHERE Filter = 'Marlow customers' AND Template = 'Spring offer'")));
+                Assert.Equal("quinn@example.com", Scalar("SELECT GROUP_CONCAT(EmailTo) FROM EmailOutbox WHERE Subject = 'Spring offer'"));
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM crm_Jobs WHERE Filter = 'Marlow customers'; DELETE FROM crm_Filters WHERE Name = 'Marlow customers'; " +
+                    "DELETE FROM crm_Templates WHERE Name = 'Marlow text'; DELETE FROM EmailOutbox WHERE Subject = 'Spring offer'");
+            }
+        }
+
         // The rows a list screen of 077's Marketing shows once its procedure answered.
         private static System.Data.DataTable List(Form screen)
         {
