@@ -1,9 +1,9 @@
 // Part of the WAS server stand-in (stubs/WasServer): the CRM service (IServiceFacade.DoProcess id
 // 2CC7777F-..., 065 CRMManager), whose request's DataSetName names the operation. Answered: the
-// customer lists (filters) kept as the filter wizard's save slip sends them and read back (a new
-// one comes with the states and carriers to choose from), their runs (the customers procedure
-// crm_RunFilter matches by the criteria the customers' table holds), the templates kept and read
-// back, and the campaign log (crm_Jobs) of the client and store (tables Database/28_marketing.sql).
+// customer lists (filters) kept as the filter wizard's save slip sends them and read back with the
+// lists to choose from, their runs (the customers procedure crm_RunFilter matches by the criteria
+// the customers' table holds; the list comes along), the templates kept and read back, and the
+// campaign log (crm_Jobs) of the client and store (tables Database/28_marketing.sql).
 // A campaign is recorded in the log and run at once: an e-mail template's subject (its first
 // line) and body go, as stored, to each matched customer with an e-mail address who takes
 // marketing e-mail, recorded in EmailOutbox (no mail is sent); SMS and mail-merge campaigns are
@@ -59,6 +59,7 @@ namespace WasServer.Areas.Marketing
                     foreach (var customer in customers.Rows.Cast<DataRow>().Take(limit))
                         answer.Customers.ImportRow(customer);
                     answer.ExecutionSlip.AddExecutionSlipRow(customers.Rows.Count);
+                    ShellData.Fill(answer.Filters, "SELECT * FROM crm_Filters WHERE ID = @ID", "ID", data.Tables["Filters"].Rows[0]["ID"]);
                     break;
                 case "TemplateLoadRequest":
                 case "TemplateGetThumbnailRequest":
@@ -92,8 +93,8 @@ namespace WasServer.Areas.Marketing
             "PlanOptions", "Plans", "ProductFeatures", "Referals", "SalesPeople", "SalesPeopleActivations", "States", "Zips", "MobilePhones" };
 
         // A stored filter (or a new one, id -1) with the locations (the stores under their tree),
-        // states, carriers and their contract types and terms to choose from, those in its lists (or all, when a list is empty)
-        // selected, and its cities and zips.
+        // states, carriers and their contract types and terms to choose from, those in its lists
+        // (or all, when a list is empty) selected, and its cities and zips.
         static void LoadFilter(CRMFilters answer, int id)
         {
             var stored = id < 0 ? null : Database.Fill("SELECT * FROM crm_Filters WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", id)).Tables[0];
