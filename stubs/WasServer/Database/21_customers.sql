@@ -172,6 +172,17 @@ CREATE TABLE ZipCodes (
   LONGITUDE VARCHAR(20)  NULL
 );
 
+-- The directory's listings the white pages' search page lists (Areas/Customers/WhitePages.cs).
+CREATE TABLE WhiteListings (
+  ID     INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Phone  VARCHAR(20)  NOT NULL,
+  Name   VARCHAR(100) NOT NULL,
+  Street VARCHAR(100) NULL,
+  City   VARCHAR(100) NULL,
+  State  VARCHAR(10)  NULL,
+  Zip    VARCHAR(10)  NULL
+);
+
 CREATE TABLE activation_notes (
   ID         INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
   lineNumber INT          NOT NULL,
@@ -190,6 +201,44 @@ CREATE TABLE ActivationHistoryLog (
   CreatedTS    DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP,
   CreatedUser  VARCHAR(100) NULL
 );
+
+-- A line's phones (the phone change screen, J49: DAC Accounts.ESHHistory, spCellPhoneExchange).
+CREATE TABLE esnHistory (
+  ID            INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  lineNumber    INT          NOT NULL,
+  esn_imei      VARCHAR(50)  NOT NULL,
+  ProductID     INT          NOT NULL DEFAULT 0,
+  phoneModel    VARCHAR(100) NULL,
+  CustomerPhone CHAR(1)      NOT NULL DEFAULT 'N',
+  ChangeDate    DATETIME     NULL,
+  Notes         TEXT         NULL,
+  StoreID       INT          NULL,
+  CreatedUser   VARCHAR(100) NULL
+);
+
+-- A line's plan history (the upgrade screen, J49: vw_activation_details), with the plan's and the
+-- contract's names as the history row keeps them.
+CREATE TABLE activation_details (
+  ID                 INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  lineNumber         INT           NOT NULL,
+  StoreID            INT           NULL,
+  PlanID             INT           NULL,
+  servicePlan        VARCHAR(200)  NULL,
+  planDescription    TEXT          NULL,
+  ChangeDate         DATETIME      NULL,
+  activationTypeID   INT           NULL,
+  ActivationTypeName VARCHAR(100)  NULL,
+  TermID             INT           NULL,
+  contractTerms      VARCHAR(50)   NULL,
+  ContractItems      INT           NULL,
+  ContractItemsName  VARCHAR(100)  NULL,
+  CreatedUser        VARCHAR(100)  NULL,
+  CreatedTS          DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE VIEW vw_activation_details AS
+  SELECT d.ID, d.lineNumber, d.activationTypeID, d.ActivationTypeName, DATE_FORMAT(d.ChangeDate, '%m/%d/%Y') AS ChangeDate, d.servicePlan,
+         d.planDescription, d.TermID, d.contractTerms, d.StoreID, a.carrier_id, d.PlanID, d.CreatedTS, d.CreatedUser, d.ContractItems, d.ContractItemsName
+  FROM activation_details d LEFT JOIN activations a ON a.lineNumber = d.lineNumber;
 
 -- A line's SIM cards (the SIM change screen, J49: DAC Accounts.SIMHistory, spSIMCardExchange).
 CREATE TABLE simcardHistory (
@@ -390,6 +439,16 @@ BEGIN
     VALUES (linenumber, SIM, COALESCE(SIM_PROD_ID, 0), COALESCE(IsCustomerSIM, 'N'), ChangeDate, Notes, StoreID, `User`);
   SET NEXT_ID = LAST_INSERT_ID();
   UPDATE activations a SET a.sim = SIM WHERE a.lineNumber = linenumber;
+END //
+
+-- Records the line's new phone (NEXT_ID answers its history row) and makes it the line's phone.
+CREATE PROCEDURE spCellPhoneExchange(IN linenumber INT, IN esn VARCHAR(50), IN esn_prod_id INT, IN phoneModel VARCHAR(100),
+  IN IsCustomerPhone CHAR(1), IN ChangeDate DATETIME, IN Notes TEXT, IN StoreID INT, IN `User` VARCHAR(100), OUT NEXT_ID INT)
+BEGIN
+  INSERT INTO esnHistory (lineNumber, esn_imei, ProductID, phoneModel, CustomerPhone, ChangeDate, Notes, StoreID, CreatedUser)
+    VALUES (linenumber, esn, COALESCE(esn_prod_id, 0), phoneModel, COALESCE(IsCustomerPhone, 'N'), ChangeDate, Notes, StoreID, `User`);
+  SET NEXT_ID = LAST_INSERT_ID();
+  UPDATE activations a SET a.esn_imei = esn, a.phoneModel = phoneModel WHERE a.lineNumber = linenumber;
 END //
 
 CREATE PROCEDURE spCustomerAddressBook_Delete(IN Id INT)

@@ -295,7 +295,7 @@ CREATE VIEW vw_SerialItemInventoryLookup AS
   SELECT s.StoreID, s.BinID, b.Name AS BinName, s.ProductID, p.ShortDescription, s.Serial AS Serial1, s.LinkedSerial AS Serial2,
          NULL AS Serial3, NULL AS Serial4, NULL AS Serial1Label, NULL AS Serial2Label, NULL AS Serial3Label, NULL AS Serial4Label,
          s.Quantity, s.GradeCodeID, s.ReceivedDate, p.ProductCost, p.RetailSalePrice AS SalePrice,
-         CASE WHEN s.Quantity > 0 THEN 'I' ELSE 'O' END AS InventoryStatus
+         CASE WHEN s.Quantity > 0 THEN 'I' ELSE 'O' END AS InventoryStatus, p.SystemCategory
   FROM inv_Stock s JOIN ps_Products p ON p.ID = s.ProductID LEFT JOIN inv_Bins b ON b.ID = s.BinID;
 
 -- The store transfers' log: the documents of the store transfer process (wc_DocumentType

@@ -7,7 +7,8 @@
 //   update  UPDATE {Name} SET (the parameters) WHERE {Where}
 //   delete  DELETE FROM {Name} WHERE {Where}, or where each parameter equals its value
 //   sp_execute  the procedure Name with the parameters (by name, the procedure's others NULL);
-//           its result sets are the RETURN_TABLE names in order; ReturnValues are its OUT parameters
+//           its result sets are the RETURN_TABLE names in order; ReturnValues (or a RETURN_VALUE
+//           parameter's value) are its OUT parameters
 //   a named server operation ("SalesSpec.RegisterSale_New", no Name): the procedure of that name
 //           with '.' as '_' (SalesSpec_RegisterSale_New), as sp_execute runs one
 // The client's own SQL (Select, Where, OrderBy, the names) is sent as it is written, turned into
@@ -172,7 +173,8 @@ namespace WasServer.Services
                     var data = new DataSet();
                     using (var adapter = new MySqlDataAdapter(command))
                         adapter.Fill(data);
-                    var returned = request.ReturnValues.Select(v => command.Parameters.Cast<MySqlParameter>()
+                    // The value asked for by name, or in a RETURN_VALUE parameter (the account screens' form).
+                    var returned = request.ReturnValues.Concat(values.Where(v => v.Key.TrimStart('@') == "RETURN_VALUE").Select(v => Convert.ToString(v.Value))).Select(v => command.Parameters.Cast<MySqlParameter>()
                         .FirstOrDefault(p => p.ParameterName.TrimStart('@').Equals(v, StringComparison.OrdinalIgnoreCase))).FirstOrDefault(p => p != null);
                     return Answer(request, data, returned);
                 }

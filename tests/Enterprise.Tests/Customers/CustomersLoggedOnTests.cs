@@ -196,14 +196,15 @@ namespace Enterprise.Tests.Customers
         }
 
         // J49: a stored line of the customer opens for editing (its plan looked up, its carrier's
-        // phone rule read, the cancel reasons listed), where its upgrade, ESN and SIM changes start.
+        // phone rule read, the cancel reasons listed); its upgrade screen lists its plan history.
         [Fact]
         public void J49_TheCustomersLineOpensForEditing()
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, activationDate, ContractTermID, ContractTypeID) " +
                         "VALUES (101, 1, 1, 1, '2175550199', '990000862471854', '2026-11-02', 1, 1); " +
-                        "DELETE FROM CarrierValidations WHERE CarrierID = 1; INSERT INTO CarrierValidations VALUES ('4a490000-0000-0000-0000-000000000049', 1, 2, 3, '10')");
+                        "DELETE FROM CarrierValidations WHERE CarrierID = 1; INSERT INTO CarrierValidations VALUES ('4a490000-0000-0000-0000-000000000049', 1, 2, 3, '10'); " +
+                        "INSERT INTO activation_details (lineNumber, StoreID, PlanID, servicePlan, ChangeDate, ActivationTypeName) SELECT lineNumber, 1, 1, 'Unlimited Talk', '2026-11-02', 'New line' FROM activations WHERE customerID = 101");
             try
             {
                 using (var opened = Screens.Fire("ShowAccountManager"))
@@ -220,12 +221,102 @@ namespace Enterprise.Tests.Customers
                         Assert.Equal("990000862471854", Screens.Field<Control>(screen, "txtESN").Text);
                         var reasons = Screens.Field<ComboBox>(screen, "comboBox_cancelReasonCode");
                         Assert.Equal("Changed carrier", reasons.GetItemText(reasons.Items[0]));
+                        using (var upgrades = Screens.While(() => Click(screen, "btnActivationUpgrades")))
+                        {
+                            var history = Screens.Field<UltraGrid>(upgrades.Windows.OfType<ActivationUpgradeScreen>().Single(), "dgUpgrades");
+                            Until(() => history.Rows.Count == 1, "the line's plan history");
+                            Assert.Equal("Unlimited Talk New line", history.Rows[0].Cells["servicePlan"].Value + " " + history.Rows[0].Cells["ActivationTypeName"].Value);
+                        }
                     }
                 }
             }
             finally
             {
                 WasHost.Sql("DELETE FROM CarrierValidations WHERE Identity = '4a490000-0000-0000-0000-000000000049'");
+            }
+        }
+
+        // The chosen customer's one line, stored anew, opened for editing from the account manager.
+        private static Screens.Opened EditLine(AccountsManager manager)
+        {
+            WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, sim, activationDate, ContractTermID, ContractTypeID) " +
+                        "VALUES (101, 1, 1, 1, '2175550149', '990000862471849', 'Customer SIM', '2026-11-02', 1, 1)");
+            Search(manager, "Walker");
+            var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
+            Until(() => lines.Rows.Count == 1, "the customer's line");
+            lines.Selected.Rows.Add(lines.Rows[0]);
+            return Screens.While(() => Click(manager, "btnEditActivation"));
+        }
+
+        // J49: the edited line's SIM change screen (opened after the manager has loaded its line
+        // list again) takes a SIM that is not in stock as the customer's own (asked, answered
+        // yes); the change makes it the line's SIM and closes the edit.
+        [Fact]
+        public void J49_TheSimChangeMakesTheNewSimTheLines()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                using (var edit = EditLine(manager))
+                {
+                    var screen = edit.Windows.OfType<ActivationScreen>().Single();
+                    // As its delayed load after the customer's choice does, which replaces the
+                    // grid rows the edit was opened from.
+                    manager.GetType().GetMethod("updateSalesOrActivations", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(manager, null);
+                    Until(() => Screens.Field<UltraGrid>(manager, "dgActivations").Rows.Count == 1, "the line list loaded again");
+                    using (var change = Screens.While(() => Click(screen, "btnSimChange")))
+                    {
+                        var sim = change.Windows.OfType<ActivationSimCardChangeScreen>().Single();
+                        Screens.Field<TextBox>(sim, "txtSIM").Text = "8901260000000000149";
+                        var asked = Screens.While(() =>
+                        {
+                            sim.GetType().GetMethod("checkSIMIneventoryStatus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(sim, null);
+                            Until(() => Screens.Field<Label>(sim, "lblCustomerSIM").Visible, "the customer's SIM");
+                        }, dialog => { dialog.DialogResult = DialogResult.Yes; return true; });
+                        Assert.Single(asked.Dialogs);
+                        Screens.While(() =>
+                        {
+                            Click(sim, "btnChange");
+                            Until(() => screen.IsDisposed, "the SIM change");
+                        });
+                        Assert.Equal("8901260000000000149 Y", Scalar("SELECT CONCAT(a.sim, ' ', h.CustomerSim) FROM activations a JOIN simcardHistory h ON h.lineNumber = a.lineNumber WHERE a.customerID = 101"));
+                    }
+                }
+            }
+        }
+
+        // J49: the edited line's phone change screen takes a phone that is not in stock as the
+        // customer's own (asked, answered yes); the change makes it the line's phone.
+        [Fact]
+        public void J49_ThePhoneChangeMakesTheNewPhoneTheLines()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                using (var edit = EditLine(manager))
+                {
+                    var screen = edit.Windows.OfType<ActivationScreen>().Single();
+                    using (var change = Screens.While(() => Click(screen, "btnESNChange")))
+                    {
+                        var esn = change.Windows.OfType<ActivationESNChangeScreen>().Single();
+                        Screens.Field<TextBox>(esn, "txtESN").Text = "990000862471877";
+                        var asked = Screens.While(() =>
+                        {
+                            esn.GetType().GetMethod("checkESNIneventoryStatus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(esn, null);
+                            Until(() => Screens.Field<Label>(esn, "lblCustomerPhone").Visible, "the customer's phone");
+                        }, dialog => { dialog.DialogResult = DialogResult.Yes; return true; });
+                        Assert.Single(asked.Dialogs);
+                        var changed = Screens.While(() =>
+                        {
+                            Click(esn, "btnChange");
+                            Until(() => screen.IsDisposed, "the phone change");
+                        });
+                        Assert.Contains(changed.Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.PhoneChangeRecorded)));
+                        Assert.Equal("990000862471877 Y", Scalar("SELECT CONCAT(a.esn_imei, ' ', h.CustomerPhone) FROM activations a JOIN esnHistory h ON h.lineNumber = a.lineNumber WHERE a.customerID = 101"));
+                    }
+                }
             }
         }
 
@@ -249,6 +340,33 @@ namespace Enterprise.Tests.Customers
                     Until(() => city.Text == "Shelbyville", "the zip's city");
                     Assert.StartsWith("IL", Screens.Field<ComboBox>(screen, "cbxAddressState").Text);
                     city.Text = before;
+                }
+            }
+        }
+
+        // J54: the customer screen's phone search reads the white pages' search page (the host's
+        // directory stand-in) and offers the stored listing's name and address; a number the
+        // directory does not list finds nothing.
+        [Fact]
+        public void J54_ThePhoneSearchOffersTheDirectorysListing()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                Search(manager, "Walker");
+                using (var edit = Screens.While(() => Click(manager, "btnEditAccount")))
+                {
+                    var screen = edit.Windows.OfType<CustomerScreen>().Single();
+                    var phones = new[] { "txtPrimaryPhone", "txtPrimaryPhoneSearch" }.Select(n => Screens.Field<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(screen, n)).ToArray();
+                    var before = phones.Select(p => p.Value).ToArray();
+                    var search = screen.GetType().GetMethod("OnStartAddressSearch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    var found = Screens.While(() => search.Invoke(screen, new object[] { "(217) 555-0177" }));
+                    Assert.Contains(found.Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.WhitePage1Caption, "Carol", "J ", "Dunn", "7 Birch Rd", "Decatur", "IL", "62521")));
+                    var missing = Screens.While(() => search.Invoke(screen, new object[] { "2175550178" }));
+                    Assert.Contains(missing.Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.WhitePageNoResultCaption)));
+                    for (var i = 0; i < phones.Length; i++)
+                        phones[i].Value = before[i];
                 }
             }
         }

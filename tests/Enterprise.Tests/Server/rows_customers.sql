@@ -41,3 +41,4 @@ INSERT INTO ServicePlanCodes (ServicePlanID, Code) VALUES (1, 'UT39');
 INSERT INTO ReasonCancellationCodes (ID, Name) VALUES (1, 'Moved away'), (2, 'Changed carrier');
 INSERT INTO ZipCodes (ZIPCODE, CITY, STATE, ABBR) VALUES ('62565', 'Shelbyville', 'Illinois', 'IL');
 INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyValue) VALUES ('ZipWebService', 'URL', 'http://127.0.0.1:8780/ZipService/ZipService.asmx');
+INSERT INTO WhiteListings (Phone, Name, Street, City, State, Zip) VALUES ('2175550177', 'Carol J Dunn', '7 Birch Rd', 'Decatur', 'IL', '62521');

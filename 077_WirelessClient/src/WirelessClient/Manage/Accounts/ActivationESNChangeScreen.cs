@@ -187,9 +187,9 @@ namespace WirelessClient.Manage.Accounts
 
         private void CheckButtonStatus()
         {
-            if ( activationScreen._activationRecord == null)
+            if ( activationScreen.selectedActivationRecord == null)
               return;
-            Object cancelDate = activationScreen._activationRecord.Cells["cancelDate"].Value;
+            Object cancelDate = activationScreen.selectedActivationRecord["cancelDate"];
             // Any other value means the activation was cancelled.
             if (!cancelDate.ToString().Equals("") && !cancelDate.ToString().Equals("0") && !((bool)MelreVex.Wireless.Client.Config.GetConfigurationParameter("Activation.AllowCancelledExchange")))
             {   

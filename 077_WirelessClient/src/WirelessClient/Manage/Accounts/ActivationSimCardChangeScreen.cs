@@ -174,9 +174,9 @@ namespace WirelessClient.Manage.Accounts
 
 		private void CheckButtonStatus()
 		{
-			if (activationScreen._activationRecord != null)
+			if (activationScreen.selectedActivationRecord != null)
 			{
-                object oCancelDate = activationScreen._activationRecord.Cells["cancelDate"].Value;
+                object oCancelDate = activationScreen.selectedActivationRecord["cancelDate"];
 				// An empty or "0" cancel date means the line is active. A cancelled line hides
 				// Change and shows the disabled look-alike button, unless configuration allows
 				// exchanges on cancelled lines.

@@ -55,6 +55,17 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
+                // The columns the phone change screen's grid lays out and its rows fill.
+                foreach (var name in new[] { "ID", "lineNumber", "ProductID", "storeID", "TaxMethod" })
+                    Columns.Add(name, typeof(int));
+                foreach (var name in new[] { "changeDate", "ChangeDateAbsolute", "CreatedTS", "ModifiedTS" })
+                    Columns.Add(name, typeof(DateTime));
+                foreach (var name in new[] { "UnitPrice", "Discount", "Tax", "TaxValue", "ProductCost", "FinancedAmount" })
+                    Columns.Add(name, typeof(decimal));
+                foreach (var name in new[] { "IsSalesTaxOption", "IsNotTax", "IsCompensated", "IsProfitProduct", "eligibleforrebate", "rebateReceived" })
+                    Columns.Add(name, typeof(bool));
+                foreach (var name in new[] { "esn_imei", "phoneModel", "notes", "CustomerPhone", "CreatedUser", "ModifiedUser" })
+                    Columns.Add(name, typeof(string));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
