@@ -133,9 +133,10 @@ namespace MelreVex.Wireless.Business.Dictionaries
 			set { SetValue("AddressZip", value); }
 		}
 
+		// The shipping address reads as empty when none is kept (the register compares its text).
 		public string ShippingAddressStreetOne
 		{
-			get { return (string)GetValue("ShippingAddressStreetOne"); }
+			get { return Convert.ToString(GetValue("ShippingAddressStreetOne")); }
 			set { SetValue("ShippingAddressStreetOne", value); }
 		}
 
@@ -147,19 +148,19 @@ namespace MelreVex.Wireless.Business.Dictionaries
 
 		public string ShippingAddressCity
 		{
-			get { return (string)GetValue("ShippingAddressCity"); }
+			get { return Convert.ToString(GetValue("ShippingAddressCity")); }
 			set { SetValue("ShippingAddressCity", value); }
 		}
 
 		public string ShippingAddressState
 		{
-			get { return (string)GetValue("ShippingAddressState"); }
+			get { return Convert.ToString(GetValue("ShippingAddressState")); }
 			set { SetValue("ShippingAddressState", value); }
 		}
 
 		public string ShippingAddressZip
 		{
-			get { return (string)GetValue("ShippingAddressZip"); }
+			get { return Convert.ToString(GetValue("ShippingAddressZip")); }
 			set { SetValue("ShippingAddressZip", value); }
 		}
 

@@ -231,7 +231,8 @@ END //
 -- receipt (0 with the message when refused), ID the receipt.
 CREATE PROCEDURE SalesSpec_RegisterSale_New(IN ReceiptType VARCHAR(5), IN PaymentType VARCHAR(5), IN UserName VARCHAR(100),
   IN CashierName VARCHAR(100), IN StoreID INT, IN TerminalID VARCHAR(50), IN SessionID VARCHAR(50), IN CustomerID INT,
-  IN RefId INT, IN Notes TEXT, IN ReferenceNumber VARCHAR(100), IN IsFinancing TINYINT, IN SoldItems LONGTEXT, IN Payments LONGTEXT)
+  IN RefId INT, IN Notes TEXT, IN ReferenceNumber VARCHAR(100), IN IsFinancing TINYINT, IN SoldItems LONGTEXT, IN Payments LONGTEXT,
+  IN ProductSpecialInstructions LONGTEXT)
 BEGIN
   DECLARE receipt INT DEFAULT (SELECT MAX(r.ReceiptID) FROM sl_Receipts r WHERE r.SessionID = SessionID);
   DECLARE i INT DEFAULT 1;
@@ -269,6 +270,7 @@ BEGIN
       INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName, Notes)
       VALUES (StoreID, TerminalID, sl_RegisterBatch(StoreID, TerminalID), 'SALE', cash, UserName, CONCAT('Receipt ', receipt));
     END IF;
+    CALL ac_StoreActivations(receipt, CustomerID, StoreID, UserName, ProductSpecialInstructions);
     SELECT receipt AS ErrorCode, '' AS ErrorMessage, receipt AS ID;
   END IF;
 END //

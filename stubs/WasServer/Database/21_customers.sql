@@ -255,11 +255,13 @@ CREATE TABLE simcardHistory (
 
 -- The master dealers (agents) a line is activated under (the activation screen's list).
 CREATE TABLE MasterDealers (
-  ID        INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  BAN       VARCHAR(50)  NOT NULL,
-  ShortName VARCHAR(100) NOT NULL
+  ID          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BAN         VARCHAR(50)  NOT NULL,
+  ShortName   VARCHAR(100) NOT NULL,
+  CompanyName VARCHAR(200) NULL
 );
-CREATE VIEW vw_MasterDealders AS SELECT ID, BAN, ShortName FROM MasterDealers;
+-- The dealer's BAN (its key) first: the activation screen adds its "<None>" as (0, "<None>", "<None>").
+CREATE VIEW vw_MasterDealders AS SELECT BAN, ShortName, CompanyName FROM MasterDealers;
 
 -- A customer's lines as the account manager lists them (the columns of its typed table, 129_WW).
 CREATE VIEW vw_account_activations AS
@@ -449,6 +451,34 @@ BEGIN
     VALUES (linenumber, esn, COALESCE(esn_prod_id, 0), phoneModel, COALESCE(IsCustomerPhone, 'N'), ChangeDate, Notes, StoreID, `User`);
   SET NEXT_ID = LAST_INSERT_ID();
   UPDATE activations a SET a.esn_imei = esn, a.phoneModel = phoneModel WHERE a.lineNumber = linenumber;
+END //
+
+-- A field of an activation's instructions (the activation screen's "Activation^..." fields, from 0);
+-- NULL when empty.
+CREATE FUNCTION ac_Field(item TEXT, n INT) RETURNS TEXT DETERMINISTIC
+  RETURN NULLIF(SUBSTRING_INDEX(SUBSTRING_INDEX(item, '^', n + 1), '^', -1), '') //
+
+-- The lines a tendered sale activates (J48): each "Activation^..." of the sale's product
+-- instructions (joined with '|') stored as the customer's line with the sale's receipt.
+CREATE PROCEDURE ac_StoreActivations(IN receipt INT, IN CustomerID INT, IN StoreID INT, IN UserName VARCHAR(100), IN instructions LONGTEXT)
+BEGIN
+  DECLARE i INT DEFAULT 1;
+  DECLARE item TEXT;
+  WHILE i <= 1 + LENGTH(IFNULL(instructions, '')) - LENGTH(REPLACE(IFNULL(instructions, ''), '|', '')) DO
+    SET item = SUBSTRING_INDEX(SUBSTRING_INDEX(instructions, '|', i), '|', -1);
+    IF SUBSTRING_INDEX(item, '^', 1) = 'Activation' THEN
+      INSERT INTO activations (customerID, StoreID, carrier_id, MasterDealerID, applicationID, approvedLines, activationDate, accountNumber, deposit,
+                               depositDescription, referral, BillingAddressStreetOne, BillingAddressStreetTwo, BillingAddressCity, BillingAddressState,
+                               BillingAddressZip, PlanID, esn_imei, phoneModel, phoneNumber, sim, PinCode, CarrierCodeID, ContractTermID, ContractTypeID,
+                               accessFee, SaleTransactionID, userName)
+      VALUES (CustomerID, StoreID, (SELECT p.CarrierID FROM ps_ServicePlans p WHERE p.ID = ac_Field(item, 16)), ac_Field(item, 1), ac_Field(item, 2),
+              ac_Field(item, 3), ac_Field(item, 4), ac_Field(item, 5), ac_Field(item, 6), ac_Field(item, 7), ac_Field(item, 9), ac_Field(item, 10),
+              ac_Field(item, 11), ac_Field(item, 12), ac_Field(item, 13), ac_Field(item, 14), ac_Field(item, 16), ac_Field(item, 17), ac_Field(item, 19),
+              ac_Field(item, 21), ac_Field(item, 22), ac_Field(item, 25), ac_Field(item, 26), ac_Field(item, 27), ac_Field(item, 28), ac_Field(item, 31),
+              receipt, UserName);
+    END IF;
+    SET i = i + 1;
+  END WHILE;
 END //
 
 CREATE PROCEDURE spCustomerAddressBook_Delete(IN Id INT)

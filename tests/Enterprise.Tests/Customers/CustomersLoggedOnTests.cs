@@ -163,11 +163,17 @@ namespace Enterprise.Tests.Customers
 
         // J48: a new line for the chosen customer opens the activation screen with the master
         // dealers stored and the line's (empty) history; processing it with no plan type chosen
-        // is refused.
+        // is refused; with a plan chosen (no phone) it goes to the register's sale, whose cash
+        // tender stores the line for the customer with the sale's receipt.
         [Fact]
-        public void J48_TheActivationScreenOpensForTheCustomerAndWantsAPlanType()
+        public void J48_ANewLineIsStoredWhenItsSaleIsTendered()
         {
             LoggedOn.As("manager", "manager-pass");
+            // The register takes the customer only with its check acceptance stored (the customer
+            // chooser's copy reads it first and keeps no field when it has none).
+            WasHost.Sql("DELETE FROM activations WHERE customerID = 101; UPDATE customers SET AcceptCheck = 0 WHERE CustomerID = 101; DELETE FROM sl_CashRegisterLog; " +
+                        "INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            Set("Connection.CashRegisterNumber", "R1");
             using (var opened = Screens.Fire("ShowAccountManager"))
             {
                 var manager = opened.Windows.OfType<AccountsManager>().Single();
@@ -191,6 +197,33 @@ namespace Enterprise.Tests.Customers
                     Assert.Equal("Unlimited Talk", Screens.Field<Control>(screen, "txtServicePlan").Text);
                     Assert.Equal("Alpha Wireless", Screens.Field<Control>(screen, "txtCarrier").Text);
                     Assert.Equal("UT39", Screens.Field<Control>(screen, "cbPlanCode").Text);
+
+                    using (var processed = Screens.While(() => Click(screen, "btnAction")))
+                    {
+                        var register = processed.Windows.OfType<MelreVex.Wireless.Client.Sales.CashRegisterForm>().Single();
+                        Assert.Contains(register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<MelreVex.Wireless.Business.Sales.SaleItem>(), i => i.ProductType == "ACT" && i.ProductID == 1);
+                        Screens.While(() => register.GetType().GetMethod("btnTender_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(register, new object[] { register, EventArgs.Empty }), dialog =>
+                        {
+                            var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
+                            if (tender == null)
+                                return false;
+                            var loaded = new System.Windows.Forms.Timer { Interval = 50 };
+                            loaded.Tick += (sender, e) =>
+                            {
+                                if (!Screens.Field<bool>(tender, "_isFormWasLoaded"))
+                                    return;
+                                loaded.Dispose();
+                                tender.txtCash.Value = 0m;
+                                tender.GetType().GetMethod("txtMoney_KeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tender, new object[] { tender.txtCash, new KeyEventArgs(Keys.Enter) });
+                                var button = Screens.Field<Control>(tender, "btnTender");
+                                button.GetType().GetMethod("PerformClick").Invoke(button, null);
+                            };
+                            loaded.Start();
+                            return true;
+                        });
+                    }
+                    Assert.Equal("1 1 2 1 ACT", Scalar("SELECT CONCAT(a.PlanID, ' ', a.carrier_id, ' ', a.ContractTermID, ' ', a.ContractTypeID, ' ', i.ProductType) FROM activations a " +
+                                                        "JOIN sl_ReceiptItems i ON i.ReceiptID = a.SaleTransactionID WHERE a.customerID = 101"));
                 }
             }
         }

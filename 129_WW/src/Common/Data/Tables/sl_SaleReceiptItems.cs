@@ -55,6 +55,14 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
+                // The columns of the activation screen's lines for the register (activation, phone, SIM, deposit).
+                foreach (var name in new[] { "ProductID", "BundleID" })
+                    Columns.Add(name, typeof(int));
+                foreach (var name in new[] { "UnitPrice", "ProductCost", "Tax" })
+                    Columns.Add(name, typeof(decimal));
+                foreach (var name in new[] { "ProductType", "Description", "Serial", "ActivationInfo", "QUAVONIXId" })
+                    Columns.Add(name, typeof(string));
+                Columns.Add("IsFinanced", typeof(bool));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
