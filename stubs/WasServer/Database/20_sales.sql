@@ -233,7 +233,7 @@ CREATE PROCEDURE SalesSpec_RegisterSale_New(IN ReceiptType VARCHAR(5), IN Paymen
   IN CashierName VARCHAR(100), IN StoreID INT, IN TerminalID VARCHAR(50), IN SessionID VARCHAR(50), IN CustomerID INT,
   IN RefId INT, IN Notes TEXT, IN ReferenceNumber VARCHAR(100), IN IsFinancing TINYINT, IN SoldItems LONGTEXT, IN Payments LONGTEXT,
   IN XchargeService TINYINT, IN CreditAmount DECIMAL(19,4), IN TransactionGuidID VARCHAR(50), IN ResponseTransactionID VARCHAR(50),
-  IN AuthorizationCode VARCHAR(50), IN GatewayResponse TEXT)
+  IN AuthorizationCode VARCHAR(50), IN GatewayResponse TEXT, IN ProductSpecialInstructions LONGTEXT)
 BEGIN
   DECLARE receipt INT DEFAULT (SELECT MAX(r.ReceiptID) FROM sl_Receipts r WHERE r.SessionID = SessionID);
   DECLARE i INT DEFAULT 1;
@@ -279,6 +279,7 @@ BEGIN
       INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName, Notes)
       VALUES (StoreID, TerminalID, sl_RegisterBatch(StoreID, TerminalID), 'SALE', cash, UserName, CONCAT('Receipt ', receipt));
     END IF;
+    CALL ac_StoreActivations(receipt, CustomerID, StoreID, UserName, ProductSpecialInstructions);
     SELECT receipt AS ErrorCode, '' AS ErrorMessage, receipt AS ID;
   END IF;
 END //
