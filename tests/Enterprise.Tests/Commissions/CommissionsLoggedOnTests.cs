@@ -100,6 +100,43 @@ namespace Enterprise.Tests.Commissions
             }
         }
 
+        // J90: the payment manager lists the carrier's commissions of today's service date in the
+        // user's stores; a payment state set on the selected one (Update Payment Status) is saved
+        // on the server. A search without a carrier is refused.
+        [Fact]
+        public void CommissionPaymentStateIsSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var opened = Screens.While(new ValnoLia.Client.ComissionReconciliation.ComissionReconciliationComponent().ShowCommissionPaymentManager))
+            {
+                var form = opened.Windows.OfType<ValnoLia.Client.ComissionReconciliation.PaymentManagement.DisputeManagerScreen>().Single();
+                var toolbars = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "toolbarsManager");
+                Action search = () => form.GetType().GetMethod("btnSearch_Click", hidden).Invoke(form, new object[] { null, EventArgs.Empty });
+                Action<string> tool = key => form.GetType().GetMethod("toolbarsManager_ToolClick", hidden).Invoke(form, new object[] { toolbars, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbars.Tools[key]) });
+                using (var searched = Screens.While(search))
+                    Assert.Empty(searched.Dialogs);
+                var grid = Screens.Field<UltraGrid>(form, "dgDispute");
+                Assert.Equal(new object[] { "5550200" }, grid.Rows.Select(r => ((System.Data.DataRowView)r.ListObject)["PhoneNumber"]));
+
+                using (Screens.While(() => tool("Update Payment Status"), dialog =>
+                {
+                    Screens.Field<ComboBox>(dialog, "cmbState").SelectedIndex = 2;
+                    dialog.GetType().GetMethod("btnOK_Click", hidden).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    return true;
+                }))
+                {
+                }
+                using (var saved = Screens.While(() => tool("Save")))
+                    Assert.Contains(saved.Dialogs, d => d.Contains("pmnt update complete"));
+                Assert.Equal(2, WasHost.Scalar("SELECT PaymentStateID FROM CommissionDisputes WHERE PhoneNumber = '5550200'"));
+
+                Screens.Field<ComboBox>(form, "cmbCarrier").SelectedIndex = -1;
+                using (var refused = Screens.While(search))
+                    Assert.Single(refused.Dialogs);
+            }
+        }
+
         // J92: the pricing matrix lists the carrier's plans by market, term and contract type with
         // a column for each of its commission types; a commission entered is saved.
         [Fact]
@@ -150,6 +187,42 @@ namespace Enterprise.Tests.Commissions
             Assert.StartsWith("Completed", status);
             var rows = WasHost.Sql("SELECT Col2, Col5 FROM DealerClaimedTransactions ORDER BY RowNumber").Tables[0].Rows.Cast<System.Data.DataRow>();
             Assert.Equal(new[] { "Ann Able 5550100", "Bob Baker 5550101" }, rows.Select(r => r[0] + " " + r[1]).ToArray());
+        }
+
+        // J91: the Commission Express updater, opened from a profile's editor with the editor's
+        // filters, sends its update, which the server records for the profile; on its answer (no
+        // commission changed) the updater closes.
+        [Fact]
+        public void CommissionExpressUpdateIsRecorded()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var opened = Screens.While(ValnoLia.Client.ComissionReconciliation.ProfileManager.ProfileEditors.ProfileManager.ShowSubDialerCommissionProfileManager))
+            {
+                var manager = opened.Windows.Single(w => w.GetType().Name == "ProfileManagerForm");
+                Screens.Field<UltraGrid>(manager, "gridProfiles").Rows.Single(r => "SD-1".Equals(((System.Data.DataRowView)r.ListObject)["Code"])).Activate();
+                using (var edited = Screens.While(() => manager.GetType().GetMethod("DoEditProfile", hidden).Invoke(manager, null)))
+                {
+                    var editor = edited.Windows.Single(w => w.GetType().Name == "ProfileEditorForm");
+                    var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(editor, "gridToolbarsManager");
+                    var main = ValnoLia.Documents.UI.WorkspaceCore.MdiParent;
+                    var mc = (Control)typeof(Form).GetProperty("MdiContainer", hidden).GetValue(main);
+                    using (var tool = Screens.While(() => editor.GetType().GetMethod("gridToolbarsManager_ToolClick", hidden).Invoke(editor, new object[] { tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["CommissionExpressUpdaterTool"]) }), dialog =>
+                    {
+                        dialog.DialogResult = DialogResult.Yes;
+                        return true;
+                    }))
+                    {
+                        var updater = tool.Windows.Single(w => w.GetType().Name == "CommissionExpressUpdaterToolForm");
+                        Screens.Field<Infragistics.Win.UltraWinEditors.UltraCurrencyEditor>(updater, "uceValue").Value = 12.5m;
+                        using (var applied = Screens.While(() => updater.GetType().GetMethod("btnApply_Click", hidden).Invoke(updater, new object[] { null, EventArgs.Empty })))
+                            Assert.Contains(applied.Dialogs, d => d.Contains("Inform update count label: 0."));
+                        Assert.True(updater.IsDisposed || !updater.Visible);
+                    }
+                }
+            }
+            var update = WasHost.Sql("SELECT e.Mode, e.CommissionValue FROM CommissionProfileExpressUpdates e JOIN CommissionProfiles p ON p.Id = e.SubDealerCommissionProfileID WHERE p.Code = 'SD-1'").Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(new object[] { 0, 12.5 }, update.ItemArray);
         }
 
         // J94: the commission work center opens on the sub-dealer commissions process of the

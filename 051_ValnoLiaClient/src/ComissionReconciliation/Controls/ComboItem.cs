@@ -21,7 +21,7 @@ namespace ValnoLia.Client.ComissionReconciliation.Controls
         /// </summary>
         public override string ToString()
         {
-            return _name;
+            return _name ?? string.Empty;
         }
     }
 }
