@@ -142,3 +142,42 @@ CREATE TABLE CommissionPlanProductTypes (
   ProductType    VARCHAR(50)  NULL,
   PRIMARY KEY (ServicePlanID, TermID, ContractTypeID, MarketID)
 );
+
+-- ---- The sub-dealer commissions' payments (IComissionReconciliationService, 051 DisputeManagerScreen) --
+-- A commission history entry as the payment manager lists it (PaymentStatusID 0 open, 1 closed;
+-- PaymentStateID one of CommissionPaymentStates), and each payment change made to it.
+CREATE TABLE CommissionDisputes (
+  ActivationCommissionHistoryID INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ActivationDetailsID           INT           NOT NULL DEFAULT 0,
+  CarrierID                     INT           NOT NULL,
+  StoreID                       INT           NOT NULL,
+  ServiceDate                   DATETIME      NOT NULL,
+  PhoneNumber                   VARCHAR(30)   NULL,
+  CustomerName                  VARCHAR(200)  NULL,
+  PlanName                      VARCHAR(200)  NULL,
+  DealerCode                    VARCHAR(50)   NULL,
+  CommissionItemID              INT           NOT NULL DEFAULT 1,
+  CommissionTypeID              INT           NOT NULL DEFAULT 1,
+  ExpectedCommissionValue       DOUBLE        NOT NULL DEFAULT 0,
+  PaymentCommissionValue        DOUBLE        NOT NULL DEFAULT 0,
+  PaymentStatusID               INT           NOT NULL DEFAULT 0,
+  PaymentStateID                INT           NULL,
+  PaymentStateNote              VARCHAR(500)  NULL
+);
+
+CREATE TABLE CommissionDisputeLog (
+  ID                            INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ActivationCommissionHistoryID INT           NOT NULL,
+  PaymentStatusID               INT           NOT NULL,
+  PaymentStateID                INT           NULL,
+  Note                          VARCHAR(500)  NULL,
+  CreatedUser                   VARCHAR(100)  NULL,
+  CreatedTS                     DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- The commission items (072 CommissionItemDictionary: service plans 1, plan options 5).
+CREATE TABLE CommissionItemTypes (
+  ID   INT          NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+INSERT INTO CommissionItemTypes (ID, Name) VALUES (1, 'Service Plan'), (5, 'Plan Option');

@@ -101,39 +101,53 @@ namespace Enterprise.Tests.Commissions
         }
 
         // J90: the payment manager lists the carrier's commissions of today's service date in the
-        // user's stores; a payment state set on the selected one (Update Payment Status) is saved
+        // user's stores (its Clear choosing all); a payment state set on the selected one (Update Payment Status) is saved
         // on the server. A search without a carrier is refused.
         [Fact]
         public void CommissionPaymentStateIsSaved()
         {
             LoggedOn.As("manager", "manager-pass");
             const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            using (var opened = Screens.While(new ValnoLia.Client.ComissionReconciliation.ComissionReconciliationComponent().ShowCommissionPaymentManager))
+            // The store tree lists a store under its district, region and division: the home
+            // store's district (rows_carriers.sql) stands in a region for this test.
+            WasHost.Sql("INSERT INTO Locations (ID, ParentID, LocationTypeID, Name) VALUES (1091, 1002, 2, 'Payments region')");
+            WasHost.Sql("UPDATE Locations SET ParentID = 1091 WHERE ID = 1003");
+            try
             {
-                var form = opened.Windows.OfType<ValnoLia.Client.ComissionReconciliation.PaymentManagement.DisputeManagerScreen>().Single();
-                var toolbars = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "toolbarsManager");
-                Action search = () => form.GetType().GetMethod("btnSearch_Click", hidden).Invoke(form, new object[] { null, EventArgs.Empty });
-                Action<string> tool = key => form.GetType().GetMethod("toolbarsManager_ToolClick", hidden).Invoke(form, new object[] { toolbars, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbars.Tools[key]) });
-                using (var searched = Screens.While(search))
-                    Assert.Empty(searched.Dialogs);
-                var grid = Screens.Field<UltraGrid>(form, "dgDispute");
-                Assert.Equal(new object[] { "5550200" }, grid.Rows.Select(r => ((System.Data.DataRowView)r.ListObject)["PhoneNumber"]));
+                using (var opened = Screens.While(new ValnoLia.Client.ComissionReconciliation.ComissionReconciliationComponent().ShowCommissionPaymentManager))
+                {
+                    var form = opened.Windows.OfType<ValnoLia.Client.ComissionReconciliation.PaymentManagement.DisputeManagerScreen>().Single();
+                    var toolbars = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "toolbarsManager");
+                    Action search = () => form.GetType().GetMethod("btnSearch_Click", hidden).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Action<string> tool = key => form.GetType().GetMethod("toolbarsManager_ToolClick", hidden).Invoke(form, new object[] { toolbars, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbars.Tools[key]) });
+                    // Clear checks every location and list.
+                    form.GetType().GetMethod("btnClear_Click", hidden).Invoke(form, new object[] { null, EventArgs.Empty });
+                    using (var searched = Screens.While(search))
+                        Assert.True(searched.Dialogs.Count == 0, string.Join(" / ", searched.Dialogs));
+                    var grid = Screens.Field<UltraGrid>(form, "dgDispute");
+                    Assert.Equal(new object[] { "5550200" }, grid.Rows.Select(r => ((System.Data.DataRowView)r.ListObject)["PhoneNumber"]));
 
-                using (Screens.While(() => tool("Update Payment Status"), dialog =>
-                {
-                    Screens.Field<ComboBox>(dialog, "cmbState").SelectedIndex = 2;
-                    dialog.GetType().GetMethod("btnOK_Click", hidden).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                    return true;
-                }))
-                {
+                    using (Screens.While(() => tool("Update Payment Status"), dialog =>
+                    {
+                        Screens.Field<ComboBox>(dialog, "cmbState").SelectedIndex = 2;
+                        dialog.GetType().GetMethod("btnOK_Click", hidden).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                        return true;
+                    }))
+                    {
+                    }
+                    using (var saved = Screens.While(() => tool("Save")))
+                        Assert.Contains(saved.Dialogs, d => d.Contains("pmnt update complete"));
+                    Assert.Equal(2, WasHost.Scalar("SELECT PaymentStateID FROM CommissionDisputes WHERE PhoneNumber = '5550200'"));
+
+                    Screens.Field<ComboBox>(form, "cmbCarrier").SelectedIndex = -1;
+                    using (var refused = Screens.While(search))
+                        Assert.Single(refused.Dialogs);
                 }
-                using (var saved = Screens.While(() => tool("Save")))
-                    Assert.Contains(saved.Dialogs, d => d.Contains("pmnt update complete"));
-                Assert.Equal(2, WasHost.Scalar("SELECT PaymentStateID FROM CommissionDisputes WHERE PhoneNumber = '5550200'"));
-
-                Screens.Field<ComboBox>(form, "cmbCarrier").SelectedIndex = -1;
-                using (var refused = Screens.While(search))
-                    Assert.Single(refused.Dialogs);
+            }
+            finally
+            {
+                WasHost.Sql("UPDATE Locations SET ParentID = 1002 WHERE ID = 1003");
+                WasHost.Sql("DELETE FROM Locations WHERE ID = 1091");
             }
         }
 

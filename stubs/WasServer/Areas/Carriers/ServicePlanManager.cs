@@ -420,7 +420,7 @@ namespace WasServer.Areas.Carriers
         public void SavePlanOptionCommission(SavePlanOptionCommissionInputMsg msg) { throw new NotSupportedException(); }
         public void ActivationUpdate(UpdateActivationInputMsg inMsg) { throw new NotSupportedException(); }
         public ActivationGetOutMsg ActivationGet(ActivationGetInputMsg inMsg) { return Customers.ServicePlans.Activation(); }
-        public GetCommissionItemTypeOutMsg GetCommissionItemTypes() { throw new NotSupportedException(); }
+        public GetCommissionItemTypeOutMsg GetCommissionItemTypes() { return Commissions.CommissionItems.Types(); }
         public int CommissionExpressUpdate(CommissionExpressUpdateInputMsg inputMsg) { throw new NotSupportedException(); }
         public GetCommissionOutMsg SearchCommissions(GetCommissionInputMsg searchParam) { throw new NotSupportedException(); }
         public AddECPOutMsg AddECP(AddECPInputMsg input) { throw new NotSupportedException(); }
