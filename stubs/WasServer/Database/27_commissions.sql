@@ -181,3 +181,24 @@ CREATE TABLE CommissionItemTypes (
   Name VARCHAR(100) NOT NULL
 );
 INSERT INTO CommissionItemTypes (ID, Name) VALUES (1, 'Service Plan'), (5, 'Plan Option');
+
+-- The sub-dealer commission pay-out report (034 SubDealerCommissionPayOut, J94): the stored
+-- commissions of the commission month in the chosen carriers and stores (",1,2,"; empty: all), by
+-- store and carrier, their expected value and what was paid of it in the payment month (the paid
+-- value of the commissions whose payment change, CommissionDisputeLog, was made in that month). No
+-- commission engine computes a pay-out: the values are the stored ones.
+DELIMITER //
+CREATE PROCEDURE spOLRSubDealerCommissionPayOut(IN pCarriersIDList VARCHAR(4000), IN pStoresIDList VARCHAR(4000),
+  IN pCommMonth INT, IN pCommYear INT, IN pPaymMonth INT, IN pPaymYear INT)
+BEGIN
+  SELECT d.StoreID, s.Nick AS StoreName, d.CarrierID, c.Name AS CarrierName, COUNT(*) AS Commissions,
+         SUM(d.ExpectedCommissionValue) AS ExpectedCommission,
+         SUM(IF(EXISTS (SELECT 1 FROM CommissionDisputeLog l WHERE l.ActivationCommissionHistoryID = d.ActivationCommissionHistoryID
+                  AND MONTH(l.CreatedTS) = pPaymMonth AND YEAR(l.CreatedTS) = pPaymYear), d.PaymentCommissionValue, 0)) AS PaidCommission
+  FROM CommissionDisputes d JOIN stores s ON s.ID = d.StoreID LEFT JOIN Carriers c ON c.ID = d.CarrierID
+  WHERE MONTH(d.ServiceDate) = pCommMonth AND YEAR(d.ServiceDate) = pCommYear
+    AND (IFNULL(pCarriersIDList, '') = '' OR FIND_IN_SET(d.CarrierID, pCarriersIDList) > 0)
+    AND (IFNULL(pStoresIDList, '') = '' OR FIND_IN_SET(d.StoreID, pStoresIDList) > 0)
+  GROUP BY d.StoreID, s.Nick, d.CarrierID, c.Name ORDER BY s.Nick, c.Name;
+END //
+DELIMITER ;

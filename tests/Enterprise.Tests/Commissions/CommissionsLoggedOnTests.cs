@@ -239,6 +239,38 @@ namespace Enterprise.Tests.Commissions
             Assert.Equal(new object[] { 0, 12.5 }, update.ItemArray);
         }
 
+        // J94: the sub-dealer pay-out report sums this month's stored commissions by store and
+        // carrier, with what was paid of them this month (a payment change recorded today).
+        [Fact]
+        public void SubDealerPayOutSumsTheMonthsCommissions()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO CommissionDisputes (CarrierID, StoreID, ServiceDate, PhoneNumber, ExpectedCommissionValue, PaymentCommissionValue) VALUES (1, 2, CURDATE(), '5550202', 30, 25)");
+            WasHost.Sql("INSERT INTO CommissionDisputeLog (ActivationCommissionHistoryID, PaymentStatusID, CreatedUser) SELECT ActivationCommissionHistoryID, 1, 'manager' FROM CommissionDisputes WHERE PhoneNumber = '5550202'");
+            try
+            {
+                using (var opened = Screens.Fire("SubDealerPayOutReport"))
+                {
+                    var screen = opened.Windows.OfType<ValnoLia.Documents.UI.Components.Document.PO.SubDealerCommissionPayOut>().Single();
+                    var finished = false;
+                    screen.GetReportFinished += (sender, e) => finished = true;
+                    using (var run = Screens.While(() =>
+                    {
+                        screen.btnGetReport_Click(screen, EventArgs.Empty);
+                        Screens.Until(() => finished, "the pay-out report");
+                    }))
+                        Assert.True(run.Dialogs.Count == 0, string.Join(" / ", run.Dialogs));
+                    var store2 = screen.dataset.Tables["spOLRSubDealerCommissionPayOut"].Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToInt32(r["StoreID"]) == 2);
+                    Assert.Equal("Alpha Wireless 1 30 25", store2["CarrierName"] + " " + store2["Commissions"] + " " + Convert.ToDecimal(store2["ExpectedCommission"]).ToString("0") + " " + Convert.ToDecimal(store2["PaidCommission"]).ToString("0"));
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE l FROM CommissionDisputeLog l JOIN CommissionDisputes d ON d.ActivationCommissionHistoryID = l.ActivationCommissionHistoryID WHERE d.PhoneNumber = '5550202'");
+                WasHost.Sql("DELETE FROM CommissionDisputes WHERE PhoneNumber = '5550202'");
+            }
+        }
+
         // J94: the commission work center opens on the sub-dealer commissions process of the
         // server's work centers.
         [Fact]

@@ -45,3 +45,7 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000107'), (1, '00000000-0000-0000-0027-000000000108');
 INSERT INTO CommissionDisputes (CarrierID, StoreID, ServiceDate, PhoneNumber, CustomerName, ExpectedCommissionValue, PaymentCommissionValue) VALUES
   (1, 1, CURDATE(), '5550200', 'Dee Dale', 80, 60), (1, 2, CURDATE() - INTERVAL 1 MONTH, '5550201', 'Eve Ely', 40, 0);
+-- J94: the sub-dealer commission pay-out report.
+INSERT INTO PackageSignatures (Signature) VALUES ('M014A001S001F008');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0027-000000000109', 'M014A001S001F008', 'M014A001S001F008');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000109');
