@@ -272,7 +272,7 @@ namespace Enterprise.Tests.Commissions
         }
 
         // J94: the commission work center opens on the sub-dealer commissions process of the
-        // server's work centers.
+        // server's work centers, whose documents open their screens.
         [Fact]
         public void CommissionWorkCenterOpensOnItsProcess()
         {
@@ -285,6 +285,16 @@ namespace Enterprise.Tests.Commissions
                 Assert.Equal(11, Screens.Field<int>(form, "selectedProcessID"));
                 var bar = Screens.Field<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar>(form, "explorerBar");
                 Assert.Equal(new[] { "Sub-dealer Commissions" }, bar.Groups.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup>().SelectMany(g => g.Items.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem>()).Select(i => i.Text));
+
+                // Its documents: the merchant compensation opens the payment manager; the portal,
+                // with no address set, says so.
+                var buttons = Screens.Field<System.Collections.Generic.Dictionary<ValnoLia.Documents.UI.Components.WorkCenter.Controls.ClientAction, ValnoLia.Documents.UI.Components.WorkCenter.Controls.DiagramButtonControl>>(Screens.Field<ValnoLia.Documents.UI.Components.WorkCenter.Controls.ProcessDiagramControl>(form, "processDiagramControl"), "action2button").Keys;
+                Action<int> click = type => form.GetType().GetMethod("processDiagramControl_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { buttons.Single(a => a.SystemDocumentType.ID == type), EventArgs.Empty });
+                using (var payments = Screens.While(() => click(79)))
+                    Assert.IsType<ValnoLia.Client.ComissionReconciliation.PaymentManagement.DisputeManagerScreen>(Assert.Single(payments.Windows));
+                using (var portal = Screens.While(() => click(77)))
+                    Assert.Contains(portal.Dialogs, d => d.Contains("'CommissionPortal.URL' parameter is empty."));
             }
         }
     }

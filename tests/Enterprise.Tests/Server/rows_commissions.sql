@@ -49,3 +49,8 @@ INSERT INTO CommissionDisputes (CarrierID, StoreID, ServiceDate, PhoneNumber, Cu
 INSERT INTO PackageSignatures (Signature) VALUES ('M014A001S001F008');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0027-000000000109', 'M014A001S001F008', 'M014A001S001F008');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000109');
+-- J94: the commission process's documents (034 EnumDocuments: opened as screens and pages).
+INSERT INTO wc_DocumentType (ID, Name, FullName, SingleName, PluralName, VerbName, NumberTitle, ProcessID, ParentDocumentTypeId, VendorIsSender, SortOrder) VALUES
+  (78, 'Commission Template', 'Commission Template', 'Template', 'Templates', 'Edit', 'Template #', 11, -1, 0, 31),
+  (79, 'Merchant Compensation', 'Merchant Compensation', 'Compensation', 'Compensations', 'Pay', 'Payment #', 11, -1, 0, 32),
+  (77, 'Commissions Portal', 'Commissions Portal', 'Portal', 'Portals', 'Open', 'Portal #', 11, -1, 0, 33);
