@@ -102,7 +102,7 @@ namespace Enterprise.Tests.Commissions
 
         // J90: the payment manager lists the carrier's commissions of today's service date in the
         // user's stores (its Clear choosing all); a payment state set on the selected one (Update Payment Status) is saved
-        // on the server. A search without a carrier is refused.
+        // on the server and is the last of its activity log. A search without a carrier is refused.
         [Fact]
         public void CommissionPaymentStateIsSaved()
         {
@@ -138,6 +138,11 @@ namespace Enterprise.Tests.Commissions
                     using (var saved = Screens.While(() => tool("Save")))
                         Assert.Contains(saved.Dialogs, d => d.Contains("pmnt update complete"));
                     Assert.Equal(2, WasHost.Scalar("SELECT PaymentStateID FROM CommissionDisputes WHERE PhoneNumber = '5550200'"));
+                    using (var log = Screens.While(() => tool("View Activity Log")))
+                    {
+                        var states = Screens.Field<UltraGrid>(log.Windows.Single(w => w.GetType().Name == "ViewActivityLogScreen"), "dgStatus");
+                        Assert.Equal("Charged back", ((System.Data.DataRowView)states.Rows.Last().ListObject)["PaymentStateName"]);
+                    }
 
                     Screens.Field<ComboBox>(form, "cmbCarrier").SelectedIndex = -1;
                     using (var refused = Screens.While(search))

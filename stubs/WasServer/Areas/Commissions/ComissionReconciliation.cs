@@ -1,10 +1,10 @@
 // Part of the WAS server stand-in (stubs/WasServer): IComissionReconciliationService, the payment
-// (dispute) manager of the sub-dealer commissions (051 DisputeManagerScreen).
+// (dispute) manager of the sub-dealer commissions (051 DisputeManagerScreen) and its activity log.
 // No commission engine stands behind it: the commissions are the rows stored in CommissionDisputes
 // (Database/27_commissions.sql), listed by the search's carrier, service dates, stores and payment
 // status and states; a payment status or state change is kept on the row and recorded in
-// CommissionDisputeLog. The activity log, export templates, reconciliation codes and compensation
-// rules are refused.
+// CommissionDisputeLog, which its activity log lists. The export templates, reconciliation codes
+// and compensation rules are refused.
 using System;
 using System.Data;
 using ValnoLia.Common;
@@ -50,9 +50,18 @@ namespace WasServer.Areas.Commissions
             }
         }
 
+        // The commission's payment changes as recorded; its payments are not kept apart (none listed).
         public ViewActivityLogSchema ActivityLogGetInfo(ViewActivityLogRequestSchema request)
         {
-            throw new NotSupportedException("The commissions' activity log is not kept by this server.");
+            ShellData.Session();
+            var log = new ViewActivityLogSchema();
+            foreach (ViewActivityLogRequestSchema.ViewActivityLogRequestRow row in request.ViewActivityLogRequest)
+                ShellData.Fill(log.ActivationPaymentStatesHistory,
+                    "SELECT p.Name AS PaymentStateName, IF(l.PaymentStatusID = 1, 'Closed', 'Open') AS PaymentStatus, l.Note, " +
+                    "DATE_FORMAT(l.CreatedTS, '%Y-%m-%dT%H:%i:%s') AS CreatedTS, l.CreatedUser FROM CommissionDisputeLog l " +
+                    "LEFT JOIN CommissionPaymentStates p ON p.ID = l.PaymentStateID WHERE l.ActivationCommissionHistoryID = @ID ORDER BY l.ID",
+                    "ID", row.ActivationCommissionHistoryID);
+            return log;
         }
 
         public ExportToExcelSchema ExportTemplatesGetInfo()
