@@ -142,3 +142,63 @@ CREATE TABLE CommissionPlanProductTypes (
   ProductType    VARCHAR(50)  NULL,
   PRIMARY KEY (ServicePlanID, TermID, ContractTypeID, MarketID)
 );
+
+-- ---- The sub-dealer commissions' payments (IComissionReconciliationService, 051 DisputeManagerScreen) --
+-- A commission history entry as the payment manager lists it (PaymentStatusID 0 open, 1 closed;
+-- PaymentStateID one of CommissionPaymentStates), and each payment change made to it.
+CREATE TABLE CommissionDisputes (
+  ActivationCommissionHistoryID INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ActivationDetailsID           INT           NOT NULL DEFAULT 0,
+  CarrierID                     INT           NOT NULL,
+  StoreID                       INT           NOT NULL,
+  ServiceDate                   DATETIME      NOT NULL,
+  PhoneNumber                   VARCHAR(30)   NULL,
+  CustomerName                  VARCHAR(200)  NULL,
+  PlanName                      VARCHAR(200)  NULL,
+  DealerCode                    VARCHAR(50)   NULL,
+  CommissionItemID              INT           NOT NULL DEFAULT 1,
+  CommissionTypeID              INT           NOT NULL DEFAULT 1,
+  ExpectedCommissionValue       DOUBLE        NOT NULL DEFAULT 0,
+  PaymentCommissionValue        DOUBLE        NOT NULL DEFAULT 0,
+  PaymentStatusID               INT           NOT NULL DEFAULT 0,
+  PaymentStateID                INT           NULL,
+  PaymentStateNote              VARCHAR(500)  NULL
+);
+
+CREATE TABLE CommissionDisputeLog (
+  ID                            INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ActivationCommissionHistoryID INT           NOT NULL,
+  PaymentStatusID               INT           NOT NULL,
+  PaymentStateID                INT           NULL,
+  Note                          VARCHAR(500)  NULL,
+  CreatedUser                   VARCHAR(100)  NULL,
+  CreatedTS                     DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- The commission items (072 CommissionItemDictionary: service plans 1, plan options 5).
+CREATE TABLE CommissionItemTypes (
+  ID   INT          NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL
+);
+INSERT INTO CommissionItemTypes (ID, Name) VALUES (1, 'Service Plan'), (5, 'Plan Option');
+
+-- The sub-dealer commission pay-out report (034 SubDealerCommissionPayOut, J94): the stored
+-- commissions of the commission month in the chosen carriers and stores (",1,2,"; empty: all), by
+-- store and carrier, their expected value and what was paid of it in the payment month (the paid
+-- value of the commissions whose payment change, CommissionDisputeLog, was made in that month). No
+-- commission engine computes a pay-out: the values are the stored ones.
+DELIMITER //
+CREATE PROCEDURE spOLRSubDealerCommissionPayOut(IN pCarriersIDList VARCHAR(4000), IN pStoresIDList VARCHAR(4000),
+  IN pCommMonth INT, IN pCommYear INT, IN pPaymMonth INT, IN pPaymYear INT)
+BEGIN
+  SELECT d.StoreID, s.Nick AS StoreName, d.CarrierID, c.Name AS CarrierName, COUNT(*) AS Commissions,
+         SUM(d.ExpectedCommissionValue) AS ExpectedCommission,
+         SUM(IF(EXISTS (SELECT 1 FROM CommissionDisputeLog l WHERE l.ActivationCommissionHistoryID = d.ActivationCommissionHistoryID
+                  AND MONTH(l.CreatedTS) = pPaymMonth AND YEAR(l.CreatedTS) = pPaymYear), d.PaymentCommissionValue, 0)) AS PaidCommission
+  FROM CommissionDisputes d JOIN stores s ON s.ID = d.StoreID LEFT JOIN Carriers c ON c.ID = d.CarrierID
+  WHERE MONTH(d.ServiceDate) = pCommMonth AND YEAR(d.ServiceDate) = pCommYear
+    AND (IFNULL(pCarriersIDList, '') = '' OR FIND_IN_SET(d.CarrierID, pCarriersIDList) > 0)
+    AND (IFNULL(pStoresIDList, '') = '' OR FIND_IN_SET(d.StoreID, pStoresIDList) > 0)
+  GROUP BY d.StoreID, s.Nick, d.CarrierID, c.Name ORDER BY s.Nick, c.Name;
+END //
+DELIMITER ;

@@ -100,6 +100,62 @@ namespace Enterprise.Tests.Commissions
             }
         }
 
+        // J90: the payment manager lists the carrier's commissions of today's service date in the
+        // user's stores (its Clear choosing all); a payment state set on the selected one (Update Payment Status) is saved
+        // on the server and is the last of its activity log. A search without a carrier is refused.
+        [Fact]
+        public void CommissionPaymentStateIsSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            // The store tree lists a store under its district, region and division: the home
+            // store's district (rows_carriers.sql) stands in a region for this test.
+            WasHost.Sql("INSERT INTO Locations (ID, ParentID, LocationTypeID, Name) VALUES (1091, 1002, 2, 'Payments region')");
+            WasHost.Sql("UPDATE Locations SET ParentID = 1091 WHERE ID = 1003");
+            try
+            {
+                using (var opened = Screens.While(new ValnoLia.Client.ComissionReconciliation.ComissionReconciliationComponent().ShowCommissionPaymentManager))
+                {
+                    var form = opened.Windows.OfType<ValnoLia.Client.ComissionReconciliation.PaymentManagement.DisputeManagerScreen>().Single();
+                    var toolbars = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "toolbarsManager");
+                    Action search = () => form.GetType().GetMethod("btnSearch_Click", hidden).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Action<string> tool = key => form.GetType().GetMethod("toolbarsManager_ToolClick", hidden).Invoke(form, new object[] { toolbars, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbars.Tools[key]) });
+                    // Clear checks every location and list.
+                    form.GetType().GetMethod("btnClear_Click", hidden).Invoke(form, new object[] { null, EventArgs.Empty });
+                    using (var searched = Screens.While(search))
+                        Assert.True(searched.Dialogs.Count == 0, string.Join(" / ", searched.Dialogs));
+                    var grid = Screens.Field<UltraGrid>(form, "dgDispute");
+                    Assert.Equal(new object[] { "5550200" }, grid.Rows.Select(r => ((System.Data.DataRowView)r.ListObject)["PhoneNumber"]));
+
+                    using (Screens.While(() => tool("Update Payment Status"), dialog =>
+                    {
+                        Screens.Field<ComboBox>(dialog, "cmbState").SelectedIndex = 2;
+                        dialog.GetType().GetMethod("btnOK_Click", hidden).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                        return true;
+                    }))
+                    {
+                    }
+                    using (var saved = Screens.While(() => tool("Save")))
+                        Assert.Contains(saved.Dialogs, d => d.Contains("pmnt update complete"));
+                    Assert.Equal(2, WasHost.Scalar("SELECT PaymentStateID FROM CommissionDisputes WHERE PhoneNumber = '5550200'"));
+                    using (var log = Screens.While(() => tool("View Activity Log")))
+                    {
+                        var states = Screens.Field<UltraGrid>(log.Windows.Single(w => w.GetType().Name == "ViewActivityLogScreen"), "dgStatus");
+                        Assert.Equal("Charged back", ((System.Data.DataRowView)states.Rows.Last().ListObject)["PaymentStateName"]);
+                    }
+
+                    Screens.Field<ComboBox>(form, "cmbCarrier").SelectedIndex = -1;
+                    using (var refused = Screens.While(search))
+                        Assert.Single(refused.Dialogs);
+                }
+            }
+            finally
+            {
+                WasHost.Sql("UPDATE Locations SET ParentID = 1002 WHERE ID = 1003");
+                WasHost.Sql("DELETE FROM Locations WHERE ID = 1091");
+            }
+        }
+
         // J92: the pricing matrix lists the carrier's plans by market, term and contract type with
         // a column for each of its commission types; a commission entered is saved.
         [Fact]
@@ -152,8 +208,76 @@ namespace Enterprise.Tests.Commissions
             Assert.Equal(new[] { "Ann Able 5550100", "Bob Baker 5550101" }, rows.Select(r => r[0] + " " + r[1]).ToArray());
         }
 
+        // J91: the Commission Express updater, opened from a profile's editor with the editor's
+        // filters, sends its update, which the server records for the profile; on its answer (no
+        // commission changed) the updater closes.
+        [Fact]
+        public void CommissionExpressUpdateIsRecorded()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var opened = Screens.While(ValnoLia.Client.ComissionReconciliation.ProfileManager.ProfileEditors.ProfileManager.ShowSubDialerCommissionProfileManager))
+            {
+                var manager = opened.Windows.Single(w => w.GetType().Name == "ProfileManagerForm");
+                Screens.Field<UltraGrid>(manager, "gridProfiles").Rows.Single(r => "SD-1".Equals(((System.Data.DataRowView)r.ListObject)["Code"])).Activate();
+                using (var edited = Screens.While(() => manager.GetType().GetMethod("DoEditProfile", hidden).Invoke(manager, null)))
+                {
+                    var editor = edited.Windows.Single(w => w.GetType().Name == "ProfileEditorForm");
+                    var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(editor, "gridToolbarsManager");
+                    var main = ValnoLia.Documents.UI.WorkspaceCore.MdiParent;
+                    var mc = (Control)typeof(Form).GetProperty("MdiContainer", hidden).GetValue(main);
+                    using (var tool = Screens.While(() => editor.GetType().GetMethod("gridToolbarsManager_ToolClick", hidden).Invoke(editor, new object[] { tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["CommissionExpressUpdaterTool"]) }), dialog =>
+                    {
+                        dialog.DialogResult = DialogResult.Yes;
+                        return true;
+                    }))
+                    {
+                        var updater = tool.Windows.Single(w => w.GetType().Name == "CommissionExpressUpdaterToolForm");
+                        Screens.Field<Infragistics.Win.UltraWinEditors.UltraCurrencyEditor>(updater, "uceValue").Value = 12.5m;
+                        using (var applied = Screens.While(() => updater.GetType().GetMethod("btnApply_Click", hidden).Invoke(updater, new object[] { null, EventArgs.Empty })))
+                            Assert.Contains(applied.Dialogs, d => d.Contains("Inform update count label: 0."));
+                        Assert.True(updater.IsDisposed || !updater.Visible);
+                    }
+                }
+            }
+            var update = WasHost.Sql("SELECT e.Mode, e.CommissionValue FROM CommissionProfileExpressUpdates e JOIN CommissionProfiles p ON p.Id = e.SubDealerCommissionProfileID WHERE p.Code = 'SD-1'").Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(new object[] { 0, 12.5 }, update.ItemArray);
+        }
+
+        // J94: the sub-dealer pay-out report sums this month's stored commissions by store and
+        // carrier, with what was paid of them this month (a payment change recorded today).
+        [Fact]
+        public void SubDealerPayOutSumsTheMonthsCommissions()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO CommissionDisputes (CarrierID, StoreID, ServiceDate, PhoneNumber, ExpectedCommissionValue, PaymentCommissionValue) VALUES (1, 2, CURDATE(), '5550202', 30, 25)");
+            WasHost.Sql("INSERT INTO CommissionDisputeLog (ActivationCommissionHistoryID, PaymentStatusID, CreatedUser) SELECT ActivationCommissionHistoryID, 1, 'manager' FROM CommissionDisputes WHERE PhoneNumber = '5550202'");
+            try
+            {
+                using (var opened = Screens.Fire("SubDealerPayOutReport"))
+                {
+                    var screen = opened.Windows.OfType<ValnoLia.Documents.UI.Components.Document.PO.SubDealerCommissionPayOut>().Single();
+                    var finished = false;
+                    screen.GetReportFinished += (sender, e) => finished = true;
+                    using (var run = Screens.While(() =>
+                    {
+                        screen.btnGetReport_Click(screen, EventArgs.Empty);
+                        Screens.Until(() => finished, "the pay-out report");
+                    }))
+                        Assert.True(run.Dialogs.Count == 0, string.Join(" / ", run.Dialogs));
+                    var store2 = screen.dataset.Tables["spOLRSubDealerCommissionPayOut"].Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToInt32(r["StoreID"]) == 2);
+                    Assert.Equal("Alpha Wireless 1 30 25", store2["CarrierName"] + " " + store2["Commissions"] + " " + Convert.ToDecimal(store2["ExpectedCommission"]).ToString("0") + " " + Convert.ToDecimal(store2["PaidCommission"]).ToString("0"));
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE l FROM CommissionDisputeLog l JOIN CommissionDisputes d ON d.ActivationCommissionHistoryID = l.ActivationCommissionHistoryID WHERE d.PhoneNumber = '5550202'");
+                WasHost.Sql("DELETE FROM CommissionDisputes WHERE PhoneNumber = '5550202'");
+            }
+        }
+
         // J94: the commission work center opens on the sub-dealer commissions process of the
-        // server's work centers.
+        // server's work centers, whose documents open their screens.
         [Fact]
         public void CommissionWorkCenterOpensOnItsProcess()
         {
@@ -166,6 +290,16 @@ namespace Enterprise.Tests.Commissions
                 Assert.Equal(11, Screens.Field<int>(form, "selectedProcessID"));
                 var bar = Screens.Field<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar>(form, "explorerBar");
                 Assert.Equal(new[] { "Sub-dealer Commissions" }, bar.Groups.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup>().SelectMany(g => g.Items.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem>()).Select(i => i.Text));
+
+                // Its documents: the merchant compensation opens the payment manager; the portal,
+                // with no address set, says so.
+                var buttons = Screens.Field<System.Collections.Generic.Dictionary<ValnoLia.Documents.UI.Components.WorkCenter.Controls.ClientAction, ValnoLia.Documents.UI.Components.WorkCenter.Controls.DiagramButtonControl>>(Screens.Field<ValnoLia.Documents.UI.Components.WorkCenter.Controls.ProcessDiagramControl>(form, "processDiagramControl"), "action2button").Keys;
+                Action<int> click = type => form.GetType().GetMethod("processDiagramControl_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { buttons.Single(a => a.SystemDocumentType.ID == type), EventArgs.Empty });
+                using (var payments = Screens.While(() => click(79)))
+                    Assert.IsType<ValnoLia.Client.ComissionReconciliation.PaymentManagement.DisputeManagerScreen>(Assert.Single(payments.Windows));
+                using (var portal = Screens.While(() => click(77)))
+                    Assert.Contains(portal.Dialogs, d => d.Contains("'CommissionPortal.URL' parameter is empty."));
             }
         }
     }
