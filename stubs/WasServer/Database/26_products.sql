@@ -275,6 +275,19 @@ CREATE TABLE ps_ReorderLevels (
   PRIMARY KEY (ProductID, StoreID)
 );
 
+-- ---- The product manager's bulk updates (114 ProductBulkUpdateManager; issue 22, J77) -----------
+
+-- A product's return policy, its minimum reorder quantity and how its levels are set (0 manually,
+-- 1 calculated), and its features with their rates.
+ALTER TABLE ps_Products ADD COLUMN IsReturnPolicyActive TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN ReturnPolicyPeriod INT NOT NULL DEFAULT 0;
+ALTER TABLE ps_ReorderLevels ADD COLUMN MinQuantity INT NULL, ADD COLUMN SOSCalcType INT NOT NULL DEFAULT 0;
+CREATE TABLE pm_ProductFeatures (
+  ProductID INT NOT NULL,
+  FeatureID INT NOT NULL,
+  Rate      INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (ProductID, FeatureID)
+);
+
 -- ---- Vendors, manufacturers, master dealers (077 BusinessAddressBookScreen, J82) ---------------
 
 -- The address book's columns its grid lays out (the table is inventory's): a system entry ('Y')

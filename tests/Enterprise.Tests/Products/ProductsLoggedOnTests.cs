@@ -252,6 +252,95 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J77: the ticked products' retail price is set through the price dialog and saved (asking
+        // with no product ticked is refused first), then their return policy.
+        [Fact]
+        public void PricesAndReturnPolicyAreSavedInBulk()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductManager"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                var grid = Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.PriceEditingMode, "Bulk Flip");
+                using (var refused = Screens.While(() => SetValue(form)))
+                    Assert.Single(refused.Dialogs);
+                TickAll(grid);
+                using (Screens.While(() => SetValue(form), dialog =>
+                {
+                    Screens.Field<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(dialog, "uneRebate").Value = 55.0;
+                    dialog.DialogResult = DialogResult.OK;
+                    return true;
+                }))
+                {
+                }
+                using (Screens.While(() => Click(form, "btnExtendedSave_Click")))
+                {
+                }
+                Assert.Equal(new object[] { 55m, 55m }, Column("RetailSalePrice"));
+
+                form.GetType().GetField("currentMode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, MelreVex.Manage.Product.ExtendedProductManagerMode.ReturnPolicyMode);
+                TickAll(grid);
+                using (Screens.While(() => SetValue(form), dialog =>
+                {
+                    Screens.Field<CheckBox>(dialog, "chkPolicyActive").Checked = true;
+                    Screens.Field<NumericUpDown>(dialog, "txtPolicyDays").Value = 30;
+                    dialog.DialogResult = DialogResult.OK;
+                    return true;
+                }))
+                {
+                }
+                using (Screens.While(() => Click(form, "btnExtendedSave_Click")))
+                {
+                }
+                Assert.Equal(new object[] { 30, 30 }, Column("ReturnPolicyPeriod"));
+            }
+        }
+
+        // J77: the ticked phones are given a feature with its rate through the feature selector,
+        // and their reorder levels in the store through the suggested ordering dialog (a manual
+        // level without a restock level refused first).
+        [Fact]
+        public void FeaturesAndReorderLevelsAreSetInBulk()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductManager"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                var grid = Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.FeatureEditingMode, "Bulk Flip");
+                TickAll(grid);
+                using (Screens.While(() => SetValue(form), dialog =>
+                {
+                    var features = Screens.Field<DataGridView>(dialog, "dgFeatures");
+                    var oled = features.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == "OLED");
+                    oled.Cells[0].Value = true;
+                    oled.Cells[2].Value = 3;
+                    Click(dialog, "btnOk_Click");
+                    return true;
+                }))
+                {
+                }
+                Assert.Equal(new object[] { 3, 3 }, WasHost.Sql("SELECT Rate FROM pm_ProductFeatures WHERE ProductID IN (505, 506) AND FeatureID = 1").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+
+                Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.SuggestedOrderingEditingMode, "Bulk Flip");
+                TickAll(grid);
+                var refused = new List<string>();
+                using (Screens.While(() => SetValue(form), dialog =>
+                {
+                    Screens.Field<RadioButton>(dialog, "rbManually").Checked = true;
+                    Screens.Field<Control>(dialog, "uteReorderPoint").Text = "4";
+                    using (var empty = Screens.While(() => Click(dialog, "btnOK_Click")))
+                        refused.AddRange(empty.Dialogs);
+                    Screens.Field<Control>(dialog, "uteRestockLevel").Text = "12";
+                    Click(dialog, "btnOK_Click");
+                    return true;
+                }))
+                {
+                }
+                Assert.Single(refused);
+                Assert.Equal(new object[] { "4/12", "4/12" }, WasHost.Sql("SELECT CONCAT(ReorderPoint, '/', RestockLevel) FROM ps_ReorderLevels WHERE ProductID IN (505, 506) AND StoreID = 1").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+            }
+        }
+
         // J79: the tax codes manager lists the company's tax codes and saves a new one; a code
         // without a name is refused.
         [Fact]
@@ -273,6 +362,30 @@ namespace Enterprise.Tests.Products
                 Click(form, "btnSave_Click");
                 Assert.Equal("Y", WasHost.Sql("SELECT Active FROM ps_TaxCodes WHERE TaxShortName = 'CITY'").Tables[0].Rows[0][0]);
             }
+        }
+
+        private static Infragistics.Win.UltraWinGrid.UltraGrid Search(Form form, MelreVex.Manage.Product.ExtendedProductManagerMode mode, string text)
+        {
+            form.GetType().GetField("currentMode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, mode);
+            Screens.Field<Control>(form, "txtSearch").Text = text;
+            Click(form, "btnSearch_Click");
+            return Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgProducts");
+        }
+
+        private static void TickAll(Infragistics.Win.UltraWinGrid.UltraGrid grid)
+        {
+            foreach (var row in grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>())
+                row.Cells["IsSelected"].Value = true;
+        }
+
+        private static void SetValue(Form form)
+        {
+            form.GetType().GetMethod("SetValue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+        }
+
+        private static IEnumerable<object> Column(string name)
+        {
+            return WasHost.Sql("SELECT " + name + " FROM ps_Products WHERE ID IN (505, 506) ORDER BY ID").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]);
         }
 
         private static void Click(Control form, string handler)

@@ -59,3 +59,6 @@ INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0
 INSERT INTO PackageSignatures (Signature) VALUES ('M012A025');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0000-000000002632', 'M012A025', 'Serial item tracking');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0000-000000002632');
+-- The product manager's bulk updates (J77): two phones whose prices, return policy, features and reorder levels change.
+INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, ProductCost, SystemCategory, InventoryType) VALUES
+  (505, '500000000505', 'Bulk Flip One', 59.99, 40, 30, 1, 1), (506, '500000000506', 'Bulk Flip Two', 69.99, 50, 35, 1, 1);

@@ -3,7 +3,8 @@
 // (Database/20_sales.sql, 26_products.sql) that the query's Ps_ProductsItem selects (its ID, UPC
 // or description text, active only, inventory type, system category), as Ps_ProductsItem
 // entities (no pictures: an empty picture list; no department, category or manufacturer: empty ones); "Features": the product features (pm_Features), the active ones when the query's
-// ProductFeature asks so. The delete is the procedure sp_Delete_ps_Products (26_products.sql).
+// ProductFeature asks so.
+// The return policy and the store's reorder level calculation (J77's bulk updates) come along. The delete is the procedure sp_Delete_ps_Products (26_products.sql).
 using System.Data;
 using BusinessBase;
 using MelreVex.Business;
@@ -35,9 +36,9 @@ namespace WasServer.Areas.Products
             return ShellData.Entities("Products", typeof(Ps_ProductsItem), Database.Fill(
                 "SELECT p.ID, p.ID AS LastVersionID, p.UPC, p.ShortDescription, p.ShortDescription AS FullDescription, p.SystemCategory, p.InventoryType, p.Active, p.Active = 'Y' AS IsActive, 'N' AS SystemProduct, " +
                 "p.RetailSalePrice, p.RetailSalePrice AS SalePrice, p.MinSalePrice, p.MinSalePrice AS MinPrice, p.ProductCost, p.ProductCost AS Cost, " +
-                "IFNULL(p.TaxCode, 0) AS TaxCode, p.IsTaxable, IFNULL(t.TaxShortName, '') AS TaxShortName, p.OfferBookCategoryID, 0 AS Quantity, 0 AS CompanyQty, " +
+                "IFNULL(p.TaxCode, 0) AS TaxCode, p.IsTaxable, IFNULL(t.TaxShortName, '') AS TaxShortName, p.OfferBookCategoryID, p.IsReturnPolicyActive, p.ReturnPolicyPeriod, IFNULL(r.SOSCalcType, 0) AS SOSCalcType, 0 AS Quantity, 0 AS CompanyQty, " +
                 "'<ArrayOfImageDescriptor />' AS ImageListURL, @StoreId AS StoreId, p.Active = 'Y' AS IsActive, 0 AS IsEOL, " +
-                "'' AS DepartmentName, '' AS CategoryName, 0 AS CategoryCode, '' AS Manufacturer, 0 AS ManufacturerCode FROM ps_Products p LEFT JOIN ps_TaxCodes t ON t.ID = p.TaxCode " +
+                "'' AS DepartmentName, '' AS CategoryName, 0 AS CategoryCode, '' AS Manufacturer, 0 AS ManufacturerCode FROM ps_Products p LEFT JOIN ps_TaxCodes t ON t.ID = p.TaxCode LEFT JOIN ps_ReorderLevels r ON r.ProductID = p.ID AND r.StoreID = @StoreId " +
                 "WHERE (@ID IS NULL AND @Text IS NULL OR p.ID = @ID OR p.UPC LIKE CONCAT('%', @Text, '%') OR p.ShortDescription LIKE CONCAT('%', @Text, '%')) " +
                 "AND (@Active IS NULL OR p.Active = @Active) AND (@InventoryType IS NULL OR p.InventoryType = @InventoryType) " +
                 "AND (@SystemCategory IS NULL OR p.SystemCategory = @SystemCategory) ORDER BY p.ID",
