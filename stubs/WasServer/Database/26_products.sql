@@ -377,3 +377,30 @@ BEGIN
   ORDER BY CreatedTS;
 END //
 DELIMITER ;
+
+-- ---- Taxes by location (077 TaxByLocationManager; issue 22, J79) --------------------------------
+
+-- A store's tax agency and account beside its rate (the rate bands' XML is not kept: one flat rate).
+ALTER TABLE ps_TaxByStore ADD COLUMN TaxAgencyName VARCHAR(100) NULL, ADD COLUMN AccountID INT NULL;
+
+DELIMITER //
+-- Every active tax code in every active store, with the store's rate (0 where none is kept).
+CREATE PROCEDURE spTaxByStore_GetList()
+BEGIN
+  SELECT t.ID AS TaxID, s.ID AS StoreID, t.TaxShortName, t.TaxShortName AS TaxFullName, CAST(IFNULL(b.TaxRate, 0) AS DOUBLE) AS TaxValue,
+         b.TaxAgencyName, b.AccountID, '' AS AccountNumberWithName, 0 AS IsAccountInherited, 0 AS IsAgencyNameInherited
+  FROM ps_TaxCodes t CROSS JOIN stores s LEFT JOIN ps_TaxByStore b ON b.TaxCodeID = t.ID AND b.StoreID = s.ID
+  WHERE t.Active = 'Y' AND s.active = 'Y' ORDER BY s.ID, t.ID;
+END //
+
+-- A store's rate of a tax code, its agency and account.
+CREATE PROCEDURE spTaxCodes_Modify(IN TaxID INT, IN LocationID INT, IN TaxValue DECIMAL(9,4), IN TaxAgencyName VARCHAR(100), IN AccountID INT, OUT RetValue INT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM ps_TaxByStore b WHERE b.StoreID = LocationID AND b.TaxCodeID = TaxID) THEN
+    UPDATE ps_TaxByStore b SET b.TaxRate = TaxValue, b.TaxAgencyName = TaxAgencyName, b.AccountID = AccountID WHERE b.StoreID = LocationID AND b.TaxCodeID = TaxID;
+  ELSE
+    INSERT INTO ps_TaxByStore (StoreID, TaxCodeID, TaxRate, TaxAgencyName, AccountID) VALUES (LocationID, TaxID, TaxValue, TaxAgencyName, AccountID);
+  END IF;
+  SET RetValue = 0;
+END //
+DELIMITER ;

@@ -364,6 +364,33 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J79: the taxes by location list every tax code in every store; a rate with five
+        // decimals is refused, then the state tax's rate in the mall store is saved.
+        [Fact]
+        public void TaxRateIsSetForALocation()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowTaxByLocationManager"))
+            {
+                var form = opened.Windows.OfType<WirelessClient.Manage.Products.TaxByLocationManager>().Single();
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgTaxCodes");
+                Screens.Until(() => grid.Rows.Count > 0, "the taxes by location");
+                Assert.Equal(WasHost.Sql("SELECT COUNT(*) FROM ps_TaxCodes CROSS JOIN stores WHERE ps_TaxCodes.Active = 'Y' AND stores.active = 'Y'").Tables[0].Rows[0][0], (long)grid.Rows.Count);
+                var mall = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => (int)r.Cells["StoreID"].Value == 2 && (int)r.Cells["TaxID"].Value == 1);
+                grid.Selected.Rows.Clear();
+                grid.Selected.Rows.Add(mall);
+                var rate = ((System.Data.DataView)Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgTaxCaps").DataSource).Table.Rows[0];
+                rate["TaxValue"] = 6.12345m;
+                using (var refused = Screens.While(() => Click(form, "btnAction_Click")))
+                    Assert.Single(refused.Dialogs);
+                rate["TaxValue"] = 6.5m;
+                Click(form, "btnAction_Click");
+                Screens.Until(() => WasHost.Sql("SELECT TaxRate FROM ps_TaxByStore WHERE StoreID = 2 AND TaxCodeID = 1").Tables[0].Rows.Count > 0, "the saved rate");
+                Assert.Equal(6.5m, WasHost.Sql("SELECT TaxRate FROM ps_TaxByStore WHERE StoreID = 2 AND TaxCodeID = 1").Tables[0].Rows[0][0]);
+                WasHost.Sql("DELETE FROM ps_TaxByStore WHERE StoreID = 2 AND TaxCodeID = 1");
+            }
+        }
+
         private static Infragistics.Win.UltraWinGrid.UltraGrid Search(Form form, MelreVex.Manage.Product.ExtendedProductManagerMode mode, string text)
         {
             form.GetType().GetField("currentMode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, mode);

@@ -100,6 +100,12 @@ namespace WW.Common.Data
                 Columns.Add(columnStoreID);
                 columnTaxValue = new DataColumn("TaxValue", typeof(double), null, MappingType.Element);
                 Columns.Add(columnTaxValue);
+                // The columns the taxes by location grid also lays out (077 TaxByLocationManager).
+                Columns.Add("TaxShortName", typeof(string));
+                Columns.Add("TaxFullName", typeof(string));
+                Columns.Add("AccountID", typeof(int));
+                Columns.Add("TaxAgencyName", typeof(string));
+                Columns.Add("IsAgencyNameInherited", typeof(bool));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
