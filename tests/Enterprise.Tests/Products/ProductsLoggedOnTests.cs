@@ -298,7 +298,7 @@ namespace Enterprise.Tests.Products
 
         // J77: the ticked phones are given a feature with its rate through the feature selector,
         // and their reorder levels in the store through the suggested ordering dialog (a manual
-        // level without a restock level refused first).
+        // level without a restock level refused first); then their suggested items are all removed.
         [Fact]
         public void FeaturesAndReorderLevelsAreSetInBulk()
         {
@@ -338,6 +338,20 @@ namespace Enterprise.Tests.Products
                 }
                 Assert.Single(refused);
                 Assert.Equal(new object[] { "4/12", "4/12" }, WasHost.Sql("SELECT CONCAT(ReorderPoint, '/', RestockLevel) FROM ps_ReorderLevels WHERE ProductID IN (505, 506) AND StoreID = 1").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+                // The suggested orders (StockLoggedOnTests) would list them.
+                WasHost.Sql("DELETE FROM ps_ReorderLevels WHERE ProductID IN (505, 506)");
+
+                Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.SuggestedItemsEditingMode, "Bulk Flip");
+                TickAll(grid);
+                using (Screens.While(() => SetValue(form), dialog =>
+                {
+                    Screens.Field<RadioButton>(dialog, "rbRemoveAll").Checked = true;
+                    dialog.DialogResult = DialogResult.OK;
+                    return true;
+                }))
+                {
+                }
+                Assert.Equal(0L, WasHost.Sql("SELECT COUNT(*) FROM ps_SuggestItems WHERE ProductID IN (505, 506)").Tables[0].Rows[0][0]);
             }
         }
 

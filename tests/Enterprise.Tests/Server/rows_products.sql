@@ -59,7 +59,7 @@ INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0
 INSERT INTO PackageSignatures (Signature) VALUES ('M012A025');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0000-000000002632', 'M012A025', 'Serial item tracking');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0000-000000002632');
--- The product manager's bulk updates (J77): two phones whose prices, return policy, features and reorder levels change.
+-- The product manager's bulk updates (J77): two phones whose prices, return policy, features and reorder levels change and whose suggested items are removed.
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, ProductCost, SystemCategory, InventoryType) VALUES
   (505, '500000000505', 'Bulk Flip One', 59.99, 40, 30, 1, 1), (506, '500000000506', 'Bulk Flip Two', 69.99, 50, 35, 1, 1);
 -- Taxes by location (J79): the screen and its save.
@@ -67,3 +67,4 @@ INSERT INTO PackageSignatures (Signature) VALUES ('M008A011'), ('M008A011S001F00
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0000-000000002641', 'M008A011', 'Taxes by location'), ('00000000-0000-0000-0000-000000002642', 'M008A011S001F001', 'Taxes by location: set');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0000-000000002641'), (1, '00000000-0000-0000-0000-000000002642');
+INSERT INTO ps_SuggestItems (ProductID, SuggestProductID) VALUES (505, 503), (506, 504);

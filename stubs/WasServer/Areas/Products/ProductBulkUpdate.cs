@@ -8,12 +8,15 @@
 //     have features (pm_ProductFeatures), and their features set with rates (mode 0), all removed (1)
 //     or added at rate 0, a kept rate staying (2);
 //   ProductSOSExistenceRequestShema / ProductSOSUpdateRequestSchema: the products' reorder levels
-//     in a store (ps_ReorderLevels), whether any is set, and their update.
+//     in a store (ps_ReorderLevels), whether any is set, and their update;
+//   ProductSIExistenceRequestSchema / ProductSIDeleteSchema: the products' suggested items
+//     (ps_SuggestItems, Database/20_sales.sql) and their removal.
 // Another data set is refused.
 using System;
 using System.Data;
 using ValnoLia.ProductBulkUpdateTool.Contract.FeatureUpdate;
 using ValnoLia.ProductBulkUpdateTool.Contract.SOSUpdate;
+using ValnoLia.ProductBulkUpdateTool.Contract.SuggestedItemUpdate;
 using ValnoLia.Service.Contract;
 using WasServer.Services;
 using WasServer.Sql;
@@ -59,6 +62,19 @@ namespace WasServer.Areas.Products
                             "ReorderPoint = IFNULL(@ReorderPoint, ReorderPoint), RestockLevel = IFNULL(@RestockLevel, RestockLevel), MinQuantity = IFNULL(@MinQuantity, MinQuantity), SOSCalcType = IFNULL(@SOSCalcType, SOSCalcType)",
                             CommandType.Text, ShellData.Parameters("ID", product["ProductID"], "StoreID", Value("LocationID"), "ReorderPoint", Value("ReorderPoint"),
                                 "RestockLevel", Value("RestockLevel"), "MinQuantity", Value("MinQuantity"), "SOSCalcType", Value("SOSCalcType")));
+                    return ShellData.Answer(null);
+                case "ProductSIExistenceRequestSchema":
+                    // Whether the products have suggested items, and which (ps_SuggestItems).
+                    var suggested = new ProductSIExistenceResponceSchema();
+                    ShellData.Fill(suggested.Tables[1], "SELECT DISTINCT i.SuggestProductID AS SuggestItemID, p.ShortDescription FROM ps_SuggestItems i JOIN ps_Products p ON p.ID = i.SuggestProductID " +
+                        "WHERE FIND_IN_SET(i.ProductID, REPLACE(@Products, '|', ',')) ORDER BY i.SuggestProductID", "Products", data.Tables[0].Rows[0]["ProductList"]);
+                    suggested.Tables[0].Rows.Add(suggested.Tables[1].Rows.Count > 0);
+                    return ShellData.Answer(suggested);
+                case "ProductSIDeleteSchema":
+                    foreach (DataRow product in data.Tables["ProductTable"].Rows)
+                        foreach (DataRow item in data.Tables["SuggestedItemTable"].Rows)
+                            Database.Execute("DELETE FROM ps_SuggestItems WHERE ProductID = @ID AND SuggestProductID = @ItemID", CommandType.Text,
+                                ShellData.Parameters("ID", product["ProductID"], "ItemID", item["SuggestedItemID"]));
                     return ShellData.Answer(null);
                 default:
                     throw new NotSupportedException("The product bulk update " + data.DataSetName + " is not answered by this server.");

@@ -99,6 +99,8 @@ namespace ValnoLia.ProductBulkUpdateTool.Contract.SuggestedItemUpdate
             this.EnforceConstraints = true;
             this.tableProductSIExistenceResponce = new ProductSIExistenceResponceDataTable();
             base.Tables.Add(this.tableProductSIExistenceResponce);
+            // The product manager reads the suggested items the products have as the second table.
+            base.Tables.Add(new DataTable("SuggestedItems") { Columns = { { "SuggestItemID", typeof(int) }, { "ShortDescription", typeof(string) } } });
         }
 
         public delegate void ProductSIExistenceResponceRowChangeEventHandler(object sender, ProductSIExistenceResponceRowChangeEvent e);
@@ -177,6 +179,8 @@ namespace ValnoLia.ProductBulkUpdateTool.Contract.SuggestedItemUpdate
 
             private void InitClass()
             {
+                // Whether the products have suggested items, as the product manager reads it.
+                this.Columns.Add("SuggItemExists", typeof(bool));
             }
 
             public ProductSIExistenceResponceRow NewProductSIExistenceResponceRow()
