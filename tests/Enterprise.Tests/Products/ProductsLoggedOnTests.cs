@@ -298,7 +298,8 @@ namespace Enterprise.Tests.Products
 
         // J77: the ticked phones are given a feature with its rate through the feature selector,
         // and their reorder levels in the store through the suggested ordering dialog (a manual
-        // level without a restock level refused first); then their suggested items are all removed.
+        // level without a restock level refused first); then their suggested items are all removed
+        // and another added.
         [Fact]
         public void FeaturesAndReorderLevelsAreSetInBulk()
         {
@@ -352,6 +353,20 @@ namespace Enterprise.Tests.Products
                 {
                 }
                 Assert.Equal(0L, WasHost.Sql("SELECT COUNT(*) FROM ps_SuggestItems WHERE ProductID IN (505, 506)").Tables[0].Rows[0][0]);
+
+                // Without suggested items the items to add are asked for at once.
+                TickAll(grid);
+                using (Screens.While(() => SetValue(form), dialog =>
+                {
+                    if (!(dialog is WirelessClient.NewProduct.ProductBulkUpdateScreens.frmProductManagerSIInsert insert))
+                        return false;
+                    insert.RequestDataSet.Tables["ProductSIInsertTable"].Rows.Add(null, 501, "Galaxy Phone", "Galaxy Phone", 1, 1);
+                    dialog.DialogResult = DialogResult.OK;
+                    return true;
+                }))
+                {
+                }
+                Assert.Equal(new object[] { 501, 501 }, WasHost.Sql("SELECT SuggestProductID FROM ps_SuggestItems WHERE ProductID IN (505, 506)").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
             }
         }
 

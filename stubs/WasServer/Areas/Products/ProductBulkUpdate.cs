@@ -9,8 +9,8 @@
 //     or added at rate 0, a kept rate staying (2);
 //   ProductSOSExistenceRequestShema / ProductSOSUpdateRequestSchema: the products' reorder levels
 //     in a store (ps_ReorderLevels), whether any is set, and their update;
-//   ProductSIExistenceRequestSchema / ProductSIDeleteSchema: the products' suggested items
-//     (ps_SuggestItems, Database/20_sales.sql) and their removal.
+//   ProductSIExistenceRequestSchema / ProductSIDeleteSchema / ProductSIInsertRequestSchema: the
+//     products' suggested items (ps_SuggestItems, Database/20_sales.sql), their removal and addition.
 // Another data set is refused.
 using System;
 using System.Data;
@@ -75,6 +75,15 @@ namespace WasServer.Areas.Products
                         foreach (DataRow item in data.Tables["SuggestedItemTable"].Rows)
                             Database.Execute("DELETE FROM ps_SuggestItems WHERE ProductID = @ID AND SuggestProductID = @ItemID", CommandType.Text,
                                 ShellData.Parameters("ID", product["ProductID"], "ItemID", item["SuggestedItemID"]));
+                    return ShellData.Answer(null);
+                case "ProductSIInsertRequestSchema":
+                    // The items the products suggest (their type, plan validation and discounts are not kept); an item
+                    // they have already is kept as it is unless the request overrides existing ones.
+                    var replace = Convert.ToBoolean(data.Tables["OverrideExistingTable"].Rows[0]["OverrideExisting"]);
+                    foreach (DataRow product in data.Tables["ProductTable"].Rows)
+                        foreach (DataRow item in data.Tables["ProductSIInsertTable"].Rows)
+                            Database.Execute((replace ? "REPLACE" : "INSERT IGNORE") + " INTO ps_SuggestItems (ProductID, SuggestProductID) VALUES (@ID, @ItemID)", CommandType.Text,
+                                ShellData.Parameters("ID", product["ProductID"], "ItemID", item["ProductID"]));
                     return ShellData.Answer(null);
                 default:
                     throw new NotSupportedException("The product bulk update " + data.DataSetName + " is not answered by this server.");

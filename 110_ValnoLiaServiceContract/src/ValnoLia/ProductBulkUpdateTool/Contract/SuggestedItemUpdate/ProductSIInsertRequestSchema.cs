@@ -118,6 +118,10 @@ namespace ValnoLia.ProductBulkUpdateTool.Contract.SuggestedItemUpdate
             base.Tables.Add(this.tableProductTable);
             this.tableOverrideExistingTable = new OverrideExistingTableDataTable();
             base.Tables.Add(this.tableOverrideExistingTable);
+            // The items to suggest, as 077's frmProductManagerSIInsert lays them out and fills them.
+            base.Tables.Add(new DataTable("ProductSIInsertTable") { Columns = { { "Lookup", typeof(string) }, { "ProductID", typeof(int) }, { "ShortDescription", typeof(string) },
+                { "FullDescription", typeof(string) }, { "Type", typeof(int) }, { "PlanValidation", typeof(int) }, { "DiscWithPlan", typeof(bool) }, { "MaxDiscWithPlan", typeof(decimal) },
+                { "DiscWithOutPlan", typeof(decimal) }, { "MaxDiscWithOutPlan", typeof(decimal) } } });
         }
 
         public delegate void ProductTableRowChangeEventHandler(object sender, ProductTableRowChangeEvent e);
