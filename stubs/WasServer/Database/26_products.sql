@@ -275,6 +275,19 @@ CREATE TABLE ps_ReorderLevels (
   PRIMARY KEY (ProductID, StoreID)
 );
 
+-- ---- The product manager's bulk updates (114 ProductBulkUpdateManager; issue 22, J77) -----------
+
+-- A product's return policy, its minimum reorder quantity and how its levels are set (0 manually,
+-- 1 calculated), and its features with their rates.
+ALTER TABLE ps_Products ADD COLUMN IsReturnPolicyActive TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN ReturnPolicyPeriod INT NOT NULL DEFAULT 0;
+ALTER TABLE ps_ReorderLevels ADD COLUMN MinQuantity INT NULL, ADD COLUMN SOSCalcType INT NOT NULL DEFAULT 0;
+CREATE TABLE pm_ProductFeatures (
+  ProductID INT NOT NULL,
+  FeatureID INT NOT NULL,
+  Rate      INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (ProductID, FeatureID)
+);
+
 -- ---- Vendors, manufacturers, master dealers (077 BusinessAddressBookScreen, J82) ---------------
 
 -- The address book's columns its grid lays out (the table is inventory's): a system entry ('Y')
@@ -362,5 +375,32 @@ BEGIN
     FROM sl_ReceiptItems i JOIN sl_Receipts r ON r.ReceiptID = i.ReceiptID LEFT JOIN stores st ON st.ID = r.StoreID
     WHERE i.Serial = pSerialItemID AND (COALESCE(pProductID, 0) <= 0 OR i.ProductID = pProductID)) h
   ORDER BY CreatedTS;
+END //
+DELIMITER ;
+
+-- ---- Taxes by location (077 TaxByLocationManager; issue 22, J79) --------------------------------
+
+-- A store's tax agency and account beside its rate (the rate bands' XML is not kept: one flat rate).
+ALTER TABLE ps_TaxByStore ADD COLUMN TaxAgencyName VARCHAR(100) NULL, ADD COLUMN AccountID INT NULL;
+
+DELIMITER //
+-- Every active tax code in every active store, with the store's rate (0 where none is kept).
+CREATE PROCEDURE spTaxByStore_GetList()
+BEGIN
+  SELECT t.ID AS TaxID, s.ID AS StoreID, t.TaxShortName, t.TaxShortName AS TaxFullName, CAST(IFNULL(b.TaxRate, 0) AS DOUBLE) AS TaxValue,
+         b.TaxAgencyName, b.AccountID, '' AS AccountNumberWithName, 0 AS IsAccountInherited, 0 AS IsAgencyNameInherited
+  FROM ps_TaxCodes t CROSS JOIN stores s LEFT JOIN ps_TaxByStore b ON b.TaxCodeID = t.ID AND b.StoreID = s.ID
+  WHERE t.Active = 'Y' AND s.active = 'Y' ORDER BY s.ID, t.ID;
+END //
+
+-- A store's rate of a tax code, its agency and account.
+CREATE PROCEDURE spTaxCodes_Modify(IN TaxID INT, IN LocationID INT, IN TaxValue DECIMAL(9,4), IN TaxAgencyName VARCHAR(100), IN AccountID INT, OUT RetValue INT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM ps_TaxByStore b WHERE b.StoreID = LocationID AND b.TaxCodeID = TaxID) THEN
+    UPDATE ps_TaxByStore b SET b.TaxRate = TaxValue, b.TaxAgencyName = TaxAgencyName, b.AccountID = AccountID WHERE b.StoreID = LocationID AND b.TaxCodeID = TaxID;
+  ELSE
+    INSERT INTO ps_TaxByStore (StoreID, TaxCodeID, TaxRate, TaxAgencyName, AccountID) VALUES (LocationID, TaxID, TaxValue, TaxAgencyName, AccountID);
+  END IF;
+  SET RetValue = 0;
 END //
 DELIMITER ;

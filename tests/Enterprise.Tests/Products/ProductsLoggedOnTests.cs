@@ -252,6 +252,124 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J77: the ticked products' retail price is set through the price dialog and saved (asking
+        // with no product ticked is refused first), then their return policy.
+        [Fact]
+        public void PricesAndReturnPolicyAreSavedInBulk()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductManager"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                var grid = Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.PriceEditingMode, "Bulk Flip");
+                using (var refused = Screens.While(() => SetValue(form)))
+                    Assert.Single(refused.Dialogs);
+                TickAll(grid);
+                using (Screens.While(() => SetValue(form), dialog =>
+                {
+                    Screens.Field<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(dialog, "uneRebate").Value = 55.0;
+                    dialog.DialogResult = DialogResult.OK;
+                    return true;
+                }))
+                {
+                }
+                using (Screens.While(() => Click(form, "btnExtendedSave_Click")))
+                {
+                }
+                Assert.Equal(new object[] { 55m, 55m }, Column("RetailSalePrice"));
+
+                form.GetType().GetField("currentMode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, MelreVex.Manage.Product.ExtendedProductManagerMode.ReturnPolicyMode);
+                TickAll(grid);
+                using (Screens.While(() => SetValue(form), dialog =>
+                {
+                    Screens.Field<CheckBox>(dialog, "chkPolicyActive").Checked = true;
+                    Screens.Field<NumericUpDown>(dialog, "txtPolicyDays").Value = 30;
+                    dialog.DialogResult = DialogResult.OK;
+                    return true;
+                }))
+                {
+                }
+                using (Screens.While(() => Click(form, "btnExtendedSave_Click")))
+                {
+                }
+                Assert.Equal(new object[] { 30, 30 }, Column("ReturnPolicyPeriod"));
+            }
+        }
+
+        // J77: the ticked phones are given a feature with its rate through the feature selector,
+        // and their reorder levels in the store through the suggested ordering dialog (a manual
+        // level without a restock level refused first); then their suggested items are all removed
+        // and another added.
+        [Fact]
+        public void FeaturesAndReorderLevelsAreSetInBulk()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductManager"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                var grid = Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.FeatureEditingMode, "Bulk Flip");
+                TickAll(grid);
+                using (Screens.While(() => SetValue(form), dialog =>
+                {
+                    var features = Screens.Field<DataGridView>(dialog, "dgFeatures");
+                    var oled = features.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == "OLED");
+                    oled.Cells[0].Value = true;
+                    oled.Cells[2].Value = 3;
+                    Click(dialog, "btnOk_Click");
+                    return true;
+                }))
+                {
+                }
+                Assert.Equal(new object[] { 3, 3 }, WasHost.Sql("SELECT Rate FROM pm_ProductFeatures WHERE ProductID IN (505, 506) AND FeatureID = 1").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+
+                Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.SuggestedOrderingEditingMode, "Bulk Flip");
+                TickAll(grid);
+                var refused = new List<string>();
+                using (Screens.While(() => SetValue(form), dialog =>
+                {
+                    Screens.Field<RadioButton>(dialog, "rbManually").Checked = true;
+                    Screens.Field<Control>(dialog, "uteReorderPoint").Text = "4";
+                    using (var empty = Screens.While(() => Click(dialog, "btnOK_Click")))
+                        refused.AddRange(empty.Dialogs);
+                    Screens.Field<Control>(dialog, "uteRestockLevel").Text = "12";
+                    Click(dialog, "btnOK_Click");
+                    return true;
+                }))
+                {
+                }
+                Assert.Single(refused);
+                Assert.Equal(new object[] { "4/12", "4/12" }, WasHost.Sql("SELECT CONCAT(ReorderPoint, '/', RestockLevel) FROM ps_ReorderLevels WHERE ProductID IN (505, 506) AND StoreID = 1").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+                // The suggested orders (StockLoggedOnTests) would list them.
+                WasHost.Sql("DELETE FROM ps_ReorderLevels WHERE ProductID IN (505, 506)");
+
+                Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.SuggestedItemsEditingMode, "Bulk Flip");
+                TickAll(grid);
+                using (Screens.While(() => SetValue(form), dialog =>
+                {
+                    Screens.Field<RadioButton>(dialog, "rbRemoveAll").Checked = true;
+                    dialog.DialogResult = DialogResult.OK;
+                    return true;
+                }))
+                {
+                }
+                Assert.Equal(0L, WasHost.Sql("SELECT COUNT(*) FROM ps_SuggestItems WHERE ProductID IN (505, 506)").Tables[0].Rows[0][0]);
+
+                // Without suggested items the items to add are asked for at once.
+                TickAll(grid);
+                using (Screens.While(() => SetValue(form), dialog =>
+                {
+                    if (!(dialog is WirelessClient.NewProduct.ProductBulkUpdateScreens.frmProductManagerSIInsert insert))
+                        return false;
+                    insert.RequestDataSet.Tables["ProductSIInsertTable"].Rows.Add(null, 501, "Galaxy Phone", "Galaxy Phone", 1, 1);
+                    dialog.DialogResult = DialogResult.OK;
+                    return true;
+                }))
+                {
+                }
+                Assert.Equal(new object[] { 501, 501 }, WasHost.Sql("SELECT SuggestProductID FROM ps_SuggestItems WHERE ProductID IN (505, 506)").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+            }
+        }
+
         // J79: the tax codes manager lists the company's tax codes and saves a new one; a code
         // without a name is refused.
         [Fact]
@@ -273,6 +391,57 @@ namespace Enterprise.Tests.Products
                 Click(form, "btnSave_Click");
                 Assert.Equal("Y", WasHost.Sql("SELECT Active FROM ps_TaxCodes WHERE TaxShortName = 'CITY'").Tables[0].Rows[0][0]);
             }
+        }
+
+        // J79: the taxes by location list every tax code in every store; a rate with five
+        // decimals is refused, then the state tax's rate in the mall store is saved.
+        [Fact]
+        public void TaxRateIsSetForALocation()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowTaxByLocationManager"))
+            {
+                var form = opened.Windows.OfType<WirelessClient.Manage.Products.TaxByLocationManager>().Single();
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgTaxCodes");
+                Screens.Until(() => grid.Rows.Count > 0, "the taxes by location");
+                Assert.Equal(WasHost.Sql("SELECT COUNT(*) FROM ps_TaxCodes CROSS JOIN stores WHERE ps_TaxCodes.Active = 'Y' AND stores.active = 'Y'").Tables[0].Rows[0][0], (long)grid.Rows.Count);
+                var mall = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => (int)r.Cells["StoreID"].Value == 2 && (int)r.Cells["TaxID"].Value == 1);
+                grid.Selected.Rows.Clear();
+                grid.Selected.Rows.Add(mall);
+                var rate = ((System.Data.DataView)Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgTaxCaps").DataSource).Table.Rows[0];
+                rate["TaxValue"] = 6.12345m;
+                using (var refused = Screens.While(() => Click(form, "btnAction_Click")))
+                    Assert.Single(refused.Dialogs);
+                rate["TaxValue"] = 6.5m;
+                Click(form, "btnAction_Click");
+                Screens.Until(() => WasHost.Sql("SELECT TaxRate FROM ps_TaxByStore WHERE StoreID = 2 AND TaxCodeID = 1").Tables[0].Rows.Count > 0, "the saved rate");
+                Assert.Equal(6.5m, WasHost.Sql("SELECT TaxRate FROM ps_TaxByStore WHERE StoreID = 2 AND TaxCodeID = 1").Tables[0].Rows[0][0]);
+                WasHost.Sql("DELETE FROM ps_TaxByStore WHERE StoreID = 2 AND TaxCodeID = 1");
+            }
+        }
+
+        private static Infragistics.Win.UltraWinGrid.UltraGrid Search(Form form, MelreVex.Manage.Product.ExtendedProductManagerMode mode, string text)
+        {
+            form.GetType().GetField("currentMode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, mode);
+            Screens.Field<Control>(form, "txtSearch").Text = text;
+            Click(form, "btnSearch_Click");
+            return Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgProducts");
+        }
+
+        private static void TickAll(Infragistics.Win.UltraWinGrid.UltraGrid grid)
+        {
+            foreach (var row in grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>())
+                row.Cells["IsSelected"].Value = true;
+        }
+
+        private static void SetValue(Form form)
+        {
+            form.GetType().GetMethod("SetValue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+        }
+
+        private static IEnumerable<object> Column(string name)
+        {
+            return WasHost.Sql("SELECT " + name + " FROM ps_Products WHERE ID IN (505, 506) ORDER BY ID").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]);
         }
 
         private static void Click(Control form, string handler)
