@@ -1305,7 +1305,13 @@ namespace Infragistics.Win.UltraWinGrid
                 view.Rows.Clear();
                 var count = visibleRows.Count + (view.AllowUserToAddRows ? 1 : 0);
                 if (count > view.RowCount)
+                {
+                    // All columns hidden: the rows go on a hidden column (Mono's DataGridView fails
+                    // to add rows to a view without columns that takes no new rows).
+                    if (view.ColumnCount == 0)
+                        view.Columns.Add(new DataGridViewTextBoxColumn { Visible = false });
                     view.RowCount = count;
+                }
                 if (firstShown > 0 && firstShown < view.RowCount)
                 {
                     try

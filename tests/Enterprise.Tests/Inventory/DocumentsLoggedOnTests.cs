@@ -82,16 +82,59 @@ namespace Enterprise.Tests.Inventory
         }
 
         // J65: a new count picks its reconciliation type and bins, locks the store's stock at the server and
-        // lists the stock as its lines (its editor's grid shows them); a second count is refused while the stock is locked.
+        // lists the stock as its lines (its editor's grid shows them, with no error box); a second count is
+        // refused while the stock is locked. Counted and posted, the line's counted quantity is the store's
+        // stock and the lock is released.
         [Fact]
-        public void ACountLocksAndListsTheStoresStock()
+        public void ACountLocksListsAndReconcilesTheStoresStock()
+        {
+            Counting((count, editor, diagram) =>
+            {
+                Assert.Equal(2, editor.Dialogs.Count);
+                Assert.StartsWith(typeof(ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms.SelectReconciliationTypeForm).FullName, editor.Dialogs[0]);
+                Assert.Equal(4, count.Details.Single(d => d.ProductID == 2265).Quantity);
+                var grid = editor.Windows.SelectMany(All).OfType<ValnoLia.Documents.UI.Components.Document.Control.Grid.InvCountGrid>().Single();
+                Assert.Contains(grid.Rows, r => Equals(r.Cells["ProductID"].Value, 2265));
+                Assert.Equal(count.LockID, Convert.ToInt32(WasHost.Sql("SELECT LockID FROM inv_StockLocks WHERE LocationID = @Store AND Released = 0 AND ReconciliationTypeID = 1",
+                    ("Store", LoggedOn.HomeStore)).Tables[0].Rows[0][0]));
+                var second = DocumentFactory.NewWirelessDocument(Button(diagram, 14).Action.SystemDocumentType, out _);
+                using (var refused = Screens.While(() => DocumentFactory.OpenDocumentEditor(second), Answer))
+                {
+                    Assert.Contains(refused.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox"));
+                    Assert.Empty(refused.Windows.Where(w => !w.IsDisposed));
+                }
+                count.Details.Single(d => d.ProductID == 2265).BackQuantity = 3;
+                var viewer = (ValnoLia.Documents.UI.Components.Document.InvAdjustment.InvCountViewer)editor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
+                using (var posted = Screens.While(() => viewer.Post(false), Answer))
+                    Assert.Empty(posted.Dialogs);
+                Assert.Equal(2, Convert.ToInt32(WasHost.Sql("SELECT DocumentStatusID FROM inv_Documents WHERE ID = @ID", ("ID", count.ID.ToString())).Tables[0].Rows[0][0]));
+                Assert.Equal(3, Convert.ToInt32(WasHost.Sql("SELECT Quantity FROM inv_Stock WHERE ProductID = 2265").Tables[0].Rows[0][0]));
+                Assert.Equal(1, Convert.ToInt32(WasHost.Sql("SELECT Released FROM inv_StockLocks WHERE LockID = @LockID", ("LockID", count.LockID)).Tables[0].Rows[0][0]));
+            });
+        }
+
+        // J65: a new count closed unsaved (the save confirmation's Don't save) releases its stock lock.
+        [Fact]
+        public void ACountClosedUnsavedReleasesTheLock()
+        {
+            Counting((count, editor, diagram) =>
+            {
+                using (var closed = Screens.While(() => editor.Windows.Single().Close(),
+                    d => d is ValnoLia.Documents.UI.Components.Document.Forms.SaveConfirmationForm && Pressed(d, "buttonNotSave_Click")))
+                    Assert.Single(closed.Dialogs);
+                Assert.True(editor.Windows.Single().IsDisposed);
+                Assert.Equal(1, Convert.ToInt32(WasHost.Sql("SELECT Released FROM inv_StockLocks WHERE LockID = @LockID", ("LockID", count.LockID)).Tables[0].Rows[0][0]));
+            });
+        }
+
+        // A new check-list count (the scanning mode starts empty) of the store's stock of one case, opened in its editor.
+        static void Counting(Action<ValnoLia.Documents.Processes.InvAdjustment.InvCount, Screens.Opened, ProcessDiagramControl> run)
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("UPDATE inv_StockLocks SET Released = 1 WHERE LocationID = @Store", ("Store", LoggedOn.HomeStore));
             WasHost.Sql("REPLACE INTO ps_Products (ID, UPC, ShortDescription, InventoryType) VALUES (2265, 'CNT-2265', 'Counted case', 3)");
             WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2265");
             WasHost.Sql("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Quantity) VALUES (@Store, 1, 2265, 4)", ("Store", LoggedOn.HomeStore));
-            // The check-list mode, where a new count lists the stock (the scanning mode starts empty).
             var mode = cfg.core.ConfigurationParameterManager.GetByName("InvAdjustment.FillInMode_Scanning");
             var environment = MelreVex.Wireless.Client.Config.GetLocalEnvironment();
             var scanning = environment.GetConfigurationParameter(mode);
@@ -101,21 +144,8 @@ namespace Enterprise.Tests.Inventory
             {
                 var diagram = Screens.Field<ProcessDiagramControl>(center.Windows.Single(), "processDiagramControl");
                 var count = (ValnoLia.Documents.Processes.InvAdjustment.InvCount)DocumentFactory.NewWirelessDocument(Button(diagram, 14).Action.SystemDocumentType, out _);
-                using (var opened = Screens.While(() => DocumentFactory.OpenDocumentEditor(count), Answer))
-                {
-                    Assert.StartsWith(typeof(ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms.SelectReconciliationTypeForm).FullName, opened.Dialogs[0]);
-                    Assert.Equal(4, count.Details.Single(d => d.ProductID == 2265).Quantity);
-                    var grid = opened.Windows.SelectMany(All).OfType<ValnoLia.Documents.UI.Components.Document.Control.Grid.InvCountGrid>().Single();
-                    Assert.Contains(grid.Rows, r => Equals(r.Cells["ProductID"].Value, 2265));
-                    Assert.Equal(count.LockID, Convert.ToInt32(WasHost.Sql("SELECT LockID FROM inv_StockLocks WHERE LocationID = @Store AND Released = 0 AND ReconciliationTypeID = 1",
-                        ("Store", LoggedOn.HomeStore)).Tables[0].Rows[0][0]));
-                    var second = DocumentFactory.NewWirelessDocument(Button(diagram, 14).Action.SystemDocumentType, out _);
-                    using (var refused = Screens.While(() => DocumentFactory.OpenDocumentEditor(second), Answer))
-                    {
-                        Assert.Contains(refused.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox"));
-                        Assert.Empty(refused.Windows.Where(w => !w.IsDisposed));
-                    }
-                }
+                using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(count), Answer))
+                    run(count, editor, diagram);
             }
             finally
             {

@@ -201,7 +201,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
 		    // 
 		    // dictionaryComboControLocation
 		    // 
-		    this.dictionaryComboControLocation.BindingMember = "SenderId";
+		    this.dictionaryComboControLocation.BindingMember = "SenderID";
 		    this.dictionaryComboControLocation.DataSource = null;
 		    this.dictionaryComboControLocation.DictionaryName = "Stores";
 		    this.dictionaryComboControLocation.DisplayMember = "Name";

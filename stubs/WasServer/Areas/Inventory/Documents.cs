@@ -130,6 +130,7 @@ namespace WasServer.Areas.Inventory
                 "SenderID = VALUES(SenderID), SenderCode = VALUES(SenderCode), ReceiverID = VALUES(ReceiverID), ReceiverCode = VALUES(ReceiverCode), " +
                 "TotalAmount = VALUES(TotalAmount), SchemaName = VALUES(SchemaName), Data = VALUES(Data), SavedTS = NOW(3)",
                 CommandType.Text, values);
+            Counts.Posted(document, header, session.LogonedDepartment);
             return ShellData.Answer(document);
         }
 

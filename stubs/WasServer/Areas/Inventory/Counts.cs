@@ -1,0 +1,28 @@
+// Part of the WAS server stand-in (stubs/WasServer): a count's post (041 InvCount, document type 14, kept
+// through the adjustment's DoProcess with the posted status 2, 034 InvCountViewer.Post). The reconciliation
+// answers plainly from what the count carries: each line's counted quantity (FactQuantity) becomes its
+// product's stock in its bin at the count's store (inv_Stock rows without a serial), and the count's stock
+// lock (inv_StockLocks) is released, as the viewer leaves it to the post. Serial stock is not reconciled.
+using System;
+using System.Data;
+using WasServer.Services;
+using WasServer.Sql;
+
+namespace WasServer.Areas.Inventory
+{
+    public static class Counts
+    {
+        internal static void Posted(DataSet document, DataRow header, object store)
+        {
+            Func<string, int> value = name => header.Table.Columns.Contains(name) && !header.IsNull(name) ? Convert.ToInt32(header[name]) : 0;
+            if (value("DocumentTypeId") != 14 || value("DocumentStatusId") != 2)
+                return;
+            var lines = document.Tables["InvAdjustmentDetails"];
+            if (lines != null && lines.Columns.Contains("FactQuantity"))
+                foreach (DataRow line in lines.Rows)
+                    Database.Execute("UPDATE inv_Stock SET Quantity = @Quantity WHERE StoreID = @StoreID AND ProductID = @ProductID AND BinID = @BinID AND IFNULL(Serial, '') = ''",
+                        CommandType.Text, ShellData.Parameters("Quantity", line["FactQuantity"], "StoreID", store, "ProductID", line["ProductId"], "BinID", line["BinId"]));
+            Database.Execute("UPDATE inv_StockLocks SET Released = 1 WHERE LockID = @LockID", CommandType.Text, ShellData.Parameters("LockID", value("LockID")));
+        }
+    }
+}
