@@ -39,7 +39,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             if (2 == detail.WirelessDocument.DocumentTypeID)
             {
                 DescrMode descrMode = DescrMode.Disallow;
-                Type tyVal = Assembly.Load("ValnoLia.Documents.UI.Base").GetType("ValnoLia.Documents.UI.WorkspaceCore");
+                Type tyVal = typeof(SerialScanner).Assembly.GetType("ValnoLia.Documents.UI.WorkspaceCore");
                 // GetConfigurationParameter is invoked as a static method by reflection, so a
                 // missing assembly, type or method fails at run time, not at compile time. A null
                 // setting throws on ToString.
@@ -103,7 +103,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 // to avoid erros , the same default value is used here.
                 DescrMode mode = DescrMode.Disallow;
               
-                Type ty = Assembly.Load("ValnoLia.Documents.UI.Base").GetType("ValnoLia.Documents.UI.WorkspaceCore");
+                Type ty = typeof(SerialScanner).Assembly.GetType("ValnoLia.Documents.UI.WorkspaceCore");
                 object obj = ty.GetMethod("GetConfigurationParameter").Invoke(ty, new object[] { "StoreTransfer.ReceiveNotTransfering" });
                 // This setting is matched against "Allow and warning", not the "Warn and allow"
                 // text used for the transfer setting above; only exact matches change the mode.
@@ -126,7 +126,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             if (ParentForm != null)
             {
                 Type tyVal = ParentForm.GetType();
-                Type tyForm = Assembly.Load("ValnoLia.Documents.UI.Base").GetType("ValnoLia.Documents.UI.Core.FormBase");
+                Type tyForm = typeof(SerialScanner).Assembly.GetType("ValnoLia.Documents.UI.Core.FormBase");
                 // Only subclasses of the workspace FormBase, found by reflection, get
                 // ShowModal(ModalForm); any other parent and a null parent both fall back to
                 // ShowDialog with no owner.
@@ -159,7 +159,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             if (ParentForm != null)
             {
                 Type tyVal = ParentForm.GetType();
-                Type tyForm = Assembly.Load("ValnoLia.Documents.UI.Base").GetType("ValnoLia.Documents.UI.Core.FormBase");
+                Type tyForm = typeof(SerialScanner).Assembly.GetType("ValnoLia.Documents.UI.Core.FormBase");
                 if (tyVal.IsSubclassOf(tyForm))
                 {
                     tyVal.GetMethod("ShowModal", new Type[] { typeof(ModalForm) }).Invoke(ParentForm, new object[] {screen});

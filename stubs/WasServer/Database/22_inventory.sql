@@ -301,3 +301,31 @@ CREATE TABLE inv_ImportTemplateVendors (
   VendorID   INT NOT NULL,
   PRIMARY KEY (TemplateID, VendorID)
 );
+
+-- A serial product's serial fields, as the serial scanner's set-up reads them (026 OptionsDataSchema's
+-- Products_SerialInfo, Areas/Inventory/SerialScanning.cs): the primary one is the scanner's "Serial"
+-- column, the others "Serial" plus Number + 1.
+CREATE TABLE inv_ProductSerialInfo (
+  ID          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ProductID   INT          NOT NULL,
+  SerialID    CHAR(36)     NOT NULL,
+  Number      INT          NOT NULL DEFAULT 0,
+  MinLength   INT          NOT NULL DEFAULT 0,
+  MaxLength   INT          NOT NULL DEFAULT 50,
+  Type        INT          NOT NULL DEFAULT 0,
+  IsUnique    TINYINT(1)   NOT NULL DEFAULT 1,
+  IsRequired  TINYINT(1)   NOT NULL DEFAULT 1,
+  Label       VARCHAR(50)  NOT NULL DEFAULT '',
+  IsPrimary   TINYINT(1)   NOT NULL DEFAULT 0,
+  Active      TINYINT(1)   NOT NULL DEFAULT 1,
+  Description VARCHAR(100) NOT NULL DEFAULT ''
+);
+
+-- The serial scanner drivers' list of allowed serials (095): none is offered ("outofrange"), so
+-- each serial is checked by IProductManager.IsSerialAllowed.
+DELIMITER //
+CREATE PROCEDURE sp_IsSerialAllowedList(IN productID INT, IN inventoryStatus VARCHAR(10), IN storeID INT, IN documentTypeID INT)
+BEGIN
+  SELECT 1 AS outofrange;
+END //
+DELIMITER ;

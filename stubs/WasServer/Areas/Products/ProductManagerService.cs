@@ -4,7 +4,7 @@
 // storage stands behind this host: there is nothing to remove, and nothing is uploaded), and for
 // the register whether a sold product has suggested add-on items (ps_SuggestItems,
 // Database/20_sales.sql). The register's other members (serials, SIMs, sale and inventory
-// information, trade-in values) are not answered here yet.
+// information, trade-in values) are not answered here yet; the serial scanner's serial checks are.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -48,8 +48,19 @@ namespace WasServer.Areas.Products
 
         public bool AllowDeleteCategory(int categoryCode) { throw new NotSupportedException(); }
         public bool AllowDeleteDepartment(int departmentCode) { throw new NotSupportedException(); }
-        public bool[] AreSerialsAllowed(int productID, string serialColumn, string[] serials, string inventoryStatus, int storeID, int documentTypeID) { throw new NotSupportedException(); }
-        public bool IsSerialAllowed(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID) { throw new NotSupportedException(); }
+        public bool[] AreSerialsAllowed(int productID, string serialColumn, string[] serials, string inventoryStatus, int storeID, int documentTypeID) =>
+            Array.ConvertAll(serials, serial => IsSerialAllowed(productID, serialColumn, serial, inventoryStatus, storeID, documentTypeID));
+
+        // The serial scanner's check (095, J67): a serial taken in ("I": receiving) must not be in stock yet,
+        // one taken out must be in the store's stock (inv_Stock.Serial; its linked serial as Serial2).
+        public bool IsSerialAllowed(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID)
+        {
+            ShellData.Session();
+            var inStock = Database.Fill("SELECT 1 FROM inv_Stock WHERE ProductID = @ProductID AND Quantity > 0 AND (@In OR StoreID = @StoreID) AND " +
+                (serialColumn == "Serial2" ? "LinkedSerial" : "Serial") + " = @Serial", CommandType.Text,
+                ShellData.Parameters("ProductID", productID, "In", inventoryStatus == "I", "StoreID", storeID, "Serial", serial)).Tables[0].Rows.Count > 0;
+            return inventoryStatus == "I" ? !inStock : inStock;
+        }
         public int IsSerialAllowedInt(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID) { throw new NotSupportedException(); }
         public bool IsValidSuggestItem(int productID) { throw new NotSupportedException(); }
         public SoldProductInfo GetESNLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
