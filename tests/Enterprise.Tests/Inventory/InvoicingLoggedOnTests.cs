@@ -12,8 +12,8 @@ using Xunit;
 namespace Enterprise.Tests.Inventory
 {
     // J45: a new sale order of the invoicing process asks for its customer in the invoicing customer
-    // chooser (a FormBase semi-modal dialog in the MDI area); the customer found at the server is the
-    // order's, and the order is kept with it.
+    // chooser (a FormBase semi-modal dialog in the MDI area); an empty search is refused, the customer
+    // found at the server is the order's, and the order is kept with it.
     public class InvoicingLoggedOnTests
     {
         [Fact]
@@ -32,8 +32,12 @@ namespace Enterprise.Tests.Inventory
                 timer.Stop();
                 try
                 {
-                    // The customer is found by the start of the last name and taken.
-                    Screens.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(chooser, "teFiler").Text = "Invoic";
+                    // A search with the filter cleared (it opens with "*") is refused with a message; the
+                    // customer is found by the start of the last name and taken.
+                    var filter = Screens.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(chooser, "teFiler");
+                    filter.Text = " ";
+                    Invoke(chooser, "btnSearch_Click");
+                    filter.Text = "Invoic";
                     Invoke(chooser, "btnSearch_Click");
                     Invoke(chooser, "btnOK_Click");
                 }
@@ -48,7 +52,7 @@ namespace Enterprise.Tests.Inventory
             {
                 using (var opened = Screens.While(() => DocumentFactory.OpenDocumentEditor(order, type, locked)))
                 {
-                    Assert.Empty(opened.Dialogs);
+                    Assert.EndsWith("Please, enter information to search", Assert.Single(opened.Dialogs));
                     Assert.Equal(4501, order.ReceiverCode);
                     Assert.Equal("Invoiced, Ivy", order.ReceiverName);
                     Assert.IsType<WirelessDocumentSimpleForm>(opened.Windows.Single());
