@@ -57,6 +57,38 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // J61: a new purchase order's editor asks for its vendor in the vendor chooser (a FormBase dialog taken out
+        // of the MDI area, where Mono's MDI window manager kept its handlers); the chosen vendor is the order's.
+        [Fact]
+        public void ANewOrdersEditorTakesTheChosenVendor()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var center = Screens.Fire("ShowInventoryWorkCenterPurchaseOrder"))
+            {
+                var diagram = Screens.Field<ProcessDiagramControl>(center.Windows.Single(), "processDiagramControl");
+                var type = Button(diagram, 0).Action.SystemDocumentType;
+                var order = DocumentFactory.NewWirelessDocument(type, out var locked);
+                using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(order, type, locked), ChooseVendor))
+                {
+                    Assert.StartsWith(typeof(ValnoLia.Documents.UI.Components.VendorChooser.VendorChooserForm).FullName, Assert.Single(editor.Dialogs));
+                    Assert.Equal(10, order.SenderID);
+                    Assert.IsType<WirelessDocumentSimpleForm>(editor.Windows.Single());
+                    using (var closed = Screens.While(() => editor.Windows.Single().Close(), ChooseVendor))
+                        Assert.True(editor.Windows.Single().IsDisposed);
+                }
+            }
+        }
+
+        // The vendor chooser's Acme, OK; the editor's close without saving.
+        static bool ChooseVendor(System.Windows.Forms.Form dialog)
+        {
+            if (dialog is ValnoLia.Documents.UI.Components.Document.Forms.SaveConfirmationForm)
+                return Pressed(dialog, "buttonNotSave_Click");
+            var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "gridVendors");
+            grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => Equals(r.Cells["BAN"].Value, 10)).Selected = true;
+            return Pressed(dialog, "buttonOK_Click");
+        }
+
         // J66: the document finder lists the server's documents of the chosen type and voids the selected one.
         [Fact]
         public void TheFinderFindsAndVoidsADocument()
