@@ -217,7 +217,8 @@ CREATE TABLE esnHistory (
 );
 
 -- A line's plan history (the upgrade screen, J49: vw_activation_details), with the plan's and the
--- contract's names as the history row keeps them.
+-- contract's names as the history row keeps them; the view has the grid's columns (the screen adds
+-- an upgrade's row with them).
 CREATE TABLE activation_details (
   ID                 INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
   lineNumber         INT           NOT NULL,
@@ -232,12 +233,17 @@ CREATE TABLE activation_details (
   contractTerms      VARCHAR(50)   NULL,
   ContractItems      INT           NULL,
   ContractItemsName  VARCHAR(100)  NULL,
+  accessFee          DECIMAL(12,2) NULL,
+  includedMinutes    INT           NULL,
+  cityOfService      VARCHAR(100)  NULL,
+  network            VARCHAR(100)  NULL,
   CreatedUser        VARCHAR(100)  NULL,
   CreatedTS          DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 CREATE VIEW vw_activation_details AS
   SELECT d.ID, d.lineNumber, d.activationTypeID, d.ActivationTypeName, DATE_FORMAT(d.ChangeDate, '%m/%d/%Y') AS ChangeDate, d.servicePlan,
-         d.planDescription, d.TermID, d.contractTerms, d.StoreID, a.carrier_id, d.PlanID, d.CreatedTS, d.CreatedUser, d.ContractItems, d.ContractItemsName
+         d.planDescription, d.TermID, d.contractTerms, d.StoreID, a.carrier_id, d.PlanID, d.CreatedTS, d.CreatedUser, d.ContractItems, d.ContractItemsName,
+         d.accessFee, d.includedMinutes, d.cityOfService, d.network, CAST(NULL AS CHAR) AS commissionreceived, CAST(NULL AS CHAR) AS ModifiedUser, CAST(NULL AS CHAR) AS ModifiedTS
   FROM activation_details d LEFT JOIN activations a ON a.lineNumber = d.lineNumber;
 
 -- A line's SIM cards (the SIM change screen, J49: DAC Accounts.SIMHistory, spSIMCardExchange).
@@ -451,6 +457,29 @@ BEGIN
     VALUES (linenumber, esn, COALESCE(esn_prod_id, 0), phoneModel, COALESCE(IsCustomerPhone, 'N'), ChangeDate, Notes, StoreID, `User`);
   SET NEXT_ID = LAST_INSERT_ID();
   UPDATE activations a SET a.esn_imei = esn, a.phoneModel = phoneModel WHERE a.lineNumber = linenumber;
+END //
+
+-- A line's plan change (the upgrade entry screen, J49): an upgrade (no ID) adds it to the line's plan
+-- history and answers its ID; a modify (ID) changes that history row. The activation type is the
+-- commission item (CommissionItemTypes), the contract type and term the carrier's; the names are
+-- kept beside their ids as the history shows them.
+CREATE PROCEDURE spActivationPlanDetailsProcess(IN LineNumber INT, IN ActivationTypeID INT, IN ServicePlanID INT,
+  IN ChangeDate DATETIME, IN PlanDescription TEXT, IN ContractTypeID INT, IN ContractTermID INT, IN StoreID INT,
+  IN `User` VARCHAR(100), IN ID INT, OUT ActivationDetailsID INT)
+BEGIN
+  IF ID IS NULL THEN
+    INSERT INTO activation_details (lineNumber, CreatedUser) VALUES (LineNumber, `User`);
+    SET ActivationDetailsID = LAST_INSERT_ID();
+  ELSE
+    SET ActivationDetailsID = ID;
+  END IF;
+  UPDATE activation_details d LEFT JOIN ps_ServicePlans p ON p.ID = ServicePlanID SET d.StoreID = StoreID, d.PlanID = ServicePlanID,
+    d.servicePlan = p.ServicePlanName, d.accessFee = p.MonthlyFee, d.includedMinutes = p.AirtimeMinutes, d.cityOfService = p.ServiceArea, d.network = p.Network,
+    d.planDescription = PlanDescription, d.ChangeDate = ChangeDate, d.activationTypeID = ContractTypeID,
+    d.ActivationTypeName = (SELECT t.Name FROM CarrierContractTypes t WHERE t.ID = ContractTypeID), d.TermID = ContractTermID,
+    d.contractTerms = (SELECT t.Term FROM CarrierContractTerms t WHERE t.ID = ContractTermID), d.ContractItems = ActivationTypeID,
+    d.ContractItemsName = (SELECT c.Name FROM CommissionItemTypes c WHERE c.ID = ActivationTypeID)
+  WHERE d.ID = ActivationDetailsID;
 END //
 
 -- A field of an activation's instructions (the activation screen's "Activation^..." fields, from 0);

@@ -229,7 +229,8 @@ namespace Enterprise.Tests.Customers
         }
 
         // J49: a stored line of the customer opens for editing (its plan looked up, its carrier's
-        // phone rule read, the cancel reasons listed); its upgrade screen lists its plan history.
+        // phone rule read, the cancel reasons listed); its upgrade screen lists its plan history
+        // and keeps its upgrade there.
         [Fact]
         public void J49_TheCustomersLineOpensForEditing()
         {
@@ -237,7 +238,9 @@ namespace Enterprise.Tests.Customers
             WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, activationDate, ContractTermID, ContractTypeID) " +
                         "VALUES (101, 1, 1, 1, '2175550199', '990000862471854', '2026-11-02', 1, 1); " +
                         "DELETE FROM CarrierValidations WHERE CarrierID = 1; INSERT INTO CarrierValidations VALUES ('4a490000-0000-0000-0000-000000000049', 1, 2, 3, '10'); " +
-                        "INSERT INTO activation_details (lineNumber, StoreID, PlanID, servicePlan, ChangeDate, ActivationTypeName) SELECT lineNumber, 1, 1, 'Unlimited Talk', '2026-11-02', 'New line' FROM activations WHERE customerID = 101");
+                        "INSERT INTO activation_details (lineNumber, StoreID, PlanID, servicePlan, ChangeDate, ActivationTypeName, activationTypeID, TermID, ContractItems, ContractItemsName) " +
+                        "SELECT lineNumber, 1, 1, 'Unlimited Talk', '2026-11-02', 'New line', (SELECT ID FROM CarrierContractTypes WHERE CarrierID = 1 AND Name = 'Postpaid'), " +
+                        "(SELECT ID FROM CarrierContractTerms WHERE CarrierID = 1 AND Term = 24), 1, 'Service Plan' FROM activations WHERE customerID = 101");
             try
             {
                 using (var opened = Screens.Fire("ShowAccountManager"))
@@ -259,6 +262,28 @@ namespace Enterprise.Tests.Customers
                             var history = Screens.Field<UltraGrid>(upgrades.Windows.OfType<ActivationUpgradeScreen>().Single(), "dgUpgrades");
                             Until(() => history.Rows.Count == 1, "the line's plan history");
                             Assert.Equal("Unlimited Talk New line", history.Rows[0].Cells["servicePlan"].Value + " " + history.Rows[0].Cells["ActivationTypeName"].Value);
+
+                            // Its upgrade: with no activation type chosen it is refused; as an
+                            // "Upgrade" it is kept in the line's plan history and shown there.
+                            using (var entry = Screens.While(() => Click(upgrades.Windows.OfType<ActivationUpgradeScreen>().Single(), "btnUpgrade")))
+                            {
+                                var upgrade = entry.Windows.OfType<ActivationUpgradeEntryScreen>().Single();
+                                var types = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(upgrade, "cbxActivationType");
+                                types.Text = "";
+                                Assert.Contains(Screens.While(() => Click(upgrade, "btnAction")).Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.SelectActivationTypeErrorMsg)));
+                                types.SelectedIndex = 0;
+                                Screens.Field<Control>(upgrade, "viewPlanDescription").Text = "Upgraded";
+                                var saved = Screens.While(() =>
+                                {
+                                    Click(upgrade, "btnAction");
+                                    Until(() => upgrade.IsDisposed, "the upgrade");
+                                });
+                                Assert.Single(saved.Dialogs);
+                                Until(() => history.Rows.Count == 2, "the upgrade in the history");
+                                Assert.Contains(history.Rows, r => "Upgrade" == r.Cells["ContractItemsName"].Value as string && 39.50m.Equals(r.Cells["accessFee"].Value));
+                                Assert.Equal("Upgrade Upgraded Postpaid 24", Scalar("SELECT CONCAT(d.ContractItemsName, ' ', d.planDescription, ' ', d.ActivationTypeName, ' ', d.contractTerms) FROM vw_activation_details d " +
+                                    "JOIN activations a ON a.lineNumber = d.lineNumber WHERE a.customerID = 101 ORDER BY d.ID DESC LIMIT 1"));
+                            }
                         }
                     }
                 }
