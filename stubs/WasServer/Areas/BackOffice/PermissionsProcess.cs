@@ -6,6 +6,11 @@
 //     GetPermissionTree: the role's tree (an empty one for no role); AddRole / SaveRoleWithPermissions
 //     store the role's name and its tree's own grants and denials; DeleteRole removes a role that
 //     nobody plays (IsRolePlaying: SYS_UserRoles has it); GetRoleType: SYS_RoleTypes by name.
+//   GetPlayingRoleList / SaveUserPlayingRolesInLocation: the roles a user (UserIdentity) plays in a
+//     location, SYS_UserRoles (StoreID 0: everywhere): a row in the location plays it there
+//     (OverrideEnable), one in an ancestor the caller lists or in 0 is inherited (InheritEnable);
+//     a save keeps a row for each changed role played there and removes the others' rows (a role
+//     refused in one location below one that plays it is not kept apart).
 // The users' own permissions and the action tree's design are not stored here.
 using System;
 using System.Collections;
@@ -86,6 +91,36 @@ namespace WasServer.Areas.BackOffice
                 ShellData.Parameters("Type", rolePermission.Role.SystemRolesId, "ID", rolePermission.Role.ID));
         }
 
+        public List<RolePlayingEntity> GetPlayingRoleList(Guid userID, int locationIDMain, ArrayList locationList)
+        {
+            var played = Database.Fill("SELECT ur.StoreID, ur.RoleID FROM SYS_UserRoles ur JOIN SYS_users u ON u.username = ur.username WHERE u.UserIdentity = @User",
+                CommandType.Text, ShellData.Parameters("User", userID.ToString())).Tables[0].Rows.Cast<DataRow>()
+                .Select(r => new { Store = Convert.ToInt32(r["StoreID"]), Role = Convert.ToInt32(r["RoleID"]) }).ToList();
+            var above = (locationList ?? new ArrayList()).Cast<object>().Select(Convert.ToInt32).Concat(new[] { 0 }).ToList();
+            return Roles().Select(role => new RolePlayingEntity(role)
+            {
+                PlayingInheritedState = played.Any(p => p.Role == role.ID && above.Contains(p.Store)) ? InheritState.InheritEnable : InheritState.InheritDisable
+            }).Select(entity =>
+            {
+                if (played.Any(p => p.Role == entity.Role.ID && p.Store == locationIDMain))
+                    entity.PlayingState = InheritState.OverrideEnable;
+                return entity;
+            }).ToList();
+        }
+
+        public void SaveUserPlayingRolesInLocation(UserLocationPlayingRolesEntity userLocation)
+        {
+            foreach (var role in userLocation.RolePlayingList.Where(r => r.IsChanged))
+            {
+                var parameters = ShellData.Parameters("User", userLocation.User.ID.ToString(), "Store", userLocation.LocationID, "Role", role.Role.ID);
+                Database.Execute("DELETE ur FROM SYS_UserRoles ur JOIN SYS_users u ON u.username = ur.username WHERE u.UserIdentity = @User AND ur.StoreID = @Store AND ur.RoleID = @Role",
+                    CommandType.Text, parameters);
+                if (role.PlayingState == InheritState.OverrideEnable)
+                    Database.Execute("INSERT INTO SYS_UserRoles (username, StoreID, RoleID) SELECT username, @Store, @Role FROM SYS_users WHERE UserIdentity = @User",
+                        CommandType.Text, parameters);
+            }
+        }
+
         static List<RoleEntity> Roles()
         {
             return Database.Fill("SELECT ID, Name, SystemRolesId FROM SYS_Roles ORDER BY Name", CommandType.Text).Tables[0].Rows.Cast<DataRow>()
@@ -134,7 +169,5 @@ namespace WasServer.Areas.BackOffice
         public UserActionEntity GetUserActionPermissions(UserActionEntity userAction) { throw new NotSupportedException(); }
         public void SaveUserPermission(UserPermissionEntity[] upeList) { throw new NotSupportedException(); }
         public void DeleteUserPermission(UserPermissionEntity[] upeList) { throw new NotSupportedException(); }
-        public List<RolePlayingEntity> GetPlayingRoleList(Guid userID, int locationIDMain, ArrayList locationList) { throw new NotSupportedException(); }
-        public void SaveUserPlayingRolesInLocation(UserLocationPlayingRolesEntity userLocation) { throw new NotSupportedException(); }
     }
 }

@@ -88,7 +88,7 @@ namespace WW.Common.Data
                 columnLastName = new DataColumn("LastName", typeof(string), null, MappingType.Element);
                 Columns.Add(columnLastName);
                 // The user manager's grid (077 UserManager) lays these out before sp_SelectUsers answers.
-                foreach (string name in new[] { "fullname", "role", "ID_GUID", "TMOPOSOperatorID", "TMODealerCode", "swipecarddata", "userpassword",
+                foreach (string name in new[] { "fullname", "role", "TMOPOSOperatorID", "TMODealerCode", "swipecarddata", "userpassword",
                     "ExternalPOSId", "ExternalPOSSyncError", "AvailableStores", "UserMI", "UserSSN", "Gender", "DrLicenseNum", "DrLicenseState",
                     "Address1", "Address2", "Zip", "City", "State", "HomePhone", "AdditionalPhone", "email" })
                     Columns.Add(name, typeof(string));
@@ -98,6 +98,7 @@ namespace WW.Common.Data
                 foreach (string name in new[] { "NormalHours", "OvertimeHours", "AdditionalHours", "RegularRate", "OvertimeRate", "Advance" })
                     Columns.Add(name, typeof(decimal));
                 Columns.Add("Active", typeof(bool));
+                Columns.Add("ID_GUID", typeof(Guid));
                 Columns.Add("EmployeedSince", typeof(DateTime));
                 Columns.Add("UserDOB", typeof(DateTime));
                 Constraints.Add(new UniqueConstraint("SYS_users_Key", new DataColumn[] { columnusername }, true));

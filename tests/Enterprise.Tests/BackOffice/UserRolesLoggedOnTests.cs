@@ -1,0 +1,86 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinTree;
+using MelreVex.Permissions.PermissionEntitys;
+using MelreVex.Wireless.Client.PermissionsEngine;
+using MelreVex.Wireless.UIP.Locations;
+using Xunit;
+
+namespace Enterprise.Tests.BackOffice
+{
+    // J108: the roles a user plays by store, logged on as the manager (rows_backoffice.sql).
+    public class UserRolesLoggedOnTests : IDisposable
+    {
+        public void Dispose()
+        {
+            LoggedOn.Off();
+        }
+
+        // The clerk made a manager in a store: two roles at once are refused, one is the clerk's
+        // in that store in the database.
+        [Fact]
+        public void AUserPlaysARoleInAStore()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            try
+            {
+                using (var opened = Screens.Fire("ShowUserRoleStoreManager"))
+                {
+                    var manager = (UserRoleStoreManager)opened.Windows.Single(w => w is UserRoleStoreManager);
+                    var users = Screens.Field<ComboBox>(manager, "_cbUserList");
+                    Screens.Until(() => users.Items.Count > 0, "the users");
+                    users.SelectedIndex = Screens.Field<System.Collections.ArrayList>(manager, "_userList").Cast<UserEntity>().ToList().FindIndex(u => u.Name == "clerk");
+                    var stores = Screens.Field<ExplorerLocation>(manager, "_explorerLocation");
+                    // Its own load stops at the store licence count, which the host refuses (README).
+                    stores.RefreshData(true);
+                    stores.TreeControl.ExpandAll();
+                    var all = Nodes(stores.TreeControl.Nodes).ToList();
+                    var store = all.FirstOrDefault(n => n.Nodes.Count == 0 && n.Text.Contains("Mall"));
+                    Assert.True(store != null, string.Join("; ", all.Select(n => n.Key + "=" + n.Text)));
+                    all.ForEach(n => n.Selected = false);
+                    store.Selected = true;
+                    var roles = Screens.Field<UltraTree>(manager, "_tvRoleList");
+                    Assert.Equal(new[] { "Clerk", "Manager" }, roles.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+                    Assert.Equal(InheritState.InheritEnable, ((RolePlayingEntity)roles.Nodes[0].Tag).PlayingState);
+
+                    foreach (UltraTreeNode role in roles.Nodes)
+                    {
+                        roles.ActiveNode = role;
+                        role.Selected = true;
+                        Call(manager, "SetActiveRoleNewState", InheritState.Enable);
+                    }
+                    using (var refused = Screens.While(() => Call(manager, "SaveChanges")))
+                    {
+                        Assert.True(refused.Dialogs.Any(d => d.EndsWith("More than 1 role selected")), string.Join("|", refused.Dialogs));
+                    }
+
+                    roles.Nodes[1].Selected = true;
+                    Call(manager, "_miPlayRole_Click", null, EventArgs.Empty);
+                    using (var saving = Screens.While(() => Call(manager, "SaveChanges")))
+                    {
+                        Assert.Single(saving.Dialogs);
+                    }
+                }
+                Assert.Equal(1, Convert.ToInt32(WasHost.Sql("SELECT RoleID FROM SYS_UserRoles WHERE username = 'clerk' AND StoreID <> 0").Tables[0].Rows[0][0]));
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM SYS_UserRoles WHERE username = 'clerk' AND StoreID <> 0");
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<UltraTreeNode> Nodes(TreeNodesCollection nodes)
+        {
+            return nodes.Cast<UltraTreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+
+        private static void Call(object owner, string method, params object[] arguments)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, arguments);
+        }
+    }
+}
