@@ -26,6 +26,7 @@ namespace Enterprise.Tests.BackOffice
         public void AUserPlaysARoleInAStore()
         {
             LoggedOn.As("manager", "manager-pass");
+            var storeId = "";
             try
             {
                 using (var opened = Screens.Fire("ShowUserRoleStoreManager"))
@@ -41,6 +42,7 @@ namespace Enterprise.Tests.BackOffice
                     var all = Nodes(stores.TreeControl.Nodes).ToList();
                     var store = all.FirstOrDefault(n => n.Nodes.Count == 0 && n.Text.Contains("Mall"));
                     Assert.True(store != null, string.Join("; ", all.Select(n => n.Key + "=" + n.Text)));
+                    storeId = store.Key;
                     all.ForEach(n => n.Selected = false);
                     store.Selected = true;
                     var roles = Screens.Field<UltraTree>(manager, "_tvRoleList");
@@ -65,7 +67,8 @@ namespace Enterprise.Tests.BackOffice
                         Assert.Single(saving.Dialogs);
                     }
                 }
-                Assert.Equal(1, Convert.ToInt32(WasHost.Sql("SELECT RoleID FROM SYS_UserRoles WHERE username = 'clerk' AND StoreID <> 0").Tables[0].Rows[0][0]));
+                Assert.Equal(1, Convert.ToInt32(WasHost.Sql("SELECT RoleID FROM SYS_UserRoles WHERE username = 'clerk' AND StoreID = @s",
+                    ("s", storeId)).Tables[0].Rows[0][0]));
             }
             finally
             {
