@@ -175,12 +175,13 @@ CREATE TABLE CommissionDisputeLog (
   CreatedTS                     DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
--- The commission items (072 CommissionItemDictionary: service plans 1, plan options 5).
+-- The commission items (072 CommissionItemDictionary: service plans 1, the original plan, upgrades 2,
+-- downgrades 3, equipment rebates 4, plan options 5).
 CREATE TABLE CommissionItemTypes (
   ID   INT          NOT NULL PRIMARY KEY,
   Name VARCHAR(100) NOT NULL
 );
-INSERT INTO CommissionItemTypes (ID, Name) VALUES (1, 'Service Plan'), (5, 'Plan Option');
+INSERT INTO CommissionItemTypes (ID, Name) VALUES (1, 'Service Plan'), (2, 'Upgrade'), (3, 'Downgrade'), (4, 'Equipment Rebate'), (5, 'Plan Option');
 
 -- The sub-dealer commission pay-out report (034 SubDealerCommissionPayOut, J94): the stored
 -- commissions of the commission month in the chosen carriers and stores (",1,2,"; empty: all), by

@@ -42,5 +42,3 @@ INSERT INTO ReasonCancellationCodes (ID, Name) VALUES (1, 'Moved away'), (2, 'Ch
 INSERT INTO ZipCodes (ZIPCODE, CITY, STATE, ABBR) VALUES ('62565', 'Shelbyville', 'Illinois', 'IL');
 INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyValue) VALUES ('ZipWebService', 'URL', 'http://127.0.0.1:8780/ZipService/ZipService.asmx');
 INSERT INTO WhiteListings (Phone, Name, Street, City, State, Zip) VALUES ('2175550177', 'Carol J Dunn', '7 Birch Rd', 'Decatur', 'IL', '62521');
--- The plan changes' commission items the upgrade entry screen offers beside 1 (its "Original").
-INSERT INTO CommissionItemTypes (ID, Name) VALUES (2, 'Upgrade'), (3, 'Downgrade');
