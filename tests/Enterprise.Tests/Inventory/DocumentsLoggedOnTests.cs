@@ -166,6 +166,9 @@ namespace Enterprise.Tests.Inventory
             WasHost.Sql("UPDATE inv_StockLocks SET Released = 1 WHERE LocationID = @Store", ("Store", LoggedOn.HomeStore));
             WasHost.Sql("REPLACE INTO ps_Products (ID, UPC, ShortDescription, InventoryType) VALUES (2265, 'CNT-2265', 'Counted case', 3)");
             WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2265");
+            // A posted count sets every line's stock, the uncounted ones to 0: the store's stock is kept to be put back.
+            WasHost.Sql("DROP TABLE IF EXISTS j65_Stock");
+            WasHost.Sql("CREATE TABLE j65_Stock AS SELECT * FROM inv_Stock");
             WasHost.Sql("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Quantity) VALUES (@Store, 1, 2265, 4)", ("Store", LoggedOn.HomeStore));
             var mode = cfg.core.ConfigurationParameterManager.GetByName("InvAdjustment.FillInMode_Scanning");
             var environment = MelreVex.Wireless.Client.Config.GetLocalEnvironment();
@@ -182,8 +185,10 @@ namespace Enterprise.Tests.Inventory
             finally
             {
                 environment.SetConfigurationParameter(mode, scanning);
-                // The counted stock is this test's own: the stock lists of later tests don't show it.
-                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2265");
+                // The counted stock is this test's own: the stock lists of later tests show the stock as it was.
+                WasHost.Sql("DELETE FROM inv_Stock");
+                WasHost.Sql("INSERT INTO inv_Stock SELECT * FROM j65_Stock");
+                WasHost.Sql("DROP TABLE j65_Stock");
             }
         }
 

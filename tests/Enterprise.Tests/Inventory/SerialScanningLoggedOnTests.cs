@@ -44,8 +44,10 @@ namespace Enterprise.Tests.Inventory
             }
             finally
             {
-                // The stocked serial is this test's own: the stock lists of later tests don't show it.
+                // The product and its stocked serial are this test's own: the product and stock lists of later tests don't show them.
                 WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2267");
+                WasHost.Sql("DELETE FROM inv_ProductSerialInfo WHERE ProductID = 2267");
+                WasHost.Sql("DELETE FROM ps_Products WHERE ID = 2267");
             }
         }
 
