@@ -339,5 +339,65 @@ namespace Enterprise.Tests.SalesServices
                     data.sl_SaleReceiptPayments[0].PaymentTypeMedia, data.sl_SaleReceiptPayments[0].Amount));
             }
         }
+        // J36: the register's trade-in: the handset chosen in the product search, its serial scanned
+        // (OK without one is refused) and its grade chosen from the host's grades; the handset comes
+        // back on the register at its grade's value with its serial.
+        [Fact]
+        public void J36_AHandsetIsTradedInAtItsGrade()
+        {
+            Terminal();
+            WasHost.Sql("INSERT IGNORE INTO wc_GradeCode (Id, Name) VALUES (36, 'J36 Good'), (37, 'J36 Cracked')");
+            try
+            {
+                using (var opened = Screens.Fire("ShowCashRegister"))
+                {
+                    var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                    // Each dialog is worked from the message loop, after the check that found it.
+                    Func<Form, bool> work = dialog =>
+                    {
+                        Action steps;
+                        if (dialog.GetType().Name == "ProductManager")
+                            steps = () =>
+                            {
+                                Screens.Field<Control>(dialog, "txtSearch").Text = "J36";
+                                Call(dialog, "btnSearch_Click", null, EventArgs.Empty);
+                                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "dgProducts");
+                                Until(() => grid.Rows.Count == 1, "the handset");
+                                grid.ActiveRow = grid.Rows[0];
+                                grid.Rows[0].Selected = true;
+                                Call(dialog, "btnSelect_Click", null, EventArgs.Empty);
+                            };
+                        else if (dialog is ValnoLia.Documents.SerialInventoryScanner.SerialScannerScreen scanner)
+                            steps = () =>
+                            {
+                                var serials = (System.Data.DataTable)scanner.Grid.DataSource;
+                                if (serials.Rows.Count == 0)
+                                    serials.Rows.Add(serials.NewRow());
+                                Click(scanner, "btnOK");
+                                serials.Rows[0]["Serial"] = "J36-IMEI-1";
+                                Click(scanner, "btnOK");
+                            };
+                        else if (dialog.GetType().Name == "GradeCodeChooser")
+                            steps = () =>
+                            {
+                                Screens.Field<ListBox>(dialog, "listGrades").SelectedIndex = 0;
+                                Click(dialog, "buttonOK");
+                            };
+                        else
+                            return false;
+                        dialog.BeginInvoke(steps);
+                        return true;
+                    };
+                    using (var traded = Screens.While(() => Call(register, "btnTradeIn_Click", register, EventArgs.Empty), work))
+                        Assert.Contains(traded.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox"));
+                    var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 3601);
+                    Assert.Equal("J36-IMEI-1|120.0000", item.Serial + "|" + item.UnitPrice);
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM wc_GradeCode WHERE Id IN (36, 37)");
+            }
+        }
     }
 }

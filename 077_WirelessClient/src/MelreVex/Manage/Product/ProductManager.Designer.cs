@@ -1209,7 +1209,7 @@ namespace MelreVex.Manage.Product
         private System.Windows.Forms.Label label4;
         private WW.Controls.SelectBox sbxVendors;
         private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.ComboBox cbxSystemCategory;
+        public System.Windows.Forms.ComboBox cbxSystemCategory;
         private Infragistics.Win.Misc.UltraButton btnSearch;
         private System.Windows.Forms.TextBox txtSearch;
         private WW.Controls.SelectBox sbxCategory;

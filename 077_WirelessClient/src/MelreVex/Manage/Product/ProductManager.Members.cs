@@ -81,6 +81,28 @@ namespace MelreVex.Manage.Product
             this.m_StoreID = storeID;
             this._productManagerMode = productManagerMode;
         }
+
+        /// <summary>
+        /// Opens the manager as a search page (TaskManager.CallSearchTask); every caller passes
+        /// false for the flag, which nothing reads.
+        /// </summary>
+        public ProductManager(ApplicationClient applicationClient, bool flag)
+            : this(applicationClient)
+        {
+        }
+
+        /// <summary>
+        /// Opens the search page for a document type, vendor, cost evaluation method and bin
+        /// (-1: any), which every search sends with its conditions.
+        /// </summary>
+        public ProductManager(ApplicationClient applicationClient, bool flag, int documentTypeID, int vendorID, int costEvaluationMethod, int binID)
+            : this(applicationClient, flag)
+        {
+            this.documentTypeID = documentTypeID;
+            this.vendorID = vendorID;
+            this.costEvaluationMethod = costEvaluationMethod;
+            this.binID = binID;
+        }
         #endregion
 
         /// <summary>
