@@ -14,6 +14,9 @@ namespace ValnoLia.Client.TradeIn
 		{
 			using (FRUProcessScreen screen = new FRUProcessScreen())
 			{
+				// The documents' FormBase makes itself an MDI child of the main window; a modal
+				// dialog can't be one (as SerialScanner clears it before its scanner's ShowDialog).
+				screen.MdiParent = null;
 				if (screen.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm) != DialogResult.OK)
 				{
 					return null;

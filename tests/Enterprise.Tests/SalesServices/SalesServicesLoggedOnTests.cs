@@ -339,6 +339,75 @@ namespace Enterprise.Tests.SalesServices
                     data.sl_SaleReceiptPayments[0].PaymentTypeMedia, data.sl_SaleReceiptPayments[0].Amount));
             }
         }
+        // The trade-in's dialogs, each worked from the message loop after the check that found it:
+        // the handset chosen in the product search, its serial scanned (OK without one first), its
+        // grade chosen; the FRU swap's screen takes the returned handset and an account opened 10
+        // days ago.
+        private static Func<Form, bool> TradeInDialogs(string serial)
+        {
+            return dialog =>
+            {
+                Action steps;
+                if (dialog.GetType().Name == "ProductManager")
+                    steps = () =>
+                    {
+                        Screens.Field<Control>(dialog, "txtSearch").Text = "J36";
+                        Call(dialog, "btnSearch_Click", null, EventArgs.Empty);
+                        var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "dgProducts");
+                        Until(() => grid.Rows.Count == 1, "the handset");
+                        grid.ActiveRow = grid.Rows[0];
+                        grid.Rows[0].Selected = true;
+                        Call(dialog, "btnSelect_Click", null, EventArgs.Empty);
+                    };
+                else if (dialog is ValnoLia.Documents.SerialInventoryScanner.SerialScannerScreen scanner)
+                    steps = () =>
+                    {
+                        var serials = (System.Data.DataTable)scanner.Grid.DataSource;
+                        if (serials.Rows.Count == 0)
+                            serials.Rows.Add(serials.NewRow());
+                        Click(scanner, "btnOK");
+                        serials.Rows[0]["Serial"] = serial;
+                        Click(scanner, "btnOK");
+                    };
+                else if (dialog.GetType().Name == "GradeCodeChooser")
+                    steps = () =>
+                    {
+                        Screens.Field<ListBox>(dialog, "listGrades").SelectedIndex = 0;
+                        Click(dialog, "buttonOK");
+                    };
+                else if (dialog.GetType().Name == "FRUProcessScreen")
+                    steps = () =>
+                    {
+                        Screens.Field<Infragistics.Win.Misc.UltraButton>(dialog, "buttonChooseReturnedPhone").PerformClick();
+                        Screens.Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(dialog, "dateTimeAccountStartDate").Value = DateTime.Today.AddDays(-10);
+                        Screens.Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(dialog, "checkEditorAccountActive").Checked = true;
+                        Screens.Field<Infragistics.Win.Misc.UltraButton>(dialog, "buttonOK").PerformClick();
+                    };
+                else
+                    return false;
+                dialog.BeginInvoke(steps);
+                return true;
+            };
+        }
+
+        // J36: the register's FRU swap: the returned handset (chosen and scanned on the swap's
+        // screen) of an account younger than Sales.FRUDays comes back on the register at no charge,
+        // tied to the swap's bundle.
+        [Fact]
+        public void J36_AHandsetIsSwappedWithoutCharge()
+        {
+            Terminal();
+            using (var opened = Screens.Fire("ShowCashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                using (Screens.While(() => Call(register, "ButtonFRU_Pressed", register, EventArgs.Empty), TradeInDialogs("J36-IMEI-2")))
+                {
+                }
+                var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 3601);
+                Assert.Equal("J36-IMEI-2|0|True", item.Serial + "|" + item.UnitPrice + "|" + (item.FruBundle != Guid.Empty));
+            }
+        }
+
         // J36: the register's trade-in: the handset chosen in the product search, its serial scanned
         // (OK without one is refused) and its grade chosen from the host's grades; the handset comes
         // back on the register at its grade's value with its serial.
@@ -352,43 +421,7 @@ namespace Enterprise.Tests.SalesServices
                 using (var opened = Screens.Fire("ShowCashRegister"))
                 {
                     var register = opened.Windows.OfType<CashRegisterForm>().Single();
-                    // Each dialog is worked from the message loop, after the check that found it.
-                    Func<Form, bool> work = dialog =>
-                    {
-                        Action steps;
-                        if (dialog.GetType().Name == "ProductManager")
-                            steps = () =>
-                            {
-                                Screens.Field<Control>(dialog, "txtSearch").Text = "J36";
-                                Call(dialog, "btnSearch_Click", null, EventArgs.Empty);
-                                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "dgProducts");
-                                Until(() => grid.Rows.Count == 1, "the handset");
-                                grid.ActiveRow = grid.Rows[0];
-                                grid.Rows[0].Selected = true;
-                                Call(dialog, "btnSelect_Click", null, EventArgs.Empty);
-                            };
-                        else if (dialog is ValnoLia.Documents.SerialInventoryScanner.SerialScannerScreen scanner)
-                            steps = () =>
-                            {
-                                var serials = (System.Data.DataTable)scanner.Grid.DataSource;
-                                if (serials.Rows.Count == 0)
-                                    serials.Rows.Add(serials.NewRow());
-                                Click(scanner, "btnOK");
-                                serials.Rows[0]["Serial"] = "J36-IMEI-1";
-                                Click(scanner, "btnOK");
-                            };
-                        else if (dialog.GetType().Name == "GradeCodeChooser")
-                            steps = () =>
-                            {
-                                Screens.Field<ListBox>(dialog, "listGrades").SelectedIndex = 0;
-                                Click(dialog, "buttonOK");
-                            };
-                        else
-                            return false;
-                        dialog.BeginInvoke(steps);
-                        return true;
-                    };
-                    using (var traded = Screens.While(() => Call(register, "btnTradeIn_Click", register, EventArgs.Empty), work))
+                    using (var traded = Screens.While(() => Call(register, "btnTradeIn_Click", register, EventArgs.Empty), TradeInDialogs("J36-IMEI-1")))
                         Assert.Contains(traded.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox"));
                     var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 3601);
                     Assert.Equal("J36-IMEI-1|120.0000", item.Serial + "|" + item.UnitPrice);

@@ -49,7 +49,7 @@ INSERT INTO tio_Services (ID, Name, SystemProductID, InfoMask) VALUES (3, 'J35 P
 INSERT INTO tio_Accounts (ServiceID, MobilePhoneNumber, AccountNumber, FirstName, LastName, ResponseCode, ResponseDescription, BillDueDate,
   CurrentAmountDue, PastAmountDue, TotalAmountDue, TransactionFeeAmount, CustomerPromptAmount, MinTIOPayment) VALUES
   (3, '5553501', 'A-3501', 'Tia', 'Tiopayer', '0', 'OK', '2026-12-31', 40, 0, 40, 0, 40, 0);
--- The trade-in (J36): a handset (a cell phone) with its serial field, its trade-in reason and its
+-- The trade-in (J36): a handset (a cell phone) with its serial field, its trade-in and FRU reasons, its
 -- values in grades 36 and 37 (the test adds those grades).
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, SystemCategory, InventoryType, TaxCode, IsTaxable) VALUES
   (3601, '360000000001', 'J36 Handset', 300, 1, 1, 1, 1);
@@ -57,3 +57,5 @@ INSERT INTO tr_SerialFields (ProductID, SerialID) VALUES (3601, '36000000-0000-0
 INSERT INTO tr_TradeInValues (ProductID, GradeCodeID, Value) VALUES (3601, 36, 120), (3601, 37, 45);
 INSERT INTO sl_ReturnReasons (ID, DocumentTypeID, ListNo, L1, ReasonCodeName, IsActive) VALUES
   ('36000000-0000-0000-0000-000000000401', 4, 3, '2', 'Trade-in', 1);
+INSERT INTO sl_ReturnReasons (ID, DocumentTypeID, ListNo, L1, ReasonCodeName, IsActive) VALUES
+  ('36000000-0000-0000-0000-000000000402', 4, 4, '2', 'FRU swap', 1);
