@@ -135,8 +135,7 @@ CREATE TABLE ext_ServiceCalls (
   CreatedTS   DATETIME     NOT NULL DEFAULT UTC_TIMESTAMP()
 );
 
--- The trade-in (J36, TradeIn.cs): what a traded-in product is worth in each grade (wc_GradeCode), and
--- the serial fields the trade-in's serial scanner asks of a product (Number 0 the primary serial).
+-- The trade-in (J36, TradeIn.cs): what a traded-in product is worth in each grade (wc_GradeCode).
 CREATE TABLE tr_TradeInValues (
   ProductID   INT            NOT NULL,
   GradeCodeID INT            NOT NULL,
@@ -144,18 +143,3 @@ CREATE TABLE tr_TradeInValues (
   PRIMARY KEY (ProductID, GradeCodeID)
 );
 
-CREATE TABLE tr_SerialFields (
-  ID          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  ProductID   INT          NOT NULL,
-  SerialID    CHAR(36)     NOT NULL,
-  Number      INT          NOT NULL DEFAULT 0,
-  IsPrimary   TINYINT(1)   NOT NULL DEFAULT 1,
-  Label       VARCHAR(100) NOT NULL DEFAULT '',
-  Description VARCHAR(100) NOT NULL DEFAULT 'Serial',
-  Type        INT          NOT NULL DEFAULT 0,
-  MinLength   INT          NOT NULL DEFAULT 0,
-  MaxLength   INT          NOT NULL DEFAULT 30,
-  IsUnique    TINYINT(1)   NOT NULL DEFAULT 1,
-  IsRequired  TINYINT(1)   NOT NULL DEFAULT 1,
-  Active      TINYINT(1)   NOT NULL DEFAULT 1
-);
