@@ -281,6 +281,8 @@ CREATE TABLE ps_ReorderLevels (
 -- 1 calculated), and its features with their rates.
 ALTER TABLE ps_Products ADD COLUMN IsReturnPolicyActive TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN ReturnPolicyPeriod INT NOT NULL DEFAULT 0;
 ALTER TABLE ps_ReorderLevels ADD COLUMN MinQuantity INT NULL, ADD COLUMN SOSCalcType INT NOT NULL DEFAULT 0;
+-- The supplier the store's suggested orders name for the product (-1 none: 064 posts no line without one).
+ALTER TABLE ps_ReorderLevels ADD COLUMN SupplierID INT NOT NULL DEFAULT -1;
 CREATE TABLE pm_ProductFeatures (
   ProductID INT NOT NULL,
   FeatureID INT NOT NULL,

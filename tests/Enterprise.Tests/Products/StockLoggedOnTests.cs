@@ -116,6 +116,7 @@ namespace Enterprise.Tests.Products
             WasHost.Sql("INSERT IGNORE INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, ProductCost, InventoryType) VALUES (@ID, @UPC, @Name, 9.99, 5, 2, 1)",
                 ("ID", 502), ("UPC", "500000000502"), ("Name", "Old Phone Case"));
             WasHost.Sql("UPDATE ps_Products SET Active = @Active WHERE ID IN (502, 503)", ("Active", "Y"));
+            WasHost.Sql("UPDATE ps_ReorderLevels SET SupplierID = 10 WHERE ProductID = 502 AND StoreID = 1");
             using (var opened = Screens.While(() => new ValnoLia.Client.SOS.RequestManager().ShowSORManager()))
             {
                 var form = opened.Windows.OfType<ValnoLia.Client.SOS.RequestManagerForm>().Single();
@@ -127,6 +128,22 @@ namespace Enterprise.Tests.Products
                 var found = (ValnoLia.Contract.SOS.ProductResultSchema)Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgProducts").DataSource;
                 Assert.Equal(new object[] { "Old Phone Case", "Travel Charger" }, found.ProductResult.Rows.Cast<System.Data.DataRow>().Select(r => r["Description"]));
                 Assert.Equal(new object[] { 5, 13 }, found.ProductResult.Rows.Cast<System.Data.DataRow>().Select(r => r["SuggQty"]));
+                // Posting with no line ticked only tells so; the case's 5 ticked, its supplier in the store 10 (Acme), become an open purchase order.
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgProducts");
+                var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "toolsManager");
+                Action post = () => typeof(ValnoLia.Client.SOS.RequestManagerForm).GetMethod("FormToolClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["Post"]) });
+                using (var none = Screens.While(post))
+                    Assert.Contains(none.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox"));
+                grid.DisplayLayout.Rows[0].Cells["Select"].Value = true;
+                using (var posted = Screens.While(post))
+                    Assert.Contains(posted.Dialogs, d => d.StartsWith("ValnoLia.Client.SOS.ExportQuestionForm"));
+                var order = WasHost.Scalar("SELECT CONCAT_WS(' ', DocumentTypeID, DocumentStatusID, SenderID, ReceiverID, TotalAmount) FROM inv_Documents WHERE SchemaName = 'ProductRequestSchema'");
+                WasHost.Sql("DELETE FROM inv_Documents WHERE SchemaName = 'ProductRequestSchema'");
+                WasHost.Sql("UPDATE inv_DocumentNumbers SET Number = Number - 1 WHERE DocumentTypeID = 0");
+                WasHost.Sql("UPDATE ps_ReorderLevels SET SupplierID = -1 WHERE ProductID = 502 AND StoreID = 1");
+                Assert.Equal("0 2 10 1 10.0000", order);
+                Assert.True(grid.DisplayLayout.Rows[0].Hidden);
                 form.Close();
             }
         }

@@ -57,14 +57,18 @@ namespace WasServer.Areas.Inventory
         public static LowResponseMessage DocumentNumber(LowRequestMessage request)
         {
             var type = Convert.ToInt32(request.RequestData.Tables["GetDocumentNumber"].Rows[0]["DocumentTypeID"]);
+            var answer = new GetDocumentNumberSchema();
+            answer.GetDocumentNumber.AddGetDocumentNumberRow(type, Next(type), string.Empty);
+            return ShellData.Answer(answer);
+        }
+
+        /// <summary>The next number of a document type (inv_DocumentNumbers).</summary>
+        internal static int Next(int type)
+        {
             var parameters = ShellData.Parameters("DocumentTypeID", type);
             Database.Execute("INSERT INTO inv_DocumentNumbers (DocumentTypeID, Number) VALUES (@DocumentTypeID, 1) " +
                 "ON DUPLICATE KEY UPDATE Number = Number + 1", CommandType.Text, parameters);
-            var answer = new GetDocumentNumberSchema();
-            answer.GetDocumentNumber.AddGetDocumentNumberRow(type,
-                Convert.ToInt32(Database.Fill("SELECT Number FROM inv_DocumentNumbers WHERE DocumentTypeID = @DocumentTypeID", CommandType.Text, parameters).Tables[0].Rows[0][0]),
-                string.Empty);
-            return ShellData.Answer(answer);
+            return Convert.ToInt32(Database.Fill("SELECT Number FROM inv_DocumentNumbers WHERE DocumentTypeID = @DocumentTypeID", CommandType.Text, parameters).Tables[0].Rows[0][0]);
         }
 
         [DoProcess("688E1ECB-6DD7-43D5-BEA5-336BB7677139")] // create an order
