@@ -59,11 +59,12 @@ namespace Enterprise.Tests.Inventory
             var screen = Assert.IsType<SerialScannerScreen>(dialog);
             var table = (DataTable)screen.Grid.DataSource;
             table.Rows.Add(table.NewRow());
-            // The refusal's message shows while this handler runs: a timer of its own answers it.
+            // The refusal's message shows while this handler runs: a timer of its own answers it (a box on
+            // another thread, e.g. a screen's worker's error, is not it).
             var answer = new Timer { Interval = 50 };
             answer.Tick += (s, e) =>
             {
-                var message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f != screen);
+                var message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f != screen && !f.InvokeRequired);
                 if (message == null)
                     return;
                 answer.Stop();
