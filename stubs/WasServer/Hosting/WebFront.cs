@@ -167,9 +167,6 @@ namespace WasServer.Hosting
                 if (context.Request.Headers[header] != null)
                     request.Headers[header] = context.Request.Headers[header];
             request.ServicePoint.Expect100Continue = false;
-            // A fresh connection each call: under load Mono reused a kept-alive one the contract's
-            // listener had closed ("Error writing headers"), and the client's call failed.
-            request.KeepAlive = false;
             if (context.Request.HasEntityBody)
                 using (var body = request.GetRequestStream())
                     context.Request.InputStream.CopyTo(body);
