@@ -160,24 +160,24 @@ namespace WasServer.Hosting
         /// </summary>
         void Relay(HttpListenerContext context)
         {
-            var request = (HttpWebRequest)WebRequest.Create(root + "/" + context.Request.RawUrl.TrimStart('/'));
-            request.Method = context.Request.HttpMethod;
-            request.ContentType = context.Request.ContentType;
-            foreach (var header in new[] { "SOAPAction" })
-                if (context.Request.Headers[header] != null)
-                    request.Headers[header] = context.Request.Headers[header];
-            request.ServicePoint.Expect100Continue = false;
+            byte[] payload = null;
             if (context.Request.HasEntityBody)
-                using (var body = request.GetRequestStream())
+                using (var body = new System.IO.MemoryStream())
+                {
                     context.Request.InputStream.CopyTo(body);
+                    payload = body.ToArray();
+                }
             HttpWebResponse answer;
             try
             {
-                answer = (HttpWebResponse)request.GetResponse();
+                answer = Send(context, payload, true);
             }
-            catch (WebException e) when (e.Response != null)
+            catch (WebException e) when (e.Response == null)
             {
-                answer = (HttpWebResponse)e.Response;
+                // Under load Mono reuses a kept-alive connection that the contract's listener has
+                // closed ("Error writing headers"): the call never reached it, and goes once more
+                // on a fresh connection.
+                answer = Send(context, payload, false);
             }
             using (answer)
             {
@@ -185,6 +185,29 @@ namespace WasServer.Hosting
                 context.Response.ContentType = answer.ContentType;
                 using (var body = answer.GetResponseStream())
                     body.CopyTo(context.Response.OutputStream);
+            }
+        }
+
+        HttpWebResponse Send(HttpListenerContext context, byte[] payload, bool keepAlive)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(root + "/" + context.Request.RawUrl.TrimStart('/'));
+            request.Method = context.Request.HttpMethod;
+            request.ContentType = context.Request.ContentType;
+            request.KeepAlive = keepAlive;
+            foreach (var header in new[] { "SOAPAction" })
+                if (context.Request.Headers[header] != null)
+                    request.Headers[header] = context.Request.Headers[header];
+            request.ServicePoint.Expect100Continue = false;
+            if (payload != null)
+                using (var body = request.GetRequestStream())
+                    body.Write(payload, 0, payload.Length);
+            try
+            {
+                return (HttpWebResponse)request.GetResponse();
+            }
+            catch (WebException e) when (e.Response != null)
+            {
+                return (HttpWebResponse)e.Response;
             }
         }
 

@@ -35,6 +35,10 @@ namespace Enterprise.Tests.Start
                     Path.Combine(ActionMapTests.Root, "048_ValnoLiaClientLauncher", "App.config"));
                 ApplicationClient.dataset = new WW.Common.Data.WirelessDataSet();
                 window = new MainFrameForm();
+                // As Main does: an exception on the UI thread (Mono's own controls throw some) goes
+                // to the launcher's handler and doesn't end the program.
+                System.Windows.Forms.Application.ThreadException += (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
+                    typeof(MainFrameForm).GetMethod("Application_ThreadException", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static));
                 typeof(System.Windows.Forms.Form).GetEvent("Shown").RemoveEventHandler(window,
                     Delegate.CreateDelegate(typeof(EventHandler), window, "MainFrameForm_Shown"));
                 // Never closed: closing asks the user to confirm the exit.
