@@ -33,6 +33,8 @@ namespace Enterprise.Tests.Sales
             WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
             using (var opened = Screens.Fire("ShowCashRegister"))
             {
+                // It opens without a message (its fonts' scaling found two Appearance properties).
+                Assert.Empty(opened.Dialogs);
                 var register = opened.Windows.OfType<CashRegisterForm>().Single();
                 Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 1001);

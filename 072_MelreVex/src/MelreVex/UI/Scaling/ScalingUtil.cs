@@ -74,8 +74,11 @@ namespace MelreVex.UI.Scaling
         {
             // Controls with an Infragistics appearance that has an explicit point size get that
             // size scaled. Otherwise Control.Font is replaced with a scaled copy. Only the height
-            // factor is used for fonts.
-            System.Reflection.PropertyInfo pi = control.GetType().GetProperty("Appearance");
+            // factor is used for fonts. The most derived Appearance is taken: the tab control and
+            // check box stand-ins hide WinForms' own, so a lookup by name alone finds two.
+            System.Reflection.PropertyInfo pi = null;
+            for (Type type = control.GetType(); pi == null && type != null; type = type.BaseType)
+                pi = type.GetProperty("Appearance", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
             if (!Object.ReferenceEquals(pi, null))
             {
                 Infragistics.Win.AppearanceBase ap = pi.GetValue(control, null) as Infragistics.Win.AppearanceBase;
