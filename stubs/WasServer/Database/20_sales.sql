@@ -65,6 +65,21 @@ CREATE TABLE CheckSites (
   Name VARCHAR(100) NOT NULL
 );
 
+-- The KPI widgets the register's home page shows for a carrier (012's KpiWidgetsHelper selects a
+-- carrier's rows; with none the page hides its KPI panel).
+CREATE TABLE wid_PosConfig (
+  ID                 INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  KPIName            VARCHAR(100)  NOT NULL,
+  WidgetID           VARCHAR(100)  NOT NULL,
+  CarrierName        VARCHAR(100)  NOT NULL,
+  Position           INT           NOT NULL,
+  TypeID             INT           NOT NULL,
+  SubtypeId          INT           NULL,
+  APILink            VARCHAR(500)  NULL,
+  KPIMetricsLevelID  INT           NULL,
+  IsTodayActualValue TINYINT(1)    NOT NULL DEFAULT 0
+);
+
 -- ---- Registers and their drawers ---------------------------------------------------------------
 
 -- The registers of a store; ModeID 1 is the desktop register, 2 Web POS, others the kiosk.
