@@ -33,12 +33,12 @@ namespace Enterprise.Tests.BackOffice
                 var rules = (SaleCommissionRuleManager)opened.Windows.Single(w => w is SaleCommissionRuleManager);
                 var profiles = Screens.Field<ComboBox>(rules, "cbxProfiles");
                 var items = Screens.Field<UltraTree>(rules, "utItems");
-                EmployeesLoggedOnTests.Until(() => items.Nodes[0].Nodes.Count == 3);
+                Screens.Until(() => items.Nodes[0].Nodes.Count == 3, "the commission items");
                 Assert.Equal("Default", ((DataRowView)profiles.Items[0])["ProfileName"]);
 
                 Screens.Field<TextBox>(rules, "txtNewProfile").Text = "Weekend";
                 Add(rules);
-                EmployeesLoggedOnTests.Until(() => profiles.Items.Count == 2);
+                Screens.Until(() => profiles.Items.Count == 2, "the profiles");
                 Assert.Equal(1, WasHost.Sql("SELECT ID FROM sl_SalesCommissionProfiles WHERE ProfileName = 'Weekend'").Tables[0].Rows.Count);
 
                 Screens.Field<TextBox>(rules, "txtNewProfile").Text = "Weekend";

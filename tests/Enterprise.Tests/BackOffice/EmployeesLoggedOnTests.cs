@@ -80,7 +80,7 @@ namespace Enterprise.Tests.BackOffice
             {
                 var manager = opened.Windows.Single(w => w is UserManager);
                 var grid = Screens.Field<UltraGrid>(manager, "dgUsers");
-                Until(() => grid.Rows.Count == 2);
+                Screens.Until(() => grid.Rows.Count == 2, "the employees");
                 var clerk = grid.Rows.Single(r => (string)r.Cells["username"].Value == "clerk");
                 Assert.Equal("North region", clerk.Cells["BusinessGroupID"].Text);
                 Assert.Equal("Sales clerk", clerk.Cells["role"].Value);
@@ -133,7 +133,7 @@ namespace Enterprise.Tests.BackOffice
         private static string Page(Form window)
         {
             var frame = window.Controls.OfType<ChromiumWebBrowser>().Single().GetMainFrame();
-            Until(() => frame.Url != null);
+            Screens.Until(() => frame.Url != null, "the page");
             return frame.Url;
         }
 
@@ -146,18 +146,8 @@ namespace Enterprise.Tests.BackOffice
         internal static DataRow[] Rows(Form list)
         {
             var grid = Screens.Field<DataGridView>(list, "grid");
-            Until(() => grid.DataSource is DataTable);
+            Screens.Until(() => grid.DataSource is DataTable, "the list");
             return ((DataTable)grid.DataSource).Rows.Cast<DataRow>().ToArray();
-        }
-
-        // Runs the message loop until the server's answer has come in.
-        internal static void Until(Func<bool> done)
-        {
-            for (var end = DateTime.Now.AddSeconds(30); !done() && DateTime.Now < end; Thread.Sleep(20))
-            {
-                Application.DoEvents();
-            }
-            Assert.True(done());
         }
     }
 }

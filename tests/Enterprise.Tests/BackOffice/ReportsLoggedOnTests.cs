@@ -123,7 +123,7 @@ namespace Enterprise.Tests.BackOffice
             using (var opened = Screens.Fire("ZReportOld"))
             {
                 var screen = opened.Windows.OfType<CashRegisterZReportScreen_OLD>().Single();
-                EmployeesLoggedOnTests.Until(() => Screens.Field<System.Data.DataView>(screen, "m_dv") != null);
+                Screens.Until(() => Screens.Field<System.Data.DataView>(screen, "m_dv") != null, "the register list");
                 // Every register of the store, as the user picks it in the register list.
                 var registers = Screens.Field<System.Windows.Forms.ComboBox>(screen, "cbxCashRegister");
                 registers.SelectedItem = registers.Items.Cast<System.Data.DataRowView>().Single(r => (string)r["CashRegister"] == "<All Available>");
@@ -199,18 +199,18 @@ namespace Enterprise.Tests.BackOffice
                     Screens.Field<System.Windows.Forms.Control>(manager, "txtSearchValue").Text = "Walker";
                     Call(manager, "btnSearch_Click");
                     var accounts = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(manager, "dgAccounts");
-                    EmployeesLoggedOnTests.Until(() => accounts.Rows.Count > 0);
+                    Screens.Until(() => accounts.Rows.Count > 0, "the accounts");
                     accounts.Selected.Rows.Add(accounts.Rows[0]);
                     manager.GetType().GetMethod("updateActivations", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, null);
                     var activations = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(manager, "dgActivations");
-                    EmployeesLoggedOnTests.Until(() => activations.Rows.Any(r => Convert.ToInt32(r.Cells["lineNumber"].Value) == line));
+                    Screens.Until(() => activations.Rows.Any(r => Convert.ToInt32(r.Cells["lineNumber"].Value) == line), "the line");
                     activations.Selected.Rows.Add(activations.Rows.First(r => Convert.ToInt32(r.Cells["lineNumber"].Value) == line));
 
                     using (var printed = Screens.While(() => Call(manager, "btnPrintSalesReciept_Click")))
                     {
                         var slip = printed.Windows.OfType<ValnoLia.Documents.UI.Components.Document.Accounts.ActivationSlipReportScreen>().Single();
                         var options = slip.dataset.vw_acActivationServicePlanOptions;
-                        EmployeesLoggedOnTests.Until(() => options.Rows.Count == 2);
+                        Screens.Until(() => options.Rows.Count == 2, "the options");
                         Assert.Equal(new[] { "Data 5 GB cancelled", "Unlimited text" },
                             options.Rows.Cast<System.Data.DataRow>().Select(r => r["FullName"] + (r["CancelDate"] is DBNull ? "" : " cancelled")).OrderBy(t => t).ToArray());
                     }

@@ -38,8 +38,8 @@ namespace Enterprise.Tests.BackOffice
                 Assert.Equal(InheritState.Stub, ((PermissionNodeEntity)node.Tag).AccessState);
 
                 tree.ActiveNode = node;
-                Call(manager, "SetActiveActionNodeNewPermission", InheritState.Enable);
-                using (var saved = Screens.While(() => Call(manager, "SavePermissions")))
+                Screens.Call(manager, "SetActiveActionNodeNewPermission", InheritState.Enable);
+                using (var saved = Screens.While(() => Screens.Call(manager, "SavePermissions")))
                 {
                     Assert.Single(saved.Dialogs);
                 }
@@ -53,11 +53,6 @@ namespace Enterprise.Tests.BackOffice
             {
                 WasHost.Sql("DELETE FROM SYS_RolesActions WHERE RoleID = 2 AND ActionID = @id", ("id", TimeClockReview));
             }
-        }
-
-        private static void Call(object owner, string method, params object[] arguments)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, arguments);
         }
     }
 }

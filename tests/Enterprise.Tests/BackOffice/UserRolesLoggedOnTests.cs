@@ -53,16 +53,16 @@ namespace Enterprise.Tests.BackOffice
                     {
                         roles.ActiveNode = role;
                         role.Selected = true;
-                        Call(manager, "SetActiveRoleNewState", InheritState.Enable);
+                        Screens.Call(manager, "SetActiveRoleNewState", InheritState.Enable);
                     }
-                    using (var refused = Screens.While(() => Call(manager, "SaveChanges")))
+                    using (var refused = Screens.While(() => Screens.Call(manager, "SaveChanges")))
                     {
                         Assert.True(refused.Dialogs.Any(d => d.EndsWith("More than 1 role selected")), string.Join("|", refused.Dialogs));
                     }
 
                     roles.Nodes[1].Selected = true;
-                    Call(manager, "_miPlayRole_Click", null, EventArgs.Empty);
-                    using (var saving = Screens.While(() => Call(manager, "SaveChanges")))
+                    Screens.Call(manager, "_miPlayRole_Click", null, EventArgs.Empty);
+                    using (var saving = Screens.While(() => Screens.Call(manager, "SaveChanges")))
                     {
                         Assert.Single(saving.Dialogs);
                     }
@@ -79,11 +79,6 @@ namespace Enterprise.Tests.BackOffice
         private static System.Collections.Generic.IEnumerable<UltraTreeNode> Nodes(TreeNodesCollection nodes)
         {
             return nodes.Cast<UltraTreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
-        }
-
-        private static void Call(object owner, string method, params object[] arguments)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, arguments);
         }
     }
 }

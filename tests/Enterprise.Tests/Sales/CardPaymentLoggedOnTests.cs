@@ -244,11 +244,6 @@ namespace Enterprise.Tests.Sales
             timer.Start();
         }
 
-        private static void Call(object owner, string method, params object[] arguments)
-        {
-            owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(owner, arguments);
-        }
-
         private static string Log(int logId)
         {
             var row = WasHost.Sql("SELECT TransactionType, StoreID, RegisterID, Amount, StatusID, ProcessStepID, CreatedUser FROM sl_CreditCardAuthorizationLog WHERE CreditCardAuthorizationLogID = @id", ("id", logId)).Tables[0];

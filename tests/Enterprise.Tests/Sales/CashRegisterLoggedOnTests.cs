@@ -128,11 +128,6 @@ namespace Enterprise.Tests.Sales
             Call(tender, "txtMoney_KeyUp", tender.txtCash, new KeyEventArgs(Keys.Enter));
         }
 
-        private static void Call(object owner, string method, params object[] arguments)
-        {
-            owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(owner, arguments);
-        }
-
         // J43: cash picked up from the open drawer is recorded in its batch as a negative amount
         // of the chosen type; without a type the screen refuses to send it.
         [Fact]

@@ -51,11 +51,6 @@ namespace Enterprise.Tests.Sales
             return register.Controls[0];
         }
 
-        private static object Call(object owner, string method, params object[] arguments)
-        {
-            return owner.GetType().GetMethod(method, Any).Invoke(owner, arguments);
-        }
-
         private static object Context(CashRegisterForm register)
         {
             var controller = Screens.Field<object>(register, "_controller");

@@ -31,11 +31,6 @@ namespace Enterprise.Tests.SalesServices
                 .Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
-        private static void Call(object owner, string method, params object[] arguments)
-        {
-            owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(owner, arguments);
-        }
-
         // J38: the tender offers 063's referrals ("None" first); where a referral is required a sale
         // without one is refused, and the referral chosen is stored with the sale.
         [Fact]

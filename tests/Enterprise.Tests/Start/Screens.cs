@@ -123,6 +123,12 @@ namespace Enterprise.Tests.Start
             Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), value);
         }
 
+        // Calls a method of a form or control as its own events do (handlers are private).
+        internal static object Call(object owner, string method, params object[] arguments)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, arguments);
+        }
+
         // A field of a form or control (the designer's controls are private fields).
         internal static T Field<T>(object owner, string name)
         {

@@ -25,25 +25,20 @@ namespace Enterprise.Tests.Tools
             var form = Application.OpenForms.Cast<Form>().Single(f => f.Name == "ESNConverter");
             try
             {
-                TextBox decimalBox = Field<TextBox>(form, "txtESNDecimal"), hexBox = Field<TextBox>(form, "txtESNHex");
+                TextBox decimalBox = Screens.Field<TextBox>(form, "txtESNDecimal"), hexBox = Screens.Field<TextBox>(form, "txtESNHex");
                 decimalBox.Text = "21601234567";
-                Field<Button>(form, "btnConvertToHex").PerformClick();
+                Screens.Field<Button>(form, "btnConvertToHex").PerformClick();
                 Assert.Equal("D812D687", hexBox.Text);
 
                 decimalBox.Clear();
                 hexBox.Text = "1A00000F";
-                Field<Button>(form, "btnConvertToDecimal").PerformClick();
+                Screens.Field<Button>(form, "btnConvertToDecimal").PerformClick();
                 Assert.Equal("02600000015", decimalBox.Text);
             }
             finally
             {
                 form.Dispose();
             }
-        }
-
-        private static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
     }
 }
