@@ -329,3 +329,20 @@ BEGIN
   SELECT 1 AS outofrange;
 END //
 DELIMITER ;
+
+-- The bin rules of a stock document type (070's bin rule manager, IBinRuleManagerService for types
+-- other than customer returns): the bin and grade code its stock goes to, and per location class
+-- (L1-L4) 0 not allowed, 1 allowed, 2 the default.
+CREATE TABLE inv_BinRules (
+  ID             CHAR(36)     NOT NULL PRIMARY KEY,
+  DocumentTypeID INT          NOT NULL,
+  BinID          INT          NULL,
+  GradeCodeID    INT          NULL,
+  ReasonCodeName VARCHAR(100) NULL,
+  IsActive       TINYINT(1)   NOT NULL DEFAULT 1,
+  OperationType  INT          NULL,
+  L1             INT          NOT NULL DEFAULT 0,
+  L2             INT          NOT NULL DEFAULT 0,
+  L3             INT          NOT NULL DEFAULT 0,
+  L4             INT          NOT NULL DEFAULT 0
+);

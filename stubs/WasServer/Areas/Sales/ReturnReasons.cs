@@ -1,6 +1,6 @@
 // Part of the WAS server stand-in (stubs/WasServer): IBinRuleManagerService.GetList, the reasons
-// the register offers for returned items (issue 20; no other area serves the bins' contract yet,
-// so only GetList is answered here). Its tables in order: the rules' column captions (none), the
+// the register offers for returned items (issue 20; the returns' lists are answered here,
+// the other document types' bin rules and their Modify in Areas/Inventory/BinRules.cs). Its tables in order: the rules' column captions (none), the
 // document type's return reasons (sl_ReturnReasons list 1), its codes (none), the trade-in
 // reasons (list 3) and the FRU reasons (list 4); each reason ID, L1 (1 offered, 2 the default),
 // ReasonCodeName, IsActive.
@@ -16,6 +16,8 @@ namespace WasServer.Areas.Sales
     {
         public DataSet GetList(int DocumentTypeID)
         {
+            if (DocumentTypeID != 4 && DocumentTypeID != -1)
+                return Inventory.BinRules.GetList(DocumentTypeID);
             var result = new DataSet("BinRules");
             var captions = result.Tables.Add("Captions");
             captions.Columns.Add("FieldName", typeof(string));
@@ -31,7 +33,7 @@ namespace WasServer.Areas.Sales
             return result;
         }
 
-        public string Modify(DataTable dt, string UserName) => throw new NotSupportedException();
+        public string Modify(DataTable dt, string UserName) => Inventory.BinRules.Modify(dt);
 
         public string ModifyCodes(DataTable dt, string UserName) => throw new NotSupportedException();
 

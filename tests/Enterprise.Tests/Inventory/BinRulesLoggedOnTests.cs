@@ -1,0 +1,67 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
+using ValnoLia.Client.BinRuleManager;
+using Xunit;
+
+namespace Enterprise.Tests.Inventory
+{
+    // J71: the bin rule manager lists the stock document types; a purchase order receiving's new rule
+    // without a grade code is refused, with one it is kept by the server and shows again.
+    public class BinRulesLoggedOnTests
+    {
+        [Fact]
+        public void AReceivingsBinRuleIsKeptAndShowsAgain()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM inv_BinRules WHERE DocumentTypeID = 2");
+            try
+            {
+                using (var opened = Screens.While(() => new ValnoLia.Client.BinMenuManager.BinMenuManager().ShowBinRuleManager()))
+                {
+                    Assert.Empty(opened.Dialogs);
+                    var form = opened.Windows.OfType<BinRuleManagerForm>().Single();
+                    var rules = Receiving(form);
+                    Invoke(form, "ultraToolbarsManager1_ToolClick", null, new ToolClickEventArgs(Screens.Field<UltraToolbarsManager>(form, "ultraToolbarsManager1").Tools["New"]));
+                    var rule = rules.Rows.Cast<DataRow>().Single();
+                    rule["BinID"] = 2;
+                    using (var refused = Screens.While(() => Invoke(form, "btnSave_Click", null, EventArgs.Empty)))
+                        Assert.Contains("MessageBox", Assert.Single(refused.Dialogs));
+                    rule["GradeCodeID"] = 1;
+                    using (var saved = Screens.While(() => Invoke(form, "btnSave_Click", null, EventArgs.Empty)))
+                        Assert.EndsWith("Data saved.", Assert.Single(saved.Dialogs));
+                }
+                using (var again = Screens.While(() => new ValnoLia.Client.BinMenuManager.BinMenuManager().ShowBinRuleManager()))
+                {
+                    var rule = Receiving(again.Windows.OfType<BinRuleManagerForm>().Single()).Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new object[] { 2, 1, 2 }, new[] { rule["BinID"], rule["GradeCodeID"], rule["L1"] });
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM inv_BinRules WHERE DocumentTypeID = 2");
+            }
+        }
+
+        // The tree's purchase order receiving node, activated: its rules grid's table.
+        static DataTable Receiving(BinRuleManagerForm form)
+        {
+            var tree = Screens.Field<UltraTree>(form, "ultraTree1");
+            var node = tree.Nodes[0].Nodes["2"];
+            Assert.Equal("Purchase Order Receiving", node.Text);
+            tree.ActiveNode = node;
+            return (DataTable)Screens.Field<UltraGrid>(form, "grdBinRulesManager").DataSource;
+        }
+
+        static void Invoke(object owner, string method, params object[] arguments)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, arguments);
+        }
+    }
+}
