@@ -135,6 +135,12 @@ namespace Infragistics.Win.UltraWinEditors
         {
             if (initializing > 0)
                 return;
+            // A list bound from a worker thread (034's DocChooserForm loader) fills the items on the control's own thread.
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(DataBind));
+                return;
+            }
             if (dataSource == null)
             {
                 if (Items.Count > 0 && Items[0].ListObject != null)

@@ -478,7 +478,9 @@ namespace Infragistics.Win.UltraWinGrid
         public ColumnFiltersCollection ColumnFilters => Band.ColumnFilters;
         public UltraGridRow GetItem(int index) => items[index];
         public UltraGridRow TemplateAddRow => null;
-        public UltraGridFilterRow FilterRow => null;
+        // The filter row a band with a filter row UI shows (its cells only keep what is set on them).
+        public UltraGridFilterRow FilterRow => Band.Override.FilterUIType != FilterUIType.FilterRow && Band.Layout?.Override.FilterUIType != FilterUIType.FilterRow ? null : filterRow ?? (filterRow = new UltraGridFilterRow(this));
+        private UltraGridFilterRow filterRow;
         internal UltraGridBase Grid => Band.Layout?.Grid;
 
         internal UltraGridRow GetRowWithListIndex(int listIndex)
@@ -685,7 +687,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    /// <summary>The filter row of a rows collection (the stand-in shows none).</summary>
+    /// <summary>The filter row of a rows collection (the stand-in does not show it).</summary>
     public partial class UltraGridFilterRow : UltraGridRow
     {
         internal UltraGridFilterRow(RowsCollection parentCollection) : base(parentCollection, null)

@@ -1047,6 +1047,12 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>A band's settings changed; the view is laid out again (once the grid is not being set up).</summary>
         internal void LayoutChanged()
         {
+            // A column changed from a worker thread (034's DocChooserForm loader) is laid out on the grid's own thread.
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(LayoutChanged));
+                return;
+            }
             if (initializing || updateCount > 0)
             {
                 layoutDirty = true;

@@ -79,6 +79,60 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // J66 (and J67's way to a receiving's lines): a new receiving's parent chooser (semi-modal) lists the vendor's
+        // open approval and takes it; the approval's lines are not read back yet (README).
+        [Fact]
+        public void ANewReceivingsChooserTakesTheOpenApproval()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var approval = DocumentFactory.NewWirelessDocument(WorkCenterDictionary.GetDocumentTypeForDocTypeID(1), out _);
+            approval.SenderID = 22;
+            approval.ReceiverID = LoggedOn.HomeStore;
+            var type = WorkCenterDictionary.GetDocumentTypeForDocTypeID(2);
+            var receiving = DocumentFactory.NewWirelessDocument(type, out var locked);
+            receiving.SenderID = 22;
+            receiving.ReceiverID = LoggedOn.HomeStore;
+            try
+            {
+                using (Screens.While(() => DocumentFactory.SaveWirelessDocument(approval)))
+                    WasHost.Sql("UPDATE inv_Documents SET DocumentStatusID = 2 WHERE ID = @ID", ("ID", approval.ID.ToString()));
+                var chosen = false;
+                var end = DateTime.Now.AddSeconds(30);
+                var choose = new System.Windows.Forms.Timer { Interval = 50 };
+                choose.Tick += (s, e) => chosen |= Choose(choose, approval.ID, end);
+                choose.Start();
+                using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(receiving, type, locked)))
+                {
+                    choose.Dispose();
+                    Assert.True(chosen);
+                    Assert.Empty(editor.Dialogs);
+                    using (Screens.While(() => editor.Windows.Single().Close(), ChooseVendor))
+                        Assert.True(editor.Windows.Single().IsDisposed);
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM inv_Documents WHERE ID = @ID", ("ID", approval.ID.ToString()));
+            }
+        }
+
+        // The chooser, once its loader is done and the approval listed: its row, OK (Cancel when it is not listed in time).
+        static bool Choose(System.Windows.Forms.Timer timer, Guid approval, DateTime end)
+        {
+            var chooser = System.Windows.Forms.Application.OpenForms.OfType<ValnoLia.Documents.UI.Components.DocChooser.DocChooserForm>().FirstOrDefault(f => f.Visible);
+            if (chooser == null || !Screens.Field<IAsyncResult>(chooser, "onLoads").IsCompleted)
+                return false;
+            var row = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(chooser, "gridDocuments").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                .FirstOrDefault(r => Equals(r.Cells["DocHeaderId"].Value, approval));
+            if (row == null && DateTime.Now < end)
+                return false;
+            timer.Stop();
+            if (row == null)
+                return !Pressed(chooser, "buttonCancel_Click");
+            row.Selected = true;
+            return Pressed(chooser, "buttonOK_Click");
+        }
+
         // The vendor chooser's Acme, OK; the editor's close without saving.
         static bool ChooseVendor(System.Windows.Forms.Form dialog)
         {

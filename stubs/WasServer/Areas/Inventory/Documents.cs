@@ -166,8 +166,11 @@ namespace WasServer.Areas.Inventory
             var filter = request.RequestData.Tables["DocumentFilter"].Rows[0];
             Func<string, object> value = name => filter.Table.Columns.Contains(name) && !filter.IsNull(name) ? filter[name] : null;
             var rows = Database.Fill(
-                "SELECT d.ID, d.DocumentTypeID AS DocumentTypeId, t.FullName AS DocumentTypeName, d.DocumentNumber, d.DocumentStatusID, d.SenderID, d.ReceiverID, d.CreatingDate, d.TotalAmount, d.CreatedUser " +
-                "FROM inv_Documents d LEFT JOIN wc_DocumentType t ON t.ID = d.DocumentTypeID WHERE (@DocumentType IS NULL OR LOCATE(CONCAT(',', d.DocumentTypeID, ','), @DocumentType) > 0) " +
+                "SELECT d.ID, d.DocumentTypeID AS DocumentTypeId, t.FullName AS DocumentTypeName, d.DocumentNumber, d.DocumentStatusID, d.SenderID, d.ReceiverID, d.CreatingDate, d.TotalAmount, d.CreatedUser, " +
+                // The sides' names: a vendor's on the vendor's side of its type, else a store's.
+                "IF(t.VendorIsSender, sb.ShortName, ss.Nick) AS SenderName, IF(t.VendorIsSender, rs.Nick, COALESCE(rb.ShortName, rs.Nick)) AS ReceiverName " +
+                "FROM inv_Documents d LEFT JOIN wc_DocumentType t ON t.ID = d.DocumentTypeID LEFT JOIN stores ss ON ss.ID = d.SenderID LEFT JOIN stores rs ON rs.ID = d.ReceiverID " +
+                "LEFT JOIN BusinessAddressBook sb ON sb.BAN = d.SenderID LEFT JOIN BusinessAddressBook rb ON rb.BAN = d.ReceiverID WHERE (@DocumentType IS NULL OR LOCATE(CONCAT(',', d.DocumentTypeID, ','), @DocumentType) > 0) " +
                 "AND (@Status IS NULL OR LOCATE(CONCAT(',', d.DocumentStatusID, ','), @Status) > 0) " +
                 "AND (@SenderID IS NULL OR d.SenderID = @SenderID) AND (@ReceiverID IS NULL OR d.ReceiverID = @ReceiverID) " +
                 "AND (@DocNumber IS NULL OR d.DocumentNumber = @DocNumber) AND (@CreatedBy IS NULL OR d.CreatedUser = @CreatedBy) " +
@@ -179,7 +182,7 @@ namespace WasServer.Areas.Inventory
             // The finder's grid (034 DocFinderForm) reads the answer's second table, by its columns' names.
             var found = answer.Tables.Add("FoundDocument");
             foreach (var column in new[] { "DocHeaderId:Guid", "DocumentTypeId:Int32", "DocumentTypeName:String", "DocNumber:String", "StatusId:Int32", "StatusName:String",
-                "SenderID:Int32", "SenderCode:Int32", "ReceiverID:Int32", "ReceiverCode:Int32", "CreatingDate:String", "TotalAmount:Decimal", "TrackingNumber:String", "Title:String" })
+                "SenderID:Int32", "SenderCode:Int32", "ReceiverID:Int32", "ReceiverCode:Int32", "CreatingDate:String", "TotalAmount:Decimal", "TrackingNumber:String", "Title:String", "SenderName:String", "ReceiverName:String" })
                 found.Columns.Add(column.Split(':')[0], Type.GetType("System." + column.Split(':')[1]));
             var statuses = new[] { "", "Draft", "Open", "Partially closed", "Closed", "Voided" };
             foreach (DataRow row in rows.Rows)
@@ -187,7 +190,7 @@ namespace WasServer.Areas.Inventory
                 var status = Convert.ToInt32(row["DocumentStatusID"]);
                 answer.CommonDocument.Rows.Add(row["DocumentTypeId"], row["DocumentNumber"], row["ID"]);
                 found.Rows.Add(new Guid(row["ID"].ToString()), row["DocumentTypeId"], row["DocumentTypeName"], row["DocumentNumber"], status, status < statuses.Length ? statuses[status] : "",
-                    row["SenderID"], row["SenderID"], row["ReceiverID"], row["ReceiverID"], row["CreatingDate"].ToString(), row["TotalAmount"], "", "");
+                    row["SenderID"], row["SenderID"], row["ReceiverID"], row["ReceiverID"], row["CreatingDate"].ToString(), row["TotalAmount"], "", "", row["SenderName"], row["ReceiverName"]);
             }
             return ShellData.Answer(answer);
         }
