@@ -146,6 +146,69 @@ namespace Enterprise.Tests.SalesServices
             Assert.Equal("5550000 5553501", WasHost.Sql("SELECT GROUP_CONCAT(MobilePhoneNumber ORDER BY ID SEPARATOR ' ') FROM tio_Inquiries").Tables[0].Rows[0][0]);
         }
 
+        // J31: the register's SELTAVO payment runs the third party's wizard on the register's thread: a
+        // phone the third party doesn't know shows the not-found page (it goes back), the stored
+        // customer's phone finds them; Finish rings up their payment due and the fee for that customer.
+        [Fact]
+        public void J31_ASeltavoPaymentIsRungUp()
+        {
+            Terminal();
+            WasHost.Sql("DELETE FROM ext_ServiceCalls WHERE ServiceCode = 'SELTAVO'; DELETE FROM customers WHERE LastName = 'Seltpayer'");
+            string notFound = null, stuck = null;
+            var steps = new System.Collections.Generic.Queue<Tuple<string, string, string>>(new[]
+            {
+                Tuple.Create("JalneLorCustomerInquirePage", "2125550000", "buttonNext"), Tuple.Create("JalneLorCustomerNotFoundPage", (string)null, "buttonPrev"),
+                Tuple.Create("JalneLorCustomerInquirePage", "2125553101", "buttonNext"), Tuple.Create("CDRaptorCustomerInformationPage", (string)null, "buttonFinish"),
+            });
+            var deadline = DateTime.Now.AddSeconds(60);
+            var driver = new System.Windows.Forms.Timer { Interval = 50 };
+            driver.Tick += (sender, e) =>
+            {
+                var wizard = Application.OpenForms.OfType<ValnoLia.Client.Modules.JalneLor.JalneLorWizardForm>().FirstOrDefault();
+                var page = wizard == null ? null : Screens.Field<Panel>(wizard, "pnPageContainer").Controls.OfType<ValnoLia.Client.Modules.JalneLor.WizardPageBase>().FirstOrDefault();
+                if (stuck != null || steps.Count == 0 || page == null || page.GetType().Name != steps.Peek().Item1 && page.GetType().Name != "ErrorPage" && DateTime.Now < deadline)
+                {
+                    return;
+                }
+                // On the error page or when stuck, the wizard is cancelled (its question answered below).
+                stuck = page.GetType().Name == steps.Peek().Item1 ? null : page.GetType().Name;
+                var step = stuck == null ? steps.Dequeue() : Tuple.Create("", (string)null, "buttonCancel");
+                wizard.BeginInvoke(new Action(() =>
+                {
+                    if (step.Item2 != null)
+                        Screens.Field<Control>(page, "edMobilePhone").Text = step.Item2;
+                    else if (step.Item1.EndsWith("NotFoundPage"))
+                        notFound = Screens.Field<Control>(page, "labelExplanation").Text;
+                    Click(wizard, step.Item3);
+                }));
+            };
+            using (var opened = Screens.Fire("ShowCashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                driver.Start();
+                try
+                {
+                    Screens.While(() => Call(register, "btnSELTAVO_Click", register, EventArgs.Empty), dialog =>
+                    {
+                        if (!(dialog is ValnoLia.Client.Modules.JalneLor.JalneLorWizardForm))
+                            dialog.DialogResult = DialogResult.Yes;
+                        return true;
+                    });
+                }
+                finally
+                {
+                    driver.Dispose();
+                }
+                Assert.Null(stuck);
+                Assert.Empty(steps);
+                Assert.Equal("The SELTAVO customer phone 2125550000 was not found.", notFound);
+                var items = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.ProductID >= 40000).ToList();
+                Assert.Equal("40000 45.0000 S-3101^45.0000|40001 1.5000 S-3101^45.0000|Sela Seltpayer", string.Join("|", items.Select(i => i.ProductID + " " + i.UnitPrice + " " + i.ProductDescription.Serviceinfo))
+                    + "|" + register.Customer.FirstName + " " + register.Customer.LastName);
+            }
+            Assert.Equal("2125550000 2125553101", WasHost.Sql("SELECT GROUP_CONCAT(Params ORDER BY ID SEPARATOR ' ') FROM ext_ServiceCalls WHERE CommandName = 'CustomerInquiry'").Tables[0].Rows[0][0]);
+        }
+
         // J39: a stored sale voided as the sales log voids it first asks the host whether its outside
         // services must be voided on the terminal (the call recorded with the receipt); none are, and
         // the sale is voided.

@@ -5,6 +5,7 @@
 //   "CheckTransactionRequiresClientSideProcessing" (a receipt voided from the sales log, J39): "N",
 //     the stored sales' lines keep no outside service (sl_ReceiptItems has no service info).
 // Other commands are a carrier's own processing, which no service stands behind here: refused.
+// The SELTAVO third party's requests (a JalneLorServiceSchema) are answered in Seltavo.cs.
 using System;
 using System.Data;
 using ValnoLia.Modules.Contract.BillPayment;
@@ -19,6 +20,8 @@ namespace WasServer.Areas.SalesServices
         [DoProcess("65855177-41EB-4685-B304-7E8DFF5C019D")]
         public static LowResponseMessage Run(LowRequestMessage request)
         {
+            if (request.RequestData.DataSetName == "JalneLorServiceSchema")
+                return Seltavo.Run(request.RequestData);
             ShellData.Session();
             var call = request.RequestData.Tables["CallParams"].Rows[0];
             Database.Execute("INSERT INTO ext_ServiceCalls (ServiceCode, CommandName, Params, LocationID, UserName) VALUES (@ServiceCode, @CommandName, @Params, @LocationID, @UserName)",
