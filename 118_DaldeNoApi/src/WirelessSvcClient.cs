@@ -306,7 +306,9 @@ namespace DaldeNo.Api
 
 	/// <summary>
 	/// The operation's serializer with the contract's known types ([ServiceKnownType]): Mono's
-	/// formatter passes them to the serializer of asynchronous operations only.
+	/// formatter passes them to the serializer of asynchronous operations only. The entity service's
+	/// entities refer back to their owners (FLCollection.Owner, ForeignKey.Parent): its serializers
+	/// keep object references.
 	/// </summary>
 	public sealed class KnownTypesSerializerBehavior : DataContractSerializerOperationBehavior
 	{
@@ -320,11 +322,15 @@ namespace DaldeNo.Api
 
 		public override System.Runtime.Serialization.XmlObjectSerializer CreateSerializer(Type type, string name, string ns, IList<Type> knownTypes)
 		{
+			if (operation.DeclaringContract.Name == "IBusiniessEntityService")
+				return new System.Runtime.Serialization.DataContractSerializer(type, name, ns, With(knownTypes), MaxItemsInObjectGraph, IgnoreExtensionDataObject, true, DataContractSurrogate);
 			return base.CreateSerializer(type, name, ns, With(knownTypes));
 		}
 
 		public override System.Runtime.Serialization.XmlObjectSerializer CreateSerializer(Type type, XmlDictionaryString name, XmlDictionaryString ns, IList<Type> knownTypes)
 		{
+			if (operation.DeclaringContract.Name == "IBusiniessEntityService")
+				return new System.Runtime.Serialization.DataContractSerializer(type, name, ns, With(knownTypes), MaxItemsInObjectGraph, IgnoreExtensionDataObject, true, DataContractSurrogate);
 			return base.CreateSerializer(type, name, ns, With(knownTypes));
 		}
 

@@ -124,7 +124,14 @@ namespace Infragistics.Win.UltraWinGrid
         public bool ProportionalResize { get; set; }
         public DefaultableBoolean FilterClearButtonVisible { get; set; }
         public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
-        public EmbeddableEditorBase Editor { get; set; }
+        /// <summary>The editor the column's cells edit with: the one set, its editor component's, or the column's text editor.</summary>
+        public EmbeddableEditorBase Editor
+        {
+            get => editor ?? (EditorComponent as IProvidesEmbeddableEditor)?.Editor ?? (textEditor ?? (textEditor = new EditorWithText()));
+            set => editor = value;
+        }
+        private EmbeddableEditorBase editor;
+        private EditorWithText textEditor;
         public Component EditorComponent { get; set; }
         public System.Windows.Forms.Control EditorControl { get; set; }
         public DefaultableBoolean AllowRowFiltering { get; set; }

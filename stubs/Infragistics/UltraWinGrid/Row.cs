@@ -232,19 +232,17 @@ namespace Infragistics.Win.UltraWinGrid
         }
         private ColumnStyle? style;
 
-        /// <summary>The editor the cell edits with: its own, the column's, the column's editor component's, or the grid's text editor.</summary>
+        /// <summary>The editor the cell edits with: its own, its editor component's, or the column's.</summary>
         public EmbeddableEditorBase EditorResolved
         {
             get
             {
-                var editor = Editor ?? Column.Editor ?? (EditorComponentResolved as IProvidesEmbeddableEditor)?.Editor
-                    ?? (textEditor ?? (textEditor = new EditorWithText()));
+                var editor = Editor ?? (EditorComponent as IProvidesEmbeddableEditor)?.Editor ?? Column.Editor;
                 editor.EditCell = this;
                 Row.Grid?.Host(editor);
                 return editor;
             }
         }
-        private EditorWithText textEditor;
 
         public bool CanEnterEditMode => Activation == Activation.AllowEdit && !Hidden && !Column.Hidden
             && Row.Grid != null && !Row.Grid.View.ReadOnly;

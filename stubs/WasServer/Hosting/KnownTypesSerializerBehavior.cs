@@ -3,7 +3,9 @@
 // operation's known types (the contract's [ServiceKnownType]s: the typed DataSets of
 // IServiceFacade.DoProcess, IServerConfigurationManager's TransportDataSet, ...) only for
 // asynchronous operations; this behavior, in place of the operation's
-// DataContractSerializerOperationBehavior, adds them for every serializer it makes.
+// DataContractSerializerOperationBehavior, adds them for every serializer it makes. The entity
+// service's entities refer back to their owners (FLCollection.Owner, ForeignKey.Parent): its
+// serializers keep object references, as the client's do.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,11 +27,15 @@ namespace WasServer.Hosting
 
         public override XmlObjectSerializer CreateSerializer(Type type, string name, string ns, IList<Type> knownTypes)
         {
+            if (operation.DeclaringContract.Name == "IBusiniessEntityService")
+                return new DataContractSerializer(type, name, ns, With(knownTypes), MaxItemsInObjectGraph, IgnoreExtensionDataObject, true, DataContractSurrogate);
             return base.CreateSerializer(type, name, ns, With(knownTypes));
         }
 
         public override XmlObjectSerializer CreateSerializer(Type type, XmlDictionaryString name, XmlDictionaryString ns, IList<Type> knownTypes)
         {
+            if (operation.DeclaringContract.Name == "IBusiniessEntityService")
+                return new DataContractSerializer(type, name, ns, With(knownTypes), MaxItemsInObjectGraph, IgnoreExtensionDataObject, true, DataContractSurrogate);
             return base.CreateSerializer(type, name, ns, With(knownTypes));
         }
 

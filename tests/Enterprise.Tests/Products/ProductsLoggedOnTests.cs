@@ -223,6 +223,29 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J76: a product opened from the product manager is renamed and saved; the database keeps the name.
+        [Fact]
+        public void ProductIsEditedAndSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductManager"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                var grid = Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.StandardMode, "Travel Charger");
+                grid.ActiveRow = grid.Rows[0];
+                grid.Selected.Rows.Add(grid.Rows[0]);
+                using (var editor = Screens.While(() => form.GetType().GetMethod("ShowProduct", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null)))
+                {
+                    var screen = editor.Windows.OfType<MelreVex.Manage.Product.ProductEditor>().Single();
+                    Screens.Field<Control>(screen, "txtShortName").Text = "Travel Charger USB-C";
+                    using (Screens.While(() => Click(screen, "btnAction_Click")))
+                    {
+                    }
+                }
+                Assert.Equal("Travel Charger USB-C", WasHost.Sql("SELECT ShortDescription FROM ps_Products WHERE ID = 503").Tables[0].Rows[0][0]);
+            }
+        }
+
         // J77: the product manager's bulk update of the ticked products: set inactive.
         [Fact]
         public void ProductsAreSetInactiveInBulk()

@@ -144,6 +144,13 @@ namespace Enterprise.Tests.Products
                 WasHost.Sql("UPDATE ps_ReorderLevels SET SupplierID = -1 WHERE ProductID = 502 AND StoreID = 1");
                 Assert.Equal("0 2 10 1 10.0000", order);
                 Assert.True(grid.DisplayLayout.Rows[0].Hidden);
+                // The charger's supplier picked in its cell is kept as its supplier in the store on Refresh.
+                grid.DisplayLayout.Rows[1].Cells["SupplierId"].Value = 10;
+                typeof(ValnoLia.Client.SOS.RequestManagerForm).GetMethod("FormToolClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["Refresh"]) });
+                var supplier = WasHost.Scalar("SELECT SupplierID FROM ps_ReorderLevels WHERE ProductID = 503 AND StoreID = 1");
+                WasHost.Sql("UPDATE ps_ReorderLevels SET SupplierID = -1 WHERE ProductID = 503 AND StoreID = 1");
+                Assert.Equal(10, supplier);
                 form.Close();
             }
         }

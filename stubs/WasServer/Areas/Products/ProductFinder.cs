@@ -7,6 +7,8 @@
 // as inventory documents (inv_Documents, as Areas/Inventory/Documents.cs keeps them): one a request
 // type, store and supplier, type 0 a purchase order from the supplier, another a transfer request
 // from the supplier store, open when posted and a draft when saved; nothing else follows from them.
+// ProductDataUpdate keeps each line's supplier as the store's supplier of the product (ps_ReorderLevels)
+// and answers the lines again with their suggested quantity.
 using System;
 using System.Data;
 using System.IO;
@@ -56,7 +58,25 @@ namespace WasServer.Areas.Products
         public ProductVendorResultSchema FindVendor(ProductVendorFilterSchema filter) => new ProductVendorResultSchema();
         public CreatedDocumentsSchema Post(ProductRequestSchema request) => Keep(request, 2);
         public CreatedDocumentsSchema SaveDraft(ProductRequestSchema request) => Keep(request, 1);
-        public ProductDataRefreshSchema ProductDataUpdate(ProductDataUpdateSchema update) => throw new NotSupportedException();
+
+        public ProductDataRefreshSchema ProductDataUpdate(ProductDataUpdateSchema update)
+        {
+            ShellData.Session();
+            var answer = new ProductDataRefreshSchema();
+            foreach (DataRow line in update.ProductDataUpdate.Rows)
+            {
+                Database.Execute("INSERT INTO ps_ReorderLevels (ProductID, StoreID, SupplierID) VALUES (@ProductID, @StoreID, @SupplierID) ON DUPLICATE KEY UPDATE SupplierID = @SupplierID",
+                    CommandType.Text, ShellData.Parameters("ProductID", line["ProductID"], "StoreID", line["OrderForId"], "SupplierID", line["SupplierId"]));
+                ShellData.Fill(answer.ProductDataRefresh,
+                    "SELECT ProductID, StoreID AS OrderForId, SupplierID AS SupplierId, '' AS VendorSKU, ReorderPoint, RestockLevel, '' AS NESStore, '' AS NESAllStore, " +
+                    "IF(OnHand <= ReorderPoint, GREATEST(RestockLevel - OnHand, 0), 0) AS SuggQty FROM (SELECT r.*, " +
+                    "IFNULL((SELECT SUM(s.Quantity) FROM inv_Stock s WHERE s.ProductID = r.ProductID AND s.StoreID = r.StoreID), 0) AS OnHand " +
+                    "FROM ps_ReorderLevels r WHERE r.ProductID = @ProductID AND r.StoreID = @StoreID) x",
+                    "ProductID", line["ProductID"], "StoreID", line["OrderForId"]);
+            }
+            answer.AcceptChanges();
+            return answer;
+        }
     
         static CreatedDocumentsSchema Keep(ProductRequestSchema request, int status)
         {
