@@ -560,7 +560,15 @@ namespace Infragistics.Win.UltraWinGrid
                     var row = rows.GetRowWithListIndex(e.NewIndex);
                     if (row != null)
                     {
-                        FireInitializeRow(row, true);
+                        // The table's other views hear of the change after this one: the row's InitializeRow
+                        // (its handler may change the row again) waits for the table's RowChanged.
+                        if (sender is System.Data.DataView view)
+                        {
+                            if (changedRows.Add(row) && changedRows.Count == 1)
+                                view.Table.RowChanged += FireChangedRows;
+                        }
+                        else
+                            FireInitializeRow(row, true);
                         RowChanged(row);
                     }
                     break;
@@ -577,6 +585,17 @@ namespace Infragistics.Win.UltraWinGrid
                     RowsChanged();
                     break;
             }
+        }
+
+        private readonly HashSet<UltraGridRow> changedRows = new HashSet<UltraGridRow>();
+
+        private void FireChangedRows(object sender, System.Data.DataRowChangeEventArgs e)
+        {
+            ((System.Data.DataTable)sender).RowChanged -= FireChangedRows;
+            var changed = new List<UltraGridRow>(changedRows);
+            changedRows.Clear();
+            foreach (var row in changed)
+                FireInitializeRow(row, true);
         }
 
         /// <summary>Raises InitializeRow, not again for a row whose InitializeRow is running (its handler may change the row).</summary>

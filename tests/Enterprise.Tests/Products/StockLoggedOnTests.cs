@@ -146,8 +146,8 @@ namespace Enterprise.Tests.Products
                 Assert.True(grid.DisplayLayout.Rows[0].Hidden);
                 // The charger's supplier picked in its cell is kept as its supplier in the store on Refresh.
                 grid.DisplayLayout.Rows[1].Cells["SupplierId"].Value = 10;
-                typeof(ValnoLia.Client.SOS.RequestManagerForm).GetMethod("FormToolClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(form, new object[] { tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["Refresh"]) });
+                typeof(ValnoLia.Client.SOS.RequestManagerForm).GetMethod("GridToolClickHandler", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("Refresh")) });
                 var supplier = WasHost.Scalar("SELECT SupplierID FROM ps_ReorderLevels WHERE ProductID = 503 AND StoreID = 1");
                 WasHost.Sql("UPDATE ps_ReorderLevels SET SupplierID = -1 WHERE ProductID = 503 AND StoreID = 1");
                 Assert.Equal(10, supplier);
