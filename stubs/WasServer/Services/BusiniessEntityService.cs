@@ -1,6 +1,6 @@
 // Part of the WAS server stand-in (stubs/WasServer): IBusiniessEntityService. GetItems and Save
-// answer each named query of the message with its [EntityQuery] handler (an unknown name is
-// refused) and gather the handlers' answers in one message; GetUsedLanguages lists the languages
+// answer each named query of the message with its [EntityQuery] handler, or one marked with the
+// query's entity type where the name is a key of the caller's (an unknown name is refused) and gather the handlers' answers in one message; GetUsedLanguages lists the languages
 // of ww_Languages (Database/02_shell.sql) as JSON rows Id, Name.
 using System;
 using System.Collections;
@@ -31,7 +31,7 @@ namespace WasServer.Services
                 names.Add((string)e.Key);
             foreach (string name in names)
             {
-                var handler = HandlerTable.EntityQuery(name);
+                var handler = HandlerTable.EntityQuery(name) ?? HandlerTable.EntityQuery(input.GetValue(name)?.GetType().Name);
                 if (handler == null)
                     throw new NotSupportedException("No entity query \"" + name + "\" on this server.");
                 var answer = (ServiceMessage)HandlerTable.Call(handler, input);

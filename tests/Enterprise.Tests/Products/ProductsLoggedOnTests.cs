@@ -228,6 +228,8 @@ namespace Enterprise.Tests.Products
         public void ProductIsEditedAndSaved()
         {
             LoggedOn.As("manager", "manager-pass");
+            // The charger is filed under chargers, made by Acme and taxed by the state tax: what the editor's save asks for.
+            WasHost.Sql("UPDATE ps_Products SET CategoryCode = 3, ManufacturerCode = 10, TaxCode = 1, Active = 'Y' WHERE ID = 503");
             using (var opened = Screens.Fire("ShowProductManager"))
             {
                 var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
@@ -242,7 +244,9 @@ namespace Enterprise.Tests.Products
                     {
                     }
                 }
-                Assert.Equal("Travel Charger USB-C", WasHost.Sql("SELECT ShortDescription FROM ps_Products WHERE ID = 503").Tables[0].Rows[0][0]);
+                var saved = WasHost.Scalar("SELECT ShortDescription FROM ps_Products WHERE ID = 503");
+                WasHost.Sql("UPDATE ps_Products SET ShortDescription = 'Travel Charger', TaxCode = NULL WHERE ID = 503");
+                Assert.Equal("Travel Charger USB-C", saved);
             }
         }
 

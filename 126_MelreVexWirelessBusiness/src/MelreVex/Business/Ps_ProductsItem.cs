@@ -575,6 +575,15 @@ namespace MelreVex.Business
 		}
 
 		/// <summary>
+		/// The product's reference number (the editor's header shows it to those allowed).
+		/// </summary>
+		public string ReferenceNum
+		{
+			get { return (string)GetValue("ReferenceNum"); }
+			set { SetValue("ReferenceNum", value); }
+		}
+
+		/// <summary>
 		/// Search condition: the store the search runs for.
 		/// </summary>
 		public int CurrentStoreId

@@ -1,0 +1,147 @@
+// Part of the WAS server stand-in (stubs/WasServer): the product editor's entity queries (issue 22,
+// J76; IBusiniessEntityService.GetItems and Save). "Depatments" the departments (ps_Departments),
+// each department's categories asked under the department's ID or "dep" and the ID (ps_Categories),
+// "StoreProduct" the product's all-stores prices (ps_Products: no store keeps its own price here),
+// "ProductFeatures" the product's features (pm_ProductFeatures), "SuggestItem" its suggested items
+// (ps_SuggestItems), "LocationInfo" its stores' reorder levels (ps_ReorderLevels). No carrier,
+// alias or vendor catalog of a product is kept: "Carriers", "UPCAliases" and "Vendors" answer empty
+// lists. "ProductSave" keeps the product's name, UPC, prices, category, manufacturer, tax and
+// activity in ps_Products and answers the saved products.
+using System;
+using System.Collections;
+using System.Data;
+using BusinessBase;
+using MelreVex.Business;
+using MelreVex.Wireless.Business.Entities.Product;
+using MelreVex.Wireless.Service;
+using WasServer.Services;
+using WasServer.Sql;
+
+namespace WasServer.Areas.Products
+{
+    public static class ProductEditorEntities
+    {
+        [EntityQuery("Depatments")]
+        public static ServiceMessage Departments(ServiceMessage query)
+        {
+            ShellData.Session();
+            return ShellData.Entities("Depatments", typeof(Ps_DepartmentsItem), Database.Fill(
+                "SELECT ID, DepartmentName, DepartmentFullName, quavonixID AS DepartmentReference, Active, IsGlobal, TaxCodes FROM ps_Departments " +
+                "WHERE (@Active IS NULL OR Active = @Active) ORDER BY DepartmentName",
+                CommandType.Text, ShellData.Parameters("Active", ((Entity)query.GetValue("Depatments")).GetValue("Active"))).Tables[0]);
+        }
+
+        /// <summary>The categories of each department asked (the query's key is the department's ID, or "dep" and the ID).</summary>
+        [EntityQuery("Ps_CategoriesItem")]
+        public static ServiceMessage Categories(ServiceMessage query)
+        {
+            ShellData.Session();
+            var answer = new ServiceMessage();
+            foreach (DictionaryEntry asked in query)
+            {
+                var category = asked.Value as Ps_CategoriesItem;
+                if (category == null) continue;
+                var department = category.DepartmentCode.ForeignKeyID;
+                var list = (FLCollection)ShellData.Entities("", typeof(Ps_CategoriesItem), Database.Fill(
+                    "SELECT ID, CategoryName, 'Y' AS Active FROM ps_Categories WHERE DepartmentCode = @Department ORDER BY CategoryName",
+                    CommandType.Text, ShellData.Parameters("Department", department)).Tables[0]).GetValue("");
+                // Each category refers to the department asked about, which lists them.
+                var parent = category.DepartmentCode.Parent as Ps_DepartmentsItem;
+                foreach (Ps_CategoriesItem item in list)
+                    item.FastSetValue("DepartmentCode", new ForeignKey(department, parent));
+                parent?.Categories.Merge(list);
+                answer.AddQuery((string)asked.Key, list);
+            }
+            return answer;
+        }
+
+        [EntityQuery("StoreProduct")]
+        public static ServiceMessage StoreProduct(ServiceMessage query)
+        {
+            ShellData.Session();
+            var product = ((Ps_Stores_ProductsItem)query.GetValue("StoreProduct")).Product.ForeignKeyID;
+            var answer = ShellData.Entities("StoreProduct", typeof(Ps_Stores_ProductsItem), Database.Fill(
+                "SELECT ID, ID AS ProductID, 0 AS StoreID, 'Y' AS Active, RetailSalePrice, MinSalePrice, 'All Stores' AS Store FROM ps_Products WHERE ID = @ID",
+                CommandType.Text, ShellData.Parameters("ID", product)).Tables[0]);
+            foreach (Ps_Stores_ProductsItem item in (FLCollection)answer.GetValue("StoreProduct"))
+            {
+                item.FastSetValue("StoreFK", new ForeignKey(0));
+                item.FastSetValue("Product", new ForeignKey(product));
+            }
+            return answer;
+        }
+
+        [EntityQuery("Carriers")]
+        public static ServiceMessage Carriers(ServiceMessage query) => Empty("Carriers", typeof(Ps_Stores_Product_CarrierItem));
+
+        [EntityQuery("UPCAliases")]
+        public static ServiceMessage Aliases(ServiceMessage query) => Empty("UPCAliases", typeof(ProductAlias));
+
+        [EntityQuery("Vendors")]
+        public static ServiceMessage Vendors(ServiceMessage query) => Empty("Vendors", typeof(ProductVendor));
+
+        [EntityQuery("SuggestItem")]
+        public static ServiceMessage SuggestItems(ServiceMessage query)
+        {
+            ShellData.Session();
+            return ShellData.Entities("SuggestItem", typeof(SuggestItem), Database.Fill(
+                "SELECT s.SuggestProductID AS ID, s.ProductID, s.SuggestProductID AS SuggestItemID, p.ShortDescription AS Description, 0.0 AS DiscWithPlan, 0.0 AS DiscWithOutPlan, " +
+                "0.0 AS MaxDiscWithPlan, 0.0 AS MaxDiscWithOutPlan FROM ps_SuggestItems s JOIN ps_Products p ON p.ID = s.SuggestProductID WHERE s.ProductID = @ID ORDER BY p.ShortDescription",
+                CommandType.Text, ShellData.Parameters("ID", ((SuggestItem)query.GetValue("SuggestItem")).ProductID)).Tables[0]);
+        }
+
+        [EntityQuery("LocationInfo")]
+        public static ServiceMessage LocationInfo(ServiceMessage query)
+        {
+            ShellData.Session();
+            var product = ((ProductInventoryLocation)query.GetValue("LocationInfo")).ProductID.ForeignKeyID;
+            var answer = ShellData.Entities("LocationInfo", typeof(ProductInventoryLocation), Database.Fill(
+                "SELECT StoreID AS ID, StoreID AS LocationID, SupplierID AS Supplier, IFNULL(MinQuantity, 0) AS MinQuantity, ReorderPoint, RestockLevel, SOSCalcType " +
+                "FROM ps_ReorderLevels WHERE ProductID = @ID ORDER BY StoreID", CommandType.Text, ShellData.Parameters("ID", product)).Tables[0]);
+            foreach (Entity item in (FLCollection)answer.GetValue("LocationInfo"))
+                item.FastSetValue("ProductID", new ForeignKey(product));
+            return answer;
+        }
+
+        [EntityQuery("ProductFeatures")]
+        public static ServiceMessage ProductFeatures(ServiceMessage query)
+        {
+            ShellData.Session();
+            var product = ((ProductFeatures)query.GetValue("ProductFeatures")).ProductID.ForeignKeyID;
+            var answer = ShellData.Entities("ProductFeatures", typeof(ProductFeatures), Database.Fill(
+                "SELECT f.FeatureID AS ID, f.FeatureID, x.Name AS FeatureName, f.Rate, 1 AS IsChecked FROM pm_ProductFeatures f JOIN pm_Features x ON x.ID = f.FeatureID " +
+                "WHERE f.ProductID = @ID ORDER BY f.FeatureID", CommandType.Text, ShellData.Parameters("ID", product)).Tables[0]);
+            foreach (Entity item in (FLCollection)answer.GetValue("ProductFeatures"))
+                item.FastSetValue("ProductID", new ForeignKey(product));
+            return answer;
+        }
+
+        [EntityQuery("ProductSave")]
+        public static ServiceMessage Save(ServiceMessage query)
+        {
+            ShellData.Session();
+            var products = (FLCollection)query.GetValue("ProductSave");
+            foreach (Ps_ProductsItem product in products)
+            {
+                object Value(string name) => product.GetValue(name);
+                Database.Execute(
+                    "UPDATE ps_Products SET ShortDescription = @ShortDescription, UPC = @UPC, RetailSalePrice = @RetailSalePrice, MinSalePrice = @MinSalePrice, " +
+                    "Active = @Active, CategoryCode = @CategoryCode, ManufacturerCode = @ManufacturerCode, TaxCode = @TaxCode, IsTaxable = @IsTaxable WHERE ID = @ID",
+                    CommandType.Text, ShellData.Parameters("ID", product.ID, "ShortDescription", Value("ShortDescription1") ?? Value("ShortDescription"), "UPC", Value("UPC"),
+                        "RetailSalePrice", Value("RetailSalePrice") ?? 0m, "MinSalePrice", Value("MinSalePrice") ?? 0m, "Active", Value("Active") ?? "Y",
+                        "CategoryCode", Value("CategoryCode"), "ManufacturerCode", Value("ManufacturerCode"), "TaxCode", Value("TaxCode"), "IsTaxable", Value("IsTaxable") ?? true));
+            }
+            products.AcceptChanges();
+            var answer = new ServiceMessage();
+            answer.AddQuery("ProductSave", products);
+            return answer;
+        }
+
+        static ServiceMessage Empty(string name, Type type)
+        {
+            var answer = new ServiceMessage();
+            answer.AddQuery(name, new FLCollection(type));
+            return answer;
+        }
+    }
+}
