@@ -408,3 +408,8 @@ BEGIN
   SET RetValue = 0;
 END //
 DELIMITER ;
+
+-- The product editor (J76): the products that link the product as their SIM (products keep no linked
+-- SIM here: none), and the product's logo (the phone chooser's image of the product, pc_ChooserPhones).
+CREATE PROCEDURE spIsProductHasLinked(IN ID VARCHAR(20)) SELECT 0 AS LinkedCount;
+CREATE PROCEDURE spGetProductImage(IN ProductID BIGINT) SELECT c.ProductImage FROM pc_ChooserPhones c WHERE c.ProductID = ProductID;

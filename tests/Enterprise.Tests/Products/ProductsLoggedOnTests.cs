@@ -223,7 +223,9 @@ namespace Enterprise.Tests.Products
             }
         }
 
-        // J76: a product opened from the product manager is renamed and saved; the database keeps the name.
+        // J76: a product found in the product manager opens in its editor (built as the manager's
+        // ShowProduct builds it: Mono can't show it, one of its combo boxes has a null text),
+        // is renamed and saved; the database keeps the name.
         [Fact]
         public void ProductIsEditedAndSaved()
         {
@@ -234,19 +236,16 @@ namespace Enterprise.Tests.Products
             {
                 var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
                 var grid = Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.StandardMode, "Travel Charger");
-                grid.ActiveRow = grid.Rows[0];
-                grid.Selected.Rows.Add(grid.Rows[0]);
-                using (var editor = Screens.While(() => form.GetType().GetMethod("ShowProduct", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null)))
+                var product = (MelreVex.Business.Ps_ProductsItem)((BusinessBase.FLCollection)grid.DataSource).GetItem(503);
+                using (var editor = new MelreVex.Manage.Product.ProductEditor(WirelessClient.ApplicationClient.Instance, product))
                 {
-                    var screen = editor.Windows.OfType<MelreVex.Manage.Product.ProductEditor>().Single();
-                    Screens.Field<Control>(screen, "txtShortName").Text = "Travel Charger USB-C";
-                    using (Screens.While(() => Click(screen, "btnAction_Click")))
-                    {
-                    }
+                    editor.CurrentProduct.ShortDescription1 = "Travel Charger USB-C";
+                    using (var saved = Screens.While(editor.DoSaveProduct))
+                        Assert.EndsWith("Mng product update product.", Assert.Single(saved.Dialogs));
                 }
-                var saved = WasHost.Scalar("SELECT ShortDescription FROM ps_Products WHERE ID = 503");
+                var name = WasHost.Scalar("SELECT ShortDescription FROM ps_Products WHERE ID = 503");
                 WasHost.Sql("UPDATE ps_Products SET ShortDescription = 'Travel Charger', TaxCode = NULL WHERE ID = 503");
-                Assert.Equal("Travel Charger USB-C", saved);
+                Assert.Equal("Travel Charger USB-C", name);
             }
         }
 

@@ -409,7 +409,8 @@ namespace WasServer.Areas.Carriers
         public ServicePlanOptionCreateNewOutMsg CreateNewServicePlanOption(ServicePlanOptionCreateNewInputMsg inputMsg) { throw new NotSupportedException(); }
         public void UpdateServicePlanOption(ServicePlanOptionCreateNewInputMsg inputMsg) { throw new NotSupportedException(); }
         public byte[] GetServicePlanOptionsByCarrier(int storeID, int servicePlanID, int productID) { throw new NotSupportedException(); }
-        public void SavePlanOptions(ProductServicePlan[] servicePlans) { throw new NotSupportedException(); }
+        // The product editor (J76) saves its plan pricing: no product's plan pricing is kept, so only none is taken.
+        public void SavePlanOptions(ProductServicePlan[] servicePlans) { if (servicePlans != null && servicePlans.Length > 0) throw new NotSupportedException(); }
         public LoadAvailableMarketStatusoutMsg ServicePlanLoadAvailableMarketData() { return Customers.ServicePlans.Markets(); }
         public LoadAvailableMarketStatusoutMsg PlanOptionLoadAvailableMarketData() { return Customers.ServicePlans.Markets(); }
         public void UpdateServicePlanAvailableStatus(LoadAvailableMarketStatusoutMsg inMsg) { throw new NotSupportedException(); }

@@ -3,9 +3,9 @@
 // each department's categories asked under the department's ID or "dep" and the ID (ps_Categories),
 // "StoreProduct" the product's all-stores prices (ps_Products: no store keeps its own price here),
 // "ProductFeatures" the product's features (pm_ProductFeatures), "SuggestItem" its suggested items
-// (ps_SuggestItems), "LocationInfo" its stores' reorder levels (ps_ReorderLevels). No carrier,
-// alias or vendor catalog of a product is kept: "Carriers", "UPCAliases" and "Vendors" answer empty
-// lists. "ProductSave" keeps the product's name, UPC, prices, category, manufacturer, tax and
+// (ps_SuggestItems), "LocationInfo" its stores' reorder levels (ps_ReorderLevels), "Carriers" the
+// active carriers (Carriers). No plan pricing, alias or vendor catalog of a product is kept:
+// "UPCAliases" and "Vendors" answer empty lists. "ProductSave" keeps the product's name, UPC, prices, category, manufacturer, tax and
 // activity in ps_Products and answers the saved products.
 using System;
 using System.Collections;
@@ -71,8 +71,21 @@ namespace WasServer.Areas.Products
             return answer;
         }
 
+        /// <summary>The store row's carriers: every active carrier (Carriers), with no plan pricing kept.</summary>
         [EntityQuery("Carriers")]
-        public static ServiceMessage Carriers(ServiceMessage query) => Empty("Carriers", typeof(Ps_Stores_Product_CarrierItem));
+        public static ServiceMessage Carriers(ServiceMessage query)
+        {
+            ShellData.Session();
+            var storeProduct = ((Ps_Stores_Product_CarrierItem)query.GetValue("Carriers")).StoreProduct;
+            var answer = ShellData.Entities("Carriers", typeof(Ps_Stores_Product_CarrierItem), Database.Fill(
+                "SELECT ID, ID AS CarrierID, 'Y' AS Active FROM Carriers WHERE IsActive = 1 ORDER BY ID", CommandType.Text).Tables[0]);
+            foreach (Ps_Stores_Product_CarrierItem item in (FLCollection)answer.GetValue("Carriers"))
+            {
+                item.FastSetValue("StoreProduct", new ForeignKey(storeProduct?.ForeignKeyID, storeProduct?.Parent));
+                item.FastSetValue("Carrier", new ForeignKey(item.CarrierID));
+            }
+            return answer;
+        }
 
         [EntityQuery("UPCAliases")]
         public static ServiceMessage Aliases(ServiceMessage query) => Empty("UPCAliases", typeof(ProductAlias));
