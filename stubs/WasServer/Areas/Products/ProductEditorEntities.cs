@@ -5,8 +5,8 @@
 // "ProductFeatures" the product's features (pm_ProductFeatures), "SuggestItem" its suggested items
 // (ps_SuggestItems), "LocationInfo" its stores' reorder levels (ps_ReorderLevels), "Carriers" the
 // active carriers (Carriers). No plan pricing, alias or vendor catalog of a product is kept:
-// "UPCAliases" and "Vendors" answer empty lists. "ProductSave" keeps the product's name, UPC, prices, category, manufacturer, tax and
-// activity in ps_Products and answers the saved products.
+// "UPCAliases" and "Vendors" answer empty lists. "ProductSave" keeps the product's name, UPC,
+// prices, category, manufacturer, tax and activity in ps_Products and answers the saved products.
 using System;
 using System.Collections;
 using System.Data;
