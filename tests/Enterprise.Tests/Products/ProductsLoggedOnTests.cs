@@ -223,6 +223,32 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J76: a product found in the product manager opens in its editor (built as the manager's
+        // ShowProduct builds it: Mono can't show it, one of its combo boxes has a null text),
+        // is renamed and saved; the database keeps the name.
+        [Fact]
+        public void ProductIsEditedAndSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            // The charger is filed under chargers, made by Acme and taxed by the state tax: what the editor's save asks for.
+            WasHost.Sql("UPDATE ps_Products SET CategoryCode = 3, ManufacturerCode = 10, TaxCode = 1, Active = 'Y' WHERE ID = 503");
+            using (var opened = Screens.Fire("ShowProductManager"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                var grid = Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.StandardMode, "Travel Charger");
+                var product = (MelreVex.Business.Ps_ProductsItem)((BusinessBase.FLCollection)grid.DataSource).GetItem(503);
+                using (var editor = new MelreVex.Manage.Product.ProductEditor(WirelessClient.ApplicationClient.Instance, product))
+                {
+                    editor.CurrentProduct.ShortDescription1 = "Travel Charger USB-C";
+                    using (var saved = Screens.While(editor.DoSaveProduct))
+                        Assert.EndsWith("Mng product update product.", Assert.Single(saved.Dialogs));
+                }
+                var name = WasHost.Scalar("SELECT ShortDescription FROM ps_Products WHERE ID = 503");
+                WasHost.Sql("UPDATE ps_Products SET ShortDescription = 'Travel Charger', TaxCode = NULL WHERE ID = 503");
+                Assert.Equal("Travel Charger USB-C", name);
+            }
+        }
+
         // J77: the product manager's bulk update of the ticked products: set inactive.
         [Fact]
         public void ProductsAreSetInactiveInBulk()
