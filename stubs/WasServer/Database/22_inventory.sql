@@ -184,6 +184,30 @@ CREATE TABLE inv_Documents (
   VoidedTS       DATETIME(3)   NULL
 );
 
+-- The returned lines awaiting the vendor's credit (034 RMAReconciliationScreen, Areas/Inventory/RMAReconciliation.cs):
+-- each on a kept return document; status as DocumentStatus (2 open, 4 closed). The posts made on them.
+CREATE TABLE inv_RMALines (
+  ID              INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  DocumentID      CHAR(36)      NOT NULL,
+  RMANumber       VARCHAR(50)   NULL,
+  ReturnTypeID    INT           NOT NULL,
+  ESN             VARCHAR(50)   NULL,
+  Cost            DECIMAL(19, 4) NOT NULL,
+  RestockingFee   DECIMAL(19, 4) NOT NULL DEFAULT 0,
+  Paid            DECIMAL(19, 4) NOT NULL DEFAULT 0,
+  PaymentStatusID INT           NOT NULL DEFAULT 2
+);
+
+CREATE TABLE inv_RMAPayments (
+  LineID       INT            NOT NULL,
+  Amount       DECIMAL(19, 4) NOT NULL,
+  UserID       INT            NULL,
+  Title        VARCHAR(200)   NULL,
+  Memo         TEXT           NULL,
+  CreatingDate DATE           NULL,
+  CreatedTS    DATETIME       NOT NULL
+);
+
 -- ---- Dictionaries -------------------------------------------------------------------------------
 
 -- The business address book: vendors, manufacturers, carriers, master dealers and shippers

@@ -219,7 +219,11 @@ CREATE TABLE ps_DepartmentStores (
 CREATE TABLE ps_Categories (
   ID             INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
   CategoryName   VARCHAR(100) NOT NULL,
-  DepartmentCode INT          NOT NULL
+  DepartmentCode INT          NOT NULL,
+  CategoryFullName VARCHAR(200) NULL,
+  ReferenceNum   VARCHAR(50)  NULL,
+  Active         CHAR(1)      NOT NULL DEFAULT 'Y',
+  ImageUrl       VARCHAR(500) NULL
 );
 
 DELIMITER //
@@ -247,6 +251,30 @@ BEGIN
   INSERT INTO ps_DepartmentStores (DepartmentID, StoreID)
     SELECT DepartmentID, j.StoreID FROM JSON_TABLE(CONCAT('[', TRIM(BOTH ',' FROM REPLACE(IFNULL(pStoreList, ''), '|', ',')), ']'),
       '$[*]' COLUMNS (StoreID INT PATH '$')) j;
+END //
+
+-- 077 CategoryEditor: a category of a department, its name used once in the department.
+CREATE PROCEDURE spDepartmentCategoryCreate(IN DepartmentCode INT, IN CategoryName VARCHAR(100), IN CategoryFullName VARCHAR(200),
+  IN ReferenceNum VARCHAR(50), IN ImageUrl VARCHAR(500), IN Active CHAR(1), OUT CategoryID INT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM ps_Categories c WHERE c.DepartmentCode = DepartmentCode AND c.CategoryName = CategoryName) THEN
+    SIGNAL SQLSTATE '45000' SET MYSQL_ERRNO = 50001, MESSAGE_TEXT = 'Category with that name already exists in selected department';
+  END IF;
+  INSERT INTO ps_Categories (CategoryName, DepartmentCode, CategoryFullName, ReferenceNum, Active, ImageUrl)
+  VALUES (CategoryName, DepartmentCode, CategoryFullName, ReferenceNum, IFNULL(Active, 'Y'), ImageUrl);
+  SET CategoryID = LAST_INSERT_ID();
+END //
+
+CREATE PROCEDURE spDepartmentCategoryUpdate(IN CategoryID INT, IN CategoryName VARCHAR(100), IN CategoryFullName VARCHAR(200),
+  IN ReferenceNum VARCHAR(50), IN ImageUrl VARCHAR(500), IN Active CHAR(1))
+BEGIN
+  IF EXISTS (SELECT 1 FROM ps_Categories c JOIN ps_Categories o ON o.ID = CategoryID AND o.DepartmentCode = c.DepartmentCode
+             WHERE c.ID <> CategoryID AND c.CategoryName = CategoryName) THEN
+    SIGNAL SQLSTATE '45000' SET MYSQL_ERRNO = 50001, MESSAGE_TEXT = 'Category with that name already exists in selected department';
+  END IF;
+  UPDATE ps_Categories c SET c.CategoryName = CategoryName, c.CategoryFullName = CategoryFullName, c.ReferenceNum = ReferenceNum,
+    c.ImageUrl = ImageUrl, c.Active = IFNULL(Active, c.Active)
+  WHERE c.ID = CategoryID;
 END //
 
 -- The stores a department is offered in (the editor's locations).

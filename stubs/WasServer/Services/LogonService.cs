@@ -38,7 +38,7 @@ namespace WasServer.Services
             data.Tables.Add(ShellData.Table("stores", "SELECT * FROM stores ORDER BY Nick"));
             data.Tables.Add(ShellData.Table("LocalizationLabels", "SELECT Caption, ReferenceCaption FROM LocalizationLabels"));
             data.Tables.Add(ShellData.Table("ps_Departments", "SELECT ID, DepartmentName, DepartmentFullName, ReferenceNum, Active, IsGlobal, quavonixID FROM ps_Departments ORDER BY ID"));
-            data.Tables.Add(ShellData.Table("ps_Categories", "SELECT ID, CategoryName, DepartmentCode FROM ps_Categories ORDER BY ID"));
+            data.Tables.Add(ShellData.Table("ps_Categories", "SELECT ID, CategoryName, DepartmentCode, CategoryFullName, ReferenceNum, Active, ImageUrl FROM ps_Categories ORDER BY ID"));
             data.Tables.Add(ShellData.Table("sl_CreditCardType", "SELECT id, name, IsActive FROM sl_CreditCardType ORDER BY id"));
             data.Tables.Add(ShellData.Table("crtPaymentStatesDictionary", "SELECT ID AS StateID, Name AS StateName FROM CommissionPaymentStates ORDER BY ID"));
             data.Tables.Add(ShellData.Table("PaymentType", "SELECT PaymentTypeID, Description, IsEditable, PaymentMedia FROM PaymentType ORDER BY PaymentTypeID"));

@@ -167,6 +167,45 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // J62: the RMA reconciliation lists the vendor's open returned lines of the return type (a shipped
+        // return's line); the line paid in full and posted, closing paid rows, is credited and closed at the
+        // server and leaves the open list. A search without a vendor is refused.
+        [Fact]
+        public void AnRMALinePaidInFullIsPostedAndClosed()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            // The return types come with the work centers, as the RTV work center loads them.
+            new ValnoLia.Documents.Client.Management.WorkCenterManager().GetWorkCenters();
+            ValnoLia.Documents.UI.Dictionaries.DictionarySource.GetInstance().ReloadDictionary("ReturnMethods");
+            WasHost.Sql("REPLACE INTO inv_Documents (ID, DocumentTypeID, DocumentNumber, DocumentStatusID, SenderID, ReceiverID, CreatingDate, TotalAmount, SchemaName, Data, SavedTS) " +
+                "VALUES ('0000000a-0000-0000-0000-000000000062', 10, '62', 4, 1, 10, NOW(), 40, 'ReturnShippingSchema', '', NOW(3))");
+            WasHost.Sql("INSERT INTO inv_RMALines (DocumentID, RMANumber, ReturnTypeID, ESN, Cost, RestockingFee) VALUES ('0000000a-0000-0000-0000-000000000062', 'RMA-62', 1, '356000000000062', 40, 5)");
+            using (var opened = Screens.Fire("ShowRMAReconciliation"))
+            {
+                var form = Assert.IsType<ValnoLia.Documents.UI.Components.Document.ReturnToVendor.RMAReconciliationScreen>(opened.Windows.Single());
+                var vendors = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbVendors");
+                vendors.SelectedIndex = -1;
+                using (var refused = Screens.While(() => Invoke(form, "buttonSearch_Click", null, EventArgs.Empty)))
+                    Assert.Single(refused.Dialogs);
+                vendors.Value = 10;
+                Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbReturnType").Value = 1;
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridData");
+                using (var searched = Screens.While(() => Invoke(form, "buttonSearch_Click", null, EventArgs.Empty)))
+                    Assert.Empty(searched.Dialogs);
+                Assert.Equal("RMA-62", grid.Rows.Single().Cells["RMANumber"].Value);
+                var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "toolbarsManager");
+                Invoke(form, "toolbarsManager_ToolClick", tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["ShipAll"]));
+                Assert.Equal(35m, grid.Rows.Single().Cells["PaymentCredit"].Value);
+                using (var posted = Screens.While(() => Invoke(form, "toolbarsManager_ToolClick", tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["Post"])),
+                    d => { if (!(d is ValnoLia.Documents.UI.Components.Document.ReturnToVendor.Forms.PostForm)) return false; d.DialogResult = System.Windows.Forms.DialogResult.OK; return true; }))
+                    Assert.Equal(2, posted.Dialogs.Count);
+                Assert.Empty(grid.Rows);
+            }
+            var line = WasHost.Sql("SELECT Paid, PaymentStatusID FROM inv_RMALines WHERE RMANumber = 'RMA-62'").Tables[0].Rows[0];
+            Assert.Equal(35m, Convert.ToDecimal(line["Paid"]));
+            Assert.Equal(4, Convert.ToInt32(line["PaymentStatusID"]));
+        }
+
         // J65: a new count picks its reconciliation type and bins, locks the store's stock at the server and
         // lists the stock as its lines (its editor's grid shows them, with no error box); a second count is
         // refused while the stock is locked. Counted and posted, the line's counted quantity is the store's

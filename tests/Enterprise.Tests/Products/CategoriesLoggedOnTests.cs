@@ -13,7 +13,8 @@ namespace Enterprise.Tests.Products
     public class CategoriesLoggedOnTests
     {
         // J78: the category manager lists the departments and the selected one's categories; the
-        // department editor refuses a nameless department and creates a named one.
+        // department editor refuses a nameless department and creates a named one; the category
+        // editor refuses a name the department has and creates a new one in it.
         [Fact]
         public void DepartmentsAreListedAndCreated()
         {
@@ -25,6 +26,22 @@ namespace Enterprise.Tests.Products
                 Assert.Equal(new object[] { "Phones", "Accessories" }, departments.Items.Cast<DataRowView>().Select(r => r["DepartmentName"]));
                 departments.SelectedIndex = 1;
                 Assert.Equal(new object[] { "Cases", "Chargers" }, Screens.Field<ListBox>(form, "lbxCategories").Items.Cast<DataRowView>().Select(r => r["CategoryName"]));
+
+                using (var adding = Screens.While(() => Click(form, "btnAddCategory_Click")))
+                {
+                    var editor = adding.Windows.OfType<WirelessClient.Manage.Products.CategoryEditor>().Single();
+                    Screens.Field<Control>(editor, "txtCategoryShortName").Text = "Cases";
+                    Screens.Field<Control>(editor, "txtCategoryFullDescription").Text = "Screen protectors";
+                    var answered = 0;
+                    Func<Form, bool> count = dialog => { answered++; return false; };
+                    using (var refused = Screens.While(() => { editor.DoCategorySave(false); Screens.Until(() => answered == 1, "the refusal"); }, count))
+                        Assert.Contains("Cases", refused.Dialogs.Single());
+                    Screens.Field<Control>(editor, "txtCategoryShortName").Text = "Screen protectors";
+                    using (var saved = Screens.While(() => { editor.DoCategorySave(false); Screens.Until(() => answered == 2, "the save"); }, count))
+                        Assert.Single(saved.Dialogs);
+                    Assert.Equal(2, Convert.ToInt32(WasHost.Sql("SELECT DepartmentCode FROM ps_Categories WHERE CategoryName = 'Screen protectors'").Tables[0].Rows[0][0]));
+                    Assert.Contains("Screen protectors", Screens.Field<ListBox>(form, "lbxCategories").Items.Cast<DataRowView>().Select(r => r["CategoryName"]));
+                }
 
                 using (var editing = Screens.While(() => Click(form, "btnAddDepartment_Click")))
                 {

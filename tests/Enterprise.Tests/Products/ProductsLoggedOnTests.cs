@@ -125,7 +125,7 @@ namespace Enterprise.Tests.Products
 
         // J86: the discount profile manager lists the discount profiles and creates one through its
         // form (a code in use is refused first); the new profile is assigned to the clerk in the
-        // home store through the assignments' save.
+        // home store in its assignment manager screen (the picker's choice, saved).
         [Fact]
         public void DiscountProfilesAreCreatedAndAssigned()
         {
@@ -158,27 +158,38 @@ namespace Enterprise.Tests.Products
                     Assert.Single(dialogs);
                     Assert.Equal(new[] { "STAFF", "SUMMER" }, profiles.ProfileList.Select(p => p.Code));
                 }
+
+                // The manager's assignment screen: the clerk's row in the home store ticked, SUMMER set
+                // on it through the profile picker, and saved.
+                using (var assigning = Screens.While(() => Click(form, toolbar, "Assignment Manager Screen")))
+                {
+                    var screen = assigning.Windows.Single(w => w.GetType().Name == "AssignmentManagerForm");
+                    using (var searched = Screens.While(() => Screens.Call(screen, "btnSearch_Click", null, EventArgs.Empty)))
+                        Assert.Empty(searched.Dialogs);
+                    var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(screen, "gridAssignments");
+                    Assert.Contains(grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>(), r => "STAFF".Equals(r.Cells["ProfileCode"].Value));
+                    grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                        .Single(r => Equals(r.Cells["StoreID"].Value, 1) && Equals(r.Cells["EmployeeID"].Value, 2)).Cells["Select"].Value = true;
+                    var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(screen, "toolbarsManager");
+                    using (var picked = Screens.While(() => Click(screen, tools, "Set Value"), dialog =>
+                    {
+                        var list = Screens.Field<ListView>(dialog, "_list");
+                        list.Items.Cast<ListViewItem>().Single(i => i.Text == "SUMMER").Selected = true;
+                        dialog.DialogResult = DialogResult.OK;
+                        return true;
+                    }))
+                        Assert.Single(picked.Dialogs);
+                    using (var saved = Screens.While(() => Click(screen, tools, "Save")))
+                        Assert.Single(saved.Dialogs);
+                }
             }
             var id = Convert.ToInt32(WasHost.Sql("SELECT Id FROM dm_Profiles WHERE Code = 'SUMMER' AND ManagerType = 0").Tables[0].Rows[0][0]);
-
-            var service = MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<IPriceProfileLoaderService>();
-            var filter = new AssignmentFilterSchema();
-            var stores = filter.AssignmentFilter.NewAssignmentFilterRow();
-            stores.Stores = "1,";
-            stores.Employees = "1,2,";
-            filter.AssignmentFilter.AddAssignmentFilterRow(stores);
-            var assignments = service.ServiceOperation(o => o.GetAssignments(filter));
-            Assert.Equal(new[] { "STAFF" }, assignments.Assignment.Where(a => !a.IsNull("ProfileCode")).Select(a => a.ProfileCode));
-            var modify = new AssignmentModifySchema();
-            var assignment = modify.AssignmentModify.NewAssignmentModifyRow();
-            assignment.StoreID = 1;
-            assignment.EmployeeID = 2;
-            assignment.ProfileID = id;
-            assignment.Restored = 0;
-            modify.AssignmentModify.AddAssignmentModifyRow(assignment);
-            service.ServiceOperation(o => o.ModifyAssignments(modify));
             Assert.Equal(id, Convert.ToInt32(WasHost.Sql("SELECT ProfileID FROM dm_Assignments WHERE StoreID = 1 AND EmployeeID = 2").Tables[0].Rows[0][0]));
         }
+
+        static void Click(Form form, Infragistics.Win.UltraWinToolbars.UltraToolbarsManager toolbar, string tool) =>
+            Screens.Call(form, form.GetType().Name == "ProfileManagerForm" ? "toolbarsMgr_ToolClick" : "toolbarsManager_ToolClick",
+                toolbar, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbar.Tools[tool]));
 
         // J87: a store's seasons are loaded, a new one saved; a season ending before it starts is refused.
         [Fact]

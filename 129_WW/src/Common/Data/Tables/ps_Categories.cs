@@ -82,6 +82,10 @@ namespace WW.Common.Data
                 Columns.Add(columnCategoryName);
                 columnDepartmentCode = new DataColumn("DepartmentCode", typeof(int), null, MappingType.Element);
                 Columns.Add(columnDepartmentCode);
+                Columns.Add("CategoryFullName", typeof(string));
+                Columns.Add("ReferenceNum", typeof(string));
+                Columns.Add("Active", typeof(string));
+                Columns.Add("ImageUrl", typeof(string));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

@@ -131,10 +131,11 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
             this.DataSetName = "RMAReconciliationSchema";
             this.Namespace = "http://tempuri.org/RMAReconciliationSchema.xsd";
             this.EnforceConstraints = true;
-            this.tableAdditional = new AdditionalDataTable();
-            base.Tables.Add(this.tableAdditional);
+            // The lines first: the screen's grid binds the schema without a member, its layout's band being these.
             this.tableRMAReconciliation = new RMAReconciliationDataTable();
             base.Tables.Add(this.tableRMAReconciliation);
+            this.tableAdditional = new AdditionalDataTable();
+            base.Tables.Add(this.tableAdditional);
             this.tableMessage = new MessageDataTable();
             base.Tables.Add(this.tableMessage);
         }
@@ -532,6 +533,11 @@ namespace ValnoLia.Documents.Contract.ReturnToVendor
                 base.Columns.Add(this.columnPaymentStatusID);
                 this.columnPaymentStatus = new DataColumn("PaymentStatus", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnPaymentStatus);
+                // The line's key and what the grid shows of it (RMAReconciliationScreen's layout).
+                base.Columns.Add("ID", typeof(int));
+                base.Columns.Add("DocumentNumber", typeof(string));
+                base.Columns.Add("RMANumber", typeof(string));
+                base.Columns.Add("ESN", typeof(string));
             }
 
             public RMAReconciliationRow NewRMAReconciliationRow()

@@ -1,0 +1,58 @@
+// Part of the WAS server stand-in (stubs/WasServer): the RMA reconciliation's service of
+// IServiceFacade.DoProcess (2FB88ADD, 034 RMAReconciliationScreen; issue 22, J62). The returned
+// lines waiting for the vendor's credit are inv_RMALines, each on a kept return document
+// (inv_Documents: its receiver the vendor, its sender the store); nothing posts a shipped return's
+// lines there (documents are kept, not posted), so the lines are the stored rows.
+//   search (the filter's RMAReconciliationFiilter) -> RMAReconciliationSchema: the vendor's lines
+//     of the return type, by status (-1 all), stores, RMA number, document number and serial
+//     (reason code, category, inventory type, dates and balance bounds are not applied)
+//   post (the Additional header with the changed lines) -> each line's credit added to its paid
+//     amount, its status closed when the header closes it (or as the line sets it), the post
+//     recorded in inv_RMAPayments; no vendor's account is credited.
+using System;
+using System.Data;
+using ValnoLia.Documents.Contract.ReturnToVendor;
+using ValnoLia.Service.Contract;
+using WasServer.Services;
+using WasServer.Sql;
+
+namespace WasServer.Areas.Inventory
+{
+    public static class RMAReconciliation
+    {
+        [DoProcess("2FB88ADD-8911-4567-8702-BA4F5919EABB")]
+        public static LowResponseMessage Run(LowRequestMessage request)
+        {
+            ShellData.Session();
+            var data = request.RequestData;
+            var answer = new RMAReconciliationSchema();
+            if (data.Tables.Contains("Additional"))
+            {
+                var header = data.Tables["Additional"].Rows[0];
+                foreach (DataRow line in data.Tables["RMAReconciliation"].Rows)
+                {
+                    var values = ShellData.Parameters("ID", line["ID"], "Amount", line["PaymentCredit"], "Closing", header["Closing"], "PaymentStatusID", line["PaymentStatusID"],
+                        "UserID", header["UserId"], "Title", header["Title"], "Memo", header["Memo"], "CreatingDate", header["CreatingDate"]);
+                    Database.Execute("UPDATE inv_RMALines SET Paid = Paid + @Amount, PaymentStatusID = IF(@Closing, 4, @PaymentStatusID) WHERE ID = @ID", CommandType.Text, values);
+                    Database.Execute("INSERT INTO inv_RMAPayments (LineID, Amount, UserID, Title, Memo, CreatingDate, CreatedTS) " +
+                        "VALUES (@ID, @Amount, @UserID, @Title, @Memo, @CreatingDate, NOW())", CommandType.Text, values);
+                }
+                return ShellData.Answer(answer);
+            }
+            var filter = data.Tables["RMAReconciliationFiilter"].Rows[0];
+            Func<string, object> value = name => filter.Table.Columns.Contains(name) && !filter.IsNull(name) ? filter[name] : null;
+            ShellData.Fill(answer.RMAReconciliation,
+                "SELECT l.ID, d.DocumentNumber, l.RMANumber, l.ESN, l.Cost, l.RestockingFee, l.Paid, 0 AS PaymentCredit, l.Cost - l.RestockingFee - l.Paid AS Balance, " +
+                "0 AS IsModified, l.PaymentStatusID, IF(l.PaymentStatusID = 2, 'Open', 'Closed') AS PaymentStatus " +
+                "FROM inv_RMALines l JOIN inv_Documents d ON d.ID = l.DocumentID " +
+                "WHERE d.ReceiverID = @VendorID AND l.ReturnTypeID = @ReturnTypeID AND (@PaymentStatusID = -1 OR l.PaymentStatusID = @PaymentStatusID) " +
+                "AND (IFNULL(@Locations, '') = '' OR FIND_IN_SET(d.SenderID, REPLACE(REPLACE(@Locations, '|', ','), ';', ','))) " +
+                "AND (@RMANumber IS NULL OR l.RMANumber = @RMANumber) AND (@DocumentNumber IS NULL OR d.DocumentNumber = @DocumentNumber) AND (@ESN IS NULL OR l.ESN = @ESN) " +
+                "ORDER BY l.ID",
+                "VendorID", value("VendorID"), "ReturnTypeID", value("ReturnTypeID"), "PaymentStatusID", value("PaymentStatusID") ?? -1, "Locations", value("Locations"),
+                "RMANumber", value("RMANumber"), "DocumentNumber", value("DocumentNumber"), "ESN", value("ESN"));
+            answer.AcceptChanges();
+            return ShellData.Answer(answer);
+        }
+    }
+}
