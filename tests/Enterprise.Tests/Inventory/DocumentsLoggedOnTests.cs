@@ -186,7 +186,7 @@ namespace Enterprise.Tests.Inventory
                 var vendors = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbVendors");
                 vendors.SelectedIndex = -1;
                 using (var refused = Screens.While(() => Invoke(form, "buttonSearch_Click", null, EventArgs.Empty)))
-                    Assert.Single(refused.Dialogs);
+                    Assert.Contains("Please select a vendor.", refused.Dialogs.Single());
                 vendors.Value = 10;
                 Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbReturnType").Value = 1;
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridData");
