@@ -14,16 +14,24 @@ namespace Enterprise.Tests.Products
     {
         // J78: the category manager lists the departments and the selected one's categories; the
         // department editor refuses a nameless department and creates a named one; the category
-        // editor refuses a name the department has and creates a new one in it.
+        // editor refuses a name the department has and creates a new one in it. A department the
+        // master data locks is shown locked with its categories, which take no new category.
         [Fact]
         public void DepartmentsAreListedAndCreated()
         {
             LoggedOn.As("manager", "manager-pass");
+            // Phones is a system department: the master data locks it, and its categories with it.
+            WasHost.Sql("REPLACE INTO ww_MasterDataAccess (Kind, Reference, AccessLevelId) VALUES ('Department', 'DEP-PHN', 0)");
             using (var opened = Screens.Fire("ShowProductCatergoryManager"))
             {
+                WasHost.Sql("DELETE FROM ww_MasterDataAccess WHERE Reference = 'DEP-PHN'");
                 var form = opened.Windows.OfType<WirelessClient.Manage.Products.ProductCategoryManager>().Single();
                 var departments = Screens.Field<ListBox>(form, "lbxDepartments");
                 Assert.Equal(new object[] { "Phones", "Accessories" }, departments.Items.Cast<DataRowView>().Select(r => r["DepartmentName"]));
+                Assert.Equal(new object[] { true, false }, departments.Items.Cast<DataRowView>().Select(r => r["LOCKED"]));
+                departments.SelectedIndex = 0;
+                Assert.Equal(new object[] { true }, Screens.Field<ListBox>(form, "lbxCategories").Items.Cast<DataRowView>().Select(r => r["LOCKED"]));
+                Assert.False(Screens.Field<Button>(form, "btnAddCategory").Enabled);
                 departments.SelectedIndex = 1;
                 Assert.Equal(new object[] { "Cases", "Chargers" }, Screens.Field<ListBox>(form, "lbxCategories").Items.Cast<DataRowView>().Select(r => r["CategoryName"]));
 
