@@ -7,7 +7,7 @@
 //     of the return type, by status (-1 all), stores, RMA number, document number and serial
 //     (reason code, category, inventory type, dates and balance bounds are not applied)
 //   post (the Additional header with the changed lines) -> each line's credit added to its paid
-//     amount, its status closed when the header closes it (or as the line sets it), the post
+//     amount, closed when paid in full and the header closes such lines (else as the line sets it), the post
 //     recorded in inv_RMAPayments; no vendor's account is credited.
 using System;
 using System.Data;
@@ -33,7 +33,7 @@ namespace WasServer.Areas.Inventory
                 {
                     var values = ShellData.Parameters("ID", line["ID"], "Amount", line["PaymentCredit"], "Closing", header["Closing"], "PaymentStatusID", line["PaymentStatusID"],
                         "UserID", header["UserId"], "Title", header["Title"], "Memo", header["Memo"], "CreatingDate", header["CreatingDate"]);
-                    Database.Execute("UPDATE inv_RMALines SET Paid = Paid + @Amount, PaymentStatusID = IF(@Closing, 4, @PaymentStatusID) WHERE ID = @ID", CommandType.Text, values);
+                    Database.Execute("UPDATE inv_RMALines SET Paid = Paid + @Amount, PaymentStatusID = IF(@Closing AND Cost - RestockingFee - Paid <= 0, 4, @PaymentStatusID) WHERE ID = @ID", CommandType.Text, values);
                     Database.Execute("INSERT INTO inv_RMAPayments (LineID, Amount, UserID, Title, Memo, CreatingDate, CreatedTS) " +
                         "VALUES (@ID, @Amount, @UserID, @Title, @Memo, @CreatingDate, NOW())", CommandType.Text, values);
                 }
