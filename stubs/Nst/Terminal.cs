@@ -1,6 +1,8 @@
 // Stand-in for Nst.dll, the Moneris pin pad library (not the original library): Terminal, its
-// receipts and events. It holds no link to a pin pad: Initialize only checks that the pin pad's port
-// can be opened, and every command ends with a receipt saying the pin pad did not answer.
+// receipts and events. The pin pad with the payment host behind it is Terminal.Pad (a test or a
+// simulator): it answers each command with its receipt. With none plugged in, Initialize only checks
+// that the pin pad's port can be opened, and every command ends with a receipt saying the pin pad did
+// not answer.
 using System;
 using System.IO.Ports;
 using System.Threading;
@@ -53,32 +55,32 @@ namespace Nst
     /// </summary>
     public class TerminalReceipt
     {
-        public TerminalException.ErrorCodes ErrorCode { get; internal set; }
-        public string ErrorMessage { get; internal set; }
-        public string Completed { get; internal set; }
-        public string ResponseCode { get; internal set; }
-        public string IsoCode { get; internal set; }
-        public string Message { get; internal set; }
-        public string OrderId { get; internal set; }
-        public string TransactionNo { get; internal set; }
-        public string AuthCode { get; internal set; }
-        public string TransType { get; internal set; }
-        public string Pan { get; internal set; }
-        public string PanEntry { get; internal set; }
-        public string CardType { get; internal set; }
-        public string AccountType { get; internal set; }
-        public string RefNum { get; internal set; }
-        public string Ecom { get; internal set; }
-        public string AppLabel { get; internal set; }
-        public string Aid { get; internal set; }
-        public string TvrARQC { get; internal set; }
-        public string CvmIndicator { get; internal set; }
-        public string ARQC { get; internal set; }
-        public string TvrTCACC { get; internal set; }
-        public string TCACC { get; internal set; }
-        public string MCEmvData1 { get; internal set; }
-        public string MCEmvData2 { get; internal set; }
-        public string MCEmvData3 { get; internal set; }
+        public TerminalException.ErrorCodes ErrorCode { get; set; }
+        public string ErrorMessage { get; set; }
+        public string Completed { get; set; }
+        public string ResponseCode { get; set; }
+        public string IsoCode { get; set; }
+        public string Message { get; set; }
+        public string OrderId { get; set; }
+        public string TransactionNo { get; set; }
+        public string AuthCode { get; set; }
+        public string TransType { get; set; }
+        public string Pan { get; set; }
+        public string PanEntry { get; set; }
+        public string CardType { get; set; }
+        public string AccountType { get; set; }
+        public string RefNum { get; set; }
+        public string Ecom { get; set; }
+        public string AppLabel { get; set; }
+        public string Aid { get; set; }
+        public string TvrARQC { get; set; }
+        public string CvmIndicator { get; set; }
+        public string ARQC { get; set; }
+        public string TvrTCACC { get; set; }
+        public string TCACC { get; set; }
+        public string MCEmvData1 { get; set; }
+        public string MCEmvData2 { get; set; }
+        public string MCEmvData3 { get; set; }
     }
 
     /// <summary>
@@ -109,18 +111,26 @@ namespace Nst
         public string StoreId { get; set; }
         public string ApiToken { get; set; }
 
+        /// <summary>
+        /// The pin pad on the port, with the payment host behind it: it answers a command (its name,
+        /// the order id and the amount) with the command's receipt, or null for no answer. Null when no
+        /// pin pad is plugged in.
+        /// </summary>
+        public static Func<string, string, string, TerminalReceipt> Pad { get; set; }
+
         public event SpedDisplayEventHandler SpedDisplayEvent;
         public event SpedPowerUpEventHandler SpedPowerUpEvent;
 
         /// <summary>
-        /// Checks that the pin pad's port can be opened (throws when it cannot), then reports the
-        /// terminal ready.
+        /// Checks that the pin pad's port can be opened where no Pad is plugged in (throws when it
+        /// cannot), then reports the terminal ready.
         /// </summary>
         public void Initialize()
         {
             if (string.IsNullOrEmpty(SpedCommPort))
                 throw new InvalidOperationException("No pin pad port is set.");
 
+            if (Pad == null)
             try
             {
                 using (var port = new SerialPort(SpedCommPort))
@@ -145,42 +155,43 @@ namespace Nst
 
         public void KeyExchange(ReceiptReadyHandler handler)
         {
-            Run(null, handler);
+            Run("KeyExchange", null, null, handler);
         }
 
         public void Purchase(string orderId, string amount, string pan, string expiryDate, string field5, string field6, string code, string field8, ReceiptReadyHandler handler)
         {
-            Run(orderId, handler);
+            Run("Purchase", orderId, amount, handler);
         }
 
         public void PurchaseCorrection(string orderId, string transactionNo, string amount, string pan, string expiryDate, string field6, string code, string field8, ReceiptReadyHandler handler)
         {
-            Run(orderId, handler);
+            Run("PurchaseCorrection", orderId, amount, handler);
         }
 
         public void Refund(string orderId, string transactionNo, string amount, string pan, string expiryDate, string field6, string code, string field8, ReceiptReadyHandler handler)
         {
-            Run(orderId, handler);
+            Run("Refund", orderId, amount, handler);
         }
 
         public void IndRefund(string orderId, string amount, string pan, string expiryDate, string field5, string field6, string code, string field8, ReceiptReadyHandler handler)
         {
-            Run(orderId, handler);
+            Run("IndRefund", orderId, amount, handler);
         }
 
         /// <summary>Reads the MasterCard EMV diagnostic data (MCEmvData1-3 of the receipt).</summary>
         public void MCEmvData(ReceiptReadyHandler handler)
         {
-            Run(null, handler);
+            Run("MCEmvData", null, null, handler);
         }
 
         /// <summary>
-        /// The stand-in has no link to a pin pad, so no answer ever comes: the command ends with
-        /// eReadTimeout, at once.
+        /// The pin pad's receipt; without a pin pad or its answer the command ends with eReadTimeout,
+        /// at once.
         /// </summary>
-        private void Run(string orderId, ReceiptReadyHandler handler)
+        private void Run(string command, string orderId, string amount, ReceiptReadyHandler handler)
         {
-            var receipt = new TerminalReceipt
+            var pad = Pad;
+            var receipt = (_initialized && pad != null ? pad(command, orderId, amount) : null) ?? new TerminalReceipt
             {
                 ErrorCode = TerminalException.ErrorCodes.eReadTimeout,
                 ErrorMessage = _initialized

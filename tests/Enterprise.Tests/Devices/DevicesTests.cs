@@ -15,6 +15,7 @@ using ValnoLia.Client.Opos;
 using Ecr = ValnoLia.Client.IngenicoECR;
 using ValnoLia.Client.UsbLibrary;
 using ValnoLia.Common.Enums;
+using Enterprise.Tests.Start;
 using Xunit;
 
 namespace Enterprise.Tests.Devices
@@ -112,6 +113,37 @@ namespace Enterprise.Tests.Devices
                 pad.SwipeCard(CardPaymentType.Credit, true, true, false, false);
                 Until(() => pad.StatusID == 19);
                 Assert.Equal("Operation timed out.", pad.StatusMessage);
+                PinPadDirector.ReleasePinPad();
+            });
+        }
+
+        // J119: the director makes the Moneris pad of the setup on its port; once the terminal is
+        // ready, a card-present purchase goes to the pad for the sale's amount and is approved with
+        // the host's codes; a purchase sent before the terminal is ready again is refused.
+        [Fact]
+        public void MonerisPadApprovesAPurchase()
+        {
+            var sent = new List<string>();
+            WithPinPad("Moneris 7800", "COM3", "", () =>
+            {
+                Nst.Terminal.Pad = (command, order, amount) =>
+                {
+                    sent.Add(command + " " + amount);
+                    return new Nst.TerminalReceipt { Completed = "true", IsoCode = "01", ResponseCode = "027", Message = "APPROVED", AuthCode = "M12345", TransactionNo = "66-0_9", Pan = "1111", CardType = "V" };
+                };
+                var pad = PinPadDirector.AcquirePinPad();
+                Assert.Equal("Moneris 7800", pad.Name);
+                Until(() => pad.StatusID == eTCardPaymentPinpadError.Ready);
+                pad.Amount = 12.50m;
+                // The tender's setting: the payment is card-present.
+                pad.AddTag("MonerisManualTransactionSignature", false);
+                var results = new List<string>();
+                pad.Purchase((ok, type, message) => { lock (results) results.Add(ok + "|" + type + "|" + message); });
+                Screens.Until(() => { lock (results) return results.Count == 1; }, "the purchase's receipt");
+                pad.Purchase((ok, type, message) => { lock (results) results.Add(ok + "|" + type); });
+                Assert.Equal(new[] { "True|3|(01/027) APPROVED", "False|2" }, results);
+                Assert.Equal(new[] { "Purchase 12.50" }, sent);
+                Assert.Equal("M12345", pad.RespAuthCode);
                 PinPadDirector.ReleasePinPad();
             });
         }
@@ -291,6 +323,7 @@ namespace Enterprise.Tests.Devices
             finally
             {
                 PosLink.Terminal = null;
+                Nst.Terminal.Pad = null;
                 SpecifiedDevice.Detach();
                 PinPadDirector.ForceDisconnectPinPad();
                 PosEquipmentInfo.FilePath = equipmentPath;
