@@ -144,6 +144,8 @@ namespace Enterprise.Tests.Devices
                 Assert.Equal(new[] { "True|3|(01/027) APPROVED", "False|2" }, results);
                 Assert.Equal(new[] { "Purchase 12.50" }, sent);
                 Assert.Equal("M12345", pad.RespAuthCode);
+                // Its start-up pumps messages on its own thread for 5 s: over before the next test.
+                Screens.Field<Thread>(pad, "InitThread").Join(TimeSpan.FromSeconds(20));
                 PinPadDirector.ReleasePinPad();
             });
         }
