@@ -97,6 +97,17 @@ BEGIN
   WHERE s.Status IN (0, 1) AND (s.EndTime IS NULL OR s.EndTime < s.StartTime)
   ORDER BY s.AccountName, s.StartTime;
 END //
+
+-- ---- Cash registers (077 CashRegisterList) --------------------------------------------------------
+
+-- The stores' registers (20_sales.sql's sl_RegisterList) with their store.
+CREATE PROCEDURE spCashRegister_GetList()
+BEGIN
+  SELECT r.ID, st.Nick AS Store, r.CashRegister, r.PosName, r.DefaultFloat
+  FROM sl_RegisterList r
+  LEFT JOIN stores st ON st.ID = r.StoreID
+  ORDER BY st.Nick, r.CashRegister;
+END //
 DELIMITER ;
 
 -- ---- Roles (073 RolePermissionManager, IPermissionsProcess) -------------------------------------
@@ -417,3 +428,28 @@ BEGIN
   ORDER BY b.StoreID, b.Register, b.BatchID, b.PaymentType;
 END //
 DELIMITER ;
+
+-- ---- Employee scheduling (035 SchedulerForm, Areas/BackOffice/EmployeeScheduling.cs) --------------
+
+-- The schedule's events (035's SEventSchema.ScheduleEvent): shifts, corporate events and time off.
+CREATE TABLE es_ScheduleEvents (
+  Id                 INT      NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  EventType          INT      NOT NULL,
+  isPublic           INT      NOT NULL DEFAULT 0,
+  isAllDayEvent      INT      NOT NULL DEFAULT 0,
+  isActive           INT      NOT NULL DEFAULT 1,
+  Hidden             INT      NOT NULL DEFAULT 0,
+  StartDate          DATETIME NOT NULL,
+  EndDate            DATETIME NOT NULL,
+  StoreId            INT      NOT NULL,
+  EmployeeId         INT      NOT NULL,
+  RequestStatus      INT      NOT NULL DEFAULT 0,
+  ManagerNote        TEXT     NULL,
+  EmployeeNote       TEXT     NULL,
+  CreateDate         DATETIME NULL,
+  CreatedUserId      INT      NULL,
+  LastUpdateDate     DATETIME NULL,
+  LastUpdateUserId   INT      NULL,
+  StatusUpdateDate   DATETIME NULL,
+  StatusUpdateUserId INT      NULL
+);

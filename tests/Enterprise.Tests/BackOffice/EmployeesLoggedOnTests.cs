@@ -70,6 +70,35 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J109: the cash-register list shows the stores' registers with their store.
+        [Fact]
+        public void CashRegisterListShowsTheStoresRegisters()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT IGNORE INTO sl_RegisterList (StoreID, CashRegister, PosName) VALUES (2, 'CRL1', 'Mall kiosk')");
+            using (var opened = Screens.Fire("ShowCashRegisterListManager"))
+            {
+                var rows = Rows(opened.Windows.Single(w => w.Name == "CashRegisterList"));
+                WasHost.Sql("DELETE FROM sl_RegisterList WHERE CashRegister = 'CRL1'");
+                Assert.Equal("Mall|Mall kiosk", rows.Where(r => (string)r["CashRegister"] == "CRL1").Select(r => r["Store"] + "|" + r["PosName"]).Single());
+            }
+        }
+
+        // J96: time & attendance opens on the service's address under its title (its doubled
+        // ampersand made single).
+        [Fact]
+        public void TimeAndAttendanceOpensTheServicesPage()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowTimeAndAttendance"))
+            {
+                var window = opened.Windows.OfType<WirelessClient.TimeAttendance.TimeAttendance>().Single();
+                Assert.Equal("Time&Attendance", window.Text);
+                // The address its browser is sent to on Load (Mono's WebBrowser has no engine to load it).
+                Assert.Equal("https://time.example/punch", Screens.Field<string>(window, "sURL"));
+            }
+        }
+
         // J107: the user manager lists the users the server answers with their business group;
         // modifying asks for a user first.
         [Fact]
@@ -130,7 +159,7 @@ namespace Enterprise.Tests.BackOffice
         }
 
         // The address a web application's window shows once its browser has loaded it.
-        private static string Page(Form window)
+        internal static string Page(Form window)
         {
             var frame = window.Controls.OfType<ChromiumWebBrowser>().Single().GetMainFrame();
             Screens.Until(() => frame.Url != null, "the page");

@@ -40,6 +40,19 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J101: the reports overlay opens the server's address, in lower case, with a new access
+        // token.
+        [Fact]
+        public void TheReportsOverlayOpensWithANewToken()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowReports"))
+            {
+                var url = EmployeesLoggedOnTests.Page(opened.Windows.Single(w => w is ChromiumWebBrowserForm));
+                Assert.Matches("^https://reports.example/overlay/\\?access_token=.+&pos_platform=wireless$", url);
+            }
+        }
+
         // J103: the X report action opens the X report; the home store's drawer events of today
         // come back from spOLRCashRegisterX_Report: the sale's takings by payment media, the drop.
         [Fact]

@@ -74,3 +74,18 @@ INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0
 INSERT INTO PaymentType (PaymentTypeID, Description, IsEditable, PaymentMedia) VALUES
   (1, 'Cash payment', 1, 'Cash'), (5, 'Cash refund', 1, 'Cash'), (2, 'Card payment', 1, 'Credit card'), (6, 'Card refund', 1, 'Credit card'),
   (3, 'Check payment', 1, 'Check'), (7, 'Check refund', 1, 'Check'), (4, 'Store account payment', 1, 'Store credit'), (8, 'Store account refund', 1, 'Store credit');
+-- Time & attendance (J96): the time clock's signature and the service's page and title.
+INSERT INTO PackageSignatures (Signature) VALUES ('M020A009');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000018', 'M020A009', 'Time clock');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000018');
+INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyValue) VALUES
+  ('TIMEANDATTENDANCE', 'Url', 'https://time.example/punch'), ('TIMEANDATTENDANCE', 'Title', 'Time&&Attendance');
+-- The reports overlay (J101): its signature and the server's address for it.
+INSERT INTO PackageSignatures (Signature) VALUES ('M016A001F001F001F001');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000019', 'M016A001F001F001F001', 'Reports');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000019');
+INSERT INTO ww_WebConfiguration (Name, Value) VALUES ('ReportOverlay', 'https://Reports.example/Overlay/');
+-- The schedule manager (J97): its signature for the manager's role.
+INSERT INTO PackageSignatures (Signature) VALUES ('M020A018');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000020', 'M020A018', 'Schedule manager');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000020');

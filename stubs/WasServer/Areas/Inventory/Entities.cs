@@ -44,8 +44,13 @@ namespace WasServer.Areas.Inventory
         {
             var type = query.GetValue("Users") is Entity example ? example.GetType() : typeof(SYS_usersItem);
             return ShellData.Entities("Users", type, Database.Fill(
-                "SELECT ID, ID AS LastVersionID, username, username AS Name, DefaultStoreID AS HomeStore, IsActive AS Active, FirstName, LastName, " +
-                "CONCAT_WS(' ', FirstName, LastName) AS FullName, Email AS email FROM SYS_users ORDER BY FirstName, LastName", CommandType.Text).Tables[0]);
+                "SELECT ID, ID AS LastVersionID, username, username AS Name, IsActive AS Active, FirstName, LastName, " +
+                "CONCAT_WS(' ', FirstName, LastName) AS FullName, Email AS email, " +
+                // The schedule's employee fields (035 DictionaryFasade): no hours, days or rates are kept.
+                "COALESCE(DefaultStoreID, 0) AS HomeStore, COALESCE(DefaultStoreID, -1) AS default_store_id, '' AS AvailableStores, 0 AS EmploymentStatus, " +
+                "0 AS NormalHours, 0 AS OvertimeHours, 0 AS AdditionalHours, 0 AS VocationDays, 0 AS VocationDaysPaid, 0 AS SickDays, 0 AS SickDaysPaid, " +
+                "0 AS PersonalDays, 0 AS PersonalDaysPaid, CAST(0 AS DECIMAL(19,4)) AS RegularRate, CAST(0 AS DECIMAL(19,4)) AS OvertimeRate " +
+                "FROM SYS_users ORDER BY FirstName, LastName", CommandType.Text).Tables[0]);
         }
 
         static DataTable Businesses(int type, string active)
