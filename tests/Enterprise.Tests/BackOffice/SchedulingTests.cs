@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Windows.Forms;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
 using Infragistics.Win.UltraWinGrid;
@@ -31,9 +33,10 @@ namespace Enterprise.Tests.BackOffice
         }
 
         // Logged on (no scheduling web application installed), the schedule manager is the built-in
-        // scheduler: checking the home store loads its month's events kept on the server.
+        // scheduler: checking the home store loads its month's events kept on the server, and a shift
+        // entered there is kept.
         [Fact]
-        public void ScheduleManagerLoadsTheCheckedStoresEvents()
+        public void ScheduleManagerLoadsAndKeepsTheStoresShifts()
         {
             LoggedOn.As("manager", "manager-pass");
             try
@@ -47,6 +50,18 @@ namespace Enterprise.Tests.BackOffice
                     stores.Rows.Single(r => (int)r.Cells["Id"].Value == 1).Cells["Check"].SetValue(true, false);
                     var shift = scheduler.GetHelper().Events.Single();
                     Assert.Equal("2 opening shift", shift.Row.EmployeeId + " " + shift.Row.ManagerNote);
+
+                    // A new shift for the clerk, from 10 to 18 today, is kept on the server.
+                    using (var edit = Screens.While(Screens.Field<ToolStripButton>(scheduler, "tbtnNewWorkTime").PerformClick))
+                    {
+                        var form = edit.Windows.OfType<WorkTimeEventForm>().Single();
+                        Screens.Field<ComboBox>(form, "cbStores").SelectedValue = 1;
+                        Screens.Field<ComboBox>(form, "cbEmployees").SelectedValue = 2;
+                        Screens.Field<DateTimePicker>(form, "edStartTime").Value = DateTime.Today.AddHours(10);
+                        Screens.Field<DateTimePicker>(form, "edEndTime").Value = DateTime.Today.AddHours(18);
+                        Screens.Field<Button>(form, "btOK").PerformClick();
+                    }
+                    Assert.Equal(DateTime.Today.AddHours(10), WasHost.Sql("SELECT StartDate FROM es_ScheduleEvents WHERE StoreId = 1 AND EmployeeId = 2 AND EndDate = CURDATE() + INTERVAL 18 HOUR").Tables[0].Rows[0][0]);
                 }
             }
             finally

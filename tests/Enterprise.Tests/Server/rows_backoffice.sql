@@ -85,7 +85,8 @@ INSERT INTO PackageSignatures (Signature) VALUES ('M016A001F001F001F001');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000019', 'M016A001F001F001F001', 'Reports');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000019');
 INSERT INTO ww_WebConfiguration (Name, Value) VALUES ('ReportOverlay', 'https://Reports.example/Overlay/');
--- The schedule manager (J97): its signature for the manager's role.
-INSERT INTO PackageSignatures (Signature) VALUES ('M020A018');
-INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000020', 'M020A018', 'Schedule manager');
-INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000020');
+-- The schedule manager (J97): its signatures (and adding shifts) for the manager's role.
+INSERT INTO PackageSignatures (Signature) VALUES ('M020A018'), ('M020A018S001F005');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000020', 'M020A018', 'Schedule manager'),
+  ('00000000-0000-0000-0023-000000000021', 'M020A018S001F005', 'Add work time events');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000020'), (1, '00000000-0000-0000-0023-000000000021');

@@ -37,16 +37,17 @@ namespace ValnoLia.EmployeeScheduling.Contract
             public ScheduleEventDataTable()
             {
                 this.TableName = "ScheduleEvent";
-                this.Columns.Add(new DataColumn("Id", typeof(int)));
+                // A new event has no id, store or employee yet (-1, as its editor checks) and is not public.
+                this.Columns.Add(new DataColumn("Id", typeof(int)) { DefaultValue = -1 });
                 this.Columns.Add(new DataColumn("EventType", typeof(int)));
-                this.Columns.Add(new DataColumn("isPublic", typeof(int)));
+                this.Columns.Add(new DataColumn("isPublic", typeof(int)) { DefaultValue = 0 });
                 this.Columns.Add(new DataColumn("isAllDayEvent", typeof(int)));
                 this.Columns.Add(new DataColumn("isActive", typeof(int)));
                 this.Columns.Add(new DataColumn("Hidden", typeof(int)));
                 this.Columns.Add(new DataColumn("StartDate", typeof(DateTime)));
                 this.Columns.Add(new DataColumn("EndDate", typeof(DateTime)));
-                this.Columns.Add(new DataColumn("StoreId", typeof(int)));
-                this.Columns.Add(new DataColumn("EmployeeId", typeof(int)));
+                this.Columns.Add(new DataColumn("StoreId", typeof(int)) { DefaultValue = -1 });
+                this.Columns.Add(new DataColumn("EmployeeId", typeof(int)) { DefaultValue = -1 });
                 this.Columns.Add(new DataColumn("RequestStatus", typeof(int)));
                 this.Columns.Add(new DataColumn("ManagerNote", typeof(string)));
                 this.Columns.Add(new DataColumn("EmployeeNote", typeof(string)));
