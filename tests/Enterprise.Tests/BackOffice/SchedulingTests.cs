@@ -1,4 +1,10 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinGrid;
+using ValnoLia.Client.EmployeeScheduling;
 using Xunit;
 
 namespace Enterprise.Tests.BackOffice
@@ -23,6 +29,44 @@ namespace Enterprise.Tests.BackOffice
                 {
                     Assert.Empty(opened.Names);
                 }
+            }
+        }
+
+        // Logged on (no scheduling web application installed), the schedule manager is the built-in
+        // scheduler: checking the home store loads its month's events kept on the server, and a shift
+        // entered there is kept.
+        [Fact]
+        public void ScheduleManagerLoadsAndKeepsTheStoresShifts()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            try
+            {
+                WasHost.Sql("DELETE FROM es_ScheduleEvents; INSERT INTO es_ScheduleEvents (EventType, StartDate, EndDate, StoreId, EmployeeId, RequestStatus, ManagerNote) " +
+                            "VALUES (1, CURDATE() + INTERVAL 9 HOUR, CURDATE() + INTERVAL 17 HOUR, 1, 2, 4, 'opening shift'), (1, CURDATE() + INTERVAL 9 HOUR, CURDATE() + INTERVAL 17 HOUR, 2, 1, 4, 'mall shift')");
+                using (var opened = Screens.Fire("OpenScheduleManager"))
+                {
+                    var scheduler = Screens.Field<Scheduler>(opened.Windows.OfType<SchedulerForm>().Single(), "scheduler1");
+                    var stores = Screens.Field<UltraGrid>(scheduler, "gridStores");
+                    stores.Rows.Single(r => (int)r.Cells["Id"].Value == 1).Cells["Check"].SetValue(true, false);
+                    var shift = scheduler.GetHelper().Events.Single();
+                    Assert.Equal("2 opening shift", shift.Row.EmployeeId + " " + shift.Row.ManagerNote);
+
+                    // A new shift for the clerk, from 10 to 18 today, is kept on the server.
+                    using (var edit = Screens.While(Screens.Field<ToolStripButton>(scheduler, "tbtnNewWorkTime").PerformClick))
+                    {
+                        var form = edit.Windows.OfType<WorkTimeEventForm>().Single();
+                        Screens.Field<ComboBox>(form, "cbStores").SelectedValue = 1;
+                        Screens.Field<ComboBox>(form, "cbEmployees").SelectedValue = 2;
+                        Screens.Field<DateTimePicker>(form, "edStartTime").Value = DateTime.Today.AddHours(10);
+                        Screens.Field<DateTimePicker>(form, "edEndTime").Value = DateTime.Today.AddHours(18);
+                        Screens.Field<Button>(form, "btOK").PerformClick();
+                    }
+                    Assert.Equal(DateTime.Today.AddHours(10), WasHost.Sql("SELECT StartDate FROM es_ScheduleEvents WHERE StoreId = 1 AND EmployeeId = 2 AND EndDate = CURDATE() + INTERVAL 18 HOUR").Tables[0].Rows[0][0]);
+                }
+            }
+            finally
+            {
+                LoggedOn.Off();
             }
         }
     }
