@@ -335,5 +335,25 @@ namespace Enterprise.Tests.Marketing
                 Assert.Contains(merged, text => text.Contains("Dear Quinn Rhodes of 5 Pine Rd"));
             }
         }
+
+        // J57: the e-mail campaigns screen lists the campaigns run with an e-mail template.
+        [Fact]
+        public void J57_TheEmailCampaignsListTheCampaignRunWithAnEmailTemplate()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO crm_Jobs (FilterID, TemplateID, LocationID, Status, CreateUser, Filter, Template, QtyRows) VALUES (1, 1, 1, 1, 'manager', 'Campaign list', 'Spring offer', 3)");
+            try
+            {
+                using (var opened = Screens.Fire("EmailCompain"))
+                {
+                    var campaigns = List(opened.Windows.Single(w => w.GetType().Name == "EmailCompain"));
+                    Assert.Contains(campaigns.Rows.Cast<System.Data.DataRow>(), r => r["Filter"] as string == "Campaign list" && Convert.ToInt32(r["QtyRows"]) == 3);
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM crm_Jobs WHERE Filter = 'Campaign list'");
+            }
+        }
     }
 }
