@@ -34,6 +34,7 @@ namespace WasServer
             var hosts = WasHosts.Open(url, WasHosts.Services(typeof(Program).Assembly));
             var web = new WebFront(url);
             web.Start();
+            Areas.Customers.FtpFiles.Start(System.Configuration.ConfigurationManager.AppSettings["Customer.FtpPort"]);
             // The identity server's stand-in, at the address 088's IdentityService calls.
             Identity.IdentityServer.Start(System.Configuration.ConfigurationManager.AppSettings["Sso.Internal"]);
             Console.WriteLine("WAS server stand-in at {0}: {1} services, {2} contracts.", url, hosts.Count,

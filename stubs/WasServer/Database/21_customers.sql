@@ -331,6 +331,12 @@ CREATE TABLE ScannedDocuments (
   CreatedTS       DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
+-- The scanned files themselves, as the FTP server stand-in keeps them (Areas/Customers/FtpFiles.cs).
+CREATE TABLE ScannedFiles (
+  Name VARCHAR(400) NOT NULL PRIMARY KEY,
+  Data LONGBLOB     NOT NULL
+);
+
 -- The activated phones' prices and commissions by carrier, market, plan, contract, product and
 -- store, as the commission tool searches and edits them (IActivatedPhoneService).
 CREATE TABLE ActivatedPhonePricing (

@@ -100,6 +100,42 @@ namespace Enterprise.Tests.Customers
             }
         }
 
+        // J52: a scanned file the user deletes (and confirms) leaves the company's FTP server (the
+        // host's stand-in, at the Customer.Ftp* settings) and the customer's files.
+        [Fact]
+        public void J52_TheDeletedScannedFileLeavesTheFtpServer()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO ScannedDocuments (CustomerID, File, FileExtension, DocumentTitleID) VALUES (101, 'walker-id.pdf', 'pdf', 1); " +
+                        "INSERT INTO ScannedFiles (Name, Data) VALUES ('walker-id.pdf', 'scan')");
+            Screens.Set("Customer.FtpServer", "127.0.0.1");
+            Screens.Set("Customer.FtpPort", WasHost.Config("Customer.FtpPort"));
+            try
+            {
+                using (var opened = Screens.Fire("ShowAccountManager"))
+                {
+                    var manager = opened.Windows.OfType<AccountsManager>().Single();
+                    Search(manager, "Walker");
+                    manager.GetType().GetMethod("updateFiles", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(manager, null);
+                    var files = Screens.Field<UltraGrid>(manager, "dgFiles");
+                    files.Selected.Rows.Add(files.Rows.Single(r => (string)r.Cells["File"].Value == "walker-id.pdf"));
+                    var deleted = Screens.While(() =>
+                    {
+                        Click(manager, "btnDeleteFile");
+                        Until(() => Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ScannedDocuments WHERE File = 'walker-id.pdf'")) == 0, "the deleted file");
+                    }, dialog => { dialog.DialogResult = DialogResult.Yes; return true; });
+                    Assert.Single(deleted.Dialogs);
+                    Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ScannedFiles WHERE Name = 'walker-id.pdf'")));
+                }
+            }
+            finally
+            {
+                Screens.Set("Customer.FtpServer", null);
+                Screens.Set("Customer.FtpPort", null);
+                WasHost.Sql("DELETE FROM ScannedDocuments WHERE File = 'walker-id.pdf'; DELETE FROM ScannedFiles WHERE Name = 'walker-id.pdf'");
+            }
+        }
+
         // J47: the chosen customer opens in the customer screen with the stored fields; a wrong
         // e-mail is refused; the changed name and city are saved to the customer.
         [Fact]
