@@ -100,6 +100,41 @@ namespace Enterprise.Tests.Customers
             }
         }
 
+        // J52: a file attached to the chosen customer is uploaded to the company's FTP server (the
+        // host's stand-in) and described in the customer's files; an upload with no file is refused.
+        [Fact]
+        public void J52_TheAttachedFileIsUploadedAndListed()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var scan = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "walker-scan.txt");
+            System.IO.File.WriteAllText(scan, "signed");
+            Screens.Set("Customer.FtpServer", "127.0.0.1");
+            Screens.Set("Customer.FtpPort", WasHost.Config("Customer.FtpPort"));
+            try
+            {
+                using (var opened = Screens.Fire("ShowAccountManager"))
+                {
+                    var manager = opened.Windows.OfType<AccountsManager>().Single();
+                    Search(manager, "Walker");
+                    using (var add = Screens.While(() => Click(manager, "btnAddFile")))
+                    {
+                        var screen = add.Windows.Single(w => w.GetType().Name == "AddFilesScreen");
+                        Assert.Single(Screens.While(() => Click(screen, "btnUpload")).Dialogs);
+                        Screens.Field<ListBox>(screen, "lstFiles").Items.Add(scan);
+                        Screens.Field<ComboBox>(screen, "cmbTitles").SelectedIndex = 0;
+                        Assert.Empty(Screens.While(() => Click(screen, "btnUpload")).Dialogs);
+                    }
+                    Until(() => Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ScannedDocuments d JOIN ScannedFiles f ON f.Name = d.File WHERE d.CustomerID = 101 AND d.File LIKE 'walker-scan.txt__%'")) == 1, "the uploaded file");
+                }
+            }
+            finally
+            {
+                Screens.Set("Customer.FtpServer", null);
+                Screens.Set("Customer.FtpPort", null);
+                WasHost.Sql("DELETE FROM ScannedDocuments WHERE File LIKE 'walker-scan%'; DELETE FROM ScannedFiles WHERE Name LIKE 'walker-scan%'");
+            }
+        }
+
         // J52: a scanned file the user deletes (and confirms) leaves the company's FTP server (the
         // host's stand-in, at the Customer.Ftp* settings) and the customer's files.
         [Fact]
