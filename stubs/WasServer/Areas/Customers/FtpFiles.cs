@@ -30,7 +30,8 @@ namespace WasServer.Areas.Customers
                 while (true)
                 {
                     var client = listener.AcceptTcpClient();
-                    new Thread(() => Serve(client)) { IsBackground = true }.Start();
+                    // A session that fails (a dropped connection) ends alone, not the host.
+                    new Thread(() => { try { Serve(client); } catch (Exception) { } }) { IsBackground = true }.Start();
                 }
             }) { IsBackground = true }.Start();
         }
