@@ -40,13 +40,11 @@ BEGIN
          CAST(NULL AS CHAR) AS TMOPOSOperatorID, CAST(NULL AS CHAR) AS TMODealerCode,
          CAST(NULL AS CHAR) AS swipecarddata, CAST(NULL AS CHAR) AS userpassword,
          CAST(NULL AS CHAR) AS ExternalPOSId, CAST(NULL AS SIGNED) AS ExternalPOSSyncStatusId, CAST(NULL AS CHAR) AS ExternalPOSSyncError,
-         CAST(NULL AS SIGNED) AS EmploymentStatus, CAST(NULL AS DECIMAL(9,2)) AS NormalHours, CAST(NULL AS DECIMAL(9,2)) AS OvertimeHours,
-         CAST(NULL AS DECIMAL(9,2)) AS AdditionalHours, CAST(NULL AS SIGNED) AS VocationDays, CAST(NULL AS SIGNED) AS VocationDaysPaid,
-         CAST(NULL AS SIGNED) AS SickDays, CAST(NULL AS SIGNED) AS SickDaysPaid, CAST(NULL AS SIGNED) AS PersonalDays,
-         CAST(NULL AS SIGNED) AS PersonalDaysPaid, CAST(NULL AS DECIMAL(19,4)) AS RegularRate, CAST(NULL AS DECIMAL(19,4)) AS OvertimeRate,
+         0 AS EmploymentStatus, 0 AS NormalHours, 0 AS OvertimeHours, 0 AS AdditionalHours, 0 AS VocationDays, 0 AS VocationDaysPaid,
+         0 AS SickDays, 0 AS SickDaysPaid, 0 AS PersonalDays, 0 AS PersonalDaysPaid, 0.0 AS RegularRate, 0.0 AS OvertimeRate,
          (SELECT GROUP_CONCAT(p.storeId ORDER BY p.storeId) FROM SYS_StorePermissions p WHERE p.username = u.username) AS AvailableStores,
          d.EmployeedSince, u.FirstName, u.LastName, d.UserMI, CAST(NULL AS CHAR) AS UserSSN, CAST(NULL AS DATETIME) AS UserDOB,
-         CAST(NULL AS CHAR) AS Gender, CAST(NULL AS CHAR) AS DrLicenseNum, CAST(NULL AS CHAR) AS DrLicenseState,
+         0 AS Gender, CAST(NULL AS CHAR) AS DrLicenseNum, CAST(NULL AS CHAR) AS DrLicenseState,
          d.Address1, CAST(NULL AS CHAR) AS Address2, d.Zip, d.City, d.State, d.HomePhone, CAST(NULL AS CHAR) AS AdditionalPhone,
          u.Email AS email, CAST(NULL AS SIGNED) AS LanguageID, COALESCE(d.Advance, 0) AS Advance
   FROM SYS_users u

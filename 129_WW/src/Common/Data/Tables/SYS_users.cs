@@ -89,13 +89,14 @@ namespace WW.Common.Data
                 Columns.Add(columnLastName);
                 // The user manager's grid (077 UserManager) lays these out before sp_SelectUsers answers.
                 foreach (string name in new[] { "fullname", "role", "TMOPOSOperatorID", "TMODealerCode", "swipecarddata", "userpassword",
-                    "ExternalPOSId", "ExternalPOSSyncError", "AvailableStores", "UserMI", "UserSSN", "Gender", "DrLicenseNum", "DrLicenseState",
+                    "ExternalPOSId", "ExternalPOSSyncError", "AvailableStores", "UserMI", "UserSSN", "DrLicenseNum", "DrLicenseState",
                     "Address1", "Address2", "Zip", "City", "State", "HomePhone", "AdditionalPhone", "email" })
                     Columns.Add(name, typeof(string));
                 foreach (string name in new[] { "ID", "default_store_id", "home_store_id", "SaleCommissionProfileID", "BusinessGroupID", "Coup_DiscountsUsersGroupID",
-                    "ExternalPOSSyncStatusId", "EmploymentStatus", "VocationDays", "VocationDaysPaid", "SickDays", "SickDaysPaid", "PersonalDays", "PersonalDaysPaid", "LanguageID" })
+                    "ExternalPOSSyncStatusId", "EmploymentStatus", "VocationDays", "VocationDaysPaid", "SickDays", "SickDaysPaid", "PersonalDays", "PersonalDaysPaid", "LanguageID",
+                    "Gender", "NormalHours", "OvertimeHours", "AdditionalHours" })
                     Columns.Add(name, typeof(int));
-                foreach (string name in new[] { "NormalHours", "OvertimeHours", "AdditionalHours", "RegularRate", "OvertimeRate", "Advance" })
+                foreach (string name in new[] { "RegularRate", "OvertimeRate", "Advance" })
                     Columns.Add(name, typeof(decimal));
                 Columns.Add("Active", typeof(bool));
                 Columns.Add("ID_GUID", typeof(Guid));
