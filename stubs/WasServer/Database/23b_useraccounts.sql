@@ -71,4 +71,24 @@ CREATE PROCEDURE spGet_PasswordRules()
 BEGIN
   SELECT r.RuleName, r.RuleValue, r.Description FROM SYS_PasswordRules r ORDER BY r.RuleName;
 END //
+
+-- The employees' enrolled fingerprints (the account screen's enrolment): a template by finger.
+CREATE TABLE SYS_user_fingers (
+  ID           INT      NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  UserID       INT      NOT NULL,
+  NumberFinger INT      NOT NULL,
+  Finger       LONGTEXT NOT NULL,
+  UNIQUE (UserID, NumberFinger)
+)//
+
+CREATE PROCEDURE spSYS_user_fingers_modify(IN UserID INT, IN NumberFinger INT, IN Finger LONGTEXT)
+BEGIN
+  INSERT INTO SYS_user_fingers (UserID, NumberFinger, Finger) VALUES (UserID, NumberFinger, Finger)
+    ON DUPLICATE KEY UPDATE Finger = VALUES(Finger);
+END //
+
+CREATE PROCEDURE spSYS_user_fingers_delete(IN UserID INT, IN NumberFinger INT)
+BEGIN
+  DELETE FROM SYS_user_fingers WHERE SYS_user_fingers.UserID = UserID AND SYS_user_fingers.NumberFinger = NumberFinger;
+END //
 DELIMITER ;
