@@ -54,10 +54,9 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
                     all = e.Types.Where(t => t != null).ToArray();
                 }
                 var entities = all.Where(IsEntity).ToArray();
-                // An entity's values hold its properties' enums (a location's class) as they are,
-                // and DBNull where a value is left empty (a new user's commission profile).
+                // An entity's values hold its properties' enums (a location's class), its foreign keys and DBNull as they are.
                 var enums = entities.SelectMany(t => t.GetProperties()).Select(p => p.PropertyType).Where(t => t.IsEnum).Distinct();
-                types = entities.Concat(enums).Concat(new[] { typeof(BusinessBase.FLCollection), typeof(DBNull) }).ToArray();
+                types = entities.Concat(enums).Concat(new[] { typeof(BusinessBase.FLCollection), typeof(BusinessBase.ForeignKey), typeof(DBNull) }).ToArray();
             }
             return types;
         }
