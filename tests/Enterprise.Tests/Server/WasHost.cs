@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Threading;
 using Enterprise.Tests.Start;
 
@@ -69,18 +68,19 @@ namespace Enterprise.Tests.Server
                     RedirectStandardError = true
                 };
                 host = Process.Start(start);
-                host.OutputDataReceived += (s, e) => { };
+                // The host writes its first line once every service, its web front and its identity
+                // stand-in listen (the contracts' port listens well before the identity's).
+                var started = new ManualResetEventSlim();
+                host.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("WAS server stand-in at")) started.Set(); };
                 host.ErrorDataReceived += (s, e) => { if (e.Data != null) Console.Error.WriteLine("WasServer: " + e.Data); };
                 host.BeginOutputReadLine();
                 host.BeginErrorReadLine();
-                var uri = new Uri(Url);
-                for (var i = 0; i < 60 && !Listening(uri); i++)
+                for (var i = 0; i < 240 && !started.Wait(500); i++)
                 {
                     if (host.HasExited)
                     {
                         throw new InvalidOperationException("The server stand-in ended with " + host.ExitCode);
                     }
-                    Thread.Sleep(500);
                 }
             }
         }
@@ -102,21 +102,6 @@ namespace Enterprise.Tests.Server
         {
             Run("bash", "-c " + Quote("mariadb --protocol=tcp -h127.0.0.1 -P" +
                 new MySqlConnector.MySqlConnectionStringBuilder(ConnectionString).Port + " -uroot was < " + Quote(file)));
-        }
-
-        private static bool Listening(Uri uri)
-        {
-            try
-            {
-                using (var client = new TcpClient(uri.Host, uri.Port))
-                {
-                    return true;
-                }
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
         }
 
         private static void Stop()
