@@ -84,6 +84,52 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J71: a lot product's code opens the product inventory viewer on its stock in the store;
+        // the stock picked there is a line of the tool, moved whole to another bin by the Post.
+        [Fact]
+        public void BinTransferToolPostsALotsMove()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("REPLACE INTO ps_Products (ID, UPC, ShortDescription, InventoryType) VALUES (2271, 'LOT-2271', 'Lot cables', 5)");
+            WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2271");
+            WasHost.Sql("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Quantity, GradeCodeID, ReasonCodeID) VALUES (1, 1, 2271, 4, 1, '00000000-0000-0000-0000-000000000001')");
+            Func<long> Carrying = () => (long)WasHost.Sql("SELECT COUNT(*) FROM inv_Documents WHERE Data LIKE '%<Quantity>4</Quantity>%<ProductId>2271</ProductId>%<BinID>2</BinID>%'").Tables[0].Rows[0][0];
+            var carrying = Carrying();
+            try
+            {
+                using (var opened = Screens.Fire("ShowBinTransferTool"))
+                {
+                    var form = opened.Windows.OfType<ValnoLia.Client.BinTransferTool.BinTransferToolForm>().Single();
+                    var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dbgTransferGrid");
+                    var line = Screens.Field<Infragistics.Win.UltraWinDataSource.UltraDataSource>(form, "BinTransfer").Rows.Add();
+                    line["Filled"] = false;
+                    line["ProductID"] = "2271";
+                    grid.ActiveRow = grid.Rows[0];
+                    using (var looked = Screens.While(() => Invoke(form, "dbgTransferGrid_BeforeCellDeactivate", grid, new System.ComponentModel.CancelEventArgs())))
+                    {
+                        var viewer = Assert.IsType<WirelessClient.Manage.Inventory.ProductInventoryViewer>(looked.Windows.Single());
+                        var stock = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(viewer, "dgInventory");
+                        Screens.Until(() => stock.Rows.Count == 1, "the lot's stock");
+                        stock.ActiveRow = stock.Rows[0];
+                        Invoke(viewer, "btnSelect_Click", null, EventArgs.Empty);
+                    }
+                    Assert.Equal(new object[] { "2271", 4 }, new[] { grid.Rows[0].Cells["ProductID"].Value, grid.Rows[0].Cells["NewQty"].Value });
+                    Screens.Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(form, "ceToBin").Checked = true;
+                    Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "uceToBin").Value = 2;
+                    var toolbar = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "ultraToolbarsManager1");
+                    using (var posted = Screens.While(() => Invoke(form, "ultraToolbarsManager1_ToolClick", toolbar, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbar.Tools["Post"]))))
+                        Assert.Single(posted.Dialogs);
+                    Assert.True(form.IsDisposed);
+                    Assert.Equal(carrying + 1, Carrying());
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2271");
+                WasHost.Sql("DELETE FROM ps_Products WHERE ID = 2271");
+            }
+        }
+
         private static void Invoke(object form, string handler, params object[] arguments)
         {
             form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, arguments);
