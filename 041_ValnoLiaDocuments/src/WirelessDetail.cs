@@ -441,12 +441,12 @@ namespace ValnoLia.Documents
 
                 // Quantity and ItemStatusId may be found further ahead. If either is missing,
                 // ReadToFollowing runs to the end and the field keeps its value.
-                if (reader.ReadToFollowing("Quantity", ORMHelpers.Namespace))
+                if ("Quantity" == reader.LocalName || reader.ReadToFollowing("Quantity", ORMHelpers.Namespace))
                     _quantity = reader.ReadElementContentAsInt("Quantity", ORMHelpers.Namespace);
 
                 _backQuantity = reader.ReadElementContentAsInt("BackQuantity", ORMHelpers.Namespace);
 
-                if (reader.ReadToFollowing("ItemStatusId", ORMHelpers.Namespace))
+                if ("ItemStatusId" == reader.LocalName || reader.ReadToFollowing("ItemStatusId", ORMHelpers.Namespace))
                     _itemStatusId = (DocumentStatus)reader.ReadElementContentAsInt("ItemStatusId", ORMHelpers.Namespace);
 
                 _itemStatusName = reader.ReadElementString("ItemStatusName", ORMHelpers.Namespace);
@@ -1012,7 +1012,7 @@ namespace ValnoLia.Documents
                 // AllowDelete is searched for, and the rest must follow it directly.
                 this._receivedQuantity = reader.ReadElementContentAsInt("ReceivedQuantity", ORMHelpers.Namespace);
 
-                if (reader.ReadToFollowing("AllowDelete", ORMHelpers.Namespace))
+                if ("AllowDelete" == reader.LocalName || reader.ReadToFollowing("AllowDelete", ORMHelpers.Namespace))
                     _isDelete = reader.ReadElementContentAsBoolean("AllowDelete", ORMHelpers.Namespace);
 
                 this._isEditCost = reader.ReadElementContentAsBoolean("AllowEditCost", ORMHelpers.Namespace);

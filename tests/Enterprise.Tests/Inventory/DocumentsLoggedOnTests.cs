@@ -80,7 +80,7 @@ namespace Enterprise.Tests.Inventory
         }
 
         // J66 (and J67's way to a receiving's lines): a new receiving's parent chooser (semi-modal) lists the vendor's
-        // open approval and takes it; the approval's lines are not read back yet (README).
+        // open approval and takes it, with the approval's line read back from the server.
         [Fact]
         public void ANewReceivingsChooserTakesTheOpenApproval()
         {
@@ -88,6 +88,9 @@ namespace Enterprise.Tests.Inventory
             var approval = DocumentFactory.NewWirelessDocument(WorkCenterDictionary.GetDocumentTypeForDocTypeID(1), out _);
             approval.SenderID = 22;
             approval.ReceiverID = LoggedOn.HomeStore;
+            var line = (ValnoLia.Documents.CommodityWirelessDetail)((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)approval).Details.AddNew();
+            line.ProductID = 2265;
+            line.Quantity = 3;
             var type = WorkCenterDictionary.GetDocumentTypeForDocTypeID(2);
             var receiving = DocumentFactory.NewWirelessDocument(type, out var locked);
             receiving.SenderID = 22;
@@ -106,6 +109,7 @@ namespace Enterprise.Tests.Inventory
                     choose.Dispose();
                     Assert.True(chosen);
                     Assert.Empty(editor.Dialogs);
+                    Assert.Equal(3, ((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)receiving).Details.Single(d => d.ProductID == 2265).Quantity);
                     using (Screens.While(() => editor.Windows.Single().Close(), ChooseVendor))
                         Assert.True(editor.Windows.Single().IsDisposed);
                 }

@@ -111,6 +111,26 @@ namespace WasServer.Areas.Inventory
                     if (header.Table.Columns.Contains(name))
                         header.Table.Columns[name].SetOrdinal(header.Table.Columns.Count - 1);
             }
+            // A line ends as its reader (041 WirelessDetail/CommodityWirelessDetail.OnReadXml) reads a server's, in
+            // this order, with what the server adds (nothing received or posted here, the line's flags allowed).
+            if (document.Tables.Contains("CommodityDetails"))
+            {
+                var lines = document.Tables["CommodityDetails"];
+                foreach (var name in new[] { "Id", "LastVersionID", "ProductId", "Quantity", "BackQuantity:0", "ItemStatusId", "ItemStatusName:", "DocumentHeaderId",
+                    "ParentDocId", "ParentDocNumber", "ParentItemId", "Cost", "ExtendedCost", "RetailPrice:0", "MinPrice:0", "ReceivedQuantity:0",
+                    "AllowDelete:true", "AllowEditCost:true", "AllowEditQuantity:true", "InventoryType:0", "SystemCategory:0" })
+                {
+                    var parts = name.Split(':');
+                    if (!lines.Columns.Contains(parts[0]) && parts.Length == 1)
+                        continue;
+                    var column = lines.Columns.Contains(parts[0]) ? lines.Columns[parts[0]] : lines.Columns.Add(parts[0], typeof(string));
+                    if (parts.Length > 1)
+                        foreach (DataRow row in lines.Rows)
+                            if (row.IsNull(column))
+                                row[column] = parts[1];
+                    column.SetOrdinal(lines.Columns.Count - 1);
+                }
+            }
             var xml = new StringWriter();
             document.WriteXml(xml, XmlWriteMode.WriteSchema);
             var values = new Dictionary<string, object>
