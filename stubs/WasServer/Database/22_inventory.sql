@@ -135,7 +135,9 @@ CREATE TABLE wc_InvReconciliationType (
 CREATE TABLE wc_AdjustmentCode (
   AdjustmentCodeId CHAR(36)     NOT NULL PRIMARY KEY,
   Name             VARCHAR(100) NOT NULL,
-  DocumentTypeId   INT          NOT NULL
+  DocumentTypeId   INT          NOT NULL,
+  Description      VARCHAR(400) NOT NULL DEFAULT '',
+  IsActive         TINYINT(1)   NOT NULL DEFAULT 1
 );
 
 CREATE TABLE wc_GradeCode (

@@ -13,7 +13,7 @@ using Xunit;
 namespace Enterprise.Tests.Inventory
 {
     // J71: the bin rule manager lists the stock document types; a purchase order receiving's new rule
-    // without a grade code is refused, with one it is kept by the server and shows again.
+    // without a grade code is refused, with one it is kept by the server and shows again; unused, it can be deleted.
     public class BinRulesLoggedOnTests
     {
         [Fact]
@@ -39,8 +39,14 @@ namespace Enterprise.Tests.Inventory
                 }
                 using (var again = Screens.While(() => new ValnoLia.Client.BinMenuManager.BinMenuManager().ShowBinRuleManager()))
                 {
-                    var rule = Receiving(again.Windows.OfType<BinRuleManagerForm>().Single()).Rows.Cast<DataRow>().Single();
+                    var form = again.Windows.OfType<BinRuleManagerForm>().Single();
+                    var rule = Receiving(form).Rows.Cast<DataRow>().Single();
                     Assert.Equal(new object[] { 2, 1, 2 }, new[] { rule["BinID"], rule["GradeCodeID"], rule["L1"] });
+                    // Delete asks the server whether a kept document names the rule (none does): the row goes.
+                    Screens.Field<UltraGrid>(form, "grdBinRulesManager").PerformAction(UltraGridAction.LastRowInGrid);
+                    using (var deleted = Screens.While(() => Invoke(form, "ultraToolbarsManager1_ToolClick", null, new ToolClickEventArgs(Screens.Field<UltraToolbarsManager>(form, "ultraToolbarsManager1").Tools[1]))))
+                        Assert.Empty(deleted.Dialogs);
+                    Assert.Equal(DataRowState.Deleted, rule.RowState);
                 }
             }
             finally

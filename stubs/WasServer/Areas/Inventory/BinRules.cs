@@ -3,7 +3,9 @@
 // document type but the customer returns' (4) and the bin transfer tool's reasons (-1). GetList's
 // tables in the form's order: the location classes' captions (L1-L4), the type's rules
 // (inv_BinRules, the form's columns from the eighth on being the classes), and the codes, trade-in
-// and FRU lists (none kept for these types). Modify keeps the rows the form sends as changed.
+// and FRU lists (the codes are the type's adjustment codes, wc_AdjustmentCode; no trade-in or FRU list is
+// kept for these types). Modify and ModifyCodes keep the rows the form sends as changed; a rule is used
+// while a kept document names it as its reason code.
 using System;
 using System.Data;
 using WasServer.Services;
@@ -33,7 +35,12 @@ namespace WasServer.Areas.Inventory
             foreach (var c in new[] { "L1", "L2", "L3", "L4" })
                 rules.Columns.Add(c, typeof(int));
             ShellData.Fill(rules, "SELECT * FROM inv_BinRules WHERE DocumentTypeID = @DocumentTypeID ORDER BY BinID", "DocumentTypeID", documentTypeId);
-            foreach (var list in new[] { "Codes", "List3", "List4" })
+            var codes = result.Tables.Add("Codes");
+            foreach (var column in new[] { "ID:Guid", "DocumentTypeID:Int32", "Name:String", "Description:String", "IsActive:Boolean" })
+                codes.Columns.Add(column.Split(':')[0], Type.GetType("System." + column.Split(':')[1]));
+            ShellData.Fill(codes, "SELECT AdjustmentCodeId AS ID, DocumentTypeId AS DocumentTypeID, Name, Description, IsActive FROM wc_AdjustmentCode " +
+                "WHERE DocumentTypeId = @DocumentTypeID ORDER BY Name", "DocumentTypeID", documentTypeId);
+            foreach (var list in new[] { "List3", "List4" })
             {
                 var empty = rules.Clone();
                 empty.TableName = list;
@@ -60,6 +67,25 @@ namespace WasServer.Areas.Inventory
                     CommandType.Text, values);
             }
             return "";
+        }
+
+        public static string ModifyCodes(DataTable dt)
+        {
+            foreach (DataRow row in dt.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted)
+                    Database.Execute("DELETE FROM wc_AdjustmentCode WHERE AdjustmentCodeId = @ID", CommandType.Text, ShellData.Parameters("ID", row["ID", DataRowVersion.Original].ToString()));
+                else
+                    Database.Execute("REPLACE INTO wc_AdjustmentCode (AdjustmentCodeId, Name, DocumentTypeId, Description, IsActive) VALUES (@ID, @Name, @DocumentTypeID, IFNULL(@Description, ''), IFNULL(@IsActive, 1))",
+                        CommandType.Text, ShellData.Parameters("ID", row["ID"].ToString(), "Name", row["Name"], "DocumentTypeID", row["DocumentTypeID"], "Description", row["Description"], "IsActive", row["IsActive"]));
+            }
+            return "";
+        }
+
+        public static bool Used(Guid reasonCodeId)
+        {
+            return Convert.ToInt32(Database.Fill("SELECT COUNT(*) FROM inv_Documents WHERE Data LIKE CONCAT('%<ReasonCode>', @ID, '</ReasonCode>%')", CommandType.Text,
+                ShellData.Parameters("ID", reasonCodeId.ToString())).Tables[0].Rows[0][0]) > 0;
         }
     }
 }

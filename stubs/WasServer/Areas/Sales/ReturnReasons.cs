@@ -35,8 +35,8 @@ namespace WasServer.Areas.Sales
 
         public string Modify(DataTable dt, string UserName) => Inventory.BinRules.Modify(dt);
 
-        public string ModifyCodes(DataTable dt, string UserName) => throw new NotSupportedException();
+        public string ModifyCodes(DataTable dt, string UserName) => Inventory.BinRules.ModifyCodes(dt);
 
-        public bool Used(Guid ReasonCodeID) => throw new NotSupportedException();
+        public bool Used(Guid ReasonCodeID) => Inventory.BinRules.Used(ReasonCodeID);
     }
 }
