@@ -1,9 +1,11 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
 using Infragistics.Win.UltraWinGrid;
+using Microsoft.Reporting.WinForms;
 using ValnoLia.Client.EmployeeScheduling;
 using Xunit;
 
@@ -62,6 +64,41 @@ namespace Enterprise.Tests.BackOffice
                         Screens.Field<Button>(form, "btOK").PerformClick();
                     }
                     Assert.Equal(DateTime.Today.AddHours(10), WasHost.Sql("SELECT StartDate FROM es_ScheduleEvents WHERE StoreId = 1 AND EmployeeId = 2 AND EndDate = CURDATE() + INTERVAL 18 HOUR").Tables[0].Rows[0][0]);
+                }
+            }
+            finally
+            {
+                LoggedOn.Off();
+            }
+        }
+
+        // The time-off manager lists the requests (not the shifts) kept on the server and approves
+        // the chosen one; My Schedule reports the signed-on user's own published shifts of the last week.
+        [Fact]
+        public void TimeOffManagerApprovesARequestAndMyScheduleReportsTheWeek()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            try
+            {
+                WasHost.Sql("DELETE FROM es_ScheduleEvents; INSERT INTO es_ScheduleEvents (EventType, isAllDayEvent, isPublic, StartDate, EndDate, StoreId, EmployeeId, RequestStatus, EmployeeNote) VALUES " +
+                            "(4, 1, 0, CURDATE() + INTERVAL 7 DAY, CURDATE() + INTERVAL 8 DAY, 1, 2, 0, 'beach week'), " +
+                            "(1, 0, 1, CURDATE() - INTERVAL 2 DAY + INTERVAL 9 HOUR, CURDATE() - INTERVAL 2 DAY + INTERVAL 17 HOUR, 1, 1, 4, 'my shift'), " +
+                            "(1, 0, 1, CURDATE() - INTERVAL 2 DAY + INTERVAL 9 HOUR, CURDATE() - INTERVAL 2 DAY + INTERVAL 17 HOUR, 1, 2, 4, 'clerk shift')");
+                using (var opened = Screens.Fire("OpenTimeOffManager"))
+                {
+                    var list = opened.Windows.OfType<TimeOffList>().Single();
+                    var grid = Screens.Field<UltraGrid>(list, "gridRequests");
+                    Assert.Equal("beach week", grid.Rows.Single().Cells["EmployeeNote"].Value);
+                    grid.ActiveRow = grid.Rows[0];
+                    Screens.Field<ToolStripButton>(list, "tbtnApprove").PerformClick();
+                    Assert.Equal(1, Convert.ToInt32(WasHost.Scalar("SELECT RequestStatus FROM es_ScheduleEvents WHERE EmployeeNote = 'beach week'")));
+                }
+                using (var opened = Screens.Fire("OpenMySchedule"))
+                {
+                    var form = opened.Windows.OfType<PrintForm>().Single();
+                    form.btnGetReport.PerformClick();
+                    var report = (DataTable)Screens.Field<ReportViewer>(form, "repViwer").LocalReport.DataSources[0].Value;
+                    Assert.Equal(WasHost.Scalar("SELECT Id FROM es_ScheduleEvents WHERE EmployeeNote = 'my shift'").ToString(), report.Rows.Cast<DataRow>().Single()["EventId"]);
                 }
             }
             finally

@@ -3,7 +3,9 @@
 // names the operation. The schedule's events are kept in es_ScheduleEvents
 // (Database/23_backoffice.sql): "GetScheduleEvents" lists a store's (or every store's) events of
 // the filter's frame, or those that start in its start date range, of its employee when one is
-// named; "InsertScheduleEvent" keeps an event and answers its Id; "UpdateScheduleEvent" and
+// named; asked for requests (ShowRequests 1, the time-off lists), only the time-off requests (not
+// status 4, no request) of the filter's active flag, status and type, each when given (-1 any);
+// "InsertScheduleEvent" keeps an event and answers its Id; "UpdateScheduleEvent" and
 // "DeleteScheduleEvent" change or remove one by Id. "GetConflicts" answers no conflicts: finding
 // double bookings and overtime is the scheduling engine's own work.
 using System;
@@ -33,9 +35,12 @@ namespace WasServer.Areas.BackOffice
                     ShellData.Fill(events.ScheduleEvent,
                         "SELECT * FROM es_ScheduleEvents WHERE (IFNULL(@StoreId, 0) <= 0 OR StoreId = @StoreId) AND (IFNULL(@EmployeeId, -1) < 0 OR EmployeeId = @EmployeeId) " +
                         "AND (@FrameStart IS NULL OR EndDate >= @FrameStart) AND (@FrameEnd IS NULL OR StartDate < @FrameEnd) " +
-                        "AND (@StartDateFrom IS NULL OR StartDate >= @StartDateFrom) AND (@StartDateTo IS NULL OR StartDate < @StartDateTo) ORDER BY StartDate",
+                        "AND (@StartDateFrom IS NULL OR StartDate >= @StartDateFrom) AND (@StartDateTo IS NULL OR StartDate < @StartDateTo) " +
+                        "AND (IFNULL(@ShowRequests, 0) = 0 OR RequestStatus <> 4) AND (IFNULL(@ShowActive, -1) < 0 OR isActive = @ShowActive) " +
+                        "AND (IFNULL(@RequestStatus, -1) < 0 OR RequestStatus = @RequestStatus) AND (IFNULL(@EventType, -1) < 0 OR EventType = @EventType) ORDER BY StartDate",
                         "StoreId", Value(filter, "StoreId"), "EmployeeId", Value(filter, "EmployeeId"), "FrameStart", Value(filter, "FrameStart"),
-                        "FrameEnd", NextDay(filter, "FrameEnd"), "StartDateFrom", Value(filter, "StartDateFrom"), "StartDateTo", NextDay(filter, "StartDateTo"));
+                        "FrameEnd", NextDay(filter, "FrameEnd"), "StartDateFrom", Value(filter, "StartDateFrom"), "StartDateTo", NextDay(filter, "StartDateTo"),
+                        "ShowRequests", Value(filter, "ShowRequests"), "ShowActive", Value(filter, "ShowActive"), "RequestStatus", Value(filter, "RequestStatus"), "EventType", Value(filter, "EventType"));
                     return ShellData.Answer(events);
                 case "InsertScheduleEvent":
                     var values = Columns.ToDictionary(c => c, c => Value(data.Tables["ScheduleEvent"].Rows[0], c));
@@ -53,7 +58,9 @@ namespace WasServer.Areas.BackOffice
                     Database.Execute("DELETE FROM es_ScheduleEvents WHERE Id = @Id", CommandType.Text, ShellData.Parameters("Id", data.Tables["IdResponse"].Rows[0]["Id"]));
                     break;
                 case "GetConflicts":
-                    return ShellData.Answer(new ConflictSchema());
+                    var conflicts = new DataSet("ConflictSchema"); // its empty tables, plain: the contract knows no ConflictSchema
+                    conflicts.Merge(new ConflictSchema());
+                    return ShellData.Answer(conflicts);
             }
             return ShellData.Answer(new DataSet());
         }

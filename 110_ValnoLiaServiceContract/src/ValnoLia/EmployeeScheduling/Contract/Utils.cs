@@ -18,7 +18,8 @@ namespace ValnoLia.EmployeeScheduling.Contract
         }
 
         /// <summary>
-        /// Gives every DateTime column of every table of the set the date mode. A column whose
+        /// Gives the DateTime columns of the set's tables the date mode. A table with no rows (an
+        /// empty answer) keeps its modes, so it still merges into the caller's table. A column whose
         /// table already holds rows keeps its mode (DataColumn refuses the change); when that mode
         /// is Unspecified its values are relabelled to the kind of the mode, clock time unchanged,
         /// while a Local or Utc column already fixes the kind of its values and is left as it is.
@@ -27,7 +28,8 @@ namespace ValnoLia.EmployeeScheduling.Contract
         {
             foreach (DataTable table in data.Tables)
             {
-                SetTZ(table, mode);
+                if (table.Rows.Count > 0)
+                    SetTZ(table, mode);
             }
         }
 
