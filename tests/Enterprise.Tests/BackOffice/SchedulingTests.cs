@@ -73,7 +73,8 @@ namespace Enterprise.Tests.BackOffice
         }
 
         // The time-off manager lists the requests (not the shifts) kept on the server and approves
-        // the chosen one; My Schedule reports the signed-on user's own published shifts of the last week.
+        // the chosen one; My Schedule reports the signed-on user's own published shifts of the last week
+        // (a start after the end is refused first).
         [Fact]
         public void TimeOffManagerApprovesARequestAndMyScheduleReportsTheWeek()
         {
@@ -96,6 +97,13 @@ namespace Enterprise.Tests.BackOffice
                 using (var opened = Screens.Fire("OpenMySchedule"))
                 {
                     var form = opened.Windows.OfType<PrintForm>().Single();
+                    var start = Screens.Field<DateTimePicker>(form, "edStartDate");
+                    start.Value = DateTime.Today.AddDays(1);
+                    using (var refused = Screens.While(form.btnGetReport.PerformClick))
+                    {
+                        Assert.Single(refused.Dialogs);
+                    }
+                    start.Value = DateTime.Today.AddDays(-7);
                     form.btnGetReport.PerformClick();
                     var report = (DataTable)Screens.Field<ReportViewer>(form, "repViwer").LocalReport.DataSources[0].Value;
                     Assert.Equal(WasHost.Scalar("SELECT Id FROM es_ScheduleEvents WHERE EmployeeNote = 'my shift'").ToString(), report.Rows.Cast<DataRow>().Single()["EventId"]);
