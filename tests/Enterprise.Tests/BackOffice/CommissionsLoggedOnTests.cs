@@ -62,7 +62,7 @@ namespace Enterprise.Tests.BackOffice
                 var grid = Screens.Field<UltraGrid>(chart, "gridAccounts");
                 Assert.Equal(2, grid.Rows.Count);
 
-                using (var added = Screens.While(() => Call(chart, "buttonNew_Click"), dialog =>
+                using (var added = Screens.While(() => Screens.Call(chart, "buttonNew_Click", null, EventArgs.Empty), dialog =>
                 {
                     if (dialog.GetType().Name != "AccountEditorForm")
                     {
@@ -71,7 +71,7 @@ namespace Enterprise.Tests.BackOffice
                     Screens.Field<UltraTextEditor>(dialog, "txtAccount").Text = "6100";
                     Screens.Field<UltraTextEditor>(dialog, "txtName").Text = "Rent";
                     Screens.Field<ComboBox>(dialog, "cmbType").SelectedIndex = 2;
-                    Call(dialog, "btnOK_Click");
+                    Screens.Call(dialog, "btnOK_Click", null, EventArgs.Empty);
                     return true;
                 }))
                 {
@@ -80,11 +80,6 @@ namespace Enterprise.Tests.BackOffice
                 Assert.Equal(3, grid.Rows.Count);
             }
             Assert.Equal(2, Convert.ToInt32(WasHost.Sql("SELECT AccountTypeID FROM qb_ChartOfAccounts WHERE AccountNumber = '6100' AND AccountName = 'Rent'").Tables[0].Rows[0][0]));
-        }
-
-        private static void Call(object owner, string method)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
         }
 
         private static void Add(SaleCommissionRuleManager rules)

@@ -210,7 +210,7 @@ namespace Enterprise.Tests.BackOffice
                     var manager = opened.Windows.OfType<WirelessClient.Manage.Accounts.AccountsManager>().Single();
                     Screens.Field<System.Windows.Forms.ComboBox>(manager, "cbSearchField").SelectedIndex = 2;
                     Screens.Field<System.Windows.Forms.Control>(manager, "txtSearchValue").Text = "Walker";
-                    Call(manager, "btnSearch_Click");
+                    Screens.Call(manager, "btnSearch_Click", manager, EventArgs.Empty);
                     var accounts = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(manager, "dgAccounts");
                     Screens.Until(() => accounts.Rows.Count > 0, "the accounts");
                     accounts.Selected.Rows.Add(accounts.Rows[0]);
@@ -219,7 +219,7 @@ namespace Enterprise.Tests.BackOffice
                     Screens.Until(() => activations.Rows.Any(r => Convert.ToInt32(r.Cells["lineNumber"].Value) == line), "the line");
                     activations.Selected.Rows.Add(activations.Rows.First(r => Convert.ToInt32(r.Cells["lineNumber"].Value) == line));
 
-                    using (var printed = Screens.While(() => Call(manager, "btnPrintSalesReciept_Click")))
+                    using (var printed = Screens.While(() => Screens.Call(manager, "btnPrintSalesReciept_Click", manager, EventArgs.Empty)))
                     {
                         var slip = printed.Windows.OfType<ValnoLia.Documents.UI.Components.Document.Accounts.ActivationSlipReportScreen>().Single();
                         var options = slip.dataset.vw_acActivationServicePlanOptions;
@@ -235,11 +235,6 @@ namespace Enterprise.Tests.BackOffice
                 WasHost.Sql("DELETE FROM ps_ServicePlanOptions WHERE ID IN (9101, 9102)");
                 WasHost.Sql("DELETE FROM activations WHERE lineNumber = @line", ("line", line));
             }
-        }
-
-        private static void Call(object owner, string method)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
         }
 
         // Presses the screen's Get Report and waits for the report to end; what it showed meanwhile.

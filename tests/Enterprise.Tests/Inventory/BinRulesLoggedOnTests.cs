@@ -28,13 +28,13 @@ namespace Enterprise.Tests.Inventory
                     Assert.Empty(opened.Dialogs);
                     var form = opened.Windows.OfType<BinRuleManagerForm>().Single();
                     var rules = Receiving(form);
-                    Invoke(form, "ultraToolbarsManager1_ToolClick", null, new ToolClickEventArgs(Screens.Field<UltraToolbarsManager>(form, "ultraToolbarsManager1").Tools["New"]));
+                    Screens.Call(form, "ultraToolbarsManager1_ToolClick", null, new ToolClickEventArgs(Screens.Field<UltraToolbarsManager>(form, "ultraToolbarsManager1").Tools["New"]));
                     var rule = rules.Rows.Cast<DataRow>().Single();
                     rule["BinID"] = 2;
-                    using (var refused = Screens.While(() => Invoke(form, "btnSave_Click", null, EventArgs.Empty)))
+                    using (var refused = Screens.While(() => Screens.Call(form, "btnSave_Click", null, EventArgs.Empty)))
                         Assert.Contains("MessageBox", Assert.Single(refused.Dialogs));
                     rule["GradeCodeID"] = 1;
-                    using (var saved = Screens.While(() => Invoke(form, "btnSave_Click", null, EventArgs.Empty)))
+                    using (var saved = Screens.While(() => Screens.Call(form, "btnSave_Click", null, EventArgs.Empty)))
                         Assert.EndsWith("Data saved.", Assert.Single(saved.Dialogs));
                 }
                 using (var again = Screens.While(() => new ValnoLia.Client.BinMenuManager.BinMenuManager().ShowBinRuleManager()))
@@ -44,7 +44,7 @@ namespace Enterprise.Tests.Inventory
                     Assert.Equal(new object[] { 2, 1, 2 }, new[] { rule["BinID"], rule["GradeCodeID"], rule["L1"] });
                     // Delete asks the server whether a kept document names the rule (none does): the row goes.
                     Screens.Field<UltraGrid>(form, "grdBinRulesManager").PerformAction(UltraGridAction.LastRowInGrid);
-                    using (var deleted = Screens.While(() => Invoke(form, "ultraToolbarsManager1_ToolClick", null, new ToolClickEventArgs(Screens.Field<UltraToolbarsManager>(form, "ultraToolbarsManager1").Tools[1]))))
+                    using (var deleted = Screens.While(() => Screens.Call(form, "ultraToolbarsManager1_ToolClick", null, new ToolClickEventArgs(Screens.Field<UltraToolbarsManager>(form, "ultraToolbarsManager1").Tools[1]))))
                         Assert.Empty(deleted.Dialogs);
                     Assert.Equal(DataRowState.Deleted, rule.RowState);
                 }
@@ -63,11 +63,6 @@ namespace Enterprise.Tests.Inventory
             Assert.Equal("Purchase Order Receiving", node.Text);
             tree.ActiveNode = node;
             return (DataTable)Screens.Field<UltraGrid>(form, "grdBinRulesManager").DataSource;
-        }
-
-        static void Invoke(object owner, string method, params object[] arguments)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, arguments);
         }
     }
 }

@@ -158,12 +158,12 @@ namespace Enterprise.Tests.Inventory
             {
                 var form = Assert.IsType<ValnoLia.Documents.UI.Components.DocFinder.DocFinderForm>(opened.Windows.Single());
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridDocuments");
-                using (var searched = Screens.While(() => Invoke(form, "buttonSearch_Click", null, null)))
+                using (var searched = Screens.While(() => Screens.Call(form, "buttonSearch_Click", null, null)))
                     Assert.Empty(searched.Dialogs);
                 var row = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => "66".Equals(r.Cells["DocNumber"].Value));
                 // The Void button: its confirmation is answered Void, the success message closed.
                 row.Selected = true;
-                using (var voided = Screens.While(() => Invoke(form, "BtnVoidClick"),
+                using (var voided = Screens.While(() => Screens.Call(form, "BtnVoidClick"),
                     d => d is ValnoLia.Documents.UI.Components.Document.Forms.VoidConfirmationForm && Pressed(d, "buttonVoid_Click")))
                     Assert.Equal(2, voided.Dialogs.Count);
                 Assert.Equal(5, Convert.ToInt32(WasHost.Sql("SELECT DocumentStatusID FROM inv_Documents WHERE DocumentNumber = '66'").Tables[0].Rows[0][0]));
@@ -189,18 +189,18 @@ namespace Enterprise.Tests.Inventory
                 var form = Assert.IsType<ValnoLia.Documents.UI.Components.Document.ReturnToVendor.RMAReconciliationScreen>(opened.Windows.Single());
                 var vendors = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbVendors");
                 vendors.SelectedIndex = -1;
-                using (var refused = Screens.While(() => Invoke(form, "buttonSearch_Click", null, EventArgs.Empty)))
+                using (var refused = Screens.While(() => Screens.Call(form, "buttonSearch_Click", null, EventArgs.Empty)))
                     Assert.Contains("Please select a vendor.", refused.Dialogs.Single());
                 vendors.Value = 10;
                 Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbReturnType").Value = 1;
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridData");
-                using (var searched = Screens.While(() => Invoke(form, "buttonSearch_Click", null, EventArgs.Empty)))
+                using (var searched = Screens.While(() => Screens.Call(form, "buttonSearch_Click", null, EventArgs.Empty)))
                     Assert.Empty(searched.Dialogs);
                 Assert.Equal("RMA-62", grid.Rows.Single().Cells["RMANumber"].Value);
                 var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "toolbarsManager");
-                Invoke(form, "toolbarsManager_ToolClick", tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["ShipAll"]));
+                Screens.Call(form, "toolbarsManager_ToolClick", tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["ShipAll"]));
                 Assert.Equal(35m, grid.Rows.Single().Cells["PaymentCredit"].Value);
-                using (var posted = Screens.While(() => Invoke(form, "toolbarsManager_ToolClick", tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["Post"])),
+                using (var posted = Screens.While(() => Screens.Call(form, "toolbarsManager_ToolClick", tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["Post"])),
                     d => { if (!(d is ValnoLia.Documents.UI.Components.Document.ReturnToVendor.Forms.PostForm)) return false; d.DialogResult = System.Windows.Forms.DialogResult.OK; return true; }))
                     Assert.Equal(2, posted.Dialogs.Count);
                 Assert.Empty(grid.Rows);
@@ -314,14 +314,9 @@ namespace Enterprise.Tests.Inventory
         static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control control) =>
             control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
-        static void Invoke(object owner, string method, params object[] arguments)
-        {
-            owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(owner, arguments);
-        }
-
         static bool Pressed(System.Windows.Forms.Form dialog, string click)
         {
-            Invoke(dialog, click, null, EventArgs.Empty);
+            Screens.Call(dialog, click, null, EventArgs.Empty);
             return true;
         }
 

@@ -36,10 +36,10 @@ namespace Enterprise.Tests.Inventory
                     // customer is found by the start of the last name and taken.
                     var filter = Screens.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(chooser, "teFiler");
                     filter.Text = " ";
-                    Invoke(chooser, "btnSearch_Click");
+                    Screens.Call(chooser, "btnSearch_Click", null, EventArgs.Empty);
                     filter.Text = "Invoic";
-                    Invoke(chooser, "btnSearch_Click");
-                    Invoke(chooser, "btnOK_Click");
+                    Screens.Call(chooser, "btnSearch_Click", null, EventArgs.Empty);
+                    Screens.Call(chooser, "btnOK_Click", null, EventArgs.Empty);
                 }
                 finally
                 {
@@ -69,11 +69,6 @@ namespace Enterprise.Tests.Inventory
             var row = WasHost.Sql("SELECT DocumentTypeID, ReceiverID FROM inv_Documents WHERE ID = @ID", ("ID", order.ID.ToString())).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
             Assert.Equal(24, Convert.ToInt32(row["DocumentTypeID"]));
             Assert.Equal(4501, Convert.ToInt32(row["ReceiverID"]));
-        }
-
-        static void Invoke(object owner, string method)
-        {
-            owner.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
         }
     }
 }

@@ -21,31 +21,26 @@ namespace Enterprise.Tests.Inventory
             using (var opened = Screens.Fire("BarCodeLabels"))
             {
                 var screen = Assert.IsType<ProductLabelsScreen>(opened.Windows.Single());
-                using (var refused = Screens.While(() => Invoke(screen, "btnGetReport_Click", null, EventArgs.Empty)))
+                using (var refused = Screens.While(() => Screens.Call(screen, "btnGetReport_Click", null, EventArgs.Empty)))
                     Assert.Contains("MessageBox", Assert.Single(refused.Dialogs));
 
-                using (var chooser = Screens.While(() => Invoke(screen, "sbxProduct_SelectButtonClickedEvent")))
+                using (var chooser = Screens.While(() => Screens.Call(screen, "sbxProduct_SelectButtonClickedEvent")))
                 {
                     var manager = chooser.Windows.Single(w => w.GetType().Name == "ProductManager");
                     Screens.Field<Control>(manager, "txtSearch").Text = "Labelled";
-                    Invoke(manager, "btnSearch_Click", null, EventArgs.Empty);
+                    Screens.Call(manager, "btnSearch_Click", null, EventArgs.Empty);
                     var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(manager, "dgProducts");
                     grid.ActiveRow = grid.Rows.Single();
                     grid.Rows[0].Selected = true;
-                    using (var picked = Screens.While(() => Invoke(manager, "btnSelect_Click", null, EventArgs.Empty)))
+                    using (var picked = Screens.While(() => Screens.Call(manager, "btnSelect_Click", null, EventArgs.Empty)))
                         Assert.Empty(picked.Dialogs);
                 }
                 Screens.Field<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(screen, "txtQty").Value = 3;
-                using (var made = Screens.While(() => Invoke(screen, "btnGetReport_Click", null, EventArgs.Empty)))
+                using (var made = Screens.While(() => Screens.Call(screen, "btnGetReport_Click", null, EventArgs.Empty)))
                     Assert.Empty(made.Dialogs);
                 var labels = screen.dataset.vw_products;
                 Assert.Equal(new[] { "LBL-2269", "LBL-2269", "LBL-2269" }, labels.Select(r => r.UPC));
             }
-        }
-
-        static void Invoke(object owner, string method, params object[] arguments)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, arguments);
         }
     }
 }
