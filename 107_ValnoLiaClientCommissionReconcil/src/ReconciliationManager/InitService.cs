@@ -43,8 +43,12 @@ namespace ValnoLia.Client.CommissionReconciliationManager.ReconciliationManager
 			TemplateShort defaultTemplate = ReconcileManager.GetTemplateList().FirstOrDefault(o => o.IsDefault);
 			if (defaultTemplate != null)
 			{
-				Manager.Request.Template = defaultTemplate;
-				Manager.textTemplateName.Text = string.Format("{0} \\ {1}", defaultTemplate.Name, defaultTemplate.CarrierName);
+				// Set on the UI thread: the editor's text and its error lines are controls.
+				Manager.Invoke((MethodInvoker)delegate
+				{
+					Manager.Request.Template = defaultTemplate;
+					Manager.textTemplateName.Text = string.Format("{0} \\ {1}", defaultTemplate.Name, defaultTemplate.CarrierName);
+				});
 			}
 		}
 

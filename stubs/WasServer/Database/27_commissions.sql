@@ -1,13 +1,15 @@
 -- Part of the WAS server stand-in (stubs/WasServer): the commissions' tables (Areas/Commissions).
 
 -- ---- Carrier commission reconciliation (ICommissionReconciliationManagerService) -------------
--- A template as the client sent it (Body: the Template serialized), its carrier and default mark.
+-- A template as the client sent it (Body: the Template serialized), its carrier and default mark;
+-- Layout: 077's sheet layout of it (Areas/Commissions/ReconciliationTemplates.cs), as sent.
 CREATE TABLE CommissionTemplates (
   ID           INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
   Name         VARCHAR(200) NOT NULL,
   CarrierID    INT          NOT NULL DEFAULT -1,
   IsDefault    TINYINT(1)   NOT NULL DEFAULT 0,
   Body         LONGTEXT     NOT NULL,
+  Layout       LONGTEXT     NULL,
   CreatedTS    DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP,
   CreatedUser  VARCHAR(100) NOT NULL DEFAULT '',
   ModifiedTS   DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP,

@@ -22,6 +22,13 @@ namespace Enterprise.Tests.Commissions
             return grid;
         }
 
+        // Presses the button of a document type on the work center's process diagram.
+        static void Press(ValnoLia.Documents.UI.Components.WorkCenter.WorkCenterForm form, int type)
+        {
+            var buttons = Screens.Field<System.Collections.Generic.Dictionary<ValnoLia.Documents.UI.Components.WorkCenter.Controls.ClientAction, ValnoLia.Documents.UI.Components.WorkCenter.Controls.DiagramButtonControl>>(Screens.Field<ValnoLia.Documents.UI.Components.WorkCenter.Controls.ProcessDiagramControl>(form, "processDiagramControl"), "action2button").Keys;
+            Screens.Call(form, "processDiagramControl_ButtonClick", buttons.Single(a => a.SystemDocumentType.ID == type), EventArgs.Empty);
+        }
+
         // J88: the reconciliation templates are listed from the server; one deleted (confirmed) is gone.
         [Fact]
         public void ReconciliationTemplatesAreListedAndDeleted()
@@ -53,6 +60,82 @@ namespace Enterprise.Tests.Commissions
                 for (var until = DateTime.Now.AddSeconds(20); ((TemplateList)grid.DataSource).Count != 1 && DateTime.Now < until;)
                     Application.DoEvents();
                 Assert.Equal(new[] { "Alpha monthly" }, ((TemplateList)grid.DataSource).Select(t => t.Name));
+            }
+        }
+
+        // J88: the reconciliation's template is chosen in its template window from the stored
+        // templates; the sheet layout entered is kept with it on the server and read back with the
+        // choice. A layout without a sheet name is refused.
+        [Fact]
+        public void ReconciliationTemplateIsChosen()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowCommissionReconciliation"))
+            {
+                var form = opened.Windows.OfType<CommissionReconciliation>().Single();
+                using (var chooser = Screens.While(() => Screens.Call(form, "btn_GetTemplate_Click", null, EventArgs.Empty)))
+                {
+                    var window = chooser.Windows.OfType<CommissionReconciliationTemplate>().Single();
+                    var templates = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(window, "viewTemplates");
+                    templates.SelectedIndex = templates.Items.Cast<Infragistics.Win.ValueListItem>().ToList().FindIndex(i => i.DisplayText == "Alpha monthly");
+                    Action<string, string> set = (field, text) => Screens.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(window, field).Text = text;
+                    set("txt_SheetName", "");
+                    using (var refused = Screens.While(() => Screens.Call(window, "btn_Select1_Click", null, EventArgs.Empty)))
+                        Assert.Single(refused.Dialogs);
+                    set("txt_SheetName", "Payments");
+                    set("txt_FirstRow", "2");
+                    set("txt_LastRow", "40");
+                    set("txt_Header", "1");
+                    set("txtColumnCount", "5");
+                    using (var chosen = Screens.While(() => Screens.Call(window, "btn_Select1_Click", null, EventArgs.Empty)))
+                        Assert.True(chosen.Dialogs.Count == 0, string.Join(" / ", chosen.Dialogs));
+                }
+                Assert.Equal("Alpha monthly", Screens.Field<Label>(form, "lbl_TemplateName").Text);
+                Assert.Equal("Payments", ((MelreVex.Wireless.Business2.CommissionTools.ReconciliationTemplate)Screens.Call(form, "get_SelectedTemplate")).SheetName);
+            }
+        }
+
+        // J88: the carrier reconciliation manager (the work center's Commission Template document)
+        // opens with the carrier's default template and sends a run of the carrier's sheet, which
+        // the server records; a run without files is refused with its error list.
+        [Fact]
+        public void ReconciliationRunIsRecorded()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var body = new System.IO.StringWriter();
+            using (var writer = System.Xml.XmlWriter.Create(body))
+                new System.Runtime.Serialization.DataContractSerializer(typeof(Template)).WriteObject(writer, new Template { Name = "A carrier run", CarrierId = 1 });
+            var id = Convert.ToInt32(WasHost.Scalar("INSERT INTO CommissionTemplates (Name, CarrierID, IsDefault, Body) VALUES ('A carrier run', 1, 1, @Body); SELECT LAST_INSERT_ID()", ("Body", body.ToString())));
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "carrier.csv");
+            System.IO.File.WriteAllText(file, "Phone,Commission\n5550100,75\n");
+            try
+            {
+                using (var center = Screens.Fire("ShowCommissionWorkCenter"))
+                using (var opened = Screens.While(() => Press(center.Windows.OfType<ValnoLia.Documents.UI.Components.WorkCenter.WorkCenterForm>().Single(), 78)))
+                {
+                    var form = (ReconciliationManagerForm)opened.Windows.Single(w => w is ReconciliationManagerForm);
+                    Screens.Until(() => form.textTemplateName.Text.StartsWith("A carrier run"), "the default template");
+                    var start = Screens.Field<ServiceCollection>(form, "_services")["Start"];
+                    using (var refused = Screens.While(start.Invoke))
+                        Assert.Single(refused.Dialogs);
+
+                    // The run ends asking the server's status twice (after the run and on leaving it).
+                    var asked = 0;
+                    Screens.Field<ReconciliationStatusManager>(Screens.Field<ServiceCollection>(form, "_services")["StatusManager"], "_statusmanager").StatusChanged += (status, response) => ++asked > 0;
+                    form.textXlsFilePath.Text = file;
+                    using (Screens.While(() =>
+                    {
+                        start.Invoke();
+                        Screens.Until(() => asked == 2, "the run");
+                    }))
+                    {
+                    }
+                    Assert.Equal(1L, WasHost.Scalar("SELECT COUNT(*) FROM CommissionReconciliationRequests WHERE Operation = 'RunReconciliation' AND ProcessID = @ID", ("ID", id)));
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM CommissionTemplates WHERE ID = @ID", ("ID", id));
             }
         }
 
@@ -293,12 +376,9 @@ namespace Enterprise.Tests.Commissions
 
                 // Its documents: the merchant compensation opens the payment manager; the portal,
                 // with no address set, says so.
-                var buttons = Screens.Field<System.Collections.Generic.Dictionary<ValnoLia.Documents.UI.Components.WorkCenter.Controls.ClientAction, ValnoLia.Documents.UI.Components.WorkCenter.Controls.DiagramButtonControl>>(Screens.Field<ValnoLia.Documents.UI.Components.WorkCenter.Controls.ProcessDiagramControl>(form, "processDiagramControl"), "action2button").Keys;
-                Action<int> click = type => form.GetType().GetMethod("processDiagramControl_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { buttons.Single(a => a.SystemDocumentType.ID == type), EventArgs.Empty });
-                using (var payments = Screens.While(() => click(79)))
+                using (var payments = Screens.While(() => Press(form, 79)))
                     Assert.IsType<ValnoLia.Client.ComissionReconciliation.PaymentManagement.DisputeManagerScreen>(Assert.Single(payments.Windows));
-                using (var portal = Screens.While(() => click(77)))
+                using (var portal = Screens.While(() => Press(form, 77)))
                     Assert.Contains(portal.Dialogs, d => d.Contains("'CommissionPortal.URL' parameter is empty."));
             }
         }

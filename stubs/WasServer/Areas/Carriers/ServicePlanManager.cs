@@ -426,9 +426,9 @@ namespace WasServer.Areas.Carriers
         public GetCommissionOutMsg SearchCommissions(GetCommissionInputMsg searchParam) { throw new NotSupportedException(); }
         public AddECPOutMsg AddECP(AddECPInputMsg input) { throw new NotSupportedException(); }
         public ServicePlanOptionTotalCommission ActivationGetCommissionPlanOptions(int servicePlanID, int contractTermID, int contractTypeID, PlanOptionCommissionData[] selectedPlanOptions) { throw new NotSupportedException(); }
-        public GetReconciliationTemplatesOutMsg GetReconciliationTemplates(GetReconciliationTemplatesInputMsg inputMsg) { throw new NotSupportedException(); }
-        public void UpdateReconciliationTemplate(UpdateReconciliationTemplateInputMsg msg) { throw new NotSupportedException(); }
-        public CreateNewReconciliationTemplateOutMsg CreateNewReconciliationTemplate(UpdateReconciliationTemplateInputMsg msg) { throw new NotSupportedException(); }
+        public GetReconciliationTemplatesOutMsg GetReconciliationTemplates(GetReconciliationTemplatesInputMsg inputMsg) { return Commissions.ReconciliationTemplates.Get(); }
+        public void UpdateReconciliationTemplate(UpdateReconciliationTemplateInputMsg msg) { Commissions.ReconciliationTemplates.Update(msg); }
+        public CreateNewReconciliationTemplateOutMsg CreateNewReconciliationTemplate(UpdateReconciliationTemplateInputMsg msg) { return Commissions.ReconciliationTemplates.Create(msg); }
         public CreateNewCarrierNoteRuleOutMsg CreateNewCarrierNoteRule(CreateNewCarrierNoteRuleInputMsg inputMsg) { throw new NotSupportedException(); }
         public LoadServicePlanOptionCodesOutMsg LoadServicePlanOptionCodes4ServicePlan(int servicePlanId) { return Customers.ServicePlans.OptionCodes(servicePlanId); }
 
