@@ -81,6 +81,12 @@ namespace ValnoLia.Documents.ORMProcessors
             {
                 return new InvoicingCustomerRequestSchema();
             }
+            else if (document is Processes.Invoicing.InvoicingCustomerInvoice)
+            {
+                // No schema names the invoice: its data set bears the invoice's element name, the
+                // root its restore reads back.
+                return new DataSet("InvoicingCustomerInvoice");
+            }
             else if (document is RMAPaymentDocument)
             {
                 return new RMAPaymentSchema();

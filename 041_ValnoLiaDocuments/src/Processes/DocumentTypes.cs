@@ -187,8 +187,8 @@ namespace ValnoLia.Documents.Processes
         /// <summary>
         /// Kinds no caller fixes a number for: the service return's steps (printed with the RTV
         /// reconciliation layout), the RTV picking and receiving slips, the RTV viewer's shipping
-        /// kinds, the material adjustment and the franchisee invoice. They take the next free
-        /// numbers after the work center's own ids (EnumDocuments, up to 83).
+        /// kinds and the material adjustment. They take the next free numbers after the work
+        /// center's own ids (EnumDocuments, up to 83).
         /// </summary>
         ServiceReturnRequest = 84,
         ServiceReturnApproval = 85,
@@ -200,7 +200,11 @@ namespace ValnoLia.Documents.Processes
         Express = 91,
         ExpressShipping = 92,
         MaterialAdjustment = 93,
-        FranchiseeInvoice = 94,
+        /// <summary>
+        /// The invoicing viewer's invoice of sale orders (its Select Parents tool picks the open
+        /// sale orders, the invoice's parent type): the customer invoice.
+        /// </summary>
+        FranchiseeInvoice = InvoicingCustomerInvoice,
         /// <summary>
         /// The draft chooser's types: the transfer receipt is the store transfer's receiving step;
         /// the draft kinds (a receipt draft, a transfer draft and the drafts of a transfer's

@@ -36,6 +36,8 @@ namespace ValnoLia.Documents.Client.Common.OpenDocument
             { STReceivingSchemaName, typeof(STReceiving) },
             { SMSchemaName, typeof(StockMaintenanceDocument) },
             { InvoicingCustomerRequest, typeof(ValnoLia.Documents.Processes.Invoicing.InvoicingCustomerRequest) },
+            // The invoice has no schema of its own (DataSetFactory): its data set is named as its element.
+            { "InvoicingCustomerInvoice", typeof(ValnoLia.Documents.Processes.Invoicing.InvoicingCustomerInvoice) },
             { RMAPayment, typeof(RMAPaymentDocument) },
         };
 

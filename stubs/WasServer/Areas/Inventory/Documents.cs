@@ -113,9 +113,9 @@ namespace WasServer.Areas.Inventory
             }
             // A line ends as its reader (041 WirelessDetail/CommodityWirelessDetail.OnReadXml) reads a server's, in
             // this order, with what the server adds (nothing received or posted here, the line's flags allowed).
-            if (document.Tables.Contains("CommodityDetails"))
+            // (An invoicing document's lines, InvoicingDetails, are commodity lines too.)
+            foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.TableName == "CommodityDetails" || t.TableName == "InvoicingDetails").ToList())
             {
-                var lines = document.Tables["CommodityDetails"];
                 foreach (var name in new[] { "Id", "LastVersionID", "ProductId", "Quantity", "BackQuantity:0", "ItemStatusId", "ItemStatusName:", "DocumentHeaderId",
                     "ParentDocId", "ParentDocNumber", "ParentItemId", "Cost", "ExtendedCost", "RetailPrice:0", "MinPrice:0", "ReceivedQuantity:0",
                     "AllowDelete:true", "AllowEditCost:true", "AllowEditQuantity:true", "InventoryType:0", "SystemCategory:0" })
@@ -187,9 +187,10 @@ namespace WasServer.Areas.Inventory
             Func<string, object> value = name => filter.Table.Columns.Contains(name) && !filter.IsNull(name) ? filter[name] : null;
             var rows = Database.Fill(
                 "SELECT d.ID, d.DocumentTypeID AS DocumentTypeId, t.FullName AS DocumentTypeName, d.DocumentNumber, d.DocumentStatusID, d.SenderID, d.ReceiverID, d.CreatingDate, d.TotalAmount, d.CreatedUser, " +
-                // The sides' names: a vendor's on the vendor's side of its type, else a store's.
-                "IF(t.VendorIsSender, sb.ShortName, ss.Nick) AS SenderName, IF(t.VendorIsSender, rs.Nick, COALESCE(rb.ShortName, rs.Nick)) AS ReceiverName " +
+                // The sides' names: a vendor's on the vendor's side of its type, else a store's; the invoicing types' (24, 25) receiver is a customer.
+                "IF(t.VendorIsSender, sb.ShortName, ss.Nick) AS SenderName, IF(t.VendorIsSender, rs.Nick, COALESCE(IF(cu.AccountType = 'P', CONCAT(cu.LastName, ', ', cu.FirstName), cu.CompanyName), rb.ShortName, rs.Nick)) AS ReceiverName " +
                 "FROM inv_Documents d LEFT JOIN wc_DocumentType t ON t.ID = d.DocumentTypeID LEFT JOIN stores ss ON ss.ID = d.SenderID LEFT JOIN stores rs ON rs.ID = d.ReceiverID " +
+                "LEFT JOIN customers cu ON cu.CustomerID = d.ReceiverID AND d.DocumentTypeID IN (24, 25) " +
                 "LEFT JOIN BusinessAddressBook sb ON sb.BAN = d.SenderID LEFT JOIN BusinessAddressBook rb ON rb.BAN = d.ReceiverID WHERE (@DocumentType IS NULL OR LOCATE(CONCAT(',', d.DocumentTypeID, ','), @DocumentType) > 0) " +
                 "AND (@Status IS NULL OR LOCATE(CONCAT(',', d.DocumentStatusID, ','), @Status) > 0) " +
                 "AND (@SenderID IS NULL OR d.SenderID = @SenderID) AND (@ReceiverID IS NULL OR d.ReceiverID = @ReceiverID) " +

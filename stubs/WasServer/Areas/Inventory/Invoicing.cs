@@ -4,8 +4,12 @@
 //   customer search (AE046F73)   -> SimilarCustomerSchema.Customers: the customers whose searched
 //                                   field starts with the value, with the columns the chooser reads
 //   customer addresses (5F6905D2) -> CustomerAddressesResponce: the customer's address book
+// and the invoicing grid's product lookup (IProductCatalogService.InvoicingProductLookup, 034
+// InvoicingGrid): the ps_Products rows whose code or UPC is the text, at their retail price, with
+// the store's stock as their rest; no tax or discount is stored for them (0).
 using System.Data;
 using ValnoLia.Modules.Contract.Customer;
+using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.Service.Contract;
 using WasServer.Services;
 
@@ -37,6 +41,21 @@ namespace WasServer.Areas.Inventory
             ShellData.Fill(answer.CustomerAddressesResponce, "SELECT * FROM CustomerAddressBook WHERE CustomerId = @CustomerId ORDER BY Id",
                 "CustomerId", request.RequestData.Tables["CustomerAddressesRequest"].Rows[0]["CustomerId"]);
             return ShellData.Answer(answer);
+        }
+
+        public static ProductCatalogResponse Products(InvoicingLookupRequest request)
+        {
+            ShellData.Session();
+            var answer = new ProductCatalogResponse();
+            ShellData.Fill(answer.Product,
+                "SELECT ID AS VersionID, CAST(ID AS CHAR) AS Code, UPC, '' AS UPCAlias, UPC AS SKU, '' AS Serial, ShortDescription AS ShortName, ShortDescription AS FullName, " +
+                "InventoryType AS InventoryTypeID, SystemCategory AS SystemCategoryID, ProductCost AS Cost, MinSalePrice AS MinPrice, RetailSalePrice AS Price, 0 AS TaxValue, 0 AS Discount, " +
+                "CAST(COALESCE((SELECT SUM(s.Quantity) FROM inv_Stock s WHERE s.ProductID = p.ID AND s.StoreID = @Store), 0) AS SIGNED) AS Rest, 0 AS Quantity, 0 AS IsEOL " +
+                "FROM ps_Products p WHERE CAST(ID AS CHAR) = @Text OR UPC = @Text ORDER BY ID", "Text", (request.SearchText ?? "").Trim(), "Store", request.LocationId);
+            foreach (var product in answer.Product)
+                answer.TargetProduct.AddTargetProductRow(product.Code);
+            answer.AcceptChanges();
+            return answer;
         }
     }
 }

@@ -4,7 +4,7 @@
 // UPC or description contains it (Product, each also a TargetProduct the client chooses from); the
 // vendor's reference code does not narrow the catalog here (no vendor catalog is stored).
 // SerialLookUp (the bin transfer tool's, J71) finds a serial in the store's stock. The other lookups
-// (serial lists, adjustments, invoicing, vendor catalogs) are not answered.
+// (serial lists, adjustments, vendor catalogs) are not answered; the invoicing one is Inventory/Invoicing.cs's.
 using System;
 using System.Data;
 using ValnoLia.ProductCatalogService.Contract;
@@ -62,7 +62,7 @@ namespace WasServer.Areas.Products
         public VendorCatalogResponce SelectVendorProductCatalog(VendorCatalogRequest searchRequest) => throw new NotSupportedException();
         public ProductCatalogItem[] VendorProductCatalogLookUp(VendorCatalogRequest searchRequest) => throw new NotSupportedException();
         public ProductVendorResponce VendorProductCatalogGetID(ProductVendorRequest request) => throw new NotSupportedException();
-        public ProductCatalogResponse InvoicingProductLookup(InvoicingLookupRequest request) => throw new NotSupportedException();
+        public ProductCatalogResponse InvoicingProductLookup(InvoicingLookupRequest request) => Inventory.Invoicing.Products(request);
         public ProductCatalogResponse InvAdjBlindCountLookUp(InvAdjCountLookUpRequest request) => throw new NotSupportedException();
     }
 }
