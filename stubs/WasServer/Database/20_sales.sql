@@ -323,21 +323,36 @@ DELIMITER ;
 
 DELIMITER //
 -- The void of a stored sale (VoidComponent), in two stages as the client calls it. Stage 0 answers
--- the receipt's card transactions to void on the pin pad first (Result; none is stored, no card
--- processor stands behind the tender); stage 1 voids the receipt: its status VOIDED, its cash
--- back out of the drawer's batch (a negative SALE while the register is open); a receipt not
--- found or already voided is refused (ww_ErrorMessage: ErrorCode 0 when voided).
+-- the card payments to void on the pin pad first (Result: the pad's reference and amount as the
+-- tender stored them, the sale's order ID, debit or credit by its payment); a card void (the
+-- client's Guid) opens its own transaction record (process step 3, Void) that the client closes
+-- with an error or stage 1 with the pad's answer (status 4, Voided). Stage 1 voids the receipt: its
+-- status VOIDED, its cash back out of the drawer's batch (a negative SALE while the register is
+-- open); a receipt not found or already voided is refused (ww_ErrorMessage: ErrorCode 0 when
+-- voided) and has no card payment to void.
 CREATE PROCEDURE SalesSpec_ExternalVoidSale(IN CashRegister VARCHAR(50), IN StoreID INT, IN SaleTransactionID INT, IN `User` VARCHAR(100),
-  IN Stage INT, IN Notes TEXT)
+  IN Stage INT, IN Notes TEXT, IN PinPadID INT, IN Guid VARCHAR(50), IN Gateway_response TEXT)
 BEGIN
   DECLARE cash DECIMAL(19,4);
   IF IFNULL(Stage, 0) = 0 THEN
-    SELECT NULL AS ResponseTransactionID, 0 AS IsManualEntered, NULL AS CreditCardNumber, NULL AS CreditCardExpDate, 0 AS Amount,
-           NULL AS OrderID, 0 AS PaymentType, NULL AS TransactionType FROM DUAL WHERE FALSE;
+    IF IFNULL(Guid, '') <> '' THEN
+      INSERT INTO sl_CreditCardTransactionLog (TransactionGuidID, ReceiptType, StoreID, TerminalID, PinPadID, Amount, StatusID, ProcessStepID, ReceiptID, CreatedUser)
+      SELECT Guid, r.ReceiptType, r.StoreID, CashRegister, PinPadID, SUM(x.Amount), 1, 3, r.ReceiptID, `User`
+      FROM sl_Receipts r JOIN sl_XChargeTransactions x ON x.ReceiptID = r.ReceiptID
+      WHERE r.ReceiptID = SaleTransactionID AND r.StoreID = StoreID AND r.Status <> 'VOIDED' GROUP BY r.ReceiptID;
+    END IF;
+    SELECT x.ResponseTransactionID, 0 AS IsManualEntered, l.CreditCardNumber, NULL AS CreditCardExpDate, x.Amount, l.TransactionGuidID AS OrderID,
+           IFNULL((SELECT p.PaymentID FROM sl_ReceiptPayments p WHERE p.ReceiptID = r.ReceiptID AND p.PaymentID IN (12, 13, 14, 15) ORDER BY p.ID LIMIT 1), 12) AS PaymentType,
+           IF(r.ReceiptType IN ('S', 'P'), 'C1', 'C3') AS TransactionType
+    FROM sl_Receipts r JOIN sl_XChargeTransactions x ON x.ReceiptID = r.ReceiptID
+    LEFT JOIN sl_CreditCardTransactionLog l ON l.ReceiptID = x.ReceiptID AND l.COUNTER = x.Counter
+    WHERE r.ReceiptID = SaleTransactionID AND r.StoreID = StoreID AND r.Status <> 'VOIDED' ORDER BY x.Counter;
   ELSEIF NOT EXISTS (SELECT 1 FROM sl_Receipts r WHERE r.ReceiptID = SaleTransactionID AND r.StoreID = StoreID AND r.Status <> 'VOIDED') THEN
     SELECT -1 AS ErrorCode, CONCAT('Receipt ', SaleTransactionID, ' is voided already or not found.') AS ErrorMessage;
   ELSE
     UPDATE sl_Receipts r SET r.Status = 'VOIDED', r.Notes = CONCAT_WS('\n', NULLIF(r.Notes, ''), Notes) WHERE r.ReceiptID = SaleTransactionID;
+    UPDATE sl_CreditCardTransactionLog l SET l.StatusID = 4, l.Gateway_response = Gateway_response
+    WHERE l.TransactionGuidID = Guid AND l.ReceiptID = SaleTransactionID AND l.ProcessStepID = 3;
     SET cash = (SELECT SUM(CASE WHEN p.PaymentID IN (29, 32) THEN -ABS(p.Amount) ELSE p.Amount END) FROM sl_ReceiptPayments p
                 WHERE p.ReceiptID = SaleTransactionID AND p.PaymentID IN (1, 9, 29, 32));
     IF cash IS NOT NULL AND cash <> 0 AND sl_RegisterState(StoreID, CashRegister) = 1 THEN
@@ -455,15 +470,30 @@ CREATE TABLE sl_CreditCardTransactionLog (
 );
 
 -- A receipt's card payments as the pin pad answered them (the register looks up a pad's last
--- transaction here to tell whether its sale was stored).
+-- transaction here to tell whether its sale was stored); a payment the pad took but no sale stored
+-- is kept when the cashier reverses it (ReceiptID -1, TransactionType V void or R refund).
 CREATE TABLE sl_XChargeTransactions (
   ID                    INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
   ReceiptID             INT           NOT NULL,
   Counter               INT           NOT NULL,
   ResponseTransactionID VARCHAR(50),
   AuthorizationCode     VARCHAR(50),
-  Amount                DECIMAL(19,4)
+  Amount                DECIMAL(19,4),
+  TransactionType       VARCHAR(5),
+  Gateway_response      TEXT,
+  Successful            TINYINT(1),
+  Clerk                 VARCHAR(100)
 );
+
+DELIMITER //
+-- The reversal of a payment the pad took for no stored sale (VoidOrRefundPaxTransaction).
+CREATE PROCEDURE spInsertSlXChargeTransactions(IN ReceiptID INT, IN TransactionType VARCHAR(5), IN Amount DECIMAL(19,4), IN Gateway_response TEXT,
+  IN Successful TINYINT, IN AuthorizationCode VARCHAR(50), IN ResponseTransactionID VARCHAR(50), IN Clerk VARCHAR(100))
+BEGIN
+  INSERT INTO sl_XChargeTransactions (ReceiptID, Counter, ResponseTransactionID, AuthorizationCode, Amount, TransactionType, Gateway_response, Successful, Clerk)
+  VALUES (ReceiptID, 0, ResponseTransactionID, AuthorizationCode, Amount, TransactionType, Gateway_response, Successful, Clerk);
+END //
+DELIMITER ;
 
 DELIMITER //
 -- Opens a card transaction's record; answers Result: ErrorCode 0 (an INT, as the client reads it).

@@ -45,7 +45,8 @@ DELIMITER //
 -- The stored sales as the receipt chooser (ReceiptID only; result_table: ID, ExternalPOSReceiptID)
 -- and the sales log's search (its criteria, NULL when unused; columns as 129's typed table) read
 -- them. The register's own sales were processed by no outside POS (ExternalPOSReceiptID NULL);
--- the log's transaction ID finds such a sale by its receipt number.
+-- the log's transaction ID finds such a sale by its receipt number. A sale with a card payment
+-- charged on the register's pin pad is a card transaction (its void reverses it on the pad).
 CREATE PROCEDURE spSalesReceipts_GetList(IN ReceiptID INT, IN CustomerID INT, IN AmmountFrom DECIMAL(19,4), IN AmmountTo DECIMAL(19,4),
   IN Serial VARCHAR(100), IN CardNumber VARCHAR(50), IN CheckNumber VARCHAR(50), IN ExternalPOSReceiptID BIGINT,
   IN StoresList TEXT, IN DateFrom DATETIME, IN DateTo DATETIME, IN ProductType VARCHAR(10))
@@ -53,7 +54,8 @@ BEGIN
   SELECT r.ReceiptID AS ID, CAST(NULL AS CHAR) AS ExternalPOSReceiptID, r.StoreID, s.Nick AS StoreName, r.CustomerID,
     TRIM(CONCAT(IFNULL(c.FirstName, ''), ' ', IFNULL(c.LastName, ''))) AS CustomerName, r.ReceiptType, r.TerminalID, r.Notes,
     r.ReferenceNumber, r.Status, IF(r.Status = 'VOIDED', 'Y', 'N') AS Voided, r.Status <> 'VOIDED' AS IsVoidAllowed,
-    r.UserName AS CreatedUser, r.CreatedOn AS CreatedTS, t.TotalSale, p.TotalPayment, t.TotalSale - p.TotalPayment AS Balance
+    r.UserName AS CreatedUser, r.CreatedOn AS CreatedTS, t.TotalSale, p.TotalPayment, t.TotalSale - p.TotalPayment AS Balance,
+    EXISTS (SELECT 1 FROM sl_XChargeTransactions x WHERE x.ReceiptID = r.ReceiptID) AS IsCardTransaction, 0 AS TransactionChannelID
   FROM sl_Receipts r LEFT JOIN stores s ON s.ID = r.StoreID LEFT JOIN customers c ON c.CustomerID = r.CustomerID
     JOIN (SELECT r2.ReceiptID, IFNULL(SUM(i.ExtendedPrice + i.Tax), 0) AS TotalSale FROM sl_Receipts r2 LEFT JOIN sl_ReceiptItems i ON i.ReceiptID = r2.ReceiptID GROUP BY r2.ReceiptID) t ON t.ReceiptID = r.ReceiptID
     JOIN (SELECT r3.ReceiptID, IFNULL(SUM(y.Amount), 0) AS TotalPayment FROM sl_Receipts r3 LEFT JOIN sl_ReceiptPayments y ON y.ReceiptID = r3.ReceiptID GROUP BY r3.ReceiptID) p ON p.ReceiptID = r.ReceiptID

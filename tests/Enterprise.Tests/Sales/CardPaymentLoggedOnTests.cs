@@ -106,6 +106,7 @@ namespace Enterprise.Tests.Sales
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("DELETE FROM sl_CashRegisterLog");
             WasHost.Sql("DELETE FROM sl_CreditCardTransactionLog");
+            WasHost.Sql("DELETE FROM sl_XChargeTransactions WHERE ReceiptID = -1");
             WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
             var before = WasHost.Sql("SELECT IFNULL(MAX(ReceiptID), 0) FROM sl_Receipts").Tables[0].Rows[0][0];
             var http = new TcpListener(IPAddress.Loopback, 0);
@@ -213,6 +214,47 @@ namespace Enterprise.Tests.Sales
                 var log = WasHost.Sql("SELECT l.StatusID, l.ProcessStepID, l.Amount, x.ResponseTransactionID, x.AuthorizationCode, x.Amount FROM sl_CreditCardTransactionLog l " +
                     "LEFT JOIN sl_XChargeTransactions x ON x.ReceiptID = l.ReceiptID AND x.Counter = l.COUNTER ORDER BY l.ID").Tables[0];
                 Assert.Equal("3|4|21.6500|42|A12345|21.6500", string.Join(",", log.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
+
+                // J18: the card sale voided as the sales log voids a card transaction. The pad's
+                // last record, a payment of 5.00 no sale stored, is reversed first (the cashier
+                // voids it in VoidOrRefundPaxTransaction); then the pad voids the sale's transaction,
+                // the void's record is closed as voided and the sale VOIDED. A second void is
+                // refused without asking the pad.
+                var receipt = Convert.ToInt32(WasHost.Scalar("SELECT ReceiptID FROM sl_XChargeTransactions WHERE ReceiptID > @before", ("before", before)));
+                var sent = new System.Collections.Generic.List<string>();
+                var pending = true;
+                const string extData = "<PLNameOnCard>JANE DOE</PLNameOnCard><ExpDate>0427</ExpDate><CARDBIN>411111</CARDBIN><PLEntryMode>4</PLEntryMode>";
+                PosLink.Terminal = link =>
+                {
+                    if (link.PendingKind == RequestKind.Report)
+                        link.ReportResponse = new ReportResponse { ResultCode = "000000", TotalRecord = "77", Timestamp = (pending ? DateTime.Now : new DateTime(2000, 1, 1)).ToString("yyyyMMddHHmm"),
+                            PaymentType = "SALE", EDCType = "CREDIT", ApprovedAmount = "500", AuthCode = "B777", RefNum = "77", CardType = "VISA", BogusAccountNum = "1111", ExtData = extData };
+                    else
+                    {
+                        sent.Add(link.PaymentRequest.TransType + "|" + link.PaymentRequest.OrigRefNum);
+                        link.PaymentResponse = new PaymentResponse { ResultCode = "000000", Message = "APPROVED", AuthCode = "B777", RefNum = link.PaymentRequest.OrigRefNum,
+                            ApprovedAmount = "500", CardType = "VISA", BogusAccountNum = "1111", ExtData = extData };
+                    }
+                    return new ProcessTransResult { Code = ProcessTransResultCode.OK };
+                };
+                wscommon.ResponseMessage voided = null, again = null;
+                var reversal = Screens.While(() => voided = new WirelessClient.Manage.Sales.VoidComponent().Void(receipt, true, null, "Transaction voided by user manager"), dialog =>
+                {
+                    if (!(dialog is ValnoLia.Client.Opos.VoidOrRefundPaxTransaction))
+                        return false;
+                    Later(() => true, () => Call(dialog, "btnVoid_Click", null, EventArgs.Empty));
+                    return true;
+                });
+                pending = false;
+                Screens.While(() => again = new WirelessClient.Manage.Sales.VoidComponent().Void(receipt, true, null));
+                Assert.Contains(reversal.Dialogs, d => d.Contains("Payment was voided successfully"));
+                Assert.Equal("V|77|5.0000|True", string.Join("|", WasHost.Sql("SELECT TransactionType, ResponseTransactionID, Amount, Successful FROM sl_XChargeTransactions WHERE ReceiptID = -1").Tables[0].Rows[0].ItemArray));
+                Assert.Contains("Receipt " + receipt + " is voided.", voided.Data);
+                Assert.Contains("is voided already", again.Data);
+                var voidCode = new PaymentRequest().ParseTransType("VOID");
+                Assert.Equal(voidCode + "|77," + voidCode + "|42", string.Join(",", sent));
+                Assert.Equal("VOIDED|4|3|21.6500", string.Join("|", WasHost.Sql("SELECT r.Status, l.StatusID, l.ProcessStepID, l.Amount FROM sl_Receipts r " +
+                    "JOIN sl_CreditCardTransactionLog l ON l.ReceiptID = r.ReceiptID AND l.ProcessStepID = 3 WHERE r.ReceiptID = @receipt", ("receipt", receipt)).Tables[0].Rows[0].ItemArray));
             }
             finally
             {
