@@ -55,13 +55,15 @@ CREATE TABLE CarrierContractTypes (
   IsDefault       TINYINT(1)   NOT NULL DEFAULT 0
 );
 
+-- Numbered apart from CommissionTypes: a carrier's commission types list the system ones and its
+-- own by identity (Carrier.2.cs; the profile editor keys both in one dictionary).
 CREATE TABLE CarrierCommissionTypes (
   ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
   CarrierID       INT          NOT NULL,
   Name            VARCHAR(100) NOT NULL,
   IsActive        TINYINT(1)   NOT NULL DEFAULT 1,
   ReferenceNumber VARCHAR(50)  NULL
-);
+) AUTO_INCREMENT = 101;
 
 -- A carrier's dealer codes, each for a store (0: any).
 CREATE TABLE DealerCodes (

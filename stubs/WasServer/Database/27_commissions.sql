@@ -78,6 +78,20 @@ CREATE TABLE CommissionProfiles (
   ParentProfileID INT          NOT NULL DEFAULT -1
 );
 
+-- A profile's commission amounts as its editor saved them: a plan (CommissionItemID 1) or plan
+-- option (5) in a market, term and contract type, for one of the carrier's commission types.
+CREATE TABLE CommissionProfileValues (
+  ProfileID        INT           NOT NULL,
+  CommissionItemID INT           NOT NULL,
+  ItemID           INT           NOT NULL,
+  MarketID         CHAR(36)      NOT NULL,
+  TermID           INT           NOT NULL,
+  ContractTypeID   INT           NOT NULL,
+  CommissionTypeID INT           NOT NULL,
+  Value            DECIMAL(12,2) NOT NULL,
+  PRIMARY KEY (ProfileID, CommissionItemID, ItemID, MarketID, TermID, ContractTypeID, CommissionTypeID)
+);
+
 -- A profile's Commission Express updates as requested (051 CommissionExpressUpdaterToolForm): the
 -- filters' ID lists as sent; Mode 0 set, 1 add, 2 subtract.
 CREATE TABLE CommissionProfileExpressUpdates (
@@ -145,6 +159,24 @@ CREATE TABLE CommissionPlanProductTypes (
   PRIMARY KEY (ServicePlanID, TermID, ContractTypeID, MarketID)
 );
 
+-- The same for the carrier's plan options (ServicePlanID: the option's ID).
+CREATE TABLE CommissionPlanOptionValues LIKE CommissionPlanValues;
+CREATE TABLE CommissionPlanOptionProductTypes LIKE CommissionPlanProductTypes;
+
+-- An equipment rebate: a plan's, for a product in a store, market, contract term and type.
+CREATE TABLE CommissionEquipmentRebates (
+  RebateID        CHAR(36)      NOT NULL PRIMARY KEY,
+  ServicePlanID   INT           NOT NULL,
+  ProductID       INT           NOT NULL,
+  StoreID         INT           NOT NULL,
+  MarketID        CHAR(36)      NOT NULL,
+  TermID          INT           NOT NULL,
+  ContractTypeID  INT           NOT NULL,
+  EquipmentRebate DECIMAL(12,2) NULL,
+  RebateStart     DATETIME      NULL,
+  RebateEnd       DATETIME      NULL
+);
+
 -- ---- The sub-dealer commissions' payments (IComissionReconciliationService, 051 DisputeManagerScreen) --
 -- A commission history entry as the payment manager lists it (PaymentStatusID 0 open, 1 closed;
 -- PaymentStateID one of CommissionPaymentStates), and each payment change made to it.
@@ -175,6 +207,32 @@ CREATE TABLE CommissionDisputeLog (
   Note                          VARCHAR(500)  NULL,
   CreatedUser                   VARCHAR(100)  NULL,
   CreatedTS                     DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- The payment manager's Excel export templates (051 ExportToExcelScreen; Mode 0 single, 1
+-- multiple) and each template's columns: the column, its order and header.
+CREATE TABLE CommissionExportTemplates (
+  ID          INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name        VARCHAR(200) NOT NULL,
+  Mode        INT          NOT NULL DEFAULT 0,
+  CreatedTS   DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  CreatedUser VARCHAR(100) NULL
+);
+
+CREATE TABLE CommissionExportTemplateSettings (
+  ID            INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  TemplateID    INT          NOT NULL,
+  IncludeColumn VARCHAR(200) NULL,
+  ColumnOrder   INT          NULL,
+  Header        VARCHAR(200) NULL
+);
+
+-- A service plan's commission reconciliation codes (the plan editor lists them, 104).
+CREATE TABLE CommissionReconciliationCodes (
+  ServicePlanID INT          NOT NULL,
+  Code          VARCHAR(50)  NOT NULL,
+  Description   VARCHAR(200) NULL,
+  PRIMARY KEY (ServicePlanID, Code)
 );
 
 -- The commission items (072 CommissionItemDictionary: service plans 1, the original plan, upgrades 2,

@@ -210,6 +210,22 @@ namespace Enterprise.Tests.Commissions
                     var grid = Screens.Field<UltraGrid>(form, "dgDispute");
                     Assert.Equal(new object[] { "5550200" }, grid.Rows.Select(r => ((System.Data.DataRowView)r.ListObject)["PhoneNumber"]));
 
+                    // Its Excel export keeps a new template's column settings on the server; the
+                    // templates are listed again from the server's answer.
+                    using (var export = Screens.While(() => tool("Export to Excel"), dialog =>
+                    {
+                        Screens.Field<RadioButton>(dialog, "rbtnCreateTemplate").Checked = true;
+                        Screens.Field<TextBox>(dialog, "txtTemplateName").Text = "Payments export";
+                        Screens.Field<ValnoLia.Contract.ComissionReconciliation.PaymentManagement.ExportToExcelSchema.TemplateSettingsDataTable>(dialog, "exportTemplateSettings")[0].ColumnOrder = 1;
+                        using (var saved = Screens.While(() => Screens.Call(dialog, "saveChanges")))
+                            Assert.Single(saved.Dialogs);
+                        Assert.Equal(new[] { "Payments export" }, Screens.Field<ComboBox>(dialog, "cmbTemplates").Items.Cast<ValnoLia.Client.ComissionReconciliation.Controls.ComboItem>().Select(i => i.Name));
+                        dialog.Close();
+                        return true;
+                    }))
+                        Assert.Single(export.Dialogs);
+                    Assert.Equal(1, WasHost.Scalar("SELECT s.ColumnOrder FROM CommissionExportTemplateSettings s JOIN CommissionExportTemplates t ON t.ID = s.TemplateID WHERE t.Name = 'Payments export'"));
+
                     using (Screens.While(() => tool("Update Payment Status"), dialog =>
                     {
                         Screens.Field<ComboBox>(dialog, "cmbState").SelectedIndex = 2;
@@ -254,12 +270,89 @@ namespace Enterprise.Tests.Commissions
                 var row = ((System.Data.DataSet)Screens.Field<UltraGrid>(form, "ultraGrid1").DataSource).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
                 Assert.Equal(new object[] { "Unlimited Talk", "Springfield", 24, "Postpaid" }, new[] { row["ServicePlanName"], row["MarketName"], row["Term"], row["ContractTypeName"] });
 
-                row["value1"] = 25m;
+                row["value101"] = 25m;
                 using (Screens.While(() => form.GetType().GetMethod("Save", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null)))
                 {
                 }
-                Assert.Equal(25m, WasHost.Sql("SELECT Value FROM CommissionPlanValues WHERE CommissionTypeID = 1").Tables[0].Rows[0][0]);
+                Assert.Equal(25m, WasHost.Sql("SELECT Value FROM CommissionPlanValues WHERE CommissionTypeID = 101").Tables[0].Rows[0][0]);
                 form.Close();
+            }
+        }
+
+        // J92: in the matrix's Plan Option setup the carrier's plan options are listed by market,
+        // term and contract type; a commission entered is saved and read back by the next search.
+        [Fact]
+        public void PricingMatrixPlanOptionIsSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO ps_ServicePlanOptions (GroupID, CarrierID, ShortName, MonthlyFee) VALUES (1, 1, 'Roaming pack', 5)");
+            try
+            {
+                using (var opened = Screens.Fire("ShowCommPricingMatrix"))
+                {
+                    var form = opened.Windows.OfType<ValnoLia.Client.CommissionTool.CommissionTool.CommissionTool>().Single();
+                    Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbCommissionCategory").SelectedIndex = 1;
+                    Func<System.Data.DataRow> search = () =>
+                    {
+                        using (var searched = Screens.While(form.Search))
+                            Assert.True(searched.Dialogs.Count == 0, string.Join(" / ", searched.Dialogs));
+                        return ((System.Data.DataSet)Screens.Field<UltraGrid>(form, "ultraGrid1").DataSource).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+                    };
+                    var row = search();
+                    Assert.Equal(new object[] { "Roaming pack", "Springfield", 24, "Postpaid" }, new[] { row["ServicePlanOptionName"], row["MarketName"], row["Term"], row["ContractTypeName"] });
+
+                    row["value101"] = 7.5m;
+                    using (Screens.While(() => Screens.Call(form, "Save")))
+                    {
+                    }
+                    Assert.Equal(7.5m, search()["value101"]);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM CommissionPlanOptionValues");
+                WasHost.Sql("DELETE FROM ps_ServicePlanOptions WHERE ShortName = 'Roaming pack'");
+            }
+        }
+
+        // J90: a sub-dealer profile's editor lists the carrier's plans in each market, term and
+        // contract type; a commission entered is saved with the profile and read back by the next search.
+        [Fact]
+        public void SubDealerProfileCommissionIsSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            try
+            {
+                using (var opened = Screens.While(ValnoLia.Client.ComissionReconciliation.ProfileManager.ProfileEditors.ProfileManager.ShowSubDialerCommissionProfileManager))
+                {
+                    var manager = opened.Windows.Single(w => w.GetType().Name == "ProfileManagerForm");
+                    Screens.Field<UltraGrid>(manager, "gridProfiles").Rows.Single(r => "SD-1".Equals(((System.Data.DataRowView)r.ListObject)["Code"])).Activate();
+                    using (var edited = Screens.While(() => Screens.Call(manager, "DoEditProfile")))
+                    {
+                        var editor = edited.Windows.Single(w => w.GetType().Name == "ProfileEditorForm");
+                        var grid = Screens.Field<UltraGrid>(editor, "dgProducts");
+                        Action search = () =>
+                        {
+                            using (var searched = Screens.While(() => Screens.Call(editor, "btnSearch_Click", null, EventArgs.Empty)))
+                                Assert.True(searched.Dialogs.Count == 0, string.Join(" / ", searched.Dialogs));
+                        };
+                        search();
+                        var row = grid.Rows.Single();
+                        Assert.Equal("Unlimited Talk Springfield 24 Postpaid", string.Join(" ", new[] { "ItemName", "MarketName", "TermName", "ContractTypeName" }.Select(c => row.Cells[c].Value)));
+
+                        row.Cells["value101"].Value = 12.5m;
+                        Screens.Call(editor, "SetProductsChanges", true);
+                        using (var saved = Screens.While(() => Screens.Call(editor, "saveProfile")))
+                            Assert.Single(saved.Dialogs);
+                        search();
+                        Assert.Equal(12.5m, grid.Rows.Single().Cells["value101"].Value);
+                    }
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM CommissionProfileValues");
             }
         }
 

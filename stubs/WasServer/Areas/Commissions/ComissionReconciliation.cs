@@ -3,8 +3,11 @@
 // No commission engine stands behind it: the commissions are the rows stored in CommissionDisputes
 // (Database/27_commissions.sql), listed by the search's carrier, service dates, stores and payment
 // status and states; a payment status or state change is kept on the row and recorded in
-// CommissionDisputeLog, which its activity log lists. The export templates, reconciliation codes
-// and compensation rules are refused.
+// CommissionDisputeLog, which its activity log lists. The Excel export's templates are kept
+// (CommissionExportTemplates, their column settings in CommissionExportTemplateSettings) and listed;
+// a service plan's reconciliation codes are listed from CommissionReconciliationCodes. Changing
+// the codes and the compensation rules have no caller (the plan editor never raises its OnModify,
+// nothing calls 051's CompensationInvocator) and are refused.
 using System;
 using System.Data;
 using ValnoLia.Common;
@@ -64,19 +67,51 @@ namespace WasServer.Areas.Commissions
             return log;
         }
 
+        // Every template with its column settings.
         public ExportToExcelSchema ExportTemplatesGetInfo()
         {
-            throw new NotSupportedException("The payment export templates are not kept by this server.");
+            ShellData.Session();
+            var answer = new ExportToExcelSchema();
+            ShellData.Fill(answer.Templates, "SELECT ID AS TemplateID, Name AS TemplateName, Mode, DATE_FORMAT(CreatedTS, '%Y-%m-%d %H:%i:%s') AS CreatedTS, CreatedUser " +
+                "FROM CommissionExportTemplates ORDER BY Name");
+            ShellData.Fill(answer.TemplateSettings, "SELECT ID, TemplateID, IncludeColumn, ColumnOrder, Header FROM CommissionExportTemplateSettings ORDER BY TemplateID, ColumnOrder");
+            answer.AcceptChanges();
+            return answer;
         }
 
+        // A template (a new one: TemplateID -1) is kept with the settings sent, which replace its
+        // earlier ones; the answer lists every template.
         public ExportToExcelSchema ExportTemplatesModify(ExportToExcelSchema request)
         {
-            throw new NotSupportedException("The payment export templates are not kept by this server.");
+            ShellData.Session();
+            foreach (ExportToExcelSchema.TemplatesRow row in request.Templates)
+            {
+                var p = ShellData.Parameters("ID", row.TemplateID, "Name", row.TemplateName, "Mode", row.Mode, "CreatedUser", Value(row, "CreatedUser"));
+                var id = row.TemplateID == -1
+                    ? Convert.ToInt32(Database.Fill("INSERT INTO CommissionExportTemplates (Name, Mode, CreatedUser) VALUES (@Name, @Mode, @CreatedUser); SELECT LAST_INSERT_ID()",
+                        CommandType.Text, p).Tables[0].Rows[0][0])
+                    : row.TemplateID;
+                p["ID"] = id;
+                Database.Execute("UPDATE CommissionExportTemplates SET Name = @Name, Mode = @Mode WHERE ID = @ID; DELETE FROM CommissionExportTemplateSettings WHERE TemplateID = @ID",
+                    CommandType.Text, p);
+                foreach (ExportToExcelSchema.TemplateSettingsRow setting in request.TemplateSettings)
+                    if (setting.TemplateID == row.TemplateID)
+                        Database.Execute("INSERT INTO CommissionExportTemplateSettings (TemplateID, IncludeColumn, ColumnOrder, Header) VALUES (@ID, @IncludeColumn, @ColumnOrder, @Header)",
+                            CommandType.Text, ShellData.Parameters("ID", id, "IncludeColumn", Value(setting, "IncludeColumn"), "ColumnOrder", Value(setting, "ColumnOrder"),
+                                "Header", Value(setting, "Header")));
+            }
+            return ExportTemplatesGetInfo();
         }
 
+        // The filter names the plan (<ServicePlanId>); its codes come as the table Codes.
         public ComissionReconciliationCodesSchema CodesGetInfo(string filter)
         {
-            throw new NotSupportedException("The reconciliation codes are not kept by this server.");
+            ShellData.Session();
+            var answer = new ComissionReconciliationCodesSchema();
+            answer.Tables.Add(Database.Fill("SELECT ServicePlanID, Code, Description FROM CommissionReconciliationCodes WHERE ServicePlanID = @ServicePlanID ORDER BY Code",
+                CommandType.Text, ShellData.Parameters("ServicePlanID", (int)System.Xml.Linq.XElement.Parse(filter).Element("ServicePlanId"))).Tables[0].Copy());
+            answer.Tables[0].TableName = "Codes";
+            return answer;
         }
 
         public ComissionReconciliationCodesSchema CodesModify(ComissionReconciliationCodesSchema data)

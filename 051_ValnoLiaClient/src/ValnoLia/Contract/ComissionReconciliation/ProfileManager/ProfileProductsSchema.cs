@@ -70,11 +70,15 @@ namespace ValnoLia.Contract.ComissionReconciliation.ProfileManager
             return cln;
         }
 
+        // The answer's commission columns ("value{ID}", one per commission type) are not in the
+        // class: they are merged in as the serialized constructor merges them.
         protected override void ReadXmlSerializable(XmlReader reader)
         {
             this.Reset();
             this.InitClass();
-            this.ReadXml(reader);
+            DataSet ds = new DataSet();
+            ds.ReadXml(reader);
+            this.Merge(ds, false, MissingSchemaAction.Add);
             this.InitVars();
         }
 
