@@ -279,6 +279,51 @@ namespace Enterprise.Tests.Commissions
             }
         }
 
+        // Searches the pricing matrix; its single row.
+        static System.Data.DataRow MatrixRow(ValnoLia.Client.CommissionTool.CommissionTool.CommissionTool form)
+        {
+            using (var searched = Screens.While(form.Search))
+                Assert.True(searched.Dialogs.Count == 0, string.Join(" / ", searched.Dialogs));
+            return ((System.Data.DataSet)Screens.Field<UltraGrid>(form, "ultraGrid1").DataSource).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+        }
+
+        // J92: in the Equipment Rebate setup a plan's rebate on a chosen phone in a store of the
+        // market is saved and read back by the next search.
+        [Fact]
+        public void PricingMatrixEquipmentRebateIsSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            // The store tree lists a store under its district, region and division (as in CommissionPaymentStateIsSaved).
+            WasHost.Sql("INSERT INTO Locations (ID, ParentID, LocationTypeID, Name) VALUES (1092, 1002, 2, 'Rebates region')");
+            WasHost.Sql("UPDATE Locations SET ParentID = 1092 WHERE ID = 1003");
+            try
+            {
+                using (var opened = Screens.Fire("ShowCommPricingMatrix"))
+                {
+                    var form = opened.Windows.OfType<ValnoLia.Client.CommissionTool.CommissionTool.CommissionTool>().Single();
+                    Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbCommissionCategory").SelectedIndex = 2;
+                    var products = Screens.Field<ValnoLia.Client.CommissionTool.CommissionTool.ComboGridControl>(form, "cgcProducts");
+                    Screens.Field<ListView>(products, "listView1").Items[0].Checked = true;
+                    Screens.Until(() => products.SelectedRecords.Trim(',') == "1", "the chosen phone");
+                    var row = MatrixRow(form);
+                    Assert.Equal("Unlimited Talk Phone X Main Street", row["ServicePlanName"] + " " + row["ShortDescription"] + " " + row["LocationName"]);
+
+                    row["EquipmentRebate"] = 30m;
+                    using (Screens.While(() => Screens.Call(form, "Save")))
+                    {
+                    }
+                    Assert.Equal(30m, MatrixRow(form)["EquipmentRebate"]);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM CommissionEquipmentRebates");
+                WasHost.Sql("UPDATE Locations SET ParentID = 1002 WHERE ID = 1003");
+                WasHost.Sql("DELETE FROM Locations WHERE ID = 1092");
+            }
+        }
+
         // J92: in the matrix's Plan Option setup the carrier's plan options are listed by market,
         // term and contract type; a commission entered is saved and read back by the next search.
         [Fact]
@@ -292,20 +337,14 @@ namespace Enterprise.Tests.Commissions
                 {
                     var form = opened.Windows.OfType<ValnoLia.Client.CommissionTool.CommissionTool.CommissionTool>().Single();
                     Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbCommissionCategory").SelectedIndex = 1;
-                    Func<System.Data.DataRow> search = () =>
-                    {
-                        using (var searched = Screens.While(form.Search))
-                            Assert.True(searched.Dialogs.Count == 0, string.Join(" / ", searched.Dialogs));
-                        return ((System.Data.DataSet)Screens.Field<UltraGrid>(form, "ultraGrid1").DataSource).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
-                    };
-                    var row = search();
+                    var row = MatrixRow(form);
                     Assert.Equal(new object[] { "Roaming pack", "Springfield", 24, "Postpaid" }, new[] { row["ServicePlanOptionName"], row["MarketName"], row["Term"], row["ContractTypeName"] });
 
                     row["value101"] = 7.5m;
                     using (Screens.While(() => Screens.Call(form, "Save")))
                     {
                     }
-                    Assert.Equal(7.5m, search()["value101"]);
+                    Assert.Equal(7.5m, MatrixRow(form)["value101"]);
                     form.Close();
                 }
             }

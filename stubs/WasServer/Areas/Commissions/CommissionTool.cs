@@ -114,8 +114,8 @@ namespace WasServer.Areas.Commissions
         }
 
         // The chosen plans (the screen's plan list) of the carrier in each chosen market, term and
-        // contract type, for each chosen product and each chosen store of the market, with the
-        // rebate stored for them.
+        // contract type, for each chosen product (of the carrier's list, GetProductListByCarrier)
+        // and each chosen store of the market, with the rebate stored for them.
         static UTCDataSetResponse Rebates(int carrierID, string markets, string plans, string products, string contractTypes, string contractTerms,
             decimal monthlyFeeFrom, decimal monthlyFeeTo, string locations)
         {
@@ -125,7 +125,9 @@ namespace WasServer.Areas.Commissions
                 "pr.ID AS ProductID, pr.ShortDescription, s.ID AS LocationId, s.Nick AS LocationName, r.RebateID, r.EquipmentRebate, r.RebateStart, r.RebateEnd " +
                 "FROM ps_ServicePlans p JOIN ps_ServicePlanGroups g ON g.ID = p.GroupID JOIN Carriers c ON c.ID = p.CarrierID " +
                 "JOIN CarrierMarkets m ON m.CarrierID = c.ID JOIN CarrierContractTerms t ON t.CarrierID = c.ID JOIN CarrierContractTypes ct ON ct.CarrierID = c.ID " +
-                "JOIN CarrierMarketStores ms ON ms.MarketIdentity = m.Identity JOIN stores s ON s.ID = ms.StoreID JOIN ps_Products pr ON FIND_IN_SET(pr.ID, @Products) " +
+                "JOIN CarrierMarketStores ms ON ms.MarketIdentity = m.Identity JOIN stores s ON s.ID = ms.StoreID " +
+                "JOIN (SELECT DISTINCT a.ProductID AS ID, COALESCE(pp.ShortDescription, a.ProductName) AS ShortDescription FROM ActivatedPhonePricing a " +
+                "LEFT JOIN ps_Products pp ON pp.ID = a.ProductID WHERE a.CarrierID = @CarrierID) pr ON FIND_IN_SET(pr.ID, @Products) " +
                 "LEFT JOIN CommissionEquipmentRebates r ON r.ServicePlanID = p.ID AND r.ProductID = pr.ID AND r.StoreID = s.ID AND r.MarketID = m.Identity " +
                 "AND r.TermID = t.ID AND r.ContractTypeID = ct.ID " +
                 "WHERE c.ID = @CarrierID AND m.IsActive = 1 AND t.IsActive = 1 AND ct.IsActive = 1 AND FIND_IN_SET(s.ID, @Stores) " +
