@@ -55,6 +55,17 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        /// <summary>The selected item's index; one past the items (0 of an empty list: 034's DocChooserForm shows a vendor without documents so) selects none.</summary>
+        public new int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set
+            {
+                SyncItems();
+                base.SelectedIndex = value < base.Items.Count ? value : -1;
+            }
+        }
+
         /// <summary>The selected item's DataValue; the typed text when nothing is selected in a DropDown style editor.</summary>
         [Bindable(true)]
         public object Value

@@ -86,14 +86,14 @@ namespace Enterprise.Tests.Inventory
         {
             LoggedOn.As("manager", "manager-pass");
             var approval = DocumentFactory.NewWirelessDocument(WorkCenterDictionary.GetDocumentTypeForDocTypeID(1), out _);
-            approval.SenderID = 22;
+            approval.SenderID = 10;
             approval.ReceiverID = LoggedOn.HomeStore;
             var line = (ValnoLia.Documents.CommodityWirelessDetail)((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)approval).Details.AddNew();
             line.ProductID = 2265;
             line.Quantity = 3;
             var type = WorkCenterDictionary.GetDocumentTypeForDocTypeID(2);
             var receiving = DocumentFactory.NewWirelessDocument(type, out var locked);
-            receiving.SenderID = 22;
+            receiving.SenderID = 10;
             receiving.ReceiverID = LoggedOn.HomeStore;
             try
             {
@@ -110,13 +110,20 @@ namespace Enterprise.Tests.Inventory
                     Assert.True(chosen);
                     Assert.Empty(editor.Dialogs);
                     Assert.Equal(3, ((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)receiving).Details.Single(d => d.ProductID == 2265).Quantity);
+                    Assert.Equal(10, receiving.SenderID);
+                    using (var saved = Screens.While(() => DocumentFactory.SaveWirelessDocument(receiving)))
+                        Assert.Empty(saved.Dialogs);
+                    Assert.Equal(receiving.CreatingDate.Date, Convert.ToDateTime(WasHost.Scalar("SELECT CreatingDate FROM inv_Documents WHERE ID = @ID", ("ID", receiving.ID.ToString()))));
+                    var again = (ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)DocumentFactory.OpenDocument(receiving.ID);
+                    Assert.Equal(10, again.SenderID);
+                    Assert.Equal(3, again.Details.Single(d => d.ProductID == 2265).Quantity);
                     using (Screens.While(() => editor.Windows.Single().Close(), ChooseVendor))
                         Assert.True(editor.Windows.Single().IsDisposed);
                 }
             }
             finally
             {
-                WasHost.Sql("DELETE FROM inv_Documents WHERE ID = @ID", ("ID", approval.ID.ToString()));
+                WasHost.Sql("DELETE FROM inv_Documents WHERE ID IN (@ID, @Receiving)", ("ID", approval.ID.ToString()), ("Receiving", receiving.ID.ToString()));
             }
         }
 
@@ -126,6 +133,13 @@ namespace Enterprise.Tests.Inventory
             var chooser = System.Windows.Forms.Application.OpenForms.OfType<ValnoLia.Documents.UI.Components.DocChooser.DocChooserForm>().FirstOrDefault(f => f.Visible);
             if (chooser == null || !Screens.Field<IAsyncResult>(chooser, "onLoads").IsCompleted)
                 return false;
+            // The editor starts a new receiving with its combo's first vendor (POViewer.OnInitViewer): the approval's is chosen here.
+            var vendors = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(chooser, "comboEditorSender");
+            if (!Equals(vendors.Value, 10))
+            {
+                vendors.Value = 10;
+                return false;
+            }
             var row = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(chooser, "gridDocuments").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
                 .FirstOrDefault(r => Equals(r.Cells["DocHeaderId"].Value, approval));
             if (row == null && DateTime.Now < end)

@@ -59,6 +59,8 @@ namespace ValnoLia.Documents.Client.Common.OpenDocument
             WirelessDocument document = (WirelessDocument)Activator.CreateInstance(documentType, true);
             if (!ORMFactory.GetORMProcessor(document).RestoreDocument(ds, ref document))
                 throw new InvalidOperationException("The document " + id + " could not be restored.");
+            // As a save ends in the handler's SaveHandler, the restored document is marked old (and posted unless a draft).
+            ValnoLia.Documents.ResultHandler.ResultHandlerFactory.Handler(document)?.RestoreHandler(document, ds);
 
             return document;
         }

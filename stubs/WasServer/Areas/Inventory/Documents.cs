@@ -13,8 +13,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using MelreVex.Was.Core.Security;
 using ValnoLia.Documents.Contract;
 using ValnoLia.Documents.Contract.CreateDocument;
 using ValnoLia.Documents.Contract.SelectDocuments;
@@ -88,9 +90,10 @@ namespace WasServer.Areas.Inventory
             var header = Header(document);
             var session = ShellData.Session();
             // What the server adds to the header before the client reads it back (041 WirelessDocument.OnReadXml
-            // reads them in this order): the quantities and amounts of the later steps (none: nothing posts
+            // reads them in this order): the sides' codes (the host's version ids are the codes; the editor checks
+            // the store's permission by them), the quantities and amounts of the later steps (none: nothing posts
             // here) and the confirming user's name.
-            foreach (var added in new[] { "BackTotalAmount:SubTotalAmount:0", "BackTotalQuantity:TotalQuantity:0", "ConfirmedByName:ConfirmedBy:" })
+            foreach (var added in new[] { "SenderCode:SenderId", "ReceiverCode:ReceiverId", "BackTotalAmount:SubTotalAmount:0", "BackTotalQuantity:TotalQuantity:0", "ConfirmedByName:ConfirmedBy:" })
             {
                 var parts = added.Split(':');
                 if (header.Table.Columns.Contains(parts[0]) || !header.Table.Columns.Contains(parts[1]))
@@ -98,7 +101,7 @@ namespace WasServer.Areas.Inventory
                 var column = header.Table.Columns.Add(parts[0], typeof(string));
                 column.SetOrdinal(header.Table.Columns[parts[1]].Ordinal + 1);
                 foreach (DataRow row in header.Table.Rows)
-                    row[column] = parts[2];
+                    row[column] = parts.Length > 2 ? parts[2] : row[parts[1]];
             }
             // An adjustment's or count's header ends as its reader (041 InvAdjustmentDocument.OnReadXml) reads
             // a server's: Title, ReferenceNumber, Memo, LockID, Note, then the start time (UTC) as DopDt1.
@@ -116,6 +119,16 @@ namespace WasServer.Areas.Inventory
             if (document.Tables.Contains("CommodityDetails"))
             {
                 var lines = document.Tables["CommodityDetails"];
+                // A line's inventory type and category are its product's (the grids open the serial scanner for a serial product's line).
+                foreach (var name in new[] { "InventoryType", "SystemCategory" })
+                    if (!lines.Columns.Contains(name))
+                        lines.Columns.Add(name, typeof(string));
+                foreach (DataRow row in lines.Rows)
+                    foreach (DataRow product in Database.Fill("SELECT InventoryType, SystemCategory FROM ps_Products WHERE ID = @ID",
+                        CommandType.Text, ShellData.Parameters("ID", row["ProductId"])).Tables[0].Rows)
+                        foreach (var name in new[] { "InventoryType", "SystemCategory" })
+                            if (row.IsNull(name))
+                                row[name] = product[name];
                 foreach (var name in new[] { "Id", "LastVersionID", "ProductId", "Quantity", "BackQuantity:0", "ItemStatusId", "ItemStatusName:", "DocumentHeaderId",
                     "ParentDocId", "ParentDocNumber", "ParentItemId", "Cost", "ExtendedCost", "RetailPrice:0", "MinPrice:0", "ReceivedQuantity:0",
                     "AllowDelete:true", "AllowEditCost:true", "AllowEditQuantity:true", "InventoryType:0", "SystemCategory:0" })
@@ -147,6 +160,9 @@ namespace WasServer.Areas.Inventory
                 var names = column.Split(':');
                 values[names[0]] = header.Table.Columns.Contains(names[1]) && !header.IsNull(names[1]) ? header[names[1]] : null;
             }
+            // A receiving writes its creating date as a short date of the client's culture (041 PurchaseOrderReceiving.OnWriteXml).
+            if (values["CreatingDate"] is string written)
+                values["CreatingDate"] = DateTime.Parse(written, new CultureInfo(WirelessUserIdentity.CurrentWirelessUserIdentity.CultureInfo));
             Database.Execute(
                 "INSERT INTO inv_Documents (ID, DocumentTypeID, DocumentNumber, DocumentStatusID, SenderID, SenderCode, ReceiverID, ReceiverCode, CreatedUser, CreatingDate, TotalAmount, StoreID, SchemaName, Data, SavedTS) " +
                 "VALUES (@ID, @DocumentTypeID, @DocumentNumber, COALESCE(@DocumentStatusID, 1), @SenderID, @SenderCode, @ReceiverID, @ReceiverCode, @CreatedUser, @CreatingDate, @TotalAmount, @StoreID, @SchemaName, @Data, NOW(3)) " +
