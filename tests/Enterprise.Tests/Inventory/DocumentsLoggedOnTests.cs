@@ -79,8 +79,9 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
-        // J66 (and J67's way to a receiving's lines): a new receiving's parent chooser (semi-modal) lists the vendor's
-        // open approval and takes it, with the approval's line read back from the server.
+        // J66/J60: a new receiving's parent chooser (semi-modal) lists the chosen vendor's open approval and takes it,
+        // with the approval's line read back from the server; the receiving is kept with its creating date, vendor and
+        // line and opens again with them.
         [Fact]
         public void ANewReceivingsChooserTakesTheOpenApproval()
         {
@@ -117,6 +118,10 @@ namespace Enterprise.Tests.Inventory
                     var again = (ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)DocumentFactory.OpenDocument(receiving.ID);
                     Assert.Equal(10, again.SenderID);
                     Assert.Equal(3, again.Details.Single(d => d.ProductID == 2265).Quantity);
+                    // Saved again unchanged, it sends its header only: the kept line stays.
+                    using (var resaved = Screens.While(() => DocumentFactory.SaveWirelessDocument(again)))
+                        Assert.Empty(resaved.Dialogs);
+                    Assert.Equal(3, ((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)DocumentFactory.OpenDocument(receiving.ID)).Details.Single(d => d.ProductID == 2265).Quantity);
                     using (Screens.While(() => editor.Windows.Single().Close(), ChooseVendor))
                         Assert.True(editor.Windows.Single().IsDisposed);
                 }

@@ -4,7 +4,8 @@
 //   draft counters (7F06697E)      -> DraftCounter: the user's drafts per document type of a process
 //   document number (A339CC37)     -> the next number of the type (inv_DocumentNumbers)
 //   create/update an order, return, stock maintenance, adjustment, store transfer or invoice
-//                                  -> the document's data set kept in inv_Documents with its header
+//                                  -> the document's data set kept in inv_Documents with its header (an update's
+//                                     changed rows merged into the kept ones)
 //   open (8CF8CCFE)                -> the document's data set as it was saved
 //   void (2111DD21)                -> the document's status becomes voided
 //   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects, and the finder's grid rows
@@ -89,6 +90,28 @@ namespace WasServer.Areas.Inventory
             var document = request.RequestData;
             var header = Header(document);
             var session = ShellData.Session();
+            // A kept document's save sends its header and only the lines and serials that changed (041 OnWriteXml of a
+            // document that is not new): the kept rows it does not send stay with it.
+            var kept = Database.Fill("SELECT Data FROM inv_Documents WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", header["Id"].ToString())).Tables[0];
+            if (kept.Rows.Count > 0)
+            {
+                var before = new DataSet();
+                before.ReadXml(new StringReader((string)kept.Rows[0]["Data"]), XmlReadMode.ReadSchema);
+                foreach (DataTable table in before.Tables)
+                {
+                    if (table.TableName == header.Table.TableName)
+                        continue;
+                    var sent = document.Tables.Contains(table.TableName) ? document.Tables[table.TableName] : document.Tables.Add(table.TableName);
+                    var sentIds = new HashSet<string>(sent.Columns.Contains("Id") ? sent.Rows.Cast<DataRow>().Select(r => r["Id"].ToString()) : Enumerable.Empty<string>());
+                    var none = sent.Rows.Count == 0;
+                    foreach (DataColumn column in table.Columns)
+                        if (!sent.Columns.Contains(column.ColumnName))
+                            sent.Columns.Add(column.ColumnName, column.DataType);
+                    foreach (DataRow row in table.Rows)
+                        if (table.Columns.Contains("Id") ? !sentIds.Contains(row["Id"].ToString()) : none)
+                            sent.ImportRow(row);
+                }
+            }
             // What the server adds to the header before the client reads it back (041 WirelessDocument.OnReadXml
             // reads them in this order): the sides' codes (the host's version ids are the codes; the editor checks
             // the store's permission by them), the quantities and amounts of the later steps (none: nothing posts
