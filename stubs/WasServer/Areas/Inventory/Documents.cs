@@ -4,7 +4,8 @@
 //   draft counters (7F06697E)      -> DraftCounter: the user's drafts per document type of a process
 //   document number (A339CC37)     -> the next number of the type (inv_DocumentNumbers)
 //   create/update an order, return, stock maintenance, adjustment, store transfer or invoice
-//                                  -> the document's data set kept in inv_Documents with its header
+//                                  -> the document's data set kept in inv_Documents with its header (an update's
+//                                     changed rows merged into the kept ones)
 //   open (8CF8CCFE)                -> the document's data set as it was saved
 //   void (2111DD21)                -> the document's status becomes voided
 //   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects, and the finder's grid rows
@@ -13,8 +14,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using MelreVex.Was.Core.Security;
 using ValnoLia.Documents.Contract;
 using ValnoLia.Documents.Contract.CreateDocument;
 using ValnoLia.Documents.Contract.SelectDocuments;
@@ -87,10 +90,33 @@ namespace WasServer.Areas.Inventory
             var document = request.RequestData;
             var header = Header(document);
             var session = ShellData.Session();
+            // A kept document's save sends its header and only the lines and serials that changed (041 OnWriteXml of a
+            // document that is not new): the kept rows it does not send stay with it.
+            var kept = Database.Fill("SELECT Data FROM inv_Documents WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", header["Id"].ToString())).Tables[0];
+            if (kept.Rows.Count > 0)
+            {
+                var before = new DataSet();
+                before.ReadXml(new StringReader((string)kept.Rows[0]["Data"]), XmlReadMode.ReadSchema);
+                foreach (DataTable table in before.Tables)
+                {
+                    if (table.TableName == header.Table.TableName)
+                        continue;
+                    var sent = document.Tables.Contains(table.TableName) ? document.Tables[table.TableName] : document.Tables.Add(table.TableName);
+                    var sentIds = new HashSet<string>(sent.Columns.Contains("Id") ? sent.Rows.Cast<DataRow>().Select(r => r["Id"].ToString()) : Enumerable.Empty<string>());
+                    var none = sent.Rows.Count == 0;
+                    foreach (DataColumn column in table.Columns)
+                        if (!sent.Columns.Contains(column.ColumnName))
+                            sent.Columns.Add(column.ColumnName, column.DataType);
+                    foreach (DataRow row in table.Rows)
+                        if (table.Columns.Contains("Id") ? !sentIds.Contains(row["Id"].ToString()) : none)
+                            sent.ImportRow(row);
+                }
+            }
             // What the server adds to the header before the client reads it back (041 WirelessDocument.OnReadXml
-            // reads them in this order): the quantities and amounts of the later steps (none: nothing posts
+            // reads them in this order): the sides' codes (the host's version ids are the codes; the editor checks
+            // the store's permission by them), the quantities and amounts of the later steps (none: nothing posts
             // here) and the confirming user's name.
-            foreach (var added in new[] { "BackTotalAmount:SubTotalAmount:0", "BackTotalQuantity:TotalQuantity:0", "ConfirmedByName:ConfirmedBy:" })
+            foreach (var added in new[] { "SenderCode:SenderId", "ReceiverCode:ReceiverId", "BackTotalAmount:SubTotalAmount:0", "BackTotalQuantity:TotalQuantity:0", "ConfirmedByName:ConfirmedBy:" })
             {
                 var parts = added.Split(':');
                 if (header.Table.Columns.Contains(parts[0]) || !header.Table.Columns.Contains(parts[1]))
@@ -98,7 +124,7 @@ namespace WasServer.Areas.Inventory
                 var column = header.Table.Columns.Add(parts[0], typeof(string));
                 column.SetOrdinal(header.Table.Columns[parts[1]].Ordinal + 1);
                 foreach (DataRow row in header.Table.Rows)
-                    row[column] = parts[2];
+                    row[column] = parts.Length > 2 ? parts[2] : row[parts[1]];
             }
             // An adjustment's or count's header ends as its reader (041 InvAdjustmentDocument.OnReadXml) reads
             // a server's: Title, ReferenceNumber, Memo, LockID, Note, then the start time (UTC) as DopDt1.
@@ -116,6 +142,16 @@ namespace WasServer.Areas.Inventory
             // (An invoicing document's lines, InvoicingDetails, are commodity lines too.)
             foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.TableName == "CommodityDetails" || t.TableName == "InvoicingDetails").ToList())
             {
+                // A line's inventory type and category are its product's (the grids open the serial scanner for a serial product's line).
+                foreach (var name in new[] { "InventoryType", "SystemCategory" })
+                    if (!lines.Columns.Contains(name))
+                        lines.Columns.Add(name, typeof(string));
+                foreach (DataRow row in lines.Rows)
+                    foreach (DataRow product in Database.Fill("SELECT InventoryType, SystemCategory FROM ps_Products WHERE ID = @ID",
+                        CommandType.Text, ShellData.Parameters("ID", row["ProductId"])).Tables[0].Rows)
+                        foreach (var name in new[] { "InventoryType", "SystemCategory" })
+                            if (row.IsNull(name))
+                                row[name] = product[name];
                 foreach (var name in new[] { "Id", "LastVersionID", "ProductId", "Quantity", "BackQuantity:0", "ItemStatusId", "ItemStatusName:", "DocumentHeaderId",
                     "ParentDocId", "ParentDocNumber", "ParentItemId", "Cost", "ExtendedCost", "RetailPrice:0", "MinPrice:0", "ReceivedQuantity:0",
                     "AllowDelete:true", "AllowEditCost:true", "AllowEditQuantity:true", "InventoryType:0", "SystemCategory:0" })
@@ -147,6 +183,9 @@ namespace WasServer.Areas.Inventory
                 var names = column.Split(':');
                 values[names[0]] = header.Table.Columns.Contains(names[1]) && !header.IsNull(names[1]) ? header[names[1]] : null;
             }
+            // A receiving writes its creating date as a short date of the client's culture (041 PurchaseOrderReceiving.OnWriteXml).
+            if (values["CreatingDate"] is string written)
+                values["CreatingDate"] = DateTime.Parse(written, new CultureInfo(WirelessUserIdentity.CurrentWirelessUserIdentity.CultureInfo));
             Database.Execute(
                 "INSERT INTO inv_Documents (ID, DocumentTypeID, DocumentNumber, DocumentStatusID, SenderID, SenderCode, ReceiverID, ReceiverCode, CreatedUser, CreatingDate, TotalAmount, StoreID, SchemaName, Data, SavedTS) " +
                 "VALUES (@ID, @DocumentTypeID, @DocumentNumber, COALESCE(@DocumentStatusID, 1), @SenderID, @SenderCode, @ReceiverID, @ReceiverCode, @CreatedUser, @CreatingDate, @TotalAmount, @StoreID, @SchemaName, @Data, NOW(3)) " +
