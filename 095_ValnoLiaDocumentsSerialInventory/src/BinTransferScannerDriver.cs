@@ -684,6 +684,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 currentRow.Cells["BinID"].Value = (int)Product["BinID"];
                 currentRow.Cells["GC"].Value = (int)Product["GradeCodeID"];
                 currentRow.Cells["RC"].Value = (Guid)Product["ReasonCodeID"];
+                currentRow.Cells["ProductID"].Value = Convert.ToInt32(Product.Code);
                 currentRow.Cells["ProductVersionID"].Value = Product.VersionID;
                 currentRow.Cells["UPC"].Value = (string)Product["UPC"];
                 currentRow.Cells["ShortDescription"].Value = Product.ShortName;

@@ -130,6 +130,63 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J71: a serialized product's code opens 095's serial scanner on its stock in the store; a
+        // serial the store does not hold is cleared and OK refuses it, one the store holds is a line of
+        // the tool, moved to another bin by the Post.
+        [Fact]
+        public void BinTransferToolScansASerialOfTheProduct()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("REPLACE INTO ps_Products (ID, UPC, ShortDescription, InventoryType) VALUES (2273, 'SER-2273', 'Binned phone', 2)");
+            WasHost.Sql("DELETE FROM inv_ProductSerialInfo WHERE ProductID = 2273");
+            WasHost.Sql("INSERT INTO inv_ProductSerialInfo (ProductID, SerialID, Label, IsPrimary, Description) VALUES (2273, UUID(), 'IMEI', 1, 'IMEI')");
+            WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2273");
+            WasHost.Sql("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Serial) VALUES (@Store, 1, 2273, 'BIN-2273-A'), (@Store + 1, 1, 2273, 'BIN-2273-B')", ("Store", LoggedOn.HomeStore));
+            Func<long> Carrying = () => (long)WasHost.Scalar("SELECT COUNT(*) FROM inv_Documents WHERE Data LIKE '%<ProductId>2273</ProductId>%<Serial1>BIN-2273-A</Serial1>%<BinID>2</BinID>%'");
+            var carrying = Carrying();
+            try
+            {
+                using (var opened = Screens.Fire("ShowBinTransferTool"))
+                {
+                    var form = opened.Windows.OfType<ValnoLia.Client.BinTransferTool.BinTransferToolForm>().Single();
+                    var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dbgTransferGrid");
+                    var line = Screens.Field<Infragistics.Win.UltraWinDataSource.UltraDataSource>(form, "BinTransfer").Rows.Add();
+                    line["Filled"] = false;
+                    line["ProductID"] = "2273";
+                    grid.ActiveRow = grid.Rows[0];
+                    using (var looked = Screens.While(() => Screens.Call(form, "dbgTransferGrid_BeforeCellDeactivate", grid, new System.ComponentModel.CancelEventArgs())))
+                    {
+                        var scanner = Assert.IsType<ValnoLia.Documents.SerialInventoryScanner.SerialScannerScreen>(looked.Windows.Single());
+                        var serials = (System.Data.DataTable)scanner.Grid.DataSource;
+                        serials.Rows.Add(serials.NewRow());
+                        scanner.Grid.ActiveRow = scanner.Grid.Rows[0];
+                        Action ok = () => Screens.Call(scanner, "btnOK_Click", null, EventArgs.Empty);
+                        scanner.Grid.Rows[0].Cells["Serial"].SetValue("BIN-2273-B", false);
+                        using (var refused = Screens.While(ok))
+                            Assert.Single(refused.Dialogs);
+                        scanner.Grid.Rows[0].Cells["Serial"].SetValue("BIN-2273-A", false);
+                        using (var taken = Screens.While(ok))
+                            Assert.Empty(taken.Dialogs);
+                        Assert.True(scanner.IsDisposed);
+                    }
+                    Assert.Equal(new object[] { "2273", "BIN-2273-A", 1 }, new[] { grid.Rows[0].Cells["ProductID"].Value, grid.Rows[0].Cells["Serial"].Value, grid.Rows[0].Cells["BinID"].Value });
+                    Screens.Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(form, "ceToBin").Checked = true;
+                    Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "uceToBin").Value = 2;
+                    var toolbar = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "ultraToolbarsManager1");
+                    using (var posted = Screens.While(() => Invoke(form, "ultraToolbarsManager1_ToolClick", toolbar, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbar.Tools["Post"]))))
+                        Assert.Single(posted.Dialogs);
+                    Assert.True(form.IsDisposed);
+                    Assert.Equal(carrying + 1, Carrying());
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2273");
+                WasHost.Sql("DELETE FROM inv_ProductSerialInfo WHERE ProductID = 2273");
+                WasHost.Sql("DELETE FROM ps_Products WHERE ID = 2273");
+            }
+        }
+
         private static void Invoke(object form, string handler, params object[] arguments)
         {
             form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, arguments);

@@ -3,7 +3,8 @@
 // PurchaseOrderReceivingLookUp answer the ps_Products rows whose code is the search text or whose
 // UPC or description contains it (Product, each also a TargetProduct the client chooses from); the
 // vendor's reference code does not narrow the catalog here (no vendor catalog is stored).
-// SerialLookUp (the bin transfer tool's, J71) finds a serial in the store's stock. The other lookups
+// SerialLookUp (the bin transfer tool's and its serial scanner's, J71) finds a serial in the store's
+// stock, with the bin, grade and reason code it is kept under. The other lookups
 // (serial lists, adjustments, invoicing, vendor catalogs) are not answered.
 using System;
 using System.Data;
@@ -42,9 +43,9 @@ namespace WasServer.Areas.Products
             ShellData.Fill(answer.Product,
                 "SELECT p.ID AS VersionID, CAST(p.ID AS CHAR) AS Code, p.UPC, '' AS UPCAlias, p.UPC AS SKU, s.Serial, p.ShortDescription AS ShortName, p.ShortDescription AS FullName, " +
                 "p.InventoryType AS InventoryTypeID, p.SystemCategory AS SystemCategoryID, p.ProductCost AS Cost, p.MinSalePrice AS MinPrice, p.RetailSalePrice AS Price, " +
-                "s.Quantity AS Rest, s.Quantity, 0 AS IsEOL FROM inv_Stock s JOIN ps_Products p ON p.ID = s.ProductID " +
+                "s.Quantity AS Rest, s.Quantity, 0 AS IsEOL, s.BinID, s.GradeCodeID AS GradeCodeId, IFNULL(s.ReasonCodeID, @NoReason) AS ReasonCodeId FROM inv_Stock s JOIN ps_Products p ON p.ID = s.ProductID " +
                 "WHERE s.Serial = @Text AND s.Quantity > 0 AND (@Store <= 0 OR s.StoreID = @Store) AND (@Bin <= 0 OR s.BinID = @Bin) ORDER BY p.ID",
-                "Text", (request.SearchText ?? "").Trim(), "Store", request.StoreID, "Bin", request.BinID);
+                "Text", (request.SearchText ?? "").Trim(), "Store", request.StoreID, "Bin", request.BinID, "NoReason", Guid.Empty.ToString());
             if (answer.Product.Count == 0)
                 return PurchaseOrderLookUp(request);
             foreach (var product in answer.Product)
