@@ -57,7 +57,7 @@ namespace MelreVex.Wireless.Business.StoreTransfer
 		/// </summary>
 		public string Lookup
 		{
-			get { return (string)GetValue("Lookup"); }
+			get { return (string)GetValue("Lookup") ?? string.Empty; }
 			set { SetValue("Lookup", value); }
 		}
 

@@ -51,6 +51,59 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // J63: 077's store transfer (the ShowStoreTransfer action's list, its New tool) looks up the
+        // serialized product's code typed on a Transfer Out line and opens 077's SerialInventoryScanner
+        // on the sending store's stock; the serial scanned and confirmed is the line's, its quantity
+        // and cost those of the store's description of it.
+        [Fact]
+        public void AStoreTransferTakesTheScannedSerial()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("REPLACE INTO ps_Products (ID, UPC, ShortDescription, InventoryType, TaxCode, IsTaxable, RetailSalePrice) VALUES (2274, 'SER-2274', 'Transfer phone', 2, 1, 0, 150)");
+            WasHost.Sql("DELETE FROM inv_ProductSerialInfo WHERE ProductID = 2274");
+            WasHost.Sql("INSERT INTO inv_ProductSerialInfo (ProductID, SerialID, Label, IsPrimary, Description) VALUES (2274, UUID(), 'IMEI', 1, 'IMEI')");
+            WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2274");
+            WasHost.Sql("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Serial) VALUES (@Store, 1, 2274, 'ST-2274-A')", ("Store", LoggedOn.HomeStore));
+            try
+            {
+                using (var opened = Screens.Fire("ShowStoreTransfer"))
+                {
+                    var manager = opened.Windows.OfType<MelreVex.Manage.StoreTransfer.StoreTransferManager>().Single();
+                    var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(manager, "ultraToolbarsManager1");
+                    using (var made = Screens.While(() => Screens.Call(manager, "ultraToolbarsManager1_ToolClick", tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["New"]))))
+                    {
+                        var transfer = made.Windows.OfType<MelreVex.Manage.StoreTransfer.StoreTransfer>().Single();
+                        var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(transfer, "ultraGrid_TransferOut");
+                        grid.ActiveRow = grid.Rows[0];
+                        grid.Rows[0].Cells["LookUp"].Value = "2274";
+                        // Leaving the typed cell looks it up (the grid's BeforeCellDeactivate, which
+                        // asks for the grid's focus: Xvfb gives none).
+                        using (var looked = Screens.While(() => Screens.Call(transfer, "LookupDetOutProductByUPC", "2274")))
+                        {
+                            var scanner = looked.Windows.OfType<WirelessClient.Manage.Inventory.SerialInventoryScanner>().Single();
+                            var items = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(scanner, "dgItems");
+                            Screens.Call(scanner, "txtQuantity_Leave", null, EventArgs.Empty);
+                            items.ActiveRow = items.Rows[0];
+                            items.ActiveCell = items.Rows[0].Cells["Serial"];
+                            items.Rows[0].Cells["Serial"].SetValue("ST-2274-A", false);
+                            using (var ok = Screens.While(() => Screens.Call(scanner, "btnOK_Click1", null, EventArgs.Empty)))
+                                Assert.Empty(ok.Dialogs);
+                            Assert.True(scanner.IsDisposed);
+                        }
+                        var line = (MelreVex.Wireless.Business.StoreTransfer.StoreTransferOutDetails)Screens.Field<MelreVex.Wireless.Business.StoreTransfer.StoreTransferHeader>(transfer, "_StoreTransferHeader").StoreOutDetails[0];
+                        Assert.Equal(new object[] { "2274", 1, 150m, "ST-2274-A" }, new object[] { line.Lookup, line.Quantity, line.Cost,
+                            line.Serials.Cast<MelreVex.Wireless.Business.StoreTransfer.OutDetails_SerialStock>().Single().Serial1 });
+                    }
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2274");
+                WasHost.Sql("DELETE FROM inv_ProductSerialInfo WHERE ProductID = 2274");
+                WasHost.Sql("DELETE FROM ps_Products WHERE ID = 2274");
+            }
+        }
+
         static readonly System.Collections.Generic.List<string> refusals = new System.Collections.Generic.List<string>();
 
         // The serials typed in the screen's new row, then OK.

@@ -4,10 +4,12 @@
 // storage stands behind this host: there is nothing to remove, and nothing is uploaded), and for
 // the register whether a sold product has suggested add-on items (ps_SuggestItems,
 // Database/20_sales.sql). The register's other members (serials, SIMs, sale and inventory
-// information, trade-in values) are not answered here yet; the serial scanner's serial checks are.
+// information, trade-in values) are not answered here yet; the serial scanners' serial checks, a product's
+// heading in a store and its quantity there are.
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using MelreVex.Business;
 using MelreVex.Wireless.Business.Entities.Product;
 using MelreVex.Wireless.Business.Sales;
@@ -70,8 +72,22 @@ namespace WasServer.Areas.Products
         public bool IsCellLinkedWithSIMs(int cellProductID, int simProductID) { throw new NotSupportedException(); }
         public void UnlinkSIMs(int cellProductID, int simProductID) { throw new NotSupportedException(); }
         public decimal GetProductCommission(int productID) { throw new NotSupportedException(); }
-        public StoreProductInfo GetProductSaleInfo(int productID, int storeID) { throw new NotSupportedException(); }
-        public int GetProductRestQuantity(int productID, int storeID) { throw new NotSupportedException(); }
+        // A product in a store (the serial scanner's heading, no linked SIM) and its quantity there (inv_Stock).
+        public StoreProductInfo GetProductSaleInfo(int productID, int storeID)
+        {
+            ShellData.Session();
+            var info = new StoreProductInfo { ProductID = productID, StoreID = storeID, ShortDescription = Convert.ToString(Database.Fill("SELECT ShortDescription FROM ps_Products WHERE ID = @ID",
+                CommandType.Text, ShellData.Parameters("ID", productID)).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault()) };
+            // No SIM: read back as DBNull, sent as null (the contract's serializer knows no DBNull).
+            info.FastSetValue("LinkedSIM", null);
+            return info;
+        }
+        public int GetProductRestQuantity(int productID, int storeID)
+        {
+            ShellData.Session();
+            return Convert.ToInt32(Database.Fill("SELECT IFNULL(SUM(Quantity), 0) FROM inv_Stock WHERE ProductID = @ProductID AND StoreID = @StoreID",
+                CommandType.Text, ShellData.Parameters("ProductID", productID, "StoreID", storeID)).Tables[0].Rows[0][0]);
+        }
         public global::Service.Facade.Common.InventoryLevelInfo GetInventoryLevelInfo(int productID, int locationID, Guid locationGuid,
             int salesTrendPeriod, int reorderPointPeriod, int restockLevelPeriod, int sosCalcType) { throw new NotSupportedException(); }
         public WhiteListInfo CheckProductInWhiteList(string upc, int? productID, int? vendorID) { throw new NotSupportedException(); }
