@@ -100,7 +100,7 @@ namespace Enterprise.Tests.BackOffice
         }
 
         // J107: the user manager lists the users the server answers with their business group;
-        // modifying asks for a user first.
+        // modifying asks for a user first; an advance set in the grid is saved.
         [Fact]
         public void UserManagerListsTheUsersWithTheirBusinessGroup()
         {
@@ -118,6 +118,22 @@ namespace Enterprise.Tests.BackOffice
                 using (var modify = Screens.While(Screens.Field<Button>(manager, "btnModify").PerformClick))
                 {
                     Assert.Contains(ResManager.GetString(ResourceMessage.PleaseSelectRow), Assert.Single(modify.Dialogs));
+                }
+
+                clerk.Cells["Advance"].Value = 25m;
+                clerk.Update();
+                var save = Screens.Field<Button>(manager, "btnSave");
+                try
+                {
+                    using (var saved = Screens.While(() => { save.PerformClick(); Screens.Until(() => !save.Enabled, "the advance saved"); }))
+                    {
+                        Assert.Contains("All changes were saved successfully!", Assert.Single(saved.Dialogs));
+                    }
+                    Assert.Equal(25m, Convert.ToDecimal(WasHost.Scalar("SELECT Advance FROM SYS_user_details WHERE username = 'clerk'")));
+                }
+                finally
+                {
+                    WasHost.Sql("UPDATE SYS_user_details SET Advance = NULL WHERE username = 'clerk'");
                 }
             }
         }

@@ -636,6 +636,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
                         ds.ReadXml(new StringReader( usersMessage.Data ));
                         CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, ds);
                     }
+                    ApplicationClient.dataset.SYS_users.AcceptChanges();
 
                     // Rebinding the grid raises InitializeLayout again, which applies the
                     // active-only filter and the record count.
@@ -1128,8 +1129,8 @@ namespace WirelessClient.Manage.Admin.UserManagement
             {
                 // rowsCompleted counts one request per modified row. onEditResponse decrements it
                 // and accepts the changes only when it reaches zero.
-                rowsCompleted = ApplicationClient.dataset.SYS_users.GetChanges(DataRowState.Modified).Rows.Count;
-                foreach (DataRow row in ApplicationClient.dataset.SYS_users.GetChanges(DataRowState.Modified).Rows)
+                rowsCompleted = ((DataTable)dgUsers.DataSource).GetChanges(DataRowState.Modified).Rows.Count;
+                foreach (DataRow row in ((DataTable)dgUsers.DataSource).GetChanges(DataRowState.Modified).Rows)
                 {
                     UpdateMessage request = new UpdateMessage("Sys_Users");
                     if (row["Advance"] == null || DBNull.Value == row["Advance"])
@@ -1163,7 +1164,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
             rowsCompleted--;
             if (TryResponse(response) && rowsCompleted == 0)
             {
-                ApplicationClient.dataset.SYS_users.AcceptChanges();
+                ((DataTable)dgUsers.DataSource).AcceptChanges();
                 btnSave.Enabled = false;
                 MessageBox.Show("All changes were saved successfully!", ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
