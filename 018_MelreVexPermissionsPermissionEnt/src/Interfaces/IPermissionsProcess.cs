@@ -14,6 +14,8 @@ namespace MelreVex.Permissions.Interfaces
 	[ServiceKnownType(typeof(RoleEntity))]
 	[ServiceKnownType(typeof(RolePermissionEntity))]
 	[ServiceKnownType(typeof(PermissionNodeEntity))]
+	[ServiceKnownType(typeof(ActionNodeEntity))]
+	[ServiceKnownType(typeof(CommonUserRolePlayingEntity))]
 	public interface IPermissionsProcess
 	{
 		[OperationContract]

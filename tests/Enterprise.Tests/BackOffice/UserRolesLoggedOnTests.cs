@@ -76,6 +76,61 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // A user's own grant of an action in a store, given in the user permission manager and
+        // saved, is the clerk's in the database and shows again when the manager reopens.
+        [Fact]
+        public void AUsersOwnGrantIsSavedAndReadBack()
+        {
+            const string timeClockReview = "00000000-0000-0000-0023-000000000007";
+            LoggedOn.As("manager", "manager-pass");
+            try
+            {
+                Assert.NotEqual(InheritState.Allow, ClerksTimeClockReview(node =>
+                {
+                    var manager = (UserPermissionManager)node.Control.FindForm();
+                    Screens.Field<UltraTree>(manager, "_utActionTree").Tag = node;
+                    Screens.Call(manager, "SetActiveActionNodeNewPermission", InheritState.Allow);
+                    using (var saved = Screens.While(() => Screens.Call(manager, "SavePermissions")))
+                    {
+                        Assert.Single(saved.Dialogs);
+                    }
+                }));
+                Assert.Equal(1, Convert.ToInt32(WasHost.Scalar("SELECT ua.IsAccessible FROM SYS_UsersActions ua JOIN SYS_users u ON u.UserIdentity = ua.UserIdentity " +
+                    "WHERE u.username = 'clerk' AND ua.ActionID = @id", ("id", timeClockReview))));
+                Assert.Equal(InheritState.Allow, ClerksTimeClockReview(node => { }));
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM SYS_UsersActions");
+            }
+        }
+
+        // Opens the user permission manager on the clerk in the Mall store, acts on the time clock
+        // review's node and gives its state as the manager showed it before.
+        private static InheritState ClerksTimeClockReview(Action<UltraTreeNode> act)
+        {
+            using (var opened = Screens.Fire("ShowUserPermissionManager"))
+            {
+                var manager = (UserPermissionManager)opened.Windows.Single(w => w is UserPermissionManager);
+                var users = Screens.Field<ComboBox>(manager, "_cbUserList");
+                Screens.Until(() => users.Items.Count > 0, "the users");
+                users.SelectedIndex = Screens.Field<System.Collections.ArrayList>(manager, "_userList").Cast<UserEntity>().ToList().FindIndex(u => u.Name == "clerk");
+                var stores = Screens.Field<ExplorerLocation>(manager, "_explorerLocation");
+                stores.RefreshData(true);
+                stores.TreeControl.ExpandAll();
+                var all = Nodes(stores.TreeControl.Nodes).ToList();
+                all.ForEach(n => n.Selected = false);
+                all.First(n => n.Nodes.Count == 0 && n.Text.Contains("Mall")).Selected = true;
+                var actions = Screens.Field<UltraTree>(manager, "_utActionTree");
+                // The root opened as a user opens it: its children's permissions load on expanding.
+                actions.Nodes[0].Expanded = true;
+                var node = actions.GetNodeByKey("00000000-0000-0000-0023-000000000007");
+                var state = Assert.IsType<PermissionNodeEntity>(node.Tag).AccessState;
+                act(node);
+                return state;
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<UltraTreeNode> Nodes(TreeNodesCollection nodes)
         {
             return nodes.Cast<UltraTreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));

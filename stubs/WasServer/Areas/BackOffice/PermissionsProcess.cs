@@ -11,7 +11,13 @@
 //     (OverrideEnable), one in an ancestor the caller lists or in 0 is inherited (InheritEnable);
 //     a save keeps a row for each changed role played there and removes the others' rows (a role
 //     refused in one location below one that plays it is not kept apart).
-// The users' own permissions and the action tree's design are not stored here.
+//   GetActionTree: SYS_Actions under a root (Guid.Empty), as GetPermissionTree has them.
+//   GetGeneralPermissionNode: for each action under the parent, the user's own grants and denials
+//     by store (SYS_UsersActions, 23_backoffice.sql) and each role the user plays by store
+//     (SYS_UserRoles) with whether it allows the action; an action with neither, one entry of no
+//     store (-1). SaveUserPermission / DeleteUserPermission keep and remove the user's own.
+// The action tree's design (SaveActionTree) is not stored here; GetUserList, GetPermissionTree2,
+// GetUserActionPermissions and GetGeneralPermissionNodeByLocationList have no caller.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -121,6 +127,94 @@ namespace WasServer.Areas.BackOffice
             }
         }
 
+        public ActionNodeEntity GetActionTree()
+        {
+            var actions = Actions();
+            var root = new ActionNodeEntity(null, new ActionDBEntity(Guid.Empty, "Permissions", ActionType.Application, false));
+            AddActions(root, actions, null);
+            return root;
+        }
+
+        public ArrayList GetGeneralPermissionNode(UserEntity user, Guid parentActionID)
+        {
+            var userId = ShellData.Parameters("User", user.ID.ToString());
+            var own = Database.Fill("SELECT StoreID, ActionID, IsAccessible FROM SYS_UsersActions WHERE UserIdentity = @User", CommandType.Text, userId)
+                .Tables[0].Rows.Cast<DataRow>().ToList();
+            var played = Database.Fill("SELECT ur.StoreID, ur.RoleID FROM SYS_UserRoles ur JOIN SYS_users u ON u.username = ur.username WHERE u.UserIdentity = @User",
+                CommandType.Text, userId).Tables[0].Rows.Cast<DataRow>().ToList();
+            var allowed = Database.Fill("SELECT RoleID, ActionID FROM SYS_RolesActions WHERE IsAccessible = 1", CommandType.Text).Tables[0].Rows.Cast<DataRow>()
+                .Select(r => Convert.ToInt32(r["RoleID"]) + "_" + Convert.ToString(r["ActionID"])).ToList();
+            var actions = Actions();
+            var entries = new ArrayList();
+            foreach (var action in actions.Where(a => ParentOf(a) == (parentActionID == Guid.Empty ? null : parentActionID.ToString())))
+            {
+                var id = Convert.ToString(action["ID"]);
+                Func<int, CommonUserRolePlayingEntity> entry = location => new CommonUserRolePlayingEntity
+                {
+                    UserID = user.ID, LocationID = location, ActionID = Guid.Parse(id), ActionName = NameOf(action), Actionable = true,
+                    ActionType = actions.Any(a => ParentOf(a) == id) ? ActionType.Screen : ActionType.Action, IsUserAccess = null
+                };
+                var before = entries.Count;
+                foreach (var grant in own.Where(g => Convert.ToString(g["ActionID"]) == id))
+                {
+                    var item = entry(Convert.ToInt32(grant["StoreID"]));
+                    item.IsUserAccess = Convert.ToInt32(grant["IsAccessible"]) != 0;
+                    entries.Add(item);
+                }
+                foreach (var role in played)
+                {
+                    var item = entry(Convert.ToInt32(role["StoreID"]));
+                    item.IsRolePlaying = true;
+                    item.RoleID = Convert.ToInt32(role["RoleID"]);
+                    item.IsRoleAccess = allowed.Contains(item.RoleID + "_" + id);
+                    entries.Add(item);
+                }
+                if (entries.Count == before)
+                    entries.Add(entry(-1));
+            }
+            return entries;
+        }
+
+        public void SaveUserPermission(UserPermissionEntity[] upeList)
+        {
+            foreach (var permission in upeList.Where(p => p.ActionID != Guid.Empty))
+                Database.Execute("REPLACE INTO SYS_UsersActions (UserIdentity, StoreID, ActionID, IsAccessible) VALUES (@User, @Store, @Action, @IsAccessible)", CommandType.Text,
+                    ShellData.Parameters("User", permission.UserID.ToString(), "Store", permission.LocationID, "Action", permission.ActionID.ToString(), "IsAccessible", permission.IsAccess));
+        }
+
+        public void DeleteUserPermission(UserPermissionEntity[] upeList)
+        {
+            foreach (var permission in upeList)
+                Database.Execute("DELETE FROM SYS_UsersActions WHERE UserIdentity = @User AND StoreID = @Store AND ActionID = @Action", CommandType.Text,
+                    ShellData.Parameters("User", permission.UserID.ToString(), "Store", permission.LocationID, "Action", permission.ActionID.ToString()));
+        }
+
+        static List<DataRow> Actions()
+        {
+            return Database.Fill("SELECT ID, Name, Signature, ParentID FROM SYS_Actions ORDER BY Signature", CommandType.Text).Tables[0].Rows.Cast<DataRow>().ToList();
+        }
+
+        static string ParentOf(DataRow action)
+        {
+            return action.IsNull("ParentID") ? null : Convert.ToString(action["ParentID"]);
+        }
+
+        static string NameOf(DataRow action)
+        {
+            return Convert.ToString(action["Name"] is DBNull ? action["Signature"] : action["Name"]);
+        }
+
+        static void AddActions(ActionNodeEntity parent, List<DataRow> actions, string parentId)
+        {
+            foreach (var action in actions.Where(a => ParentOf(a) == parentId))
+            {
+                var id = Convert.ToString(action["ID"]);
+                var node = new ActionNodeEntity(parent, new ActionDBEntity(Guid.Parse(id), NameOf(action),
+                    actions.Any(a => ParentOf(a) == id) ? ActionType.Screen : ActionType.Action, true));
+                AddActions(node, actions, id);
+            }
+        }
+
         static List<RoleEntity> Roles()
         {
             return Database.Fill("SELECT ID, Name, SystemRolesId FROM SYS_Roles ORDER BY Name", CommandType.Text).Tables[0].Rows.Cast<DataRow>()
@@ -160,14 +254,10 @@ namespace WasServer.Areas.BackOffice
                     yield return below;
         }
 
-        public ActionNodeEntity GetActionTree() { throw new NotSupportedException(); }
         public void SaveActionTree(ActionNodeEntity actionRootItem) { throw new NotSupportedException(); }
         public ArrayList GetUserList(string currentUserName, bool onlyAvailableLocations) { throw new NotSupportedException(); }
         public UserLocationEntity GetGeneralPermissionNodeByLocationList(UserLocationEntity userLocationMain, ArrayList locationList) { throw new NotSupportedException(); }
-        public ArrayList GetGeneralPermissionNode(UserEntity user, Guid parentActionID) { throw new NotSupportedException(); }
         public PermissionNodeEntity GetPermissionTree2(UserLocationEntity userLocation) { throw new NotSupportedException(); }
         public UserActionEntity GetUserActionPermissions(UserActionEntity userAction) { throw new NotSupportedException(); }
-        public void SaveUserPermission(UserPermissionEntity[] upeList) { throw new NotSupportedException(); }
-        public void DeleteUserPermission(UserPermissionEntity[] upeList) { throw new NotSupportedException(); }
     }
 }
