@@ -28,6 +28,20 @@ CREATE TABLE ww_BusinessGroups (
   IsLocked TINYINT(1)   NOT NULL DEFAULT 0
 );
 
+-- The user manager's Advance save (UpdateMessage "Sys_Users" by username): the advance of
+-- SYS_user_details.
+CREATE VIEW Sys_Users AS SELECT username, Advance FROM SYS_user_details;
+
+-- The users' own permissions (073's user permission manager, IPermissionsProcess): an action
+-- granted (IsAccessible 1) or denied to a user (SYS_users.UserIdentity) in a store.
+CREATE TABLE SYS_UsersActions (
+  UserIdentity CHAR(36)   NOT NULL,
+  StoreID      INT        NOT NULL,
+  ActionID     CHAR(36)   NOT NULL,
+  IsAccessible TINYINT(1) NOT NULL,
+  PRIMARY KEY (UserIdentity, StoreID, ActionID)
+);
+
 -- The users of the user manager: every user for a supervisor or when OnlyAvailableLocations is
 -- 0, else the users who may enter a store the current user may enter (and those of no store).
 DELIMITER //
@@ -227,6 +241,36 @@ CREATE TABLE qb_ChartOfAccounts (
   CreatedTS     DATETIME     NOT NULL,
   ModifiedUser  VARCHAR(100) NULL,
   ModifiedTS    DATETIME     NULL
+);
+
+-- The system accounts a store's books map to the chart's accounts, by group as the accounting
+-- tabs and preference pages ask them (2 inventory, 3 non-inventory, 4 gift cards, 5 cash
+-- register, 9 activation sales).
+CREATE TABLE qb_SystemAccounts (
+  ID            INT          NOT NULL PRIMARY KEY,
+  GroupID       INT          NOT NULL,
+  Name          VARCHAR(100) NOT NULL,
+  Description   VARCHAR(200) NULL,
+  AccountTypeID INT          NOT NULL
+);
+INSERT INTO qb_SystemAccounts (ID, GroupID, Name, Description, AccountTypeID) VALUES
+  (1, 2, 'Sales', 'Inventory sales', 1), (2, 2, 'Cost of sales', 'Inventory cost of sales', 2), (3, 2, 'Inventory', 'Inventory on hand', 4),
+  (4, 3, 'Sales', 'Non-inventory sales', 1), (5, 4, 'Gift cards', 'Gift cards sold', 5), (6, 5, 'Cash', 'Cash register takings', 4),
+  (7, 9, 'Activation sales', 'Activation sales', 1);
+
+-- The chart's account a system account maps to in a location (0: the company) for a product,
+-- category or department or adjustment code (0 or '': none); a store inherits the company's.
+CREATE TABLE qb_AccountMappings (
+  SystemAccountID    INT          NOT NULL,
+  LocationID         INT          NOT NULL,
+  ProductID          INT          NOT NULL DEFAULT 0,
+  CategoryID         INT          NOT NULL DEFAULT 0,
+  DepartmentID       INT          NOT NULL DEFAULT 0,
+  AdjustmentCodeGUID VARCHAR(36)  NOT NULL DEFAULT '',
+  AccountID          INT          NOT NULL,
+  ModifiedUser       VARCHAR(100) NULL,
+  ModifiedTS         DATETIME     NULL,
+  PRIMARY KEY (SystemAccountID, LocationID, ProductID, CategoryID, DepartmentID, AdjustmentCodeGUID)
 );
 
 -- ---- The server's web configuration (IConfigurationService) -----------------------------------------

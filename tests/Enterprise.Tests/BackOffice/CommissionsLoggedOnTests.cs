@@ -82,6 +82,78 @@ namespace Enterprise.Tests.BackOffice
             Assert.Equal(2, Convert.ToInt32(WasHost.Sql("SELECT AccountTypeID FROM qb_ChartOfAccounts WHERE AccountNumber = '6100' AND AccountName = 'Rent'").Tables[0].Rows[0][0]));
         }
 
+        // J100: a store inherits the company's account for a department's inventory sales; the
+        // account chosen for a category of it in the category editor's accounting tab for the store
+        // is kept and is the store's own when the editor opens again.
+        [Fact]
+        public void ACategorysSalesAccountIsMappedInAStore()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO qb_AccountMappings (SystemAccountID, LocationID, DepartmentID, AccountID) SELECT 1, 0, 2, ID FROM qb_ChartOfAccounts WHERE AccountNumber = '5000'");
+            try
+            {
+                Assert.Equal("5000 - Cost of sales|True", InventorySales((editor, tab, sales) =>
+                {
+                    Screens.Field<UltraGrid>(tab, "dgInventory").ActiveRow = sales;
+                    using (var chosen = Screens.While(() => Screens.Call(tab, "selectInventoryAccount"), dialog =>
+                    {
+                        var accounts = Screens.Field<UltraGrid>(dialog, "gridAccounts");
+                        accounts.ActiveRow = accounts.Rows.Single(r => (string)r.Cells["AccountNumber"].Value == "4000");
+                        Screens.Call(dialog, "buttonOK_Click", null, EventArgs.Empty);
+                        return true;
+                    }))
+                    {
+                        Assert.Single(chosen.Dialogs);
+                    }
+                    // The category's full description is asked for on saving.
+                    Screens.Field<Control>(editor, "txtCategoryFullDescription").Text = "Phone cases";
+                    var answered = 0;
+                    using (var saved = Screens.While(() => { editor.DoCategorySave(false); Screens.Until(() => answered == 1, "the save"); }, d => { answered++; return false; }))
+                    {
+                        Assert.Single(saved.Dialogs);
+                    }
+                }));
+                Assert.Equal("4000 - Sales|False", InventorySales((editor, tab, sales) => { }));
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM qb_AccountMappings");
+            }
+        }
+
+        // Opens the editor of the Accessories department's Cases, its accounting tab on the Mall
+        // store, acts on the inventory sales row and gives the row's account as the tab showed it,
+        // and whether inherited.
+        private static string InventorySales(Action<WirelessClient.Manage.Products.CategoryEditor, Control, UltraGridRow> act)
+        {
+            using (var opened = Screens.Fire("ShowProductCatergoryManager"))
+            {
+                var form = opened.Windows.OfType<WirelessClient.Manage.Products.ProductCategoryManager>().Single();
+                Screens.Field<ListBox>(form, "lbxDepartments").SelectedIndex = 1;
+                Screens.Field<ListBox>(form, "lbxCategories").SelectedIndex = 0;
+                using (var editing = Screens.While(() => Screens.Call(form, "btnEditCategory_Click", null, EventArgs.Empty)))
+                {
+                    var editor = editing.Windows.OfType<WirelessClient.Manage.Products.CategoryEditor>().Single();
+                    var tab = Screens.Field<TabPage>(editor, "tabAccounting").Controls.Cast<Control>().Single();
+                    var stores = Screens.Field<MelreVex.Wireless.UIP.Locations.ExplorerLocation>(tab, "accountLocation");
+                    stores.RefreshData(true);
+                    stores.TreeControl.ExpandAll();
+                    var all = Nodes(stores.TreeControl.Nodes).ToList();
+                    all.ForEach(n => n.Selected = false);
+                    all.First(n => n.Nodes.Count == 0 && n.Text.Contains("Mall")).Selected = true;
+                    var sales = Screens.Field<UltraGrid>(tab, "dgInventory").Rows.Single(r => (int)r.Cells["SystemAccountID"].Value == 1);
+                    var shown = sales.Cells["AccountNumberWithName"].Value + "|" + sales.Cells["IsInherited"].Value;
+                    act(editor, tab, sales);
+                    return shown;
+                }
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<UltraTreeNode> Nodes(TreeNodesCollection nodes)
+        {
+            return nodes.Cast<UltraTreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+
         private static void Add(SaleCommissionRuleManager rules)
         {
             typeof(SaleCommissionRuleManager).GetMethod("btnAddProfile_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rules, new object[] { null, EventArgs.Empty });

@@ -4,8 +4,13 @@
 //   GetChartOfAccounts: every account and the account types.
 //   ModifyAccount: adds the request's account (no ID) or changes it; an account number another
 //     account has is refused as the client reads a refusal: ID -1 with the message as AccountNumber.
-// No QuickBooks company file stands behind it; the accounts' mappings (GetAccountMapping,
-// SaveAccountMapping, GetAdjAccountMapping) are not kept.
+//   GetAccountMapping: the request group's system accounts (qb_SystemAccounts) with the account
+//     each maps to for the location and product, category or department (qb_AccountMappings), or,
+//     not mapped there, the one it inherits: the nearest of the company's (location 0) and of no
+//     product, category or department. SaveAccountMapping keeps each row's account in its place
+//     (no account: removes it); the ApplyMethod's spreading to other locations is not done.
+// No QuickBooks company file stands behind it; the adjustment codes' mappings
+// (GetAdjAccountMapping) are not answered.
 using System;
 using System.Data;
 using ValnoLia.Contract.QBIntegration;
@@ -61,8 +66,61 @@ namespace WasServer.Areas.BackOffice
             return response;
         }
 
-        public ConfigAccountsSchema GetAccountMapping(ConfigAccountsRequestSchema request) { throw new NotSupportedException(); }
-        public void SaveAccountMapping(ConfigAccountsModifySchema request) { throw new NotSupportedException(); }
+        const string Place = "LocationID = @Location AND ProductID = @Product AND CategoryID = @Category AND DepartmentID = @Department AND AdjustmentCodeGUID = @Code";
+
+        public ConfigAccountsSchema GetAccountMapping(ConfigAccountsRequestSchema request)
+        {
+            var schema = new ConfigAccountsSchema();
+            foreach (DataRow asked in request.ConfigAccountsRequest.Rows)
+            {
+                var values = PlaceOf(asked, "");
+                values["Group"] = Key(asked, "SystemAccountGroupID");
+                var sql = "SELECT s.ID, s.Name, s.Description, t.Name AS TypeName, own.AccountID, CONCAT(oa.AccountNumber, ' - ', oa.AccountName) AS Own, " +
+                          "(SELECT CONCAT(a.AccountNumber, ' - ', a.AccountName) FROM qb_AccountMappings m JOIN qb_ChartOfAccounts a ON a.ID = m.AccountID " +
+                          " WHERE m.SystemAccountID = s.ID AND m.AdjustmentCodeGUID = @Code AND m.LocationID IN (@Location, 0) AND m.ProductID IN (@Product, 0) " +
+                          " AND m.CategoryID IN (@Category, 0) AND m.DepartmentID IN (@Department, 0) " +
+                          " AND NOT (m.LocationID = @Location AND m.ProductID = @Product AND m.CategoryID = @Category AND m.DepartmentID = @Department) " +
+                          " ORDER BY m.LocationID DESC, m.ProductID DESC, m.CategoryID DESC, m.DepartmentID DESC LIMIT 1) AS Inherited " +
+                          "FROM qb_SystemAccounts s LEFT JOIN qb_AccountTypes t ON t.ID = s.AccountTypeID " +
+                          "LEFT JOIN qb_AccountMappings own ON own.SystemAccountID = s.ID AND own." + Place.Replace(" AND ", " AND own.") +
+                          " LEFT JOIN qb_ChartOfAccounts oa ON oa.ID = own.AccountID WHERE s.GroupID = @Group ORDER BY s.ID";
+                foreach (DataRow row in Database.Fill(sql, CommandType.Text, values).Tables[0].Rows)
+                {
+                    var mapped = !row.IsNull("AccountID");
+                    schema.ConfigAccounts.Rows.Add(row["ID"], row["Name"], row["Description"], row["TypeName"], mapped ? row["AccountID"] : DBNull.Value,
+                        mapped ? row["Own"] : row.IsNull("Inherited") ? "" : row["Inherited"], row["Inherited"], !mapped);
+                }
+            }
+            return schema;
+        }
+
+        public void SaveAccountMapping(ConfigAccountsModifySchema request)
+        {
+            foreach (DataRow row in request.ConfigAccountsModify.Rows)
+            {
+                var values = PlaceOf(row, row.IsNull("AdjustmentCodeGUID") ? "" : Convert.ToString(row["AdjustmentCodeGUID"]));
+                values["System"] = Key(row, "SystemAccountID");
+                values["Account"] = row["AccountID"];
+                values["User"] = row["ModifiedUser"];
+                Database.Execute("DELETE FROM qb_AccountMappings WHERE SystemAccountID = @System AND " + Place, CommandType.Text, values);
+                if (!row.IsNull("AccountID"))
+                    Database.Execute("INSERT INTO qb_AccountMappings (SystemAccountID, LocationID, ProductID, CategoryID, DepartmentID, AdjustmentCodeGUID, AccountID, ModifiedUser, ModifiedTS) " +
+                                     "VALUES (@System, @Location, @Product, @Category, @Department, @Code, @Account, @User, NOW())", CommandType.Text, values);
+            }
+        }
+
+        // The place of a mapping: its location and product, category, department (0: none) and adjustment code.
+        static System.Collections.Generic.Dictionary<string, object> PlaceOf(DataRow row, string code)
+        {
+            return ShellData.Parameters("Location", Key(row, "LocationID"), "Product", Key(row, "ProductID"), "Category", Key(row, "CategoryID"),
+                "Department", Key(row, "DepartmentID"), "Code", code);
+        }
+
+        static int Key(DataRow row, string column)
+        {
+            return row.IsNull(column) ? 0 : Convert.ToInt32(row[column]);
+        }
+
         public ConfigAdjAccountsSchema GetAdjAccountMapping(int locationID, Guid? adjustmentCodeGUID) { throw new NotSupportedException(); }
     }
 }
