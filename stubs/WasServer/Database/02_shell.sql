@@ -145,15 +145,17 @@ CREATE TABLE SYS_UserRoles (
   PRIMARY KEY (username, StoreID, RoleID)
 );
 
--- The actions of a user in a store: every action, accessible when a role the user plays there
--- allows it, or when the user is a supervisor.
+-- The actions of a user in a store: every action, accessible when the user is a supervisor, else
+-- as the user's own grant or denial there says (SYS_UsersActions, 23_backoffice.sql), else when a
+-- role the user plays there allows it.
 DELIMITER //
 CREATE PROCEDURE spUserActionsInStore(IN userName VARCHAR(100), IN LocationID INT)
 BEGIN
   SELECT a.ID, a.Signature, a.Name, a.ParentID,
-         CAST(COALESCE(MAX(u.IsSupervisor), 0) = 1 OR COALESCE(MAX(ra.IsAccessible), 0) = 1 AS UNSIGNED) AS IsAccessible
+         CAST(COALESCE(MAX(u.IsSupervisor), 0) = 1 OR COALESCE(MIN(ua.IsAccessible), MAX(ra.IsAccessible), 0) = 1 AS UNSIGNED) AS IsAccessible
   FROM SYS_Actions a
   LEFT JOIN SYS_users u ON u.username = userName
+  LEFT JOIN SYS_UsersActions ua ON ua.UserIdentity = u.UserIdentity AND ua.ActionID = a.ID AND (ua.StoreID = 0 OR ua.StoreID = LocationID)
   LEFT JOIN SYS_UserRoles ur ON ur.username = userName AND (ur.StoreID = 0 OR ur.StoreID = LocationID)
   LEFT JOIN SYS_RolesActions ra ON ra.RoleID = ur.RoleID AND ra.ActionID = a.ID AND ra.IsAccessible = 1
   GROUP BY a.ID, a.Signature, a.Name, a.ParentID

@@ -98,6 +98,9 @@ namespace Enterprise.Tests.BackOffice
                 Assert.Equal(1, Convert.ToInt32(WasHost.Scalar("SELECT ua.IsAccessible FROM SYS_UsersActions ua JOIN SYS_users u ON u.UserIdentity = ua.UserIdentity " +
                     "WHERE u.username = 'clerk' AND ua.ActionID = @id", ("id", timeClockReview))));
                 Assert.Equal(InheritState.Allow, ClerksTimeClockReview(node => { }));
+                // The clerk's rights in the store, as the logon reads them, take the grant.
+                var rights = WasHost.Sql("CALL spUserActionsInStore('clerk', 2)").Tables[0];
+                Assert.Equal(1, Convert.ToInt32(rights.Select($"ID = '{timeClockReview}'").Single()["IsAccessible"]));
             }
             finally
             {
