@@ -247,13 +247,20 @@ namespace Enterprise.Tests.Products
             {
                 var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
                 var grid = Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.StandardMode, "Travel Charger");
-                var product = (MelreVex.Business.Ps_ProductsItem)((BusinessBase.FLCollection)grid.DataSource).GetItem(503);
-                using (var editor = new MelreVex.Manage.Product.ProductEditor(WirelessClient.ApplicationClient.Instance, product))
+                grid.Rows[0].Selected = true;
+                grid.ActiveRow = grid.Rows[0];
+                var saved = new List<string>();
+                using (var shown = Screens.While(() => Screens.Call(form, "ShowProduct"), dialog =>
                 {
+                    var editor = (MelreVex.Manage.Product.ProductEditor)dialog;
                     editor.CurrentProduct.ShortDescription1 = "Travel Charger USB-C";
-                    using (var saved = Screens.While(editor.DoSaveProduct))
-                        Assert.EndsWith("Mng product update product.", Assert.Single(saved.Dialogs));
-                }
+                    using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
+                        saved.AddRange(saving.Dialogs);
+                    editor.Close();
+                    return true;
+                }))
+                    Assert.StartsWith(typeof(MelreVex.Manage.Product.ProductEditor).FullName, Assert.Single(shown.Dialogs));
+                Assert.EndsWith("Mng product update product.", Assert.Single(saved));
                 var name = WasHost.Scalar("SELECT ShortDescription FROM ps_Products WHERE ID = 503");
                 WasHost.Sql("UPDATE ps_Products SET ShortDescription = 'Travel Charger', TaxCode = NULL WHERE ID = 503");
                 Assert.Equal("Travel Charger USB-C", name);
@@ -336,7 +343,7 @@ namespace Enterprise.Tests.Products
         // J77: the ticked phones are given a feature with its rate through the feature selector,
         // and their reorder levels in the store through the suggested ordering dialog (a manual
         // level without a restock level refused first); then their suggested items are all removed
-        // and another added.
+        // and another added by its product ID in the lookup cell.
         [Fact]
         public void FeaturesAndReorderLevelsAreSetInBulk()
         {
@@ -393,16 +400,25 @@ namespace Enterprise.Tests.Products
 
                 // Without suggested items the items to add are asked for at once.
                 TickAll(grid);
+                var found = new List<object>();
                 using (Screens.While(() => SetValue(form), dialog =>
                 {
                     if (!(dialog is WirelessClient.NewProduct.ProductBulkUpdateScreens.frmProductManagerSIInsert insert))
                         return false;
-                    insert.RequestDataSet.Tables["ProductSIInsertTable"].Rows.Add(null, 501, "Galaxy Phone", "Galaxy Phone", 1, 1);
+                    // The item's product ID typed in its lookup cell: an unknown one is refused, the phone's taken.
+                    var items = insert.RequestDataSet.Tables["ProductSIInsertTable"];
+                    items.Rows.Add(items.NewRow());
+                    var lookup = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(insert, "dgSuggestedItems").Rows[0].Cells["Lookup"];
+                    lookup.SetValue("99999", false);
+                    found.Add(items.Rows[0]["ProductID"]);
+                    lookup.SetValue("501", false);
+                    found.AddRange(new[] { items.Rows[0]["ProductID"], items.Rows[0]["ShortDescription"] });
                     dialog.DialogResult = DialogResult.OK;
                     return true;
                 }))
                 {
                 }
+                Assert.Equal(new object[] { DBNull.Value, 501, "Galaxy Phone" }, found);
                 Assert.Equal(new object[] { 501, 501 }, WasHost.Sql("SELECT SuggestProductID FROM ps_SuggestItems WHERE ProductID IN (505, 506)").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
             }
         }

@@ -3,8 +3,9 @@
 // product, whether a product is referred to, and the removal of a product's pictures (no picture
 // storage stands behind this host: there is nothing to remove, and nothing is uploaded), and for
 // the register whether a sold product has suggested add-on items (ps_SuggestItems,
-// Database/20_sales.sql). The register's other members (serials, SIMs, sale and inventory
-// information, trade-in values) are not answered here yet; the serial scanner's serial checks are.
+// Database/20_sales.sql), and whether a product may be suggested (a stored, active one). The
+// register's other members (serials, SIMs, sale and inventory information, trade-in values) are
+// not answered here yet; the serial scanner's serial checks are.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -62,7 +63,13 @@ namespace WasServer.Areas.Products
             return inventoryStatus == "I" ? !inStock : inStock;
         }
         public int IsSerialAllowedInt(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID) { throw new NotSupportedException(); }
-        public bool IsValidSuggestItem(int productID) { throw new NotSupportedException(); }
+        // The suggested items' lookup cell (077's frmProductManagerSIInsert, the product editor): a stored, active product.
+        public bool IsValidSuggestItem(int productID)
+        {
+            ShellData.Session();
+            return Database.Fill("SELECT 1 FROM ps_Products WHERE ID = @ID AND Active = 'Y'", CommandType.Text,
+                ShellData.Parameters("ID", productID)).Tables[0].Rows.Count > 0;
+        }
         public SoldProductInfo GetESNLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
         public SoldProductInfo GetSIMLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
         public SaleItem GetLinkedSIM(int productID, string serial) { throw new NotSupportedException(); }
