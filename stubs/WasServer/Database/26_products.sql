@@ -444,3 +444,35 @@ DELIMITER ;
 -- SIM here: none), and the product's logo (the phone chooser's image of the product, pc_ChooserPhones).
 CREATE PROCEDURE spIsProductHasLinked(IN ID VARCHAR(20)) SELECT 0 AS LinkedCount;
 CREATE PROCEDURE spGetProductImage(IN ProductID BIGINT) SELECT c.ProductImage FROM pc_ChooserPhones c WHERE c.ProductID = ProductID;
+
+-- The product editor (J76): a product's other UPCs, and its vendors with their SKU, cost and which
+-- one is primary (a vendor is a BusinessAddressBook entry).
+CREATE TABLE ps_UPCAliases (
+  ID        INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ProductID INT         NOT NULL,
+  UPC       VARCHAR(50) NOT NULL
+);
+CREATE TABLE ps_Products_Vendors (
+  ID        INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ProductID INT           NOT NULL,
+  VendorID  INT           NOT NULL,
+  SKU       VARCHAR(50)   NULL,
+  Cost      DECIMAL(12,2) NOT NULL DEFAULT 0,
+  IsPrimary TINYINT(1)    NOT NULL DEFAULT 0
+);
+-- A product's prices under a service plan in a store, for a market, contract term and type (J76).
+CREATE TABLE ps_ProductServicePlanPricing (
+  ID_GUID         CHAR(36)      NOT NULL,
+  ProductID       INT           NOT NULL,
+  ServicePlanID   INT           NOT NULL,
+  StoreID         INT           NOT NULL,
+  MarketID        CHAR(36)      NOT NULL,
+  ContractTermID  INT           NOT NULL,
+  ContractTypeID  INT           NOT NULL,
+  EquipmentRebate DECIMAL(12,2) NULL,
+  RebateStart     DATETIME      NULL,
+  RebateEnd       DATETIME      NULL,
+  MinSum          DECIMAL(12,2) NULL,
+  SuggestSum      DECIMAL(12,2) NULL,
+  PRIMARY KEY (ProductID, ServicePlanID, StoreID, MarketID, ContractTermID, ContractTypeID)
+);

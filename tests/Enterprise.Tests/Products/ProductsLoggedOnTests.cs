@@ -234,9 +234,9 @@ namespace Enterprise.Tests.Products
             }
         }
 
-        // J76: a product found in the product manager opens in its editor (built as the manager's
-        // ShowProduct builds it: Mono can't show it, one of its combo boxes has a null text),
-        // is renamed and saved; the database keeps the name.
+        // J76: a product found in the product manager opens in its editor through the manager's
+        // ShowProduct, is renamed and given an alias, and saved;
+        // the editor opened again lists them.
         [Fact]
         public void ProductIsEditedAndSaved()
         {
@@ -253,14 +253,43 @@ namespace Enterprise.Tests.Products
                 using (var shown = Screens.While(() => Screens.Call(form, "ShowProduct"), dialog =>
                 {
                     var editor = (MelreVex.Manage.Product.ProductEditor)dialog;
-                    editor.CurrentProduct.ShortDescription1 = "Travel Charger USB-C";
-                    using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
-                        saved.AddRange(saving.Dialogs);
-                    editor.Close();
+                    try
+                    {
+                        editor.CurrentProduct.ShortDescription1 = "Travel Charger USB-C";
+                        // An alias typed in the aliases' add row.
+                        Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(editor, "dgUPCAliases").DisplayLayout.Bands[0].AddNew().Cells["UPC"].SetValue("500000000599", false);
+                        using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
+                            saved.AddRange(saving.Dialogs);
+                    }
+                    finally
+                    {
+                        editor.Close();
+                    }
                     return true;
                 }))
                     Assert.StartsWith(typeof(MelreVex.Manage.Product.ProductEditor).FullName, Assert.Single(shown.Dialogs));
                 Assert.EndsWith("Mng product update product.", Assert.Single(saved));
+                // Opened again, the editor lists them.
+                grid.Rows[0].Selected = true;
+                grid.ActiveRow = grid.Rows[0];
+                var kept = new List<object>();
+                using (Screens.While(() => Screens.Call(form, "ShowProduct"), dialog =>
+                {
+                    var product = ((MelreVex.Manage.Product.ProductEditor)dialog).CurrentProduct;
+                    try
+                    {
+                        kept.AddRange(product.UPCAliases.Cast<MelreVex.Wireless.Business.Entities.Product.ProductAlias>().Where(a => !string.IsNullOrEmpty(a.UPC)).Select(a => a.UPC));
+                    }
+                    finally
+                    {
+                        dialog.Close();
+                    }
+                    return true;
+                }))
+                {
+                }
+                WasHost.Sql("DELETE FROM ps_UPCAliases WHERE ProductID = 503");
+                Assert.Equal(new object[] { "500000000599" }, kept);
                 var name = WasHost.Scalar("SELECT ShortDescription FROM ps_Products WHERE ID = 503");
                 WasHost.Sql("UPDATE ps_Products SET ShortDescription = 'Travel Charger', TaxCode = NULL WHERE ID = 503");
                 Assert.Equal("Travel Charger USB-C", name);

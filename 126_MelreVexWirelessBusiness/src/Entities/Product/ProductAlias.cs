@@ -28,7 +28,8 @@ namespace MelreVex.Wireless.Business.Entities.Product
 
 		public string UPC
 		{
-			get { return (string)GetValue("UPC"); }
+			// A new alias (the editor's blank line) has an empty UPC, which the editor trims and drops.
+			get { return (string)GetValue("UPC") ?? string.Empty; }
 			set { SetValue("UPC", value); }
 		}
 

@@ -408,9 +408,9 @@ namespace WasServer.Areas.Carriers
         public void UpdateServicePlan(CreateNewServicePlanInputMsg inputMsg) { throw new NotSupportedException(); }
         public ServicePlanOptionCreateNewOutMsg CreateNewServicePlanOption(ServicePlanOptionCreateNewInputMsg inputMsg) { throw new NotSupportedException(); }
         public void UpdateServicePlanOption(ServicePlanOptionCreateNewInputMsg inputMsg) { throw new NotSupportedException(); }
-        public byte[] GetServicePlanOptionsByCarrier(int storeID, int servicePlanID, int productID) { throw new NotSupportedException(); }
-        // The product editor (J76) saves its plan pricing: no product's plan pricing is kept, so only none is taken.
-        public void SavePlanOptions(ProductServicePlan[] servicePlans) { if (servicePlans != null && servicePlans.Length > 0) throw new NotSupportedException(); }
+        // The product editor's plan pricing (J76): Areas/Products/ProductPlanPricing.cs.
+        public byte[] GetServicePlanOptionsByCarrier(int storeID, int servicePlanID, int productID) { return Products.ProductPlanPricing.Options(storeID, servicePlanID, productID); }
+        public void SavePlanOptions(ProductServicePlan[] servicePlans) { Products.ProductPlanPricing.Save(servicePlans); }
         public LoadAvailableMarketStatusoutMsg ServicePlanLoadAvailableMarketData() { return Customers.ServicePlans.Markets(); }
         public LoadAvailableMarketStatusoutMsg PlanOptionLoadAvailableMarketData() { return Customers.ServicePlans.Markets(); }
         public void UpdateServicePlanAvailableStatus(LoadAvailableMarketStatusoutMsg inMsg) { throw new NotSupportedException(); }

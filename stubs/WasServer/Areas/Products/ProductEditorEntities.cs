@@ -4,9 +4,10 @@
 // "StoreProduct" the product's all-stores prices (ps_Products: no store keeps its own price here),
 // "ProductFeatures" the product's features (pm_ProductFeatures), "SuggestItem" its suggested items
 // (ps_SuggestItems), "LocationInfo" its stores' reorder levels (ps_ReorderLevels), "Carriers" the
-// active carriers (Carriers). No plan pricing, alias or vendor catalog of a product is kept:
-// "UPCAliases" and "Vendors" answer empty lists. "ProductSave" keeps the product's name, UPC,
-// prices, category, manufacturer, tax and activity in ps_Products and answers the saved products.
+// active carriers (Carriers), "UPCAliases" its UPC aliases (ps_UPCAliases), "Vendors" its vendors
+// (ps_Products_Vendors). "ProductSave" keeps the product's name, UPC, prices, category,
+// manufacturer, tax and activity in ps_Products, its changed aliases and vendors, and answers the
+// saved products.
 using System;
 using System.Collections;
 using System.Data;
@@ -88,10 +89,30 @@ namespace WasServer.Areas.Products
         }
 
         [EntityQuery("UPCAliases")]
-        public static ServiceMessage Aliases(ServiceMessage query) => Empty("UPCAliases", typeof(ProductAlias));
+        public static ServiceMessage Aliases(ServiceMessage query)
+        {
+            ShellData.Session();
+            var product = ((ProductAlias)query.GetValue("UPCAliases")).Product.ForeignKeyID;
+            var answer = ShellData.Entities("UPCAliases", typeof(ProductAlias), Database.Fill(
+                "SELECT ID, ProductID, UPC FROM ps_UPCAliases WHERE ProductID = @ID ORDER BY ID", CommandType.Text, ShellData.Parameters("ID", product)).Tables[0]);
+            foreach (Entity item in (FLCollection)answer.GetValue("UPCAliases"))
+                item.FastSetValue("Product", new ForeignKey(product));
+            return answer;
+        }
 
+        /// <summary>The product's vendors with their SKU and cost (ps_Products_Vendors), named from the address book.</summary>
         [EntityQuery("Vendors")]
-        public static ServiceMessage Vendors(ServiceMessage query) => Empty("Vendors", typeof(ProductVendor));
+        public static ServiceMessage Vendors(ServiceMessage query)
+        {
+            ShellData.Session();
+            var product = ((ProductVendor)query.GetValue("Vendors")).ProductID.ForeignKeyID;
+            var answer = ShellData.Entities("Vendors", typeof(ProductVendor), Database.Fill(
+                "SELECT v.ID, v.VendorID, v.SKU, v.Cost, v.IsPrimary, b.ShortName AS VendorName FROM ps_Products_Vendors v LEFT JOIN BusinessAddressBook b ON b.BAN = v.VendorID " +
+                "WHERE v.ProductID = @ID ORDER BY v.ID", CommandType.Text, ShellData.Parameters("ID", product)).Tables[0]);
+            foreach (Entity item in (FLCollection)answer.GetValue("Vendors"))
+                item.FastSetValue("ProductID", new ForeignKey(product));
+            return answer;
+        }
 
         [EntityQuery("SuggestItem")]
         public static ServiceMessage SuggestItems(ServiceMessage query)
@@ -143,6 +164,13 @@ namespace WasServer.Areas.Products
                     CommandType.Text, ShellData.Parameters("ID", product.ID, "ShortDescription", Value("ShortDescription1") ?? Value("ShortDescription"), "UPC", Value("UPC"),
                         "RetailSalePrice", Value("RetailSalePrice") ?? 0m, "MinSalePrice", Value("MinSalePrice") ?? 0m, "Active", Value("Active") ?? "Y",
                         "CategoryCode", Value("CategoryCode"), "ManufacturerCode", Value("ManufacturerCode"), "TaxCode", Value("TaxCode"), "IsTaxable", Value("IsTaxable") ?? true));
+                Children(product.UPCAliases, "DELETE FROM ps_UPCAliases WHERE ID = @ID", "INSERT INTO ps_UPCAliases (ProductID, UPC) VALUES (@ProductID, @UPC)",
+                    "UPDATE ps_UPCAliases SET UPC = @UPC WHERE ID = @ID", alias => ShellData.Parameters("ID", alias.GetValue("ID"), "ProductID", product.ID, "UPC", alias.GetValue("UPC")));
+                Children(product.Vendors, "DELETE FROM ps_Products_Vendors WHERE ID = @ID",
+                    "INSERT INTO ps_Products_Vendors (ProductID, VendorID, SKU, Cost, IsPrimary) VALUES (@ProductID, @VendorID, @SKU, @Cost, @IsPrimary)",
+                    "UPDATE ps_Products_Vendors SET VendorID = @VendorID, SKU = @SKU, Cost = @Cost, IsPrimary = @IsPrimary WHERE ID = @ID",
+                    vendor => ShellData.Parameters("ID", vendor.GetValue("ID"), "ProductID", product.ID, "VendorID", vendor.GetValue("VendorID"), "SKU", vendor.GetValue("SKU"),
+                        "Cost", vendor.GetValue("Cost") ?? 0m, "IsPrimary", vendor.GetValue("IsPrimary") ?? false));
             }
             products.AcceptChanges();
             var answer = new ServiceMessage();
@@ -150,11 +178,13 @@ namespace WasServer.Areas.Products
             return answer;
         }
 
-        static ServiceMessage Empty(string name, Type type)
+        /// <summary>Keeps a product's changed child rows (its aliases, its vendors): deleted, new (no ID yet: the
+        /// editor's blank line is typed in) or modified.</summary>
+        static void Children(FLCollection rows, string delete, string insert, string update, Func<Entity, System.Collections.Generic.Dictionary<string, object>> parameters)
         {
-            var answer = new ServiceMessage();
-            answer.AddQuery(name, new FLCollection(type));
-            return answer;
+            foreach (Entity row in (IEnumerable)rows.GetChanges() ?? new object[0])
+                Database.Execute((row.ItemState & ItemStateEnum.Deleted) != 0 ? delete : row.GetValue("ID") is int id && id > 0 ? update : insert,
+                    CommandType.Text, parameters(row));
         }
     }
 }
