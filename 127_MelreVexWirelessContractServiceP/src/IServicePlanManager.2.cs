@@ -233,9 +233,11 @@ namespace MelreVex.Wireless.Contract.ServicePlanManagements
         byte[] GetServicePlanOptionsByCarrier(int storeID, int servicePlanID, int productID);
 
         /// <summary>
-        /// Stores the product pricing and equipment rebates under service plans.
+        /// Stores the product pricing and equipment rebates under service plans (an empty value of a
+        /// row travels as DBNull).
         /// </summary>
         [OperationContract]
+        [ServiceKnownType(typeof(System.DBNull))]
         void SavePlanOptions(ProductServicePlan[] servicePlans);
 
         /// <summary>

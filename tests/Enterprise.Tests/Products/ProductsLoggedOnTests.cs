@@ -235,7 +235,7 @@ namespace Enterprise.Tests.Products
         }
 
         // J76: a product found in the product manager opens in its editor through the manager's
-        // ShowProduct, is renamed and given an alias, and saved;
+        // ShowProduct, is renamed and given an alias and a plan's retail price, and saved;
         // the editor opened again lists them.
         [Fact]
         public void ProductIsEditedAndSaved()
@@ -256,8 +256,9 @@ namespace Enterprise.Tests.Products
                     try
                     {
                         editor.CurrentProduct.ShortDescription1 = "Travel Charger USB-C";
-                        // An alias typed in the aliases' add row.
+                        // An alias typed in the aliases' add row and a plan's retail price.
                         Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(editor, "dgUPCAliases").DisplayLayout.Bands[0].AddNew().Cells["UPC"].SetValue("500000000599", false);
+                        PlanPricing(editor).Cells["RetailPrice"].SetValue(149m, false);
                         using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
                             saved.AddRange(saving.Dialogs);
                     }
@@ -279,6 +280,7 @@ namespace Enterprise.Tests.Products
                     try
                     {
                         kept.AddRange(product.UPCAliases.Cast<MelreVex.Wireless.Business.Entities.Product.ProductAlias>().Where(a => !string.IsNullOrEmpty(a.UPC)).Select(a => a.UPC));
+                        kept.Add(PlanPricing((MelreVex.Manage.Product.ProductEditor)dialog).Cells["SuggestSum"].Value);
                     }
                     finally
                     {
@@ -289,11 +291,28 @@ namespace Enterprise.Tests.Products
                 {
                 }
                 WasHost.Sql("DELETE FROM ps_UPCAliases WHERE ProductID = 503");
-                Assert.Equal(new object[] { "500000000599" }, kept);
+                WasHost.Sql("DELETE FROM ps_ProductServicePlanPricing WHERE ProductID = 503");
+                Assert.Equal(new object[] { "500000000599", 149m }, kept);
                 var name = WasHost.Scalar("SELECT ShortDescription FROM ps_Products WHERE ID = 503");
                 WasHost.Sql("UPDATE ps_Products SET ShortDescription = 'Travel Charger', TaxCode = NULL WHERE ID = 503");
                 Assert.Equal("Travel Charger USB-C", name);
             }
+        }
+
+        // The editor's pricing row of the carrier's plan: its plan groups and the group's plans loaded
+        // as the carriers grid's expansion loads them, and the plan's pricing as choosing its row does
+        // (the stand-in grid lays out no plan band under a group).
+        private static Infragistics.Win.UltraWinGrid.UltraGridRow PlanPricing(MelreVex.Manage.Product.ProductEditor editor)
+        {
+            var carrier = ((BusinessBase.FLCollection)editor.ultraGrid_Carriers.DataSource).Cast<MelreVex.Business.Ps_Stores_Product_CarrierItem>().Single(c => c.CarrierID == 1);
+            Screens.Call(editor, "GetPlanGroupsForCarrier", carrier);
+            var group = (MelreVex.Business.StoresProductCarrier_ServicePlanGroup)carrier.ServicePlanGroups[0];
+            Screens.Call(editor, "GetPlanPricingForCarrierGroup", carrier, group);
+            var plan = (MelreVex.Business.Ps_Stores_Product_ServicePlansItem)group.ServicePlansPricing[0];
+            plan.ServicePlans = MelreVex.Wireless.Business2.ServicePlanManagements.ServicePlanManager.Instance.GetServicePlanOptionsByCarrier(0, plan.ServicePlan_ID, editor.CurrentProduct.ID);
+            var pricing = Screens.Field<MelreVex.Wireless.UIP.ServicePlanManagements.ServicePlanManagment>(editor, "servicePlanManagment");
+            pricing.SetServicePlans(plan.ServicePlans, (MelreVex.Wireless.Business2.ServicePlanManagements.Carrier)Screens.Call(editor, "GetCarrier", 1), plan);
+            return Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(pricing, "dgServicePlans").Rows[0];
         }
 
         // J77: the product manager's bulk update of the ticked products: set inactive.
