@@ -234,9 +234,9 @@ namespace Enterprise.Tests.Products
             }
         }
 
-        // J76: a product found in the product manager opens in its editor (built as the manager's
-        // ShowProduct builds it: Mono can't show it, one of its combo boxes has a null text),
-        // is renamed and saved; the database keeps the name.
+        // J76: a product found in the product manager opens in its editor through the manager's
+        // ShowProduct, is renamed and given an alias and a plan's retail price, and saved;
+        // the editor opened again lists them.
         [Fact]
         public void ProductIsEditedAndSaved()
         {
@@ -247,17 +247,72 @@ namespace Enterprise.Tests.Products
             {
                 var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
                 var grid = Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.StandardMode, "Travel Charger");
-                var product = (MelreVex.Business.Ps_ProductsItem)((BusinessBase.FLCollection)grid.DataSource).GetItem(503);
-                using (var editor = new MelreVex.Manage.Product.ProductEditor(WirelessClient.ApplicationClient.Instance, product))
+                grid.Rows[0].Selected = true;
+                grid.ActiveRow = grid.Rows[0];
+                var saved = new List<string>();
+                using (var shown = Screens.While(() => Screens.Call(form, "ShowProduct"), dialog =>
                 {
-                    editor.CurrentProduct.ShortDescription1 = "Travel Charger USB-C";
-                    using (var saved = Screens.While(editor.DoSaveProduct))
-                        Assert.EndsWith("Mng product update product.", Assert.Single(saved.Dialogs));
+                    var editor = (MelreVex.Manage.Product.ProductEditor)dialog;
+                    try
+                    {
+                        editor.CurrentProduct.ShortDescription1 = "Travel Charger USB-C";
+                        // An alias typed in the aliases' add row and a plan's retail price.
+                        Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(editor, "dgUPCAliases").DisplayLayout.Bands[0].AddNew().Cells["UPC"].SetValue("500000000599", false);
+                        PlanPricing(editor).Cells["RetailPrice"].SetValue(149m, false);
+                        using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
+                            saved.AddRange(saving.Dialogs);
+                    }
+                    finally
+                    {
+                        editor.Close();
+                    }
+                    return true;
+                }))
+                    Assert.StartsWith(typeof(MelreVex.Manage.Product.ProductEditor).FullName, Assert.Single(shown.Dialogs));
+                Assert.EndsWith("Mng product update product.", Assert.Single(saved));
+                // Opened again, the editor lists them.
+                grid.Rows[0].Selected = true;
+                grid.ActiveRow = grid.Rows[0];
+                var kept = new List<object>();
+                using (Screens.While(() => Screens.Call(form, "ShowProduct"), dialog =>
+                {
+                    var product = ((MelreVex.Manage.Product.ProductEditor)dialog).CurrentProduct;
+                    try
+                    {
+                        kept.AddRange(product.UPCAliases.Cast<MelreVex.Wireless.Business.Entities.Product.ProductAlias>().Where(a => !string.IsNullOrEmpty(a.UPC)).Select(a => a.UPC));
+                        kept.Add(PlanPricing((MelreVex.Manage.Product.ProductEditor)dialog).Cells["SuggestSum"].Value);
+                    }
+                    finally
+                    {
+                        dialog.Close();
+                    }
+                    return true;
+                }))
+                {
                 }
+                WasHost.Sql("DELETE FROM ps_UPCAliases WHERE ProductID = 503");
+                WasHost.Sql("DELETE FROM ps_ProductServicePlanPricing WHERE ProductID = 503");
+                Assert.Equal(new object[] { "500000000599", 149m }, kept);
                 var name = WasHost.Scalar("SELECT ShortDescription FROM ps_Products WHERE ID = 503");
                 WasHost.Sql("UPDATE ps_Products SET ShortDescription = 'Travel Charger', TaxCode = NULL WHERE ID = 503");
                 Assert.Equal("Travel Charger USB-C", name);
             }
+        }
+
+        // The editor's pricing row of the carrier's plan: its plan groups and the group's plans loaded
+        // as the carriers grid's expansion loads them, and the plan's pricing as choosing its row does
+        // (the stand-in grid lays out no plan band under a group).
+        private static Infragistics.Win.UltraWinGrid.UltraGridRow PlanPricing(MelreVex.Manage.Product.ProductEditor editor)
+        {
+            var carrier = ((BusinessBase.FLCollection)editor.ultraGrid_Carriers.DataSource).Cast<MelreVex.Business.Ps_Stores_Product_CarrierItem>().Single(c => c.CarrierID == 1);
+            Screens.Call(editor, "GetPlanGroupsForCarrier", carrier);
+            var group = (MelreVex.Business.StoresProductCarrier_ServicePlanGroup)carrier.ServicePlanGroups[0];
+            Screens.Call(editor, "GetPlanPricingForCarrierGroup", carrier, group);
+            var plan = (MelreVex.Business.Ps_Stores_Product_ServicePlansItem)group.ServicePlansPricing[0];
+            plan.ServicePlans = MelreVex.Wireless.Business2.ServicePlanManagements.ServicePlanManager.Instance.GetServicePlanOptionsByCarrier(0, plan.ServicePlan_ID, editor.CurrentProduct.ID);
+            var pricing = Screens.Field<MelreVex.Wireless.UIP.ServicePlanManagements.ServicePlanManagment>(editor, "servicePlanManagment");
+            pricing.SetServicePlans(plan.ServicePlans, (MelreVex.Wireless.Business2.ServicePlanManagements.Carrier)Screens.Call(editor, "GetCarrier", 1), plan);
+            return Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(pricing, "dgServicePlans").Rows[0];
         }
 
         // J77: the product manager's bulk update of the ticked products: set inactive.
@@ -336,7 +391,7 @@ namespace Enterprise.Tests.Products
         // J77: the ticked phones are given a feature with its rate through the feature selector,
         // and their reorder levels in the store through the suggested ordering dialog (a manual
         // level without a restock level refused first); then their suggested items are all removed
-        // and another added.
+        // and another added by its product ID in the lookup cell.
         [Fact]
         public void FeaturesAndReorderLevelsAreSetInBulk()
         {
@@ -393,16 +448,25 @@ namespace Enterprise.Tests.Products
 
                 // Without suggested items the items to add are asked for at once.
                 TickAll(grid);
+                var found = new List<object>();
                 using (Screens.While(() => SetValue(form), dialog =>
                 {
                     if (!(dialog is WirelessClient.NewProduct.ProductBulkUpdateScreens.frmProductManagerSIInsert insert))
                         return false;
-                    insert.RequestDataSet.Tables["ProductSIInsertTable"].Rows.Add(null, 501, "Galaxy Phone", "Galaxy Phone", 1, 1);
+                    // The item's product ID typed in its lookup cell: an unknown one is refused, the phone's taken.
+                    var items = insert.RequestDataSet.Tables["ProductSIInsertTable"];
+                    items.Rows.Add(items.NewRow());
+                    var lookup = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(insert, "dgSuggestedItems").Rows[0].Cells["Lookup"];
+                    lookup.SetValue("99999", false);
+                    found.Add(items.Rows[0]["ProductID"]);
+                    lookup.SetValue("501", false);
+                    found.AddRange(new[] { items.Rows[0]["ProductID"], items.Rows[0]["ShortDescription"] });
                     dialog.DialogResult = DialogResult.OK;
                     return true;
                 }))
                 {
                 }
+                Assert.Equal(new object[] { DBNull.Value, 501, "Galaxy Phone" }, found);
                 Assert.Equal(new object[] { 501, 501 }, WasHost.Sql("SELECT SuggestProductID FROM ps_SuggestItems WHERE ProductID IN (505, 506)").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
             }
         }
