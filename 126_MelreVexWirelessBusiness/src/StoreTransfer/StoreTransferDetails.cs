@@ -10,13 +10,14 @@ namespace MelreVex.Wireless.Business.StoreTransfer
 	[Serializable]
 	public abstract class StoreTransferDetails : BusinessBase.Entity
 	{
-		private readonly Type _serialType;
+		// A Type is no data contract: the serials' type travels by its name.
+		private readonly string _serialType;
 		private BusinessBase.FLCollection _serials;
 
 		/// <param name="serialType">The entity type of the line's serials.</param>
 		protected StoreTransferDetails(Type serialType)
 		{
-			_serialType = serialType;
+			_serialType = serialType.AssemblyQualifiedName;
 		}
 
 		public int ID
@@ -117,7 +118,7 @@ namespace MelreVex.Wireless.Business.StoreTransfer
 			{
 				if (_serials == null)
 				{
-					_serials = new BusinessBase.FLCollection(_serialType);
+					_serials = new BusinessBase.FLCollection(Type.GetType(_serialType));
 					_serials.Owner = this;
 				}
 				return _serials;

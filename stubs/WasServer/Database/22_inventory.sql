@@ -372,3 +372,41 @@ CREATE TABLE inv_BinRules (
   L3             INT          NOT NULL DEFAULT 0,
   L4             INT          NOT NULL DEFAULT 0
 );
+
+-- The store transfers (077 StoreTransfer, Areas/Inventory/StoreTransfers.cs): the header, its lines
+-- (Direction 'O' sent, 'I' received) and the lines' serials.
+CREATE TABLE inv_StoreTransfers (
+  ID                 INT            NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Document_number    VARCHAR(50)    NOT NULL,
+  Title              VARCHAR(100)   NULL,
+  StoreOut           INT            NOT NULL,
+  StoreIn            INT            NOT NULL,
+  DateOut            DATETIME       NULL,
+  DateIn             DATETIME       NULL,
+  Status             INT            NOT NULL DEFAULT 0,
+  IsNeedConfirmation TINYINT(1)     NOT NULL DEFAULT 1,
+  ShipingCost        DECIMAL(19, 4) NOT NULL DEFAULT 0,
+  CreatedTS          DATETIME       NULL,
+  CreatedUser        VARCHAR(50)    NULL,
+  ModifiedTS         DATETIME       NULL,
+  ModifiedUser       VARCHAR(50)    NULL
+);
+
+CREATE TABLE inv_StoreTransferLines (
+  ID        INT            NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  HeaderID  INT            NOT NULL,
+  Direction CHAR(1)        NOT NULL,
+  ProductID INT            NOT NULL,
+  Quantity  INT            NOT NULL DEFAULT 0,
+  Cost      DECIMAL(19, 4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE inv_StoreTransferSerials (
+  ID              INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  LineID          INT         NOT NULL,
+  ProductID       INT         NOT NULL,
+  Serial1         VARCHAR(50) NOT NULL,
+  GuidID          CHAR(36)    NULL,
+  GuidLinkedID    CHAR(36)    NULL,
+  InventoryStatus VARCHAR(10) NULL
+);

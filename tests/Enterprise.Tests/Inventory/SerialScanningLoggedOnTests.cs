@@ -77,7 +77,9 @@ namespace Enterprise.Tests.Inventory
         // J63: 077's store transfer (the ShowStoreTransfer action's list, its New tool) looks up the
         // serialized product's code typed on a Transfer Out line and opens 077's SerialInventoryScanner
         // on the sending store's stock; the serial scanned and confirmed is the line's, its quantity
-        // and cost those of the store's description of it.
+        // and cost those of the store's description of it. Saved under a number another transfer has it asks to take the
+        // next free one (not taken: not saved); under a free one the header, line and serial are kept and read back, and
+        // the manager's search lists the transfer.
         [Fact]
         public void AStoreTransferTakesTheScannedSerial()
         {
@@ -116,11 +118,36 @@ namespace Enterprise.Tests.Inventory
                         var line = (MelreVex.Wireless.Business.StoreTransfer.StoreTransferOutDetails)Screens.Field<MelreVex.Wireless.Business.StoreTransfer.StoreTransferHeader>(transfer, "_StoreTransferHeader").StoreOutDetails[0];
                         Assert.Equal(new object[] { "2274", 1, 150m, "ST-2274-A" }, new object[] { line.Lookup, line.Quantity, line.Cost,
                             line.Serials.Cast<MelreVex.Wireless.Business.StoreTransfer.OutDetails_SerialStock>().Single().Serial1 });
+                        // The receiving store, as picked in its list (the only other store).
+                        Screens.Field<ComboBox>(transfer, "cmbStoreIn").SelectedIndex = 0;
+                        // A number another transfer has: the save offers the next free one, and stops when it is not taken.
+                        WasHost.Sql("INSERT INTO inv_StoreTransfers (Document_number, StoreOut, StoreIn) VALUES ('T2274', @Store, @Store)", ("Store", LoggedOn.HomeStore));
+                        Screens.Field<TextBox>(transfer, "textBox_STNumber").Text = "T2274";
+                        Screens.Field<MelreVex.Wireless.Business.StoreTransfer.StoreTransferHeader>(transfer, "_StoreTransferHeader").Document_number = "T2274";
+                        using (var taken = Screens.While(() => Screens.Call(transfer, "button_Save_Click", null, EventArgs.Empty)))
+                            Assert.Contains("number conflict", Assert.Single(taken.Dialogs));
+                        WasHost.Sql("DELETE FROM inv_StoreTransfers WHERE Document_number = 'T2274'");
+                        using (var saved = Screens.While(() => Screens.Call(transfer, "button_Save_Click", null, EventArgs.Empty)))
+                            Assert.Empty(saved.Dialogs);
+                        // The kept transfer is read back into the screen, its line with its serial.
+                        var kept = Screens.Field<MelreVex.Wireless.Business.StoreTransfer.StoreTransferHeader>(transfer, "_StoreTransferHeader");
+                        Assert.Equal("ST-2274-A", WasHost.Scalar("SELECT s.Serial1 FROM inv_StoreTransferSerials s JOIN inv_StoreTransferLines l ON l.ID = s.LineID " +
+                            "JOIN inv_StoreTransfers t ON t.ID = l.HeaderID WHERE t.Document_number = 'T2274' AND t.ID = @ID AND l.Quantity = 1", ("ID", kept.ID)));
+                        Assert.Equal("ST-2274-A", ((MelreVex.Wireless.Business.StoreTransfer.StoreTransferOutDetails)kept.StoreOutDetails[0]).Serials
+                            .Cast<MelreVex.Wireless.Business.StoreTransfer.OutDetails_SerialStock>().Single().Serial1);
                     }
+                    // The manager's search (any status, any receiving store, as picked in their lists) lists it.
+                    Screens.Field<ComboBox>(manager, "cmbStatus").SelectedIndex = 0;
+                    Screens.Field<ComboBox>(manager, "cmbStoreIn").SelectedIndex = 0;
+                    Screens.Call(manager, "Search", manager);
+                    Assert.Contains(Screens.Field<UltraGrid>(manager, "dgList").Rows.Cast<UltraGridRow>(),
+                        r => ((MelreVex.Wireless.Business.StoreTransfer.StoreTransferHeader)r.ListObject).Document_number == "T2274");
                 }
             }
             finally
             {
+                WasHost.Sql("DELETE s, l, t FROM inv_StoreTransfers t LEFT JOIN inv_StoreTransferLines l ON l.HeaderID = t.ID " +
+                    "LEFT JOIN inv_StoreTransferSerials s ON s.LineID = l.ID WHERE t.Document_number = 'T2274'");
                 WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2274");
                 WasHost.Sql("DELETE FROM inv_ProductSerialInfo WHERE ProductID = 2274");
                 WasHost.Sql("DELETE FROM ps_Products WHERE ID = 2274");

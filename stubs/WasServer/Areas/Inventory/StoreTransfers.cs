@@ -1,11 +1,14 @@
 // Part of the WAS server stand-in (stubs/WasServer): what 077's store transfer (StoreTransferManager,
 // StoreTransfer, J63) and its serial scanner (077 SerialInventoryScanner) ask before a transfer is
 // kept: the stores ("Stores_infoItem", the stores table), the next transfer number
-// ("StoreTransferNumber": one more than the store transfers stored in inv_Documents), a product by
-// its code ("Ps_ProductsItem", as the "Products" query finds it), a product's serial fields
-// ("ProductSerialInfo", inv_ProductSerialInfo) and IStoreTransfer.CheckSerialInOtherStore (where a
-// serial stands in inv_Stock). The transfer's own save, status and serial deletions are not
-// answered (refused).
+// ("StoreTransferNumber": one more than the highest kept; a number asked about is valid when no
+// transfer has it), a product by its code ("Ps_ProductsItem", as the "Products" query finds it), a
+// product's serial fields ("ProductSerialInfo", inv_ProductSerialInfo) and
+// IStoreTransfer.CheckSerialInOtherStore (where a serial stands in inv_Stock). The transfer's save
+// ("Save": the header and its new lines with their serials into inv_StoreTransfers, inv_StoreTransferLines,
+// inv_StoreTransferSerials), its reading back (the manager's "Search", the lines and serials by their
+// header and line), the manager's Delete and UpdateStatusHeder keep and read them. The serial deletions'
+// checks, the shipper types and an edited transfer's line saves are not answered (refused).
 using System;
 using System.Collections;
 using System.Data;
@@ -33,7 +36,125 @@ namespace WasServer.Areas.Inventory
         public static ServiceMessage Number(ServiceMessage query)
         {
             return Each(query, typeof(StoreTransferNumber), asked => Database.Fill(
-                "SELECT CAST(COUNT(*) + 1 AS CHAR) AS Next_Number, 1 AS IsValid FROM inv_Documents WHERE DocumentTypeID = 20", CommandType.Text).Tables[0]);
+                "SELECT CASE WHEN @Asked IS NULL OR @Asked = '' OR EXISTS (SELECT 1 FROM inv_StoreTransfers WHERE Document_number = @Asked) " +
+                "THEN CAST(IFNULL(MAX(CAST(Document_number AS UNSIGNED)), 0) + 1 AS CHAR) ELSE @Asked END AS Next_Number, " +
+                "NOT EXISTS (SELECT 1 FROM inv_StoreTransfers WHERE Document_number = @Asked) AS IsValid FROM inv_StoreTransfers", CommandType.Text,
+                ShellData.Parameters("Asked", ((StoreTransferNumber)asked).Next_Number)).Tables[0]);
+        }
+
+        const string Headers = "SELECT t.ID, t.ID AS LastVersionID, t.Document_number, t.Title, t.StoreOut, t.StoreIn, o.Nick AS StoreOutName, i.Nick AS StoreInName, " +
+            "t.DateOut, t.DateIn, t.Status, t.IsNeedConfirmation, t.ShipingCost, t.CreatedTS, t.CreatedUser, t.ModifiedTS, t.ModifiedUser " +
+            "FROM inv_StoreTransfers t LEFT JOIN stores o ON o.ID = t.StoreOut LEFT JOIN stores i ON i.ID = t.StoreIn ";
+
+        // The manager's search: each field it set narrows the list.
+        [EntityQuery("StoreTransferHeader")]
+        public static ServiceMessage Search(ServiceMessage query)
+        {
+            var answer = Each(query, typeof(StoreTransferHeader), asked =>
+            {
+                var header = (StoreTransferHeader)asked;
+                // The manager's Delete sends the listed transfer marked deleted under this type.
+                if ((header.ItemState & ItemStateEnum.Deleted) != 0)
+                    Database.Execute("DELETE s, l, t FROM inv_StoreTransfers t LEFT JOIN inv_StoreTransferLines l ON l.HeaderID = t.ID " +
+                        "LEFT JOIN inv_StoreTransferSerials s ON s.LineID = l.ID WHERE t.ID = @ID", CommandType.Text, ShellData.Parameters("ID", header.ID));
+                return Database.Fill(Headers + "WHERE (@Number IS NULL OR t.Document_number LIKE CONCAT(@Number, '%')) AND (@Title IS NULL OR t.Title LIKE CONCAT('%', @Title, '%')) " +
+                    "AND (@From IS NULL OR IFNULL(t.DateIn, t.DateOut) >= DATE(@From)) AND (@To IS NULL OR IFNULL(t.DateIn, t.DateOut) < DATE(@To) + INTERVAL 1 DAY) " +
+                    "AND (@Status IS NULL OR t.Status = @Status) AND (@StoreOut IS NULL OR t.StoreOut = @StoreOut) AND (@StoreIn IS NULL OR t.StoreIn = @StoreIn) ORDER BY t.ID DESC",
+                    CommandType.Text, ShellData.Parameters("Number", header.Document_number, "Title", header.Title, "From", header.DateIn as DateTime?, "To", header.DateIn_To as DateTime?,
+                    "Status", header.GetValue("Status"), "StoreOut", header.StoreOut?.ForeignKeyID, "StoreIn", header.StoreIn?.ForeignKeyID)).Tables[0];
+            });
+            Keys(answer, "StoreOut", "StoreIn");
+            return answer;
+        }
+
+        // A transfer's lines, sent ("OUT") or received ("IN"), by their header.
+        [EntityQuery("StoreTransferOutDetails")]
+        [EntityQuery("StoreTransferInDetails")]
+        public static ServiceMessage Lines(ServiceMessage query)
+        {
+            var answer = Each(query, typeof(StoreTransferDetails), asked => ((StoreTransferDetails)asked).Product != null
+                ? throw new NotSupportedException("An edited transfer's line saves (\"OutDet\", \"InDet\") are not answered on this server.") : Database.Fill(
+                "SELECT l.ID, l.ID AS LastVersionID, l.HeaderID AS Header, l.ProductID AS Product, l.Quantity, l.Cost, p.ShortDescription " +
+                "FROM inv_StoreTransferLines l LEFT JOIN ps_Products p ON p.ID = l.ProductID WHERE l.HeaderID = @Header AND l.Direction = @Direction ORDER BY l.ID",
+                CommandType.Text, ShellData.Parameters("Header", ((StoreTransferDetails)asked).Header.ForeignKeyID, "Direction", asked is StoreTransferOutDetails ? "O" : "I")).Tables[0]);
+            Keys(answer, "Header", "Product");
+            return answer;
+        }
+
+        // A line's serials, by their line.
+        [EntityQuery("OutDetails_SerialStock")]
+        [EntityQuery("InDetails_SerialStock")]
+        public static ServiceMessage Serials(ServiceMessage query)
+        {
+            var answer = Each(query, typeof(DetailsSerialStock), asked => Database.Fill(
+                "SELECT ID, ID AS LastVersionID, LineID AS Detail, ProductID, Serial1, GuidID, GuidLinkedID, InventoryStatus FROM inv_StoreTransferSerials WHERE LineID = @Line ORDER BY ID",
+                CommandType.Text, ShellData.Parameters("Line", ((DetailsSerialStock)asked).Detail.ForeignKeyID)).Tables[0]);
+            Keys(answer, "Detail");
+            return answer;
+        }
+
+        // The transfer's save: a new header is added with its lines and their serials, a changed one
+        // stored with its new lines; each comes back as it is read.
+        [EntityQuery("Save")]
+        public static ServiceMessage Save(ServiceMessage query)
+        {
+            ShellData.Session();
+            var saved = new FLCollection(typeof(StoreTransferHeader));
+            foreach (Entity item in (FLCollection)query.GetValue("Save"))
+            {
+                var header = item as StoreTransferHeader;
+                if (header == null)
+                    throw new NotSupportedException("Only store transfers are saved as \"Save\" on this server.");
+                var values = ShellData.Parameters("ID", header.ID, "Number", header.Document_number, "Title", header.Title, "StoreOut", header.StoreOut?.ForeignKeyID,
+                    "StoreIn", header.StoreIn?.ForeignKeyID, "DateOut", header.DateOut as DateTime?, "DateIn", header.DateIn as DateTime?, "Status", header.Status,
+                    "Confirm", header.IsNeedConfirmation, "Shiping", header.ShipingCost, "CreatedTS", header.CreatedTS as DateTime?, "CreatedUser", header.CreatedUser,
+                    "ModifiedTS", header.ModifiedTS as DateTime?, "ModifiedUser", header.ModifiedUser);
+                if ((header.ItemState & ItemStateEnum.New) != 0)
+                    values["ID"] = Convert.ToInt32(Database.Fill("INSERT INTO inv_StoreTransfers (Document_number, Title, StoreOut, StoreIn, DateOut, DateIn, Status, IsNeedConfirmation, " +
+                        "ShipingCost, CreatedTS, CreatedUser) VALUES (@Number, @Title, @StoreOut, @StoreIn, @DateOut, @DateIn, @Status, @Confirm, @Shiping, @CreatedTS, @CreatedUser); " +
+                        "SELECT LAST_INSERT_ID()", CommandType.Text, values).Tables[0].Rows[0][0]);
+                else
+                    Database.Execute("UPDATE inv_StoreTransfers SET Title = @Title, DateOut = @DateOut, DateIn = @DateIn, Status = @Status, ShipingCost = @Shiping, " +
+                        "ModifiedTS = @ModifiedTS, ModifiedUser = @ModifiedUser WHERE ID = @ID", CommandType.Text, values);
+                AddLines(header.StoreOutDetails, "O", values["ID"]);
+                AddLines(header.StoreInDetails, "I", values["ID"]);
+                var read = new ServiceMessage();
+                read.AddQuery("Read", ShellData.Entities("", typeof(StoreTransferHeader),
+                    Database.Fill(Headers + "WHERE t.ID = @ID", CommandType.Text, values).Tables[0]).GetValue(""));
+                Keys(read, "StoreOut", "StoreIn");
+                foreach (Entity kept in (FLCollection)read.GetValue("Read"))
+                    saved.Add(kept);
+            }
+            saved.AcceptChanges();
+            var answer = new ServiceMessage();
+            answer.AddQuery("Save", saved);
+            return answer;
+        }
+
+        // The new lines with a product (the grid's empty entry row has none) and their serials.
+        static void AddLines(FLCollection lines, string direction, object headerId)
+        {
+            foreach (StoreTransferDetails line in lines)
+            {
+                if ((line.ItemState & ItemStateEnum.New) == 0 || line.Product?.ForeignKeyID == null || line.Product.ForeignKeyID is DBNull)
+                    continue;
+                var lineId = Database.Fill("INSERT INTO inv_StoreTransferLines (HeaderID, Direction, ProductID, Quantity, Cost) VALUES (@Header, @Direction, @Product, @Quantity, @Cost); " +
+                    "SELECT LAST_INSERT_ID()", CommandType.Text, ShellData.Parameters("Header", headerId, "Direction", direction, "Product", line.Product.ForeignKeyID,
+                    "Quantity", line.Quantity, "Cost", line.Cost)).Tables[0].Rows[0][0];
+                foreach (DetailsSerialStock serial in line.Serials)
+                    Database.Execute("INSERT INTO inv_StoreTransferSerials (LineID, ProductID, Serial1, GuidID, GuidLinkedID, InventoryStatus) " +
+                        "VALUES (@Line, @Product, @Serial, @Guid, @Linked, @Status)", CommandType.Text, ShellData.Parameters("Line", lineId, "Product", serial.ProductID,
+                        "Serial", serial.Serial1, "Guid", serial.GuidID?.ToString(), "Linked", serial.GuidLinkedID?.ToString(), "Status", serial.InventoryStatus));
+            }
+        }
+
+        // The named columns of every answered entity become keys (ForeignKey), as the client reads them.
+        static void Keys(ServiceMessage answer, params string[] columns)
+        {
+            foreach (DictionaryEntry answered in answer)
+                foreach (Entity entity in (FLCollection)answered.Value)
+                    foreach (var column in columns)
+                        entity.FastSetValue(column, entity.GetValue(column) == null ? null : new ForeignKey(entity.GetValue(column)));
         }
 
         [EntityQuery("Ps_ProductsItem")]
@@ -65,14 +186,14 @@ namespace WasServer.Areas.Inventory
             return answer;
         }
 
-        // Each asked entity of the type answered under its own name with the rows its query gives.
+        // Each asked entity of the type (or of a type deriving from it) answered under its own name with the rows its query gives.
         static ServiceMessage Each(ServiceMessage query, Type type, Func<Entity, DataTable> rows)
         {
             ShellData.Session();
             var answer = new ServiceMessage();
             foreach (DictionaryEntry asked in query)
                 if (type.IsInstanceOfType(asked.Value))
-                    answer.AddQuery((string)asked.Key, ShellData.Entities("", type, rows((Entity)asked.Value)).GetValue(""));
+                    answer.AddQuery((string)asked.Key, ShellData.Entities("", asked.Value.GetType(), rows((Entity)asked.Value)).GetValue(""));
             return answer;
         }
     }
@@ -91,7 +212,11 @@ namespace WasServer.Areas.Inventory
             return 4;
         }
 
-        public void UpdateStatusHeder(int headerId, int status) { throw new NotSupportedException(); }
+        public void UpdateStatusHeder(int headerId, int status)
+        {
+            ShellData.Session();
+            Database.Execute("UPDATE inv_StoreTransfers SET Status = @Status WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", headerId, "Status", status));
+        }
         public bool CanDeleteSrialOUT(int serialStockId) { throw new NotSupportedException(); }
         public bool CanDeleteSrialIN(int serialStockId) { throw new NotSupportedException(); }
         public System.Collections.Generic.List<global::Service.Facade.Interfaces.Contracts.ShipperTypes> GetShipperServiceTypeList() { throw new NotSupportedException(); }
