@@ -103,7 +103,8 @@ namespace Enterprise.Tests.Devices
                 pad.Amount = 12.50m;
                 pad.CashRegisterAmount = 12.50m;
                 pad.SwipeCard(CardPaymentType.Credit, true, true, false, false);
-                Until(() => pad.RespAuthCode == "A12345");
+                // The pad takes the next swipe once its worker is done (a swipe while busy is dropped).
+                Until(() => pad.RespAuthCode == "A12345" && !pad.IsPinpadBusy());
                 Assert.Equal(new[] { "127.0.0.1:10009 1 1250" }, sent);
                 Assert.Equal("42", pad.RespTransactionNo);
                 Assert.Equal("411111******1111", pad.MaskedCardNumber);
