@@ -245,7 +245,7 @@ CREATE TABLE qb_ChartOfAccounts (
 
 -- The system accounts a store's books map to the chart's accounts, by group as the accounting
 -- tabs and preference pages ask them (2 inventory, 3 non-inventory, 4 gift cards, 5 cash
--- register, 9 activation sales).
+-- register, 6 and 7 the adjustment codes that add and subtract stock, 9 activation sales).
 CREATE TABLE qb_SystemAccounts (
   ID            INT          NOT NULL PRIMARY KEY,
   GroupID       INT          NOT NULL,
@@ -256,7 +256,8 @@ CREATE TABLE qb_SystemAccounts (
 INSERT INTO qb_SystemAccounts (ID, GroupID, Name, Description, AccountTypeID) VALUES
   (1, 2, 'Sales', 'Inventory sales', 1), (2, 2, 'Cost of sales', 'Inventory cost of sales', 2), (3, 2, 'Inventory', 'Inventory on hand', 4),
   (4, 3, 'Sales', 'Non-inventory sales', 1), (5, 4, 'Gift cards', 'Gift cards sold', 5), (6, 5, 'Cash', 'Cash register takings', 4),
-  (7, 9, 'Activation sales', 'Activation sales', 1);
+  (7, 9, 'Activation sales', 'Activation sales', 1), (8, 6, 'Adjustment add', 'Stock added by adjustment', 2),
+  (9, 7, 'Adjustment subtract', 'Stock subtracted by adjustment', 2);
 
 -- The chart's account a system account maps to in a location (0: the company) for a product,
 -- category or department or adjustment code (0 or '': none); a store inherits the company's.

@@ -121,6 +121,70 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J100: the configuration screen's QuickBooks adjustment codes page lists an add code; the
+        // account picked for it is saved as the company's and read back on reopening.
+        [Fact]
+        public void AnAdjustmentCodesAccountIsMapped()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            const string code = "a1000000-0000-0000-0000-000000000000";
+            WasHost.Sql("INSERT INTO wc_AdjustmentCode (AdjustmentCodeId, Name, DocumentTypeId) VALUES (@code, 'Shelf found', 5)", ("code", code));
+            try
+            {
+                Assert.Equal("|True", AdjustmentCode(code, (page, row) =>
+                {
+                    Screens.Field<UltraGrid>(page, "dgAddAccounts").ActiveRow = row;
+                    using (var chosen = Screens.While(() => Screens.Call(page, "selectAddAdjAccount"), dialog =>
+                    {
+                        var accounts = Screens.Field<UltraGrid>(dialog, "gridAccounts");
+                        accounts.ActiveRow = accounts.Rows.Single(r => (string)r.Cells["AccountNumber"].Value == "5000");
+                        Screens.Call(dialog, "buttonOK_Click", null, EventArgs.Empty);
+                        return true;
+                    }))
+                    {
+                        Assert.Single(chosen.Dialogs);
+                    }
+                    Screens.Call(page, "OnSave");
+                }));
+                Assert.Equal("5000 - Cost of sales|False", AdjustmentCode(code, (page, row) => { }));
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM qb_AccountMappings WHERE AdjustmentCodeGUID = @code; DELETE FROM wc_AdjustmentCode WHERE AdjustmentCodeId = @code", ("code", code));
+            }
+        }
+
+        // Opens the configuration screen on its QuickBooks node (the company), acts on the
+        // adjustment code's row of the adjustment codes page and gives the row's account as the page
+        // showed it, and whether inherited.
+        private static string AdjustmentCode(string code, Action<Control, UltraGridRow> act)
+        {
+            string shown = null;
+            using (Screens.Fire("showConfiguration", dialog =>
+            {
+                if (dialog.GetType().Name == "ChartOfAccountsManagerForm") return true;
+                if (!(dialog is MelreVex.Configuration.UIP.Common.ConfigurationScreenForm)) return false;
+                var browser = Screens.Field<Control>(dialog, "configurationBrowser");
+                var bar = Screens.Field<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar>(Screens.Field<Control>(browser, "configurationExplorer1"), "ultraExplorerBar1");
+                var quickBooks = bar.Groups.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup>()
+                    .SelectMany(g => g.Items.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem>()).Single(i => ((MelreVex.Configuration.Core.UIP.ConfigurationNode)i.Tag).Title == "QuickBooks");
+                Screens.Call(browser, "configurationExplorer1_SelectedChanged", quickBooks.Tag);
+                var page = Controls(dialog).Single(c => c.GetType().Name == "AdjCodePreferencePage");
+                var row = Screens.Field<UltraGrid>(page, "dgAddAccounts").Rows.Single(r => (string)r.Cells["AdjustmentCodeGUID"].Value == code);
+                shown = row.Cells["AccountNumberWithName"].Value + "|" + row.Cells["IsInherited"].Value;
+                act(page, row);
+                return false;
+            }))
+            {
+            }
+            return shown;
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+        }
+
         // Opens the editor of the Accessories department's Cases, its accounting tab on the Mall
         // store, acts on the inventory sales row and gives the row's account as the tab showed it,
         // and whether inherited.

@@ -9,8 +9,10 @@
 //     not mapped there, the one it inherits: the nearest of the company's (location 0) and of no
 //     product, category or department. SaveAccountMapping keeps each row's account in its place
 //     (no account: removes it); the ApplyMethod's spreading to other locations is not done.
-// No QuickBooks company file stands behind it; the adjustment codes' mappings
-// (GetAdjAccountMapping) are not answered.
+//   GetAdjAccountMapping: the adjustment codes (wc_AdjustmentCode; add codes, document type 5, map
+//     system account group 6, subtract codes group 7) with the account each maps to at the location
+//     or, not mapped there, the company's (location 0); the page saves them by SaveAccountMapping.
+// No QuickBooks company file stands behind it.
 using System;
 using System.Data;
 using ValnoLia.Contract.QBIntegration;
@@ -121,6 +123,29 @@ namespace WasServer.Areas.BackOffice
             return row.IsNull(column) ? 0 : Convert.ToInt32(row[column]);
         }
 
-        public ConfigAdjAccountsSchema GetAdjAccountMapping(int locationID, Guid? adjustmentCodeGUID) { throw new NotSupportedException(); }
+        public ConfigAdjAccountsSchema GetAdjAccountMapping(int locationID, Guid? adjustmentCodeGUID)
+        {
+            var schema = new ConfigAdjAccountsSchema();
+            var values = ShellData.Parameters("Location", locationID, "Code", adjustmentCodeGUID.HasValue ? adjustmentCodeGUID.Value.ToString() : null);
+            var sql = "SELECT c.AdjustmentCodeId, c.Name, s.ID, s.Name AS SystemAccountName, c.Description, t.Name AS TypeName, own.AccountID, " +
+                      "CONCAT(oa.AccountNumber, ' - ', oa.AccountName) AS Own, c.DocumentTypeId, " +
+                      "(SELECT CONCAT(a.AccountNumber, ' - ', a.AccountName) FROM qb_AccountMappings m JOIN qb_ChartOfAccounts a ON a.ID = m.AccountID " +
+                      " WHERE m.SystemAccountID = s.ID AND m.AdjustmentCodeGUID = c.AdjustmentCodeId AND m.LocationID = 0 AND @Location <> 0 " +
+                      " AND m.ProductID = 0 AND m.CategoryID = 0 AND m.DepartmentID = 0) AS Inherited " +
+                      "FROM wc_AdjustmentCode c JOIN qb_SystemAccounts s ON s.GroupID = IF(c.DocumentTypeId = 5, 6, 7) " +
+                      "LEFT JOIN qb_AccountTypes t ON t.ID = s.AccountTypeID " +
+                      "LEFT JOIN qb_AccountMappings own ON own.SystemAccountID = s.ID AND own.LocationID = @Location AND own.ProductID = 0 AND own.CategoryID = 0 " +
+                      " AND own.DepartmentID = 0 AND own.AdjustmentCodeGUID = c.AdjustmentCodeId " +
+                      "LEFT JOIN qb_ChartOfAccounts oa ON oa.ID = own.AccountID " +
+                      "WHERE c.DocumentTypeId IN (5, 6) AND (@Code IS NULL OR c.AdjustmentCodeId = @Code) ORDER BY c.Name";
+            foreach (DataRow row in Database.Fill(sql, CommandType.Text, values).Tables[0].Rows)
+            {
+                var mapped = !row.IsNull("AccountID");
+                DataTable table = Convert.ToInt32(row["DocumentTypeId"]) == 5 ? (DataTable)schema.ConfigAddAdjAccounts : schema.ConfigSubAdjAccounts;
+                table.Rows.Add(row["AdjustmentCodeId"], row["Name"], row["ID"], row["SystemAccountName"], row["Description"], row["TypeName"],
+                    mapped ? row["AccountID"] : DBNull.Value, mapped ? row["Own"] : row.IsNull("Inherited") ? "" : row["Inherited"], row["Inherited"], !mapped);
+            }
+            return schema;
+        }
     }
 }
