@@ -169,7 +169,7 @@ namespace Enterprise.Tests.BackOffice
                 var quickBooks = bar.Groups.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup>()
                     .SelectMany(g => g.Items.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem>()).Single(i => ((MelreVex.Configuration.Core.UIP.ConfigurationNode)i.Tag).Title == "QuickBooks");
                 Screens.Call(browser, "configurationExplorer1_SelectedChanged", quickBooks.Tag);
-                var page = Controls(dialog).Single(c => c.GetType().Name == "AdjCodePreferencePage");
+                var page = Screens.Descendants(dialog).Single(c => c.GetType().Name == "AdjCodePreferencePage");
                 var row = Screens.Field<UltraGrid>(page, "dgAddAccounts").Rows.Single(r => (string)r.Cells["AdjustmentCodeGUID"].Value == code);
                 shown = row.Cells["AccountNumberWithName"].Value + "|" + row.Cells["IsInherited"].Value;
                 act(page, row);
@@ -178,11 +178,6 @@ namespace Enterprise.Tests.BackOffice
             {
             }
             return shown;
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
         }
 
         // Opens the editor of the Accessories department's Cases, its accounting tab on the Mall
@@ -202,7 +197,7 @@ namespace Enterprise.Tests.BackOffice
                     var stores = Screens.Field<MelreVex.Wireless.UIP.Locations.ExplorerLocation>(tab, "accountLocation");
                     stores.RefreshData(true);
                     stores.TreeControl.ExpandAll();
-                    var all = Nodes(stores.TreeControl.Nodes).ToList();
+                    var all = Screens.Nodes(stores.TreeControl.Nodes).ToList();
                     all.ForEach(n => n.Selected = false);
                     all.First(n => n.Nodes.Count == 0 && n.Text.Contains("Mall")).Selected = true;
                     var sales = Screens.Field<UltraGrid>(tab, "dgInventory").Rows.Single(r => (int)r.Cells["SystemAccountID"].Value == 1);
@@ -211,11 +206,6 @@ namespace Enterprise.Tests.BackOffice
                     return shown;
                 }
             }
-        }
-
-        private static System.Collections.Generic.IEnumerable<UltraTreeNode> Nodes(TreeNodesCollection nodes)
-        {
-            return nodes.Cast<UltraTreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
         }
 
         private static void Add(SaleCommissionRuleManager rules)

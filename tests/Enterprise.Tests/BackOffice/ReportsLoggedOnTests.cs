@@ -120,7 +120,8 @@ namespace Enterprise.Tests.BackOffice
             {
                 var screen = opened.Windows.OfType<CreditCardTransactionHistoryReport>().Single();
                 Assert.True(Report(screen).Finished);
-                Assert.Contains("Card processor", screen.dataset.sl_GatewayType.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["GateWayTypeName"]));
+                // The processors come in their own answer, which may follow the report's.
+                Screens.Until(() => screen.dataset.sl_GatewayType.Rows.Cast<System.Data.DataRow>().Any(r => (string)r["GateWayTypeName"] == "Card processor"), "the card processors");
                 var payments = screen.dataset.Tables["spOLRCreditCardTransactionHistory"].Rows.Cast<System.Data.DataRow>().Where(r => (string)r["Register"] == "RPT1");
                 Assert.Equal(new[] { "External Visa 21.60" }, payments.Select(r => r["CreditCardProcessor"] + " " + r["CreditCardType"] + " " + Convert.ToDecimal(r["Amount"]).ToString("0.00")).ToArray());
                 screen.Close();

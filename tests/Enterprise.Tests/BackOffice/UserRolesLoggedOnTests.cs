@@ -39,7 +39,7 @@ namespace Enterprise.Tests.BackOffice
                     // Its own load stops at the store licence count, which the host refuses (README).
                     stores.RefreshData(true);
                     stores.TreeControl.ExpandAll();
-                    var all = Nodes(stores.TreeControl.Nodes).ToList();
+                    var all = Screens.Nodes(stores.TreeControl.Nodes).ToList();
                     var store = all.FirstOrDefault(n => n.Nodes.Count == 0 && n.Text.Contains("Mall"));
                     Assert.True(store != null, string.Join("; ", all.Select(n => n.Key + "=" + n.Text)));
                     storeId = store.Key;
@@ -121,7 +121,7 @@ namespace Enterprise.Tests.BackOffice
                 var stores = Screens.Field<ExplorerLocation>(manager, "_explorerLocation");
                 stores.RefreshData(true);
                 stores.TreeControl.ExpandAll();
-                var all = Nodes(stores.TreeControl.Nodes).ToList();
+                var all = Screens.Nodes(stores.TreeControl.Nodes).ToList();
                 all.ForEach(n => n.Selected = false);
                 all.First(n => n.Nodes.Count == 0 && n.Text.Contains("Mall")).Selected = true;
                 var actions = Screens.Field<UltraTree>(manager, "_utActionTree");
@@ -132,11 +132,6 @@ namespace Enterprise.Tests.BackOffice
                 act(node);
                 return state;
             }
-        }
-
-        private static System.Collections.Generic.IEnumerable<UltraTreeNode> Nodes(TreeNodesCollection nodes)
-        {
-            return nodes.Cast<UltraTreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
         }
     }
 }

@@ -37,23 +37,13 @@ namespace Enterprise.Tests.Customers
             try
             {
                 Assert.Equal("ValnoLia.Documents.UI.Components.Document.DocumentSimpleForm", form.GetType().FullName);
-                Assert.Contains(Descendants(form), c => c.GetType().Name == "ProductFeaturesViewer");
+                Assert.Contains(Screens.Descendants(form), c => c.GetType().Name == "ProductFeaturesViewer");
                 Assert.Equal("Product Features Manager", form.Text);
                 Assert.Contains("unsupported URI scheme", errors[0].Message);
             }
             finally
             {
                 form.Dispose();
-            }
-        }
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (Control inner in Descendants(child))
-                    yield return inner;
             }
         }
     }

@@ -42,7 +42,7 @@ namespace Enterprise.Tests.Inventory
                 using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(receiving.ID)))
                 {
                     Assert.Empty(editor.Dialogs);
-                    var grid = All(editor.Windows.Single()).OfType<POGrid>().Single();
+                    var grid = Screens.Descendants(editor.Windows.Single()).OfType<POGrid>().Single();
                     var row = grid.Rows.Cast<UltraGridRow>().Single(r => Equals(r.Cells["ProductID"].Value, 2267));
                     // The line's quantity, as typed: the grid opens the scanner semi-modal in the editor (FormBase.ShowModal).
                     Assert.Empty(Screens.While(() => row.Cells["Quantity"].SetValue(1, false)).Dialogs);
@@ -69,10 +69,6 @@ namespace Enterprise.Tests.Inventory
             Screens.Call(Assert.IsType<ValnoLia.Documents.UI.Components.Document.Forms.SaveConfirmationForm>(dialog), "buttonNotSave_Click", null, EventArgs.Empty);
             return true;
         }
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control control) =>
-            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-
 
         // J63: 077's store transfer (the ShowStoreTransfer action's list, its New tool) looks up the
         // serialized product's code typed on a Transfer Out line and opens 077's SerialInventoryScanner

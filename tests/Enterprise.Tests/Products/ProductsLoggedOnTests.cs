@@ -30,7 +30,7 @@ namespace Enterprise.Tests.Products
             LoggedOn.As("manager", "manager-pass");
             using (var opened = Screens.While(() => new ValnoLia.Client.Modules.ProductFeatures.ProductFeaturesComponent().Open()))
             {
-                var viewer = Descendants(opened.Windows.Single()).Single(c => c.GetType().Name == "ProductFeaturesViewer");
+                var viewer = Screens.Descendants(opened.Windows.Single()).Single(c => c.GetType().Name == "ProductFeaturesViewer");
                 var document = (ProductFeaturesSchema)viewer.GetType().GetProperty("Document", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly).GetValue(viewer);
                 Assert.Equal(new[] { "Display", "Camera" }, document.ProductFeatureCategories.Select(c => c.Name));
                 Assert.Equal(new[] { "OLED", "Dual lens" }, document.ProductFeatures.Select(f => f.Name));
@@ -45,7 +45,7 @@ namespace Enterprise.Tests.Products
 
             using (var opened = Screens.While(() => new ValnoLia.Client.Modules.OfferBookCategory.OfferBookCategoryComponent().Open()))
             {
-                var viewer = Descendants(opened.Windows.Single()).Single(c => c.GetType().Name == "OfferBookCategoryViewer");
+                var viewer = Screens.Descendants(opened.Windows.Single()).Single(c => c.GetType().Name == "OfferBookCategoryViewer");
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(viewer, "gridCategories");
                 var categories = (OfferBook_ProductCategorySchema)grid.DataSource;
                 Assert.Equal(new[] { "PHN", "ACC" }, categories.ProductCategory.Select(c => c.CategoryCode));
@@ -555,16 +555,6 @@ namespace Enterprise.Tests.Products
             using (var opened = Screens.While(() => viewer.GetType().GetMethod("Save", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(viewer, null)))
             {
                 return opened;
-            }
-        }
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (var inner in Descendants(child))
-                    yield return inner;
             }
         }
     }

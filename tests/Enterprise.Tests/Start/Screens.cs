@@ -130,6 +130,14 @@ namespace Enterprise.Tests.Start
         }
 
         // A field of a form or control (the designer's controls are private fields).
+        // A control's controls, theirs and so on.
+        internal static IEnumerable<Control> Descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        // A tree's nodes, theirs and so on.
+        internal static IEnumerable<Infragistics.Win.UltraWinTree.UltraTreeNode> Nodes(Infragistics.Win.UltraWinTree.TreeNodesCollection nodes) =>
+            nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+
         internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
