@@ -306,9 +306,9 @@ namespace DaldeNo.Api
 
 	/// <summary>
 	/// The operation's serializer with the contract's known types ([ServiceKnownType]): Mono's
-	/// formatter passes them to the serializer of asynchronous operations only. The entity service's
-	/// entities refer back to their owners (FLCollection.Owner, ForeignKey.Parent): its serializers
-	/// keep object references.
+	/// formatter passes them to the serializer of asynchronous operations only. The serializers keep
+	/// object references: the entity service's entities refer back to their owners
+	/// (FLCollection.Owner, ForeignKey.Parent). The WAS server stand-in applies the same behavior.
 	/// </summary>
 	public sealed class KnownTypesSerializerBehavior : DataContractSerializerOperationBehavior
 	{
@@ -322,16 +322,12 @@ namespace DaldeNo.Api
 
 		public override System.Runtime.Serialization.XmlObjectSerializer CreateSerializer(Type type, string name, string ns, IList<Type> knownTypes)
 		{
-			if (operation.DeclaringContract.Name == "IBusiniessEntityService")
-				return new System.Runtime.Serialization.DataContractSerializer(type, name, ns, With(knownTypes), MaxItemsInObjectGraph, IgnoreExtensionDataObject, true, DataContractSurrogate);
-			return base.CreateSerializer(type, name, ns, With(knownTypes));
+			return new System.Runtime.Serialization.DataContractSerializer(type, name, ns, With(knownTypes), MaxItemsInObjectGraph, IgnoreExtensionDataObject, true, DataContractSurrogate);
 		}
 
 		public override System.Runtime.Serialization.XmlObjectSerializer CreateSerializer(Type type, XmlDictionaryString name, XmlDictionaryString ns, IList<Type> knownTypes)
 		{
-			if (operation.DeclaringContract.Name == "IBusiniessEntityService")
-				return new System.Runtime.Serialization.DataContractSerializer(type, name, ns, With(knownTypes), MaxItemsInObjectGraph, IgnoreExtensionDataObject, true, DataContractSurrogate);
-			return base.CreateSerializer(type, name, ns, With(knownTypes));
+			return new System.Runtime.Serialization.DataContractSerializer(type, name, ns, With(knownTypes), MaxItemsInObjectGraph, IgnoreExtensionDataObject, true, DataContractSurrogate);
 		}
 
 		private IList<Type> With(IList<Type> knownTypes)

@@ -62,7 +62,7 @@ namespace WasServer.Hosting
         /// One host a service class, built by 120's HostFactory (one endpoint a contract), its
         /// endpoints given the client's binding (HostFactory's default is WSHttpBinding, which the
         /// client's basicHttpBinding endpoints can't talk to), the contracts' known types
-        /// (KnownTypesSerializerBehavior), the session headers and faults of WasServiceBehavior; opened.
+        /// (the client's KnownTypesSerializerBehavior, 118), the session headers and faults of WasServiceBehavior; opened.
         /// </summary>
         public static List<ServiceHost> Open(string baseUrl, IEnumerable<KeyValuePair<Type, Type>> services)
         {
@@ -85,7 +85,7 @@ namespace WasServer.Hosting
                     {
                         if (operation.Behaviors.Find<SessionCheckOperationBehavior>() == null)
                             operation.Behaviors.Add(new SessionCheckOperationBehavior());
-                        KnownTypesSerializerBehavior.Apply(operation);
+                        DaldeNo.Api.KnownTypesSerializerBehavior.Apply(operation);
                     }
                 }
                 host.Description.Behaviors.Add(new WasServiceBehavior());
