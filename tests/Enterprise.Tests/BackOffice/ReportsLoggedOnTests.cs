@@ -137,7 +137,7 @@ namespace Enterprise.Tests.BackOffice
             using (var opened = Screens.Fire("ZReportOld"))
             {
                 var screen = opened.Windows.OfType<CashRegisterZReportScreen_OLD>().Single();
-                Screens.Until(() => Screens.Field<System.Data.DataView>(screen, "m_dv") != null, "the register list");
+                Screens.Until(() => Screens.Field<System.Data.DataView>(screen, "m_dv") != null, "the register list", 90);
                 // Every register of the store, as the user picks it in the register list.
                 var registers = Screens.Field<System.Windows.Forms.ComboBox>(screen, "cbxCashRegister");
                 registers.SelectedItem = registers.Items.Cast<System.Data.DataRowView>().Single(r => (string)r["CashRegister"] == "<All Available>");

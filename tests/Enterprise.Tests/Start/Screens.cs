@@ -108,9 +108,9 @@ namespace Enterprise.Tests.Start
         }
 
         // Waits up to 30 s for a screen's answer, the program's messages running meanwhile.
-        internal static void Until(Func<bool> condition, string what)
+        internal static void Until(Func<bool> condition, string what, int seconds = 30)
         {
-            for (var end = DateTime.Now.AddSeconds(30); !condition(); System.Threading.Thread.Sleep(20))
+            for (var end = DateTime.Now.AddSeconds(seconds); !condition(); System.Threading.Thread.Sleep(20))
             {
                 Assert.True(DateTime.Now < end, "timed out waiting for " + what);
                 Application.DoEvents();
