@@ -410,3 +410,11 @@ CREATE TABLE inv_StoreTransferSerials (
   GuidLinkedID    CHAR(36)    NULL,
   InventoryStatus VARCHAR(10) NULL
 );
+
+-- The shipping services a shipper (BusinessesAndTypes TypeID 5) offers, as the return to vendor screen
+-- lists them for the chosen shipper (IStoreTransfer.GetShipperServiceTypeList).
+CREATE TABLE inv_ShipperServiceTypes (
+  ID                  INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ShipperID           INT          NOT NULL,
+  ShippingServiceType VARCHAR(100) NOT NULL
+);

@@ -150,6 +150,59 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // J63: a kept transfer (its rows written here) reopened from the manager's list (Edit): a serial removed from
+        // its sent line (the grid's delete, answered Yes) is deleted and the line saved alone with its new quantity
+        // ("OutDet"); the received SIM linked to the received phone, which a later transfer sends on from the
+        // receiving store, is refused when its removal would unlink it (answered No; CanDeleteSrialIN).
+        [Fact]
+        public void AKeptStoreTransfersSerialIsRemovedOrRefused()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("REPLACE INTO ps_Products (ID, UPC, ShortDescription, InventoryType, TaxCode, IsTaxable, RetailSalePrice) VALUES " +
+                "(2275, 'SER-2275', 'Kept phone', 2, 1, 0, 90), (2276, 'SIM-2276', 'Kept SIM', 2, 1, 0, 5)");
+            WasHost.Sql("INSERT INTO inv_StoreTransfers (Document_number, StoreOut, StoreIn, DateOut) VALUES ('T2275', @Store, @Store, NOW()), ('T2276', @Store, @Store, NOW())", ("Store", LoggedOn.HomeStore));
+            WasHost.Sql("INSERT INTO inv_StoreTransferLines (HeaderID, Direction, ProductID, Quantity, Cost) SELECT t.ID, d.Direction, d.ProductID, 1, 5 FROM inv_StoreTransfers t " +
+                "JOIN (SELECT 'T2275' AS Number, 'O' AS Direction, 2275 AS ProductID UNION ALL SELECT 'T2275', 'I', 2275 UNION ALL SELECT 'T2275', 'I', 2276 UNION ALL SELECT 'T2276', 'O', 2276) d ON d.Number = t.Document_number");
+            WasHost.Sql("INSERT INTO inv_StoreTransferSerials (LineID, ProductID, Serial1, GuidID, GuidLinkedID) SELECT l.ID, l.ProductID, CONCAT('K-', l.ProductID), " +
+                "IF(l.ProductID = 2275 AND l.Direction = 'I', @Phone, NULL), IF(l.ProductID = 2276 AND t.Document_number = 'T2275', @Phone, NULL) " +
+                "FROM inv_StoreTransferLines l JOIN inv_StoreTransfers t ON t.ID = l.HeaderID WHERE t.Document_number IN ('T2275', 'T2276')", ("Phone", Guid.NewGuid().ToString()));
+            var answers = new System.Collections.Generic.Queue<DialogResult>(new[] { DialogResult.Yes, DialogResult.Yes, DialogResult.No });
+            Func<Form, bool> answer = dialog => { if (answers.Count == 0) return false; dialog.DialogResult = answers.Dequeue(); return true; };
+            try
+            {
+                using (var opened = Screens.Fire("ShowStoreTransfer"))
+                {
+                    var manager = opened.Windows.OfType<MelreVex.Manage.StoreTransfer.StoreTransferManager>().Single();
+                    Screens.Field<ComboBox>(manager, "cmbStatus").SelectedIndex = 0;
+                    Screens.Field<ComboBox>(manager, "cmbStoreIn").SelectedIndex = 0;
+                    Screens.Call(manager, "Search", manager);
+                    var list = Screens.Field<UltraGrid>(manager, "dgList");
+                    list.ActiveRow = list.Rows.Cast<UltraGridRow>().Single(r => ((MelreVex.Wireless.Business.StoreTransfer.StoreTransferHeader)r.ListObject).Document_number == "T2275");
+                    using (var edited = Screens.While(() => Screens.Call(manager, "EditTransfering")))
+                    {
+                        var transfer = edited.Windows.OfType<MelreVex.Manage.StoreTransfer.StoreTransfer>().Single();
+                        var sent = Screens.Field<UltraGrid>(transfer, "ultraGrid_TransferOut").Rows[0];
+                        using (var removed = Screens.While(() => sent.ChildBands[0].Rows[0].Delete(false), answer))
+                            Assert.Single(removed.Dialogs);
+                        Assert.Equal("0 0", WasHost.Scalar("SELECT CONCAT(l.Quantity, ' ', COUNT(s.ID)) FROM inv_StoreTransferLines l JOIN inv_StoreTransfers t ON t.ID = l.HeaderID " +
+                            "LEFT JOIN inv_StoreTransferSerials s ON s.LineID = l.ID WHERE t.Document_number = 'T2275' AND l.Direction = 'O' GROUP BY l.ID"));
+                        var sim = Screens.Field<UltraGrid>(transfer, "ultraGrid_TransferIn").Rows.Cast<UltraGridRow>()
+                            .Single(r => ((MelreVex.Wireless.Business.StoreTransfer.StoreTransferDetails)r.ListObject).Lookup == "2276");
+                        using (var refused = Screens.While(() => sim.ChildBands[0].Rows[0].Delete(false), answer))
+                            Assert.Contains("Serial can not be deleted", refused.Dialogs.Last());
+                        Assert.Equal("K-2276", ((MelreVex.Wireless.Business.StoreTransfer.DetailsSerialStock)sim.ChildBands[0].Rows[0].ListObject).Serial1);
+                        Assert.Equal(2L, WasHost.Scalar("SELECT COUNT(*) FROM inv_StoreTransferSerials WHERE Serial1 = 'K-2276'"));
+                    }
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE s, l, t FROM inv_StoreTransfers t LEFT JOIN inv_StoreTransferLines l ON l.HeaderID = t.ID " +
+                    "LEFT JOIN inv_StoreTransferSerials s ON s.LineID = l.ID WHERE t.Document_number IN ('T2275', 'T2276')");
+                WasHost.Sql("DELETE FROM ps_Products WHERE ID IN (2275, 2276)");
+            }
+        }
+
         static readonly System.Collections.Generic.List<string> refusals = new System.Collections.Generic.List<string>();
 
         // The serials typed in the screen's new row, then OK.

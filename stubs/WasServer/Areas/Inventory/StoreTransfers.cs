@@ -5,10 +5,12 @@
 // transfer has it), a product by its code ("Ps_ProductsItem", as the "Products" query finds it), a
 // product's serial fields ("ProductSerialInfo", inv_ProductSerialInfo) and
 // IStoreTransfer.CheckSerialInOtherStore (where a serial stands in inv_Stock). The transfer's save
-// ("Save": the header and its new lines with their serials into inv_StoreTransfers, inv_StoreTransferLines,
-// inv_StoreTransferSerials), its reading back (the manager's "Search", the lines and serials by their
-// header and line), the manager's Delete and UpdateStatusHeder keep and read them. The serial deletions'
-// checks, the shipper types and an edited transfer's line saves are not answered (refused).
+// ("Save": the header, its new lines and kept lines' quantity and cost, with their new serials, into inv_StoreTransfers,
+// inv_StoreTransferLines, inv_StoreTransferSerials), its reading back (the manager's "Search", the lines and serials by their
+// header and line), the manager's Delete and UpdateStatusHeder keep and read them. A kept transfer's line
+// or serial sent alone ("OutDet", "InDet": deleted, changed or new) is kept as the header's save keeps it. A
+// sent serial may be deleted until the transfer's received lines hold it, a received one until the receiving
+// store sends it on (CanDeleteSrialOUT/IN); the shipper types are read from inv_ShipperServiceTypes.
 using System;
 using System.Collections;
 using System.Data;
@@ -72,11 +74,13 @@ namespace WasServer.Areas.Inventory
         [EntityQuery("StoreTransferInDetails")]
         public static ServiceMessage Lines(ServiceMessage query)
         {
-            var answer = Each(query, typeof(StoreTransferDetails), asked => ((StoreTransferDetails)asked).Product != null
-                ? throw new NotSupportedException("An edited transfer's line saves (\"OutDet\", \"InDet\") are not answered on this server.") : Database.Fill(
+            // A line with its product is a kept transfer's line saved alone ("OutDet", "InDet"): it comes back as kept.
+            var answer = Each(query, typeof(StoreTransferDetails), asked => Database.Fill(
                 "SELECT l.ID, l.ID AS LastVersionID, l.HeaderID AS Header, l.ProductID AS Product, l.Quantity, l.Cost, p.ShortDescription " +
-                "FROM inv_StoreTransferLines l LEFT JOIN ps_Products p ON p.ID = l.ProductID WHERE l.HeaderID = @Header AND l.Direction = @Direction ORDER BY l.ID",
-                CommandType.Text, ShellData.Parameters("Header", ((StoreTransferDetails)asked).Header.ForeignKeyID, "Direction", asked is StoreTransferOutDetails ? "O" : "I")).Tables[0]);
+                "FROM inv_StoreTransferLines l LEFT JOIN ps_Products p ON p.ID = l.ProductID WHERE " + (((StoreTransferDetails)asked).Product != null
+                ? "l.ID = @ID" : "l.HeaderID = @Header AND l.Direction = @Direction ORDER BY l.ID"), CommandType.Text, ShellData.Parameters("ID", ((StoreTransferDetails)asked).Product != null
+                ? SaveLine((StoreTransferDetails)asked, asked is StoreTransferOutDetails ? "O" : "I", ((StoreTransferDetails)asked).Header?.ForeignKeyID) : null,
+                "Header", ((StoreTransferDetails)asked).Header?.ForeignKeyID, "Direction", asked is StoreTransferOutDetails ? "O" : "I")).Tables[0]);
             Keys(answer, "Header", "Product");
             return answer;
         }
@@ -86,7 +90,10 @@ namespace WasServer.Areas.Inventory
         [EntityQuery("InDetails_SerialStock")]
         public static ServiceMessage Serials(ServiceMessage query)
         {
-            var answer = Each(query, typeof(DetailsSerialStock), asked => Database.Fill(
+            // A kept serial sent deleted ("OutDet", "InDet", as the screen removes it) is deleted; nothing comes back for it.
+            var answer = Each(query, typeof(DetailsSerialStock), asked => (asked.ItemState & ItemStateEnum.Deleted) != 0
+                ? Database.Fill("DELETE FROM inv_StoreTransferSerials WHERE ID = @ID; SELECT ID FROM inv_StoreTransferSerials WHERE ID = @ID", CommandType.Text,
+                ShellData.Parameters("ID", ((DetailsSerialStock)asked).ID)).Tables[0] : Database.Fill(
                 "SELECT ID, ID AS LastVersionID, LineID AS Detail, ProductID, Serial1, GuidID, GuidLinkedID, InventoryStatus FROM inv_StoreTransferSerials WHERE LineID = @Line ORDER BY ID",
                 CommandType.Text, ShellData.Parameters("Line", ((DetailsSerialStock)asked).Detail.ForeignKeyID)).Tables[0]);
             Keys(answer, "Detail");
@@ -131,21 +138,33 @@ namespace WasServer.Areas.Inventory
             return answer;
         }
 
-        // The new lines with a product (the grid's empty entry row has none) and their serials.
+        // The lines with a product (the grid's empty entry row has none) and their serials.
         static void AddLines(FLCollection lines, string direction, object headerId)
         {
             foreach (StoreTransferDetails line in lines)
-            {
-                if ((line.ItemState & ItemStateEnum.New) == 0 || line.Product?.ForeignKeyID == null || line.Product.ForeignKeyID is DBNull)
-                    continue;
-                var lineId = Database.Fill("INSERT INTO inv_StoreTransferLines (HeaderID, Direction, ProductID, Quantity, Cost) VALUES (@Header, @Direction, @Product, @Quantity, @Cost); " +
-                    "SELECT LAST_INSERT_ID()", CommandType.Text, ShellData.Parameters("Header", headerId, "Direction", direction, "Product", line.Product.ForeignKeyID,
-                    "Quantity", line.Quantity, "Cost", line.Cost)).Tables[0].Rows[0][0];
+                if (line.Product?.ForeignKeyID != null && !(line.Product.ForeignKeyID is DBNull))
+                    SaveLine(line, direction, headerId);
+        }
+
+        // A line: a deleted one goes with its serials, a changed one keeps its quantity and cost, a new one is added;
+        // its new serials are added. Its ID.
+        static object SaveLine(StoreTransferDetails line, string direction, object headerId)
+        {
+            var values = ShellData.Parameters("ID", line.ID, "Header", headerId, "Direction", direction, "Product", line.Product.ForeignKeyID, "Quantity", line.Quantity, "Cost", line.Cost);
+            if ((line.ItemState & ItemStateEnum.Deleted) != 0)
+                Database.Execute("DELETE s, l FROM inv_StoreTransferLines l LEFT JOIN inv_StoreTransferSerials s ON s.LineID = l.ID WHERE l.ID = @ID", CommandType.Text, values);
+            else if ((line.ItemState & ItemStateEnum.New) == 0)
+                Database.Execute("UPDATE inv_StoreTransferLines SET Quantity = @Quantity, Cost = @Cost WHERE ID = @ID", CommandType.Text, values);
+            else
+                values["ID"] = Database.Fill("INSERT INTO inv_StoreTransferLines (HeaderID, Direction, ProductID, Quantity, Cost) VALUES (@Header, @Direction, @Product, @Quantity, @Cost); " +
+                    "SELECT LAST_INSERT_ID()", CommandType.Text, values).Tables[0].Rows[0][0];
+            if ((line.ItemState & ItemStateEnum.Deleted) == 0)
                 foreach (DetailsSerialStock serial in line.Serials)
-                    Database.Execute("INSERT INTO inv_StoreTransferSerials (LineID, ProductID, Serial1, GuidID, GuidLinkedID, InventoryStatus) " +
-                        "VALUES (@Line, @Product, @Serial, @Guid, @Linked, @Status)", CommandType.Text, ShellData.Parameters("Line", lineId, "Product", serial.ProductID,
-                        "Serial", serial.Serial1, "Guid", serial.GuidID?.ToString(), "Linked", serial.GuidLinkedID?.ToString(), "Status", serial.InventoryStatus));
-            }
+                    if ((serial.ItemState & ItemStateEnum.New) != 0)
+                        Database.Execute("INSERT INTO inv_StoreTransferSerials (LineID, ProductID, Serial1, GuidID, GuidLinkedID, InventoryStatus) " +
+                            "VALUES (@Line, @Product, @Serial, @Guid, @Linked, @Status)", CommandType.Text, ShellData.Parameters("Line", values["ID"], "Product", serial.ProductID,
+                            "Serial", serial.Serial1, "Guid", serial.GuidID?.ToString(), "Linked", serial.GuidLinkedID?.ToString(), "Status", serial.InventoryStatus));
+            return values["ID"];
         }
 
         // The named columns of every answered entity become keys (ForeignKey), as the client reads them.
@@ -217,8 +236,34 @@ namespace WasServer.Areas.Inventory
             ShellData.Session();
             Database.Execute("UPDATE inv_StoreTransfers SET Status = @Status WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", headerId, "Status", status));
         }
-        public bool CanDeleteSrialOUT(int serialStockId) { throw new NotSupportedException(); }
-        public bool CanDeleteSrialIN(int serialStockId) { throw new NotSupportedException(); }
-        public System.Collections.Generic.List<global::Service.Facade.Interfaces.Contracts.ShipperTypes> GetShipperServiceTypeList() { throw new NotSupportedException(); }
+
+        // A sent serial, while the transfer's received lines don't hold it.
+        public bool CanDeleteSrialOUT(int serialStockId)
+        {
+            ShellData.Session();
+            return Convert.ToBoolean(Database.Fill("SELECT NOT EXISTS (SELECT 1 FROM inv_StoreTransferSerials s JOIN inv_StoreTransferLines l ON l.ID = s.LineID " +
+                "JOIN inv_StoreTransferLines r ON r.HeaderID = l.HeaderID AND r.Direction = 'I' JOIN inv_StoreTransferSerials x ON x.LineID = r.ID " +
+                "AND x.ProductID = s.ProductID AND x.Serial1 = s.Serial1 WHERE s.ID = @ID)", CommandType.Text, ShellData.Parameters("ID", serialStockId)).Tables[0].Rows[0][0]);
+        }
+
+        // A received serial, while no later transfer sends it on from the receiving store.
+        public bool CanDeleteSrialIN(int serialStockId)
+        {
+            ShellData.Session();
+            return Convert.ToBoolean(Database.Fill("SELECT NOT EXISTS (SELECT 1 FROM inv_StoreTransferSerials s JOIN inv_StoreTransferLines l ON l.ID = s.LineID " +
+                "JOIN inv_StoreTransfers t ON t.ID = l.HeaderID JOIN inv_StoreTransfers n ON n.StoreOut = t.StoreIn AND n.ID > t.ID " +
+                "JOIN inv_StoreTransferLines nl ON nl.HeaderID = n.ID AND nl.Direction = 'O' JOIN inv_StoreTransferSerials ns ON ns.LineID = nl.ID " +
+                "AND ns.ProductID = s.ProductID AND ns.Serial1 = s.Serial1 WHERE s.ID = @ID)", CommandType.Text, ShellData.Parameters("ID", serialStockId)).Tables[0].Rows[0][0]);
+        }
+
+        public System.Collections.Generic.List<global::Service.Facade.Interfaces.Contracts.ShipperTypes> GetShipperServiceTypeList()
+        {
+            ShellData.Session();
+            var types = new System.Collections.Generic.List<global::Service.Facade.Interfaces.Contracts.ShipperTypes>();
+            foreach (DataRow row in Database.Fill("SELECT ID, ShipperID, ShippingServiceType FROM inv_ShipperServiceTypes ORDER BY ID", CommandType.Text).Tables[0].Rows)
+                types.Add(new global::Service.Facade.Interfaces.Contracts.ShipperTypes { Id = Convert.ToInt32(row["ID"]), ShipperId = Convert.ToInt32(row["ShipperID"]),
+                    ShippingServiceType = (string)row["ShippingServiceType"] });
+            return types;
+        }
     }
 }
