@@ -1970,6 +1970,8 @@ namespace ValnoLia.Client.Launcher
 
         private void _initializeModules()
         {
+            _initilizeService(typeof(MelreVex.Wireless.Service.Facade.Interfaces.IEvbeLixService), Config.UriData.EvbeLixServiceUri);
+            _initilizeService(typeof(MelreVex.Wireless.Service.Facade.Interfaces.IBillPaymentService), Config.UriData.BillPaymentServiceUri);
         }
 
         private bool _initilizeService(Type serviceType, string serviceUrl)

@@ -1,6 +1,6 @@
 -- Part of the WAS server stand-in (stubs/WasServer): what the register asks for along a sale
--- (issue 20, J19-J26) beside 20_sales.sql's registers and sales. Columns come from the client's
--- readers (012's FinancingProgram). No rows.
+-- (issue 20, J19-J26, J28) beside 20_sales.sql's registers and sales. Columns come from the client's
+-- readers (012's FinancingProgram; 126's bill payment entities). No rows.
 
 -- ---- Financing (J26) ---------------------------------------------------------------------------
 
@@ -142,4 +142,50 @@ CREATE TABLE mo_ApprovalRequests (
   Comments       TEXT          NULL,
   CouponsRemoved TEXT          NULL,
   CreatedOn      DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- ---- Bill payment (J28) ------------------------------------------------------------------------
+
+-- The bill payment network's stand-in (Areas/Sales/BillPayment.cs): its billers, the customers' ids
+-- on it, their bills (an account at a biller) with the payments made, and the requests it was sent.
+-- Columns come from 126's BillPayment entities and IEvbeLixService.AddBiller's arguments.
+CREATE TABLE bp_Billers (
+  ID            INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name          VARCHAR(100)  NOT NULL,
+  Type          INT           NOT NULL DEFAULT 1,
+  Industry      VARCHAR(50)   NULL,
+  Address1      VARCHAR(100)  NULL,
+  Address2      VARCHAR(100)  NULL,
+  City          VARCHAR(50)   NULL,
+  State         VARCHAR(20)   NULL,
+  Zip           VARCHAR(10)   NULL,
+  PrimaryPhone  VARCHAR(20)   NULL,
+  EmailAddress  VARCHAR(100)  NULL
+);
+CREATE TABLE bp_Customers (
+  CustomerID         INT  NOT NULL PRIMARY KEY,
+  EvbeLixCustomerID  INT  NOT NULL
+);
+CREATE TABLE bp_Bills (
+  ID             INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CustomerID     INT           NOT NULL,
+  BillerID       INT           NOT NULL,
+  AccountNumber  VARCHAR(50)   NULL,
+  NameOnBill     VARCHAR(100)  NULL,
+  FriendlyName   VARCHAR(100)  NULL
+);
+CREATE TABLE bp_Payments (
+  ID          INT            NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BillID      INT            NOT NULL,
+  CustomerID  INT            NOT NULL,
+  Amount      DECIMAL(19,4)  NOT NULL,
+  DueDate     DATETIME       NOT NULL,
+  Status      VARCHAR(30)    NULL
+);
+CREATE TABLE bp_Requests (
+  ID         INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  SessionID  CHAR(36)      NOT NULL,
+  Operation  VARCHAR(50)   NOT NULL,
+  Arguments  VARCHAR(500)  NULL,
+  Created    DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
 );

@@ -8,6 +8,7 @@
 //   GET {Url}/news?SessionID=                JSON Url, UnreadedCount of the session's user (077 NewsObserver)
 //   GET {Url}/CompanyProfile/api/cashpickuptypes  JSON list of the cash pickup types (088 CompanyProfileService)
 //   {Url}//WirelessFacade/{contract}.svc     the client's business calls, passed on to the contract (Relay)
+//   POST {Url}/{service}.rem                 the bill payment's remoting calls (Areas/Sales/BillPayment.cs)
 //   POST {Url}/ZipService/ZipService.asmx    the zip code web service (Areas/Customers/ZipService.cs)
 //   GET {Url}/search?q=                      the white pages' directory page (Areas/Customers/WhitePages.cs)
 // All from the database (Database/01_was.sql's company and version, 02_shell.sql's web_* tables);
@@ -78,7 +79,7 @@ namespace WasServer.Hosting
                     Relay(context);
                     return;
                 }
-                if (Areas.Customers.ZipService.Serve(context) || Areas.Customers.WhitePages.Serve(context))
+                if (Areas.Customers.ZipService.Serve(context) || Areas.Customers.WhitePages.Serve(context) || Areas.Sales.BillPayment.Serve(context))
                     return;
                 var answer = Answer(context.Request.Url.AbsolutePath.Trim('/').Split('/'), context.Request.QueryString);
                 if (answer == null)

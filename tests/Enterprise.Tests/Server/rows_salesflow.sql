@@ -11,3 +11,10 @@ INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '20000000-0000-0000-0
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, InventoryType) VALUES
   (2401, 'SF2401', 'Flow handset', 399.00, 350.00, 2), (2402, 'SF2402', 'Flow screen guard', 12.50, 10.00, 3), (2403, 'SF2403', 'Flow protection plan', 9.99, 9.99, 3);
 INSERT INTO ps_SuggestItems (ProductID, SuggestProductID, WithActivation) VALUES (2401, 2402, 0), (2401, 2403, 1);
+-- J28: a customer with a bill at a biller of the bill payment network and its two payments.
+INSERT INTO customers (CustomerID, AccountType, FirstName, LastName, PrimaryPhone, AcceptCheck, LocationID) VALUES (2801, 'P', 'Bella', 'Billpayer', '3125552801', 0, 1);
+INSERT INTO bp_Billers (ID, Name, Type, Industry) VALUES (2801, 'Flow Power & Light', 1, 'Utilities');
+INSERT INTO bp_Customers (CustomerID, EvbeLixCustomerID) VALUES (2801, 92801);
+INSERT INTO bp_Bills (ID, CustomerID, BillerID, AccountNumber, NameOnBill, FriendlyName) VALUES (2801, 2801, 2801, 'FPL-2801', 'Bella Billpayer', 'Home power');
+INSERT INTO bp_Payments (ID, BillID, CustomerID, Amount, DueDate, Status) VALUES
+  (2801, 2801, 2801, 84.20, '2026-10-15', 'Paid'), (2802, 2801, 2801, 91.35, '2026-11-15', 'Paid');

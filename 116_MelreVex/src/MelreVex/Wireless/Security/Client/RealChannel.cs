@@ -139,7 +139,7 @@ namespace MelreVex.Wireless.Security.Client
             _channelName = uri.Scheme;
             _channelType = uri.Scheme;
             _channelPort = uri.Port.ToString();
-            _channelIP = uri.Segments.Aggregate(uri.Host, (current, segment) => current + segment);
+            _channelIP = uri.Host;
 
             _lang = lang;
             _cultInfo = ci;

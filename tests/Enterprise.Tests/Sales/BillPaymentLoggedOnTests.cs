@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using MelreVex.Wireless.Business.Entities.BillPayment;
+using MelreVex.Wireless.Client;
+using MelreVex.Wireless.Client.Common.Dialogs;
+using WirelessClient.Manage.Accounts;
+using WirelessClient.Manage.BillPayment;
+using Xunit;
+using static Enterprise.Tests.Start.Screens;
+
+namespace Enterprise.Tests.Sales
+{
+    // J28 (rows_salesflow.sql): the bill payment history reaches the bill payment network's services
+    // over .NET Remoting (the launcher registers them, the host answers at {Url}/EvbeLixService.rem).
+    public class BillPaymentLoggedOnTests
+    {
+        // A payment without a chosen customer is refused; the customer found by the accounts
+        // search shows the bill the network holds for it with its payments.
+        [Fact]
+        public void TheChosenCustomersBillsAndPaymentsComeFromTheNetwork()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Fire("ShowBillPayment"))
+            {
+                var history = opened.Windows.OfType<BillPaymentHistory>().Single();
+                var toolbars = history._utmBillPaymet;
+                var refused = While(() => Call(history, "_utmBillPaymet_ToolClick", toolbars, new ToolClickEventArgs(toolbars.Tools["toolbarMakePayment"])));
+                Assert.Contains(refused.Dialogs, d => d.Contains(ResManager.GetString(ResourceMessage.PleaseSelectCustomer)));
+
+                using (var search = While(() => Call(history, "_sbCustomer_SelectButtonClickedEvent")))
+                {
+                    var accounts = search.Windows.OfType<AccountsManager>().Single();
+                    Field<ComboBox>(accounts, "cbSearchField").SelectedIndex = 2;
+                    Field<Control>(accounts, "txtSearchValue").Text = "Billpayer";
+                    Call(accounts, "btnSearch_Click", accounts, EventArgs.Empty);
+                    var grid = Field<UltraGrid>(accounts, "dgAccounts");
+                    Until(() => grid.Rows.Count > 0, "the accounts search");
+                    grid.Selected.Rows.Add(grid.Rows[0]);
+                    var chosen = While(() => Call(accounts, "SelectCustomer"), dialog => dialog is WaitDialog);
+                    Assert.All(chosen.Dialogs, d => Assert.StartsWith(typeof(WaitDialog).FullName, d));
+                }
+
+                var bills = Field<BillCollectionController>(history, "_billCC").Collection;
+                var payments = Field<PaymentCollectionController>(history, "_paymentCC").Collection;
+                Until(() => bills.Count == 1 && payments.Count == 2, "the customer's bills");
+                Assert.Equal("FPL-2801", ((BillEntity)bills[0]).AccountNumber);
+                Assert.Equal(new[] { 91.35m, 84.20m }, payments.Cast<PaymentEntity>().Select(p => p.Amount));
+                Assert.Equal(92801, Field<int>(history, "_evbeLixCustomerID"));
+                Assert.Equal(1L, Convert.ToInt64(WasHost.Scalar("SELECT COUNT(*) FROM bp_Requests WHERE Operation = 'FindCustomersWithPayments' AND Arguments = '2801'")));
+            }
+        }
+    }
+}
