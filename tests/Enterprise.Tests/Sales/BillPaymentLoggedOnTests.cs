@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using MelreVex.Wireless.Business.Entities.BillPayment;
 using MelreVex.Wireless.Client;
-using MelreVex.Wireless.Client.Common.Dialogs;
 using WirelessClient.Manage.Accounts;
 using WirelessClient.Manage.BillPayment;
 using Xunit;
@@ -20,7 +19,8 @@ namespace Enterprise.Tests.Sales
     public class BillPaymentLoggedOnTests
     {
         // A payment without a chosen customer is refused; the customer found by the accounts
-        // search shows the bill the network holds for it with its payments.
+        // search shows the bill the network holds for it with its payments, and the bill's payment
+        // screen its biller.
         [Fact]
         public void TheChosenCustomersBillsAndPaymentsComeFromTheNetwork()
         {
@@ -41,8 +41,7 @@ namespace Enterprise.Tests.Sales
                     var grid = Field<UltraGrid>(accounts, "dgAccounts");
                     Until(() => grid.Rows.Count > 0, "the accounts search");
                     grid.Selected.Rows.Add(grid.Rows[0]);
-                    var chosen = While(() => Call(accounts, "SelectCustomer"), dialog => dialog is WaitDialog);
-                    Assert.All(chosen.Dialogs, d => Assert.StartsWith(typeof(WaitDialog).FullName, d));
+                    Assert.Empty(While(() => Call(accounts, "SelectCustomer")).Dialogs);
                 }
 
                 var bills = Field<BillCollectionController>(history, "_billCC").Collection;
@@ -52,6 +51,14 @@ namespace Enterprise.Tests.Sales
                 Assert.Equal(new[] { 91.35m, 84.20m }, payments.Cast<PaymentEntity>().Select(p => p.Amount));
                 Assert.Equal(92801, Field<int>(history, "_evbeLixCustomerID"));
                 Assert.Equal(1L, Convert.ToInt64(WasHost.Scalar("SELECT COUNT(*) FROM bp_Requests WHERE Operation = 'FindCustomersWithPayments' AND Arguments = '2801'")));
+
+                // The payment screen of the bill loads its biller from the network.
+                using (var paying = While(() => Call(history, "_utmBillPaymet_ToolClick", toolbars, new ToolClickEventArgs(toolbars.Tools["toolbarMakePayment"]))))
+                {
+                    var pay = paying.Windows.OfType<MakePayment>().Single();
+                    Until(() => Field<TextBox>(pay, "_tbBillerName").Text.Length > 0, "the bill's biller");
+                    Assert.Equal("Flow Power & Light FPL-2801", Field<TextBox>(pay, "_tbBillerName").Text + " " + Field<TextBox>(pay, "_tbAccountNumber").Text);
+                }
             }
         }
     }
