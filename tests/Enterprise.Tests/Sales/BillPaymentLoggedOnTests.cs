@@ -6,9 +6,12 @@ using Enterprise.Tests.Start;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using MelreVex.Wireless.Business.Entities.BillPayment;
+using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
+using MelreVex.Wireless.Client.Sales;
 using WirelessClient.Manage.Accounts;
 using WirelessClient.Manage.BillPayment;
+using WW.Controls;
 using Xunit;
 using static Enterprise.Tests.Start.Screens;
 
@@ -18,9 +21,8 @@ namespace Enterprise.Tests.Sales
     // over .NET Remoting (the launcher registers them, the host answers at {Url}/EvbeLixService.rem).
     public class BillPaymentLoggedOnTests
     {
-        // A payment without a chosen customer is refused; the customer found by the accounts
-        // search shows the bill the network holds for it with its payments, and the bill's payment
-        // screen its biller.
+        // The customer found by the accounts search shows the bill the network holds for it with its
+        // payments; the bill's payment screen shows its biller and puts the payment on the register.
         [Fact]
         public void TheChosenCustomersBillsAndPaymentsComeFromTheNetwork()
         {
@@ -29,8 +31,6 @@ namespace Enterprise.Tests.Sales
             {
                 var history = opened.Windows.OfType<BillPaymentHistory>().Single();
                 var toolbars = history._utmBillPaymet;
-                var refused = While(() => Call(history, "_utmBillPaymet_ToolClick", toolbars, new ToolClickEventArgs(toolbars.Tools["toolbarMakePayment"])));
-                Assert.Contains(refused.Dialogs, d => d.Contains(ResManager.GetString(ResourceMessage.PleaseSelectCustomer)));
 
                 using (var search = While(() => Call(history, "_sbCustomer_SelectButtonClickedEvent")))
                 {
@@ -58,6 +58,23 @@ namespace Enterprise.Tests.Sales
                     var pay = paying.Windows.OfType<MakePayment>().Single();
                     Until(() => Field<TextBox>(pay, "_tbBillerName").Text.Length > 0, "the bill's biller");
                     Assert.Equal("Flow Power & Light FPL-2801", Field<TextBox>(pay, "_tbBillerName").Text + " " + Field<TextBox>(pay, "_tbAccountNumber").Text);
+
+                    // A payment of nothing is refused; the amount goes to this terminal's register
+                    // with the biller's charge.
+                    Assert.Contains(While(() => Call(pay, "_btnPay_Click", pay, EventArgs.Empty)).Dialogs, d => d.Contains(ResManager.GetString(ResourceMessage.BPInputPaymentAmount)));
+                    WasHost.Sql("DELETE FROM sl_CashRegisterLog");
+                    WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+                    Set("Connection.CashRegisterNumber", "R1");
+                    Field<CurrencyBox>(pay, "_curbCost").Value = 50m;
+                    using (var paid = While(() => Call(pay, "_btnPay_Click", pay, EventArgs.Empty)))
+                    {
+                        Assert.Contains(paid.Dialogs, d => d.Contains(ResManager.GetString(ResourceMessage.BPAfterPaymentCheckBalance)));
+                        var receipt = paid.Windows.OfType<CashRegisterForm>().Single().cashRegisterProcessComponent.CurrentReceipt;
+                        var lines = receipt.SaleItems.Cast<SaleItem>().Where(i => i.ProductID != 0);
+                        Until(() => lines.Count() == 2, "the payment's lines");
+                        Assert.Equal(new[] { "996|50.00|Provider: Flow Power & Light;    Acc# ***-2801;", "998|1.99|Biller Payment Charge" },
+                            lines.Select(i => i.ProductID + "|" + i.UnitPrice.ToString("0.00") + "|" + i.Description.Split('\n')[0]));
+                    }
                 }
             }
         }

@@ -18,3 +18,6 @@ INSERT INTO bp_Customers (CustomerID, EvbeLixCustomerID) VALUES (2801, 92801);
 INSERT INTO bp_Bills (ID, CustomerID, BillerID, AccountNumber, NameOnBill, FriendlyName) VALUES (2801, 2801, 2801, 'FPL-2801', 'Bella Billpayer', 'Home power');
 INSERT INTO bp_Payments (ID, BillID, CustomerID, Amount, DueDate, Status) VALUES
   (2801, 2801, 2801, 84.20, '2026-10-15', 'Paid'), (2802, 2801, 2801, 91.35, '2026-11-15', 'Paid');
+-- The bill payment's products on the register (077 MakePayment: 996 the payment, 998 the biller's charge).
+INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, InventoryType) VALUES
+  (996, 'BP996', 'Bill payment', 0.00, 0.00, 3), (998, 'BP998', 'Biller payment charge', 1.99, 1.99, 3);

@@ -362,7 +362,7 @@ namespace MelreVex.Wireless.Security.Client
                     channelOptions = GenuineChannel_GetInitializeParameter();
                 }
 
-                var genuineClientChannelSinkProvider = new BinaryClientFormatterSinkProvider();
+                var genuineClientChannelSinkProvider = new BinaryClientFormatterSinkProvider { Next = new ClosedResponseSinkProvider() };
                 // Adds a traffic-writing sink after the binary formatter only when
                 // RSKILLER_ENABLED is true.
                 if (IsKillerEnabled)
