@@ -139,7 +139,7 @@ namespace MelreVex.Wireless.Security.Client
             _channelName = uri.Scheme;
             _channelType = uri.Scheme;
             _channelPort = uri.Port.ToString();
-            _channelIP = uri.Segments.Aggregate(uri.Host, (current, segment) => current + segment);
+            _channelIP = uri.Host;
 
             _lang = lang;
             _cultInfo = ci;
@@ -362,7 +362,7 @@ namespace MelreVex.Wireless.Security.Client
                     channelOptions = GenuineChannel_GetInitializeParameter();
                 }
 
-                var genuineClientChannelSinkProvider = new BinaryClientFormatterSinkProvider();
+                var genuineClientChannelSinkProvider = new BinaryClientFormatterSinkProvider { Next = new ClosedResponseSinkProvider() };
                 // Adds a traffic-writing sink after the binary formatter only when
                 // RSKILLER_ENABLED is true.
                 if (IsKillerEnabled)

@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using MelreVex.Wireless.Business.Entities.BillPayment;
+using MelreVex.Wireless.Business.Sales;
+using MelreVex.Wireless.Client;
+using MelreVex.Wireless.Client.Sales;
+using WirelessClient.Manage.Accounts;
+using WirelessClient.Manage.BillPayment;
+using WW.Controls;
+using Xunit;
+using static Enterprise.Tests.Start.Screens;
+
+namespace Enterprise.Tests.Sales
+{
+    // J28 (rows_salesflow.sql): the bill payment history reaches the bill payment network's services
+    // over .NET Remoting (the launcher registers them, the host answers at {Url}/EvbeLixService.rem).
+    public class BillPaymentLoggedOnTests
+    {
+        // The customer found by the accounts search shows the bill the network holds for it with its
+        // payments; the bill's payment screen shows its biller and puts the payment on the register.
+        [Fact]
+        public void TheChosenCustomersBillsAndPaymentsComeFromTheNetwork()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Fire("ShowBillPayment"))
+            {
+                var history = opened.Windows.OfType<BillPaymentHistory>().Single();
+                var toolbars = history._utmBillPaymet;
+
+                using (var search = While(() => Call(history, "_sbCustomer_SelectButtonClickedEvent")))
+                {
+                    var accounts = search.Windows.OfType<AccountsManager>().Single();
+                    Field<ComboBox>(accounts, "cbSearchField").SelectedIndex = 2;
+                    Field<Control>(accounts, "txtSearchValue").Text = "Billpayer";
+                    Call(accounts, "btnSearch_Click", accounts, EventArgs.Empty);
+                    var grid = Field<UltraGrid>(accounts, "dgAccounts");
+                    Until(() => grid.Rows.Count > 0, "the accounts search");
+                    grid.Selected.Rows.Add(grid.Rows[0]);
+                    Assert.Empty(While(() => Call(accounts, "SelectCustomer")).Dialogs);
+                }
+
+                var bills = Field<BillCollectionController>(history, "_billCC").Collection;
+                var payments = Field<PaymentCollectionController>(history, "_paymentCC").Collection;
+                Until(() => bills.Count == 1 && payments.Count == 2, "the customer's bills");
+                Assert.Equal("FPL-2801", ((BillEntity)bills[0]).AccountNumber);
+                Assert.Equal(new[] { 91.35m, 84.20m }, payments.Cast<PaymentEntity>().Select(p => p.Amount));
+                Assert.Equal(92801, Field<int>(history, "_evbeLixCustomerID"));
+                Assert.Equal(1L, Convert.ToInt64(WasHost.Scalar("SELECT COUNT(*) FROM bp_Requests WHERE Operation = 'FindCustomersWithPayments' AND Arguments = '2801'")));
+
+                // The payment screen of the bill loads its biller from the network.
+                using (var paying = While(() => Call(history, "_utmBillPaymet_ToolClick", toolbars, new ToolClickEventArgs(toolbars.Tools["toolbarMakePayment"]))))
+                {
+                    var pay = paying.Windows.OfType<MakePayment>().Single();
+                    Until(() => Field<TextBox>(pay, "_tbBillerName").Text.Length > 0, "the bill's biller");
+                    Assert.Equal("Flow Power & Light FPL-2801", Field<TextBox>(pay, "_tbBillerName").Text + " " + Field<TextBox>(pay, "_tbAccountNumber").Text);
+
+                    // A payment of nothing is refused; the amount goes to this terminal's register
+                    // with the biller's charge.
+                    Assert.Contains(While(() => Call(pay, "_btnPay_Click", pay, EventArgs.Empty)).Dialogs, d => d.Contains(ResManager.GetString(ResourceMessage.BPInputPaymentAmount)));
+                    WasHost.Sql("DELETE FROM sl_CashRegisterLog");
+                    WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+                    Set("Connection.CashRegisterNumber", "R1");
+                    Field<CurrencyBox>(pay, "_curbCost").Value = 50m;
+                    using (var paid = While(() => Call(pay, "_btnPay_Click", pay, EventArgs.Empty)))
+                    {
+                        Assert.Contains(paid.Dialogs, d => d.Contains(ResManager.GetString(ResourceMessage.BPAfterPaymentCheckBalance)));
+                        var receipt = paid.Windows.OfType<CashRegisterForm>().Single().cashRegisterProcessComponent.CurrentReceipt;
+                        var lines = receipt.SaleItems.Cast<SaleItem>().Where(i => i.ProductID != 0);
+                        Until(() => lines.Count() == 2, "the payment's lines");
+                        Assert.Equal(new[] { "996|50.00|Provider: Flow Power & Light;    Acc# ***-2801;", "998|1.99|Biller Payment Charge" },
+                            lines.Select(i => i.ProductID + "|" + i.UnitPrice.ToString("0.00") + "|" + i.Description.Split('\n')[0]));
+                    }
+                }
+            }
+        }
+    }
+}
