@@ -4,6 +4,7 @@ using Enterprise.Tests.Start;
 using Infragistics.Win.UltraWinEditors;
 using MelreVex.Wireless.Client;
 using MelreVex.Wireless.Client.Sales;
+using wscommon;
 using Xunit;
 
 namespace Enterprise.Tests.Sales
@@ -14,12 +15,17 @@ namespace Enterprise.Tests.Sales
     public class OpenCloseLoggedOnTests
     {
         // The drawer opens with its float counted by denomination (5 x $20) and closes again, all
-        // of it deposited (no float left).
+        // of it deposited (no float left); the Z report asked for after the closing prints the
+        // batch's totals on the receipt printer (J40, J113).
         [Fact]
         public void OpenTheDrawerCountedByDenominationThenCloseIt()
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("DELETE FROM sl_CashRegisterLog");
+            // The batch's sale, which its Z report totals.
+            WasHost.Sql("INSERT INTO sl_Receipts (ReceiptType, PaymentType, StoreID, TerminalID, BatchId, UserName) VALUES ('S', 'S', 1, 'R1', 1, 'manager')");
+            var sale = WasHost.Scalar("SELECT MAX(ReceiptID) FROM sl_Receipts");
+            WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, UnitPrice, ExtendedPrice, Tax) VALUES (@sale, 1001, 'Phone case', 37.5, 37.5, 3.09)", ("sale", sale));
             Config.GetLocalEnvironment().SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("Connection.CashRegisterNumber"), "R1");
             using (var opened = Screens.Fire("ShowCashRegister"))
             {
@@ -46,18 +52,46 @@ namespace Enterprise.Tests.Sales
                     }));
                     return true;
                 });
-                Screens.While(() => OpenOrClose(register), dialog =>
+                // The closing's Z-Report button is for a user who has neither the register totals
+                // (M07701) nor M010A031: the Z report asked for after the closing prints on the
+                // receipt printer.
+                var permissions = WirelessClient.ApplicationClient.Instance.MyPermissionManager;
+                var source = permissions.ItemPermissionSource;
+                permissions.ItemPermissionSource = (signature, store) => signature == "M07701" || signature == "M010A031" ? Accessible.No : source(signature, store);
+                string printed;
+                try
                 {
-                    if (dialog.GetType().Name != "CloseRegisterScreen")
+                    printed = ReceiptQueue.Printed(() => Screens.While(() => OpenOrClose(register), dialog =>
                     {
-                        return false;
-                    }
-                    dialog.BeginInvoke(new System.Action(() => Screens.Field<Infragistics.Win.Misc.UltraButton>(dialog, "buttonOK").PerformClick()));
-                    return true;
-                });
+                        if (Screens.Describe(dialog).Contains("Do you want to print Z-Report?"))
+                        {
+                            dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
+                            return true;
+                        }
+                        if (dialog.GetType().Name != "CloseRegisterScreen")
+                        {
+                            return false;
+                        }
+                        dialog.BeginInvoke(new System.Action(() => Screens.Field<Infragistics.Win.Misc.UltraButton>(dialog, "buttonOK").PerformClick()));
+                        return true;
+                    }));
+                }
+                finally
+                {
+                    permissions.ItemPermissionSource = source;
+                }
                 var log = WasHost.Sql("SELECT ActionType, CashAmount, BatchId FROM sl_CashRegisterLog ORDER BY ID").Tables[0];
                 Assert.Equal("OPEN|100.0000|1,CLOSE|0.0000|1", string.Join(",", log.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
+                // The page's lines, their padding closed up (Mono draws a full-width line's last
+                // column past the page's edge).
+                var lines = printed.Split('\n').Select(l => System.Text.RegularExpressions.Regex.Replace(l.Trim(), " +", " ")).ToList();
+                Assert.Contains("Register Z Report", lines);
+                Assert.Contains("Batch # 1", lines);
+                Assert.Contains(lines, l => l.StartsWith("Sales $37.50 "));
+                Assert.Contains(lines, l => l.StartsWith("Tax $3.09 "));
             }
+            WasHost.Sql("DELETE FROM sl_ReceiptItems WHERE ReceiptID = @sale", ("sale", sale));
+            WasHost.Sql("DELETE FROM sl_Receipts WHERE ReceiptID = @sale", ("sale", sale));
         }
 
         // The opening screen of a closed register reopens its last batch (an OPEN of the same

@@ -1,0 +1,68 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
+using Enterprise.Tests.Start;
+using MelreVex.Wireless.Client;
+using ValnoLia.Client.Opos;
+
+namespace Enterprise.Tests.Server
+{
+    // The terminal's receipt printer for the prints' tests: the stand-in queue of
+    // stubs/ReceiptPrinter/queue.sh (a CUPS scheduler in a temp folder, started once a run, ended
+    // with it), named in the POS equipment file as the receipt printer's Windows printer. Mono's
+    // PrintDocument prints through CUPS; the queue keeps the PostScript page it is sent.
+    internal static class ReceiptQueue
+    {
+        private static string folder;
+
+        // CUPS keeps its server per thread: the test's thread, which prints, is pointed at the queue.
+        [DllImport("libcups.so.2")]
+        private static extern void cupsSetServer(string server);
+
+        // Runs the print with the queue as the terminal's receipt printer and gives the text of the
+        // page the queue was sent, a line for each line drawn.
+        internal static string Printed(Action print)
+        {
+            if (folder == null)
+            {
+                folder = Path.Combine(Path.GetTempPath(), "receipt-" + Guid.NewGuid().ToString("N"));
+                Process.Start(new ProcessStartInfo("bash", "'" + Path.Combine(ActionMapTests.Root, "stubs", "ReceiptPrinter", "queue.sh") + "' '" + folder + "'") { UseShellExecute = false }).WaitForExit();
+                AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+                {
+                    var cupsd = Process.GetProcessById(int.Parse(File.ReadAllText(Path.Combine(folder, "pid")).Trim()));
+                    cupsd.Kill();
+                    cupsd.WaitForExit(10000);
+                    Directory.Delete(folder, true);
+                };
+            }
+            Environment.SetEnvironmentVariable("CUPS_SERVER", Path.Combine(folder, "sock"));
+            cupsSetServer(Path.Combine(folder, "sock"));
+            var printed = Path.Combine(folder, "printed");
+            File.Delete(printed);
+            var equipmentPath = PosEquipmentInfo.FilePath;
+            var printer = Config.GetConfigurationParameter("POSEquipmets.Printer");
+            var equipment = Path.GetTempFileName();
+            File.WriteAllText(equipment, "<POSEquipment><ReceiptPrinters><ReceiptPrinter><Name>Windows Configured Printer</Name><PortInfo>receipt</PortInfo></ReceiptPrinter></ReceiptPrinters></POSEquipment>");
+            try
+            {
+                PosEquipmentInfo.FilePath = equipment;
+                Screens.Set("POSEquipmets.Printer", "Windows Configured Printer");
+                print();
+                Screens.Until(() => File.Exists(printed) && File.ReadAllText(printed).Contains("%%EOF"), "the receipt printer's page");
+            }
+            finally
+            {
+                PosEquipmentInfo.FilePath = equipmentPath;
+                Screens.Set("POSEquipmets.Printer", printer);
+                File.Delete(equipment);
+            }
+            // Cairo's PostScript draws a line's text as one TJ array of its characters' strings.
+            return string.Join("\n", Regex.Matches(File.ReadAllText(printed), @"\[(.*?)\]\s*TJ", RegexOptions.Singleline).Cast<Match>()
+                .Select(line => string.Concat(Regex.Matches(line.Groups[1].Value, @"\(((?:\\.|[^\\)])*)\)").Cast<Match>()
+                    .Select(s => Regex.Replace(s.Groups[1].Value, @"\\(.)", "$1")))));
+        }
+    }
+}
