@@ -303,17 +303,25 @@ DELIMITER ;
 DELIMITER //
 -- The receipt of a stored sale for its printing (the tender's RETURN_TABLEs in order): its header
 -- (ReceiptType by name, ReceiptTypeID as MelreVex.Wireless.Business.ReceiptType), its lines, its
--- payments and its customer; the ePins, logo, signature, tax report, external responses, coupons
--- and EMV data are none (nothing stores them).
+-- payments and its customer (with the columns the POS printer's receipt reads: no coupons, no
+-- Puerto Rico control number, the line's tax as its TaxValue); the ePins, logo, signature, tax report, external responses, coupons
+-- and EMV data are none (nothing stores them). ExternalPOSReceiptId is the receipt's own id: the
+-- sales log prints only a receipt whose two ids agree (not one of an outside POS).
 CREATE PROCEDURE spGetSaleReceipt(IN TransactionID INT)
 BEGIN
-  SELECT r.ReceiptID AS ID, r.StoreID, ELT(FIELD(r.ReceiptType, 'S', 'R', 'E', 'P', 'F'), 'Sale', 'Return', 'Exchange', 'Payment', 'Refund') AS ReceiptType,
+  SELECT r.ReceiptID AS ID, r.ReceiptID AS ExternalPOSReceiptId, r.StoreID, ELT(FIELD(r.ReceiptType, 'S', 'R', 'E', 'P', 'F'), 'Sale', 'Return', 'Exchange', 'Payment', 'Refund') AS ReceiptType,
          FIELD(r.ReceiptType, 'S', 'R', 'E', 'P', 'F') AS ReceiptTypeID, r.ReferenceNumber, r.CustomerID, r.CreatedOn AS CreatedTS, r.UserName AS CreatedUser,
          r.UserName AS Salesperson, r.CashierName, r.TerminalID, (SELECT SUM(p.Amount) FROM sl_ReceiptPayments p WHERE p.ReceiptID = r.ReceiptID) AS TotalPayment,
-         1 AS IsCompletedTransaction, IF(r.Status = 'VOIDED', 'Y', 'N') AS Voided
-  FROM sl_Receipts r WHERE r.ReceiptID = TransactionID;
+         1 AS IsCompletedTransaction, IF(r.Status = 'VOIDED', 'Y', 'N') AS Voided,
+         CAST(NULL AS CHAR) AS PuertoRicoControlNumber, CAST(NULL AS CHAR) AS CheckNumber, CAST(NULL AS CHAR) AS GiftCardNumber,
+         CONCAT_WS(' ', c.FirstName, c.LastName, c.CompanyName) AS CustomerName, c.IsNotTax, r.Notes, CAST(NULL AS CHAR) AS ControlNumber,
+         (SELECT SUM(i.ExtendedPrice + i.Tax) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID) AS TotalSale,
+         IFNULL((SELECT SUM(i.ExtendedPrice + i.Tax) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID), 0)
+           - IFNULL((SELECT SUM(p.Amount) FROM sl_ReceiptPayments p WHERE p.ReceiptID = r.ReceiptID), 0) AS Balance
+  FROM sl_Receipts r LEFT JOIN customers c ON c.CustomerID = r.CustomerID WHERE r.ReceiptID = TransactionID;
   SELECT i.ReceiptID AS TransactionID, i.ID AS ItemID, i.ProductID, i.Description, i.Serial, i.Quantity, i.UnitPrice, i.Discount, i.ExtendedPrice, i.Tax,
-         IFNULL(i.ProductType, 'PRD') AS ProductType, 0 AS IsFinancing
+         IFNULL(i.ProductType, 'PRD') AS ProductType, 0 AS IsFinancing, i.Tax AS TaxValue, 0 AS ActPhone, CAST(0 AS DECIMAL(19,4)) AS CouponsDiscount,
+         CAST(NULL AS CHAR) AS CouponsDiscountDiscountType, CAST(NULL AS CHAR) AS Coupons
   FROM sl_ReceiptItems i WHERE i.ReceiptID = TransactionID ORDER BY i.ID;
   SELECT p.ID, p.ReceiptID AS TransactionID, p.PaymentID AS PaymentType, p.Amount, p.PaymentName AS PaymentTypeMedia, p.Information AS Notes
   FROM sl_ReceiptPayments p WHERE p.ReceiptID = TransactionID AND p.Amount <> 0 ORDER BY p.ID;

@@ -58,10 +58,10 @@ namespace Enterprise.Tests.Sales
                 var permissions = WirelessClient.ApplicationClient.Instance.MyPermissionManager;
                 var source = permissions.ItemPermissionSource;
                 permissions.ItemPermissionSource = (signature, store) => signature == "M07701" || signature == "M010A031" ? Accessible.No : source(signature, store);
-                string printed;
+                System.Collections.Generic.List<string> lines;
                 try
                 {
-                    printed = ReceiptQueue.Printed(() => Screens.While(() => OpenOrClose(register), dialog =>
+                    lines = ReceiptQueue.Printed(() => Screens.While(() => OpenOrClose(register), dialog =>
                     {
                         if (Screens.Describe(dialog).Contains("Do you want to print Z-Report?"))
                         {
@@ -82,13 +82,10 @@ namespace Enterprise.Tests.Sales
                 }
                 var log = WasHost.Sql("SELECT ActionType, CashAmount, BatchId FROM sl_CashRegisterLog ORDER BY ID").Tables[0];
                 Assert.Equal("OPEN|100.0000|1,CLOSE|0.0000|1", string.Join(",", log.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
-                // The page's lines, their padding closed up (Mono draws a full-width line's last
-                // column past the page's edge).
-                var lines = printed.Split('\n').Select(l => System.Text.RegularExpressions.Regex.Replace(l.Trim(), " +", " ")).ToList();
                 Assert.Contains("Register Z Report", lines);
                 Assert.Contains("Batch # 1", lines);
-                Assert.Contains(lines, l => l.StartsWith("Sales $37.50 "));
-                Assert.Contains(lines, l => l.StartsWith("Tax $3.09 "));
+                Assert.Contains(lines, l => l.StartsWith("Sales " + 37.5m.ToString("C") + " "));
+                Assert.Contains(lines, l => l.StartsWith("Tax " + 3.09m.ToString("C") + " "));
             }
             WasHost.Sql("DELETE FROM sl_ReceiptItems WHERE ReceiptID = @sale", ("sale", sale));
             WasHost.Sql("DELETE FROM sl_Receipts WHERE ReceiptID = @sale", ("sale", sale));

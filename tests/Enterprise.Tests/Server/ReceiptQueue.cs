@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -22,9 +23,10 @@ namespace Enterprise.Tests.Server
         [DllImport("libcups.so.2")]
         private static extern void cupsSetServer(string server);
 
-        // Runs the print with the queue as the terminal's receipt printer and gives the text of the
-        // page the queue was sent, a line for each line drawn.
-        internal static string Printed(Action print)
+        // Runs the print with the queue as the terminal's receipt printer and gives the lines of the
+        // page the queue was sent, their padding closed up to one space. (Mono draws a line as wide
+        // as the paper a little too wide: its last column is off the page.)
+        internal static List<string> Printed(Action print)
         {
             if (folder == null)
             {
@@ -59,10 +61,12 @@ namespace Enterprise.Tests.Server
                 Screens.Set("POSEquipmets.Printer", printer);
                 File.Delete(equipment);
             }
-            // Cairo's PostScript draws a line's text as one TJ array of its characters' strings.
-            return string.Join("\n", Regex.Matches(File.ReadAllText(printed), @"\[(.*?)\]\s*TJ", RegexOptions.Singleline).Cast<Match>()
-                .Select(line => string.Concat(Regex.Matches(line.Groups[1].Value, @"\(((?:\\.|[^\\)])*)\)").Cast<Match>()
-                    .Select(s => Regex.Replace(s.Groups[1].Value, @"\\(.)", "$1")))));
+            // Cairo's PostScript draws a line's text as one TJ array of its characters' strings
+            // (Latin-1, others in octal).
+            return Regex.Matches(File.ReadAllText(printed), @"\[(.*?)\]\s*TJ", RegexOptions.Singleline).Cast<Match>()
+                .Select(line => Regex.Replace(string.Concat(Regex.Matches(line.Groups[1].Value, @"\(((?:\\.|[^\\)])*)\)").Cast<Match>()
+                    .Select(s => Regex.Replace(s.Groups[1].Value, @"\\([0-7]{1,3}|.)", c => char.IsDigit(c.Groups[1].Value[0]) ? ((char)Convert.ToInt32(c.Groups[1].Value, 8)).ToString() : c.Groups[1].Value)))
+                    .Trim(), " +", " ")).ToList();
         }
     }
 }

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Enterprise.Tests.Server;
+using Enterprise.Tests.Start;
+using Xunit;
+
+namespace Enterprise.Tests.Devices
+{
+    // The POS printer's prints from the logged-on program, on the receipt printer's stand-in queue
+    // (ReceiptQueue). After DevicesTests by name: the pin pads' tests run before the logon.
+    public class ReceiptPrinterLoggedOnTests
+    {
+        // J113: a sale reprinted from the sales log (its Print tool, the POS printer chosen) prints
+        // its receipt on the terminal's Windows printer: the sale's line and payment are on the page.
+        [Fact]
+        public void SalesLogReprintsAReceipt()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var id = Convert.ToInt32(WasHost.Scalar("INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName) VALUES ('S', 1, 'R1', 'manager'); SELECT LAST_INSERT_ID()"));
+            WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Serial, UnitPrice, ExtendedPrice, Tax) VALUES (@Id, 1001, 'Phone case', 'J113-SERIAL', 20, 20, 1.65)", ("Id", id));
+            WasHost.Sql("INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName) VALUES (@Id, 1, 21.65, 'Cash')", ("Id", id));
+            using (var opened = Screens.Fire("ShowSalesLogViewer"))
+            {
+                var log = opened.Windows.OfType<WirelessClient.Manage.Sales.SalesLogViewer>().Single();
+                Screens.Field<System.Windows.Forms.TextBox>(log, "tbSerial").Text = "J113-SERIAL";
+                Screens.While(() =>
+                {
+                    Screens.Call(log, "btnSearch_Click", log, EventArgs.Empty);
+                    Screens.Until(() => log.dgHeaders.Rows.Count == 1, "the sale found");
+                });
+                log.dgHeaders.Selected.Rows.Add(log.dgHeaders.Rows[0]);
+                var print = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(log, "ultraToolbarsManager1").Tools["toolbarPrint"];
+                var chosen = false;
+                List<string> lines = null;
+                Screens.While(() => lines = ReceiptQueue.Printed(() =>
+                {
+                    Screens.Call(log, "ultraToolbarsManager1_ToolClick", log, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(print));
+                    Screens.Until(() => chosen, "the printer's choice");
+                }), dialog =>
+                {
+                    if (dialog.GetType().Name != "SelectPrinterDialog")
+                    {
+                        return false;
+                    }
+                    chosen = true;
+                    Screens.Call(dialog, "btYes_Click", dialog, EventArgs.Empty);
+                    return true;
+                });
+                Assert.Contains("SALES RECEIPT", lines);
+                Assert.Contains("1001 Phone case " + 20m.ToString("C"), lines);
+                Assert.Contains("Serial No. J113-SERIAL", lines);
+                Assert.Contains("Total: " + 21.65m.ToString("C"), lines);
+                Assert.Contains("Cash Tendered: " + 21.65m.ToString("C"), lines);
+            }
+        }
+    }
+}
