@@ -6,6 +6,7 @@
 # Usage: queue.sh FOLDER   (the scheduler's pid in FOLDER/pid; stop it with kill $(cat FOLDER/pid))
 set -e
 D=${1:?usage: queue.sh FOLDER}
+PATH=$PATH:/usr/sbin
 mkdir -p "$D"/spool "$D"/cache "$D"/tmp "$D"/bin/backend
 D=$(cd "$D" && pwd)
 ln -sfn /usr/lib/cups/daemon "$D"/bin/daemon

@@ -22,7 +22,8 @@ namespace Enterprise.Tests.Sales
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("DELETE FROM sl_CashRegisterLog");
-            // The batch's sale, which its Z report totals.
+            // The batch's sale, which its Z report totals (other tests' sales leave the batch).
+            WasHost.Sql("UPDATE sl_Receipts SET BatchId = 0 WHERE TerminalID = 'R1' AND BatchId = 1");
             WasHost.Sql("INSERT INTO sl_Receipts (ReceiptType, PaymentType, StoreID, TerminalID, BatchId, UserName) VALUES ('S', 'S', 1, 'R1', 1, 'manager')");
             var sale = WasHost.Scalar("SELECT MAX(ReceiptID) FROM sl_Receipts");
             WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, UnitPrice, ExtendedPrice, Tax) VALUES (@sale, 1001, 'Phone case', 37.5, 37.5, 3.09)", ("sale", sale));

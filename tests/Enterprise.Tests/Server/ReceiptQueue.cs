@@ -31,10 +31,17 @@ namespace Enterprise.Tests.Server
             if (folder == null)
             {
                 folder = Path.Combine(Path.GetTempPath(), "receipt-" + Guid.NewGuid().ToString("N"));
-                Process.Start(new ProcessStartInfo("bash", "'" + Path.Combine(ActionMapTests.Root, "stubs", "ReceiptPrinter", "queue.sh") + "' '" + folder + "'") { UseShellExecute = false }).WaitForExit();
+                using (var start = Process.Start(new ProcessStartInfo("bash", "'" + Path.Combine(ActionMapTests.Root, "stubs", "ReceiptPrinter", "queue.sh") + "' '" + folder + "'") { UseShellExecute = false }))
+                {
+                    start.WaitForExit();
+                    if (start.ExitCode != 0)
+                    {
+                        throw new InvalidOperationException("The receipt printer's queue did not start; see " + folder);
+                    }
+                }
+                var cupsd = Process.GetProcessById(int.Parse(File.ReadAllText(Path.Combine(folder, "pid")).Trim()));
                 AppDomain.CurrentDomain.ProcessExit += (s, e) =>
                 {
-                    var cupsd = Process.GetProcessById(int.Parse(File.ReadAllText(Path.Combine(folder, "pid")).Trim()));
                     cupsd.Kill();
                     cupsd.WaitForExit(10000);
                     Directory.Delete(folder, true);
