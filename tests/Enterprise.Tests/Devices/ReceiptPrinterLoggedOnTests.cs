@@ -12,7 +12,8 @@ namespace Enterprise.Tests.Devices
     public class ReceiptPrinterLoggedOnTests
     {
         // J113: a sale reprinted from the sales log (its Print tool, the POS printer chosen) prints
-        // its receipt on the terminal's Windows printer: the sale's line and payment are on the page.
+        // its receipt on the terminal's Windows printer: the sale's line and payment are on the page;
+        // without the print permission the log refuses.
         [Fact]
         public void SalesLogReprintsAReceipt()
         {
@@ -31,6 +32,19 @@ namespace Enterprise.Tests.Devices
                 });
                 log.dgHeaders.Selected.Rows.Add(log.dgHeaders.Rows[0]);
                 var print = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(log, "ultraToolbarsManager1").Tools["toolbarPrint"];
+                // Without the log's print permission the print is refused.
+                var permissions = WirelessClient.ApplicationClient.Instance.MyPermissionManager;
+                var source = permissions.ItemPermissionSource;
+                permissions.ItemPermissionSource = (signature, store) => signature == "M010A020S001F002" ? wscommon.Accessible.No : source(signature, store);
+                try
+                {
+                    var refused = Screens.While(() => Screens.Call(log, "ultraToolbarsManager1_ToolClick", log, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(print)));
+                    Assert.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.AccessDenied), Assert.Single(refused.Dialogs));
+                }
+                finally
+                {
+                    permissions.ItemPermissionSource = source;
+                }
                 var chosen = false;
                 List<string> lines = null;
                 Screens.While(() => lines = ReceiptQueue.Printed(() =>
