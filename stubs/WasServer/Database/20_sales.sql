@@ -304,9 +304,10 @@ DELIMITER //
 -- The receipt of a stored sale for its printing (the tender's RETURN_TABLEs in order): its header
 -- (ReceiptType by name, ReceiptTypeID as MelreVex.Wireless.Business.ReceiptType), its lines, its
 -- payments and its customer (with the columns the POS printer's receipt reads: no coupons, no
--- Puerto Rico control number, the line's tax as its TaxValue); the ePins, logo, signature, tax report, external responses, coupons
--- and EMV data are none (nothing stores them). ExternalPOSReceiptId is the receipt's own id: the
--- sales log prints only a receipt whose two ids agree (not one of an outside POS).
+-- Puerto Rico control number, the line's tax as its TaxValue); the ePins, logo, signature, tax
+-- report, external responses, coupons and EMV data are none (nothing stores them).
+-- ExternalPOSReceiptId is the receipt's own id: the sales log prints only a receipt whose two ids
+-- agree (not one of an outside POS).
 CREATE PROCEDURE spGetSaleReceipt(IN TransactionID INT)
 BEGIN
   SELECT r.ReceiptID AS ID, r.ReceiptID AS ExternalPOSReceiptId, r.StoreID, ELT(FIELD(r.ReceiptType, 'S', 'R', 'E', 'P', 'F'), 'Sale', 'Return', 'Exchange', 'Payment', 'Refund') AS ReceiptType,
