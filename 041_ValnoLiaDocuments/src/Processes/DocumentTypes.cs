@@ -127,11 +127,13 @@ namespace ValnoLia.Documents.Processes
         Quotation = 62,
         Credit = 63,
         /// <summary>
-        /// Names of the document finder's filters: PO is the purchase order, the store transfer's
-        /// approval ships the goods (SOShippingSTApproving); the purchase order header and the
-        /// sales order take the next free numbers.
+        /// Names of the document finder's filters: PO, whose rows get the barcode tool, is the
+        /// purchase order's receiving (the only purchase document the barcode form prints, its
+        /// DocTypes.PurchaseOrder); the store transfer's approval ships the goods
+        /// (SOShippingSTApproving); the purchase order header and the sales order take the next
+        /// free numbers.
         /// </summary>
-        PO = PurchaseOrder,
+        PO = Receiving,
         SOShippingSTApproving = ST_Approval,
         POHeader = 64,
         SO = 65,

@@ -167,12 +167,14 @@ namespace Enterprise.Tests.Inventory
         }
 
         // J66: the document finder lists the server's documents of the chosen type and voids the selected one.
+        // J69: its barcode tool is offered for a receiving.
         [Fact]
         public void TheFinderFindsAndVoidsADocument()
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("REPLACE INTO inv_Documents (ID, DocumentTypeID, DocumentNumber, DocumentStatusID, SenderID, ReceiverID, CreatingDate, TotalAmount, SchemaName, Data, SavedTS) " +
-                "VALUES ('0000000a-0000-0000-0000-000000000066', 0, '66', 2, 10, 1, NOW(), 12.5, 'OrderingSchema', '', NOW(3))");
+                "VALUES ('0000000a-0000-0000-0000-000000000066', 0, '66', 2, 10, 1, NOW(), 12.5, 'OrderingSchema', '', NOW(3)), " +
+                "('0000000a-0000-0000-0000-000000000069', 2, '69', 2, 10, 1, NOW(), 12.5, 'ReceivingSchema', '', NOW(3))");
             using (var opened = Screens.Fire("ShowDocumentFinder"))
             {
                 var form = Assert.IsType<ValnoLia.Documents.UI.Components.DocFinder.DocFinderForm>(opened.Windows.Single());
@@ -186,6 +188,15 @@ namespace Enterprise.Tests.Inventory
                     d => d is ValnoLia.Documents.UI.Components.Document.Forms.VoidConfirmationForm && Pressed(d, "buttonVoid_Click")))
                     Assert.Equal(2, voided.Dialogs.Count);
                 Assert.Equal(5, Convert.ToInt32(WasHost.Sql("SELECT DocumentStatusID FROM inv_Documents WHERE DocumentNumber = '66'").Tables[0].Rows[0][0]));
+                var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "toolbarsManager").Tools;
+                var types = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(Screens.Field<System.Windows.Forms.Control>(form, "filterControlPO"), "comboEditorDocTypes");
+                types.SelectedItem = types.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => Equals(i.DataValue, 2));
+                using (var searched = Screens.While(() => Screens.Call(form, "buttonSearch_Click", null, null)))
+                    Assert.Empty(searched.Dialogs);
+                grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => "69".Equals(r.Cells["DocNumber"].Value)).Selected = true;
+                Screens.Call(form, "UpdateToolbar");
+                Assert.True(tools["PrintBarcodes"].SharedProps.Enabled);
+                WasHost.Sql("DELETE FROM inv_Documents WHERE DocumentNumber = '69'");
                 form.Close();
             }
         }
