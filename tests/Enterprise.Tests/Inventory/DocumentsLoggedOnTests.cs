@@ -81,7 +81,7 @@ namespace Enterprise.Tests.Inventory
 
         // J66/J60: a new receiving's parent chooser (semi-modal) lists the chosen vendor's open approval and takes it,
         // with the approval's line read back from the server; the receiving is kept with its creating date, vendor and
-        // line and opens again with them.
+        // line and opens again with them; posted, its line's quantity is added to the store's stock, once.
         [Fact]
         public void ANewReceivingsChooserTakesTheOpenApproval()
         {
@@ -112,6 +112,7 @@ namespace Enterprise.Tests.Inventory
                     Assert.Empty(editor.Dialogs);
                     Assert.Equal(3, ((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)receiving).Details.Single(d => d.ProductID == 2265).Quantity);
                     Assert.Equal(10, receiving.SenderID);
+                    receiving.DocumentStatusID = 1; // a draft, as the viewer's Save saves it
                     using (var saved = Screens.While(() => DocumentFactory.SaveWirelessDocument(receiving)))
                         Assert.Empty(saved.Dialogs);
                     Assert.Equal(receiving.CreatingDate.Date, Convert.ToDateTime(WasHost.Scalar("SELECT CreatingDate FROM inv_Documents WHERE ID = @ID", ("ID", receiving.ID.ToString()))));
@@ -122,6 +123,14 @@ namespace Enterprise.Tests.Inventory
                     using (var resaved = Screens.While(() => DocumentFactory.SaveWirelessDocument(again)))
                         Assert.Empty(resaved.Dialogs);
                     Assert.Equal(3, ((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)DocumentFactory.OpenDocument(receiving.ID)).Details.Single(d => d.ProductID == 2265).Quantity);
+                    // Posted (the viewer's post: a draft becomes posted, then saved), its line's quantity is the store's stock; saved posted again, it is not added again.
+                    Func<object> stock = () => WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265 AND StoreID = @Store", ("Store", LoggedOn.HomeStore));
+                    Assert.Equal(DBNull.Value, stock());
+                    again.DocumentStatusID = (int)ValnoLia.Documents.WirelessDocumentStatuses.edsPosted;
+                    for (var i = 0; i < 2; i++)
+                        using (var posted = Screens.While(() => DocumentFactory.SaveWirelessDocument(again)))
+                            Assert.Empty(posted.Dialogs);
+                    Assert.Equal(3m, Convert.ToDecimal(stock()));
                     using (Screens.While(() => editor.Windows.Single().Close(), ChooseVendor))
                         Assert.True(editor.Windows.Single().IsDisposed);
                 }
@@ -129,6 +138,7 @@ namespace Enterprise.Tests.Inventory
             finally
             {
                 WasHost.Sql("DELETE FROM inv_Documents WHERE ID IN (@ID, @Receiving)", ("ID", approval.ID.ToString()), ("Receiving", receiving.ID.ToString()));
+                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2265");
             }
         }
 

@@ -10,7 +10,8 @@
 //   void (2111DD21)                -> the document's status becomes voided
 //   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects, and the finder's grid rows
 //   e-statuses (82F46170)          -> inv_EStatuses (ID, Name)
-// No posting to stock runs here: a document is kept and read back as the client sent it.
+// A document is kept and read back as the client sent it; a count's and a receiving's post change the store's
+// stock (Counts.cs, Receivings.cs).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -92,7 +93,7 @@ namespace WasServer.Areas.Inventory
             var session = ShellData.Session();
             // A kept document's save sends its header and only the lines and serials that changed (041 OnWriteXml of a
             // document that is not new): the kept rows it does not send stay with it.
-            var kept = Database.Fill("SELECT Data FROM inv_Documents WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", header["Id"].ToString())).Tables[0];
+            var kept = Database.Fill("SELECT Data, DocumentStatusID FROM inv_Documents WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", header["Id"].ToString())).Tables[0];
             if (kept.Rows.Count > 0)
             {
                 var before = new DataSet();
@@ -194,6 +195,7 @@ namespace WasServer.Areas.Inventory
                 "TotalAmount = VALUES(TotalAmount), SchemaName = VALUES(SchemaName), Data = VALUES(Data), SavedTS = NOW(3)",
                 CommandType.Text, values);
             Counts.Posted(document, header, session.LogonedDepartment);
+            Receivings.Posted(document, header, kept.Rows.Count > 0 ? kept.Rows[0]["DocumentStatusID"] : null);
             return ShellData.Answer(document);
         }
 

@@ -1,0 +1,43 @@
+// Part of the WAS server stand-in (stubs/WasServer): a receiving's post (041 PurchaseOrderReceiving, document
+// type 2, kept through the order's DoProcess; 034 WirelessDocumentViewerBase's post saves it with the posted
+// status 2, or it is saved closed, 4). Answered plainly from what the receiving carries, once, when its kept
+// status was neither: each line's serials (SerialProduct) become serial stock of the receiving store in the
+// receiving's bin (inv_Stock, one a serial, as the serial scanner reads it), a line without serials adds its
+// quantity to the product's stock without a serial there. Removed lines and serials (their operations) are left out.
+using System;
+using System.Data;
+using System.Linq;
+using WasServer.Services;
+using WasServer.Sql;
+
+namespace WasServer.Areas.Inventory
+{
+    public static class Receivings
+    {
+        internal static void Posted(DataSet document, DataRow header, object was)
+        {
+            Func<DataRow, string, int> value = (row, name) => row.Table.Columns.Contains(name) && !row.IsNull(name) ? Convert.ToInt32(row[name]) : -1;
+            var status = value(header, "DocumentStatusId");
+            if (value(header, "DocumentTypeId") != 2 || (status != 2 && status != 4) || (was is int kept && (kept == 2 || kept == 4)))
+                return;
+            var lines = document.Tables["CommodityDetails"];
+            var serials = document.Tables["SerialProduct"];
+            if (lines == null)
+                return;
+            foreach (DataRow line in lines.Rows.Cast<DataRow>().Where(l => value(l, "OperationType") != 3 && value(l, "OperationType") != 4))
+            {
+                var stock = ShellData.Parameters("StoreID", header["ReceiverId"], "BinID", Math.Max(value(header, "BinID"), 0), "ProductID", line["ProductId"],
+                    "VendorID", header["SenderId"], "Quantity", line["Quantity"], "Serial", null);
+                var its = serials == null ? new DataRow[0] : serials.Rows.Cast<DataRow>().Where(s => s["CommodityDocumentDetailListId"].ToString() == line["Id"].ToString()
+                    && value(s, "OperationType") != 2 && value(s, "OperationType") != 5 && !string.IsNullOrEmpty(s["Serial1"].ToString())).ToArray();
+                foreach (var serial in its)
+                {
+                    stock["Serial"] = serial["Serial1"];
+                    Database.Execute("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Serial, Quantity, VendorID) VALUES (@StoreID, @BinID, @ProductID, @Serial, 1, @VendorID)", CommandType.Text, stock);
+                }
+                if (its.Length == 0 && Database.Execute("UPDATE inv_Stock SET Quantity = Quantity + @Quantity WHERE StoreID = @StoreID AND ProductID = @ProductID AND BinID = @BinID AND IFNULL(Serial, '') = ''", CommandType.Text, stock) == 0)
+                    Database.Execute("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Quantity, VendorID) VALUES (@StoreID, @BinID, @ProductID, @Quantity, @VendorID)", CommandType.Text, stock);
+            }
+        }
+    }
+}
