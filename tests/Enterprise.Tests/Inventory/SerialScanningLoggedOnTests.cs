@@ -153,7 +153,8 @@ namespace Enterprise.Tests.Inventory
         // J63: a kept transfer (its rows written here) reopened from the manager's list (Edit): a serial removed from
         // its sent line (the grid's delete, answered Yes) is deleted and the line saved alone with its new quantity
         // ("OutDet"); the received SIM linked to the received phone, which a later transfer sends on from the
-        // receiving store, is refused when its removal would unlink it (answered No; CanDeleteSrialIN).
+        // receiving store, is refused when its removal would unlink it (answered No; CanDeleteSrialIN); sent on no
+        // more, it is unlinked from the phone in stock (UnlinkSIM2) and deleted.
         [Fact]
         public void AKeptStoreTransfersSerialIsRemovedOrRefused()
         {
@@ -166,6 +167,7 @@ namespace Enterprise.Tests.Inventory
             WasHost.Sql("INSERT INTO inv_StoreTransferSerials (LineID, ProductID, Serial1, GuidID, GuidLinkedID) SELECT l.ID, l.ProductID, CONCAT('K-', l.ProductID), " +
                 "IF(l.ProductID = 2275 AND l.Direction = 'I', @Phone, NULL), IF(l.ProductID = 2276 AND t.Document_number = 'T2275', @Phone, NULL) " +
                 "FROM inv_StoreTransferLines l JOIN inv_StoreTransfers t ON t.ID = l.HeaderID WHERE t.Document_number IN ('T2275', 'T2276')", ("Phone", Guid.NewGuid().ToString()));
+            WasHost.Sql("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Serial, LinkedProductID, LinkedSerial) VALUES (@Store, 1, 2275, 'K-2275', 2276, 'K-2276')", ("Store", LoggedOn.HomeStore));
             var answers = new System.Collections.Generic.Queue<DialogResult>(new[] { DialogResult.Yes, DialogResult.Yes, DialogResult.No });
             Func<Form, bool> answer = dialog => { if (answers.Count == 0) return false; dialog.DialogResult = answers.Dequeue(); return true; };
             try
@@ -192,6 +194,14 @@ namespace Enterprise.Tests.Inventory
                             Assert.Contains("Serial can not be deleted", refused.Dialogs.Last());
                         Assert.Equal("K-2276", ((MelreVex.Wireless.Business.StoreTransfer.DetailsSerialStock)sim.ChildBands[0].Rows[0].ListObject).Serial1);
                         Assert.Equal(2L, WasHost.Scalar("SELECT COUNT(*) FROM inv_StoreTransferSerials WHERE Serial1 = 'K-2276'"));
+                        // Not sent on any more, the SIM's removal (No: the phone stays) unlinks it from the phone in stock and deletes it.
+                        WasHost.Sql("DELETE s FROM inv_StoreTransferSerials s JOIN inv_StoreTransferLines l ON l.ID = s.LineID JOIN inv_StoreTransfers t ON t.ID = l.HeaderID WHERE t.Document_number = 'T2276'");
+                        answers.Enqueue(DialogResult.Yes);
+                        answers.Enqueue(DialogResult.No);
+                        using (var unlinked = Screens.While(() => sim.ChildBands[0].Rows[0].Delete(false), answer))
+                            Assert.Equal(2, unlinked.Dialogs.Count);
+                        Assert.Equal("0 0", WasHost.Scalar("SELECT CONCAT((SELECT COUNT(*) FROM inv_Stock WHERE ProductID = 2275 AND LinkedSerial IS NOT NULL), ' ', " +
+                            "(SELECT COUNT(*) FROM inv_StoreTransferSerials WHERE Serial1 = 'K-2276'))"));
                     }
                 }
             }
@@ -199,6 +209,7 @@ namespace Enterprise.Tests.Inventory
             {
                 WasHost.Sql("DELETE s, l, t FROM inv_StoreTransfers t LEFT JOIN inv_StoreTransferLines l ON l.HeaderID = t.ID " +
                     "LEFT JOIN inv_StoreTransferSerials s ON s.LineID = l.ID WHERE t.Document_number IN ('T2275', 'T2276')");
+                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2275");
                 WasHost.Sql("DELETE FROM ps_Products WHERE ID IN (2275, 2276)");
             }
         }

@@ -75,9 +75,26 @@ namespace WasServer.Areas.Products
         public SoldProductInfo GetESNLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
         public SoldProductInfo GetSIMLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
         public SaleItem GetLinkedSIM(int productID, string serial) { throw new NotSupportedException(); }
-        public void UnlinkSIM2(int productID, string serial) { throw new NotSupportedException(); }
-        public bool IsCellLinkedWithSIMs(int cellProductID, int simProductID) { throw new NotSupportedException(); }
-        public void UnlinkSIMs(int cellProductID, int simProductID) { throw new NotSupportedException(); }
+        // A SIM's link with its phone in stock (inv_Stock.LinkedProductID/LinkedSerial), named by either
+        // side: the store transfer passes the SIM or its phone, the register the SIM.
+        public void UnlinkSIM2(int productID, string serial)
+        {
+            ShellData.Session();
+            Database.Execute("UPDATE inv_Stock SET LinkedProductID = NULL, LinkedSerial = NULL WHERE (LinkedProductID = @ProductID AND LinkedSerial = @Serial) OR (ProductID = @ProductID AND Serial = @Serial)",
+                CommandType.Text, ShellData.Parameters("ProductID", productID, "Serial", serial));
+        }
+        public bool IsCellLinkedWithSIMs(int cellProductID, int simProductID)
+        {
+            ShellData.Session();
+            return Database.Fill("SELECT 1 FROM inv_Stock WHERE ProductID = @Cell AND LinkedProductID = @SIM", CommandType.Text,
+                ShellData.Parameters("Cell", cellProductID, "SIM", simProductID)).Tables[0].Rows.Count > 0;
+        }
+        public void UnlinkSIMs(int cellProductID, int simProductID)
+        {
+            ShellData.Session();
+            Database.Execute("UPDATE inv_Stock SET LinkedProductID = NULL, LinkedSerial = NULL WHERE ProductID = @Cell AND LinkedProductID = @SIM",
+                CommandType.Text, ShellData.Parameters("Cell", cellProductID, "SIM", simProductID));
+        }
         public decimal GetProductCommission(int productID) { throw new NotSupportedException(); }
         // A product in a store (the serial scanner's heading, no linked SIM) and its quantity there (inv_Stock).
         public StoreProductInfo GetProductSaleInfo(int productID, int storeID)
