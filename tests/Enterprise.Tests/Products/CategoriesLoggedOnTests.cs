@@ -15,7 +15,8 @@ namespace Enterprise.Tests.Products
         // J78: the category manager lists the departments and the selected one's categories; the
         // department editor refuses a nameless department and creates a named one; the category
         // editor refuses a name the department has and creates a new one in it. A department the
-        // master data locks is shown locked with its categories, which take no new category.
+        // master data locks is shown locked with its categories, which take no new category. The new category's
+        // deletion is refused while a product is filed under it (AllowDeleteCategory), then done.
         [Fact]
         public void DepartmentsAreListedAndCreated()
         {
@@ -50,6 +51,17 @@ namespace Enterprise.Tests.Products
                     Assert.Equal(2, Convert.ToInt32(WasHost.Sql("SELECT DepartmentCode FROM ps_Categories WHERE CategoryName = 'Screen protectors'").Tables[0].Rows[0][0]));
                     Assert.Contains("Screen protectors", Screens.Field<ListBox>(form, "lbxCategories").Items.Cast<DataRowView>().Select(r => r["CategoryName"]));
                 }
+
+                // Deleted, it is refused while a product is filed under it, then deleted.
+                var categories = Screens.Field<ListBox>(form, "lbxCategories");
+                categories.SelectedItem = categories.Items.Cast<DataRowView>().Single(r => (string)r["CategoryName"] == "Screen protectors");
+                WasHost.Sql("INSERT INTO ps_Products (ID, UPC, ShortDescription, CategoryCode) SELECT 2290, 'CAT-2290', 'Filed protector', ID FROM ps_Categories WHERE CategoryName = 'Screen protectors'");
+                using (var refused = Screens.While(() => Click(form, "btnDeleteCategory_Click")))
+                    Assert.Single(refused.Dialogs);
+                WasHost.Sql("DELETE FROM ps_Products WHERE ID = 2290");
+                Click(form, "btnDeleteCategory_Click");
+                Screens.Until(() => !categories.Items.Cast<DataRowView>().Any(r => (string)r["CategoryName"] == "Screen protectors"), "the deletion");
+                Assert.Equal(0L, WasHost.Scalar("SELECT COUNT(*) FROM ps_Categories WHERE CategoryName = 'Screen protectors'"));
 
                 using (var editing = Screens.While(() => Click(form, "btnAddDepartment_Click")))
                 {

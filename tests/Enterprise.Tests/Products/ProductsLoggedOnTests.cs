@@ -299,6 +299,60 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J76: a phone's editor shows its trade-in tab, one row a grade code; a grade's value typed there is
+        // kept by the editor's save and listed again when it opens again.
+        [Fact]
+        public void TradeInValuesAreSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("UPDATE ps_Products SET SystemCategory = 1, CategoryCode = 3, ManufacturerCode = 10, TaxCode = 1 WHERE ID = 501");
+            try
+            {
+                using (var opened = Screens.Fire("ShowProductManager"))
+                {
+                    var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                    var grid = Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.StandardMode, "Galaxy Phone");
+                    var values = new List<object>();
+                    for (var pass = 0; pass < 2; pass++)
+                    {
+                        grid.Rows[0].Selected = true;
+                        grid.ActiveRow = grid.Rows[0];
+                        using (Screens.While(() => Screens.Call(form, "ShowProduct"), dialog =>
+                        {
+                            var editor = (MelreVex.Manage.Product.ProductEditor)dialog;
+                            try
+                            {
+                                Screens.Field<TabControl>(editor, "tabControl1").SelectedTab = Screens.Field<TabPage>(editor, "tabPage_TradeIn");
+                                var grade = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(editor, "grTradeInValues").Rows[1];
+                                values.Add(grade.Cells["GradeCodeName"].Value + " " + grade.Cells["Value"].Value);
+                                if (pass == 0)
+                                {
+                                    grade.Cells["Value"].SetValue(35m, false);
+                                    using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
+                                        values.Add(Assert.Single(saving.Dialogs));
+                                }
+                            }
+                            finally
+                            {
+                                editor.Close();
+                            }
+                            return true;
+                        }))
+                        {
+                        }
+                    }
+                    Assert.Equal("B 0.00", values[0]);
+                    Assert.EndsWith("Mng product update product.", (string)values[1]);
+                    Assert.Equal("B 35.00", values[2]);
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM ps_ProductTradeInValues WHERE ProductID = 501");
+                WasHost.Sql("UPDATE ps_Products SET SystemCategory = 0, CategoryCode = NULL, ManufacturerCode = NULL, TaxCode = NULL WHERE ID = 501");
+            }
+        }
+
         // The editor's pricing row of the carrier's plan: its plan groups and the group's plans loaded
         // as the carriers grid's expansion loads them, and the plan's pricing as choosing its row does
         // (the stand-in grid lays out no plan band under a group).

@@ -74,10 +74,11 @@ namespace WasServer.Areas.Products
 
         /// <summary>The store row's carriers: every active carrier (Carriers), with no plan pricing kept.</summary>
         [EntityQuery("Carriers")]
+        [EntityQuery("Ps_Stores_Product_CarrierItem")] // a phone's store row asks unnamed (ProductEditor.GetCarriersFor)
         public static ServiceMessage Carriers(ServiceMessage query)
         {
             ShellData.Session();
-            var storeProduct = ((Ps_Stores_Product_CarrierItem)query.GetValue("Carriers")).StoreProduct;
+            var storeProduct = ((Ps_Stores_Product_CarrierItem)(query.GetValue("Carriers") ?? query.GetValue(""))).StoreProduct;
             var answer = ShellData.Entities("Carriers", typeof(Ps_Stores_Product_CarrierItem), Database.Fill(
                 "SELECT ID, ID AS CarrierID, 'Y' AS Active FROM Carriers WHERE IsActive = 1 ORDER BY ID", CommandType.Text).Tables[0]);
             foreach (Ps_Stores_Product_CarrierItem item in (FLCollection)answer.GetValue("Carriers"))

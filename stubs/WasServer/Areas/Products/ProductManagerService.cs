@@ -3,10 +3,13 @@
 // product, whether a product is referred to, and the removal of a product's pictures (no picture
 // storage stands behind this host: there is nothing to remove, and nothing is uploaded), and for
 // the register whether a sold product has suggested add-on items (ps_SuggestItems,
-// Database/20_sales.sql), and whether a product may be suggested (a stored, active one). The
-// register's other members (serials, SIMs, sale and inventory information, trade-in values) are
-// not answered here yet; the serial scanners' serial checks, a product's heading in a store and
-// its quantity there are.
+// Database/20_sales.sql), and whether a product may be suggested (a stored, active one); the serial
+// scanners' serial checks, a product's heading in a store and its quantity there, the links of
+// SIMs with phones in stock (inv_Stock), an activation line's phone or SIM as last sold, the
+// category and department deletion checks and the trade-in values. The white list check answers
+// that no white list is kept. Refused: a product's commission (the bill payment integration's),
+// the upload of a product's files (no file hosting), the inventory level figures and the vendor
+// product lookup.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -49,8 +52,20 @@ namespace WasServer.Areas.Products
             ShellData.Session();
         }
 
-        public bool AllowDeleteCategory(int categoryCode) { throw new NotSupportedException(); }
-        public bool AllowDeleteDepartment(int departmentCode) { throw new NotSupportedException(); }
+        // The category manager's and editors' checks (J78): a category no product is filed under, a department
+        // none of whose categories has one.
+        public bool AllowDeleteCategory(int categoryCode)
+        {
+            ShellData.Session();
+            return Database.Fill("SELECT 1 FROM ps_Products WHERE CategoryCode = @Code", CommandType.Text,
+                ShellData.Parameters("Code", categoryCode)).Tables[0].Rows.Count == 0;
+        }
+        public bool AllowDeleteDepartment(int departmentCode)
+        {
+            ShellData.Session();
+            return Database.Fill("SELECT 1 FROM ps_Products p JOIN ps_Categories c ON c.ID = p.CategoryCode WHERE c.DepartmentCode = @Code", CommandType.Text,
+                ShellData.Parameters("Code", departmentCode)).Tables[0].Rows.Count == 0;
+        }
         public bool[] AreSerialsAllowed(int productID, string serialColumn, string[] serials, string inventoryStatus, int storeID, int documentTypeID) =>
             Array.ConvertAll(serials, serial => IsSerialAllowed(productID, serialColumn, serial, inventoryStatus, storeID, documentTypeID));
 
@@ -64,7 +79,10 @@ namespace WasServer.Areas.Products
                 ShellData.Parameters("ProductID", productID, "In", inventoryStatus == "I", "StoreID", storeID, "Serial", serial)).Tables[0].Rows.Count > 0;
             return inventoryStatus == "I" ? !inStock : inStock;
         }
-        public int IsSerialAllowedInt(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID) { throw new NotSupportedException(); }
+        // The store transfer receiving's scanner (095's STReceivingScannerDriver, document type 23) asks with the
+        // sending store: the serial comes from there, whose stock still holds it (nothing posts a shipping to stock).
+        public int IsSerialAllowedInt(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID) =>
+            IsSerialAllowed(productID, serialColumn, serial, documentTypeID == 23 ? "O" : inventoryStatus, storeID, documentTypeID) ? 1 : 0;
         // The suggested items' lookup cell (077's frmProductManagerSIInsert, the product editor): a stored, active product.
         public bool IsValidSuggestItem(int productID)
         {
@@ -72,9 +90,29 @@ namespace WasServer.Areas.Products
             return Database.Fill("SELECT 1 FROM ps_Products WHERE ID = @ID AND Active = 'Y'", CommandType.Text,
                 ShellData.Parameters("ID", productID)).Tables[0].Rows.Count > 0;
         }
-        public SoldProductInfo GetESNLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
-        public SoldProductInfo GetSIMLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
-        public SaleItem GetLinkedSIM(int productID, string serial) { throw new NotSupportedException(); }
+        // The activation line's phone or SIM as last sold (sl_ReceiptItems, by the serial activations holds); not Valid when
+        // no receipt sold it.
+        public SoldProductInfo GetESNLastExchangeInfo(int lineNumber) => LastSale(lineNumber, "esn_imei");
+        public SoldProductInfo GetSIMLastExchangeInfo(int lineNumber) => LastSale(lineNumber, "sim");
+
+        static SoldProductInfo LastSale(int lineNumber, string serialColumn)
+        {
+            ShellData.Session();
+            var sale = Database.Fill("SELECT i.ProductID, i.UnitPrice, i.Discount, i.Tax, IF(i.ExtendedPrice = 0, 0, i.Tax * 100 / i.ExtendedPrice) AS Rate, p.ProductCost " +
+                "FROM activations a JOIN sl_ReceiptItems i ON i.Serial = a." + serialColumn + " AND i.Quantity > 0 JOIN ps_Products p ON p.ID = i.ProductID " +
+                "WHERE a.lineNumber = @Line ORDER BY i.ID DESC LIMIT 1", CommandType.Text, ShellData.Parameters("Line", lineNumber)).Tables[0].Rows.Cast<DataRow>().FirstOrDefault();
+            return sale == null ? new SoldProductInfo() : new SoldProductInfo { Valid = true, ProductID = Convert.ToInt32(sale["ProductID"]), UnitPrice = Convert.ToDecimal(sale["UnitPrice"]),
+                Discount = Convert.ToDecimal(sale["Discount"]), Tax = Convert.ToDecimal(sale["Rate"]), TaxValue = Convert.ToDecimal(sale["Tax"]), ProductCost = Convert.ToDecimal(sale["ProductCost"]) };
+        }
+
+        // The SIM the phone's serial is linked with in stock (the activation screen's check); null when none.
+        public SaleItem GetLinkedSIM(int productID, string serial)
+        {
+            ShellData.Session();
+            var link = Database.Fill("SELECT LinkedProductID, LinkedSerial FROM inv_Stock WHERE ProductID = @ProductID AND Serial = @Serial AND LinkedSerial IS NOT NULL",
+                CommandType.Text, ShellData.Parameters("ProductID", productID, "Serial", serial)).Tables[0].Rows.Cast<DataRow>().FirstOrDefault();
+            return link == null ? null : new SaleItem { ProductID = Convert.ToInt32(link[0]), Serial = Convert.ToString(link[1]) };
+        }
         // A SIM's link with its phone in stock (inv_Stock.LinkedProductID/LinkedSerial), named by either
         // side: the store transfer passes the SIM or its phone, the register the SIM.
         public void UnlinkSIM2(int productID, string serial)
@@ -114,10 +152,35 @@ namespace WasServer.Areas.Products
         }
         public global::Service.Facade.Common.InventoryLevelInfo GetInventoryLevelInfo(int productID, int locationID, Guid locationGuid,
             int salesTrendPeriod, int reorderPointPeriod, int restockLevelPeriod, int sosCalcType) { throw new NotSupportedException(); }
-        public WhiteListInfo CheckProductInWhiteList(string upc, int? productID, int? vendorID) { throw new NotSupportedException(); }
+        // The white lists are an outside service's (asked only where the store has one switched on); none is stored: every product passes.
+        public WhiteListInfo CheckProductInWhiteList(string upc, int? productID, int? vendorID)
+        {
+            ShellData.Session();
+            return null;
+        }
         public Ps_ProductsItem[] ProductLookUp(string lookup, int vendorID) { throw new NotSupportedException(); }
-        public DataTable GetProductTradeInValues(int productID) { throw new NotSupportedException(); }
-        public void UpdateProductTradeInValues(int productID, DataTable changes) { throw new NotSupportedException(); }
+        // The product editor's trade-in values (J76): one row a grade code (wc_GradeCode), its value and activity as kept
+        // in ps_ProductTradeInValues (Database/26_products.sql).
+        public DataTable GetProductTradeInValues(int productID)
+        {
+            ShellData.Session();
+            var values = new DataTable("TradeInValues");
+            values.Columns.Add("ProductID", typeof(int));
+            values.Columns.Add("GradeCodeID", typeof(int));
+            values.Columns.Add("GradeCodeName", typeof(string));
+            values.Columns.Add("Value", typeof(decimal));
+            values.Columns.Add("IsActive", typeof(bool));
+            ShellData.Fill(values, "SELECT @ProductID AS ProductID, g.Id AS GradeCodeID, g.Name AS GradeCodeName, IFNULL(t.Value, 0) AS Value, IFNULL(t.IsActive, 0) AS IsActive " +
+                "FROM wc_GradeCode g LEFT JOIN ps_ProductTradeInValues t ON t.GradeCodeID = g.Id AND t.ProductID = @ProductID WHERE g.IsActive = 1 ORDER BY g.Id", "ProductID", productID);
+            return values;
+        }
+        public void UpdateProductTradeInValues(int productID, DataTable changes)
+        {
+            ShellData.Session();
+            foreach (DataRow row in changes.Rows)
+                Database.Execute("REPLACE INTO ps_ProductTradeInValues (ProductID, GradeCodeID, Value, IsActive) VALUES (@ProductID, @GradeCodeID, @Value, @IsActive)", CommandType.Text,
+                    ShellData.Parameters("ProductID", productID, "GradeCodeID", row["GradeCodeID"], "Value", row["Value"], "IsActive", row["IsActive"]));
+        }
         public Uri UploadProductFile(byte[] data, string fileExtension, was.server.business.v2108.FileFosting.ResourceType resourceType, string olrIdentity) { throw new NotSupportedException(); }
     }
 }
