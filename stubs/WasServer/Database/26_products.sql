@@ -476,11 +476,3 @@ CREATE TABLE ps_ProductServicePlanPricing (
   SuggestSum      DECIMAL(12,2) NULL,
   PRIMARY KEY (ProductID, ServicePlanID, StoreID, MarketID, ContractTermID, ContractTypeID)
 );
--- A product's trade-in value for each grade code, as the product editor's trade-in tab keeps it (IProductManager, J76).
-CREATE TABLE ps_ProductTradeInValues (
-  ProductID   INT           NOT NULL,
-  GradeCodeID INT           NOT NULL,
-  Value       DECIMAL(12,2) NOT NULL DEFAULT 0,
-  IsActive    TINYINT(1)    NOT NULL DEFAULT 0,
-  PRIMARY KEY (ProductID, GradeCodeID)
-);

@@ -299,8 +299,8 @@ namespace Enterprise.Tests.Products
             }
         }
 
-        // J76: a phone's editor shows its trade-in tab, one row a grade code; a grade's value typed there is
-        // kept by the editor's save and listed again when it opens again.
+        // J76: a phone's editor shows its trade-in tab, one row a grade code; a grade set active with a value
+        // there is kept by the editor's save (the register's trade-in values) and listed again when it opens again.
         [Fact]
         public void TradeInValuesAreSaved()
         {
@@ -327,6 +327,7 @@ namespace Enterprise.Tests.Products
                                 values.Add(grade.Cells["GradeCodeName"].Value + " " + grade.Cells["Value"].Value);
                                 if (pass == 0)
                                 {
+                                    grade.Cells["IsActive"].SetValue(true, false);
                                     grade.Cells["Value"].SetValue(35m, false);
                                     using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
                                         values.Add(Assert.Single(saving.Dialogs));
@@ -341,14 +342,14 @@ namespace Enterprise.Tests.Products
                         {
                         }
                     }
-                    Assert.Equal("B 0.00", values[0]);
+                    Assert.Equal("B 0.0000", values[0]);
                     Assert.EndsWith("Mng product update product.", (string)values[1]);
-                    Assert.Equal("B 35.00", values[2]);
+                    Assert.Equal("B 35.0000", values[2]);
                 }
             }
             finally
             {
-                WasHost.Sql("DELETE FROM ps_ProductTradeInValues WHERE ProductID = 501");
+                WasHost.Sql("DELETE FROM tr_TradeInValues WHERE ProductID = 501");
                 WasHost.Sql("UPDATE ps_Products SET SystemCategory = 0, CategoryCode = NULL, ManufacturerCode = NULL, TaxCode = NULL WHERE ID = 501");
             }
         }

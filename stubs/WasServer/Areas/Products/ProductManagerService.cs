@@ -6,10 +6,10 @@
 // Database/20_sales.sql), and whether a product may be suggested (a stored, active one); the serial
 // scanners' serial checks, a product's heading in a store and its quantity there, the links of
 // SIMs with phones in stock (inv_Stock), an activation line's phone or SIM as last sold, the
-// category and department deletion checks and the trade-in values. The white list check answers
-// that no white list is kept. Refused: a product's commission (the bill payment integration's),
-// the upload of a product's files (no file hosting), the inventory level figures and the vendor
-// product lookup.
+// category and department deletion checks, the trade-in values and a product's inventory level
+// figures in a store. The white list check answers that no white list is kept. Refused: a
+// product's commission (the bill payment integration's), the upload of a product's files (no file
+// hosting) and the vendor product lookup (no caller).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -150,8 +150,25 @@ namespace WasServer.Areas.Products
             return Convert.ToInt32(Database.Fill("SELECT IFNULL(SUM(Quantity), 0) FROM inv_Stock WHERE ProductID = @ProductID AND StoreID = @StoreID",
                 CommandType.Text, ShellData.Parameters("ProductID", productID, "StoreID", storeID)).Tables[0].Rows[0][0]);
         }
+        // The product editor's inventory level view and the suggested orders' request manager: the store's stock (inv_Stock),
+        // what its transfers sent out and in and are not yet received (inv_StoreTransferLines), and the daily average sold over
+        // the trend period (sl_ReceiptItems) times the reorder and restock periods. Orders are not counted (a purchase
+        // order's lines are kept in its document's data).
         public global::Service.Facade.Common.InventoryLevelInfo GetInventoryLevelInfo(int productID, int locationID, Guid locationGuid,
-            int salesTrendPeriod, int reorderPointPeriod, int restockLevelPeriod, int sosCalcType) { throw new NotSupportedException(); }
+            int salesTrendPeriod, int reorderPointPeriod, int restockLevelPeriod, int sosCalcType)
+        {
+            ShellData.Session();
+            var row = Database.Fill("SELECT (SELECT IFNULL(SUM(Quantity), 0) FROM inv_Stock WHERE ProductID = @ProductID AND StoreID = @StoreID) AS OnHand, " +
+                "(SELECT IFNULL(SUM(IF(l.Direction = 'O', l.Quantity, -l.Quantity)), 0) FROM inv_StoreTransfers t JOIN inv_StoreTransferLines l ON l.HeaderID = t.ID WHERE l.ProductID = @ProductID AND t.StoreOut = @StoreID) AS TransitOut, " +
+                "(SELECT IFNULL(SUM(IF(l.Direction = 'O', l.Quantity, -l.Quantity)), 0) FROM inv_StoreTransfers t JOIN inv_StoreTransferLines l ON l.HeaderID = t.ID WHERE l.ProductID = @ProductID AND t.StoreIn = @StoreID) AS TransitIn, " +
+                "(SELECT IFNULL(SUM(i.Quantity), 0) FROM sl_ReceiptItems i JOIN sl_Receipts r ON r.ReceiptID = i.ReceiptID WHERE i.ProductID = @ProductID AND r.StoreID = @StoreID " +
+                "AND r.CreatedOn >= NOW() - INTERVAL @Days DAY) / GREATEST(@Days, 1) AS DailyAvg", CommandType.Text,
+                ShellData.Parameters("ProductID", productID, "StoreID", locationID, "Days", salesTrendPeriod)).Tables[0].Rows[0];
+            var daily = Convert.ToDecimal(row["DailyAvg"]);
+            return new global::Service.Facade.Common.InventoryLevelInfo { OnHand = Convert.ToInt32(row["OnHand"]), InTransit = Math.Max(0, Convert.ToInt32(row["TransitOut"])),
+                InTransitIn = Math.Max(0, Convert.ToInt32(row["TransitIn"])), SalesTrendDailyAvg = daily,
+                SalesTrendReorderPoint = (int)Math.Ceiling(daily * reorderPointPeriod), SalesTrendRestockLevel = (int)Math.Ceiling(daily * restockLevelPeriod) };
+        }
         // The white lists are an outside service's (asked only where the store has one switched on); none is stored: every product passes.
         public WhiteListInfo CheckProductInWhiteList(string upc, int? productID, int? vendorID)
         {
@@ -159,8 +176,9 @@ namespace WasServer.Areas.Products
             return null;
         }
         public Ps_ProductsItem[] ProductLookUp(string lookup, int vendorID) { throw new NotSupportedException(); }
-        // The product editor's trade-in values (J76): one row a grade code (wc_GradeCode), its value and activity as kept
-        // in ps_ProductTradeInValues (Database/26_products.sql).
+        // The product editor's trade-in values (J76): one row a grade code (wc_GradeCode) with the product's value there in
+        // the register's trade-in values (tr_TradeInValues, Database/25_salesservices.sql), active when it has one; a grade
+        // set inactive is taken out of them.
         public DataTable GetProductTradeInValues(int productID)
         {
             ShellData.Session();
@@ -170,16 +188,17 @@ namespace WasServer.Areas.Products
             values.Columns.Add("GradeCodeName", typeof(string));
             values.Columns.Add("Value", typeof(decimal));
             values.Columns.Add("IsActive", typeof(bool));
-            ShellData.Fill(values, "SELECT @ProductID AS ProductID, g.Id AS GradeCodeID, g.Name AS GradeCodeName, IFNULL(t.Value, 0) AS Value, IFNULL(t.IsActive, 0) AS IsActive " +
-                "FROM wc_GradeCode g LEFT JOIN ps_ProductTradeInValues t ON t.GradeCodeID = g.Id AND t.ProductID = @ProductID WHERE g.IsActive = 1 ORDER BY g.Id", "ProductID", productID);
+            ShellData.Fill(values, "SELECT @ProductID AS ProductID, g.Id AS GradeCodeID, g.Name AS GradeCodeName, IFNULL(t.Value, 0) AS Value, t.ProductID IS NOT NULL AS IsActive " +
+                "FROM wc_GradeCode g LEFT JOIN tr_TradeInValues t ON t.GradeCodeID = g.Id AND t.ProductID = @ProductID WHERE g.IsActive = 1 ORDER BY g.Id", "ProductID", productID);
             return values;
         }
         public void UpdateProductTradeInValues(int productID, DataTable changes)
         {
             ShellData.Session();
             foreach (DataRow row in changes.Rows)
-                Database.Execute("REPLACE INTO ps_ProductTradeInValues (ProductID, GradeCodeID, Value, IsActive) VALUES (@ProductID, @GradeCodeID, @Value, @IsActive)", CommandType.Text,
-                    ShellData.Parameters("ProductID", productID, "GradeCodeID", row["GradeCodeID"], "Value", row["Value"], "IsActive", row["IsActive"]));
+                Database.Execute(true.Equals(row["IsActive"]) ? "REPLACE INTO tr_TradeInValues (ProductID, GradeCodeID, Value) VALUES (@ProductID, @GradeCodeID, @Value)"
+                    : "DELETE FROM tr_TradeInValues WHERE ProductID = @ProductID AND GradeCodeID = @GradeCodeID", CommandType.Text,
+                    ShellData.Parameters("ProductID", productID, "GradeCodeID", row["GradeCodeID"], "Value", row["Value"]));
         }
         public Uri UploadProductFile(byte[] data, string fileExtension, was.server.business.v2108.FileFosting.ResourceType resourceType, string olrIdentity) { throw new NotSupportedException(); }
     }
