@@ -3,10 +3,13 @@
 // product, whether a product is referred to, and the removal of a product's pictures (no picture
 // storage stands behind this host: there is nothing to remove, and nothing is uploaded), and for
 // the register whether a sold product has suggested add-on items (ps_SuggestItems,
-// Database/20_sales.sql), and whether a product may be suggested (a stored, active one). The
-// register's other members (serials, SIMs, sale and inventory information, trade-in values) are
-// not answered here yet; the serial scanners' serial checks, a product's heading in a store and
-// its quantity there are.
+// Database/20_sales.sql), and whether a product may be suggested (a stored, active one); the serial
+// scanners' serial checks, a product's heading in a store and its quantity there, the links of
+// SIMs with phones in stock (inv_Stock), an activation line's phone or SIM as last sold, the
+// category and department deletion checks, the trade-in values and a product's inventory level
+// figures in a store. The white list check answers that no white list is kept. Refused: a
+// product's commission (the bill payment integration's), the upload of a product's files (no file
+// hosting) and the vendor product lookup (no caller).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -49,8 +52,20 @@ namespace WasServer.Areas.Products
             ShellData.Session();
         }
 
-        public bool AllowDeleteCategory(int categoryCode) { throw new NotSupportedException(); }
-        public bool AllowDeleteDepartment(int departmentCode) { throw new NotSupportedException(); }
+        // The category manager's and editors' checks (J78): a category no product is filed under, a department
+        // none of whose categories has one.
+        public bool AllowDeleteCategory(int categoryCode)
+        {
+            ShellData.Session();
+            return Database.Fill("SELECT 1 FROM ps_Products WHERE CategoryCode = @Code", CommandType.Text,
+                ShellData.Parameters("Code", categoryCode)).Tables[0].Rows.Count == 0;
+        }
+        public bool AllowDeleteDepartment(int departmentCode)
+        {
+            ShellData.Session();
+            return Database.Fill("SELECT 1 FROM ps_Products p JOIN ps_Categories c ON c.ID = p.CategoryCode WHERE c.DepartmentCode = @Code", CommandType.Text,
+                ShellData.Parameters("Code", departmentCode)).Tables[0].Rows.Count == 0;
+        }
         public bool[] AreSerialsAllowed(int productID, string serialColumn, string[] serials, string inventoryStatus, int storeID, int documentTypeID) =>
             Array.ConvertAll(serials, serial => IsSerialAllowed(productID, serialColumn, serial, inventoryStatus, storeID, documentTypeID));
 
@@ -64,7 +79,10 @@ namespace WasServer.Areas.Products
                 ShellData.Parameters("ProductID", productID, "In", inventoryStatus == "I", "StoreID", storeID, "Serial", serial)).Tables[0].Rows.Count > 0;
             return inventoryStatus == "I" ? !inStock : inStock;
         }
-        public int IsSerialAllowedInt(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID) { throw new NotSupportedException(); }
+        // The store transfer receiving's scanner (095's STReceivingScannerDriver, document type 23) asks with the
+        // sending store: the serial comes from there, whose stock still holds it (nothing posts a shipping to stock).
+        public int IsSerialAllowedInt(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID) =>
+            IsSerialAllowed(productID, serialColumn, serial, documentTypeID == 23 ? "O" : inventoryStatus, storeID, documentTypeID) ? 1 : 0;
         // The suggested items' lookup cell (077's frmProductManagerSIInsert, the product editor): a stored, active product.
         public bool IsValidSuggestItem(int productID)
         {
@@ -72,12 +90,49 @@ namespace WasServer.Areas.Products
             return Database.Fill("SELECT 1 FROM ps_Products WHERE ID = @ID AND Active = 'Y'", CommandType.Text,
                 ShellData.Parameters("ID", productID)).Tables[0].Rows.Count > 0;
         }
-        public SoldProductInfo GetESNLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
-        public SoldProductInfo GetSIMLastExchangeInfo(int lineNumber) { throw new NotSupportedException(); }
-        public SaleItem GetLinkedSIM(int productID, string serial) { throw new NotSupportedException(); }
-        public void UnlinkSIM2(int productID, string serial) { throw new NotSupportedException(); }
-        public bool IsCellLinkedWithSIMs(int cellProductID, int simProductID) { throw new NotSupportedException(); }
-        public void UnlinkSIMs(int cellProductID, int simProductID) { throw new NotSupportedException(); }
+        // The activation line's phone or SIM as last sold (sl_ReceiptItems, by the serial activations holds); not Valid when
+        // no receipt sold it.
+        public SoldProductInfo GetESNLastExchangeInfo(int lineNumber) => LastSale(lineNumber, "esn_imei");
+        public SoldProductInfo GetSIMLastExchangeInfo(int lineNumber) => LastSale(lineNumber, "sim");
+
+        static SoldProductInfo LastSale(int lineNumber, string serialColumn)
+        {
+            ShellData.Session();
+            var sale = Database.Fill("SELECT i.ProductID, i.UnitPrice, i.Discount, i.Tax, IF(i.ExtendedPrice = 0, 0, i.Tax * 100 / i.ExtendedPrice) AS Rate, p.ProductCost " +
+                "FROM activations a JOIN sl_ReceiptItems i ON i.Serial = a." + serialColumn + " AND i.Quantity > 0 JOIN ps_Products p ON p.ID = i.ProductID " +
+                "WHERE a.lineNumber = @Line ORDER BY i.ID DESC LIMIT 1", CommandType.Text, ShellData.Parameters("Line", lineNumber)).Tables[0].Rows.Cast<DataRow>().FirstOrDefault();
+            return sale == null ? new SoldProductInfo() : new SoldProductInfo { Valid = true, ProductID = Convert.ToInt32(sale["ProductID"]), UnitPrice = Convert.ToDecimal(sale["UnitPrice"]),
+                Discount = Convert.ToDecimal(sale["Discount"]), Tax = Convert.ToDecimal(sale["Rate"]), TaxValue = Convert.ToDecimal(sale["Tax"]), ProductCost = Convert.ToDecimal(sale["ProductCost"]) };
+        }
+
+        // The SIM the phone's serial is linked with in stock (the activation screen's check); null when none.
+        public SaleItem GetLinkedSIM(int productID, string serial)
+        {
+            ShellData.Session();
+            var link = Database.Fill("SELECT LinkedProductID, LinkedSerial FROM inv_Stock WHERE ProductID = @ProductID AND Serial = @Serial AND LinkedSerial IS NOT NULL",
+                CommandType.Text, ShellData.Parameters("ProductID", productID, "Serial", serial)).Tables[0].Rows.Cast<DataRow>().FirstOrDefault();
+            return link == null ? null : new SaleItem { ProductID = Convert.ToInt32(link[0]), Serial = Convert.ToString(link[1]) };
+        }
+        // A SIM's link with its phone in stock (inv_Stock.LinkedProductID/LinkedSerial), named by either
+        // side: the store transfer passes the SIM or its phone, the register the SIM.
+        public void UnlinkSIM2(int productID, string serial)
+        {
+            ShellData.Session();
+            Database.Execute("UPDATE inv_Stock SET LinkedProductID = NULL, LinkedSerial = NULL WHERE (LinkedProductID = @ProductID AND LinkedSerial = @Serial) OR (ProductID = @ProductID AND Serial = @Serial)",
+                CommandType.Text, ShellData.Parameters("ProductID", productID, "Serial", serial));
+        }
+        public bool IsCellLinkedWithSIMs(int cellProductID, int simProductID)
+        {
+            ShellData.Session();
+            return Database.Fill("SELECT 1 FROM inv_Stock WHERE ProductID = @Cell AND LinkedProductID = @SIM", CommandType.Text,
+                ShellData.Parameters("Cell", cellProductID, "SIM", simProductID)).Tables[0].Rows.Count > 0;
+        }
+        public void UnlinkSIMs(int cellProductID, int simProductID)
+        {
+            ShellData.Session();
+            Database.Execute("UPDATE inv_Stock SET LinkedProductID = NULL, LinkedSerial = NULL WHERE ProductID = @Cell AND LinkedProductID = @SIM",
+                CommandType.Text, ShellData.Parameters("Cell", cellProductID, "SIM", simProductID));
+        }
         public decimal GetProductCommission(int productID) { throw new NotSupportedException(); }
         // A product in a store (the serial scanner's heading, no linked SIM) and its quantity there (inv_Stock).
         public StoreProductInfo GetProductSaleInfo(int productID, int storeID)
@@ -95,12 +150,56 @@ namespace WasServer.Areas.Products
             return Convert.ToInt32(Database.Fill("SELECT IFNULL(SUM(Quantity), 0) FROM inv_Stock WHERE ProductID = @ProductID AND StoreID = @StoreID",
                 CommandType.Text, ShellData.Parameters("ProductID", productID, "StoreID", storeID)).Tables[0].Rows[0][0]);
         }
+        // The product editor's inventory level view and the suggested orders' request manager: the store's stock (inv_Stock),
+        // what its transfers sent out and in and are not yet received (inv_StoreTransferLines), and the daily average sold over
+        // the trend period (sl_ReceiptItems) times the reorder and restock periods. Orders are not counted (a purchase
+        // order's lines are kept in its document's data).
         public global::Service.Facade.Common.InventoryLevelInfo GetInventoryLevelInfo(int productID, int locationID, Guid locationGuid,
-            int salesTrendPeriod, int reorderPointPeriod, int restockLevelPeriod, int sosCalcType) { throw new NotSupportedException(); }
-        public WhiteListInfo CheckProductInWhiteList(string upc, int? productID, int? vendorID) { throw new NotSupportedException(); }
+            int salesTrendPeriod, int reorderPointPeriod, int restockLevelPeriod, int sosCalcType)
+        {
+            ShellData.Session();
+            var row = Database.Fill("SELECT (SELECT IFNULL(SUM(Quantity), 0) FROM inv_Stock WHERE ProductID = @ProductID AND StoreID = @StoreID) AS OnHand, " +
+                "(SELECT IFNULL(SUM(IF(l.Direction = 'O', l.Quantity, -l.Quantity)), 0) FROM inv_StoreTransfers t JOIN inv_StoreTransferLines l ON l.HeaderID = t.ID WHERE l.ProductID = @ProductID AND t.StoreOut = @StoreID) AS TransitOut, " +
+                "(SELECT IFNULL(SUM(IF(l.Direction = 'O', l.Quantity, -l.Quantity)), 0) FROM inv_StoreTransfers t JOIN inv_StoreTransferLines l ON l.HeaderID = t.ID WHERE l.ProductID = @ProductID AND t.StoreIn = @StoreID) AS TransitIn, " +
+                "(SELECT IFNULL(SUM(i.Quantity), 0) FROM sl_ReceiptItems i JOIN sl_Receipts r ON r.ReceiptID = i.ReceiptID WHERE i.ProductID = @ProductID AND r.StoreID = @StoreID " +
+                "AND r.CreatedOn >= NOW() - INTERVAL @Days DAY) / GREATEST(@Days, 1) AS DailyAvg", CommandType.Text,
+                ShellData.Parameters("ProductID", productID, "StoreID", locationID, "Days", salesTrendPeriod)).Tables[0].Rows[0];
+            var daily = Convert.ToDecimal(row["DailyAvg"]);
+            return new global::Service.Facade.Common.InventoryLevelInfo { OnHand = Convert.ToInt32(row["OnHand"]), InTransit = Math.Max(0, Convert.ToInt32(row["TransitOut"])),
+                InTransitIn = Math.Max(0, Convert.ToInt32(row["TransitIn"])), SalesTrendDailyAvg = daily,
+                SalesTrendReorderPoint = (int)Math.Ceiling(daily * reorderPointPeriod), SalesTrendRestockLevel = (int)Math.Ceiling(daily * restockLevelPeriod) };
+        }
+        // The white lists are an outside service's (asked only where the store has one switched on); none is stored: every product passes.
+        public WhiteListInfo CheckProductInWhiteList(string upc, int? productID, int? vendorID)
+        {
+            ShellData.Session();
+            return null;
+        }
         public Ps_ProductsItem[] ProductLookUp(string lookup, int vendorID) { throw new NotSupportedException(); }
-        public DataTable GetProductTradeInValues(int productID) { throw new NotSupportedException(); }
-        public void UpdateProductTradeInValues(int productID, DataTable changes) { throw new NotSupportedException(); }
+        // The product editor's trade-in values (J76): one row a grade code (wc_GradeCode) with the product's value there in
+        // the register's trade-in values (tr_TradeInValues, Database/25_salesservices.sql), active when it has one; a grade
+        // set inactive is taken out of them.
+        public DataTable GetProductTradeInValues(int productID)
+        {
+            ShellData.Session();
+            var values = new DataTable("TradeInValues");
+            values.Columns.Add("ProductID", typeof(int));
+            values.Columns.Add("GradeCodeID", typeof(int));
+            values.Columns.Add("GradeCodeName", typeof(string));
+            values.Columns.Add("Value", typeof(decimal));
+            values.Columns.Add("IsActive", typeof(bool));
+            ShellData.Fill(values, "SELECT @ProductID AS ProductID, g.Id AS GradeCodeID, g.Name AS GradeCodeName, IFNULL(t.Value, 0) AS Value, t.ProductID IS NOT NULL AS IsActive " +
+                "FROM wc_GradeCode g LEFT JOIN tr_TradeInValues t ON t.GradeCodeID = g.Id AND t.ProductID = @ProductID WHERE g.IsActive = 1 ORDER BY g.Id", "ProductID", productID);
+            return values;
+        }
+        public void UpdateProductTradeInValues(int productID, DataTable changes)
+        {
+            ShellData.Session();
+            foreach (DataRow row in changes.Rows)
+                Database.Execute(true.Equals(row["IsActive"]) ? "REPLACE INTO tr_TradeInValues (ProductID, GradeCodeID, Value) VALUES (@ProductID, @GradeCodeID, @Value)"
+                    : "DELETE FROM tr_TradeInValues WHERE ProductID = @ProductID AND GradeCodeID = @GradeCodeID", CommandType.Text,
+                    ShellData.Parameters("ProductID", productID, "GradeCodeID", row["GradeCodeID"], "Value", row["Value"]));
+        }
         public Uri UploadProductFile(byte[] data, string fileExtension, was.server.business.v2108.FileFosting.ResourceType resourceType, string olrIdentity) { throw new NotSupportedException(); }
     }
 }
