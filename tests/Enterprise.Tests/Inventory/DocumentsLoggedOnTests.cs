@@ -261,22 +261,32 @@ namespace Enterprise.Tests.Inventory
             });
         }
 
-        // J65: a new count closed unsaved (the save confirmation's Don't save) releases its stock lock.
+        // J65: in a scanning count (it starts empty), a product typed into the lookup lands on its line with
+        // the store's stock the server gives; typed again, it is refused as already listed. Closed unsaved (the
+        // save confirmation's Don't save), the count releases its stock lock.
         [Fact]
         public void ACountClosedUnsavedReleasesTheLock()
         {
             Counting((count, editor, diagram) =>
             {
+                var viewer = (ValnoLia.Documents.UI.Components.Document.InvAdjustment.InvCountViewer)editor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
+                Assert.Empty(count.Details);
+                using (var scanned = Screens.While(() => Screens.Call(viewer, "InvokeLookupComponent", "CNT-2265"), Answer))
+                    Assert.Empty(scanned.Dialogs);
+                Assert.Equal(4, count.Details.Single(d => d.ProductID == 2265).Quantity);
+                using (var again = Screens.While(() => Screens.Call(viewer, "InvokeLookupComponent", "CNT-2265"), Answer))
+                    Assert.Contains(again.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox"));
+                Assert.Single(count.Details, d => d.ProductID == 2265);
                 using (var closed = Screens.While(() => editor.Windows.Single().Close(),
                     d => d is ValnoLia.Documents.UI.Components.Document.Forms.SaveConfirmationForm && Pressed(d, "buttonNotSave_Click")))
                     Assert.Single(closed.Dialogs);
                 Assert.True(editor.Windows.Single().IsDisposed);
                 Assert.Equal(1, Convert.ToInt32(WasHost.Sql("SELECT Released FROM inv_StockLocks WHERE LockID = @LockID", ("LockID", count.LockID)).Tables[0].Rows[0][0]));
-            });
+            }, true);
         }
 
-        // A new check-list count (the scanning mode starts empty) of the store's stock of one case, opened in its editor.
-        static void Counting(Action<ValnoLia.Documents.Processes.InvAdjustment.InvCount, Screens.Opened, ProcessDiagramControl> run)
+        // A new check-list count (or, scanning, an empty one) of the store's stock of one case, opened in its editor.
+        static void Counting(Action<ValnoLia.Documents.Processes.InvAdjustment.InvCount, Screens.Opened, ProcessDiagramControl> run, bool scanning = false)
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("UPDATE inv_StockLocks SET Released = 1 WHERE LocationID = @Store", ("Store", LoggedOn.HomeStore));
@@ -288,8 +298,8 @@ namespace Enterprise.Tests.Inventory
             WasHost.Sql("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Quantity) VALUES (@Store, 1, 2265, 4)", ("Store", LoggedOn.HomeStore));
             var mode = cfg.core.ConfigurationParameterManager.GetByName("InvAdjustment.FillInMode_Scanning");
             var environment = MelreVex.Wireless.Client.Config.GetLocalEnvironment();
-            var scanning = environment.GetConfigurationParameter(mode);
-            environment.SetConfigurationParameter(mode, false);
+            var kept = environment.GetConfigurationParameter(mode);
+            environment.SetConfigurationParameter(mode, scanning);
             using (var center = Screens.Fire("ShowInventoryWorkCenterInventoryAdjustment"))
             try
             {
@@ -300,7 +310,7 @@ namespace Enterprise.Tests.Inventory
             }
             finally
             {
-                environment.SetConfigurationParameter(mode, scanning);
+                environment.SetConfigurationParameter(mode, kept);
                 // The counted stock is this test's own: the stock lists of later tests show the stock as it was.
                 WasHost.Sql("DELETE FROM inv_Stock");
                 WasHost.Sql("INSERT INTO inv_Stock SELECT * FROM j65_Stock");

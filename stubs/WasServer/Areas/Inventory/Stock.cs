@@ -30,7 +30,7 @@ namespace WasServer.Areas.Inventory
                 "s.BinID AS BinId, s.GradeCodeID AS GradeCodeId, p.SystemCategory, p.InventoryType, p.ProductCost AS Cost, s.Quantity " +
                 "FROM inv_Stock s JOIN ps_Products p ON p.ID = s.ProductID LEFT JOIN wc_InvReconciliationType r ON r.ReconciliationTypeId = @ReconciliationType " +
                 "WHERE FIND_IN_SET(s.StoreID, @Locations) AND (@ProductID IS NULL OR s.ProductID = @ProductID) " +
-                "AND (IFNULL(r.InventoryTypeId, 0) = 0 OR p.InventoryType = r.InventoryTypeId) AND (IFNULL(r.SystemCategoryId, 0) = 0 OR p.SystemCategory = r.SystemCategoryId) " +
+                "AND (IFNULL(r.InventoryTypeId, 0) <= 0 OR p.InventoryType = r.InventoryTypeId) AND (IFNULL(r.SystemCategoryId, 0) <= 0 OR p.SystemCategory = r.SystemCategoryId) " +
                 "ORDER BY s.ProductID, s.Serial",
                 ShellData.Parameters("Locations", string.Join(",", (value("LocationList") ?? "").ToString().Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries)),
                     "ProductID", value("ProductId"), "ReconciliationType", value("ReconciliationType"))));

@@ -4,8 +4,11 @@
 // UPC or description contains it (Product, each also a TargetProduct the client chooses from); the
 // vendor's reference code does not narrow the catalog here (no vendor catalog is stored).
 // SerialLookUp (the bin transfer tool's and its serial scanner's, J71) finds a serial in the store's
-// stock, with the bin, grade and reason code it is kept under. The other lookups
-// (serial lists, adjustments, vendor catalogs) are not answered; the invoicing one is Inventory/Invoicing.cs's.
+// stock, with the bin, grade and reason code it is kept under. InvAdjCountLookUp and InvAdjBlindCountLookUp
+// (the count editor's scan and blind count, J65) answer the products found as PurchaseOrderLookUp finds
+// them, with their stock at the request's store as Rest; the blind count also finds a serial kept there.
+// The other lookups (serial lists, adjustments, vendor catalogs) are not answered; the invoicing one is
+// Inventory/Invoicing.cs's.
 using System;
 using System.Data;
 using ValnoLia.ProductCatalogService.Contract;
@@ -55,7 +58,22 @@ namespace WasServer.Areas.Products
         }
 
         public ProductCatalogResponse SerialListLookUp(SerialLookUpRequest request, byte[] fileArray, string fileName) => throw new NotSupportedException();
-        public ProductCatalogResponse InvAdjCountLookUp(InvAdjCountLookUpRequest request) => throw new NotSupportedException();
+        public ProductCatalogResponse InvAdjCountLookUp(InvAdjCountLookUpRequest request)
+        {
+            ShellData.Session();
+            var answer = new ProductCatalogResponse();
+            ShellData.Fill(answer.Product,
+                "SELECT p.ID AS VersionID, CAST(p.ID AS CHAR) AS Code, p.UPC, '' AS UPCAlias, p.UPC AS SKU, '' AS Serial, p.ShortDescription AS ShortName, p.ShortDescription AS FullName, " +
+                "p.InventoryType AS InventoryTypeID, p.SystemCategory AS SystemCategoryID, p.ProductCost AS Cost, p.MinSalePrice AS MinPrice, p.RetailSalePrice AS Price, " +
+                "(SELECT IFNULL(SUM(s.Quantity), 0) FROM inv_Stock s WHERE s.ProductID = p.ID AND s.StoreID = @Store) AS Rest, 0 AS Quantity, 0 AS IsEOL FROM ps_Products p " +
+                "WHERE CAST(p.ID AS CHAR) = @Text OR p.UPC LIKE CONCAT('%', @Text, '%') OR p.ShortDescription LIKE CONCAT('%', @Text, '%') ORDER BY p.ID",
+                "Text", (request.SearchText ?? "").Trim(), "Store", request.StoreID);
+            foreach (var product in answer.Product)
+                answer.TargetProduct.AddTargetProductRow(product.Code);
+            answer.AcceptChanges();
+            return answer;
+        }
+
         public ProductCatalogResponse InvAdjLookUp(InvAdjCountLookUpRequest request) => throw new NotSupportedException();
         public ProductCatalogResponse InvAdjSubSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => throw new NotSupportedException();
         public ProductCatalogResponse InvAdjSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => throw new NotSupportedException();
@@ -64,6 +82,20 @@ namespace WasServer.Areas.Products
         public ProductCatalogItem[] VendorProductCatalogLookUp(VendorCatalogRequest searchRequest) => throw new NotSupportedException();
         public ProductVendorResponce VendorProductCatalogGetID(ProductVendorRequest request) => throw new NotSupportedException();
         public ProductCatalogResponse InvoicingProductLookup(InvoicingLookupRequest request) => Inventory.Invoicing.Products(request);
-        public ProductCatalogResponse InvAdjBlindCountLookUp(InvAdjCountLookUpRequest request) => throw new NotSupportedException();
+
+        // A blind count's scan: the product whose code or UPC is the text, or the serial kept at the store.
+        public ProductCatalogResponse InvAdjBlindCountLookUp(InvAdjCountLookUpRequest request)
+        {
+            ShellData.Session();
+            var answer = new ProductCatalogResponse();
+            ShellData.Fill(answer.BlindLookUp,
+                "SELECT p.ID, p.ID AS VersionID, p.UPC, p.UPC AS SKU, p.ShortDescription AS ProductName, IFNULL(p.CategoryCode, 0) AS ProductCategoryID, p.InventoryType, " +
+                "p.SystemCategory AS SystemCategoryID, (SELECT IFNULL(SUM(q.Quantity), 0) FROM inv_Stock q WHERE q.ProductID = p.ID AND q.StoreID = @Store) AS Rest, s.Serial AS Serial1 " +
+                "FROM ps_Products p LEFT JOIN inv_Stock s ON s.ProductID = p.ID AND s.StoreID = @Store AND s.Serial = @Text AND s.Quantity > 0 " +
+                "WHERE CAST(p.ID AS CHAR) = @Text OR p.UPC = @Text OR s.ID IS NOT NULL ORDER BY p.ID",
+                "Text", (request.SearchText ?? "").Trim(), "Store", request.StoreID);
+            answer.AcceptChanges();
+            return answer;
+        }
     }
 }
