@@ -1340,6 +1340,9 @@ namespace ValnoLia.ProductCatalogService.Contract
             {
                 get
                 {
+                    // No serial reads as empty: the lookups add rows with a null serial and then test its text.
+                    if (this.IsSerialNull())
+                        return string.Empty;
                     try
                     {
                         return (string)this[this.tableProduct.SerialColumn];

@@ -285,6 +285,30 @@ namespace Enterprise.Tests.Inventory
             }, true);
         }
 
+        // J65: a blind count's scan of a product's UPC lands on the product's line with the store's stock the server gives.
+        [Fact]
+        public void ABlindCountFindsTheScannedProduct()
+        {
+            var blind = cfg.core.ConfigurationParameterManager.GetByName("InvAdjustment.BlindCount");
+            var environment = MelreVex.Wireless.Client.Config.GetLocalEnvironment();
+            var kept = environment.GetConfigurationParameter(blind);
+            environment.SetConfigurationParameter(blind, true);
+            try
+            {
+                Counting((count, editor, diagram) =>
+                {
+                    var viewer = (ValnoLia.Documents.UI.Components.Document.InvAdjustment.InvCountViewer)editor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
+                    using (var scanned = Screens.While(() => Screens.Call(viewer, "InvokeLookupComponent", "CNT-2265"), Answer))
+                        Assert.Empty(scanned.Dialogs);
+                    Assert.Equal(4, count.Details.Single(d => d.ProductID == 2265).Quantity);
+                }, true);
+            }
+            finally
+            {
+                environment.SetConfigurationParameter(blind, kept);
+            }
+        }
+
         // A new check-list count (or, scanning, an empty one) of the store's stock of one case, opened in its editor.
         static void Counting(Action<ValnoLia.Documents.Processes.InvAdjustment.InvCount, Screens.Opened, ProcessDiagramControl> run, bool scanning = false)
         {
