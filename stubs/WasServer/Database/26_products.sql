@@ -460,6 +460,21 @@ CREATE TABLE ps_Products_Vendors (
   Cost      DECIMAL(12,2) NOT NULL DEFAULT 0,
   IsPrimary TINYINT(1)    NOT NULL DEFAULT 0
 );
+-- An electronic vendor's catalog (IProductCatalogService.VendorProductCatalogLookUp, J61/J73): the items it
+-- offers by its SKU; the product an item is ordered as is the one ps_Products_Vendors keeps for that SKU.
+CREATE TABLE ps_VendorCatalog (
+  VendorID      INT           NOT NULL,
+  SKU           VARCHAR(50)   NOT NULL,
+  UPC           VARCHAR(100)  NULL,
+  ShortName     VARCHAR(200)  NOT NULL,
+  FullName      VARCHAR(400)  NULL,
+  Category      VARCHAR(100)  NOT NULL DEFAULT '',
+  InventoryType INT           NOT NULL DEFAULT 1,
+  Price         DECIMAL(12,2) NOT NULL DEFAULT 0,
+  Quantity      INT           NOT NULL DEFAULT 0,
+  IsActual      TINYINT(1)    NOT NULL DEFAULT 1,
+  PRIMARY KEY (VendorID, SKU)
+);
 -- A product's prices under a service plan in a store, for a market, contract term and type (J76).
 CREATE TABLE ps_ProductServicePlanPricing (
   ID_GUID         CHAR(36)      NOT NULL,

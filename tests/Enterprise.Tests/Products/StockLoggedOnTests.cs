@@ -209,6 +209,37 @@ namespace Enterprise.Tests.Products
         }
     
 
+        // J61/J73: an order's lookup for an electronic vendor finds the item in the vendor's catalog by its SKU
+        // and selects the product kept for that SKU.
+        [Fact]
+        public void VendorCatalogLookupSelectsTheVendorsProduct()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO BusinessAddressBook (BAN, ShortName, LegalName, ReferenceNum, IsElectronic) VALUES (2274, 'CatalogCo', 'CatalogCo Direct', 'V-2274', 1)");
+            WasHost.Sql("INSERT INTO BusinessesAndTypes (BAN, TypeID) VALUES (2274, 1)");
+            WasHost.Sql("INSERT INTO ps_VendorCatalog (VendorID, SKU, ShortName, Category, Price, Quantity) VALUES (2274, 'CC-503', 'Charger from the catalog', 'Chargers', 7.5, 40)");
+            WasHost.Sql("INSERT INTO ps_Products_Vendors (ProductID, VendorID, SKU, Cost) VALUES (503, 2274, 'CC-503', 7.5)");
+            var vendors = ValnoLia.Documents.UI.Dictionaries.DictionarySource.GetInstance();
+            try
+            {
+                vendors.ReloadDictionary("Vendors");
+                var lookup = new ValnoLia.Client.ProductCatalog.ProductLookupComponent(Screens.Main);
+                string selected = null;
+                lookup.OnProductSelected += (product, sim) => selected = product?.ShortName;
+                using (var looked = Screens.While(() => lookup.VendorProductCatalogLookup("CC-503", 2274)))
+                    Assert.Empty(looked.Names);
+                Assert.Equal("Travel Charger", selected);
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM ps_Products_Vendors WHERE VendorID = 2274");
+                WasHost.Sql("DELETE FROM ps_VendorCatalog WHERE VendorID = 2274");
+                WasHost.Sql("DELETE FROM BusinessesAndTypes WHERE BAN = 2274");
+                WasHost.Sql("DELETE FROM BusinessAddressBook WHERE BAN = 2274");
+                vendors.ReloadDictionary("Vendors");
+            }
+        }
+
         // J72: the suggested orders window lists, for the ticked store, the products at or below
         // their reorder point with the quantity up to their restock level.
         [Fact]

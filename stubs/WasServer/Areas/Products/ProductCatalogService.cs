@@ -7,13 +7,18 @@
 // stock, with the bin, grade and reason code it is kept under. InvAdjCountLookUp and InvAdjBlindCountLookUp
 // (the count editor's scan and blind count, J65) answer the products found as PurchaseOrderLookUp finds
 // them, with their stock at the request's store as Rest; the blind count also finds a serial kept there.
-// The other lookups (serial lists, adjustments, vendor catalogs) are not answered; the invoicing one is
-// Inventory/Invoicing.cs's.
+// The vendor catalog's lookup (an order's lookup for an electronic vendor, J61/J73) answers the vendor's
+// ps_VendorCatalog items, and the product kept for an item's SKU is read from ps_Products_Vendors. The
+// catalog window's search and categories are not answered: its answer carries an IProductItemDownloader
+// that pages the items, which no part implements. The other lookups (serial lists, adjustments) are not
+// answered; the invoicing one is Inventory/Invoicing.cs's.
 using System;
 using System.Data;
+using System.Linq;
 using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.ProductCatalogService.Contract.Vendor_Product_Catalog;
 using WasServer.Services;
+using WasServer.Sql;
 
 namespace WasServer.Areas.Products
 {
@@ -79,8 +84,28 @@ namespace WasServer.Areas.Products
         public ProductCatalogResponse InvAdjSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => throw new NotSupportedException();
         public VendorCategoriesSchema.VendorCategoriesResponceDataTable VendorCategoriesSelect(bool WithAllItems, string VendorID) => throw new NotSupportedException();
         public VendorCatalogResponce SelectVendorProductCatalog(VendorCatalogRequest searchRequest) => throw new NotSupportedException();
-        public ProductCatalogItem[] VendorProductCatalogLookUp(VendorCatalogRequest searchRequest) => throw new NotSupportedException();
-        public ProductVendorResponce VendorProductCatalogGetID(ProductVendorRequest request) => throw new NotSupportedException();
+
+        // The items of the vendor (by its reference number) whose SKU or UPC is the text or whose name holds it.
+        public ProductCatalogItem[] VendorProductCatalogLookUp(VendorCatalogRequest searchRequest)
+        {
+            ShellData.Session();
+            return Database.Fill("SELECT c.* FROM ps_VendorCatalog c JOIN BusinessAddressBook b ON b.BAN = c.VendorID WHERE b.ReferenceNum = @Vendor " +
+                "AND (c.SKU = @Text OR c.UPC = @Text OR c.ShortName LIKE CONCAT('%', @Text, '%')) ORDER BY c.SKU",
+                CommandType.Text, ShellData.Parameters("Vendor", searchRequest.VendorID, "Text", (searchRequest.SearchCriteria ?? "").Trim())).Tables[0].Rows.Cast<DataRow>()
+                .Select(r => new ProductCatalogItem { SKU = (string)r["SKU"], UPC = r["UPC"] as string, ShortName = (string)r["ShortName"], FullName = r["FullName"] as string ?? (string)r["ShortName"],
+                    Category = (string)r["Category"], InventoryType = Convert.ToInt32(r["InventoryType"]), Price = Convert.ToDecimal(r["Price"]),
+                    RestQuantity = Convert.ToInt32(r["Quantity"]), IsActual = Convert.ToInt32(r["IsActual"]) != 0 }).ToArray();
+        }
+
+        // The product kept for the vendor's SKU; -1 (not yet a product) when none is.
+        public ProductVendorResponce VendorProductCatalogGetID(ProductVendorRequest request)
+        {
+            ShellData.Session();
+            var found = Database.Fill("SELECT ProductID FROM ps_Products_Vendors WHERE VendorID = @Vendor AND SKU = @SKU ORDER BY IsPrimary DESC, ID",
+                CommandType.Text, ShellData.Parameters("Vendor", request.VendorID, "SKU", request.SKU)).Tables[0];
+            return new ProductVendorResponce { ID = found.Rows.Count > 0 ? Convert.ToInt32(found.Rows[0][0]) : -1 };
+        }
+
         public ProductCatalogResponse InvoicingProductLookup(InvoicingLookupRequest request) => Inventory.Invoicing.Products(request);
 
         // A blind count's scan: the product whose code or UPC is the text, or the serial kept at the store.
