@@ -121,6 +121,7 @@ namespace Enterprise.Tests.Products
                         Assert.Single(posted.Dialogs);
                     Assert.True(form.IsDisposed);
                     Assert.Equal(carrying + 1, Carrying());
+                    Assert.Equal("0 4", WasHost.Scalar("SELECT CONCAT(SUM(IF(BinID = 1, Quantity, 0)), ' ', SUM(IF(BinID = 2, Quantity, 0))) FROM inv_Stock WHERE ProductID = 2271"));
                 }
             }
             finally
@@ -177,6 +178,7 @@ namespace Enterprise.Tests.Products
                         Assert.Single(posted.Dialogs);
                     Assert.True(form.IsDisposed);
                     Assert.Equal(carrying + 1, Carrying());
+                    Assert.Equal(2, Convert.ToInt32(WasHost.Scalar("SELECT BinID FROM inv_Stock WHERE Serial = 'BIN-2273-A'")));
                 }
             }
             finally
