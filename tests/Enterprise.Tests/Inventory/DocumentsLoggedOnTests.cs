@@ -250,6 +250,39 @@ namespace Enterprise.Tests.Inventory
             Assert.Equal(4, Convert.ToInt32(line["PaymentStatusID"]));
         }
 
+        // J62: a return shipment posted (the viewer's post: a draft becomes posted, then saved) takes its line's
+        // quantity out of the sending store's stock and awaits the vendor's credit for it; saved posted again, it takes nothing more.
+        [Fact]
+        public void AShippedReturnLeavesTheStockOnce()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var shipment = (ValnoLia.Documents.Processes.ReturnToVendor.ReturnShipping)DocumentFactory.NewWirelessDocument(WorkCenterDictionary.GetDocumentTypeForDocTypeID(10), out _);
+            shipment.SenderID = LoggedOn.HomeStore;
+            shipment.ReceiverID = 10;
+            shipment.RMANumber = "RMA-2262";
+            var line = ValnoLia.Documents.DocumentFactory.NewReturnDetail(shipment);
+            shipment.Details.Add(line);
+            line.ProductID = 2262;
+            line.Quantity = 2;
+            line.Cost = 10;
+            WasHost.Sql("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Quantity) VALUES (@Store, 1, 2262, 5)", ("Store", LoggedOn.HomeStore));
+            try
+            {
+                shipment.DocumentStatusID = (int)ValnoLia.Documents.WirelessDocumentStatuses.edsPosted;
+                for (var i = 0; i < 2; i++)
+                    using (var posted = Screens.While(() => DocumentFactory.SaveWirelessDocument(shipment)))
+                        Assert.Empty(posted.Dialogs);
+                Assert.Equal(3, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2262")));
+                Assert.Equal(20m, Convert.ToDecimal(WasHost.Scalar("SELECT SUM(Cost) FROM inv_RMALines WHERE RMANumber = 'RMA-2262'")));
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM inv_RMALines WHERE RMANumber = 'RMA-2262'");
+                WasHost.Sql("DELETE FROM inv_Documents WHERE ID = @ID", ("ID", shipment.ID.ToString()));
+                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2262");
+            }
+        }
+
         // J65: a new count picks its reconciliation type and bins, locks the store's stock at the server and
         // lists the stock as its lines (its editor's grid shows them, with no error box); a second count is
         // refused while the stock is locked. Counted and posted, the line's counted quantity is the store's

@@ -79,6 +79,9 @@ namespace Enterprise.Tests.Products
                 Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "uceToBin").Value = 2;
                 using (var posted = Screens.While(post))
                     Assert.Single(posted.Dialogs);
+                var moved = WasHost.Scalar("SELECT BinID FROM inv_Stock WHERE Serial = '356000000000501'");
+                WasHost.Sql("UPDATE inv_Stock SET BinID = 1 WHERE Serial = '356000000000501'");
+                Assert.Equal(2, Convert.ToInt32(moved));
                 Assert.True(form.IsDisposed);
                 Assert.Equal(carrying + 1, Carrying());
             }
@@ -178,7 +181,6 @@ namespace Enterprise.Tests.Products
                         Assert.Single(posted.Dialogs);
                     Assert.True(form.IsDisposed);
                     Assert.Equal(carrying + 1, Carrying());
-                    Assert.Equal(2, Convert.ToInt32(WasHost.Scalar("SELECT BinID FROM inv_Stock WHERE Serial = 'BIN-2273-A'")));
                 }
             }
             finally

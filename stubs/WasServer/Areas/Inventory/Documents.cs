@@ -10,8 +10,8 @@
 //   void (2111DD21)                -> the document's status becomes voided
 //   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects, and the finder's grid rows
 //   e-statuses (82F46170)          -> inv_EStatuses (ID, Name)
-// A document is kept and read back as the client sent it; a count's, a receiving's and a stock maintenance's post
-// change the store's stock (Counts.cs, Receivings.cs, StockMaintenance.cs).
+// A document is kept and read back as the client sent it; a count's, a receiving's, a stock maintenance's and a
+// return shipment's post change the store's stock (Counts.cs, Receivings.cs, StockMaintenance.cs, ReturnShipments.cs).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -197,6 +197,7 @@ namespace WasServer.Areas.Inventory
             Counts.Posted(document, header, session.LogonedDepartment);
             Receivings.Posted(document, header, kept.Rows.Count > 0 ? kept.Rows[0]["DocumentStatusID"] : null);
             StockMaintenance.Posted(document, header, kept.Rows.Count > 0 ? kept.Rows[0]["DocumentStatusID"] : null);
+            ReturnShipments.Posted(document, header, kept.Rows.Count > 0 ? kept.Rows[0]["DocumentStatusID"] : null);
             return ShellData.Answer(document);
         }
 

@@ -1,8 +1,8 @@
 // Part of the WAS server stand-in (stubs/WasServer): the RMA reconciliation's service of
 // IServiceFacade.DoProcess (2FB88ADD, 034 RMAReconciliationScreen; issue 22, J62). The returned
 // lines waiting for the vendor's credit are inv_RMALines, each on a kept return document
-// (inv_Documents: its receiver the vendor, its sender the store); nothing posts a shipped return's
-// lines there (documents are kept, not posted), so the lines are the stored rows.
+// (inv_Documents: its receiver the vendor, its sender the store); a posted return shipment puts its
+// lines there (ReturnShipments.cs).
 //   search (the filter's RMAReconciliationFiilter) -> RMAReconciliationSchema: the vendor's lines
 //     of the return type, by status (-1 all), stores, RMA number, document number and serial
 //     (reason code, category, inventory type, dates and balance bounds are not applied)
