@@ -78,5 +78,20 @@ namespace Enterprise.Tests.Sales
                 }
             }
         }
+
+        // J29 (rows_tender.sql): the bill payment site opens under the service's title on the site
+        // the host stores for the user's store (the carrier's site itself is outside: the browser
+        // stand-in is only sent there).
+        [Fact]
+        public void TheBillPaymentSiteOpensOnTheStoresSite()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Fire("ShowBillPaymentSite"))
+            {
+                var site = opened.Windows.OfType<MelreVex.Wireless.Client.BillPayment.BillPaymentSiteForm>().Single();
+                Assert.Equal("Carrier bill payment", site.Text);
+                Assert.Equal("https://billpay.example/store/main-street", Field<string>(site, "_BillPaymentSiteURL"));
+            }
+        }
     }
 }

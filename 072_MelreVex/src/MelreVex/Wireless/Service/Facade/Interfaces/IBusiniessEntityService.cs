@@ -63,7 +63,8 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
 
         /// <summary>
         /// What the named data access commands take and give (IDac): their parameters' tables and
-        /// arrays, the register's product descriptions and lookups, its coupon queries, data sets, and the entities.
+        /// arrays, the register's product descriptions and lookups, its coupon queries, data sets, the bill payment
+        /// site's settings, and the entities.
         /// </summary>
         public static IEnumerable<Type> DacTypes(ICustomAttributeProvider provider)
         {
@@ -72,7 +73,7 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
                 typeof(System.Collections.Hashtable), typeof(System.Collections.ArrayList), typeof(int[]), typeof(string[]), typeof(System.Data.DataSet),
                 typeof(MelreVex.Wireless.Business.Sales.ProductDescription), typeof(MelreVex.Wireless.Business.Sales.ProductDescription[]),
                 typeof(MelreVex.Wireless.Business.Sales.CashRegisterProductLookUp), typeof(Dictionary<Guid, System.Data.DataSet>), typeof(DataSetResponse),
-                typeof(Dictionary<Guid, System.Collections.IDictionary>)
+                typeof(Dictionary<Guid, System.Collections.IDictionary>), typeof(MelreVex.Wireless.Client.BillPayment.BillPaymentSiteInfo)
             }).Distinct();
         }
 
