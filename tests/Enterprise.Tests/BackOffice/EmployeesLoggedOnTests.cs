@@ -174,6 +174,31 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J42: the store closing (its service installed and active) is the web application the
+        // server names, opened with the user's access token.
+        [Fact]
+        public void StoreClosingOpensTheServersPage()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var services = ApplicationClient.dataset.ww_ExternalServices;
+            var closing = services.NewRow();
+            closing[services.CodeColumn] = "StoreClosing";
+            closing[services.InstalledColumn] = "Y";
+            closing[services.ActiveColumn] = "Y";
+            services.Rows.Add(closing);
+            try
+            {
+                using (var opened = Screens.Fire("ShowStoreClosing"))
+                {
+                    Assert.StartsWith("https://apps.example/store-closing?accessToken=", Page(opened.Windows.Single(w => w is WirelessClient.Manage.Sales.EodWebForm)));
+                }
+            }
+            finally
+            {
+                services.Rows.Remove(closing);
+            }
+        }
+
         // The address a web application's window shows once its browser has loaded it.
         internal static string Page(Form window)
         {

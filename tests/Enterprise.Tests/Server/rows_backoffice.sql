@@ -95,3 +95,8 @@ INSERT INTO PackageSignatures (Signature) VALUES ('M020A016'), ('M020A016S001F00
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000022', 'M020A016', 'Time off manager'),
   ('00000000-0000-0000-0023-000000000023', 'M020A016S001F004', 'Change time off request status'), ('00000000-0000-0000-0023-000000000024', 'M020A019', 'My schedule');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000022'), (1, '00000000-0000-0000-0023-000000000023'), (1, '00000000-0000-0000-0023-000000000024');
+-- The store closing (J42): its signature for the manager's role and the web application's page.
+INSERT INTO PackageSignatures (Signature) VALUES ('M010F002');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('00000000-0000-0000-0023-000000000042', 'M010F002', 'Store closing');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0023-000000000042');
+INSERT INTO ww_WebConfiguration (Name, Value) VALUES ('StoreClosingWebUrl', 'https://apps.example/store-closing');
