@@ -75,8 +75,8 @@ namespace Enterprise.Tests.SalesServices
                         loaded.Start();
                         return true;
                     });
-                    // The refusal's message box (its text is a resource the tender's .resx lacks).
-                    Assert.Single(tendered.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox"));
+                    // The refusal's message box.
+                    Assert.Single(tendered.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox") && d.EndsWith(": Referral is required."));
                 }
             }
             finally
