@@ -187,13 +187,15 @@ CREATE TABLE inv_Documents (
 );
 
 -- The returned lines awaiting the vendor's credit (034 RMAReconciliationScreen, Areas/Inventory/RMAReconciliation.cs):
--- each on a kept return document; status as DocumentStatus (2 open, 4 closed). The posts made on them.
+-- each on a kept return document, with its product and return reason; status as DocumentStatus (2 open, 4 closed). The posts made on them.
 CREATE TABLE inv_RMALines (
   ID              INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
   DocumentID      CHAR(36)      NOT NULL,
   RMANumber       VARCHAR(50)   NULL,
   ReturnTypeID    INT           NOT NULL,
   ESN             VARCHAR(50)   NULL,
+  ProductID       INT           NULL,
+  ReasonID        INT           NULL,
   Cost            DECIMAL(19, 4) NOT NULL,
   RestockingFee   DECIMAL(19, 4) NOT NULL DEFAULT 0,
   Paid            DECIMAL(19, 4) NOT NULL DEFAULT 0,

@@ -367,8 +367,8 @@ CREATE VIEW vw_DepartmentsCategories AS
 -- The inventory overview (034 InventoryOverviewReport): the stock of the listed stores (a comma
 -- list) or of all of them together (pConsolidated), of one bin or all (-1, spOLRBinList's 'All'), by product or by
 -- serial (pShowSerial), the products without stock too (pShowZero), the active products only
--- (pShowActive); pProductName 0 short name, 1 full, 2 both (a product has one description here).
--- No product is filed under a department or category here: those filters are not applied.
+-- (pShowActive), of one department's categories or one category (NULL all); pProductName 0 short name, 1 full,
+-- 2 both (a product has one description here).
 DELIMITER //
 CREATE PROCEDURE spOLRInventoryOverviewReport(IN pStoresIDList VARCHAR(1000), IN pBinID INT, IN pConsolidated INT, IN pShowSerial INT,
   IN pDepartmentID INT, IN pCategoryID INT, IN pShowZero INT, IN pShowActive INT, IN pProductName INT)
@@ -379,6 +379,8 @@ BEGIN
   FROM ps_Products p CROSS JOIN stores st
   LEFT JOIN inv_Stock s ON s.ProductID = p.ID AND s.StoreID = st.ID AND (COALESCE(pBinID, -1) = -1 OR s.BinID = pBinID)
   WHERE FIND_IN_SET(st.ID, REPLACE(pStoresIDList, ' ', '')) > 0 AND (COALESCE(pShowActive, 0) = 0 OR p.Active = 'Y')
+    AND (pCategoryID IS NULL OR p.CategoryCode = pCategoryID)
+    AND (pDepartmentID IS NULL OR p.CategoryCode IN (SELECT c.ID FROM ps_Categories c WHERE c.DepartmentCode = pDepartmentID))
   GROUP BY IF(pConsolidated = 1, NULL, st.ID), IF(pConsolidated = 1, NULL, st.Nick), p.ID, p.UPC, p.ShortDescription, p.ProductCost, IF(pShowSerial = 1, s.Serial, NULL)
   HAVING pShowZero = 1 OR Quantity > 0
   ORDER BY StoreName, ProductName, Serial;

@@ -212,7 +212,7 @@ namespace Enterprise.Tests.Inventory
         }
 
         // J62: the RMA reconciliation lists the vendor's open returned lines of the return type (a shipped
-        // return's line); the line paid in full and posted, closing paid rows, is credited and closed at the
+        // return's line), left out by a balance bound below its own; the line paid in full and posted, closing paid rows, is credited and closed at the
         // server and leaves the open list. A search without a vendor is refused.
         [Fact]
         public void AnRMALinePaidInFullIsPostedAndClosed()
@@ -234,6 +234,13 @@ namespace Enterprise.Tests.Inventory
                 vendors.Value = 10;
                 Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbReturnType").Value = 1;
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridData");
+                // A balance up to 30 leaves the line (35 to credit) out.
+                var balanceTo = Screens.Field<Infragistics.Win.UltraWinEditors.UltraCurrencyEditor>(form, "currencyEditorBalanceTo");
+                balanceTo.Value = 30m;
+                using (var searched = Screens.While(() => Screens.Call(form, "buttonSearch_Click", null, EventArgs.Empty)))
+                    Assert.Empty(searched.Dialogs);
+                Assert.Empty(grid.Rows);
+                balanceTo.ValueObject = null;
                 using (var searched = Screens.While(() => Screens.Call(form, "buttonSearch_Click", null, EventArgs.Empty)))
                     Assert.Empty(searched.Dialogs);
                 Assert.Equal("RMA-62", grid.Rows.Single().Cells["RMANumber"].Value);

@@ -88,6 +88,15 @@ namespace Enterprise.Tests.Products
                 var rows = screen.dataset.Tables["spOLRInventoryOverviewReport"].Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["StoreID"]) == 1);
                 Assert.Equal(new[] { "Galaxy Phone 1 380", "Travel Charger 7 56" },
                     rows.Select(r => r["ProductName"] + " " + r["Quantity"] + " " + Convert.ToDecimal(r["TotalCost"]).ToString("0")).ToArray());
+                // The chargers' category (3) leaves the phone, filed under another, out.
+                WasHost.Sql("UPDATE ps_Products SET CategoryCode = IF(ID = 503, 3, 1) WHERE ID IN (501, 503)");
+                typeof(InventoryOverviewReport).GetField("vCategoryID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(screen, 3);
+                finished = false;
+                Screens.While(() => screen.btnGetReport_Click(screen, EventArgs.Empty));
+                Screens.Until(() => finished, "the chargers' overview");
+                Assert.Equal(new[] { "Travel Charger" }, screen.dataset.Tables["spOLRInventoryOverviewReport"].Rows.Cast<DataRow>()
+                    .Where(r => Convert.ToInt32(r["StoreID"]) == 1).Select(r => r["ProductName"].ToString()).ToArray());
+                WasHost.Sql("UPDATE ps_Products SET CategoryCode = NULL WHERE ID IN (501, 503)");
             }
         }
 

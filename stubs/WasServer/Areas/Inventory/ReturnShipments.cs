@@ -3,7 +3,7 @@
 // plainly from what the shipment carries, once, when its kept status was neither: each line's serials
 // (SerialProduct) leave the sending store's stock (inv_Stock), a line without serials takes its quantity out of
 // the product's stock there; each serial, or a line without serials, becomes a line awaiting the vendor's credit
-// (inv_RMALines: the shipment's RMA and return method, the line's cost and restocking fee, as
+// (inv_RMALines: the shipment's RMA and return method, the line's product, reason, cost and restocking fee, as
 // RMAReconciliation.cs lists them). Removed lines and serials (their operations) are left out.
 using System;
 using System.Data;
@@ -27,7 +27,8 @@ namespace WasServer.Areas.Inventory
             {
                 var stock = ShellData.Parameters("StoreID", header["SenderId"], "ProductID", line["ProductId"], "Quantity", line["Quantity"], "Serial", null,
                     "DocumentID", header["Id"].ToString(), "RMANumber", header.Table.Columns.Contains("RMA") ? header["RMA"] : null, "ReturnTypeID", Math.Max(value(header, "ReturnMethodId"), 0),
-                    "Cost", line["ExtendedCost"], "RestockingFee", line.Table.Columns.Contains("Discount") ? line["Discount"] : 0);
+                    "Cost", line["ExtendedCost"], "RestockingFee", line.Table.Columns.Contains("Discount") ? line["Discount"] : 0,
+                    "ReasonID", line.Table.Columns.Contains("ReturnReasonId") && value(line, "ReturnReasonId") != -1 ? line["ReturnReasonId"] : null);
                 var its = serials == null ? new DataRow[0] : serials.Rows.Cast<DataRow>().Where(s => s["CommodityDocumentDetailListId"].ToString() == line["Id"].ToString()
                     && value(s, "OperationType") != 2 && value(s, "OperationType") != 5 && !string.IsNullOrEmpty(s["Serial1"].ToString())).ToArray();
                 foreach (var serial in its)
@@ -35,12 +36,12 @@ namespace WasServer.Areas.Inventory
                     stock["Serial"] = serial["Serial1"];
                     stock["Cost"] = line["Cost"];
                     Database.Execute("DELETE FROM inv_Stock WHERE StoreID = @StoreID AND ProductID = @ProductID AND Serial = @Serial", CommandType.Text, stock);
-                    Database.Execute("INSERT INTO inv_RMALines (DocumentID, RMANumber, ReturnTypeID, ESN, Cost, RestockingFee) VALUES (@DocumentID, @RMANumber, @ReturnTypeID, @Serial, @Cost, @RestockingFee)", CommandType.Text, stock);
+                    Database.Execute("INSERT INTO inv_RMALines (DocumentID, RMANumber, ReturnTypeID, ESN, ProductID, ReasonID, Cost, RestockingFee) VALUES (@DocumentID, @RMANumber, @ReturnTypeID, @Serial, @ProductID, @ReasonID, @Cost, @RestockingFee)", CommandType.Text, stock);
                 }
                 if (its.Length > 0)
                     continue;
                 Database.Execute("UPDATE inv_Stock SET Quantity = Quantity - @Quantity WHERE StoreID = @StoreID AND ProductID = @ProductID AND IFNULL(Serial, '') = '' LIMIT 1", CommandType.Text, stock);
-                Database.Execute("INSERT INTO inv_RMALines (DocumentID, RMANumber, ReturnTypeID, Cost, RestockingFee) VALUES (@DocumentID, @RMANumber, @ReturnTypeID, @Cost, @RestockingFee)", CommandType.Text, stock);
+                Database.Execute("INSERT INTO inv_RMALines (DocumentID, RMANumber, ReturnTypeID, ProductID, ReasonID, Cost, RestockingFee) VALUES (@DocumentID, @RMANumber, @ReturnTypeID, @ProductID, @ReasonID, @Cost, @RestockingFee)", CommandType.Text, stock);
             }
         }
     }
