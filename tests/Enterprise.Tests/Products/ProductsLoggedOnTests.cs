@@ -235,8 +235,8 @@ namespace Enterprise.Tests.Products
         }
 
         // J76: a product found in the product manager opens in its editor through the manager's
-        // ShowProduct, is renamed and given an alias and a plan's retail price, and saved;
-        // the editor opened again lists them.
+        // ShowProduct, is renamed and given an alias, a vendor chosen in the address book and a plan's
+        // retail price, and saved; the editor opened again lists them.
         [Fact]
         public void ProductIsEditedAndSaved()
         {
@@ -259,6 +259,10 @@ namespace Enterprise.Tests.Products
                         // An alias typed in the aliases' add row and a plan's retail price.
                         Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(editor, "dgUPCAliases").DisplayLayout.Bands[0].AddNew().Cells["UPC"].SetValue("500000000599", false);
                         PlanPricing(editor).Cells["RetailPrice"].SetValue(149m, false);
+                        // A vendor chosen in the address book the vendors grid's cell button opens.
+                        var vendor = editor.dgVendors.DisplayLayout.Bands[0].AddNew().Cells["VendorName"];
+                        using (var chosen = Screens.While(() => Screens.Call(editor, "dgVendors_ClickCellButton", editor.dgVendors, new Infragistics.Win.UltraWinGrid.CellEventArgs(vendor)), ChooseVendor))
+                            Assert.StartsWith(typeof(WirelessClient.Manage.Businesses.BusinessAddressBook.BusinessAddressBookScreen).FullName, Assert.Single(chosen.Dialogs));
                         using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
                             saved.AddRange(saving.Dialogs);
                     }
@@ -281,6 +285,7 @@ namespace Enterprise.Tests.Products
                     {
                         kept.AddRange(product.UPCAliases.Cast<MelreVex.Wireless.Business.Entities.Product.ProductAlias>().Where(a => !string.IsNullOrEmpty(a.UPC)).Select(a => a.UPC));
                         kept.Add(PlanPricing((MelreVex.Manage.Product.ProductEditor)dialog).Cells["SuggestSum"].Value);
+                        kept.AddRange(product.Vendors.Cast<MelreVex.Wireless.Business.Entities.Product.ProductVendor>().Select(v => v.VendorName));
                     }
                     finally
                     {
@@ -292,11 +297,24 @@ namespace Enterprise.Tests.Products
                 }
                 WasHost.Sql("DELETE FROM ps_UPCAliases WHERE ProductID = 503");
                 WasHost.Sql("DELETE FROM ps_ProductServicePlanPricing WHERE ProductID = 503");
-                Assert.Equal(new object[] { "500000000599", 149m }, kept);
+                WasHost.Sql("DELETE FROM ps_Products_Vendors WHERE ProductID = 503");
+                Assert.Equal(new object[] { "500000000599", 149m, "House Vendor" }, kept);
                 var name = WasHost.Scalar("SELECT ShortDescription FROM ps_Products WHERE ID = 503");
                 WasHost.Sql("UPDATE ps_Products SET ShortDescription = 'Travel Charger', TaxCode = NULL WHERE ID = 503");
                 Assert.Equal("Travel Charger USB-C", name);
             }
+        }
+
+        // The address book's search for all vendors ('*'), House Vendor picked.
+        private static bool ChooseVendor(Form dialog)
+        {
+            var book = (WirelessClient.Manage.Businesses.BusinessAddressBook.BusinessAddressBookScreen)dialog;
+            Screens.Call(book, "btnSearch_Click", null, EventArgs.Empty);
+            Screens.Until(() => Screens.Field<Button>(book, "btnSearch").Enabled, "the vendors");
+            book.dgBusinesses.Selected.Rows.Clear();
+            book.dgBusinesses.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => (string)r.Cells["ShortName"].Value == "House Vendor").Selected = true;
+            Screens.Call(book, "btnSelect_Click", null, EventArgs.Empty);
+            return true;
         }
 
         // The editor's pricing row of the carrier's plan: its plan groups and the group's plans loaded

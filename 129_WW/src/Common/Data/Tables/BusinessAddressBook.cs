@@ -78,7 +78,7 @@ namespace WW.Common.Data
             {
                 columnActive = new DataColumn("Active", typeof(string), null, MappingType.Element);
                 Columns.Add(columnActive);
-                columnBAN = new DataColumn("BAN", typeof(string), null, MappingType.Element);
+                columnBAN = new DataColumn("BAN", typeof(int), null, MappingType.Element);
                 Columns.Add(columnBAN);
                 columnShortName = new DataColumn("ShortName", typeof(string), null, MappingType.Element);
                 Columns.Add(columnShortName);
@@ -131,13 +131,13 @@ namespace WW.Common.Data
                 set { this[tableBusinessAddressBook.ActiveColumn] = value; }
             }
 
-            public string BAN
+            public int BAN
             {
                 get
                 {
                     try
                     {
-                        return (string)this[tableBusinessAddressBook.BANColumn];
+                        return (int)this[tableBusinessAddressBook.BANColumn];
                     }
                     catch (InvalidCastException e)
                     {
