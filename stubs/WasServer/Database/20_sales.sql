@@ -39,11 +39,15 @@ CREATE TABLE ps_Products (
 );
 
 -- The add-on items suggested with a product (IProductManager.ContainsSuggestItems); WithActivation 1
--- when suggested only with an activation.
+-- when suggested only with an activation; Type 0 mandatory, 1 optional and the default, 2 optional;
+-- the discounts the product editor shows.
 CREATE TABLE ps_SuggestItems (
   ProductID        INT        NOT NULL,
   SuggestProductID INT        NOT NULL,
   WithActivation   TINYINT(1) NOT NULL DEFAULT 0,
+  Type             INT        NOT NULL DEFAULT 1,
+  DiscWithPlan     DECIMAL(10,2) NOT NULL DEFAULT 0, DiscWithOutPlan DECIMAL(10,2) NOT NULL DEFAULT 0,
+  MaxDiscWithPlan  DECIMAL(10,2) NOT NULL DEFAULT 0, MaxDiscWithOutPlan DECIMAL(10,2) NOT NULL DEFAULT 0,
   PRIMARY KEY (ProductID, SuggestProductID)
 );
 

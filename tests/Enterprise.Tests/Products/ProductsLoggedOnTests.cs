@@ -446,7 +446,7 @@ namespace Enterprise.Tests.Products
         // J77: the ticked phones are given a feature with its rate through the feature selector,
         // and their reorder levels in the store through the suggested ordering dialog (a manual
         // level without a restock level refused first); then their suggested items are all removed
-        // and another added by its product ID in the lookup cell.
+        // and another added by its product ID in the lookup cell, mandatory and with its discount.
         [Fact]
         public void FeaturesAndReorderLevelsAreSetInBulk()
         {
@@ -516,13 +516,15 @@ namespace Enterprise.Tests.Products
                     found.Add(items.Rows[0]["ProductID"]);
                     lookup.SetValue("501", false);
                     found.AddRange(new[] { items.Rows[0]["ProductID"], items.Rows[0]["ShortDescription"] });
+                    items.Rows[0]["Type"] = 0;
+                    items.Rows[0]["DiscWithPlan"] = 5m;
                     dialog.DialogResult = DialogResult.OK;
                     return true;
                 }))
                 {
                 }
                 Assert.Equal(new object[] { DBNull.Value, 501, "Galaxy Phone" }, found);
-                Assert.Equal(new object[] { 501, 501 }, WasHost.Sql("SELECT SuggestProductID FROM ps_SuggestItems WHERE ProductID IN (505, 506)").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Equal(new object[] { "501/0/5.00", "501/0/5.00" }, WasHost.Sql("SELECT CONCAT(SuggestProductID, '/', Type, '/', DiscWithPlan) FROM ps_SuggestItems WHERE ProductID IN (505, 506)").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
             }
         }
 

@@ -10,7 +10,9 @@
 //   ProductSOSExistenceRequestShema / ProductSOSUpdateRequestSchema: the products' reorder levels
 //     in a store (ps_ReorderLevels), whether any is set, and their update;
 //   ProductSIExistenceRequestSchema / ProductSIDeleteSchema / ProductSIInsertRequestSchema: the
-//     products' suggested items (ps_SuggestItems, Database/20_sales.sql), their removal and addition.
+//     products' suggested items (ps_SuggestItems, Database/20_sales.sql), their removal and addition
+//     with their type, discounts and plan validation (0 with a plan only: WithActivation; "without a
+//     plan only" is kept as with and without, as no reader tells them apart).
 // Another data set is refused.
 using System;
 using System.Data;
@@ -77,13 +79,15 @@ namespace WasServer.Areas.Products
                                 ShellData.Parameters("ID", product["ProductID"], "ItemID", item["SuggestedItemID"]));
                     return ShellData.Answer(null);
                 case "ProductSIInsertRequestSchema":
-                    // The items the products suggest (their type, plan validation and discounts are not kept); an item
-                    // they have already is kept as it is unless the request overrides existing ones.
+                    // The items the products suggest; an item they have already is kept as it is unless the request
+                    // overrides existing ones.
                     var replace = Convert.ToBoolean(data.Tables["OverrideExistingTable"].Rows[0]["OverrideExisting"]);
                     foreach (DataRow product in data.Tables["ProductTable"].Rows)
                         foreach (DataRow item in data.Tables["ProductSIInsertTable"].Rows)
-                            Database.Execute((replace ? "REPLACE" : "INSERT IGNORE") + " INTO ps_SuggestItems (ProductID, SuggestProductID) VALUES (@ID, @ItemID)", CommandType.Text,
-                                ShellData.Parameters("ID", product["ProductID"], "ItemID", item["ProductID"]));
+                            Database.Execute((replace ? "REPLACE" : "INSERT IGNORE") + " INTO ps_SuggestItems (ProductID, SuggestProductID, WithActivation, Type, DiscWithPlan, DiscWithOutPlan, " +
+                                "MaxDiscWithPlan, MaxDiscWithOutPlan) VALUES (@ID, @ItemID, IFNULL(@Plan, 1) = 0, IFNULL(@Type, 1), IFNULL(@Disc, 0), IFNULL(@DiscWithOut, 0), IFNULL(@Max, 0), IFNULL(@MaxWithOut, 0))",
+                                CommandType.Text, ShellData.Parameters("ID", product["ProductID"], "ItemID", item["ProductID"], "Plan", item["PlanValidation"], "Type", item["Type"],
+                                    "Disc", item["DiscWithPlan"], "DiscWithOut", item["DiscWithOutPlan"], "Max", item["MaxDiscWithPlan"], "MaxWithOut", item["MaxDiscWithOutPlan"]));
                     return ShellData.Answer(null);
                 default:
                     throw new NotSupportedException("The product bulk update " + data.DataSetName + " is not answered by this server.");

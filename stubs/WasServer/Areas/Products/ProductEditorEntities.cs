@@ -120,8 +120,8 @@ namespace WasServer.Areas.Products
         {
             ShellData.Session();
             return ShellData.Entities("SuggestItem", typeof(SuggestItem), Database.Fill(
-                "SELECT s.SuggestProductID AS ID, s.ProductID, s.SuggestProductID AS SuggestItemID, p.ShortDescription AS Description, 0.0 AS DiscWithPlan, 0.0 AS DiscWithOutPlan, " +
-                "0.0 AS MaxDiscWithPlan, 0.0 AS MaxDiscWithOutPlan FROM ps_SuggestItems s JOIN ps_Products p ON p.ID = s.SuggestProductID WHERE s.ProductID = @ID ORDER BY p.ShortDescription",
+                "SELECT s.SuggestProductID AS ID, s.ProductID, s.SuggestProductID AS SuggestItemID, p.ShortDescription AS Description, s.DiscWithPlan, s.DiscWithOutPlan, " +
+                "s.MaxDiscWithPlan, s.MaxDiscWithOutPlan FROM ps_SuggestItems s JOIN ps_Products p ON p.ID = s.SuggestProductID WHERE s.ProductID = @ID ORDER BY p.ShortDescription",
                 CommandType.Text, ShellData.Parameters("ID", ((SuggestItem)query.GetValue("SuggestItem")).ProductID)).Tables[0]);
         }
 

@@ -20,7 +20,7 @@ namespace WasServer.Areas.Sales
             ShellData.Session();
             var condition = query.GetValue("SuggestSaleItems") as Entity;
             return ShellData.Entities("SuggestSaleItems", typeof(SuggestSaleItem), Database.Fill(
-                "SELECT s.ProductID, @StoreID AS StoreID, @WithPlan AS WithPlan, p.ID AS SuggestItemID, p.ShortDescription AS Description, 1 AS Type, 0 AS Selected, " +
+                "SELECT s.ProductID, @StoreID AS StoreID, @WithPlan AS WithPlan, p.ID AS SuggestItemID, p.ShortDescription AS Description, s.Type, 0 AS Selected, " +
                 "p.Active = 'Y' AS Availability, p.RetailSalePrice AS DefaultSalePrice, p.MinSalePrice AS MinPrice, 0 AS SaleDiscount, p.InventoryType = 2 AS IsProductSerial, " +
                 "'' AS Serial, 0 AS IsSerialValid FROM ps_SuggestItems s JOIN ps_Products p ON p.ID = s.SuggestProductID " +
                 "WHERE s.ProductID = @ProductID AND (s.WithActivation = 0 OR @WithPlan = 1) ORDER BY p.ID",

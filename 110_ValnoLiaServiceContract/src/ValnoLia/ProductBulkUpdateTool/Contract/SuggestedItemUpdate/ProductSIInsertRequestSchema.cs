@@ -121,7 +121,7 @@ namespace ValnoLia.ProductBulkUpdateTool.Contract.SuggestedItemUpdate
             // The items to suggest, as 077's frmProductManagerSIInsert lays them out and fills them (a new
             // row's discount without plan is 0: the form compares the maximum it sets with it).
             base.Tables.Add(new DataTable("ProductSIInsertTable") { Columns = { { "Lookup", typeof(string) }, { "ProductID", typeof(int) }, { "ShortDescription", typeof(string) },
-                { "FullDescription", typeof(string) }, { "Type", typeof(int) }, { "PlanValidation", typeof(int) }, { "DiscWithPlan", typeof(bool) }, { "MaxDiscWithPlan", typeof(decimal) },
+                { "FullDescription", typeof(string) }, { "Type", typeof(int) }, { "PlanValidation", typeof(int) }, { "DiscWithPlan", typeof(decimal) }, { "MaxDiscWithPlan", typeof(decimal) },
                 new DataColumn("DiscWithOutPlan", typeof(decimal)) { DefaultValue = 0m }, { "MaxDiscWithOutPlan", typeof(decimal) } } });
         }
 
