@@ -279,6 +279,21 @@ namespace Enterprise.Tests.SalesServices
             }
         }
 
+        // J46: the repair window opens under the repair service's title on the service's address, in
+        // its window width (the settings of DoProcess 65855177; Mono's WebBrowser loads no page).
+        [Fact]
+        public void J46_TheRepairWindowOpensOnTheServicesSite()
+        {
+            Terminal();
+            using (var opened = Screens.Fire("ShowRepair"))
+            {
+                var window = opened.Windows.OfType<WirelessClient.Manage.RepairModule.RepairModuleForm>().Single();
+                var provider = Screens.Field<ValnoLia.Client.Modules.BillPayment.ServiceProvider>(window, "currentProvider");
+                Assert.Equal("Repair Center|http://localhost/repair/start|1200", window.Text + "|" + provider.NavigateUrl + "|" + window.Width);
+                window.Tag = true;
+            }
+        }
+
         // J41: the closed registers screen lists the store's registers and finds today's closed
         // batch of R1 with who opened and closed it and the count's variance.
         [Fact]

@@ -36,6 +36,11 @@ INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyVal
   ('QPAYINVENTORY', 'Navigate.Url', 'https://inventory.example/app'), ('QPAYINVENTORY', 'Width', '800');
 INSERT INTO ww_ExternalServiceStoreProperties (ServiceCode, LocationID, PropertyName, PropertyValue) VALUES
   ('QPAYINVENTORY', 1, 'Navigate.Url', 'https://inventory.example/store1'), ('QPAYINVENTORY', 1, 'Username', 'store1');
+-- The repair site (J46) and the bill-payment wizard's own provider its window loads first: their
+-- settings (DoProcess 65855177 "BillPaymentGetSettingsCommand"), the site on this machine.
+INSERT INTO ww_ExternalServices (Code, Title) VALUES ('BILLPAYMENT_WIZARD', 'Wizard'), ('BILLPAYMENT_REPAIR', 'Repair Center');
+INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyValue) VALUES
+  ('BILLPAYMENT_REPAIR', 'Navigate.Url', 'http://localhost/repair/start'), ('BILLPAYMENT_REPAIR', 'WindowWidth', '1200');
 -- A vendor of the posted orders' notification (J75).
 INSERT INTO BusinessAddressBook (BAN, ShortName, LegalName, ReferenceNum) VALUES (2510, 'PinCo', 'PinCo Wholesale', 'V-2510');
 -- TIO payments (J35): the manager's right, a service (ID 3, TIO.TIOService_03), its product and an

@@ -5,6 +5,7 @@
 //   "CheckTransactionRequiresClientSideProcessing" (a receipt voided from the sales log, J39): "N",
 //     the stored sales' lines keep no outside service (sl_ReceiptItems has no service info).
 // Other commands are a carrier's own processing, which no service stands behind here: refused.
+// A service's settings ("BillPaymentGetSettingsCommand") are answered in ExternalServices.cs.
 // The SELTAVO third party's requests (a JalneLorServiceSchema) are answered in Seltavo.cs.
 using System;
 using System.Data;
@@ -22,6 +23,8 @@ namespace WasServer.Areas.SalesServices
         {
             if (request.RequestData.DataSetName == "JalneLorServiceSchema")
                 return Seltavo.Run(request.RequestData);
+            if (request.RequestData.DataSetName == "BillPaymentGetSettingsCommand")
+                return ExternalServices.Settings(request.RequestData);
             ShellData.Session();
             var call = request.RequestData.Tables["CallParams"].Rows[0];
             Database.Execute("INSERT INTO ext_ServiceCalls (ServiceCode, CommandName, Params, LocationID, UserName) VALUES (@ServiceCode, @CommandName, @Params, @LocationID, @UserName)",

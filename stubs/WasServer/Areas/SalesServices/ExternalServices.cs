@@ -4,6 +4,9 @@
 //     hands it here; 072 WorkingWithExternalServices.GetByStore): a service's properties for the
 //     request's store (ww_ExternalServiceStoreProperties, Database/25_salesservices.sql), then the
 //     company's (ww_ExternalServiceProperties) that the store doesn't set, as table ExtServiceProperties.
+//   "BillPaymentGetSettingsCommand" (DoProcess 65855177, 025's FrmWizard.GetServiceProvider and
+//     077's RepairModuleForm): the service (ww_ExternalServices) and its properties for the
+//     request's store, the same way; an unknown code answers no service row.
 //   IRabbitMqService: no message broker stands behind it; a notification is recorded in
 //     rabbit_Notifications (exchange, routing key, the message as sent) and not passed on.
 //   Entity query "BusinessAddressBookItem" (092 VendorHelper, for a posted order's vendor): the
@@ -14,6 +17,7 @@ using System.IO;
 using System.Runtime.Serialization;
 using BusinessBase;
 using MelreVex.Wireless.Service;
+using ValnoLia.Service.Contract;
 using ValnoLia.Client.Helpers.ClientService;
 using ValnoLia.Contract.RabbitMQ;
 using WasServer.Services;
@@ -34,6 +38,19 @@ namespace WasServer.Areas.SalesServices
             var result = new DataSet();
             result.Tables.Add(table);
             return result;
+        }
+
+        public static LowResponseMessage Settings(DataSet request)
+        {
+            var row = request.Tables["Request"].Rows[0];
+            var answer = new ValnoLia.Modules.Contract.BillPayment.ExtServiceSettings();
+            answer.ExtService.Merge(ShellData.Table("ExtService", "SELECT Code AS ServiceCode, Title, Installed, Active, ServiceIcon AS Image FROM ww_ExternalServices WHERE Code = @Code",
+                ShellData.Parameters("Code", row["ServiceCode"])));
+            var parameters = new DataSet();
+            parameters.Tables.Add(request.Tables["Request"].Copy());
+            parameters.Tables[0].TableName = "parameters";
+            answer.ExtServiceProperties.Merge(Properties(parameters).Tables[0]);
+            return ShellData.Answer(answer);
         }
 
         [EntityQuery("BusinessAddressBookItem")]
