@@ -294,6 +294,48 @@ namespace Enterprise.Tests.SalesServices
             }
         }
 
+        // J30: a carrier's wizard tool on the register asks for a customer where its settings say
+        // so; otherwise its wizard opens under the service's title on the service's address, in
+        // its width (the carrier's site and its script are outside).
+        [Fact]
+        public void J30_TheRegistersCarrierToolOpensItsWizard()
+        {
+            Terminal();
+            WasHost.Sql("UPDATE ww_ExternalServiceProperties SET PropertyValue = 'true' WHERE ServiceCode = 'BILLPAYMENT_CARRIERX' AND PropertyName = 'IsCustomerMandatory'");
+            // The wizard's tax options read the store's tax method (set, as a store opening the cart has it).
+            Set("Sales.MethodOfTaxCalculation", 0);
+            try
+            {
+                using (var opened = Screens.Fire("ShowCashRegister"))
+                {
+                    var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                    var context = Field<object>(Field<object>(register, "_controller"), "_context");
+                    context.GetType().GetProperty("Tag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(context, "BILLPAYMENT_CARRIERX");
+                    var refused = Screens.While(() => Call(register, "ExtService_Click", null, null));
+                    Assert.Contains("No customer selected.", Assert.Single(refused.Dialogs));
+
+                    WasHost.Sql("UPDATE ww_ExternalServiceProperties SET PropertyValue = 'false' WHERE ServiceCode = 'BILLPAYMENT_CARRIERX' AND PropertyName = 'IsCustomerMandatory'");
+                    string shown = null;
+                    Screens.While(() => Call(register, "ExtService_Click", null, null), dialog =>
+                    {
+                        if (dialog is ValnoLia.Client.Modules.BillPayment.FrmWizard frm)
+                        {
+                            shown = frm.Text + "|" + frm.StartUrl + "|" + frm.Width;
+                            frm.BeginInvoke(new Action(frm.Close));
+                            return true;
+                        }
+                        dialog.DialogResult = DialogResult.Yes;
+                        return true;
+                    });
+                    Assert.Equal("Carrier X Activation|http://localhost/carrierx/start|900", shown);
+                }
+            }
+            finally
+            {
+                Set("Sales.MethodOfTaxCalculation", null);
+            }
+        }
+
         // J41: the closed registers screen lists the store's registers and finds today's closed
         // batch of R1 with who opened and closed it and the count's variance.
         [Fact]

@@ -41,6 +41,12 @@ INSERT INTO ww_ExternalServiceStoreProperties (ServiceCode, LocationID, Property
 INSERT INTO ww_ExternalServices (Code, Title) VALUES ('BILLPAYMENT_WIZARD', 'Wizard'), ('BILLPAYMENT_REPAIR', 'Repair Center');
 INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyValue) VALUES
   ('BILLPAYMENT_REPAIR', 'Navigate.Url', 'http://localhost/repair/start'), ('BILLPAYMENT_REPAIR', 'WindowWidth', '1200');
+-- A carrier's web wizard (J30), a register tool; its session ends by the site's script (the
+-- default, KillSession, calls Windows' wininet).
+INSERT INTO ww_ExternalServices (Code, Title) VALUES ('BILLPAYMENT_CARRIERX', 'Carrier X Activation');
+INSERT INTO ww_ExternalServiceProperties (ServiceCode, PropertyName, PropertyValue) VALUES
+  ('BILLPAYMENT_CARRIERX', 'Navigate.Url', 'http://localhost/carrierx/start'), ('BILLPAYMENT_CARRIERX', 'WizardWidth', '900'),
+  ('BILLPAYMENT_CARRIERX', 'IsCustomerMandatory', 'true'), ('BILLPAYMENT_CARRIERX', 'LogoutMethod', 'javascript');
 -- A vendor of the posted orders' notification (J75).
 INSERT INTO BusinessAddressBook (BAN, ShortName, LegalName, ReferenceNum) VALUES (2510, 'PinCo', 'PinCo Wholesale', 'V-2510');
 -- TIO payments (J35): the manager's right, a service (ID 3, TIO.TIOService_03), its product and an

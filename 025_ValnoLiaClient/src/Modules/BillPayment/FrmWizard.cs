@@ -112,9 +112,6 @@ namespace ValnoLia.Client.Modules.BillPayment
 		{
 			options ??= new ExecuteWizardOptions(false, false, true, true, null);
 			var chromiumWizard = TryExtractChromiumWizard(wizardForm);
-			// The wizard is attached to the parent's MDI parent before it is shown, in either
-			// modal mode.
-			wizardForm.MdiParent = options.Parent.MdiParent;
 			if (chromiumWizard is not null && options.ShowDevTools)
 			{
 				new Thread(() =>
@@ -131,7 +128,9 @@ namespace ValnoLia.Client.Modules.BillPayment
 			if (options.IsPseudoModal)
 			{
 				// Pseudo-modal wizards go through the parent's DoModal. Otherwise a real modal
-				// dialog is owned by the parent.
+				// dialog is owned by the parent. Only the pseudo-modal one joins the parent's MDI
+				// parent: an MDI child can't be shown as a modal dialog.
+				wizardForm.MdiParent = options.Parent.MdiParent;
 				options.Parent.DoModal(wizardForm);
 			}
 			else
