@@ -17,9 +17,9 @@ using System.IO;
 using System.Runtime.Serialization;
 using BusinessBase;
 using MelreVex.Wireless.Service;
-using ValnoLia.Service.Contract;
 using ValnoLia.Client.Helpers.ClientService;
 using ValnoLia.Contract.RabbitMQ;
+using ValnoLia.Service.Contract;
 using WasServer.Services;
 using WasServer.Sql;
 
