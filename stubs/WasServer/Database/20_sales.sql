@@ -269,6 +269,13 @@ BEGIN
               IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/UnitPrice')), 0), IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Discount')), 0),
               IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/ExtendedPrice')), 0), IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Tax')), 0),
               sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/ProductType')), sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/TransactionID')));
+      -- A returned activation line cancels the line its sale stored, with the returned-activation
+      -- screen's date, reason and note.
+      UPDATE activations a JOIN sl_ReceiptItems r ON r.ID = LAST_INSERT_ID() AND r.ProductType = 'ACT' AND r.Quantity < 0
+        SET a.cancelDate = LEFT(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/CancelDate')), 19),
+            a.CancelReasonCodeID = sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/CancelReason')),
+            a.CancelReasonNote = sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/CancelNote'))
+      WHERE a.SaleTransactionID = r.TransactionID AND a.PlanID = r.ProductID;
       SET i = i + 1;
     END WHILE;
     SET i = 1;

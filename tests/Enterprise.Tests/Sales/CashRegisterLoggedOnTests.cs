@@ -129,13 +129,15 @@ namespace Enterprise.Tests.Sales
         }
 
         // J43: cash picked up from the open drawer is recorded in its batch as a negative amount
-        // of the chosen type; without a type the screen refuses to send it.
+        // of the chosen type; without a type the screen refuses to send it. Its receipt, printed
+        // on the screen, shows the pickup's amount and type.
         [Fact]
         public void PickUpCashFromTheDrawer()
         {
             Terminal();
             WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
-            string refusal = null;
+            Set("Sales.PrintCashPickupReceipt", true);
+            string refusal = null, receipt = null;
             // The register's pickup menu item: its template screen, modal on the main window.
             var opened = Screens.While(() =>
             {
@@ -145,6 +147,11 @@ namespace Enterprise.Tests.Sales
                 }
             }, dialog =>
             {
+                if (dialog is WirelessClient.Manage.CashRegisterReceipt.CashPickUpReceiptScreen)
+                {
+                    var shown = Screens.Field<Microsoft.Reporting.WinForms.ReportViewer>(dialog, "reportViewer1").LocalReport.GetParameters();
+                    receipt = shown["Amount"].Values[0] + " " + shown["CashPickupType"].Values[0];
+                }
                 var screen = dialog as WirelessClient.Manage.Sales.PickupCashRegisterScreen;
                 if (screen == null)
                 {
@@ -158,8 +165,10 @@ namespace Enterprise.Tests.Sales
                 screen.btnSave.PerformClick();
                 return true;
             });
+            Set("Sales.PrintCashPickupReceipt", false);
             Assert.Equal("Should be selected", refusal);
             Assert.Contains(opened.Dialogs, d => d.Contains("The pickup of 30.00 is recorded."));
+            Assert.Equal("30 Bank deposit", receipt);
             var log = WasHost.Sql("SELECT ActionType, CashAmount, BatchId, CashPickupType FROM sl_CashRegisterLog WHERE ActionType = 'PICKUP'").Tables[0];
             Assert.Equal("PICKUP|-30.0000|1|Bank deposit", string.Join("|", log.Rows[0].ItemArray));
         }

@@ -143,46 +143,110 @@ namespace Enterprise.Tests.Sales
             CashRegisterForm register;
             using (Register(out register))
             {
-                // The chooser is shown beside the register (semi-modal): it is driven from a timer.
-                var end = DateTime.Now.AddSeconds(30);
-                var found = "";
-                var timer = new System.Windows.Forms.Timer { Interval = 20 };
-                timer.Tick += (sender, e) =>
-                {
-                    var viewer = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => Find(f, "CustomerReceiptChooserViewer")).FirstOrDefault(v => v != null) as CustomerReceiptChooserViewer;
-                    if (viewer == null)
-                    {
-                        return;
-                    }
-                    var document = viewer.Document;
-                    if (document.GetFilter().IsReceiptNumNull())
-                    {
-                        var tab = viewer.GetType().GetProperty("FilterTab", Any);
-                        tab.SetValue(viewer, Enum.ToObject(tab.PropertyType, 1));
-                        document.GetFilter().ReceiptNum = "19019";
-                        Call(viewer, "searchButton_Click", null, EventArgs.Empty);
-                    }
-                    else if (document.Products.Count > 0 || DateTime.Now > end)
-                    {
-                        timer.Stop();
-                        found = string.Join(",", document.Invoices.Select(r => r.ID));
-                        document.Products.Where(p => p.ProductID == 2402).ToList().ForEach(p => p.Selected = true);
-                        Call(viewer, document.SelectedProducts.Length > 0 ? "OnOK" : "OnCancel");
-                    }
-                };
-                timer.Start();
-                try
-                {
-                    Screens.While(() => Call(register, "miNewReturn_Click", null, EventArgs.Empty));
-                }
-                finally
-                {
-                    timer.Dispose();
-                }
-                Assert.Equal("19019", found);
+                Assert.Equal("19019", Return(register, "19019", 2402));
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 2402);
                 Assert.Equal("19019|-1|12.50", item.TransactionID + "|" + item.Quantity + "|" + item.UnitPrice.ToString("0.00"));
             }
+        }
+
+        // J19: a sold activation line returned from its receipt: its tender first opens the
+        // returned-activation screen on the stored line (carrier, plan, type, phone), whose cancel
+        // reason and note the cashier gives; the return is stored with the line, which cancels the
+        // customer's line with them.
+        [Fact]
+        public void ReturnAnActivationLine()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM sl_ReceiptItems WHERE ReceiptID = 19020 OR TransactionID = 19020; DELETE FROM sl_Receipts WHERE ReceiptID = 19020; DELETE FROM activations WHERE SaleTransactionID = 19020; " +
+                        "INSERT INTO sl_Receipts (ReceiptID, ReceiptType, StoreID, TerminalID, UserName) VALUES (19020, 'S', 1, 'R1', 'manager'); " +
+                        "INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Quantity, ProductType) VALUES (19020, 1, 'Unlimited Talk', 1, 'ACT'); " +
+                        "DELETE FROM sl_ReceiptPayments WHERE ReceiptID = 19020; INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount) VALUES (19020, 1, 0); " +
+                        "INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, activationDate, SaleTransactionID, ContractTermID, ContractTypeID) " +
+                        "SELECT 101, 1, 1, 1, '2175550120', '2026-12-01', 19020, (SELECT MIN(ID) FROM CarrierContractTerms WHERE CarrierID = 1), (SELECT MIN(ID) FROM CarrierContractTypes WHERE CarrierID = 1)");
+            var shown = "";
+            CashRegisterForm register;
+            using (Register(out register))
+            {
+                Assert.Equal("19020", Return(register, "19020", 1));
+                Screens.While(() => Call(register, "btnTender_Click", register, EventArgs.Empty), dialog =>
+                {
+                    var viewer = Find(dialog, "CustomerReturnActivationAttributesScreenViewer");
+                    if (viewer != null)
+                    {
+                        var row = ((ValnoLia.Documents.Contract.Sale.CustomerReturnActivationAttributesScreenDocumentSchema)viewer.GetType().GetProperty("Document", Any | BindingFlags.DeclaredOnly).GetValue(viewer)).Activations[0];
+                        shown = string.Join("|", row.CarrierName, row.PlanName, row.Type, row.CellPhoneNumber, row.CancelDate.ToString("yyyy-MM-dd"));
+                        row.ReasonCancellationCode = 1;
+                        row.Reason = "Moved out of coverage";
+                        Call(Screens.Field<object>(viewer, "okCancelControl"), "buttonOK_Click", null, EventArgs.Empty);
+                        return true;
+                    }
+                    var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
+                    if (tender == null)
+                    {
+                        return false;
+                    }
+                    var loaded = new System.Windows.Forms.Timer { Interval = 50 };
+                    loaded.Tick += (sender, e) =>
+                    {
+                        if (!Screens.Field<bool>(tender, "_isFormWasLoaded"))
+                        {
+                            return;
+                        }
+                        loaded.Dispose();
+                        tender.txtCash.Value = 0m;
+                        Call(tender, "txtMoney_KeyUp", tender.txtCash, new KeyEventArgs(Keys.Enter));
+                        var button = Screens.Field<Control>(tender, "btnTender");
+                        button.GetType().GetMethod("PerformClick").Invoke(button, null);
+                    };
+                    loaded.Start();
+                    return true;
+                });
+            }
+            Assert.Equal("Alpha Wireless|Unlimited Talk|Postpaid|2175550120|" + DateTime.Today.ToString("yyyy-MM-dd"), shown);
+            Assert.Equal("R ACT -1", WasHost.Scalar("SELECT CONCAT(r.ReceiptType, ' ', i.ProductType, ' ', i.Quantity) FROM sl_ReceiptItems i JOIN sl_Receipts r ON r.ReceiptID = i.ReceiptID WHERE i.TransactionID = 19020"));
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " 1 Moved out of coverage", WasHost.Scalar("SELECT CONCAT(DATE(cancelDate), ' ', CancelReasonCodeID, ' ', CancelReasonNote) FROM activations WHERE SaleTransactionID = 19020"));
+        }
+
+        // Returns the product of the receipt as the register's return does: the receipt chooser,
+        // shown beside the register (semi-modal), is driven from a timer; answers the receipts found.
+        private static string Return(CashRegisterForm register, string receipt, int product)
+        {
+            var end = DateTime.Now.AddSeconds(30);
+            var found = "";
+            var timer = new System.Windows.Forms.Timer { Interval = 20 };
+            timer.Tick += (sender, e) =>
+            {
+                var viewer = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => Find(f, "CustomerReceiptChooserViewer")).FirstOrDefault(v => v != null) as CustomerReceiptChooserViewer;
+                if (viewer == null)
+                {
+                    return;
+                }
+                var document = viewer.Document;
+                if (document.GetFilter().IsReceiptNumNull())
+                {
+                    var tab = viewer.GetType().GetProperty("FilterTab", Any);
+                    tab.SetValue(viewer, Enum.ToObject(tab.PropertyType, 1));
+                    document.GetFilter().ReceiptNum = receipt;
+                    Call(viewer, "searchButton_Click", null, EventArgs.Empty);
+                }
+                else if (document.Products.Count > 0 || DateTime.Now > end)
+                {
+                    timer.Stop();
+                    found = string.Join(",", document.Invoices.Select(r => r.ID));
+                    document.Products.Where(p => p.ProductID == product).ToList().ForEach(p => p.Selected = true);
+                    Call(viewer, document.SelectedProducts.Length > 0 ? "OnOK" : "OnCancel");
+                }
+            };
+            timer.Start();
+            try
+            {
+                Screens.While(() => Call(register, "miNewReturn_Click", null, EventArgs.Empty));
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return found;
         }
 
         private static Control Find(Control parent, string type)

@@ -21,6 +21,12 @@ namespace ValnoLia.Documents.UI.Components.Document.Sale
     {
         public const string Activation = "ACT";
 
+        static CustomerReturnActivationAttributesScreenComponent()
+        {
+            // The document form opens the viewers registered for their documents.
+            RegularFormFactory.AddViewer(typeof(CustomerReturnActivationAttributesScreenDocument), typeof(CustomerReturnActivationAttributesScreenViewer));
+        }
+
         /// <summary>
         /// True as soon as one item is an activation with negative quantity; an empty collection
         /// gives false.

@@ -6,7 +6,12 @@
 //     IsReturnFromAllStores) -> Invoices.
 //   ServiceMode 1: the lines of the receipt (Invoices' ID) -> Products, each returnable unless a
 //     return line already names its receipt and product; their taxes (sl_SaleReceiptItems) are
-//     not stored by line, so none are answered.
+//     not stored by line, so none are answered. An activation line (ACT) has its stored line's
+//     carrier, plan, type, term and phone (activations by the receipt and plan), which the
+//     returned-activation screen shows. IsAllowedTaxChange is 0 only for an activated phone (a
+//     serial line of a receipt with an activation), which the register prices again. The receipt's
+//     payments (sl_SaleReceiptPayments: PaymentType, Amount) tell the return's tender which
+//     refund boxes to open.
 // The procedure spSalesReceipts_GetList (20b_salesflow.sql) answers the receipt itself.
 using System;
 using System.Data;
@@ -28,14 +33,25 @@ namespace WasServer.Areas.Sales
                     "SELECT i.ID, i.ReceiptID AS TransactionID, i.ProductID, IFNULL(p.UPC, '') AS UPC, IFNULL(i.Description, p.ShortDescription) AS Description, " +
                     "IFNULL(i.ProductType, '') AS ProductType, IFNULL(i.Serial, '') AS Serial, i.Quantity, i.UnitPrice, IFNULL(p.RetailSalePrice, i.UnitPrice) AS RetailSalePrice, " +
                     "IFNULL(p.MinSalePrice, 0) AS MinSalePrice, IFNULL(p.ProductCost, 0) AS ProductCost, i.ExtendedPrice, i.Discount, 0 AS CouponDiscount, i.Tax, 0 AS TaxValue, " +
-                    "IFNULL(p.TaxCode, 0) AS TaxCode, 0 AS IsAllowedTaxChange, 0 AS valueMethodOfTaxCalculation, 0 AS valueTaxOption, IFNULL(p.Active, 'Y') AS Active, " +
+                    "IFNULL(p.TaxCode, 0) AS TaxCode, NOT EXISTS (SELECT 1 FROM sl_ReceiptItems x WHERE x.ReceiptID = i.ReceiptID AND x.ProductType = 'ACT' " +
+                    "AND IFNULL(i.ProductType, '') <> 'ACT' AND IFNULL(i.Serial, '') <> '') AS IsAllowedTaxChange, 0 AS valueMethodOfTaxCalculation, 0 AS valueTaxOption, IFNULL(p.Active, 'Y') AS Active, " +
                     "IFNULL(p.SystemCategory, 0) AS SystemCategory, IFNULL(p.InventoryType, 0) AS InventoryType, r.StoreID, 0 AS BundleID, 0 AS IsProfitProduct, " +
-                    "0 AS LinkSimFreeSell, 0 AS LinkSimFreeReceive, '' AS CarrierName, '' AS ServicePlanName, '' AS activationTypeName, 0 AS contractTerms, " +
-                    "'' AS CellPhoneNumber, '' AS ESN, '' AS SIM, '' AS PhoneModel, r.IsFinancing, 0 AS FinancedAmount, 0 AS IsCompensated, " +
+                    "0 AS LinkSimFreeSell, 0 AS LinkSimFreeReceive, IFNULL(c.Name, '') AS CarrierName, IFNULL(s.ServicePlanName, '') AS ServicePlanName, " +
+                    "IFNULL(ct.Name, '') AS activationTypeName, IFNULL(t.Term, 0) AS contractTerms, IFNULL(a.phoneNumber, '') AS CellPhoneNumber, IFNULL(a.esn_imei, '') AS ESN, " +
+                    "IFNULL(a.sim, '') AS SIM, IFNULL(a.phoneModel, '') AS PhoneModel, r.IsFinancing, 0 AS FinancedAmount, 0 AS IsCompensated, " +
                     "i.Quantity > 0 AND NOT EXISTS (SELECT 1 FROM sl_ReceiptItems x WHERE x.TransactionID = i.ReceiptID AND x.ProductID = i.ProductID AND x.Quantity < 0) AS IsCanReturn, " +
                     "0 AS IsReturnPolicyViolated, 0 AS Selected, 0 AS IsExistsDiscounts " +
                     "FROM sl_ReceiptItems i JOIN sl_Receipts r ON r.ReceiptID = i.ReceiptID LEFT JOIN ps_Products p ON p.ID = i.ProductID " +
+                    "LEFT JOIN activations a ON i.ProductType = 'ACT' AND a.SaleTransactionID = i.ReceiptID AND a.PlanID = i.ProductID " +
+                    "LEFT JOIN Carriers c ON c.ID = a.carrier_id LEFT JOIN ps_ServicePlans s ON s.ID = a.PlanID " +
+                    "LEFT JOIN CarrierContractTypes ct ON ct.ID = a.ContractTypeID LEFT JOIN CarrierContractTerms t ON t.ID = a.ContractTermID " +
                     "WHERE i.ReceiptID = @ReceiptID ORDER BY i.ID",
+                    "ReceiptID", request.RequestData.Tables["Invoices"].Rows[0]["ID"]);
+                var payments = answer.Tables.Add("sl_SaleReceiptPayments");
+                payments.Columns.Add("TransactionID", typeof(int));
+                payments.Columns.Add("PaymentType", typeof(int));
+                payments.Columns.Add("Amount", typeof(decimal));
+                ShellData.Fill(payments, "SELECT ReceiptID AS TransactionID, PaymentID AS PaymentType, Amount FROM sl_ReceiptPayments WHERE ReceiptID = @ReceiptID ORDER BY ID",
                     "ReceiptID", request.RequestData.Tables["Invoices"].Rows[0]["ID"]);
                 return ShellData.Answer(answer);
             }
