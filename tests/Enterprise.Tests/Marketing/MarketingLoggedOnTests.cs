@@ -188,8 +188,8 @@ namespace Enterprise.Tests.Marketing
             var busy = false;
             // Presses the wizards' buttons as a user does, page by page; a service that opens another
             // wizard or the editor (and waits for it) is started from the message loop; past the
-            // deadline everything open is cancelled.
-            var deadline = DateTime.Now.AddSeconds(90);
+            // deadline everything open is cancelled (a loaded 2-core machine took over 90 s).
+            var deadline = DateTime.Now.AddSeconds(240);
             var driver = new System.Windows.Forms.Timer { Interval = 50 };
             driver.Tick += (sender, e) =>
             {
