@@ -195,11 +195,21 @@ namespace WasServer.Areas.Inventory
                 "TotalAmount = VALUES(TotalAmount), SchemaName = VALUES(SchemaName), Data = VALUES(Data), SavedTS = NOW(3)",
                 CommandType.Text, values);
             Counts.Posted(document, header, session.LogonedDepartment);
-            Receivings.Posted(document, header, kept.Rows.Count > 0 ? kept.Rows[0]["DocumentStatusID"] : null);
-            StockMaintenance.Posted(document, header, kept.Rows.Count > 0 ? kept.Rows[0]["DocumentStatusID"] : null);
-            ReturnShipments.Posted(document, header, kept.Rows.Count > 0 ? kept.Rows[0]["DocumentStatusID"] : null);
+            // A receiving, return shipment or stock maintenance saved posted (2) or closed (4), kept as neither
+            // before, changes the stock once.
+            var posted = Value(header, "DocumentStatusId");
+            if ((posted == 2 || posted == 4) && !(kept.Rows.Count > 0 && kept.Rows[0]["DocumentStatusID"] is int was && (was == 2 || was == 4)))
+                switch (Value(header, "DocumentTypeId"))
+                {
+                    case 2: Receivings.Posted(document, header); break;
+                    case 10: ReturnShipments.Posted(document, header); break;
+                    case 17: StockMaintenance.Posted(document, header); break;
+                }
             return ShellData.Answer(document);
         }
+
+        // A row's whole-number column, -1 where the row has none or it is empty.
+        internal static int Value(DataRow row, string name) => row.Table.Columns.Contains(name) && !row.IsNull(name) ? Convert.ToInt32(row[name]) : -1;
 
         [DoProcess("8CF8CCFE-669A-4D72-8137-5A766B2515E9")]
         public static LowResponseMessage Open(LowRequestMessage request)

@@ -14,12 +14,9 @@ namespace WasServer.Areas.Inventory
 {
     public static class Receivings
     {
-        internal static void Posted(DataSet document, DataRow header, object was)
+        internal static void Posted(DataSet document, DataRow header)
         {
-            Func<DataRow, string, int> value = (row, name) => row.Table.Columns.Contains(name) && !row.IsNull(name) ? Convert.ToInt32(row[name]) : -1;
-            var status = value(header, "DocumentStatusId");
-            if (value(header, "DocumentTypeId") != 2 || (status != 2 && status != 4) || (was is int kept && (kept == 2 || kept == 4)))
-                return;
+            Func<DataRow, string, int> value = Documents.Value;
             var lines = document.Tables["CommodityDetails"];
             var serials = document.Tables["SerialProduct"];
             if (lines == null)

@@ -15,13 +15,12 @@ namespace WasServer.Areas.Inventory
 {
     public static class ReturnShipments
     {
-        internal static void Posted(DataSet document, DataRow header, object was)
+        internal static void Posted(DataSet document, DataRow header)
         {
-            Func<DataRow, string, int> value = (row, name) => row.Table.Columns.Contains(name) && !row.IsNull(name) ? Convert.ToInt32(row[name]) : -1;
-            var status = value(header, "DocumentStatusId");
+            Func<DataRow, string, int> value = Documents.Value;
             var lines = document.Tables["ReturnDetails"];
             var serials = document.Tables["SerialProduct"];
-            if (value(header, "DocumentTypeId") != 10 || (status != 2 && status != 4) || (was is int kept && (kept == 2 || kept == 4)) || lines == null)
+            if (lines == null)
                 return;
             foreach (DataRow line in lines.Rows.Cast<DataRow>().Where(l => value(l, "OperationType") != 3 && value(l, "OperationType") != 4))
             {
