@@ -1126,6 +1126,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 						CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, dsTmp);
 					}
 					LoadUserList();
+					LoadActionTree();
 				}
 				catch
 				{
@@ -1169,6 +1170,11 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 		/// </summary>
 		private void LoadActionTree()
 		{
+			// The tree is the chosen user's: while the user list is on its way, OnLoadResponse
+			// loads it once the list is there.
+			if (null == _curSelUser)
+				return;
+
 			PermissionsCache permissionsCache = PermissionsCache.Instance;
 
 			if (permissionsCache.ActionRootNode == null)
