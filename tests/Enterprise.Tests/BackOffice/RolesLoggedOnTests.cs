@@ -36,6 +36,7 @@ namespace Enterprise.Tests.BackOffice
                 var tree = Screens.Field<UltraTree>(manager, "_utPermissionsTree");
                 var node = tree.GetNodeByKey(TimeClockReview);
                 Assert.Equal(InheritState.Stub, ((PermissionNodeEntity)node.Tag).AccessState);
+                Assert.Equal("allow execution", Screens.Field<MenuItem>(manager, "_miAllowExecution").Text);
 
                 tree.ActiveNode = node;
                 Screens.Call(manager, "SetActiveActionNodeNewPermission", InheritState.Enable);

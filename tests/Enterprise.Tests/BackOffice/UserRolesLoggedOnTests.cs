@@ -109,9 +109,12 @@ namespace Enterprise.Tests.BackOffice
         }
 
         // Opens the user permission manager on the clerk in the Mall store, acts on the time clock
-        // review's node and gives its state as the manager showed it before.
+        // review's node and gives its state as the manager showed it before. The user list is not
+        // there yet, as at the first opening after a logon: it comes from the server, then the
+        // action tree loads, its root open.
         private static InheritState ClerksTimeClockReview(Action<UltraTreeNode> act)
         {
+            WirelessClient.ApplicationClient.dataset.SYS_users.Clear();
             using (var opened = Screens.Fire("ShowUserPermissionManager"))
             {
                 var manager = (UserPermissionManager)opened.Windows.Single(w => w is UserPermissionManager);
@@ -125,8 +128,7 @@ namespace Enterprise.Tests.BackOffice
                 all.ForEach(n => n.Selected = false);
                 all.First(n => n.Nodes.Count == 0 && n.Text.Contains("Mall")).Selected = true;
                 var actions = Screens.Field<UltraTree>(manager, "_utActionTree");
-                // The root opened as a user opens it: its children's permissions load on expanding.
-                actions.Nodes[0].Expanded = true;
+                Assert.True(actions.Nodes[0].Expanded);
                 var node = actions.GetNodeByKey("00000000-0000-0000-0023-000000000007");
                 var state = Assert.IsType<PermissionNodeEntity>(node.Tag).AccessState;
                 act(node);

@@ -8,7 +8,7 @@ using Xunit;
 namespace Enterprise.Tests.Tools
 {
     // J50: the menu's "ShowESNConverter" action opens the ESN converter, which turns an 11-digit
-    // decimal ESN into its 8 hex digits and back.
+    // decimal ESN into its 8 hex digits and back with its two arrow buttons.
     public class ESNConverterTests
     {
         [Fact]
@@ -26,6 +26,11 @@ namespace Enterprise.Tests.Tools
             try
             {
                 TextBox decimalBox = Screens.Field<TextBox>(form, "txtESNDecimal"), hexBox = Screens.Field<TextBox>(form, "txtESNHex");
+                foreach (var arrow in new[] { "btnConvertToHex", "btnConvertToDecimal" })
+                {
+                    var image = (System.Drawing.Bitmap)Screens.Field<Button>(form, arrow).Image;
+                    Assert.Contains(Enumerable.Range(0, image.Width * image.Height), i => image.GetPixel(i % image.Width, i / image.Width).A > 0);
+                }
                 decimalBox.Text = "21601234567";
                 Screens.Field<Button>(form, "btnConvertToHex").PerformClick();
                 Assert.Equal("D812D687", hexBox.Text);
