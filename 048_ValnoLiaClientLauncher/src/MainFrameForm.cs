@@ -2086,7 +2086,7 @@ namespace ValnoLia.Client.Launcher
         private void AutoLogOffTimer_Tick(object sender, EventArgs e)
         {
             var currentTime = DateTime.UtcNow;
-            var timeZone = TimeZoneInfo.FindSystemTimeZoneById("Eastern Standard Time");
+            var timeZone = TimeZoneInfo.FindSystemTimeZoneById(Environment.OSVersion.Platform == PlatformID.Unix ? "America/New_York" : "Eastern Standard Time");
             var currentEstTime = TimeZoneInfo.ConvertTimeFromUtc(currentTime, timeZone);
 
             TimeSpan logOffEstTime;
