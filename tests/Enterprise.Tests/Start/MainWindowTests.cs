@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -99,6 +100,11 @@ namespace Enterprise.Tests.Start
             // The toolbar is built after the documents module has registered its actions.
             Assert.Equal(xml("ToolBar.xml").Root.Elements("ToolButton").Count(),
                 toolbars["mainToolBar"].Tools.Count);
+            // Every menu, item and toolbar button reads its title (the window list lists windows).
+            Func<ToolBase, IEnumerable<ToolBase>> tools = null;
+            tools = tool => new[] { tool }.Concat(tool is PopupMenuTool popup ? popup.Tools.Cast<ToolBase>().SelectMany(tools) : new ToolBase[0]);
+            Assert.Equal(new string[0], toolbars["mainMenu"].Tools.Cast<ToolBase>().Concat(toolbars["mainToolBar"].Tools.Cast<ToolBase>()).SelectMany(tools)
+                .Where(tool => !(tool is MdiWindowListTool) && string.IsNullOrWhiteSpace(tool.SharedProps.Caption)).Select(tool => tool.Key));
             Assert.False(ActionManager.Instance.FindAction("accessSales").Enabled);
             Assert.True(ActionManager.Instance.FindAction("login").Enabled);
             // Before any logon the status bar reports no connection.
