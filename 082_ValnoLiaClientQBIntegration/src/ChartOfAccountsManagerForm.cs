@@ -177,6 +177,12 @@ namespace ValnoLia.Client.QBIntegration
             Close();
         }
 
+        // The manager opens modeless, where a button's DialogResult alone does not close the form.
+        private void buttonCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private void gridAccounts_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
         {
             if (_selectMode)
@@ -260,6 +266,7 @@ namespace ValnoLia.Client.QBIntegration
             this.buttonCancel.Size = new System.Drawing.Size(75, 23);
             this.buttonCancel.TabIndex = 3;
             this.buttonCancel.Text = "&Cancel";
+            this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
             // 
             // ChartOfAccountsManagerForm
             // 

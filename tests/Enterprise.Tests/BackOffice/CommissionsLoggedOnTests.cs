@@ -51,7 +51,7 @@ namespace Enterprise.Tests.BackOffice
         }
 
         // J100: the chart of accounts manager lists the stored accounts; an account added in its
-        // editor is stored and listed.
+        // editor is stored and listed; Cancel closes the manager.
         [Fact]
         public void AnAccountIsAddedToTheChartOfAccounts()
         {
@@ -78,6 +78,9 @@ namespace Enterprise.Tests.BackOffice
                     Assert.Equal("AccountEditorForm", Assert.Single(added.Dialogs).Split(':')[0].Split('.').Last());
                 }
                 Assert.Equal(3, grid.Rows.Count);
+                // Its Cancel closes it, as a user leaves it.
+                Screens.Field<Infragistics.Win.Misc.UltraButton>(chart, "buttonCancel").PerformClick();
+                Assert.True(chart.IsDisposed || !chart.Visible);
             }
             Assert.Equal(2, Convert.ToInt32(WasHost.Sql("SELECT AccountTypeID FROM qb_ChartOfAccounts WHERE AccountNumber = '6100' AND AccountName = 'Rent'").Tables[0].Rows[0][0]));
         }
