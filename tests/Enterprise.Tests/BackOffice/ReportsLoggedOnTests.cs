@@ -128,13 +128,15 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
-        // J103: the older Z report, once its register list has loaded, sums the stored sales of
-        // today (rows_backoffice.sql's two sales on RPT1) by register and their payments by media.
+        // J103: the older Z report (the Register Reports' Z Report item), once its register list has
+        // loaded, sums the stored sales of today (rows_backoffice.sql's two sales on RPT1) by register
+        // and their payments by media.
         [Fact]
         public void TheOlderZReportSumsTheStoredSales()
         {
             LoggedOn.As("manager", "manager-pass");
-            using (var opened = Screens.Fire("ZReportOld"))
+            var item = ((MainFrameForm)Screens.Main).WWToolbarsManager.Tools["miZReport"];
+            using (var opened = Screens.Fire((string)item.SharedProps.Tag))
             {
                 var screen = opened.Windows.OfType<CashRegisterZReportScreen_OLD>().Single();
                 Screens.Until(() => Screens.Field<System.Data.DataView>(screen, "m_dv") != null, "the register list", 90);
