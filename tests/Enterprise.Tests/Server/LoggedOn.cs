@@ -64,6 +64,9 @@ namespace Enterprise.Tests.Server
 
             // The login screen's channel: the terminal's server.
             client.AuthenticationServices.AddPrimaryChannel(Config.GetServiceUrl());
+            // Login's step before the sign-in: the company's information from the server (the
+            // client version that Check for Updates compares).
+            WirelessClient.CompanyInfoService.Instance.Init();
             var request = new AuthorizeRequest(Company, userName) { ClientVersion = Config.VersionRelease, Password = password };
             ValnoLia.Client.OidcClient.IdentityClient.Authorize(request);
             var tokens = Tokens(request.AuthCode);
