@@ -24,7 +24,17 @@ namespace Infragistics.Win.UltraWinToolbars
         internal override ToolStripItem CreateItem(ToolPlace place)
         {
             ToolStripItem item = place == ToolPlace.Toolbar ? new ToolStripButton() : (ToolStripItem)new ToolStripMenuItem();
-            item.Click += (s, e) => PerformClick();
+            item.Click += (s, e) =>
+            {
+                // A menu item's click comes from within the menu's mouse handling, which holds the
+                // pointer until it returns: the tool's click is raised after it, so a window the
+                // click opens (and any loop it waits in) gets the user's next click.
+                var container = ToolbarsManager?.DockWithinContainer;
+                if (place != ToolPlace.Toolbar && container != null && container.IsHandleCreated)
+                    container.BeginInvoke(new MethodInvoker(PerformClick));
+                else
+                    PerformClick();
+            };
             return item;
         }
 

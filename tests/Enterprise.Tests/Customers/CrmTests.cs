@@ -12,15 +12,17 @@ namespace Enterprise.Tests.Customers
     // lists; a list where every choice is ticked is sent empty, meaning "any".
     public class CrmTests
     {
-        // The menu's "OpenCRMWizard" opens the CRM wizard on its front page and waits there until
-        // the user leaves it. Logged off, none of the three operations is permitted: each shows
-        // its warning and only Cancel is offered; Cancel closes the wizard and the action ends.
+        // The menu's CRM item ("OpenCRMWizard") opens the CRM wizard on its front page and waits
+        // there until the user leaves it; the menu's click has ended by then, so the user's clicks
+        // reach the wizard. Logged off, none of the three operations is permitted: each shows its
+        // warning and only Cancel is offered; Cancel closes the wizard and the action ends.
         [Fact]
         public void OpenCRMWizardOffersOnlyCancelWithoutPermissions()
         {
             Server.LoggedOn.Off();
             string page = null;
-            bool? next = null, cancel = null, warnings = null;
+            bool? next = null, cancel = null, warnings = null, inClick = null;
+            var clicking = false;
             var user = new Timer { Interval = 50 };
             user.Tick += (sender, e) =>
             {
@@ -34,13 +36,23 @@ namespace Enterprise.Tests.Customers
                 cancel = true;
                 warnings = new[] { "labelPermissionFilters", "labelPermissionTemplates", "labelPermissionCampaign" }
                     .All(name => Screens.Field<Control>(active, name).Visible);
+                inClick = clicking;
                 Button(wizard, "buttonCancel").PerformClick();
             };
             user.Start();
             Screens.Opened opened;
             try
             {
-                opened = Screens.Fire("OpenCRMWizard");
+                ActionMapTests.LoadActions();
+                var item = Items(Screens.Descendants(Screens.Main).OfType<MenuStrip>().Single().Items)
+                    .Single(i => (i.Tag as Infragistics.Win.UltraWinToolbars.ToolBase)?.Key == "miCRMWizard");
+                opened = Screens.While(() =>
+                {
+                    clicking = true;
+                    item.PerformClick();
+                    clicking = false;
+                    Screens.Until(() => cancel == true && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "CRMScreenWizard"), "the wizard to close");
+                });
             }
             finally
             {
@@ -50,6 +62,7 @@ namespace Enterprise.Tests.Customers
             using (opened)
             {
                 Assert.True(page == "FrontPage", string.Join(" / ", opened.Names));
+                Assert.False(inClick);
                 Assert.False(next);
                 Assert.True(cancel);
                 Assert.True(warnings);
@@ -57,6 +70,10 @@ namespace Enterprise.Tests.Customers
                 Assert.Empty(opened.Windows);
             }
         }
+
+        // A menu's items, theirs and so on.
+        private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) =>
+            items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Items(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
 
         // A field of the wizards' base form, WizardFormBase.
         private static object Base(Form wizard, string name)
