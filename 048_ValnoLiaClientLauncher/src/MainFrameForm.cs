@@ -373,6 +373,9 @@ namespace ValnoLia.Client.Launcher
                 try
                 {
                     ConfigurationExplorerConfig.Configure(AppDomain.CurrentDomain.FriendlyName + ".config");
+                    // The terminal's own settings (its server, company, tray icon) from its file.
+                    cfg.core.ConfigurationContext.SetupConfigurationContext();
+                    Config.reset_configuration_env();
                 }
                 catch (Exception ex)
                 {

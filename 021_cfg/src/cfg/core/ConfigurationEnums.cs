@@ -13,11 +13,12 @@ namespace cfg.core
         // The global company root (identity 0): it holds the company's own (Company) parameters.
         Department = Company,
         // Names the parameter classes use for the scopes above: a machine is a terminal,
-        // an area or location is the selected location, a user group is the user scope.
+        // an area or location is the selected location. A user group's classes (Connection,
+        // Additional, POSEquipmets, ReceiptPrinter) are this terminal's own, kept in its file.
         Machine = Terminal,
         Area = Company,
         Location = Company,
-        UserGroup = User
+        UserGroup = Terminal
     }
 
     public enum PropagatorType
