@@ -1,42 +1,56 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinExplorerBar;
+using MelreVex.Configuration.UIP.Common;
 using MelreVex.Wireless.Client;
 using Xunit;
 
 namespace Enterprise.Tests.Configuration
 {
     // J105: the "showConfiguration" action, as the login screen fires it, opens the configuration
-    // screen through the action map.
+    // screen through the action map; before a logon its General group holds the terminal's own
+    // settings, which its OK saves to the terminal's settings file.
     public class ConfigurationScreenTests
     {
         [Fact]
         public void ShowConfigurationOpensTheConfigurationScreen()
         {
-            // The screen takes its icon from the main window, its owner.
-            WirelessClient.ApplicationClient.ApplicationMainForm = new Form { Icon = System.Drawing.SystemIcons.Application };
-            ActionMapTests.LoadActions();
-            var launcher = Path.Combine(ActionMapTests.Root, "048_ValnoLiaClientLauncher");
-            // Main reads the screen's tree from the program's .config file.
-            MelreVex.Configuration.Core.UIP.ConfigurationExplorerConfig.Configure(Path.Combine(launcher, "App.config"));
-            string opened = null;
-            var timer = new Timer { Interval = 10 };
-            timer.Tick += (sender, e) =>
+            var terminal = Path.GetTempFileName();
+            File.WriteAllText(terminal, "<NewDataSet />");
+            string[] captions = null;
+            try
             {
-                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (dialog != null)
+                MelreVex.Configuration.Core.UIP.ConfigurationExplorerConfig.LocalFilePath = terminal;
+                using (var opened = Screens.Fire("showConfiguration", dialog =>
                 {
-                    timer.Stop();
-                    opened = dialog.GetType().FullName;
-                    dialog.Close();
+                    if (!(dialog is ConfigurationScreenForm)) return false;
+                    captions = Screens.Descendants(dialog).OfType<UltraExplorerBar>().Single().Groups.Cast<UltraExplorerBarGroup>()
+                        .SelectMany(g => new[] { g.Text }.Concat(g.Items.Cast<UltraExplorerBarItem>().Select(i => i.Text))).ToArray();
+                    Screens.Descendants(dialog).OfType<CheckBox>().Single(c => c.Name == "chkShowInTray").Checked = true;
+                    typeof(ConfigurationScreenForm).GetMethod("btnApply_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(dialog, new object[] { Screens.Field<object>(dialog, "btnOK"), EventArgs.Empty });
+                    return dialog.IsDisposed || !dialog.Visible;
+                }))
+                {
+                    Assert.Equal("MelreVex.Configuration.UIP.Common.ConfigurationScreenForm", opened.Dialogs.Single().Split(':')[0]);
                 }
-            };
-            timer.Start();
 
-            ActionManager.Instance.FireAction("showConfiguration");
-
-            Assert.Equal("MelreVex.Configuration.UIP.Common.ConfigurationScreenForm", opened);
+                Assert.DoesNotContain(captions, string.IsNullOrEmpty);
+                // The changed setting is the terminal file's row, and in force at once.
+                var row = XDocument.Load(terminal).Root.Elements("TransportValue").Single(r => (string)r.Element("Name") == "Additional.ShowIconInTray");
+                Assert.Equal("true", (string)row.Element("Value"));
+                Assert.True((bool)Config.GetConfigurationParameter("Additional.ShowIconInTray"));
+            }
+            finally
+            {
+                MelreVex.Configuration.Core.UIP.ConfigurationExplorerConfig.LocalFilePath = null;
+                File.Delete(terminal);
+            }
         }
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Xml.Linq;
 using Infragistics.Win.UltraWinToolbars;
@@ -47,10 +49,27 @@ namespace Enterprise.Tests.Start
             return window;
         }
 
+        // The terminal's settings file in the home folder names the server and the company: the
+        // login that the window's timer fires asks that server for that company's information.
         [Fact]
         public void TheProgramStartsAndKeepsItsMainWindowOpen()
         {
             var bin = Path.Combine(ActionMapTests.Root, "048_ValnoLiaClientLauncher", "bin", "Debug");
+            var home = Path.Combine(Path.GetTempPath(), "home-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(home, "ValnoLia"));
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            var url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            // The file's form as README gives it (021's FileStorageBroker writes it so).
+            Func<string, string, XElement> row = (name, value) => new XElement("TransportValue", new XElement("Name", name),
+                new XElement("TypeOf", "xsd:string"), new XElement("Value", value), new XElement("ContextIdentity", 0), new XElement("Order", 0));
+            new XElement("NewDataSet", row("Connection.ServiceUrl", url), row("Connection.CompanyIdentity", "NORTHWIND"))
+                .Save(Path.Combine(home, "ValnoLia", "terminal.xml.config"));
+            var server = new HttpListener();
+            server.Prefixes.Add(url);
+            server.Start();
+            var asked = server.GetContextAsync();
             var start = new ProcessStartInfo("mono", "ValnoLia.Client.Launcher.exe")
             {
                 WorkingDirectory = bin,
@@ -59,6 +78,7 @@ namespace Enterprise.Tests.Start
                 RedirectStandardError = true
             };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            start.EnvironmentVariables["HOME"] = home;
             using (var program = Process.Start(start))
             {
                 try
@@ -73,6 +93,8 @@ namespace Enterprise.Tests.Start
 
                     Thread.Sleep(5000);
                     Assert.False(program.HasExited, program.HasExited ? program.StandardError.ReadToEnd() : null);
+                    Assert.True(asked.Wait(60000), "the login asked no server at " + url);
+                    Assert.Equal("/CompanyInfo?CompanyIdentity=NORTHWIND", asked.Result.Request.RawUrl);
                 }
                 finally
                 {
@@ -80,6 +102,8 @@ namespace Enterprise.Tests.Start
                     {
                         program.Kill();
                     }
+                    server.Close();
+                    Directory.Delete(home, true);
                 }
             }
         }
