@@ -121,6 +121,13 @@ namespace ValnoLia.Documents.UI.Controls
                     // matched against the new list.
                     this.ComboEditor.DataBindings.Add("Value", Document, BindingMember, true, DataSourceUpdateMode.OnPropertyChanged);
                     ComboEditor.DataBind();
+                    // Mono's binding reads the document again on a "{member}Changed" event alone, not on its
+                    // PropertyChanged: the editor follows the value a viewer sets after binding (a new order's vendor).
+                    if (Document is System.ComponentModel.INotifyPropertyChanged notifying && !this.followsDocument)
+                    {
+                        notifying.PropertyChanged += Document_PropertyChanged;
+                        this.followsDocument = true;
+                    }
 
                     //--- SHOW THE STORED TEXT OF A VALUE MISSING FROM THE DICTIONARY
                     object document = this.Document;
@@ -289,6 +296,16 @@ namespace ValnoLia.Documents.UI.Controls
         void ComboEditor_ValueChanged(object sender, EventArgs e)
         {
             UpdateValueCode();
+        }
+
+        private bool followsDocument;
+
+        private void Document_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            Binding binding = ComboEditor.DataBindings["Value"];
+            if (binding != null && sender == Document && (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == BindingMember)
+                && !object.Equals(ComboEditor.Value, Value))
+                binding.ReadValue();
         }
 
 

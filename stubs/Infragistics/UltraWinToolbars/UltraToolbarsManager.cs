@@ -88,11 +88,15 @@ namespace Infragistics.Win.UltraWinToolbars
             set
             {
                 if (dockWithinContainer != null)
+                {
                     dockWithinContainer.HandleCreated -= ContainerHandleCreated;
+                    dockWithinContainer.ControlAdded -= ContainerControlAdded;
+                }
                 dockWithinContainer = value;
                 if (value != null)
                 {
                     value.HandleCreated += ContainerHandleCreated;
+                    value.ControlAdded += ContainerControlAdded;
                     if (shortcutFilter == null)
                     {
                         shortcutFilter = new ShortcutFilter(this);
@@ -318,6 +322,16 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         private void ContainerHandleCreated(object sender, EventArgs e) => RebuildIfDirty();
+
+        /// <summary>
+        /// A control filling the container that is added after the dock areas (087's DetailsGridControl adds its grid
+        /// so) fills what they leave: docking lays it out last, as the toolbars stay at the container's edges.
+        /// </summary>
+        private void ContainerControlAdded(object sender, ControlEventArgs e)
+        {
+            if (e.Control.Dock == DockStyle.Fill && !(e.Control is UltraToolbarsDockArea) && areas.Any(a => a.Parent == dockWithinContainer))
+                e.Control.BringToFront();
+        }
 
         internal void RebuildIfDirty()
         {

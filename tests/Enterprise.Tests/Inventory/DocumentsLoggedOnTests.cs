@@ -72,7 +72,18 @@ namespace Enterprise.Tests.Inventory
                 {
                     Assert.StartsWith(typeof(ValnoLia.Documents.UI.Components.VendorChooser.VendorChooserForm).FullName, Assert.Single(editor.Dialogs));
                     Assert.Equal(10, order.SenderID);
-                    Assert.IsType<WirelessDocumentSimpleForm>(editor.Windows.Single());
+                    var form = Assert.IsType<WirelessDocumentSimpleForm>(editor.Windows.Single());
+                    // It reads: its title, the chosen vendor and the store in their boxes, the bar's creation, user and
+                    // status, and the lines grid's column headers below the grid's toolbar.
+                    var viewer = Screens.Descendants(form).OfType<ValnoLia.Documents.UI.Components.Document.PO.POViewer>().Single();
+                    Assert.Equal("Ordering Document #" + order.DocumentNumber + " New", form.Text);
+                    Assert.Equal("Acme Phones Inc", Screens.Field<ValnoLia.Documents.UI.Controls.DictionaryComboControlEx>(viewer, "dictionaryComboControlSender").ComboEditor.Text);
+                    Assert.Equal("Main Street", Screens.Field<ValnoLia.Documents.UI.Controls.DictionaryComboControlEx>(viewer, "dictionaryComboControlReceiver").ComboEditor.Text);
+                    var bar = Screens.Descendants(viewer).OfType<ValnoLia.Documents.UI.Components.Document.Control.SectionLabelControl>().Single();
+                    Assert.Matches("^Created: " + System.Text.RegularExpressions.Regex.Escape(DateTime.Today.ToString("d")) + " .*   User: manager   Status: New$", bar.Controls[0].Text);
+                    var grid = Screens.Descendants(viewer).OfType<ValnoLia.Documents.UI.Components.Document.Control.Grid.POGrid>().Single();
+                    var toolbar = grid.Parent.Controls.OfType<Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea>().Single(a => a.Dock == System.Windows.Forms.DockStyle.Top);
+                    Assert.True(toolbar.Height > 0 && grid.Top >= toolbar.Bottom, "the grid's headers lie under its toolbar");
                     using (var closed = Screens.While(() => editor.Windows.Single().Close(), ChooseVendor))
                         Assert.True(editor.Windows.Single().IsDisposed);
                 }

@@ -83,18 +83,65 @@ namespace ValnoLia.Documents.UI.Components.Document.Control
         }
 
         /// <summary>
-        /// The document the bar describes.
+        /// The document the bar describes: its creation, creator and status replace the properties above, and
+        /// the bar follows its changes (a save or post changes the status).
         /// </summary>
         [Browsable(false)]
         [DefaultValue(null)]
         public object Value
         {
             get { return value; }
-            set { this.value = value; }
+            set
+            {
+                if (this.value is INotifyPropertyChanged old)
+                    old.PropertyChanged -= Document_PropertyChanged;
+                this.value = value;
+                if (value is INotifyPropertyChanged document)
+                    document.PropertyChanged += Document_PropertyChanged;
+                UpdateText();
+            }
+        }
+
+        /// <summary>
+        /// The bar describes the document of the viewer it stands on, as the viewer's own controls bind to it.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            for (System.Windows.Forms.Control parent = Parent; parent != null && !DesignMode; parent = parent.Parent)
+            {
+                if (parent is ValnoLia.Documents.UI.Core.ViewerBase viewer)
+                {
+                    Value = viewer.Document;
+                    break;
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Value = null;
+            base.Dispose(disposing);
+        }
+
+        private void Document_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            UpdateText();
         }
 
         private void UpdateText()
         {
+            if (value is ValnoLia.Documents.WirelessDocument document)
+            {
+                // A document not saved yet has no creation stamp and no status: its date and "New" stand there.
+                DateTime created = document.CreatedTS > DateTime.MinValue ? document.CreatedTS : document.CreatingDate;
+                string status = document.IsNew ? "New"
+                    : ValnoLia.Documents.UI.Dictionaries.DictionarySource.LookupName("DocumentStatuses", (ValnoLia.Documents.DocumentStatus)document.DocumentStatusID)
+                      ?? document.DocumentStatusID.ToString();
+                labelInfo.Text = "Created: " + created.ToString("g") + "   User: " + document.CreatedUserName + "   Status: " + status;
+                return;
+            }
             string text = "Created: " + createdTS.ToString("g");
             if (createdUser >= 0)
             {
