@@ -1266,8 +1266,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (appearance.BackColor != Color.Empty)
                 label.BackColor = appearance.BackColor;
-            if (appearance.ForeColor != Color.Empty)
-                label.ForeColor = appearance.ForeColor;
+            // A caption given its back color alone (077's AccountsManager gives a light one) keeps its text readable.
+            if (appearance.ForeColor != Color.Empty || appearance.BackColor != Color.Empty)
+                label.ForeColor = appearance.ForeColor != Color.Empty ? appearance.ForeColor : SystemColors.ControlText;
             var font = appearance.FontData.CreateFont(label.Parent?.Font);
             if (font != null)
                 label.Font = font;

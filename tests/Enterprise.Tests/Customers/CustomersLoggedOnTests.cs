@@ -48,6 +48,10 @@ namespace Enterprise.Tests.Customers
             {
                 Assert.Empty(opened.Dialogs);
                 var manager = opened.Windows.OfType<AccountsManager>().Single();
+                // Its tabs and its search fields read.
+                Assert.Equal(new[] { "Activations History", "Sales History", "Scanned Documents" },
+                    Screens.Field<TabControl>(manager, "tbcnlDetails").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
+                Assert.DoesNotContain(Screens.Field<ComboBox>(manager, "cbSearchField").Items.Cast<object>(), i => string.IsNullOrEmpty(i.ToString()));
                 var refused = Screens.While(() => Click(manager, "btnSearch"));
                 Assert.Contains(refused.Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.NotAllOrPartialFieldsFilled)));
 
