@@ -36,8 +36,18 @@ namespace Enterprise.Tests.Products
         public void InventoryViewerListsTheSerials()
         {
             LoggedOn.As("manager", "manager-pass");
+            // From the menu, given no product, it lists the store's stock in the MDI area, under plain captions.
             using (var opened = Screens.Fire("ShowProductInventoryViewer"))
-                Assert.IsType<WirelessClient.Manage.Inventory.ProductInventoryViewer>(opened.Windows.Single());
+            {
+                var viewer = Assert.IsType<WirelessClient.Manage.Inventory.ProductInventoryViewer>(opened.Windows.Single());
+                Assert.True(viewer.IsMdiChild);
+                for (var until = DateTime.Now.AddSeconds(20); viewer.Quantity == 0 && DateTime.Now < until;)
+                    Application.DoEvents();
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(viewer, "dgInventory");
+                Assert.Equal(new object[] { "Galaxy Phone", "Travel Charger" }, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["ShortDescription"]).OrderBy(d => d));
+                Assert.Equal(new[] { "Product", "UPC", "Bin", "Serial", "Quantity", "Received" }, grid.DisplayLayout.Bands[0].Columns.Cast<Infragistics.Win.UltraWinGrid.UltraGridColumn>()
+                    .Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).Select(c => c.Header.Caption).ToArray());
+            }
             using (var opened = Screens.While(() => new WirelessClient.Manage.Inventory.ProductInventoryViewer(WirelessClient.ApplicationClient.Instance, 2, 1, 501, "Galaxy Phone", false, 0).Show()))
             {
                 var viewer = opened.Windows.OfType<WirelessClient.Manage.Inventory.ProductInventoryViewer>().Single();

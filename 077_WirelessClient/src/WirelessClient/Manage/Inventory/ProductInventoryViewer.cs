@@ -56,10 +56,16 @@ namespace WirelessClient.Manage.Inventory
 		#endregion
 
 		#region Constructors
+		/// <summary>
+		/// An MDI child, as the other screens (callers that show it as a dialog take it out first); opened so,
+		/// from the menu, it lists the stock of the store the user is logged on to.
+		/// </summary>
 		public ProductInventoryViewer(ApplicationClient applicationClient)
 			: base(applicationClient)
 		{
 			InitializeViewer();
+			MdiParent = applicationClient;
+			storeID = ApplicationClient.GetCurrentStoreIdentity();
 		}
 
 		public ProductInventoryViewer(ApplicationClient applicationClient, int inventoryType, int storeID, int productID, string productDescription, int mode)
@@ -317,7 +323,7 @@ namespace WirelessClient.Manage.Inventory
 		/// </summary>
 		private void LoadInventory()
 		{
-			if (productID <= 0 && binID < 0)
+			if (productID <= 0 && storeID <= 0)
 				return;
 			SelectMessage query = new SelectMessage("vw_SerialItemInventoryLookup");
 			string where = string.Format("InventoryStatus='{0}'", showOnlyInStock ? InStockStatus : OutOfStockStatus);
@@ -362,6 +368,20 @@ namespace WirelessClient.Manage.Inventory
 				table.AcceptChanges();
 				inventoryTable = table;
 				dgInventory.DataSource = inventoryTable;
+				// The callers read the view's columns by name; the grid shows the readable ones under plain captions.
+				string[] shown = { "ShortDescription:Product", "UPC:UPC", "BinName:Bin", "Serial:Serial", "Quantity:Quantity", "ReceivedDate:Received" };
+				foreach (UltraGridColumn column in dgInventory.DisplayLayout.Bands[0].Columns)
+					column.Hidden = true;
+				for (int i = 0; i < shown.Length; i++)
+				{
+					string[] keyAndCaption = shown[i].Split(':');
+					if (!dgInventory.DisplayLayout.Bands[0].Columns.Exists(keyAndCaption[0]))
+						continue;
+					UltraGridColumn column = dgInventory.DisplayLayout.Bands[0].Columns[keyAndCaption[0]];
+					column.Hidden = false;
+					column.Header.Caption = keyAndCaption[1];
+					column.Header.VisiblePosition = i;
+				}
 			}
 			catch (Exception ex)
 			{
