@@ -1293,7 +1293,8 @@ namespace Infragistics.Win.UltraWinGrid
             else
                 viewColumn = new DataGridViewTextBoxColumn { ValueType = type == typeof(object) ? null : type };
             viewColumn.Name = column.Key;
-            viewColumn.HeaderText = column.Header.Caption;
+            // Mono's header cell takes "&" as a mnemonic (077's "D&B Number" read "DB Number"); a caption's "&" is shown.
+            viewColumn.HeaderText = column.Header.Caption?.Replace("&", "&&");
             viewColumn.ToolTipText = column.Header.ToolTipText ?? string.Empty;
             viewColumn.Tag = column;
             if (column.Width > 0)
