@@ -1266,8 +1266,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (appearance.BackColor != Color.Empty)
                 label.BackColor = appearance.BackColor;
-            if (appearance.ForeColor != Color.Empty)
-                label.ForeColor = appearance.ForeColor;
+            // A caption given its back color alone (077's AccountsManager gives a light one) keeps its text readable.
+            if (appearance.ForeColor != Color.Empty || appearance.BackColor != Color.Empty)
+                label.ForeColor = appearance.ForeColor != Color.Empty ? appearance.ForeColor : SystemColors.ControlText;
             var font = appearance.FontData.CreateFont(label.Parent?.Font);
             if (font != null)
                 label.Font = font;
@@ -1292,7 +1293,8 @@ namespace Infragistics.Win.UltraWinGrid
             else
                 viewColumn = new DataGridViewTextBoxColumn { ValueType = type == typeof(object) ? null : type };
             viewColumn.Name = column.Key;
-            viewColumn.HeaderText = column.Header.Caption;
+            // Mono's header cell takes "&" as a mnemonic (077's "D&B Number" read "DB Number"); a caption's "&" is shown.
+            viewColumn.HeaderText = column.Header.Caption?.Replace("&", "&&");
             viewColumn.ToolTipText = column.Header.ToolTipText ?? string.Empty;
             viewColumn.Tag = column;
             if (column.Width > 0)
