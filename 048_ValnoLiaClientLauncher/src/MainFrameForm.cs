@@ -802,6 +802,7 @@ namespace ValnoLia.Client.Launcher
                                        {
                                            ShowRuningLine(show);
                                        }));
+                return;
             }
 
             // The commission schedule group is cached on first sight so it can be added back after
