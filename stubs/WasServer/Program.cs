@@ -31,8 +31,9 @@ namespace WasServer
             var container = Quavonix.Wireless.SimpleInjector.SimpleInjectorContainer.Instance;
             container.Register<Quavonix.Infrastructure.Logging.Interface.ILog, MelreVex.Was.Core.Logging.NLogLog>(SimpleInjector.Lifestyle.Singleton);
             container.Register<MelreVex.Wireless.Service.Facade.Interfaces.IExternalServiceManager, Services.ExternalServiceManager>(SimpleInjector.Lifestyle.Singleton);
-            var hosts = WasHosts.Open(url, WasHosts.Services(typeof(Program).Assembly));
-            var web = new WebFront(url);
+            var services = WasHosts.Services(typeof(Program).Assembly);
+            var hosts = WasHosts.Open(url, services);
+            var web = new WebFront(url, services);
             web.Start();
             Areas.Customers.FtpFiles.Start(System.Configuration.ConfigurationManager.AppSettings["Customer.FtpPort"]);
             // The identity server's stand-in, at the address 088's IdentityService calls.

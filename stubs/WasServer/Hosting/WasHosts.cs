@@ -39,9 +39,10 @@ namespace WasServer.Hosting
             return result;
         }
 
-        public static Uri Address(string baseUrl, Type contract)
+        /// <summary>The contract's address; a further copy's (the web front's, WebFront.Relay) has the copy's number before the name.</summary>
+        public static Uri Address(string baseUrl, Type contract, int copy = 0)
         {
-            return new Uri(baseUrl.TrimEnd('/') + "/WirelessFacade/" + contract.FullName + ".svc");
+            return new Uri(baseUrl.TrimEnd('/') + "/WirelessFacade/" + (copy == 0 ? "" : copy + "/") + contract.FullName + ".svc");
         }
 
         /// <summary>The client's binding (basicHttpBinding), with large messages and readers.</summary>
@@ -64,7 +65,7 @@ namespace WasServer.Hosting
         /// client's basicHttpBinding endpoints can't talk to), the contracts' known types
         /// (the client's KnownTypesSerializerBehavior, 118), the session headers and faults of WasServiceBehavior; opened.
         /// </summary>
-        public static List<ServiceHost> Open(string baseUrl, IEnumerable<KeyValuePair<Type, Type>> services)
+        public static List<ServiceHost> Open(string baseUrl, IEnumerable<KeyValuePair<Type, Type>> services, int copy = 0)
         {
             var hosts = new List<ServiceHost>();
             foreach (var byService in services.GroupBy(s => s.Value))
@@ -72,7 +73,7 @@ namespace WasServer.Hosting
                 ServiceHost host = null;
                 foreach (var s in byService)
                 {
-                    var address = Address(baseUrl, s.Key);
+                    var address = Address(baseUrl, s.Key, copy);
                     if (host == null)
                         host = RALDATIA.Wcf.HostFactory.Create(s.Key, s.Value, address);
                     else

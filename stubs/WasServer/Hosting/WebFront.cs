@@ -28,10 +28,16 @@ namespace WasServer.Hosting
     {
         readonly HttpListener listener = new HttpListener();
         readonly string root;
+        /// <summary>The contracts (with their services) by their addresses' paths, and the copies of their hosts that no call holds.</summary>
+        readonly Dictionary<string, KeyValuePair<Type, Type>> contracts;
+        readonly System.Collections.Concurrent.ConcurrentDictionary<string, System.Collections.Concurrent.ConcurrentBag<Uri>> idle =
+            new System.Collections.Concurrent.ConcurrentDictionary<string, System.Collections.Concurrent.ConcurrentBag<Uri>>();
+        readonly List<System.ServiceModel.ServiceHost> copies = new List<System.ServiceModel.ServiceHost>();
 
-        public WebFront(string baseUrl)
+        public WebFront(string baseUrl, IEnumerable<KeyValuePair<Type, Type>> services)
         {
             root = baseUrl.TrimEnd('/');
+            contracts = services.ToDictionary(s => WasHosts.Address(root, s.Key).AbsolutePath);
             foreach (var path in new[] { "CompanyInfo", "Branding", "news" })
                 listener.Prefixes.Add(WildcardHost(root) + "/" + path + "/");
             // Every other address of the host that no WCF endpoint holds (their prefixes are longer).
@@ -57,6 +63,9 @@ namespace WasServer.Hosting
         public void Stop()
         {
             listener.Close();
+            lock (copies)
+                foreach (var host in copies)
+                    host.Abort();
         }
 
         void OnRequest(IAsyncResult ar)
@@ -158,9 +167,28 @@ namespace WasServer.Hosting
         /// endpoint's path after its server address, which as a Uri ends in '/' (116
         /// SessionManager.GetServiceFacadeUrl). Mono's listeners take no path with "//", so the
         /// call is passed on to the contract's own address and its answer (a fault too) back.
+        /// Mono's listener of an address answers one request at a time, and a call that timed out
+        /// on the client goes on waiting: so a call goes to a host of the contract that no other
+        /// call holds, a further copy of it (WasHosts.Address's) opened when every one is held, and
+        /// one slow answer holds up no other call.
         /// </summary>
         void Relay(HttpListenerContext context)
         {
+            KeyValuePair<Type, Type> service;
+            var path = "/" + context.Request.RawUrl.TrimStart('/');
+            var free = contracts.TryGetValue(path, out service)
+                ? idle.GetOrAdd(path, p => new System.Collections.Concurrent.ConcurrentBag<Uri> { WasHosts.Address(root, service.Key) })
+                : null;
+            Uri address;
+            if (free == null)
+                address = new Uri(root + path);
+            else if (!free.TryTake(out address))
+                lock (copies)
+                {
+                    var hosts = WasHosts.Open(root, new[] { service }, copies.Count + 1);
+                    copies.AddRange(hosts);
+                    address = hosts[0].Description.Endpoints[0].Address.Uri;
+                }
             byte[] payload = null;
             if (context.Request.HasEntityBody)
                 using (var body = new System.IO.MemoryStream())
@@ -171,15 +199,18 @@ namespace WasServer.Hosting
             HttpWebResponse answer;
             try
             {
-                answer = Send(context, payload, true);
+                answer = Send(context, address, payload, true);
             }
             catch (WebException e) when (e.Response == null)
             {
                 // Under load Mono reuses a kept-alive connection that the contract's listener has
                 // closed ("Error writing headers"): the call never reached it, and goes once more
                 // on a fresh connection.
-                answer = Send(context, payload, false);
+                answer = Send(context, address, payload, false);
             }
+            // Answered: the host is free for the next call (one that gave no answer keeps it).
+            if (free != null)
+                free.Add(address);
             using (answer)
             {
                 context.Response.StatusCode = (int)answer.StatusCode;
@@ -189,9 +220,9 @@ namespace WasServer.Hosting
             }
         }
 
-        HttpWebResponse Send(HttpListenerContext context, byte[] payload, bool keepAlive)
+        HttpWebResponse Send(HttpListenerContext context, Uri address, byte[] payload, bool keepAlive)
         {
-            var request = (HttpWebRequest)WebRequest.Create(root + "/" + context.Request.RawUrl.TrimStart('/'));
+            var request = (HttpWebRequest)WebRequest.Create(address);
             request.Method = context.Request.HttpMethod;
             request.ContentType = context.Request.ContentType;
             request.KeepAlive = keepAlive;
