@@ -189,7 +189,11 @@ namespace Enterprise.Tests.Marketing
             // Presses the wizards' buttons as a user does, page by page; a service that opens another
             // wizard or the editor (and waits for it) is started from the message loop; past the
             // deadline everything open is cancelled (a loaded 2-core machine took over 90 s).
+            // A page is left alone for its first 300 ms: its controller shows it and only then
+            // gives it its data, which would overwrite a choice made in between.
             var deadline = DateTime.Now.AddSeconds(240);
+            object shown = null;
+            var since = DateTime.Now;
             var driver = new System.Windows.Forms.Timer { Interval = 50 };
             driver.Tick += (sender, e) =>
             {
@@ -202,6 +206,8 @@ namespace Enterprise.Tests.Marketing
                     var wizard = forms.LastOrDefault(f => f.GetType().Name.EndsWith("Wizard"));
                     var page = wizard == null ? null : Page(wizard);
                     var name = page?.GetType().Name;
+                    if (page != shown) { shown = page; since = DateTime.Now; }
+                    if (DateTime.Now - since < TimeSpan.FromMilliseconds(300)) return;
                     if (DateTime.Now > deadline)
                     {
                         editor?.Close();
