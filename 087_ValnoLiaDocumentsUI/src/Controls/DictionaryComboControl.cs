@@ -123,10 +123,11 @@ namespace ValnoLia.Documents.UI.Controls
                     ComboEditor.DataBind();
                     // Mono's binding reads the document again on a "{member}Changed" event alone, not on its
                     // PropertyChanged: the editor follows the value a viewer sets after binding (a new order's vendor).
-                    if (Document is System.ComponentModel.INotifyPropertyChanged notifying && !this.followsDocument)
+                    // Taken off first, so a document rebound here is followed once.
+                    if (Document is System.ComponentModel.INotifyPropertyChanged notifying)
                     {
+                        notifying.PropertyChanged -= Document_PropertyChanged;
                         notifying.PropertyChanged += Document_PropertyChanged;
-                        this.followsDocument = true;
                     }
 
                     //--- SHOW THE STORED TEXT OF A VALUE MISSING FROM THE DICTIONARY
@@ -297,8 +298,6 @@ namespace ValnoLia.Documents.UI.Controls
         {
             UpdateValueCode();
         }
-
-        private bool followsDocument;
 
         private void Document_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
