@@ -22,7 +22,7 @@ namespace Enterprise.Tests.BackOffice
         }
 
         // The Reports menu holds the server's folders and reports; a report opens its page on the
-        // reporting site.
+        // reporting site, under the page's title.
         [Fact]
         public void AServerListedReportOpensItsPage()
         {
@@ -37,6 +37,8 @@ namespace Enterprise.Tests.BackOffice
             {
                 var page = (WSReportForm)opened.Windows.Single(w => w is WSReportForm);
                 Assert.StartsWith("https://reports.example/reports/daily-sales?environment=", page.Url);
+                // The window takes the page's title (the browser stand-in's, the address of an untitled page).
+                Screens.Until(() => page.Text == page.Url, "the page's title");
             }
         }
 
