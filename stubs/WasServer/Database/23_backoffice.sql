@@ -315,6 +315,10 @@ BEGIN
 END //
 DELIMITER ;
 
+-- A user's active flag under the name the client's user lists ask for ("Active = 1": 034
+-- BaseReportViewer's sales persons, BatchControlReportScreen, CashRegisterTender).
+ALTER TABLE SYS_users ADD COLUMN Active TINYINT(1) AS (IsActive) VIRTUAL;
+
 -- The register's other reports (034 SalesTransactionReport, SalesTransactionDetailReport,
 -- CashRegisterTransactionReport, J103) read the stored sales (20_sales.sql's sl_Receipts, its items
 -- and payments) and the drawers' events of the listed stores ("1,2") from the day of pDateFrom to

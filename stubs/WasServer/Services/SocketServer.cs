@@ -104,7 +104,7 @@ namespace WasServer.Services
         {
             var sql = "SELECT " + select.Select + " FROM " + select.Name;
             if (!string.IsNullOrEmpty(select.Where))
-                sql += (HasWhere.IsMatch(" " + select.Name + " ") ? " AND (" : " WHERE (") + select.Where.TrimEnd(' ', ';') + ")";
+                sql += HasWhere.IsMatch(" " + select.Name + " ") ? " AND (" + select.Where.TrimEnd(' ', ';') + ")" : " WHERE " + select.Where.TrimEnd(' ', ';');
             if (!string.IsNullOrEmpty(select.sortingList))
                 sql += " ORDER BY " + select.sortingList;
             var data = Database.Fill(sql, CommandType.Text, values.ToDictionary(p => p.Key, p => p.Value));
