@@ -190,6 +190,13 @@ BEGIN
 END //
 DELIMITER ;
 
+-- The sales transaction detail report's product filter (034 SalesTransactionDetailReport, 077
+-- ProductFilterForm): each carrier's service plan groups and their plans, grouped by carrier and group.
+CREATE VIEW vw_CarriersGroupsPlans AS
+  SELECT c.ID AS CarrierID, c.Name AS CarrierName, g.ID AS GroupID, g.GroupName, p.ID AS ServicePlanID, p.ServicePlanName
+  FROM Carriers c LEFT JOIN ps_ServicePlanGroups g ON g.CarrierID = c.ID LEFT JOIN ps_ServicePlans p ON p.GroupID = g.ID
+  ORDER BY c.Name, c.ID, g.GroupName, g.ID, p.ServicePlanName;
+
 -- The carrier's names in the company's accounting (the carriers window's accounting page).
 CREATE TABLE CarrierAccounts (
   CarrierID                 INT          NOT NULL PRIMARY KEY,

@@ -364,6 +364,18 @@ CREATE VIEW vw_DepartmentsCategories AS
   SELECT d.ID AS DepartmentID, d.DepartmentName, c.ID AS CategoryID, c.CategoryName
   FROM ps_Departments d LEFT JOIN ps_Categories c ON c.DepartmentCode = d.ID;
 
+-- The sales transaction detail report's product filter (034 SalesTransactionDetailReport, 077
+-- ProductFilterForm): each department's categories and their products (ps_Products.CategoryCode),
+-- grouped by department and category.
+DELIMITER //
+CREATE PROCEDURE spGetDepartmentsCategoriesProducts()
+BEGIN
+  SELECT d.ID AS DepartmentID, d.DepartmentName, c.ID AS CategoryID, c.CategoryName, p.ID AS ProductID, p.ShortDescription AS ProductName
+  FROM ps_Departments d LEFT JOIN ps_Categories c ON c.DepartmentCode = d.ID LEFT JOIN ps_Products p ON p.CategoryCode = c.ID
+  ORDER BY d.DepartmentName, d.ID, c.CategoryName, c.ID, p.ShortDescription;
+END //
+DELIMITER ;
+
 -- The inventory overview (034 InventoryOverviewReport): the stock of the listed stores (a comma
 -- list) or of all of them together (pConsolidated), of one bin or all (-1, spOLRBinList's 'All'), by product or by
 -- serial (pShowSerial), the products without stock too (pShowZero), the active products only
