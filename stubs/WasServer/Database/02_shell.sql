@@ -48,6 +48,17 @@ CREATE TABLE ww_ExternalServiceProperties (
   PRIMARY KEY (ServiceCode, PropertyName)
 );
 
+-- A service's properties with its Installed and Active flags (077 StoresManager's dealer codes,
+-- DEALERCODES); none when the service has no property.
+DELIMITER //
+CREATE PROCEDURE spExternalServiceProperties_GetProperty(IN ServiceCode VARCHAR(100))
+BEGIN
+  SELECT p.ServiceCode, p.PropertyName, p.PropertyValue, s.Installed, s.Active
+  FROM ww_ExternalServiceProperties p JOIN ww_ExternalServices s ON s.Code = p.ServiceCode
+  WHERE p.ServiceCode = ServiceCode;
+END //
+DELIMITER ;
+
 -- The company's own words for the address labels the screens show (ReferenceCaption 'SSN',
 -- 'State', 'Zip', ...).
 CREATE TABLE LocalizationLabels (
