@@ -322,8 +322,7 @@ ALTER TABLE SYS_users ADD COLUMN Active TINYINT(1) AS (IsActive) VIRTUAL;
 -- The register's other reports (034 SalesTransactionReport, SalesTransactionDetailReport,
 -- CashRegisterTransactionReport, J103) read the stored sales (20_sales.sql's sl_Receipts, its items
 -- and payments) and the drawers' events of the listed stores ("1,2") from the day of pDateFrom to
--- the end of the day of pDateTo. A product's department and category are not stored: the detail's
--- filters on them pick nothing out.
+-- the end of the day of pDateTo; the detail's department and category are its products' (ps_Products.CategoryCode).
 DELIMITER //
 CREATE PROCEDURE spOLRSalesTransaction(IN pDateFrom DATETIME, IN pDateTo DATETIME, IN pStoresIDList VARCHAR(4000),
   IN pTZDiff DOUBLE, IN pDaylightChanges DOUBLE)
@@ -351,7 +350,8 @@ BEGIN
     AND r.CreatedOn >= DATE(pDateFrom) AND r.CreatedOn < DATE(pDateTo) + INTERVAL 1 DAY
     AND (pCustomerID IS NULL OR r.CustomerID = pCustomerID) AND (pSalePerson IS NULL OR r.UserName = pSalePerson)
     AND (ProductType IS NULL OR i.ProductType = ProductType) AND (pProductID IS NULL OR i.ProductID = pProductID)
-    AND pDepartmentID IS NULL AND pCategoryID IS NULL
+    AND (pCategoryID IS NULL OR i.ProductID IN (SELECT p.ID FROM ps_Products p WHERE p.CategoryCode = pCategoryID))
+    AND (pDepartmentID IS NULL OR i.ProductID IN (SELECT p.ID FROM ps_Products p JOIN ps_Categories c ON c.ID = p.CategoryCode WHERE c.DepartmentCode = pDepartmentID))
   ORDER BY r.StoreID, r.ReceiptID, i.ID;
 END //
 
