@@ -43,6 +43,8 @@ namespace Enterprise.Tests.Inventory
             using (var opened = Screens.Fire(action))
             {
                 var diagram = Screens.Field<ProcessDiagramControl>(Assert.IsType<WorkCenterForm>(opened.Windows.Single()), "processDiagramControl");
+                // The step's button lies in its box (the adjustments' own diagram places its buttons itself).
+                Assert.True(Button(diagram, type).Parent.ClientRectangle.Contains(Button(diagram, type).Bounds), "the button lies in its box");
                 var document = DocumentFactory.NewWirelessDocument(Button(diagram, type).Action.SystemDocumentType, out _);
                 document.SenderID = sender;
                 document.ReceiverID = receiver;
