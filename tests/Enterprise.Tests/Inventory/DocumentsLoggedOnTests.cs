@@ -241,6 +241,7 @@ namespace Enterprise.Tests.Inventory
             {
                 var form = Assert.IsType<ValnoLia.Documents.UI.Components.Document.ReturnToVendor.RMAReconciliationScreen>(opened.Windows.Single());
                 var vendors = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbVendors");
+                Assert.Equal("Acme Phones Inc", vendors.Text);
                 vendors.SelectedIndex = -1;
                 using (var refused = Screens.While(() => Screens.Call(form, "buttonSearch_Click", null, EventArgs.Empty)))
                     Assert.Contains("Please select a vendor.", refused.Dialogs.Single());

@@ -48,9 +48,10 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0000-0000000026__' AND ID > '00000000-0000-0000-0000-000000002620';
 -- Suggested orders (J72): in store 1 the chargers (7 on hand) reorder at 10 up to 20, the case (none) at 0 up to 5.
 INSERT INTO ps_ReorderLevels (ProductID, StoreID, ReorderPoint, RestockLevel) VALUES (503, 1, 10, 20), (502, 1, 0, 5), (501, 1, 0, 0);
--- The address book (J82): a manufacturer, a master dealer and a vendor kept as a system entry (the vendor Acme is inventory's).
-INSERT INTO BusinessAddressBook (BAN, ShortName, Phone, Zip, Active, SystemEntry) VALUES
-  (20, 'Samsung', '2015550100', '07660', 'Y', 'N'), (21, 'Wireless Direct', '3125550100', '60601', 'Y', 'N'), (22, 'House Vendor', NULL, NULL, 'Y', 'Y');
+-- The address book (J82): a manufacturer, a master dealer and a vendor kept as a system entry (the vendor Acme is inventory's);
+-- the vendor has its legal name, by which the documents' vendor lists name it, as the other vendors' rows have.
+INSERT INTO BusinessAddressBook (BAN, ShortName, LegalName, Phone, Zip, Active, SystemEntry) VALUES
+  (20, 'Samsung', NULL, '2015550100', '07660', 'Y', 'N'), (21, 'Wireless Direct', NULL, '3125550100', '60601', 'Y', 'N'), (22, 'House Vendor', 'House Vendor', NULL, NULL, 'Y', 'Y');
 INSERT INTO BusinessesAndTypes (BAN, TypeID) VALUES (20, 2), (21, 4), (22, 1);
 -- The inventory overview and serial item tracking reports (J74).
 INSERT INTO PackageSignatures (Signature) VALUES ('M012A015');
