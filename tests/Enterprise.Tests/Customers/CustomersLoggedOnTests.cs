@@ -515,6 +515,10 @@ namespace Enterprise.Tests.Customers
             {
                 Assert.Empty(opened.Dialogs);
                 var form = opened.Windows.Single(w => w.GetType().Name == "PhoneChooserForm");
+                // Its first page reads: the category prompt lies in its panel, the category buttons show their pictures.
+                var prompt = Screens.Descendants(form).Single(c => c.Text == "Please choose a category to begin");
+                Assert.True(prompt.Right <= prompt.Parent.ClientSize.Width, "the prompt lies in its panel");
+                Assert.Equal(new System.Drawing.Size(200, 48), Screens.Field<Control>(form, "btnPhone").Size);
                 Assert.Empty(Screens.While(() => Click(form, "btnPhone")).Dialogs);
                 var filter = Screens.Field<ValnoLia.Client.PhoneChooser.FilterPage>(form, "filter");
                 var carriers = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(filter, "cmbCarriers");

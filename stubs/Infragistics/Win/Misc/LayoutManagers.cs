@@ -111,7 +111,11 @@ namespace Infragistics.Win.Misc
         }
     }
 
-    /// <summary>Places each child control in the grid cell its GridBagConstraint names; cells share the room equally.</summary>
+    /// <summary>
+    /// Places each child control in the grid cell its GridBagConstraint names: a column is as wide as its widest
+    /// control with its insets, a row as tall as its tallest; with no weights (none are kept here) the grid stands
+    /// in the middle of the container and each control in the middle of its cell, its size kept.
+    /// </summary>
     public partial class UltraGridBagLayoutManager : Component, ISupportInitialize
     {
         public void BeginInit() { }
@@ -155,16 +159,34 @@ namespace Infragistics.Win.Misc
             if (columns == 0)
                 return;
             Rectangle area = container.DisplayRectangle;
-            int cellWidth = area.Width / columns, cellHeight = area.Height / rows;
+            int[] widths = new int[columns + 1], heights = new int[rows + 1];
+            foreach (KeyValuePair<Control, GridBagConstraint> pair in constraints)
+            {
+                GridBagConstraint c = pair.Value;
+                if (pair.Key.Parent != container)
+                    continue;
+                widths[c.OriginX + 1] = Math.Max(widths[c.OriginX + 1], pair.Key.Width + c.Insets.Left + c.Insets.Right);
+                heights[c.OriginY + 1] = Math.Max(heights[c.OriginY + 1], pair.Key.Height + c.Insets.Top + c.Insets.Bottom);
+            }
+            widths[0] = area.Left + (area.Width - Sum(widths)) / 2;
+            heights[0] = area.Top + (area.Height - Sum(heights)) / 2;
             foreach (KeyValuePair<Control, GridBagConstraint> pair in constraints)
             {
                 if (pair.Key.Parent != container)
                     continue;
                 GridBagConstraint c = pair.Value;
-                var cell = new Rectangle(area.Left + c.OriginX * cellWidth, area.Top + c.OriginY * cellHeight, cellWidth, cellHeight);
-                pair.Key.Bounds = Rectangle.FromLTRB(cell.Left + c.Insets.Left, cell.Top + c.Insets.Top,
-                    cell.Right - c.Insets.Right, cell.Bottom - c.Insets.Bottom);
+                int left = Sum(widths, c.OriginX + 1) + c.Insets.Left, top = Sum(heights, c.OriginY + 1) + c.Insets.Top;
+                int width = widths[c.OriginX + 1] - c.Insets.Left - c.Insets.Right, height = heights[c.OriginY + 1] - c.Insets.Top - c.Insets.Bottom;
+                pair.Key.Location = new Point(left + (width - pair.Key.Width) / 2, top + (height - pair.Key.Height) / 2);
             }
+        }
+
+        private static int Sum(int[] values, int count = int.MaxValue)
+        {
+            int sum = 0;
+            for (int i = 0; i < values.Length && i < count; i++)
+                sum += values[i];
+            return sum;
         }
     }
 

@@ -34,6 +34,18 @@ namespace Infragistics.Win.Misc
         /// <summary>The panel that holds the child controls.</summary>
         public Panel ClientArea => clientArea;
 
+        /// <summary>
+        /// The client area takes the panel's size at once, not only at the panel's next layout: the designer sizes
+        /// the panel after adding the area's children, and Mono measures the right and bottom anchors of the area's
+        /// children when the area's layout resumes (so a right-anchored label of a 200-wide area would stretch).
+        /// </summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            if (clientArea.Dock == DockStyle.Fill)
+                clientArea.Size = DisplayRectangle.Size;
+            base.OnSizeChanged(e);
+        }
+
         public Appearance Appearance
         {
             get => appearance.Value;
