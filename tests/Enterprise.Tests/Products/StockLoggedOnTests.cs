@@ -67,6 +67,10 @@ namespace Enterprise.Tests.Products
                 Action post = () => Invoke(form, "ultraToolbarsManager1_ToolClick", toolbar, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbar.Tools["Post"]));
                 using (var refused = Screens.While(post))
                     Assert.Single(refused.Dialogs);
+                // Its close asks in plain words under the client's message caption; Cancel keeps it open.
+                using (var asked = Screens.While(form.Close))
+                    Assert.EndsWith(": ValnoLia Client Message: Close the bin transfer tool? The transfers not posted will be lost.", asked.Dialogs.Single());
+                Assert.False(form.IsDisposed);
 
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dbgTransferGrid");
                 var line = Screens.Field<Infragistics.Win.UltraWinDataSource.UltraDataSource>(form, "BinTransfer").Rows.Add();
