@@ -43,6 +43,8 @@ namespace Enterprise.Tests.Inventory
             using (var opened = Screens.Fire(action))
             {
                 var diagram = Screens.Field<ProcessDiagramControl>(Assert.IsType<WorkCenterForm>(opened.Windows.Single()), "processDiagramControl");
+                // The step's button lies in its box (the adjustments' own diagram places its buttons itself).
+                Assert.True(Button(diagram, type).Parent.ClientRectangle.Contains(Button(diagram, type).Bounds), "the button lies in its box");
                 var document = DocumentFactory.NewWirelessDocument(Button(diagram, type).Action.SystemDocumentType, out _);
                 document.SenderID = sender;
                 document.ReceiverID = receiver;
@@ -239,6 +241,7 @@ namespace Enterprise.Tests.Inventory
             {
                 var form = Assert.IsType<ValnoLia.Documents.UI.Components.Document.ReturnToVendor.RMAReconciliationScreen>(opened.Windows.Single());
                 var vendors = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbVendors");
+                Assert.Equal("Acme Phones Inc", vendors.Text);
                 vendors.SelectedIndex = -1;
                 using (var refused = Screens.While(() => Screens.Call(form, "buttonSearch_Click", null, EventArgs.Empty)))
                     Assert.Contains("Please select a vendor.", refused.Dialogs.Single());
