@@ -56,8 +56,9 @@ namespace Infragistics.Win.UltraWinTabControl
         Excel,
         ExcelLike,
         Flat,
-        IE8,
-        Office2007Ribbon,
+        // Not 4: a style cast from 4 (RTV_Viewer) lays its pages under a tab row, IE8's don't.
+        IE8 = 12,
+        Office2007Ribbon = 4,
         Office2010,
         PropertyPage,
         Visio2003,

@@ -73,9 +73,10 @@ namespace Infragistics.Win.UltraWinTabControl
             set
             {
                 style = value;
-                if (value == UltraTabControlStyle.Wizard)
+                if (value == UltraTabControlStyle.Wizard || value == UltraTabControlStyle.ExcelLike || value == UltraTabControlStyle.IE8 || value == UltraTabControlStyle.Visio2003)
                 {
-                    // A wizard shows no tab headers; pages are chosen by code.
+                    // A wizard shows no tab headers; pages are chosen by code. So do the styles
+                    // whose pages the designers lay over the whole control (no tab row above them).
                     base.Appearance = TabAppearance.FlatButtons;
                     ItemSize = new Size(0, 1);
                     SizeMode = TabSizeMode.Fixed;
@@ -352,8 +353,9 @@ namespace Infragistics.Win.UltraWinTabControl
                 }
             }
             ShowSharedControls();
-            // The first selection (while the control is set up) is no change the handlers hear of.
-            if (lastSelected == null)
+            // The first selection (while the control is set up, or before it is first made) is
+            // no change the handlers hear of.
+            if (lastSelected == null || !IsHandleCreated)
                 lastSelected = SelectedTab;
             else
                 RaiseChanged();
