@@ -1,6 +1,6 @@
 // Stand-in for the Infragistics WinForms controls (not the original library): UltraGroupBox and
 // UltraExpandableGroupBox, shown by a WinForms GroupBox; the expandable one folds to its header
-// when its header is clicked or Expanded is set to false.
+// when its header is clicked or Expanded is set to false (a header down the side folds it sideways).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -103,6 +103,10 @@ namespace Infragistics.Win.Misc
                     if (!expandedSize.IsEmpty)
                         Size = expandedSize;
                 }
+                else if (VerticalHeader)
+                {
+                    Width = HeaderHeight + 2;
+                }
                 else
                 {
                     Height = HeaderHeight;
@@ -141,10 +145,34 @@ namespace Infragistics.Win.Misc
 
         public event CancelEventHandler ExpandedStateChanging;
 
+        /// <summary>A header down the side (its panel starts past it, as the designers lay it), the caption turned.</summary>
+        private bool VerticalHeader => HeaderPosition == GroupBoxHeaderPosition.RightBottom;
+
+        public override Rectangle DisplayRectangle => VerticalHeader
+            ? new Rectangle(HeaderHeight, 2, Math.Max(0, Width - HeaderHeight - 2), Math.Max(0, Height - 4))
+            : base.DisplayRectangle;
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (!VerticalHeader)
+            {
+                base.OnPaint(e);
+                return;
+            }
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            var state = e.Graphics.Save();
+            e.Graphics.TranslateTransform(0, Height);
+            e.Graphics.RotateTransform(-90);
+            using (var format = new StringFormat { HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show })
+            using (var brush = new SolidBrush(ForeColor))
+                e.Graphics.DrawString(Text, Font, brush, new PointF(6, 3), format);
+            e.Graphics.Restore(state);
+        }
+
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
-            if (HeaderClickAction != GroupBoxHeaderClickAction.None && e.Y < HeaderHeight)
+            if (HeaderClickAction != GroupBoxHeaderClickAction.None && (VerticalHeader ? e.X < HeaderHeight : e.Y < HeaderHeight))
                 Expanded = !Expanded;
         }
     }
