@@ -56,9 +56,9 @@ namespace Infragistics.Win.UltraWinTabControl
         Excel,
         ExcelLike,
         Flat,
-        // Not 4: a style cast from 4 (RTV_Viewer) lays its pages under a tab row, IE8's don't.
+        // Not 4: a style cast from 4 (RTV_Viewer) lays its pages under a tab row, IE8's don't; the others keep their numbers.
         IE8 = 12,
-        Office2007Ribbon = 4,
+        Office2007Ribbon = 5,
         Office2010,
         PropertyPage,
         Visio2003,

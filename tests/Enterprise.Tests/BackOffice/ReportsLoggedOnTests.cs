@@ -145,6 +145,8 @@ namespace Enterprise.Tests.BackOffice
                 registers.SelectedItem = registers.Items.Cast<System.Data.DataRowView>().Single(r => (string)r["CashRegister"] == "<All Available>");
                 var report = Report(screen);
                 Assert.True(report.Finished);
+                // Its parameters stay open once its related reports have come (no Advanced Parameters).
+                Assert.True(screen.egbParameters.Expanded);
                 var totals = screen.dataset.Tables["spCashRegisterZReport_SalesTotals"].Rows.Cast<System.Data.DataRow>().Single(r => (string)r["RegisterID"] == "RPT1");
                 Assert.Equal("129.60", Convert.ToDecimal(totals["Total"]).ToString("0.00"));
                 var pays = screen.dataset.Tables["spCashRegisterZReport_PaymentsRefunds"].Rows.Cast<System.Data.DataRow>().Where(r => (string)r["RegisterID"] == "RPT1");

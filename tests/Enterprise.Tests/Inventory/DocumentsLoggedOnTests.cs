@@ -199,6 +199,9 @@ namespace Enterprise.Tests.Inventory
             using (var opened = Screens.Fire("ShowDocumentFinder"))
             {
                 var form = Assert.IsType<ValnoLia.Documents.UI.Components.DocFinder.DocFinderForm>(opened.Windows.Single());
+                // The purchase orders' sender and receiver captions (their resource words).
+                Assert.Equal("&Vendor &Store", Screens.Field<System.Windows.Forms.Control>(Screens.Field<System.Windows.Forms.Control>(form, "filterControlPO"), "labelSender").Text + " " +
+                             Screens.Field<System.Windows.Forms.Control>(Screens.Field<System.Windows.Forms.Control>(form, "filterControlPO"), "labelReceiver").Text);
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridDocuments");
                 using (var searched = Screens.While(() => Screens.Call(form, "buttonSearch_Click", null, null)))
                     Assert.Empty(searched.Dialogs);
