@@ -104,7 +104,8 @@ namespace WasServer.Services
         {
             var sql = "SELECT " + select.Select + " FROM " + select.Name;
             if (!string.IsNullOrEmpty(select.Where))
-                sql += (HasWhere.IsMatch(" " + select.Name + " ") ? " AND (" : " WHERE (") + select.Where.TrimEnd(' ', ';') + ")";
+                // Bracketed only when it joins the name's own clause: a Where may end in its own ORDER BY.
+                sql += HasWhere.IsMatch(" " + select.Name + " ") ? " AND (" + select.Where.TrimEnd(' ', ';') + ")" : " WHERE " + select.Where.TrimEnd(' ', ';');
             if (!string.IsNullOrEmpty(select.sortingList))
                 sql += " ORDER BY " + select.sortingList;
             var data = Database.Fill(sql, CommandType.Text, values.ToDictionary(p => p.Key, p => p.Value));
