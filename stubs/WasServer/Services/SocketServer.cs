@@ -104,6 +104,7 @@ namespace WasServer.Services
         {
             var sql = "SELECT " + select.Select + " FROM " + select.Name;
             if (!string.IsNullOrEmpty(select.Where))
+                // Bracketed only when it joins the name's own clause: a Where may end in its own ORDER BY.
                 sql += HasWhere.IsMatch(" " + select.Name + " ") ? " AND (" + select.Where.TrimEnd(' ', ';') + ")" : " WHERE " + select.Where.TrimEnd(' ', ';');
             if (!string.IsNullOrEmpty(select.sortingList))
                 sql += " ORDER BY " + select.sortingList;
