@@ -28,6 +28,8 @@ namespace Enterprise.Tests.Products
             using (var opened = Screens.Fire("ShowVendors"))
             {
                 var grid = Search(opened);
+                Assert.Equal("Business Address Book - Vendor", grid.FindForm().Text);
+                Assert.Equal("Records: " + grid.Rows.Count, Screens.Field<StatusBar>(grid.FindForm(), "sbrBusinesses").Text);
                 Assert.Contains("House Vendor", grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["ShortName"].Value));
                 Assert.DoesNotContain("Samsung", grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["ShortName"].Value));
                 using (var refused = Delete(grid, "House Vendor"))
