@@ -122,7 +122,21 @@ namespace Infragistics.Win.UltraWinGrid
         public LayoutsCollection Layouts { get; } = new LayoutsCollection();
 
         /// <summary>The rows of the root band.</summary>
-        public RowsCollection Rows => rows ?? (rows = new RowsCollection(RootBand(), null, null));
+        public RowsCollection Rows
+        {
+            get
+            {
+                // Asked for while InitializeLayout runs: the bound list's rows are made then (as the grid loads them on demand).
+                if (rowsPending)
+                {
+                    rowsPending = false;
+                    rows.SetList(rows.List);
+                }
+                return rows ?? (rows = new RowsCollection(RootBand(), null, null));
+            }
+        }
+
+        private bool rowsPending;
 
         internal UltraGridUIElement GridUIElement => gridElement ?? (gridElement = new UltraGridUIElement(this));
 
@@ -492,9 +506,14 @@ namespace Infragistics.Win.UltraWinGrid
                 activeRow = null;
                 activeCell = null;
                 Selected.ClearAll();
+                rowsPending = list != null;
                 if (list != null)
                     InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(layout));
-                rows.SetList(list);
+                if (rowsPending || list == null)
+                    rows.SetList(list);
+                else
+                    rows.Sync();
+                rowsPending = false;
                 Hook(list as IBindingList);
                 HookCurrencyManager();
             }
@@ -1556,8 +1575,14 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = ViewCell(e.RowIndex, e.ColumnIndex);
             if (cell == null)
                 return;
-            UpdateCell(cell, ValueFromView(cell, e.Value));
+            // Edit mode left with the value as it was (the view pushes it back then) changes nothing.
+            var value = ValueFromView(cell, e.Value);
+            if (Equals(value, cell.Value) || IsEmpty(value) && IsEmpty(cell.Value))
+                return;
+            UpdateCell(cell, value);
         }
+
+        private static bool IsEmpty(object value) => value == null || value is DBNull || "".Equals(value);
 
         /// <summary>Paints a cell with the appearances that apply to it, from the layout's defaults to the cell's own.</summary>
         private void OnViewCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -1623,6 +1648,16 @@ namespace Infragistics.Win.UltraWinGrid
             selectedRows.Sort((a, b) => visibleRows.IndexOf(a).CompareTo(visibleRows.IndexOf(b)));
             if (Selected.Rows.SetFromView(selectedRows))
                 AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+            // With CellClickAction.CellSelect a clicked cell (outside a selected row) is a selected cell.
+            var band = RootBand();
+            if ((band.Override.CellClickAction != CellClickAction.Default ? band.Override.CellClickAction : layout.Override.CellClickAction) != CellClickAction.CellSelect)
+                return;
+            var selectedCells = view.SelectedCells.Cast<DataGridViewCell>().Where(c => !c.OwningRow.Selected)
+                .Select(c => ViewCell(c.RowIndex, c.ColumnIndex)).Where(c => c != null).ToList();
+            if (selectedCells.Count == Selected.Cells.Count && selectedCells.All(Selected.Cells.Contains))
+                return;
+            Selected.Cells.SetItems(selectedCells);
+            AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridCell)));
         }
 
         private void OnViewCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

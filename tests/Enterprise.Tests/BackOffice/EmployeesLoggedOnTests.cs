@@ -113,6 +113,18 @@ namespace Enterprise.Tests.BackOffice
                 var clerk = grid.Rows.Single(r => (string)r.Cells["username"].Value == "clerk");
                 Assert.Equal("North region", clerk.Cells["BusinessGroupID"].Text);
                 Assert.Equal("Sales clerk", clerk.Cells["role"].Value);
+                Assert.Equal("Records: 2", Screens.Field<StatusBar>(manager, "sbrUsers").Text);
+
+                // A user's cell clicked selects the user, whose overwrites the toolbar opens.
+                var view = grid.Controls.OfType<DataGridView>().Single();
+                view.ClearSelection();
+                view.Rows[grid.Rows.ToList().IndexOf(clerk)].Cells[0].Selected = true;
+                Screens.Call(manager, "dgUsers_Click", grid, EventArgs.Empty);
+                Assert.Same(clerk, Assert.Single(grid.Selected.Rows));
+                var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(manager, "ultraToolbarsManager1");
+                using (var overwrites = Screens.While(() => Screens.Call(manager, "ultraToolbarsManager1_ToolClick", tools,
+                    new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["toolbarUserPermissionsManager"]))))
+                    Assert.Equal("User Overwrites Manager clerk", Assert.Single(overwrites.Windows).Text);
 
                 grid.Selected.Rows.Clear();
                 using (var modify = Screens.While(Screens.Field<Button>(manager, "btnModify").PerformClick))
