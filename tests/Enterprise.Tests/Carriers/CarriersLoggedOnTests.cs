@@ -27,6 +27,7 @@ namespace Enterprise.Tests.Carriers
             {
                 var form = opened.Windows.OfType<CarriersForm>().Single();
                 var tree = Screens.Field<CarrierTreeViewControlBase>(form, "CarriersTree").TreeControl;
+                Assert.Equal("Carriers", tree.Nodes[0].Text);
                 Assert.Equal(new[] { "Alpha Wireless" }, tree.Nodes[0].Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
 
                 // A carrier selected shows its details from the server; its reference number edited
@@ -39,11 +40,18 @@ namespace Enterprise.Tests.Carriers
                 Assert.Equal(new object[] { "New", "Postpaid" }, Cells(form, "ContractTypesGrid", "Name"));
                 Assert.Equal(new object[] { "AW-001" }, Cells(form, "DealerCodesGrid", "Code"));
                 Assert.Equal("Springfield", Screens.Field<CarrierTreeViewControlBase>(form, "MarketsTree").TreeControl.Nodes[0].Nodes[0].Text);
+                // Only chosen, the carrier has nothing to save: closing asks nothing.
+                using (var asked = Screens.While(() => Assert.True((bool)Screens.Call(form, "CanClose"))))
+                    Assert.Empty(asked.Dialogs);
                 Screens.Field<Control>(form, "edReferenceNum").Text = "AW2";
                 using (Screens.While(() => form.GetType().GetMethod("btApply_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, System.EventArgs.Empty })))
                 {
                 }
                 Assert.Equal("AW2", WasHost.Sql("SELECT ReferenceNumber FROM Carriers WHERE ID = 1").Tables[0].Rows[0][0]);
+                // Edited again, closing asks whether to save.
+                Screens.Field<Control>(form, "edReferenceNum").Text = "AW3";
+                using (var asked = Screens.While(() => Screens.Call(form, "CanClose"), dialog => { dialog.DialogResult = DialogResult.No; return true; }))
+                    Assert.Contains("Do you want to save the changes?", Assert.Single(asked.Dialogs));
             }
 
             using (Screens.While(() => CarrierProcesses.CreateNew(new CarrierDictionary()), dialog =>
