@@ -22,6 +22,7 @@ namespace Enterprise.Tests.Carriers
             {
                 var manager = opened.Windows.OfType<ServicePlanManager>().Single();
                 var tree = Screens.Field<UltraTree>(manager, "ultraTree");
+                Assert.Equal("Wireless Service Plans", tree.Nodes[0].Text);
                 // The active carriers (not Beta Mobile).
                 var carrier = tree.Nodes[0].Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Alpha Wireless");
                 Assert.DoesNotContain("Beta Mobile", tree.Nodes[0].Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
