@@ -34,6 +34,7 @@ namespace Enterprise.Tests.BackOffice
                 var profiles = Screens.Field<ComboBox>(rules, "cbxProfiles");
                 var items = Screens.Field<UltraTree>(rules, "utItems");
                 Screens.Until(() => items.Nodes[0].Nodes.Count == 3, "the commission items");
+                Assert.Equal("Sale Commission Items", items.Nodes[0].Text);
                 Assert.Equal("Default", ((DataRowView)profiles.Items[0])["ProfileName"]);
 
                 Screens.Field<TextBox>(rules, "txtNewProfile").Text = "Weekend";
