@@ -197,9 +197,16 @@ namespace Enterprise.Tests.Customers
                     Screens.Field<Control>(screen, "txtEmail").Text = "alice@example.org";
                     Screens.Field<Control>(screen, "txtFirstName").Text = "Alicia";
                     Screens.Field<Control>(screen, "txtAddressCity").Text = "Chatham";
-                    Assert.Empty(Screens.While(() => Click(screen, "btnAction")).Dialogs);
+                    var saved = MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.MSG_MODIFYSUCCESS);
+                    Assert.Contains(Screens.While(() => Click(screen, "btnAction")).Dialogs, d => d.Contains(saved));
                     Until(() => "Alicia" == (string)Scalar("SELECT FirstName FROM customers WHERE CustomerID = 101"), "the save");
                     Assert.Equal("Chatham alice@example.org", Scalar("SELECT CONCAT(AddressCity, ' ', Email) FROM customers WHERE CustomerID = 101"));
+                    // Its title reads; "Save and close" saves and closes it.
+                    Assert.Equal("Customer", screen.Text);
+                    Screens.Field<Control>(screen, "txtMI").Text = "Q";
+                    Assert.Contains(Screens.While(() => Click(screen, "btnSaveAndClose")).Dialogs, d => d.Contains(saved));
+                    Until(() => screen.IsDisposed, "the close");
+                    Assert.Equal("Q", Scalar("SELECT MI FROM customers WHERE CustomerID = 101"));
                 }
             }
         }

@@ -724,8 +724,8 @@ namespace WirelessClient.Manage.Accounts {
             this.gbxGeneral.Controls.Add(this.txtEmail);
             this.gbxGeneral.Controls.Add(this.lblNotes);
             this.gbxGeneral.Controls.Add(this.txtNotes);
-            this.gbxGeneral.Location = new System.Drawing.Point(8, 1321);
-            this.gbxGeneral.Size = new System.Drawing.Size(360, 456);
+            this.gbxGeneral.Location = new System.Drawing.Point(376, 104);
+            this.gbxGeneral.Size = new System.Drawing.Size(360, 422);
             this.gbxGeneral.Name = "gbxGeneral";
             this.gbxGeneral.Text = "General information";
             // 
@@ -1378,7 +1378,6 @@ namespace WirelessClient.Manage.Accounts {
             this.gridFeatureCategories.Location = new System.Drawing.Point(8, 45);
             this.gridFeatureCategories.Size = new System.Drawing.Size(360, 150);
             this.gridFeatureCategories.Name = "gridFeatureCategories";
-            this.gridFeatureCategories.DataSource = this.ultraDataSource1;
             this.gridFeatureCategories.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.gridFeatureCategories_InitializeLayout);
             this.gridFeatureCategories.AfterCellUpdate += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.gridFeatureCategories_AfterCellUpdate);
             this.gridFeatureCategories.CellChange += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.gridFeatureCategories_CellChange);
@@ -1433,6 +1432,7 @@ namespace WirelessClient.Manage.Accounts {
             this.thisIsDefaultButton.Size = new System.Drawing.Size(100, 24);
             this.thisIsDefaultButton.Name = "thisIsDefaultButton";
             this.thisIsDefaultButton.Text = "";
+            this.thisIsDefaultButton.Visible = false;
             // 
             // btnAction
             // 
