@@ -34,11 +34,15 @@ namespace WW.Controls
             selectButton.Dock = DockStyle.Right;
             selectButton.Text = "...";
             selectButton.Width = 24;
+            // Mono draws an overlaid button text inside a 4-pixel inset, which leaves no line for it
+            // in the 20-pixel height the screens give the box; laid out above no image it shows.
+            selectButton.TextImageRelation = TextImageRelation.ImageAboveText;
             selectButton.Click += (sender, e) => OnSelectButtonClicked();
 
             resetButton.Dock = DockStyle.Right;
             resetButton.Text = "x";
             resetButton.Width = 24;
+            resetButton.TextImageRelation = TextImageRelation.ImageAboveText;
             resetButton.Click += (sender, e) => OnResetButtonClicked();
 
             Controls.Add(textBox);

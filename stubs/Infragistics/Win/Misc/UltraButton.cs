@@ -16,6 +16,9 @@ namespace Infragistics.Win.Misc
         protected UltraButtonBase()
         {
             appearance = new AppearanceHolder(ApplyAppearance);
+            // Mono draws an overlaid text only inside a 4-pixel inset, which leaves no line for it on
+            // a button 21 pixels high or less; laid out above no image it shows, centred.
+            TextImageRelation = TextImageRelation.ImageAboveText;
         }
 
         public Appearance Appearance
@@ -96,6 +99,7 @@ namespace Infragistics.Win.Misc
             Image image = a.GetImage(ImageList);
             if (image != null || a.Image == null)
                 Image = image;
+            TextImageRelation = Image == null ? TextImageRelation.ImageAboveText : TextImageRelation.Overlay;
             ImageAlign = a.GetImageAlign(ImageAlign);
             Invalidate();
         }
