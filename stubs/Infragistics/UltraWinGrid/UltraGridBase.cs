@@ -1219,7 +1219,7 @@ namespace Infragistics.Win.UltraWinGrid
                 view.RowHeadersVisible = Resolve(band.Override.RowSelectors, over.RowSelectors, true);
                 view.ReadOnly = !Resolve(band.Override.AllowUpdate, over.AllowUpdate, true);
                 view.AllowUserToAddRows = CanAddFromView(band);
-                var click = band.Override.CellClickAction != CellClickAction.Default ? band.Override.CellClickAction : over.CellClickAction;
+                var click = ClickAction(band);
                 view.SelectionMode = click == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
                 var selectType = band.Override.SelectTypeRow != SelectType.Default ? band.Override.SelectTypeRow : over.SelectTypeRow;
                 view.MultiSelect = selectType != SelectType.Single && selectType != SelectType.None;
@@ -1582,6 +1582,10 @@ namespace Infragistics.Win.UltraWinGrid
             UpdateCell(cell, value);
         }
 
+        /// <summary>What a click on a band's cell does: the band's own setting, else the layout's.</summary>
+        private CellClickAction ClickAction(UltraGridBand band) =>
+            band.Override.CellClickAction != CellClickAction.Default ? band.Override.CellClickAction : layout.Override.CellClickAction;
+
         private static bool IsEmpty(object value) => value == null || value is DBNull || "".Equals(value);
 
         /// <summary>Paints a cell with the appearances that apply to it, from the layout's defaults to the cell's own.</summary>
@@ -1649,8 +1653,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (Selected.Rows.SetFromView(selectedRows))
                 AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
             // With CellClickAction.CellSelect a clicked cell (outside a selected row) is a selected cell.
-            var band = RootBand();
-            if ((band.Override.CellClickAction != CellClickAction.Default ? band.Override.CellClickAction : layout.Override.CellClickAction) != CellClickAction.CellSelect)
+            if (ClickAction(RootBand()) != CellClickAction.CellSelect)
                 return;
             var selectedCells = view.SelectedCells.Cast<DataGridViewCell>().Where(c => !c.OwningRow.Selected)
                 .Select(c => ViewCell(c.RowIndex, c.ColumnIndex)).Where(c => c != null).ToList();
