@@ -133,6 +133,9 @@ namespace Infragistics.Win.UltraWinToolbars
                                         Settings.PaddingTop > 0 ? Settings.PaddingTop : padding.Top,
                                         Settings.PaddingRight > 0 ? Settings.PaddingRight : padding.Right,
                                         Settings.PaddingBottom > 0 ? Settings.PaddingBottom : padding.Bottom);
+            // Deep enough for its tools' images (each inset 2 and with its margin): Mono's strip keeps its default depth and squeezes larger ones.
+            bool images = !IsMainMenuBar && strip.Items.Cast<ToolStripItem>().Any(i => i.Image != null && i.DisplayStyle != ToolStripItemDisplayStyle.Text);
+            strip.MinimumSize = new System.Drawing.Size(0, images ? strip.ImageScalingSize.Height + 4 + strip.Items[0].Margin.Vertical + strip.Padding.Vertical : 0);
             strip.ResumeLayout(true);
             return strip;
         }

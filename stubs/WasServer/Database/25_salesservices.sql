@@ -32,9 +32,10 @@ CREATE TABLE es_WirelessPrePaidTransactions (
   Notes              VARCHAR(500)  NULL
 );
 
--- The history screen's view: CreatedTS is UTC, shown local from CreatedTSUTC.
+-- The history screen's view: CreatedTS is UTC, shown local from CreatedTSUTC; the SKU its export
+-- writes is the product's, as the ePin list gives it.
 CREATE VIEW vw_es_WirelessPrePaidTransactions AS
-  SELECT ID, TransactionID, ErrorCode, ErrorDescription, ProductDescription, ProductFaceValue, pin, CarrierID, Carrier,
+  SELECT ID, TransactionID, ErrorCode, ErrorDescription, CAST(ProductID AS CHAR) AS SKU, ProductDescription, ProductFaceValue, pin, CarrierID, Carrier,
          serial, StoreID, CreatedUser, CreatedTS, CreatedTS AS CreatedTSUTC, Notes
   FROM es_WirelessPrePaidTransactions;
 
