@@ -254,6 +254,11 @@ namespace Enterprise.Tests.SalesServices
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(screen, "dgTransactions");
                 Until(() => grid.Rows.Count == 1, "the PINs sold");
                 Assert.Equal("T-1|1234-5678|25.0000", string.Join("|", grid.Rows[0].Cells["TransactionID"].Value, grid.Rows[0].Cells["pin"].Value, grid.Rows[0].Cells["ProductFaceValue"].Value));
+                // The image-only tools show their pictures whole (24 high), and the export's SKU comes.
+                var strip = (ToolStrip)Screens.Field<Control>(screen, "_WirelessBaseForm_Toolbars_Dock_Area_Top").Controls[0];
+                foreach (ToolStripItem tool in strip.Items)
+                    Assert.Equal("255|24", ((System.Drawing.Bitmap)tool.Image).GetPixel(12, 12).A + "|" + tool.ContentRectangle.Height);
+                Assert.Equal("2502", grid.Rows[0].Cells["SKU"].Value);
             }
         }
 
