@@ -421,9 +421,9 @@ namespace Enterprise.Tests.SalesServices
         }
 
         // J44: the sales log opens with its receipts, items and payments grids laid out (129's
-        // typed tables declare the columns they name) and the user's store chosen; its search finds
-        // today's stored sale of a serial with its total, once a reversed date range is refused, and
-        // the selected sale's line and payment are shown.
+        // typed tables declare the columns they name), its Search button on its page and the
+        // user's store chosen; its search finds today's stored sale of a serial with its total,
+        // once a reversed date range is refused, and the selected sale's line and payment are shown.
         [Fact]
         public void J44_TheSalesLogFindsASale()
         {
@@ -437,6 +437,9 @@ namespace Enterprise.Tests.SalesServices
                 var log = opened.Windows.OfType<WirelessClient.Manage.Sales.SalesLogViewer>().Single();
                 Assert.Equal("Transaction ID", log.dgHeaders.DisplayLayout.Bands[0].Columns["ExternalPOSReceiptID"].Header.Caption);
                 Assert.Equal(1, Convert.ToInt32(Screens.Field<ComboBox>(log, "cbxUserStores").SelectedValue));
+                // The Search button lies on its page, right of the card number box (Mono's autoscale).
+                var search = Screens.Field<Button>(log, "btnSearch");
+                Assert.True(search.Parent.ClientRectangle.Contains(search.Bounds) && search.Left > Screens.Field<TextBox>(log, "tbCreditDebitCard").Right, search.Bounds + " in " + search.Parent.ClientRectangle);
                 // A range ending before it starts is refused and both dates go back to today.
                 log.txtDateFrom.DateTime = DateTime.Now.AddDays(1);
                 using (var refused = Screens.While(() => Click(log, "btnSearch")))
