@@ -59,6 +59,8 @@ namespace ValnoLia.Client.PhoneChooser {
             // The provider is created before InitializePages runs, because the filter and
             // selection pages receive this reference when they are built.
             this.provider = new DataProvider();
+            // The form opens on the Initial tab, which no tab change announces: its reset starts the manufacturers' search.
+            this.provider.Reset();
 
             // load app styles...
             Infragistics.Win.AppStyling.StyleManager.Load(this.appStylistRuntime.StyleLibraryName);

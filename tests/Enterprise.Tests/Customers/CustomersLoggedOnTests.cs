@@ -528,6 +528,10 @@ namespace Enterprise.Tests.Customers
                 Assert.Equal(new System.Drawing.Size(200, 48), Screens.Field<Control>(form, "btnPhone").Size);
                 Assert.Empty(Screens.While(() => Click(form, "btnPhone")).Dialogs);
                 var filter = Screens.Field<ValnoLia.Client.PhoneChooser.FilterPage>(form, "filter");
+                // Its way on shows its picture; the manufacturers of the address book are listed.
+                Assert.Equal(new System.Drawing.Size(120, 28), Screens.Field<Control>(filter, "btnNext").Size);
+                var makers = Screens.Field<Infragistics.Win.Misc.UltraPanel>(filter, "pnlManufacturer").ClientArea.Controls;
+                Until(() => makers.Cast<Control>().Any(c => c.Text == "Samsung"), "the manufacturers");
                 var carriers = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(filter, "cmbCarriers");
                 carriers.SelectedItem = ((System.Collections.Generic.IEnumerable<Infragistics.Win.ValueListItem>)carriers.Items).Single(i => i.DisplayText == "Alpha Wireless");
                 Assert.Empty(Screens.While(() => Click(filter, "btnNext")).Dialogs);
@@ -539,6 +543,8 @@ namespace Enterprise.Tests.Customers
                 selection.GetType().GetProperty("Price", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(selection, (decimal?)200m);
                 Assert.Empty(Screens.While(() => Click(selection, "btnApply")).Dialogs);
                 Until(() => names() == "Chooser Flip", "the narrowed phones");
+                Assert.Empty(Screens.While(() => Click(selection, "btnBack")).Dialogs);
+                Assert.Equal("Filter", Screens.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "wizard").SelectedTab.Text);
                 form.Close();
             }
         }
