@@ -539,6 +539,10 @@ namespace Enterprise.Tests.Customers
                 var phones = Screens.Field<Control>(selection, "pnlPhones");
                 Func<string> names = () => string.Join(",", phones.Controls.OfType<ValnoLia.Client.PhoneChooser.SelectionPhoneControl>().Select(p => p.ShortName));
                 Until(() => names() == "Chooser Flip,Chooser Max", "the phones");
+                // Its Manufacturer list is seen (the panel grows to hold its check boxes); its disabled Next shows its picture.
+                var man = Screens.Field<Infragistics.Win.Misc.UltraPanel>(selection, "pnlMan");
+                Assert.True(man.Height > 0 && man.ClientArea.Controls.Cast<Control>().Any(c => c.Text == "Samsung" && c.Bottom <= man.Height), "the manufacturers are seen");
+                Assert.Equal(new System.Drawing.Size(120, 28), Screens.Field<Control>(selection, "btnNext").Size);
 
                 selection.GetType().GetProperty("Price", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(selection, (decimal?)200m);
                 Assert.Empty(Screens.While(() => Click(selection, "btnApply")).Dialogs);

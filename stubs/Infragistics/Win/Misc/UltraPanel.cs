@@ -62,6 +62,13 @@ namespace Infragistics.Win.Misc
             }
         }
 
+        /// <summary>An auto-sized panel grows to hold its client area's controls (the area, filling it, sizes with them).</summary>
+        public override bool AutoSize
+        {
+            get => base.AutoSize;
+            set => base.AutoSize = clientArea.AutoSize = value;
+        }
+
         public override bool AutoScroll
         {
             get => clientArea.AutoScroll;
