@@ -537,3 +537,17 @@ CREATE TABLE pc_BodyStyles (
   BodyStyleID   INT          NOT NULL PRIMARY KEY,
   BodyStyleName VARCHAR(100) NOT NULL
 );
+
+DELIMITER //
+-- The plan options page of the phone chooser (084 PhChoicerPlanOptions): the active options of the
+-- plan's carrier, each suggested; none is a default (no option is tied to a plan or phone here).
+-- IsDefault is read as a boolean: a TINYINT(1) is one.
+CREATE PROCEDURE spProduct_ChooserPlanOptions(IN ServicePlanID INT, IN ProductID INT)
+BEGIN
+  DECLARE NoDefault TINYINT(1) DEFAULT 0;
+  SELECT o.ID AS ServicePlanOptionID, o.ShortName, COALESCE(o.MonthlyFee, 0) AS MonthlyFee, NoDefault AS IsDefault, 1 AS IsSuggested
+  FROM ps_ServicePlanOptions o JOIN ps_ServicePlans p ON p.CarrierID = o.CarrierID
+  WHERE p.ID = ServicePlanID AND o.Active = 'Y'
+  ORDER BY o.ShortName;
+END //
+DELIMITER ;

@@ -4,7 +4,9 @@
 // price (-1: any), the manufacturers' and body styles' lists (ROOT/Manufacturer@ID, ROOT/BodyStyle@ID;
 // empty: any); the features' list is not matched (no product-feature rows are kept). The sale price
 // is the product's retail price: no pricing engine stands behind it. Images are the stored ones (none
-// by default); the allowed plans are the carrier's active plans, terms and types.
+// by default); the allowed plans are the carrier's active plans, terms and types. Each phone is priced
+// for the plan, term and type asked for, or else for the carrier's first active plan and its default
+// active contract term and type (the first active one when none is marked default).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,11 +23,15 @@ namespace WasServer.Areas.Customers
         {
             var result = new PhoneChooserResultSchema();
             ShellData.Fill(result.PhoneChooserResult,
-                "SELECT p.ID AS ProductID, p.ShortDescription, b.ShortName AS ManufacturerName, p.RetailSalePrice AS SalePrice, p.RetailSalePrice AS ProductEditorRetailPrice " +
+                "SELECT p.ID AS ProductID, p.ShortDescription, b.ShortName AS ManufacturerName, p.RetailSalePrice AS SalePrice, p.RetailSalePrice AS ProductEditorRetailPrice, " +
+                "COALESCE(@ServicePlanID, (SELECT s.ID FROM ps_ServicePlans s WHERE s.CarrierID = COALESCE(@CarrierID, c.CarrierID) AND s.Active = 'Y' ORDER BY s.ID LIMIT 1)) AS ServicePlanID, " +
+                "COALESCE(@TermID, (SELECT t.ID FROM CarrierContractTerms t WHERE t.CarrierID = COALESCE(@CarrierID, c.CarrierID) AND t.IsActive = 1 ORDER BY t.IsDefault DESC, t.ID LIMIT 1)) AS TermID, " +
+                "COALESCE(@TypeID, (SELECT y.ID FROM CarrierContractTypes y WHERE y.CarrierID = COALESCE(@CarrierID, c.CarrierID) AND y.IsActive = 1 ORDER BY y.IsDefault DESC, y.ID LIMIT 1)) AS ContractTypeID " +
                 "FROM pc_ChooserPhones c JOIN ps_Products p ON p.ID = c.ProductID LEFT JOIN BusinessAddressBook b ON b.BAN = c.ManufacturerBAN " +
                 "WHERE p.Active = 'Y' AND (@CarrierID IS NULL OR c.CarrierID IS NULL OR c.CarrierID = @CarrierID) AND (@MaxPrice < 0 OR p.RetailSalePrice <= @MaxPrice) " +
                 "AND (@Manufacturers = '' OR FIND_IN_SET(c.ManufacturerBAN, @Manufacturers)) AND (@BodyStyles = '' OR FIND_IN_SET(c.BodyStyleID, @BodyStyles)) ORDER BY p.ID",
-                "CarrierID", (object)CarrierID ?? DBNull.Value, "MaxPrice", MaxPrice ?? -1m, "Manufacturers", Ids(ManufacturerXML), "BodyStyles", Ids(BodyStyleXML));
+                "CarrierID", (object)CarrierID ?? DBNull.Value, "ServicePlanID", (object)ServicePlanID ?? DBNull.Value,
+                "TermID", (object)ContractTermID ?? DBNull.Value, "TypeID", (object)ContractTypeID ?? DBNull.Value, "MaxPrice", MaxPrice ?? -1m, "Manufacturers", Ids(ManufacturerXML), "BodyStyles", Ids(BodyStyleXML));
             result.AcceptChanges();
             return result;
         }
