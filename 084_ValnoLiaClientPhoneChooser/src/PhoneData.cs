@@ -109,7 +109,7 @@ namespace ValnoLia.Client.PhoneChooser
                     contractType = breakText(contractType);
                 }
 
-                lblPlanSection.Value = string.Format(Properties.Resources.PlanSecTemplate, servicePlan, term, contractType);
+                lblPlanSection.Value = string.Format(Properties.Resources.PlanSecTemplate, servicePlan, term, contractType, CurrentItem.MonthlyFee.ToString("C"));
             }
             else
             {

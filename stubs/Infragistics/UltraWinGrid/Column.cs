@@ -278,6 +278,7 @@ namespace Infragistics.Win.UltraWinGrid
             column.Header.Caption = caption;
             column.Header.VisiblePosition = items.Count;
             Attach(column);
+            Band?.Layout?.Grid?.ColumnAdded(Band);
             return column;
         }
 

@@ -617,6 +617,15 @@ namespace Infragistics.Win.UltraWinGrid
                 FireInitializeRow(row, true);
         }
 
+        /// <summary>A column added to a band whose rows are made: they are initialized again, now with it (the grid initializes a row as it first shows it).</summary>
+        internal void ColumnAdded(UltraGridBand band)
+        {
+            if (rows != null && !rowsPending)
+                foreach (var row in rows)
+                    if (row.Band == band)
+                        FireInitializeRow(row, true);
+        }
+
         /// <summary>Raises InitializeRow, not again for a row whose InitializeRow is running (its handler may change the row).</summary>
         internal void FireInitializeRow(UltraGridRow row, bool reInitialize)
         {

@@ -550,4 +550,15 @@ BEGIN
   WHERE p.ID = ServicePlanID AND o.Active = 'Y'
   ORDER BY o.ShortName;
 END //
+-- Its accessories page (084 PhChoiserAccessories): the active products suggested with the phone
+-- (ps_SuggestItems) at their retail price, with their manufacturer and stored image (pc_ChooserPhones).
+CREATE PROCEDURE spProduct_ChooserAccessories(IN ProductID INT, IN StoreID INT, IN IsCustomerPhone INT, IN ServicePlanID INT)
+BEGIN
+  SELECT p.ID AS ProductID, p.ShortDescription, p.RetailSalePrice AS ProductPrice, p.RetailSalePrice AS ProductEditorRetailPrice,
+         c.ProductImage, b.ShortName AS ManufacturerName
+  FROM ps_SuggestItems s JOIN ps_Products p ON p.ID = s.SuggestProductID LEFT JOIN pc_ChooserPhones c ON c.ProductID = p.ID
+  LEFT JOIN BusinessAddressBook b ON b.BAN = p.ManufacturerCode
+  WHERE s.ProductID = ProductID AND p.Active = 'Y'
+  ORDER BY p.ShortDescription;
+END //
 DELIMITER ;

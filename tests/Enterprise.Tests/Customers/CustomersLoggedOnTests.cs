@@ -547,8 +547,24 @@ namespace Enterprise.Tests.Customers
                 selection.GetType().GetProperty("Price", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(selection, (decimal?)200m);
                 Assert.Empty(Screens.While(() => Click(selection, "btnApply")).Dialogs);
                 Until(() => names() == "Chooser Flip", "the narrowed phones");
+                // Picking it (its tile's click) goes on to the plan page with the phone's plan, term, type and price; the left panel
+                // names them; the plan options page hears the server's answer (no options in the data).
+                var tile = phones.Controls.OfType<ValnoLia.Client.PhoneChooser.SelectionPhoneControl>().Single();
+                Assert.Empty(Screens.While(() => Click(tile, "Tile")).Dialogs);
+                var wizard = Screens.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "wizard");
+                Assert.Equal("Plan Selection", wizard.SelectedTab.Text);
+                var plan = Screens.Field<Control>(form, "plan");
+                var picked = Screens.Field<Control>(plan, "phoneImageAndDescr");
+                Assert.Equal(new[] { "Unlimited Talk", "24", "Postpaid", 149m.ToString("C") },
+                    new[] { "cmbRatePlan", "cmbTerms", "cmbTypes", "lblPlanPrice" }.Select(c => Screens.Field<Control>(picked, c).Text));
+                Until(() => Screens.Field<Infragistics.Win.FormattedLinkLabel.UltraFormattedLinkLabel>(Screens.Field<Control>(plan, "phoneData"), "lblPlanSection").Value.ToString().Contains("24: Postpaid"), "the plan named");
+                Assert.Empty(Screens.While(() => Click(plan, "btnNext")).Dialogs);
+                var options = Screens.Field<Control>(Screens.Field<Control>(form, "options"), "phChoicerPlanOptions");
+                Until(() => Screens.Field<Label>(options, "lUnavailableSugg").Visible, "the plan options' answer");
+                Assert.Empty(Screens.While(() => Click(Screens.Field<Control>(form, "options"), "btnBack")).Dialogs);
+                Assert.Empty(Screens.While(() => Click(plan, "btnBack")).Dialogs);
                 Assert.Empty(Screens.While(() => Click(selection, "btnBack")).Dialogs);
-                Assert.Equal("Filter", Screens.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "wizard").SelectedTab.Text);
+                Assert.Equal("Filter", wizard.SelectedTab.Text);
                 form.Close();
             }
         }
