@@ -513,7 +513,7 @@ namespace Enterprise.Tests.Customers
 
         // J51: the phone chooser's phone search lists the database's phones of the chosen carrier
         // (a phone of no carrier is for every carrier);
-        // a highest price narrows them.
+        // a highest price narrows them; a picked phone goes on to the plan page with its plan.
         [Fact]
         public void J51_ThePhoneChooserListsThePhonesAndAPriceNarrowsThem()
         {
