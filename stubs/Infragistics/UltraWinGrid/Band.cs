@@ -69,8 +69,10 @@ namespace Infragistics.Win.UltraWinGrid
                 if (IsChildList(property))
                 {
                     // A child list's chaptered column is one of the band's columns too (hidden here).
-                    if (Columns.Find(property.Name) == null)
-                        Columns.Attach(new UltraGridColumn(property.Name) { Hidden = true });
+                    var chaptered = Columns.Find(property.Name);
+                    if (chaptered == null)
+                        Columns.Attach(chaptered = new UltraGridColumn(property.Name));
+                    chaptered.Hidden = true;
                     continue;
                 }
                 var column = Columns.Find(property.Name);

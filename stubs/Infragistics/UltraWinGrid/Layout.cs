@@ -46,7 +46,7 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean ColumnChooserEnabled { get; set; }
         public UIElementBorderStyle BorderStyle { get; set; }
         public UIElementBorderStyle BorderStyleCaption { get; set; }
-        public ViewStyle ViewStyle { get; set; }
+        public ViewStyle ViewStyle { get; set; } = ViewStyle.MultiBand;
         public ViewStyleBand ViewStyleBand { get; set; }
         public TabNavigation TabNavigation { get; set; }
         public ScrollBounds ScrollBounds { get; set; }

@@ -510,7 +510,12 @@ namespace Infragistics.Win.UltraWinGrid
         public void ExpandAll(bool recursive)
         {
             foreach (var row in items)
+            {
                 row.Expanded = true;
+                if (recursive)
+                    foreach (UltraGridChildBand child in row.ChildBands)
+                        child.Rows.ExpandAll(true);
+            }
         }
 
         public void CollapseAll(bool recursive)
@@ -679,6 +684,15 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     rows = new RowsCollection(Band, ParentRow, null);
                     rows.SetList(UltraGridBase.ResolveChildList(Band.ParentProperty?.GetValue(ParentRow.ListObject)));
+                    // The child rows follow their list's rows added or removed after they were first read.
+                    if (rows.List is IBindingList list)
+                        list.ListChanged += (s, e) =>
+                        {
+                            if (e.ListChangedType == ListChangedType.ItemChanged)
+                                return;
+                            rows.Sync();
+                            ParentRow.Grid?.RowsChanged();
+                        };
                 }
                 return rows;
             }

@@ -82,6 +82,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.MouseUp += (s, e) => InViewEvent(() => OnMouseUp(e));
             view.MouseMove += (s, e) => InViewEvent(() => OnMouseMove(e));
             view.MouseClick += (s, e) => InViewEvent(() => OnMouseClick(e));
+            view.MouseClick += (s, e) => InViewEvent(() => OnViewRowHeaderClick(e));
             view.MouseDoubleClick += (s, e) => InViewEvent(() => OnMouseDoubleClick(e));
             view.Click += (s, e) => InViewEvent(() => OnClick(e));
             view.DoubleClick += (s, e) => InViewEvent(() => OnDoubleClick(e));
@@ -1216,7 +1217,6 @@ namespace Infragistics.Win.UltraWinGrid
                     if (fill)
                         viewColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 view.ColumnHeadersVisible = band.ColHeadersVisible && view.Columns.Count > 0;
-                view.RowHeadersVisible = Resolve(band.Override.RowSelectors, over.RowSelectors, true);
                 view.ReadOnly = !Resolve(band.Override.AllowUpdate, over.AllowUpdate, true);
                 view.AllowUserToAddRows = CanAddFromView(band);
                 var click = ClickAction(band);
@@ -1227,8 +1227,9 @@ namespace Infragistics.Win.UltraWinGrid
                     ? DataGridViewEditMode.EditOnEnter
                     : click == CellClickAction.RowSelect || click == CellClickAction.CellSelect
                         ? DataGridViewEditMode.EditProgrammatically : DataGridViewEditMode.EditOnKeystrokeOrF2;
+                // Mono's text cell draws no line that its row (less its border and 3 px) cannot hold whole.
                 if (over.DefaultRowHeight > 0)
-                    view.RowTemplate.Height = over.DefaultRowHeight;
+                    view.RowTemplate.Height = Math.Max(over.DefaultRowHeight, TextRenderer.MeasureText("Xg", Font).Height + 5);
                 if (layout.Appearance.BackColor != Color.Empty)
                     view.BackgroundColor = layout.Appearance.BackColor;
                 view.EnableHeadersVisualStyles = over.HeaderAppearance.BackColor == Color.Empty;
@@ -1345,6 +1346,9 @@ namespace Infragistics.Win.UltraWinGrid
             try
             {
                 visibleRows = VisibleRootRows();
+                // The expansion indicators stand in the row selectors: rows with child rows show them.
+                view.RowHeadersVisible = Resolve(RootBand().Override.RowSelectors, layout.Override.RowSelectors, true)
+                    || MultiBand && visibleRows.Any(r => r.HasChildRows);
                 if (view.IsCurrentCellInEditMode)
                     view.CancelEdit();
                 var firstShown = view.FirstDisplayedScrollingRowIndex;
@@ -1596,7 +1600,8 @@ namespace Infragistics.Win.UltraWinGrid
             var row = visibleRows[e.RowIndex];
             var cell = ViewCell(e.RowIndex, e.ColumnIndex);
             var over = layout.Override;
-            if (row.ParentRow != null && view.Columns[e.ColumnIndex].DisplayIndex == 0)
+            // Mono's check box cell keeps its box centred: the indent goes on the first column of another kind.
+            if (row.ParentRow != null && view.Columns[e.ColumnIndex] == view.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).FirstOrDefault(c => !(c is DataGridViewCheckBoxColumn)))
                 e.CellStyle.Padding = new Padding(16 * row.Depth, 0, 0, 0);
             var bandOver = row.Band.Override;
             ApplyAppearance(e.CellStyle, over.RowAppearance);
@@ -1722,6 +1727,12 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono's check box cell takes a click's toggle without a dirty-state change: it is the cell's change, committed.
+            if (view.CurrentCell is DataGridViewCheckBoxCell && view.IsCurrentCellInEditMode && !view.IsCurrentCellDirty && activeCell != null)
+            {
+                OnCellChange(new CellEventArgs(activeCell));
+                view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            }
             if (e.RowIndex < 0 || !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn))
                 return;
             var cell = ViewCell(e.RowIndex, e.ColumnIndex);
@@ -1770,6 +1781,14 @@ namespace Infragistics.Win.UltraWinGrid
                 column.Band.SortedColumns.Clear();
             }
             column.Band.SortedColumns.Add(column, descending);
+        }
+
+        /// <summary>Mono's view raises no CellMouseClick for a click on a row header: it is raised here.</summary>
+        private void OnViewRowHeaderClick(MouseEventArgs e)
+        {
+            var hit = view.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader)
+                OnViewCellMouseClick(view, new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
         }
 
         private void OnViewCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)

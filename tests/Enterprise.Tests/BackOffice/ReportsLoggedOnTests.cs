@@ -187,6 +187,19 @@ namespace Enterprise.Tests.BackOffice
                     Assert.True(Report(screen).Finished);
                     var cash = screen.dataset.Tables["spOLRCashRegisterReconciliation"].Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Register"] == "REC1");
                     Assert.Equal("70 75 5", Convert.ToDecimal(cash["Expected"]).ToString("0") + " " + Convert.ToDecimal(cash["Counted"]).ToString("0") + " " + Convert.ToDecimal(cash["ClosingVariance"]).ToString("0"));
+
+                    // Issue 42: the Store drop-down lists the tree by name, each level under its own
+                    // (expansion indicators shown), and a store unticked with a click leaves the Store box and the report.
+                    var picker = Screens.Field<MelreVex.Wireless.UIP.Locations.LocationTreeControl>(screen, "storesTreeMultiSelect1");
+                    var tree = Screens.Descendants(picker).OfType<System.Windows.Forms.DataGridView>().Single();
+                    Assert.Equal(new[] { "Test Company", "East", "East region", "Downtown", "Main Street", "Mall" }, tree.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells[1].FormattedValue));
+                    Assert.True(tree.RowHeadersVisible);
+                    Assert.Equal("Main Street, Mall", picker.Value);
+                    tree.CurrentCell = tree[0, 4];
+                    typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(0, 4) });
+                    Assert.Equal("Mall", picker.Value);
+                    Assert.True(Report(screen).Finished);
+                    Assert.DoesNotContain(screen.dataset.Tables["spOLRCashRegisterReconciliation"].Rows.Cast<System.Data.DataRow>(), r => (string)r["Register"] == "REC1");
                     screen.Close();
                 }
             }
