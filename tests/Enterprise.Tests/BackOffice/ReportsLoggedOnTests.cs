@@ -196,6 +196,7 @@ namespace Enterprise.Tests.BackOffice
                     Assert.True(tree.RowHeadersVisible);
                     Assert.Equal("Main Street, Mall", picker.Value);
                     tree.CurrentCell = tree[0, 4];
+                    tree.BeginEdit(false);
                     typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(0, 4) });
                     Assert.Equal("Mall", picker.Value);
                     Assert.True(Report(screen).Finished);
