@@ -201,6 +201,10 @@ namespace Enterprise.Tests.BackOffice
                     Assert.Equal("Mall", picker.Value);
                     Assert.True(Report(screen).Finished);
                     Assert.DoesNotContain(screen.dataset.Tables["spOLRCashRegisterReconciliation"].Rows.Cast<System.Data.DataRow>(), r => (string)r["Register"] == "REC1");
+                    tree.CurrentCell = tree[0, 5];
+                    tree.BeginEdit(false);
+                    typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(0, 5) });
+                    Assert.Equal("None", picker.Value);
                     screen.Close();
                 }
             }
