@@ -195,15 +195,18 @@ namespace Enterprise.Tests.BackOffice
                     Assert.Equal(new[] { "Test Company", "East", "East region", "Downtown", "Main Street", "Mall" }, tree.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells[1].FormattedValue));
                     Assert.True(tree.RowHeadersVisible);
                     Assert.Equal("Main Street, Mall", picker.Value);
-                    tree.CurrentCell = tree[0, 4];
-                    tree.BeginEdit(false);
-                    typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(0, 4) });
+                    // A click on a row's box, in edit mode as the view's own click puts it.
+                    Action<int> untick = row =>
+                    {
+                        tree.CurrentCell = tree[0, row];
+                        tree.BeginEdit(false);
+                        typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(0, row) });
+                    };
+                    untick(4);
                     Assert.Equal("Mall", picker.Value);
                     Assert.True(Report(screen).Finished);
                     Assert.DoesNotContain(screen.dataset.Tables["spOLRCashRegisterReconciliation"].Rows.Cast<System.Data.DataRow>(), r => (string)r["Register"] == "REC1");
-                    tree.CurrentCell = tree[0, 5];
-                    tree.BeginEdit(false);
-                    typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(0, 5) });
+                    untick(5);
                     Assert.Equal("None", picker.Value);
                     screen.Close();
                 }
