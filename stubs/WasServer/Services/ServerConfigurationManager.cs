@@ -7,8 +7,8 @@
 //     AllSubLocationWhereNotExplicitlyDefined in every store that has none; the rest store the
 //     rows' own context only.
 //   Load: every context; LoadById: the path from the company (0) to the context, each with its
-//     values, in that order (what the client's configuration environment walks). Both are read
-//     back by 021's PersistentBroker.PrepareToLoad.
+//     values, the company's Order the higher (the client's configuration environment walks the
+//     path by descending Order). Both are read back by 021's PersistentBroker.PrepareToLoad.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -61,7 +61,7 @@ namespace WasServer.Services
         public TransportContext[] LoadById(int identity)
         {
             return Contexts("SELECT c.ParameterName AS Name, c.TypeOf, d.ParameterValue AS Value, d.ScopeID AS ContextIdentity, " +
-                            "CASE WHEN d.ScopeID = 0 THEN 0 ELSE 1 END AS `Order` " +
+                            "CASE WHEN d.ScopeID = 0 THEN 1 ELSE 0 END AS `Order` " +
                             "FROM csScope2ParameterData d JOIN csParameters c ON c.ID_GUID = d.ParameterID_GUID " +
                             "WHERE d.ScopeID = 0 OR d.ScopeID = @identity ORDER BY d.ScopeID, c.ParameterName",
                 ShellData.Parameters("identity", identity));

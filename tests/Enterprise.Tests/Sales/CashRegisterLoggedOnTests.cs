@@ -30,8 +30,10 @@ namespace Enterprise.Tests.Sales
         public void RingUpAScannedProduct()
         {
             Terminal();
+            // The logon read the store's tax method from the server (0; the company's is 1).
+            Assert.Equal(0, Config.GetConfigurationParameter("Sales.MethodOfTaxCalculation"));
             WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
-            using (var opened = Screens.Fire("ShowCashRegister"))
+            using (var opened = Screens.Fire("CashRegister"))
             {
                 // It opens without a message (its fonts' scaling found two Appearance properties).
                 Assert.Empty(opened.Dialogs);

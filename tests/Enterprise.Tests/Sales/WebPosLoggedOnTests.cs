@@ -16,7 +16,6 @@ namespace Enterprise.Tests.Sales
         public void J15_WebPosReplacesTheRegister()
         {
             LoggedOn.As("manager", "manager-pass");
-            var taxMethod = cfg.core.ConfigurationParameterManager.GetByName("Sales.MethodOfTaxCalculation");
             var services = WirelessClient.ApplicationClient.dataset.ww_ExternalServices;
             var webPos = services.NewRow();
             webPos[services.CodeColumn] = "WEBPOSRESTRICT";
@@ -26,8 +25,8 @@ namespace Enterprise.Tests.Sales
             WasHost.Sql("REPLACE INTO ww_ExternalServiceStoreProperties (ServiceCode, LocationID, PropertyName, PropertyValue) VALUES ('WEBPOSRESTRICT', 1, 'isActive', 'true')");
             try
             {
-                // The store's tax method is set (else the cart is refused before the flag is read).
-                Screens.Set("Sales.MethodOfTaxCalculation", 0);
+                // The store's tax method is the server's (rows_sales.sql; else the cart is refused
+                // before the flag is read).
                 using (var opened = Screens.Fire("CashRegister"))
                 {
                     Assert.Equal("WirelessClient.ChromeNotExistsError", Assert.Single(opened.Dialogs).Split(':')[0]);
@@ -38,7 +37,6 @@ namespace Enterprise.Tests.Sales
             {
                 services.Rows.Remove(webPos);
                 WasHost.Sql("DELETE FROM ww_ExternalServiceStoreProperties WHERE ServiceCode = 'WEBPOSRESTRICT'");
-                MelreVex.Wireless.Client.Config.GetLocalEnvironment().SetConfigurationParameter(taxMethod, null);
             }
         }
     }

@@ -307,37 +307,29 @@ namespace Enterprise.Tests.SalesServices
         {
             Terminal();
             WasHost.Sql("UPDATE ww_ExternalServiceProperties SET PropertyValue = 'true' WHERE ServiceCode = 'BILLPAYMENT_CARRIERX' AND PropertyName = 'IsCustomerMandatory'");
-            // The wizard's tax options read the store's tax method (set, as a store opening the cart has it).
-            Set("Sales.MethodOfTaxCalculation", 0);
-            try
+            // The wizard's tax options read the store's tax method (the server's, rows_sales.sql).
+            using (var opened = Screens.Fire("ShowCashRegister"))
             {
-                using (var opened = Screens.Fire("ShowCashRegister"))
-                {
-                    var register = opened.Windows.OfType<CashRegisterForm>().Single();
-                    var context = Field<object>(Field<object>(register, "_controller"), "_context");
-                    context.GetType().GetProperty("Tag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(context, "BILLPAYMENT_CARRIERX");
-                    var refused = Screens.While(() => Call(register, "ExtService_Click", null, null));
-                    Assert.Contains("No customer selected.", Assert.Single(refused.Dialogs));
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                var context = Field<object>(Field<object>(register, "_controller"), "_context");
+                context.GetType().GetProperty("Tag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(context, "BILLPAYMENT_CARRIERX");
+                var refused = Screens.While(() => Call(register, "ExtService_Click", null, null));
+                Assert.Contains("No customer selected.", Assert.Single(refused.Dialogs));
 
-                    WasHost.Sql("UPDATE ww_ExternalServiceProperties SET PropertyValue = 'false' WHERE ServiceCode = 'BILLPAYMENT_CARRIERX' AND PropertyName = 'IsCustomerMandatory'");
-                    string shown = null;
-                    Screens.While(() => Call(register, "ExtService_Click", null, null), dialog =>
+                WasHost.Sql("UPDATE ww_ExternalServiceProperties SET PropertyValue = 'false' WHERE ServiceCode = 'BILLPAYMENT_CARRIERX' AND PropertyName = 'IsCustomerMandatory'");
+                string shown = null;
+                Screens.While(() => Call(register, "ExtService_Click", null, null), dialog =>
+                {
+                    if (dialog is ValnoLia.Client.Modules.BillPayment.FrmWizard frm)
                     {
-                        if (dialog is ValnoLia.Client.Modules.BillPayment.FrmWizard frm)
-                        {
-                            shown = frm.Text + "|" + frm.StartUrl + "|" + frm.Width;
-                            frm.BeginInvoke(new Action(frm.Close));
-                            return true;
-                        }
-                        dialog.DialogResult = DialogResult.Yes;
+                        shown = frm.Text + "|" + frm.StartUrl + "|" + frm.Width;
+                        frm.BeginInvoke(new Action(frm.Close));
                         return true;
-                    });
-                    Assert.Equal("Carrier X Activation|http://localhost/carrierx/start|900", shown);
-                }
-            }
-            finally
-            {
-                Set("Sales.MethodOfTaxCalculation", null);
+                    }
+                    dialog.DialogResult = DialogResult.Yes;
+                    return true;
+                });
+                Assert.Equal("Carrier X Activation|http://localhost/carrierx/start|900", shown);
             }
         }
 

@@ -10,6 +10,12 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES
   (1, '20000000-0000-0000-0000-000000000101'), (1, '20000000-0000-0000-0000-000000000102'), (1, '20000000-0000-0000-0000-000000000103');
 INSERT INTO sl_CashPickupTypes (Name, SortOrder) VALUES ('Bank deposit', 1), ('Petty cash', 2);
+-- The method of tax calculation (a register opens only with one) the logon reads: the company's
+-- (context 0) and store 1's own.
+INSERT INTO csParameters (ID_GUID, ParameterName, TypeOf) VALUES (UUID(), 'Sales.MethodOfTaxCalculation', 'xsd:int');
+INSERT INTO csScope2ParameterData (ParameterID_GUID, ScopeID, ParameterValue)
+  SELECT ID_GUID, 0, '1' FROM csParameters WHERE ParameterName = 'Sales.MethodOfTaxCalculation'
+  UNION ALL SELECT ID_GUID, 1, '0' FROM csParameters WHERE ParameterName = 'Sales.MethodOfTaxCalculation';
 -- The customer returns' (document type 4) reasons the register offers.
 INSERT INTO sl_ReturnReasons (ID, DocumentTypeID, ListNo, L1, ReasonCodeName, IsActive) VALUES
   ('20000000-0000-0000-0000-000000000401', 4, 1, '2', 'Changed mind', 1),

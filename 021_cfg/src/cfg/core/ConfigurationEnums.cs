@@ -12,10 +12,10 @@ namespace cfg.core
         User = 8,
         // The global company root (identity 0): it holds the company's own (Company) parameters.
         Department = Company,
-        // Names the parameter classes use for the scopes above: a machine is a terminal,
-        // an area or location is the selected location. A user group's classes (Connection,
-        // Additional, POSEquipmets, ReceiptPrinter) are this terminal's own, kept in its file.
-        Machine = Terminal,
+        // Names the parameter classes use for the scopes above: a machine, an area or a location
+        // is the selected location. A user group's classes (Connection, Additional, POSEquipmets,
+        // ReceiptPrinter) are this terminal's own, kept in its file.
+        Machine = Company,
         Area = Company,
         Location = Company,
         UserGroup = Terminal

@@ -278,6 +278,10 @@ namespace WirelessClient.Settings
                 MelreVex.Wireless.Client.ClientPermissionManager.Instance._UpdatePermissions(ApplicationClient.GetCurrentStoreIdentity(), MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.EnterDepartmentData.ActionPermissions);
             }
             ApplicationClient.Instance.cltCommunicationManager.CurrentLoginState = MelreVex.Wireless.Client.LoginState.LoginStoreSet;
+            // The logged store's settings (its own, else the company's) read again from the server,
+            // so a configuration change takes effect at the next login.
+            MelreVex.Wireless.Client.Config.GetLocalEnvironment().SetActiveContext(MelreVex.Wireless.Client.Config.LOGINED_STORE);
+            MelreVex.Wireless.Client.Config.GetLocalEnvironment().ReloadData();
             // Must come before OnIsUsedCNCG. That method closes the form, and Closing cancels any
             // close whose DialogResult is not OK or Cancel.
             DialogResult = DialogResult.OK;
