@@ -581,6 +581,8 @@ namespace Enterprise.Tests.Customers
             WasHost.Sql("INSERT IGNORE INTO csParameters (ID_GUID, ParameterName, TypeOf) VALUES (UUID(), 'ActivatedPhone.PricingMode', 'xsd:string'); " +
                         "INSERT INTO csScope2ParameterData (ParameterID_GUID, ScopeID, ParameterValue) SELECT ID_GUID, 1, 'OLD' FROM csParameters WHERE ParameterName = 'ActivatedPhone.PricingMode'");
             env.SetActiveContext(LoggedOn.HomeStore);
+            // The logon loaded the store's settings: read again from the server.
+            env.ReloadData();
             try
             {
                 using (var opened = Screens.While(() => new WirelessClient.ActionProcessComponents().ShowCommPricingMatrix()))
