@@ -31,6 +31,10 @@ namespace Enterprise.Tests.Sales
             using (var opened = Screens.Fire("ShowCashRegister"))
             {
                 var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                // The closed register's page: its buttons are seen at their pictures' size (issue 45).
+                Screens.Until(() => register.Controls.Count > 0 && register.Controls[0].GetType().Name == "OpenPOSPaintPage", "the Closed page");
+                Assert.All(new[] { "buttonOpenCashRegister", "imageButton1", "buttonLookup", "buttonTimeClock" }.Select(name => Screens.Field<ImageButton>(register.Controls[0], name)),
+                    button => Assert.True(button.Visible && button.Size == button.NormalImage.Size && button.Width > 16, button.Name));
                 Screens.While(() => OpenOrClose(register), dialog =>
                 {
                     if (dialog.GetType().Name == "DenominationCountScreen")

@@ -88,6 +88,8 @@ namespace MelreVex.Wireless.Client.Sales
                 imageCustomer.CustomerAddressLine1 = SetMaskToPhoneNumber(customer.PrimaryPhone.ToString());
                 imageCustomer.CustomerAddressLine2 = string.Empty;
                 imageCustomer.Balance = this.lblBalance.Text;
+                // The card covers the no-customer button; hidden, it missed the anchoring's moves.
+                imageCustomer.Location = buttonNoCustomerSelected.Location;
                 imageCustomer.Visible = true;
             };
 
