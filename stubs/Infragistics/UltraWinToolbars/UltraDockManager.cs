@@ -374,6 +374,9 @@ namespace Infragistics.Win.UltraWinDock
             bool expanded = show && (AllPinned || flownOut);
             if (area != null)
             {
+                // The dock area pane's size is the docked strip's width, whatever the area was designed at.
+                if (DockAreas.Count > 0 && DockAreas[0].Size.Width > 0 && (area.Dock == DockStyle.Left || area.Dock == DockStyle.Right))
+                    area.Width = DockAreas[0].Size.Width;
                 area.Visible = expanded;
                 area.Enabled = enabled;
             }
