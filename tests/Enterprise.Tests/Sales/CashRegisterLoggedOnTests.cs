@@ -40,6 +40,8 @@ namespace Enterprise.Tests.Sales
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 1001);
                 Assert.Equal("Phone case|1|20.0000|8.2500|True", string.Join("|", item.Description, item.Quantity, item.UnitPrice, string.Join(",", item.TaxList.Select(t => t.Item2)), item.IsCompleted));
                 Assert.Equal(21.65m, Screens.Field<CashRegisterTotals>(register, "_totals").SaleAmount);
+                // Its title's words are in its resources (issue 45).
+                Assert.Equal("Cash Register # R1 [Open]", register.Text.Trim());
                 // The totals bar's amounts have their captions, pictures of their boxes' size (issue 45).
                 var bar = Screens.Field<TotalControlButtons>(register, "_totalInfo");
                 Assert.All(new[] { "pictureBoxSubtotal", "pictureBoxSettings", "ultraPictureBox1" }.Select(name => Screens.Field<Infragistics.Win.UltraWinEditors.UltraPictureBox>(bar, name)),
