@@ -546,7 +546,7 @@ namespace MelreVex.Wireless.Windows.Controls
 				searchPage.Selected+=new ObjectSelectedEventHandler(searchPage_Selected);
 				((Form)searchPage).Closed+=new EventHandler(selectForm_Closed);
 			
-				if (ParentForm != null) ((ModalForm)ParentForm).DoModal((ModalForm)searchPage);
+				if (ParentForm != null) ((ModalForm)ParentForm).DoModal((Form)searchPage);
 			}
 		}
 
@@ -661,7 +661,7 @@ namespace MelreVex.Wireless.Windows.Controls
                 if (_isIntellectualSearchExists && ((IIntellectualSearch)searchPage).TryToSearch(str))
                     return;
 
-                if (ParentForm != null) ((ModalForm)ParentForm).DoModal((ModalForm)searchPage);
+                if (ParentForm != null) ((ModalForm)ParentForm).DoModal((Form)searchPage);
             }
 
         }
