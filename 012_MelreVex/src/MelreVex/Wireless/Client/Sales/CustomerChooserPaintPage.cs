@@ -367,7 +367,8 @@ namespace MelreVex.Wireless.Client.Sales
             try
             {
                 localCustomer.CustomerID = customer.CustomerID;
-                localCustomer.AcceptCheck = customer.AcceptCheck;
+                // A customer with no check preference keeps DBNull (the tender's default applies).
+                localCustomer.AcceptCheck = customer["AcceptCheck"];
                 localCustomer.AccountType = customer.AccountType;
                 localCustomer.AddressCity = customer.IsAddressCityNull() ? string.Empty : customer.AddressCity;
                 localCustomer.AddressState = customer.IsAddressStateNull() ? string.Empty : customer.AddressState;
