@@ -218,9 +218,9 @@ namespace MelreVex.Wireless.Client.Sales
             DataSet ds = new DataSet();
             ds.ReadXml(new StringReader(rm.Data));
 
-            // A register not found for this store produces no table at all, so zero tables means
-            // the register is not set up here.
-            if (ds.Tables.Count <= 0)
+            // A register not found for this store produces no table or no row: the register is
+            // not set up here.
+            if (ds.Tables.Count <= 0 || ds.Tables[0].Rows.Count == 0)
             {
                 MessageBox.Show(ResManager.GetString(ResourceMessage.MsgCashRegisterIsNotDropCash, new object[] { Config.CRRN, WirelessClient.ApplicationClient.Instance.MyPermissionManager.DefaultStoreName }), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
