@@ -21,6 +21,8 @@ namespace MelreVex.Wireless.Client.Sales
             this.buttonBack = new Button();
             this.buttonNext = new Button();
             this.SuspendLayout();
+            // Sized first: Next is placed from this width and keeps its distance to the right edge.
+            this.Size = new Size(890, 60);
             // 
             // buttonBack
             // 
@@ -47,7 +49,6 @@ namespace MelreVex.Wireless.Client.Sales
             this.Controls.Add(this.buttonBack);
             this.Controls.Add(this.buttonNext);
             this.Name = "NavigationControl";
-            this.Size = new Size(890, 60);
             this.ResumeLayout(false);
         }
 
