@@ -2,7 +2,7 @@
 // the entity query "Products" (IBusiniessEntityService.GetItems): the products of ps_Products
 // (Database/20_sales.sql, 26_products.sql) that the query's Ps_ProductsItem selects (its ID, UPC
 // or description text, active only, inventory type, system category), as Ps_ProductsItem
-// entities with their category, its department and their manufacturer, all counted as profit (no pictures: an empty picture list); "Features": the product features (pm_Features), the active ones when the query's
+// entities with their category, its department, their manufacturer and their tax's rate at the store (TaxValues, as the register reads it), all counted as profit (no pictures: an empty picture list); "Features": the product features (pm_Features), the active ones when the query's
 // ProductFeature asks so.
 // The return policy and the store's reorder level calculation (J77's bulk updates) come along. The delete is the procedure sp_Delete_ps_Products (26_products.sql).
 using System;
@@ -39,7 +39,7 @@ namespace WasServer.Areas.Products
                 "p.RetailSalePrice, p.RetailSalePrice AS SalePrice, p.MinSalePrice, p.MinSalePrice AS MinPrice, p.ProductCost, p.ProductCost AS Cost, " +
                 "IFNULL(p.TaxCode, 0) AS TaxCode, p.IsTaxable, IFNULL(t.TaxShortName, '') AS TaxShortName, IFNULL(p.OfferBookCategoryID, '') AS OfferBookCategoryID, p.IsReturnPolicyActive, p.ReturnPolicyPeriod, IFNULL(r.SOSCalcType, 0) AS SOSCalcType, 0 AS Quantity, 0 AS CompanyQty, " +
                 "'<ArrayOfImageDescriptor />' AS ImageListURL, @StoreId AS StoreId, p.Active = 'Y' AS IsActive, 0 AS IsEOL, " +
-                "p.ShortDescription AS ShortDescription1, p.ShortDescription AS FullDescription1, 1 AS IsProfitProduct, IFNULL(CAST(p.TaxCode AS CHAR), '') AS TaxIDs, IFNULL(d.DepartmentName, '') AS DepartmentName, IFNULL(c.CategoryName, '') AS CategoryName, IFNULL(p.CategoryCode, 0) AS CategoryCode, " +
+                "p.ShortDescription AS ShortDescription1, p.ShortDescription AS FullDescription1, 1 AS IsProfitProduct, IFNULL(CAST(p.TaxCode AS CHAR), '') AS TaxIDs, IFNULL((SELECT CAST(SUM(ts.TaxRate) AS CHAR) FROM ps_TaxByStore ts WHERE ts.TaxCodeID = p.TaxCode AND ts.StoreID = @StoreId), '') AS TaxValues, IFNULL(d.DepartmentName, '') AS DepartmentName, IFNULL(c.CategoryName, '') AS CategoryName, IFNULL(p.CategoryCode, 0) AS CategoryCode, " +
                 "IFNULL(b.ShortName, '') AS Manufacturer, IFNULL(p.ManufacturerCode, 0) AS ManufacturerCode FROM ps_Products p LEFT JOIN ps_TaxCodes t ON t.ID = p.TaxCode LEFT JOIN ps_ReorderLevels r ON r.ProductID = p.ID AND r.StoreID = @StoreId " +
                 "LEFT JOIN ps_Categories c ON c.ID = p.CategoryCode LEFT JOIN ps_Departments d ON d.ID = c.DepartmentCode LEFT JOIN BusinessAddressBook b ON b.BAN = p.ManufacturerCode " +
                 "WHERE (@ID IS NULL AND @Text IS NULL OR p.ID = @ID OR p.UPC LIKE CONCAT('%', @Text, '%') OR p.ShortDescription LIKE CONCAT('%', @Text, '%')) " +
