@@ -54,8 +54,10 @@ namespace Enterprise.Tests.Server
             }
             User = null;
 
-            // What Main and the terminal's settings give the logon: the version, the company, the
-            // server, and the terminal's home store.
+            // What Main and the terminal's settings give the logon: the terminal's settings file
+            // (its register, its printer), the version, the company, the server, and the
+            // terminal's home store.
+            Config.reset_configuration_env();
             Config.VersionRelease = typeof(ValnoLia.Client.Launcher.MainFrameForm).Assembly.GetName().Version.ToString();
             Set("Connection.CompanyIdentity", Company);
             Set("Connection.ServiceUrl", WasHost.Url);
