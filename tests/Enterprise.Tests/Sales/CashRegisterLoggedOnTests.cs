@@ -44,6 +44,8 @@ namespace Enterprise.Tests.Sales
                 Assert.Equal(21.65m, Screens.Field<CashRegisterTotals>(register, "_totals").SaleAmount);
                 // Its title's words are in its resources (issue 45).
                 Assert.Equal("Cash Register # R1 [Open]", register.Text.Trim());
+                // The shopping list shows its lines' columns, none of their internal ones (issue 45).
+                Assert.Equal("Quantity|ExtendedPrice|UnitPrice|LookUp|Description|Serial|SaleItemImage", string.Join("|", Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(register, "dgSaleItems").DisplayLayout.Bands[0].Columns.Cast<Infragistics.Win.UltraWinGrid.UltraGridColumn>().Where(c => !c.Hidden).Select(c => c.Key)));
                 // The totals bar's amounts have their captions, pictures of their boxes' size (issue 45).
                 var bar = Screens.Field<TotalControlButtons>(register, "_totalInfo");
                 Assert.All(new[] { "pictureBoxSubtotal", "pictureBoxSettings", "ultraPictureBox1" }.Select(name => Screens.Field<Infragistics.Win.UltraWinEditors.UltraPictureBox>(bar, name)),

@@ -299,6 +299,11 @@ namespace MelreVex.Wireless.Client.Sales
                 dgSaleItems.DisplayLayout.Bands[0].Columns["EquipmentRebate"].Hidden = true;
                 dgSaleItems.DisplayLayout.Bands[0].Columns["SystemCategory"].Hidden = true;
                 dgSaleItems.DisplayLayout.Bands[0].Columns["CartBundleId"].Hidden = true;
+                dgSaleItems.DisplayLayout.Bands[0].Columns["ActivatedPhoneRetailPrice"].Hidden = true;
+                dgSaleItems.DisplayLayout.Bands[0].Columns["ActivatedReturnPhoneTaxValue"].Hidden = true;
+                dgSaleItems.DisplayLayout.Bands[0].Columns["IsActivatedPhone"].Hidden = true;
+                dgSaleItems.DisplayLayout.Bands[0].Columns["IsActivatedPhoneReturn"].Hidden = true;
+                dgSaleItems.DisplayLayout.Bands[0].Columns["IsPhoneActivatedforCoupons"].Hidden = true;
                 // CouponDiscount is hidden only when the column exists, since not every item
                 // layout has it.
                 var isProductId = dgSaleItems.DisplayLayout.Bands[0].Columns.Exists("CouponDiscount");
