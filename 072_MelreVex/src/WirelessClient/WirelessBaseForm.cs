@@ -108,6 +108,39 @@ namespace WirelessClient
 		}
 		#endregion
 
+		#region Tab pages
+		// Mono's autoscale of the form (its AutoScaleBaseSize, before Load) resizes a tab page with
+		// its tab control before it scales the page's controls, so a right-anchored control was
+		// moved by the page's growth, then scaled, out past the page's right edge: the layout of
+		// the pages added before the form's window is made waits until Load.
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			if (!IsHandleCreated)
+			{
+				ForEachTabPage(e.Control, page => page.SuspendLayout());
+			}
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			ForEachTabPage(this, page => page.ResumeLayout());
+			base.OnLoad(e);
+		}
+
+		private static void ForEachTabPage(Control control, Action<TabPage> action)
+		{
+			if (control is TabPage)
+			{
+				action((TabPage)control);
+			}
+			foreach (Control child in control.Controls)
+			{
+				ForEachTabPage(child, action);
+			}
+		}
+		#endregion
+
 		#region Public Properties
 		/// <summary>
 		/// The screen's dataset. Screens may replace it with their own or a shared one.

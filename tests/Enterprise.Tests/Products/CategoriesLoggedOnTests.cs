@@ -39,6 +39,9 @@ namespace Enterprise.Tests.Products
                 using (var adding = Screens.While(() => Click(form, "btnAddCategory_Click")))
                 {
                     var editor = adding.Windows.OfType<WirelessClient.Manage.Products.CategoryEditor>().Single();
+                    // Its boxes lie on their page (Mono's autoscale).
+                    var boxes = Screens.Field<Panel>(editor, "pnlGeneral");
+                    Assert.True(boxes.Parent.ClientRectangle.Contains(boxes.Bounds), boxes.Bounds + " in " + boxes.Parent.ClientRectangle);
                     Screens.Field<Control>(editor, "txtCategoryShortName").Text = "Cases";
                     Screens.Field<Control>(editor, "txtCategoryFullDescription").Text = "Screen protectors";
                     var answered = 0;

@@ -295,6 +295,9 @@ namespace Enterprise.Tests.SalesServices
                 var window = opened.Windows.OfType<WirelessClient.Manage.RepairModule.RepairModuleForm>().Single();
                 var provider = Screens.Field<ValnoLia.Client.Modules.BillPayment.ServiceProvider>(window, "currentProvider");
                 Assert.Equal("Repair Center|http://localhost/repair/start|1200", window.Text + "|" + provider.NavigateUrl + "|" + window.Width);
+                // Its Go button lies on its page (Mono's autoscale).
+                var go = Screens.Field<Button>(window, "btGo");
+                Assert.True(go.Parent.ClientRectangle.Contains(go.Bounds), go.Bounds + " in " + go.Parent.ClientRectangle);
                 window.Tag = true;
             }
         }
@@ -325,14 +328,15 @@ namespace Enterprise.Tests.SalesServices
                     {
                         if (dialog is ValnoLia.Client.Modules.BillPayment.FrmWizard frm)
                         {
-                            shown = frm.Text + "|" + frm.StartUrl + "|" + frm.Width;
+                            var go = Field<Button>(frm, "btGo");
+                            shown = frm.Text + "|" + frm.StartUrl + "|" + frm.Width + "|" + go.Parent.ClientRectangle.Contains(go.Bounds);
                             frm.BeginInvoke(new Action(frm.Close));
                             return true;
                         }
                         dialog.DialogResult = DialogResult.Yes;
                         return true;
                     });
-                    Assert.Equal("Carrier X Activation|http://localhost/carrierx/start|900", shown);
+                    Assert.Equal("Carrier X Activation|http://localhost/carrierx/start|900|True", shown);
                 }
             }
             finally

@@ -445,7 +445,6 @@ namespace WirelessClient.Manage.Sales
 
 		private void SalesLogViewer_Load(object sender, EventArgs e)
 		{
-			tabPage1.ResumeLayout();
 			try
 			{
 				dataset.Merge(ApplicationClient.dataset, true);

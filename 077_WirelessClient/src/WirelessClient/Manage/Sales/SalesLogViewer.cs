@@ -166,10 +166,6 @@ namespace WirelessClient.Manage.Sales
             }
 
             InitializeComponent();
-            // The search page lays out again at Load: Mono's autoscale resizes the page with its
-            // tab control before it scales the page's controls, so the right-anchored Search
-            // button was moved by the page's growth, then scaled, out past the page's right edge.
-            tabPage1.SuspendLayout();
 
             dataset = new WirelessDataSet();
             // Constraints are turned off so the receipts, items and payments tables can be filled
