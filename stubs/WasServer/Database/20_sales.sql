@@ -306,6 +306,7 @@ BEGIN
       VALUES (StoreID, TerminalID, sl_RegisterBatch(StoreID, TerminalID), 'SALE', cash, UserName, CONCAT('Receipt ', receipt));
     END IF;
     CALL ac_StoreActivations(receipt, CustomerID, StoreID, UserName, ProductSpecialInstructions);
+    CALL bp_PayBills(ProductSpecialInstructions);
     SELECT receipt AS ErrorCode, '' AS ErrorMessage, receipt AS ID;
   END IF;
 END //

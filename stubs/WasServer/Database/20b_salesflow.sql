@@ -189,3 +189,29 @@ CREATE TABLE bp_Requests (
   Arguments  VARCHAR(500)  NULL,
   Created    DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
+
+DELIMITER //
+-- The bill payments a tendered sale carries to the network (077 MakePayment's product instructions,
+-- joined with '|': "BillPayment^network customer^bill^amount^due date^biller^friendly name^account^
+-- name on bill"), each paid on its bill; bill 0, a new account, is opened for the customer first.
+CREATE PROCEDURE bp_PayBills(IN instructions LONGTEXT)
+BEGIN
+  DECLARE i INT DEFAULT 1;
+  DECLARE item TEXT;
+  DECLARE bill INT;
+  WHILE i <= 1 + LENGTH(IFNULL(instructions, '')) - LENGTH(REPLACE(IFNULL(instructions, ''), '|', '')) DO
+    SET item = SUBSTRING_INDEX(SUBSTRING_INDEX(instructions, '|', i), '|', -1);
+    IF SUBSTRING_INDEX(item, '^', 1) = 'BillPayment' THEN
+      SET bill = ac_Field(item, 2);
+      IF bill = 0 THEN
+        INSERT INTO bp_Bills (CustomerID, BillerID, FriendlyName, AccountNumber, NameOnBill)
+        SELECT c.CustomerID, ac_Field(item, 5), ac_Field(item, 6), ac_Field(item, 7), ac_Field(item, 8) FROM bp_Customers c WHERE c.EvbeLixCustomerID = ac_Field(item, 1);
+        SET bill = IF(ROW_COUNT() > 0, LAST_INSERT_ID(), NULL);
+      END IF;
+      INSERT INTO bp_Payments (BillID, CustomerID, Amount, DueDate, Status)
+      SELECT b.ID, b.CustomerID, ac_Field(item, 3), STR_TO_DATE(SUBSTRING_INDEX(ac_Field(item, 4), ' ', 1), '%m/%d/%Y'), 'Paid' FROM bp_Bills b WHERE b.ID = bill;
+    END IF;
+    SET i = i + 1;
+  END WHILE;
+END //
+DELIMITER ;

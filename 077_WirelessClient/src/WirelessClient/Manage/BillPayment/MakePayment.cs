@@ -661,6 +661,9 @@ namespace WirelessClient.Manage.BillPayment
 			// from a cancel.
 			TenderComplete = true;
 
+			// The register is still this screen's DoModal child, which keeps it disabled, and Mono
+			// does not close a disabled form: the hold ends first.
+			UnlockDock();
 			this.Close();
 		}
 
