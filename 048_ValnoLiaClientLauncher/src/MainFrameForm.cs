@@ -1507,6 +1507,7 @@ namespace ValnoLia.Client.Launcher
             // exitMenuItem
             exitMenuItem.Click += exitWirelessStandard;
 
+            AcceptButton = null; // Enter in a screen of the MDI area stays with that screen (the base's btnAccept took it)
             AutoScaleBaseSize = new Size(5, 13);
             AutoScaleMode = AutoScaleMode.None;
             ClientSize = new Size(976, 409);

@@ -56,6 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellValuePushed += (s, e) => InViewEvent(() => OnViewCellValuePushed(s, e));
             view.CellFormatting += OnViewCellFormatting;
             view.RowPostPaint += OnViewRowPostPaint;
+            view.CellPainting += OnViewCellPainting;
             view.CurrentCellChanged += (s, e) => InViewEvent(() => OnViewCurrentCellChanged(s, e));
             view.SelectionChanged += (s, e) => InViewEvent(() => OnViewSelectionChanged(s, e));
             view.CellBeginEdit += (s, e) => InViewEvent(() => OnViewCellBeginEdit(s, e));
@@ -1467,6 +1468,23 @@ namespace Infragistics.Win.UltraWinGrid
                         if (!child.Band.Hidden)
                             AddShownRows(child.Rows, shown);
             }
+        }
+
+        /// <summary>Draws a text cell's words as they are: Mono's text cell draws them with mnemonic processing, so an ampersand was dropped.</summary>
+        private void OnViewCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(e.FormattedValue is string text) || text.IndexOf('&') < 0
+                || !(view[e.ColumnIndex, e.RowIndex] is DataGridViewTextBoxCell cell) || cell.IsInEditMode)
+                return;
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            var align = e.CellStyle.Alignment.ToString();
+            var flags = TextFormatFlags.EndEllipsis | TextFormatFlags.TextBoxControl | TextFormatFlags.NoPrefix
+                | (align.EndsWith("Center") ? TextFormatFlags.HorizontalCenter : align.EndsWith("Right") ? TextFormatFlags.Right : TextFormatFlags.Left)
+                | (align.StartsWith("Top") ? TextFormatFlags.Top : align.StartsWith("Bottom") ? TextFormatFlags.Bottom : TextFormatFlags.VerticalCenter);
+            var pad = e.CellStyle.Padding;
+            var bounds = new Rectangle(e.CellBounds.X + pad.Left, e.CellBounds.Y + 1 + pad.Top, e.CellBounds.Width - 3 - pad.Horizontal, e.CellBounds.Height - 4 - pad.Vertical);
+            TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, bounds, cell.Selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, flags);
+            e.Handled = true;
         }
 
         /// <summary>Draws the expansion indicator (+ or -) in the row selector of a row with child rows.</summary>

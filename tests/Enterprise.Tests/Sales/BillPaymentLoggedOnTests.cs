@@ -61,14 +61,14 @@ namespace Enterprise.Tests.Sales
 
                     // A payment of nothing is refused; the amount goes to this terminal's register
                     // with the biller's charge.
-                    Assert.Contains(While(() => Call(pay, "_btnPay_Click", pay, EventArgs.Empty)).Dialogs, d => d.Contains(ResManager.GetString(ResourceMessage.BPInputPaymentAmount)));
+                    Assert.Contains(While(() => Call(pay, "_btnPay_Click", pay, EventArgs.Empty)).Dialogs, d => d.Contains("Please enter the payment amount."));
                     WasHost.Sql("DELETE FROM sl_CashRegisterLog");
                     WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
                     Set("Connection.CashRegisterNumber", "R1");
                     Field<CurrencyBox>(pay, "_curbCost").Value = 50m;
                     using (var paid = While(() => Call(pay, "_btnPay_Click", pay, EventArgs.Empty)))
                     {
-                        Assert.Contains(paid.Dialogs, d => d.Contains(ResManager.GetString(ResourceMessage.BPAfterPaymentCheckBalance)));
+                        Assert.Contains(paid.Dialogs, d => d.Contains("Please ask the customer to check the account's balance with the biller"));
                         var receipt = paid.Windows.OfType<CashRegisterForm>().Single().cashRegisterProcessComponent.CurrentReceipt;
                         var lines = receipt.SaleItems.Cast<SaleItem>().Where(i => i.ProductID != 0);
                         Until(() => lines.Count() == 2, "the payment's lines");

@@ -706,6 +706,7 @@ namespace WirelessClient.Manage.BillPayment
             // 
             // ManageBillersDebitCard
             // 
+            this.AcceptButton = null;
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.CancelButton = this._btnClose;
             this.ClientSize = new System.Drawing.Size(640, 365);
