@@ -735,7 +735,8 @@ namespace MelreVex.Wireless.Client.Sales
                 return;
             }
 
-            if ((bool)Config.GetConfigurationParameter("Sales.NewDiscountMode"))
+            // Without the coupon page (no WPF, see Controller) the tender opens directly.
+            if ((bool)Config.GetConfigurationParameter("Sales.NewDiscountMode") && _controller.Pages.ContainsKey(POSPages.CouponChoosePage))
             {
                 this.midpanel.FirePressTenderEvent();
             }
