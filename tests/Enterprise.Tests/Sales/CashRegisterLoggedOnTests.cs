@@ -60,7 +60,7 @@ namespace Enterprise.Tests.Sales
             Terminal();
             WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
             var before = WasHost.Sql("SELECT IFNULL(MAX(ReceiptID), 0) FROM sl_Receipts").Tables[0].Rows[0][0];
-            bool? shortTender = null;
+            bool? shortTender = null, cashOpen = null;
             using (var opened = Screens.Fire("ShowCashRegister"))
             {
                 var register = opened.Windows.OfType<CashRegisterForm>().Single();
@@ -82,6 +82,7 @@ namespace Enterprise.Tests.Sales
                         }
                         loaded.Dispose();
                         var button = Screens.Field<Control>(tender, "btnTender");
+                        cashOpen = tender.txtCash.Enabled;
                         Cash(tender, 10m);
                         shortTender = button.Enabled;
                         Cash(tender, 21.65m);
@@ -95,6 +96,8 @@ namespace Enterprise.Tests.Sales
                 Assert.Empty(register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.IsCompleted));
             }
             Assert.False(shortTender);
+            // A sale's cash can be typed: the tender takes it as a payment the manager may accept (issue 45).
+            Assert.True(cashOpen);
             var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0", ("before", before)).Tables[0];
             Assert.Equal("S|1001|20.0000|1|21.6500", string.Join("|", sale.Rows.Cast<System.Data.DataRow>().Single().ItemArray));
             Assert.Equal(21.65m, WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE'").Tables[0].Rows[0][0]);
