@@ -34,6 +34,21 @@ namespace DaldeNo.Opos.DeviceMngr
             Devices.Add(Pinpad);
             Devices.Add(Scanner);
 
+            try
+            {
+                CreateViewModels(Devices);
+            }
+            catch (System.TypeLoadException)
+            {
+                // The view models are WPF's; where WPF is missing (Mono) they stay null: no device dialogs.
+            }
+
+            OposDeviceLauncher.Scanner += OposDeviceLauncher_Scanner;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void CreateViewModels(List<OposDeviceModel> Devices)
+        {
             // Both view models wrap the same Scanner instance, so its connection state is shared
             // between the two dialogs.
             ScannerOnlyVm = new OposDevicesVm(new List<OposDeviceModel>
@@ -41,8 +56,6 @@ namespace DaldeNo.Opos.DeviceMngr
             Scanner});
 
             AllVm = new OposDevicesVm(Devices);
-
-            OposDeviceLauncher.Scanner += OposDeviceLauncher_Scanner;
         }
 
         public static bool KeepConnected { get; set; }
@@ -121,11 +134,11 @@ namespace DaldeNo.Opos.DeviceMngr
         }
 
         /// <summary>
-        /// A null AllVm counts as connected.
+        /// Without the view models (no WPF) no device is connected through the manager.
         /// </summary>
         public static bool Connected()
         {
-            return AllVm == null || AllVm.AnyConnected;
+            return AllVm != null && AllVm.AnyConnected;
         }
     }
 }
