@@ -1,20 +1,21 @@
 -- The tests' rows of the registers (issue 20): store 1's register R1, a tax code (a register opens
 -- only with one), the manager's register signatures (with the tender's cash, card and check on a
--- payment) and the cash pickup types.
+-- payment, and the receipt's printing) and the cash pickup types.
 INSERT INTO sl_RegisterList (StoreID, CashRegister, PosName, ModeID, DefaultFloat) VALUES (1, 'R1', 'Front register', 1, 100);
 INSERT INTO ps_TaxCodes (TaxShortName, Active) VALUES ('STATE', 'Y');
 INSERT INTO PackageSignatures (Signature) VALUES ('M010A002'), ('M07701'), ('M010A002S001F001'),
-  ('M010A002S002F007'), ('M010A002S002F003'), ('M010A002S002F002');
+  ('M010A002S002F007'), ('M010A002S002F003'), ('M010A002S002F002'), ('M010A002S002F109');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('20000000-0000-0000-0000-000000000101', 'M010A002', 'Cash register'),
   ('20000000-0000-0000-0000-000000000102', 'M07701', 'Cash register totals'),
   ('20000000-0000-0000-0000-000000000103', 'M010A002S001F001', 'Tender'),
   ('20000000-0000-0000-0000-000000000104', 'M010A002S002F007', 'Tender cash'),
   ('20000000-0000-0000-0000-000000000105', 'M010A002S002F003', 'Tender card'),
-  ('20000000-0000-0000-0000-000000000106', 'M010A002S002F002', 'Tender check');
+  ('20000000-0000-0000-0000-000000000106', 'M010A002S002F002', 'Tender check'),
+  ('20000000-0000-0000-0000-000000000107', 'M010A002S002F109', 'Print receipt');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES
   (1, '20000000-0000-0000-0000-000000000101'), (1, '20000000-0000-0000-0000-000000000102'), (1, '20000000-0000-0000-0000-000000000103'),
-  (1, '20000000-0000-0000-0000-000000000104'), (1, '20000000-0000-0000-0000-000000000105'), (1, '20000000-0000-0000-0000-000000000106');
+  (1, '20000000-0000-0000-0000-000000000104'), (1, '20000000-0000-0000-0000-000000000105'), (1, '20000000-0000-0000-0000-000000000106'), (1, '20000000-0000-0000-0000-000000000107');
 INSERT INTO sl_CashPickupTypes (Name, SortOrder) VALUES ('Bank deposit', 1), ('Petty cash', 2);
 -- The method of tax calculation (a register opens only with one) the logon reads: the company's
 -- (context 0) and store 1's own.
