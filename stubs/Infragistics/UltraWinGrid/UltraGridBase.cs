@@ -56,6 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellValuePushed += (s, e) => InViewEvent(() => OnViewCellValuePushed(s, e));
             view.CellFormatting += OnViewCellFormatting;
             view.RowPostPaint += OnViewRowPostPaint;
+            view.CellPainting += OnViewCellPainting;
             view.CurrentCellChanged += (s, e) => InViewEvent(() => OnViewCurrentCellChanged(s, e));
             view.SelectionChanged += (s, e) => InViewEvent(() => OnViewSelectionChanged(s, e));
             view.CellBeginEdit += (s, e) => InViewEvent(() => OnViewCellBeginEdit(s, e));
@@ -1485,6 +1486,24 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Graphics.DrawLine(SystemPens.ControlText, box.Left + 4, box.Top + 2, box.Left + 4, box.Bottom - 2);
         }
 
+        /// <summary>A cell styled EditButton of its own (038's counted cash) in a column of another style: its button is drawn at its right end.</summary>
+        private UltraGridCell OwnEditButton(int rowIndex, int columnIndex)
+        {
+            var cell = ViewCell(rowIndex, columnIndex);
+            return cell != null && cell.Style == ColumnStyle.EditButton && cell.Column.Style != ColumnStyle.EditButton ? cell : null;
+        }
+
+        private void OnViewCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || OwnEditButton(e.RowIndex, e.ColumnIndex) == null)
+                return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            var button = new Rectangle(e.CellBounds.Right - e.CellBounds.Height, e.CellBounds.Top + 1, e.CellBounds.Height - 1, e.CellBounds.Height - 2);
+            ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
+            TextRenderer.DrawText(e.Graphics, "...", view.Font, button, SystemColors.ControlText);
+            e.Handled = true;
+        }
+
         /// <summary>A click on a row selector of a row with child rows expands or collapses it.</summary>
         private void ToggleExpanded(UltraGridRow row)
         {
@@ -1802,6 +1821,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Left && OwnEditButton(e.RowIndex, e.ColumnIndex) is UltraGridCell edit && e.X >= view.Columns[e.ColumnIndex].Width - view.Rows[e.RowIndex].Height
+                && edit.Activation != Activation.Disabled)
+                OnClickCellButton(new CellEventArgs(edit));
             if (e.ColumnIndex == -1 && e.RowIndex >= 0 && e.RowIndex < visibleRows.Count && e.Button == MouseButtons.Left)
             {
                 ToggleExpanded(visibleRows[e.RowIndex]);

@@ -44,14 +44,14 @@ DELIMITER ;
 DELIMITER //
 -- The stored sales as the receipt chooser (ReceiptID only; result_table: ID, ExternalPOSReceiptID)
 -- and the sales log's search (its criteria, NULL when unused; columns as 129's typed table) read
--- them. The register's own sales were processed by no outside POS (ExternalPOSReceiptID NULL);
--- the log's transaction ID finds such a sale by its receipt number. A sale with a card payment
+-- them. A register's own sale (no outside POS) has its receipt number as its ExternalPOSReceiptID,
+-- the log's transaction ID (as spGetSaleReceipt gives it), which finds it. A sale with a card payment
 -- charged on the register's pin pad is a card transaction (its void reverses it on the pad).
 CREATE PROCEDURE spSalesReceipts_GetList(IN ReceiptID INT, IN CustomerID INT, IN AmmountFrom DECIMAL(19,4), IN AmmountTo DECIMAL(19,4),
   IN Serial VARCHAR(100), IN CardNumber VARCHAR(50), IN CheckNumber VARCHAR(50), IN ExternalPOSReceiptID BIGINT,
   IN StoresList TEXT, IN DateFrom DATETIME, IN DateTo DATETIME, IN ProductType VARCHAR(10))
 BEGIN
-  SELECT r.ReceiptID AS ID, CAST(NULL AS CHAR) AS ExternalPOSReceiptID, r.StoreID, s.Nick AS StoreName, r.CustomerID,
+  SELECT r.ReceiptID AS ID, CAST(r.ReceiptID AS CHAR) AS ExternalPOSReceiptID, r.StoreID, s.Nick AS StoreName, r.CustomerID,
     TRIM(CONCAT(IFNULL(c.FirstName, ''), ' ', IFNULL(c.LastName, ''))) AS CustomerName, r.ReceiptType, r.TerminalID, r.Notes,
     r.ReferenceNumber, r.Status, IF(r.Status = 'VOIDED', 'Y', 'N') AS Voided, r.Status <> 'VOIDED' AS IsVoidAllowed,
     r.UserName AS CreatedUser, r.CreatedOn AS CreatedTS, t.TotalSale, p.TotalPayment, t.TotalSale - p.TotalPayment AS Balance,
@@ -75,7 +75,7 @@ DELIMITER ;
 -- Items and Payments tabs; columns as 129's typed tables vw_SalesReceiptsItems, sl_SaleReceiptPayments).
 CREATE VIEW vw_SalesReceiptsItems AS
   SELECT i.ReceiptID AS TransactionID, i.ID, i.ProductID, i.Description, i.Serial, i.Quantity, i.UnitPrice, i.Discount, i.ExtendedPrice,
-         i.Tax, IFNULL(i.ProductType, 'PRD') AS ProductType, 0 AS IsFinancing
+         IF(i.ExtendedPrice = 0, 0, i.Tax * 100 / i.ExtendedPrice) AS Tax, i.Tax AS TaxValue, IFNULL(i.ProductType, 'PRD') AS ProductType, 0 AS IsFinancing
   FROM sl_ReceiptItems i;
 
 DELIMITER //
