@@ -447,10 +447,11 @@ namespace Enterprise.Tests.SalesServices
                 {
                 }
                 var sale = log.dgHeaders.Rows[0];
-                Assert.Equal(id + "|42.0000|N", string.Join("|", sale.Cells["ID"].Value, sale.Cells["TotalSale"].Value, sale.Cells["Voided"].Value));
+                Assert.Equal(id + "|" + id + "|42.0000|N", string.Join("|", sale.Cells["ID"].Value, sale.Cells["ExternalPOSReceiptID"].Value, sale.Cells["TotalSale"].Value, sale.Cells["Voided"].Value));
                 var data = log.dataset;
                 Until(() => data.vw_SalesReceiptsItems.Count == 1 && data.sl_SaleReceiptPayments.Count == 1, "the sale's line and payment");
-                Assert.Equal("J44-SERIAL|40.0000|Cash|42.0000", string.Join("|", data.vw_SalesReceiptsItems[0]["Serial"], data.vw_SalesReceiptsItems[0]["ExtendedPrice"],
+                Assert.Equal("J44-SERIAL|40.0000|5|2|Cash|42.0000", string.Join("|", data.vw_SalesReceiptsItems[0]["Serial"], data.vw_SalesReceiptsItems[0]["ExtendedPrice"],
+                    Convert.ToDecimal(data.vw_SalesReceiptsItems[0]["Tax"]).ToString("0.##"), Convert.ToDecimal(data.vw_SalesReceiptsItems[0]["TaxValue"]).ToString("0.##"),
                     data.sl_SaleReceiptPayments[0].PaymentTypeMedia, data.sl_SaleReceiptPayments[0].Amount));
             }
         }
