@@ -1470,9 +1470,18 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>Draws a text cell's words as they are: Mono's text cell draws them with mnemonic processing, so an ampersand was dropped.</summary>
+        /// <summary>Draws a cell's own edit button, and a text cell's words as they are: Mono's text cell draws them with mnemonic processing, so an ampersand was dropped.</summary>
         private void OnViewCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
+            if (e.RowIndex >= 0 && OwnEditButton(e.RowIndex, e.ColumnIndex) != null)
+            {
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+                var button = new Rectangle(e.CellBounds.Right - e.CellBounds.Height, e.CellBounds.Top + 1, e.CellBounds.Height - 1, e.CellBounds.Height - 2);
+                ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
+                TextRenderer.DrawText(e.Graphics, "...", view.Font, button, SystemColors.ControlText);
+                e.Handled = true;
+                return;
+            }
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(e.FormattedValue is string text) || text.IndexOf('&') < 0
                 || !(view[e.ColumnIndex, e.RowIndex] is DataGridViewTextBoxCell cell) || cell.IsInEditMode)
                 return;
@@ -1508,17 +1517,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var cell = ViewCell(rowIndex, columnIndex);
             return cell != null && cell.Style == ColumnStyle.EditButton && cell.Column.Style != ColumnStyle.EditButton ? cell : null;
-        }
-
-        private void OnViewCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
-        {
-            if (e.RowIndex < 0 || OwnEditButton(e.RowIndex, e.ColumnIndex) == null)
-                return;
-            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
-            var button = new Rectangle(e.CellBounds.Right - e.CellBounds.Height, e.CellBounds.Top + 1, e.CellBounds.Height - 1, e.CellBounds.Height - 2);
-            ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
-            TextRenderer.DrawText(e.Graphics, "...", view.Font, button, SystemColors.ControlText);
-            e.Handled = true;
         }
 
         /// <summary>A click on a row selector of a row with child rows expands or collapses it.</summary>
