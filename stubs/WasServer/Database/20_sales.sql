@@ -245,8 +245,9 @@ BEGIN
 END //
 
 -- The tender: the receipt with its items and payments (DataSet XML SaleItems/Items and
--- SalePayments/Payments), its cash in the register's drawer as a SALE; a retry with the same
--- SessionID answers the receipt already registered. Answers ww_ErrorMessage: ErrorCode the
+-- SalePayments/Payments; a line's tax is its TaxValue, the register's sum of the line's taxes),
+-- its cash in the register's drawer as a SALE; a retry with the same SessionID answers the
+-- receipt already registered. Answers ww_ErrorMessage: ErrorCode the
 -- receipt (0 with the message when refused), ID the receipt.
 CREATE PROCEDURE SalesSpec_RegisterSale_New(IN ReceiptType VARCHAR(5), IN PaymentType VARCHAR(5), IN UserName VARCHAR(100),
   IN CashierName VARCHAR(100), IN StoreID INT, IN TerminalID VARCHAR(50), IN SessionID VARCHAR(50), IN CustomerID INT,
@@ -271,7 +272,7 @@ BEGIN
       VALUES (receipt, sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/ProductID')), sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Description')),
               sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Serial')), IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Quantity')), 1),
               IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/UnitPrice')), 0), IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Discount')), 0),
-              IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/ExtendedPrice')), 0), IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Tax')), 0),
+              IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/ExtendedPrice')), 0), IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/TaxValue')), IFNULL(sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/Tax')), 0)),
               sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/ProductType')), sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/TransactionID')));
       -- A returned activation line cancels the line its sale stored, with the returned-activation
       -- screen's date, reason and note.

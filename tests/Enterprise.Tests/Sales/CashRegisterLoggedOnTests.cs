@@ -100,8 +100,8 @@ namespace Enterprise.Tests.Sales
             Assert.False(shortTender);
             // A sale's cash can be typed: the tender takes it as a payment the manager may accept (issue 45).
             Assert.True(cashOpen);
-            var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0", ("before", before)).Tables[0];
-            Assert.Equal("S|1001|20.0000|1|21.6500", string.Join("|", sale.Rows.Cast<System.Data.DataRow>().Single().ItemArray));
+            var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, i.Tax, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0", ("before", before)).Tables[0];
+            Assert.Equal("S|1001|20.0000|1.6500|1|21.6500", string.Join("|", sale.Rows.Cast<System.Data.DataRow>().Single().ItemArray));
             Assert.Equal(21.65m, WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE'").Tables[0].Rows[0][0]);
         }
 
