@@ -829,6 +829,9 @@ namespace MelreVex.Wireless.Client.Sales
             {
                 if (ClientLibraryLinker.Projects32Linker.ShowOpeningScreen((Form)this))
                 {
+                    // An opening ends the form's first pass (its pages open no document first),
+                    // so CheckCashState takes the opened state.
+                    firtsCreate = false;
                     this.CheckCashState();
                 }
             }
