@@ -986,6 +986,11 @@ namespace ValnoLia.Client.PosPrinter
             int cur_Y = 0;
             int padLeftStr = 20;
 
+            // Mono's printed page takes the graphics' units (hundredths of an inch) as points, so
+            // a line as wide as the paper ran off the page (the amounts at its end were cut).
+            if (Type.GetType("Mono.Runtime") != null)
+                ev.Graphics.ScaleTransform(0.72f, 0.72f);
+
             if (PrintImage && currPos == 0)
             {
                 // Centres the logo. The paper width is in hundredths of an inch, so dividing by

@@ -24,8 +24,7 @@ namespace Enterprise.Tests.Server
         private static extern void cupsSetServer(string server);
 
         // Runs the print with the queue as the terminal's receipt printer and gives the lines of the
-        // page the queue was sent, their padding closed up to one space. (Mono draws a line as wide
-        // as the paper a little too wide: its last column is off the page.)
+        // page the queue was sent, their padding closed up to one space.
         internal static List<string> Printed(Action print)
         {
             if (folder == null)
