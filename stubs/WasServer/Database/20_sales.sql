@@ -316,9 +316,10 @@ DELIMITER ;
 DELIMITER //
 -- The receipt of a stored sale for its printing (the tender's RETURN_TABLEs in order): its header
 -- (ReceiptType by name, ReceiptTypeID as MelreVex.Wireless.Business.ReceiptType), its lines, its
--- payments and its customer (with the columns the POS printer's receipt reads: no coupons, no
--- Puerto Rico control number, the line's tax as its TaxValue); the ePins, logo, signature, tax
--- report, external responses, coupons and EMV data are none (nothing stores them).
+-- payments and its customer (with the columns the POS printer's receipt reads: the customer's
+-- address as the billing address, no coupons, no Puerto Rico control number, the line's tax as its
+-- TaxValue); the ePins, logo, signature, tax report, external responses, coupons and EMV data are
+-- none (nothing stores them).
 -- ExternalPOSReceiptId is the receipt's own id: the sales log prints only a receipt whose two ids
 -- agree (not one of an outside POS).
 CREATE PROCEDURE spGetSaleReceipt(IN TransactionID INT)
@@ -329,6 +330,7 @@ BEGIN
          1 AS IsCompletedTransaction, IF(r.Status = 'VOIDED', 'Y', 'N') AS Voided,
          CAST(NULL AS CHAR) AS PuertoRicoControlNumber, CAST(NULL AS CHAR) AS CheckNumber, CAST(NULL AS CHAR) AS GiftCardNumber,
          CONCAT_WS(' ', c.FirstName, c.LastName, c.CompanyName) AS CustomerName, c.IsNotTax, r.Notes, CAST(NULL AS CHAR) AS ControlNumber,
+         c.AddressStreetOne AS BillingAddressStreetOne, c.AddressCity AS BillingAddressCity, c.AddressState AS BillingAddressState, c.AddressZip AS BillingAddressZip,
          (SELECT SUM(i.ExtendedPrice + i.Tax) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID) AS TotalSale,
          IFNULL((SELECT SUM(i.ExtendedPrice + i.Tax) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID), 0)
            - IFNULL((SELECT SUM(p.Amount) FROM sl_ReceiptPayments p WHERE p.ReceiptID = r.ReceiptID), 0) AS Balance

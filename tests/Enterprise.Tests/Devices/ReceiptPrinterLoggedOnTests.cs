@@ -11,14 +11,14 @@ namespace Enterprise.Tests.Devices
     // (ReceiptQueue). After DevicesTests by name: the pin pads' tests run before the logon.
     public class ReceiptPrinterLoggedOnTests
     {
-        // J113: a sale reprinted from the sales log (its Print tool, the POS printer chosen) prints
-        // its receipt on the terminal's Windows printer: the sale's line and payment are on the page;
+        // J113: a customer's sale reprinted from the sales log (its Print tool, the POS printer chosen) prints
+        // its receipt on the terminal's Windows printer: the sale's line, payment and customer are on the page;
         // without the print permission the log refuses.
         [Fact]
         public void SalesLogReprintsAReceipt()
         {
             LoggedOn.As("manager", "manager-pass");
-            var id = Convert.ToInt32(WasHost.Scalar("INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName) VALUES ('S', 1, 'R1', 'manager'); SELECT LAST_INSERT_ID()"));
+            var id = Convert.ToInt32(WasHost.Scalar("INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName, CustomerID) VALUES ('S', 1, 'R1', 'manager', 120); SELECT LAST_INSERT_ID()"));
             WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Serial, UnitPrice, ExtendedPrice, Tax) VALUES (@Id, 1001, 'Phone case', 'J113-SERIAL', 20, 20, 1.65)", ("Id", id));
             WasHost.Sql("INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName) VALUES (@Id, 1, 21.65, 'Cash')", ("Id", id));
             using (var opened = Screens.Fire("ShowSalesLogViewer"))
@@ -66,6 +66,7 @@ namespace Enterprise.Tests.Devices
                 Assert.Contains("Serial No. J113-SERIAL", lines);
                 Assert.Contains("Total: " + 21.65m.ToString("C"), lines);
                 Assert.Contains("Cash Tendered: " + 21.65m.ToString("C"), lines);
+                Assert.Contains(lines, l => l.Contains("Rita Registerbuyer"));
             }
         }
     }
