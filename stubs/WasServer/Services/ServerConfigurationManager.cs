@@ -6,8 +6,8 @@
 //   Save: stores the TransportValue rows; AllSubLocation also sets the value in every store,
 //     AllSubLocationWhereNotExplicitlyDefined in every store that has none; the rest store the
 //     rows' own context only.
-//   Load: every context; LoadById: the path from the company (0) to the context, each with its
-//     values, the company's Order the higher (the client's configuration environment walks the
+//   Load: every context; LoadById: the path from the company (0) to the context; each context with
+//     its values, the company's Order the higher (the client's configuration environment walks a
 //     path by descending Order). Both are read back by 021's PersistentBroker.PrepareToLoad.
 using System;
 using System.Collections.Generic;
@@ -51,19 +51,19 @@ namespace WasServer.Services
             }
         }
 
+        // A context's values with its Order: the company's the higher.
+        const string Values = "SELECT c.ParameterName AS Name, c.TypeOf, d.ParameterValue AS Value, d.ScopeID AS ContextIdentity, " +
+                              "CASE WHEN d.ScopeID = 0 THEN 1 ELSE 0 END AS `Order` " +
+                              "FROM csScope2ParameterData d JOIN csParameters c ON c.ID_GUID = d.ParameterID_GUID ";
+
         public TransportContext[] Load()
         {
-            return Contexts("SELECT c.ParameterName AS Name, c.TypeOf, d.ParameterValue AS Value, d.ScopeID AS ContextIdentity, " +
-                            "CASE WHEN d.ScopeID = 0 THEN 0 ELSE 1 END AS `Order` " +
-                            "FROM csScope2ParameterData d JOIN csParameters c ON c.ID_GUID = d.ParameterID_GUID ORDER BY d.ScopeID, c.ParameterName", null);
+            return Contexts(Values + "ORDER BY d.ScopeID, c.ParameterName", null);
         }
 
         public TransportContext[] LoadById(int identity)
         {
-            return Contexts("SELECT c.ParameterName AS Name, c.TypeOf, d.ParameterValue AS Value, d.ScopeID AS ContextIdentity, " +
-                            "CASE WHEN d.ScopeID = 0 THEN 1 ELSE 0 END AS `Order` " +
-                            "FROM csScope2ParameterData d JOIN csParameters c ON c.ID_GUID = d.ParameterID_GUID " +
-                            "WHERE d.ScopeID = 0 OR d.ScopeID = @identity ORDER BY d.ScopeID, c.ParameterName",
+            return Contexts(Values + "WHERE d.ScopeID = 0 OR d.ScopeID = @identity ORDER BY d.ScopeID, c.ParameterName",
                 ShellData.Parameters("identity", identity));
         }
 
