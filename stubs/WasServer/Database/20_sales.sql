@@ -299,9 +299,8 @@ BEGIN
       INSERT INTO sl_XChargeTransactions (ReceiptID, Counter, ResponseTransactionID, AuthorizationCode, Amount)
       VALUES (receipt, 1, ResponseTransactionID, AuthorizationCode, CreditAmount);
     END IF;
-    -- The drawer's cash: cash in (1, cash back 9), change and cash refunds out (29, 32).
-    SET cash = (SELECT SUM(CASE WHEN p.PaymentID IN (29, 32) THEN -ABS(p.Amount) ELSE p.Amount END) FROM sl_ReceiptPayments p
-                WHERE p.ReceiptID = receipt AND p.PaymentID IN (1, 9, 29, 32));
+    -- The drawer's cash: cash in (1), the change (9) and cash refunds (5) out, as the tender signs them.
+    SET cash = (SELECT SUM(p.Amount) FROM sl_ReceiptPayments p WHERE p.ReceiptID = receipt AND p.PaymentID IN (1, 5, 9));
     IF cash IS NOT NULL AND sl_RegisterState(StoreID, TerminalID) = 1 THEN
       INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName, Notes)
       VALUES (StoreID, TerminalID, sl_RegisterBatch(StoreID, TerminalID), 'SALE', cash, UserName, CONCAT('Receipt ', receipt));
@@ -318,8 +317,9 @@ DELIMITER //
 -- (ReceiptType by name, ReceiptTypeID as MelreVex.Wireless.Business.ReceiptType), its lines, its
 -- payments and its customer (with the columns the POS printer's receipt reads: the customer's
 -- address as the billing address, no coupons, no Puerto Rico control number, the line's tax as its
--- TaxValue); the ePins, logo, signature, tax report, external responses, coupons and EMV data are
--- none (nothing stores them).
+-- TaxValue, a payment's information as its Notes, '' when it has none, as the tender sent it);
+-- the ePins, logo, signature, tax report, external responses, coupons and EMV data are none
+-- (nothing stores them).
 -- ExternalPOSReceiptId is the receipt's own id: the sales log prints only a receipt whose two ids
 -- agree (not one of an outside POS).
 CREATE PROCEDURE spGetSaleReceipt(IN TransactionID INT)
@@ -339,7 +339,7 @@ BEGIN
          IFNULL(i.ProductType, 'PRD') AS ProductType, 0 AS IsFinancing, i.Tax AS TaxValue, 0 AS ActPhone, CAST(0 AS DECIMAL(19,4)) AS CouponsDiscount,
          CAST(NULL AS CHAR) AS CouponsDiscountDiscountType, CAST(NULL AS CHAR) AS Coupons
   FROM sl_ReceiptItems i WHERE i.ReceiptID = TransactionID ORDER BY i.ID;
-  SELECT p.ID, p.ReceiptID AS TransactionID, p.PaymentID AS PaymentType, p.Amount, p.PaymentName AS PaymentTypeMedia, p.Information AS Notes
+  SELECT p.ID, p.ReceiptID AS TransactionID, p.PaymentID AS PaymentType, p.Amount, p.PaymentName AS PaymentTypeMedia, IFNULL(p.Information, '') AS Notes
   FROM sl_ReceiptPayments p WHERE p.ReceiptID = TransactionID AND p.Amount <> 0 ORDER BY p.ID;
   SELECT c.* FROM customers c JOIN sl_Receipts r ON r.CustomerID = c.CustomerID WHERE r.ReceiptID = TransactionID;
 END //
@@ -377,8 +377,7 @@ BEGIN
     UPDATE sl_Receipts r SET r.Status = 'VOIDED', r.Notes = CONCAT_WS('\n', NULLIF(r.Notes, ''), Notes) WHERE r.ReceiptID = SaleTransactionID;
     UPDATE sl_CreditCardTransactionLog l SET l.StatusID = 4, l.Gateway_response = Gateway_response
     WHERE l.TransactionGuidID = Guid AND l.ReceiptID = SaleTransactionID AND l.ProcessStepID = 3;
-    SET cash = (SELECT SUM(CASE WHEN p.PaymentID IN (29, 32) THEN -ABS(p.Amount) ELSE p.Amount END) FROM sl_ReceiptPayments p
-                WHERE p.ReceiptID = SaleTransactionID AND p.PaymentID IN (1, 9, 29, 32));
+    SET cash = (SELECT SUM(p.Amount) FROM sl_ReceiptPayments p WHERE p.ReceiptID = SaleTransactionID AND p.PaymentID IN (1, 5, 9));
     IF cash IS NOT NULL AND cash <> 0 AND sl_RegisterState(StoreID, CashRegister) = 1 THEN
       INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName, Notes)
       VALUES (StoreID, CashRegister, sl_RegisterBatch(StoreID, CashRegister), 'SALE', -cash, `User`, CONCAT('Void of receipt ', SaleTransactionID));

@@ -54,8 +54,9 @@ namespace Enterprise.Tests.Sales
         }
 
         // J16: the register's Tender opens the tender on the sale's total; cash short of it leaves
-        // Tender off, the whole amount entered (Enter) stores the sale with its line and cash
-        // payment, the drawer's batch takes the cash and the tender closes on a new sale.
+        // Tender off, more than the total entered (Enter) stores the sale with its line, its cash
+        // payment and the change (payment 9, negative: the receipt's Change Due), the drawer's batch
+        // takes the cash less the change and the tender closes on a new sale.
         [Fact]
         public void TenderASaleInCash()
         {
@@ -87,7 +88,7 @@ namespace Enterprise.Tests.Sales
                         cashOpen = tender.txtCash.Enabled;
                         Cash(tender, 10m);
                         shortTender = button.Enabled;
-                        Cash(tender, 21.65m);
+                        Cash(tender, 25m);
                         button.GetType().GetMethod("PerformClick").Invoke(button, null);
                     };
                     loaded.Start();
@@ -100,8 +101,8 @@ namespace Enterprise.Tests.Sales
             Assert.False(shortTender);
             // A sale's cash can be typed: the tender takes it as a payment the manager may accept (issue 45).
             Assert.True(cashOpen);
-            var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, i.Tax, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0", ("before", before)).Tables[0];
-            Assert.Equal("S|1001|20.0000|1.6500|1|21.6500", string.Join("|", sale.Rows.Cast<System.Data.DataRow>().Single().ItemArray));
+            var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, i.Tax, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0 ORDER BY p.ID", ("before", before)).Tables[0];
+            Assert.Equal("S|1001|20.0000|1.6500|1|25.0000,S|1001|20.0000|1.6500|9|-3.3500", string.Join(",", sale.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
             Assert.Equal(21.65m, WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE'").Tables[0].Rows[0][0]);
         }
 

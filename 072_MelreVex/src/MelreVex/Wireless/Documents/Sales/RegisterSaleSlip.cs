@@ -20,7 +20,9 @@ namespace MelreVex.Wireless.Documents.Sales
         /// <summary>
         /// Payment types of a slip payment line (the PaymentTypeID of the PaymentType dictionary).
         /// Names that mean the same payment share one value. 1 and 9 are the cash types and 12
-        /// and 13 the credit and debit cards, as the refund rules of the tender read them.
+        /// and 13 the credit and debit cards, as the refund rules of the tender read them; 9 is
+        /// the change the tender stores (CashBack, "Change", negative) and the receipt reads as
+        /// Change, 5 the cash refund panel's payment (its refund payment type).
         /// </summary>
         public enum PAYMENT_TYPES
         {
@@ -56,10 +58,10 @@ namespace MelreVex.Wireless.Documents.Sales
             RefundCheck = 26,
             StoreAccount = 27,
             StoreAccountRefund = 28,
-            Change = 29,
+            Change = CashBack,
             GiftPayment = 30,
             GiftRefund = 31,
-            RefundCash = 32
+            RefundCash = 5
         }
 
         /// <summary>Receipt type of a payment slip (money paid into the customer's account).</summary>
