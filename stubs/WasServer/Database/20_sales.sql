@@ -318,8 +318,9 @@ DELIMITER //
 -- payments and its customer (with the columns the POS printer's receipt reads: the customer's
 -- address as the billing address, no coupons, no Puerto Rico control number, the line's tax as its
 -- TaxValue, a payment's information as its Notes, '' when it has none, as the tender sent it);
--- the ePins, logo, signature, tax report, external responses, coupons and EMV data are none
--- (nothing stores them).
+-- the ePins, logo and signature are none (nothing stores them); the tax report
+-- (sl_SaleReceiptItemTaxReport) is the lines' taxes by their products' tax codes; the external
+-- responses, coupons and EMV data are none.
 -- ExternalPOSReceiptId is the receipt's own id: the sales log prints only a receipt whose two ids
 -- agree (not one of an outside POS).
 CREATE PROCEDURE spGetSaleReceipt(IN TransactionID INT)
@@ -342,6 +343,12 @@ BEGIN
   SELECT p.ID, p.ReceiptID AS TransactionID, p.PaymentID AS PaymentType, p.Amount, p.PaymentName AS PaymentTypeMedia, IFNULL(p.Information, '') AS Notes
   FROM sl_ReceiptPayments p WHERE p.ReceiptID = TransactionID AND p.Amount <> 0 ORDER BY p.ID;
   SELECT c.* FROM customers c JOIN sl_Receipts r ON r.CustomerID = c.CustomerID WHERE r.ReceiptID = TransactionID;
+  SELECT CAST(NULL AS CHAR) AS PIN_Number FROM DUAL WHERE FALSE;
+  SELECT CAST(NULL AS CHAR) AS Logo FROM DUAL WHERE FALSE;
+  SELECT CAST(NULL AS BINARY) AS CustomerSignature FROM DUAL WHERE FALSE;
+  SELECT t.ID AS TaxID, t.TaxShortName, SUM(i.Tax) AS TaxAmount
+  FROM sl_ReceiptItems i JOIN ps_Products p ON p.ID = i.ProductID JOIN ps_TaxCodes t ON t.ID = p.TaxCode
+  WHERE i.ReceiptID = TransactionID AND i.Tax <> 0 GROUP BY t.ID, t.TaxShortName ORDER BY t.ID;
 END //
 DELIMITER ;
 

@@ -12,7 +12,7 @@ namespace Enterprise.Tests.Devices
     public class ReceiptPrinterLoggedOnTests
     {
         // J113: a customer's sale reprinted from the sales log (its Print tool, the POS printer chosen) prints
-        // its receipt on the terminal's Windows printer: the sale's line, the
+        // its receipt on the terminal's Windows printer: the sale's line, its tax by the line's tax code, the
         // cash tendered and the change due (paid as the tender stores it: the cash, the change negative and an
         // empty card payment) and the customer are on the page; without the print permission the log refuses.
         [Fact]
@@ -65,6 +65,7 @@ namespace Enterprise.Tests.Devices
                 Assert.Contains("SALES RECEIPT", lines);
                 Assert.Contains("1001 Phone case " + 20m.ToString("C"), lines);
                 Assert.Contains("Serial No. J113-SERIAL", lines);
+                Assert.Contains("STATE: " + 1.65m.ToString("C"), lines);
                 Assert.Contains("Total: " + 21.65m.ToString("C"), lines);
                 Assert.Contains("Cash Tendered: " + 25m.ToString("C"), lines);
                 Assert.Contains("Change Due: " + (-3.35m).ToString("C"), lines);
