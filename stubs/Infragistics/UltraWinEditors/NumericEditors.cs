@@ -28,6 +28,28 @@ namespace Infragistics.Win.UltraWinEditors
             appearance = new AppearanceHolder(() => EditorLook.Apply(this, appearance.Value));
             base.Minimum = decimal.MinValue;
             base.Maximum = decimal.MaxValue;
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Element is Binding binding && binding.DataSource is INotifyPropertyChanged source)
+                {
+                    source.PropertyChanged -= Source_PropertyChanged;
+                    source.PropertyChanged += Source_PropertyChanged;
+                }
+            };
+        }
+
+        /// <summary>
+        /// Mono's binding reads its source again on a "{Property}Changed" event alone; .NET's reads every binding of
+        /// a source on its PropertyChanged, so the editor follows a total its document recomputes (a count's line total).
+        /// </summary>
+        private void Source_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (IsDisposed)
+                ((INotifyPropertyChanged)sender).PropertyChanged -= Source_PropertyChanged;
+            else
+                foreach (Binding binding in DataBindings)
+                    if (binding.DataSource == sender)
+                        binding.ReadValue();
         }
 
         private EditorButtonHost Buttons
@@ -291,6 +313,14 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void UpdateEditText()
         {
+            ShowValue();
+            // Text set to the text it holds raises no TextChanged, which alone clears ChangingText: the first key
+            // typed then was taken for the editor's own change, not the user's, and lost (a count typed as "1").
+            ChangingText = false;
+        }
+
+        private void ShowValue()
+        {
             if (isNull)
             {
                 ChangingText = true;
@@ -318,12 +348,13 @@ namespace Infragistics.Win.UltraWinEditors
             base.UpdateEditText();
         }
 
-        /// <summary>While the user edits, the plain number shows; FormatString applies otherwise.</summary>
+        /// <summary>While the user edits, the plain number shows; FormatString applies otherwise. The text is set before
+        /// Enter is raised, so a selection its handlers make stays (a typed count replaces the one selected).</summary>
         protected override void OnEnter(EventArgs e)
         {
             editing = true;
-            base.OnEnter(e);
             UpdateEditText();
+            base.OnEnter(e);
         }
 
         protected override void OnLeave(EventArgs e)

@@ -14,9 +14,10 @@ namespace Enterprise.Tests.Sales
     // MDI area.
     public class OpenCloseLoggedOnTests
     {
-        // The drawer opens with its float counted by denomination (5 x $20) and closes again, all
-        // of it deposited (no float left); the Z report asked for after the closing prints the
-        // batch's totals on the receipt printer (J40, J113).
+        // The drawer opens with its float counted by denomination (5 x $20) and closes again counted
+        // so too (1 x $100, 1 x $20; its totals follow the count), all of it deposited (no float
+        // left); the Z report asked for after the closing prints the batch's totals on the receipt
+        // printer (J40, J113).
         [Fact]
         public void OpenTheDrawerCountedByDenominationThenCloseIt()
         {
@@ -64,6 +65,7 @@ namespace Enterprise.Tests.Sales
                 var source = permissions.ItemPermissionSource;
                 permissions.ItemPermissionSource = (signature, store) => signature == "M07701" || signature == "M010A031" ? Accessible.No : source(signature, store);
                 System.Collections.Generic.List<string> lines;
+                string counted = null, closing = null;
                 try
                 {
                     lines = ReceiptQueue.Printed(() => Screens.While(() => OpenOrClose(register), dialog =>
@@ -73,11 +75,34 @@ namespace Enterprise.Tests.Sales
                             dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
                             return true;
                         }
+                        // The cash is counted by denomination, 1 x $100 typed and 1 x $20 spun, each
+                        // taken as its box is left: the lines' totals and the Total follow (issue 50).
+                        if (dialog.GetType().Name == "DenominationCountScreen")
+                        {
+                            var hundreds = Screens.Field<UltraNumericEditor>(dialog, "numericHundred");
+                            var twenties = Screens.Field<UltraNumericEditor>(dialog, "numericTwenty");
+                            Screens.Call(hundreds, "OnEnter", System.EventArgs.Empty);
+                            hundreds.Text = "1";
+                            Screens.Call(hundreds, "OnLeave", System.EventArgs.Empty);
+                            Screens.Call(hundreds, "OnValidating", new System.ComponentModel.CancelEventArgs());
+                            twenties.UpButton();
+                            Screens.Call(twenties, "OnValidating", new System.ComponentModel.CancelEventArgs());
+                            counted = Values(dialog, "currencyHundredTotal", "currencyTwentyTotal", "currencyTotal");
+                            Screens.Field<Infragistics.Win.Misc.UltraButton>(dialog, "buttonOK").PerformClick();
+                            return true;
+                        }
                         if (dialog.GetType().Name != "CloseRegisterScreen")
                         {
                             return false;
                         }
-                        dialog.BeginInvoke(new System.Action(() => Screens.Field<Infragistics.Win.Misc.UltraButton>(dialog, "buttonOK").PerformClick()));
+                        dialog.BeginInvoke(new System.Action(() =>
+                        {
+                            // The cash row's "..." opens the count; the closing's totals follow it.
+                            var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "gridReconcilation");
+                            Screens.Call(grid, "OnClickCellButton", new Infragistics.Win.UltraWinGrid.CellEventArgs(grid.Rows[0].Cells[1]));
+                            closing = Values(dialog, "currencyManualTotal", "currencyCashCount", "currencyCashDeposit", "currencyTotalDeposit");
+                            Screens.Field<Infragistics.Win.Misc.UltraButton>(dialog, "buttonOK").PerformClick();
+                        }));
                         return true;
                     }));
                 }
@@ -85,6 +110,8 @@ namespace Enterprise.Tests.Sales
                 {
                     permissions.ItemPermissionSource = source;
                 }
+                Assert.Equal("100.00|20.00|120.00", counted);
+                Assert.Equal("120.00|120.00|120.00|120.00", closing);
                 var log = WasHost.Sql("SELECT ActionType, CashAmount, BatchId FROM sl_CashRegisterLog ORDER BY ID").Tables[0];
                 Assert.Equal("OPEN|100.0000|1,CLOSE|0.0000|1", string.Join(",", log.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
                 Assert.Contains("Register Z Report", lines);
@@ -149,6 +176,11 @@ namespace Enterprise.Tests.Sales
             });
             Assert.Contains(edited.Dialogs, d => d.Contains("is updated by manager; deposit 81.65."));
             Assert.Equal("40.0000|Recounted", string.Join("|", WasHost.Sql("SELECT CashAmount, Notes FROM sl_CashRegisterLog WHERE ActionType = 'CLOSE'").Tables[0].Rows[0].ItemArray));
+        }
+
+        private static string Values(System.Windows.Forms.Form screen, params string[] editors)
+        {
+            return string.Join("|", editors.Select(name => Screens.Field<UltraCurrencyEditor>(screen, name).Value.ToString("0.00")));
         }
 
         private static void OpenOrClose(CashRegisterForm register)
