@@ -58,6 +58,7 @@ namespace Enterprise.Tests.Sales
                     }));
                     return true;
                 });
+                Assert.Equal("Cash Register # R1 [Open] ", register.Text);
                 // The closing's Z-Report button is for a user who has neither the register totals
                 // (M07701) nor M010A031: the Z report asked for after the closing prints on the
                 // receipt printer.
@@ -110,6 +111,7 @@ namespace Enterprise.Tests.Sales
                 {
                     permissions.ItemPermissionSource = source;
                 }
+                Assert.Equal("Cash Register # R1 [Closed] ", register.Text);
                 Assert.Equal("100.00|20.00|120.00", counted);
                 Assert.Equal("120.00|120.00|120.00|120.00", closing);
                 var log = WasHost.Sql("SELECT ActionType, CashAmount, BatchId FROM sl_CashRegisterLog ORDER BY ID").Tables[0];

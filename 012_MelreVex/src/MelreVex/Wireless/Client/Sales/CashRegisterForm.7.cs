@@ -352,6 +352,13 @@ namespace MelreVex.Wireless.Client.Sales
 				// The title shows the register number and its open or closed word, and it is
 				// rewritten on every assignment.
 				this.Text = GetLocalizedString("CashRegisterWords") +	String.Format(" # {0} [{1}] ", Config.CRRN, IsCashRegisterOpen ? GetLocalizedString("OpenWord") : GetLocalizedString("ClosedWord"));
+				// Mono repaints an MDI child's caption only when another child is activated, not
+				// when its Text changes: its non-client area is painted again here.
+				if (Type.GetType("Mono.Runtime") != null && this.IsHandleCreated)
+				{
+					var ncPaint = System.Windows.Forms.Message.Create(this.Handle, 0x85 /* WM_NCPAINT */, IntPtr.Zero, IntPtr.Zero);
+					this.WndProc(ref ncPaint);
+				}
 			}
 		}
         
