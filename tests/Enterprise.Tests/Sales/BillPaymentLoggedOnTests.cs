@@ -66,14 +66,27 @@ namespace Enterprise.Tests.Sales
                     WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
                     Set("Connection.CashRegisterNumber", "R1");
                     Field<CurrencyBox>(pay, "_curbCost").Value = 50m;
+                    // The terminal's register is open beside the payment's own.
+                    using (var first = Fire("ShowCashRegister"))
                     using (var paid = While(() => Call(pay, "_btnPay_Click", pay, EventArgs.Empty)))
                     {
                         Assert.Contains(paid.Dialogs, d => d.Contains("Please ask the customer to check the account's balance with the biller"));
-                        var receipt = paid.Windows.OfType<CashRegisterForm>().Single().cashRegisterProcessComponent.CurrentReceipt;
-                        var lines = receipt.SaleItems.Cast<SaleItem>().Where(i => i.ProductID != 0);
+                        var register = paid.Windows.OfType<CashRegisterForm>().Single();
+                        var lines = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.ProductID != 0);
                         Until(() => lines.Count() == 2, "the payment's lines");
                         Assert.Equal(new[] { "996|50.00|Provider: Flow Power & Light;    Acc# ***-2801;", "998|1.99|Biller Payment Charge" },
                             lines.Select(i => i.ProductID + "|" + i.UnitPrice.ToString("0.00") + "|" + i.Description.Split('\n')[0]));
+
+                        // Its tender in cash stores the payment; the payment's register and screen
+                        // close themselves, and a sale on the terminal's register is tendered after it.
+                        CashRegisterLoggedOnTests.TenderInCash(register, 51.99m);
+                        Until(() => register.IsDisposed && pay.IsDisposed, "the payment's register and screen to close");
+                        Assert.Equal(1L, Convert.ToInt64(WasHost.Scalar("SELECT COUNT(*) FROM bp_Payments WHERE BillID = 2801 AND Amount = 50")));
+                        var sale = first.Windows.OfType<CashRegisterForm>().Single();
+                        var before = Convert.ToInt64(WasHost.Scalar("SELECT IFNULL(MAX(ReceiptID), 0) FROM sl_Receipts"));
+                        While(() => Call(sale, "customerPanelN_OnScanned", "000111222444", null));
+                        Assert.Equal("Processing the tender, please wait...", CashRegisterLoggedOnTests.TenderInCash(sale, 20m));
+                        Assert.Equal(1002L, Convert.ToInt64(WasHost.Scalar("SELECT i.ProductID FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before", ("before", before))));
                     }
                 }
             }

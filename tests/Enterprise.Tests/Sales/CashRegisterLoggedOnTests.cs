@@ -141,6 +141,53 @@ namespace Enterprise.Tests.Sales
             Call(tender, "txtMoney_KeyUp", tender.txtCash, new KeyEventArgs(Keys.Enter));
         }
 
+        // The register's Tender, the cash typed and the tender's Tender pressed, as a cashier does;
+        // a tender still open 30 s later (a failed sale leaves it disabled) fails. Returns what its
+        // wait window said while the sale was sent.
+        internal static string TenderInCash(CashRegisterForm register, decimal cash)
+        {
+            WirelessClient.Manage.Sales.New.CashRegisterTender shown = null;
+            var stuck = false;
+            string waiting = null;
+            Screens.While(() => Call(register, "btnTender_Click", register, System.EventArgs.Empty), dialog =>
+            {
+                var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
+                if (tender == null || shown != null)
+                {
+                    return false;
+                }
+                shown = tender;
+                var pressed = System.DateTime.MaxValue;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    if (pressed == System.DateTime.MaxValue && Screens.Field<bool>(tender, "_isFormWasLoaded"))
+                    {
+                        Cash(tender, cash);
+                        pressed = System.DateTime.Now;
+                        var button = Screens.Field<Control>(tender, "btnTender");
+                        button.GetType().GetMethod("PerformClick").Invoke(button, null);
+                        waiting = Screens.Field<Form>(tender, "waitDialog")?.Controls[0].Text;
+                    }
+                    else if (tender.IsDisposed)
+                    {
+                        timer.Dispose();
+                    }
+                    else if (System.DateTime.Now > pressed.AddSeconds(30))
+                    {
+                        stuck = true;
+                        Screens.Field<Form>(tender, "waitDialog")?.Close();
+                        tender.Enabled = true;
+                        tender.Close();
+                    }
+                };
+                timer.Start();
+                return true;
+            });
+            Assert.False(stuck, "the tender did not complete");
+            return waiting;
+        }
+
         // J43: cash picked up from the open drawer is recorded in its batch as a negative amount
         // of the chosen type; without a type the screen refuses to send it. Its receipt, printed
         // on the screen, shows the pickup's amount and type.

@@ -414,10 +414,12 @@ namespace MelreVex.Wireless.Client.Sales
                     TenderClose(sender, e);
                 }
                 // Auto-close happens only after a tender has completed. Closing the tender without
-                // paying leaves the form open.
+                // paying leaves the form open. The close is posted, as the clear-customer question
+                // below is: the tender's modal loop, still ending here, keeps this form disabled,
+                // and Mono does not close a disabled form.
                 if (AutoClosingAfterSaved && isTenderCompleted)
                 {
-                    Close();
+                    BeginInvoke((ThreadStart)Close);
                     return;                                
                 }
 

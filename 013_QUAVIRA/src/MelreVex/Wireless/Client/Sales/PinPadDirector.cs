@@ -6,8 +6,9 @@ namespace MelreVex.Wireless.Client.Sales
 {
 	/// <summary>
 	/// Holds the one card terminal driver of this workstation. The driver is made from the
-	/// POSEquipmets settings (PinPad model and PinPadPort) on first use and kept until it is
-	/// disconnected; the cash register, the tender and the sales screens all work through it.
+	/// POSEquipmets settings (PinPad model and PinPadPort) on first use and kept while the
+	/// workstation runs (a disconnect only puts the device down); the cash registers, their
+	/// tenders and the sales screens all work through it.
 	/// </summary>
 	public static class PinPadDirector
 	{
@@ -20,8 +21,8 @@ namespace MelreVex.Wireless.Client.Sales
 		private static readonly List<string> _lastLines = new List<string>();
 
 		/// <summary>
-		/// The current driver, or null before InitializePinPad or after a disconnect. Setting it
-		/// to null makes the next InitializePinPad build a new driver.
+		/// The current driver, or null before InitializePinPad or after ForceDisconnectPinPad.
+		/// Setting it to null makes the next InitializePinPad build a new driver.
 		/// </summary>
 		public static AbstractPinPad PinPad
 		{
@@ -70,13 +71,13 @@ namespace MelreVex.Wireless.Client.Sales
 		}
 
 		/// <summary>
-		/// Takes the driver for a card operation, initializing it first when needed. Every call
-		/// is matched by ReleasePinPad. Returns null when no driver could be made.
+		/// Takes the driver for a card operation, initializing it first when needed (none yet, or
+		/// disconnected since). Every call is matched by ReleasePinPad. Returns null when no
+		/// driver could be made.
 		/// </summary>
 		public static AbstractPinPad AcquirePinPad()
 		{
-			if (_pinPad == null)
-				InitializePinPad();
+			InitializePinPad();
 
 			lock (_sync)
 			{
@@ -164,8 +165,9 @@ namespace MelreVex.Wireless.Client.Sales
 		}
 
 		/// <summary>
-		/// Disconnects the driver when no card operation holds it; the next InitializePinPad
-		/// builds it again.
+		/// Disconnects the device when no card operation holds it (a register closing). The
+		/// driver stays, as the other registers still open and their tenders read it; the next
+		/// InitializePinPad or AcquirePinPad initializes it again.
 		/// </summary>
 		public static void DisconnectPinPad()
 		{
@@ -175,7 +177,6 @@ namespace MelreVex.Wireless.Client.Sales
 				if (_acquireCount > 0)
 					return;
 				pinPad = _pinPad;
-				_pinPad = null;
 				_initializationProcess = false;
 				_lastLines.Clear();
 			}
