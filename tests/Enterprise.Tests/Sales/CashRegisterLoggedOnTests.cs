@@ -173,7 +173,7 @@ namespace Enterprise.Tests.Sales
                     {
                         timer.Dispose();
                     }
-                    else if (System.DateTime.Now > pressed.AddSeconds(30))
+                    else if (System.DateTime.Now - pressed > System.TimeSpan.FromSeconds(30))
                     {
                         stuck = true;
                         Screens.Field<Form>(tender, "waitDialog")?.Close();
