@@ -66,8 +66,7 @@ namespace Enterprise.Tests.Sales
             using (var opened = Screens.Fire("ShowCashRegister"))
             {
                 var register = opened.Windows.OfType<CashRegisterForm>().Single();
-                Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
-                Screens.While(() => Call(register, "btnTender_Click", register, System.EventArgs.Empty), dialog =>
+                System.Func<Form, decimal, bool> pay = (dialog, paid) =>
                 {
                     var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
                     if (tender == null)
@@ -87,21 +86,27 @@ namespace Enterprise.Tests.Sales
                         cashOpen = tender.txtCash.Enabled;
                         Cash(tender, 10m);
                         shortTender = button.Enabled;
-                        Cash(tender, 21.65m);
+                        Cash(tender, paid);
                         button.GetType().GetMethod("PerformClick").Invoke(button, null);
                     };
                     loaded.Start();
                     return true;
-                });
+                };
+                Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
+                Screens.While(() => Call(register, "btnTender_Click", register, System.EventArgs.Empty), dialog => pay(dialog, 21.65m));
                 // The tender closed after the sale and the register starts a new sale.
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is WirelessClient.Manage.Sales.New.CashRegisterTender);
                 Assert.Empty(register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.IsCompleted));
+                // The register's next sale, paid with change, is stored as a sale too (issue 49).
+                Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
+                Screens.While(() => Call(register, "btnTender_Click", register, System.EventArgs.Empty), dialog => pay(dialog, 25m));
             }
             Assert.False(shortTender);
             // A sale's cash can be typed: the tender takes it as a payment the manager may accept (issue 45).
             Assert.True(cashOpen);
-            var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, i.Tax, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0", ("before", before)).Tables[0];
-            Assert.Equal("S|1001|20.0000|1.6500|1|21.6500", string.Join("|", sale.Rows.Cast<System.Data.DataRow>().Single().ItemArray));
+            var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, i.Tax, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0 ORDER BY r.ReceiptID, p.ID", ("before", before)).Tables[0];
+            Assert.Equal("S|1001|20.0000|1.6500|1|21.6500 S|1001|20.0000|1.6500|1|25.0000 S|1001|20.0000|1.6500|9|-3.3500",
+                string.Join(" ", sale.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
             Assert.Equal(21.65m, WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE'").Tables[0].Rows[0][0]);
         }
 

@@ -27,8 +27,6 @@ namespace MelreVex.Wireless.Documents.Sales
         Payment = 8,
         /// <summary>Editing a saved receipt.</summary>
         EDIT = 16,
-        /// <summary>Adding a line to an open receipt from a saved one.</summary>
-        AddReceiptItem = 32,
         /// <summary>Register opened by an activation.</summary>
         ActivationMode = 64,
         /// <summary>Sale with a maintenance (repair) order.</summary>
@@ -49,6 +47,8 @@ namespace MelreVex.Wireless.Documents.Sales
         NewSale = Sale,
         Normal = Sale,
         CashRegister = Sale,
+        // The register's new sale (NewSale, back to sale after an empty return) opens in it.
+        AddReceiptItem = Sale,
         RETURN = Return,
         ReturnMode = Return,
         DoReturn = Return,
