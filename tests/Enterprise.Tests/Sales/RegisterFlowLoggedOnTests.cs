@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinGrid;
 using MelreVex.Wireless;
 using MelreVex.Wireless.Business.Sales;
 using MelreVex.Wireless.Client;
@@ -134,19 +135,23 @@ namespace Enterprise.Tests.Sales
         }
 
         // J19: a return by receipt: the receipt chooser finds the sale by the number typed on its
-        // receipt tab, and the line ticked there comes to the register's return from that receipt.
+        // receipt tab and shows it under its title with its customer, store and amount, its taxed
+        // line's tax rate; the line ticked there comes to the register's return from that receipt.
         [Fact]
         public void ReturnALineFromItsReceipt()
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("DELETE FROM sl_ReceiptItems WHERE ReceiptID = 19019");
             WasHost.Sql("DELETE FROM sl_Receipts WHERE ReceiptID = 19019");
-            WasHost.Sql("INSERT INTO sl_Receipts (ReceiptID, ReceiptType, StoreID, TerminalID, UserName) VALUES (19019, 'S', 1, 'R1', 'manager')");
-            WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Quantity, UnitPrice, ExtendedPrice) VALUES (19019, 2402, 'Flow screen guard', 1, 12.50, 12.50)");
+            WasHost.Sql("INSERT INTO sl_Receipts (ReceiptID, ReceiptType, StoreID, TerminalID, UserName, CustomerID) VALUES (19019, 'S', 1, 'R1', 'manager', 102)");
+            WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Quantity, UnitPrice, ExtendedPrice, Tax) VALUES " +
+                        "(19019, 2402, 'Flow screen guard', 1, 12.50, 12.50, 0), (19019, 1001, 'Phone case', 1, 20, 20, 1.65)");
             CashRegisterForm register;
             using (Register(out register))
             {
-                Assert.Equal("19019", Return(register, "19019", 2402));
+                string shown;
+                Assert.Equal("19019", Return(register, "19019", 2402, out shown));
+                Assert.Equal("Select a Receipt|Bob Walters|Main Street|$34.15|0.000 %,8.250 %", shown);
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 2402);
                 Assert.Equal("19019|-1|12.50", item.TransactionID + "|" + item.Quantity + "|" + item.UnitPrice.ToString("0.00"));
             }
@@ -170,7 +175,7 @@ namespace Enterprise.Tests.Sales
             CashRegisterForm register;
             using (Register(out register))
             {
-                Assert.Equal("19020", Return(register, "19020", 1));
+                Assert.Equal("19020", Return(register, "19020", 1, out _));
                 Screens.While(() => Call(register, "btnTender_Click", register, EventArgs.Empty), dialog =>
                 {
                     var viewer = Find(dialog, "CustomerReturnActivationAttributesScreenViewer");
@@ -211,11 +216,13 @@ namespace Enterprise.Tests.Sales
         }
 
         // Returns the product of the receipt as the register's return does: the receipt chooser,
-        // shown beside the register (semi-modal), is driven from a timer; answers the receipts found.
-        private static string Return(CashRegisterForm register, string receipt, int product)
+        // shown beside the register (semi-modal), is driven from a timer; answers the receipts found
+        // and what the chooser shows of the first (title, customer, store, amount, its lines' taxes).
+        private static string Return(CashRegisterForm register, string receipt, int product, out string shown)
         {
             var end = DateTime.Now.AddSeconds(30);
             var found = "";
+            var texts = "";
             var timer = new System.Windows.Forms.Timer { Interval = 20 };
             timer.Tick += (sender, e) =>
             {
@@ -236,6 +243,9 @@ namespace Enterprise.Tests.Sales
                 {
                     timer.Stop();
                     found = string.Join(",", document.Invoices.Select(r => r.ID));
+                    var cells = Screens.Field<UltraGrid>(viewer, "gridReceipts").Rows[0].Cells;
+                    texts = string.Join("|", viewer.FindForm().Text, cells["CustomerName"].Text, cells["StoreName"].Text, cells["TotalSale"].Text,
+                        string.Join(",", Screens.Field<UltraGrid>(viewer, "gridProducts").Rows.Cast<UltraGridRow>().Select(r => r.Cells["Tax"].Text)));
                     document.Products.Where(p => p.ProductID == product).ToList().ForEach(p => p.Selected = true);
                     Call(viewer, document.SelectedProducts.Length > 0 ? "OnOK" : "OnCancel");
                 }
@@ -249,6 +259,7 @@ namespace Enterprise.Tests.Sales
             {
                 timer.Dispose();
             }
+            shown = texts;
             return found;
         }
 

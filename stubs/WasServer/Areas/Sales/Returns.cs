@@ -3,15 +3,18 @@
 //   DoProcess BF28884C (037's CustomerReceiptFinderFacade), ServiceMode 0: the completed sales the
 //     filter selects (a receipt number, else the customer and the days from DateFrom to DateTo),
 //     in the filter's stores (Stores, else Store; the current location only unless
-//     IsReturnFromAllStores) -> Invoices.
+//     IsReturnFromAllStores) -> Invoices, each with its customer's and store's names and its
+//     amount (lines with their tax); a register's own sale has its number as ExternalPOSReceiptID.
 //   ServiceMode 1: the lines of the receipt (Invoices' ID) -> Products, each returnable unless a
 //     return line already names its receipt and product; their taxes (sl_SaleReceiptItems) are
-//     not stored by line, so none are answered. An activation line (ACT) has its stored line's
-//     carrier, plan, type, term and phone (activations by the receipt and plan), which the
-//     returned-activation screen shows. IsAllowedTaxChange is 0 only for an activated phone (a
-//     serial line of a receipt with an activation), which the register prices again. The receipt's
-//     payments (sl_SaleReceiptPayments: PaymentType, Amount) tell the return's tender which
-//     refund boxes to open.
+//     not stored by line, so none are answered: a line's Tax is its rate (the store's rates of its
+//     product's tax code, as the sale looked it up, else its stored tax over its price; 0 for an
+//     untaxed line), its TaxValue the stored tax amount (an activated phone's refunds it). An
+//     activation line (ACT) has its stored line's carrier, plan, type, term and phone (activations
+//     by the receipt and plan), which the returned-activation screen shows. IsAllowedTaxChange is
+//     0 only for an activated phone (a serial line of a receipt with an activation), which the
+//     register prices again. The receipt's payments (sl_SaleReceiptPayments: PaymentType, Amount)
+//     tell the return's tender which refund boxes to open.
 // The procedure spSalesReceipts_GetList (20b_salesflow.sql) answers the receipt itself.
 using System;
 using System.Data;
@@ -32,7 +35,9 @@ namespace WasServer.Areas.Sales
                 ShellData.Fill(answer.Products,
                     "SELECT i.ID, i.ReceiptID AS TransactionID, i.ProductID, IFNULL(p.UPC, '') AS UPC, IFNULL(i.Description, p.ShortDescription) AS Description, " +
                     "IFNULL(i.ProductType, '') AS ProductType, IFNULL(i.Serial, '') AS Serial, i.Quantity, i.UnitPrice, IFNULL(p.RetailSalePrice, i.UnitPrice) AS RetailSalePrice, " +
-                    "IFNULL(p.MinSalePrice, 0) AS MinSalePrice, IFNULL(p.ProductCost, 0) AS ProductCost, i.ExtendedPrice, i.Discount, 0 AS CouponDiscount, i.Tax, 0 AS TaxValue, " +
+                    "IFNULL(p.MinSalePrice, 0) AS MinSalePrice, IFNULL(p.ProductCost, 0) AS ProductCost, i.ExtendedPrice, i.Discount, 0 AS CouponDiscount, " +
+                    "IFNULL(IF(i.Tax = 0, 0, IFNULL((SELECT SUM(b.TaxRate) FROM ps_TaxByStore b WHERE b.StoreID = r.StoreID AND b.TaxCodeID = p.TaxCode), " +
+                    "100 * i.Tax / i.ExtendedPrice)), 0) AS Tax, i.Tax AS TaxValue, " +
                     "IFNULL(p.TaxCode, 0) AS TaxCode, NOT EXISTS (SELECT 1 FROM sl_ReceiptItems x WHERE x.ReceiptID = i.ReceiptID AND x.ProductType = 'ACT' " +
                     "AND IFNULL(i.ProductType, '') <> 'ACT' AND IFNULL(i.Serial, '') <> '') AS IsAllowedTaxChange, 0 AS valueMethodOfTaxCalculation, 0 AS valueTaxOption, IFNULL(p.Active, 'Y') AS Active, " +
                     "IFNULL(p.SystemCategory, 0) AS SystemCategory, IFNULL(p.InventoryType, 0) AS InventoryType, r.StoreID, 0 AS BundleID, 0 AS IsProfitProduct, " +
@@ -61,8 +66,10 @@ namespace WasServer.Areas.Sales
             Func<string, object> value = name => filter.Table.Columns.Contains(name) && !filter.IsNull(name) ? filter[name] : null;
             var number = Convert.ToString(value("ReceiptNum"));
             ShellData.Fill(answer.Invoices,
-                "SELECT r.ReceiptID AS ID, r.CreatedOn AS CreatedTS, NULL AS ExternalPOSReceiptID, r.CustomerID, '' AS ExternalID, '' AS OrderID, " +
-                "IFNULL(c.IsNotTax, 0) AS IsNotTax FROM sl_Receipts r LEFT JOIN customers c ON c.CustomerID = r.CustomerID " +
+                "SELECT r.ReceiptID AS ID, r.CreatedOn AS CreatedTS, CAST(r.ReceiptID AS CHAR) AS ExternalPOSReceiptID, r.CustomerID, '' AS ExternalID, '' AS OrderID, " +
+                "IFNULL(c.IsNotTax, 0) AS IsNotTax, CONCAT_WS(' ', c.FirstName, c.LastName, c.CompanyName) AS CustomerName, s.Nick AS StoreName, " +
+                "(SELECT IFNULL(SUM(i.ExtendedPrice + i.Tax), 0) FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID) AS TotalSale " +
+                "FROM sl_Receipts r LEFT JOIN customers c ON c.CustomerID = r.CustomerID LEFT JOIN stores s ON s.ID = r.StoreID " +
                 "WHERE r.ReceiptType = 'S' AND r.Status = 'COMPLETED' " +
                 "AND (@ReceiptNum = '' OR CAST(r.ReceiptID AS CHAR) = @ReceiptNum) " +
                 "AND (@ReceiptNum <> '' OR ((@Customer = 0 OR r.CustomerID = @Customer) AND DATE(r.CreatedOn) BETWEEN DATE(@DateFrom) AND DATE(@DateTo))) " +

@@ -815,6 +815,10 @@ namespace ValnoLia.Documents.Contract.Sale
                 base.Columns.Add(this.columnOrderID);
                 this.columnIsNotTax = new DataColumn("IsNotTax", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnIsNotTax);
+                // The chooser's receipts grid shows these under Customer, Store and Amount.
+                base.Columns.Add(new DataColumn("CustomerName", typeof(string), null, MappingType.Element));
+                base.Columns.Add(new DataColumn("StoreName", typeof(string), null, MappingType.Element));
+                base.Columns.Add(new DataColumn("TotalSale", typeof(decimal), null, MappingType.Element));
             }
 
             public InvoicesRow NewInvoicesRow()
