@@ -87,6 +87,25 @@ BEGIN
 END //
 DELIMITER ;
 
+DELIMITER //
+-- The card payments of a return's original receipt, which its refund tender may refund to (077
+-- CashRegisterTender.GetReturnAmounts; OriginalReceiptID the receipt the returned lines were sold
+-- on): CreditCardPayments a row for each card it was paid with (12 credit, 13 debit), its masked
+-- number and Saldo, what the card paid less what the receipt's returns not voided already refunded
+-- to it (14, 15); a card with nothing left is none. OnlyCardPayment 1 when cards alone paid the receipt.
+CREATE PROCEDURE spGetPayForCard(IN OriginalReceiptID INT)
+BEGIN
+  SELECT p.CreditCardNumberMasked AS CardNumber,
+         SUM(p.Amount) - IFNULL((SELECT SUM(ABS(x.Amount)) FROM sl_ReceiptPayments x JOIN sl_Receipts r ON r.ReceiptID = x.ReceiptID
+           WHERE x.PaymentID IN (14, 15) AND x.CreditCardNumberMasked <=> p.CreditCardNumberMasked AND r.Status <> 'VOIDED'
+             AND EXISTS (SELECT 1 FROM sl_ReceiptItems i WHERE i.ReceiptID = r.ReceiptID AND i.TransactionID = OriginalReceiptID)), 0) AS Saldo
+  FROM sl_ReceiptPayments p WHERE p.ReceiptID = OriginalReceiptID AND p.PaymentID IN (12, 13) AND p.Amount <> 0
+  GROUP BY p.CreditCardNumberMasked HAVING Saldo > 0 ORDER BY MIN(p.ID);
+  SELECT IF(COUNT(*) > 0 AND SUM(p.PaymentID NOT IN (12, 13)) = 0, 1, 0) AS OnlyCardPayment
+  FROM sl_ReceiptPayments p WHERE p.ReceiptID = OriginalReceiptID AND p.Amount <> 0;
+END //
+DELIMITER ;
+
 -- ---- Coupons at the register (J21, J22, J25) ---------------------------------------------------
 
 -- A coupon's serials (a serial coupon is applied with one): StoreID NULL is every store's; no part
