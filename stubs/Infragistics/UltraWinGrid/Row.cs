@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public partial class UltraGridRow
+    public partial class UltraGridRow : Infragistics.Shared.ISelectableItem
     {
         private CellsCollection cells;
         private ChildBandsCollection childBands;
@@ -199,7 +199,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>The value of one column in one row.</summary>
-    public partial class UltraGridCell
+    public partial class UltraGridCell : Infragistics.Shared.ISelectableItem
     {
         private object unboundValue;
         private Activation? activation;

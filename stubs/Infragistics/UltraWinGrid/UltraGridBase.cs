@@ -31,6 +31,8 @@ namespace Infragistics.Win.UltraWinGrid
         private UltraGridUIElement gridElement;
         private EmbeddableEditorBase editingEditor;
         private string lastEditText;
+        private UltraGridCell editCell;
+        private object editValue;
         private readonly HashSet<EmbeddableEditorBase> hostedEditors = new HashSet<EmbeddableEditorBase>();
 
         public UltraGridBase()
@@ -1622,16 +1624,25 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = ViewCell(e.RowIndex, e.ColumnIndex);
             if (cell == null)
                 return;
-            // Edit mode left with the value as it was (the view pushes it back then) changes nothing.
+            // Edit mode left with the value as it was (the view pushes it back then) changes nothing, also
+            // where the code has set the cell since: the edit's value is the one it began with or last stored.
             var value = ValueFromView(cell, e.Value);
-            if (Equals(value, cell.Value) || IsEmpty(value) && IsEmpty(cell.Value))
+            if (Same(value, cell.Value) || cell == editCell && Same(value, editValue))
                 return;
             UpdateCell(cell, value);
+            if (cell == editCell)
+                editValue = value;
         }
+
+        private static bool Same(object value, object other) => Equals(value, other) || IsEmpty(value) && IsEmpty(other);
 
         /// <summary>What a click on a band's cell does: the band's own setting, else the layout's.</summary>
         private CellClickAction ClickAction(UltraGridBand band) =>
             band.Override.CellClickAction != CellClickAction.Default ? band.Override.CellClickAction : layout.Override.CellClickAction;
+
+        /// <summary>What a click on the cell does: its column's own setting, else its band's.</summary>
+        internal CellClickAction ClickAction(UltraGridCell cell) =>
+            cell.Column.CellClickAction != CellClickAction.Default ? cell.Column.CellClickAction : ClickAction(cell.Row.Band);
 
         private static bool IsEmpty(object value) => value == null || value is DBNull || "".Equals(value);
 
@@ -1728,8 +1739,11 @@ namespace Infragistics.Win.UltraWinGrid
             var args = new CancelEventArgs();
             BeforeEnterEditMode?.Invoke(this, args);
             e.Cancel = args.Cancel || !cell.EditorResolved.RaiseBeforeEnterEditMode();
-            if (!e.Cancel)
-                AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
+            if (e.Cancel)
+                return;
+            editCell = cell;
+            editValue = cell.Value;
+            AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
         }
 
         private void OnViewCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -1743,6 +1757,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            editCell = null;
             if (editingEditor != null)
             {
                 editingEditor.EditControl = null;
@@ -1789,11 +1804,23 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = ViewCell(e.RowIndex, e.ColumnIndex);
             if (cell == null)
                 return;
-            ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
+            // A click on the box of a check box the user may tick is the box's own: it ticks (CellChange), no ClickCell.
+            if (!OnEditableCheckBox(cell, e.RowIndex, e.ColumnIndex))
+                ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
             var action = cell.Column.CellClickAction;
             if ((action == CellClickAction.Edit || action == CellClickAction.EditAndSelectText) && !view.IsCurrentCellInEditMode
                 && view.CurrentCell != null && view.CurrentCell.RowIndex == e.RowIndex && view.CurrentCell.ColumnIndex == e.ColumnIndex)
                 view.BeginEdit(action == CellClickAction.EditAndSelectText);
+        }
+
+        /// <summary>True when the mouse is on the box of a check box cell the user may tick.</summary>
+        private bool OnEditableCheckBox(UltraGridCell cell, int rowIndex, int columnIndex)
+        {
+            if (!(view.Columns[columnIndex] is DataGridViewCheckBoxColumn) || view[columnIndex, rowIndex].ReadOnly || cell.Activation != Activation.AllowEdit)
+                return false;
+            var box = view[columnIndex, rowIndex].ContentBounds;
+            box.Offset(view.GetCellDisplayRectangle(columnIndex, rowIndex, false).Location);
+            return box.Contains(view.PointToClient(Cursor.Position));
         }
 
         private void OnViewCellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -2172,6 +2199,11 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridCell Cell { get; }
         public UltraGridColumn Column => Cell.Column;
+
+        /// <summary>What a click on the cell selects: its row where the cell's click action is RowSelect, else the cell.</summary>
+        public override Infragistics.Shared.ISelectableItem SelectableItem =>
+            Cell.Row.Grid?.ClickAction(Cell) == CellClickAction.RowSelect ? (Infragistics.Shared.ISelectableItem)Cell.Row : Cell;
+
         public new IList<UIElement> ChildElements => base.ChildElements;
     }
 

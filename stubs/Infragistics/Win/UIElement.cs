@@ -45,7 +45,7 @@ namespace Infragistics.Win
         /// <summary>The object this element shows (a row, a cell, a column ...).</summary>
         internal object Context { get; set; }
 
-        public ISelectableItem SelectableItem
+        public virtual ISelectableItem SelectableItem
         {
             get
             {
