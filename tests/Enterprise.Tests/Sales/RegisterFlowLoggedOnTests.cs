@@ -134,22 +134,55 @@ namespace Enterprise.Tests.Sales
         }
 
         // J19: a return by receipt: the receipt chooser finds the sale by the number typed on its
-        // receipt tab, and the line ticked there comes to the register's return from that receipt.
+        // receipt tab, the one line of two ticked there by its check box comes to the register's
+        // return from that receipt, and its Total opens the refund tender with the card the receipt
+        // was paid with beside its cash (spGetPayForCard), which stores the refund.
         [Fact]
         public void ReturnALineFromItsReceipt()
         {
             LoggedOn.As("manager", "manager-pass");
-            WasHost.Sql("DELETE FROM sl_ReceiptItems WHERE ReceiptID = 19019");
-            WasHost.Sql("DELETE FROM sl_Receipts WHERE ReceiptID = 19019");
-            WasHost.Sql("INSERT INTO sl_Receipts (ReceiptID, ReceiptType, StoreID, TerminalID, UserName) VALUES (19019, 'S', 1, 'R1', 'manager')");
-            WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Quantity, UnitPrice, ExtendedPrice) VALUES (19019, 2402, 'Flow screen guard', 1, 12.50, 12.50)");
+            WasHost.Sql("DELETE FROM sl_ReceiptItems WHERE ReceiptID = 19019 OR TransactionID = 19019; DELETE FROM sl_ReceiptPayments WHERE ReceiptID = 19019; DELETE FROM sl_Receipts WHERE ReceiptID = 19019; " +
+                        "INSERT INTO sl_Receipts (ReceiptID, ReceiptType, StoreID, TerminalID, UserName) VALUES (19019, 'S', 1, 'R1', 'manager'); " +
+                        "INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Quantity, UnitPrice, ExtendedPrice) VALUES " +
+                        "(19019, 2402, 'Flow screen guard', 1, 12.50, 12.50), (19019, 2403, 'Flow protection plan', 1, 9.99, 9.99); " +
+                        "INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName, CreditCardNumberMasked) VALUES " +
+                        "(19019, 1, 12.49, 'Cash', NULL), (19019, 12, 10.00, 'Visa', '************4242')");
+            var card = "";
             CashRegisterForm register;
             using (Register(out register))
             {
                 Assert.Equal("19019", Return(register, "19019", 2402));
-                var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 2402);
-                Assert.Equal("19019|-1|12.50", item.TransactionID + "|" + item.Quantity + "|" + item.UnitPrice.ToString("0.00"));
+                var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.TransactionID > 0);
+                Assert.Equal("2402|19019|-1|12.50", item.ProductID + "|" + item.TransactionID + "|" + item.Quantity + "|" + item.UnitPrice.ToString("0.00"));
+                var tendered = Screens.While(() => Call(register, "btnTender_Click", register, EventArgs.Empty), dialog =>
+                {
+                    var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
+                    if (tender == null)
+                    {
+                        return false;
+                    }
+                    var loaded = new System.Windows.Forms.Timer { Interval = 50 };
+                    loaded.Tick += (sender, e) =>
+                    {
+                        if (!Screens.Field<bool>(tender, "_isFormWasLoaded"))
+                        {
+                            return;
+                        }
+                        loaded.Dispose();
+                        card = tender.txtCash.Enabled + " " + tender.txtCredit.Enabled;
+                        tender.txtCash.Value = -Screens.Field<decimal>(tender, "deTotalDue");
+                        Call(tender, "txtMoney_KeyUp", tender.txtCash, new KeyEventArgs(Keys.Enter));
+                        var button = Screens.Field<Control>(tender, "btnTender");
+                        button.GetType().GetMethod("PerformClick").Invoke(button, null);
+                    };
+                    loaded.Start();
+                    return true;
+                });
+                Assert.StartsWith("WirelessClient.Manage.Sales.New.CashRegisterTender:", tendered.Dialogs.First());
+                Assert.DoesNotContain(tendered.Dialogs, d => d.StartsWith("WirelessClient.ApplicationErrorScreen") || d.Contains("MessageBox"));
             }
+            Assert.Equal("True True", card);
+            Assert.Equal("R 2402 -1", WasHost.Scalar("SELECT GROUP_CONCAT(CONCAT(r.ReceiptType, ' ', i.ProductID, ' ', i.Quantity)) FROM sl_ReceiptItems i JOIN sl_Receipts r ON r.ReceiptID = i.ReceiptID WHERE i.TransactionID = 19019"));
         }
 
         // J19: a sold activation line returned from its receipt: its tender first opens the
@@ -232,11 +265,10 @@ namespace Enterprise.Tests.Sales
                     document.GetFilter().ReceiptNum = receipt;
                     Call(viewer, "searchButton_Click", null, EventArgs.Empty);
                 }
-                else if (document.Products.Count > 0 || DateTime.Now > end)
+                else if (document.Products.Count > 0 && Ticked(viewer, product) || DateTime.Now > end)
                 {
                     timer.Stop();
                     found = string.Join(",", document.Invoices.Select(r => r.ID));
-                    document.Products.Where(p => p.ProductID == product).ToList().ForEach(p => p.Selected = true);
                     Call(viewer, document.SelectedProducts.Length > 0 ? "OnOK" : "OnCancel");
                 }
             };
@@ -250,6 +282,21 @@ namespace Enterprise.Tests.Sales
                 timer.Dispose();
             }
             return found;
+        }
+
+        // Clicks the check box of the product's line in the chooser's lines grid (its view, once it
+        // shows the line) as a user does; false while the line is not shown.
+        private static bool Ticked(CustomerReceiptChooserViewer viewer, int product)
+        {
+            var view = Screens.Field<Control>(viewer, "gridProducts").Controls.OfType<DataGridView>().Single();
+            var row = view.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(r.Cells["ProductID"].Value) == product);
+            if (row == null)
+            {
+                return false;
+            }
+            var box = view.GetCellDisplayRectangle(view.Columns["Selected"].Index, row.Index, false);
+            Call(view, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0));
+            return true;
         }
 
         private static Control Find(Control parent, string type)

@@ -3,10 +3,11 @@
 INSERT INTO sl_FinancingPrograms (ProgramID, LocationID, ProgramName, quavonixID, FinancingCriteriaID, TaxCollector, FinancingPOSUnitPrice, FinancingReceiptDesclaminer_CaptionText) VALUES
   (1, 1, 'EasyPay 24', NULL, 2, 'Carrier', '$0.00', 'Financed by the carrier over 24 months');
 INSERT INTO customers (CustomerID, AccountType, FirstName, LastName, PrimaryPhone, AcceptCheck) VALUES (120, 'P', 'Rita', 'Registerbuyer', '3125550120', 0);
--- The manager may make returns (the register's return buttons).
-INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010A002S001F005');
-INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('20000000-0000-0000-0000-000000000201', 'M010A002S001F005', 'Customer return');
-INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '20000000-0000-0000-0000-000000000201');
+-- The manager may make returns (the register's return buttons) and refund a receipt's return in cash.
+INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010A002S001F005'), ('M010A002S002F005');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES ('20000000-0000-0000-0000-000000000201', 'M010A002S001F005', 'Customer return'),
+  ('20000000-0000-0000-0000-000000000202', 'M010A002S002F005', 'Refund cash');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '20000000-0000-0000-0000-000000000201'), (1, '20000000-0000-0000-0000-000000000202');
 -- J24: a phone with a screen guard suggested always and a protection plan only with an activation.
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, InventoryType) VALUES
   (2401, 'SF2401', 'Flow handset', 399.00, 350.00, 2), (2402, 'SF2402', 'Flow screen guard', 12.50, 10.00, 3), (2403, 'SF2403', 'Flow protection plan', 9.99, 9.99, 3);
