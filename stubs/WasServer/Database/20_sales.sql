@@ -321,13 +321,16 @@ DELIMITER //
 -- TaxValue); the ePins, logo, signature, tax report, external responses, coupons and EMV data are
 -- none (nothing stores them).
 -- ExternalPOSReceiptId is the receipt's own id: the sales log prints only a receipt whose two ids
--- agree (not one of an outside POS).
+-- agree (not one of an outside POS). The standard receipt (034's SalesReceiptReportScreen) reads the
+-- header's Status and CreditCardProcessor (the register's gateway type, '' without one), a line's
+-- CouponsDiscountDiscountType (0: no coupons) and a payment's EmvData ('': none stored).
 CREATE PROCEDURE spGetSaleReceipt(IN TransactionID INT)
 BEGIN
   SELECT r.ReceiptID AS ID, r.ReceiptID AS ExternalPOSReceiptId, r.StoreID, ELT(FIELD(r.ReceiptType, 'S', 'R', 'E', 'P', 'F'), 'Sale', 'Return', 'Exchange', 'Payment', 'Refund') AS ReceiptType,
          FIELD(r.ReceiptType, 'S', 'R', 'E', 'P', 'F') AS ReceiptTypeID, r.ReferenceNumber, r.CustomerID, r.CreatedOn AS CreatedTS, r.UserName AS CreatedUser,
          r.UserName AS Salesperson, r.CashierName, r.TerminalID, (SELECT SUM(p.Amount) FROM sl_ReceiptPayments p WHERE p.ReceiptID = r.ReceiptID) AS TotalPayment,
-         1 AS IsCompletedTransaction, IF(r.Status = 'VOIDED', 'Y', 'N') AS Voided,
+         1 AS IsCompletedTransaction, IF(r.Status = 'VOIDED', 'Y', 'N') AS Voided, r.Status,
+         IFNULL((SELECT g.GatewayTypeName FROM sl_CashRegisterGateway g WHERE g.StoreID IN (0, r.StoreID) AND g.RegisterID = r.TerminalID ORDER BY g.StoreID DESC LIMIT 1), '') AS CreditCardProcessor,
          CAST(NULL AS CHAR) AS PuertoRicoControlNumber, CAST(NULL AS CHAR) AS CheckNumber, CAST(NULL AS CHAR) AS GiftCardNumber,
          CONCAT_WS(' ', c.FirstName, c.LastName, c.CompanyName) AS CustomerName, c.IsNotTax, r.Notes, CAST(NULL AS CHAR) AS ControlNumber,
          c.AddressStreetOne AS BillingAddressStreetOne, c.AddressCity AS BillingAddressCity, c.AddressState AS BillingAddressState, c.AddressZip AS BillingAddressZip,
@@ -337,9 +340,9 @@ BEGIN
   FROM sl_Receipts r LEFT JOIN customers c ON c.CustomerID = r.CustomerID WHERE r.ReceiptID = TransactionID;
   SELECT i.ReceiptID AS TransactionID, i.ID AS ItemID, i.ProductID, i.Description, i.Serial, i.Quantity, i.UnitPrice, i.Discount, i.ExtendedPrice, i.Tax,
          IFNULL(i.ProductType, 'PRD') AS ProductType, 0 AS IsFinancing, i.Tax AS TaxValue, 0 AS ActPhone, CAST(0 AS DECIMAL(19,4)) AS CouponsDiscount,
-         CAST(NULL AS CHAR) AS CouponsDiscountDiscountType, CAST(NULL AS CHAR) AS Coupons
+         CAST(0 AS DECIMAL(19,4)) AS CouponsDiscountDiscountType, CAST(NULL AS CHAR) AS Coupons
   FROM sl_ReceiptItems i WHERE i.ReceiptID = TransactionID ORDER BY i.ID;
-  SELECT p.ID, p.ReceiptID AS TransactionID, p.PaymentID AS PaymentType, p.Amount, p.PaymentName AS PaymentTypeMedia, p.Information AS Notes
+  SELECT p.ID, p.ReceiptID AS TransactionID, p.PaymentID AS PaymentType, p.Amount, p.PaymentName AS PaymentTypeMedia, p.Information AS Notes, '' AS EmvData
   FROM sl_ReceiptPayments p WHERE p.ReceiptID = TransactionID AND p.Amount <> 0 ORDER BY p.ID;
   SELECT c.* FROM customers c JOIN sl_Receipts r ON r.CustomerID = c.CustomerID WHERE r.ReceiptID = TransactionID;
 END //

@@ -13,7 +13,8 @@ namespace Enterprise.Tests.Devices
     {
         // J113: a customer's sale reprinted from the sales log (its Print tool, the POS printer chosen) prints
         // its receipt on the terminal's Windows printer: the sale's line, payment and customer are on the page;
-        // without the print permission the log refuses.
+        // without the print permission the log refuses. With the standard printer chosen the standard receipt
+        // shows and prints the sale.
         [Fact]
         public void SalesLogReprintsAReceipt()
         {
@@ -67,7 +68,46 @@ namespace Enterprise.Tests.Devices
                 Assert.Contains("Total: " + 21.65m.ToString("C"), lines);
                 Assert.Contains("Cash Tendered: " + 21.65m.ToString("C"), lines);
                 Assert.Contains(lines, l => l.Contains("Rita Registerbuyer"));
+
+                // The Print options' "Printer" (every terminal's receipt without a receipt printer) opens the
+                // standard receipt: it shows the sale's header, line and payment, and its Print puts them on the page.
+                using (var opened2 = Screens.While(() =>
+                {
+                    Screens.Call(log, "ultraToolbarsManager1_ToolClick", log, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(print));
+                    Screens.Until(() => System.Windows.Forms.Application.OpenForms.OfType<ValnoLia.Documents.UI.Components.Document.Sale.SalesReceiptReportScreen>()
+                        .Any(s => Shown(s, "dsMain")?.Count == 1), "the standard receipt's line");
+                }, dialog =>
+                {
+                    if (dialog.GetType().Name != "SelectPrinterDialog")
+                    {
+                        return false;
+                    }
+                    Screens.Field<System.Windows.Forms.RadioButton>(dialog, "chkDefaultPrinter").Checked = true;
+                    Screens.Call(dialog, "btYes_Click", dialog, EventArgs.Empty);
+                    return true;
+                }))
+                {
+                    var receipt = opened2.Windows.OfType<ValnoLia.Documents.UI.Components.Document.Sale.SalesReceiptReportScreen>().Single();
+                    var line = Shown(receipt, "dsMain")[0];
+                    Assert.Equal("Phone case J113-SERIAL 20.00 1.65", string.Join(" ", line["Description"], line["Serial"], Convert.ToDecimal(line["ExtendedPrice"]).ToString("0.00"), Convert.ToDecimal(line["TaxValue"]).ToString("0.00")));
+                    Assert.Equal(21.65m, Convert.ToDecimal(Shown(receipt, "vw_SalesReceiptsHeader")[0]["TotalSale"]));
+                    var payment = Shown(receipt, "sl_SaleReceiptPayments")[0];
+                    Assert.Equal("Cash 21.65", payment["PaymentTypeMedia"] + " " + Convert.ToDecimal(payment["Amount"]).ToString("0.00"));
+                    lines = ReceiptQueue.Printed(() => Screens.While(receipt.PrintReport, dialog =>
+                    {
+                        Screens.Descendants(dialog).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "OK").PerformClick();
+                        return true;
+                    }));
+                    Assert.Contains(lines, l => l.Contains("| Phone case | J113-SERIAL |"));
+                    Assert.Contains(lines, l => l.Contains("| 21.6500 | Cash |"));
+                }
             }
+        }
+
+        // The rows a report screen's viewer shows under a data source's name.
+        private static System.Data.DataView Shown(ValnoLia.Documents.UI.Components.Document.BaseReportViewer screen, string source)
+        {
+            return (System.Data.DataView)screen.repViwer.LocalReport.DataSources.FirstOrDefault(d => d.Name == source)?.Value;
         }
     }
 }

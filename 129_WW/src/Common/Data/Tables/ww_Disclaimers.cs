@@ -55,6 +55,8 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
+                foreach (string name in new[] { "Disclaimer1", "Disclaimer2", "DisclaimerFinancing", "Disclaimer1Align", "Disclaimer2Align", "DisclaimerFinancingAlign" })
+                    Columns.Add(name, typeof(string));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
