@@ -252,7 +252,7 @@ namespace Microsoft.Reporting.WinForms
             Back?.Invoke(this, new BackEventArgs());
         }
 
-        /// <summary>Lets the user choose a printer and prints the rows shown.</summary>
+        /// <summary>Lets the user choose a printer and prints the rows shown (long lines wrapped at the margins).</summary>
         public DialogResult PrintDialog()
         {
             using (var document = new PrintDocument())
@@ -261,19 +261,27 @@ namespace Microsoft.Reporting.WinForms
                 document.DocumentName = _localReport.Title;
                 var lines = LocalReport.TextLines(_localReport.Title, _shown);
                 int next = 0;
-                document.BeginPrint += (s, e) => next = 0;
+                string rest = null;
+                document.BeginPrint += (s, e) => { next = 0; rest = null; };
                 document.PrintPage += (s, e) =>
                 {
+                    // Mono's printed page takes the graphics' units (hundredths of an inch) as points
+                    // (056's receipt page does the same).
+                    if (Type.GetType("Mono.Runtime") != null)
+                        e.Graphics.ScaleTransform(0.72f, 0.72f);
                     using (var font = new Font(FontFamily.GenericMonospace, 9f))
                     {
                         float y = e.MarginBounds.Top;
                         float lineHeight = font.GetHeight(e.Graphics);
-                        while (next < lines.Count && y + lineHeight <= e.MarginBounds.Bottom)
+                        int perLine = Math.Max(1, (int)(e.MarginBounds.Width * 100 / e.Graphics.MeasureString(new string('M', 100), font).Width));
+                        while ((rest != null || next < lines.Count) && y + lineHeight <= e.MarginBounds.Bottom)
                         {
-                            e.Graphics.DrawString(lines[next++], font, Brushes.Black, e.MarginBounds.Left, y);
+                            var line = rest ?? lines[next++];
+                            rest = line.Length > perLine ? line.Substring(perLine) : null;
+                            e.Graphics.DrawString(rest == null ? line : line.Substring(0, perLine), font, Brushes.Black, e.MarginBounds.Left, y);
                             y += lineHeight;
                         }
-                        e.HasMorePages = next < lines.Count;
+                        e.HasMorePages = rest != null || next < lines.Count;
                     }
                 };
                 var result = dialog.ShowDialog(FindForm());
