@@ -371,13 +371,14 @@ CREATE TABLE ActivatedPhonePricing (
 
 DELIMITER //
 -- The customers of the stores in CurrentStoreID (a comma list, ending with a comma) and those of
--- no store, whose FieldName field holds FieldValue (names and text: starting with it).
+-- no store (without a list, as the look-ups by customer ID send: of any store), whose FieldName
+-- field holds FieldValue (names and text: starting with it); then the number of them.
 CREATE PROCEDURE spFindCustomer(IN FieldName VARCHAR(50), IN FieldValue VARCHAR(200), IN CurrentStoreID TEXT, IN ActiveStoreID INT)
 BEGIN
   DECLARE v VARCHAR(201) DEFAULT CONCAT(COALESCE(FieldValue, ''), '%');
   SELECT c.*, b.Name AS CustomerBillingTypesName, c.AccountType AS CustomerType
   FROM customers c LEFT JOIN CustomerBillingTypes b ON b.ID = c.CustomerBillingTypesID
-  WHERE (c.LocationID IS NULL OR FIND_IN_SET(c.LocationID, COALESCE(CurrentStoreID, '')) > 0)
+  WHERE (CurrentStoreID IS NULL OR c.LocationID IS NULL OR FIND_IN_SET(c.LocationID, CurrentStoreID) > 0)
     AND CASE IF(FieldName = 'POS', 'ALL_FIELDS', FieldName) -- the register's customer box (POS) looks in all fields
       WHEN 'ALL_FIELDS' THEN c.LastName LIKE v OR c.FirstName LIKE v OR c.CompanyName LIKE v OR c.PrimaryPhone LIKE v
                              OR c.MobilePhone LIKE v OR c.Email LIKE v OR c.ReferenceNumber LIKE v OR CAST(c.CustomerID AS CHAR) = FieldValue
@@ -394,6 +395,7 @@ BEGIN
       ELSE 0
     END
   ORDER BY c.LastName, c.FirstName, c.CompanyName, c.CustomerID;
+  SELECT FOUND_ROWS() AS CustomersFound;
 END //
 
 CREATE PROCEDURE spCRMCountry_GetList()

@@ -136,7 +136,8 @@ namespace Enterprise.Tests.Sales
 
         // J19: a return by receipt: the receipt chooser finds the sale by the number typed on its
         // receipt tab and shows it under its title with its customer, store and amount, its taxed
-        // line's tax rate; the line ticked there comes to the register's return from that receipt.
+        // line's tax rate; the line ticked there comes to the register's return from that receipt,
+        // whose customer (of the home store) the return carries and its customer box shows.
         [Fact]
         public void ReturnALineFromItsReceipt()
         {
@@ -154,6 +155,8 @@ namespace Enterprise.Tests.Sales
                 Assert.Equal("Select a Receipt|Bob Walters|Main Street|$34.15|0.000 %,8.250 %", shown);
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 2402);
                 Assert.Equal("19019|-1|12.50", item.TransactionID + "|" + item.Quantity + "|" + item.UnitPrice.ToString("0.00"));
+                var customer = register.cashRegisterProcessComponent.CurrentReceipt.Customer;
+                Assert.Equal("102|Bob Walters|Walters, Bob", customer.CustomerID + "|" + customer.FirstName + " " + customer.LastName + "|" + register.CustomerPanel.Slip.etb_Customer.Text);
             }
         }
 

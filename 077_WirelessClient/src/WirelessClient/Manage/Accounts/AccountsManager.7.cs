@@ -87,6 +87,23 @@ namespace WirelessClient.Manage.Accounts
 			}
 		}
 
+		/// <summary>
+		/// The customer of a customers row as spFindCustomer answers it (the register's and the
+		/// repair module's look-ups by customer ID): its columns by name, as a system customer.
+		/// </summary>
+		public static Customer CreateCustomerFrom(DataRow row)
+		{
+			WW.Common.Data.WirelessDataSet.customersRow customer = new WW.Common.Data.WirelessDataSet.customersDataTable().NewcustomersRow();
+			foreach (DataColumn column in customer.Table.Columns)
+			{
+				if (row.Table.Columns.Contains(column.ColumnName))
+				{
+					customer[column] = row[column.ColumnName];
+				}
+			}
+			return ValnoLia.Client.CreditChecks.Pull.CustomerComponent.FromSystemCustomer(customer);
+		}
+
 		public bool AllowSelectNotActive
 		{
 			get { return _allowSelectNotActive; }
