@@ -137,8 +137,9 @@ namespace Enterprise.Tests.Sales
         // J19: a return by receipt: the receipt chooser finds the sale by the number typed on its
         // receipt tab and shows it under its title with its customer, store and amount, its taxed
         // line's tax rate; the one line of two ticked there by its check box comes to the register's
-        // return from that receipt, and its Total opens the refund tender with the card the receipt
-        // was paid with beside its cash (spGetPayForCard), which stores the refund.
+        // return from that receipt with the receipt's customer (of the home store), which its customer
+        // box shows, and its Total opens the refund tender with the card the receipt was paid with
+        // beside its cash (spGetPayForCard), which stores the refund.
         [Fact]
         public void ReturnALineFromItsReceipt()
         {
@@ -158,6 +159,8 @@ namespace Enterprise.Tests.Sales
                 Assert.Equal("Select a Receipt|Bob Walters|Main Street|$34.15|0.000 %,8.250 %", shown);
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.TransactionID > 0);
                 Assert.Equal("2402|19019|-1|12.50", item.ProductID + "|" + item.TransactionID + "|" + item.Quantity + "|" + item.UnitPrice.ToString("0.00"));
+                var customer = register.cashRegisterProcessComponent.CurrentReceipt.Customer;
+                Assert.Equal("102|Bob Walters|Walters, Bob", customer.CustomerID + "|" + customer.FirstName + " " + customer.LastName + "|" + register.CustomerPanel.Slip.etb_Customer.Text);
                 var tendered = Screens.While(() => Call(register, "btnTender_Click", register, EventArgs.Empty), dialog =>
                 {
                     var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
