@@ -136,9 +136,10 @@ namespace Enterprise.Tests.Sales
 
         // J19: a return by receipt: the receipt chooser finds the sale by the number typed on its
         // receipt tab and shows it under its title with its customer, store and amount, its taxed
-        // line's tax rate; the one line of two ticked there by its check box comes to the register's
-        // return from that receipt, and its Total opens the refund tender with the card the receipt
-        // was paid with beside its cash (spGetPayForCard), which stores the refund.
+        // line's tax rate; the one line of two ticked there by its check box (the taxed one) comes to
+        // the register's return from that receipt with its tax, and its Total opens the refund tender
+        // for the line and its tax with the card the receipt was paid with beside its cash
+        // (spGetPayForCard), which stores the refund with the line's tax.
         [Fact]
         public void ReturnALineFromItsReceipt()
         {
@@ -154,10 +155,10 @@ namespace Enterprise.Tests.Sales
             using (Register(out register))
             {
                 string shown;
-                Assert.Equal("19019", Return(register, "19019", 2402, out shown));
+                Assert.Equal("19019", Return(register, "19019", 1001, out shown));
                 Assert.Equal("Select a Receipt|Bob Walters|Main Street|$34.15|0.000 %,8.250 %", shown);
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.TransactionID > 0);
-                Assert.Equal("2402|19019|-1|12.50", item.ProductID + "|" + item.TransactionID + "|" + item.Quantity + "|" + item.UnitPrice.ToString("0.00"));
+                Assert.Equal("1001|19019|-1|20.00", item.ProductID + "|" + item.TransactionID + "|" + item.Quantity + "|" + item.UnitPrice.ToString("0.00"));
                 var tendered = Screens.While(() => Call(register, "btnTender_Click", register, EventArgs.Empty), dialog =>
                 {
                     var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
@@ -173,7 +174,7 @@ namespace Enterprise.Tests.Sales
                             return;
                         }
                         loaded.Dispose();
-                        card = tender.txtCash.Enabled + " " + tender.txtCredit.Enabled;
+                        card = tender.txtCash.Enabled + " " + tender.txtCredit.Enabled + " " + Screens.Field<decimal>(tender, "deTotalDue");
                         tender.txtCash.Value = -Screens.Field<decimal>(tender, "deTotalDue");
                         Call(tender, "txtMoney_KeyUp", tender.txtCash, new KeyEventArgs(Keys.Enter));
                         var button = Screens.Field<Control>(tender, "btnTender");
@@ -185,8 +186,8 @@ namespace Enterprise.Tests.Sales
                 Assert.StartsWith("WirelessClient.Manage.Sales.New.CashRegisterTender:", tendered.Dialogs.First());
                 Assert.DoesNotContain(tendered.Dialogs, d => d.StartsWith("WirelessClient.ApplicationErrorScreen") || d.Contains("MessageBox"));
             }
-            Assert.Equal("True True", card);
-            Assert.Equal("R 2402 -1", WasHost.Scalar("SELECT GROUP_CONCAT(CONCAT(r.ReceiptType, ' ', i.ProductID, ' ', i.Quantity)) FROM sl_ReceiptItems i JOIN sl_Receipts r ON r.ReceiptID = i.ReceiptID WHERE i.TransactionID = 19019"));
+            Assert.Equal("True True -21.65", card);
+            Assert.Equal("R 1001 -1 -1.6500", WasHost.Scalar("SELECT GROUP_CONCAT(CONCAT(r.ReceiptType, ' ', i.ProductID, ' ', i.Quantity, ' ', i.Tax)) FROM sl_ReceiptItems i JOIN sl_Receipts r ON r.ReceiptID = i.ReceiptID WHERE i.TransactionID = 19019"));
         }
 
         // J19: a sold activation line returned from its receipt: its tender first opens the

@@ -6,10 +6,11 @@
 //     IsReturnFromAllStores) -> Invoices, each with its customer's and store's names and its
 //     amount (lines with their tax); a register's own sale has its number as ExternalPOSReceiptID.
 //   ServiceMode 1: the lines of the receipt (Invoices' ID) -> Products, each returnable unless a
-//     return line already names its receipt and product; their taxes (sl_SaleReceiptItems) are
-//     not stored by line, so none are answered: a line's Tax is its rate (the store's rates of its
-//     product's tax code, as the sale looked it up, else its stored tax over its price; 0 for an
-//     untaxed line), its TaxValue the stored tax amount (an activated phone's refunds it). An
+//     return line already names its receipt and product: a line's Tax is its rate (the store's
+//     rates of its product's tax code, as the sale looked it up, else its stored tax over its price;
+//     0 for an untaxed line), its TaxValue the stored tax amount (an activated phone's refunds it);
+//     a taxed line's tax (sl_SaleReceiptItems) is its tax code at that rate with that amount, which
+//     the register works the returned line's tax out from (as a sale's from its TaxValues). An
 //     activation line (ACT) has its stored line's carrier, plan, type, term and phone (activations
 //     by the receipt and plan), which the returned-activation screen shows. IsAllowedTaxChange is
 //     0 only for an activated phone (a serial line of a receipt with an activation), which the
@@ -52,6 +53,9 @@ namespace WasServer.Areas.Sales
                     "LEFT JOIN CarrierContractTypes ct ON ct.ID = a.ContractTypeID LEFT JOIN CarrierContractTerms t ON t.ID = a.ContractTermID " +
                     "WHERE i.ReceiptID = @ReceiptID ORDER BY i.ID",
                     "ReceiptID", request.RequestData.Tables["Invoices"].Rows[0]["ID"]);
+                foreach (CustomerReceiptChooserSchema.ProductsRow line in answer.Products)
+                    if (line.TaxValue != 0)
+                        answer.sl_SaleReceiptItems.Addsl_SaleReceiptItemsRow(line.ID, line.TaxCode, line.Tax, (decimal)line.TaxValue);
                 var payments = answer.Tables.Add("sl_SaleReceiptPayments");
                 payments.Columns.Add("TransactionID", typeof(int));
                 payments.Columns.Add("PaymentType", typeof(int));
