@@ -13,8 +13,9 @@ namespace Enterprise.Tests.Devices
     {
         // J113: a customer's sale reprinted from the sales log (its Print tool, the POS printer chosen) prints
         // its receipt on the terminal's Windows printer: the sale's line, its tax by the line's tax code, the
-        // cash tendered and the change due (paid as the tender stores it: the cash, the change negative and an
-        // empty card payment) and the customer are on the page; without the print permission the log refuses.
+        // cash and check tendered and the change due (paid as the tender stores it: the cash, the check panel's
+        // 3, the change negative and an empty card payment) and the customer are on the page; without the
+        // print permission the log refuses.
         // With the standard printer chosen the standard receipt shows and prints the sale.
         [Fact]
         public void SalesLogReprintsAReceipt()
@@ -22,7 +23,7 @@ namespace Enterprise.Tests.Devices
             LoggedOn.As("manager", "manager-pass");
             var id = Convert.ToInt32(WasHost.Scalar("INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName, CustomerID) VALUES ('S', 1, 'R1', 'manager', 120); SELECT LAST_INSERT_ID()"));
             WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Serial, UnitPrice, ExtendedPrice, Tax) VALUES (@Id, 1001, 'Phone case', 'J113-SERIAL', 20, 20, 1.65)", ("Id", id));
-            WasHost.Sql("INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName) VALUES (@Id, 1, 25, 'Cash'), (@Id, 9, -3.35, 'Change'), (@Id, 12, 0, NULL)", ("Id", id));
+            WasHost.Sql("INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName) VALUES (@Id, 1, 20, 'Cash'), (@Id, 3, 5, 'txtCheck'), (@Id, 9, -3.35, 'Change'), (@Id, 12, 0, NULL)", ("Id", id));
             using (var opened = Screens.Fire("ShowSalesLogViewer"))
             {
                 var log = opened.Windows.OfType<WirelessClient.Manage.Sales.SalesLogViewer>().Single();
@@ -68,7 +69,8 @@ namespace Enterprise.Tests.Devices
                 Assert.Contains("Serial No. J113-SERIAL", lines);
                 Assert.Contains("STATE: " + 1.65m.ToString("C"), lines);
                 Assert.Contains("Total: " + 21.65m.ToString("C"), lines);
-                Assert.Contains("Cash Tendered: " + 25m.ToString("C"), lines);
+                Assert.Contains("Cash Tendered: " + 20m.ToString("C"), lines);
+                Assert.Contains("Check Tendered: " + 5m.ToString("C"), lines);
                 Assert.Contains("Change Due: " + (-3.35m).ToString("C"), lines);
                 Assert.Contains(lines, l => l.Contains("Rita Registerbuyer"));
 

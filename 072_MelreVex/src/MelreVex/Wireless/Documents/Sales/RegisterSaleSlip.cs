@@ -22,7 +22,8 @@ namespace MelreVex.Wireless.Documents.Sales
         /// Names that mean the same payment share one value. 1 and 9 are the cash types and 12
         /// and 13 the credit and debit cards, as the refund rules of the tender read them; 9 is
         /// the change the tender stores (CashBack, "Change", negative) and the receipt reads as
-        /// Change, 5 the cash refund panel's payment (its refund payment type).
+        /// Change, 5 the cash refund panel's payment (its refund payment type). Check, store account
+        /// and gift card are the tender's panels for them (3/7, 4/8, 10/11, payment/refund).
         /// </summary>
         public enum PAYMENT_TYPES
         {
@@ -54,13 +55,13 @@ namespace MelreVex.Wireless.Documents.Sales
             Gift2CreditOut = 22,
             Gift2CreditCancel = 23,
             Prepaid = 24,
-            Check = 25,
-            RefundCheck = 26,
-            StoreAccount = 27,
-            StoreAccountRefund = 28,
+            Check = 3,
+            RefundCheck = 7,
+            StoreAccount = 4,
+            StoreAccountRefund = 8,
             Change = CashBack,
-            GiftPayment = 30,
-            GiftRefund = 31,
+            GiftPayment = 10,
+            GiftRefund = 11,
             RefundCash = 5
         }
 
