@@ -68,40 +68,23 @@ namespace Enterprise.Tests.Sales
             using (var opened = Screens.Fire("ShowCashRegister"))
             {
                 var register = opened.Windows.OfType<CashRegisterForm>().Single();
-                System.Func<Form, decimal, bool> pay = (dialog, paid) =>
+                // A short cash first, then the sale's.
+                System.Func<decimal, System.Func<WirelessClient.Manage.Sales.New.CashRegisterTender, decimal>> pay = paid => tender =>
                 {
-                    var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
-                    if (tender == null)
-                    {
-                        return false;
-                    }
-                    // Its Load reads the payment types first.
-                    var loaded = new Timer { Interval = 50 };
-                    loaded.Tick += (sender, e) =>
-                    {
-                        if (!Screens.Field<bool>(tender, "_isFormWasLoaded"))
-                        {
-                            return;
-                        }
-                        loaded.Dispose();
-                        var button = Screens.Field<Control>(tender, "btnTender");
-                        cashOpen = tender.txtCash.Enabled;
-                        Cash(tender, 10m);
-                        shortTender = button.Enabled;
-                        Cash(tender, paid);
-                        button.GetType().GetMethod("PerformClick").Invoke(button, null);
-                    };
-                    loaded.Start();
-                    return true;
+                    var button = Screens.Field<Control>(tender, "btnTender");
+                    cashOpen = tender.txtCash.Enabled;
+                    Cash(tender, 10m);
+                    shortTender = button.Enabled;
+                    return paid;
                 };
                 Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
-                Screens.While(() => Call(register, "btnTender_Click", register, System.EventArgs.Empty), dialog => pay(dialog, 21.65m));
+                TenderInCash(register, pay(21.65m), out _);
                 // The tender closed after the sale and the register starts a new sale.
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is WirelessClient.Manage.Sales.New.CashRegisterTender);
                 Assert.Empty(register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.IsCompleted));
                 // The register's next sale, paid with change, is stored as a sale too (issue 49).
                 Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
-                Screens.While(() => Call(register, "btnTender_Click", register, System.EventArgs.Empty), dialog => pay(dialog, 25m));
+                TenderInCash(register, pay(25m), out _);
             }
             Assert.False(shortTender);
             // A sale's cash can be typed: the tender takes it as a payment the manager may accept (issue 45).
@@ -154,10 +137,17 @@ namespace Enterprise.Tests.Sales
         // wait window said while the sale was sent.
         internal static string TenderInCash(CashRegisterForm register, decimal cash)
         {
+            return TenderInCash(register, tender => cash, out _);
+        }
+
+        // The same, the cash read from the loaded tender (its Load reads the payment types first);
+        // opened: what the register's Tender opened.
+        internal static string TenderInCash(CashRegisterForm register, System.Func<WirelessClient.Manage.Sales.New.CashRegisterTender, decimal> cash, out Screens.Opened opened)
+        {
             WirelessClient.Manage.Sales.New.CashRegisterTender shown = null;
             var stuck = false;
             string waiting = null;
-            Screens.While(() => Call(register, "btnTender_Click", register, System.EventArgs.Empty), dialog =>
+            opened = Screens.While(() => Call(register, "btnTender_Click", register, System.EventArgs.Empty), dialog =>
             {
                 var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
                 if (tender == null || shown != null)
@@ -171,7 +161,7 @@ namespace Enterprise.Tests.Sales
                 {
                     if (pressed == System.DateTime.MaxValue && Screens.Field<bool>(tender, "_isFormWasLoaded"))
                     {
-                        Cash(tender, cash);
+                        Cash(tender, cash(tender));
                         pressed = System.DateTime.Now;
                         var button = Screens.Field<Control>(tender, "btnTender");
                         button.GetType().GetMethod("PerformClick").Invoke(button, null);

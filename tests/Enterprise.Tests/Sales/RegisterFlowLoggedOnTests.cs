@@ -162,30 +162,12 @@ namespace Enterprise.Tests.Sales
                 Assert.Equal("1001|19019|-1|20.00", item.ProductID + "|" + item.TransactionID + "|" + item.Quantity + "|" + item.UnitPrice.ToString("0.00"));
                 var customer = register.cashRegisterProcessComponent.CurrentReceipt.Customer;
                 Assert.Equal("102|Bob Walters|Walters, Bob", customer.CustomerID + "|" + customer.FirstName + " " + customer.LastName + "|" + register.CustomerPanel.Slip.etb_Customer.Text);
-                var tendered = Screens.While(() => Call(register, "btnTender_Click", register, EventArgs.Empty), dialog =>
+                Screens.Opened tendered;
+                CashRegisterLoggedOnTests.TenderInCash(register, tender =>
                 {
-                    var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
-                    if (tender == null)
-                    {
-                        return false;
-                    }
-                    var loaded = new System.Windows.Forms.Timer { Interval = 50 };
-                    loaded.Tick += (sender, e) =>
-                    {
-                        if (!Screens.Field<bool>(tender, "_isFormWasLoaded"))
-                        {
-                            return;
-                        }
-                        loaded.Dispose();
-                        card = tender.txtCash.Enabled + " " + tender.txtCredit.Enabled + " " + Screens.Field<decimal>(tender, "deTotalDue");
-                        tender.txtCash.Value = -Screens.Field<decimal>(tender, "deTotalDue");
-                        Call(tender, "txtMoney_KeyUp", tender.txtCash, new KeyEventArgs(Keys.Enter));
-                        var button = Screens.Field<Control>(tender, "btnTender");
-                        button.GetType().GetMethod("PerformClick").Invoke(button, null);
-                    };
-                    loaded.Start();
-                    return true;
-                });
+                    card = tender.txtCash.Enabled + " " + tender.txtCredit.Enabled + " " + Screens.Field<decimal>(tender, "deTotalDue");
+                    return -Screens.Field<decimal>(tender, "deTotalDue");
+                }, out tendered);
                 Assert.StartsWith("WirelessClient.Manage.Sales.New.CashRegisterTender:", tendered.Dialogs.First());
                 Assert.DoesNotContain(tendered.Dialogs, d => d.StartsWith("WirelessClient.ApplicationErrorScreen") || d.Contains("MessageBox"));
             }
