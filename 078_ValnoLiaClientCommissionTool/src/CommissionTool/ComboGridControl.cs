@@ -347,10 +347,11 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 		{
 			leave = System.DateTime.Now - time;
 			
-			// TimeSpan.Seconds is the whole-seconds part, so it is zero for any gap under one
-			// second either way. MessageShowed makes one armed timer raise the notification only
-			// once.
-			if(leave.Seconds == 0 && MessageShowed == false)
+			// TimeSpan.Seconds is the whole-seconds part, so a tick less than a second early raises
+			// the notification, and so does a late one: a tick held back a second or more (the
+			// other filters reloading from the server on this thread) must not lose the check.
+			// MessageShowed makes one armed timer raise the notification only once.
+			if(leave.Seconds >= 0 && MessageShowed == false)
 			{
 				MessageShowed = true;
 				this.timer1.Enabled = false;

@@ -304,6 +304,9 @@ namespace Enterprise.Tests.Commissions
                     Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbCommissionCategory").SelectedIndex = 2;
                     var products = Screens.Field<ValnoLia.Client.CommissionTool.CommissionTool.ComboGridControl>(form, "cgcProducts");
                     Screens.Field<ListView>(products, "listView1").Items[0].Checked = true;
+                    // The screen is busy (here: held) past the moment the tick is taken up, as
+                    // when the other filters reload from a slow server; the tick is kept.
+                    System.Threading.Thread.Sleep(1600);
                     Screens.Until(() => products.SelectedRecords.Trim(',') == "1", "the chosen phone");
                     var row = MatrixRow(form);
                     Assert.Equal("Unlimited Talk Phone X Main Street", row["ServicePlanName"] + " " + row["ShortDescription"] + " " + row["LocationName"]);
