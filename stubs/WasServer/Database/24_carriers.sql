@@ -133,6 +133,13 @@ CREATE TABLE ps_ServicePlans (
   EffectiveEndDate   DATETIME      NULL,
   ReferenceNum       VARCHAR(50)   NULL,
   quavonixID         VARCHAR(100)  NULL,
+  IsFeatureOnly      TINYINT(1)    NOT NULL DEFAULT 0,
+  Fruit_PlanTypeID   INT           NOT NULL DEFAULT 0,
+  Fruit_UsedByID     INT           NOT NULL DEFAULT 0,
+  Fruit_LineTypeID   INT           NOT NULL DEFAULT 0,
+  Fruit_IsCorporate  TINYINT(1)    NOT NULL DEFAULT 0,
+  OfferBook_PackageID INT          NOT NULL DEFAULT 0,
+  OfferBook_ComponentID INT        NOT NULL DEFAULT 0,
   IsActive           TINYINT(1)    AS (Active = 'Y') VIRTUAL
 );
 
@@ -150,7 +157,78 @@ CREATE TABLE ps_ServicePlanOptions (
   EffectiveEndDate   DATETIME      NULL,
   ReferenceNum       VARCHAR(50)   NULL,
   quavonixID         VARCHAR(100)  NULL,
+  CarrierDefault     TINYINT(1)    NOT NULL DEFAULT 0,
+  ServicePlanOptionCode VARCHAR(100) NULL,
+  Fruit_FeatureTypeID INT          NOT NULL DEFAULT 0,
+  Fruit_LineTypeID   INT           NOT NULL DEFAULT 0,
+  Fruit_UsedByID     INT           NOT NULL DEFAULT 0,
+  OfferBook_ComponentID INT        NOT NULL DEFAULT 0,
+  OfferBook_AccountLevel TINYINT(1) NOT NULL DEFAULT 0,
   IsActive           TINYINT(1)    AS (Active = 'Y') VIRTUAL
+);
+
+-- The plan options a plan offers (IsDefault: chosen with the plan), and the markets a plan or
+-- plan option (IsOption) is or isn't available in, as the service plan editors save them.
+CREATE TABLE ps_ServicePlan2Options (
+  ServicePlanID       INT        NOT NULL,
+  ServicePlanOptionID INT        NOT NULL,
+  IsDefault           TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (ServicePlanID, ServicePlanOptionID)
+);
+
+CREATE TABLE ps_AvailableMarkets (
+  ItemID      INT        NOT NULL,
+  IsOption    TINYINT(1) NOT NULL,
+  MarketID    CHAR(36)   NOT NULL,
+  IsAvailable TINYINT(1) NOT NULL,
+  PRIMARY KEY (ItemID, IsOption, MarketID)
+);
+
+-- The features a plan (pm_PlanFeatures, 26_products.sql) or plan option (IsOption: pm_Features) has, at their rates.
+CREATE TABLE ps_ServicePlanFeatures (
+  ItemID    INT           NOT NULL,
+  IsOption  TINYINT(1)    NOT NULL,
+  FeatureID INT           NOT NULL,
+  Rate      DECIMAL(12,2) NOT NULL DEFAULT 0,
+  PRIMARY KEY (ItemID, IsOption, FeatureID)
+);
+
+-- The plan editors' additional parameters: plan types, feature types, account types (Fruit_UsedBy)
+-- and line types (Type 1 a plan's, 0 a plan option's), and the account categories of an account
+-- type a plan or plan option is sold to (IsOption as above). Rows to add.
+CREATE TABLE Fruit_PlanTypes (ID INT NOT NULL PRIMARY KEY, Name VARCHAR(100) NOT NULL);
+CREATE TABLE Fruit_FeatureType (ID INT NOT NULL PRIMARY KEY, Name VARCHAR(100) NOT NULL);
+CREATE TABLE Fruit_UsedBy (ID INT NOT NULL PRIMARY KEY, Name VARCHAR(100) NOT NULL);
+CREATE TABLE Fruit_LineTypes (ID INT NOT NULL PRIMARY KEY, Name VARCHAR(100) NOT NULL, Type INT NOT NULL DEFAULT 1);
+CREATE TABLE AccountCategories (
+  ID            INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  AccountTypeID INT          NOT NULL,
+  Name          VARCHAR(100) NOT NULL
+);
+CREATE TABLE ps_AccountCategories (
+  ItemID     INT        NOT NULL,
+  IsOption   TINYINT(1) NOT NULL,
+  CategoryID INT        NOT NULL,
+  PRIMARY KEY (ItemID, IsOption, CategoryID)
+);
+
+-- A carrier's activation note rules (the carriers window's note rules page).
+CREATE TABLE CarrierNoteRules (
+  ID               INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CarrierID        INT          NOT NULL,
+  Notetype         INT          NOT NULL DEFAULT 0,
+  Priority         INT          NOT NULL DEFAULT 0,
+  AssignedUserID   INT          NOT NULL DEFAULT 0,
+  Status           VARCHAR(50)  NULL,
+  TextOfNote       TEXT         NULL,
+  Days             INT          NOT NULL DEFAULT 0,
+  ContractTypeId   INT          NOT NULL DEFAULT 0,
+  TermId           INT          NOT NULL DEFAULT 0,
+  ProductId        INT          NOT NULL DEFAULT 0,
+  PlanId           INT          NOT NULL DEFAULT 0,
+  PlanOptionId     INT          NOT NULL DEFAULT 0,
+  CreatedUser      INT          NOT NULL DEFAULT 0,
+  PhoneDescription VARCHAR(200) NULL
 );
 
 DELIMITER //

@@ -1,9 +1,12 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
+using MelreVex.Wireless.UIP.ServicePlanManagements;
 using WirelessClient;
 using WirelessClient.Manage.Products;
 using Xunit;
@@ -11,7 +14,7 @@ using Xunit;
 namespace Enterprise.Tests.Carriers
 {
     // J81 logged on: the service plan manager lists the active carriers, a carrier's plan groups
-    // load as it opens, and a new plan group is stored.
+    // load as it opens, a new plan group is stored, and a new plan is saved and edited in the plan editor.
     public class ServicePlansLoggedOnTests
     {
         [Fact]
@@ -46,7 +49,39 @@ namespace Enterprise.Tests.Carriers
                 }
                 Assert.Equal("Y", WasHost.Sql("SELECT Active FROM ps_ServicePlanGroups WHERE CarrierID = 1 AND GroupName = @name", ("name", "Prepaid")).Tables[0].Rows[0][0]);
                 Assert.Contains("Prepaid", carrier.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+
+                // A new plan in the group "Unlimited" from its menu's "Add New Plan", saved in the plan editor.
+                var group = carrier.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Unlimited");
+                var planEditor = PlanEditor(manager, tree, group, "menuItemAdd_Click");
+                Assert.Equal(1, planEditor.SelectedServicePlan.OwnerServicePlanGroup.Identity);
+                var page = Screens.Field<ServicePlanPage>(Screens.Field<ServicePlanEditPage>(planEditor, "servicePlanEditPage1"), "servicePlanPage1");
+                Screens.Field<Control>(page, "viewServicePlanName").Text = "Talk 500";
+                Screens.Field<UltraNumericEditor>(page, "viewMonthlyFee").Value = 25m;
+                using (var saved = Screens.While(() => Screens.Call(planEditor, "btOK_Click", null, EventArgs.Empty)))
+                    Assert.Empty(saved.Dialogs);
+                var plan = WasHost.Sql("SELECT ID, CarrierID, MonthlyFee, Active FROM ps_ServicePlans WHERE GroupID = 1 AND ServicePlanName = @name", ("name", "Talk 500")).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { 1, 25.00m, "Y" }, new[] { plan["CarrierID"], plan["MonthlyFee"], plan["Active"] });
+
+                // The plan shows in its group and opens from "Modify This Plan" with what was saved; an edit is stored.
+                Screens.Until(() => group.Nodes.Cast<UltraTreeNode>().Any(n => n.Text.StartsWith("Talk 500")), "the new plan in its group");
+                planEditor = PlanEditor(manager, tree, group.Nodes.Cast<UltraTreeNode>().First(n => n.Text.StartsWith("Talk 500")), "menuItemModify_Click");
+                page = Screens.Field<ServicePlanPage>(Screens.Field<ServicePlanEditPage>(planEditor, "servicePlanEditPage1"), "servicePlanPage1");
+                Assert.Equal("Talk 500", Screens.Field<Control>(page, "viewServicePlanName").Text);
+                Screens.Field<UltraNumericEditor>(page, "viewMonthlyFee").Value = 30m;
+                using (var saved = Screens.While(() => Screens.Call(planEditor, "btOK_Click", null, EventArgs.Empty)))
+                    Assert.Empty(saved.Dialogs);
+                Assert.Equal(30.00m, WasHost.Sql("SELECT MonthlyFee FROM ps_ServicePlans WHERE ID = @id", ("id", plan["ID"])).Tables[0].Rows[0][0]);
             }
+        }
+
+        // The plan editor a menu item of the node's context menu opens.
+        static ServicePlanEditForm PlanEditor(ServicePlanManager manager, UltraTree tree, UltraTreeNode node, string menuItem)
+        {
+            tree.SelectedNodes.Clear();
+            node.Selected = true;
+            Screens.Call(manager, "contextMenu_Popup", null, EventArgs.Empty);
+            using (var opened = Screens.While(() => Screens.Call(manager, menuItem, null, EventArgs.Empty)))
+                return opened.Windows.OfType<ServicePlanEditForm>().Single();
         }
     }
 }

@@ -6,6 +6,7 @@ INSERT INTO PackageSignatures (Signature) VALUES
   ('M015A001S003'), ('M015A001S003F001'), ('M015A001S003F002'), ('M015A001S003F003'),
   ('M015A001S004'), ('M015A001S004F001'), ('M015A001S004F002'), ('M015A001S004F003'),
   ('M008A005'), ('M008A005S001F001'), ('M008A005S001F002'), ('M008A005S001F003'), ('M008A005S001F004'),
+  ('M008A005S001F005'), ('M008A005S001F006'), ('M008A005S001F007'), ('M008A005S001F008'), ('M008A005S001F009'),
   ('M026A001'), ('M026A001S001F001');
 INSERT INTO SYS_Actions (ID, Signature, Name)
   SELECT CONCAT('00000000-0000-0000-0024-', LPAD(ROW_NUMBER() OVER (ORDER BY Signature), 12, '0')), Signature, Signature
@@ -26,6 +27,9 @@ INSERT INTO DealerCodes (CarrierID, Code, StoreID) VALUES (1, 'AW-001', 1);
 
 INSERT INTO ps_ServicePlanGroups (ID, CarrierID, GroupName) VALUES (1, 1, 'Unlimited');
 INSERT INTO ps_ServicePlans (GroupID, CarrierID, ServicePlanName, MonthlyFee) VALUES (1, 1, 'Unlimited Talk', 39.50);
+INSERT INTO Fruit_PlanTypes (ID, Name) VALUES (1, 'Individual'), (2, 'Family');
+INSERT INTO Fruit_UsedBy (ID, Name) VALUES (3, 'Consumer');
+INSERT INTO AccountCategories (AccountTypeID, Name) VALUES (3, 'Retail'), (3, 'Government');
 
 INSERT INTO OnlineReports (ReportID, Name, FullName, URL, IsFolder, SortOrder) VALUES
   ('6f0e4b9a-0000-4000-8000-0000000000f1', 'Sales', 'Sales', NULL, 1, 1),

@@ -2,10 +2,11 @@
 // plans of the carriers window (104 CarriersForm through 072's InternalServicePlanManager) and of
 // the service plan manager (077): carriers with their contract terms, contract types, commission
 // types, dealer codes and markets (and the markets' stores), the system dictionaries, and new
-// plan groups and plan option groups, on the tables of Database/24_carriers.sql. The carrier's own
-// systems stand behind none of it: a new carrier starts with nothing of its own, its activation
-// note rules and chargeback rules are none (none is stored), and its accounts are what
-// "SaveCarrierAccounts" stored. The operations the jobs' screens don't call are refused.
+// plan groups and plan option groups, on the tables of Database/24_carriers.sql; the plan
+// editors' saves and the activation note rules in Areas/Carriers/ServicePlanEditing.cs. The
+// carrier's own systems stand behind none of it: a new carrier starts with nothing of its own, its
+// chargeback rules are none (none is stored), and its accounts are what "SaveCarrierAccounts"
+// stored. The operations no screen reaches are refused (each says why).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -304,25 +305,22 @@ namespace WasServer.Areas.Carriers
 
         // ---- Rules and accounts ----------------------------------------------------------------
 
-        /// <summary>No activation note rule is stored.</summary>
+        /// <summary>Every carrier's activation note rules (table CarrierNoteRules).</summary>
         public LoadCarrierNoteRuleOutMsg LoadCarrierNoteRule(LoadCarrierNoteRuleInputMsg inputMsg)
         {
-            ShellData.Session();
-            return new LoadCarrierNoteRuleOutMsg { items = new CarrierNoteRuleData[0] };
+            return new LoadCarrierNoteRuleOutMsg { items = ServicePlanEditing.NoteRules() };
         }
 
-        /// <summary>The carriers window's save: no note rule is stored, so none is deleted.</summary>
+        /// <summary>The carriers window's save: the note rules deleted.</summary>
         public DeleteCarrierNoteRuleOutMsg DeleteCarrierNoteRule(DeleteCarrierNoteRuleInputMsg inputMsg)
         {
-            ShellData.Session();
-            return new DeleteCarrierNoteRuleOutMsg { indentityDeletedItems = new int[0] };
+            return new DeleteCarrierNoteRuleOutMsg { indentityDeletedItems = ServicePlanEditing.DeleteNoteRules(inputMsg.indentityDeletedItems) };
         }
 
-        /// <summary>The carriers window's save: no note rule is stored, so none is updated.</summary>
+        /// <summary>The carriers window's save: the note rules edited.</summary>
         public UpdateCarrierNoteRuleOutMsg UpdateCarrierNoteRule(UpdateCarrierNoteRuleInputMsg inputMsg)
         {
-            ShellData.Session();
-            return new UpdateCarrierNoteRuleOutMsg { updatedItemIdentities = new int[0] };
+            return new UpdateCarrierNoteRuleOutMsg { updatedItemIdentities = ServicePlanEditing.SaveNoteRules(inputMsg.items) };
         }
 
         /// <summary>No chargeback rule is stored.</summary>
@@ -341,6 +339,7 @@ namespace WasServer.Areas.Carriers
             if (cmdName == "LoadActivationHistoryLog") return Customers.ActivationHistory.Load(data);
             if (cmdName == "GetServicePlanCodes") return Customers.ServicePlans.Codes();
             if (cmdName == "LoadExternalServiceProperties") return SalesServices.ExternalServices.Properties(data);
+            if (cmdName == "UpdatePlanCodes") return ServicePlanEditing.PlanCodes(data);
             var row = data.Tables["Carrier"].Rows[0];
             switch (cmdName)
             {
@@ -382,37 +381,41 @@ namespace WasServer.Areas.Carriers
                 ShellData.Parameters("CarrierID", carrierId, "GroupName", name, "Active", active ? "Y" : "N", "ReferenceNum", referenceNumber));
         }
 
-        // ---- Not called by the jobs' screens ----------------------------------------------------
+        // ---- Service plans, plan options, commissions ---------------------------------------------
 
-        public WirelessDataSet LoadPlanTypes() { throw new NotSupportedException(); }
-        public WirelessDataSet LoadFeatureTypes() { throw new NotSupportedException(); }
-        public WirelessDataSet LoadAccountTypes() { throw new NotSupportedException(); }
-        public WirelessDataSet LoadLineTypes(int type) { throw new NotSupportedException(); }
-        public List<string> LoadCategories(int accountTypeId) { throw new NotSupportedException(); }
-        public List<string> LoadCategoryNames(int accountTypeId, List<int> categoryIds) { throw new NotSupportedException(); }
-        public List<int> LoadCategoryIDs(string xmlItems) { throw new NotSupportedException(); }
-        public List<int> LoadServicePlanCategoryIDs(int servicePlanId) { throw new NotSupportedException(); }
-        public List<int> LoadServicePlanOptionCategoryIDs(int servicePlanOptionId) { throw new NotSupportedException(); }
-        public bool UpdateServicePlansAccCategory(int servicePlanId, string xmlItemsIDs, bool isAll) { throw new NotSupportedException(); }
-        public bool UpdateServicePlanOptionsAccCategory(int servicePlanOptionId, string xmlItemsIDs, bool isAll) { throw new NotSupportedException(); }
+        // The plan editors' saves and lists (J81): Areas/Carriers/ServicePlanEditing.cs.
+        public WirelessDataSet LoadPlanTypes() { return ServicePlanEditing.Types("Fruit_PlanTypes"); }
+        public WirelessDataSet LoadFeatureTypes() { return ServicePlanEditing.Types("Fruit_FeatureType"); }
+        public WirelessDataSet LoadAccountTypes() { return ServicePlanEditing.Types("Fruit_UsedBy"); }
+        public WirelessDataSet LoadLineTypes(int type) { return ServicePlanEditing.Types("Fruit_LineTypes", " WHERE Type = @Type", type); }
+        public List<string> LoadCategories(int accountTypeId) { return ServicePlanEditing.Categories(accountTypeId); }
+        public List<string> LoadCategoryNames(int accountTypeId, List<int> categoryIds) { return ServicePlanEditing.CategoryNames(accountTypeId, categoryIds); }
+        public List<int> LoadCategoryIDs(string xmlItems) { return ServicePlanEditing.CategoryIDs(xmlItems); }
+        public List<int> LoadServicePlanCategoryIDs(int servicePlanId) { return ServicePlanEditing.ItemCategoryIDs(servicePlanId, false); }
+        public List<int> LoadServicePlanOptionCategoryIDs(int servicePlanOptionId) { return ServicePlanEditing.ItemCategoryIDs(servicePlanOptionId, true); }
+        public bool UpdateServicePlansAccCategory(int servicePlanId, string xmlItemsIDs, bool isAll) { return ServicePlanEditing.SaveItemCategories(servicePlanId, xmlItemsIDs, false); }
+        public bool UpdateServicePlanOptionsAccCategory(int servicePlanOptionId, string xmlItemsIDs, bool isAll) { return ServicePlanEditing.SaveItemCategories(servicePlanOptionId, xmlItemsIDs, true); }
         public void RemoveReconciliationTermplateCommissionType(int[] ids) { throw new NotSupportedException(); }
         public LoadServicePlanGroupItemOutMsg GetServicePlanGroupItem(LoadServicePlanGroupItemInputMsg inMsg) { return Customers.ServicePlans.Group(inMsg); }
-        public LoadServicePlanOptionGroupItemOutMsg GetServicePlanOptionGroupItem(LoadServicePlanOptionGroupItemInputMsg inMsg) { throw new NotSupportedException(); }
+        public LoadServicePlanOptionGroupItemOutMsg GetServicePlanOptionGroupItem(LoadServicePlanOptionGroupItemInputMsg inMsg) { return ServicePlanEditing.OptionGroup(inMsg); }
         public LoadServicePlanOutMsg LoadServicePlan(LoadServicePlanInputMsg inMsg) { return Customers.ServicePlans.Plan(inMsg); }
         public LoadServicePlanOptionsOutMsg LoadServicePlanOptions(LoadServicePlanOptionsInputMsg inputMsg) { return Customers.ServicePlans.Options(inputMsg); }
         public LoadServicePlanOptionGroupOutMsg LoadServicePlanOptionGroupAndServicePlanOptions(LoadServicePlanOptionGroupInputMsg inputMsg) { return Customers.ServicePlans.OptionGroups(); }
-        public LoadServicePlanGroupOutMsg ServicePlanGroupGet(LoadServicePlanGroupInputMsg inputMsg) { throw new NotSupportedException(); }
+        public LoadServicePlanGroupOutMsg ServicePlanGroupGet(LoadServicePlanGroupInputMsg inputMsg) { return ServicePlanEditing.Groups(); }
+        // No screen deletes a group through these (077's manager runs its own procedures; 072's
+        // ServicePlanGroupProcesses.Delete has no tree of plan groups to act in).
         public void RemoveServicePlanGroups(RemoveServicePlanGroupInputMsg inMsg) { throw new NotSupportedException(); }
         public void RemoveServicePlanOptionGroups(RemoveServicePlanOptionGroupInputMsg inMsg) { throw new NotSupportedException(); }
-        public CreateNewServicePlanOutMsg CreateNewServicePlan(CreateNewServicePlanInputMsg inputMsg) { throw new NotSupportedException(); }
-        public void UpdateServicePlan(CreateNewServicePlanInputMsg inputMsg) { throw new NotSupportedException(); }
-        public ServicePlanOptionCreateNewOutMsg CreateNewServicePlanOption(ServicePlanOptionCreateNewInputMsg inputMsg) { throw new NotSupportedException(); }
-        public void UpdateServicePlanOption(ServicePlanOptionCreateNewInputMsg inputMsg) { throw new NotSupportedException(); }
+        public CreateNewServicePlanOutMsg CreateNewServicePlan(CreateNewServicePlanInputMsg inputMsg) { return ServicePlanEditing.CreatePlan(inputMsg); }
+        public void UpdateServicePlan(CreateNewServicePlanInputMsg inputMsg) { ServicePlanEditing.SavePlan(inputMsg); }
+        public ServicePlanOptionCreateNewOutMsg CreateNewServicePlanOption(ServicePlanOptionCreateNewInputMsg inputMsg) { return ServicePlanEditing.CreateOption(inputMsg); }
+        public void UpdateServicePlanOption(ServicePlanOptionCreateNewInputMsg inputMsg) { ServicePlanEditing.SaveOption(inputMsg); }
         // The product editor's plan pricing (J76): Areas/Products/ProductPlanPricing.cs.
         public byte[] GetServicePlanOptionsByCarrier(int storeID, int servicePlanID, int productID) { return Products.ProductPlanPricing.Options(storeID, servicePlanID, productID); }
         public void SavePlanOptions(ProductServicePlan[] servicePlans) { Products.ProductPlanPricing.Save(servicePlans); }
-        public LoadAvailableMarketStatusoutMsg ServicePlanLoadAvailableMarketData() { return Customers.ServicePlans.Markets(); }
-        public LoadAvailableMarketStatusoutMsg PlanOptionLoadAvailableMarketData() { return Customers.ServicePlans.Markets(); }
+        public LoadAvailableMarketStatusoutMsg ServicePlanLoadAvailableMarketData() { return Customers.ServicePlans.Markets(false); }
+        public LoadAvailableMarketStatusoutMsg PlanOptionLoadAvailableMarketData() { return Customers.ServicePlans.Markets(true); }
+        // Nothing calls these (072's UpdateServicePlanAvailableMarket/UpdatePlanOptionAvailableMarket have no caller).
         public void UpdateServicePlanAvailableStatus(LoadAvailableMarketStatusoutMsg inMsg) { throw new NotSupportedException(); }
         public void UpdatePlanOptionAvailableStatus(LoadAvailableMarketStatusoutMsg inMsg) { throw new NotSupportedException(); }
         public byte[] LoadServicePlanCommission(int servicePlanID) { throw new NotSupportedException(); }
@@ -429,7 +432,12 @@ namespace WasServer.Areas.Carriers
         public GetReconciliationTemplatesOutMsg GetReconciliationTemplates(GetReconciliationTemplatesInputMsg inputMsg) { return Commissions.ReconciliationTemplates.Get(); }
         public void UpdateReconciliationTemplate(UpdateReconciliationTemplateInputMsg msg) { Commissions.ReconciliationTemplates.Update(msg); }
         public CreateNewReconciliationTemplateOutMsg CreateNewReconciliationTemplate(UpdateReconciliationTemplateInputMsg msg) { return Commissions.ReconciliationTemplates.Create(msg); }
-        public CreateNewCarrierNoteRuleOutMsg CreateNewCarrierNoteRule(CreateNewCarrierNoteRuleInputMsg inputMsg) { throw new NotSupportedException(); }
+        public CreateNewCarrierNoteRuleOutMsg CreateNewCarrierNoteRule(CreateNewCarrierNoteRuleInputMsg inputMsg)
+        {
+            foreach (var rule in inputMsg.addedItems ?? new CarrierNoteRuleData[0])
+                rule.Identity = 0;
+            return new CreateNewCarrierNoteRuleOutMsg { addedItemIdentities = ServicePlanEditing.SaveNoteRules(inputMsg.addedItems) };
+        }
         public LoadServicePlanOptionCodesOutMsg LoadServicePlanOptionCodes4ServicePlan(int servicePlanId) { return Customers.ServicePlans.OptionCodes(servicePlanId); }
 
         // ---- Helpers -------------------------------------------------------------------------

@@ -4,8 +4,9 @@
 // hands them here): a plan (ps_ServicePlans), the plan options and their groups
 // (ps_ServicePlanOptions, ps_ServicePlanOptionGroups), a plan group (ps_ServicePlanGroups), the
 // plans' codes (ServicePlanCodes, Database/21_customers.sql) and the option codes of a plan's
-// carrier (PlanOptionCodes). No plan-to-option link and no market availability is stored: a plan
-// answers no options, and every plan and option is available in every market.
+// carrier (PlanOptionCodes), with the plan options a plan offers and the markets a plan or option
+// is or isn't available in as the plan editors stored them (Areas/Carriers/ServicePlanEditing.cs;
+// a market not named is available).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -24,18 +25,33 @@ namespace WasServer.Areas.Customers
             ShellData.Session();
             return new LoadServicePlanOutMsg
             {
-                ServicePlans = Rows("SELECT * FROM ps_ServicePlans WHERE ID = @ID", "ID", inMsg.ServicePlanID).Select(r => new ServicePlanData
-                {
-                    ID = Convert.ToInt32(r["ID"]), ServicePlanGroupID = Convert.ToInt32(r["GroupID"]), ServicePlanName = (string)r["ServicePlanName"],
-                    PlanDescription = Text(r["PlanDescription"]), Network = Text(r["Network"]), ServiceArea = Text(r["ServiceArea"]),
-                    AirtimeMinutes = r["AirtimeMinutes"] as int? ?? 0, AirtimeMinutesSpecified = r["AirtimeMinutes"] != DBNull.Value,
-                    MonthlyFee = r["MonthlyFee"] as decimal? ?? 0, ReportingMonthlyFee = r["MonthlyFee"] as decimal? ?? 0, MonthlyFeeSpecified = r["MonthlyFee"] != DBNull.Value,
-                    StartDate = r["StartDate"] as DateTime? ?? DateTime.MinValue, StartDateSpecified = r["StartDate"] != DBNull.Value,
-                    EndDate = r["EndDate"] as DateTime? ?? DateTime.MinValue, EndDateSpecified = r["EndDate"] != DBNull.Value,
-                    IsActive = Convert.ToBoolean(r["IsActive"]), ReferenceNumber = Text(r["ReferenceNum"])
-                }).ToArray(),
-                ServicePlan2PlanOptions = new ServicePlan2ServicePlanOptionData[0]
+                ServicePlans = Rows("SELECT * FROM ps_ServicePlans WHERE ID = @ID", "ID", inMsg.ServicePlanID).Select(PlanData).ToArray(),
+                ServicePlan2PlanOptions = Links(" WHERE ServicePlanID = @ID", inMsg.ServicePlanID)
             };
+        }
+
+        internal static ServicePlanData PlanData(DataRow r)
+        {
+            return new ServicePlanData
+            {
+                ID = Convert.ToInt32(r["ID"]), ServicePlanGroupID = Convert.ToInt32(r["GroupID"]), ServicePlanName = (string)r["ServicePlanName"],
+                PlanDescription = Text(r["PlanDescription"]), Network = Text(r["Network"]), ServiceArea = Text(r["ServiceArea"]),
+                AirtimeMinutes = r["AirtimeMinutes"] as int? ?? 0, AirtimeMinutesSpecified = r["AirtimeMinutes"] != DBNull.Value,
+                MonthlyFee = r["MonthlyFee"] as decimal? ?? 0, ReportingMonthlyFee = r["MonthlyFee"] as decimal? ?? 0, MonthlyFeeSpecified = r["MonthlyFee"] != DBNull.Value,
+                StartDate = r["StartDate"] as DateTime? ?? DateTime.MinValue, StartDateSpecified = r["StartDate"] != DBNull.Value,
+                EndDate = r["EndDate"] as DateTime? ?? DateTime.MinValue, EndDateSpecified = r["EndDate"] != DBNull.Value,
+                IsActive = Convert.ToBoolean(r["IsActive"]), ReferenceNumber = Text(r["ReferenceNum"]) ?? "", IsFeatureOnly = Convert.ToBoolean(r["IsFeatureOnly"]),
+                Fruit_PlanTypeID = Convert.ToInt32(r["Fruit_PlanTypeID"]), Fruit_UsedByID = Convert.ToInt32(r["Fruit_UsedByID"]), Fruit_LineTypeID = Convert.ToInt32(r["Fruit_LineTypeID"]),
+                Fruit_IsCorporate = Convert.ToBoolean(r["Fruit_IsCorporate"]), OfferBook_PackageID = Convert.ToInt32(r["OfferBook_PackageID"]),
+                OfferBook_PlanProductDependency_ComponentID = Convert.ToInt32(r["OfferBook_ComponentID"])
+            };
+        }
+
+        /// <summary>The plan options the plans offer (every plan's, or that of @ID).</summary>
+        internal static ServicePlan2ServicePlanOptionData[] Links(string where = "", int id = 0)
+        {
+            return Rows("SELECT * FROM ps_ServicePlan2Options" + where, "ID", id).Select(r => new ServicePlan2ServicePlanOptionData
+                { ServicePlanID = Convert.ToInt32(r["ServicePlanID"]), SerivicePlanOptionID = Convert.ToInt32(r["ServicePlanOptionID"]), IsDefault = Convert.ToBoolean(r["IsDefault"]) }).ToArray();
         }
 
         /// <summary>Every option, or the one asked for ([null] when there is none, as the caller reads it).</summary>
@@ -72,11 +88,15 @@ namespace WasServer.Areas.Customers
             };
         }
 
-        /// <summary>The plans' and options' availability by market: none is stored (so each is available everywhere).</summary>
-        public static LoadAvailableMarketStatusoutMsg Markets()
+        /// <summary>The plans' (or options') availability by market, as stored (ServicePlanID: the plan's or option's id).</summary>
+        public static LoadAvailableMarketStatusoutMsg Markets(bool option)
         {
             ShellData.Session();
-            return new LoadAvailableMarketStatusoutMsg { AvailableMarkets = new AvailableMarketData[0] };
+            return new LoadAvailableMarketStatusoutMsg
+            {
+                AvailableMarkets = Rows("SELECT * FROM ps_AvailableMarkets WHERE IsOption = @IsOption", "IsOption", option).Select(r => new AvailableMarketData
+                    { ServicePlanID = Convert.ToInt32(r["ItemID"]), MarketID = new Guid((string)r["MarketID"]), IsAvailable = Convert.ToBoolean(r["IsAvailable"]) }).ToArray()
+            };
         }
 
         /// <summary>A line's plan options: none is stored (ActivationUpdate, which would keep them, is refused).</summary>
@@ -106,15 +126,18 @@ namespace WasServer.Areas.Customers
             };
         }
 
-        static ServicePlanOptionData Option(DataRow r)
+        internal static ServicePlanOptionData Option(DataRow r)
         {
             return new ServicePlanOptionData
             {
                 ID = Convert.ToInt32(r["ID"]), CarrierID = Convert.ToInt32(r["CarrierID"]), GroupID = Convert.ToInt32(r["GroupID"]), ShortName = (string)r["ShortName"],
-                FullName = Text(r["FullName"]), ReferenceNumber = Text(r["ReferenceNum"]), IsActive = Convert.ToBoolean(r["IsActive"]),
+                FullName = Text(r["FullName"]), ReferenceNumber = Text(r["ReferenceNum"]) ?? "", IsActive = Convert.ToBoolean(r["IsActive"]),
                 MonthlyFee = r["MonthlyFee"] as decimal? ?? 0, MonthlyFeeSpecified = r["MonthlyFee"] != DBNull.Value,
                 EffectiveStartDate = r["EffectiveStartDate"] as DateTime? ?? DateTime.MinValue, EffectiveStartDateSpecified = r["EffectiveStartDate"] != DBNull.Value,
-                EffectiveEndDate = r["EffectiveEndDate"] as DateTime? ?? DateTime.MinValue, EffectiveEndDateSpecified = r["EffectiveEndDate"] != DBNull.Value
+                EffectiveEndDate = r["EffectiveEndDate"] as DateTime? ?? DateTime.MinValue, EffectiveEndDateSpecified = r["EffectiveEndDate"] != DBNull.Value,
+                CarrierDefault = Convert.ToBoolean(r["CarrierDefault"]), ServicePlanOptionCode = Text(r["ServicePlanOptionCode"]),
+                Fruit_FeatureTypeID = Convert.ToInt32(r["Fruit_FeatureTypeID"]), Fruit_LineTypeID = Convert.ToInt32(r["Fruit_LineTypeID"]), Fruit_UsedByID = Convert.ToInt32(r["Fruit_UsedByID"]),
+                OfferBook_FeatureProductDependency_ComponentID = Convert.ToInt32(r["OfferBook_ComponentID"]), OfferBook_AccountLevel = Convert.ToBoolean(r["OfferBook_AccountLevel"])
             };
         }
 

@@ -142,6 +142,10 @@ namespace WasServer.Areas.Products
         public static ServiceMessage ProductFeatures(ServiceMessage query)
         {
             ShellData.Session();
+            // The plan option editor (J81) asks for the active features by a ProductFeature.
+            if (query.GetValue("ProductFeatures") is ProductFeature feature)
+                return ShellData.Entities("ProductFeatures", typeof(ProductFeature), Database.Fill("SELECT ID, ID AS LastVersionID, Name, ID AS `Index`, IsActive FROM pm_Features " +
+                    "WHERE (@IsActive IS NULL OR IsActive = @IsActive) ORDER BY Name", CommandType.Text, ShellData.Parameters("IsActive", feature.GetValue("IsActive"))).Tables[0]);
             var product = ((ProductFeatures)query.GetValue("ProductFeatures")).ProductID.ForeignKeyID;
             var answer = ShellData.Entities("ProductFeatures", typeof(ProductFeatures), Database.Fill(
                 "SELECT f.FeatureID AS ID, f.FeatureID, x.Name AS FeatureName, f.Rate, 1 AS IsChecked FROM pm_ProductFeatures f JOIN pm_Features x ON x.ID = f.FeatureID " +
