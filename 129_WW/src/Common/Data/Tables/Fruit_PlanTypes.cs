@@ -55,6 +55,9 @@ namespace WW.Common.Data
 
             private void InitClass()
             {
+                // The plan editors' lists (104 ServicePlan/ServicePlanOptionAdditionalParamPage) bind ID and Name.
+                Columns.Add(new DataColumn("ID", typeof(int), null, MappingType.Element));
+                Columns.Add(new DataColumn("Name", typeof(string), null, MappingType.Element));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
