@@ -145,9 +145,9 @@ namespace ValnoLia.Client.DiscountManager.Controls
 		private void timer1_Tick(object sender, EventArgs e)
 		{
 			leave = DateTime.Now - time;
-			// Seconds is the whole-second part of the gap, so any gap under one second either way
-			// passes. MessageShowed stops a second run before the next check.
-			if(leave.Seconds == 0 && !MessageShowed)
+			// Seconds is the whole-second part of the gap, so a gap under one second early passes,
+			// and so does a late one. MessageShowed stops a second run before the next check.
+			if(leave.Seconds >= 0 && !MessageShowed)
 			{
 				MessageShowed = true;
 				timer1.Enabled = false;

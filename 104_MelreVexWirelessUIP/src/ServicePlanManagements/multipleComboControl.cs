@@ -327,9 +327,9 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
         {
             leave = System.DateTime.Now - time;
             // TimeSpan.Seconds is zero for any gap under one second either way, so the first tick
-            // after the window starts normally passes. MessageShowed keeps one window from running
-            // the handler twice.
-            if (leave.Seconds == 0 && MessageShowed == false)
+            // after the window starts normally passes, and a tick held back a second or more passes
+            // too. MessageShowed keeps one window from running the handler twice.
+            if (leave.Seconds >= 0 && MessageShowed == false)
             {
                 MessageShowed = true;
                 timer1.Enabled = false;

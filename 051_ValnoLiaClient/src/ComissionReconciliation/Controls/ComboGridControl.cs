@@ -168,10 +168,10 @@ namespace ValnoLia.Client.ComissionReconciliation.Controls
 
 		private void timer1_Tick(object sender, System.EventArgs e)
 		{
-			// TimeSpan.Seconds truncates toward zero, so this passes anywhere within one second
-			// either side of the deadline. MessageShowed makes it fire once per arming.
+			// TimeSpan.Seconds truncates toward zero, so this passes from one second before the
+			// deadline on, a tick held back a second or more too. MessageShowed makes it fire once per arming.
 			leave = DateTime.Now - time;
-			if(leave.Seconds == 0)
+			if(leave.Seconds >= 0)
 			{
 				if(!MessageShowed)
 				{

@@ -532,10 +532,10 @@ namespace WirelessClient.Manage.Sales
 		private void timer1_Tick(object sender, EventArgs e)
 		{
 			leave = DateTime.Now - time;
-			// Seconds is only the seconds part of the elapsed time (0 to 59), not the total. So
-			// this matches under one second elapsed, and also at 60.4 s or 120.9 s. MessageShowed
-			// makes sure the details load only once.
-			if (leave.Seconds == 0 && !MessageShowed)
+			// Seconds is only the seconds part of the elapsed time, so this matches less than a
+			// second early and any time after; a tick held back a second or more still loads the
+			// details. MessageShowed makes sure the details load only once.
+			if (leave.Seconds >= 0 && !MessageShowed)
 			{
 				MessageShowed = true;
 				timer1.Enabled = false;

@@ -441,11 +441,11 @@ namespace WirelessClient.NewProduct.Components
         private void timer1_Tick(object sender, EventArgs e)
         {
             // Example: ItemCheck at t sets time to t+0.5s. The first tick near t+0.5s gives leave
-            // close to zero, so its Seconds part is 0 and the handlers run once; MessageShowed
-            // blocks a second run.
+            // close to zero, so its Seconds part is 0 and the handlers run once, as does a tick held
+            // back a second or more; MessageShowed blocks a second run.
             leave = DateTime.Now - time;
 
-            if (leave.Seconds == 0 && !MessageShowed)
+            if (leave.Seconds >= 0 && !MessageShowed)
             {
                 MessageShowed = true;
                 timer1.Enabled = false;
