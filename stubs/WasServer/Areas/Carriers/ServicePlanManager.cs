@@ -395,7 +395,7 @@ namespace WasServer.Areas.Carriers
         public List<int> LoadServicePlanOptionCategoryIDs(int servicePlanOptionId) { throw new NotSupportedException(); }
         public bool UpdateServicePlansAccCategory(int servicePlanId, string xmlItemsIDs, bool isAll) { throw new NotSupportedException(); }
         public bool UpdateServicePlanOptionsAccCategory(int servicePlanOptionId, string xmlItemsIDs, bool isAll) { throw new NotSupportedException(); }
-        public void RemoveReconciliationTermplateCommissionType(int[] ids) { throw new NotSupportedException(); }
+        public void RemoveReconciliationTermplateCommissionType(int[] ids) { Commissions.ReconciliationTemplates.RemoveCommissionTypes(ids); }
         public LoadServicePlanGroupItemOutMsg GetServicePlanGroupItem(LoadServicePlanGroupItemInputMsg inMsg) { return Customers.ServicePlans.Group(inMsg); }
         public LoadServicePlanOptionGroupItemOutMsg GetServicePlanOptionGroupItem(LoadServicePlanOptionGroupItemInputMsg inMsg) { throw new NotSupportedException(); }
         public LoadServicePlanOutMsg LoadServicePlan(LoadServicePlanInputMsg inMsg) { return Customers.ServicePlans.Plan(inMsg); }
@@ -415,14 +415,14 @@ namespace WasServer.Areas.Carriers
         public LoadAvailableMarketStatusoutMsg PlanOptionLoadAvailableMarketData() { return Customers.ServicePlans.Markets(); }
         public void UpdateServicePlanAvailableStatus(LoadAvailableMarketStatusoutMsg inMsg) { throw new NotSupportedException(); }
         public void UpdatePlanOptionAvailableStatus(LoadAvailableMarketStatusoutMsg inMsg) { throw new NotSupportedException(); }
-        public byte[] LoadServicePlanCommission(int servicePlanID) { throw new NotSupportedException(); }
-        public byte[] LoadPlanOptionCommission(int planOptionID) { throw new NotSupportedException(); }
+        public byte[] LoadServicePlanCommission(int servicePlanID) { return Commissions.PlanCommissions.Load(servicePlanID, false); }
+        public byte[] LoadPlanOptionCommission(int planOptionID) { return Commissions.PlanCommissions.Load(planOptionID, true); }
         public void SaveServicePlanCommission(SaveServicePlanCommissionInputMsg msg) { throw new NotSupportedException(); }
         public void SavePlanOptionCommission(SavePlanOptionCommissionInputMsg msg) { throw new NotSupportedException(); }
         public void ActivationUpdate(UpdateActivationInputMsg inMsg) { throw new NotSupportedException(); }
         public ActivationGetOutMsg ActivationGet(ActivationGetInputMsg inMsg) { return Customers.ServicePlans.Activation(); }
         public GetCommissionItemTypeOutMsg GetCommissionItemTypes() { return Commissions.CommissionItems.Types(); }
-        public int CommissionExpressUpdate(CommissionExpressUpdateInputMsg inputMsg) { throw new NotSupportedException(); }
+        public int CommissionExpressUpdate(CommissionExpressUpdateInputMsg inputMsg) { return Commissions.PlanCommissions.ExpressUpdate(inputMsg); }
         public GetCommissionOutMsg SearchCommissions(GetCommissionInputMsg searchParam) { throw new NotSupportedException(); }
         public AddECPOutMsg AddECP(AddECPInputMsg input) { throw new NotSupportedException(); }
         public ServicePlanOptionTotalCommission ActivationGetCommissionPlanOptions(int servicePlanID, int contractTermID, int contractTypeID, PlanOptionCommissionData[] selectedPlanOptions) { throw new NotSupportedException(); }
