@@ -3,7 +3,8 @@
 // CommissionReconciliationTemplate. They are the stored templates of CommissionTemplates
 // (Database/27_commissions.sql, 107's template manager lists the same rows): the sheet layout 077
 // sends (the template with its commission item and type settings) is kept whole in the row's
-// Layout; a row without one is listed by its id and name only. A new commission type setting is
+// Layout; a row without one is listed by its id and name only (its sheet's columns empty, as the
+// window reads them). A new commission type setting is
 // numbered on its save (after the highest kept), and a removed one is dropped from its layout.
 using System;
 using System.Collections.Generic;
@@ -33,7 +34,8 @@ namespace WasServer.Areas.Commissions
                 var id = Convert.ToInt32(row["ID"]);
                 var layout = row["Layout"] is string xml
                     ? (UpdateReconciliationTemplateInputMsg)Serializer.Deserialize(new StringReader(xml))
-                    : new UpdateReconciliationTemplateInputMsg { Template = new ReconciliationTemplateData() };
+                    : new UpdateReconciliationTemplateInputMsg { Template = new ReconciliationTemplateData { SheetName = "", FirstRow = "", LastRow = "", RecordType = "",
+                        AccountName = "", PhoneNumber = "", ESN = "", SIM = "", ReferenceID = "", Note = "" } };
                 layout.Template.ID = id;
                 layout.Template.Name = row["Name"].ToString();
                 templates.Add(layout.Template);
@@ -84,7 +86,7 @@ namespace WasServer.Areas.Commissions
         static void Number(UpdateReconciliationTemplateInputMsg msg)
         {
             var types = msg.CommissionTypeTemplates ?? new ReconciliationTemplateCommissionTypeData[0];
-            var last = Layouts().SelectMany(l => l.Value.CommissionTypeTemplates ?? new ReconciliationTemplateCommissionTypeData[0]).Concat(types).Select(t => t.ID).DefaultIfEmpty(0).Max();
+            var last = Layouts().SelectMany(l => l.Value.CommissionTypeTemplates ?? new ReconciliationTemplateCommissionTypeData[0]).Concat(types).Select(t => t.ID).Concat(new[] { 0 }).Max();
             foreach (var type in types.Where(t => t.ID <= 0))
                 type.ID = ++last;
         }
