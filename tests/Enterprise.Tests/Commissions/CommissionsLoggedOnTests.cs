@@ -87,11 +87,28 @@ namespace Enterprise.Tests.Commissions
                     set("txt_LastRow", "40");
                     set("txt_Header", "1");
                     set("txtColumnCount", "5");
+                    // An Other commission type is added in column E.
+                    Screens.Call(window, "btnAddCommissionType_Click", null, EventArgs.Empty);
+                    Screens.Field<CRTemplate>(window, "crTemplate1").CommissionTypeSetting.Rows.Cast<CRTemplate.CommissionTypeSettingRow>().Last().ColumnIndex = "E";
                     using (var chosen = Screens.While(() => Screens.Call(window, "btn_Select1_Click", null, EventArgs.Empty)))
                         Assert.True(chosen.Dialogs.Count == 0, string.Join(" / ", chosen.Dialogs));
                 }
                 Assert.Equal("Alpha monthly", Screens.Field<Label>(form, "lbl_TemplateName").Text);
                 Assert.Equal("Payments", ((MelreVex.Wireless.Business2.CommissionTools.ReconciliationTemplate)Screens.Call(form, "get_SelectedTemplate")).SheetName);
+                Func<string> layout = () => (string)WasHost.Scalar("SELECT Layout FROM CommissionTemplates WHERE Name = 'Alpha monthly'");
+                Assert.Contains("<CollNumber>E</CollNumber>", layout());
+
+                // Chosen again, the template lists its Other type, which removed is dropped from
+                // the kept layout at once.
+                using (var chooser = Screens.While(() => Screens.Call(form, "btn_GetTemplate_Click", null, EventArgs.Empty)))
+                {
+                    var window = chooser.Windows.OfType<CommissionReconciliationTemplate>().Single();
+                    var grid = Screens.Field<UltraGrid>(window, "dgCommissionTypeMatchingConstraints");
+                    grid.Rows.Single(r => ((CRTemplate.CommissionTypeSettingRow)((System.Data.DataRowView)r.ListObject).Row).ColumnIndex == "E").Activate();
+                    Screens.Call(window, "btnDeleteCommissionType_Click", null, EventArgs.Empty);
+                    Assert.DoesNotContain("<CollNumber>E</CollNumber>", layout());
+                    window.Close();
+                }
             }
         }
 
@@ -242,6 +259,31 @@ namespace Enterprise.Tests.Commissions
                         var states = Screens.Field<UltraGrid>(log.Windows.Single(w => w.GetType().Name == "ViewActivityLogScreen"), "dgStatus");
                         Assert.Equal("Charged back", ((System.Data.DataRowView)states.Rows.Last().ListObject)["PaymentStateName"]);
                     }
+
+                    // Its Commission Express update, opened with the screen's filters (Yes), adds to
+                    // the expected commission of the listed one, not of last month's; answered No
+                    // (no further update) it closes, and Yes searches again.
+                    using (var express = Screens.While(() => tool("Update Commision Payment"), dialog =>
+                    {
+                        dialog.DialogResult = DialogResult.Yes;
+                        return true;
+                    }))
+                    {
+                        var updater = express.Windows.OfType<MelreVex.Wireless.UIP.Commissions.CommissionExpressUpdaterToolForm>().Single();
+                        var operation = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(updater, "viewOperation");
+                        operation.SelectedIndex = operation.Items.Cast<Infragistics.Win.ValueListItem>().ToList().FindIndex(i => i.DisplayText == "+ (ADD)");
+                        Screens.Field<Infragistics.Win.UltraWinEditors.UltraCurrencyEditor>(updater, "viewValue").Value = 15m;
+                        var asked = 0;
+                        using (Screens.While(() => Screens.Call(updater, "btnAdd_Click", null, EventArgs.Empty), dialog =>
+                        {
+                            dialog.DialogResult = asked++ == 0 ? DialogResult.No : DialogResult.Yes;
+                            return true;
+                        }))
+                            Screens.Until(() => asked == 2, "the search again");
+                        Assert.True(updater.IsDisposed || !updater.Visible);
+                    }
+                    Assert.Equal(new object[] { 95.0, 40.0 }, WasHost.Sql("SELECT ExpectedCommissionValue FROM CommissionDisputes ORDER BY PhoneNumber").Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+                    Assert.Equal(95m, Convert.ToDecimal(((System.Data.DataRowView)grid.Rows.Single().ListObject)["ExpectedCommissionValue"]));
 
                     Screens.Field<ComboBox>(form, "cmbCarrier").SelectedIndex = -1;
                     using (var refused = Screens.While(search))
