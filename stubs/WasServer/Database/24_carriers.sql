@@ -37,6 +37,8 @@ CREATE TABLE CommissionTypes (
   ReferenceNumber VARCHAR(50)  NULL
 );
 
+-- Numbered apart from ContractTerms and ContractTypes: a carrier's terms and types list the system
+-- ones and its own by identity (Carrier.2.cs), as its commission types do.
 CREATE TABLE CarrierContractTerms (
   ID              INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
   CarrierID       INT         NOT NULL,
@@ -44,7 +46,7 @@ CREATE TABLE CarrierContractTerms (
   IsActive        TINYINT(1)  NOT NULL DEFAULT 1,
   ReferenceNumber VARCHAR(50) NULL,
   IsDefault       TINYINT(1)  NOT NULL DEFAULT 0
-);
+) AUTO_INCREMENT = 101;
 
 CREATE TABLE CarrierContractTypes (
   ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -53,7 +55,7 @@ CREATE TABLE CarrierContractTypes (
   IsActive        TINYINT(1)   NOT NULL DEFAULT 1,
   ReferenceNumber VARCHAR(50)  NULL,
   IsDefault       TINYINT(1)   NOT NULL DEFAULT 0
-);
+) AUTO_INCREMENT = 101;
 
 -- Numbered apart from CommissionTypes: a carrier's commission types list the system ones and its
 -- own by identity (Carrier.2.cs; the profile editor keys both in one dictionary).

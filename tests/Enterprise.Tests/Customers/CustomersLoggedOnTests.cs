@@ -304,7 +304,7 @@ namespace Enterprise.Tests.Customers
                             return true;
                         });
                     }
-                    Assert.Equal("1 1 2 1 ACT", Scalar("SELECT CONCAT(a.PlanID, ' ', a.carrier_id, ' ', a.ContractTermID, ' ', a.ContractTypeID, ' ', i.ProductType) FROM activations a " +
+                    Assert.Equal("1 1 2 101 ACT", Scalar("SELECT CONCAT(a.PlanID, ' ', a.carrier_id, ' ', a.ContractTermID, ' ', a.ContractTypeID, ' ', i.ProductType) FROM activations a " +
                                                         "JOIN sl_ReceiptItems i ON i.ReceiptID = a.SaleTransactionID WHERE a.customerID = 101"));
                 }
             }
