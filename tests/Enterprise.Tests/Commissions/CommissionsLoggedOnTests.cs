@@ -319,6 +319,18 @@ namespace Enterprise.Tests.Commissions
                 Assert.Equal(25m, WasHost.Sql("SELECT Value FROM CommissionPlanValues WHERE CommissionTypeID = 101").Tables[0].Rows[0][0]);
                 form.Close();
             }
+
+            // The plan's editor (J81) shows it on its Commission tab, under the carrier's term and
+            // contract type.
+            using (var edited = Screens.While(() => MelreVex.Wireless.UIP.ServicePlanManagements.ServicePlanEditForm.ShowEdit(null, 1, null)))
+            {
+                var editor = edited.Windows.OfType<MelreVex.Wireless.UIP.ServicePlanManagements.ServicePlanEditForm>().Single();
+                var grid = Screens.Field<UltraGrid>(Screens.Field<MelreVex.Wireless.UIP.ServicePlanManagements.ServiceCommissionPage>(
+                    Screens.Field<MelreVex.Wireless.UIP.ServicePlanManagements.ServicePlanEditPage>(editor, "servicePlanEditPage1"), "serviceCommissionPage1"), "ultraGrid1");
+                var cells = grid.Rows.Single().Cells;
+                Assert.Equal(new[] { "24", "Postpaid", "Springfield" }, new[] { cells["TermID"].Text, cells["ContractTypeID"].Text, cells["MarketID"].Text });
+                Assert.Equal(25m, cells["value101"].Value);
+            }
         }
 
         // Searches the pricing matrix; its single row.

@@ -57,3 +57,8 @@ INSERT INTO wc_DocumentType (ID, Name, FullName, SingleName, PluralName, VerbNam
   (78, 'Commission Template', 'Commission Template', 'Template', 'Templates', 'Edit', 'Template #', 11, -1, 0, 31),
   (79, 'Merchant Compensation', 'Merchant Compensation', 'Compensation', 'Compensations', 'Pay', 'Payment #', 11, -1, 0, 32),
   (77, 'Commissions Portal', 'Commissions Portal', 'Portal', 'Portals', 'Open', 'Portal #', 11, -1, 0, 33);
+-- J81: the plan and plan option editors' commission tabs (M008A005S001F010, F011).
+INSERT INTO PackageSignatures (Signature) VALUES ('M008A005S001F010'), ('M008A005S001F011');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('00000000-0000-0000-0027-000000000111', 'M008A005S001F010', 'M008A005S001F010'), ('00000000-0000-0000-0027-000000000112', 'M008A005S001F011', 'M008A005S001F011');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000111'), (1, '00000000-0000-0000-0027-000000000112');
