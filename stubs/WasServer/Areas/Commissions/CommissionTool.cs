@@ -46,7 +46,7 @@ namespace WasServer.Areas.Commissions
                 return Rebates(carrierID, markets, planOptions, productList, contractTypes, contractTerms, monthlyFeeFrom, monthlyFeeTo, locations);
             var option = type == "PlanOption";
             if (!option && type != "Plan")
-                throw new NotSupportedException();
+                throw new NotSupportedException(); // 078's modules search only these three
             var commissionTypes = Database.Fill("SELECT ID FROM CarrierCommissionTypes WHERE CarrierID = @CarrierID AND IsActive = 1 ORDER BY ID", CommandType.Text,
                 ShellData.Parameters("CarrierID", carrierID)).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToList();
             var values = string.Concat(commissionTypes.Select(id =>

@@ -7,7 +7,12 @@
 // CommissionExpressUpdaterToolForm) sets, adds to or subtracts from the expected or received
 // value of the stored commissions its filters select (CommissionDisputes), and answers how many
 // it changed. A reconciliation template's removed commission type settings are dropped from the
-// template's kept layout (Areas/Commissions/ReconciliationTemplates.cs).
+// template's kept layout (Areas/Commissions/ReconciliationTemplates.cs). Left refused:
+// SaveServicePlanCommission and SavePlanOptionCommission (072's business methods have no caller;
+// the editors save their commissions with the plan or option), SearchCommissions and AddECP (077's
+// reconciliation reaches them only through its Match, which lists the carrier file's sheets
+// through Excel created by ProgID, a COM host that can't run here; 072's AddExpectedCommission has
+// no caller).
 using System;
 using System.Data;
 using System.IO;
