@@ -38,11 +38,14 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0027-000000000105', 'M014A008S001F002', 'M014A008S001F002'), ('00000000-0000-0000-0027-000000000106', 'M014A008S001F003', 'M014A008S001F003');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000105'), (1, '00000000-0000-0000-0027-000000000106');
 
--- J90: the payment manager's commissions (M014A007: the screen, F001: its payment status update).
-INSERT INTO PackageSignatures (Signature) VALUES ('M014A007'), ('M014A007S001F001');
+-- J90: the payment manager's commissions (M014A007: the screen, F001: its payment status update,
+-- F002: its Commission Express update of the payments).
+INSERT INTO PackageSignatures (Signature) VALUES ('M014A007'), ('M014A007S001F001'), ('M014A007S001F002');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
-  ('00000000-0000-0000-0027-000000000107', 'M014A007', 'M014A007'), ('00000000-0000-0000-0027-000000000108', 'M014A007S001F001', 'M014A007S001F001');
-INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000107'), (1, '00000000-0000-0000-0027-000000000108');
+  ('00000000-0000-0000-0027-000000000107', 'M014A007', 'M014A007'), ('00000000-0000-0000-0027-000000000108', 'M014A007S001F001', 'M014A007S001F001'),
+  ('00000000-0000-0000-0027-000000000110', 'M014A007S001F002', 'M014A007S001F002');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000107'), (1, '00000000-0000-0000-0027-000000000108'),
+  (1, '00000000-0000-0000-0027-000000000110');
 INSERT INTO CommissionDisputes (CarrierID, StoreID, ServiceDate, PhoneNumber, CustomerName, ExpectedCommissionValue, PaymentCommissionValue) VALUES
   (1, 1, CURDATE(), '5550200', 'Dee Dale', 80, 60), (1, 2, CURDATE() - INTERVAL 1 MONTH, '5550201', 'Eve Ely', 40, 0);
 -- J94: the sub-dealer commission pay-out report.
@@ -54,3 +57,8 @@ INSERT INTO wc_DocumentType (ID, Name, FullName, SingleName, PluralName, VerbNam
   (78, 'Commission Template', 'Commission Template', 'Template', 'Templates', 'Edit', 'Template #', 11, -1, 0, 31),
   (79, 'Merchant Compensation', 'Merchant Compensation', 'Compensation', 'Compensations', 'Pay', 'Payment #', 11, -1, 0, 32),
   (77, 'Commissions Portal', 'Commissions Portal', 'Portal', 'Portals', 'Open', 'Portal #', 11, -1, 0, 33);
+-- J81: the plan and plan option editors' commission tabs (M008A005S001F010, F011).
+INSERT INTO PackageSignatures (Signature) VALUES ('M008A005S001F010'), ('M008A005S001F011');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('00000000-0000-0000-0027-000000000111', 'M008A005S001F010', 'M008A005S001F010'), ('00000000-0000-0000-0027-000000000112', 'M008A005S001F011', 'M008A005S001F011');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '00000000-0000-0000-0027-000000000111'), (1, '00000000-0000-0000-0027-000000000112');
