@@ -155,11 +155,13 @@ CREATE TABLE ps_ServicePlanOptions (
 
 DELIMITER //
 -- The plans of a group (the service plan manager's tree); the product's serial and model narrow
--- nothing here: no plan is tied to a product.
+-- nothing here: no plan is tied to a product. The plan's carrier is not among the columns: the
+-- manager's Select adds CarrierName and CarrierID to the chosen row itself (OnPlanSelect).
 CREATE PROCEDURE sp_GetAllowServicePlan(IN ServicePlanGroupID INT, IN SelectedProductSerial VARCHAR(100), IN SelectedProductModelName VARCHAR(200))
 BEGIN
-  SELECT p.*, c.Name AS CarrierName
-  FROM ps_ServicePlans p JOIN Carriers c ON c.ID = p.CarrierID
+  SELECT p.ID, p.GroupID, p.ServicePlanName, p.ShortName, p.FullName, p.PlanDescription, p.MonthlyFee, p.AirtimeMinutes, p.Network, p.ServiceArea,
+         p.CarrierDefault, p.Active, p.StartDate, p.EndDate, p.EffectiveStartDate, p.EffectiveEndDate, p.ReferenceNum, p.quavonixID, p.IsActive
+  FROM ps_ServicePlans p
   WHERE p.GroupID = ServicePlanGroupID
   ORDER BY p.ServicePlanName;
 END //

@@ -401,7 +401,7 @@ namespace WasServer.Areas.Carriers
         public LoadServicePlanOutMsg LoadServicePlan(LoadServicePlanInputMsg inMsg) { return Customers.ServicePlans.Plan(inMsg); }
         public LoadServicePlanOptionsOutMsg LoadServicePlanOptions(LoadServicePlanOptionsInputMsg inputMsg) { return Customers.ServicePlans.Options(inputMsg); }
         public LoadServicePlanOptionGroupOutMsg LoadServicePlanOptionGroupAndServicePlanOptions(LoadServicePlanOptionGroupInputMsg inputMsg) { return Customers.ServicePlans.OptionGroups(); }
-        public LoadServicePlanGroupOutMsg ServicePlanGroupGet(LoadServicePlanGroupInputMsg inputMsg) { throw new NotSupportedException(); }
+        public LoadServicePlanGroupOutMsg ServicePlanGroupGet(LoadServicePlanGroupInputMsg inputMsg) { return Customers.ServicePlans.GroupsAndPlans(); }
         public void RemoveServicePlanGroups(RemoveServicePlanGroupInputMsg inMsg) { throw new NotSupportedException(); }
         public void RemoveServicePlanOptionGroups(RemoveServicePlanOptionGroupInputMsg inMsg) { throw new NotSupportedException(); }
         public CreateNewServicePlanOutMsg CreateNewServicePlan(CreateNewServicePlanInputMsg inputMsg) { throw new NotSupportedException(); }

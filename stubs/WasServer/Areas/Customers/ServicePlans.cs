@@ -24,16 +24,21 @@ namespace WasServer.Areas.Customers
             ShellData.Session();
             return new LoadServicePlanOutMsg
             {
-                ServicePlans = Rows("SELECT * FROM ps_ServicePlans WHERE ID = @ID", "ID", inMsg.ServicePlanID).Select(r => new ServicePlanData
-                {
-                    ID = Convert.ToInt32(r["ID"]), ServicePlanGroupID = Convert.ToInt32(r["GroupID"]), ServicePlanName = (string)r["ServicePlanName"],
-                    PlanDescription = Text(r["PlanDescription"]), Network = Text(r["Network"]), ServiceArea = Text(r["ServiceArea"]),
-                    AirtimeMinutes = r["AirtimeMinutes"] as int? ?? 0, AirtimeMinutesSpecified = r["AirtimeMinutes"] != DBNull.Value,
-                    MonthlyFee = r["MonthlyFee"] as decimal? ?? 0, ReportingMonthlyFee = r["MonthlyFee"] as decimal? ?? 0, MonthlyFeeSpecified = r["MonthlyFee"] != DBNull.Value,
-                    StartDate = r["StartDate"] as DateTime? ?? DateTime.MinValue, StartDateSpecified = r["StartDate"] != DBNull.Value,
-                    EndDate = r["EndDate"] as DateTime? ?? DateTime.MinValue, EndDateSpecified = r["EndDate"] != DBNull.Value,
-                    IsActive = Convert.ToBoolean(r["IsActive"]), ReferenceNumber = Text(r["ReferenceNum"])
-                }).ToArray(),
+                ServicePlans = Rows("SELECT * FROM ps_ServicePlans WHERE ID = @ID", "ID", inMsg.ServicePlanID).Select(PlanData).ToArray(),
+                ServicePlan2PlanOptions = new ServicePlan2ServicePlanOptionData[0]
+            };
+        }
+
+        /// <summary>Every plan group with its plans and every option (the plan manager's tree and the
+        /// activation screen's plan lookup, through 072's LoadServicePlanGroupAndServicePlans).</summary>
+        public static LoadServicePlanGroupOutMsg GroupsAndPlans()
+        {
+            ShellData.Session();
+            return new LoadServicePlanGroupOutMsg
+            {
+                ServicePlanGroups = Rows("SELECT * FROM ps_ServicePlanGroups ORDER BY GroupName").Select(GroupData).ToArray(),
+                ServicePlans = Rows("SELECT * FROM ps_ServicePlans ORDER BY ServicePlanName").Select(PlanData).ToArray(),
+                ServicePlanOptions = Options(null).ServicePlanOptions,
                 ServicePlan2PlanOptions = new ServicePlan2ServicePlanOptionData[0]
             };
         }
@@ -67,8 +72,7 @@ namespace WasServer.Areas.Customers
             ShellData.Session();
             return new LoadServicePlanGroupItemOutMsg
             {
-                ServicePlanGroup = Rows("SELECT * FROM ps_ServicePlanGroups WHERE ID = @ID", "ID", inMsg.ServicePlanGroupID).Select(r => new ServicePlanGroupData
-                    { ID = Convert.ToInt32(r["ID"]), Name = (string)r["GroupName"], IsActive = Convert.ToBoolean(r["IsActive"]), CarrierID = Convert.ToInt32(r["CarrierID"]), ReferenceNumber = Text(r["ReferenceNum"]) }).FirstOrDefault()
+                ServicePlanGroup = Rows("SELECT * FROM ps_ServicePlanGroups WHERE ID = @ID", "ID", inMsg.ServicePlanGroupID).Select(GroupData).FirstOrDefault()
             };
         }
 
@@ -104,6 +108,25 @@ namespace WasServer.Areas.Customers
                                               "JOIN ps_ServicePlans p ON p.CarrierID = o.CarrierID WHERE p.ID = @ID ORDER BY c.Name", "ID", servicePlanId)
                     .Select(r => new ServicePlanOptionCodeData { ID = Convert.ToInt32(r["ID"]), ServicePlanOptionID = Convert.ToInt32(r["PlanOptionID"]), Name = (string)r["Name"] }).ToArray()
             };
+        }
+
+        static ServicePlanData PlanData(DataRow r)
+        {
+            return new ServicePlanData
+            {
+                ID = Convert.ToInt32(r["ID"]), ServicePlanGroupID = Convert.ToInt32(r["GroupID"]), ServicePlanName = (string)r["ServicePlanName"],
+                PlanDescription = Text(r["PlanDescription"]), Network = Text(r["Network"]), ServiceArea = Text(r["ServiceArea"]),
+                AirtimeMinutes = r["AirtimeMinutes"] as int? ?? 0, AirtimeMinutesSpecified = r["AirtimeMinutes"] != DBNull.Value,
+                MonthlyFee = r["MonthlyFee"] as decimal? ?? 0, ReportingMonthlyFee = r["MonthlyFee"] as decimal? ?? 0, MonthlyFeeSpecified = r["MonthlyFee"] != DBNull.Value,
+                StartDate = r["StartDate"] as DateTime? ?? DateTime.MinValue, StartDateSpecified = r["StartDate"] != DBNull.Value,
+                EndDate = r["EndDate"] as DateTime? ?? DateTime.MinValue, EndDateSpecified = r["EndDate"] != DBNull.Value,
+                IsActive = Convert.ToBoolean(r["IsActive"]), ReferenceNumber = Text(r["ReferenceNum"])
+            };
+        }
+
+        static ServicePlanGroupData GroupData(DataRow r)
+        {
+            return new ServicePlanGroupData { ID = Convert.ToInt32(r["ID"]), Name = (string)r["GroupName"], IsActive = Convert.ToBoolean(r["IsActive"]), CarrierID = Convert.ToInt32(r["CarrierID"]), ReferenceNumber = Text(r["ReferenceNum"]) };
         }
 
         static ServicePlanOptionData Option(DataRow r)
