@@ -5,7 +5,8 @@
 -- ---- Financing (J26) ---------------------------------------------------------------------------
 
 -- The financing programs of the stores (FinancingManager, one row a program; a NULL LocationID is
--- every store's). FinancingProgram reads each column as the type given here.
+-- every store's). FinancingProgram reads each column as the type given here; ParameterValue (the
+-- comma list of ids a program of criteria 2 is for) is split unchecked, so it is empty, not NULL.
 CREATE TABLE sl_FinancingPrograms (
   ProgramID                                INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
   LocationID                               INT           NULL,
@@ -18,7 +19,7 @@ CREATE TABLE sl_FinancingPrograms (
   FinancingInitialInstallmentValue         INT           NOT NULL DEFAULT 0,
   FinancingCalculatedInstallment           INT           NOT NULL DEFAULT 0,
   ParameterName                            VARCHAR(50)   NULL,
-  ParameterValue                           VARCHAR(200)  NULL,
+  ParameterValue                           VARCHAR(200)  NOT NULL DEFAULT '',
   CalculateAsProfit                        TINYINT(1)    NOT NULL DEFAULT 0,
   TaxCollector                             VARCHAR(50)   NULL,
   CustomPaymentType                        INT           NOT NULL DEFAULT 0,

@@ -336,11 +336,12 @@ ALTER TABLE BusinessAddressBook
 
 -- A product's stock in a store as the inventory viewer asks for it: in stock ('I') while a
 -- quantity is left, else out ('O'); the serial as Serial1 (its linked serial as Serial2); the bin
--- transfer tool's lot lines read the UPC, description, reason code, version and linked product.
+-- transfer tool's lot lines read the UPC, description, reason code, version and linked product; the
+-- activation screen's phone and SIM look-ups the tax code and the lowest sale price.
 CREATE VIEW vw_SerialItemInventoryLookup AS
   SELECT s.StoreID, s.BinID, b.Name AS BinName, s.ProductID, p.ShortDescription, s.Serial AS Serial1, s.LinkedSerial AS Serial2,
          NULL AS Serial3, NULL AS Serial4, NULL AS Serial1Label, NULL AS Serial2Label, NULL AS Serial3Label, NULL AS Serial4Label,
-         s.Quantity, s.GradeCodeID, s.ReceivedDate, p.ProductCost, p.RetailSalePrice AS SalePrice,
+         s.Quantity, s.GradeCodeID, s.ReceivedDate, p.ProductCost, p.RetailSalePrice AS SalePrice, p.TaxCode, p.MinSalePrice,
          CASE WHEN s.Quantity > 0 THEN 'I' ELSE 'O' END AS InventoryStatus, p.SystemCategory,
          p.UPC, p.ShortDescription AS Description, s.ReasonCodeID, p.ID AS ProductVersionID,
          s.LinkedProductID AS LinkedProduct_ID, s.LinkedSerial AS LinkedSeria_l

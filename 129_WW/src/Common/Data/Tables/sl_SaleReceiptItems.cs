@@ -60,7 +60,7 @@ namespace WW.Common.Data
                     Columns.Add(name, typeof(int));
                 foreach (var name in new[] { "UnitPrice", "ProductCost", "Tax" })
                     Columns.Add(name, typeof(decimal));
-                foreach (var name in new[] { "ProductType", "Description", "Serial", "ActivationInfo", "QUAVONIXId" })
+                foreach (var name in new[] { "ProductType", "Description", "Serial", "Serial2", "ActivationInfo", "QUAVONIXId" })
                     Columns.Add(name, typeof(string));
                 Columns.Add("IsFinanced", typeof(bool));
             }
