@@ -305,7 +305,7 @@ BEGIN
       INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName, Notes)
       VALUES (StoreID, TerminalID, sl_RegisterBatch(StoreID, TerminalID), 'SALE', cash, UserName, CONCAT('Receipt ', receipt));
     END IF;
-    CALL ac_StoreActivations(receipt, CustomerID, StoreID, UserName, ProductSpecialInstructions);
+    CALL ac_StoreActivations(receipt, CustomerID, StoreID, ProductSpecialInstructions);
     CALL bp_PayBills(ProductSpecialInstructions);
     SELECT receipt AS ErrorCode, '' AS ErrorMessage, receipt AS ID;
   END IF;

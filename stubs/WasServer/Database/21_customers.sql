@@ -269,19 +269,8 @@ CREATE TABLE MasterDealers (
 -- The dealer's BAN (its key) first: the activation screen adds its "<None>" as (0, "<None>", "<None>").
 CREATE VIEW vw_MasterDealders AS SELECT BAN, ShortName, CompanyName FROM MasterDealers;
 
--- A customer's lines as the account manager lists them (the columns of its typed table, 129_WW).
-CREATE VIEW vw_account_activations AS
-  SELECT CAST(EXISTS (SELECT 1 FROM activation_notes n WHERE n.lineNumber = a.lineNumber) AS SIGNED) AS HasNotes,
-         a.StoreID, s.Nick, NULL AS carrier, a.activationDate, a.ChangeDate, a.phoneNumber, a.accessFee, a.includedMinutes,
-         NULL AS ServicePlanName, NULL AS PlanDescription, NULL AS ServiceArea, a.esn_imei, a.phoneModel, a.sim, a.deposit,
-         a.depositDescription, a.userName, a.BillingAddressStreetOne, a.BillingAddressStreetTwo, a.BillingAddressCity,
-         a.BillingAddressState, a.BillingAddressZip, a.cancelDate, a.referral, NULL AS MasterDealer, a.network, a.contractTerms,
-         a.approvedLines, a.applicationID, a.accountNumber, a.customerID AS customerId, a.PlanID, a.carrier_id, a.MasterDealerID,
-         a.CarrierCodeID, a.ContractTermID, a.ContractTypeID, a.lineNumber, a.SimID, a.SaleTransactionID, a.CancelReasonCodeID,
-         a.ServicePlanCodeID, NULL AS ContractTypeName, a.CustomerPhone, a.WorkPhone, a.CustomerSim, a.ExternalPOSReceiptID,
-         a.PinCode, a.CancelReasonNote, NULL AS ActivationActionStatusName, NULL AS ActivationProcessingTypeName,
-         NULL AS ServicePlanCodeName, a.IsFeatureOnly
-  FROM activations a LEFT JOIN stores s ON s.ID = a.StoreID;
+-- A customer's lines as the account manager lists them: vw_account_activations, in 24_carriers.sql
+-- (it names the lines' carriers and plans).
 
 -- The register's transactions of a customer (what its sales history lists; the register writes them).
 CREATE TABLE CustomerTransactions (
@@ -496,8 +485,11 @@ CREATE FUNCTION ac_Field(item TEXT, n INT) RETURNS TEXT DETERMINISTIC
   RETURN NULLIF(SUBSTRING_INDEX(SUBSTRING_INDEX(item, '^', n + 1), '^', -1), '') //
 
 -- The lines a tendered sale activates (J48): each "Activation^..." of the sale's product
--- instructions (joined with '|') stored as the customer's line with the sale's receipt.
-CREATE PROCEDURE ac_StoreActivations(IN receipt INT, IN CustomerID INT, IN StoreID INT, IN UserName VARCHAR(100), IN instructions LONGTEXT)
+-- instructions (joined with '|') stored as the customer's line with the sale's receipt; its plan
+-- code (field 29) and its phone user (field 8), which the line's edit screen reads back, and its
+-- term's months (the account manager's line list reads them): the term (field 27) is a system term
+-- or one of the carrier's, as the activation screen offers both.
+CREATE PROCEDURE ac_StoreActivations(IN receipt INT, IN CustomerID INT, IN StoreID INT, IN instructions LONGTEXT)
 BEGIN
   DECLARE i INT DEFAULT 1;
   DECLARE item TEXT;
@@ -507,12 +499,13 @@ BEGIN
       INSERT INTO activations (customerID, StoreID, carrier_id, MasterDealerID, applicationID, approvedLines, activationDate, accountNumber, deposit,
                                depositDescription, referral, BillingAddressStreetOne, BillingAddressStreetTwo, BillingAddressCity, BillingAddressState,
                                BillingAddressZip, PlanID, esn_imei, phoneModel, phoneNumber, sim, PinCode, CarrierCodeID, ContractTermID, ContractTypeID,
-                               accessFee, SaleTransactionID, userName)
+                               accessFee, ServicePlanCodeID, SaleTransactionID, userName, contractTerms)
       VALUES (CustomerID, StoreID, (SELECT p.CarrierID FROM ps_ServicePlans p WHERE p.ID = ac_Field(item, 16)), ac_Field(item, 1), ac_Field(item, 2),
               ac_Field(item, 3), ac_Field(item, 4), ac_Field(item, 5), ac_Field(item, 6), ac_Field(item, 7), ac_Field(item, 9), ac_Field(item, 10),
               ac_Field(item, 11), ac_Field(item, 12), ac_Field(item, 13), ac_Field(item, 14), ac_Field(item, 16), ac_Field(item, 17), ac_Field(item, 19),
               ac_Field(item, 21), ac_Field(item, 22), ac_Field(item, 25), ac_Field(item, 26), ac_Field(item, 27), ac_Field(item, 28), ac_Field(item, 31),
-              receipt, UserName);
+              ac_Field(item, 29), receipt, ac_Field(item, 8),
+              COALESCE((SELECT t.Term FROM ContractTerms t WHERE t.ID = ac_Field(item, 27)), (SELECT t.Term FROM CarrierContractTerms t WHERE t.ID = ac_Field(item, 27))));
     END IF;
     SET i = i + 1;
   END WHILE;

@@ -329,3 +329,19 @@ CREATE TABLE DictContactInformationType (
   ID   INT          NOT NULL PRIMARY KEY,
   Name VARCHAR(100) NOT NULL
 );
+
+-- A customer's lines as the account manager lists them (the columns of its typed table, 129_WW),
+-- with the names of their carrier, plan, master dealer and plan code.
+CREATE VIEW vw_account_activations AS
+  SELECT CAST(EXISTS (SELECT 1 FROM activation_notes n WHERE n.lineNumber = a.lineNumber) AS SIGNED) AS HasNotes,
+         a.StoreID, s.Nick, c.Name AS carrier, a.activationDate, a.ChangeDate, a.phoneNumber, a.accessFee, a.includedMinutes,
+         p.ServicePlanName, p.PlanDescription, p.ServiceArea, a.esn_imei, a.phoneModel, a.sim, a.deposit,
+         a.depositDescription, a.userName, a.BillingAddressStreetOne, a.BillingAddressStreetTwo, a.BillingAddressCity,
+         a.BillingAddressState, a.BillingAddressZip, a.cancelDate, a.referral, m.ShortName AS MasterDealer, a.network, a.contractTerms,
+         a.approvedLines, a.applicationID, a.accountNumber, a.customerID AS customerId, a.PlanID, a.carrier_id, a.MasterDealerID,
+         a.CarrierCodeID, a.ContractTermID, a.ContractTypeID, a.lineNumber, a.SimID, a.SaleTransactionID, a.CancelReasonCodeID,
+         a.ServicePlanCodeID, NULL AS ContractTypeName, a.CustomerPhone, a.WorkPhone, a.CustomerSim, a.ExternalPOSReceiptID,
+         a.PinCode, a.CancelReasonNote, NULL AS ActivationActionStatusName, NULL AS ActivationProcessingTypeName,
+         pc.Code AS ServicePlanCodeName, a.IsFeatureOnly
+  FROM activations a LEFT JOIN stores s ON s.ID = a.StoreID LEFT JOIN Carriers c ON c.ID = a.carrier_id LEFT JOIN ps_ServicePlans p ON p.ID = a.PlanID
+       LEFT JOIN MasterDealers m ON m.BAN = a.MasterDealerID LEFT JOIN ServicePlanCodes pc ON pc.ID = a.ServicePlanCodeID;
