@@ -244,69 +244,92 @@ namespace Enterprise.Tests.Customers
     
 
         // J48: a new line for the chosen customer opens the activation screen with the master
-        // dealers stored and the line's (empty) history; processing it with no plan type chosen
-        // is refused; with a plan chosen (no phone) it goes to the register's sale, whose cash
-        // tender stores the line for the customer with the sale's receipt.
+        // dealers stored, the line's (empty) history and its Process button; processing it with no
+        // plan type chosen is refused; the plan is chosen in Plan Lookup's service plan manager
+        // and a phone from stock typed with a SIM and a number; Process puts the line and the
+        // phone on the register's sale, whose cash tender stores the line for the customer with the
+        // sale's receipt; the account manager then lists it in the customer's activations.
         [Fact]
         public void J48_ANewLineIsStoredWhenItsSaleIsTendered()
         {
             LoggedOn.As("manager", "manager-pass");
             // The register takes the customer only with its check acceptance stored (the customer
-            // chooser's copy reads it first and keeps no field when it has none).
+            // chooser's copy reads it first and keeps no field when it has none). A phone in the
+            // store's stock, for this test only.
             WasHost.Sql("DELETE FROM activations WHERE customerID = 101; UPDATE customers SET AcceptCheck = 0 WHERE CustomerID = 101; DELETE FROM sl_CashRegisterLog; " +
-                        "INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+                        "INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager'); " +
+                        "INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, ProductCost, SystemCategory, InventoryType) VALUES (5301, '500000005301', 'Activation Flip', 99, 49, 40, 1, 2); " +
+                        "INSERT INTO inv_Stock (StoreID, BinID, ProductID, Serial, Quantity, GradeCodeID) VALUES (1, 1, 5301, '356000000005301', 1, 1)");
             Set("Connection.CashRegisterNumber", "R1");
-            using (var opened = Screens.Fire("ShowAccountManager"))
+            try
             {
-                var manager = opened.Windows.OfType<AccountsManager>().Single();
-                Search(manager, "Walker");
-                using (var activation = Screens.While(() => Click(manager, "btnCreateActivation")))
+                using (var opened = Screens.Fire("ShowAccountManager"))
                 {
-                    var screen = activation.Windows.OfType<ActivationScreen>().Single();
-                    var dealers = Screens.Field<ComboBox>(screen, "cbxMasterDealer");
-                    Until(() => dealers.Items.Count == 2, "the master dealers");
-                    Assert.Equal("Central Agents", dealers.GetItemText(dealers.Items[0]));
-                    Assert.Equal(0, Screens.Field<UltraGrid>(screen, "grActivationHistory").Rows.Count);
-                    Assert.Contains(Screens.While(() => Click(screen, "btnAction")).Dialogs, d => d.Contains("Kindly select plan type from the dropdown"));
-
-                    // The plan chooser's choice: the stored plan, its carrier and its one plan code.
-                    var chosen = new DataTable();
-                    chosen.Columns.Add("ID", typeof(int));
-                    chosen.Columns.Add("CarrierID", typeof(int));
-                    chosen.Rows.Add(1, 1);
-                    var selected = Screens.While(() => screen.GetType().GetMethod("OnGetSelectedServicePlan", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, new object[] { chosen.Rows[0] }));
-                    Assert.Empty(selected.Dialogs);
-                    Assert.Equal("Unlimited Talk", Screens.Field<Control>(screen, "txtServicePlan").Text);
-                    Assert.Equal("Alpha Wireless", Screens.Field<Control>(screen, "txtCarrier").Text);
-                    Assert.Equal("UT39", Screens.Field<Control>(screen, "cbPlanCode").Text);
-
-                    using (var processed = Screens.While(() => Click(screen, "btnAction")))
+                    var manager = opened.Windows.OfType<AccountsManager>().Single();
+                    Search(manager, "Walker");
+                    using (var activation = Screens.While(() => Click(manager, "btnCreateActivation")))
                     {
-                        var register = processed.Windows.OfType<MelreVex.Wireless.Client.Sales.CashRegisterForm>().Single();
-                        Assert.Contains(register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<MelreVex.Wireless.Business.Sales.SaleItem>(), i => i.ProductType == "ACT" && i.ProductID == 1);
-                        Screens.While(() => register.GetType().GetMethod("btnTender_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(register, new object[] { register, EventArgs.Empty }), dialog =>
+                        var screen = activation.Windows.OfType<ActivationScreen>().Single();
+                        var dealers = Screens.Field<ComboBox>(screen, "cbxMasterDealer");
+                        Until(() => dealers.Items.Count == 2, "the master dealers");
+                        Assert.Equal("Central Agents", dealers.GetItemText(dealers.Items[0]));
+                        Assert.Equal(0, Screens.Field<UltraGrid>(screen, "grActivationHistory").Rows.Count);
+                        Assert.Equal("&Process", Screens.Field<Control>(screen, "btnAction").Text);
+                        Assert.Contains(Screens.While(() => Click(screen, "btnAction")).Dialogs, d => d.Contains("Kindly select plan type from the dropdown"));
+
+                        // Plan Lookup: the carrier's group lists its plan (the server's plans), which Select takes.
+                        using (var lookup = Screens.While(() => Click(screen, "btnPlanLookup")))
                         {
-                            var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
-                            if (tender == null)
-                                return false;
-                            var loaded = new System.Windows.Forms.Timer { Interval = 50 };
-                            loaded.Tick += (sender, e) =>
-                            {
-                                if (!Screens.Field<bool>(tender, "_isFormWasLoaded"))
-                                    return;
-                                loaded.Dispose();
-                                tender.txtCash.Value = 0m;
-                                tender.GetType().GetMethod("txtMoney_KeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tender, new object[] { tender.txtCash, new KeyEventArgs(Keys.Enter) });
-                                var button = Screens.Field<Control>(tender, "btnTender");
-                                button.GetType().GetMethod("PerformClick").Invoke(button, null);
-                            };
-                            loaded.Start();
-                            return true;
-                        });
+                            var plans = lookup.Windows.OfType<WirelessClient.Manage.Products.ServicePlanManager>().Single();
+                            var tree = Screens.Field<Infragistics.Win.UltraWinTree.UltraTree>(plans, "ultraTree");
+                            var carrier = tree.Nodes[0].Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => n.Text == "Alpha Wireless");
+                            // Until loaded, a node holds a "More..." placeholder.
+                            carrier.Expanded = true;
+                            Until(() => carrier.Tag != null, "the carrier's plan groups");
+                            var group = carrier.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => n.Text == "Unlimited");
+                            group.Expanded = true;
+                            Until(() => group.Tag != null, "the group's plans");
+                            var plan = Assert.Single(group.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>());
+                            Assert.Equal("Unlimited Talk( " + 39.50m.ToString("C") + " )", plan.Text);
+                            plan.Selected = true;
+                            Assert.Empty(Screens.While(() => Click(plans, "btnSelect")).Dialogs);
+                        }
+                        Assert.Equal("Unlimited Talk", Screens.Field<Control>(screen, "txtServicePlan").Text);
+                        Assert.Equal("Alpha Wireless", Screens.Field<Control>(screen, "txtCarrier").Text);
+                        Assert.Equal("UT39", Screens.Field<Control>(screen, "cbPlanCode").Text);
+
+                        // The phone's serial is looked up in the store's stock; the SIM, not in stock, is the customer's.
+                        var esn = Screens.Field<TextBox>(screen, "txtESN");
+                        esn.Text = "356000000005301";
+                        Screens.While(() => Call(screen, "txtESN_Leave", screen, EventArgs.Empty));
+                        Until(() => Screens.Field<Control>(screen, "txtPhoneModel").Text == "Activation Flip", "the phone's look-up");
+                        Screens.Field<TextBox>(screen, "txtSim").Text = "89010000000000000019";
+                        Screens.While(() => Call(screen, "txtSim_Leave", screen, EventArgs.Empty));
+                        Until(() => Screens.Field<bool>(screen, "_isCustomerSimCard"), "the SIM's look-up");
+                        Screens.Field<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(screen, "txtMobilePhone").Value = "2175550123";
+
+                        using (var processed = Screens.While(() => Click(screen, "btnAction")))
+                        {
+                            Assert.Empty(processed.Dialogs);
+                            var register = processed.Windows.OfType<MelreVex.Wireless.Client.Sales.CashRegisterForm>().Single();
+                            var items = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<MelreVex.Wireless.Business.Sales.SaleItem>().ToList();
+                            Assert.Contains(items, i => i.ProductType == "ACT" && i.ProductID == 1);
+                            Assert.Contains(items, i => i.ProductType == "PRD" && i.ProductID == 5301 && i.Serial == "356000000005301" && i.UnitPrice == 99m);
+                            Enterprise.Tests.Sales.CashRegisterLoggedOnTests.TenderInCash(register, 99m);
+                        }
+                        Assert.Equal("1 1 2 1 24 UT39 2175550123 356000000005301 89010000000000000019 ACT,PRD", Scalar("SELECT CONCAT(a.PlanID, ' ', a.carrier_id, ' ', a.ContractTermID, ' ', a.ContractTypeID, ' ', a.contractTerms, ' ', c.Code, ' ', " +
+                                                            "a.phoneNumber, ' ', a.esn_imei, ' ', a.sim, ' ', (SELECT GROUP_CONCAT(i.ProductType ORDER BY i.ID) FROM sl_ReceiptItems i WHERE i.ReceiptID = a.SaleTransactionID)) " +
+                                                            "FROM activations a JOIN ServicePlanCodes c ON c.ID = a.ServicePlanCodeID WHERE a.customerID = 101"));
                     }
-                    Assert.Equal("1 1 2 1 ACT", Scalar("SELECT CONCAT(a.PlanID, ' ', a.carrier_id, ' ', a.ContractTermID, ' ', a.ContractTypeID, ' ', i.ProductType) FROM activations a " +
-                                                        "JOIN sl_ReceiptItems i ON i.ReceiptID = a.SaleTransactionID WHERE a.customerID = 101"));
+                    manager.GetType().GetMethod("updateSalesOrActivations", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(manager, null);
+                    var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
+                    Until(() => lines.Rows.Count == 1, "the customer's activations");
+                    Assert.Equal("Alpha Wireless Unlimited Talk 2175550123", lines.Rows[0].Cells["carrier"].Value + " " + lines.Rows[0].Cells["ServicePlanName"].Value + " " + lines.Rows[0].Cells["phoneNumber"].Value);
                 }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 5301; DELETE FROM ps_Products WHERE ID = 5301");
             }
         }
 
