@@ -419,7 +419,7 @@ namespace WasServer.Areas.Carriers
         public byte[] LoadPlanOptionCommission(int planOptionID) { throw new NotSupportedException(); }
         public void SaveServicePlanCommission(SaveServicePlanCommissionInputMsg msg) { throw new NotSupportedException(); }
         public void SavePlanOptionCommission(SavePlanOptionCommissionInputMsg msg) { throw new NotSupportedException(); }
-        public void ActivationUpdate(UpdateActivationInputMsg inMsg) { throw new NotSupportedException(); }
+        public void ActivationUpdate(UpdateActivationInputMsg inMsg) { Customers.ServicePlans.UpdateActivation(inMsg); }
         public ActivationGetOutMsg ActivationGet(ActivationGetInputMsg inMsg) { return Customers.ServicePlans.Activation(); }
         public GetCommissionItemTypeOutMsg GetCommissionItemTypes() { return Commissions.CommissionItems.Types(); }
         public int CommissionExpressUpdate(CommissionExpressUpdateInputMsg inputMsg) { throw new NotSupportedException(); }

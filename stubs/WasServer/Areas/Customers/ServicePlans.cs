@@ -4,8 +4,9 @@
 // hands them here): a plan (ps_ServicePlans), the plan options and their groups
 // (ps_ServicePlanOptions, ps_ServicePlanOptionGroups), a plan group (ps_ServicePlanGroups), the
 // plans' codes (ServicePlanCodes, Database/21_customers.sql) and the option codes of a plan's
-// carrier (PlanOptionCodes). No plan-to-option link and no market availability is stored: a plan
-// answers no options, and every plan and option is available in every market.
+// carrier (PlanOptionCodes); all the groups with their plans and options at once; an edited line
+// saved. No plan-to-option link and no market availability is stored: a plan answers no options,
+// and every plan and option is available in every market.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -83,11 +84,35 @@ namespace WasServer.Areas.Customers
             return new LoadAvailableMarketStatusoutMsg { AvailableMarkets = new AvailableMarketData[0] };
         }
 
-        /// <summary>A line's plan options: none is stored (ActivationUpdate, which would keep them, is refused).</summary>
+        /// <summary>A line's plan options: none is stored (no plan has options here).</summary>
         public static ActivationGetOutMsg Activation()
         {
             ShellData.Session();
             return new ActivationGetOutMsg { ActivationPlanOptions = new ActivationPlanOptionData[0] };
+        }
+
+        /// <summary>An edited line saved from its activation screen (ActivationUpdate): its fields, its term's months
+        /// (a system term or one of the carrier's, as the screen offers both) and its dealer code when one is chosen.
+        /// Its plan options are none (no plan has options here).</summary>
+        public static void UpdateActivation(UpdateActivationInputMsg inMsg)
+        {
+            ShellData.Session();
+            var a = inMsg.Activation;
+            Database.Execute("UPDATE activations SET applicationID = @applicationID, approvedLines = @approvedLines, activationDate = @activationDate, " +
+                             "cancelDate = @cancelDate, accountNumber = @accountNumber, deposit = @deposit, depositDescription = @depositDescription, " +
+                             "userName = @userName, referral = @referral, BillingAddressStreetOne = @street1, BillingAddressStreetTwo = @street2, " +
+                             "BillingAddressCity = @city, BillingAddressState = @state, BillingAddressZip = @zip, StoreID = @StoreID, PinCode = @PinCode, " +
+                             "ContractTermID = @ContractTermID, ContractTypeID = @ContractTypeID, CancelReasonCodeID = @CancelReasonCodeID, " +
+                             "CancelReasonNote = @CancelReasonNote, ServicePlanCodeID = @ServicePlanCodeID, CarrierCodeID = @CarrierCodeID, " +
+                             "contractTerms = COALESCE((SELECT t.Term FROM ContractTerms t WHERE t.ID = @ContractTermID), (SELECT t.Term FROM CarrierContractTerms t WHERE t.ID = @ContractTermID)) " +
+                             "WHERE lineNumber = @lineNumber", CommandType.Text, ShellData.Parameters(
+                "applicationID", a.ApplicationId, "approvedLines", a.ApprovedLines, "activationDate", a.ActivationDateSpecified ? (object)a.ActivationDate : DBNull.Value,
+                "cancelDate", a.CancelDateSpecified ? (object)a.CancelDate : DBNull.Value, "accountNumber", a.AccountNumber, "deposit", a.Deposit,
+                "depositDescription", a.DepositDescription, "userName", a.UserName, "referral", a.Referral, "street1", a.BillingAddressStreetOne,
+                "street2", a.BillingAddressStreetTwo, "city", a.BillingAddressCity, "state", a.BillingAddressState, "zip", a.BillingAddressZip,
+                "StoreID", a.StoreID, "PinCode", a.PinCode, "ContractTermID", a.ContractTermID, "ContractTypeID", a.ContractTypeID,
+                "CancelReasonCodeID", a.CancelReasonCodeID, "CancelReasonNote", a.CancelReasonNote, "ServicePlanCodeID", a.PlanCodeId,
+                "CarrierCodeID", a.MasterDealerCodeIDSpecified ? (object)a.MasterDealerCodeID : DBNull.Value, "lineNumber", a.ActivationID));
         }
 
         /// <summary>The carriers' custom command "GetServicePlanCodes": every plan's codes.</summary>
