@@ -335,13 +335,13 @@ namespace Enterprise.Tests.Customers
 
         // J49: a stored line of the customer opens for editing (its plan looked up, its carrier's
         // phone rule read, the cancel reasons listed); its upgrade screen lists its plan history
-        // and keeps its upgrade there.
+        // and keeps its upgrade there; its Save keeps the line's edited fields.
         [Fact]
         public void J49_TheCustomersLineOpensForEditing()
         {
             LoggedOn.As("manager", "manager-pass");
-            WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, activationDate, ContractTermID, ContractTypeID) " +
-                        "VALUES (101, 1, 1, 1, '2175550199', '990000862471854', '2026-11-02', 1, 1); " +
+            WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, activationDate, ContractTermID, ContractTypeID, ServicePlanCodeID) " +
+                        "VALUES (101, 1, 1, 1, '2175550199', '990000862471854', '2026-11-02', 1, 1, (SELECT ID FROM ServicePlanCodes WHERE Code = 'UT39')); " +
                         "DELETE FROM CarrierValidations WHERE CarrierID = 1; INSERT INTO CarrierValidations VALUES ('4a490000-0000-0000-0000-000000000049', 1, 2, 3, '10'); " +
                         "INSERT INTO activation_details (lineNumber, StoreID, PlanID, servicePlan, ChangeDate, ActivationTypeName, activationTypeID, TermID, ContractItems, ContractItemsName) " +
                         "SELECT lineNumber, 1, 1, 'Unlimited Talk', '2026-11-02', 'New line', (SELECT ID FROM CarrierContractTypes WHERE CarrierID = 1 AND Name = 'Postpaid'), " +
@@ -390,6 +390,12 @@ namespace Enterprise.Tests.Customers
                                     "JOIN activations a ON a.lineNumber = d.lineNumber WHERE a.customerID = 101 ORDER BY d.ID DESC LIMIT 1"));
                             }
                         }
+
+                        // Its Save keeps what was typed.
+                        Assert.Equal("&Save", Screens.Field<Control>(screen, "btnAction").Text);
+                        Screens.Field<Control>(screen, "txtFreeText").Text = "ACC-49";
+                        Assert.Contains(Screens.While(() => Click(screen, "btnAction")).Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString((MelreVex.Wireless.Client.ResourceMessage)420)));
+                        Assert.Equal("ACC-49 UT39", Scalar("SELECT CONCAT(a.accountNumber, ' ', c.Code) FROM activations a JOIN ServicePlanCodes c ON c.ID = a.ServicePlanCodeID WHERE a.customerID = 101"));
                     }
                 }
             }
