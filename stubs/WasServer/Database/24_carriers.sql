@@ -235,11 +235,13 @@ CREATE TABLE CarrierNoteRules (
 
 DELIMITER //
 -- The plans of a group (the service plan manager's tree); the product's serial and model narrow
--- nothing here: no plan is tied to a product.
+-- nothing here: no plan is tied to a product. The plan's carrier is not among the columns: the
+-- manager's Select adds CarrierName and CarrierID to the chosen row itself (OnPlanSelect).
 CREATE PROCEDURE sp_GetAllowServicePlan(IN ServicePlanGroupID INT, IN SelectedProductSerial VARCHAR(100), IN SelectedProductModelName VARCHAR(200))
 BEGIN
-  SELECT p.*, c.Name AS CarrierName
-  FROM ps_ServicePlans p JOIN Carriers c ON c.ID = p.CarrierID
+  SELECT p.ID, p.GroupID, p.ServicePlanName, p.ShortName, p.FullName, p.PlanDescription, p.MonthlyFee, p.AirtimeMinutes, p.Network, p.ServiceArea,
+         p.CarrierDefault, p.Active, p.StartDate, p.EndDate, p.EffectiveStartDate, p.EffectiveEndDate, p.ReferenceNum, p.quavonixID, p.IsActive
+  FROM ps_ServicePlans p
   WHERE p.GroupID = ServicePlanGroupID
   ORDER BY p.ServicePlanName;
 END //
@@ -407,3 +409,19 @@ CREATE TABLE DictContactInformationType (
   ID   INT          NOT NULL PRIMARY KEY,
   Name VARCHAR(100) NOT NULL
 );
+
+-- A customer's lines as the account manager lists them (the columns of its typed table, 129_WW),
+-- with the names of their carrier, plan, master dealer and plan code.
+CREATE VIEW vw_account_activations AS
+  SELECT CAST(EXISTS (SELECT 1 FROM activation_notes n WHERE n.lineNumber = a.lineNumber) AS SIGNED) AS HasNotes,
+         a.StoreID, s.Nick, c.Name AS carrier, a.activationDate, a.ChangeDate, a.phoneNumber, a.accessFee, a.includedMinutes,
+         p.ServicePlanName, p.PlanDescription, p.ServiceArea, a.esn_imei, a.phoneModel, a.sim, a.deposit,
+         a.depositDescription, a.userName, a.BillingAddressStreetOne, a.BillingAddressStreetTwo, a.BillingAddressCity,
+         a.BillingAddressState, a.BillingAddressZip, a.cancelDate, a.referral, m.ShortName AS MasterDealer, a.network, a.contractTerms,
+         a.approvedLines, a.applicationID, a.accountNumber, a.customerID AS customerId, a.PlanID, a.carrier_id, a.MasterDealerID,
+         a.CarrierCodeID, a.ContractTermID, a.ContractTypeID, a.lineNumber, a.SimID, a.SaleTransactionID, a.CancelReasonCodeID,
+         a.ServicePlanCodeID, NULL AS ContractTypeName, a.CustomerPhone, a.WorkPhone, a.CustomerSim, a.ExternalPOSReceiptID,
+         a.PinCode, a.CancelReasonNote, NULL AS ActivationActionStatusName, NULL AS ActivationProcessingTypeName,
+         pc.Code AS ServicePlanCodeName, a.IsFeatureOnly
+  FROM activations a LEFT JOIN stores s ON s.ID = a.StoreID LEFT JOIN Carriers c ON c.ID = a.carrier_id LEFT JOIN ps_ServicePlans p ON p.ID = a.PlanID
+       LEFT JOIN MasterDealers m ON m.BAN = a.MasterDealerID LEFT JOIN ServicePlanCodes pc ON pc.ID = a.ServicePlanCodeID;
