@@ -5,6 +5,7 @@ namespace ValnoLia.ProductCatalogService.Contract {
     /// changes the wire contract.
     /// </summary>
     [global::System.ServiceModel.ServiceContractAttribute()]
+    [global::System.ServiceModel.ServiceKnownTypeAttribute(typeof(ProductItemDownloader))]
     public interface IProductCatalogService {
         
         [global::System.ServiceModel.OperationContractAttribute()]

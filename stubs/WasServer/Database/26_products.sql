@@ -38,6 +38,9 @@ CREATE TABLE ob_ProductCategory (
 );
 
 ALTER TABLE ps_Products ADD COLUMN OfferBookCategoryID INT NULL;
+-- The product's commission amount the product editor's commissions tab shows and stores (077 ProductEditor:
+-- GetProductCommission reads it, the tab's save writes the column; the tab is shown where BILLPAYMENT_RETINT is installed).
+ALTER TABLE ps_Products ADD COLUMN ProductCommission DECIMAL(19,4) NULL;
 
 -- ---- A carrier's postpaid product catalog (ITMOService.ExportGetInfo) ---------------------------
 

@@ -306,12 +306,19 @@ namespace Enterprise.Tests.Products
         }
 
         // J76: a phone's editor shows its trade-in tab, one row a grade code; a grade set active with a value
-        // there is kept by the editor's save (the register's trade-in values) and listed again when it opens again.
+        // there is kept by the editor's save (the register's trade-in values) and listed again when it opens again;
+        // so is the commission amount of its commissions tab (shown with the bill payment integration installed).
         [Fact]
         public void TradeInValuesAreSaved()
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("UPDATE ps_Products SET SystemCategory = 1, CategoryCode = 3, ManufacturerCode = 10, TaxCode = 1 WHERE ID = 501");
+            var services = WirelessClient.ApplicationClient.dataset.ww_ExternalServices;
+            var integration = services.NewRow();
+            integration[services.CodeColumn] = "BILLPAYMENT_RETINT";
+            integration[services.InstalledColumn] = "Y";
+            integration[services.ActiveColumn] = "Y";
+            services.Rows.Add(integration);
             try
             {
                 using (var opened = Screens.Fire("ShowProductManager"))
@@ -331,10 +338,13 @@ namespace Enterprise.Tests.Products
                                 Screens.Field<TabControl>(editor, "tabControl1").SelectedTab = Screens.Field<TabPage>(editor, "tabPage_TradeIn");
                                 var grade = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(editor, "grTradeInValues").Rows[1];
                                 values.Add(grade.Cells["GradeCodeName"].Value + " " + grade.Cells["Value"].Value);
+                                var commission = Screens.Field<WW.Controls.CurrencyBox>(editor, "crbCommissionAmmount");
+                                values.Add(commission.Value);
                                 if (pass == 0)
                                 {
                                     grade.Cells["IsActive"].SetValue(true, false);
                                     grade.Cells["Value"].SetValue(35m, false);
+                                    commission.Value = 12.5m;
                                     using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
                                         values.Add(Assert.Single(saving.Dialogs));
                                 }
@@ -348,13 +358,16 @@ namespace Enterprise.Tests.Products
                         {
                         }
                     }
-                    Assert.Equal("B 0.0000", values[0]);
-                    Assert.EndsWith("Mng product update product.", (string)values[1]);
-                    Assert.Equal("B 35.0000", values[2]);
+                    Assert.Equal(new object[] { "B 0.0000", 0m }, values.Take(2));
+                    Assert.EndsWith("Mng product update product.", (string)values[2]);
+                    Assert.Equal(new object[] { "B 35.0000", 12.5m }, values.Skip(3));
+                    Assert.Equal(12.5m, WasHost.Scalar("SELECT ProductCommission FROM ps_Products WHERE ID = 501"));
                 }
             }
             finally
             {
+                services.Rows.Remove(integration);
+                WasHost.Sql("UPDATE ps_Products SET ProductCommission = NULL WHERE ID = 501");
                 WasHost.Sql("DELETE FROM tr_TradeInValues WHERE ProductID = 501");
                 WasHost.Sql("UPDATE ps_Products SET SystemCategory = 0, CategoryCode = NULL, ManufacturerCode = NULL, TaxCode = NULL WHERE ID = 501");
             }
@@ -418,7 +431,7 @@ namespace Enterprise.Tests.Products
         }
 
         // J77: the ticked products' retail price is set through the price dialog and saved (asking
-        // with no product ticked is refused first), then their return policy.
+        // with no product ticked is refused first), one's prices cleared, then their return policy.
         [Fact]
         public void PricesAndReturnPolicyAreSavedInBulk()
         {
@@ -442,6 +455,18 @@ namespace Enterprise.Tests.Products
                 {
                 }
                 Assert.Equal(new object[] { 55m, 55m }, Column("RetailSalePrice"));
+                // The toolbar's Clear, answered OK, clears the prices of the one ticked product.
+                TickAll(grid);
+                grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => (int)r.Cells["ID"].Value == 506).Cells["IsSelected"].Value = false;
+                var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "toolbarManager");
+                using (var cleared = Screens.While(() => Screens.Call(form, "toolbarManager_ToolClick", tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["Clear"])), dialog =>
+                {
+                    dialog.DialogResult = DialogResult.OK;
+                    return true;
+                }))
+                    Assert.Single(cleared.Dialogs);
+                Assert.Equal(new object[] { 0m, 55m }, Column("RetailSalePrice"));
+                Assert.Equal(0m, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => (int)r.Cells["ID"].Value == 505).Cells["RetailSalePrice"].Value);
 
                 form.GetType().GetField("currentMode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, MelreVex.Manage.Product.ExtendedProductManagerMode.ReturnPolicyMode);
                 TickAll(grid);

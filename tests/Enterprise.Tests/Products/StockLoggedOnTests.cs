@@ -218,14 +218,15 @@ namespace Enterprise.Tests.Products
     
 
         // J61/J73: an order's lookup for an electronic vendor finds the item in the vendor's catalog by its SKU
-        // and selects the product kept for that SKU.
+        // and selects the product kept for that SKU; one it doesn't find opens the vendor's catalog window.
         [Fact]
         public void VendorCatalogLookupSelectsTheVendorsProduct()
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("INSERT INTO BusinessAddressBook (BAN, ShortName, LegalName, ReferenceNum, IsElectronic) VALUES (2274, 'CatalogCo', 'CatalogCo Direct', 'V-2274', 1)");
             WasHost.Sql("INSERT INTO BusinessesAndTypes (BAN, TypeID) VALUES (2274, 1)");
-            WasHost.Sql("INSERT INTO ps_VendorCatalog (VendorID, SKU, ShortName, Category, Price, Quantity) VALUES (2274, 'CC-503', 'Charger from the catalog', 'Chargers', 7.5, 40)");
+            WasHost.Sql("INSERT INTO ps_VendorCatalog (VendorID, SKU, ShortName, Category, Price, Quantity) VALUES (2274, 'CC-503', 'Charger from the catalog', 'Chargers', 7.5, 40), " +
+                "(2274, 'CC-510', 'Belt clip from the catalog', 'Cases', 4, 12)");
             WasHost.Sql("INSERT INTO ps_Products_Vendors (ProductID, VendorID, SKU, Cost) VALUES (503, 2274, 'CC-503', 7.5)");
             var vendors = ValnoLia.Documents.UI.Dictionaries.DictionarySource.GetInstance();
             try
@@ -236,6 +237,27 @@ namespace Enterprise.Tests.Products
                 lookup.OnProductSelected += (product, sim) => selected = product?.ShortName;
                 using (var looked = Screens.While(() => lookup.VendorProductCatalogLookup("CC-503", 2274)))
                     Assert.Empty(looked.Names);
+                Assert.Equal("Travel Charger", selected);
+
+                // Text no item holds opens the catalog window, which lists the vendor's categories; searched
+                // for every item of one, it lists that category's item, and the item chosen selects its product.
+                selected = null;
+                using (var shown = Screens.While(() => lookup.VendorProductCatalogLookup("Holster", 2274)))
+                {
+                    var form = shown.Windows.OfType<ValnoLia.Client.ProductCatalog.VendorProductCatalogForm>().Single();
+                    var categories = Screens.Field<ComboBox>(form, "cmbCategory");
+                    Assert.Equal(new object[] { "All", "Cases", "Chargers" }, categories.Items.Cast<object>());
+                    Screens.Field<Control>(form, "ctrlSearchQuery").Text = "*";
+                    categories.SelectedItem = "Chargers";
+                    Screens.Call(form, "btnSearch_Click", null, EventArgs.Empty);
+                    var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "ctrlProductListGrid");
+                    Screens.Until(() => Screens.Field<Control>(form, "ctrlRecordCount").Text == "1", "the catalog's items");
+                    Assert.Equal("Charger from the catalog", grid.Rows[0].Cells["ShortDescription"].Value);
+                    grid.Rows[0].Selected = true;
+                    using (var chosen = Screens.While(() => Screens.Call(form, "btnSelect_Click", null, EventArgs.Empty)))
+                        Assert.Empty(chosen.Dialogs);
+                    Assert.True(form.IsDisposed || !form.Visible);
+                }
                 Assert.Equal("Travel Charger", selected);
             }
             finally

@@ -3,6 +3,7 @@
 // set's name says what is asked, on Database/20_sales.sql and 26_products.sql:
 //   ProductPricesSchema: the products' cost, retail and minimum sale prices (ps_Products: one
 //     price a product, the store sent is not kept apart);
+//   ProductPriceClearSchema: the price editing's Clear, the products' three prices back to 0;
 //   ReturnPolicyUpdateRequestSchema: whether a product's return policy is on and its days;
 //   ProductFeatureExistenceRequestSchema / ProductFeatureUpdateRequestSchema: whether the products
 //     have features (pm_ProductFeatures), and their features set with rates (mode 0), all removed (1)
@@ -13,7 +14,8 @@
 //     products' suggested items (ps_SuggestItems, Database/20_sales.sql), their removal and addition
 //     with their type, discounts and plan validation (0 with a plan only: WithActivation; "without a
 //     plan only" is kept as with and without, as no reader tells them apart).
-// Another data set is refused.
+// Another data set is refused (InventoryLevelClearSchema: Clear is sent only in the price editing
+// mode, which sends the prices' clear).
 using System;
 using System.Data;
 using ValnoLia.ProductBulkUpdateTool.Contract.FeatureUpdate;
@@ -38,6 +40,11 @@ namespace WasServer.Areas.Products
                     foreach (DataRow row in data.Tables["ProductPrices"].Rows)
                         Database.Execute("UPDATE ps_Products SET ProductCost = @Cost, RetailSalePrice = @RetailSalePrice, MinSalePrice = @MinSalePrice WHERE ID = @ID", CommandType.Text,
                             ShellData.Parameters("ID", row["ProductID"], "Cost", row["Cost"], "RetailSalePrice", row["RetailSalePrice"], "MinSalePrice", row["MinSalePrice"]));
+                    return ShellData.Answer(null);
+                case "ProductPriceClearSchema":
+                    foreach (DataRow row in data.Tables["ProductTable"].Rows)
+                        Database.Execute("UPDATE ps_Products SET ProductCost = 0, RetailSalePrice = 0, MinSalePrice = 0 WHERE ID = @ID", CommandType.Text,
+                            ShellData.Parameters("ID", row["ProductID"]));
                     return ShellData.Answer(null);
                 case "ReturnPolicyUpdateRequestSchema":
                     foreach (DataRow row in data.Tables["Product"].Rows)

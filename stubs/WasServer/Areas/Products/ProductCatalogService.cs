@@ -9,9 +9,8 @@
 // them, with their stock at the request's store as Rest; the blind count also finds a serial kept there.
 // The vendor catalog's lookup (an order's lookup for an electronic vendor, J61/J73) answers the vendor's
 // ps_VendorCatalog items, and the product kept for an item's SKU is read from ps_Products_Vendors. The
-// catalog window's search and categories are not answered: its answer carries an IProductItemDownloader
-// that pages the items, which no part implements. The other lookups (serial lists, adjustments) are not
-// answered; the invoicing one is Inventory/Invoicing.cs's.
+// catalog window's (109 VendorProductCatalogForm) categories are the vendor's items' and its search
+// answers the items found, in 113's ProductItemDownloader. The invoicing lookup is Inventory/Invoicing.cs's.
 using System;
 using System.Data;
 using System.Linq;
@@ -82,17 +81,47 @@ namespace WasServer.Areas.Products
         public ProductCatalogResponse InvAdjLookUp(InvAdjCountLookUpRequest request) => throw new NotSupportedException();
         public ProductCatalogResponse InvAdjSubSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => throw new NotSupportedException();
         public ProductCatalogResponse InvAdjSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => throw new NotSupportedException();
-        public VendorCategoriesSchema.VendorCategoriesResponceDataTable VendorCategoriesSelect(bool WithAllItems, string VendorID) => throw new NotSupportedException();
-        public VendorCatalogResponce SelectVendorProductCatalog(VendorCatalogRequest searchRequest) => throw new NotSupportedException();
-
-        // The items of the vendor (by its reference number) whose SKU or UPC is the text or whose name holds it.
-        public ProductCatalogItem[] VendorProductCatalogLookUp(VendorCatalogRequest searchRequest)
+        // The vendor catalog window's categories: those of the vendor's items (by its reference number), after
+        // "All" (every category) when asked with all items.
+        public VendorCategoriesSchema.VendorCategoriesResponceDataTable VendorCategoriesSelect(bool WithAllItems, string VendorID)
         {
             ShellData.Session();
-            return Database.Fill("SELECT c.* FROM ps_VendorCatalog c JOIN BusinessAddressBook b ON b.BAN = c.VendorID WHERE b.ReferenceNum = @Vendor " +
-                "AND (c.SKU = @Text OR c.UPC = @Text OR c.ShortName LIKE CONCAT('%', @Text, '%')) ORDER BY c.SKU",
-                CommandType.Text, ShellData.Parameters("Vendor", searchRequest.VendorID, "Text", (searchRequest.SearchCriteria ?? "").Trim())).Tables[0].Rows.Cast<DataRow>()
-                .Select(r => new ProductCatalogItem { SKU = (string)r["SKU"], UPC = r["UPC"] as string, ShortName = (string)r["ShortName"], FullName = r["FullName"] as string ?? (string)r["ShortName"],
+            var answer = new VendorCategoriesSchema.VendorCategoriesResponceDataTable();
+            if (WithAllItems)
+                answer.AddVendorCategoriesResponceRow(AllCategories);
+            foreach (DataRow row in Database.Fill("SELECT DISTINCT c.Category FROM ps_VendorCatalog c JOIN BusinessAddressBook b ON b.BAN = c.VendorID " +
+                "WHERE b.ReferenceNum = @Vendor AND c.Category <> '' ORDER BY c.Category", CommandType.Text, ShellData.Parameters("Vendor", VendorID)).Tables[0].Rows)
+                answer.AddVendorCategoriesResponceRow((string)row[0]);
+            answer.AcceptChanges();
+            return answer;
+        }
+
+        const string AllCategories = "All";
+
+        // The vendor catalog window's search: the vendor's items found as the lookup finds them (every item for
+        // no text), in the chosen category, carried by a downloader that hands them out as one page.
+        public VendorCatalogResponce SelectVendorProductCatalog(VendorCatalogRequest searchRequest)
+        {
+            var category = (searchRequest.Category ?? "").Trim();
+            var items = VendorItems(searchRequest, "(@Text = '' OR c.SKU = @Text OR c.UPC = @Text OR c.ShortName LIKE CONCAT('%', @Text, '%')) AND (@Category IN ('', @All) OR c.Category = @Category)",
+                "Category", category, "All", AllCategories);
+            return new VendorCatalogResponce { ProductDownloader = new ProductItemDownloader { Items = items }, TotalQuantity = items.Length };
+        }
+
+        // The items of the vendor (by its reference number) whose SKU or UPC is the text or whose name holds it.
+        public ProductCatalogItem[] VendorProductCatalogLookUp(VendorCatalogRequest searchRequest) =>
+            VendorItems(searchRequest, "(c.SKU = @Text OR c.UPC = @Text OR c.ShortName LIKE CONCAT('%', @Text, '%'))");
+
+        // An item without a UPC answers it empty: the window reads a chosen row's UPC as a string.
+        static ProductCatalogItem[] VendorItems(VendorCatalogRequest searchRequest, string where, params object[] values)
+        {
+            ShellData.Session();
+            var parameters = ShellData.Parameters(values);
+            parameters["Vendor"] = searchRequest.VendorID;
+            parameters["Text"] = (searchRequest.SearchCriteria ?? "").Trim();
+            return Database.Fill("SELECT c.* FROM ps_VendorCatalog c JOIN BusinessAddressBook b ON b.BAN = c.VendorID WHERE b.ReferenceNum = @Vendor AND " + where + " ORDER BY c.SKU",
+                CommandType.Text, parameters).Tables[0].Rows.Cast<DataRow>()
+                .Select(r => new ProductCatalogItem { SKU = (string)r["SKU"], UPC = r["UPC"] as string ?? "", ShortName = (string)r["ShortName"], FullName = r["FullName"] as string ?? (string)r["ShortName"],
                     Category = (string)r["Category"], InventoryType = Convert.ToInt32(r["InventoryType"]), Price = Convert.ToDecimal(r["Price"]),
                     RestQuantity = Convert.ToInt32(r["Quantity"]), IsActual = Convert.ToInt32(r["IsActual"]) != 0 }).ToArray();
         }

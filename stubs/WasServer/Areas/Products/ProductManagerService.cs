@@ -7,9 +7,10 @@
 // scanners' serial checks, a product's heading in a store and its quantity there, the links of
 // SIMs with phones in stock (inv_Stock), an activation line's phone or SIM as last sold, the
 // category and department deletion checks, the trade-in values and a product's inventory level
-// figures in a store. The white list check answers that no white list is kept. Refused: a
-// product's commission (the bill payment integration's), the upload of a product's files (no file
-// hosting) and the vendor product lookup (no caller).
+// figures in a store, and the product editor's commission amount. The white list check answers that
+// no white list is kept. Refused: the upload of a product's files (the outside cloud file hosting,
+// none stands behind this host) and the vendor product lookup (099's DictionarySource.LookupProduct,
+// which nothing calls).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -133,7 +134,13 @@ namespace WasServer.Areas.Products
             Database.Execute("UPDATE inv_Stock SET LinkedProductID = NULL, LinkedSerial = NULL WHERE ProductID = @Cell AND LinkedProductID = @SIM",
                 CommandType.Text, ShellData.Parameters("Cell", cellProductID, "SIM", simProductID));
         }
-        public decimal GetProductCommission(int productID) { throw new NotSupportedException(); }
+        // The product editor's commission amount (ps_Products.ProductCommission, which its commissions tab stores); 0 when none is.
+        public decimal GetProductCommission(int productID)
+        {
+            ShellData.Session();
+            return Convert.ToDecimal(Database.Fill("SELECT IFNULL(MAX(ProductCommission), 0) FROM ps_Products WHERE ID = @ID", CommandType.Text,
+                ShellData.Parameters("ID", productID)).Tables[0].Rows[0][0]);
+        }
         // A product in a store (the serial scanner's heading, no linked SIM) and its quantity there (inv_Stock).
         public StoreProductInfo GetProductSaleInfo(int productID, int storeID)
         {
