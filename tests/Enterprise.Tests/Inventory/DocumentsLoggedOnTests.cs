@@ -59,6 +59,56 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // J64: a subtract adjustment's Import Shipment reads the chosen file's serials (a CSV file, one a row,
+        // a header row too): a serial in the store's stock lands on its product's line, an unknown one is left
+        // out; saved, the adjustment's kept data holds the line's serial.
+        [Fact]
+        public void AnAdjustmentImportsTheShipmentFilesSerials()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("REPLACE INTO ps_Products (ID, UPC, ShortDescription, InventoryType) VALUES (2266, 'ADJ-2266', 'Imported phone', 2)");
+            WasHost.Sql("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Serial, Quantity) VALUES (@Store, 1, 2266, 'IMP-2266-1', 1)", ("Store", LoggedOn.HomeStore));
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "shipment.csv");
+            System.IO.File.WriteAllText(file, "Serial\nIMP-2266-1\nIMP-UNKNOWN\n");
+            try
+            {
+                using (var center = Screens.Fire("ShowInventoryWorkCenterInventoryAdjustment"))
+                {
+                    var diagram = Screens.Field<ProcessDiagramControl>(center.Windows.Single(), "processDiagramControl");
+                    var adjustment = (ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.NewWirelessDocument(Button(diagram, 6).Action.SystemDocumentType, out _);
+                    adjustment.SenderID = adjustment.ReceiverID = LoggedOn.HomeStore;
+                    using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(adjustment)))
+                    {
+                        var viewer = editor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
+                        // The file dialog is answered with the file, as typed into its name box and opened.
+                        using (var imported = Screens.While(() => viewer.OnClickCustomTool("ImportShipment"), dialog =>
+                        {
+                            var open = Screens.Descendants(dialog).OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                            if (open == null)
+                                return false;
+                            Screens.Descendants(dialog).OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = file;
+                            open.PerformClick();
+                            return true;
+                        }))
+                            Assert.True(imported.Dialogs.Count == 1, string.Join(" / ", imported.Dialogs));
+                        var line = adjustment.Details.Single(d => d.ProductID == 2266);
+                        Assert.Equal(new[] { "IMP-2266-1" }, line.SerialList.Cast<ValnoLia.Documents.SerialProduct>().Select(x => x.Serial1));
+                        using (var saved = Screens.While(() => DocumentFactory.SaveWirelessDocument(adjustment)))
+                            Assert.Empty(saved.Dialogs);
+                    }
+                    var kept = (string)WasHost.Scalar("SELECT Data FROM inv_Documents WHERE ID = @ID AND DocumentTypeID = 6", ("ID", adjustment.ID.ToString()));
+                    Assert.Contains("IMP-2266-1", kept);
+                    Assert.DoesNotContain("IMP-UNKNOWN", kept);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2266");
+                WasHost.Sql("DELETE FROM ps_Products WHERE ID = 2266");
+            }
+        }
+
         // J61: a new purchase order's editor asks for its vendor in the vendor chooser (a FormBase dialog taken out
         // of the MDI area, where Mono's MDI window manager kept its handlers); the chosen vendor is the order's.
         [Fact]

@@ -10,10 +10,18 @@
 // The vendor catalog's lookup (an order's lookup for an electronic vendor, J61/J73) answers the vendor's
 // ps_VendorCatalog items, and the product kept for an item's SKU is read from ps_Products_Vendors. The
 // catalog window's (109 VendorProductCatalogForm) categories are the vendor's items' and its search
-// answers the items found, in 113's ProductItemDownloader. The invoicing lookup is Inventory/Invoicing.cs's.
+// answers the items found, in 113's ProductItemDownloader. The serial list lookups of the adjustments',
+// the store transfer shipping's and the purchase order's file import (J64, J63, J61) read the file's
+// serials (SerialList below). The invoicing lookup is Inventory/Invoicing.cs's. Refused: the serial
+// list lookup by SerialLookUpRequest (109's ProductSerialListLookUp, which nothing calls) and InvAdjLookUp
+// (109 asks it for an adjustment's lookups: InvCountViewer, its only caller, holds counts, which ask
+// InvAdjCountLookUp, and LookupLinkedProductSynchronous and the lookup by location have no caller).
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using ClosedXML.Excel;
 using ValnoLia.ProductCatalogService.Contract;
 using ValnoLia.ProductCatalogService.Contract.Vendor_Product_Catalog;
 using WasServer.Services;
@@ -79,8 +87,42 @@ namespace WasServer.Areas.Products
         }
 
         public ProductCatalogResponse InvAdjLookUp(InvAdjCountLookUpRequest request) => throw new NotSupportedException();
-        public ProductCatalogResponse InvAdjSubSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => throw new NotSupportedException();
-        public ProductCatalogResponse InvAdjSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => throw new NotSupportedException();
+        public ProductCatalogResponse InvAdjSubSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => SerialList(request, fileArray, fileName);
+        public ProductCatalogResponse InvAdjSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => SerialList(request, fileArray, fileName);
+
+        // A shipment file's serials (the adjustments' and the store transfer shipping's import, the
+        // purchase order's): one a row, first column, of an xlsx file's first sheet or a text (CSV)
+        // file's lines; the second column may name its product (code, UPC or the vendor's SKU). A
+        // document that takes goods out (a subtract adjustment, a shipping) finds the serial in the
+        // store's stock; one that takes them in (an order, a receiving, an add adjustment: the types
+        // 0, 2, 5) finds the named product, the serial not yet in stock. Other rows are left out.
+        static ProductCatalogResponse SerialList(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName)
+        {
+            ShellData.Session();
+            var answer = new ProductCatalogResponse();
+            var taken = new[] { 0, 2, 5 }.Contains(request.DocumentTypeID);
+            foreach (var row in FileRows(fileArray, fileName))
+                ShellData.Fill(answer.Product, taken
+                    ? "SELECT p.ID AS VersionID, CAST(p.ID AS CHAR) AS Code, p.UPC, '' AS UPCAlias, p.UPC AS SKU, @Serial AS Serial, p.ShortDescription AS ShortName, " +
+                      "p.ShortDescription AS FullName, p.InventoryType AS InventoryTypeID, p.SystemCategory AS SystemCategoryID, p.ProductCost AS Cost, p.MinSalePrice AS MinPrice, " +
+                      "p.RetailSalePrice AS Price, 0 AS Rest, 1 AS Quantity, 0 AS IsEOL FROM ps_Products p WHERE @Serial <> '' AND (CAST(p.ID AS CHAR) = @Product OR p.UPC = @Product " +
+                      "OR p.ID IN (SELECT ProductID FROM ps_Products_Vendors WHERE SKU = @Product)) AND NOT EXISTS (SELECT 1 FROM inv_Stock s WHERE s.Serial = @Serial AND s.Quantity > 0) ORDER BY p.ID LIMIT 1"
+                    : "SELECT p.ID AS VersionID, CAST(p.ID AS CHAR) AS Code, p.UPC, '' AS UPCAlias, p.UPC AS SKU, s.Serial, p.ShortDescription AS ShortName, p.ShortDescription AS FullName, " +
+                      "p.InventoryType AS InventoryTypeID, p.SystemCategory AS SystemCategoryID, p.ProductCost AS Cost, p.MinSalePrice AS MinPrice, p.RetailSalePrice AS Price, " +
+                      "s.Quantity AS Rest, s.Quantity, 0 AS IsEOL FROM inv_Stock s JOIN ps_Products p ON p.ID = s.ProductID WHERE s.Serial = @Serial AND s.StoreID = @Store AND s.Quantity > 0 LIMIT 1",
+                    "Serial", row[0], "Product", row.Length > 1 ? row[1] : "", "Store", request.StoreID);
+            answer.AcceptChanges();
+            return answer;
+        }
+
+        static IEnumerable<string[]> FileRows(byte[] fileArray, string fileName)
+        {
+            if (string.Equals(Path.GetExtension(fileName), ".xlsx", StringComparison.OrdinalIgnoreCase))
+                using (var book = new XLWorkbook(new MemoryStream(fileArray)))
+                    return book.Worksheet(1).RowsUsed().Select(r => new[] { r.Cell(1).GetString().Trim(), r.Cell(2).GetString().Trim() }).ToList();
+            return new StreamReader(new MemoryStream(fileArray)).ReadToEnd().Split('\n')
+                .Select(line => line.Split(',', ';', '\t').Select(cell => cell.Trim().Trim('"').Trim()).ToArray()).Where(cells => cells[0].Length > 0).ToList();
+        }
         // The vendor catalog window's categories: those of the vendor's items (by its reference number), after
         // "All" (every category) when asked with all items.
         public VendorCategoriesSchema.VendorCategoriesResponceDataTable VendorCategoriesSelect(bool WithAllItems, string VendorID)

@@ -171,6 +171,8 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     if (detail == null)
                         return;
 
+                    // In the document's lines first: a line's setters find their document through them.
+                    Document.Details.Add(detail);
                     detail.LastVersionID = Product.VersionID;
                     detail.ProductID = productId;
                     detail.UPC = Product.UPC;
@@ -181,7 +183,6 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     detail.SystemCategory = Product.SystemCategoryID;
                     detail.InventoryType = Product.InventoryTypeID;
                     detail.Quantity = 0;
-                    Document.Details.Add(detail);
                 }
 
                 if (serialized)
