@@ -1,6 +1,8 @@
 // Part of the WAS server stand-in (stubs/WasServer): IStoreManager, the company's locations as the
 // documents' dictionaries and store pickers read them: the stores table's stores (level Store,
-// class store), all of them or the ones the user may enter.
+// class store), all of them or the ones the user may enter. ReturnStatusStoreLicensed stays refused: its
+// licence count is the store licence's (104's ExplorerLocation lets a location be added only while the
+// stores are fewer than it), which no stand-in answers; the explorer logs the refusal and adds none.
 using System;
 using System.Data;
 using System.Linq;

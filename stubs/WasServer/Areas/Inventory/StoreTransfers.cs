@@ -10,7 +10,8 @@
 // header and line), the manager's Delete and UpdateStatusHeder keep and read them. A kept transfer's line
 // or serial sent alone ("OutDet", "InDet": deleted, changed or new) is kept as the header's save keeps it. A
 // sent serial may be deleted until the transfer's received lines hold it, a received one until the receiving
-// store sends it on (CanDeleteSrialOUT/IN); the shipper types are read from inv_ShipperServiceTypes.
+// store sends it on (CanDeleteSrialOUT/IN); the shipper types are read from inv_ShipperServiceTypes. Another
+// "Save" is refused: its only other sender, 077's CFrmPOHistory, is opened by nothing.
 using System;
 using System.Collections;
 using System.Data;

@@ -1,8 +1,8 @@
 // Part of the WAS server stand-in (stubs/WasServer): the import templates (issue 22, J68) of 059's
 // ITemplateManager, on inv_ImportTemplates and inv_ImportTemplateVendors (Database/22_inventory.sql):
 // the purchase order viewer's list of a vendor's templates (GetAssignedTemplates) and the templates
-// (GetTemplates). Template edits, assignment and the product lookup have no caller in the parts and
-// are refused.
+// (GetTemplates). Template edits and assignment have no caller in the parts and are refused; so is the
+// product lookup, asked only by 079's ParserEngine after DoParse, which nothing calls.
 using System;
 using ValnoLia.Contract.ImportSlip;
 using ValnoLia.ProductCatalogService.Contract;

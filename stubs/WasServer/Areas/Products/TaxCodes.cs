@@ -2,7 +2,8 @@
 // ps_TaxCodes (Database/20_sales.sql): the entity query "TaxCodes" (every code, active or not, as
 // Ps_TaxCodesItem) and the save of the manager's changed codes, which it sends as the entity
 // message "FLCollection" (new codes added, changed ones stored; a short name used twice refused).
-// Only tax codes are saved this way here: another kind of collection is refused.
+// Only tax codes are saved this way here: another kind of collection is refused (the only other sender,
+// 077's frmCarrierDealerCodesAdd, is opened by nothing; dealer codes are kept through the carriers form).
 using System;
 using System.Data;
 using BusinessBase;
