@@ -298,7 +298,8 @@ namespace Enterprise.Tests.Commissions
         }
 
         // J92: the pricing matrix lists the carrier's plans by market, term and contract type with
-        // a column for each of its commission types; a commission entered is saved.
+        // a column for each of its commission types; a commission entered is saved, and one changed
+        // on the plan editor's Commission tab (J81) too.
         [Fact]
         public void PricingMatrixCommissionIsSaved()
         {
@@ -330,6 +331,12 @@ namespace Enterprise.Tests.Commissions
                 var cells = grid.Rows.Single().Cells;
                 Assert.Equal(new[] { "24", "Postpaid", "Springfield" }, new[] { cells["TermID"].Text, cells["ContractTypeID"].Text, cells["MarketID"].Text });
                 Assert.Equal(25m, cells["value101"].Value);
+
+                // A value changed on the tab is stored with the plan.
+                ((System.Data.DataSet)grid.DataSource).Tables[0].Rows[0]["value101"] = 30m;
+                using (var saved = Screens.While(() => Screens.Call(editor, "Save")))
+                    Assert.True(saved.Dialogs.Count == 0, string.Join(" / ", saved.Dialogs));
+                Assert.Equal(30m, WasHost.Sql("SELECT Value FROM CommissionPlanValues WHERE CommissionTypeID = 101").Tables[0].Rows[0][0]);
             }
         }
 

@@ -1,10 +1,11 @@
 // Part of the WAS server stand-in (stubs/WasServer): the service plan editors' saves and lists,
 // handed on by the carriers' IServicePlanManager (Areas/Carriers/ServicePlanManager.cs): a new or
 // edited service plan (077 ServicePlanManager's "Add New Plan" and "Modify This Plan", 104
-// ServicePlanEditForm) with the plan options it offers and the markets it is available in, its
+// ServicePlanEditForm) with the plan options it offers, the markets it is available in and the
+// commissions of its Commission tab (kept as the pricing matrix keeps them, Areas/Commissions), its
 // plan codes (the custom command "UpdatePlanCodes"), a new or edited plan option (104
-// ServicePlanOptionEditForm), a plan option group looked up by id, the additional parameters'
-// lists (plan, feature, account and line types, account categories) and the account categories a
+// ServicePlanOptionEditForm, with its commissions too), a plan option group looked up by id, the
+// additional parameters' lists (plan, feature, account and line types, account categories) and the account categories a
 // plan or plan option is sold to, a plan's or option's features (entity queries PlanFeatures,
 // ServicePlanFeatures, ServicePlanOptionFeatures, FeatureChanges), and the carriers window's activation note rules; on the tables
 // of Database/24_carriers.sql and ServicePlanCodes (21_customers.sql).
@@ -15,6 +16,7 @@ using System.Linq;
 using System.Xml.Linq;
 using BusinessBase;
 using MelreVex.Wireless.Business.Entities.Product;
+using MelreVex.Wireless.Business2.ServicePlanManagements;
 using MelreVex.Wireless.Service;
 using MelreVex.Wireless.Contract.ServicePlanManagements;
 using MelreVex.Wireless.Contracts.CommissionTools;
@@ -41,7 +43,7 @@ namespace WasServer.Areas.Carriers
             return new CreateNewServicePlanOutMsg { NewServicePlanIdentity = id };
         }
 
-        /// <summary>Stores the plan's fields, the plan options it offers and its markets.</summary>
+        /// <summary>Stores the plan's fields, the plan options it offers, its markets and commissions.</summary>
         public static void SavePlan(CreateNewServicePlanInputMsg inputMsg)
         {
             ShellData.Session();
@@ -61,6 +63,7 @@ namespace WasServer.Areas.Carriers
                 Execute("INSERT INTO ps_ServicePlan2Options (ServicePlanID, ServicePlanOptionID, IsDefault) VALUES (@ID, @OptionID, @IsDefault)",
                     ShellData.Parameters("ID", p.ID, "OptionID", link.SerivicePlanOptionID, "IsDefault", link.IsDefault));
             SaveMarkets(p.ID, false, inputMsg.AvailableMarkets);
+            new Commissions.CommissionTool().SaveServicePlans(OfItem(p.ID, inputMsg.Commissions));
         }
 
         public static ServicePlanOptionCreateNewOutMsg CreateOption(ServicePlanOptionCreateNewInputMsg inputMsg)
@@ -87,6 +90,16 @@ namespace WasServer.Areas.Carriers
                     "FeatureType", o.Fruit_FeatureTypeID, "LineType", o.Fruit_LineTypeID, "UsedBy", o.Fruit_UsedByID,
                     "Component", o.OfferBook_FeatureProductDependency_ComponentID, "AccountLevel", o.OfferBook_AccountLevel, "ID", o.ID));
             SaveMarkets(o.ID, true, inputMsg.AvailableMarkets);
+            new Commissions.CommissionTool().SavePlanOptions(OfItem(o.ID, inputMsg.Commissions));
+        }
+
+        // The Commission tab's values (one for each term, contract type, market and commission
+        // type; none without the commissions right) come without their plan's or option's id.
+        static ComissionValue[] OfItem(int itemId, ComissionValue[] values)
+        {
+            foreach (var v in values ?? new ComissionValue[0])
+                v.ServicePlanID = itemId;
+            return values;
         }
 
         static void SaveMarkets(int itemId, bool option, AvailableMarketData[] markets)
