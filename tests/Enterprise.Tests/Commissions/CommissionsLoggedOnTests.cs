@@ -328,15 +328,16 @@ namespace Enterprise.Tests.Commissions
                 var editor = edited.Windows.OfType<MelreVex.Wireless.UIP.ServicePlanManagements.ServicePlanEditForm>().Single();
                 var grid = Screens.Field<UltraGrid>(Screens.Field<MelreVex.Wireless.UIP.ServicePlanManagements.ServiceCommissionPage>(
                     Screens.Field<MelreVex.Wireless.UIP.ServicePlanManagements.ServicePlanEditPage>(editor, "servicePlanEditPage1"), "serviceCommissionPage1"), "ultraGrid1");
-                var cells = grid.Rows.Single().Cells;
+                var row = grid.Rows.Single(r => (int)r.Cells["TermID"].Value == 101 && (int)r.Cells["ContractTypeID"].Value == 101);
+                var cells = row.Cells;
                 Assert.Equal(new[] { "24", "Postpaid", "Springfield" }, new[] { cells["TermID"].Text, cells["ContractTypeID"].Text, cells["MarketID"].Text });
                 Assert.Equal(25m, cells["value101"].Value);
 
                 // A value changed on the tab is stored with the plan.
-                ((System.Data.DataSet)grid.DataSource).Tables[0].Rows[0]["value101"] = 30m;
+                ((System.Data.DataRowView)row.ListObject).Row["value101"] = 30m;
                 using (var saved = Screens.While(() => Screens.Call(editor, "Save")))
                     Assert.True(saved.Dialogs.Count == 0, string.Join(" / ", saved.Dialogs));
-                Assert.Equal(30m, WasHost.Sql("SELECT Value FROM CommissionPlanValues WHERE CommissionTypeID = 101").Tables[0].Rows[0][0]);
+                Assert.Equal(30m, WasHost.Sql("SELECT Value FROM CommissionPlanValues WHERE TermID = 101 AND ContractTypeID = 101 AND CommissionTypeID = 101").Tables[0].Rows[0][0]);
             }
         }
 

@@ -2,8 +2,10 @@
 // (Areas/Carriers/ServicePlanManager.cs) that the screens call. A plan's or plan option's
 // commission tab in 104's editors (ServiceCommissionPage) lists, for each active contract term,
 // contract type and market of its carrier, the value kept for each active commission type of the
-// carrier in the pricing matrix's tables (CommissionPlanValues, CommissionPlanOptionValues,
-// Database/27_commissions.sql). The Commission Express update of the payment manager (104's
+// carrier (the terms, types and commission types with the system ones, as the client's carrier
+// lists hold them and the tab of a new plan or option offers them) in the pricing matrix's tables
+// (CommissionPlanValues, CommissionPlanOptionValues, Database/27_commissions.sql), where the
+// editors' saves keep them (Areas/Carriers/ServicePlanEditing.cs). The Commission Express update of the payment manager (104's
 // CommissionExpressUpdaterToolForm) sets, adds to or subtracts from the expected or received
 // value of the stored commissions its filters select (CommissionDisputes), and answers how many
 // it changed. A reconciliation template's removed commission type settings are dropped from the
@@ -33,13 +35,14 @@ namespace WasServer.Areas.Commissions
             var p = ShellData.Parameters("ID", planID);
             var carrier = Database.Fill("SELECT CarrierID FROM " + (option ? "ps_ServicePlanOptions" : "ps_ServicePlans") + " WHERE ID = @ID", CommandType.Text, p).Tables[0];
             p["CarrierID"] = carrier.Rows.Count == 0 ? 0 : carrier.Rows[0][0];
-            var types = Database.Fill("SELECT ID FROM CarrierCommissionTypes WHERE CarrierID = @CarrierID AND IsActive = 1 ORDER BY ID", CommandType.Text, p)
+            var types = Database.Fill("SELECT ID FROM CommissionTypes UNION SELECT ID FROM CarrierCommissionTypes WHERE CarrierID = @CarrierID AND IsActive = 1 ORDER BY ID", CommandType.Text, p)
                 .Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToList();
             var rows = Database.Fill("SELECT t.ID AS TermID, ct.ID AS ContractTypeID, m.Identity AS MarketID" +
                 string.Concat(types.Select(id => ", (SELECT v.Value FROM " + (option ? "CommissionPlanOptionValues" : "CommissionPlanValues") +
                     " v WHERE v.ServicePlanID = @ID AND v.TermID = t.ID AND v.ContractTypeID = ct.ID AND v.MarketID = m.Identity AND v.CommissionTypeID = " + id + ") AS value" + id)) +
-                " FROM CarrierContractTerms t JOIN CarrierContractTypes ct ON ct.CarrierID = t.CarrierID AND ct.IsActive = 1 " +
-                "JOIN CarrierMarkets m ON m.CarrierID = t.CarrierID AND m.IsActive = 1 WHERE t.CarrierID = @CarrierID AND t.IsActive = 1 ORDER BY t.Term, ct.Name, m.Name",
+                " FROM (SELECT ID, Term FROM ContractTerms UNION ALL SELECT ID, Term FROM CarrierContractTerms WHERE CarrierID = @CarrierID AND IsActive = 1) t" +
+                " JOIN (SELECT ID, Name FROM ContractTypes UNION ALL SELECT ID, Name FROM CarrierContractTypes WHERE CarrierID = @CarrierID AND IsActive = 1) ct" +
+                " JOIN CarrierMarkets m ON m.CarrierID = @CarrierID AND m.IsActive = 1 ORDER BY t.Term, t.ID, ct.Name, m.Name",
                 CommandType.Text, p).Tables[0];
             var table = new DataTable("Commissions") { Columns = { { "TermID", typeof(int) }, { "ContractTypeID", typeof(int) }, { "MarketID", typeof(Guid) } } };
             foreach (var id in types)
