@@ -21,6 +21,13 @@ CREATE TABLE pm_Features (
   IsActive   TINYINT(1)   NOT NULL DEFAULT 1
 );
 
+-- The features a customer has (the customer screen's marketing tab, 102 CustomerProductFeaturesSchema).
+CREATE TABLE pm_CustomerFeatures (
+  CustomerID INT NOT NULL,
+  FeatureID  INT NOT NULL,
+  PRIMARY KEY (CustomerID, FeatureID)
+);
+
 -- The service plans' characteristics.
 CREATE TABLE pm_PlanFeatures (
   ID       INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,

@@ -176,7 +176,8 @@ namespace Enterprise.Tests.Customers
         }
 
         // J47: the chosen customer opens in the customer screen with the stored fields; a wrong
-        // e-mail is refused; the changed name and city are saved to the customer.
+        // e-mail is refused; the changed name and city and the product features checked are saved
+        // to the customer.
         [Fact]
         public void J47_TheCustomerScreenEditsAndSavesTheCustomer()
         {
@@ -194,6 +195,16 @@ namespace Enterprise.Tests.Customers
                     Assert.Single(refused.Dialogs);
                     Assert.Equal("alice@example.com", Scalar("SELECT Email FROM customers WHERE CustomerID = 101"));
 
+                    // The second tab loads the product features (categories, their features);
+                    // the category checked marks its features, saved with the customer.
+                    var tabs = Screens.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "TabControl");
+                    tabs.SelectedTab = tabs.Tabs[1];
+                    var features = Screens.Field<UltraGrid>(screen, "gridFeatureCategories");
+                    Until(() => features.Rows.Count == 2, "the product features");
+                    Assert.Equal("Display", features.Rows[0].Cells["Name"].Value);
+                    features.Rows[0].Cells["IsSelected"].SetValue(true, false);
+                    Assert.Equal(true, features.Rows[0].ChildBands[0].Rows[0].Cells["IsActive"].Value);
+
                     Screens.Field<Control>(screen, "txtEmail").Text = "alice@example.org";
                     Screens.Field<Control>(screen, "txtFirstName").Text = "Alicia";
                     Screens.Field<Control>(screen, "txtAddressCity").Text = "Chatham";
@@ -201,6 +212,7 @@ namespace Enterprise.Tests.Customers
                     Assert.Contains(Screens.While(() => Click(screen, "btnAction")).Dialogs, d => d.Contains(saved));
                     Until(() => "Alicia" == (string)Scalar("SELECT FirstName FROM customers WHERE CustomerID = 101"), "the save");
                     Assert.Equal("Chatham alice@example.org", Scalar("SELECT CONCAT(AddressCity, ' ', Email) FROM customers WHERE CustomerID = 101"));
+                    Assert.Equal("1", Scalar("SELECT GROUP_CONCAT(FeatureID) FROM pm_CustomerFeatures WHERE CustomerID = 101"));
                     // Its title reads; "Save and close" saves and closes it.
                     Assert.Equal("Customer", screen.Text);
                     Screens.Field<Control>(screen, "txtMI").Text = "Q";

@@ -5,6 +5,11 @@
 //     added, changed or deleted (new categories' temporary negative IDs are mapped for their
 //     features) and answers the lists as stored; a name taken twice is refused as the viewer
 //     reads it ("tab~name~message").
+//   DoProcess 3A354524 (the same manager, the customer screen's marketing tab): "ReadFeatures"
+//     answers the active feature categories and their active features for the request's customer,
+//     each feature IsActive where the customer has it (pm_CustomerFeatures) and each category
+//     IsSelected where the customer has one of its features; "SaveFeatures" keeps each sent
+//     feature row's IsActive for its CustomerId.
 //   IOfferBookCategory: the offer-book product categories (pm_ tables' neighbour ob_ProductCategory).
 using System;
 using System.Collections.Generic;
@@ -31,6 +36,33 @@ namespace WasServer.Areas.Products
             ShellData.Fill(answer.ProductFeatureCategories, "SELECT ID, Name, ProductFinderOrder, IsActive FROM pm_FeatureCategories ORDER BY ID");
             ShellData.Fill(answer.ProductFeatures, "SELECT ID, CategoryID, Name, IsActive FROM pm_Features ORDER BY ID");
             ShellData.Fill(answer.PlanFeatures, "SELECT ID, Name, IsActive FROM pm_PlanFeatures ORDER BY ID");
+            return ShellData.Answer(answer);
+        }
+
+        [DoProcess("3A354524-47A2-4BFE-9172-82D79834D578")]
+        public static LowResponseMessage CustomerFeatures(LowRequestMessage request)
+        {
+            ShellData.Session();
+            var data = request.RequestData;
+            var answer = new CustomerProductFeaturesSchema();
+            if (data.DataSetName == "SaveFeatures")
+            {
+                foreach (var row in data.Tables["CustomerProductFeaturesTable"].Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && !r.IsNull("CustomerId")))
+                {
+                    Database.Execute(row["IsActive"] is bool active && active
+                            ? "INSERT IGNORE INTO pm_CustomerFeatures (CustomerID, FeatureID) VALUES (@Customer, @Feature)"
+                            : "DELETE FROM pm_CustomerFeatures WHERE CustomerID = @Customer AND FeatureID = @Feature",
+                        CommandType.Text, ShellData.Parameters("Customer", row["CustomerId"], "Feature", row["FeatureId"]));
+                }
+                return ShellData.Answer(answer);
+            }
+            var customer = data.Tables["CustomerTable"].Rows[0]["CustomerId"];
+            ShellData.Fill(answer.FeatureCategories, "SELECT c.ID AS Id, c.Name, EXISTS (SELECT 1 FROM pm_Features f JOIN pm_CustomerFeatures cf ON cf.FeatureID = f.ID " +
+                "WHERE f.CategoryID = c.ID AND f.IsActive = 1 AND cf.CustomerID = @Customer) AS IsSelected FROM pm_FeatureCategories c WHERE c.IsActive = 1 ORDER BY c.ProductFinderOrder, c.ID",
+                "Customer", customer);
+            ShellData.Fill(answer.CustomerProductFeaturesTable, "SELECT f.ID AS FeatureId, f.Name AS FeatureName, f.CategoryID AS CategoryId, cf.FeatureID IS NOT NULL AS IsActive, " +
+                "@Customer AS CustomerId FROM pm_Features f JOIN pm_FeatureCategories c ON c.ID = f.CategoryID AND c.IsActive = 1 " +
+                "LEFT JOIN pm_CustomerFeatures cf ON cf.FeatureID = f.ID AND cf.CustomerID = @Customer WHERE f.IsActive = 1 ORDER BY f.ID", "Customer", customer);
             return ShellData.Answer(answer);
         }
 

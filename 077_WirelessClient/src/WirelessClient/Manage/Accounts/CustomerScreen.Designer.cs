@@ -1361,7 +1361,7 @@ namespace WirelessClient.Manage.Accounts {
             this.gbProductFeatures.Controls.Add(this.cbSelectAll);
             this.gbProductFeatures.Controls.Add(this.gridFeatureCategories);
             this.gbProductFeatures.Location = new System.Drawing.Point(8, 144);
-            this.gbProductFeatures.Size = new System.Drawing.Size(360, 72);
+            this.gbProductFeatures.Size = new System.Drawing.Size(376, 203);
             this.gbProductFeatures.Name = "gbProductFeatures";
             this.gbProductFeatures.Text = "Product features";
             // 

@@ -5,8 +5,11 @@ using System.Runtime.Serialization;
 namespace ValnoLia.Modules.Contract.ProductFeatures
 {
     /// <summary>
-    /// The product features of one customer: CustomerTable names the customer asked for, and
-    /// CustomerProductFeaturesTable holds the customer's feature rows.
+    /// The product features of one customer: CustomerTable names the customer asked for,
+    /// FeatureCategories the feature categories (Id, Name, IsSelected), and
+    /// CustomerProductFeaturesTable each category's features with whether the customer has them
+    /// (FeatureId, FeatureName, CategoryId, IsActive, CustomerId), as the customer screen's
+    /// marketing grid shows them: the categories its first band, their features the second.
     /// </summary>
     [Serializable]
     [System.ComponentModel.DesignerCategory("code")]
@@ -14,6 +17,7 @@ namespace ValnoLia.Modules.Contract.ProductFeatures
     {
         private CustomerTableDataTable tableCustomerTable;
         private CustomerProductFeaturesTableDataTable tableCustomerProductFeaturesTable;
+        private DataTable tableFeatureCategories;
 
         public CustomerProductFeaturesSchema()
         {
@@ -39,6 +43,11 @@ namespace ValnoLia.Modules.Contract.ProductFeatures
             get { return tableCustomerProductFeaturesTable; }
         }
 
+        public DataTable FeatureCategories
+        {
+            get { return tableFeatureCategories; }
+        }
+
         public override DataSet Clone()
         {
             CustomerProductFeaturesSchema clone = (CustomerProductFeaturesSchema)base.Clone();
@@ -48,6 +57,7 @@ namespace ValnoLia.Modules.Contract.ProductFeatures
 
         internal void InitVars()
         {
+            tableFeatureCategories = Tables["FeatureCategories"];
             tableCustomerTable = (CustomerTableDataTable)Tables["CustomerTable"];
             if (tableCustomerTable != null)
             {
@@ -64,10 +74,16 @@ namespace ValnoLia.Modules.Contract.ProductFeatures
         {
             DataSetName = "CustomerProductFeaturesSchema";
             EnforceConstraints = false;
+            tableFeatureCategories = new DataTable("FeatureCategories");
+            tableFeatureCategories.Columns.Add("Id", typeof(int));
+            tableFeatureCategories.Columns.Add("Name", typeof(string));
+            tableFeatureCategories.Columns.Add("IsSelected", typeof(bool));
+            Tables.Add(tableFeatureCategories);
             tableCustomerTable = new CustomerTableDataTable();
             Tables.Add(tableCustomerTable);
             tableCustomerProductFeaturesTable = new CustomerProductFeaturesTableDataTable();
             Tables.Add(tableCustomerProductFeaturesTable);
+            Relations.Add(new DataRelation("FeatureCategories_Features", tableFeatureCategories.Columns["Id"], tableCustomerProductFeaturesTable.Columns["CategoryId"], false));
         }
 
         /// <summary>The "CustomerTable" table.</summary>
@@ -279,15 +295,18 @@ namespace ValnoLia.Modules.Contract.ProductFeatures
             internal void InitVars()
             {
                 columnCustomerId = Columns["CustomerId"];
-                columnFeatureID = Columns["FeatureID"];
+                columnFeatureID = Columns["FeatureId"];
             }
 
             private void InitClass()
             {
                 columnCustomerId = new DataColumn("CustomerId", typeof(int), null, MappingType.Element);
                 Columns.Add(columnCustomerId);
-                columnFeatureID = new DataColumn("FeatureID", typeof(int), null, MappingType.Element);
+                columnFeatureID = new DataColumn("FeatureId", typeof(int), null, MappingType.Element);
                 Columns.Add(columnFeatureID);
+                Columns.Add("FeatureName", typeof(string));
+                Columns.Add("CategoryId", typeof(int));
+                Columns.Add("IsActive", typeof(bool));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
