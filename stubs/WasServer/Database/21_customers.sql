@@ -61,6 +61,13 @@ CREATE TABLE customers (
   strModifiedTS              DATETIME      NULL ON UPDATE CURRENT_TIMESTAMP
 );
 
+-- A customer's PreCash account numbers (the customer screen's PreCash accounts).
+CREATE TABLE CustomerPreCashAccounts (
+  ID         INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CustomerID INT         NOT NULL,
+  Number     VARCHAR(50) NOT NULL
+);
+
 -- How a customer is billed (the customer screen's billing type list).
 CREATE TABLE CustomerBillingTypes (
   ID   INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,

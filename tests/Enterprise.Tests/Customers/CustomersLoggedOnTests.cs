@@ -176,12 +176,13 @@ namespace Enterprise.Tests.Customers
         }
 
         // J47: the chosen customer opens in the customer screen with the stored fields; a wrong
-        // e-mail is refused; the changed name and city and the product features checked are saved
-        // to the customer.
+        // e-mail is refused; the changed name and city, the product features checked and the
+        // PreCash account deleted are saved to the customer.
         [Fact]
         public void J47_TheCustomerScreenEditsAndSavesTheCustomer()
         {
             LoggedOn.As("manager", "manager-pass");
+            Sql("INSERT INTO CustomerPreCashAccounts (CustomerID, Number) VALUES (101, '5550001')");
             using (var opened = Screens.Fire("ShowAccountManager"))
             {
                 var manager = opened.Windows.OfType<AccountsManager>().Single();
@@ -204,6 +205,16 @@ namespace Enterprise.Tests.Customers
                     Assert.Equal("Display", features.Rows[0].Cells["Name"].Value);
                     features.Rows[0].Cells["IsSelected"].SetValue(true, false);
                     Assert.Equal(true, features.Rows[0].ChildBands[0].Rows[0].Cells["IsActive"].Value);
+                    // The third lists the customer's PreCash account numbers; the one deleted
+                    // is removed with the save.
+                    tabs.SelectedTab = tabs.Tabs[2];
+                    var accounts = Screens.Field<UltraGrid>(screen, "dgAccNumbers");
+                    Until(() => accounts.Rows.Count == 1, "the PreCash accounts");
+                    Assert.Equal("5550001", accounts.Rows[0].Cells["Number"].Value);
+                    accounts.ActiveRow = accounts.Rows[0];
+                    var toolbars = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(screen, "toolbarsManager");
+                    screen.GetType().GetMethod("toolbarsManager_ToolClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(screen, new object[] { toolbars, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbars.Tools["btnDelete"]) });
 
                     Screens.Field<Control>(screen, "txtEmail").Text = "alice@example.org";
                     Screens.Field<Control>(screen, "txtFirstName").Text = "Alicia";
@@ -213,6 +224,7 @@ namespace Enterprise.Tests.Customers
                     Until(() => "Alicia" == (string)Scalar("SELECT FirstName FROM customers WHERE CustomerID = 101"), "the save");
                     Assert.Equal("Chatham alice@example.org", Scalar("SELECT CONCAT(AddressCity, ' ', Email) FROM customers WHERE CustomerID = 101"));
                     Assert.Equal("1", Scalar("SELECT GROUP_CONCAT(FeatureID) FROM pm_CustomerFeatures WHERE CustomerID = 101"));
+                    Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM CustomerPreCashAccounts WHERE CustomerID = 101"));
                     // Its title reads; "Save and close" saves and closes it.
                     Assert.Equal("Customer", screen.Text);
                     Screens.Field<Control>(screen, "txtMI").Text = "Q";

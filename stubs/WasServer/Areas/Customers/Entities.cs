@@ -2,7 +2,10 @@
 // (IBusiniessEntityService.GetItems): "States", the address pickers' states (table States), answered
 // as a collection of the client's entity filled from the rows' columns; "BodyStyles", the phone
 // chooser's body styles (table pc_BodyStyles); "Product", the activation screen's handset by its ID
-// (ps_Products; no product category is kept, so none is answered).
+// (ps_Products; no product category is kept, so none is answered); "PreCashAccount", the customer
+// screen's PreCash account numbers of the asked customer (CustomerPreCashAccounts), and
+// "PreCashAccountSave", its changed numbers (of the list's owner, the customer) stored, deleted
+// ones removed, answering the stored ones with their IDs.
 using System;
 using System.Data;
 using BusinessBase;
@@ -27,6 +30,41 @@ namespace WasServer.Areas.Customers
             var example = query.GetValue("Product") as MelreVex.Business.Ps_ProductsItem;
             return ShellData.Entities("Product", typeof(MelreVex.Business.Ps_ProductsItem), Database.Fill(
                 "SELECT ID, UPC, ShortDescription, SystemCategory FROM ps_Products WHERE ID = @id", CommandType.Text, ShellData.Parameters("id", example?.ID ?? 0)).Tables[0]);
+        }
+
+        [EntityQuery("PreCashAccount")]
+        public static ServiceMessage PreCashAccounts(ServiceMessage query)
+        {
+            var customer = ((PreCashAccountNumbers)query.GetValue("PreCashAccount")).Customer.ForeignKeyID;
+            var answer = ShellData.Entities("PreCashAccount", typeof(PreCashAccountNumbers), Database.Fill(
+                "SELECT ID, Number FROM CustomerPreCashAccounts WHERE CustomerID = @Customer ORDER BY ID", CommandType.Text, ShellData.Parameters("Customer", customer)).Tables[0]);
+            foreach (Entity item in (FLCollection)answer.GetValue("PreCashAccount"))
+                item.FastSetValue("Customer", new ForeignKey(customer));
+            return answer;
+        }
+
+        [EntityQuery("PreCashAccountSave")]
+        public static ServiceMessage SavePreCashAccounts(ServiceMessage query)
+        {
+            var list = (FLCollection)query.GetValue("PreCashAccountSave");
+            var saved = new DataTable();
+            saved.Columns.Add("ID", typeof(int));
+            saved.Columns.Add("Number", typeof(string));
+            foreach (PreCashAccountNumbers item in list)
+            {
+                var values = ShellData.Parameters("ID", item.ID, "Number", item.Number, "Customer", (list.Owner as Customer)?.CustomerID ?? item.Customer?.ForeignKeyID);
+                if ((item.ItemState & ItemStateEnum.Deleted) != 0)
+                    Database.Execute("DELETE FROM CustomerPreCashAccounts WHERE ID = @ID", CommandType.Text, values);
+                else if ((item.ItemState & ItemStateEnum.New) != 0)
+                    saved.Rows.Add(Convert.ToInt32(Database.Fill("INSERT INTO CustomerPreCashAccounts (CustomerID, Number) VALUES (@Customer, @Number); SELECT LAST_INSERT_ID()",
+                        CommandType.Text, values).Tables[0].Rows[0][0]), item.Number);
+                else
+                {
+                    Database.Execute("UPDATE CustomerPreCashAccounts SET Number = @Number WHERE ID = @ID", CommandType.Text, values);
+                    saved.Rows.Add(item.ID, item.Number);
+                }
+            }
+            return ShellData.Entities("PreCashAccountSave", typeof(PreCashAccountNumbers), saved);
         }
 
         [EntityQuery("BodyStyles")]

@@ -1002,7 +1002,7 @@ namespace WirelessClient.Manage.Accounts {
             this.grpPreCash.Controls.Add(this.pnlPreCash);
             this.grpPreCash.Controls.Add(this.lblCounter);
             this.grpPreCash.Location = new System.Drawing.Point(8, 428);
-            this.grpPreCash.Size = new System.Drawing.Size(360, 72);
+            this.grpPreCash.Size = new System.Drawing.Size(376, 200);
             this.grpPreCash.Name = "grpPreCash";
             this.grpPreCash.Text = "PreCash accounts";
             // 
