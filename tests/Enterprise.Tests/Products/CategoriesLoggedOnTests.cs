@@ -16,7 +16,8 @@ namespace Enterprise.Tests.Products
         // department editor refuses a nameless department and creates a named one; the category
         // editor refuses a name the department has and creates a new one in it. A department the
         // master data locks is shown locked with its categories, which take no new category. The new category's
-        // deletion is refused while a product is filed under it (AllowDeleteCategory), then done.
+        // deletion is refused while a product is filed under it (AllowDeleteCategory), then done. A
+        // department edited opens with its tax settings and keeps them with its new description.
         [Fact]
         public void DepartmentsAreListedAndCreated()
         {
@@ -83,6 +84,25 @@ namespace Enterprise.Tests.Products
                     }))
                         Assert.Single(saved.Dialogs);
                     Assert.Equal("Tablets and e-readers", WasHost.Sql("SELECT DepartmentFullName FROM ps_Departments WHERE DepartmentName = 'Tablets'").Tables[0].Rows[0][0]);
+                }
+
+                // Edited, a department opens with its tax settings and keeps them with the change.
+                WasHost.Sql("UPDATE ps_Departments SET IsTaxable = 1 WHERE ID = 2");
+                try
+                {
+                    departments.SelectedItem = departments.Items.Cast<DataRowView>().Single(r => (string)r["DepartmentName"] == "Accessories");
+                    using (var editing = Screens.While(() => Click(form, "btnEditDepartment_Click")))
+                    {
+                        var editor = editing.Windows.OfType<WirelessClient.Manage.Products.DepartmentEditor>().Single();
+                        Assert.True(Screens.Field<RadioButton>(editor, "rbtnTaxable").Checked);
+                        Screens.Field<Control>(editor, "txtDepartmentFullDescription").Text = "Cases and chargers";
+                        using (Screens.While(() => { editor.DoDepartmentSave(false); Screens.Until(() => "Cases and chargers".Equals(WasHost.Scalar("SELECT DepartmentFullName FROM ps_Departments WHERE ID = 2")), "the save"); }))
+                            Assert.Equal(true, WasHost.Scalar("SELECT IsTaxable FROM ps_Departments WHERE ID = 2"));
+                    }
+                }
+                finally
+                {
+                    WasHost.Sql("UPDATE ps_Departments SET IsTaxable = NULL, DepartmentFullName = 'Accessories' WHERE ID = 2");
                 }
             }
         }

@@ -1,5 +1,7 @@
 // Part of the WAS server stand-in (stubs/WasServer): the product editor's entity queries (issue 22,
 // J76; IBusiniessEntityService.GetItems and Save). "Depatments" the departments (ps_Departments),
+// "Departments" the same with their tax settings, the one of the asked ID (the department editor
+// opened on a department, J78) or all of the asked activity (the product editor),
 // each department's categories asked under the department's ID or "dep" and the ID (ps_Categories),
 // "StoreProduct" the product's all-stores prices (ps_Products: no store keeps its own price here),
 // "ProductFeatures" the product's features (pm_ProductFeatures), "SuggestItem" its suggested items
@@ -30,6 +32,17 @@ namespace WasServer.Areas.Products
                 "SELECT ID, DepartmentName, DepartmentFullName, quavonixID AS DepartmentReference, Active, IsGlobal, TaxCodes FROM ps_Departments " +
                 "WHERE (@Active IS NULL OR Active = @Active) ORDER BY DepartmentName",
                 CommandType.Text, ShellData.Parameters("Active", ((Entity)query.GetValue("Depatments")).GetValue("Active"))).Tables[0]);
+        }
+
+        [EntityQuery("Departments")]
+        public static ServiceMessage TaxedDepartments(ServiceMessage query)
+        {
+            ShellData.Session();
+            var asked = (Entity)query.GetValue("Departments");
+            return ShellData.Entities("Departments", typeof(Ps_DepartmentsItem), Database.Fill(
+                "SELECT ID, DepartmentName, DepartmentFullName, quavonixID AS DepartmentReference, Active, IsGlobal, IsTaxable, TaxCodes FROM ps_Departments " +
+                "WHERE (@ID = 0 OR ID = @ID) AND (@Active IS NULL OR Active = @Active) ORDER BY DepartmentName",
+                CommandType.Text, ShellData.Parameters("ID", asked.GetValue("ID") ?? 0, "Active", asked.GetValue("Active"))).Tables[0]);
         }
 
         /// <summary>The categories of each department asked (the query's key is the department's ID, or "dep" and the ID).</summary>
