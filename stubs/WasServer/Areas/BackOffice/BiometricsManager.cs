@@ -2,7 +2,8 @@
 // screen's fingerprint enrolment (077 EnrollmentControl, J107) calls it. No fingerprint matcher
 // stands behind it: a template is a duplicate of a stored one (SYS_user_fingers, kept by
 // spSYS_user_fingers_modify) when the two are the same, whatever the threshold. Identifying a user
-// by a fingerprint and the reader's time clock punch are refused (no caller here).
+// by a fingerprint and the reader's time clock punch are refused on purpose: their one caller is
+// 077 EmployeePunchSaaShr's capture callback, run by a fingerprint reader (a device).
 using System;
 using System.Data;
 using MelreVex.Wireless.Service.Facade.Interfaces;

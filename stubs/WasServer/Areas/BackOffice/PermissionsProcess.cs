@@ -16,8 +16,12 @@
 //     by store (SYS_UsersActions, 23_backoffice.sql) and each role the user plays by store
 //     (SYS_UserRoles) with whether it allows the action; an action with neither, one entry of no
 //     store (-1). SaveUserPermission / DeleteUserPermission keep and remove the user's own.
-// The action tree's design (SaveActionTree) is not stored here; GetUserList, GetPermissionTree2,
-// GetUserActionPermissions and GetGeneralPermissionNodeByLocationList have no caller.
+// Refused, as nothing in the program reaches them: SaveActionTree, GetUserList,
+// GetGeneralPermissionNodeByLocationList, GetPermissionTree2 and GetUserActionPermissions are
+// called only by 073 PermissionOperation's wrappers of the same names (GetPermissionTree2 by its
+// GetPermissionTree(UserLocationEntity)), which no screen calls: the permission screens list the
+// users from the client's SYS_users, the role manager asks GetPermissionTree(RoleEntity), and the
+// user's own permissions come by sppm_GetUserActions.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -254,10 +258,12 @@ namespace WasServer.Areas.BackOffice
                     yield return below;
         }
 
-        public void SaveActionTree(ActionNodeEntity actionRootItem) { throw new NotSupportedException(); }
-        public ArrayList GetUserList(string currentUserName, bool onlyAvailableLocations) { throw new NotSupportedException(); }
-        public UserLocationEntity GetGeneralPermissionNodeByLocationList(UserLocationEntity userLocationMain, ArrayList locationList) { throw new NotSupportedException(); }
-        public PermissionNodeEntity GetPermissionTree2(UserLocationEntity userLocation) { throw new NotSupportedException(); }
-        public UserActionEntity GetUserActionPermissions(UserActionEntity userAction) { throw new NotSupportedException(); }
+        const string NoCaller = "No screen of the program asks this of the permissions service.";
+
+        public void SaveActionTree(ActionNodeEntity actionRootItem) { throw new NotSupportedException(NoCaller); }
+        public ArrayList GetUserList(string currentUserName, bool onlyAvailableLocations) { throw new NotSupportedException(NoCaller); }
+        public UserLocationEntity GetGeneralPermissionNodeByLocationList(UserLocationEntity userLocationMain, ArrayList locationList) { throw new NotSupportedException(NoCaller); }
+        public PermissionNodeEntity GetPermissionTree2(UserLocationEntity userLocation) { throw new NotSupportedException(NoCaller); }
+        public UserActionEntity GetUserActionPermissions(UserActionEntity userAction) { throw new NotSupportedException(NoCaller); }
     }
 }

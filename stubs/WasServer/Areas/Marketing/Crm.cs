@@ -7,7 +7,8 @@
 // A campaign is recorded in the log and run at once: an e-mail template's subject (its first
 // line) and body go, as stored, to each matched customer with an e-mail address who takes
 // marketing e-mail, recorded in EmailOutbox (no mail is sent); SMS and mail-merge campaigns are
-// only logged.
+// only logged. The one other request the client names, "CampaignDataRequest" (CRMManager.
+// GetCampaignData), has no caller: refused.
 using System;
 using System.Linq;
 using System.Data;

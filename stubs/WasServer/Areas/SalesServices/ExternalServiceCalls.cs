@@ -4,7 +4,12 @@
 // (Database/25_salesservices.sql) and answered as ExtWebServiceCall.CallResponse.Result:
 //   "CheckTransactionRequiresClientSideProcessing" (a receipt voided from the sales log, J39): "N",
 //     the stored sales' lines keep no outside service (sl_ReceiptItems has no service info).
-// Other commands are a carrier's own processing, which no service stands behind here: refused.
+// Other commands are a carrier's own processing, which no service stands behind here: refused. They
+// are the tender's business-account check "BTAComponentAddVerify" and the serial tracking's
+// "KenanIMEIHistory" (the carrier's billing system; the latter only with the VELTADEX customization,
+// off in ww_DBInfo), "GetExternalServiceInfos" (a void of the terminal's bundles, asked only when
+// the check above answers yes or for AlreRen items, which only the provider's pages add) and the
+// outside plugins' own commands.
 // A service's settings ("BillPaymentGetSettingsCommand") are answered in ExternalServices.cs.
 // The SELTAVO third party's requests (a JalneLorServiceSchema) are answered in Seltavo.cs.
 using System;

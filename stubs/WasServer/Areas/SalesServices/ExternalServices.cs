@@ -9,6 +9,8 @@
 //     request's store, the same way; an unknown code answers no service row.
 //   IRabbitMqService: no message broker stands behind it; a notification is recorded in
 //     rabbit_Notifications (exchange, routing key, the message as sent) and not passed on.
+//     SuccessfulTransactionCheckout (asked only by 077 CashRegisterTender.SendNotificationToRabbitMq,
+//     which nothing calls) is refused.
 //   Entity query "BusinessAddressBookItem" (092 VendorHelper, for a posted order's vendor): the
 //     business address book's entries (the one of the query's BAN), BAN and ReferenceNum.
 using System;

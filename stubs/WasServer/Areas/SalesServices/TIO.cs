@@ -4,6 +4,8 @@
 //   "TIOGetCustomerInfo": the customer of the request's mobile number with the service, as table
 //     CustomerResponse (a row with no AccountNumber when none is stored). No TIO network stands
 //     behind it: each inquiry is recorded in tio_Inquiries and answered from tio_Accounts.
+// The one other request the client names, "TIOGetServiceStatus" (099 DictionarySource.LoadTIOStatus),
+// is sent only from DictionarySource.OnNewSession, which nothing calls: refused.
 using System;
 using System.Data;
 using ValnoLia.Service.Contract;
