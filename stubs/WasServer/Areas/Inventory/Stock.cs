@@ -6,6 +6,9 @@
 //   stock lock (E7F9C47E) -> with IsBlock unset the location's lock status, else a lock kept (its LockID
 //                            answered) or released (the given LockID, or all the location's for 0):
 //                            "Table" (LockID, IsBlock)
+//   stock unlink lots (C18FE462) -> each sent serial (of its product) loses its SIM-phone link, named by
+//                            either side (as UnlinkSIM2): a linked SIM row detached in a shipping,
+//                            return-to-vendor or invoicing document (034's grids); an empty answer
 // A lock only marks the location: nothing here refuses other documents on locked stock.
 using System;
 using System.Data;
@@ -60,6 +63,16 @@ namespace WasServer.Areas.Inventory
                 status = "SELECT @LockID AS LockID, 0 AS IsBlock";
             }
             return ShellData.Answer(Retyped(ShellData.Table("Table", status, parameters)));
+        }
+
+        [DoProcess("C18FE462-5FF5-4769-A6A9-7E90244E7E90")]
+        public static LowResponseMessage UnlinkLots(LowRequestMessage request)
+        {
+            ShellData.Session();
+            foreach (DataRow row in request.RequestData.Tables["StockUnlinkLots"].Rows)
+                Database.Execute("UPDATE inv_Stock SET LinkedProductID = NULL, LinkedSerial = NULL WHERE (LinkedProductID = @ProductID AND LinkedSerial = @Serial) OR (ProductID = @ProductID AND Serial = @Serial)",
+                    CommandType.Text, ShellData.Parameters("ProductID", row["ProductID"], "Serial", row["Serial"]));
+            return ShellData.Answer(new DataSet());
         }
 
         // The client casts both columns to int.
