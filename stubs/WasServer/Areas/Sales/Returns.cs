@@ -16,12 +16,18 @@
 //     0 only for an activated phone (a serial line of a receipt with an activation), which the
 //     register prices again. The receipt's payments (sl_SaleReceiptPayments: PaymentType, Amount)
 //     tell the return's tender which refund boxes to open.
+//   DAC CashRegister.GetTaxBySaleReceiptItem: the taxes of a sold line (sl_ReceiptItems' ID), as an
+//     exchange's returned line (J49's phone change) takes them: each rate of the receipt's store
+//     for the line's product's tax code (ps_TaxByStore: its ID, its rate) with its share of the
+//     stored tax; none for an untaxed line.
 // The procedure spSalesReceipts_GetList (20b_salesflow.sql) answers the receipt itself.
 using System;
 using System.Data;
+using System.Linq;
 using ValnoLia.Documents.Contract.Sale;
 using ValnoLia.Service.Contract;
 using WasServer.Services;
+using WasServer.Sql;
 
 namespace WasServer.Areas.Sales
 {
@@ -86,6 +92,17 @@ namespace WasServer.Areas.Sales
             var plain = new DataSet(answer.DataSetName);
             plain.Merge(answer.Invoices);
             return ShellData.Answer(plain);
+        }
+
+        [Dac("CashRegister.GetTaxBySaleReceiptItem")]
+        public static object SaleItemTaxes(object param)
+        {
+            var rates = Database.Fill("SELECT b.ID, b.TaxRate, i.Tax FROM sl_ReceiptItems i JOIN sl_Receipts r ON r.ReceiptID = i.ReceiptID " +
+                "JOIN ps_Products p ON p.ID = i.ProductID JOIN ps_TaxByStore b ON b.StoreID = r.StoreID AND b.TaxCodeID = p.TaxCode " +
+                "WHERE i.ID = @ID AND i.Tax <> 0 ORDER BY b.ID", CommandType.Text, ShellData.Parameters("ID", Convert.ToInt32(param))).Tables[0].Rows.Cast<DataRow>().ToArray();
+            var total = rates.Sum(t => Convert.ToDecimal(t["TaxRate"]));
+            return rates.Select(t => Tuple.Create(Convert.ToInt32(t["ID"]), Convert.ToDecimal(t["TaxRate"]),
+                total == 0 ? 0m : Math.Round(Convert.ToDecimal(t["Tax"]) * Convert.ToDecimal(t["TaxRate"]) / total, 2))).ToArray();
         }
     }
 }
