@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Infragistics.Shared;
 using System.Drawing;
+using System.Linq;
 
 namespace Infragistics.Win.UltraWinGrid
 {
@@ -18,6 +19,7 @@ namespace Infragistics.Win.UltraWinGrid
         private ColumnStyle style;
         private Activation cellActivation = Activation.AllowEdit;
         private IValueList valueList;
+        private readonly int? valueListId;
 
         public UltraGridColumn(string key)
         {
@@ -29,12 +31,13 @@ namespace Infragistics.Win.UltraWinGrid
         {
         }
 
-        /// <summary>The designer's form: key, position, value list index, sort position, sort direction and hidden.</summary>
+        /// <summary>The designer's form: key, position, value list number, sort position, sort direction and hidden.</summary>
         public UltraGridColumn(string key, int index, object valueList) : this(key)
         {
+            valueListId = valueList as int?;
         }
 
-        public UltraGridColumn(string key, int index, object valueList, int sortIndex, SortIndicator sortIndicator, bool hidden) : this(key)
+        public UltraGridColumn(string key, int index, object valueList, int sortIndex, SortIndicator sortIndicator, bool hidden) : this(key, index, valueList)
         {
             sortIndicator0 = sortIndicator;
             this.hidden = hidden;
@@ -91,9 +94,10 @@ namespace Infragistics.Win.UltraWinGrid
             set { cellActivation = value; Changed(); }
         }
 
+        /// <summary>The value list set, else the layout's list built with the designer's number the column was built with.</summary>
         public IValueList ValueList
         {
-            get => valueList;
+            get => valueList ?? (valueListId == null ? null : Layout?.ValueLists.FirstOrDefault(l => l.ContextID == valueListId));
             set { valueList = value; Changed(); }
         }
 

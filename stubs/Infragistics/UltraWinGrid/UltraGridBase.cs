@@ -668,7 +668,8 @@ namespace Infragistics.Win.UltraWinGrid
             if (list is IBindingList bindingList && bindingList.AllowNew)
             {
                 item = bindingList.AddNew();
-                if (item is IEditableObject editable)
+                // The row the user adds in the add row stays an edit of the list until the row is updated.
+                if (item is IEditableObject editable && !viewAdding)
                     editable.EndEdit();
             }
             else
@@ -684,6 +685,15 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (var column in band.Columns)
                 if (column.DefaultCellValue != null)
                     row.Cells[column].Store(column.DefaultCellValue);
+            if (viewAdding)
+            {
+                // The values InitializeTemplateAddRow gives the template add row are the new row's.
+                var template = new UltraGridRow(target, null);
+                OnInitializeTemplateAddRow(new InitializeTemplateAddRowEventArgs(template));
+                foreach (var cell in template.Cells.CreatedCells.ToList())
+                    if (cell.DataChanged)
+                        row.Cells[cell.Column].Store(cell.Value);
+            }
             row.IsAddRow = true;
             RowsChanged();
             AfterRowInsert?.Invoke(this, new RowEventArgs(row));
@@ -1547,12 +1557,19 @@ namespace Infragistics.Win.UltraWinGrid
             var value = cell.Value;
             if (view.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn combo)
                 e.Value = combo.Items.Contains(cell.Text) ? cell.Text : null;
-            else if (view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
+            else if (view.Columns[e.ColumnIndex] is DataGridViewButtonColumn || ListText(cell, value) != null)
                 e.Value = cell.Text;
             else if (value is DBNull)
                 e.Value = null;
             else
                 e.Value = value;
+        }
+
+        /// <summary>The display text of the cell's value list for the value (null when it has none for it).</summary>
+        private static string ListText(UltraGridCell cell, object value)
+        {
+            var index = -1;
+            return IsEmpty(value) ? null : (cell.ValueList ?? cell.Column.ValueList)?.GetText(value, ref index);
         }
 
         private List<UltraGridRow> VisibleRootRows()
@@ -1578,6 +1595,12 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The user typed in the view's new row: an item is added to the list and the value stored in it.</summary>
         private void AddRowFromView(DataGridViewCellValueEventArgs e)
         {
+            // The add row left as it was (the view pushes its empty value back) adds nothing: the view's line it made goes.
+            if (IsEmpty(e.Value))
+            {
+                RowsChanged();
+                return;
+            }
             UltraGridRow row;
             viewAdding = true;
             try

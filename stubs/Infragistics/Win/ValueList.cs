@@ -26,10 +26,13 @@ namespace Infragistics.Win
             items = new ValueListItemsCollection(this);
         }
 
-        /// <summary>The designer passes a context number; it has no meaning here.</summary>
+        /// <summary>The designer passes a number the grid columns built with the same number are linked by.</summary>
         public ValueList(int contextID) : this()
         {
+            ContextID = contextID;
         }
+
+        internal int? ContextID { get; }
 
         public ValueListItemsCollection ValueListItems => items;
 
