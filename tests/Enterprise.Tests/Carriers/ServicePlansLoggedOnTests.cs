@@ -1,10 +1,12 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using MelreVex.Wireless.UIP.ServicePlanManagements;
 using WirelessClient;
@@ -52,12 +54,18 @@ namespace Enterprise.Tests.Carriers
 
                 // A new plan in the group "Unlimited" from its menu's "Add New Plan", saved in the plan editor.
                 var group = carrier.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Unlimited");
-                var planEditor = PlanEditor(manager, tree, group, "menuItemAdd_Click");
+                var planEditor = PlanEditor(manager, tree, group, "menuItemAdd_Click", TypeCode);
                 Assert.Equal(1, planEditor.SelectedServicePlan.OwnerServicePlanGroup.Identity);
                 var page = Screens.Field<ServicePlanPage>(Screens.Field<ServicePlanEditPage>(planEditor, "servicePlanEditPage1"), "servicePlanPage1");
                 Screens.Field<Control>(page, "viewServicePlanName").Text = "Talk 500";
                 Screens.Field<UltraNumericEditor>(page, "viewMonthlyFee").Value = 25m;
-                using (var saved = Screens.While(() => Screens.Call(planEditor, "btOK_Click", null, EventArgs.Empty)))
+                // The code typed in the Plan Codes tab's add row is kept as the user leaves the grid.
+                var codes = Screens.Field<UltraGrid>(Screens.Field<ServicePlanEditPage>(planEditor, "servicePlanEditPage1"), "grdReconciliationCodes");
+                using (var saved = Screens.While(() =>
+                {
+                    Screens.Call(codes, "OnLeave", EventArgs.Empty);
+                    Screens.Call(planEditor, "btOK_Click", null, EventArgs.Empty);
+                }))
                     Assert.Empty(saved.Dialogs);
                 var plan = WasHost.Sql("SELECT ID, CarrierID, MonthlyFee, Active FROM ps_ServicePlans WHERE GroupID = 1 AND ServicePlanName = @name", ("name", "Talk 500")).Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { 1, 25.00m, "Y" }, new[] { plan["CarrierID"], plan["MonthlyFee"], plan["Active"] });
@@ -67,6 +75,7 @@ namespace Enterprise.Tests.Carriers
                 planEditor = PlanEditor(manager, tree, group.Nodes.Cast<UltraTreeNode>().First(n => n.Text.StartsWith("Talk 500")), "menuItemModify_Click");
                 page = Screens.Field<ServicePlanPage>(Screens.Field<ServicePlanEditPage>(planEditor, "servicePlanEditPage1"), "servicePlanPage1");
                 Assert.Equal("Talk 500", Screens.Field<Control>(page, "viewServicePlanName").Text);
+                Assert.Equal(new object[] { "T500" }, ((DataTable)Screens.Field<UltraGrid>(Screens.Field<ServicePlanEditPage>(planEditor, "servicePlanEditPage1"), "grdReconciliationCodes").DataSource).Rows.Cast<DataRow>().Select(r => r["Code"]));
                 Screens.Field<UltraNumericEditor>(page, "viewMonthlyFee").Value = 30m;
                 using (var saved = Screens.While(() => Screens.Call(planEditor, "btOK_Click", null, EventArgs.Empty)))
                     Assert.Empty(saved.Dialogs);
@@ -74,14 +83,26 @@ namespace Enterprise.Tests.Carriers
             }
         }
 
-        // The plan editor a menu item of the node's context menu opens.
-        static ServicePlanEditForm PlanEditor(ServicePlanManager manager, UltraTree tree, UltraTreeNode node, string menuItem)
+        // The plan editor a menu item of the node's context menu opens (used while it is open, then closed).
+        static ServicePlanEditForm PlanEditor(ServicePlanManager manager, UltraTree tree, UltraTreeNode node, string menuItem, Action<ServicePlanEditForm> use = null)
         {
             tree.SelectedNodes.Clear();
             node.Selected = true;
             Screens.Call(manager, "contextMenu_Popup", null, EventArgs.Empty);
             using (var opened = Screens.While(() => Screens.Call(manager, menuItem, null, EventArgs.Empty)))
+            {
+                use?.Invoke(opened.Windows.OfType<ServicePlanEditForm>().Single());
                 return opened.Windows.OfType<ServicePlanEditForm>().Single();
+            }
+        }
+
+        // A code typed in the plan codes grid's add row, after the add row was left empty once.
+        static void TypeCode(ServicePlanEditForm planEditor)
+        {
+            var codes = Screens.Field<UltraGrid>(Screens.Field<ServicePlanEditPage>(planEditor, "servicePlanEditPage1"), "grdReconciliationCodes");
+            var view = (DataGridView)typeof(UltraGridBase).GetField("view", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(codes);
+            foreach (var typed in new[] { null, "T500" })
+                Screens.Call(view, "OnCellValuePushed", new DataGridViewCellValueEventArgs(view.Columns["Code"].Index, view.RowCount - 1) { Value = typed });
         }
     }
 }
