@@ -104,7 +104,10 @@ namespace Enterprise.Tests.Commissions
                 {
                     var window = chooser.Windows.OfType<CommissionReconciliationTemplate>().Single();
                     var grid = Screens.Field<UltraGrid>(window, "dgCommissionTypeMatchingConstraints");
-                    grid.Rows.Single(r => ((CRTemplate.CommissionTypeSettingRow)((System.Data.DataRowView)r.ListObject).Row).ColumnIndex == "E").Activate();
+                    var other = grid.Rows.Single(r => ((CRTemplate.CommissionTypeSettingRow)((System.Data.DataRowView)r.ListObject).Row).ColumnIndex == "E");
+                    // Its Commission Name shows the type's name from the column's value list (not its id).
+                    Assert.Equal(MelreVex.Wireless.Business2.ServicePlanManagements.CommissionTypeDictionary.Other.ToString(), other.Cells["CommissionTypeID"].Text);
+                    other.Activate();
                     Screens.Call(window, "btnDeleteCommissionType_Click", null, EventArgs.Empty);
                     Assert.DoesNotContain("<CollNumber>E</CollNumber>", layout());
                     window.Close();
