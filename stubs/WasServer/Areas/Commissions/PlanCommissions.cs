@@ -37,9 +37,13 @@ namespace WasServer.Areas.Commissions
             p["CarrierID"] = carrier.Rows.Count == 0 ? 0 : carrier.Rows[0][0];
             var types = Database.Fill("SELECT ID FROM CommissionTypes UNION SELECT ID FROM CarrierCommissionTypes WHERE CarrierID = @CarrierID AND IsActive = 1 ORDER BY ID", CommandType.Text, p)
                 .Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToList();
+            foreach (var id in types)
+            {
+                p["Type" + id] = id;
+            }
             var rows = Database.Fill("SELECT t.ID AS TermID, ct.ID AS ContractTypeID, m.Identity AS MarketID" +
                 string.Concat(types.Select(id => ", (SELECT v.Value FROM " + (option ? "CommissionPlanOptionValues" : "CommissionPlanValues") +
-                    " v WHERE v.ServicePlanID = @ID AND v.TermID = t.ID AND v.ContractTypeID = ct.ID AND v.MarketID = m.Identity AND v.CommissionTypeID = " + id + ") AS value" + id)) +
+                    " v WHERE v.ServicePlanID = @ID AND v.TermID = t.ID AND v.ContractTypeID = ct.ID AND v.MarketID = m.Identity AND v.CommissionTypeID = @Type" + id + ") AS value" + id)) +
                 " FROM (SELECT ID, Term FROM ContractTerms UNION ALL SELECT ID, Term FROM CarrierContractTerms WHERE CarrierID = @CarrierID AND IsActive = 1) t" +
                 " JOIN (SELECT ID, Name FROM ContractTypes UNION ALL SELECT ID, Name FROM CarrierContractTypes WHERE CarrierID = @CarrierID AND IsActive = 1) ct" +
                 " JOIN CarrierMarkets m ON m.CarrierID = @CarrierID AND m.IsActive = 1 ORDER BY t.Term, t.ID, ct.Name, m.Name",
