@@ -114,8 +114,7 @@ namespace WasServer.Areas.Carriers
             ShellData.Session();
             return new LoadServicePlanOptionGroupItemOutMsg
             {
-                ServicePlanOptionGroup = Rows("SELECT * FROM ps_ServicePlanOptionGroups WHERE ID = @ID", "ID", inMsg.ServicePlanOptionGroupID).Select(r => new ServicePlanOptionGroupData
-                    { ID = Convert.ToInt32(r["ID"]), Name = (string)r["GroupName"], IsActive = Convert.ToBoolean(r["IsActive"]), CarrierID = Convert.ToInt32(r["CarrierID"]), ReferenceNumber = r["ReferenceNum"] as string }).FirstOrDefault()
+                ServicePlanOptionGroup = Rows("SELECT * FROM ps_ServicePlanOptionGroups WHERE ID = @ID", "ID", inMsg.ServicePlanOptionGroupID).Select(Customers.ServicePlans.OptionGroupData).FirstOrDefault()
             };
         }
 
@@ -126,8 +125,7 @@ namespace WasServer.Areas.Carriers
             ShellData.Session();
             return new LoadServicePlanGroupOutMsg
             {
-                ServicePlanGroups = Rows("SELECT * FROM ps_ServicePlanGroups ORDER BY GroupName").Select(r => new ServicePlanGroupData
-                    { ID = Convert.ToInt32(r["ID"]), Name = (string)r["GroupName"], IsActive = Convert.ToBoolean(r["IsActive"]), CarrierID = Convert.ToInt32(r["CarrierID"]), ReferenceNumber = r["ReferenceNum"] as string }).ToArray(),
+                ServicePlanGroups = Rows("SELECT * FROM ps_ServicePlanGroups ORDER BY GroupName").Select(Customers.ServicePlans.GroupData).ToArray(),
                 ServicePlans = Rows("SELECT * FROM ps_ServicePlans ORDER BY ServicePlanName").Select(Customers.ServicePlans.PlanData).ToArray(),
                 ServicePlanOptions = Rows("SELECT * FROM ps_ServicePlanOptions ORDER BY ShortName").Select(Customers.ServicePlans.Option).ToArray(),
                 ServicePlan2PlanOptions = Customers.ServicePlans.Links()

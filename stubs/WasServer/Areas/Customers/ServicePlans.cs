@@ -72,8 +72,7 @@ namespace WasServer.Areas.Customers
             ShellData.Session();
             return new LoadServicePlanOptionGroupOutMsg
             {
-                ServicePlanOptionGroups = Rows("SELECT * FROM ps_ServicePlanOptionGroups ORDER BY GroupName").Select(r => new ServicePlanOptionGroupData
-                    { ID = Convert.ToInt32(r["ID"]), Name = (string)r["GroupName"], IsActive = Convert.ToBoolean(r["IsActive"]), CarrierID = Convert.ToInt32(r["CarrierID"]), ReferenceNumber = Text(r["ReferenceNum"]) }).ToArray(),
+                ServicePlanOptionGroups = Rows("SELECT * FROM ps_ServicePlanOptionGroups ORDER BY GroupName").Select(OptionGroupData).ToArray(),
                 ServicePlanOptions = Options(null).ServicePlanOptions
             };
         }
@@ -149,7 +148,12 @@ namespace WasServer.Areas.Customers
             };
         }
 
-        static ServicePlanGroupData GroupData(DataRow r)
+        internal static ServicePlanOptionGroupData OptionGroupData(DataRow r)
+        {
+            return new ServicePlanOptionGroupData { ID = Convert.ToInt32(r["ID"]), Name = (string)r["GroupName"], IsActive = Convert.ToBoolean(r["IsActive"]), CarrierID = Convert.ToInt32(r["CarrierID"]), ReferenceNumber = Text(r["ReferenceNum"]) };
+        }
+
+        internal static ServicePlanGroupData GroupData(DataRow r)
         {
             return new ServicePlanGroupData { ID = Convert.ToInt32(r["ID"]), Name = (string)r["GroupName"], IsActive = Convert.ToBoolean(r["IsActive"]), CarrierID = Convert.ToInt32(r["CarrierID"]), ReferenceNumber = Text(r["ReferenceNum"]) };
         }
