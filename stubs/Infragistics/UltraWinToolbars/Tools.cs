@@ -370,7 +370,25 @@ namespace Infragistics.Win.UltraWinToolbars
         internal override ToolStripItem CreateItem(ToolPlace place)
         {
             var hosted = Control;
-            return hosted != null ? new ToolStripControlHost(hosted) : (ToolStripItem)new ToolStripLabel();
+            if (hosted == null)
+                return new ToolStripLabel();
+            // The designer leaves a hosted control hidden on its form; the tool shows it.
+            hosted.Visible = true;
+            var host = new Host(hosted);
+            // Mono's host disposes its control when finalized: one dropped by a rebuild would take the control along.
+            GC.SuppressFinalize(host);
+            return host;
+        }
+
+        /// <summary>Mono's strip lays a hosted control out at its preferred size (a text box's is 4 wide): the tool's width is kept.</summary>
+        private sealed class Host : ToolStripControlHost
+        {
+            public Host(Control control) : base(control)
+            {
+            }
+
+            public override Size GetPreferredSize(Size constrainingSize) =>
+                AutoSize ? base.GetPreferredSize(constrainingSize) : Size;
         }
 
         internal override void UpdateItem(ToolStripItem item, ToolPlace place)
