@@ -121,8 +121,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void OnEnter(EventArgs e)
         {
-            BeforeEnterEditMode?.Invoke(this, new CancelEventArgs());
             base.OnEnter(e);
+            BeforeEnterEditMode?.Invoke(this, new CancelEventArgs());
         }
 
         protected override void OnLeave(EventArgs e)

@@ -196,7 +196,12 @@ namespace Infragistics.Win
             if (!ForeColor.IsEmpty)
                 control.ForeColor = ForeColor;
             else if (appliedForeColor)
+            {
                 control.ResetForeColor();
+                // Mono's text box goes on drawing its text in the reset colour until one is set.
+                if (control is TextBoxBase)
+                    control.ForeColor = control.ForeColor;
+            }
             appliedBackColor = !BackColor.IsEmpty;
             appliedForeColor = !ForeColor.IsEmpty;
             Font font = fontData.CreateFont(control.Font);

@@ -8,7 +8,8 @@
 //                                     changed rows merged into the kept ones)
 //   open (8CF8CCFE)                -> the document's data set as it was saved
 //   void (2111DD21)                -> the document's status becomes voided
-//   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects, and the finder's grid rows
+//   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects (its keyword in the number,
+//                                     sides, title, tracking and reference numbers, memo or note), and the finder's grid rows
 //   e-statuses (82F46170)          -> inv_EStatuses (ID, Name)
 // A document is kept and read back as the client sent it; a count's, a receiving's, a stock maintenance's and a
 // return shipment's post change the store's stock (Counts.cs, Receivings.cs, StockMaintenance.cs, ReturnShipments.cs).
@@ -241,7 +242,10 @@ namespace WasServer.Areas.Inventory
             var rows = Database.Fill(
                 "SELECT d.ID, d.DocumentTypeID AS DocumentTypeId, t.FullName AS DocumentTypeName, d.DocumentNumber, d.DocumentStatusID, d.SenderID, d.ReceiverID, d.CreatingDate, d.TotalAmount, d.CreatedUser, " +
                 // The sides' names: a vendor's on the vendor's side of its type, else a store's; the invoicing types' (24, 25) receiver is a customer.
-                "IF(t.VendorIsSender, sb.ShortName, ss.Nick) AS SenderName, IF(t.VendorIsSender, rs.Nick, COALESCE(IF(cu.AccountType = 'P', CONCAT(cu.LastName, ', ', cu.FirstName), cu.CompanyName), rb.ShortName, rs.Nick)) AS ReceiverName " +
+                "IF(t.VendorIsSender, sb.ShortName, ss.Nick) AS SenderName, IF(t.VendorIsSender, rs.Nick, COALESCE(IF(cu.AccountType = 'P', CONCAT(cu.LastName, ', ', cu.FirstName), cu.CompanyName), rb.ShortName, rs.Nick)) AS ReceiverName, " +
+                // The header's texts as the document was saved (the finder's keyword searches them with the number and the sides).
+                "ExtractValue(d.Data, '//Title') AS Title, ExtractValue(d.Data, '//TrackingNumber') AS TrackingNumber, " +
+                "CONCAT_WS(' ', ExtractValue(d.Data, '//ReferenceNumber'), ExtractValue(d.Data, '//Memo'), ExtractValue(d.Data, '//Note')) AS Texts " +
                 "FROM inv_Documents d LEFT JOIN wc_DocumentType t ON t.ID = d.DocumentTypeID LEFT JOIN stores ss ON ss.ID = d.SenderID LEFT JOIN stores rs ON rs.ID = d.ReceiverID " +
                 "LEFT JOIN customers cu ON cu.CustomerID = d.ReceiverID AND d.DocumentTypeID IN (24, 25) " +
                 "LEFT JOIN BusinessAddressBook sb ON sb.BAN = d.SenderID LEFT JOIN BusinessAddressBook rb ON rb.BAN = d.ReceiverID WHERE (@DocumentType IS NULL OR LOCATE(CONCAT(',', d.DocumentTypeID, ','), @DocumentType) > 0) " +
@@ -249,9 +253,12 @@ namespace WasServer.Areas.Inventory
                 "AND (@SenderID IS NULL OR d.SenderID = @SenderID) AND (@ReceiverID IS NULL OR d.ReceiverID = @ReceiverID) " +
                 "AND (@DocNumber IS NULL OR d.DocumentNumber = @DocNumber) AND (@CreatedBy IS NULL OR d.CreatedUser = @CreatedBy) " +
                 "AND (@DateFrom IS NULL OR d.CreatingDate >= @DateFrom) AND (@DateTo IS NULL OR d.CreatingDate < DATE_ADD(@DateTo, INTERVAL 1 DAY)) " +
+                "AND (@AmountFrom IS NULL OR d.TotalAmount >= @AmountFrom) AND (@AmountTo IS NULL OR d.TotalAmount <= @AmountTo) " +
+                "HAVING @Keyword IS NULL OR CONCAT_WS(' ', d.DocumentNumber, SenderName, ReceiverName, Title, TrackingNumber, Texts) LIKE CONCAT('%', @Keyword, '%') " +
                 "ORDER BY d.SavedTS DESC", CommandType.Text, ShellData.Parameters(
                 "DocumentType", value("DocumentType"), "Status", value("Status"), "SenderID", value("SenderID"), "ReceiverID", value("ReceiverID"),
-                "DocNumber", value("DocNumber"), "CreatedBy", value("CreatedBy"), "DateFrom", value("DateFrom"), "DateTo", value("DateTo"))).Tables[0];
+                "DocNumber", value("DocNumber"), "CreatedBy", value("CreatedBy"), "DateFrom", value("DateFrom"), "DateTo", value("DateTo"),
+                "AmountFrom", value("TotalAmountFrom"), "AmountTo", value("TotalAmountTo"), "Keyword", value("Keyword"))).Tables[0];
             var answer = new CommonDocumentSchema();
             // The finder's grid (034 DocFinderForm) reads the answer's second table, by its columns' names.
             var found = answer.Tables.Add("FoundDocument");
@@ -264,7 +271,7 @@ namespace WasServer.Areas.Inventory
                 var status = Convert.ToInt32(row["DocumentStatusID"]);
                 answer.CommonDocument.Rows.Add(row["DocumentTypeId"], row["DocumentNumber"], row["ID"]);
                 found.Rows.Add(new Guid(row["ID"].ToString()), row["DocumentTypeId"], row["DocumentTypeName"], row["DocumentNumber"], status, status < statuses.Length ? statuses[status] : "",
-                    row["SenderID"], row["SenderID"], row["ReceiverID"], row["ReceiverID"], row["CreatingDate"].ToString(), row["TotalAmount"], "", "", row["SenderName"], row["ReceiverName"]);
+                    row["SenderID"], row["SenderID"], row["ReceiverID"], row["ReceiverID"], row["CreatingDate"].ToString(), row["TotalAmount"], row["TrackingNumber"], row["Title"], row["SenderName"], row["ReceiverName"]);
             }
             return ShellData.Answer(answer);
         }
