@@ -23,8 +23,8 @@ namespace ValnoLia.Documents.UI.Components.LinkedDocuments
 
         /// <summary>
         /// Asks the server for the documents linked to <paramref name="document"/> and shows them
-        /// in a modeless list owned by <paramref name="owner"/> (none when null). A null document
-        /// shows nothing.
+        /// in a window of the workspace (FormBase makes it a child of the main window), else one
+        /// owned by <paramref name="owner"/>. A null document shows nothing.
         /// </summary>
         public static void ShowLinkedDocuments(WirelessDocument document, IWin32Window owner)
         {
@@ -33,7 +33,7 @@ namespace ValnoLia.Documents.UI.Components.LinkedDocuments
 
             DataSet linked = LinkedDocumentsManager.GetLinkedDocument(document.ID);
 
-            Form form = new Form();
+            Form form = new ValnoLia.Documents.UI.Core.FormBase();
             form.Text = "Linked Documents - " + document.DocumentNumber;
             form.StartPosition = FormStartPosition.CenterParent;
             form.Size = new System.Drawing.Size(640, 360);
@@ -51,13 +51,18 @@ namespace ValnoLia.Documents.UI.Components.LinkedDocuments
             {
                 grid.DataSource = linked.Tables[0];
             }
+            grid.DataBindingComplete += delegate
+            {
+                if (grid.Columns.Contains(DocumentIdColumn))
+                    grid.Columns[DocumentIdColumn].Visible = false;
+            };
             grid.CellDoubleClick += delegate(object sender, DataGridViewCellEventArgs e)
             {
                 OpenLinkedDocument(grid, e.RowIndex);
             };
             form.Controls.Add(grid);
 
-            if (owner is Form)
+            if (form.MdiParent == null && owner is Form)
             {
                 form.Owner = (Form)owner;
             }

@@ -186,8 +186,11 @@ namespace ValnoLia.Documents.Contract.SelectDocuments
             {
             }
 
+            /// <summary>The columns the linked documents' list shows (034 LinkedDocumentsComponent), and the id it opens.</summary>
             private void InitClass()
             {
+                foreach (string column in new[] { "DocHeaderId:Guid", "Link:String", "Document:String", "Number:String", "Status:String", "Date:DateTime", "Total:Decimal" })
+                    base.Columns.Add(column.Split(':')[0], Type.GetType("System." + column.Split(':')[1]));
             }
 
             public LinkedDocumentsRow NewLinkedDocumentsRow()
