@@ -82,7 +82,9 @@ namespace Infragistics.Win.UltraWinEditors
         internal virtual Control CreateControl()
         {
             var button = new EditorButtonControl();
-            button.Click += (s, e) => Host?.OnButtonClick(this);
+            // Raised once the button's own Click is over (its mouse capture released), as a handler
+            // may run a message loop of its own (a chooser window waited for with DoEvents).
+            button.Click += (s, e) => Host?.Owner.BeginInvoke((Action)(() => Host?.OnButtonClick(this)));
             return button;
         }
 
