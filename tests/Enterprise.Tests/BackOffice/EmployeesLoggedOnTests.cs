@@ -150,6 +150,36 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J104: the user manager's Export writes the users to the workbook (the Excel stand-in saves it in the
+        // temp folder under the sheet's name) and its progress dialog closes by itself (closed after 60 s otherwise).
+        [Fact]
+        public void UserManagerExportsTheUsersAndCloses()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "UserAdministrator.xlsx");
+            System.IO.File.Delete(path);
+            using (var opened = Screens.Fire("ShowUserManager"))
+            {
+                var manager = opened.Windows.Single(w => w is UserManager);
+                Screens.Until(() => Screens.Field<UltraGrid>(manager, "dgUsers").Rows.Count == 2, "the employees");
+                var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(manager, "ultraToolbarsManager1");
+                var forced = false;
+                using (var export = Screens.While(() => Screens.Call(manager, "ultraToolbarsManager1_ToolClick", tools,
+                    new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["Export"])), dialog =>
+                    {
+                        var timer = new System.Windows.Forms.Timer { Interval = 60000 };
+                        timer.Tick += (s, e) => { timer.Stop(); forced = !dialog.IsDisposed; dialog.Close(); };
+                        timer.Start();
+                        return true;
+                    }))
+                    Assert.Single(export.Dialogs);
+                Assert.False(forced, "the export dialog stayed open");
+            }
+            using (var book = new ClosedXML.Excel.XLWorkbook(path))
+                Assert.Contains("clerk", book.Worksheet(1).Column(1).CellsUsed().Select(c => c.GetString()));
+            System.IO.File.Delete(path);
+        }
+
         // J97: the schedule manager is the web application the server names, opened with the
         // user's access token.
         [Fact]

@@ -395,7 +395,14 @@ namespace ValnoLia.Documents.UI.Base.Core
                 ApplicationClient.WriteExceptionToLog(excp);
             }
 
-            Sandboxer.StartExport(ReportName, ReportHeader, _fileName, exportColumns);
+            try
+            {
+                Sandboxer.StartExport(ReportName, ReportHeader, _fileName, exportColumns);
+            }
+            catch (Exception excp)
+            {
+                ApplicationClient.WriteExceptionToLog(excp);
+            }
 
             ExportEnd();
         }

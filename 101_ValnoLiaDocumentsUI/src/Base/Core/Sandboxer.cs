@@ -46,15 +46,13 @@ namespace ValnoLia.Documents.UI.Base.Core
             // ... but the permission to execute.
             permissionSet.AddPermission(new SecurityPermission(SecurityPermissionFlag.Execution));
 
-            Evidence sandboxer = typeof(Sandboxer).Assembly.Evidence;
-            StrongName fullTrustAssemblyStrongName = sandboxer.GetHostEvidence<StrongName>();
-            // The new domain is granted the standard sandbox set for the MyComputer zone and
-            // shares this domain's base directory, so it can load this assembly and Excel interop.
+            // The new domain is granted the set above and shares this domain's base directory, so it
+            // can load this assembly and Excel interop.
             AppDomain newDomain = AppDomain.CreateDomain(
                 "Sandbox",
                 null,
                 info,
-                GetPermissionSet()
+                permissionSet
                 );
 
 
@@ -93,6 +91,8 @@ namespace ValnoLia.Documents.UI.Base.Core
         {
             // Load the MethodInfo for a method in the new Assembly. This might be a method you know, or
             // you can use Assembly.EntryPoint to get to the main function in an executable.
+            // In this domain too the parts' names are answered by this library.
+            MelreVex.Wireless.Client.PartAssemblies.Register();
             MethodInfo target = Assembly.Load(assemblyName).GetType(typeName).GetMethod(entryPoint);
             try
             {
