@@ -89,10 +89,10 @@ namespace ValnoLia.Documents.UI.Base.Core
         public void ExecuteUntrustedCode(string assemblyName, string typeName,
             string entryPoint, object[] parameters)
         {
-            // Load the MethodInfo for a method in the new Assembly. This might be a method you know, or
-            // you can use Assembly.EntryPoint to get to the main function in an executable.
             // In this domain too the parts' names are answered by this library.
             MelreVex.Wireless.Client.PartAssemblies.Register();
+            // Load the MethodInfo for a method in the new Assembly. This might be a method you know, or
+            // you can use Assembly.EntryPoint to get to the main function in an executable.
             MethodInfo target = Assembly.Load(assemblyName).GetType(typeName).GetMethod(entryPoint);
             try
             {
