@@ -1,6 +1,7 @@
 // Part of the WAS server stand-in (stubs/WasServer): the entity queries the documents' dictionaries
 // ask (IBusiniessEntityService.GetItems, 099's helpers): "Vendor" and "Shipper" (the business
-// address book's businesses of that type, the active ones when the query's Active is "Y"),
+// address book's businesses of that type, the active ones when the query's Active is "Y"; the
+// Address is the business's address, then its state and zip),
 // "PaymentTermItem" (inv_PaymentTerms) and "Users" (SYS_users as the query's entity type), each a
 // collection of the query's entity filled from the rows' columns.
 using System;
@@ -56,7 +57,8 @@ namespace WasServer.Areas.Inventory
         static DataTable Businesses(int type, string active)
         {
             return Database.Fill(
-                "SELECT b.BAN AS ID, b.BAN AS LastVersionID, b.BAN, b.ReferenceNum, b.ShortName, b.LegalName, b.Address, b.Active, b.IsReturnable, b.IsElectronic " +
+                "SELECT b.BAN AS ID, b.BAN AS LastVersionID, b.BAN, b.ReferenceNum, b.ShortName, b.LegalName, b.Active, b.IsReturnable, b.IsElectronic, " +
+                "CONCAT_WS('\r\n', NULLIF(b.Address, ''), NULLIF(TRIM(CONCAT_WS(' ', b.State, b.Zip)), '')) AS Address " +
                 "FROM BusinessAddressBook b JOIN BusinessesAndTypes t ON t.BAN = b.BAN AND t.TypeID = @TypeID " +
                 "WHERE (@Active IS NULL OR b.Active = @Active) ORDER BY b.LegalName",
                 CommandType.Text, ShellData.Parameters("TypeID", type, "Active", active)).Tables[0];

@@ -82,8 +82,8 @@ namespace WW.Common.Data
                 Columns.Add(columnBAN);
                 columnShortName = new DataColumn("ShortName", typeof(string), null, MappingType.Element);
                 Columns.Add(columnShortName);
-                // The address book screen's grid lays these out.
-                foreach (string name in new[] { "Phone", "Fax", "State", "Zip", "TaxID", "Notes", "SystemEntry", "IsShowInProductFinder", "CreatedUser", "ModifiedUser" })
+                // The address book screen's grid lays these out (its editor also the legal name and address).
+                foreach (string name in new[] { "LegalName", "Address", "Phone", "Fax", "State", "Zip", "TaxID", "Notes", "SystemEntry", "IsShowInProductFinder", "CreatedUser", "ModifiedUser" })
                     Columns.Add(new DataColumn(name, typeof(string), null, MappingType.Element));
                 Columns.Add(new DataColumn("IsReturnable", typeof(bool), null, MappingType.Element));
                 Columns.Add(new DataColumn("CreatedTS", typeof(DateTime), null, MappingType.Element));

@@ -714,6 +714,8 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 		private void addRow_Closed(object sender, System.EventArgs e)
 		{
 			sbrBusinesses.Text = GetLocalizedString("RecordsWord") + ": " + dataset.BusinessAddressBook.Rows.Count.ToString();		
+			// The list is searched again, as Search does: it lists the new entry among the others and selects a row.
+			onStartSearch();
 		}
 		/// <summary>
 		/// Cancels deletes started from inside the grid, for example with the Delete key. Rows

@@ -12,8 +12,9 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 {
 	/// <summary>
 	/// Creates a business of the address book, or edits the one selected in the address book
-	/// grid: its short name, whether it is active and, for a new entry, its business type. The
-	/// address book's dataset is updated with the saved values.
+	/// grid: its short name, its address part (the address book's columns of the same names),
+	/// whether it is active and, for a new entry, its business type. The address book's dataset is
+	/// updated with the saved values.
 	/// </summary>
 	public class BusinessInformationEditorScreen : WirelessBaseForm
 	{
@@ -27,6 +28,10 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 		private Label lblBusinessType;
 		private ComboBox cmbBusinessTypes;
 		private CheckBox cbxActive;
+		// The address book's columns the address part edits, with their labels.
+		private static readonly string[] addressColumns = { "LegalName", "Address", "State", "Zip", "Phone", "Fax", "TaxID", "Notes" };
+		private static readonly string[] addressLabels = { "Legal name:", "Address:", "State:", "Zip:", "Phone:", "Fax:", "Tax ID:", "Notes:" };
+		private TextBox[] addressBoxes;
 		private Button btnSave;
 		private Button btnCancel;
 
@@ -54,6 +59,8 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 			editedRow = row;
 			ban = Convert.ToInt32(row.Cells["BAN"].Value);
 			txtShortName.Text = Convert.ToString(row.Cells["ShortName"].Value);
+			for (int i = 0; i < addressColumns.Length; i++)
+				addressBoxes[i].Text = Convert.ToString(row.Cells[addressColumns[i]].Value);
 			if (row.Band.Columns.Exists("Active"))
 				cbxActive.Checked = Convert.ToString(row.Cells["Active"].Value) != "N";
 			if (businessTypeRow != null)
@@ -115,27 +122,38 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 			this.cmbBusinessTypes.Size = new Size(240, 21);
 			this.cmbBusinessTypes.TabIndex = 1;
 
-			this.cbxActive.Location = new Point(118, 68);
+			this.addressBoxes = new TextBox[addressColumns.Length];
+			int top = 68;
+			for (int i = 0; i < addressColumns.Length; i++)
+			{
+				bool multiline = addressColumns[i] == "Address" || addressColumns[i] == "Notes";
+				this.Controls.Add(new Label { Location = new Point(12, top + 3), Size = new Size(100, 16), Text = addressLabels[i] });
+				this.addressBoxes[i] = new TextBox { Location = new Point(118, top), Size = new Size(240, multiline ? 46 : 20), Multiline = multiline, AcceptsReturn = multiline, TabIndex = 2 + i };
+				this.Controls.Add(this.addressBoxes[i]);
+				top += multiline ? 52 : 26;
+			}
+
+			this.cbxActive.Location = new Point(118, top);
 			this.cbxActive.Size = new Size(120, 20);
 			this.cbxActive.Text = "Active";
-			this.cbxActive.TabIndex = 2;
+			this.cbxActive.TabIndex = 10;
 
-			this.btnSave.Location = new Point(202, 100);
+			this.btnSave.Location = new Point(202, top + 32);
 			this.btnSave.Size = new Size(75, 23);
 			this.btnSave.Text = "&Save";
-			this.btnSave.TabIndex = 3;
+			this.btnSave.TabIndex = 11;
 			this.btnSave.Click += new EventHandler(this.btnSave_Click);
 
 			this.btnCancel.DialogResult = DialogResult.Cancel;
-			this.btnCancel.Location = new Point(283, 100);
+			this.btnCancel.Location = new Point(283, top + 32);
 			this.btnCancel.Size = new Size(75, 23);
 			this.btnCancel.Text = "&Cancel";
-			this.btnCancel.TabIndex = 4;
+			this.btnCancel.TabIndex = 12;
 			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
 
 			this.AcceptButton = this.btnSave;
 			this.CancelButton = this.btnCancel;
-			this.ClientSize = new Size(372, 135);
+			this.ClientSize = new Size(372, top + 67);
 			this.Controls.AddRange(new Control[] { lblShortName, txtShortName, lblBusinessType, cmbBusinessTypes, cbxActive, btnSave, btnCancel });
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.Name = "BusinessInformationEditorScreen";
@@ -152,7 +170,8 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 
 		/// <summary>
 		/// A new business is inserted (the server gives its BAN) together with its type; an
-		/// edited one is updated by its BAN. The address book's row takes the saved values.
+		/// edited one is updated by its BAN. The address book's row takes the saved values, and the
+		/// documents' Vendors dictionary is read again.
 		/// </summary>
 		private void btnSave_Click(object sender, EventArgs e)
 		{
@@ -177,6 +196,8 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 					insert.ReturnType = wscommon.ReturnType.INSERTED;
 					insert.addParameter("ShortName", shortName);
 					insert.addParameter("Active", active);
+					for (int i = 0; i < addressColumns.Length; i++)
+						insert.addParameter(addressColumns[i], addressBoxes[i].Text.Trim());
 					wscommon.ResponseMessage response = wscommon.ResponseMessage.RestoreObject(TransportFacade.CallSendToServer(insert.ToString()));
 					if (response.Status != wscommon.ResponseMessage.OperationSucceeded)
 					{
@@ -197,6 +218,8 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 					row["BAN"] = newBan.ToString();
 					row["ShortName"] = shortName;
 					row["Active"] = active;
+					for (int i = 0; i < addressColumns.Length; i++)
+						row[addressColumns[i]] = addressBoxes[i].Text.Trim();
 					addressBook.BusinessAddressBook.Rows.Add(row);
 					addressBook.BusinessAddressBook.AcceptChanges();
 				}
@@ -205,6 +228,8 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 					wscommon.UpdateMessage update = new wscommon.UpdateMessage("BusinessAddressBook");
 					update.setParameter("ShortName", shortName);
 					update.setParameter("Active", active);
+					for (int i = 0; i < addressColumns.Length; i++)
+						update.setParameter(addressColumns[i], addressBoxes[i].Text.Trim());
 					update.Where = "BAN=" + ban.ToString();
 					wscommon.ResponseMessage response = wscommon.ResponseMessage.RestoreObject(TransportFacade.CallSendToServer(update.ToString()));
 					if (response.Status != wscommon.ResponseMessage.OperationSucceeded)
@@ -219,10 +244,13 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 						{
 							row["ShortName"] = shortName;
 							row["Active"] = active;
+							for (int i = 0; i < addressColumns.Length; i++)
+								row[addressColumns[i]] = addressBoxes[i].Text.Trim();
 						}
 					}
 					addressBook.BusinessAddressBook.AcceptChanges();
 				}
+				ValnoLia.Documents.UI.Coordinator.Coordinator.UpdateDictionary("Vendors");
 			}
 			catch (Exception ex)
 			{
