@@ -2,7 +2,7 @@
 // (dispute) manager of the sub-dealer commissions (051 DisputeManagerScreen) and its activity log.
 // No commission engine stands behind it: the commissions are the rows stored in CommissionDisputes
 // (Database/27_commissions.sql), listed by the search's carrier, service dates, stores and payment
-// status and states; a payment status or state change is kept on the row and recorded in
+// status and states, with their commission item's and type's names; a payment status or state change is kept on the row and recorded in
 // CommissionDisputeLog, which its activity log lists. The Excel export's templates are kept
 // (CommissionExportTemplates, their column settings in CommissionExportTemplateSettings) and listed;
 // a service plan's reconciliation codes are listed from CommissionReconciliationCodes. Changing
@@ -27,8 +27,11 @@ namespace WasServer.Areas.Commissions
             foreach (DisputeManagerRequestSchema.DisputeManagerRequestRow row in request.DisputeManagerRequest)
                 ShellData.Fill(response.DisputeManagerResponse,
                     "SELECT d.*, d.ExpectedCommissionValue - d.PaymentCommissionValue AS CommissionBalance, s.Nick AS StoreName, " +
-                    "p.Name AS PaymentStateName, IF(d.PaymentStatusID = 1, 'Closed', 'Open') AS PaymentStatusName " +
+                    "p.Name AS PaymentStateName, IF(d.PaymentStatusID = 1, 'Closed', 'Open') AS PaymentStatusName, " +
+                    "i.Name AS CommissionItemName, COALESCE(t.Name, ct.Name) AS CommissionTypeName " +
                     "FROM CommissionDisputes d JOIN stores s ON s.ID = d.StoreID LEFT JOIN CommissionPaymentStates p ON p.ID = d.PaymentStateID " +
+                    "LEFT JOIN CommissionItemTypes i ON i.ID = d.CommissionItemID LEFT JOIN CommissionTypes t ON t.ID = d.CommissionTypeID " +
+                    "LEFT JOIN CarrierCommissionTypes ct ON ct.ID = d.CommissionTypeID AND ct.CarrierID = d.CarrierID " +
                     "WHERE d.CarrierID = @CarrierID AND d.ServiceDate BETWEEN @From AND @To " +
                     "AND (@StoreID IS NULL OR FIND_IN_SET(d.StoreID, REPLACE(@StoreID, '|', ',')) > 0) " +
                     "AND (@PaymentStatusID IS NULL OR d.PaymentStatusID = @PaymentStatusID) " +
