@@ -139,6 +139,9 @@ namespace ValnoLia.Documents.UI.Components.Document
             // setter finds the grids. Only Void and Complete ask for read-only here; store
             // ownership checks in the setter can still force it.
             ReadOnly = (WirelessDocumentStatuses.edsVoid == (WirelessDocumentStatuses)this.documentStatusID || WirelessDocumentStatuses.edsComplete == (WirelessDocumentStatuses)this.documentStatusID);
+            // Save keeps a draft (a new one or one reopened), as the close question offers it.
+            ToolbarControl.Saveable = !ReadOnly;
+            ToolbarControl.SaveableDraft = !ReadOnly && (isDraft || Document.IsNew);
             this.SetAlreRenInventoryAvailability(Document);
             // Starts a worker that pushes OnIdle onto the UI thread until the handle is gone. It
             // runs after read-only state is settled, so the first refresh sees final permissions.

@@ -33,10 +33,54 @@ namespace ValnoLia.Documents.UI.Components.Document.Control
         {
             toolbarsManager = new UltraToolbarsManager(components);
             toolbarsManager.DockWithinContainer = this;
-            ButtonTool alreRenInventory = new ButtonTool(AlreRenInventoryKey);
-            alreRenInventory.SharedProps.Visible = false;
-            toolbarsManager.Tools.Add(alreRenInventory);
+            UltraToolbar mainBar = new UltraToolbar("MainBar");
+            mainBar.Settings.ToolDisplayStyle = ToolDisplayStyle.TextOnlyAlways;
+            toolbarsManager.Toolbars.Add(mainBar);
+            // Post and Save are always on the bar; the others are shown when the viewer lists them
+            // in GetToolbarButtons (MakeToolsOnMainToolbarVisible).
+            string[] tools = { "Post", "Post", "Save", "Save", "Void", "Void", "Print", "Print", "Linked Documents", "Linked Documents",
+                "ImportShipment", "Import Shipment", "ShipAll", "Ship All", "ReceiveAll", "Receive All", "PrintBarcodes", "Print Barcodes",
+                "SelectParentDocs", "Select Parent Documents", "PrintRMAShippLabel", "Print RMA Shipping Label", AlreRenInventoryKey, "AlreRen Inventory" };
+            for (int i = 0; i < tools.Length; i += 2)
+            {
+                ButtonTool tool = new ButtonTool(tools[i]);
+                tool.SharedProps.Caption = tools[i + 1];
+                tool.SharedProps.Visible = i < 4;
+                toolbarsManager.Tools.Add(tool);
+                mainBar.Tools.AddTool(tools[i]);
+            }
+            toolbarsManager.ToolClick += ToolbarsManager_ToolClick;
             Size = new System.Drawing.Size(950, 30);
+        }
+
+        /// <summary>
+        /// Hands a click to the viewer the bar is on: its Post, Save, Void, Print and linked
+        /// documents, and any other tool to its OnClickCustomTool. A failure, which the viewer
+        /// reports itself, leaves the editor open, as the close question does.
+        /// </summary>
+        private void ToolbarsManager_ToolClick(object sender, ToolClickEventArgs e)
+        {
+            System.Windows.Forms.Control parent = Parent;
+            while (parent != null && !(parent is WirelessDocumentViewerBase))
+                parent = parent.Parent;
+            WirelessDocumentViewerBase viewer = parent as WirelessDocumentViewerBase;
+            if (viewer == null)
+                return;
+            try
+            {
+                switch (e.Tool.Key)
+                {
+                    case "Post": viewer.Post(true); break;
+                    case "Save": viewer.Save(true); break;
+                    case "Void": viewer.Void(); break;
+                    case "Print": viewer.Print(); break;
+                    case "Linked Documents": viewer.ShowLinkedDocuments(); break;
+                    default: viewer.OnClickCustomTool(e.Tool.Key); break;
+                }
+            }
+            catch
+            {
+            }
         }
 
         /// <summary>
@@ -101,7 +145,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control
         public bool Saveable
         {
             get { return saveable; }
-            set { saveable = value; }
+            set { saveable = value; toolbarsManager.Tools["Post"].SharedProps.Enabled = value; }
         }
 
         /// <summary>
@@ -113,7 +157,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control
         public bool SaveableDraft
         {
             get { return saveableDraft && !hideSaveDraft; }
-            set { saveableDraft = value; }
+            set { saveableDraft = value; toolbarsManager.Tools["Save"].SharedProps.Enabled = value; }
         }
 
         /// <summary>
@@ -135,7 +179,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control
         public bool HideSaveDraft
         {
             get { return hideSaveDraft; }
-            set { hideSaveDraft = value; }
+            set { hideSaveDraft = value; toolbarsManager.Tools["Save"].SharedProps.Visible = !value; }
         }
 
         /// <summary>
@@ -146,7 +190,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control
         public bool HidePrintPreview
         {
             get { return hidePrintPreview; }
-            set { hidePrintPreview = value; }
+            set { hidePrintPreview = value; toolbarsManager.Tools["Print"].SharedProps.Visible = !value; }
         }
 
         /// <summary>
