@@ -324,6 +324,62 @@ namespace Enterprise.Tests.Inventory
             Assert.Equal(4, Convert.ToInt32(line["PaymentStatusID"]));
         }
 
+        // J62: a return to vendor through its editors' toolbar Post: a request for Acme with a line, then an
+        // approval and a shipping, each opened on the step before it chosen in its parent chooser, with its line.
+        [Fact]
+        public void AReturnGoesFromRequestThroughApprovalToShipping()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var made = new List<Guid>();
+            try
+            {
+                foreach (var id in new[] { 8, 9, 10 })
+                {
+                    var type = WorkCenterDictionary.GetDocumentTypeForDocTypeID(id);
+                    var document = (ValnoLia.Documents.Processes.ReturnToVendor.ReturnDocument)DocumentFactory.NewWirelessDocument(type, out var locked);
+                    var end = DateTime.Now.AddSeconds(30);
+                    var choose = new System.Windows.Forms.Timer { Interval = 50, Enabled = made.Count > 0 };
+                    choose.Tick += (s, e) =>
+                    {
+                        // The parent chooser's row of the step before, OK.
+                        var chooser = System.Windows.Forms.Application.OpenForms.OfType<ValnoLia.Documents.UI.Components.DocChooser.DocChooserForm>().FirstOrDefault(f => f.Visible);
+                        var row = chooser == null ? null : Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(chooser, "gridDocuments").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                            .FirstOrDefault(r => Equals(r.Cells["DocHeaderId"].Value, made.Last()));
+                        if (row == null && (chooser == null || DateTime.Now < end))
+                            return;
+                        choose.Stop();
+                        if (row != null)
+                            row.Selected = true;
+                        Pressed(chooser, row != null ? "buttonOK_Click" : "buttonCancel_Click");
+                    };
+                    using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(document, type, locked), ChooseVendor))
+                    {
+                        choose.Dispose();
+                        Assert.Equal(10, document.ReceiverID);
+                        if (made.Count == 0)
+                        {
+                            var line = ValnoLia.Documents.DocumentFactory.NewReturnDetail(document);
+                            document.Details.Add(line);
+                            line.ProductID = 503;
+                            line.Quantity = 1;
+                        }
+                        Assert.Equal(1, document.Details.Single(d => d.ProductID == 503).Quantity);
+                        var bar = Screens.Descendants(editor.Windows.Single()).OfType<ValnoLia.Documents.UI.Components.Document.Control.MainToolbarControl>().Single();
+                        using (var posted = Screens.While(() => Screens.Call(bar, "ToolbarsManager_ToolClick", bar.ToolbarsManager,
+                            new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(bar.ToolbarsManager.Tools["Post"]))))
+                            Assert.EndsWith("has been posted.", Assert.Single(posted.Dialogs));
+                    }
+                    made.Add(document.ID);
+                    Assert.Equal(id, Convert.ToInt32(WasHost.Scalar("SELECT DocumentTypeID FROM inv_Documents WHERE ID = @ID AND DocumentStatusID > 1", ("ID", document.ID.ToString()))));
+                }
+            }
+            finally
+            {
+                foreach (var id in made)
+                    WasHost.Sql("DELETE FROM inv_Documents WHERE ID = @ID; DELETE FROM inv_RMALines WHERE DocumentID = @ID", ("ID", id.ToString()));
+            }
+        }
+
         // J62: a return shipment posted (the viewer's post: a draft becomes posted, then saved) takes its line's
         // quantity out of the sending store's stock and awaits the vendor's credit for it; saved posted again, it takes nothing more.
         [Fact]

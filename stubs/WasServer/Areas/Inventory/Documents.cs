@@ -140,8 +140,8 @@ namespace WasServer.Areas.Inventory
             }
             // A line ends as its reader (041 WirelessDetail/CommodityWirelessDetail.OnReadXml) reads a server's, in
             // this order, with what the server adds (nothing received or posted here, the line's flags allowed).
-            // (An invoicing document's lines, InvoicingDetails, are commodity lines too.)
-            foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.TableName == "CommodityDetails" || t.TableName == "InvoicingDetails").ToList())
+            // (An invoicing document's lines, InvoicingDetails, and a return's, ReturnDetails, are commodity lines too.)
+            foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.TableName == "CommodityDetails" || t.TableName == "InvoicingDetails" || t.TableName == "ReturnDetails").ToList())
             {
                 // A line's inventory type and category are its product's (the grids open the serial scanner for a serial product's line).
                 foreach (var name in new[] { "InventoryType", "SystemCategory" })
