@@ -42,6 +42,42 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J82: a vendor made with its address in the editor is listed among the others (the list is searched again)
+        // and reopens, selected, with its address, which the documents' Vendors dictionary answers.
+        [Fact]
+        public void AVendorIsSavedWithItsAddressAndReopened()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowVendors"))
+            {
+                var form = opened.Windows.OfType<WirelessClient.Manage.Businesses.BusinessAddressBook.BusinessAddressBookScreen>().Single();
+                using (var created = Screens.While(() => Click(form, "btnCreate_Click")))
+                {
+                    var editor = created.Windows.Single();
+                    Screens.Field<TextBox>(editor, "txtShortName").Text = "Depot";
+                    Screens.Field<TextBox[]>(editor, "addressBoxes")[1].Text = "100 Dock Road";
+                    Screens.Field<TextBox[]>(editor, "addressBoxes")[3].Text = "62701";
+                    Click(editor, "btnSave_Click");
+                }
+                var names = new Func<object[]>(() => form.dgBusinesses.Rows.Cast<UltraGridRow>().Select(r => r.Cells["ShortName"].Value).ToArray());
+                Screens.Until(() => names().Contains("House Vendor"), "the list searched again");
+                var ban = Convert.ToInt32(form.dgBusinesses.Rows.Cast<UltraGridRow>().Single(r => "Depot".Equals(r.Cells["ShortName"].Value)).Cells["BAN"].Value);
+                try
+                {
+                    form.dgBusinesses.Selected.Rows.Clear();
+                    form.dgBusinesses.Rows.Cast<UltraGridRow>().Single(r => "Depot".Equals(r.Cells["ShortName"].Value)).Selected = true;
+                    using (var edited = Screens.While(() => Click(form, "btnEdit_Click")))
+                        Assert.Equal("100 Dock Road", Screens.Field<TextBox[]>(edited.Windows.Single(), "addressBoxes")[1].Text);
+                    var vendor = (MelreVex.Wireless.Business.Dictionaries.Vendor)ValnoLia.Documents.UI.Dictionaries.DictionarySource.LookupDictionaryObject("Vendors", ban, true);
+                    Assert.Equal("100 Dock Road\n62701", vendor.Address);
+                }
+                finally
+                {
+                    WasHost.Sql("DELETE FROM BusinessAddressBook WHERE BAN = @BAN; DELETE FROM BusinessesAndTypes WHERE BAN = @BAN", ("BAN", ban));
+                }
+            }
+        }
+
         // The screen's search for all ('*', its name search's start), answered asynchronously.
         private static UltraGrid Search(Screens.Opened opened)
         {

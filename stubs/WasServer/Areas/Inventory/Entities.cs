@@ -58,7 +58,7 @@ namespace WasServer.Areas.Inventory
         {
             return Database.Fill(
                 "SELECT b.BAN AS ID, b.BAN AS LastVersionID, b.BAN, b.ReferenceNum, b.ShortName, b.LegalName, b.Active, b.IsReturnable, b.IsElectronic, " +
-                "CONCAT_WS('\r\n', NULLIF(b.Address, ''), NULLIF(TRIM(CONCAT_WS(' ', b.State, b.Zip)), '')) AS Address " +
+                "CONCAT_WS('\n', NULLIF(b.Address, ''), NULLIF(TRIM(CONCAT_WS(' ', b.State, b.Zip)), '')) AS Address " +
                 "FROM BusinessAddressBook b JOIN BusinessesAndTypes t ON t.BAN = b.BAN AND t.TypeID = @TypeID " +
                 "WHERE (@Active IS NULL OR b.Active = @Active) ORDER BY b.LegalName",
                 CommandType.Text, ShellData.Parameters("TypeID", type, "Active", active)).Tables[0];
