@@ -36,7 +36,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Hidden
         {
             get => hidden;
-            set { hidden = value; Layout?.Grid?.LayoutChanged(); }
+            set { if (hidden != value) { hidden = value; Layout?.Grid?.LayoutChanged(); } }
         }
 
         public bool ColHeadersVisible { get; set; } = true;

@@ -63,13 +63,13 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Hidden
         {
             get => hidden;
-            set { hidden = value; Changed(); }
+            set { if (!Equals(hidden, value)) { hidden = value; Changed(); } }
         }
 
         public int Width
         {
             get => width;
-            set { width = value; Changed(); }
+            set { if (!Equals(width, value)) { width = value; Changed(); } }
         }
 
         public int MinWidth { get; set; }
@@ -78,20 +78,20 @@ namespace Infragistics.Win.UltraWinGrid
         public string Format
         {
             get => format;
-            set { format = value; Changed(); }
+            set { if (!Equals(format, value)) { format = value; Changed(); } }
         }
 
 
         public ColumnStyle Style
         {
             get => style;
-            set { style = value; Changed(); }
+            set { if (!Equals(style, value)) { style = value; Changed(); } }
         }
 
         public Activation CellActivation
         {
             get => cellActivation;
-            set { cellActivation = value; Changed(); }
+            set { if (!Equals(cellActivation, value)) { cellActivation = value; Changed(); } }
         }
 
         /// <summary>The value list set, else the layout's list built with the designer's number the column was built with.</summary>
@@ -203,13 +203,13 @@ namespace Infragistics.Win.UltraWinGrid
         public string Caption
         {
             get => caption ?? Column.Key;
-            set { caption = value; Column.Changed(); }
+            set { if (!Equals(caption, value)) { caption = value; Column.Changed(); } }
         }
 
         public int VisiblePosition
         {
             get => visiblePosition;
-            set { visiblePosition = value; Column.Changed(); }
+            set { if (!Equals(visiblePosition, value)) { visiblePosition = value; Column.Changed(); } }
         }
 
         public bool Fixed { get; set; }

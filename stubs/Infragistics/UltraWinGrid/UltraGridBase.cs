@@ -55,7 +55,18 @@ namespace Infragistics.Win.UltraWinGrid
                 EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2,
             };
             view.CellValueNeeded += OnViewCellValueNeeded;
-            view.CellValuePushed += (s, e) => InViewEvent(() => OnViewCellValuePushed(s, e));
+            view.CellValuePushed += (s, e) => InViewEvent(() =>
+            {
+                viewPushing = true;
+                try
+                {
+                    OnViewCellValuePushed(s, e);
+                }
+                finally
+                {
+                    viewPushing = false;
+                }
+            });
             view.CellFormatting += OnViewCellFormatting;
             view.RowPostPaint += OnViewRowPostPaint;
             view.CellPainting += OnViewCellPainting;
@@ -762,10 +773,32 @@ namespace Infragistics.Win.UltraWinGrid
                     Error?.Invoke(this, new ErrorEventArgs("Unable to update the data value: " + ex.Message, new DataErrorInfo(cell, value, ex)));
                 return false;
             }
+            // A value the view pushes as it leaves its edit is updated once the view has left it (a handler may bind the grid again).
+            if (!viewPushing || !IsHandleCreated)
+                AfterCellUpdated(cell);
+            else if (updatedCells.Add(cell) && updatedCells.Count == 1)
+                BeginInvoke((Action)RaiseCellsUpdated);
+            return true;
+        }
+
+        private bool viewPushing;
+        private readonly HashSet<UltraGridCell> updatedCells = new HashSet<UltraGridCell>();
+
+        /// <summary>AfterCellUpdate of the cells the view stored as it left its edit (after the edit, or as the grid ends it).</summary>
+        private void RaiseCellsUpdated()
+        {
+            var cells = updatedCells.ToList();
+            updatedCells.Clear();
+            foreach (var cell in cells)
+                if (!IsDisposed)
+                    AfterCellUpdated(cell);
+        }
+
+        private void AfterCellUpdated(UltraGridCell cell)
+        {
             OnAfterCellUpdate(new CellEventArgs(cell));
             if (UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
                 cell.Row.Update();
-            return true;
         }
 
         // ---- active row / cell ----
@@ -1091,7 +1124,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (!view.IsCurrentCellInEditMode)
                 return true;
-            return view.EndEdit();
+            var ended = view.EndEdit();
+            RaiseCellsUpdated();
+            return ended;
         }
 
         private void CancelEdit()
@@ -1228,6 +1263,16 @@ namespace Infragistics.Win.UltraWinGrid
             try
             {
                 view.CancelEdit();
+                // Mono's Columns.Clear drops the columns before the rows, so the current cell left then and the cell
+                // under the mouse named columns gone (OnCellLeave, OnMouseMove and OnPaint failed): the rows go first.
+                try
+                {
+                    view.CurrentCell = null;
+                }
+                catch (InvalidOperationException)
+                {
+                }
+                view.Rows.Clear();
                 view.Columns.Clear();
                 var columns = band.Columns.Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList();
                 foreach (var column in columns)
@@ -1322,7 +1367,7 @@ namespace Infragistics.Win.UltraWinGrid
             var type = System.Nullable.GetUnderlyingType(column.DataType) ?? column.DataType;
             if (column.Style == ColumnStyle.CheckBox || column.Style == ColumnStyle.Default && type == typeof(bool) && column.ValueList == null)
                 viewColumn = new DataGridViewCheckBoxColumn { ThreeState = type != typeof(bool) };
-            else if (column.Style == ColumnStyle.Button || column.Style == ColumnStyle.EditButton)
+            else if (column.Style == ColumnStyle.Button)
                 viewColumn = new DataGridViewButtonColumn();
             else if (column.ValueList is ValueList list && list.ValueListItems.Count > 0)
             {
@@ -1485,12 +1530,15 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Draws a cell's own edit button, and a text cell's words as they are: Mono's text cell draws them with mnemonic processing, so an ampersand was dropped.</summary>
         private void OnViewCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            if (e.RowIndex >= 0 && OwnEditButton(e.RowIndex, e.ColumnIndex) != null)
+            if (e.RowIndex >= 0 && OwnEditButton(e.RowIndex, e.ColumnIndex) is UltraGridCell buttonCell)
             {
                 e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
                 var button = new Rectangle(e.CellBounds.Right - e.CellBounds.Height, e.CellBounds.Top + 1, e.CellBounds.Height - 1, e.CellBounds.Height - 2);
                 ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
-                TextRenderer.DrawText(e.Graphics, "...", view.Font, button, SystemColors.ControlText);
+                if (buttonCell.Column.CellButtonAppearance.Image is Image image)
+                    e.Graphics.DrawImage(image, button.X + (button.Width - image.Width) / 2, button.Y + (button.Height - image.Height) / 2, image.Width, image.Height);
+                else
+                    TextRenderer.DrawText(e.Graphics, "...", view.Font, button, SystemColors.ControlText);
                 e.Handled = true;
                 return;
             }
@@ -1524,11 +1572,11 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Graphics.DrawLine(SystemPens.ControlText, box.Left + 4, box.Top + 2, box.Left + 4, box.Bottom - 2);
         }
 
-        /// <summary>A cell styled EditButton of its own (038's counted cash) in a column of another style: its button is drawn at its right end.</summary>
+        /// <summary>A cell styled EditButton, by its column or its own (038's counted cash): a text cell, its button drawn at its right end.</summary>
         private UltraGridCell OwnEditButton(int rowIndex, int columnIndex)
         {
             var cell = ViewCell(rowIndex, columnIndex);
-            return cell != null && cell.Style == ColumnStyle.EditButton && cell.Column.Style != ColumnStyle.EditButton ? cell : null;
+            return cell != null && cell.Style == ColumnStyle.EditButton ? cell : null;
         }
 
         /// <summary>A click on a row selector of a row with child rows expands or collapses it.</summary>

@@ -621,6 +621,35 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J79 (issue 60): a rate typed into the Tax Value cell and left with Tab (the grid binds its
+        // rates again after each edit) is the one saved.
+        [Fact]
+        public void TaxRateTypedAndTabbedIsSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowTaxByLocationManager"))
+            {
+                var form = opened.Windows.OfType<WirelessClient.Manage.Products.TaxByLocationManager>().Single();
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgTaxCodes");
+                Screens.Until(() => grid.Rows.Count > 0, "the taxes by location");
+                grid.Selected.Rows.Clear();
+                grid.Selected.Rows.Add(grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => (int)r.Cells["StoreID"].Value == 2 && (int)r.Cells["TaxID"].Value == 1));
+                var view = Screens.Descendants(Screens.Field<Control>(form, "dgTaxCaps")).OfType<DataGridView>().Single();
+                Screens.While(() =>
+                {
+                    view.Focus();
+                    view.CurrentCell = view.Rows[0].Cells["TaxValue"];
+                    view.BeginEdit(true);
+                    view.EditingControl.Text = "7.25";
+                    typeof(DataGridView).GetMethod("ProcessTabKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { Keys.Tab });
+                });
+                Click(form, "btnAction_Click");
+                Screens.Until(() => WasHost.Sql("SELECT TaxRate FROM ps_TaxByStore WHERE StoreID = 2 AND TaxCodeID = 1").Tables[0].Rows.Count > 0, "the saved rate");
+                Assert.Equal(7.25m, WasHost.Sql("SELECT TaxRate FROM ps_TaxByStore WHERE StoreID = 2 AND TaxCodeID = 1").Tables[0].Rows[0][0]);
+                WasHost.Sql("DELETE FROM ps_TaxByStore WHERE StoreID = 2 AND TaxCodeID = 1");
+            }
+        }
+
         private static Infragistics.Win.UltraWinGrid.UltraGrid Search(Form form, MelreVex.Manage.Product.ExtendedProductManagerMode mode, string text)
         {
             form.GetType().GetField("currentMode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, mode);

@@ -77,6 +77,8 @@ namespace Enterprise.Tests.Products
                 line["Filled"] = false;
                 line["ProductID"] = "356000000000501";
                 grid.ActiveRow = grid.Rows[0];
+                // The tool's focus timer has its Lookup cell in edit mode: the code is the cell's text once the edit ends.
+                grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
                 Invoke(form, "dbgTransferGrid_BeforeCellDeactivate", grid, new System.ComponentModel.CancelEventArgs());
                 Assert.Equal(1, grid.Rows[0].Cells["BinID"].Value);
                 Screens.Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(form, "ceToBin").Checked = true;
@@ -88,6 +90,31 @@ namespace Enterprise.Tests.Products
                 Assert.Equal(2, Convert.ToInt32(moved));
                 Assert.True(form.IsDisposed);
                 Assert.Equal(carrying + 1, Carrying());
+            }
+        }
+
+        // J71 (issue 60): the Lookup cell (an edit button cell) takes a typed serial; Enter looks it up
+        // in the store's stock and fills the line.
+        [Fact]
+        public void BinTransferToolLooksUpATypedSerial()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowBinTransferTool"))
+            {
+                var form = opened.Windows.OfType<ValnoLia.Client.BinTransferTool.BinTransferToolForm>().Single();
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dbgTransferGrid");
+                Screens.Field<Infragistics.Win.UltraWinDataSource.UltraDataSource>(form, "BinTransfer").Rows.Add()["Filled"] = false;
+                var view = Screens.Descendants(grid).OfType<System.Windows.Forms.DataGridView>().Single();
+                Screens.While(() =>
+                {
+                    view.Focus();
+                    view.CurrentCell = view.Rows[0].Cells["ProductID"];
+                    view.BeginEdit(true);
+                    view.EditingControl.Text = "356000000000501";
+                    typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(view.EditingControl, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                });
+                Assert.Equal(new object[] { "356000000000501", 1 }, new[] { grid.Rows[0].Cells["Serial"].Value, grid.Rows[0].Cells["BinID"].Value });
             }
         }
 
@@ -112,6 +139,8 @@ namespace Enterprise.Tests.Products
                     line["Filled"] = false;
                     line["ProductID"] = "2271";
                     grid.ActiveRow = grid.Rows[0];
+                    // The tool's focus timer has its Lookup cell in edit mode: the code is the cell's text once the edit ends.
+                    grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
                     using (var looked = Screens.While(() => Invoke(form, "dbgTransferGrid_BeforeCellDeactivate", grid, new System.ComponentModel.CancelEventArgs())))
                     {
                         var viewer = Assert.IsType<WirelessClient.Manage.Inventory.ProductInventoryViewer>(looked.Windows.Single());
@@ -162,6 +191,8 @@ namespace Enterprise.Tests.Products
                     line["Filled"] = false;
                     line["ProductID"] = "2273";
                     grid.ActiveRow = grid.Rows[0];
+                    // The tool's focus timer has its Lookup cell in edit mode: the code is the cell's text once the edit ends.
+                    grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
                     using (var looked = Screens.While(() => Screens.Call(form, "dbgTransferGrid_BeforeCellDeactivate", grid, new System.ComponentModel.CancelEventArgs())))
                     {
                         var scanner = Assert.IsType<ValnoLia.Documents.SerialInventoryScanner.SerialScannerScreen>(looked.Windows.Single());

@@ -96,6 +96,49 @@ namespace Enterprise.Tests.Sales
             Assert.Equal("21.6500 21.6500", string.Join(" ", WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE' AND ID > @logged ORDER BY ID", ("logged", logged)).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
         }
 
+        // J14 (issue 60): the shopping list stays drawn, its line's Unit Price current under the mouse,
+        // when the register refreshes its state (the reason code column stays hidden: no new layout)
+        // and when a return shows that column (a new layout).
+        [Fact]
+        public void ListStaysDrawnAsTheRegisterLaysItOut()
+        {
+            Terminal();
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            using (var opened = Screens.Fire("CashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
+                var view = Screens.Descendants(Screens.Field<Control>(register, "dgSaleItems")).OfType<DataGridView>().Single();
+                System.Action hoverAndPaint = () =>
+                {
+                    var cell = view.GetCellDisplayRectangle(view.Columns["UnitPrice"].Index, 0, false);
+                    typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.None, 0, cell.X + 5, cell.Y + 5, 0) });
+                    using (var bitmap = new System.Drawing.Bitmap(view.Width, view.Height))
+                        view.DrawToBitmap(bitmap, view.ClientRectangle);
+                };
+                Screens.While(() =>
+                {
+                    view.CurrentCell = view.Rows[0].Cells["UnitPrice"];
+                    hoverAndPaint();
+                });
+                var columns = view.Columns.Cast<DataGridViewColumn>().ToList();
+                Screens.While(() =>
+                {
+                    Call(register, "CheckCashState");
+                    hoverAndPaint();
+                });
+                Assert.Equal(columns, view.Columns.Cast<DataGridViewColumn>());
+                Screens.While(() =>
+                {
+                    register.Mode = MelreVex.Wireless.Documents.Sales.CashRegisterModeType.Return;
+                    hoverAndPaint();
+                });
+                Assert.Contains("ReasonCode", view.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                Assert.Equal(view.Rows.Count, register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Count);
+            }
+        }
+
         // J18: a stored cash sale is voided as the tender voids it: the receipt is VOIDED and its
         // cash leaves the open drawer's batch; a second void is refused.
         [Fact]
