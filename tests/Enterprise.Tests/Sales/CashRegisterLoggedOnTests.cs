@@ -96,9 +96,9 @@ namespace Enterprise.Tests.Sales
             Assert.Equal("21.6500 21.6500", string.Join(" ", WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE' AND ID > @logged ORDER BY ID", ("logged", logged)).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
         }
 
-        // J14 (issue 60): the shopping list stays drawn, its line's Unit Price current under the mouse,
-        // when the register refreshes its state (the reason code column stays hidden: no new layout)
-        // and when a return shows that column (a new layout).
+        // J14 (issue 60): the shopping list stays drawn, its line's last cell current under the mouse,
+        // when the register refreshes its state (the reason code column keeps its state: no new
+        // layout) and when a return's reason code column goes again (a new layout, one column less).
         [Fact]
         public void ListStaysDrawnAsTheRegisterLaysItOut()
         {
@@ -111,15 +111,16 @@ namespace Enterprise.Tests.Sales
                 var view = Screens.Descendants(Screens.Field<Control>(register, "dgSaleItems")).OfType<DataGridView>().Single();
                 System.Action hoverAndPaint = () =>
                 {
-                    var cell = view.GetCellDisplayRectangle(view.Columns["UnitPrice"].Index, 0, false);
+                    var cell = view.GetCellDisplayRectangle(view.Columns.Count - 1, 0, false);
                     typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.None, 0, cell.X + 5, cell.Y + 5, 0) });
+                        .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.None, 0, cell.X + 2, cell.Y + 2, 0) });
                     using (var bitmap = new System.Drawing.Bitmap(view.Width, view.Height))
                         view.DrawToBitmap(bitmap, view.ClientRectangle);
                 };
+                Screens.While(() => register.Mode = MelreVex.Wireless.Documents.Sales.CashRegisterModeType.Return);
                 Screens.While(() =>
                 {
-                    view.CurrentCell = view.Rows[0].Cells["UnitPrice"];
+                    view.CurrentCell = view.Rows[0].Cells[view.Columns.Count - 1];
                     hoverAndPaint();
                 });
                 var columns = view.Columns.Cast<DataGridViewColumn>().ToList();
@@ -131,10 +132,10 @@ namespace Enterprise.Tests.Sales
                 Assert.Equal(columns, view.Columns.Cast<DataGridViewColumn>());
                 Screens.While(() =>
                 {
-                    register.Mode = MelreVex.Wireless.Documents.Sales.CashRegisterModeType.Return;
+                    register.Mode = MelreVex.Wireless.Documents.Sales.CashRegisterModeType.Sale;
                     hoverAndPaint();
                 });
-                Assert.Contains("ReasonCode", view.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                Assert.Equal(columns.Count - 1, view.Columns.Count);
                 Assert.Equal(view.Rows.Count, register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Count);
             }
         }
