@@ -3,8 +3,9 @@
 // PurchaseOrderReceivingLookUp answer the ps_Products rows whose code is the search text or whose
 // UPC or description contains it (Product, each also a TargetProduct the client chooses from); the
 // vendor's reference code does not narrow the catalog here (no vendor catalog is stored).
-// SerialLookUp (the bin transfer tool's and its serial scanner's, J71) finds a serial in the store's
-// stock, with the bin, grade and reason code it is kept under. InvAdjCountLookUp and InvAdjBlindCountLookUp
+// SerialLookUp (the bin transfer tool's and its serial scanner's, J71; a return's lines, J62) finds a serial in the store's
+// stock, with the bin, grade and reason code it is kept under; other text as PurchaseOrderLookUp, with the store's stock
+// as Rest and the vendor it came from. InvAdjCountLookUp and InvAdjBlindCountLookUp
 // (the count editor's scan and blind count, J65) answer the products found as PurchaseOrderLookUp finds
 // them, with their stock at the request's store as Rest; the blind count also finds a serial kept there.
 // The vendor catalog's lookup (an order's lookup for an electronic vendor, J61/J73) answers the vendor's
@@ -62,7 +63,20 @@ namespace WasServer.Areas.Products
                 "WHERE s.Serial = @Text AND s.Quantity > 0 AND (@Store <= 0 OR s.StoreID = @Store) AND (@Bin <= 0 OR s.BinID = @Bin) ORDER BY p.ID",
                 "Text", (request.SearchText ?? "").Trim(), "Store", request.StoreID, "Bin", request.BinID, "NoReason", Guid.Empty.ToString());
             if (answer.Product.Count == 0)
-                return PurchaseOrderLookUp(request);
+            {
+                // Other text is a product as an order finds it, with the store's stock of it as Rest and the
+                // vendor the stock came from (a return's grid refuses a product of no stock).
+                answer = PurchaseOrderLookUp(request);
+                foreach (var product in answer.Product)
+                    foreach (DataRow stock in Database.Fill("SELECT SUM(Quantity) AS Rest, MAX(VendorID) AS VendorID FROM inv_Stock WHERE ProductID = @ID AND StoreID = @Store HAVING SUM(Quantity) > 0",
+                        CommandType.Text, ShellData.Parameters("ID", product.VersionID, "Store", request.StoreID)).Tables[0].Rows)
+                    {
+                        product["Rest"] = stock["Rest"];
+                        product["SenderVendorCode"] = stock["VendorID"];
+                    }
+                answer.AcceptChanges();
+                return answer;
+            }
             foreach (var product in answer.Product)
                 answer.TargetProduct.AddTargetProductRow(product.Code);
             answer.AcceptChanges();
