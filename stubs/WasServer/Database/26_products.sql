@@ -187,7 +187,8 @@ CREATE TABLE inv_Bins (
   IsHidden    TINYINT(1)   NOT NULL DEFAULT 0
 );
 
--- What each store holds: a serialized item is one row of quantity 1, a lot one row per bin and grade.
+-- What each store holds: a serialized item is one row of quantity 1, a lot one row per bin and grade;
+-- stock without a reason code carries NoReason (Guid.Empty), as the stock viewer's answer sends it.
 CREATE TABLE inv_Stock (
   ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
   StoreID         INT          NOT NULL,
@@ -196,7 +197,7 @@ CREATE TABLE inv_Stock (
   Serial          VARCHAR(100) NULL,
   Quantity        INT          NOT NULL DEFAULT 1,
   GradeCodeID     INT          NOT NULL DEFAULT 1,
-  ReasonCodeID    CHAR(36)     NULL,
+  ReasonCodeID    CHAR(36)     NOT NULL DEFAULT '00000000-0000-0000-0000-000000000000',
   VendorID        INT          NULL,
   LinkedProductID INT          NULL,
   LinkedSerial    VARCHAR(100) NULL,

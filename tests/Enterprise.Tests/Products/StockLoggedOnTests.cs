@@ -91,7 +91,7 @@ namespace Enterprise.Tests.Products
             }
         }
 
-        // J71: a lot product's code opens the product inventory viewer on its stock in the store;
+        // J71: a lot product's code opens the product inventory viewer on its stock in the store (a row without a reason code);
         // the stock picked there is a line of the tool, moved whole to another bin by the Post.
         [Fact]
         public void BinTransferToolPostsALotsMove()
@@ -99,7 +99,7 @@ namespace Enterprise.Tests.Products
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("REPLACE INTO ps_Products (ID, UPC, ShortDescription, InventoryType) VALUES (2271, 'LOT-2271', 'Lot cables', 5)");
             WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2271");
-            WasHost.Sql("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Quantity, GradeCodeID, ReasonCodeID) VALUES (1, 1, 2271, 4, 1, '00000000-0000-0000-0000-000000000001')");
+            WasHost.Sql("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Quantity, GradeCodeID) VALUES (1, 1, 2271, 4, 1)");
             Func<long> Carrying = () => (long)WasHost.Sql("SELECT COUNT(*) FROM inv_Documents WHERE Data LIKE '%<Quantity>4</Quantity>%<ProductId>2271</ProductId>%<BinID>2</BinID>%'").Tables[0].Rows[0][0];
             var carrying = Carrying();
             try
