@@ -1083,7 +1083,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
         /// </summary>
         public enum SystemCategory
         {
-            Any=-1, Regular, CellPhone, SimCard, ePinCard, BillPayment, BillPaymentCharge, CreditCardCharge, Deposit, Discount, Accessory, EPin = ePinCard, DataPrepaidBoostMobile = 12, Assortment = CellPhone, Others = Accessory,
+            Any=-1, Regular, CellPhone, SimCard, ePinCard, BillPayment, BillPaymentCharge, CreditCardCharge, Deposit, Discount, Accessory, EPin = ePinCard, DataPrepaidBoostMobile = 12, Assortment = CellPhone,
             /// <summary>
             /// Other spellings the product grids' icon tables and checks use for the categories
             /// above (each table uses one spelling of a category).
@@ -1101,7 +1101,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
             Receiver = 23, Gear = 24, ICCard = 25, SPECIAL = 26, Terminal = 27, OtherDevice = 28,
             POSDevice = 29, CustomProduct = 30, Component = 31, PhoneCard = 32, MP3 = 33,
             Membership = 34, Rebate = 35, Equipment = 36, CallingCard = 37, Cash = 38, Forced = 39,
-            PrePaid = 40, Carrier = 41, EBay = 42, PackageType = 43, POReference = 44, ScratchOff = 45
+            PrePaid = 40, Carrier = 41, EBay = 42, PackageType = 43, POReference = 44, ScratchOff = 45, Others = 46
         }
         internal static void LoadSystemCategories()
         {
