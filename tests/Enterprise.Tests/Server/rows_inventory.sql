@@ -24,7 +24,7 @@ INSERT INTO wc_DocumentType (ID, Name, FullName, SingleName, PluralName, VerbNam
   (20, 'Request', 'Transfer Request', 'Request', 'Requests', 'Request', 'Request #', 8, -1, 0, 12),
   (21, 'Approval', 'Transfer Approval', 'Approval', 'Approvals', 'Approve', 'Approval #', 8, 20, 0, 13),
   (22, 'Shipping', 'Transfer Shipping', 'Shipping', 'Shippings', 'Ship', 'Shipping #', 8, 21, 0, 14),
-  (23, 'Receiving', 'Transfer Receiving', 'Receiving', 'Receivings', 'Receive', 'Receiving #', 8, 22, 0, 15),
+  (23, 'Receiving', 'Transfer Receiving', 'Receiving', 'Receivings', 'Receive', 'Receiving #', 8, 22, 1, 15),
   (24, 'Sale Order', 'Sale Order', 'Sale Order', 'Sale Orders', 'Order', 'Order #', 10, -1, 0, 16),
   (25, 'Invoice', 'Customer Invoice', 'Invoice', 'Invoices', 'Invoice', 'Invoice #', 10, 24, 0, 17);
 INSERT INTO wc_GradeCode (Id, Name, Description, IsActive, DiscountPercentage) VALUES (1, 'A', 'New', 1, 0), (2, 'B', 'Open box', 1, 10);
@@ -38,7 +38,7 @@ INSERT INTO BusinessesAndTypes (BAN, TypeID) VALUES (10, 1), (11, 5);
 INSERT INTO inv_PaymentTerms (ID, Name) VALUES (1, 'Net 30');
 INSERT INTO BusinessTypes (ID, TypeName) VALUES (1, 'Vendor'), (2, 'Manufacturer'), (3, 'Carrier'), (4, 'Master Dealer'), (5, 'Shipper');
 INSERT INTO PackageSignatures (Signature) VALUES ('M003A003'), ('M003A004'), ('M003A005'), ('M029'), ('M032A002'), ('M008A022'), ('M030A006'), ('M030A006G001'),
-  ('M032A002S001F001'), ('M032A002S001F002'), ('M032A002S001F003'), ('M032A002S001F004'), ('M032A002S001F005');
+  ('M032A002S001F001'), ('M032A002S001F002'), ('M032A002S001F003'), ('M032A002S001F004'), ('M032A002S001F005'), ('M031A003');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0000-000000002201', 'M003A003', 'Vendors'), ('00000000-0000-0000-0000-000000002202', 'M003A004', 'Manufacturers'),
   ('00000000-0000-0000-0000-000000002203', 'M003A005', 'Master dealers'), ('00000000-0000-0000-0000-000000002204', 'M029', 'Document finder'),
@@ -46,7 +46,8 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0000-000000002207', 'M032A002S001F001', 'Post count'), ('00000000-0000-0000-0000-000000002208', 'M032A002S001F002', 'Save count'),
   ('00000000-0000-0000-0000-000000002209', 'M032A002S001F003', 'Modify count'), ('00000000-0000-0000-0000-00000000220a', 'M032A002S001F004', 'Void count'),
   ('00000000-0000-0000-0000-00000000220b', 'M032A002S001F005', 'Print count'),
-  ('00000000-0000-0000-0000-00000000220c', 'M030A006', 'RMA reconciliation'), ('00000000-0000-0000-0000-00000000220d', 'M030A006G001', 'Post RMA credits');
+  ('00000000-0000-0000-0000-00000000220c', 'M030A006', 'RMA reconciliation'), ('00000000-0000-0000-0000-00000000220d', 'M030A006G001', 'Post RMA credits'),
+  ('00000000-0000-0000-0000-00000000220e', 'M031A003', 'Store transfer');
 INSERT INTO wc_ReturnMethod (ReturnMethodID, Name) VALUES (1, 'Credit'), (2, 'Replacement');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0000-0000000022%';
 INSERT INTO inv_EStatuses (ID, Name) VALUES (0, 'None'), (1, 'Sent'), (2, 'Confirmed');

@@ -10,8 +10,9 @@
 //   void (2111DD21)                -> the document's status becomes voided
 //   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects, and the finder's grid rows
 //   e-statuses (82F46170)          -> inv_EStatuses (ID, Name)
-// A document is kept and read back as the client sent it; a count's, a receiving's, a stock maintenance's and a
-// return shipment's post change the store's stock (Counts.cs, Receivings.cs, StockMaintenance.cs, ReturnShipments.cs).
+// A document is kept and read back as the client sent it; a count's, a receiving's, a stock maintenance's, a
+// return shipment's and a store transfer's shipping and receiving post change the stores' stock (Counts.cs, Receivings.cs,
+// StockMaintenance.cs, ReturnShipments.cs, Transfers.cs).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -140,8 +141,8 @@ namespace WasServer.Areas.Inventory
             }
             // A line ends as its reader (041 WirelessDetail/CommodityWirelessDetail.OnReadXml) reads a server's, in
             // this order, with what the server adds (nothing received or posted here, the line's flags allowed).
-            // (An invoicing document's lines, InvoicingDetails, are commodity lines too.)
-            foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.TableName == "CommodityDetails" || t.TableName == "InvoicingDetails").ToList())
+            // (An invoicing document's lines, InvoicingDetails, and a store transfer's, STDetails, are commodity lines too.)
+            foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.TableName == "CommodityDetails" || t.TableName == "InvoicingDetails" || t.TableName == "STDetails").ToList())
             {
                 // A line's inventory type and category are its product's (the grids open the serial scanner for a serial product's line).
                 foreach (var name in new[] { "InventoryType", "SystemCategory" })
@@ -204,6 +205,8 @@ namespace WasServer.Areas.Inventory
                     case 2: Receivings.Posted(document, header); break;
                     case 10: ReturnShipments.Posted(document, header); break;
                     case 17: StockMaintenance.Posted(document, header); break;
+                    case 22: Transfers.Posted(document, header, true); break;
+                    case 23: Transfers.Posted(document, header, false); break;
                 }
             return ShellData.Answer(document);
         }
