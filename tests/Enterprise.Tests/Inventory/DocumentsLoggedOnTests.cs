@@ -29,13 +29,12 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
-        // J61 purchase order, J62 return to vendor, J63 store transfer, J64 adjustment:
+        // J61 purchase order, J62 return to vendor, J64 adjustment:
         // the process's first step of its diagram, made and saved as the editor's Save does
         // (DocumentFactory.SaveWirelessDocument), is kept by the server and opens again.
         [Theory]
         [InlineData("ShowInventoryWorkCenterPurchaseOrder", 0, 10, 1)]
         [InlineData("ShowInventoryWorkCenterReturnToVendor", 8, 1, 10)]
-        [InlineData("ShowInventoryWorkCenterStoreTransfer", 20, 2, 1)]
         [InlineData("ShowInventoryWorkCenterInventoryAdjustment", 5, 1, 1)]
         public void ADocumentFromTheDiagramIsKeptAndOpensAgain(string action, int type, int sender, int receiver)
         {
@@ -230,6 +229,36 @@ namespace Enterprise.Tests.Inventory
         }
 
         // The vendor chooser's Acme, OK; the editor's close without saving.
+        // J63: a new transfer request's editor is the logged-on store's to the store chosen in its store chooser;
+        // with a line, its toolbar's Save keeps it, and it opens again with its stores and line.
+        [Fact]
+        public void AStoreTransferRequestIsKeptByItsEditorsSave()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var center = Screens.Fire("ShowInventoryWorkCenterStoreTransfer"))
+            {
+                var type = Button(Screens.Field<ProcessDiagramControl>(center.Windows.Single(), "processDiagramControl"), 20).Action.SystemDocumentType;
+                var request = (ValnoLia.Documents.Processes.StoreTransfer.STDocument)DocumentFactory.NewWirelessDocument(type, out var locked);
+                using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(request, type, locked), dialog =>
+                {
+                    Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "gridStores").Rows[0].Selected = true;
+                    return Pressed(dialog, "buttonOK_Click");
+                }))
+                {
+                    var line = ValnoLia.Documents.DocumentFactory.NewSTDetail(request);
+                    request.Details.Add(line);
+                    line.ProductID = 503;
+                    line.Quantity = 2;
+                    var tools = Screens.Descendants(editor.Windows.Single()).OfType<ValnoLia.Documents.UI.Components.Document.Control.MainToolbarControl>().Single();
+                    using (var saved = Screens.While(() => Screens.Call(tools, "ToolbarsManager_ToolClick", tools.ToolbarsManager,
+                        new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.ToolbarsManager.Tools["Save"]))))
+                        Assert.EndsWith("the document has been saved.", Assert.Single(saved.Dialogs));
+                    var again = (ValnoLia.Documents.Processes.StoreTransfer.STDocument)DocumentFactory.OpenDocument(request.ID);
+                    Assert.Equal(new[] { LoggedOn.HomeStore, 2, 2 }, new[] { again.SenderID, again.ReceiverID, again.Details.Single(d => d.ProductID == 503).Quantity });
+                }
+            }
+        }
+
         static bool ChooseVendor(System.Windows.Forms.Form dialog)
         {
             if (dialog is ValnoLia.Documents.UI.Components.Document.Forms.SaveConfirmationForm)
