@@ -81,9 +81,10 @@ namespace WasServer.Areas.Products
             return inventoryStatus == "I" ? !inStock : inStock;
         }
         // The store transfer receiving's scanner (095's STReceivingScannerDriver, document type 23) asks with the
-        // sending store: the serial comes from there, whose stock still holds it (nothing posts a shipping to stock).
+        // sending store: the serial comes from there, whose posted shipping took it out of stock (Transfers.cs), so it is
+        // taken in as a receiving's is.
         public int IsSerialAllowedInt(int productID, string serialColumn, string serial, string inventoryStatus, int storeID, int documentTypeID) =>
-            IsSerialAllowed(productID, serialColumn, serial, documentTypeID == 23 ? "O" : inventoryStatus, storeID, documentTypeID) ? 1 : 0;
+            IsSerialAllowed(productID, serialColumn, serial, documentTypeID == 23 ? "I" : inventoryStatus, storeID, documentTypeID) ? 1 : 0;
         // The suggested items' lookup cell (077's frmProductManagerSIInsert, the product editor): a stored, active product.
         public bool IsValidSuggestItem(int productID)
         {
