@@ -735,10 +735,8 @@ namespace ValnoLia.Documents.UI.Components.Document
             }
             get
             {
-                // Status 1 is the draft status (see OnInitViewer), but the getter reports it as
-                // edsPosted. Code reading this property never sees 1, so any draft check must use
-                // IsDraft or Document.DocumentStatusID.
-                return (1 == this.documentStatusID) ? (int)WirelessDocumentStatuses.edsPosted : this.documentStatusID;
+                // A draft (1, edsIncomplete) stays a draft until Post makes it edsPosted.
+                return this.documentStatusID;
             }
         }
 

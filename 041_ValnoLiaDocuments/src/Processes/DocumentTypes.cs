@@ -246,10 +246,10 @@ namespace ValnoLia.Documents
         Closed = 4,
         Voided = 5,
         /// <summary>
-        /// A document put aside before it is processed; no caller fixes its number, so it takes
-        /// the next free one.
+        /// A document not yet posted, being edited: a new one is Open (SystemCommonHeader), and
+        /// the purchase order grid tests OnHold where the store transfer grid tests Open.
         /// </summary>
-        OnHold = 6,
+        OnHold = Open,
         /// <summary>Other name of Voided.</summary>
         Void = Voided,
         /// <summary>

@@ -29,11 +29,10 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
-        // J61 purchase order, J62 return to vendor, J63 store transfer, J64 adjustment:
+        // J62 return to vendor, J63 store transfer, J64 adjustment:
         // the process's first step of its diagram, made and saved as the editor's Save does
         // (DocumentFactory.SaveWirelessDocument), is kept by the server and opens again.
         [Theory]
-        [InlineData("ShowInventoryWorkCenterPurchaseOrder", 0, 10, 1)]
         [InlineData("ShowInventoryWorkCenterReturnToVendor", 8, 1, 10)]
         [InlineData("ShowInventoryWorkCenterStoreTransfer", 20, 2, 1)]
         [InlineData("ShowInventoryWorkCenterInventoryAdjustment", 5, 1, 1)]
@@ -111,6 +110,7 @@ namespace Enterprise.Tests.Inventory
 
         // J61: a new purchase order's editor asks for its vendor in the vendor chooser (a FormBase dialog taken out
         // of the MDI area, where Mono's MDI window manager kept its handlers); the chosen vendor is the order's.
+        // The editor's toolbar's Save keeps it on the server as a draft, which opens again with its vendor.
         [Fact]
         public void ANewOrdersEditorTakesTheChosenVendor()
         {
@@ -136,8 +136,14 @@ namespace Enterprise.Tests.Inventory
                     var grid = Screens.Descendants(viewer).OfType<ValnoLia.Documents.UI.Components.Document.Control.Grid.POGrid>().Single();
                     var toolbar = grid.Parent.Controls.OfType<Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea>().Single(a => a.Dock == System.Windows.Forms.DockStyle.Top);
                     Assert.True(toolbar.Height > 0 && grid.Top >= toolbar.Bottom, "the grid's headers lie under its toolbar");
-                    using (var closed = Screens.While(() => editor.Windows.Single().Close(), ChooseVendor))
-                        Assert.True(editor.Windows.Single().IsDisposed);
+                    var save = Screens.Descendants(viewer).OfType<System.Windows.Forms.ToolStrip>().SelectMany(t => t.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Text == "Save");
+                    using (var saved = Screens.While(save.PerformClick))
+                        Assert.StartsWith("System.Windows.Forms.MessageBox+MessageBoxForm: ", Assert.Single(saved.Dialogs));
+                    Assert.True(form.IsDisposed);
+                    var again = DocumentFactory.OpenDocument(order.ID);
+                    Assert.Equal(1, again.DocumentStatusID);
+                    Assert.Equal(10, again.SenderID);
+                    WasHost.Sql("DELETE FROM inv_Documents WHERE ID = @ID", ("ID", order.ID.ToString()));
                 }
             }
         }

@@ -127,6 +127,14 @@ namespace WasServer.Areas.Inventory
                 foreach (DataRow row in header.Table.Rows)
                     row[column] = parts.Length > 2 ? parts[2] : row[parts[1]];
             }
+            // The creator's name, which 041 reads after CreatedUser, from the users' table (a user's version id is its ID).
+            if (header.Table.Columns.Contains("CreatedUser") && !header.Table.Columns.Contains("CreatedUserName"))
+            {
+                header.Table.Columns.Add("CreatedUserName", typeof(string)).SetOrdinal(header.Table.Columns["CreatedUser"].Ordinal + 1);
+                foreach (DataRow row in header.Table.Rows)
+                    row["CreatedUserName"] = Database.Fill("SELECT username FROM SYS_users WHERE ID = @ID", CommandType.Text,
+                        ShellData.Parameters("ID", row["CreatedUser"].ToString())).Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault() ?? "";
+            }
             // An adjustment's or count's header ends as its reader (041 InvAdjustmentDocument.OnReadXml) reads
             // a server's: Title, ReferenceNumber, Memo, LockID, Note, then the start time (UTC) as DopDt1.
             if (header.Table.Columns.Contains("StartDateTime") && !header.Table.Columns.Contains("DopDt1"))
