@@ -55,7 +55,7 @@ namespace Enterprise.Tests.Documents
             Screens.Fire("ShowInventoryWorkCenter").Dispose();
             var dictionary = ValnoLia.Documents.UI.Workspace.WorkCenters;
 
-            Assert.Equal(new[] { 1, 3, 6, 8, 11 }, dictionary.ProcessAttributes.Select(p => p.ID));
+            Assert.Equal(new[] { 1, 3, 6, 8, 10, 11 }, dictionary.ProcessAttributes.Select(p => p.ID));
             var shipping = dictionary.GetActionAttribute(8, 22);
             Assert.Equal(21, shipping.PrevDocID);
             Assert.True(shipping.HasArrow);
