@@ -11,8 +11,9 @@
 //   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects (its keyword in the number,
 //                                     sides, title, tracking and reference numbers, memo or note), and the finder's grid rows
 //   e-statuses (82F46170)          -> inv_EStatuses (ID, Name)
-// A document is kept and read back as the client sent it; a count's, a receiving's, a stock maintenance's and a
-// return shipment's post change the store's stock (Counts.cs, Receivings.cs, StockMaintenance.cs, ReturnShipments.cs).
+// A document is kept and read back as the client sent it; a count's, a receiving's, a stock maintenance's, a
+// return shipment's and a store transfer's shipping and receiving post change the stores' stock (Counts.cs, Receivings.cs,
+// StockMaintenance.cs, ReturnShipments.cs, Transfers.cs).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -128,6 +129,14 @@ namespace WasServer.Areas.Inventory
                 foreach (DataRow row in header.Table.Rows)
                     row[column] = parts.Length > 2 ? parts[2] : row[parts[1]];
             }
+            // The creator's name, which 041 reads after CreatedUser, from the users' table (a user's version id is its ID).
+            if (header.Table.Columns.Contains("CreatedUser") && !header.Table.Columns.Contains("CreatedUserName"))
+            {
+                header.Table.Columns.Add("CreatedUserName", typeof(string)).SetOrdinal(header.Table.Columns["CreatedUser"].Ordinal + 1);
+                foreach (DataRow row in header.Table.Rows)
+                    row["CreatedUserName"] = Database.Fill("SELECT username FROM SYS_users WHERE ID = @ID", CommandType.Text,
+                        ShellData.Parameters("ID", row["CreatedUser"].ToString())).Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault() ?? "";
+            }
             // An adjustment's or count's header ends as its reader (041 InvAdjustmentDocument.OnReadXml) reads
             // a server's: Title, ReferenceNumber, Memo, LockID, Note, then the start time (UTC) as DopDt1.
             if (header.Table.Columns.Contains("StartDateTime") && !header.Table.Columns.Contains("DopDt1"))
@@ -141,8 +150,8 @@ namespace WasServer.Areas.Inventory
             }
             // A line ends as its reader (041 WirelessDetail/CommodityWirelessDetail.OnReadXml) reads a server's, in
             // this order, with what the server adds (nothing received or posted here, the line's flags allowed).
-            // (An invoicing document's lines, InvoicingDetails, and a return's, ReturnDetails, are commodity lines too.)
-            foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.TableName == "CommodityDetails" || t.TableName == "InvoicingDetails" || t.TableName == "ReturnDetails").ToList())
+            // (An invoicing document's lines, InvoicingDetails, a return's, ReturnDetails, and a store transfer's, STDetails, are commodity lines too.)
+            foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.TableName == "CommodityDetails" || t.TableName == "InvoicingDetails" || t.TableName == "ReturnDetails" || t.TableName == "STDetails").ToList())
             {
                 // A line's inventory type and category are its product's (the grids open the serial scanner for a serial product's line).
                 foreach (var name in new[] { "InventoryType", "SystemCategory" })
@@ -205,6 +214,8 @@ namespace WasServer.Areas.Inventory
                     case 2: Receivings.Posted(document, header); break;
                     case 10: ReturnShipments.Posted(document, header); break;
                     case 17: StockMaintenance.Posted(document, header); break;
+                    case 22: Transfers.Posted(document, header, true); break;
+                    case 23: Transfers.Posted(document, header, false); break;
                 }
             return ShellData.Answer(document);
         }
