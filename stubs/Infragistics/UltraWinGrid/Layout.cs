@@ -17,6 +17,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             Bands = new BandsCollection(this);
             BandsSerializer = Bands;
+            Override.Grid = () => Grid;
         }
 
         internal UltraGridLayout(UltraGridBase grid) : this()
@@ -137,9 +138,23 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>Default settings for the bands, rows, cells and headers of a layout or of one band.</summary>
     public partial class UltraGridOverride
     {
-        public AllowAddNew AllowAddNew { get; set; }
+        private AllowAddNew allowAddNew;
+        private DefaultableBoolean allowUpdate;
+
+        /// <summary>The grid these settings (a layout's or a band's) lay out: a change of its add row or editing is laid out again.</summary>
+        internal Func<UltraGridBase> Grid;
+
+        public AllowAddNew AllowAddNew
+        {
+            get => allowAddNew;
+            set { if (allowAddNew != value) { allowAddNew = value; Grid?.Invoke()?.LayoutChanged(); } }
+        }
         public DefaultableBoolean AllowDelete { get; set; }
-        public DefaultableBoolean AllowUpdate { get; set; }
+        public DefaultableBoolean AllowUpdate
+        {
+            get => allowUpdate;
+            set { if (allowUpdate != value) { allowUpdate = value; Grid?.Invoke()?.LayoutChanged(); } }
+        }
         public DefaultableBoolean AllowGroupBy { get; set; }
         public DefaultableBoolean AllowRowFiltering { get; set; }
         public AllowColMoving AllowColMoving { get; set; }

@@ -19,7 +19,7 @@ INSERT INTO wc_DocumentType (ID, Name, FullName, SingleName, PluralName, VerbNam
   (10, 'Return Shipping', 'Return Shipping', 'Return Shipping', 'Return Shippings', 'Ship', 'Shipping #', 3, 9, 0, 7),
   (14, 'Count', 'Inventory Count', 'Count', 'Counts', 'Count', 'Count #', 6, -1, 0, 8),
   (16, 'Reconciliation', 'Inventory Reconciliation', 'Reconciliation', 'Reconciliations', 'Reconcile', 'Reconciliation #', 6, 14, 0, 9),
-  (5, 'Adjustment Add', 'Inventory Adjustment Add', 'Adjustment', 'Adjustments', 'Add', 'Adjustment #', 6, -1, 0, 10),
+  (5, 'Adjustment Add', 'Inventory Adjustment Add', 'Adjustment', 'Adjustments', 'Add', 'Adjustment #', 6, -1, 1, 10),
   (6, 'Adjustment Subtract', 'Inventory Adjustment Subtract', 'Adjustment', 'Adjustments', 'Subtract', 'Adjustment #', 6, -1, 0, 11),
   (20, 'Request', 'Transfer Request', 'Request', 'Requests', 'Request', 'Request #', 8, -1, 0, 12),
   (21, 'Approval', 'Transfer Approval', 'Approval', 'Approvals', 'Approve', 'Approval #', 8, 20, 0, 13),
@@ -47,6 +47,14 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0000-000000002209', 'M032A002S001F003', 'Modify count'), ('00000000-0000-0000-0000-00000000220a', 'M032A002S001F004', 'Void count'),
   ('00000000-0000-0000-0000-00000000220b', 'M032A002S001F005', 'Print count'),
   ('00000000-0000-0000-0000-00000000220c', 'M030A006', 'RMA reconciliation'), ('00000000-0000-0000-0000-00000000220d', 'M030A006G001', 'Post RMA credits');
+-- The adjustments' rights (add M032A003, subtract M032A004; post, save, modify, modify draft, void, print).
+INSERT INTO PackageSignatures (Signature) VALUES ('M032A003'), ('M032A003S001F001'), ('M032A003S001F002'), ('M032A003S001F003'), ('M032A003S001F004'), ('M032A003S001F005'), ('M032A003S001F006'), ('M032A004'), ('M032A004S001F001'), ('M032A004S001F002'), ('M032A004S001F003'), ('M032A004S001F004'), ('M032A004S001F005'), ('M032A004S001F006');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('00000000-0000-0000-0000-0000000022a0', 'M032A003', 'M032A003'), ('00000000-0000-0000-0000-0000000022a1', 'M032A003S001F001', 'M032A003S001F001'), ('00000000-0000-0000-0000-0000000022a2', 'M032A003S001F002', 'M032A003S001F002'),
+  ('00000000-0000-0000-0000-0000000022a3', 'M032A003S001F003', 'M032A003S001F003'), ('00000000-0000-0000-0000-0000000022a4', 'M032A003S001F004', 'M032A003S001F004'), ('00000000-0000-0000-0000-0000000022a5', 'M032A003S001F005', 'M032A003S001F005'),
+  ('00000000-0000-0000-0000-0000000022a6', 'M032A003S001F006', 'M032A003S001F006'), ('00000000-0000-0000-0000-0000000022a7', 'M032A004', 'M032A004'), ('00000000-0000-0000-0000-0000000022a8', 'M032A004S001F001', 'M032A004S001F001'),
+  ('00000000-0000-0000-0000-0000000022a9', 'M032A004S001F002', 'M032A004S001F002'), ('00000000-0000-0000-0000-0000000022aa', 'M032A004S001F003', 'M032A004S001F003'), ('00000000-0000-0000-0000-0000000022ab', 'M032A004S001F004', 'M032A004S001F004'),
+  ('00000000-0000-0000-0000-0000000022ac', 'M032A004S001F005', 'M032A004S001F005'), ('00000000-0000-0000-0000-0000000022ad', 'M032A004S001F006', 'M032A004S001F006');
 INSERT INTO wc_ReturnMethod (ReturnMethodID, Name) VALUES (1, 'Credit'), (2, 'Replacement');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0000-0000000022%';
 INSERT INTO inv_EStatuses (ID, Name) VALUES (0, 'None'), (1, 'Sent'), (2, 'Confirmed');

@@ -615,7 +615,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
             // 
             // dictionaryComboControLocation
             // 
-            this.dictionaryComboControLocation.BindingMember = "ReceiverId";
+            this.dictionaryComboControLocation.BindingMember = "ReceiverID";
             this.dictionaryComboControLocation.DataSource = null;
             this.dictionaryComboControLocation.DictionaryName = "Stores";
             this.dictionaryComboControLocation.DisplayMember = "Name";

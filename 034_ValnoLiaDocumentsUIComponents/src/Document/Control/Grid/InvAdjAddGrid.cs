@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
 
 using ValnoLia.Client.Branding;
 using ValnoLia.Client.ProductCatalog;
@@ -44,16 +46,68 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 lookupComponent = new ProductLookupComponent(Form, Document.DocumentTypeID);
                 lookupComponent.OnProductSelected += new ProductLookupComponent.ProductSelected(LookupComponent_OnProductSelected);
 
-                SetColumnVisible("ID", false);
-                SetColumnVisible("ProductID", false);
-                SetColumnVisible("LastVersionID", false);
-                SetColumnVisible("InventoryType", false);
-                SetColumnVisible("SystemCategory", false);
+                // The line's own columns, as the other document grids show theirs; a product is
+                // typed into Lookup (or chosen through its button) on the add row.
+                DataBindings.Add("AllowAddItem", Document, "IsAllowAddItem", true, DataSourceUpdateMode.OnPropertyChanged);
+                HideAllColumns(this);
+                FormatColumn("Lookup", "Lookup", true, ColumnFormat.General, HAlign.Left, 0, 70, false, true);
+                FormatColumn("UPC", "UPC", false, ColumnFormat.General, HAlign.Right, 1, 100, false, true);
+                FormatColumn(WorkspaceCore.GetConfigurationParameterBool("Documents.FullDescription") ? "FullDescription" : "ShortDescription", "Description", false, ColumnFormat.General, HAlign.Left, 2, 165, false, true);
+                FormatColumn("Quantity", "Quantity", true, ColumnFormat.Integer, HAlign.Left, 3, 70, false, true);
+                SetColumnEditButton(GetColumnByKey("Lookup"));
+                SetColumnTabOrder("Lookup", 0);
+                SetColumnTabOrder("Quantity", 1);
+                HideAllColumns(DisplayLayout.Bands["SerialList"]);
+                FormatColumn(DisplayLayout.Bands["SerialList"], "Serial1", "Serial", false, ColumnFormat.General, HAlign.Left, 0, 200);
+                SetColumnVisible(GetColumnByKey("Serial1", DisplayLayout.Bands["SerialList"]), true);
+                UpdateLookupColumn();
+                UpdateMode = UpdateMode.OnCellChange;
             }
             catch (Exception ex)
             {
                 WorkspaceCore.HandleException(ex);
             }
+        }
+
+        /// <summary>A line's Lookup shows its product's code.</summary>
+        private void UpdateLookupColumn()
+        {
+            foreach (UltraGridRow row in Rows)
+                row.Cells["Lookup"].Value = Convert.ToString(row.Cells["ProductID"].Value);
+        }
+
+        /// <summary>A code typed into Lookup is looked up at the adjusted store.</summary>
+        protected override void OnAfterCellUpdate(CellEventArgs e)
+        {
+            base.OnAfterCellUpdate(e);
+            string value = Convert.ToString(e.Cell.Value).Trim();
+            if (e.Cell.Column.Key == "Lookup" && e.Cell.Row.Band.Index == 0 && value.Length > 0 && (int)e.Cell.Row.Cells["ProductID"].Value <= 0)
+            {
+                try
+                {
+                    lookupComponent.InvAdjLookupProduct(value, Document is InvAdjustmentAdd ? Document.ReceiverCode : Document.SenderCode, Document.DocumentTypeID, Document.ReconciliationType, 0);
+                }
+                catch (Exception ex)
+                {
+                    WorkspaceCore.HandleException(ex);
+                }
+            }
+        }
+
+        /// <summary>Lookup's button chooses the product in the product manager.</summary>
+        protected override void OnClickCellButton(CellEventArgs e)
+        {
+            if (e.Cell.Column.Key == "Lookup" && !ReadOnly)
+                lookupComponent.ShowProductManager(e.Cell.Text ?? string.Empty, -1);
+            base.OnClickCellButton(e);
+        }
+
+        /// <summary>The add row a code was typed into lands on the product's own line: the row itself goes.</summary>
+        protected override void OnAfterRowUpdate(RowEventArgs e)
+        {
+            base.OnAfterRowUpdate(e);
+            if (e.Row.Band.Index == 0 && (int)e.Row.Cells["ProductID"].Value <= 0)
+                e.Row.Delete(false);
         }
 
         /// <summary>
@@ -204,6 +258,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 {
                     detail.Quantity += 1;
                 }
+                UpdateLookupColumn();
             }
             catch (Exception ex)
             {
