@@ -59,9 +59,9 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
-        // J64: a subtract adjustment's Import Shipment reads the chosen file's serials (a CSV file, one a row,
+        // J64: a subtract adjustment's Import Shipment tool reads the chosen file's serials (a CSV file, one a row,
         // a header row too): a serial in the store's stock lands on its product's line, an unknown one is left
-        // out; saved, the adjustment's kept data holds the line's serial.
+        // out; saved with the Save tool, the adjustment opens again with the line and its serial.
         [Fact]
         public void AnAdjustmentImportsTheShipmentFilesSerials()
         {
@@ -76,12 +76,11 @@ namespace Enterprise.Tests.Inventory
                 {
                     var diagram = Screens.Field<ProcessDiagramControl>(center.Windows.Single(), "processDiagramControl");
                     var adjustment = (ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.NewWirelessDocument(Button(diagram, 6).Action.SystemDocumentType, out _);
-                    adjustment.SenderID = adjustment.ReceiverID = LoggedOn.HomeStore;
                     using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(adjustment)))
                     {
                         var viewer = editor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
                         // The file dialog is answered with the file, as typed into its name box and opened.
-                        using (var imported = Screens.While(() => viewer.OnClickCustomTool("ImportShipment"), dialog =>
+                        using (var imported = Screens.While(() => Tool(viewer, "Import Shipment"), dialog =>
                         {
                             var open = Screens.Descendants(dialog).OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
                             if (open == null)
@@ -91,14 +90,12 @@ namespace Enterprise.Tests.Inventory
                             return true;
                         }))
                             Assert.True(imported.Dialogs.Count == 1, string.Join(" / ", imported.Dialogs));
-                        var line = adjustment.Details.Single(d => d.ProductID == 2266);
+                        using (var saved = Screens.While(() => Tool(viewer, "Save")))
+                            Assert.EndsWith("the document has been saved.", Assert.Single(saved.Dialogs));
+                        var line = ((ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.OpenDocument(adjustment.ID)).Details.Single();
+                        Assert.Equal(2266, line.ProductID);
                         Assert.Equal(new[] { "IMP-2266-1" }, line.SerialList.Cast<ValnoLia.Documents.SerialProduct>().Select(x => x.Serial1));
-                        using (var saved = Screens.While(() => DocumentFactory.SaveWirelessDocument(adjustment)))
-                            Assert.Empty(saved.Dialogs);
                     }
-                    var kept = (string)WasHost.Scalar("SELECT Data FROM inv_Documents WHERE ID = @ID AND DocumentTypeID = 6", ("ID", adjustment.ID.ToString()));
-                    Assert.Contains("IMP-2266-1", kept);
-                    Assert.DoesNotContain("IMP-UNKNOWN", kept);
                 }
             }
             finally
@@ -491,6 +488,10 @@ namespace Enterprise.Tests.Inventory
             dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
             return true;
         }
+
+        // A click of the editor's toolbar tool that reads the text.
+        static void Tool(System.Windows.Forms.Control viewer, string text) =>
+            All(viewer).OfType<System.Windows.Forms.ToolStrip>().SelectMany(s => s.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Text == text).PerformClick();
 
         static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control control) =>
             control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));

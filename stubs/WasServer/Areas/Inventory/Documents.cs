@@ -141,8 +141,8 @@ namespace WasServer.Areas.Inventory
             }
             // A line ends as its reader (041 WirelessDetail/CommodityWirelessDetail.OnReadXml) reads a server's, in
             // this order, with what the server adds (nothing received or posted here, the line's flags allowed).
-            // (An invoicing document's lines, InvoicingDetails, are commodity lines too.)
-            foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.TableName == "CommodityDetails" || t.TableName == "InvoicingDetails").ToList())
+            // (An invoicing document's lines, InvoicingDetails, and an adjustment's or count's, InvAdjustmentDetails, are commodity lines too.)
+            foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.TableName == "CommodityDetails" || t.TableName == "InvoicingDetails" || t.TableName == "InvAdjustmentDetails").ToList())
             {
                 // A line's inventory type and category are its product's (the grids open the serial scanner for a serial product's line).
                 foreach (var name in new[] { "InventoryType", "SystemCategory" })
@@ -168,6 +168,20 @@ namespace WasServer.Areas.Inventory
                                 row[column] = parts[1];
                     column.SetOrdinal(lines.Columns.Count - 1);
                 }
+            }
+            // An adjustment's or count's serial ends as its reader (041 SerialProduct.OnReadXml) reads a server's: its
+            // id, its line's, the serials, the link, then its status as a number (the client writes the status's name).
+            foreach (var serials in document.Tables.Cast<DataTable>().Where(t => t.TableName == "InvSerialProduct"))
+            {
+                var at = 0;
+                foreach (var name in new[] { "Id", "CommodityDocumentDetailListId", "Serial1", "Serial2", "Serial3", "Serial4", "LinkRecordId", "ItemStatusId" })
+                    if (serials.Columns.Contains(name))
+                        serials.Columns[name].SetOrdinal(at++);
+                // 041's DocumentStatus names, by their numbers.
+                var statuses = new[] { "Unknown", "Draft", "Open", "PartialClosed", "Closed", "Voided", "OnHold", "Preview" };
+                foreach (DataRow row in serials.Rows)
+                    if (serials.Columns.Contains("ItemStatusId") && Array.IndexOf(statuses, row["ItemStatusId"].ToString()) >= 0)
+                        row["ItemStatusId"] = Array.IndexOf(statuses, row["ItemStatusId"].ToString()).ToString();
             }
             var xml = new StringWriter();
             document.WriteXml(xml, XmlWriteMode.WriteSchema);

@@ -12,10 +12,9 @@
 // catalog window's (109 VendorProductCatalogForm) categories are the vendor's items' and its search
 // answers the items found, in 113's ProductItemDownloader. The serial list lookups of the adjustments',
 // the store transfer shipping's and the purchase order's file import (J64, J63, J61) read the file's
-// serials (SerialList below). The invoicing lookup is Inventory/Invoicing.cs's. Refused: the serial
-// list lookup by SerialLookUpRequest (109's ProductSerialListLookUp, which nothing calls) and InvAdjLookUp
-// (109 asks it for an adjustment's lookups: InvCountViewer, its only caller, holds counts, which ask
-// InvAdjCountLookUp, and LookupLinkedProductSynchronous and the lookup by location have no caller).
+// serials (SerialList below). InvAdjLookUp (a code typed into an add adjustment's line, J64) answers as
+// InvAdjCountLookUp. The invoicing lookup is Inventory/Invoicing.cs's. Refused: the serial list lookup by
+// SerialLookUpRequest (109's ProductSerialListLookUp, which nothing calls).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -86,7 +85,7 @@ namespace WasServer.Areas.Products
             return answer;
         }
 
-        public ProductCatalogResponse InvAdjLookUp(InvAdjCountLookUpRequest request) => throw new NotSupportedException();
+        public ProductCatalogResponse InvAdjLookUp(InvAdjCountLookUpRequest request) => InvAdjCountLookUp(request);
         public ProductCatalogResponse InvAdjSubSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => SerialList(request, fileArray, fileName);
         public ProductCatalogResponse InvAdjSerialListLookUp(InvAdjCountLookUpRequest request, byte[] fileArray, string fileName) => SerialList(request, fileArray, fileName);
 
