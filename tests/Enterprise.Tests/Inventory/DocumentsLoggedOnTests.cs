@@ -203,16 +203,16 @@ namespace Enterprise.Tests.Inventory
         }
 
         // The chooser, once its loader is done and the approval listed: its row, OK (Cancel when it is not listed in time).
-        static bool Choose(System.Windows.Forms.Timer timer, Guid approval, DateTime end)
+        static bool Choose(System.Windows.Forms.Timer timer, Guid approval, DateTime end, int sender = 10)
         {
             var chooser = System.Windows.Forms.Application.OpenForms.OfType<ValnoLia.Documents.UI.Components.DocChooser.DocChooserForm>().FirstOrDefault(f => f.Visible);
             if (chooser == null || !Screens.Field<IAsyncResult>(chooser, "onLoads").IsCompleted)
                 return false;
             // The editor starts a new receiving with its combo's first vendor (POViewer.OnInitViewer): the approval's is chosen here.
             var vendors = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(chooser, "comboEditorSender");
-            if (!Equals(vendors.Value, 10))
+            if (!Equals(vendors.Value, sender))
             {
-                vendors.Value = 10;
+                vendors.Value = sender;
                 return false;
             }
             var row = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(chooser, "gridDocuments").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
@@ -356,8 +356,8 @@ namespace Enterprise.Tests.Inventory
 
         // J65: a new count picks its reconciliation type and bins, locks the store's stock at the server and
         // lists the stock as its lines (its editor's grid shows them, with no error box); a second count is
-        // refused while the stock is locked. Counted and posted, the line's counted quantity is the store's
-        // stock and the lock is released.
+        // refused while the stock is locked. Counted and posted with the Post tool, the line's counted quantity
+        // is the store's stock and the lock is released; a new reconciliation chooses the count and takes its line.
         [Fact]
         public void ACountLocksListsAndReconcilesTheStoresStock()
         {
@@ -378,11 +378,22 @@ namespace Enterprise.Tests.Inventory
                 }
                 count.Details.Single(d => d.ProductID == 2265).BackQuantity = 3;
                 var viewer = (ValnoLia.Documents.UI.Components.Document.InvAdjustment.InvCountViewer)editor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
-                using (var posted = Screens.While(() => viewer.Post(false), Answer))
-                    Assert.Empty(posted.Dialogs);
+                using (var posted = Screens.While(() => Tool(viewer, "Post"), Answer))
+                    Assert.EndsWith("the document has been posted.", Assert.Single(posted.Dialogs));
                 Assert.Equal(2, Convert.ToInt32(WasHost.Sql("SELECT DocumentStatusID FROM inv_Documents WHERE ID = @ID", ("ID", count.ID.ToString())).Tables[0].Rows[0][0]));
                 Assert.Equal(3, Convert.ToInt32(WasHost.Sql("SELECT Quantity FROM inv_Stock WHERE ProductID = 2265").Tables[0].Rows[0][0]));
                 Assert.Equal(1, Convert.ToInt32(WasHost.Sql("SELECT Released FROM inv_StockLocks WHERE LockID = @LockID", ("LockID", count.LockID)).Tables[0].Rows[0][0]));
+                var type = Button(diagram, 16).Action.SystemDocumentType;
+                var reconciliation = (ValnoLia.Documents.Processes.InvAdjustment.InvReconciliation)DocumentFactory.NewWirelessDocument(type, out var locked);
+                var chosen = false;
+                var end = DateTime.Now.AddSeconds(30);
+                var choose = new System.Windows.Forms.Timer { Interval = 50 };
+                choose.Tick += (s, e) => chosen |= Choose(choose, count.ID, end, LoggedOn.HomeStore);
+                choose.Start();
+                using (Screens.While(() => DocumentFactory.OpenDocumentEditor(reconciliation, type, locked)))
+                    choose.Dispose();
+                Assert.True(chosen);
+                Assert.Equal(3, reconciliation.Details.Single(d => d.ProductID == 2265).BackQuantity);
             });
         }
 

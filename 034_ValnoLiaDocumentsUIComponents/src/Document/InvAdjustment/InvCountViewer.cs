@@ -245,9 +245,10 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                                 CancelShowForm = true;
                                 return;
                             }
-                            // SenderID takes the location's LastVersionID and ReceiverCode its ID.
-                            // IsToolEnable compares ReceiverCode with the logged-in store ID.
-                            Document.SenderID = CurrentLocation.LastVersionID;
+                            // SenderID and ReceiverID take the location's LastVersionID and ReceiverCode its ID
+                            // (the saved count carries the ids: a reconciliation's chooser finds it by its store on
+                            // both sides). IsToolEnable compares ReceiverCode with the logged-in store ID.
+                            Document.SenderID = Document.ReceiverID = CurrentLocation.LastVersionID;
                             Document.ReceiverCode = CurrentLocation.ID;
 
                             // Method mode locks by reconciliation type and bins. Any other mode

@@ -3,7 +3,9 @@ using System.Windows.Forms;
 using ValnoLia.Documents.Processes.InvAdjustment;
 using ValnoLia.Documents.UI.Components.Document.Control;
 using ValnoLia.Documents.UI.Components.Document.Control.Grid;
+using ValnoLia.Documents.UI.Components.DocChooser;
 using ValnoLia.Documents.UI.Core;
+using ValnoLia.Documents.UI.Dictionaries;
 
 namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
 {
@@ -46,6 +48,44 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
             }
 
             base.OnInitViewer();
+            ((WirelessDocumentContainer)ContainerControl).SetTitleParentalForm(string.Format(GetLocalizedString("DocumentWords"), DictionarySource.LookupName("DocumentTypes", Document.DocumentTypeID)));
+        }
+
+        /// <summary>
+        /// A new reconciliation reconciles a count: the store's counts are offered in the document
+        /// chooser, and the chosen count's store, reconciliation type and lines (their system and
+        /// counted quantities) are the reconciliation's.
+        /// </summary>
+        public override void OnShownForm()
+        {
+            if (DesignMode || Document == null || !Document.IsNew)
+                return;
+            int store = WorkspaceCore.GetCurrentLoginedStoreID();
+            DocChooserForm chooser = new DocChooserForm(store, Document.DocumentTypeID, DocumentType.Parent.ID, false, false, false, store);
+            if (chooser.DoSemiModal(Form as FormBase) != DialogResult.OK)
+                return;
+            InvCount count = DocumentFactory.OpenDocument(chooser.GetSelectedDocumentIDs()[0]) as InvCount;
+            Document.ParentID = count.ID;
+            Document.SenderID = count.SenderID;
+            Document.SenderCode = count.SenderCode;
+            Document.ReceiverID = count.ReceiverID;
+            Document.ReceiverCode = count.ReceiverCode;
+            Document.ReconciliationType = count.ReconciliationType;
+            foreach (InvAdjustmentDetail line in count.Details)
+            {
+                InvAdjustmentDetail detail = ValnoLia.Documents.DocumentFactory.NewInventoryAdjustmentDetail(Document);
+                // In the document's lines first: a line's setters find their document through them.
+                Document.Details.Add(detail);
+                detail.LastVersionID = line.LastVersionID;
+                detail.ProductID = line.ProductID;
+                detail.UPC = line.UPC;
+                detail.ShortDescription = line.ShortDescription;
+                detail.FullDescription = line.FullDescription;
+                detail.InventoryType = line.InventoryType;
+                detail.SystemCategory = line.SystemCategory;
+                detail.Quantity = line.Quantity;
+                detail.BackQuantity = line.BackQuantity;
+            }
         }
 
         protected override void Dispose(bool disposing)

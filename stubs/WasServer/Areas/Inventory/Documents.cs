@@ -144,14 +144,16 @@ namespace WasServer.Areas.Inventory
             // (An invoicing document's lines, InvoicingDetails, and an adjustment's or count's, InvAdjustmentDetails, are commodity lines too.)
             foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.TableName == "CommodityDetails" || t.TableName == "InvoicingDetails" || t.TableName == "InvAdjustmentDetails").ToList())
             {
-                // A line's inventory type and category are its product's (the grids open the serial scanner for a serial product's line).
-                foreach (var name in new[] { "InventoryType", "SystemCategory" })
+                // A line's inventory type and category are its product's (the grids open the serial scanner for a serial product's line),
+                // and so are its description and UPC, which the grids show.
+                var fromProduct = new[] { "ShortDescription", "FullDescription", "UPC", "InventoryType", "SystemCategory" };
+                foreach (var name in fromProduct)
                     if (!lines.Columns.Contains(name))
                         lines.Columns.Add(name, typeof(string));
                 foreach (DataRow row in lines.Rows)
-                    foreach (DataRow product in Database.Fill("SELECT InventoryType, SystemCategory FROM ps_Products WHERE ID = @ID",
+                    foreach (DataRow product in Database.Fill("SELECT ShortDescription, ShortDescription AS FullDescription, UPC, InventoryType, SystemCategory FROM ps_Products WHERE ID = @ID",
                         CommandType.Text, ShellData.Parameters("ID", row["ProductId"])).Tables[0].Rows)
-                        foreach (var name in new[] { "InventoryType", "SystemCategory" })
+                        foreach (var name in fromProduct)
                             if (row.IsNull(name))
                                 row[name] = product[name];
                 foreach (var name in new[] { "Id", "LastVersionID", "ProductId", "Quantity", "BackQuantity:0", "ItemStatusId", "ItemStatusName:", "DocumentHeaderId",

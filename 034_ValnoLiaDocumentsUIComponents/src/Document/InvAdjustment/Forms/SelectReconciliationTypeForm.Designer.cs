@@ -113,7 +113,8 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms
             // SelectReconciliationTypeForm
             // 
             this.AcceptButton = this.button2;
-            this.ClientSize = new System.Drawing.Size(456, 105);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ControlBox = false;
             this.Controls.Add(this.multiBins);
             this.Controls.Add(this.label3);
@@ -121,6 +122,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms
             this.Controls.Add(this.button2);
             this.Controls.Add(this.label2);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.ClientSize = new System.Drawing.Size(456, 105);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "SelectReconciliationTypeForm";
