@@ -122,13 +122,13 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms
             this.Controls.Add(this.button2);
             this.Controls.Add(this.label2);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.ClientSize = new System.Drawing.Size(456, 105);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "SelectReconciliationTypeForm";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Reconciliation Area";
+            this.ClientSize = new System.Drawing.Size(456, 105);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SelectReconciliationTypeForm_FormClosed);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SelectReconciliationTypeForm_FormClosing);
             this.ResumeLayout(false);
