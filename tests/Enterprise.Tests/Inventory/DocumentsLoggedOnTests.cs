@@ -57,9 +57,9 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
-        // J64: a subtract adjustment's Import Shipment reads the chosen file's serials (a CSV file, one a row,
+        // J64: a subtract adjustment's Import Shipment tool reads the chosen file's serials (a CSV file, one a row,
         // a header row too): a serial in the store's stock lands on its product's line, an unknown one is left
-        // out; saved, the adjustment's kept data holds the line's serial.
+        // out; saved with the Save tool, the adjustment opens again with the line and its serial.
         [Fact]
         public void AnAdjustmentImportsTheShipmentFilesSerials()
         {
@@ -74,12 +74,11 @@ namespace Enterprise.Tests.Inventory
                 {
                     var diagram = Screens.Field<ProcessDiagramControl>(center.Windows.Single(), "processDiagramControl");
                     var adjustment = (ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.NewWirelessDocument(Button(diagram, 6).Action.SystemDocumentType, out _);
-                    adjustment.SenderID = adjustment.ReceiverID = LoggedOn.HomeStore;
                     using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(adjustment)))
                     {
                         var viewer = editor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
                         // The file dialog is answered with the file, as typed into its name box and opened.
-                        using (var imported = Screens.While(() => viewer.OnClickCustomTool("ImportShipment"), dialog =>
+                        using (var imported = Screens.While(() => Tool(viewer, "Import Shipment"), dialog =>
                         {
                             var open = Screens.Descendants(dialog).OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
                             if (open == null)
@@ -89,14 +88,12 @@ namespace Enterprise.Tests.Inventory
                             return true;
                         }))
                             Assert.True(imported.Dialogs.Count == 1, string.Join(" / ", imported.Dialogs));
-                        var line = adjustment.Details.Single(d => d.ProductID == 2266);
+                        using (var saved = Screens.While(() => Tool(viewer, "Save")))
+                            Assert.EndsWith("the document has been saved.", Assert.Single(saved.Dialogs));
+                        var line = ((ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.OpenDocument(adjustment.ID)).Details.Single();
+                        Assert.Equal(2266, line.ProductID);
                         Assert.Equal(new[] { "IMP-2266-1" }, line.SerialList.Cast<ValnoLia.Documents.SerialProduct>().Select(x => x.Serial1));
-                        using (var saved = Screens.While(() => DocumentFactory.SaveWirelessDocument(adjustment)))
-                            Assert.Empty(saved.Dialogs);
                     }
-                    var kept = (string)WasHost.Scalar("SELECT Data FROM inv_Documents WHERE ID = @ID AND DocumentTypeID = 6", ("ID", adjustment.ID.ToString()));
-                    Assert.Contains("IMP-2266-1", kept);
-                    Assert.DoesNotContain("IMP-UNKNOWN", kept);
                 }
             }
             finally
@@ -211,16 +208,16 @@ namespace Enterprise.Tests.Inventory
         }
 
         // The chooser, once its loader is done and the approval listed: its row, OK (Cancel when it is not listed in time).
-        static bool Choose(System.Windows.Forms.Timer timer, Guid approval, DateTime end)
+        static bool Choose(System.Windows.Forms.Timer timer, Guid approval, DateTime end, int sender = 10)
         {
             var chooser = System.Windows.Forms.Application.OpenForms.OfType<ValnoLia.Documents.UI.Components.DocChooser.DocChooserForm>().FirstOrDefault(f => f.Visible);
             if (chooser == null || !Screens.Field<IAsyncResult>(chooser, "onLoads").IsCompleted)
                 return false;
             // The editor starts a new receiving with its combo's first vendor (POViewer.OnInitViewer): the approval's is chosen here.
             var vendors = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(chooser, "comboEditorSender");
-            if (!Equals(vendors.Value, 10))
+            if (!Equals(vendors.Value, sender))
             {
-                vendors.Value = 10;
+                vendors.Value = sender;
                 return false;
             }
             var row = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(chooser, "gridDocuments").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
@@ -450,8 +447,8 @@ namespace Enterprise.Tests.Inventory
 
         // J65: a new count picks its reconciliation type and bins, locks the store's stock at the server and
         // lists the stock as its lines (its editor's grid shows them, with no error box); a second count is
-        // refused while the stock is locked. Counted and posted, the line's counted quantity is the store's
-        // stock and the lock is released.
+        // refused while the stock is locked. Counted and posted with the Post tool, the line's counted quantity
+        // is the store's stock and the lock is released; a new reconciliation chooses the count and takes its line.
         [Fact]
         public void ACountLocksListsAndReconcilesTheStoresStock()
         {
@@ -472,11 +469,22 @@ namespace Enterprise.Tests.Inventory
                 }
                 count.Details.Single(d => d.ProductID == 2265).BackQuantity = 3;
                 var viewer = (ValnoLia.Documents.UI.Components.Document.InvAdjustment.InvCountViewer)editor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
-                using (var posted = Screens.While(() => viewer.Post(false), Answer))
-                    Assert.Empty(posted.Dialogs);
+                using (var posted = Screens.While(() => Tool(viewer, "Post"), Answer))
+                    Assert.EndsWith("the document has been posted.", Assert.Single(posted.Dialogs));
                 Assert.Equal(2, Convert.ToInt32(WasHost.Sql("SELECT DocumentStatusID FROM inv_Documents WHERE ID = @ID", ("ID", count.ID.ToString())).Tables[0].Rows[0][0]));
                 Assert.Equal(3, Convert.ToInt32(WasHost.Sql("SELECT Quantity FROM inv_Stock WHERE ProductID = 2265").Tables[0].Rows[0][0]));
                 Assert.Equal(1, Convert.ToInt32(WasHost.Sql("SELECT Released FROM inv_StockLocks WHERE LockID = @LockID", ("LockID", count.LockID)).Tables[0].Rows[0][0]));
+                var type = Button(diagram, 16).Action.SystemDocumentType;
+                var reconciliation = (ValnoLia.Documents.Processes.InvAdjustment.InvReconciliation)DocumentFactory.NewWirelessDocument(type, out var locked);
+                var chosen = false;
+                var end = DateTime.Now.AddSeconds(30);
+                var choose = new System.Windows.Forms.Timer { Interval = 50 };
+                choose.Tick += (s, e) => chosen |= Choose(choose, count.ID, end, LoggedOn.HomeStore);
+                choose.Start();
+                using (Screens.While(() => DocumentFactory.OpenDocumentEditor(reconciliation, type, locked)))
+                    choose.Dispose();
+                Assert.True(chosen);
+                Assert.Equal(3, reconciliation.Details.Single(d => d.ProductID == 2265).BackQuantity);
             });
         }
 
@@ -582,6 +590,10 @@ namespace Enterprise.Tests.Inventory
             dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
             return true;
         }
+
+        // A click of the editor's toolbar tool that reads the text.
+        static void Tool(System.Windows.Forms.Control viewer, string text) =>
+            All(viewer).OfType<System.Windows.Forms.ToolStrip>().SelectMany(s => s.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Text == text).PerformClick();
 
         static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control control) =>
             control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));

@@ -113,7 +113,8 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms
             // SelectReconciliationTypeForm
             // 
             this.AcceptButton = this.button2;
-            this.ClientSize = new System.Drawing.Size(456, 105);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ControlBox = false;
             this.Controls.Add(this.multiBins);
             this.Controls.Add(this.label3);
@@ -127,6 +128,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Reconciliation Area";
+            this.ClientSize = new System.Drawing.Size(456, 105);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SelectReconciliationTypeForm_FormClosed);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SelectReconciliationTypeForm_FormClosing);
             this.ResumeLayout(false);
