@@ -12,6 +12,9 @@ INSERT INTO SYS_RolesActions (RoleID, ActionID) VALUES (1, '20000000-0000-0000-0
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, InventoryType) VALUES
   (2401, 'SF2401', 'Flow handset', 399.00, 350.00, 2), (2402, 'SF2402', 'Flow screen guard', 12.50, 10.00, 3), (2403, 'SF2403', 'Flow protection plan', 9.99, 9.99, 3);
 INSERT INTO ps_SuggestItems (ProductID, SuggestProductID, WithActivation) VALUES (2401, 2402, 0), (2401, 2403, 1);
+-- The handset is sold by its IMEI: one in store 1's stock.
+INSERT INTO inv_ProductSerialInfo (ProductID, SerialID, Label, IsPrimary, Description) VALUES (2401, '24000000-0000-0000-0000-000000000001', 'IMEI', 1, 'IMEI');
+INSERT INTO inv_Stock (StoreID, BinID, ProductID, Serial) VALUES (1, 1, 2401, '356000000002401');
 -- J28: a customer with a bill at a biller of the bill payment network and its two payments.
 INSERT INTO customers (CustomerID, AccountType, FirstName, LastName, PrimaryPhone, AcceptCheck, LocationID) VALUES (2801, 'P', 'Bella', 'Billpayer', '3125552801', 0, 1);
 INSERT INTO bp_Billers (ID, Name, Type, Industry) VALUES (2801, 'Flow Power & Light', 1, 'Utilities');
@@ -22,3 +25,16 @@ INSERT INTO bp_Payments (ID, BillID, CustomerID, Amount, DueDate, Status) VALUES
 -- The bill payment's products on the register (077 MakePayment: 996 the payment, 998 the biller's charge).
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, InventoryType) VALUES
   (996, 'BP996', 'Bill payment', 0.00, 0.00, 3), (998, 'BP998', 'Biller payment charge', 1.99, 1.99, 3);
+-- The manager's rights the register's jobs and their screens check (issue 61): drop, pickup, price
+-- check, accept payment, the sales log's void, trade-in, FRU, products' add and modify, stock
+-- requests' Post and Save Draft.
+INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010A002S001F003'), ('M010A002S027'), ('M008A023'), ('M010A002S001F007'), ('M010A020S001F001'),
+  ('M010A002S00150'), ('M010A002S00151'), ('M008A002S001F001'), ('M008A002S001F002'), ('M033A005S001F001'), ('M033A005S001F002');
+INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
+  ('20000000-0000-0000-0000-000000006101', 'M010A002S001F003', 'Drop cash'), ('20000000-0000-0000-0000-000000006102', 'M010A002S027', 'Cash pickup'),
+  ('20000000-0000-0000-0000-000000006103', 'M008A023', 'Price check'), ('20000000-0000-0000-0000-000000006104', 'M010A002S001F007', 'Accept payment'),
+  ('20000000-0000-0000-0000-000000006105', 'M010A020S001F001', 'Sales log: void'), ('20000000-0000-0000-0000-000000006106', 'M010A002S00150', 'Trade-in'),
+  ('20000000-0000-0000-0000-000000006107', 'M010A002S00151', 'FRU'), ('20000000-0000-0000-0000-000000006108', 'M008A002S001F001', 'Products: add'),
+  ('20000000-0000-0000-0000-000000006109', 'M008A002S001F002', 'Products: modify'), ('20000000-0000-0000-0000-000000006110', 'M033A005S001F001', 'Stock requests: post'),
+  ('20000000-0000-0000-0000-000000006111', 'M033A005S001F002', 'Stock requests: save draft');
+INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '20000000-0000-0000-0000-0000000061__';
