@@ -98,7 +98,8 @@ CREATE TABLE sl_RegisterList (
 );
 
 -- A drawer's events: OPEN and CLOSE begin and end a batch; DROP and PICKUP move cash in and out
--- of it (a pickup's CashAmount is negative); SALE is the cash a sale took.
+-- of it (a pickup's CashAmount is negative); SALE is the cash a sale took. A CLOSE's CashAmount is
+-- the cash counted, CashFloat what it left in the drawer; an edit of it keeps who and when.
 CREATE TABLE sl_CashRegisterLog (
   ID                INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
   StoreID           INT           NOT NULL,
@@ -112,7 +113,10 @@ CREATE TABLE sl_CashRegisterLog (
   UserName          VARCHAR(100)  NULL,
   Notes             TEXT          NULL,
   CashPickupType    VARCHAR(100)  NULL,
-  CreatedOn         DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP
+  CashFloat         DECIMAL(19,4) NULL,
+  CreatedOn         DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedBy        VARCHAR(100)  NULL,
+  ModifiedOn        DATETIME      NULL
 );
 
 -- The kinds of cash pickup a store names (088's CompanyProfileService lists them).
@@ -569,7 +573,7 @@ BEGIN
   LEFT JOIN sl_CashRegisterLog c ON c.ID = (SELECT MAX(x.ID) FROM sl_CashRegisterLog x WHERE x.StoreID = store AND x.RegisterID = register AND x.BatchId = BatchID AND x.ActionType = 'CLOSE')
   WHERE s.ID = store;
   SELECT t.PaymentTypeID, t.FloatValue, zero AS ManualCount, zero AS ChecksManualCount, t.PaymentTypeName, zero AS SystemCount, t.Variance FROM (
-    SELECT 1 AS PaymentTypeID, IFNULL(SUM(CASE WHEN l.ActionType = 'CLOSE' THEN l.CashAmount END), 0) AS FloatValue, 'Cash' AS PaymentTypeName,
+    SELECT 1 AS PaymentTypeID, IFNULL(SUM(CASE WHEN l.ActionType = 'CLOSE' THEN l.CashFloat END), 0) AS FloatValue, 'Cash' AS PaymentTypeName,
            CAST(0 AS DECIMAL(19,4)) AS Variance FROM sl_CashRegisterLog l WHERE l.StoreID = store AND l.RegisterID = register AND l.BatchId = BatchID
     UNION ALL
     SELECT 3, IFNULL(SUM(CASE WHEN l.ActionType = 'CLOSE' THEN l.CheckAmount END), 0), 'Check', 0 FROM sl_CashRegisterLog l

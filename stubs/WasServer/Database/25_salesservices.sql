@@ -52,14 +52,14 @@ BEGIN
 END //
 
 -- The batches closed between the dates in the listed stores (a CSV of IDs), of one register or all:
--- who opened and closed them, and the closing's count less what the drawer should have held.
+-- who opened and closed them, the closing's count less what the drawer should have held, and its last edit.
 CREATE PROCEDURE spsl_getClosedBatchList(IN RegisterId VARCHAR(50), IN StoreID TEXT, IN DateFrom DATETIME, IN DateTill DATETIME)
 BEGIN
   SELECT c.StoreID, c.BatchId AS BatchID, c.RegisterID AS CashRegister, o.UserName AS Openedby, o.CreatedOn AS Openeddate,
          c.UserName AS Closingby, c.CreatedOn AS Closeddate,
          c.CashAmount - (SELECT IFNULL(SUM(l.CashAmount), 0) FROM sl_CashRegisterLog l
                          WHERE l.StoreID = c.StoreID AND l.RegisterID = c.RegisterID AND l.BatchId = c.BatchId AND l.ActionType <> 'CLOSE') AS TotalVariance,
-         CAST(NULL AS CHAR(100)) AS Modifiedby, CAST(NULL AS DATETIME) AS Modifieddate
+         c.ModifiedBy AS Modifiedby, c.ModifiedOn AS Modifieddate
   FROM sl_CashRegisterLog c
   LEFT JOIN sl_CashRegisterLog o ON o.StoreID = c.StoreID AND o.RegisterID = c.RegisterID AND o.BatchId = c.BatchId AND o.ActionType = 'OPEN'
   WHERE c.ActionType = 'CLOSE' AND FIND_IN_SET(c.StoreID, REPLACE(StoreID, ' ', '')) > 0

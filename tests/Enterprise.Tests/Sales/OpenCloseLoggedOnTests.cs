@@ -114,8 +114,9 @@ namespace Enterprise.Tests.Sales
                 Assert.Equal("Cash Register # R1 [Closed] ", register.Text);
                 Assert.Equal("100.00|20.00|120.00", counted);
                 Assert.Equal("120.00|120.00|120.00|120.00", closing);
-                var log = WasHost.Sql("SELECT ActionType, CashAmount, BatchId FROM sl_CashRegisterLog ORDER BY ID").Tables[0];
-                Assert.Equal("OPEN|100.0000|1,CLOSE|0.0000|1", string.Join(",", log.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
+                // The closing keeps its count (J41's variance) and the float it left.
+                var log = WasHost.Sql("SELECT ActionType, CashAmount, CashFloat, BatchId FROM sl_CashRegisterLog ORDER BY ID").Tables[0];
+                Assert.Equal("OPEN|100.0000||1,CLOSE|120.0000|0.0000|1", string.Join(",", log.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
                 Assert.Contains("Register Z Report", lines);
                 Assert.Contains("Batch # 1", lines);
                 Assert.Contains(lines, l => l.StartsWith("Sales " + 37.5m.ToString("C") + " "));
@@ -153,15 +154,16 @@ namespace Enterprise.Tests.Sales
         }
 
         // J41: a closed batch opens in the edit screen from the closed registers' list (its
-        // Projects32Linker call): the float left is changed and saved in its closing; the open
-        // batch is refused ("Register info wasn't received").
+        // Projects32Linker call): the float left is changed and saved in its closing with who
+        // edited it, which the list shows beside the exact count's variance 0; the open batch is
+        // refused ("Register info wasn't received").
         [Fact]
         public void EditAClosedBatch()
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("DELETE FROM sl_CashRegisterLog");
             WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager'), " +
-                        "(1, 'R1', 1, 'SALE', 21.65, 'manager'), (1, 'R1', 1, 'CLOSE', 0, 'manager'), (1, 'R1', 2, 'OPEN', 0, 'manager')");
+                        "(1, 'R1', 1, 'SALE', 21.65, 'manager'), (1, 'R1', 1, 'CLOSE', 121.65, 'manager'), (1, 'R1', 2, 'OPEN', 0, 'manager')");
             var refused = Screens.While(() => ClientLibraryLinker.Projects32Linker.ShowEditScreen(Screens.Main, "2", "R1", 1));
             Assert.Contains(refused.Dialogs, d => d.Contains("Register info wasn't received"));
             var edited = Screens.While(() => ClientLibraryLinker.Projects32Linker.ShowEditScreen(Screens.Main, "1", "R1", 1), dialog =>
@@ -177,7 +179,16 @@ namespace Enterprise.Tests.Sales
                 return true;
             });
             Assert.Contains(edited.Dialogs, d => d.Contains("is updated by manager; deposit 81.65."));
-            Assert.Equal("40.0000|Recounted", string.Join("|", WasHost.Sql("SELECT CashAmount, Notes FROM sl_CashRegisterLog WHERE ActionType = 'CLOSE'").Tables[0].Rows[0].ItemArray));
+            Assert.Equal("121.6500|40.0000|Recounted", string.Join("|", WasHost.Sql("SELECT CashAmount, CashFloat, Notes FROM sl_CashRegisterLog WHERE ActionType = 'CLOSE'").Tables[0].Rows[0].ItemArray));
+            using (var opened = Screens.Fire("ShowEditClosedBatch"))
+            {
+                var list = opened.Windows.OfType<WirelessClient.Manage.Sales.ClosedCashRegistersScreen>().Single();
+                Screens.Call(list, "btnSearch_Click", list, System.EventArgs.Empty);
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(list, "dgHeaders");
+                Screens.Until(() => grid.Rows.Count == 1, "the closed batch");
+                var batch = ((System.Data.DataTable)grid.DataSource).Rows[0];
+                Assert.Equal("0.0000|manager|True", string.Join("|", batch["TotalVariance"], batch["Modifiedby"], batch["Modifieddate"] is System.DateTime));
+            }
         }
 
         private static string Values(System.Windows.Forms.Form screen, params string[] editors)

@@ -2,9 +2,10 @@
 //   IOpenCloseRegister (096, 038's opening and closing screens): the opening document counts the
 //     float the last closing left (else the register's default float); saving it records an OPEN
 //     in sl_CashRegisterLog that begins the next batch; the closing document reconciles the open
-//     batch's cash (sl_CashRegisterLog) and checks (sl_SalePayments); saving it records the CLOSE.
-//     A closed batch reopens (an OPEN of the same batch); a closed batch's edit changes what its
-//     closing left (the CLOSE row's float, checks and notes).
+//     batch's cash (sl_CashRegisterLog) and checks (sl_SalePayments); saving it records the CLOSE
+//     (the cash counted, the float left). A closed batch reopens (an OPEN of the same batch); a
+//     closed batch's edit changes its closing (the CLOSE row's count, float, checks and notes, and
+//     who edited it when).
 //   DAC CashRegister.GetCashState: the register's state (1 open, 0 closed, -1 not set up).
 // Tables and procedures in Database/20_sales.sql.
 using System;
@@ -21,7 +22,7 @@ namespace WasServer.Areas.Sales
     {
         public OpenRegisterDocument GetOpeningDocument(PosInfo pos)
         {
-            var floatLeft = Scalar("SELECT IFNULL((SELECT l.CashAmount FROM sl_CashRegisterLog l WHERE l.StoreID = @StoreID AND l.RegisterID = @Register " +
+            var floatLeft = Scalar("SELECT IFNULL((SELECT l.CashFloat FROM sl_CashRegisterLog l WHERE l.StoreID = @StoreID AND l.RegisterID = @Register " +
                                    "AND l.ActionType = 'CLOSE' ORDER BY l.ID DESC LIMIT 1), " +
                                    "(SELECT r.DefaultFloat FROM sl_RegisterList r WHERE r.StoreID = @StoreID AND r.CashRegister = @Register))", pos);
             var document = OpenRegisterFactory.CreateOpenRegisterDocument(floatLeft, pos);
@@ -69,15 +70,15 @@ namespace WasServer.Areas.Sales
             var pos = document.PosClosing.PosID.Length > 0 ? document.PosClosing : document.PosOpened;
             if (State(pos) != 1)
                 throw new InvalidOperationException("Cash register " + pos.PosID + " is not open.");
-            // The float stays in the drawer for the next opening; the deposit leaves it.
-            Log(pos, Batch(pos), "CLOSE", document.CashFloat, document.Notes);
+            // The cash counted is the closing's; the float stays in the drawer for the next opening.
+            Log(pos, Batch(pos), "CLOSE", document.CashCount, document.Notes, document.CashFloat);
             return string.Format(CultureInfo.InvariantCulture, "Cash register {0} is closed; deposit {1:0.00}.", pos.PosID, document.TotalDeposit);
         }
 
         public EditRegisterDocument GetClosedEditDocument(PosInfo pos)
         {
             var batch = Convert.ToInt32(pos.BatchId, CultureInfo.InvariantCulture);
-            var rows = Database.Fill("SELECT ActionType, UserName, CreatedOn, CashAmount, CheckAmount, Notes FROM sl_CashRegisterLog WHERE StoreID = @StoreID " +
+            var rows = Database.Fill("SELECT ActionType, UserName, CreatedOn, CashAmount, CashFloat, CheckAmount, Notes FROM sl_CashRegisterLog WHERE StoreID = @StoreID " +
                                      "AND RegisterID = @Register AND BatchId = @BatchId AND ActionType IN ('OPEN', 'CLOSE') ORDER BY ID", CommandType.Text, Values(pos, batch)).Tables[0];
             var opened = rows.Select("ActionType = 'OPEN'");
             var closed = rows.Select("ActionType = 'CLOSE'");
@@ -88,12 +89,9 @@ namespace WasServer.Areas.Sales
             document.PosOpened.CopyFrom(new PosInfo(pos.PosID, pos.LocationID, Convert.ToString(opened[0]["UserName"]), (DateTime)opened[0]["CreatedOn"]));
             document.PosClosing.CopyFrom(new PosInfo(pos.PosID, pos.LocationID, Convert.ToString(close["UserName"]), (DateTime)close["CreatedOn"]));
             document.BatchId = batch;
-            document.Float = Convert.ToDecimal(close["CashAmount"]);
+            document.Float = close["CashFloat"] is DBNull ? 0m : Convert.ToDecimal(close["CashFloat"]);
             document.Notes = Convert.ToString(close["Notes"]);
-            // The drawer log keeps what the closing left (the float, the checks deposited), not the
-            // cash counted: the cash is taken as counted as the system has it.
-            var cash = Scalar(SystemCount("CashAmount"), pos, batch);
-            document.Reconciles.Add(EditRegisterDocument.RecordTypeCash, cash, cash, "Cash", true, false);
+            document.Reconciles.Add(EditRegisterDocument.RecordTypeCash, Convert.ToDecimal(close["CashAmount"]), Scalar(SystemCount("CashAmount"), pos, batch), "Cash", true, false);
             document.Reconciles.Add(EditRegisterDocument.RecordTypeCheck, Convert.ToDecimal(close["CheckAmount"]), Scalar(SystemCount("CheckAmount"), pos, batch), "Check", true, false);
             return document;
         }
@@ -102,10 +100,13 @@ namespace WasServer.Areas.Sales
         {
             var pos = document.PosClosing;
             var values = Values(pos, document.BatchId);
-            values["CashAmount"] = document.CashFloat;
+            values["CashAmount"] = document.CashCount;
+            values["CashFloat"] = document.CashFloat;
             values["CheckAmount"] = document.CheckDeposit;
             values["Notes"] = document.Notes;
-            Database.Execute("UPDATE sl_CashRegisterLog SET CashAmount = @CashAmount, CheckAmount = @CheckAmount, Notes = @Notes WHERE ID = (SELECT * FROM " +
+            values["ModifiedBy"] = document.EditedBy;
+            Database.Execute("UPDATE sl_CashRegisterLog SET CashAmount = @CashAmount, CashFloat = @CashFloat, CheckAmount = @CheckAmount, Notes = @Notes, " +
+                             "ModifiedBy = @ModifiedBy, ModifiedOn = NOW() WHERE ID = (SELECT * FROM " +
                              "(SELECT MAX(ID) FROM sl_CashRegisterLog WHERE StoreID = @StoreID AND RegisterID = @Register AND BatchId = @BatchId AND ActionType = 'CLOSE') c)",
                              CommandType.Text, values);
             return string.Format(CultureInfo.InvariantCulture, "Batch {0} of cash register {1} is updated by {2}; deposit {3:0.00}.", document.BatchId, pos.PosID,
@@ -144,15 +145,16 @@ namespace WasServer.Areas.Sales
             return value is DBNull ? 0m : Convert.ToDecimal(value);
         }
 
-        static void Log(PosInfo pos, int batch, string action, decimal cash, string notes)
+        static void Log(PosInfo pos, int batch, string action, decimal cash, string notes, decimal? cashFloat = null)
         {
             var values = Values(pos, batch);
             values["ActionType"] = action;
             values["CashAmount"] = cash;
+            values["CashFloat"] = cashFloat;
             values["UserName"] = pos.UserName;
             values["Notes"] = notes;
-            Database.Execute("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName, Notes) " +
-                             "VALUES (@StoreID, @Register, @BatchId, @ActionType, @CashAmount, @UserName, @Notes)", CommandType.Text, values);
+            Database.Execute("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName, Notes, CashFloat) " +
+                             "VALUES (@StoreID, @Register, @BatchId, @ActionType, @CashAmount, @UserName, @Notes, @CashFloat)", CommandType.Text, values);
         }
 
         static Dictionary<string, object> Values(PosInfo pos, int batch) => new Dictionary<string, object>
