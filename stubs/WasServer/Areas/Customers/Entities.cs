@@ -1,8 +1,9 @@
 // Part of the WAS server stand-in (stubs/WasServer): the entity queries of the customer screens
 // (IBusiniessEntityService.GetItems): "States", the address pickers' states (table States), answered
 // as a collection of the client's entity filled from the rows' columns; "BodyStyles", the phone
-// chooser's body styles (table pc_BodyStyles); "Product", the activation screen's handset by its ID
-// (ps_Products; no product category is kept, so none is answered); "PreCashAccount", the customer
+// chooser's body styles (table pc_BodyStyles); "Product", the activation screen's handset and the
+// register's chosen suggested item by its ID (ps_Products, with its stock, cost and taxes in the
+// asked store; no product category is kept, so none is answered); "PreCashAccount", the customer
 // screen's PreCash account numbers of the asked customer (CustomerPreCashAccounts), and
 // "PreCashAccountSave", its changed numbers (of the list's owner, the customer) stored, deleted
 // ones removed, answering the stored ones with their IDs.
@@ -29,7 +30,11 @@ namespace WasServer.Areas.Customers
         {
             var example = query.GetValue("Product") as MelreVex.Business.Ps_ProductsItem;
             return ShellData.Entities("Product", typeof(MelreVex.Business.Ps_ProductsItem), Database.Fill(
-                "SELECT ID, UPC, ShortDescription, SystemCategory FROM ps_Products WHERE ID = @id", CommandType.Text, ShellData.Parameters("id", example?.ID ?? 0)).Tables[0]);
+                "SELECT p.ID, p.UPC, p.ShortDescription, p.SystemCategory, p.Active, p.InventoryType, p.RetailSalePrice, p.MinSalePrice, p.ProductCost AS CostOnDocument, " +
+                "IFNULL(p.TaxCode, 0) AS TaxCode, p.IsTaxable, @store AS StoreId, CAST(IFNULL((SELECT SUM(s.Quantity) FROM inv_Stock s WHERE s.ProductID = p.ID AND s.StoreID = @store), 0) AS SIGNED) AS Quantity, " +
+                "IFNULL(CAST(p.TaxCode AS CHAR), '') AS TaxIDs, IFNULL(t.Rate, 0) AS TaxRate, IFNULL(CAST(t.Rate AS CHAR), '') AS TaxValues FROM ps_Products p " +
+                "LEFT JOIN (SELECT TaxCodeID, SUM(TaxRate) AS Rate FROM ps_TaxByStore WHERE StoreID = @store GROUP BY TaxCodeID) t ON t.TaxCodeID = p.TaxCode WHERE p.ID = @id",
+                CommandType.Text, ShellData.Parameters("id", example?.ID ?? 0, "store", example?.StoreId ?? 0)).Tables[0]);
         }
 
         [EntityQuery("PreCashAccount")]

@@ -29,7 +29,7 @@ using ValnoLia.Documents.UI.Dictionaries;
 
 namespace WirelessClient.Manage.Sales
 {
-	public class ProductSuggestItems : WirelessBaseForm, ISuggestItemForm
+	public class ProductSuggestItems : MelreVex.Wireless.Client.Common.Forms.ModalForm, ISuggestItemForm
 	{
 		#region Fields
 
