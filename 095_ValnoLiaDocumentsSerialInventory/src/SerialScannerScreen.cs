@@ -57,6 +57,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             InitializeComponent();
             this.txtQuantity.Enabled = allowQuantityEdit;
             this.lblAvailable.Visible = !receivingFromTransfer;
+            this.txtQuantity.ValueChanged += (sender, e) => AddItemRows();
         }
 
         public SerialScannerScreen(bool allowQuantityEdit)
@@ -143,6 +144,16 @@ namespace ValnoLia.Documents.SerialInventoryScanner
         public void SetDataSource(DataTable table)
         {
             this.dgSerials.DataSource = table;
+            AddItemRows();
+        }
+
+        /// <summary>Gives each item the line asks for (NumberItems) its row of the serials table, in
+        /// which its serial is typed or scanned; rows beyond it are left to the driver.</summary>
+        private void AddItemRows()
+        {
+            DataTable table = this.dgSerials.DataSource as DataTable;
+            while (table != null && table.Rows.Count < NumberItems)
+                table.Rows.Add(table.NewRow());
         }
 
         private void UpdateCaption()

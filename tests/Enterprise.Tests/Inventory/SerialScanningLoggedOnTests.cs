@@ -216,12 +216,10 @@ namespace Enterprise.Tests.Inventory
 
         static readonly System.Collections.Generic.List<string> refusals = new System.Collections.Generic.List<string>();
 
-        // The serials typed in the screen's new row, then OK.
+        // The serials typed in the screen's row of the line's item, then OK.
         static bool Scan(Form dialog)
         {
             var screen = Assert.IsType<SerialScannerScreen>(dialog);
-            var table = (DataTable)screen.Grid.DataSource;
-            table.Rows.Add(table.NewRow());
             // The refusal's message shows while this handler runs: a timer of its own answers it (a box on
             // another thread, e.g. a screen's worker's error, is not it).
             var answer = new Timer { Interval = 50 };

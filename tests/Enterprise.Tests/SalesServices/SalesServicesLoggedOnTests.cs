@@ -482,9 +482,8 @@ namespace Enterprise.Tests.SalesServices
                 else if (dialog is ValnoLia.Documents.SerialInventoryScanner.SerialScannerScreen scanner)
                     steps = () =>
                     {
+                        // The handset's row, in which its serial is typed.
                         var serials = (System.Data.DataTable)scanner.Grid.DataSource;
-                        if (serials.Rows.Count == 0)
-                            serials.Rows.Add(serials.NewRow());
                         Click(scanner, "btnOK");
                         serials.Rows[0]["Serial"] = serial;
                         Click(scanner, "btnOK");
