@@ -118,6 +118,66 @@ namespace Enterprise.Tests.Sales
             Assert.Equal(-21.65m, WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE'").Tables[0].Rows[0][0]);
         }
 
+        // J24: the Flow handset scanned (rows_salesflow) asks its IMEI in the serial window's row
+        // of the one handset, then shows its suggested items; the screen guard chosen there is on
+        // the sale beside the handset and its serial.
+        [Fact]
+        public void SellAHandsetWithASuggestedItem()
+        {
+            Terminal();
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            using (var opened = Screens.Fire("ShowCashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                var shown = Screens.While(() => Call(register, "customerPanelN_OnScanned", "SF2401", null), dialog =>
+                {
+                    if (dialog is ValnoLia.Documents.SerialInventoryScanner.SerialScannerScreen scanner)
+                        dialog.BeginInvoke(new System.Action(() =>
+                        {
+                            ((System.Data.DataTable)scanner.Grid.DataSource).Rows[0]["Serial"] = "356000000002401";
+                            Call(scanner, "btnOK_Click", null, System.EventArgs.Empty);
+                        }));
+                    else if (dialog is WirelessClient.Manage.Sales.ProductSuggestItems suggested)
+                        dialog.BeginInvoke(new System.Action(() =>
+                        {
+                            var guard = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(suggested, "dgSuggestItems").Rows[0];
+                            ((MelreVex.Wireless.Business.Entities.Product.SuggestSaleItem)guard.ListObject).Selected = true;
+                            Call(suggested, "btnSearch_Click", null, System.EventArgs.Empty);
+                        }));
+                    else
+                        return false;
+                    return true;
+                });
+                Assert.Equal(new[] { "SerialScannerScreen", "ProductSuggestItems" }, shown.Dialogs.Select(d => d.Split(':')[0].Split('.').Last()));
+                var lines = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.ProductID > 0);
+                Assert.Equal("2401|356000000002401|399.0000 2402||12.5000", string.Join(" ", lines.Select(i => i.ProductID + "|" + i.Serial + "|" + i.UnitPrice)));
+            }
+        }
+
+        // J43: the register's Drop Cash puts 20 into the open drawer: its batch records the DROP,
+        // and the drawer's cash (the closing's system amount) counts it.
+        [Fact]
+        public void DropCashIntoTheDrawer()
+        {
+            Terminal();
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            using (var opened = Screens.Fire("ShowCashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                var dropped = Screens.While(() => Call(register, "miDropCash_Click", null, null), dialog =>
+                {
+                    if (!(dialog is WirelessClient.Manage.Sales.DropCashRegisterScreen screen))
+                        return false;
+                    screen.txtAmount.Value = 20m;
+                    screen.btnSave.PerformClick();
+                    return true;
+                });
+                Assert.Contains(dropped.Dialogs, d => d.Contains("The drop of 20.00 is recorded."));
+            }
+            Assert.Equal("DROP|20.0000|1", string.Join("|", WasHost.Sql("SELECT ActionType, CashAmount, BatchId FROM sl_CashRegisterLog WHERE ActionType = 'DROP'").Tables[0].Rows[0].ItemArray));
+            Assert.Equal(120m, WasHost.Sql("CALL spCashRegister_GetClosingInfo(1, 'R1')").Tables[0].Rows[0]["Cash"]);
+        }
+
         private static string Answer(wscommon.ResponseMessage response)
         {
             var data = new System.Data.DataSet();

@@ -183,7 +183,15 @@ namespace Enterprise.Tests.Sales
             using (var opened = Screens.Fire("ShowEditClosedBatch"))
             {
                 var list = opened.Windows.OfType<WirelessClient.Manage.Sales.ClosedCashRegistersScreen>().Single();
-                Screens.Call(list, "btnSearch_Click", list, System.EventArgs.Empty);
+                // Only batches with variance (the screen's default) leave out the exact count.
+                System.Action search = () =>
+                {
+                    Screens.Call(list, "btnSearch_Click", list, System.EventArgs.Empty);
+                    Screens.Until(() => Screens.Field<System.Windows.Forms.Control>(list, "btnSearch").Enabled, "the search");
+                };
+                Assert.Contains("There are no closed batches", Assert.Single(Screens.While(search).Dialogs));
+                Screens.Field<System.Windows.Forms.CheckBox>(list, "cbxVariance").Checked = false;
+                Screens.While(search);
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(list, "dgHeaders");
                 Screens.Until(() => grid.Rows.Count == 1, "the closed batch");
                 var batch = ((System.Data.DataTable)grid.DataSource).Rows[0];
