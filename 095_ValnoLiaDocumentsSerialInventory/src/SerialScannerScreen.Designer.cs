@@ -136,8 +136,6 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             this.Controls.Add(this.lblQuantity);
             this.Controls.Add(this.lblMode);
             this.MinimizeBox = false;
-            // A driver sizes the window to its serial columns (one is narrower than the mode's text).
-            this.MinimumSize = new System.Drawing.Size(500, 300);
             this.Name = "SerialScannerScreen";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Serial Scanner";

@@ -541,7 +541,7 @@ namespace Enterprise.Tests.SalesServices
                 {
                     var register = opened.Windows.OfType<CashRegisterForm>().Single();
                     using (var traded = Screens.While(() => Call(register, "btnTradeIn_Click", register, EventArgs.Empty), TradeInDialogs("J36-IMEI-1")))
-                        Assert.Contains(traded.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox"));
+                        Assert.Equal("You need to enter the serial.", Assert.Single(traded.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox")).Split(':').Last().Trim());
                     var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 3601);
                     Assert.Equal("J36-IMEI-1|120.0000", item.Serial + "|" + item.UnitPrice);
                 }
