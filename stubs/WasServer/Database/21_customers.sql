@@ -493,26 +493,42 @@ CREATE FUNCTION ac_Field(item TEXT, n INT) RETURNS TEXT DETERMINISTIC
 
 -- The lines a tendered sale activates (J48): each "Activation^..." of the sale's product
 -- instructions (joined with '|') stored as the customer's line with the sale's receipt; its plan
--- code (field 29) and its phone user (field 8), which the line's edit screen reads back, and its
--- term's months (the account manager's line list reads them): the term (field 27) is a system term
--- or one of the carrier's, as the activation screen offers both.
+-- code (field 29) and its phone user (field 8), which the line's edit screen reads back, its
+-- service plan's date (the activation date, field 4, as the screen sets it) and its term's months
+-- (the account manager's line list reads them): the term (field 27) is a system term or one of the
+-- carrier's, as the activation screen offers both. Its phone (fields 17-20) and SIM (22-24) begin
+-- the line's histories. Each "CellPhoneExchange^..." (a phone change's sale, J49) records the
+-- line's new phone as spCellPhoneExchange does.
 CREATE PROCEDURE ac_StoreActivations(IN receipt INT, IN CustomerID INT, IN StoreID INT, IN instructions LONGTEXT)
 BEGIN
   DECLARE i INT DEFAULT 1;
   DECLARE item TEXT;
+  DECLARE line INT;
+  DECLARE seller VARCHAR(100) DEFAULT (SELECT r.UserName FROM sl_Receipts r WHERE r.ReceiptID = receipt);
   WHILE i <= 1 + LENGTH(IFNULL(instructions, '')) - LENGTH(REPLACE(IFNULL(instructions, ''), '|', '')) DO
     SET item = SUBSTRING_INDEX(SUBSTRING_INDEX(instructions, '|', i), '|', -1);
     IF SUBSTRING_INDEX(item, '^', 1) = 'Activation' THEN
       INSERT INTO activations (customerID, StoreID, carrier_id, MasterDealerID, applicationID, approvedLines, activationDate, accountNumber, deposit,
                                depositDescription, referral, BillingAddressStreetOne, BillingAddressStreetTwo, BillingAddressCity, BillingAddressState,
                                BillingAddressZip, PlanID, esn_imei, phoneModel, phoneNumber, sim, PinCode, CarrierCodeID, ContractTermID, ContractTypeID,
-                               accessFee, ServicePlanCodeID, SaleTransactionID, userName, contractTerms)
+                               accessFee, ServicePlanCodeID, SaleTransactionID, userName, contractTerms, ChangeDate)
       VALUES (CustomerID, StoreID, (SELECT p.CarrierID FROM ps_ServicePlans p WHERE p.ID = ac_Field(item, 16)), ac_Field(item, 1), ac_Field(item, 2),
               ac_Field(item, 3), ac_Field(item, 4), ac_Field(item, 5), ac_Field(item, 6), ac_Field(item, 7), ac_Field(item, 9), ac_Field(item, 10),
               ac_Field(item, 11), ac_Field(item, 12), ac_Field(item, 13), ac_Field(item, 14), ac_Field(item, 16), ac_Field(item, 17), ac_Field(item, 19),
               ac_Field(item, 21), ac_Field(item, 22), ac_Field(item, 25), ac_Field(item, 26), ac_Field(item, 27), ac_Field(item, 28), ac_Field(item, 31),
               ac_Field(item, 29), receipt, ac_Field(item, 8),
-              COALESCE((SELECT t.Term FROM ContractTerms t WHERE t.ID = ac_Field(item, 27)), (SELECT t.Term FROM CarrierContractTerms t WHERE t.ID = ac_Field(item, 27))));
+              COALESCE((SELECT t.Term FROM ContractTerms t WHERE t.ID = ac_Field(item, 27)), (SELECT t.Term FROM CarrierContractTerms t WHERE t.ID = ac_Field(item, 27))),
+              ac_Field(item, 4));
+      SET line = LAST_INSERT_ID();
+      INSERT INTO esnHistory (lineNumber, esn_imei, ProductID, phoneModel, CustomerPhone, ChangeDate, StoreID, CreatedUser)
+        SELECT line, ac_Field(item, 17), COALESCE(ac_Field(item, 18), 0), ac_Field(item, 19), COALESCE(ac_Field(item, 20), 'N'), ac_Field(item, 4), StoreID, seller
+        FROM DUAL WHERE ac_Field(item, 17) IS NOT NULL;
+      INSERT INTO simcardHistory (lineNumber, sim, ProductID, CustomerSim, ChangeDate, StoreID, CreatedUser)
+        SELECT line, ac_Field(item, 22), COALESCE(ac_Field(item, 23), 0), COALESCE(ac_Field(item, 24), 'N'), ac_Field(item, 4), StoreID, seller
+        FROM DUAL WHERE ac_Field(item, 22) IS NOT NULL;
+    ELSEIF SUBSTRING_INDEX(item, '^', 1) = 'CellPhoneExchange' THEN
+      CALL spCellPhoneExchange(ac_Field(item, 1), ac_Field(item, 2), ac_Field(item, 3), ac_Field(item, 4), ac_Field(item, 5), ac_Field(item, 6),
+                               ac_Field(item, 7), ac_Field(item, 8), ac_Field(item, 9), line);
     END IF;
     SET i = i + 1;
   END WHILE;

@@ -415,7 +415,7 @@ CREATE TABLE DictContactInformationType (
 CREATE VIEW vw_account_activations AS
   SELECT CAST(EXISTS (SELECT 1 FROM activation_notes n WHERE n.lineNumber = a.lineNumber) AS SIGNED) AS HasNotes,
          a.StoreID, s.Nick, c.Name AS carrier, a.activationDate, a.ChangeDate, a.phoneNumber, a.accessFee, a.includedMinutes,
-         p.ServicePlanName, p.PlanDescription, p.ServiceArea, a.esn_imei, a.phoneModel, a.sim, a.deposit,
+         p.ServicePlanName AS servicePlan, p.PlanDescription, p.ServiceArea AS cityofservice, a.esn_imei, a.phoneModel, a.sim, a.deposit,
          a.depositDescription, a.userName, a.BillingAddressStreetOne, a.BillingAddressStreetTwo, a.BillingAddressCity,
          a.BillingAddressState, a.BillingAddressZip, a.cancelDate, a.referral, m.ShortName AS MasterDealer, a.network, a.contractTerms,
          a.approvedLines, a.applicationID, a.accountNumber, a.customerID AS customerId, a.PlanID, a.carrier_id, a.MasterDealerID,

@@ -422,11 +422,14 @@ END //
 
 -- The phone change's phones (077 ActivationESNChangeScreen, J49): the new phone (SaleSerial1) in
 -- stock in the new store and the old one (ReturnSerial1) as the old store holds it, each at its
--- product's prices and tax code. The plan, term, contract type and line are not priced here.
+-- product's prices and tax code (0 for none, before the view's own, which the answer then names
+-- TaxCode1), not financed (IsFinancing is read as a boolean: a TINYINT(1) is one). The plan, term,
+-- contract type and line are not priced here.
 CREATE PROCEDURE spSerialItemInventoryLookupPhoneChange(IN ServicePlanID INT, IN TermID INT, IN ContractTypeID INT, IN NewStoreId INT, IN OldStoreId INT,
   IN SaleSerial1 VARCHAR(100), IN SaleProductsID VARCHAR(20), IN ReturnSerial1 VARCHAR(100), IN ReturnProductsID VARCHAR(20), IN ActivationID INT)
 BEGIN
-  SELECT v.*, v.SalePrice AS StoreSalePrice, p.MinSalePrice, p.MinSalePrice AS StoreMinSalePrice, IFNULL(p.TaxCode, 0) AS TaxCode, FALSE AS IsFinancing
+  DECLARE NotFinanced TINYINT(1) DEFAULT 0;
+  SELECT IFNULL(p.TaxCode, 0) AS TaxCode, v.*, v.SalePrice AS StoreSalePrice, p.MinSalePrice, p.MinSalePrice AS StoreMinSalePrice, NotFinanced AS IsFinancing
   FROM vw_SerialItemInventoryLookup v JOIN ps_Products p ON p.ID = v.ProductID
   WHERE (v.Serial1 = SaleSerial1 AND v.StoreID = NewStoreId AND v.Quantity > 0) OR (v.Serial1 = ReturnSerial1 AND v.StoreID = OldStoreId);
 END //

@@ -341,14 +341,16 @@ namespace Enterprise.Tests.Customers
                             Assert.Contains(items, i => i.ProductType == "PRD" && i.ProductID == 5301 && i.Serial == "356000000005301" && i.UnitPrice == 99m);
                             Enterprise.Tests.Sales.CashRegisterLoggedOnTests.TenderInCash(register, 99m);
                         }
-                        Assert.Equal("1 1 2 101 24 UT39 2175550123 356000000005301 89010000000000000019 ACT,PRD", Scalar("SELECT CONCAT(a.PlanID, ' ', a.carrier_id, ' ', a.ContractTermID, ' ', a.ContractTypeID, ' ', a.contractTerms, ' ', c.Code, ' ', " +
-                                                            "a.phoneNumber, ' ', a.esn_imei, ' ', a.sim, ' ', (SELECT GROUP_CONCAT(i.ProductType ORDER BY i.ID) FROM sl_ReceiptItems i WHERE i.ReceiptID = a.SaleTransactionID)) " +
+                        // The line's service plan date is its activation's; its phone begins its phone history.
+                        Assert.Equal("1 1 2 101 24 UT39 2175550123 356000000005301 89010000000000000019 ACT,PRD 1 356000000005301", Scalar("SELECT CONCAT(a.PlanID, ' ', a.carrier_id, ' ', a.ContractTermID, ' ', a.ContractTypeID, ' ', a.contractTerms, ' ', c.Code, ' ', " +
+                                                            "a.phoneNumber, ' ', a.esn_imei, ' ', a.sim, ' ', (SELECT GROUP_CONCAT(i.ProductType ORDER BY i.ID) FROM sl_ReceiptItems i WHERE i.ReceiptID = a.SaleTransactionID), ' ', " +
+                                                            "a.ChangeDate = a.activationDate, ' ', (SELECT GROUP_CONCAT(h.esn_imei) FROM esnHistory h WHERE h.lineNumber = a.lineNumber)) " +
                                                             "FROM activations a JOIN ServicePlanCodes c ON c.ID = a.ServicePlanCodeID WHERE a.customerID = 101"));
                     }
                     manager.GetType().GetMethod("updateSalesOrActivations", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(manager, null);
                     var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
                     Until(() => lines.Rows.Count == 1, "the customer's activations");
-                    Assert.Equal("Alpha Wireless Unlimited Talk 2175550123", lines.Rows[0].Cells["carrier"].Value + " " + lines.Rows[0].Cells["ServicePlanName"].Value + " " + lines.Rows[0].Cells["phoneNumber"].Value);
+                    Assert.Equal("Alpha Wireless Unlimited Talk 2175550123", lines.Rows[0].Cells["carrier"].Value + " " + lines.Rows[0].Cells["servicePlan"].Value + " " + lines.Rows[0].Cells["phoneNumber"].Value);
                 }
             }
             finally
@@ -383,7 +385,7 @@ namespace Enterprise.Tests.Customers
                     {
                         Assert.Empty(edit.Dialogs);
                         var screen = edit.Windows.OfType<ActivationScreen>().Single();
-                        Assert.Equal("990000862471854", Screens.Field<Control>(screen, "txtESN").Text);
+                        Assert.Equal("990000862471854 Unlimited Talk", Screens.Field<Control>(screen, "txtESN").Text + " " + Screens.Field<Control>(screen, "txtServicePlan").Text);
                         var reasons = Screens.Field<ComboBox>(screen, "comboBox_cancelReasonCode");
                         Assert.Equal("Changed carrier", reasons.GetItemText(reasons.Items[0]));
                         using (var upgrades = Screens.While(() => Click(screen, "btnActivationUpgrades")))
@@ -429,11 +431,12 @@ namespace Enterprise.Tests.Customers
             }
         }
 
-        // The chosen customer's one line, stored anew, opened for editing from the account manager.
-        private static Screens.Opened EditLine(AccountsManager manager)
+        // The chosen customer's one line, stored anew (its phone esn, then the rows of more),
+        // opened for editing from the account manager.
+        private static Screens.Opened EditLine(AccountsManager manager, string esn = "990000862471849", string more = "")
         {
             WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, sim, activationDate, ContractTermID, ContractTypeID) " +
-                        "VALUES (101, 1, 1, 1, '2175550149', '990000862471849', 'Customer SIM', '2026-11-02', 1, 1)");
+                        "VALUES (101, 1, 1, 1, '2175550149', '" + esn + "', 'Customer SIM', '2026-11-02', 1, 1); " + more);
             Search(manager, "Walker");
             var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
             Until(() => lines.Rows.Count == 1, "the customer's line");
@@ -510,6 +513,55 @@ namespace Enterprise.Tests.Customers
                         Assert.Equal("990000862471877 Y", Scalar("SELECT CONCAT(a.esn_imei, ' ', h.CustomerPhone) FROM activations a JOIN esnHistory h ON h.lineNumber = a.lineNumber WHERE a.customerID = 101"));
                     }
                 }
+            }
+        }
+
+        // J49: the edited line's phone, sold from stock (its history lists it), exchanged for
+        // another from stock: the exchange (the old phone's return asked, answered yes) opens the
+        // register with the old phone's return and the new phone's line, and their tender makes
+        // the new phone the line's, after the old one in its history.
+        [Fact]
+        public void J49_ThePhoneExchangeReturnsTheOldPhoneAtTheRegister()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM sl_CashRegisterLog; INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager'); " +
+                        "INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, ProductCost, SystemCategory, InventoryType) VALUES (4901, '500000004901', 'Exchange Flip', 99, 49, 40, 1, 2); " +
+                        "INSERT INTO inv_Stock (StoreID, BinID, ProductID, Serial, Quantity, GradeCodeID) VALUES (1, 1, 4901, '356000000004901', 0, 1), (1, 1, 4901, '356000000004902', 1, 1)");
+            Set("Connection.CashRegisterNumber", "R1");
+            try
+            {
+                using (var opened = Screens.Fire("ShowAccountManager"))
+                using (var edit = EditLine(opened.Windows.OfType<AccountsManager>().Single(), "356000000004901",
+                    "INSERT INTO esnHistory (lineNumber, esn_imei, ProductID, phoneModel, StoreID) SELECT lineNumber, esn_imei, 4901, 'Exchange Flip', 1 FROM activations WHERE customerID = 101"))
+                using (var change = Screens.While(() => Click(edit.Windows.OfType<ActivationScreen>().Single(), "btnESNChange")))
+                {
+                    var esn = change.Windows.OfType<ActivationESNChangeScreen>().Single();
+                    Assert.Equal(1, Screens.Field<UltraGrid>(esn, "dgESN").Rows.Count);
+                    Screens.Field<TextBox>(esn, "txtESN").Text = "356000000004902";
+                    Screens.While(() =>
+                    {
+                        esn.GetType().GetMethod("checkESNIneventoryStatus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(esn, null);
+                        Until(() => Screens.Field<Control>(esn, "txtPhoneModel").Text == "Exchange Flip", "the new phone in stock");
+                    });
+                    var sold = new Func<MelreVex.Wireless.Client.Sales.CashRegisterForm, string[]>(r => r.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<MelreVex.Wireless.Business.Sales.SaleItem>()
+                        .Where(i => i.ProductID == 4901).Select(i => i.Serial + " " + i.Quantity).ToArray());
+                    using (var exchanged = Screens.While(() =>
+                    {
+                        Click(esn, "btnChange");
+                        Until(() => Application.OpenForms.OfType<MelreVex.Wireless.Client.Sales.CashRegisterForm>().Any(r => sold(r).Length == 2), "the exchange's register");
+                    }, dialog => { dialog.DialogResult = DialogResult.Yes; return true; }))
+                    {
+                        var register = exchanged.Windows.OfType<MelreVex.Wireless.Client.Sales.CashRegisterForm>().Single();
+                        Assert.Equal(new[] { "356000000004901 -1", "356000000004902 1" }, sold(register));
+                        Enterprise.Tests.Sales.CashRegisterLoggedOnTests.TenderInCash(register, 99m);
+                    }
+                    Assert.Equal("356000000004902 356000000004901,356000000004902", Scalar("SELECT CONCAT(a.esn_imei, ' ', GROUP_CONCAT(h.esn_imei ORDER BY h.ID)) " +
+                                                                                           "FROM activations a JOIN esnHistory h ON h.lineNumber = a.lineNumber WHERE a.customerID = 101 GROUP BY a.esn_imei"));
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 4901; DELETE FROM ps_Products WHERE ID = 4901");
             }
         }
 

@@ -96,7 +96,7 @@ namespace WW.Common.Data
                 Columns.Add(columnProductID);
                 columnSalePrice = new DataColumn("SalePrice", typeof(decimal), null, MappingType.Element);
                 Columns.Add(columnSalePrice);
-                columnTaxCode = new DataColumn("TaxCode", typeof(string), null, MappingType.Element);
+                columnTaxCode = new DataColumn("TaxCode", typeof(int), null, MappingType.Element);
                 Columns.Add(columnTaxCode);
                 columnSerial1 = new DataColumn("Serial1", typeof(string), null, MappingType.Element);
                 Columns.Add(columnSerial1);
@@ -172,13 +172,13 @@ namespace WW.Common.Data
                 set { this[tablevw_SerialItemInventoryLookup.SalePriceColumn] = value; }
             }
 
-            public string TaxCode
+            public int TaxCode
             {
                 get
                 {
                     try
                     {
-                        return (string)this[tablevw_SerialItemInventoryLookup.TaxCodeColumn];
+                        return (int)this[tablevw_SerialItemInventoryLookup.TaxCodeColumn];
                     }
                     catch (InvalidCastException e)
                     {

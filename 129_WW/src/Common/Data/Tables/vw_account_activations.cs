@@ -113,7 +113,7 @@ namespace WW.Common.Data
                 Columns.Add("accessFee", typeof(decimal));
                 columnincludedMinutes = new DataColumn("includedMinutes", typeof(int), null, MappingType.Element);
                 Columns.Add(columnincludedMinutes);
-                foreach (var name in new[] { "ServicePlanName", "PlanDescription", "ServiceArea", "esn_imei", "phoneModel", "sim" })
+                foreach (var name in new[] { "servicePlan", "PlanDescription", "cityofservice", "esn_imei", "phoneModel", "sim" })
                     Columns.Add(name, typeof(string));
                 Columns.Add("deposit", typeof(decimal));
                 foreach (var name in new[] { "depositDescription", "userName", "BillingAddressStreetOne", "BillingAddressStreetTwo", "BillingAddressCity", "BillingAddressState", "BillingAddressZip" })

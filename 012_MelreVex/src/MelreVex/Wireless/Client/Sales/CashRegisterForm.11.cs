@@ -167,7 +167,10 @@ namespace MelreVex.Wireless.Client.Sales
                 {
                     _controller.Context.InitialPage = _initialPage.Value;
                 }
-                _controller.ProcessPages();
+                // Under Mono, Load runs while the form's handle is being made, when InvokeRequired
+                // is still false on any thread: the page loop starts once the form is shown, so
+                // that its Invoke brings the pages to this thread and their controls are made here.
+                Shown += (s, a) => _controller.ProcessPages();
             }
             else //Touch Screen
             {

@@ -73,7 +73,8 @@ namespace MelreVex.Wireless.Service.Facade.Interfaces
                 typeof(System.Collections.Hashtable), typeof(System.Collections.ArrayList), typeof(int[]), typeof(string[]), typeof(System.Data.DataSet),
                 typeof(MelreVex.Wireless.Business.Sales.ProductDescription), typeof(MelreVex.Wireless.Business.Sales.ProductDescription[]),
                 typeof(MelreVex.Wireless.Business.Sales.CashRegisterProductLookUp), typeof(Dictionary<Guid, System.Data.DataSet>), typeof(DataSetResponse),
-                typeof(Dictionary<Guid, System.Collections.IDictionary>), typeof(MelreVex.Wireless.Client.BillPayment.BillPaymentSiteInfo)
+                typeof(Dictionary<Guid, System.Collections.IDictionary>), typeof(MelreVex.Wireless.Client.BillPayment.BillPaymentSiteInfo),
+                typeof(Tuple<int, decimal, decimal>[])
             }).Distinct();
         }
 
