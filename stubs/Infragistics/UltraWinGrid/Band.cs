@@ -18,7 +18,7 @@ namespace Infragistics.Win.UltraWinGrid
             ParentIndex = parentIndex;
             Columns = new ColumnsCollection(this);
             SortedColumns = new SortedColumnsCollection(this);
-            Override = new UltraGridOverride();
+            Override = new UltraGridOverride { Grid = () => Layout?.Grid };
             ColumnFilters = new ColumnFiltersCollection(this);
         }
 

@@ -17,6 +17,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             Bands = new BandsCollection(this);
             BandsSerializer = Bands;
+            Override.Grid = () => Grid;
         }
 
         internal UltraGridLayout(UltraGridBase grid) : this()
@@ -139,7 +140,15 @@ namespace Infragistics.Win.UltraWinGrid
     {
         public AllowAddNew AllowAddNew { get; set; }
         public DefaultableBoolean AllowDelete { get; set; }
-        public DefaultableBoolean AllowUpdate { get; set; }
+        private DefaultableBoolean allowUpdate;
+        private CellClickAction cellClickAction;
+        /// <summary>The grid laid out again when editing is allowed or refused (the document grids' MakeGridEditable).</summary>
+        internal Func<UltraGridBase> Grid;
+        public DefaultableBoolean AllowUpdate
+        {
+            get => allowUpdate;
+            set { if (allowUpdate != value) { allowUpdate = value; Grid?.Invoke()?.LayoutChanged(); } }
+        }
         public DefaultableBoolean AllowGroupBy { get; set; }
         public DefaultableBoolean AllowRowFiltering { get; set; }
         public AllowColMoving AllowColMoving { get; set; }
@@ -151,7 +160,11 @@ namespace Infragistics.Win.UltraWinGrid
         public RowLayoutSizing AllowRowLayoutCellSizing { get; set; }
         public RowLayoutSizing AllowRowLayoutLabelSizing { get; set; }
         public AllowRowSummaries AllowRowSummaries { get; set; }
-        public CellClickAction CellClickAction { get; set; }
+        public CellClickAction CellClickAction
+        {
+            get => cellClickAction;
+            set { if (cellClickAction != value) { cellClickAction = value; Grid?.Invoke()?.LayoutChanged(); } }
+        }
         public CellDisplayStyle CellDisplayStyle { get; set; }
         public DefaultableBoolean CellMultiLine { get; set; }
         public int CellPadding { get; set; }
