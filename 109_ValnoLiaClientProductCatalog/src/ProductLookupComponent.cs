@@ -1058,7 +1058,7 @@ namespace ValnoLia.Client.ProductCatalog
             // Select mode and the hook to OnSelectProductEvent make a pick come back through
             // ProductManager_SelectProduct.
             type.GetMethod("SetSelectMode", new Type[0]).Invoke(f, null);
-            type.GetMethod("Initialize").Invoke(f, new object[] { false /*fast load*/});
+            type.GetMethod("Initialize", new Type[] { typeof(bool) }).Invoke(f, new object[] { false /*fast load*/});
             type.GetProperty("AllowSelectNotActive").SetValue(f, false, null);
            f.ShowInTaskbar = false;
 

@@ -78,6 +78,12 @@ namespace MelreVex.Manage.Product
             _selectedItem = null;
         }
 
+        /// <summary>The product lookup's form of Initialize; its fast load flag changes nothing here.</summary>
+        public void Initialize(bool fastLoad)
+        {
+            Initialize((IDictionary)null);
+        }
+
         public void SetFilters(IDictionary filters)
         {
             // A null dictionary leaves the filters and _isFilterSet untouched.

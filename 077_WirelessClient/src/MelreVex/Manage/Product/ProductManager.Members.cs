@@ -103,6 +103,15 @@ namespace MelreVex.Manage.Product
             this.costEvaluationMethod = costEvaluationMethod;
             this.binID = binID;
         }
+
+        /// <summary>
+        /// Opens the search page as above, its searches also given the lock (-1: none) the lookup hands on.
+        /// </summary>
+        public ProductManager(ApplicationClient applicationClient, bool flag, int documentTypeID, int vendorID, int costEvaluationMethod, int binID, int lockID)
+            : this(applicationClient, flag, documentTypeID, vendorID, costEvaluationMethod, binID)
+        {
+            this.lockID = lockID;
+        }
         #endregion
 
         /// <summary>
