@@ -100,10 +100,11 @@ namespace ValnoLia.Documents.Processes
         RTVShipping = ReturnShipping,
         /// <summary>
         /// Document types the document factory creates and signs (purchase, return, repair,
-        /// transfer and adjustment kinds). No caller fixes their numbers; they take the next free
-        /// ones after TradeIn.
+        /// transfer and adjustment kinds). The purchase order is the ordering step (the report
+        /// names it beside PurchaseApproval, the order viewer takes it as a PurchaseOrderOrdering);
+        /// no caller fixes the others' numbers, they take the next free ones after TradeIn.
         /// </summary>
-        PurchaseOrder = 41,
+        PurchaseOrder = Ordering,
         POCostAdjustment = 42,
         QuoteFromVendor = 43,
         VendorQuote = 44,
