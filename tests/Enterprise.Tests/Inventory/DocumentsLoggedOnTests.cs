@@ -136,6 +136,13 @@ namespace Enterprise.Tests.Inventory
                     var grid = Screens.Descendants(viewer).OfType<ValnoLia.Documents.UI.Components.Document.Control.Grid.POGrid>().Single();
                     var toolbar = grid.Parent.Controls.OfType<Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea>().Single(a => a.Dock == System.Windows.Forms.DockStyle.Top);
                     Assert.True(toolbar.Height > 0 && grid.Top >= toolbar.Bottom, "the grid's headers lie under its toolbar");
+                    // Its blank line's Lookup cell takes a typed code (the grid, read-only as it is made, is editable once
+                    // the viewer has the draft); the line is saved with its product, a blank one is dropped.
+                    grid.ActiveCell = grid.Rows[0].Cells["Lookup"];
+                    Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                    grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
+                    using (Screens.While(() => grid.Rows[0].Cells["Lookup"].SetValue("500000000501", false)))
+                        Assert.Equal(501, ((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)order).Details[0].ProductID);
                     var save = Screens.Descendants(viewer).OfType<System.Windows.Forms.ToolStrip>().SelectMany(t => t.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Text == "Save");
                     using (var saved = Screens.While(save.PerformClick))
                         Assert.StartsWith("System.Windows.Forms.MessageBox+MessageBoxForm: ", Assert.Single(saved.Dialogs));
@@ -143,6 +150,7 @@ namespace Enterprise.Tests.Inventory
                     var again = DocumentFactory.OpenDocument(order.ID);
                     Assert.Equal(1, again.DocumentStatusID);
                     Assert.Equal(10, again.SenderID);
+                    Assert.Equal(501, ((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)again).Details.Single().ProductID);
                     WasHost.Sql("DELETE FROM inv_Documents WHERE ID = @ID", ("ID", order.ID.ToString()));
                 }
             }
