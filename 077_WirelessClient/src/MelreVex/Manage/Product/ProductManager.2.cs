@@ -27,7 +27,7 @@ using wscommon.UserAccessControl;
 
 namespace MelreVex.Manage.Product
 {
-    public partial class ProductManager : WirelessClient.WirelessBaseForm, MelreVex.Wireless.Client.ISearchPage
+    public partial class ProductManager : MelreVex.Wireless.Client.Common.Forms.ModalForm, MelreVex.Wireless.Client.ISearchPage
     {
         private void onUpdateGridResponse(String response)
         {

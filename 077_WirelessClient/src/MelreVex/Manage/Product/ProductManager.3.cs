@@ -28,7 +28,7 @@ using System.ComponentModel.Composition;
 
 namespace MelreVex.Manage.Product
 {
-    public partial class ProductManager : WirelessBaseForm, ISearchPage
+    public partial class ProductManager : MelreVex.Wireless.Client.Common.Forms.ModalForm, ISearchPage
     {
         // Set visibility and state for toolbar tools considering change of working mode
         private void SetToolbarToolsVisibility(ExtendedProductManagerMode mode)

@@ -20,7 +20,7 @@ using Infragistics.Win.Layout;
 
 namespace MelreVex.Manage.Product
 {
-    public partial class ProductManager : WirelessClient.WirelessBaseForm , MelreVex.Wireless.Client.ISearchPage
+    public partial class ProductManager : MelreVex.Wireless.Client.Common.Forms.ModalForm, MelreVex.Wireless.Client.ISearchPage
     {
         /// <summary>
         /// Applies the bulk change chosen by currentMode to every ticked grid row. Pending grid

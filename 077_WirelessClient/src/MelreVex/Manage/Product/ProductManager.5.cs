@@ -18,7 +18,7 @@ using BusinessBase;
 
 namespace MelreVex.Manage.Product
 {
-    public partial class ProductManager : WirelessBaseForm, ISearchPage
+    public partial class ProductManager : MelreVex.Wireless.Client.Common.Forms.ModalForm, ISearchPage
     {
         /// <summary>
         /// Keeps the grid at the same place after a save, even though the rows are reloaded.

@@ -1,6 +1,6 @@
 namespace MelreVex.Manage.Product
 {
-    public partial class ProductManager : global::WirelessClient.WirelessBaseForm, MelreVex.Wireless.Client.ISearchPage
+    public partial class ProductManager : global::MelreVex.Wireless.Client.Common.Forms.ModalForm, MelreVex.Wireless.Client.ISearchPage
     {
         #region Windows Form Designer generated code
 

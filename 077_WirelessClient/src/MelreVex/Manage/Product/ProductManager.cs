@@ -33,7 +33,7 @@ using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace MelreVex.Manage.Product
 {
-    public partial class ProductManager : WirelessClient.WirelessBaseForm, MelreVex.Wireless.Client.ISearchPage
+    public partial class ProductManager : MelreVex.Wireless.Client.Common.Forms.ModalForm, MelreVex.Wireless.Client.ISearchPage
     {
         /// <summary>
         /// Clearing Tag makes the next search skip the category filter.

@@ -11,6 +11,15 @@ namespace MelreVex.Wireless.Client.Common.Forms
 	/// </summary>
 	public class ModalForm : WirelessBaseForm
 	{
+		public ModalForm()
+		{
+		}
+
+		/// <summary>A window of the given client (the product manager, the product lookup's search page).</summary>
+		public ModalForm(ApplicationClient applicationClient) : base(applicationClient)
+		{
+		}
+
 		/// <summary>
 		/// The child shown by DoModal, or null.
 		/// </summary>
