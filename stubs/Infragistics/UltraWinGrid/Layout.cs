@@ -150,6 +150,7 @@ namespace Infragistics.Win.UltraWinGrid
             set { if (allowAddNew != value) { allowAddNew = value; Grid?.Invoke()?.LayoutChanged(); } }
         }
         public DefaultableBoolean AllowDelete { get; set; }
+        private CellClickAction cellClickAction;
         public DefaultableBoolean AllowUpdate
         {
             get => allowUpdate;
@@ -166,7 +167,11 @@ namespace Infragistics.Win.UltraWinGrid
         public RowLayoutSizing AllowRowLayoutCellSizing { get; set; }
         public RowLayoutSizing AllowRowLayoutLabelSizing { get; set; }
         public AllowRowSummaries AllowRowSummaries { get; set; }
-        public CellClickAction CellClickAction { get; set; }
+        public CellClickAction CellClickAction
+        {
+            get => cellClickAction;
+            set { if (cellClickAction != value) { cellClickAction = value; Grid?.Invoke()?.LayoutChanged(); } }
+        }
         public CellDisplayStyle CellDisplayStyle { get; set; }
         public DefaultableBoolean CellMultiLine { get; set; }
         public int CellPadding { get; set; }

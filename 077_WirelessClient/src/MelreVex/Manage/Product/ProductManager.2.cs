@@ -27,7 +27,7 @@ using wscommon.UserAccessControl;
 
 namespace MelreVex.Manage.Product
 {
-    public partial class ProductManager : WirelessClient.WirelessBaseForm, MelreVex.Wireless.Client.ISearchPage
+    public partial class ProductManager : MelreVex.Wireless.Client.Common.Forms.ModalForm, MelreVex.Wireless.Client.ISearchPage
     {
         private void onUpdateGridResponse(String response)
         {
@@ -76,6 +76,12 @@ namespace MelreVex.Manage.Product
             this.btnDelete.Hide();
 
             _selectedItem = null;
+        }
+
+        /// <summary>The product lookup's form of Initialize; its fast load flag changes nothing here.</summary>
+        public void Initialize(bool fastLoad)
+        {
+            Initialize((IDictionary)null);
         }
 
         public void SetFilters(IDictionary filters)
