@@ -87,7 +87,7 @@ namespace Enterprise.Tests.Products
                 }
 
                 // Edited, a department opens with its tax settings and keeps them with the change.
-                WasHost.Sql("UPDATE ps_Departments SET IsTaxable = 1 WHERE ID = 2");
+                WasHost.Sql("UPDATE ps_Departments SET IsTaxable = 1, TaxCodes = '1,' WHERE ID = 2");
                 try
                 {
                     departments.SelectedItem = departments.Items.Cast<DataRowView>().Single(r => (string)r["DepartmentName"] == "Accessories");
@@ -95,14 +95,15 @@ namespace Enterprise.Tests.Products
                     {
                         var editor = editing.Windows.OfType<WirelessClient.Manage.Products.DepartmentEditor>().Single();
                         Assert.True(Screens.Field<RadioButton>(editor, "rbtnTaxable").Checked);
+                        Assert.True(Screens.Field<WirelessClient.Manage.Businesses.BusinessAddressBook.Controls.ComboGridControl>(editor, "cbxTaxCode").Control.Items[0].Checked);
                         Screens.Field<Control>(editor, "txtDepartmentFullDescription").Text = "Cases and chargers";
                         using (Screens.While(() => { editor.DoDepartmentSave(false); Screens.Until(() => "Cases and chargers".Equals(WasHost.Scalar("SELECT DepartmentFullName FROM ps_Departments WHERE ID = 2")), "the save"); }))
-                            Assert.Equal(true, WasHost.Scalar("SELECT IsTaxable FROM ps_Departments WHERE ID = 2"));
+                            Assert.Equal("1,", WasHost.Scalar("SELECT TaxCodes FROM ps_Departments WHERE ID = 2 AND IsTaxable"));
                     }
                 }
                 finally
                 {
-                    WasHost.Sql("UPDATE ps_Departments SET IsTaxable = NULL, DepartmentFullName = 'Accessories' WHERE ID = 2");
+                    WasHost.Sql("UPDATE ps_Departments SET IsTaxable = NULL, TaxCodes = NULL, DepartmentFullName = 'Accessories' WHERE ID = 2");
                 }
             }
         }

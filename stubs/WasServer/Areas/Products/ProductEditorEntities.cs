@@ -34,13 +34,14 @@ namespace WasServer.Areas.Products
                 CommandType.Text, ShellData.Parameters("Active", ((Entity)query.GetValue("Depatments")).GetValue("Active"))).Tables[0]);
         }
 
+        // The editor saves its tax codes as the picker's list ("1,2,") and reads them back as a ';' list.
         [EntityQuery("Departments")]
         public static ServiceMessage TaxedDepartments(ServiceMessage query)
         {
             ShellData.Session();
             var asked = (Entity)query.GetValue("Departments");
             return ShellData.Entities("Departments", typeof(Ps_DepartmentsItem), Database.Fill(
-                "SELECT ID, DepartmentName, DepartmentFullName, quavonixID AS DepartmentReference, Active, IsGlobal, IsTaxable, TaxCodes FROM ps_Departments " +
+                "SELECT ID, DepartmentName, DepartmentFullName, quavonixID AS DepartmentReference, Active, IsGlobal, IsTaxable, REPLACE(TaxCodes, ',', ';') AS TaxCodes FROM ps_Departments " +
                 "WHERE (@ID = 0 OR ID = @ID) AND (@Active IS NULL OR Active = @Active) ORDER BY DepartmentName",
                 CommandType.Text, ShellData.Parameters("ID", asked.GetValue("ID") ?? 0, "Active", asked.GetValue("Active"))).Tables[0]);
         }
