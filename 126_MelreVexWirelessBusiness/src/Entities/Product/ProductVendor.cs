@@ -31,7 +31,7 @@ namespace MelreVex.Wireless.Business.Entities.Product
 		/// </summary>
 		public object VendorID
 		{
-			get { return GetValue("VendorID"); }
+			get { return GetValue("VendorID") ?? DBNull.Value; }
 			set { SetValue("VendorID", value); }
 		}
 

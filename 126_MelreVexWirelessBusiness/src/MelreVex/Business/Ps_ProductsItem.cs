@@ -183,7 +183,7 @@ namespace MelreVex.Business
 		/// </summary>
 		public object LinkedSIM
 		{
-			get { return GetValue("LinkedSIM"); }
+			get { return GetValue("LinkedSIM") ?? DBNull.Value; }
 			set { SetValue("LinkedSIM", value); }
 		}
 

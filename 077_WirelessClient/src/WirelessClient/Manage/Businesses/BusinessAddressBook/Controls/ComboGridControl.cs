@@ -360,6 +360,10 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook.Controls
 		protected override void OnEnabledChanged(EventArgs e)
 		{
 			base.OnEnabledChanged(e);
+			// A form that writes each child's Enabled back while this control is off (the product
+			// editor's FormPresentationManager) leaves its box and button off: enabling it enables them.
+			if (Enabled)
+				txtSelected.Enabled = btnDropDown.Enabled = lblCaption.Enabled = true;
 			if (!Enabled && dropDown.Visible)
 				dropDown.Close();
 		}
