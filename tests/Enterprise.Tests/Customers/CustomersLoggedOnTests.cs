@@ -120,6 +120,7 @@ namespace Enterprise.Tests.Customers
                 {
                     var manager = opened.Windows.OfType<AccountsManager>().Single();
                     Search(manager, "Walker");
+                    Assert.True(Screens.Field<Control>(manager, "btnAddFile").Enabled);
                     using (var add = Screens.While(() => Click(manager, "btnAddFile")))
                     {
                         var screen = add.Windows.Single(w => w.GetType().Name == "AddFilesScreen");

@@ -158,8 +158,17 @@ namespace WirelessClient.Manage.Accounts
 				{
 					this.PropertyChanged(this, new PropertyChangedEventArgs("HasSelectedCustomer"));
 				}
+				if (this.HasSelectedCustomerChanged != null)
+				{
+					this.HasSelectedCustomerChanged(this, EventArgs.Empty);
+				}
 			}
 		}
+
+		/// <summary>
+		/// Raised with PropertyChanged: Mono's binding (the add-file button's Enabled) reads the property again on this event.
+		/// </summary>
+		public event EventHandler HasSelectedCustomerChanged;
 
 		/// <summary>
 		/// Address data a new customer is prefilled with (the phone); null for none.
