@@ -471,7 +471,8 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow this[int index] => items[index];
         public int IndexOf(UltraGridRow row) => items.IndexOf(row);
         public bool Contains(UltraGridRow row) => items.Contains(row);
-        public int VisibleRowCount => items.Count(r => !r.Hidden && !r.IsFilteredOut);
+        // The root rows count the add row the grid shows, as the callers expect ("first row is always AddNewRow").
+        public int VisibleRowCount => items.Count(r => !r.Hidden && !r.IsFilteredOut) + (ParentRow == null && Grid != null && Grid.ViewShowsAddRow ? 1 : 0);
         public int FilteredInRowCount => items.Count(r => !r.IsFilteredOut);
         public ColumnFiltersCollection ColumnFilters => Band.ColumnFilters;
         public UltraGridRow GetItem(int index) => items[index];

@@ -1628,6 +1628,8 @@ namespace Infragistics.Win.UltraWinGrid
             return shown;
         }
 
+        internal bool ViewShowsAddRow => view.AllowUserToAddRows;
+
         /// <summary>True when the band's AllowAddNew lets the user add rows and its list can take new items.</summary>
         private bool CanAddFromView(UltraGridBand band)
         {
@@ -1643,8 +1645,8 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The user typed in the view's new row: an item is added to the list and the value stored in it.</summary>
         private void AddRowFromView(DataGridViewCellValueEventArgs e)
         {
-            // The add row left as it was (the view pushes its empty value back) adds nothing: the view's line it made goes.
-            if (IsEmpty(e.Value))
+            // The add row left as it was (the view pushes its empty value, or an unticked box's false, back) adds nothing: the view's line it made goes.
+            if (IsEmpty(e.Value) || false.Equals(e.Value))
             {
                 RowsChanged();
                 return;
