@@ -1530,12 +1530,12 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Draws a cell's own edit button, and a text cell's words as they are: Mono's text cell draws them with mnemonic processing, so an ampersand was dropped.</summary>
         private void OnViewCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            if (e.RowIndex >= 0 && OwnEditButton(e.RowIndex, e.ColumnIndex) is UltraGridCell buttonCell)
+            if (e.RowIndex >= 0 && (OwnEditButton(e.RowIndex, e.ColumnIndex)?.Column ?? AddRowEditButton(e.RowIndex, e.ColumnIndex)) is UltraGridColumn buttonColumn)
             {
                 e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
                 var button = new Rectangle(e.CellBounds.Right - e.CellBounds.Height, e.CellBounds.Top + 1, e.CellBounds.Height - 1, e.CellBounds.Height - 2);
                 ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
-                if (buttonCell.Column.CellButtonAppearance.Image is Image image)
+                if (buttonColumn.CellButtonAppearance.Image is Image image)
                     e.Graphics.DrawImage(image, button.X + (button.Width - image.Width) / 2, button.Y + (button.Height - image.Height) / 2, image.Width, image.Height);
                 else
                     TextRenderer.DrawText(e.Graphics, "...", view.Font, button, SystemColors.ControlText);
@@ -1577,6 +1577,15 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var cell = ViewCell(rowIndex, columnIndex);
             return cell != null && cell.Style == ColumnStyle.EditButton ? cell : null;
+        }
+
+        /// <summary>The add row's cell of an EditButton column: its button adds the row, then is clicked on it (the product editor's vendor).</summary>
+        private UltraGridColumn AddRowEditButton(int rowIndex, int columnIndex)
+        {
+            if (rowIndex != visibleRows.Count || !view.AllowUserToAddRows || columnIndex < 0 || columnIndex >= view.ColumnCount)
+                return null;
+            var column = (UltraGridColumn)view.Columns[columnIndex].Tag;
+            return column != null && column.Style == ColumnStyle.EditButton ? column : null;
         }
 
         /// <summary>A click on a row selector of a row with child rows expands or collapses it.</summary>
@@ -1939,6 +1948,12 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.Button == MouseButtons.Left && OwnEditButton(e.RowIndex, e.ColumnIndex) is UltraGridCell edit && e.X >= view.Columns[e.ColumnIndex].Width - view.Rows[e.RowIndex].Height
                 && edit.Activation != Activation.Disabled)
                 OnClickCellButton(new CellEventArgs(edit));
+            if (e.Button == MouseButtons.Left && AddRowEditButton(e.RowIndex, e.ColumnIndex) is UltraGridColumn addColumn && e.X >= view.Columns[e.ColumnIndex].Width - view.Rows[e.RowIndex].Height
+                && AddNewRow(RootBand()) is UltraGridRow added)
+            {
+                OnClickCellButton(new CellEventArgs(added.Cells[addColumn]));
+                return;
+            }
             if (e.ColumnIndex == -1 && e.RowIndex >= 0 && e.RowIndex < visibleRows.Count && e.Button == MouseButtons.Left)
             {
                 ToggleExpanded(visibleRows[e.RowIndex]);
