@@ -228,6 +228,9 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (value == null)
                 {
+                    // The cell leaves its edit first (the register's data error handler reads the active cell).
+                    if (!CommitEdit())
+                        CancelEdit();
                     SetActiveCell(null);
                     return;
                 }
@@ -1378,7 +1381,7 @@ namespace Infragistics.Win.UltraWinGrid
                 viewColumn = combo;
             }
             else
-                viewColumn = new DataGridViewTextBoxColumn { ValueType = type == typeof(object) ? null : type };
+                viewColumn = new DataGridViewTextBoxColumn { CellTemplate = new ViewTextCell(), ValueType = type == typeof(object) ? null : type };
             viewColumn.Name = column.Key;
             // Mono's header cell takes "&" as a mnemonic (077's "D&B Number" read "DB Number"); a caption's "&" is shown.
             viewColumn.HeaderText = column.Header.Caption?.Replace("&", "&&");
@@ -2298,6 +2301,20 @@ namespace Infragistics.Win.UltraWinGrid
         public void Clear() => items.Clear();
         public IEnumerator<UltraGridLayout> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
+    }
+
+    /// <summary>A text cell of the view: an edit left as it began (the value's formatted text, "$20.00", "6.5000 %") gives
+    /// the value back (Mono parses plain values only, so such an edit could not end).</summary>
+    internal sealed class ViewTextCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            var value = RowIndex >= 0 ? GetValue(RowIndex) : null;
+            var style = cellStyle;
+            if (formattedValue is string text && value != null && text == GetFormattedValue(value, RowIndex, ref style, null, null, DataGridViewDataErrorContexts.Formatting) as string)
+                return value;
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
     }
 
     /// <summary>Prints the grid's shown rows as a table of the shown columns.</summary>
