@@ -32,6 +32,24 @@ namespace WirelessClient.Manage.Products
 
 		private FLCollection taxCodes;
 
+		/// <summary>
+		/// The Active box. Mono's check box cell ticks only a bool, so the column's TrueValue and
+		/// FalseValue ("Y"/"N") are read and written as one.
+		/// </summary>
+		private sealed class YesNoCheckBoxCell : DataGridViewCheckBoxCell
+		{
+			protected override object GetValue(int rowIndex)
+			{
+				object value = base.GetValue(rowIndex);
+				return Equals(value, TrueValue) ? true : Equals(value, FalseValue) ? (object)false : value;
+			}
+
+			protected override bool SetValue(int rowIndex, object value)
+			{
+				return base.SetValue(rowIndex, value is bool ? ((bool)value ? TrueValue : FalseValue) : value);
+			}
+		}
+
 		public TaxCodeManager(ApplicationClient applicationClient)
 			: this(applicationClient, true)
 		{
@@ -76,6 +94,7 @@ namespace WirelessClient.Manage.Products
 			this.colActive.DataPropertyName = "Active";
 			this.colActive.HeaderText = "Active";
 			this.colActive.Name = "Active";
+			this.colActive.CellTemplate = new YesNoCheckBoxCell();
 			this.colActive.TrueValue = "Y";
 			this.colActive.FalseValue = "N";
 			this.colActive.Width = 60;
