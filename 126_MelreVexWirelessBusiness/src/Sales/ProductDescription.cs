@@ -125,13 +125,14 @@ namespace MelreVex.Wireless.Business.Sales
 		}
 
 		/// <summary>
-		/// The price the line is sold at: setting it sets the line's unit price too (the register
-		/// prices the lines it adds through it).
+		/// The price the line is sold at: setting it sets the line's unit price and original unit
+		/// price too (the register prices the lines it adds through it and checks a cashier's new
+		/// unit price against the original).
 		/// </summary>
 		public decimal SalePrice
 		{
 			get { return _salePrice; }
-			set { SetField(ref _salePrice, value); UnitPrice = value; }
+			set { SetField(ref _salePrice, value); UnitPrice = UnitPriceOriginal = value; }
 		}
 
 		/// <summary>

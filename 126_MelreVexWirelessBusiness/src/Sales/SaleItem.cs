@@ -284,11 +284,12 @@ namespace MelreVex.Wireless.Business.Sales
 		}
 
 		/// <summary>
-		/// The unit price the line had before the cashier changed it.
+		/// The unit price the line had before the cashier changed it (its product's price where
+		/// none was set: the register copies a looked-up product's fields to its line).
 		/// </summary>
 		public decimal UnitPriceOriginal
 		{
-			get { return _unitPriceOriginal; }
+			get { return _unitPriceOriginal != 0 || _productDescription == null ? _unitPriceOriginal : _productDescription.UnitPriceOriginal; }
 			set { SetField(ref _unitPriceOriginal, value); }
 		}
 
