@@ -1195,6 +1195,10 @@ namespace Infragistics.Win.UltraWinGrid
         private void ApplyPending()
         {
             pendingPosted = false;
+            // A cell the view put in edit mode after the event (a click's EditOnEnter) keeps its columns until it leaves
+            // its edit (Mono could not end it as the layout cleared the columns under it): CellEndEdit posts the layout.
+            if (pendingLayout && view.IsCurrentCellInEditMode)
+                return;
             var layoutToo = pendingLayout;
             pendingLayout = pendingRows = false;
             if (layoutToo)
@@ -1259,6 +1263,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void ApplyLayout()
         {
+            // A cell in edit mode leaves its edit before its columns go (the register lays the list out as its mode changes).
+            if (viewEventDepth == 0 && !CommitEdit())
+                CancelEdit();
             layoutDirty = false;
             var band = RootBand();
             var over = layout.Override;
@@ -1831,6 +1838,11 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (pendingLayout && !pendingPosted && IsHandleCreated)
+            {
+                pendingPosted = true;
+                BeginInvoke((Action)ApplyPending);
+            }
             editCell = null;
             if (editingEditor != null)
             {

@@ -98,7 +98,8 @@ namespace Enterprise.Tests.Sales
 
         // J14 (issue 60): the shopping list stays drawn, its line's last cell current under the mouse,
         // when the register refreshes its state (the reason code column keeps its state: no new
-        // layout) and when a return's reason code column goes again (a new layout, one column less).
+        // layout), when a return's reason code column goes again (a new layout, one column less)
+        // and when its Unit Price is clicked (a new layout as the cell is edited) and a price typed.
         [Fact]
         public void ListStaysDrawnAsTheRegisterLaysItOut()
         {
@@ -137,6 +138,21 @@ namespace Enterprise.Tests.Sales
                 });
                 Assert.Equal(columns.Count - 1, view.Columns.Count);
                 Assert.Equal(view.Rows.Count, register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Count);
+                // A click on the line's Unit Price (the register sets the row's cells up: a new layout) and 18 typed.
+                var price = view.GetCellDisplayRectangle(view.Columns["UnitPrice"].Index, 0, false);
+                foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
+                    Screens.While(() => typeof(DataGridView).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 1, price.X + 5, price.Y + 5, 0) }));
+                var edit = Screens.While(() =>
+                {
+                    view.EditingControl.Text = "18";
+                    view.EndEdit();
+                    hoverAndPaint();
+                });
+                // The manager may not lower a price: refused against the line's original $20.00, which the list still shows.
+                Assert.Matches("less than its original unit price .20.00", Assert.Single(edit.Dialogs));
+                Assert.Equal(columns.Count - 1, view.Columns.Count);
+                Assert.EndsWith("20.00", (string)view.Rows[0].Cells["UnitPrice"].FormattedValue);
             }
         }
 
