@@ -138,11 +138,14 @@ namespace Enterprise.Tests.Sales
                 });
                 Assert.Equal(columns.Count - 1, view.Columns.Count);
                 Assert.Equal(view.Rows.Count, register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Count);
-                // A click on the line's Unit Price (the register sets the row's cells up: a new layout) and 18 typed.
+                // From the new line below, a click on the line's Unit Price (the register sets the row's cells up: a new layout) and 18 typed.
+                Screens.While(() => view.CurrentCell = view.Rows[1].Cells[0]);
                 var price = view.GetCellDisplayRectangle(view.Columns["UnitPrice"].Index, 0, false);
                 foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
                     Screens.While(() => typeof(DataGridView).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 1, price.X + 5, price.Y + 5, 0) }));
+                Screens.While(hoverAndPaint);
+                Assert.True(view.IsCurrentCellInEditMode);
                 var edit = Screens.While(() =>
                 {
                     view.EditingControl.Text = "18";
