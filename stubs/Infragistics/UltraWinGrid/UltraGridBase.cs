@@ -228,6 +228,9 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (value == null)
                 {
+                    // The cell leaves its edit first (the register's data error handler reads the active cell).
+                    if (!CommitEdit())
+                        CancelEdit();
                     SetActiveCell(null);
                     return;
                 }
@@ -1192,6 +1195,10 @@ namespace Infragistics.Win.UltraWinGrid
         private void ApplyPending()
         {
             pendingPosted = false;
+            // A cell the view put in edit mode after the event (a click's EditOnEnter) keeps its columns until it leaves
+            // its edit (Mono could not end it as the layout cleared the columns under it): CellEndEdit posts the layout.
+            if (pendingLayout && view.IsCurrentCellInEditMode)
+                return;
             var layoutToo = pendingLayout;
             pendingLayout = pendingRows = false;
             if (layoutToo)
@@ -1256,6 +1263,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void ApplyLayout()
         {
+            // A cell in edit mode leaves its edit before its columns go (the register lays the list out as its mode changes).
+            if (viewEventDepth == 0 && !CommitEdit())
+                CancelEdit();
             layoutDirty = false;
             var band = RootBand();
             var over = layout.Override;
@@ -1378,7 +1388,7 @@ namespace Infragistics.Win.UltraWinGrid
                 viewColumn = combo;
             }
             else
-                viewColumn = new DataGridViewTextBoxColumn { ValueType = type == typeof(object) ? null : type };
+                viewColumn = new DataGridViewTextBoxColumn { CellTemplate = new ViewTextCell(), ValueType = type == typeof(object) ? null : type };
             viewColumn.Name = column.Key;
             // Mono's header cell takes "&" as a mnemonic (077's "D&B Number" read "DB Number"); a caption's "&" is shown.
             viewColumn.HeaderText = column.Header.Caption?.Replace("&", "&&");
@@ -1839,6 +1849,11 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (pendingLayout && !pendingPosted && IsHandleCreated)
+            {
+                pendingPosted = true;
+                BeginInvoke((Action)ApplyPending);
+            }
             editCell = null;
             if (editingEditor != null)
             {
@@ -2315,6 +2330,20 @@ namespace Infragistics.Win.UltraWinGrid
         public void Clear() => items.Clear();
         public IEnumerator<UltraGridLayout> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
+    }
+
+    /// <summary>A text cell of the view: an edit left as it began (the value's formatted text, "$20.00", "6.5000 %") gives
+    /// the value back (Mono parses plain values only, so such an edit could not end).</summary>
+    internal sealed class ViewTextCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            var value = RowIndex >= 0 ? GetValue(RowIndex) : null;
+            var style = cellStyle;
+            if (formattedValue is string text && value != null && text == GetFormattedValue(value, RowIndex, ref style, null, null, DataGridViewDataErrorContexts.Formatting) as string)
+                return value;
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
     }
 
     /// <summary>Prints the grid's shown rows as a table of the shown columns.</summary>
