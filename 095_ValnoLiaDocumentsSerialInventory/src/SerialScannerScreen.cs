@@ -58,6 +58,16 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             this.txtQuantity.Enabled = allowQuantityEdit;
             this.lblAvailable.Visible = !receivingFromTransfer;
             this.txtQuantity.ValueChanged += (sender, e) => AddItemRows();
+            _designedWidth = this.Width;
+        }
+
+        private readonly int _designedWidth;
+
+        /// <summary>The drivers size the screen 225 pixels a serial column; it stays as wide as its
+        /// caption, quantity, on-hand count and buttons are laid out.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, Math.Max(width, _designedWidth), height, specified);
         }
 
         public SerialScannerScreen(bool allowQuantityEdit)
