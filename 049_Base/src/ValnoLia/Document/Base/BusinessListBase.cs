@@ -42,13 +42,14 @@ namespace ValnoLia.Document.Base {
         }
 
         /// <summary>
-        /// Whether a child changed, or a child was removed.
+        /// Whether a child changed, or a kept (not new) child was removed.
         /// </summary>
         [Browsable(false)]
         public virtual bool IsDirty {
             get {
-                if (DeletedList.Count > 0)
-                    return true;
+                foreach (C child in DeletedList)
+                    if (!child.IsNew)
+                        return true;
                 foreach (C child in this)
                     if (child.IsDirty)
                         return true;
