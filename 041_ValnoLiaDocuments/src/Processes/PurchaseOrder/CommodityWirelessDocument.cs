@@ -811,12 +811,14 @@ namespace ValnoLia.Documents.Processes.PurchaseOrder
         /// </summary>
         internal override void RecalcTotals()
         {
-            TotalQuantity = 0;
+            // Summed apart, so that totals which come out the same leave the document unchanged.
+            int quantity = 0;
             foreach (CommodityWirelessDetail item in _items)
             {
                 if (item.ProductID != 0)
-                    TotalQuantity += item.Quantity;
+                    quantity += item.Quantity;
             }
+            TotalQuantity = quantity;
 
             // The total is derived from the subtotal, so the subtotal has to be set first.
             SubTotalAmount = _items.GetSubTotal();
