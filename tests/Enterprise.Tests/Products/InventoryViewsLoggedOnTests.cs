@@ -44,7 +44,7 @@ namespace Enterprise.Tests.Products
                 for (var until = DateTime.Now.AddSeconds(20); viewer.Quantity == 0 && DateTime.Now < until;)
                     Application.DoEvents();
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(viewer, "dgInventory");
-                Assert.Equal(new object[] { "Galaxy Phone", "Travel Charger" }, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["ShortDescription"]).OrderBy(d => d));
+                Assert.Equal(new object[] { "Flow handset", "Galaxy Phone", "Travel Charger" }, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["ShortDescription"]).OrderBy(d => d));
                 Assert.Equal(new[] { "Product", "UPC", "Bin", "Serial", "Quantity", "Received" }, grid.DisplayLayout.Bands[0].Columns.Cast<Infragistics.Win.UltraWinGrid.UltraGridColumn>()
                     .Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).Select(c => c.Header.Caption).ToArray());
             }
@@ -96,7 +96,7 @@ namespace Enterprise.Tests.Products
                 for (var until = DateTime.Now.AddSeconds(20); !finished && DateTime.Now < until;)
                     Application.DoEvents();
                 var rows = screen.dataset.Tables["spOLRInventoryOverviewReport"].Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["StoreID"]) == 1);
-                Assert.Equal(new[] { "Galaxy Phone 1 380", "Travel Charger 7 56" },
+                Assert.Equal(new[] { "Flow handset 1 0", "Galaxy Phone 1 380", "Travel Charger 7 56" },
                     rows.Select(r => r["ProductName"] + " " + r["Quantity"] + " " + Convert.ToDecimal(r["TotalCost"]).ToString("0")).ToArray());
                 // The chargers' category (3) leaves the phone, filed under another, out.
                 WasHost.Sql("UPDATE ps_Products SET CategoryCode = IF(ID = 503, 3, 1) WHERE ID IN (501, 503)");

@@ -268,7 +268,9 @@ namespace Enterprise.Tests.Products
                     }
                     finally
                     {
-                        editor.Close();
+                        using (Screens.While(() => editor.Close(), question => { question.DialogResult = DialogResult.No; return true; }))
+                        {
+                        }
                     }
                     return true;
                 }))
@@ -351,7 +353,10 @@ namespace Enterprise.Tests.Products
                             }
                             finally
                             {
-                                editor.Close();
+                                // With the modify right the close asks about changes left unsaved: not saved.
+                                using (Screens.While(() => editor.Close(), question => { question.DialogResult = DialogResult.No; return true; }))
+                                {
+                                }
                             }
                             return true;
                         }))

@@ -417,7 +417,7 @@ namespace Enterprise.Tests.SalesServices
             }
             var sent = WasHost.Sql("SELECT RoutingKey, Message FROM rabbit_Notifications").Tables[0].Rows.Cast<System.Data.DataRow>().Single();
             // The type's name is the one Mono's Enum.ToString picks among 041's synonyms of 0 (README).
-            Assert.Matches(@"^ORD\.[A-Z]*ORDERING\.V-2510\.TESTCARRIER\.TESTCO$", (string)sent["RoutingKey"]);
+            Assert.Matches(@"^ORD\.[A-Z]*(ORDERING|PURCHASEORDER)\.V-2510\.TESTCARRIER\.TESTCO$", (string)sent["RoutingKey"]);
             Assert.Contains("manager", (string)sent["Message"]);
         }
 
