@@ -291,7 +291,9 @@ namespace Enterprise.Tests.Products
                     }
                     finally
                     {
-                        dialog.Close();
+                        using (Screens.While(() => dialog.Close(), question => { question.DialogResult = DialogResult.No; return true; }))
+                        {
+                        }
                     }
                     return true;
                 }))
