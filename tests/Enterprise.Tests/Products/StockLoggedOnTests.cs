@@ -20,8 +20,8 @@ namespace Enterprise.Tests.Products
             LoggedOn.As("manager", "manager-pass");
             var stock = StockViewerManager.StockViewerGetList("1|", "", -1, -1, -1, -1, Guid.Empty, -1, -1, "", false, false, false, true, 0, "", false).StockViewer;
             Assert.Equal(new object[] { "Flow handset", "Galaxy Phone", "Travel Charger" }, stock.Select(r => r["Description"]));
-            Assert.Equal("356000000000501", stock[0]["Serial"]);
-            Assert.Equal(7, stock[1]["Quantity"]);
+            Assert.Equal("356000000000501", stock[1]["Serial"]);
+            Assert.Equal(7, stock[2]["Quantity"]);
             Assert.Equal(new object[] { 503 }, StockViewerManager.StockViewerGetList("1|", "2|", -1, -1, -1, -1, Guid.Empty, -1, -1, "", false, false, false, true, 0, "", false)
                 .StockViewer.Select(r => r["ProductID"]));
         }
