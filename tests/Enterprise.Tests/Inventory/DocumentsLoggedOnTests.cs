@@ -219,7 +219,7 @@ namespace Enterprise.Tests.Inventory
         static bool Choose(System.Windows.Forms.Timer timer, Guid approval, DateTime end, int sender = 10)
         {
             var chooser = System.Windows.Forms.Application.OpenForms.OfType<ValnoLia.Documents.UI.Components.DocChooser.DocChooserForm>().FirstOrDefault(f => f.Visible);
-            if (chooser == null || !Screens.Field<IAsyncResult>(chooser, "onLoads").IsCompleted)
+            if (chooser == null || !Screens.Field<IAsyncResult>(chooser, "onLoads").IsCompleted || !Waited(chooser))
                 return false;
             // The editor starts a new receiving with its combo's first vendor (POViewer.OnInitViewer): the approval's is chosen here.
             var vendors = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(chooser, "comboEditorSender");
@@ -385,7 +385,7 @@ namespace Enterprise.Tests.Inventory
                         var chooser = System.Windows.Forms.Application.OpenForms.OfType<ValnoLia.Documents.UI.Components.DocChooser.DocChooserForm>().FirstOrDefault(f => f.Visible);
                         var row = chooser == null ? null : Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(chooser, "gridDocuments").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
                             .FirstOrDefault(r => Equals(r.Cells["DocHeaderId"].Value, made.Last()));
-                        if (row == null && (chooser == null || DateTime.Now < end))
+                        if (chooser == null || !Waited(chooser) || row == null && DateTime.Now < end)
                             return;
                         choose.Stop();
                         if (row != null)
@@ -605,6 +605,11 @@ namespace Enterprise.Tests.Inventory
 
         static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control control) =>
             control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        // The chooser's own Load pumps messages before its caller waits for it (DoSemiModal hooks its
+        // close after showing it): it is answered once that wait has begun, as a user can answer it.
+        static bool Waited(System.Windows.Forms.Form chooser) =>
+            (bool)typeof(ValnoLia.Documents.UI.Core.FormBase).GetField("locked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(chooser);
 
         static bool Pressed(System.Windows.Forms.Form dialog, string click)
         {
