@@ -420,3 +420,32 @@ CREATE TABLE inv_ShipperServiceTypes (
   ShipperID           INT          NOT NULL,
   ShippingServiceType VARCHAR(100) NOT NULL
 );
+
+-- A kept document for its printing (034 DocumentReport, its RETURN_TABLEs in order): the company, the
+-- header (DocumentRS1: the number and type the report's title reads, its sides named as the finder names
+-- them) and its lines (DocumentRS2: each row of its data set that names a product, in order, with the
+-- product's code and name). pTZDiff and pDaylightChanges (hours) are not applied: the dates are stored as
+-- the client sent them; a reconciliation's filters (pRowsStatus, pProductType) are not applied either.
+DELIMITER //
+CREATE PROCEDURE spOLRDocumentGetInfo(IN DocumentId CHAR(36), IN pTZDiff DOUBLE, IN pDaylightChanges DOUBLE, IN pRowsStatus VARCHAR(200), IN pProductType INT)
+BEGIN
+  DECLARE n INT DEFAULT (SELECT ExtractValue(Data, 'count(/*/*[ProductId])') FROM inv_Documents WHERE ID = DocumentId);
+  SELECT CompanyLegalName, FullName, Email FROM ww_MyCompany;
+  SELECT d.ID AS DocumentId, d.DocumentTypeID AS DocumentTypeId, t.FullName AS DocumentType, d.DocumentNumber AS DocNumber,
+         ELT(d.DocumentStatusID, 'Draft', 'Open', 'Partially closed', 'Closed', 'Voided') AS Status, d.CreatingDate,
+         IF(t.VendorIsSender, sb.ShortName, ss.Nick) AS SenderName,
+         IF(t.VendorIsSender, rs.Nick, COALESCE(IF(cu.AccountType = 'P', CONCAT(cu.LastName, ', ', cu.FirstName), cu.CompanyName), rb.ShortName, rs.Nick)) AS ReceiverName,
+         d.TotalAmount, u.username AS CreatedUserName, sl_XmlValue(d.Data, '/*/*[DocumentTypeId]/ReferenceNumber') AS ReferenceNumber,
+         sl_XmlValue(d.Data, '/*/*[DocumentTypeId]/Title') AS Title, sl_XmlValue(d.Data, '/*/*[DocumentTypeId]/Memo') AS Memo
+  FROM inv_Documents d LEFT JOIN wc_DocumentType t ON t.ID = d.DocumentTypeID LEFT JOIN stores ss ON ss.ID = d.SenderID LEFT JOIN stores rs ON rs.ID = d.ReceiverID
+  LEFT JOIN customers cu ON cu.CustomerID = d.ReceiverID AND d.DocumentTypeID IN (24, 25) LEFT JOIN SYS_users u ON u.ID = d.CreatedUser
+  LEFT JOIN BusinessAddressBook sb ON sb.BAN = d.SenderID LEFT JOIN BusinessAddressBook rb ON rb.BAN = d.ReceiverID WHERE d.ID = DocumentId;
+  WITH RECURSIVE l(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM l WHERE i < n)
+  SELECT l.i AS LineNumber, p.ID AS ProductId, p.UPC, p.ShortDescription AS Description,
+         sl_XmlValue(d.Data, CONCAT('/*/*[ProductId][', l.i, ']/Quantity')) + 0 AS Quantity,
+         sl_XmlValue(d.Data, CONCAT('/*/*[ProductId][', l.i, ']/Cost')) + 0 AS Cost,
+         sl_XmlValue(d.Data, CONCAT('/*/*[ProductId][', l.i, ']/ExtendedCost')) + 0 AS ExtendedCost
+  FROM l JOIN inv_Documents d ON d.ID = DocumentId LEFT JOIN ps_Products p ON p.ID = sl_XmlValue(d.Data, CONCAT('/*/*[ProductId][', l.i, ']/ProductId'))
+  WHERE l.i <= n ORDER BY l.i;
+END //
+DELIMITER ;
