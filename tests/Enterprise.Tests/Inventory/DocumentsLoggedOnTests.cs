@@ -152,6 +152,47 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // Issue 59: a posted purchase order's Print tool shows its report (spOLRDocumentGetInfo: the order's
+        // header and line), whose own Print puts them on the page.
+        [Fact]
+        public void APostedOrdersPrintToolShowsAndPrintsItsReport()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var order = (ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)DocumentFactory.NewWirelessDocument(WorkCenterDictionary.GetDocumentTypeForDocTypeID(0), out _);
+            order.SenderID = 10;
+            order.ReceiverID = LoggedOn.HomeStore;
+            var line = (ValnoLia.Documents.CommodityWirelessDetail)order.Details.AddNew();
+            line.ProductID = 2402;
+            line.Quantity = 2;
+            order.DocumentStatusID = (int)ValnoLia.Documents.WirelessDocumentStatuses.edsPosted;
+            try
+            {
+                using (Screens.While(() => DocumentFactory.SaveWirelessDocument(order)))
+                using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(DocumentFactory.OpenDocument(order.ID))))
+                using (var shown = Screens.While(() =>
+                {
+                    Tool(editor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer, "Print");
+                    Screens.Until(() => System.Windows.Forms.Application.OpenForms.OfType<ValnoLia.Documents.UI.Components.Document.PO.DocumentReport>().Any(r => r.Text.EndsWith(" #" + order.DocumentNumber)), "the report");
+                }))
+                {
+                    Assert.Empty(shown.Dialogs);
+                    var report = shown.Windows.OfType<ValnoLia.Documents.UI.Components.Document.PO.DocumentReport>().Single();
+                    var header = (System.Data.DataTable)report.repViwer.LocalReport.DataSources.Single(d => d.Name == "dsDetData1").Value;
+                    Assert.Equal("Acme Main Street", header.Rows[0]["SenderName"] + " " + header.Rows[0]["ReceiverName"]);
+                    var lines = ReceiptQueue.Printed(() => Screens.While(() => Tool(report, "Print"), dialog =>
+                    {
+                        Screens.Descendants(dialog).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "OK").PerformClick();
+                        return true;
+                    }));
+                    Assert.Contains("1 | 2402 | SF2402 | Flow screen guard | 2 | 0 | 0", lines);
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM inv_Documents WHERE ID = @ID", ("ID", order.ID.ToString()));
+            }
+        }
+
         // J66/J60: a new receiving's parent chooser (semi-modal) lists the chosen vendor's open approval and takes it,
         // with the approval's line read back from the server; the receiving is kept with its creating date, vendor and
         // line and opens again with them; posted, its line's quantity is added to the store's stock, once.
