@@ -806,7 +806,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         // ---- active row / cell ----
 
-        private void SetActiveRow(UltraGridRow row, bool syncView) => OnActiveRowChange(row, syncView);
+        // The template add row is no data row: activating it leaves none active.
+        private void SetActiveRow(UltraGridRow row, bool syncView) => OnActiveRowChange(row != null && row.IsTemplateAddRow ? null : row, syncView);
 
         /// <summary>Makes the row the active row (BeforeRowDeactivate, BeforeRowActivate, AfterRowActivate); true when it is.</summary>
         protected virtual bool OnActiveRowChange(UltraGridRow row, bool syncView)

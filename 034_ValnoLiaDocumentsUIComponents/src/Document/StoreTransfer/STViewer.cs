@@ -72,10 +72,15 @@ namespace ValnoLia.Documents.UI.Components.Document.StoreTransfer
                 throw new DocumentsUIException("There is no valid document passed to STViewer viewer class");
             }
 
-            if (Document.IsNew && Document.DocumentTypeID == (int)DocumentTypes.STRequest)
+            // A new document is the logged-on store's: the receiver of a receiving, else the sender (its
+            // parents' stores replace them), as the viewer's read-only check reads them.
+            if (Document.IsNew)
             {
                 LocationItem store = DictionarySource.LookupDictionaryObject("Locations", WorkspaceCore.GetCurrentLoginedStoreID(), false) as LocationItem;
-                Document.SenderID = store.LastVersionID;
+                if (DocumentType.VendorIsSender)
+                    Document.ReceiverID = store.LastVersionID;
+                else
+                    Document.SenderID = store.LastVersionID;
             }
 
             toolbarKeys.Add(PostKey);
