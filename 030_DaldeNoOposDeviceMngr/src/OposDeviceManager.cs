@@ -120,7 +120,9 @@ namespace DaldeNo.Opos.DeviceMngr
 
         public static void Disconnect(bool force = false)
         {
-            AllVm.Disconnect(true);
+            // Without the view models (no WPF) no device is connected, so there is none to disconnect.
+            if (AllVm != null)
+                AllVm.Disconnect(true);
         }
 
         /// <summary>

@@ -476,8 +476,8 @@ namespace Infragistics.Win.UltraWinGrid
         public int FilteredInRowCount => items.Count(r => !r.IsFilteredOut);
         public ColumnFiltersCollection ColumnFilters => Band.ColumnFilters;
         public UltraGridRow GetItem(int index) => items[index];
-        // The add row the root view shows, a row of no item whose cells keep what is set on them.
-        public UltraGridRow TemplateAddRow => ParentRow == null && Grid != null && Grid.ViewShowsAddRow ? templateAddRow ?? (templateAddRow = new UltraGridRow(this, null)) : null;
+        // The template add row the root view shows, a row of no item whose cells keep what is set on them.
+        public UltraGridRow TemplateAddRow => ParentRow == null && Grid != null && Grid.ViewShowsTemplateAddRow ? templateAddRow ?? (templateAddRow = new UltraGridRow(this, null)) : null;
         private UltraGridRow templateAddRow;
         // The filter row a band with a filter row UI shows (its cells only keep what is set on them).
         public UltraGridFilterRow FilterRow => Band.Override.FilterUIType != FilterUIType.FilterRow && Band.Layout?.Override.FilterUIType != FilterUIType.FilterRow ? null : filterRow ?? (filterRow = new UltraGridFilterRow(this));

@@ -1649,6 +1649,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         internal bool ViewShowsAddRow => view.AllowUserToAddRows;
+        // A template add row is shown for an AllowAddNew other than Yes (the add row the view shows for Yes is the stand-in's own).
+        internal bool ViewShowsTemplateAddRow => view.AllowUserToAddRows && (RootBand().Override.AllowAddNew != AllowAddNew.Default ? RootBand().Override.AllowAddNew : layout.Override.AllowAddNew) != AllowAddNew.Yes;
 
         /// <summary>True when the band's AllowAddNew lets the user add rows and its list can take new items.</summary>
         private bool CanAddFromView(UltraGridBand band)
