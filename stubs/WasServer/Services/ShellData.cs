@@ -95,7 +95,13 @@ namespace WasServer.Services
             {
                 var entity = (Entity)Activator.CreateInstance(type);
                 foreach (DataColumn column in rows.Columns)
-                    entity.FastSetValue(column.ColumnName, row.IsNull(column) ? null : EntityValue(row[column]));
+                {
+                    var value = row.IsNull(column) ? null : EntityValue(row[column]);
+                    // A number answered for a bool property is the bool the entity keeps (its bound check box writes one back).
+                    if (value is int number && type.GetProperties().Any(p => p.Name == column.ColumnName && p.PropertyType == typeof(bool)))
+                        value = number != 0;
+                    entity.FastSetValue(column.ColumnName, value);
+                }
                 list.Add(entity);
             }
             list.AcceptChanges();

@@ -234,6 +234,77 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J76: a new Regular product with a price, category, manufacturer and tax code is saved from the product
+        // manager's New, found by its search and opened; its price changed and saved, it opens with it.
+        [Fact]
+        public void NewProductIsSavedFoundAndEdited()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductManager"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                using (var created = Screens.While(() => Click(form, "btnCreate_Click"), dialog =>
+                {
+                    if (!(dialog is MelreVex.Manage.Product.ProductEditor editor))
+                        return false;
+                    editor.CurrentProduct.ShortDescription1 = editor.CurrentProduct.FullDescription1 = "Desk Lamp";
+                    Screens.Field<ComboBox>(editor, "cbxSystemCategory").SelectedValue = (int)Business.Entities.Product.SystemCategoryID.Regular;
+                    var departments = Screens.Field<ComboBox>(editor, "cbxDepartments");
+                    departments.SelectedItem = departments.Items.Cast<MelreVex.Business.Ps_DepartmentsItem>().Single(d => d.DepartmentName == "Accessories");
+                    // The department's categories load after its choice.
+                    Application.DoEvents();
+                    var categories = Screens.Field<ComboBox>(editor, "cbxCategories");
+                    categories.SelectedItem = categories.Items.Cast<MelreVex.Business.Ps_CategoriesItem>().Single(c => c.CategoryName == "Chargers");
+                    // The manufacturer / provider chosen in the address book its button opens.
+                    using (Screens.While(() => Screens.Call(editor, "sbxVendors_SelectButtonClickedEvent"), ChooseVendor))
+                    {
+                    }
+                    ((MelreVex.Business.Ps_Stores_ProductsItem)editor.CurrentProduct.StoresProduct[0]).RetailSalePrice = 25m;
+                    Screens.Field<RadioButton>(editor, "rbtnTaxable").Checked = true;
+                    // The state tax ticked in the tax code picker, kept as leaving the picker keeps it.
+                    var taxes = Screens.Field<WirelessClient.Manage.Businesses.BusinessAddressBook.Controls.ComboGridControl>(editor, "cbxTaxCode");
+                    taxes.Control.Items[0].Checked = true;
+                    taxes.DataBindings["SelectedRecords"].WriteValue();
+                    using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
+                        Assert.EndsWith("Mng product add product.", Assert.Single(saving.Dialogs));
+                    return true;
+                }))
+                    Assert.StartsWith(typeof(MelreVex.Manage.Product.ProductEditor).FullName, Assert.Single(created.Dialogs));
+                Assert.Equal(new object[] { 0, 25m, 3, 22, 1 }, WasHost.Sql("SELECT SystemCategory, RetailSalePrice, CategoryCode, ManufacturerCode, TaxCode FROM ps_Products WHERE ShortDescription = 'Desk Lamp'").Tables[0].Rows[0].ItemArray);
+
+                var grid = Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.StandardMode, "Desk Lamp");
+                var prices = new List<object>();
+                for (var pass = 0; pass < 2; pass++)
+                {
+                    grid.Rows[0].Selected = true;
+                    grid.ActiveRow = grid.Rows[0];
+                    using (Screens.While(() => Screens.Call(form, "ShowProduct"), dialog =>
+                    {
+                        var editor = (MelreVex.Manage.Product.ProductEditor)dialog;
+                        var price = Screens.Field<WW.Controls.CurrencyBox>(editor, "currencyBox_Price");
+                        prices.Add(price.Value);
+                        if (pass == 0)
+                        {
+                            ((MelreVex.Business.Ps_Stores_ProductsItem)editor.CurrentProduct.StoresProduct[0]).RetailSalePrice = 27.5m;
+                            using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
+                                Assert.EndsWith("Mng product update product.", Assert.Single(saving.Dialogs));
+                        }
+                        else
+                        {
+                            // Untouched, it closes without asking about unsaved changes.
+                            using (var closed = Screens.While(() => editor.Close()))
+                                Assert.Empty(closed.Dialogs);
+                        }
+                        return true;
+                    }))
+                    {
+                    }
+                }
+                WasHost.Sql("DELETE FROM ps_Products WHERE ShortDescription = 'Desk Lamp'");
+                Assert.Equal(new object[] { 25m, 27.5m }, prices);
+            }
+        }
+
         // J76: a product found in the product manager opens in its editor through the manager's
         // ShowProduct, is renamed and given an alias, a vendor chosen in the address book and a plan's
         // retail price, and saved; the editor opened again lists them.
@@ -268,9 +339,7 @@ namespace Enterprise.Tests.Products
                     }
                     finally
                     {
-                        using (Screens.While(() => editor.Close(), question => { question.DialogResult = DialogResult.No; return true; }))
-                        {
-                        }
+                        editor.Close();
                     }
                     return true;
                 }))
@@ -291,9 +360,7 @@ namespace Enterprise.Tests.Products
                     }
                     finally
                     {
-                        using (Screens.While(() => dialog.Close(), question => { question.DialogResult = DialogResult.No; return true; }))
-                        {
-                        }
+                        dialog.Close();
                     }
                     return true;
                 }))
@@ -355,10 +422,7 @@ namespace Enterprise.Tests.Products
                             }
                             finally
                             {
-                                // With the modify right the close asks about changes left unsaved: not saved.
-                                using (Screens.While(() => editor.Close(), question => { question.DialogResult = DialogResult.No; return true; }))
-                                {
-                                }
+                                editor.Close();
                             }
                             return true;
                         }))

@@ -7,12 +7,13 @@
 // "ProductFeatures" the product's features (pm_ProductFeatures), "SuggestItem" its suggested items
 // (ps_SuggestItems), "LocationInfo" its stores' reorder levels (ps_ReorderLevels), "Carriers" the
 // active carriers (Carriers), "UPCAliases" its UPC aliases (ps_UPCAliases), "Vendors" its vendors
-// (ps_Products_Vendors). "ProductSave" keeps the product's name, UPC, prices, category,
+// (ps_Products_Vendors). "ProductSave" keeps the product's (a new one added with its system category and inventory type) name, UPC, prices, category,
 // manufacturer, tax and activity in ps_Products, its changed aliases and vendors, and answers the
 // saved products.
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
 using BusinessBase;
 using MelreVex.Business;
 using MelreVex.Wireless.Business.Entities.Product;
@@ -177,12 +178,20 @@ namespace WasServer.Areas.Products
             foreach (Ps_ProductsItem product in products)
             {
                 object Value(string name) => product.GetValue(name);
+                // A new product (no ID yet, as a new child row) is kept as a row of its own first: its ID is the one answered.
+                if (product.ID <= 0)
+                    product.FastSetValue("ID", Convert.ToInt32(Database.Fill("INSERT INTO ps_Products (ShortDescription, SystemCategory, InventoryType) VALUES ('', @SystemCategory, @InventoryType); SELECT LAST_INSERT_ID()",
+                        CommandType.Text, ShellData.Parameters("SystemCategory", Value("SystemCategory") ?? 0, "InventoryType", Value("InventoryType") ?? 3)).Tables[0].Rows[0][0]));
+                // The prices are the all-stores row's (StoreFK 0) the editor edits, the tax code the first of its tax codes.
+                var all = product.StoresProduct.Cast<Entity>().FirstOrDefault(s => Equals((s.GetValue("StoreFK") as ForeignKey)?.ForeignKeyID, 0));
+                object Price(string name) => all?.GetValue(name) is object price && !(price is DBNull) ? Convert.ToDecimal(price) : Value(name) ?? 0m;
+                var taxes = ((string)Value("TaxIDs") ?? "").Split(new[] { ',', '|' }, StringSplitOptions.RemoveEmptyEntries);
                 Database.Execute(
                     "UPDATE ps_Products SET ShortDescription = @ShortDescription, UPC = @UPC, RetailSalePrice = @RetailSalePrice, MinSalePrice = @MinSalePrice, " +
                     "Active = @Active, CategoryCode = @CategoryCode, ManufacturerCode = @ManufacturerCode, TaxCode = @TaxCode, IsTaxable = @IsTaxable WHERE ID = @ID",
                     CommandType.Text, ShellData.Parameters("ID", product.ID, "ShortDescription", Value("ShortDescription1") ?? Value("ShortDescription"), "UPC", Value("UPC"),
-                        "RetailSalePrice", Value("RetailSalePrice") ?? 0m, "MinSalePrice", Value("MinSalePrice") ?? 0m, "Active", Value("Active") ?? "Y",
-                        "CategoryCode", Value("CategoryCode"), "ManufacturerCode", Value("ManufacturerCode"), "TaxCode", Value("TaxCode"), "IsTaxable", Value("IsTaxable") ?? true));
+                        "RetailSalePrice", Price("RetailSalePrice"), "MinSalePrice", Price("MinSalePrice"), "Active", Value("Active") ?? "Y",
+                        "CategoryCode", Value("CategoryCode"), "ManufacturerCode", Value("ManufacturerCode"), "TaxCode", taxes.Length > 0 ? int.Parse(taxes[0].Trim()) : Value("TaxCode"), "IsTaxable", Value("IsTaxable") ?? true));
                 Children(product.UPCAliases, "DELETE FROM ps_UPCAliases WHERE ID = @ID", "INSERT INTO ps_UPCAliases (ProductID, UPC) VALUES (@ProductID, @UPC)",
                     "UPDATE ps_UPCAliases SET UPC = @UPC WHERE ID = @ID", alias => ShellData.Parameters("ID", alias.GetValue("ID"), "ProductID", product.ID, "UPC", alias.GetValue("UPC")));
                 Children(product.Vendors, "DELETE FROM ps_Products_Vendors WHERE ID = @ID",
