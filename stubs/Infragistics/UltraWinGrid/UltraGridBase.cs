@@ -806,7 +806,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         // ---- active row / cell ----
 
-        private void SetActiveRow(UltraGridRow row, bool syncView) => OnActiveRowChange(row, syncView);
+        // The template add row is no data row: activating it leaves none active.
+        private void SetActiveRow(UltraGridRow row, bool syncView) => OnActiveRowChange(row != null && row.IsTemplateAddRow ? null : row, syncView);
 
         /// <summary>Makes the row the active row (BeforeRowDeactivate, BeforeRowActivate, AfterRowActivate); true when it is.</summary>
         protected virtual bool OnActiveRowChange(UltraGridRow row, bool syncView)
@@ -1648,6 +1649,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         internal bool ViewShowsAddRow => view.AllowUserToAddRows;
+        // A template add row is shown for an AllowAddNew other than Yes (the add row the view shows for Yes is the stand-in's own).
+        internal bool ViewShowsTemplateAddRow => view.AllowUserToAddRows && (RootBand().Override.AllowAddNew != AllowAddNew.Default ? RootBand().Override.AllowAddNew : layout.Override.AllowAddNew) != AllowAddNew.Yes;
 
         /// <summary>True when the band's AllowAddNew lets the user add rows and its list can take new items.</summary>
         private bool CanAddFromView(UltraGridBand band)
