@@ -2136,6 +2136,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void OnLeave(EventArgs e)
         {
+            entered = false;
             if (ExitEditModeOnLeave)
                 CommitEdit();
             if (UpdateMode == UpdateMode.OnRowChangeOrLostFocus || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
@@ -2179,6 +2180,18 @@ namespace Infragistics.Win.UltraWinGrid
             base.OnFontChanged(e);
             view.Font = Font;
         }
+
+        /// <summary>Mono moves the focus anew as the view's editing control goes at an edit's end, and Enter came again
+        /// with no Leave before it (the register's Enter put the ending cell back in edit mode, its text undrawn): once.</summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (entered)
+                return;
+            entered = true;
+            base.OnEnter(e);
+        }
+
+        private bool entered;
 
         protected override void OnGotFocus(EventArgs e)
         {
