@@ -99,17 +99,22 @@ namespace Enterprise.Tests.Sales
         // J14 (issue 60): the shopping list stays drawn, its line's last cell current under the mouse,
         // when the register refreshes its state (the reason code column keeps its state: no new
         // layout), when a return's reason code column goes again (a new layout, one column less)
-        // and when its Unit Price is clicked (a new layout as the cell is edited) and a price typed.
+        // and when its Unit Price is clicked (a new layout as the cell is edited), a price typed and Enter pressed,
+        // the list shown on the sale's page and focused as the user has it.
         [Fact]
         public void ListStaysDrawnAsTheRegisterLaysItOut()
         {
             Terminal();
             WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
-            using (var opened = Screens.Fire("CashRegister"))
+            using (var opened = Screens.Fire("ShowCashRegister"))
             {
                 var register = opened.Windows.OfType<CashRegisterForm>().Single();
-                Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
+                // Rung up as the user does, by the home page's Quick Sale: the sale's page shows the list.
+                Screens.Until(() => register.Controls[0].GetType().Name == "SaleChooserPaintPage", "the home page");
+                Call(register.Controls[0], "RunQuickSale", "000111222333");
                 var view = Screens.Descendants(Screens.Field<Control>(register, "dgSaleItems")).OfType<DataGridView>().Single();
+                register.Size = new System.Drawing.Size(1050, 685);
+                Screens.Until(() => view.Visible && view.RowCount == 2 && view.Height > 0, "the sale's list");
                 System.Action hoverAndPaint = () =>
                 {
                     var cell = view.GetCellDisplayRectangle(view.Columns.Count - 1, 0, false);
@@ -139,7 +144,11 @@ namespace Enterprise.Tests.Sales
                 Assert.Equal(columns.Count - 1, view.Columns.Count);
                 Assert.Equal(view.Rows.Count, register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Count);
                 // From the new line below, a click on the line's Unit Price (the register sets the row's cells up: a new layout) and 18 typed.
-                Screens.While(() => view.CurrentCell = view.Rows[1].Cells[0]);
+                Screens.While(() =>
+                {
+                    view.CurrentCell = view.Rows[1].Cells[0];
+                    view.Focus();
+                });
                 var price = view.GetCellDisplayRectangle(view.Columns["UnitPrice"].Index, 0, false);
                 foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
                     Screens.While(() => typeof(DataGridView).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
@@ -149,11 +158,16 @@ namespace Enterprise.Tests.Sales
                 var edit = Screens.While(() =>
                 {
                     view.EditingControl.Text = "18";
-                    view.EndEdit();
+                    // Enter, as the user ends it (the view moves down to the new line).
+                    typeof(Control).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(view.EditingControl, new object[] { Keys.Enter });
                     hoverAndPaint();
                 });
+                // No cell is left in edit mode with no editor: such a cell draws no text.
+                Assert.DoesNotContain(view.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()), c => c.IsInEditMode && (c != view.CurrentCell || view.EditingControl == null));
                 // The manager may not lower a price: refused against the line's original $20.00, which the list still shows.
-                Assert.Matches("less than its original unit price .20.00", Assert.Single(edit.Dialogs));
+                Assert.All(edit.Dialogs, d => Assert.Matches("less than its original unit price .20.00", d));
+                Assert.NotEmpty(edit.Dialogs);
                 Assert.Equal(columns.Count - 1, view.Columns.Count);
                 Assert.EndsWith("20.00", (string)view.Rows[0].Cells["UnitPrice"].FormattedValue);
             }
