@@ -1623,7 +1623,17 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             var value = cell.Value;
             if (view.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn combo)
-                e.Value = combo.Items.Contains(cell.Text) ? cell.Text : null;
+            {
+                // A cell with a value list of its own (the register's trade-in line's reasons) lists and shows that list.
+                var items = ((DataGridViewComboBoxCell)view.Rows[e.RowIndex].Cells[e.ColumnIndex]).Items;
+                var texts = cell.ValueList == null ? combo.Items.Cast<object>().ToArray() : cell.ValueList.ValueListItems.Cast<ValueListItem>().Select(i => (object)i.DisplayText).Distinct().ToArray();
+                if (!items.Cast<object>().SequenceEqual(texts))
+                {
+                    items.Clear();
+                    items.AddRange(texts);
+                }
+                e.Value = items.Contains(cell.Text) ? cell.Text : null;
+            }
             else if (view.Columns[e.ColumnIndex] is DataGridViewButtonColumn || ListText(cell, value) != null)
                 e.Value = cell.Text;
             else if (value is DBNull)

@@ -482,10 +482,13 @@ namespace Enterprise.Tests.SalesServices
                 else if (dialog is ValnoLia.Documents.SerialInventoryScanner.SerialScannerScreen scanner)
                     steps = () =>
                     {
-                        // The handset's row, in which its serial is typed.
-                        var serials = (System.Data.DataTable)scanner.Grid.DataSource;
+                        // The serial typed in the handset's row of the screen's grid.
                         Click(scanner, "btnOK");
-                        serials.Rows[0]["Serial"] = serial;
+                        var view = Descendants(scanner.Grid).OfType<DataGridView>().Single();
+                        view.CurrentCell = view.Rows[0].Cells["Serial"];
+                        view.BeginEdit(true);
+                        view.EditingControl.Text = serial;
+                        view.EndEdit();
                         Click(scanner, "btnOK");
                     };
                 else if (dialog.GetType().Name == "GradeCodeChooser")
@@ -527,9 +530,10 @@ namespace Enterprise.Tests.SalesServices
             }
         }
 
-        // J36: the register's trade-in: the handset chosen in the product search, its serial scanned
-        // (OK without one is refused) and its grade chosen from the host's grades; the handset comes
-        // back on the register at its grade's value with its serial.
+        // J36: the register's trade-in from its page's Trade In button and Next (no customer): the
+        // handset chosen in the product search, its serial typed (OK without one is refused) and its
+        // grade chosen from the host's grades; the Return page lists the handset at its grade's value
+        // with its serial and the trade-in's reason.
         [Fact]
         public void J36_AHandsetIsTradedInAtItsGrade()
         {
@@ -540,10 +544,20 @@ namespace Enterprise.Tests.SalesServices
                 using (var opened = Screens.Fire("ShowCashRegister"))
                 {
                     var register = opened.Windows.OfType<CashRegisterForm>().Single();
-                    using (var traded = Screens.While(() => Call(register, "btnTradeIn_Click", register, EventArgs.Empty), TradeInDialogs("J36-IMEI-1")))
+                    Func<string> page = () => register.Controls.Count == 0 ? null : register.Controls[0].GetType().Name;
+                    Until(() => page() == "SaleChooserPaintPage", "the register's first page");
+                    Call(register.Controls[0], "buttonTradeIn_Click", null, EventArgs.Empty);
+                    Until(() => page() == "CustomerChooserPaintPage", "the customer chooser");
+                    using (var traded = Screens.While(() =>
+                    {
+                        Call(register.Controls[0], "navigationControl_OnNextPressed", null, EventArgs.Empty);
+                        Until(() => page() == "MainPage" && register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Any(i => i.ProductID == 3601), "the trade-in's line");
+                    }, TradeInDialogs("J36-IMEI-1")))
                         Assert.Equal("You need to enter the serial.", Assert.Single(traded.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox")).Split(':').Last().Trim());
                     var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 3601);
                     Assert.Equal("J36-IMEI-1|120.0000", item.Serial + "|" + item.UnitPrice);
+                    var view = Descendants(Field<Control>(register, "dgSaleItems")).OfType<DataGridView>().Single();
+                    Assert.Equal("J36 Handset|J36-IMEI-1|Trade-in", string.Join("|", new[] { "Description", "Serial", "ReasonCode" }.Select(c => view.Rows[0].Cells[c].FormattedValue)));
                 }
             }
             finally
