@@ -1632,7 +1632,9 @@ namespace Infragistics.Win.UltraWinGrid
                     items.Clear();
                     items.AddRange(texts);
                 }
-                e.Value = items.Contains(cell.Text) ? cell.Text : null;
+                // The value's text, not the editor's (a cell entering its edit shows the value in its new editor).
+                var text = ListText(cell, value) ?? (IsEmpty(value) ? null : Convert.ToString(value));
+                e.Value = text != null && items.Contains(text) ? text : null;
             }
             else if (view.Columns[e.ColumnIndex] is DataGridViewButtonColumn || ListText(cell, value) != null)
                 e.Value = cell.Text;

@@ -558,6 +558,14 @@ namespace Enterprise.Tests.SalesServices
                     Assert.Equal("J36-IMEI-1|120.0000", item.Serial + "|" + item.UnitPrice);
                     var view = Descendants(Field<Control>(register, "dgSaleItems")).OfType<DataGridView>().Single();
                     Assert.Equal("J36 Handset|J36-IMEI-1|Trade-in", string.Join("|", new[] { "Description", "Serial", "ReasonCode" }.Select(c => view.Rows[0].Cells[c].FormattedValue)));
+                    // Its reason's drop-down entered and left as it was keeps the reason.
+                    Screens.While(() =>
+                    {
+                        view.CurrentCell = view.Rows[0].Cells["ReasonCode"];
+                        view.BeginEdit(true);
+                        view.EndEdit();
+                    });
+                    Assert.Equal("Trade-in", view.Rows[0].Cells["ReasonCode"].FormattedValue);
                 }
             }
             finally
