@@ -64,7 +64,7 @@ INSERT INTO tio_Accounts (ServiceID, MobilePhoneNumber, AccountNumber, FirstName
 -- values in grades 36 and 37 (the test adds those grades).
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, SystemCategory, InventoryType, TaxCode, IsTaxable) VALUES
   (3601, '360000000001', 'J36 Handset', 300, 1, 1, 1, 1);
-INSERT INTO inv_ProductSerialInfo (ProductID, SerialID, IsPrimary) VALUES (3601, '36000000-0000-0000-0000-000000000001', 1);
+INSERT INTO inv_ProductSerialInfo (ProductID, SerialID, Label, IsPrimary) VALUES (3601, '36000000-0000-0000-0000-000000000001', 'IMEI', 1);
 INSERT INTO tr_TradeInValues (ProductID, GradeCodeID, Value) VALUES (3601, 36, 120), (3601, 37, 45);
 INSERT INTO sl_ReturnReasons (ID, DocumentTypeID, ListNo, L1, ReasonCodeName, IsActive) VALUES
   ('36000000-0000-0000-0000-000000000401', 4, 3, '2', 'Trade-in', 1);
