@@ -137,6 +137,12 @@ namespace WasServer.Areas.Inventory
                     row["CreatedUserName"] = Database.Fill("SELECT username FROM SYS_users WHERE ID = @ID", CommandType.Text,
                         ShellData.Parameters("ID", row["CreatedUser"].ToString())).Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault() ?? "";
             }
+            // A header's own fields its writer puts before the common ones (041 STShipping's QuickReceiving,
+            // PurchaseOrderOrdering's EStatus) go after them: WirelessDocument.OnReadXml reads OperationType first,
+            // and their own readers look for them anywhere (ReadToFollowing).
+            if (header.Table.Columns.Contains("OperationType"))
+                while (header.Table.Columns["OperationType"].Ordinal > 0)
+                    header.Table.Columns[0].SetOrdinal(header.Table.Columns.Count - 1);
             // An adjustment's or count's header ends as its reader (041 InvAdjustmentDocument.OnReadXml) reads
             // a server's: Title, ReferenceNumber, Memo, LockID, Note, then the start time (UTC) as DopDt1.
             if (header.Table.Columns.Contains("StartDateTime") && !header.Table.Columns.Contains("DopDt1"))
