@@ -506,7 +506,7 @@ namespace Enterprise.Tests.Inventory
                 Assert.Equal(2, editor.Dialogs.Count);
                 Assert.StartsWith(typeof(ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms.SelectReconciliationTypeForm).FullName, editor.Dialogs[0]);
                 Assert.Equal(4, count.Details.Single(d => d.ProductID == 2265).Quantity);
-                var grid = editor.Windows.SelectMany(All).OfType<ValnoLia.Documents.UI.Components.Document.Control.Grid.InvCountGrid>().Single();
+                var grid = editor.Windows.SelectMany(Screens.Descendants).OfType<ValnoLia.Documents.UI.Components.Document.Control.Grid.InvCountGrid>().Single();
                 Assert.Contains(grid.Rows, r => Equals(r.Cells["ProductID"].Value, 2265));
                 Assert.Equal(count.LockID, Convert.ToInt32(WasHost.Sql("SELECT LockID FROM inv_StockLocks WHERE LocationID = @Store AND Released = 0 AND ReconciliationTypeID = 1",
                     ("Store", LoggedOn.HomeStore)).Tables[0].Rows[0][0]));
@@ -642,10 +642,7 @@ namespace Enterprise.Tests.Inventory
 
         // A click of the editor's toolbar tool that reads the text.
         static void Tool(System.Windows.Forms.Control viewer, string text) =>
-            All(viewer).OfType<System.Windows.Forms.ToolStrip>().SelectMany(s => s.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Text == text).PerformClick();
-
-        static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control control) =>
-            control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+            Screens.Descendants(viewer).OfType<System.Windows.Forms.ToolStrip>().SelectMany(s => s.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Text == text).PerformClick();
 
         // The chooser's own Load pumps messages before its caller waits for it (DoSemiModal hooks its
         // close after showing it): it is answered once that wait has begun, as a user can answer it.
