@@ -311,6 +311,56 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // J63: a shipping from Mall, received at Main Street: its receiving's chooser takes it with the approved
+        // quantity; posted from the toolbar, the stock is in the receiving's bin (the back room) and the shipping,
+        // received in full, is closed (its chooser lists open and partly closed ones).
+        [Fact]
+        public void AReceivedShippingIsClosedAndItsStockInTheReceivingsBin()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var approval = (ValnoLia.Documents.Processes.StoreTransfer.STDocument)DocumentFactory.NewWirelessDocument(WorkCenterDictionary.GetDocumentTypeForDocTypeID(21), out _);
+            approval.SenderID = 2;
+            approval.ReceiverID = LoggedOn.HomeStore;
+            approval.Details.Add(ValnoLia.Documents.DocumentFactory.NewSTDetail(approval));
+            approval.Details[0].ProductID = 503;
+            approval.Details[0].Quantity = 3;
+            var shipping = (ValnoLia.Documents.Processes.StoreTransfer.STDocument)DocumentFactory.NewWirelessDocument(WorkCenterDictionary.GetDocumentTypeForDocTypeID(22), out _);
+            var type = WorkCenterDictionary.GetDocumentTypeForDocTypeID(23);
+            var receiving = (ValnoLia.Documents.Processes.StoreTransfer.STDocument)DocumentFactory.NewWirelessDocument(type, out var locked);
+            Func<object> stock = () => WasHost.Scalar("SELECT Quantity FROM inv_Stock WHERE StoreID = 1 AND BinID = 2 AND ProductID = 503");
+            var before = Convert.ToInt32(stock());
+            try
+            {
+                using (Screens.While(() => DocumentFactory.SaveWirelessDocument(approval))) { }
+                DocumentFactory.CopyHeader(ref shipping, approval);
+                DocumentFactory.AddParentDocument(ref shipping, approval);
+                shipping.Details[0].Quantity = 2;
+                shipping.DocumentStatusID = (int)ValnoLia.Documents.WirelessDocumentStatuses.edsPosted;
+                using (Screens.While(() => DocumentFactory.SaveWirelessDocument(shipping))) { }
+                var choose = new System.Windows.Forms.Timer { Interval = 50 };
+                var end = DateTime.Now.AddSeconds(30);
+                choose.Tick += (s, e) => Choose(choose, shipping.ID, end, 2);
+                choose.Start();
+                using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(receiving, type, locked)))
+                {
+                    choose.Dispose();
+                    var line = receiving.Details.Single(d => d.ProductID == 503);
+                    Assert.Equal(new[] { 2, 3 }, new[] { line.Quantity, line.ApprovedQty });
+                    var bar = Screens.Descendants(editor.Windows.Single()).OfType<ValnoLia.Documents.UI.Components.Document.Control.MainToolbarControl>().Single();
+                    using (var posted = Screens.While(() => Screens.Call(bar, "ToolbarsManager_ToolClick", bar.ToolbarsManager,
+                        new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(bar.ToolbarsManager.Tools["Post"]))))
+                        Assert.EndsWith("has been posted.", Assert.Single(posted.Dialogs));
+                }
+                Assert.Equal(before + 2, Convert.ToInt32(stock()));
+                Assert.Equal(4, Convert.ToInt32(WasHost.Scalar("SELECT DocumentStatusID FROM inv_Documents WHERE ID = @ID", ("ID", shipping.ID.ToString()))));
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM inv_Documents WHERE ID IN (@A, @S, @R)", ("A", approval.ID.ToString()), ("S", shipping.ID.ToString()), ("R", receiving.ID.ToString()));
+                WasHost.Sql("UPDATE inv_Stock SET Quantity = @Q WHERE StoreID = 1 AND BinID = 2 AND ProductID = 503; DELETE FROM inv_Stock WHERE ProductID = 503 AND StoreID = 1 AND BinID <> 2", ("Q", before));
+            }
+        }
+
         static bool ChooseVendor(System.Windows.Forms.Form dialog)
         {
             if (dialog is ValnoLia.Documents.UI.Components.Document.Forms.SaveConfirmationForm)

@@ -13,6 +13,7 @@ using ValnoLia.Documents.UI.Core;
 using ValnoLia.Documents.UI.Dictionaries;
 using Infragistics.Win.Misc;
 using wscommon;
+using BinManager = ValnoLia.Documents.Client.Management.BinManager;
 
 namespace ValnoLia.Documents.UI.Components.Document.StoreTransfer
 {
@@ -81,6 +82,12 @@ namespace ValnoLia.Documents.UI.Components.Document.StoreTransfer
                     Document.ReceiverID = store.LastVersionID;
                 else
                     Document.SenderID = store.LastVersionID;
+                // A receiving's stock goes to the default bin of its type, as an order's receiving's (POViewer).
+                var binsType = BinManager.DocumentTypeID;
+                BinManager.DocumentTypeID = Document.DocumentTypeID;
+                if (Document is STReceiving && BinManager.DefaultBin != null)
+                    ((STReceiving)Document).BinId = BinManager.DefaultBin.BinID;
+                BinManager.DocumentTypeID = binsType;
             }
 
             toolbarKeys.Add(PostKey);

@@ -171,6 +171,8 @@ namespace WasServer.Areas.Inventory
                         foreach (var name in fromProduct)
                             if (row.IsNull(name))
                                 row[name] = product[name];
+                if (lines.TableName == "STDetails")
+                    Transfers.Approved(lines);
                 foreach (var name in new[] { "Id", "LastVersionID", "ProductId", "Quantity", "BackQuantity:0", "ItemStatusId", "ItemStatusName:", "DocumentHeaderId",
                     "ParentDocId", "ParentDocNumber", "ParentItemId", "Cost", "ExtendedCost", "RetailPrice:0", "MinPrice:0", "ReceivedQuantity:0",
                     "AllowDelete:true", "AllowEditCost:true", "AllowEditQuantity:true", "InventoryType:0", "SystemCategory:0" })

@@ -3,10 +3,14 @@
 // or they are saved closed, 4). Answered plainly from what the document carries, once, when its kept status was
 // neither: a shipping's line serials (SerialProduct) leave the sending store's stock (inv_Stock) and a line without
 // serials takes its quantity out of the product's stock there; a receiving's serials become serial stock of the
-// receiving store and a line without serials adds its quantity there, in the receiving's bin (as Receivings.cs).
-// Removed lines and serials (their operations) are left out.
+// receiving store and a line without serials adds its quantity there, in the receiving's bin (as Receivings.cs), and
+// each line's quantity is added to its shipping line's back quantity: the shipping received in full is closed, else
+// partly received (041 DocumentStatus), and its chooser (status open or partly closed) lists it no more.
+// Removed lines and serials (their operations) are left out. A transfer line saved is given its approved quantity
+// (041 STDetail reads ApprovedQty; its writer has none): its parent line's, or, where that has none, its quantity.
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using WasServer.Services;
 using WasServer.Sql;
@@ -24,6 +28,18 @@ namespace WasServer.Areas.Inventory
                 return;
             foreach (DataRow line in lines.Rows.Cast<DataRow>().Where(l => value(l, "OperationType") != 3 && value(l, "OperationType") != 4))
             {
+                var parent = shipped ? null : ParentLine(line);
+                if (parent != null)
+                {
+                    parent["BackQuantity"] = value(parent, "BackQuantity") + value(line, "Quantity");
+                    var shipping = parent.Table.DataSet;
+                    var status = parent.Table.Rows.Cast<DataRow>().All(l => value(l, "BackQuantity") >= value(l, "Quantity")) ? 4 : 3;
+                    shipping.Tables["STShipping"].Rows[0]["DocumentStatusId"] = status;
+                    var xml = new StringWriter();
+                    shipping.WriteXml(xml, XmlWriteMode.WriteSchema);
+                    Database.Execute("UPDATE inv_Documents SET DocumentStatusID = @Status, Data = @Data WHERE ID = @ID", CommandType.Text,
+                        ShellData.Parameters("ID", line["ParentDocId"].ToString(), "Status", status, "Data", xml.ToString()));
+                }
                 var stock = ShellData.Parameters("StoreID", header[shipped ? "SenderId" : "ReceiverId"], "BinID", Math.Max(value(header, "BinID"), 0),
                     "ProductID", line["ProductId"], "Quantity", line["Quantity"], "Serial", null);
                 var its = serials == null ? new DataRow[0] : serials.Rows.Cast<DataRow>().Where(s => s["CommodityDocumentDetailListId"].ToString() == line["Id"].ToString()
@@ -41,6 +57,32 @@ namespace WasServer.Areas.Inventory
                 else if (Database.Execute("UPDATE inv_Stock SET Quantity = Quantity + @Quantity WHERE StoreID = @StoreID AND ProductID = @ProductID AND BinID = @BinID AND IFNULL(Serial, '') = ''", CommandType.Text, stock) == 0)
                     Database.Execute("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Quantity) VALUES (@StoreID, @BinID, @ProductID, @Quantity)", CommandType.Text, stock);
             }
+        }
+
+        // Each line's approved quantity: its parent line's, else that line's quantity.
+        internal static void Approved(DataTable lines)
+        {
+            if (!lines.Columns.Contains("ApprovedQty"))
+                lines.Columns.Add("ApprovedQty", typeof(string));
+            foreach (DataRow line in lines.Rows)
+            {
+                var parent = ParentLine(line);
+                if (parent != null && line.IsNull("ApprovedQty"))
+                    line["ApprovedQty"] = parent.Table.Columns.Contains("ApprovedQty") && !parent.IsNull("ApprovedQty") ? parent["ApprovedQty"] : parent["Quantity"];
+            }
+        }
+
+        // A line's parent line (ParentDocId, ParentItemId) in its kept document's data set, or null.
+        static DataRow ParentLine(DataRow line)
+        {
+            if (!line.Table.Columns.Contains("ParentItemId") || line.IsNull("ParentItemId") || !line.Table.Columns.Contains("ParentDocId"))
+                return null;
+            var kept = Database.Fill("SELECT Data FROM inv_Documents WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", line["ParentDocId"].ToString())).Tables[0];
+            if (kept.Rows.Count == 0)
+                return null;
+            var parent = new DataSet();
+            parent.ReadXml(new StringReader((string)kept.Rows[0]["Data"]), XmlReadMode.ReadSchema);
+            return parent.Tables["STDetails"]?.Rows.Cast<DataRow>().FirstOrDefault(l => l["Id"].ToString() == line["ParentItemId"].ToString());
         }
     }
 }
