@@ -15,13 +15,13 @@ namespace Enterprise.Tests.Inventory
 {
     // J45: a new sale order of the invoicing process asks for its customer in the invoicing customer
     // chooser (a FormBase semi-modal dialog in the MDI area); an empty search is refused, the customer
-    // found at the server is the order's, a product typed into its grid is its line, and the order is
-    // kept with both. An invoice takes the customer's open sale orders (its Select Parents tool) as its
-    // parents and their lines as its own.
+    // found at the server is the order's, a product typed into its grid's entry row is its line, and the
+    // order posted from its toolbar is kept with both. An invoice takes the customer's open sale orders
+    // (its Select Parents tool) as its parents and their lines as its own.
     public class InvoicingLoggedOnTests
     {
         [Fact]
-        public void ASaleOrderTakesTheChosenCustomerAndIsKept()
+        public void ASaleOrderTakesTheChosenCustomerAndIsPosted()
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("REPLACE INTO customers (CustomerID, AccountType, FirstName, LastName) VALUES (4501, 'P', 'Ivy', 'Invoiced')");
@@ -38,16 +38,16 @@ namespace Enterprise.Tests.Inventory
                     Assert.Equal(4501, order.ReceiverCode);
                     Assert.Equal("Invoiced, Ivy", order.ReceiverName);
                     var form = Assert.IsType<WirelessDocumentSimpleForm>(opened.Windows.Single());
-                    // The product's code typed into the grid's new line, then its quantity.
+                    // The product's code typed into the grid's entry row, then its quantity; posted from the toolbar.
                     var grid = Screens.Field<ValnoLia.Documents.UI.Components.Document.Control.Grid.DetailsGridControl>(form.ContainerControl.Viewer, "detailsGridControl").GridControl;
-                    using (var typed = Screens.While(() =>
-                    {
-                        var added = grid.DisplayLayout.Bands[0].AddNew();
-                        added.Cells["Lookup"].SetValue("4511", false);
-                        added.Cells["Quantity"].SetValue(2, false);
-                    }))
+                    var view = Screens.Descendants(grid).OfType<DataGridView>().Single();
+                    using (var typed = Screens.While(() => Type(view, view.NewRowIndex, "Lookup", "4511")))
                         Assert.Empty(typed.Dialogs);
-                    DocumentFactory.SaveWirelessDocument(order);
+                    using (Screens.While(() => Type(view, view.NewRowIndex - 1, "Quantity", "2")))
+                        Assert.Equal(2, order.Details.Single().Quantity);
+                    var post = Screens.Descendants(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Text == "Post");
+                    using (var posted = Screens.While(post.PerformClick))
+                        Assert.EndsWith("the document has been posted.", Assert.Single(posted.Dialogs));
                 }
             }
             finally
@@ -55,8 +55,8 @@ namespace Enterprise.Tests.Inventory
                 // The customer is this test's own: the customer lists of later tests don't show it.
                 WasHost.Sql("DELETE FROM customers WHERE CustomerID = 4501");
             }
-            var row = WasHost.Sql("SELECT DocumentTypeID, ReceiverID FROM inv_Documents WHERE ID = @ID", ("ID", order.ID.ToString())).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
-            Assert.Equal(24, Convert.ToInt32(row["DocumentTypeID"]));
+            var row = WasHost.Sql("SELECT DocumentTypeID, DocumentStatusID, ReceiverID FROM inv_Documents WHERE ID = @ID", ("ID", order.ID.ToString())).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(new[] { 24, 2 }, new[] { Convert.ToInt32(row["DocumentTypeID"]), Convert.ToInt32(row["DocumentStatusID"]) });
             Assert.Equal(4501, Convert.ToInt32(row["ReceiverID"]));
             var line = ((InvoicingDocument)DocumentFactory.OpenDocument(order.ID)).Details.Single();
             Assert.Equal(4511, line.ProductID);
@@ -116,6 +116,16 @@ namespace Enterprise.Tests.Inventory
             Assert.Equal(orders.Select(o => (o.ID, o.Details.Single().Quantity)).OrderBy(p => p.ID),
                 kept.Details.Select(d => (d.ParentID, d.Quantity)).OrderBy(p => p.ParentID));
             Assert.All(kept.Details, d => Assert.Equal(4512, d.ProductID));
+        }
+
+        // Types the text into the view's cell as a user does, and tabs on.
+        static void Type(DataGridView view, int row, string column, string text)
+        {
+            view.Focus();
+            view.CurrentCell = view.Rows[row].Cells[column];
+            view.BeginEdit(true);
+            view.EditingControl.Text = text;
+            typeof(DataGridView).GetMethod("ProcessTabKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { Keys.Tab });
         }
 
         // The sale order numbers the sale orders chooser listed.

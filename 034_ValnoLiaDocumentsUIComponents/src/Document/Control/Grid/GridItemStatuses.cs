@@ -55,15 +55,15 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 
     /// <summary>
     /// Status of an invoicing request as the invoicing grid reads its DocumentStatusID: a new
-    /// request has no status yet (0), a pending one is a saved draft and a requested one is posted
-    /// (open). Authorized and Rejected are fixed by no caller, so they take the next free numbers
-    /// after the inventory count's statuses (DocumentStatusEnum, up to 15).
+    /// request is open (SystemCommonHeader) and a pending one is a saved draft. Requested,
+    /// Authorized and Rejected are fixed by no caller, so they take the next free numbers after
+    /// the inventory count's statuses (DocumentStatusEnum, up to 15).
     /// </summary>
     internal enum DocumentStatusId
     {
-        New = ValnoLia.Documents.DocumentStatus.Unknown,
+        New = ValnoLia.Documents.DocumentStatus.Open,
         Pending = ValnoLia.Documents.DocumentStatus.Draft,
-        Requested = ValnoLia.Documents.DocumentStatus.Open,
+        Requested = 18,
         Authorized = 16,
         Rejected = 17
     }
