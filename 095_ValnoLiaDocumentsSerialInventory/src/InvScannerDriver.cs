@@ -507,6 +507,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
       {
         this.OnCancelEvent.DynamicInvoke(this._detail);
       }
+      _screen.Close();
     }
 
     private void _screen_InitializeLayout(object sender, InitializeLayoutEventArgs e)

@@ -585,6 +585,51 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // J65, J64: a scanned count's line (no bin of its own) counted 2 and posted with the Post tool leaves 2 where 4
+        // were; an Add adjustment of 2, then a Subtract of 1, posted with their editors' Post tool, move the stock by as much.
+        [Fact]
+        public void CountsAndAdjustmentsMoveTheStock()
+        {
+            Counting((count, editor, diagram) =>
+            {
+                var viewer = (ValnoLia.Documents.UI.Components.Document.InvAdjustment.InvCountViewer)editor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
+                using (Screens.While(() => Screens.Call(viewer, "InvokeLookupComponent", "CNT-2265"), Answer))
+                    count.Details.Single(d => d.ProductID == 2265).BackQuantity = 2;
+                using (var posted = Screens.While(() => Tool(viewer, "Post"), Answer))
+                    Assert.EndsWith("the document has been posted.", Assert.Single(posted.Dialogs));
+                Assert.Equal(2, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265")));
+                foreach (var (type, quantity, stock) in new[] { (5, 2, 4), (6, 1, 3) })
+                {
+                    var adjustment = (ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.NewWirelessDocument(Button(diagram, type).Action.SystemDocumentType, out _);
+                    var line = ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDetail.NewInvAdjustmentDetail((ValnoLia.Documents.Processes.DocumentTypes)type);
+                    adjustment.Details.Add(line);
+                    line.ProductID = 2265;
+                    line.Quantity = quantity;
+                    using (var adjusting = Screens.While(() => DocumentFactory.OpenDocumentEditor(adjustment)))
+                    using (var posted = Screens.While(() => Tool(adjusting.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer, "Post"), Answer))
+                        Assert.EndsWith("the document has been posted.", Assert.Single(posted.Dialogs));
+                    Assert.Equal(stock, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265")));
+                }
+            }, true);
+        }
+
+        // J65, J67: the rows' Galaxy Phone scanned into a count opens its serial window with its serial's column; Cancel closes it.
+        [Fact]
+        public void ACountsSerialWindowClosesOnCancel()
+        {
+            Counting((count, editor, diagram) =>
+            {
+                var viewer = editor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
+                using (Screens.While(() => Screens.Call(viewer, "InvokeLookupComponent", "500000000501"), Answer))
+                {
+                    var screen = System.Windows.Forms.Application.OpenForms.OfType<ValnoLia.Documents.SerialInventoryScanner.SerialScannerScreen>().Single();
+                    Assert.Contains(screen.Grid.DisplayLayout.Bands[0].Columns, c => c.Key == "Serial");
+                    Screens.Field<System.Windows.Forms.Button>(screen, "btnCancel").PerformClick();
+                    Assert.True(screen.IsDisposed);
+                }
+            }, true);
+        }
+
         // A new check-list count (or, scanning, an empty one) of the store's stock of one case, opened in its editor.
         static void Counting(Action<ValnoLia.Documents.Processes.InvAdjustment.InvCount, Screens.Opened, ProcessDiagramControl> run, bool scanning = false)
         {

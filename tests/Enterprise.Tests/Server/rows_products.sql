@@ -26,10 +26,11 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0000-000000002604', 'M008A002', 'Products'), ('00000000-0000-0000-0000-000000002605', 'M008A002S001F003', 'Products: delete'),
   ('00000000-0000-0000-0000-000000002606', 'M008A010', 'Tax codes');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0000-0000000026%';
--- Bins and stock (J70, J71): store 1 holds a serialized phone on the sales floor and chargers in the back room.
+-- Bins and stock (J70, J71): store 1 holds a serialized phone (its serial an IMEI) on the sales floor and chargers in the back room.
 INSERT INTO inv_Bins (ID, Name, IsActive, Description) VALUES (1, 'Sales floor', 1, ''), (2, 'Back room', 1, '');
 INSERT INTO inv_Stock (StoreID, BinID, ProductID, Serial, Quantity, GradeCodeID) VALUES
   (1, 1, 501, '356000000000501', 1, 1), (1, 2, 503, NULL, 7, 1), (2, 1, 504, NULL, 3, 1);
+INSERT INTO inv_ProductSerialInfo (ProductID, SerialID, Label, IsPrimary, Description) VALUES (501, '50100000-0000-0000-0000-000000000001', 'IMEI', 1, 'IMEI');
 INSERT INTO PackageSignatures (Signature) VALUES ('M033A002'), ('M033A003'), ('M033A004'), ('M033A004S001'), ('M033A005');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('00000000-0000-0000-0000-000000002611', 'M033A002', 'Bin transfer tool'), ('00000000-0000-0000-0000-000000002612', 'M033A003', 'Bins and grade codes'),

@@ -1,7 +1,8 @@
 // Part of the WAS server stand-in (stubs/WasServer): the inventory documents' services of
 // IServiceFacade.DoProcess (037's facades), on Database/22_inventory.sql:
 //   work centers (F90BFDE7)        -> WorkCenterServiceSchema from the wc_* tables of the same names
-//   draft counters (7F06697E)      -> DraftCounter: the user's drafts per document type of a process
+//   draft counters (7F06697E)      -> DraftCounter: the user's drafts per document type of a process (0 for a type
+//                                     without: the diagram keeps a count it is not sent)
 //   document number (A339CC37)     -> the next number of the type (inv_DocumentNumbers)
 //   create/update an order, return, stock maintenance, adjustment, store transfer or invoice
 //                                  -> the document's data set kept in inv_Documents with its header (an update's
@@ -11,9 +12,9 @@
 //   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects (its keyword in the number,
 //                                     sides, title, tracking and reference numbers, memo or note), and the finder's grid rows
 //   e-statuses (82F46170)          -> inv_EStatuses (ID, Name)
-// A document is kept and read back as the client sent it; a count's, a receiving's, a stock maintenance's, a
-// return shipment's and a store transfer's shipping and receiving post change the stores' stock (Counts.cs, Receivings.cs,
-// StockMaintenance.cs, ReturnShipments.cs, Transfers.cs).
+// A document is kept and read back as the client sent it; a count's, an adjustment's, a receiving's, a stock maintenance's, a
+// return shipment's and a store transfer's shipping and receiving post change the stores' stock (Counts.cs, Adjustments.cs,
+// Receivings.cs, StockMaintenance.cs, ReturnShipments.cs, Transfers.cs).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -51,10 +52,9 @@ namespace WasServer.Areas.Inventory
             var process = request.RequestData.Tables["Process"].Rows[0];
             var answer = new DraftCounterSchema();
             ShellData.Fill(answer.DraftCounter,
-                "SELECT d.DocumentTypeID AS ActionID, COUNT(*) AS DraftCount FROM inv_Documents d " +
-                "JOIN wc_DocumentType t ON t.ID = d.DocumentTypeID " +
-                "WHERE t.ProcessID = @ProcessID AND d.DocumentStatusID = 1 AND d.StoreID = @StoreCode AND d.CreatedUser = @UserVerID " +
-                "GROUP BY d.DocumentTypeID",
+                "SELECT t.ID AS ActionID, COUNT(d.ID) AS DraftCount FROM wc_DocumentType t " +
+                "LEFT JOIN inv_Documents d ON d.DocumentTypeID = t.ID AND d.DocumentStatusID = 1 AND d.StoreID = @StoreCode AND d.CreatedUser = @UserVerID " +
+                "WHERE t.ProcessID = @ProcessID GROUP BY t.ID",
                 "ProcessID", process["ProcessID"], "StoreCode", process["StoreCode"], "UserVerID", process["UserVerID"]);
             return ShellData.Answer(answer);
         }
@@ -227,13 +227,15 @@ namespace WasServer.Areas.Inventory
                 "TotalAmount = VALUES(TotalAmount), SchemaName = VALUES(SchemaName), Data = VALUES(Data), SavedTS = NOW(3)",
                 CommandType.Text, values);
             Counts.Posted(document, header, session.LogonedDepartment);
-            // A receiving, return shipment or stock maintenance saved posted (2) or closed (4), kept as neither
+            // A receiving, adjustment, return shipment or stock maintenance saved posted (2) or closed (4), kept as neither
             // before, changes the stock once.
             var posted = Value(header, "DocumentStatusId");
             if ((posted == 2 || posted == 4) && !(kept.Rows.Count > 0 && kept.Rows[0]["DocumentStatusID"] is int was && (was == 2 || was == 4)))
                 switch (Value(header, "DocumentTypeId"))
                 {
                     case 2: Receivings.Posted(document, header); break;
+                    case 5: Adjustments.Posted(document, header, true); break;
+                    case 6: Adjustments.Posted(document, header, false); break;
                     case 10: ReturnShipments.Posted(document, header); break;
                     case 17: StockMaintenance.Posted(document, header); break;
                     case 22: Transfers.Posted(document, header, true); break;
