@@ -139,10 +139,13 @@ namespace Enterprise.Tests.Inventory
                     grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
                     using (Screens.While(() => grid.Rows[0].Cells["Lookup"].SetValue("500000000501", false)))
                         Assert.Equal(501, ((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)order).Details[0].ProductID);
+                    ((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)order).Details[0].Quantity = 2;
                     var save = Screens.Descendants(viewer).OfType<System.Windows.Forms.ToolStrip>().SelectMany(t => t.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Text == "Save");
                     using (var saved = Screens.While(save.PerformClick))
                         Assert.StartsWith("System.Windows.Forms.MessageBox+MessageBoxForm: ", Assert.Single(saved.Dialogs));
                     Assert.True(form.IsDisposed);
+                    // Kept with the total its editor shows (Mono's binding had written the total first bound back).
+                    Assert.Equal(760m, Convert.ToDecimal(WasHost.Scalar("SELECT TotalAmount FROM inv_Documents WHERE ID = @ID", ("ID", order.ID.ToString()))));
                     var again = DocumentFactory.OpenDocument(order.ID);
                     Assert.Equal(1, again.DocumentStatusID);
                     Assert.Equal(10, again.SenderID);
@@ -186,6 +189,34 @@ namespace Enterprise.Tests.Inventory
                     }));
                     Assert.Contains("1 | 2402 | SF2402 | Flow screen guard | 2 | 0 | 0", lines);
                 }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM inv_Documents WHERE ID = @ID", ("ID", order.ID.ToString()));
+            }
+        }
+
+        // Issue 65: a posted purchase order voided with its editor's Void tool (answered Void) reopens voided, and its Post is off.
+        [Fact]
+        public void AVoidedOrderReopensVoided()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var order = DocumentFactory.NewWirelessDocument(WorkCenterDictionary.GetDocumentTypeForDocTypeID(0), out _);
+            order.SenderID = 10;
+            order.ReceiverID = LoggedOn.HomeStore;
+            order.DocumentStatusID = (int)ValnoLia.Documents.WirelessDocumentStatuses.edsPosted;
+            Func<Screens.Opened, System.Windows.Forms.Control> viewer = e => e.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
+            try
+            {
+                using (Screens.While(() => DocumentFactory.SaveWirelessDocument(order)))
+                using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(DocumentFactory.OpenDocument(order.ID))))
+                using (var voided = Screens.While(() => Tool(viewer(editor), "Void"),
+                    d => d is ValnoLia.Documents.UI.Components.Document.Forms.VoidConfirmationForm && Pressed(d, "buttonVoid_Click")))
+                    Assert.EndsWith("voided.", voided.Dialogs.Last());
+                var again = DocumentFactory.OpenDocument(order.ID);
+                Assert.Equal(5, again.DocumentStatusID);
+                using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(again)))
+                    Assert.False(Screens.Descendants(viewer(editor)).OfType<System.Windows.Forms.ToolStrip>().SelectMany(s => s.Items.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Text == "Post").Enabled);
             }
             finally
             {
@@ -245,6 +276,8 @@ namespace Enterprise.Tests.Inventory
                         using (var posted = Screens.While(() => DocumentFactory.SaveWirelessDocument(again)))
                             Assert.Empty(posted.Dialogs);
                     Assert.Equal(3m, Convert.ToDecimal(stock()));
+                    // Its approval, received in full, is closed.
+                    Assert.Equal(4, Convert.ToInt32(WasHost.Scalar("SELECT DocumentStatusID FROM inv_Documents WHERE ID = @ID", ("ID", approval.ID.ToString()))));
                     using (Screens.While(() => editor.Windows.Single().Close(), ChooseVendor))
                         Assert.True(editor.Windows.Single().IsDisposed);
                 }

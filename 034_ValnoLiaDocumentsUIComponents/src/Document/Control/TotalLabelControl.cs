@@ -101,6 +101,10 @@ namespace ValnoLia.Documents.UI.Components.Document.Control
                 DataBindings.Add("TotalAmount", DataProvider.Document, "TotalAmount");
 			}
 			catch { }
+            // Mono's binding reads the document again on a "{member}Changed" event alone, not on its PropertyChanged:
+            // the amounts follow the document, so a validation writes back its own totals, not the ones bound first.
+            if (DataProvider.Document is INotifyPropertyChanged document)
+                document.PropertyChanged += (sender, e) => { foreach (Binding binding in DataBindings) binding.ReadValue(); };
 		}
 
         /// <summary>

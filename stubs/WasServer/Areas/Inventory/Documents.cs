@@ -6,14 +6,14 @@
 //   create/update an order, return, stock maintenance, adjustment, store transfer or invoice
 //                                  -> the document's data set kept in inv_Documents with its header (an update's
 //                                     changed rows merged into the kept ones)
-//   open (8CF8CCFE)                -> the document's data set as it was saved
+//   open (8CF8CCFE)                -> the document's data set as it was saved, with the row's status
 //   void (2111DD21)                -> the document's status becomes voided
 //   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects (its keyword in the number,
 //                                     sides, title, tracking and reference numbers, memo or note), and the finder's grid rows
 //   e-statuses (82F46170)          -> inv_EStatuses (ID, Name)
 // A document is kept and read back as the client sent it; a count's, a receiving's, a stock maintenance's, a
 // return shipment's and a store transfer's shipping and receiving post change the stores' stock (Counts.cs, Receivings.cs,
-// StockMaintenance.cs, ReturnShipments.cs, Transfers.cs).
+// StockMaintenance.cs, ReturnShipments.cs, Transfers.cs), and a purchase order's approval's, receiving's and bill's post moves its parents.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -155,7 +155,7 @@ namespace WasServer.Areas.Inventory
                         header.Table.Columns[name].SetOrdinal(header.Table.Columns.Count - 1);
             }
             // A line ends as its reader (041 WirelessDetail/CommodityWirelessDetail.OnReadXml) reads a server's, in
-            // this order, with what the server adds (nothing received or posted here, the line's flags allowed).
+            // this order, with what the server adds (nothing received or posted yet, a child's post moves BackQuantity below; the line's flags allowed).
             // (An invoicing document's lines, InvoicingDetails, a return's, ReturnDetails, a store transfer's, STDetails, and an adjustment's or count's, InvAdjustmentDetails, are commodity lines too.)
             foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.TableName == "CommodityDetails" || t.TableName == "InvoicingDetails" || t.TableName == "ReturnDetails" || t.TableName == "STDetails" || t.TableName == "InvAdjustmentDetails").ToList())
             {
@@ -230,7 +230,8 @@ namespace WasServer.Areas.Inventory
             // A receiving, return shipment or stock maintenance saved posted (2) or closed (4), kept as neither
             // before, changes the stock once.
             var posted = Value(header, "DocumentStatusId");
-            if ((posted == 2 || posted == 4) && !(kept.Rows.Count > 0 && kept.Rows[0]["DocumentStatusID"] is int was && (was == 2 || was == 4)))
+            var once = (posted == 2 || posted == 4) && !(kept.Rows.Count > 0 && kept.Rows[0]["DocumentStatusID"] is int was && (was == 2 || was == 4));
+            if (once)
                 switch (Value(header, "DocumentTypeId"))
                 {
                     case 2: Receivings.Posted(document, header); break;
@@ -238,6 +239,23 @@ namespace WasServer.Areas.Inventory
                     case 17: StockMaintenance.Posted(document, header); break;
                     case 22: Transfers.Posted(document, header, true); break;
                     case 23: Transfers.Posted(document, header, false); break;
+                }
+            // A purchase order's approval, receiving or bill posted moves its parents once: each line's quantity is added to
+            // its parent line's BackQuantity (034 POGrid's Appr./Child/Bill Qty), and a parent whose lines are all taken in
+            // full is closed (4), else partially closed (3), DocChooserForm offering open and partially closed ones.
+            if (once && Value(header, "DocumentTypeId") >= 1 && Value(header, "DocumentTypeId") <= 3 && document.Tables.Contains("CommodityDetails"))
+                foreach (var lines in document.Tables["CommodityDetails"].Rows.Cast<DataRow>().Where(l => l.Table.Columns.Contains("ParentDocId") && !l.IsNull("ParentDocId")).GroupBy(l => l["ParentDocId"].ToString()))
+                {
+                    var parent = new DataSet();
+                    parent.ReadXml(new StringReader((string)Database.Fill("SELECT Data FROM inv_Documents WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", lines.Key)).Tables[0].Rows[0][0]), XmlReadMode.ReadSchema);
+                    var its = parent.Tables["CommodityDetails"].Rows.Cast<DataRow>().ToList();
+                    foreach (var line in lines)
+                        foreach (var row in its.Where(r => r["Id"].ToString() == line["ParentItemId"].ToString()))
+                            row["BackQuantity"] = Value(row, "BackQuantity") + Value(line, "Quantity");
+                    var data = new StringWriter();
+                    parent.WriteXml(data, XmlWriteMode.WriteSchema);
+                    Database.Execute("UPDATE inv_Documents SET DocumentStatusID = @Status, Data = @Data WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", lines.Key,
+                        "Status", its.All(r => Value(r, "BackQuantity") >= Value(r, "Quantity")) ? 4 : 3, "Data", data.ToString()));
                 }
             return ShellData.Answer(document);
         }
@@ -249,12 +267,14 @@ namespace WasServer.Areas.Inventory
         public static LowResponseMessage Open(LowRequestMessage request)
         {
             var id = request.RequestData.Tables["OpenDocument"].Rows[0][0].ToString();
-            var rows = Database.Fill("SELECT SchemaName, Data FROM inv_Documents WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", id)).Tables[0];
+            var rows = Database.Fill("SELECT SchemaName, Data, DocumentStatusID FROM inv_Documents WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", id)).Tables[0];
             if (rows.Rows.Count == 0)
                 throw new InvalidOperationException("The document " + id + " does not exist.");
             var document = new DataSet();
             document.ReadXml(new StringReader((string)rows.Rows[0]["Data"]), XmlReadMode.ReadSchema);
             document.DataSetName = (string)rows.Rows[0]["SchemaName"];
+            // Its status is the row's (a void changes only the row).
+            Header(document)["DocumentStatusId"] = rows.Rows[0]["DocumentStatusID"];
             return ShellData.Answer(document);
         }
 
