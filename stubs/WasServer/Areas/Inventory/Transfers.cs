@@ -3,9 +3,8 @@
 // or they are saved closed, 4). Answered plainly from what the document carries, once, when its kept status was
 // neither: a shipping's line serials (SerialProduct) leave the sending store's stock (inv_Stock) and a line without
 // serials takes its quantity out of the product's stock there; a receiving's serials become serial stock of the
-// receiving store and a line without serials adds its quantity there, in the receiving's bin (as Receivings.cs), and
-// each line's quantity is added to its shipping line's back quantity: the shipping received in full is closed, else
-// partly received (041 DocumentStatus), and its chooser (status open or partly closed) lists it no more.
+// receiving store and a line without serials adds its quantity there, in the receiving's bin (as Receivings.cs); the
+// receiving's lines move its shipping's back quantities and status (Documents.Save).
 // Removed lines and serials (their operations) are left out. A transfer line saved is given its approved quantity
 // (041 STDetail reads ApprovedQty; its writer has none): its parent line's, or, where that has none, its quantity.
 using System;
@@ -28,18 +27,6 @@ namespace WasServer.Areas.Inventory
                 return;
             foreach (DataRow line in lines.Rows.Cast<DataRow>().Where(l => value(l, "OperationType") != 3 && value(l, "OperationType") != 4))
             {
-                var parent = shipped ? null : ParentLine(line);
-                if (parent != null)
-                {
-                    parent["BackQuantity"] = value(parent, "BackQuantity") + value(line, "Quantity");
-                    var shipping = parent.Table.DataSet;
-                    var status = parent.Table.Rows.Cast<DataRow>().All(l => value(l, "BackQuantity") >= value(l, "Quantity")) ? 4 : 3;
-                    shipping.Tables["STShipping"].Rows[0]["DocumentStatusId"] = status;
-                    var xml = new StringWriter();
-                    shipping.WriteXml(xml, XmlWriteMode.WriteSchema);
-                    Database.Execute("UPDATE inv_Documents SET DocumentStatusID = @Status, Data = @Data WHERE ID = @ID", CommandType.Text,
-                        ShellData.Parameters("ID", line["ParentDocId"].ToString(), "Status", status, "Data", xml.ToString()));
-                }
                 var stock = ShellData.Parameters("StoreID", header[shipped ? "SenderId" : "ReceiverId"], "BinID", Math.Max(value(header, "BinID"), 0),
                     "ProductID", line["ProductId"], "Quantity", line["Quantity"], "Serial", null);
                 var its = serials == null ? new DataRow[0] : serials.Rows.Cast<DataRow>().Where(s => s["CommodityDocumentDetailListId"].ToString() == line["Id"].ToString()
