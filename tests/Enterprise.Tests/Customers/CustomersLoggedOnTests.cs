@@ -520,14 +520,15 @@ namespace Enterprise.Tests.Customers
         // J49: the edited line's phone, sold from stock (its history lists it), exchanged for
         // another from stock: the exchange (the old phone's return asked, answered yes) opens the
         // register with the old phone's return and the new phone's line, and their tender makes
-        // the new phone the line's, after the old one in its history.
+        // the new phone the line's, after the old one in its history; its exchange receipt prints.
         [Fact]
         public void J49_ThePhoneExchangeReturnsTheOldPhoneAtTheRegister()
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("DELETE FROM sl_CashRegisterLog; INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager'); " +
                         "INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, ProductCost, SystemCategory, InventoryType) VALUES (4901, '500000004901', 'Exchange Flip', 99, 49, 40, 1, 2); " +
-                        "INSERT INTO inv_Stock (StoreID, BinID, ProductID, Serial, Quantity, GradeCodeID) VALUES (1, 1, 4901, '356000000004901', 0, 1), (1, 1, 4901, '356000000004902', 1, 1)");
+                        "INSERT INTO inv_Stock (StoreID, BinID, ProductID, Serial, Quantity, GradeCodeID) VALUES (1, 1, 4901, '356000000004901', 0, 1), (1, 1, 4901, '356000000004902', 1, 1); " +
+                        "INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Serial, UnitPrice, ExtendedPrice) VALUES (0, 4901, 'Exchange Flip', '356000000004901', 99, 99)");
             Set("Connection.CashRegisterNumber", "R1");
             try
             {
@@ -554,7 +555,11 @@ namespace Enterprise.Tests.Customers
                     {
                         var register = exchanged.Windows.OfType<MelreVex.Wireless.Client.Sales.CashRegisterForm>().Single();
                         Assert.Equal(new[] { "356000000004901 -1", "356000000004902 1" }, sold(register));
-                        Enterprise.Tests.Sales.CashRegisterLoggedOnTests.TenderInCash(register, 99m);
+                        var printed = Enterprise.Tests.Server.ReceiptQueue.Printed(() => Enterprise.Tests.Sales.CashRegisterLoggedOnTests.TenderInCash(register, 0m,
+                            dialog => dialog.GetType().Name == "SelectPrinterDialog" && Call(dialog, "btYes_Click", dialog, EventArgs.Empty) == null));
+                        // Its receipt is the exchange's: the returned phone at its negative price (issue 66).
+                        Assert.Equal(new[] { "EXCHANGE RECEIPT", "4901 Exchange Flip " + (-99m).ToString("C"), "4901 Exchange Flip " + 99m.ToString("C") },
+                            printed.Where(l => l.StartsWith("4901") || l.EndsWith("RECEIPT")));
                     }
                     Assert.Equal("356000000004902 356000000004901,356000000004902", Scalar("SELECT CONCAT(a.esn_imei, ' ', GROUP_CONCAT(h.esn_imei ORDER BY h.ID)) " +
                                                                                            "FROM activations a JOIN esnHistory h ON h.lineNumber = a.lineNumber WHERE a.customerID = 101 GROUP BY a.esn_imei"));
@@ -562,7 +567,7 @@ namespace Enterprise.Tests.Customers
             }
             finally
             {
-                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 4901; DELETE FROM ps_Products WHERE ID = 4901");
+                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 4901; DELETE FROM ps_Products WHERE ID = 4901; DELETE FROM sl_ReceiptItems WHERE ProductID = 4901");
             }
         }
 

@@ -197,7 +197,7 @@ namespace Enterprise.Tests.Sales
 
         // J24: the Flow handset scanned (rows_salesflow) asks its IMEI in the serial window's row
         // of the one handset, then shows its suggested items; the screen guard chosen there is on
-        // the sale beside the handset and its serial.
+        // the sale beside the handset and its serial, one of each at its price (issue 66).
         [Fact]
         public void SellAHandsetWithASuggestedItem()
         {
@@ -227,7 +227,7 @@ namespace Enterprise.Tests.Sales
                 });
                 Assert.Equal(new[] { "SerialScannerScreen", "ProductSuggestItems" }, shown.Dialogs.Select(d => d.Split(':')[0].Split('.').Last()));
                 var lines = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.ProductID > 0);
-                Assert.Equal("2401|356000000002401|399.0000 2402||12.5000", string.Join(" ", lines.Select(i => i.ProductID + "|" + i.Serial + "|" + i.UnitPrice)));
+                Assert.Equal("2401|356000000002401|1|399.00 2402||1|12.50", string.Join(" ", lines.Select(i => i.ProductID + "|" + i.Serial + "|" + i.Quantity + "|" + i.ExtendedPrice)));
             }
         }
 
@@ -271,15 +271,15 @@ namespace Enterprise.Tests.Sales
 
         // The register's Tender, the cash typed and the tender's Tender pressed, as a cashier does;
         // a tender still open 30 s later (a failed sale leaves it disabled) fails. Returns what its
-        // wait window said while the sale was sent.
-        internal static string TenderInCash(CashRegisterForm register, decimal cash)
+        // wait window said while the sale was sent; other: answers the other dialogs it opens.
+        internal static string TenderInCash(CashRegisterForm register, decimal cash, System.Func<Form, bool> other = null)
         {
-            return TenderInCash(register, tender => cash, out _);
+            return TenderInCash(register, tender => cash, out _, other);
         }
 
         // The same, the cash read from the loaded tender (its Load reads the payment types first);
         // opened: what the register's Tender opened.
-        internal static string TenderInCash(CashRegisterForm register, System.Func<WirelessClient.Manage.Sales.New.CashRegisterTender, decimal> cash, out Screens.Opened opened)
+        internal static string TenderInCash(CashRegisterForm register, System.Func<WirelessClient.Manage.Sales.New.CashRegisterTender, decimal> cash, out Screens.Opened opened, System.Func<Form, bool> other = null)
         {
             WirelessClient.Manage.Sales.New.CashRegisterTender shown = null;
             var stuck = false;
@@ -289,7 +289,7 @@ namespace Enterprise.Tests.Sales
                 var tender = dialog as WirelessClient.Manage.Sales.New.CashRegisterTender;
                 if (tender == null || shown != null)
                 {
-                    return false;
+                    return other != null && other(dialog);
                 }
                 shown = tender;
                 var pressed = System.DateTime.MaxValue;

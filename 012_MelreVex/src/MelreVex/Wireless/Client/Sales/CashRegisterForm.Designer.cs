@@ -387,7 +387,7 @@ namespace MelreVex.Wireless.Client.Sales {
                     } else {
                         ProductDescription x =
                             new ProductDescription(product.ID, product.UPC, product.ShortDescription, item.DefaultSalePrice, product.Active,
-                                product.SystemCategory, string.Empty, product.StoreId, (double)product.TaxRate, product.Quantity,
+                                product.SystemCategory, string.Empty, product.StoreId, (double)product.TaxRate, 1,
                                 (InventoryType)product.InventoryType, item.MinPrice, product.RetailSalePrice, (int)product.TaxCode, (decimal)product.CostOnDocument,
                                 product.IsTaxable);
 

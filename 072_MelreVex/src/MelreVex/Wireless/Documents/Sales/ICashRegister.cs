@@ -25,8 +25,6 @@ namespace MelreVex.Wireless.Documents.Sales
         SaleAndReturn = Sale | Return,
         /// <summary>Customer account payment or refund, no products.</summary>
         Payment = 8,
-        /// <summary>Editing a saved receipt.</summary>
-        EDIT = 16,
         /// <summary>Register opened by an activation.</summary>
         ActivationMode = 64,
         /// <summary>Sale with a maintenance (repair) order.</summary>
@@ -61,6 +59,8 @@ namespace MelreVex.Wireless.Documents.Sales
         ReturnNoReceipt = Return,
         ReturnUsingReceipt = Return,
         EXCHANGE = Exchange,
+        // The register's "E" receipt type: sold and returned lines, stock looked up by the line's sign.
+        EDIT = Exchange,
         ExchangeMode = Exchange,
         ProductExchange = Exchange,
         DoExchange = Exchange,
