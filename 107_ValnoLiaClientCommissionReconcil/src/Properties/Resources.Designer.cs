@@ -303,7 +303,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to File &apos;{0}&apos;. Check that formulas &apos;{1}&apos; and &apos;{2}&apos; doesn&apos;t contain cross-links..
+        ///   Looks up a localized string similar to You don&apos;t specify the columns of the criteria fields &apos;{0}&apos;!.
         /// </summary>
         internal static string ErrorFormulaLinks {
             get {

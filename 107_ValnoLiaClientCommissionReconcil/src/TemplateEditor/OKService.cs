@@ -75,7 +75,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager.TemplateEditor
 				if (isNewTemplate)
 					Editor.Template.Id = id;
 
-				MessageBox.Show(Properties.Resources.TemplateSavedOK, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(string.Format(Properties.Resources.TemplateSavedOK, Editor.Template.Name), WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				// Setting DialogResult before Close lets the caller see that the template was
 				// saved.
 				Editor.DialogResult = DialogResult.OK;

@@ -21,6 +21,24 @@ CREATE TABLE CommissionPaymentStates (
   Name VARCHAR(100) NOT NULL
 );
 
+-- The fields a new template offers (the editor's lists; its checks name actions 2 and 3 and the
+-- maps 7, 9 and 13): the carrier file's actions, the fields mapped to its columns, and the
+-- predefined criteria (a formula: its text and the IDs of the maps it links).
+CREATE TABLE CommissionTemplateFields (
+  List      VARCHAR(20)  NOT NULL,
+  ID        INT          NOT NULL,
+  Name      VARCHAR(200) NOT NULL,
+  FieldList VARCHAR(100) NOT NULL DEFAULT '',
+  PRIMARY KEY (List, ID)
+);
+INSERT INTO CommissionTemplateFields (List, ID, Name, FieldList) VALUES
+  ('Action', 1, 'Activation', ''), ('Action', 2, 'Deactivation', ''), ('Action', 3, 'Reactivation', ''),
+  ('Map', 1, 'MobileNumber', ''), ('Map', 2, 'CustomerName', ''), ('Map', 3, 'ESN', ''), ('Map', 4, 'SIM', ''),
+  ('Map', 5, 'AccountNumber', ''), ('Map', 6, 'DealerCode', ''), ('Map', 7, 'PlanCode', ''), ('Map', 8, 'PlanName', ''),
+  ('Map', 9, 'CancelDate', ''), ('Map', 10, 'ServiceDate', ''), ('Map', 11, 'ContractTerm', ''), ('Map', 12, 'EmployeeName', ''),
+  ('Map', 13, 'ReactivationDate', ''),
+  ('Formula', 1, 'MobileNumber', '1'), ('Formula', 2, 'MobileNumber and PlanCode', '1,7'), ('Formula', 3, 'ESN', '3');
+
 -- The reconciliation runs, matches and posts asked for (none is carried out).
 CREATE TABLE CommissionReconciliationRequests (
   ID                  INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,

@@ -29,9 +29,11 @@ namespace Enterprise.Tests.Commissions
             Screens.Call(form, "processDiagramControl_ButtonClick", buttons.Single(a => a.SystemDocumentType.ID == type), EventArgs.Empty);
         }
 
-        // J88: the reconciliation templates are listed from the server; one deleted (confirmed) is gone.
+        // J88: the reconciliation templates are listed from the server; New opens the editor on the
+        // server's new template, whose OK lists what is left to fill and, filled, saves it into the
+        // list; Edit opens it and a stored one; one deleted (confirmed) is gone.
         [Fact]
-        public void ReconciliationTemplatesAreListedAndDeleted()
+        public void ReconciliationTemplatesAreListedMadeEditedAndDeleted()
         {
             LoggedOn.As("manager", "manager-pass");
             using (var opened = Screens.Fire("ShowTemplates"))
@@ -43,10 +45,67 @@ namespace Enterprise.Tests.Commissions
                 // The list selects its first row once loaded.
                 for (var until = DateTime.Now.AddSeconds(20); grid.Selected.Rows.Count == 0 && DateTime.Now < until;)
                     Application.DoEvents();
-                grid.Selected.Rows.Clear();
-                var weekly = grid.Rows.Single(r => ((TemplateShort)r.ListObject).Name == "Alpha weekly");
-                weekly.Activated = true;
-                weekly.Selected = true;
+                Action<string> select = name =>
+                {
+                    grid.Selected.Rows.Clear();
+                    var row = grid.Rows.Single(r => ((TemplateShort)r.ListObject).Name == name);
+                    row.Activated = true;
+                    row.Selected = true;
+                };
+
+                // New and Edit wait for their editor to close; it takes these steps in turn (and is
+                // closed when none is left), and the dialogs it shows meanwhile are closed as a user
+                // closes them.
+                var steps = new System.Collections.Generic.Queue<Action<TemplateEditorForm>>();
+                var shown = new System.Collections.Generic.List<string>();
+                var busy = false;
+                using (var driver = new Timer { Interval = 50 })
+                {
+                    driver.Tick += (sender, e) =>
+                    {
+                        var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                        var editor = Application.OpenForms.OfType<TemplateEditorForm>().FirstOrDefault(f => f.Visible);
+                        if (box != null)
+                        {
+                            shown.Add(Screens.Describe(box));
+                            box.Close();
+                        }
+                        else if (!busy && editor != null)
+                        {
+                            busy = true;
+                            var step = steps.Count > 0 ? steps.Dequeue() : (f => f.Close());
+                            editor.BeginInvoke((Action)(() => { try { step(editor); } finally { busy = false; } }));
+                        }
+                    };
+                    driver.Start();
+                    steps.Enqueue(editor => editor.buttonOK.PerformClick());
+                    steps.Enqueue(editor =>
+                    {
+                        editor.textTemplateName.Text = "Beta monthly";
+                        editor.textSheet.Text = "Payments";
+                        editor.Template.Actions[0].Column = "A";
+                        editor.Template.Actions[0].Values = "ACT";
+                        editor.Template.ProductTypes[0].Column = "B";
+                        editor.Template.ProductTypes[0].Values = "SP";
+                        editor.Template.Commissions.Single(c => c.Name == "Spiff").CommissionAmount = "C";
+                        editor.Template.Maps.GetMapById(1).Column = "D";
+                        editor.buttonOK.PerformClick();
+                    });
+                    form.Services["New"].Invoke();
+                    Assert.StartsWith(typeof(TemplateErrorListForm).FullName, shown[0]);
+                    Assert.Contains("Template 'Beta monthly' successfully saved.", shown[1]);
+                    Screens.Until(() => ((TemplateList)grid.DataSource).Count == 3 && grid.Selected.Rows.Count > 0, "the list with the new template");
+                    foreach (var name in new[] { "Beta monthly", "Alpha monthly" })
+                    {
+                        Template read = null;
+                        steps.Enqueue(editor => { read = editor.Template; editor.Close(); });
+                        select(name);
+                        form.Services["Edit"].Invoke();
+                        Assert.Equal(new object[] { name, 1, "D" }, new object[] { read.Name, read.CarrierId, read.Maps.GetMapById(1).Column });
+                    }
+                    Assert.Equal(2, shown.Count);
+                }
+                select("Alpha weekly");
                 using (Screens.While(() => form.Services["Delete"].Invoke(), dialog =>
                 {
                     dialog.DialogResult = DialogResult.Yes;
@@ -57,9 +116,9 @@ namespace Enterprise.Tests.Commissions
                 Assert.Equal(0L, WasHost.Sql("SELECT COUNT(*) FROM CommissionTemplates WHERE Name = 'Alpha weekly'").Tables[0].Rows[0][0]);
                 // The list is loaded again after the delete (in the background: the form stays open
                 // until it is there).
-                for (var until = DateTime.Now.AddSeconds(20); ((TemplateList)grid.DataSource).Count != 1 && DateTime.Now < until;)
+                for (var until = DateTime.Now.AddSeconds(20); ((TemplateList)grid.DataSource).Count != 2 && DateTime.Now < until;)
                     Application.DoEvents();
-                Assert.Equal(new[] { "Alpha monthly" }, ((TemplateList)grid.DataSource).Select(t => t.Name));
+                Assert.Equal(new[] { "Alpha monthly", "Beta monthly" }, ((TemplateList)grid.DataSource).Select(t => t.Name));
             }
         }
 

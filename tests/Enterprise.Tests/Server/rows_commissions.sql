@@ -7,8 +7,44 @@ INSERT INTO SYS_Actions (ID, Signature, Name)
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '00000000-0000-0000-0027-%';
 
 INSERT INTO CommissionPaymentStates (ID, Name) VALUES (1, 'Paid'), (2, 'Charged back');
+-- The templates' body: a Template as the client saves it (written by the stand-in's SaveTemplate).
+SET @body = '<?xml version="1.0" encoding="utf-16"?>
+<Template xmlns:i="http://www.w3.org/2001/XMLSchema-instance" xmlns="http://schemas.datacontract.org/2004/07/ValnoLia.Contract.CommissionReconciliationManager"><_actionmode>Multiple</_actionmode><_actions><FieldMapValue><_column>A</_column><_id>1</_id><_name>Activation</_name><_values>ACT</_values></FieldMapValue>
+<FieldMapValue><_column></_column><_id>2</_id><_name>Deactivation</_name><_values></_values></FieldMapValue>
+<FieldMapValue><_column></_column><_id>3</_id><_name>Reactivation</_name><_values></_values></FieldMapValue>
+</_actions>
+<_carrierid>1</_carrierid><_carriers><Carrier><_id>1</_id><_name>Alpha Wireless</_name></Carrier>
+</_carriers>
+<_commissions><FieldMapValueCommission><_column></_column><_id>101</_id><_name>Spiff</_name><_values></_values><_commissionamount>C</_commissionamount></FieldMapValueCommission>
+</_commissions><_createdts>2026-12-01T09:00:00</_createdts><_createduser>manager</_createduser><_formulafields /><_formulas><Formula z:Id="i1" xmlns:z="http://schemas.microsoft.com/2003/10/Serialization/"><_criteria>MobileNumber</_criteria><_fieldlist>1</_fieldlist><_id>1</_id></Formula>
+<Formula z:Id="i2" xmlns:z="http://schemas.microsoft.com/2003/10/Serialization/"><_criteria>MobileNumber and PlanCode</_criteria><_fieldlist>1,7</_fieldlist><_id>2</_id></Formula>
+<Formula z:Id="i3" xmlns:z="http://schemas.microsoft.com/2003/10/Serialization/"><_criteria>ESN</_criteria><_fieldlist>3</_fieldlist><_id>3</_id></Formula>
+</_formulas>
+<_id>-1</_id><_isoverwriteplan>false</_isoverwriteplan><_isoverwriteplancode>false</_isoverwriteplancode><_maps><FieldMap><_column>D</_column><_id>1</_id><_name>MobileNumber</_name></FieldMap>
+<FieldMap><_column></_column><_id>2</_id><_name>CustomerName</_name></FieldMap>
+<FieldMap><_column></_column><_id>3</_id><_name>ESN</_name></FieldMap>
+<FieldMap><_column></_column><_id>4</_id><_name>SIM</_name></FieldMap>
+<FieldMap><_column></_column><_id>5</_id><_name>AccountNumber</_name></FieldMap>
+<FieldMap><_column></_column><_id>6</_id><_name>DealerCode</_name></FieldMap>
+<FieldMap><_column>G</_column><_id>7</_id><_name>PlanCode</_name></FieldMap>
+<FieldMap><_column></_column><_id>8</_id><_name>PlanName</_name></FieldMap>
+<FieldMap><_column></_column><_id>9</_id><_name>CancelDate</_name></FieldMap>
+<FieldMap><_column></_column><_id>10</_id><_name>ServiceDate</_name></FieldMap>
+<FieldMap><_column></_column><_id>11</_id><_name>ContractTerm</_name></FieldMap>
+<FieldMap><_column></_column><_id>12</_id><_name>EmployeeName</_name></FieldMap>
+<FieldMap><_column></_column><_id>13</_id><_name>ReactivationDate</_name></FieldMap>
+</_maps>
+<_modifiedts>2026-12-01T09:00:00</_modifiedts><_modifieduser>manager</_modifieduser><_name>Alpha monthly</_name><_paymentrules /><_paymentstates><Item><_id>1</_id><_value>Paid</_value></Item><Item><_id>2</_id><_value>Charged back</_value></Item></_paymentstates>
+<_paymenttypes><Item><_id>1</_id><_value>Activation</_value></Item></_paymenttypes>
+<_producttypemode>Multiple</_producttypemode><_producttypes><FieldMapValue><_column>B</_column><_id>1</_id><_name>Service Plan</_name><_values>SP</_values></FieldMapValue>
+<FieldMapValue><_column></_column><_id>2</_id><_name>Upgrade</_name><_values></_values></FieldMapValue>
+<FieldMapValue><_column></_column><_id>3</_id><_name>Downgrade</_name><_values></_values></FieldMapValue>
+<FieldMapValue><_column></_column><_id>4</_id><_name>Equipment Rebate</_name><_values></_values></FieldMapValue>
+<FieldMapValue><_column></_column><_id>5</_id><_name>Plan Option</_name><_values></_values></FieldMapValue>
+</_producttypes>
+<_rowfirst>1</_rowfirst><_rowlast>100</_rowlast><_selectedactionid>-1</_selectedactionid><_selectedformulaid>1</_selectedformulaid><_selectedproducttypeid>-1</_selectedproducttypeid><_sheetname>Sheet1</_sheetname></Template>';
 INSERT INTO CommissionTemplates (Name, CarrierID, IsDefault, Body, CreatedUser, ModifiedUser) VALUES
-  ('Alpha monthly', 1, 1, '', 'manager', 'manager'), ('Alpha weekly', 1, 0, '', 'manager', 'manager');
+  ('Alpha monthly', 1, 1, @body, 'manager', 'manager'), ('Alpha weekly', 1, 0, REPLACE(@body, '>Alpha monthly<', '>Alpha weekly<'), 'manager', 'manager');
 
 INSERT INTO acActivationCommissions (StoreID, CarrierID, ActivationDate, PhoneNumber, CustomerName, ServicePlanName, CommissionAmount) VALUES
   (1, 1, CURDATE(), '5550100', 'Ann Able', 'Unlimited Talk', 75.00),

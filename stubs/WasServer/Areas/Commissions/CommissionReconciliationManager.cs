@@ -1,11 +1,11 @@
 // Part of the WAS server stand-in (stubs/WasServer): ICommissionReconciliationManagerService, the
 // carrier commission reconciliation's templates (107's template manager and editor): a template is
 // kept whole as the client sent it (CommissionTemplates, Database/27_commissions.sql) with its name,
-// carrier and default mark; a new template offers the stored carriers and payment states, a
-// carrier's commissions are its commission types. No commission engine stands behind it: the
-// reconciliation runs (RunReconciliation, match, unmatch, post) are recorded in
-// CommissionReconciliationRequests and answer what is stored (no reconciliation is running, the
-// log of recorded runs); nothing is matched or paid.
+// carrier and default mark; a new template offers the stored carriers, payment states and fields
+// (CommissionTemplateFields), a carrier's commissions are its commission types. No commission
+// engine stands behind it: the reconciliation runs (RunReconciliation, match, unmatch, post) are
+// recorded in CommissionReconciliationRequests and answer what is stored (no reconciliation is
+// running, the log of recorded runs); nothing is matched or paid.
 using System;
 using System.Data;
 using System.IO;
@@ -28,6 +28,22 @@ namespace WasServer.Areas.Commissions
                 template.Carriers.Add(new Carrier { Id = Convert.ToInt32(row["ID"]), Name = row["Name"].ToString() });
             foreach (var state in GetPaymentStates())
                 template.PaymentStates.Add(state);
+            // The first carrier with its commissions (the editor asks for them only when the carrier
+            // is changed), the stored fields, product types (the commission items) and payment types
+            // (the commission types), and the first criteria chosen.
+            template.CarrierId = template.Carriers.Count > 0 ? template.Carriers[0].Id : -1;
+            template.Commissions.Copy(GetCommissionsForCarrier(template.CarrierId));
+            foreach (DataRow row in Fields("Action"))
+                template.Actions.Add(new FieldMapValue(Convert.ToInt32(row["ID"]), row["Name"].ToString(), "", ""));
+            foreach (DataRow row in Rows("SELECT ID, Name FROM CommissionItemTypes ORDER BY ID"))
+                template.ProductTypes.Add(new FieldMapValue(Convert.ToInt32(row["ID"]), row["Name"].ToString(), "", ""));
+            foreach (DataRow row in Fields("Map"))
+                template.Maps.Add(new FieldMap(Convert.ToInt32(row["ID"]), row["Name"].ToString(), ""));
+            foreach (DataRow row in Fields("Formula"))
+                template.Formulas.Add(new Formula(template) { Id = Convert.ToInt32(row["ID"]), CriteriaText = row["Name"].ToString(), FieldList = row["FieldList"].ToString() });
+            foreach (DataRow row in Rows("SELECT ID, Name FROM CommissionTypes ORDER BY ID"))
+                template.PaymentTypes.Add(new Item(Convert.ToInt32(row["ID"]), row["Name"].ToString()));
+            template.SelectedFormulaId = template.Formulas[0].Id;
             return template;
         }
 
@@ -134,6 +150,8 @@ namespace WasServer.Areas.Commissions
         }
 
         static readonly DataContractSerializer Serializer = new DataContractSerializer(typeof(Template));
+
+        static DataRow[] Fields(string list) => Rows("SELECT ID, Name, FieldList FROM CommissionTemplateFields WHERE List = @List ORDER BY ID", "List", list);
 
         static DataRow[] Rows(string sql, params object[] nameValues)
         {
