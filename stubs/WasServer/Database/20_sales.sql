@@ -250,7 +250,7 @@ END //
 
 -- The tender: the receipt with its items and payments (DataSet XML SaleItems/Items and
 -- SalePayments/Payments; a line's tax is its TaxValue, the register's sum of the line's taxes),
--- its cash in the register's drawer as a SALE; a retry with the same SessionID answers the
+-- its stock items out of the store's stock (returned ones back), its cash in the register's drawer as a SALE; a retry with the same SessionID answers the
 -- receipt already registered. Answers ww_ErrorMessage: ErrorCode the
 -- receipt (0 with the message when refused), ID the receipt.
 CREATE PROCEDURE SalesSpec_RegisterSale_New(IN ReceiptType VARCHAR(5), IN PaymentType VARCHAR(5), IN UserName VARCHAR(100),
@@ -285,6 +285,18 @@ BEGIN
             a.CancelReasonCodeID = sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/CancelReason')),
             a.CancelReasonNote = sl_XmlValue(SoldItems, CONCAT('/SaleItems/Items[', i, ']/CancelNote'))
       WHERE a.SaleTransactionID = r.TransactionID AND a.PlanID = r.ProductID;
+      -- A stock item's line (InventoryType 1, 2; not an activation's) takes its quantity out of the store's stock, a
+      -- returned line (negative: a return, a trade-in, an exchange's old phone) puts it back: on its serial's row (a
+      -- sold serial left at 0, out of stock), else the product's first row without a serial; one the store has no
+      -- row of comes back as a new row in the first bin.
+      UPDATE inv_Stock s JOIN sl_ReceiptItems r ON r.ID = LAST_INSERT_ID() AND IFNULL(r.ProductType, '') <> 'ACT'
+        JOIN ps_Products p ON p.ID = r.ProductID AND p.InventoryType IN (1, 2) SET s.Quantity = s.Quantity - r.Quantity
+      WHERE s.ID = (SELECT MIN(x.ID) FROM inv_Stock x WHERE x.StoreID = StoreID AND x.ProductID = r.ProductID AND IFNULL(x.Serial, '') = IFNULL(r.Serial, ''));
+      IF ROW_COUNT() = 0 THEN
+        INSERT INTO inv_Stock (StoreID, BinID, ProductID, Serial, Quantity)
+        SELECT StoreID, IFNULL((SELECT MIN(b.ID) FROM inv_Bins b), 0), r.ProductID, r.Serial, -r.Quantity FROM sl_ReceiptItems r JOIN ps_Products p ON p.ID = r.ProductID
+        WHERE r.ID = LAST_INSERT_ID() AND r.Quantity < 0 AND IFNULL(r.ProductType, '') <> 'ACT' AND p.InventoryType IN (1, 2);
+      END IF;
       SET i = i + 1;
     END WHILE;
     SET i = 1;

@@ -520,7 +520,8 @@ namespace Enterprise.Tests.Customers
         // J49: the edited line's phone, sold from stock (its history lists it), exchanged for
         // another from stock: the exchange (the old phone's return asked, answered yes) opens the
         // register with the old phone's return and the new phone's line, and their tender makes
-        // the new phone the line's, after the old one in its history.
+        // the new phone the line's, after the old one in its history, and the store's stock takes the
+        // old phone back and gives the new one out (issue 66).
         [Fact]
         public void J49_ThePhoneExchangeReturnsTheOldPhoneAtTheRegister()
         {
@@ -558,6 +559,7 @@ namespace Enterprise.Tests.Customers
                     }
                     Assert.Equal("356000000004902 356000000004901,356000000004902", Scalar("SELECT CONCAT(a.esn_imei, ' ', GROUP_CONCAT(h.esn_imei ORDER BY h.ID)) " +
                                                                                            "FROM activations a JOIN esnHistory h ON h.lineNumber = a.lineNumber WHERE a.customerID = 101 GROUP BY a.esn_imei"));
+                    Assert.Equal("356000000004901 1,356000000004902 0", Scalar("SELECT GROUP_CONCAT(CONCAT(Serial, ' ', Quantity) ORDER BY Serial) FROM inv_Stock WHERE ProductID = 4901"));
                 }
             }
             finally
