@@ -93,6 +93,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.KeyPress += (s, e) => InViewEvent(() => OnKeyPress(e));
             view.PreviewKeyDown += (s, e) => InViewEvent(() => OnPreviewKeyDown(e));
             view.MouseDown += (s, e) => InViewEvent(() => OnMouseDown(e));
+            view.MouseDown += (s, e) => InViewEvent(() => OnViewRowMouseDown(e));
             view.MouseUp += (s, e) => InViewEvent(() => OnMouseUp(e));
             view.MouseMove += (s, e) => InViewEvent(() => OnMouseMove(e));
             view.MouseClick += (s, e) => InViewEvent(() => OnMouseClick(e));
@@ -1971,6 +1972,27 @@ namespace Infragistics.Win.UltraWinGrid
             var hit = view.HitTest(e.X, e.Y);
             if (hit.Type == DataGridViewHitTestType.RowHeader)
                 OnViewCellMouseClick(view, new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
+        }
+
+        /// <summary>
+        /// A row selector's click makes its row the active row (Mono's view moves no current cell for it; moving it selects the
+        /// row alone, so the selection is put back for the click to change). A click that picks the row already selected alone
+        /// selects it anew (AfterSelectChange), where Mono's view raises no change.
+        /// </summary>
+        private void OnViewRowMouseDown(MouseEventArgs e)
+        {
+            var hit = view.HitTest(e.X, e.Y);
+            if (hit.RowIndex < 0 || hit.RowIndex >= visibleRows.Count || hit.Type != DataGridViewHitTestType.RowHeader && hit.Type != DataGridViewHitTestType.Cell)
+                return;
+            var row = visibleRows[hit.RowIndex];
+            if (hit.Type == DataGridViewHitTestType.RowHeader)
+            {
+                SetActiveRow(row, true);
+                SyncSelectionToView();
+            }
+            if (e.Button == MouseButtons.Left && ModifierKeys == Keys.None && (hit.Type == DataGridViewHitTestType.RowHeader || ClickAction(row.Band) == CellClickAction.RowSelect)
+                && Selected.Rows.Count == 1 && Selected.Rows[0] == row)
+                AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
         }
 
         private void OnViewCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)

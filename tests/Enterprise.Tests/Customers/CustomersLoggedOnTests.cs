@@ -24,14 +24,16 @@ namespace Enterprise.Tests.Customers
                 .Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
-        // The account manager opened by the customers action, its last-name search run for text.
-        private static UltraGrid Search(AccountsManager manager, string text)
+        // The account manager opened by the customers action, its last-name search run for text (its first row picked unless pick is false).
+        private static UltraGrid Search(AccountsManager manager, string text, bool pick = true)
         {
             Screens.Field<ComboBox>(manager, "cbSearchField").SelectedIndex = 2;
             Screens.Field<Control>(manager, "txtSearchValue").Text = text;
             Click(manager, "btnSearch");
             var grid = Screens.Field<UltraGrid>(manager, "dgAccounts");
             Until(() => grid.Rows.Count > 0, "the search");
+            if (!pick)
+                return grid;
             grid.Selected.Rows.Clear();
             grid.Selected.Rows.Add(grid.Rows[0]);
             return grid;
@@ -119,9 +121,14 @@ namespace Enterprise.Tests.Customers
                 using (var opened = Screens.Fire("ShowAccountManager"))
                 {
                     var manager = opened.Windows.OfType<AccountsManager>().Single();
-                    Search(manager, "Walker");
+                    // As a user: the one row the search picks clicked, the scanned documents' tab shown and Add File(s) pressed.
+                    var view = Search(manager, "Walker", false).Controls.OfType<DataGridView>().Single();
+                    var row = view.GetRowDisplayRectangle(0, false);
+                    foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
+                        Screens.Call(view, name, new MouseEventArgs(MouseButtons.Left, 1, row.X + row.Width / 2, row.Y + 5, 0));
+                    Screens.Field<TabControl>(manager, "tbcnlDetails").SelectedIndex = 2;
                     Assert.True(Screens.Field<Control>(manager, "btnAddFile").Enabled);
-                    using (var add = Screens.While(() => Click(manager, "btnAddFile")))
+                    using (var add = Screens.While(() => Screens.Field<Button>(manager, "btnAddFile").PerformClick()))
                     {
                         var screen = add.Windows.Single(w => w.GetType().Name == "AddFilesScreen");
                         Assert.Single(Screens.While(() => Click(screen, "btnUpload")).Dialogs);

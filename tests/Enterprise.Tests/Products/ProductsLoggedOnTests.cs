@@ -376,6 +376,32 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J76: a product picked by its row selector, clicked as a user clicks it, is the one View/Edit opens.
+        [Fact]
+        public void ProductPickedByItsRowSelectorOpens()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowProductManager"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "ProductManager");
+                var grid = Search(form, MelreVex.Manage.Product.ExtendedProductManagerMode.StandardMode, "Phone");
+                var view = grid.Controls.OfType<DataGridView>().Single();
+                var selector = view.GetRowDisplayRectangle(1, false);
+                foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
+                    Screens.Call(view, name, new MouseEventArgs(MouseButtons.Left, 1, selector.X + 5, selector.Y + 5, 0));
+                var names = new List<object>();
+                using (Screens.While(() => Click(form, "btnEdit_Click"), dialog =>
+                {
+                    names.Add(((MelreVex.Manage.Product.ProductEditor)dialog).CurrentProduct.ShortDescription1);
+                    dialog.Close();
+                    return true;
+                }))
+                {
+                }
+                Assert.Equal(new[] { grid.Rows[1].Cells["ShortDescription"].Value }, names);
+            }
+        }
+
         // J76: a phone's editor shows its trade-in tab, one row a grade code; a grade set active with a value
         // there is kept by the editor's save (the register's trade-in values) and listed again when it opens again;
         // so is the commission amount of its commissions tab (shown with the bill payment integration installed).
