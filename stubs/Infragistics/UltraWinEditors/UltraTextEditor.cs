@@ -125,10 +125,11 @@ namespace Infragistics.Win.UltraWinEditors
             BeforeEnterEditMode?.Invoke(this, new CancelEventArgs());
         }
 
+        /// <summary>The editor leaves edit mode (AfterExitEditMode) before the control's Leave, as the real one does.</summary>
         protected override void OnLeave(EventArgs e)
         {
-            base.OnLeave(e);
             AfterExitEditMode?.Invoke(this, EventArgs.Empty);
+            base.OnLeave(e);
         }
 
         protected override void WndProc(ref Message m)

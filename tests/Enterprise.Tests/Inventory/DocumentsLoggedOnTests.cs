@@ -358,6 +358,29 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // J66: a keyword typed in the document finder and erased leaves its greyed hint, not a keyword: the search finds all.
+        [Fact]
+        public void AnErasedKeywordSearchesAll()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("REPLACE INTO inv_Documents (ID, DocumentTypeID, DocumentNumber, DocumentStatusID, SenderID, ReceiverID, CreatingDate, TotalAmount, SchemaName, Data, SavedTS) " +
+                "VALUES ('0000000a-0000-0000-0000-000000000067', 0, '67', 2, 10, 1, NOW(), 12.5, 'OrderingSchema', '', NOW(3))");
+            using (var opened = Screens.Fire("ShowDocumentFinder"))
+            {
+                var form = Assert.IsType<ValnoLia.Documents.UI.Components.DocFinder.DocFinderForm>(opened.Windows.Single());
+                var keyword = Screens.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(Screens.Field<System.Windows.Forms.Control>(form, "filterControlPO"), "textEditorKeyword");
+                Screens.Call(keyword, "OnEnter", EventArgs.Empty);
+                keyword.Text = "67";
+                keyword.Text = "";
+                Screens.Call(keyword, "OnLeave", EventArgs.Empty);
+                using (var searched = Screens.While(() => Screens.Call(form, "buttonSearch_Click", null, null)))
+                    Assert.Empty(searched.Dialogs);
+                WasHost.Sql("DELETE FROM inv_Documents WHERE DocumentNumber = '67'");
+                Assert.Contains(Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridDocuments").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>(), r => "67".Equals(r.Cells["DocNumber"].Value));
+                form.Close();
+            }
+        }
+
         // J62: the RMA reconciliation lists the vendor's open returned lines of the return type (a shipped
         // return's line), left out by a balance bound below its own; the line paid in full and posted, closing paid rows, is credited and closed at the
         // server and leaves the open list. A search without a vendor is refused.
