@@ -53,7 +53,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager.TemplateEditor
             {
                 if (string.IsNullOrEmpty(Editor.textTemplateName.Text))
                 {
-                    Editor.Text = Resources.ResourceManager.GetString("Text_Template");
+                    Editor.Text = string.Format(Resources.ResourceManager.GetString("Text_Template"), Editor.textTemplateName.Text);
                 }
                 else
                 {

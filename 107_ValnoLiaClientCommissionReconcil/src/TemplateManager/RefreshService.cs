@@ -150,7 +150,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager.TemplateManager
         {
             // The counter is cleared while the progress panel is visible and set to the row count
             // once it is hidden.
-            string str = !Manager.tableLayoutProgress.Visible ? RecordsCounterHelper.GetFormattedString(Manager.gridTemplates.Rows.Count, Properties.Resources.ResourceManager.GetString("counter_template"), Properties.Resources.ResourceManager.GetString("counter_manytemplates")) : string.Empty;
+            string str = !Manager.tableLayoutProgress.Visible ? string.Format(Properties.Resources.ResourceManager.GetString(Manager.gridTemplates.Rows.Count == 1 ? "counter_template" : "counter_manytemplates"), Manager.gridTemplates.Rows.Count) : string.Empty;
             Manager.labelCounter.Text = str;
         }
 

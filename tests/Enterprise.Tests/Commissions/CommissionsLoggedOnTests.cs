@@ -45,6 +45,7 @@ namespace Enterprise.Tests.Commissions
                 // The list selects its first row once loaded.
                 for (var until = DateTime.Now.AddSeconds(20); grid.Selected.Rows.Count == 0 && DateTime.Now < until;)
                     Application.DoEvents();
+                Assert.Equal("2 templates", form.labelCounter.Text);
                 Action<string> select = name =>
                 {
                     grid.Selected.Rows.Clear();
