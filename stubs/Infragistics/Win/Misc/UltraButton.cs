@@ -89,6 +89,30 @@ namespace Infragistics.Win.Misc
 
         protected override bool ShowFocusCues => ShowFocusRect && base.ShowFocusCues;
 
+        private bool hideText;
+
+        public override string Text
+        {
+            get => hideText ? string.Empty : base.Text;
+            set => base.Text = value;
+        }
+
+        /// <summary>A disabled button's text is drawn greyed (the appearance's ForeColorDisabled, else GrayText), as the real
+        /// control does; Mono would draw it in shades of the back colour (blue on a bluish white).</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            hideText = !Enabled;
+            base.OnPaint(e);
+            hideText = false;
+            if (Enabled)
+                return;
+            int a = (int)TextAlign;
+            TextFormatFlags flags = ((a & 0x444) != 0 ? TextFormatFlags.Right : (a & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : 0) |
+                (a >= 0x100 ? TextFormatFlags.Bottom : a >= 0x10 ? TextFormatFlags.VerticalCenter : 0) | TextFormatFlags.WordBreak;
+            Color color = Appearance.ForeColorDisabled.IsEmpty ? SystemColors.GrayText : Appearance.ForeColorDisabled;
+            TextRenderer.DrawText(e.Graphics, Text, Font, Rectangle.Inflate(ClientRectangle, -4 - Padding.Width, -4 - Padding.Height), color, flags);
+        }
+
         private void ApplyAppearance()
         {
             Appearance a = appearance.Value;
