@@ -322,8 +322,8 @@ ALTER TABLE ps_Products ADD COLUMN IsReturnPolicyActive TINYINT(1) NOT NULL DEFA
 ALTER TABLE ps_ReorderLevels ADD COLUMN MinQuantity INT NULL, ADD COLUMN SOSCalcType INT NOT NULL DEFAULT 0;
 -- The supplier the store's suggested orders name for the product (-1 none: 064 posts no line without one).
 ALTER TABLE ps_ReorderLevels ADD COLUMN SupplierID INT NOT NULL DEFAULT -1;
--- A product's category (ps_Categories) and manufacturer (BusinessAddressBook), kept by the product editor (J76).
-ALTER TABLE ps_Products ADD COLUMN CategoryCode INT NULL, ADD COLUMN ManufacturerCode INT NULL;
+-- A product's category (ps_Categories), manufacturer (BusinessAddressBook) and full name (none: its short name), kept by the product editor (J76).
+ALTER TABLE ps_Products ADD COLUMN CategoryCode INT NULL, ADD COLUMN ManufacturerCode INT NULL, ADD COLUMN FullDescription VARCHAR(400) NULL;
 CREATE TABLE pm_ProductFeatures (
   ProductID INT NOT NULL,
   FeatureID INT NOT NULL,

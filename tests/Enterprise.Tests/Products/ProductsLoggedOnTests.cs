@@ -234,8 +234,8 @@ namespace Enterprise.Tests.Products
             }
         }
 
-        // J76: a new Regular product with a price, category, manufacturer and tax code is saved from the product
-        // manager's New, found by its search and opened; its price changed and saved, it opens with it.
+        // J76: a new Regular product with a full name, cost, price, category, manufacturer and tax code is saved from the
+        // product manager's New, found by its search and opened with its full name and cost; its price changed and saved, it opens with it.
         [Fact]
         public void NewProductIsSavedFoundAndEdited()
         {
@@ -247,7 +247,8 @@ namespace Enterprise.Tests.Products
                 {
                     if (!(dialog is MelreVex.Manage.Product.ProductEditor editor))
                         return false;
-                    editor.CurrentProduct.ShortDescription1 = editor.CurrentProduct.FullDescription1 = "Desk Lamp";
+                    editor.CurrentProduct.ShortDescription1 = "Desk Lamp";
+                    editor.CurrentProduct.FullDescription1 = "Desk Lamp, brass";
                     Screens.Field<ComboBox>(editor, "cbxSystemCategory").SelectedValue = (int)Business.Entities.Product.SystemCategoryID.Regular;
                     var departments = Screens.Field<ComboBox>(editor, "cbxDepartments");
                     departments.SelectedItem = departments.Items.Cast<MelreVex.Business.Ps_DepartmentsItem>().Single(d => d.DepartmentName == "Accessories");
@@ -265,6 +266,9 @@ namespace Enterprise.Tests.Products
                     var taxes = Screens.Field<WirelessClient.Manage.Businesses.BusinessAddressBook.Controls.ComboGridControl>(editor, "cbxTaxCode");
                     taxes.Control.Items[0].Checked = true;
                     taxes.DataBindings["SelectedRecords"].WriteValue();
+                    var cost = Screens.Field<WW.Controls.CurrencyBox>(editor, "txtCost");
+                    cost.Value = 12.5m;
+                    cost.DataBindings["Value"].WriteValue();
                     using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
                         Assert.EndsWith("Mng product add product.", Assert.Single(saving.Dialogs));
                     return true;
@@ -285,6 +289,9 @@ namespace Enterprise.Tests.Products
                         prices.Add(price.Value);
                         if (pass == 0)
                         {
+                            prices.Add(Screens.Field<TextBox>(editor, "txtFullName").Text);
+                            // The cost its box would show: the manager may not see costs (M026A002S001F001).
+                            prices.Add(editor.CurrentProduct.Cost);
                             ((MelreVex.Business.Ps_Stores_ProductsItem)editor.CurrentProduct.StoresProduct[0]).RetailSalePrice = 27.5m;
                             using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
                                 Assert.EndsWith("Mng product update product.", Assert.Single(saving.Dialogs));
@@ -301,7 +308,7 @@ namespace Enterprise.Tests.Products
                     }
                 }
                 WasHost.Sql("DELETE FROM ps_Products WHERE ShortDescription = 'Desk Lamp'");
-                Assert.Equal(new object[] { 25m, 27.5m }, prices);
+                Assert.Equal(new object[] { 25m, "Desk Lamp, brass", 12.5m, 27.5m }, prices);
             }
         }
 

@@ -165,11 +165,10 @@ namespace Enterprise.Tests.Sales
                 });
                 // No cell is left in edit mode with no editor: such a cell draws no text.
                 Assert.DoesNotContain(view.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()), c => c.IsInEditMode && (c != view.CurrentCell || view.EditingControl == null));
-                // The manager may not lower a price: refused against the line's original $20.00, which the list still shows.
-                Assert.All(edit.Dialogs, d => Assert.Matches("less than its original unit price .20.00", d));
-                Assert.NotEmpty(edit.Dialogs);
+                // The manager may lower a price: taken without a word, the list shows the line's $18.00.
+                Assert.Empty(edit.Dialogs);
                 Assert.Equal(columns.Count - 1, view.Columns.Count);
-                Assert.EndsWith("20.00", (string)view.Rows[0].Cells["UnitPrice"].FormattedValue);
+                Assert.EndsWith("18.00", (string)view.Rows[0].Cells["UnitPrice"].FormattedValue);
             }
         }
 

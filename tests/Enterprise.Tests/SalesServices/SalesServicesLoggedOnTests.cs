@@ -538,39 +538,31 @@ namespace Enterprise.Tests.SalesServices
         public void J36_AHandsetIsTradedInAtItsGrade()
         {
             Terminal();
-            WasHost.Sql("INSERT IGNORE INTO wc_GradeCode (Id, Name) VALUES (36, 'J36 Good'), (37, 'J36 Cracked')");
-            try
+            using (var opened = Screens.Fire("ShowCashRegister"))
             {
-                using (var opened = Screens.Fire("ShowCashRegister"))
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                Func<string> page = () => register.Controls.Count == 0 ? null : register.Controls[0].GetType().Name;
+                Until(() => page() == "SaleChooserPaintPage", "the register's first page");
+                Call(register.Controls[0], "buttonTradeIn_Click", null, EventArgs.Empty);
+                Until(() => page() == "CustomerChooserPaintPage", "the customer chooser");
+                using (var traded = Screens.While(() =>
                 {
-                    var register = opened.Windows.OfType<CashRegisterForm>().Single();
-                    Func<string> page = () => register.Controls.Count == 0 ? null : register.Controls[0].GetType().Name;
-                    Until(() => page() == "SaleChooserPaintPage", "the register's first page");
-                    Call(register.Controls[0], "buttonTradeIn_Click", null, EventArgs.Empty);
-                    Until(() => page() == "CustomerChooserPaintPage", "the customer chooser");
-                    using (var traded = Screens.While(() =>
-                    {
-                        Call(register.Controls[0], "navigationControl_OnNextPressed", null, EventArgs.Empty);
-                        Until(() => page() == "MainPage" && register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Any(i => i.ProductID == 3601), "the trade-in's line");
-                    }, TradeInDialogs("J36-IMEI-1")))
-                        Assert.Equal("You need to enter the serial.", Assert.Single(traded.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox")).Split(':').Last().Trim());
-                    var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 3601);
-                    Assert.Equal("J36-IMEI-1|120.0000", item.Serial + "|" + item.UnitPrice);
-                    var view = Descendants(Field<Control>(register, "dgSaleItems")).OfType<DataGridView>().Single();
-                    Assert.Equal("J36 Handset|J36-IMEI-1|Trade-in", string.Join("|", new[] { "Description", "Serial", "ReasonCode" }.Select(c => view.Rows[0].Cells[c].FormattedValue)));
-                    // Its reason's drop-down entered and left as it was keeps the reason.
-                    Screens.While(() =>
-                    {
-                        view.CurrentCell = view.Rows[0].Cells["ReasonCode"];
-                        view.BeginEdit(true);
-                        view.EndEdit();
-                    });
-                    Assert.Equal("Trade-in", view.Rows[0].Cells["ReasonCode"].FormattedValue);
-                }
-            }
-            finally
-            {
-                WasHost.Sql("DELETE FROM wc_GradeCode WHERE Id IN (36, 37)");
+                    Call(register.Controls[0], "navigationControl_OnNextPressed", null, EventArgs.Empty);
+                    Until(() => page() == "MainPage" && register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Any(i => i.ProductID == 3601), "the trade-in's line");
+                }, TradeInDialogs("J36-IMEI-1")))
+                    Assert.Equal("You need to enter the serial.", Assert.Single(traded.Dialogs, d => d.StartsWith("System.Windows.Forms.MessageBox")).Split(':').Last().Trim());
+                var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 3601);
+                Assert.Equal("J36-IMEI-1|120.0000", item.Serial + "|" + item.UnitPrice);
+                var view = Descendants(Field<Control>(register, "dgSaleItems")).OfType<DataGridView>().Single();
+                Assert.Equal("J36 Handset|J36-IMEI-1|Trade-in", string.Join("|", new[] { "Description", "Serial", "ReasonCode" }.Select(c => view.Rows[0].Cells[c].FormattedValue)));
+                // Its reason's drop-down entered and left as it was keeps the reason.
+                Screens.While(() =>
+                {
+                    view.CurrentCell = view.Rows[0].Cells["ReasonCode"];
+                    view.BeginEdit(true);
+                    view.EndEdit();
+                });
+                Assert.Equal("Trade-in", view.Rows[0].Cells["ReasonCode"].FormattedValue);
             }
         }
     }

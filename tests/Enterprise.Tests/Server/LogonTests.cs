@@ -21,6 +21,34 @@ namespace Enterprise.Tests.Server
             LoggedOn.As("clerk", "clerk-pass");
             Assert.False(ActionManager.Instance.FindAction("ShowSalesLogViewer").IsAccessAllowed);
         }
+
+        // J7: on a terminal not held to its home store, the store chosen by Change Store is the
+        // current store (the one sales and documents send) after its OK, Mall and then Main Street.
+        [Fact]
+        public void TheStoreChosenByChangeStoreHolds()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            Start.Screens.Set("Connection.OnlyHomeStore", false);
+            try
+            {
+                foreach (var store in new[] { 2, LoggedOn.HomeStore })
+                {
+                    using (Start.Screens.Fire("ShowChangeLoggedInStore", dialog =>
+                    {
+                        Start.Screens.Field<System.Windows.Forms.ComboBox>(dialog, "cbxUserStores").SelectedValue = store;
+                        Start.Screens.Call(dialog, "btnClose_Click", null, System.EventArgs.Empty);
+                        return true;
+                    }))
+                    {
+                    }
+                    Assert.Equal(store, ApplicationClient.GetCurrentStoreIdentity());
+                }
+            }
+            finally
+            {
+                Start.Screens.Set("Connection.OnlyHomeStore", true);
+            }
+        }
     
 
         // The wscommon message channel as the screens send it (TransportFacade.CallSendToServer): a

@@ -61,7 +61,8 @@ INSERT INTO tio_Accounts (ServiceID, MobilePhoneNumber, AccountNumber, FirstName
   CurrentAmountDue, PastAmountDue, TotalAmountDue, TransactionFeeAmount, CustomerPromptAmount, MinTIOPayment) VALUES
   (3, '5553501', 'A-3501', 'Tia', 'Tiopayer', '0', 'OK', '2026-12-31', 40, 0, 40, 0, 40, 0);
 -- The trade-in (J36): a handset (a cell phone) with its serial field, its trade-in and FRU reasons, its
--- values in grades 36 and 37 (the test adds those grades).
+-- values in grades 36 and 37.
+INSERT INTO wc_GradeCode (Id, Name) VALUES (36, 'J36 Good'), (37, 'J36 Cracked');
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, SystemCategory, InventoryType, TaxCode, IsTaxable) VALUES
   (3601, '360000000001', 'J36 Handset', 300, 1, 1, 1, 1);
 INSERT INTO inv_ProductSerialInfo (ProductID, SerialID, Label, IsPrimary) VALUES (3601, '36000000-0000-0000-0000-000000000001', 'IMEI', 1);

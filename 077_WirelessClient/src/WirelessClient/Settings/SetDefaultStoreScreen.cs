@@ -278,6 +278,8 @@ namespace WirelessClient.Settings
                 MelreVex.Wireless.Client.ClientPermissionManager.Instance._UpdatePermissions(ApplicationClient.GetCurrentStoreIdentity(), MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.EnterDepartmentData.ActionPermissions);
             }
             ApplicationClient.Instance.cltCommunicationManager.CurrentLoginState = MelreVex.Wireless.Client.LoginState.LoginStoreSet;
+            // The state's Login case puts the profile's default store back: the store entered stays the default.
+            ApplicationClient.Instance.MyPermissionManager.DEFAULT_STORE = MelreVex.Wireless.Client.Config.LOGINED_STORE;
             // The logged store's settings (its own, else the company's) read again from the server,
             // so a configuration change takes effect at the next login.
             MelreVex.Wireless.Client.Config.GetLocalEnvironment().SetActiveContext(MelreVex.Wireless.Client.Config.LOGINED_STORE);

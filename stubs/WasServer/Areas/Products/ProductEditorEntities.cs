@@ -7,7 +7,7 @@
 // "ProductFeatures" the product's features (pm_ProductFeatures), "SuggestItem" its suggested items
 // (ps_SuggestItems), "LocationInfo" its stores' reorder levels (ps_ReorderLevels), "Carriers" the
 // active carriers (Carriers), "UPCAliases" its UPC aliases (ps_UPCAliases), "Vendors" its vendors
-// (ps_Products_Vendors). "ProductSave" keeps the product's (a new one added with its system category and inventory type) name, UPC, prices, category,
+// (ps_Products_Vendors). "ProductSave" keeps the product's (a new one added with its system category and inventory type) names, UPC, cost, prices, category,
 // manufacturer, tax and activity in ps_Products, its changed aliases and vendors, and answers the
 // saved products.
 using System;
@@ -187,9 +187,10 @@ namespace WasServer.Areas.Products
                 object Price(string name) => all?.GetValue(name) is object price && !(price is DBNull) ? Convert.ToDecimal(price) : Value(name) ?? 0m;
                 var taxes = ((string)Value("TaxIDs") ?? "").Split(new[] { ',', '|' }, StringSplitOptions.RemoveEmptyEntries);
                 Database.Execute(
-                    "UPDATE ps_Products SET ShortDescription = @ShortDescription, UPC = @UPC, RetailSalePrice = @RetailSalePrice, MinSalePrice = @MinSalePrice, " +
+                    "UPDATE ps_Products SET ShortDescription = @ShortDescription, FullDescription = @FullDescription, UPC = @UPC, ProductCost = @Cost, RetailSalePrice = @RetailSalePrice, MinSalePrice = @MinSalePrice, " +
                     "Active = @Active, CategoryCode = @CategoryCode, ManufacturerCode = @ManufacturerCode, TaxCode = @TaxCode, IsTaxable = @IsTaxable WHERE ID = @ID",
-                    CommandType.Text, ShellData.Parameters("ID", product.ID, "ShortDescription", Value("ShortDescription1") ?? Value("ShortDescription"), "UPC", Value("UPC"),
+                    CommandType.Text, ShellData.Parameters("ID", product.ID, "ShortDescription", Value("ShortDescription1") ?? Value("ShortDescription"),
+                        "FullDescription", Value("FullDescription1") ?? Value("FullDescription"), "Cost", Value("Cost") ?? 0m, "UPC", Value("UPC"),
                         "RetailSalePrice", Price("RetailSalePrice"), "MinSalePrice", Price("MinSalePrice"), "Active", Value("Active") ?? "Y",
                         "CategoryCode", Value("CategoryCode"), "ManufacturerCode", Value("ManufacturerCode"), "TaxCode", taxes.Length > 0 ? int.Parse(taxes[0].Trim()) : Value("TaxCode"), "IsTaxable", Value("IsTaxable") ?? true));
                 Children(product.UPCAliases, "DELETE FROM ps_UPCAliases WHERE ID = @ID", "INSERT INTO ps_UPCAliases (ProductID, UPC) VALUES (@ProductID, @UPC)",
