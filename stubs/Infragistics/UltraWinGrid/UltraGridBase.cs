@@ -616,8 +616,12 @@ namespace Infragistics.Win.UltraWinGrid
                     break;
                 default:
                     rows.Sync();
+                    // An active row its list no longer has just goes (no BeforeRowDeactivate: its item can't be read).
                     if (activeRow != null && !rows.Contains(activeRow) && activeRow.ParentRow == null)
-                        SetActiveRow(null, false);
+                    {
+                        activeRow = null;
+                        activeCell = null;
+                    }
                     Selected.RemoveMissing();
                     RowsChanged();
                     break;

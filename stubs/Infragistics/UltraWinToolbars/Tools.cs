@@ -419,7 +419,8 @@ namespace Infragistics.Win.UltraWinToolbars
             var form = ToolbarsManager?.DockWithinContainer?.FindForm();
             if (form == null || !form.IsMdiContainer)
                 return;
-            foreach (var child in form.MdiChildren)
+            // Only the windows shown: a window made and never shown (077's spare phone history screen) is not listed.
+            foreach (var child in form.MdiChildren.Where(c => c.Visible))
             {
                 var window = child;
                 var item = new ToolStripMenuItem(window.Text) { Checked = window == form.ActiveMdiChild, Tag = this };

@@ -441,7 +441,9 @@ namespace Enterprise.Tests.Customers
             Search(manager, "Walker");
             var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
             Until(() => lines.Rows.Count == 1, "the customer's line");
+            // Picked as a click picks it: selected and active.
             lines.Selected.Rows.Add(lines.Rows[0]);
+            lines.Rows[0].Activate();
             return Screens.While(() => Click(manager, "btnEditActivation"));
         }
 
@@ -556,6 +558,17 @@ namespace Enterprise.Tests.Customers
                         Assert.Equal(new[] { "356000000004901 -1", "356000000004902 1" }, sold(register));
                         Enterprise.Tests.Sales.CashRegisterLoggedOnTests.TenderInCash(register, 99m);
                     }
+                    // Searched again, the line is listed with its new phone and the old pick is gone; the Window menu lists the windows shown.
+                    var manager = opened.Windows.OfType<AccountsManager>().Single();
+                    var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
+                    Click(manager, "btnSearch");
+                    Until(() => lines.Rows.Count == 1 && (string)lines.Rows[0].Cells["esn_imei"].Value == "356000000004902", "the line listed again");
+                    Assert.Empty(lines.Selected.Rows);
+                    var window = Descendants(Screens.Main).OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).First(i => i.Text == "Window");
+                    window.ShowDropDown();
+                    Assert.Equal(new[] { "Account Manager", "Activation for Alice Walker", "Activation Phone# History" },
+                        window.DropDownItems.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text));
+                    window.HideDropDown();
                     Assert.Equal("356000000004902 356000000004901,356000000004902", Scalar("SELECT CONCAT(a.esn_imei, ' ', GROUP_CONCAT(h.esn_imei ORDER BY h.ID)) " +
                                                                                            "FROM activations a JOIN esnHistory h ON h.lineNumber = a.lineNumber WHERE a.customerID = 101 GROUP BY a.esn_imei"));
                 }
