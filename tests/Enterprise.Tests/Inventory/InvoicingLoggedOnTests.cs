@@ -102,6 +102,8 @@ namespace Enterprise.Tests.Inventory
                     Assert.Equal(orders.Select(o => o.DocumentNumber).OrderBy(n => n), listed.OrderBy(n => n));
                     Assert.Equal(4502, invoice.ReceiverCode);
                     DocumentFactory.SaveWirelessDocument(invoice);
+                    // Invoiced in full, the orders are closed: the chooser offers them no more.
+                    Assert.All(orders, o => Assert.Equal(4, Convert.ToInt32(WasHost.Sql("SELECT DocumentStatusID FROM inv_Documents WHERE ID = @ID", ("ID", o.ID.ToString())).Tables[0].Rows[0][0])));
                 }
             }
             finally

@@ -7,15 +7,16 @@
 //   create/update an order, return, stock maintenance, adjustment, store transfer or invoice
 //                                  -> the document's data set kept in inv_Documents with its header (an update's
 //                                     changed rows merged into the kept ones)
-//   open (8CF8CCFE)                -> the document's data set as it was saved, with the row's status
+//   open (8CF8CCFE)                -> the document's data set as it was saved, with the row's status (and an invoicing
+//                                     document's customer's name)
 //   void (2111DD21)                -> the document's status becomes voided
 //   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects (its keyword in the number,
 //                                     sides, title, tracking and reference numbers, memo or note), and the finder's grid rows
 //   e-statuses (82F46170)          -> inv_EStatuses (ID, Name)
 // A document is kept and read back as the client sent it; a count's, an adjustment's, a receiving's, a stock maintenance's, a
 // return shipment's and a store transfer's shipping and receiving post change the stores' stock (Counts.cs, Adjustments.cs,
-// Receivings.cs, StockMaintenance.cs, ReturnShipments.cs, Transfers.cs), and a purchase order's approval's, receiving's and bill's
-// post moves its parents.
+// Receivings.cs, StockMaintenance.cs, ReturnShipments.cs, Transfers.cs), and a purchase order's approval's, receiving's and bill's,
+// a store transfer's receiving's and an invoice's post moves its parents.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -245,13 +246,14 @@ namespace WasServer.Areas.Inventory
                     case 22: Transfers.Posted(document, header, true); break;
                     case 23: Transfers.Posted(document, header, false); break;
                 }
-            // A purchase order's approval, receiving or bill, or a store transfer's receiving, posted moves its parents once:
+            // A purchase order's approval, receiving or bill, a store transfer's receiving, or an invoice (its sale orders'
+            // lines copied with their parents, 034 InvoicingViewer's Select Parent Documents), posted moves its parents once:
             // each line's quantity is added to its parent line's BackQuantity (034 POGrid's Appr./Child/Bill Qty), and a parent
             // whose lines are all taken in full is closed (4), else partially closed (3), DocChooserForm offering open and
             // partially closed ones.
             var type = Value(header, "DocumentTypeId");
-            var details = type == 23 ? "STDetails" : "CommodityDetails";
-            if (once && (type >= 1 && type <= 3 || type == 23) && document.Tables.Contains(details))
+            var details = type == 23 ? "STDetails" : type == 25 ? "InvoicingDetails" : "CommodityDetails";
+            if (once && (type >= 1 && type <= 3 || type == 23 || type == 25) && document.Tables.Contains(details))
                 foreach (var lines in document.Tables[details].Rows.Cast<DataRow>().Where(l => l.Table.Columns.Contains("ParentDocId") && !l.IsNull("ParentDocId")).GroupBy(l => l["ParentDocId"].ToString()))
                 {
                     var parent = new DataSet();
@@ -282,7 +284,16 @@ namespace WasServer.Areas.Inventory
             document.ReadXml(new StringReader((string)rows.Rows[0]["Data"]), XmlReadMode.ReadSchema);
             document.DataSetName = (string)rows.Rows[0]["SchemaName"];
             // Its status is the row's (a void changes only the row).
-            Header(document)["DocumentStatusId"] = rows.Rows[0]["DocumentStatusID"];
+            var header = Header(document);
+            header["DocumentStatusId"] = rows.Rows[0]["DocumentStatusID"];
+            // An invoicing document's (24, 25) receiver is a customer, whose name its editor shows: 041 WirelessDocument.OnReadXml
+            // reads ReceiverName after ReceiverCode, and the client does not write it.
+            if (Value(header, "DocumentTypeId") == 24 || Value(header, "DocumentTypeId") == 25)
+            {
+                header.Table.Columns.Add("ReceiverName", typeof(string)).SetOrdinal(header.Table.Columns["ReceiverCode"].Ordinal + 1);
+                header["ReceiverName"] = Database.Fill("SELECT IF(AccountType = 'P', CONCAT(LastName, ', ', FirstName), CompanyName) FROM customers WHERE CustomerID = @ID",
+                    CommandType.Text, ShellData.Parameters("ID", header["ReceiverId"].ToString())).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault() ?? DBNull.Value;
+            }
             return ShellData.Answer(document);
         }
 
