@@ -367,8 +367,8 @@ namespace Enterprise.Tests.Customers
         public void J49_TheCustomersLineOpensForEditing()
         {
             LoggedOn.As("manager", "manager-pass");
-            WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, activationDate, ContractTermID, ContractTypeID, ServicePlanCodeID) " +
-                        "VALUES (101, 1, 1, 1, '2175550199', '990000862471854', '2026-11-02', 1, 1, (SELECT ID FROM ServicePlanCodes WHERE Code = 'UT39')); " +
+            WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, activationDate, ContractTermID, contractTerms, ContractTypeID, ServicePlanCodeID) " +
+                        "VALUES (101, 1, 1, 1, '2175550199', '990000862471854', '2026-11-02', 1, 12, 1, (SELECT ID FROM ServicePlanCodes WHERE Code = 'UT39')); " +
                         "DELETE FROM CarrierValidations WHERE CarrierID = 1; INSERT INTO CarrierValidations VALUES ('4a490000-0000-0000-0000-000000000049', 1, 2, 3, '10'); " +
                         "INSERT INTO activation_details (lineNumber, StoreID, PlanID, servicePlan, ChangeDate, ActivationTypeName, activationTypeID, TermID, ContractItems, ContractItemsName) " +
                         "SELECT lineNumber, 1, 1, 'Unlimited Talk', '2026-11-02', 'New line', (SELECT ID FROM CarrierContractTypes WHERE CarrierID = 1 AND Name = 'Postpaid'), " +
@@ -432,15 +432,16 @@ namespace Enterprise.Tests.Customers
             }
         }
 
-        // The chosen customer's one line, stored anew (its phone esn, then the rows of more),
-        // opened for editing from the account manager.
+        // The chosen customer's one line, stored anew (its phone esn, then the rows of more) with its
+        // term's months as the program stores a line (the list draws no line without them), opened
+        // for editing from the account manager's list as drawn.
         private static Screens.Opened EditLine(AccountsManager manager, string esn = "990000862471849", string more = "")
         {
-            WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, sim, activationDate, ContractTermID, ContractTypeID) " +
-                        "VALUES (101, 1, 1, 1, '2175550149', '" + esn + "', 'Customer SIM', '2026-11-02', 1, 1); " + more);
+            WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, sim, activationDate, ContractTermID, contractTerms, ContractTypeID) " +
+                        "VALUES (101, 1, 1, 1, '2175550149', '" + esn + "', 'Customer SIM', '2026-11-02', 1, 12, 1); " + more);
             Search(manager, "Walker");
             var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
-            Until(() => lines.Rows.Count == 1, "the customer's line");
+            Until(() => Screens.Descendants(lines).OfType<DataGridView>().Single().RowCount == 1, "the customer's line, drawn");
             lines.Selected.Rows.Add(lines.Rows[0]);
             return Screens.While(() => Click(manager, "btnEditActivation"));
         }

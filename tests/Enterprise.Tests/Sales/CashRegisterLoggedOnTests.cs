@@ -206,6 +206,7 @@ namespace Enterprise.Tests.Sales
             using (var opened = Screens.Fire("ShowCashRegister"))
             {
                 var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                string listed = null;
                 var shown = Screens.While(() => Call(register, "customerPanelN_OnScanned", "SF2401", null), dialog =>
                 {
                     if (dialog is ValnoLia.Documents.SerialInventoryScanner.SerialScannerScreen scanner)
@@ -218,6 +219,7 @@ namespace Enterprise.Tests.Sales
                         dialog.BeginInvoke(new System.Action(() =>
                         {
                             var guard = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(suggested, "dgSuggestItems").Rows[0];
+                            listed = string.Join("|", guard.Band.Columns.Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).Select(c => c.Header.Caption + " " + guard.Cells[c.Key].Text));
                             ((MelreVex.Wireless.Business.Entities.Product.SuggestSaleItem)guard.ListObject).Selected = true;
                             Call(suggested, "btnSearch_Click", null, System.EventArgs.Empty);
                         }));
@@ -226,6 +228,8 @@ namespace Enterprise.Tests.Sales
                     return true;
                 });
                 Assert.Equal(new[] { "SerialScannerScreen", "ProductSuggestItems" }, shown.Dialogs.Select(d => d.Split(':')[0].Split('.').Last()));
+                // The list's laid-out columns only, the guard at its price (issue 66).
+                Assert.Equal("Selected False|Availability True|Promotion False|Product ID 2402|Description Flow screen guard|Price $12.50|Serial ", listed);
                 var lines = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.ProductID > 0);
                 Assert.Equal("2401|356000000002401|1|399.00 2402||1|12.50", string.Join(" ", lines.Select(i => i.ProductID + "|" + i.Serial + "|" + i.Quantity + "|" + i.ExtendedPrice)));
             }

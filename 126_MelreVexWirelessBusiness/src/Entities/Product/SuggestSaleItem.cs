@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 
 namespace MelreVex.Wireless.Business.Entities.Product
 {
@@ -42,12 +43,14 @@ namespace MelreVex.Wireless.Business.Entities.Product
 			set { SetValue("ProductID", value); }
 		}
 
+		[Browsable(false)]
 		public int StoreID
 		{
 			get { return MelreVex.Wireless.Business.EntityValue.As<int>(GetValue("StoreID")); }
 			set { SetValue("StoreID", value); }
 		}
 
+		[Browsable(false)]
 		public bool WithPlan
 		{
 			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("WithPlan")); }
@@ -87,10 +90,27 @@ namespace MelreVex.Wireless.Business.Entities.Product
 			set { SetValue("Availability", value); }
 		}
 
+		[Browsable(false)]
 		public decimal DefaultSalePrice
 		{
 			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("DefaultSalePrice")); }
 			set { SetValue("DefaultSalePrice", value); }
+		}
+
+		/// <summary>
+		/// The price the item comes to on the sale, less its discount (the suggested items list's Price).
+		/// </summary>
+		public decimal SalePrice
+		{
+			get { return DefaultSalePrice - SaleDiscount; }
+		}
+
+		/// <summary>
+		/// Whether the item is discounted with the product (the list's Promotion).
+		/// </summary>
+		public bool WithDiscount
+		{
+			get { return SaleDiscount != 0; }
 		}
 
 		public decimal MinPrice
@@ -99,6 +119,7 @@ namespace MelreVex.Wireless.Business.Entities.Product
 			set { SetValue("MinPrice", value); }
 		}
 
+		[Browsable(false)]
 		public decimal SaleDiscount
 		{
 			get { return MelreVex.Wireless.Business.EntityValue.As<decimal>(GetValue("SaleDiscount")); }
@@ -108,6 +129,7 @@ namespace MelreVex.Wireless.Business.Entities.Product
 		/// <summary>
 		/// Whether the suggested product is sold by serial (a serial must be scanned for it).
 		/// </summary>
+		[Browsable(false)]
 		public bool IsProductSerial
 		{
 			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsProductSerial")); }
@@ -120,6 +142,7 @@ namespace MelreVex.Wireless.Business.Entities.Product
 			set { SetValue("Serial", value); }
 		}
 
+		[Browsable(false)]
 		public bool IsSerialValid
 		{
 			get { return MelreVex.Wireless.Business.EntityValue.As<bool>(GetValue("IsSerialValid")); }
@@ -129,6 +152,7 @@ namespace MelreVex.Wireless.Business.Entities.Product
 		/// <summary>
 		/// The product the scanned serial is linked to (a master product or a SIM), if any.
 		/// </summary>
+		[Browsable(false)]
 		public int? LinkedProduct
 		{
 			get
@@ -143,6 +167,7 @@ namespace MelreVex.Wireless.Business.Entities.Product
 			set { SetValue("LinkedProduct", value); }
 		}
 
+		[Browsable(false)]
 		public string LinkedSerial
 		{
 			get { return (string)GetValue("LinkedSerial"); }
