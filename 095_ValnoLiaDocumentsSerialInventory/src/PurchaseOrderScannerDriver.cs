@@ -1158,6 +1158,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 _screen.CancelClick -= _screen_CancelClick;
                 this.OnCancelEvent.DynamicInvoke(_detail);
             }
+            _screen.Close();
         }
 
         private void _screen_InitializeLayout(object sender, InitializeLayoutEventArgs e)

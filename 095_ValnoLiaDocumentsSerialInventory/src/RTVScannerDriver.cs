@@ -910,6 +910,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 _screen.CancelClick -= _screen_CancelClick;
                 OnCancelEvent(_detail);
             }
+            _screen.Close();
         }
 
         private void _screen_InitializeLayout(object sender, InitializeLayoutEventArgs e)

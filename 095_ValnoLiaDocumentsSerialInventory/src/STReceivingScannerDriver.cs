@@ -711,6 +711,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner {
 
                 OnCancelEvent(_detail);
             }
+            _screen.Close();
         }
         private void _screen_InitializeLayout(object sender, InitializeLayoutEventArgs e) {
             e.Layout.Override.CellClickAction = CellClickAction.CellSelect;

@@ -276,6 +276,7 @@ namespace Enterprise.Tests.Inventory
                         using (var posted = Screens.While(() => DocumentFactory.SaveWirelessDocument(again)))
                             Assert.Empty(posted.Dialogs);
                     Assert.Equal(3m, Convert.ToDecimal(stock()));
+                    Assert.Equal(1, Convert.ToInt32(WasHost.Scalar("SELECT BinID FROM inv_Stock WHERE ProductID = 2265"))); // the bin its editor shows, the type's default
                     // Its approval, received in full, is closed.
                     Assert.Equal(4, Convert.ToInt32(WasHost.Scalar("SELECT DocumentStatusID FROM inv_Documents WHERE ID = @ID", ("ID", approval.ID.ToString()))));
                     using (Screens.While(() => editor.Windows.Single().Close(), ChooseVendor))

@@ -31,7 +31,7 @@ INSERT INTO wc_GradeCode (Id, Name, Description, IsActive, DiscountPercentage) V
 INSERT INTO wc_AdjustmentCode (AdjustmentCodeId, Name, DocumentTypeId) VALUES
   ('50000000-0000-0000-0000-000000000000', 'Found', 5), ('60000000-0000-0000-0000-000000000000', 'Damaged', 6);
 INSERT INTO wc_ReasonCodes2DocumentTypes (ManagerId, Name, IsActive, DocumentTypeId, BinId, BinName, LocationClassId, RightPermissions) VALUES
-  ('70000000-0000-0000-0000-000000000001', 'Sellable', 1, 2, 1, 'Sales Floor', 0, 1),
+  ('70000000-0000-0000-0000-000000000001', 'Sellable', 1, 2, 1, 'Sales Floor', 0, 2),
   ('70000000-0000-0000-0000-000000000002', 'Received', 1, 23, 2, 'Back room', 0, 2);
 INSERT INTO wc_InvReconciliationType (ReconciliationTypeId, Name, InventoryTypeId, SystemCategoryId) VALUES (1, 'All products', -1, -1);
 INSERT INTO BusinessAddressBook (BAN, ShortName, LegalName, Active) VALUES (10, 'Acme', 'Acme Phones Inc', 'Y'), (11, 'FastShip', 'Fast Shipping LLC', 'Y');

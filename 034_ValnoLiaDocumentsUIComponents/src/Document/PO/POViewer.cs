@@ -949,9 +949,8 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
                     this.signatureKeys.Add("Generate bill", "M011A017S001F009");
                     this.signatureKeys.Add("ImportShipment", "M011A017S001F010");
 
-                    // Enable fields.
-                    this.labelBins.Visible = this.comboControlBins.Visible = true;
-                    this.comboControlBins.Enabled = !this.Document.IsPosted;
+                    // Enable fields; the bins are the receiving type's.
+                    BinManager.DocumentTypeID = this.Document.DocumentTypeID;
                     this.groupBoxExchange.Visible = true;
 
                     // If the user in allowed make a bill...
@@ -1008,6 +1007,10 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
                     {
                         this.Document.BinID = BinManager.DefaultBin.BinID;
                     }
+
+                    // Shown (and so bound) once its bin is set: the box shows the bin the stock goes to.
+                    this.labelBins.Visible = this.comboControlBins.Visible = true;
+                    this.comboControlBins.Enabled = !this.Document.IsPosted;
 
                     break;
                 case DocumentTypes.BillOfLanding:
