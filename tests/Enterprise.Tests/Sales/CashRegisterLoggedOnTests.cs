@@ -109,12 +109,14 @@ namespace Enterprise.Tests.Sales
             using (var opened = Screens.Fire("ShowCashRegister"))
             {
                 var register = opened.Windows.OfType<CashRegisterForm>().Single();
-                // Rung up as the user does, by the home page's Quick Sale: the sale's page shows the list.
+                // Rung up as the user does, by the home page's Quick Sale: the sale's page shows the list, and the
+                // register's timer then puts the cursor in its scan box (it would end a cell's edit later on).
                 Screens.Until(() => register.Controls[0].GetType().Name == "SaleChooserPaintPage", "the home page");
                 Call(register.Controls[0], "RunQuickSale", "000111222333");
                 var view = Screens.Descendants(Screens.Field<Control>(register, "dgSaleItems")).OfType<DataGridView>().Single();
                 register.Size = new System.Drawing.Size(1050, 685);
-                Screens.Until(() => view.Visible && view.RowCount == 2 && view.Height > 0, "the sale's list");
+                var scan = Screens.Field<CashRegisterInfoControlNewButtons>(register, "_customerPanelN").textEditorScanHere;
+                Screens.Until(() => view.Visible && view.RowCount == 2 && view.Height > 0 && scan.ContainsFocus, "the sale's list");
                 System.Action hoverAndPaint = () =>
                 {
                     var cell = view.GetCellDisplayRectangle(view.Columns.Count - 1, 0, false);

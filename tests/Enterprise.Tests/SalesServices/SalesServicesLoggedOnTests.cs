@@ -314,6 +314,8 @@ namespace Enterprise.Tests.SalesServices
             using (var opened = Screens.Fire("ShowCashRegister"))
             {
                 var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                // The tool is on the register's home page, once shown (its page loop clears the tool's tag as it shows it).
+                Until(() => register.Controls[0].GetType().Name == "SaleChooserPaintPage", "the home page");
                 var context = Field<object>(Field<object>(register, "_controller"), "_context");
                 context.GetType().GetProperty("Tag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(context, "BILLPAYMENT_CARRIERX");
                 var refused = Screens.While(() => Call(register, "ExtService_Click", null, null));
