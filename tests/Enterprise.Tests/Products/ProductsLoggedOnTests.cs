@@ -290,8 +290,7 @@ namespace Enterprise.Tests.Products
                         if (pass == 0)
                         {
                             prices.Add(Screens.Field<TextBox>(editor, "txtFullName").Text);
-                            // The cost its box would show: the manager may not see costs (M026A002S001F001).
-                            prices.Add(editor.CurrentProduct.Cost);
+                            prices.Add(Screens.Field<WW.Controls.CurrencyBox>(editor, "txtCost").Value);
                             ((MelreVex.Business.Ps_Stores_ProductsItem)editor.CurrentProduct.StoresProduct[0]).RetailSalePrice = 27.5m;
                             using (var saving = Screens.While(() => Screens.Call(editor, "btnAction_Click", null, EventArgs.Empty)))
                                 Assert.EndsWith("Mng product update product.", Assert.Single(saving.Dialogs));

@@ -28,10 +28,10 @@ INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePric
 -- The manager's rights the register's jobs and their screens check (issue 61): drop, pickup, price
 -- check, accept payment, the sales log's void, trade-in, FRU, products' add and modify, stock
 -- requests' Post and Save Draft; and (issue 66) a sold line's unit price raised, lowered or changed,
--- the vendor book's Add, Edit and Delete.
+-- the vendor book's Add, Edit and Delete; (issue 67) costs shown, as to a store manager.
 INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010A002S001F003'), ('M010A002S027'), ('M008A023'), ('M010A002S001F007'), ('M010A020S001F001'),
   ('M010A002S00150'), ('M010A002S00151'), ('M008A002S001F001'), ('M008A002S001F002'), ('M008A002S001F006'), ('M008A002S001F006G001'), ('M033A005S001F001'), ('M033A005S001F002'),
-  ('M010A002S001F010'), ('M010A002S001F023'), ('M010A002S028'), ('M003A003S001F001'), ('M003A003S001F002'), ('M003A003S001F003');
+  ('M010A002S001F010'), ('M010A002S001F023'), ('M010A002S028'), ('M003A003S001F001'), ('M003A003S001F002'), ('M003A003S001F003'), ('M026A002S001F001');
 INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('20000000-0000-0000-0000-000000006101', 'M010A002S001F003', 'Drop cash'), ('20000000-0000-0000-0000-000000006102', 'M010A002S027', 'Cash pickup'),
   ('20000000-0000-0000-0000-000000006103', 'M008A023', 'Price check'), ('20000000-0000-0000-0000-000000006104', 'M010A002S001F007', 'Accept payment'),
@@ -42,5 +42,5 @@ INSERT INTO SYS_Actions (ID, Signature, Name) VALUES
   ('20000000-0000-0000-0000-000000006113', 'M008A002S001F006G001', 'Products: vendors edit'), ('20000000-0000-0000-0000-000000006114', 'M010A002S001F010', 'Increase unit price'),
   ('20000000-0000-0000-0000-000000006115', 'M010A002S001F023', 'Decrease unit price'), ('20000000-0000-0000-0000-000000006116', 'M010A002S028', 'Change unit price'),
   ('20000000-0000-0000-0000-000000006117', 'M003A003S001F001', 'Vendors: add'), ('20000000-0000-0000-0000-000000006118', 'M003A003S001F002', 'Vendors: edit'),
-  ('20000000-0000-0000-0000-000000006119', 'M003A003S001F003', 'Vendors: delete');
+  ('20000000-0000-0000-0000-000000006119', 'M003A003S001F003', 'Vendors: delete'), ('20000000-0000-0000-0000-000000006120', 'M026A002S001F001', 'Show cost');
 INSERT INTO SYS_RolesActions (RoleID, ActionID) SELECT 1, ID FROM SYS_Actions WHERE ID LIKE '20000000-0000-0000-0000-0000000061__';
