@@ -28,6 +28,7 @@ namespace Infragistics.Win.UltraWinGrid
         private bool layoutDirty;
         private bool syncing;
         private bool viewAdding;
+        private bool listAdding;
         private UltraGridUIElement gridElement;
         private EmbeddableEditorBase editingEditor;
         private string lastEditText;
@@ -588,9 +589,10 @@ namespace Infragistics.Win.UltraWinGrid
             hookedList = null;
         }
 
+        // The item the grid adds is its row once the list has added it: the list's own ItemAdded handlers find no row for it yet.
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            if (rows == null)
+            if (rows == null || listAdding)
                 return;
             switch (e.ListChangedType)
             {
@@ -686,7 +688,15 @@ namespace Infragistics.Win.UltraWinGrid
             object item;
             if (list is IBindingList bindingList && bindingList.AllowNew)
             {
-                item = bindingList.AddNew();
+                listAdding = true;
+                try
+                {
+                    item = bindingList.AddNew();
+                }
+                finally
+                {
+                    listAdding = false;
+                }
                 // The row the user adds in the add row stays an edit of the list until the row is updated.
                 if (item is IEditableObject editable && !viewAdding)
                     editable.EndEdit();
