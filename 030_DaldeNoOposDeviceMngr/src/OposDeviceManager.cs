@@ -122,7 +122,14 @@ namespace DaldeNo.Opos.DeviceMngr
         {
             // Without the view models (no WPF) no device is connected, so there is none to disconnect.
             if (AllVm != null)
-                AllVm.Disconnect(true);
+                DisconnectAll();
+        }
+
+        // Apart, as CreateViewModels: the call needs the view model's type, which Mono cannot load without WPF.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void DisconnectAll()
+        {
+            AllVm.Disconnect(true);
         }
 
         /// <summary>
