@@ -17,17 +17,15 @@ namespace WasServer.Areas.Inventory
     {
         internal static void Posted(DataSet document, DataRow header, bool add)
         {
-            Func<DataRow, string, int> value = Documents.Value;
             var lines = document.Tables["InvAdjustmentDetails"];
             var serials = document.Tables["InvSerialProduct"];
             if (lines == null)
                 return;
-            foreach (DataRow line in lines.Rows.Cast<DataRow>().Where(l => value(l, "OperationType") != 3 && value(l, "OperationType") != 4))
+            foreach (DataRow line in Documents.KeptLines(lines))
             {
                 var stock = ShellData.Parameters("StoreID", header[add ? "ReceiverId" : "SenderId"], "BinID", line["BinId"], "ProductID", line["ProductId"],
                     "Quantity", (add ? 1 : -1) * Convert.ToInt32(line["Quantity"]), "Serial", null);
-                var its = serials == null ? new DataRow[0] : serials.Rows.Cast<DataRow>().Where(s => s["CommodityDocumentDetailListId"].ToString() == line["Id"].ToString()
-                    && value(s, "OperationType") != 2 && value(s, "OperationType") != 5 && !string.IsNullOrEmpty(s["Serial1"].ToString())).ToArray();
+                var its = Documents.KeptSerials(serials, line);
                 foreach (var serial in its)
                 {
                     stock["Serial"] = serial["Serial1"];

@@ -270,6 +270,13 @@ namespace WasServer.Areas.Inventory
             return ShellData.Answer(document);
         }
 
+        // A document's lines that stay (not removed: operations 3, 4), and a line's serials that stay (not removed: 2, 5; with a serial).
+        internal static IEnumerable<DataRow> KeptLines(DataTable lines) => lines.Rows.Cast<DataRow>().Where(l => Value(l, "OperationType") != 3 && Value(l, "OperationType") != 4);
+
+        internal static DataRow[] KeptSerials(DataTable serials, DataRow line) => serials == null ? new DataRow[0] : serials.Rows.Cast<DataRow>()
+            .Where(s => s["CommodityDocumentDetailListId"].ToString() == line["Id"].ToString() && Value(s, "OperationType") != 2 && Value(s, "OperationType") != 5
+                && !string.IsNullOrEmpty(s["Serial1"].ToString())).ToArray();
+
         // A row's whole-number column, -1 where the row has none or it is empty.
         internal static int Value(DataRow row, string name) => row.Table.Columns.Contains(name) && !row.IsNull(name) ? Convert.ToInt32(row[name]) : -1;
 

@@ -21,12 +21,11 @@ namespace WasServer.Areas.Inventory
             var serials = document.Tables["SerialProduct"];
             if (lines == null)
                 return;
-            foreach (DataRow line in lines.Rows.Cast<DataRow>().Where(l => value(l, "OperationType") != 3 && value(l, "OperationType") != 4))
+            foreach (DataRow line in Documents.KeptLines(lines))
             {
                 var stock = ShellData.Parameters("StoreID", header["ReceiverId"], "BinID", Math.Max(value(header, "BinID"), 0), "ProductID", line["ProductId"],
                     "VendorID", header["SenderId"], "Quantity", line["Quantity"], "Serial", null);
-                var its = serials == null ? new DataRow[0] : serials.Rows.Cast<DataRow>().Where(s => s["CommodityDocumentDetailListId"].ToString() == line["Id"].ToString()
-                    && value(s, "OperationType") != 2 && value(s, "OperationType") != 5 && !string.IsNullOrEmpty(s["Serial1"].ToString())).ToArray();
+                var its = Documents.KeptSerials(serials, line);
                 foreach (var serial in its)
                 {
                     stock["Serial"] = serial["Serial1"];

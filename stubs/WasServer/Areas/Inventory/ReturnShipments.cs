@@ -22,14 +22,13 @@ namespace WasServer.Areas.Inventory
             var serials = document.Tables["SerialProduct"];
             if (lines == null)
                 return;
-            foreach (DataRow line in lines.Rows.Cast<DataRow>().Where(l => value(l, "OperationType") != 3 && value(l, "OperationType") != 4))
+            foreach (DataRow line in Documents.KeptLines(lines))
             {
                 var stock = ShellData.Parameters("StoreID", header["SenderId"], "ProductID", line["ProductId"], "Quantity", line["Quantity"], "Serial", null,
                     "DocumentID", header["Id"].ToString(), "RMANumber", header.Table.Columns.Contains("RMA") ? header["RMA"] : null, "ReturnTypeID", Math.Max(value(header, "ReturnMethodId"), 0),
                     "Cost", line["ExtendedCost"], "RestockingFee", line.Table.Columns.Contains("Discount") ? line["Discount"] : 0,
                     "ReasonID", line.Table.Columns.Contains("ReturnReasonId") && value(line, "ReturnReasonId") != -1 ? line["ReturnReasonId"] : null);
-                var its = serials == null ? new DataRow[0] : serials.Rows.Cast<DataRow>().Where(s => s["CommodityDocumentDetailListId"].ToString() == line["Id"].ToString()
-                    && value(s, "OperationType") != 2 && value(s, "OperationType") != 5 && !string.IsNullOrEmpty(s["Serial1"].ToString())).ToArray();
+                var its = Documents.KeptSerials(serials, line);
                 foreach (var serial in its)
                 {
                     stock["Serial"] = serial["Serial1"];

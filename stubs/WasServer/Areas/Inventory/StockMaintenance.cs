@@ -16,17 +16,15 @@ namespace WasServer.Areas.Inventory
     {
         internal static void Posted(DataSet document, DataRow header)
         {
-            Func<DataRow, string, int> value = Documents.Value;
             var lines = document.Tables["StockMaintenanceDetails"];
             var serials = document.Tables["StockMaintenanceSerialProduct"];
             if (lines == null)
                 return;
-            foreach (DataRow line in lines.Rows.Cast<DataRow>().Where(l => value(l, "OperationType") != 3 && value(l, "OperationType") != 4))
+            foreach (DataRow line in Documents.KeptLines(lines))
             {
                 var stock = ShellData.Parameters("StoreID", header["ReceiverId"], "BinID", line["BinID"], "OldBinID", line["OldBinID"], "GradeCodeID", line["GradeCodeID"],
                     "ProductID", line["ProductId"], "Quantity", line["Quantity"], "Serial", null);
-                var its = serials == null ? new DataRow[0] : serials.Rows.Cast<DataRow>().Where(s => s["CommodityDocumentDetailListId"].ToString() == line["Id"].ToString()
-                    && value(s, "OperationType") != 2 && value(s, "OperationType") != 5 && !string.IsNullOrEmpty(s["Serial1"].ToString())).ToArray();
+                var its = Documents.KeptSerials(serials, line);
                 foreach (var serial in its)
                 {
                     stock["Serial"] = serial["Serial1"];
