@@ -693,7 +693,8 @@ namespace Enterprise.Tests.Inventory
         }
 
         // J65, J64: a scanned count's line (no bin of its own) counted 2 and posted with the Post tool leaves 2 where 4
-        // were; an Add adjustment of 2, then a Subtract of 1, posted with their editors' Post tool, move the stock by as much.
+        // were; an Add adjustment of 2, then a Subtract of 1, posted with their editors' Post tool, move the stock by as much;
+        // each posted again with a line of 1 added moves that line's stock once, and posted again unchanged moves nothing.
         [Fact]
         public void CountsAndAdjustmentsMoveTheStock()
         {
@@ -705,7 +706,7 @@ namespace Enterprise.Tests.Inventory
                 using (var posted = Screens.While(() => Tool(viewer, "Post"), Answer))
                     Assert.EndsWith("the document has been posted.", Assert.Single(posted.Dialogs));
                 Assert.Equal(2, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265")));
-                foreach (var (type, quantity, stock) in new[] { (5, 2, 4), (6, 1, 3) })
+                foreach (var (type, quantity, stock, again) in new[] { (5, 2, 4, 5), (6, 1, 4, 3) })
                 {
                     var adjustment = (ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.NewWirelessDocument(Button(diagram, type).Action.SystemDocumentType, out _);
                     var line = ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDetail.NewInvAdjustmentDetail((ValnoLia.Documents.Processes.DocumentTypes)type);
@@ -716,6 +717,14 @@ namespace Enterprise.Tests.Inventory
                     using (var posted = Screens.While(() => Tool(adjusting.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer, "Post"), Answer))
                         Assert.EndsWith("the document has been posted.", Assert.Single(posted.Dialogs));
                     Assert.Equal(stock, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265")));
+                    var added = ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDetail.NewInvAdjustmentDetail((ValnoLia.Documents.Processes.DocumentTypes)type);
+                    adjustment.Details.Add(added);
+                    added.ProductID = 2265;
+                    added.Quantity = 1;
+                    for (var i = 0; i < 2; i++)
+                        using (var reposted = Screens.While(() => DocumentFactory.SaveWirelessDocument(adjustment)))
+                            Assert.Empty(reposted.Dialogs);
+                    Assert.Equal(again, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265")));
                 }
             }, true);
         }

@@ -1,7 +1,7 @@
 // Part of the WAS server stand-in (stubs/WasServer): an adjustment's post (041 InvAdjustmentAdd and
 // InvAdjustmentSub, document types 5 and 6, kept through the adjustment's DoProcess; 034's viewers post it saved
-// with the posted status 2). Answered plainly from what the adjustment carries, once, when its kept status was
-// not posted: each line's serials (InvSerialProduct) enter (Add, in the serial's bin) or leave (Subtract) the
+// with the posted status 2). Answered plainly from what the adjustment carries when its kept status was not
+// posted, and from what it changed when it was (Documents.Change): each line's serials (InvSerialProduct) enter (Add, in the serial's bin) or leave (Subtract) the
 // store's stock (inv_Stock), a line without serials adds its quantity to, or takes it from, the product's first
 // stock row without a serial there (in the line's bin when it names one; an Add with none makes one). Removed
 // lines and serials (their operations) are left out.

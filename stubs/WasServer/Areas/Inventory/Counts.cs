@@ -1,6 +1,6 @@
 // Part of the WAS server stand-in (stubs/WasServer): a count's post (041 InvCount, document type 14, kept
 // through the adjustment's DoProcess with the posted status 2, 034 InvCountViewer.Post). The reconciliation
-// answers plainly from what the count carries: each line's counted quantity (FactQuantity) becomes its
+// answers plainly from what the count carries (posted again, its lines whose count changed, Documents.Change): each line's counted quantity (FactQuantity) becomes its
 // product's stock in its bin, or the count's bins, at the count's store (inv_Stock rows without a serial), and the count's stock
 // lock (inv_StockLocks) is released, as the viewer leaves it to the post. Serial stock is not reconciled.
 using System;

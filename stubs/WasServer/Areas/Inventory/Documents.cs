@@ -98,9 +98,9 @@ namespace WasServer.Areas.Inventory
             // A kept document's save sends its header and only the lines and serials that changed (041 OnWriteXml of a
             // document that is not new): the kept rows it does not send stay with it.
             var kept = Database.Fill("SELECT Data, DocumentStatusID FROM inv_Documents WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", header["Id"].ToString())).Tables[0];
+            var before = new DataSet();
             if (kept.Rows.Count > 0)
             {
-                var before = new DataSet();
                 before.ReadXml(new StringReader((string)kept.Rows[0]["Data"]), XmlReadMode.ReadSchema);
                 foreach (DataTable table in before.Tables)
                 {
@@ -230,21 +230,23 @@ namespace WasServer.Areas.Inventory
                 "SenderID = VALUES(SenderID), SenderCode = VALUES(SenderCode), ReceiverID = VALUES(ReceiverID), ReceiverCode = VALUES(ReceiverCode), " +
                 "TotalAmount = VALUES(TotalAmount), SchemaName = VALUES(SchemaName), Data = VALUES(Data), SavedTS = NOW(3)",
                 CommandType.Text, values);
-            Counts.Posted(document, header, session.LogonedDepartment);
-            // A receiving, adjustment, return shipment or stock maintenance saved posted (2) or closed (4), kept as neither
-            // before, changes the stock once.
+            // A count, receiving, adjustment, return shipment, stock maintenance or store transfer saved posted (2) or closed (4)
+            // changes the stock: kept as neither before, by the whole document; kept posted or closed, by what it changed (Change).
             var posted = Value(header, "DocumentStatusId");
-            var once = (posted == 2 || posted == 4) && !(kept.Rows.Count > 0 && kept.Rows[0]["DocumentStatusID"] is int was && (was == 2 || was == 4));
-            if (once)
+            var was = kept.Rows.Count > 0 && kept.Rows[0]["DocumentStatusID"] is int status && (status == 2 || status == 4);
+            var once = (posted == 2 || posted == 4) && !was;
+            var moved = was ? Change(document, before) : document;
+            Counts.Posted(moved, header, session.LogonedDepartment);
+            if (posted == 2 || posted == 4)
                 switch (Value(header, "DocumentTypeId"))
                 {
-                    case 2: Receivings.Posted(document, header); break;
-                    case 5: Adjustments.Posted(document, header, true); break;
-                    case 6: Adjustments.Posted(document, header, false); break;
-                    case 10: ReturnShipments.Posted(document, header); break;
-                    case 17: StockMaintenance.Posted(document, header); break;
-                    case 22: Transfers.Posted(document, header, true); break;
-                    case 23: Transfers.Posted(document, header, false); break;
+                    case 2: Receivings.Posted(moved, header); break;
+                    case 5: Adjustments.Posted(moved, header, true); break;
+                    case 6: Adjustments.Posted(moved, header, false); break;
+                    case 10: ReturnShipments.Posted(moved, header); break;
+                    case 17: StockMaintenance.Posted(moved, header); break;
+                    case 22: Transfers.Posted(moved, header, true); break;
+                    case 23: Transfers.Posted(moved, header, false); break;
                 }
             // A purchase order's approval, receiving or bill, a store transfer's receiving, or an invoice (its sale orders'
             // lines copied with their parents, 034 InvoicingViewer's Select Parent Documents), posted moves its parents once:
@@ -276,6 +278,30 @@ namespace WasServer.Areas.Inventory
         internal static DataRow[] KeptSerials(DataTable serials, DataRow line) => serials == null ? new DataRow[0] : serials.Rows.Cast<DataRow>()
             .Where(s => s["CommodityDocumentDetailListId"].ToString() == line["Id"].ToString() && Value(s, "OperationType") != 2 && Value(s, "OperationType") != 5
                 && !string.IsNullOrEmpty(s["Serial1"].ToString())).ToArray();
+
+        // A posted document saved again, against its kept one (before), as the stock steps read it: each line's quantity less the
+        // kept line's (an added line's from none, a removed one's, 3 or 4, to none), with only the serials the kept line had not;
+        // a line removed on both, one that changes neither its quantity nor its counted one, or whose kept serials gain none, is left out.
+        static DataSet Change(DataSet document, DataSet before)
+        {
+            var change = document.Copy();
+            var serials = change.Tables.Cast<DataTable>().FirstOrDefault(t => t.Columns.Contains("CommodityDocumentDetailListId"));
+            foreach (var lines in change.Tables.Cast<DataTable>().Where(t => t != serials && t.Columns.Contains("ProductId") && t.Columns.Contains("Quantity") && before.Tables.Contains(t.TableName)))
+                foreach (var line in lines.Rows.Cast<DataRow>().ToList())
+                {
+                    var stored = KeptLines(before.Tables[lines.TableName]).FirstOrDefault(l => l["Id"].ToString() == line["Id"].ToString());
+                    var had = stored == null || serials == null ? new string[0] : KeptSerials(before.Tables[serials.TableName], stored).Select(s => s["Serial1"].ToString()).ToArray();
+                    foreach (var serial in KeptSerials(serials, line).Where(s => had.Contains(s["Serial1"].ToString())))
+                        serials.Rows.Remove(serial);
+                    var stays = KeptLines(lines).Contains(line);
+                    line["Quantity"] = (stays ? Value(line, "Quantity") : 0) - (stored == null ? 0 : Value(stored, "Quantity"));
+                    if (lines.Columns.Contains("OperationType"))
+                        line["OperationType"] = DBNull.Value;
+                    if ((stored == null ? !stays : Value(line, "Quantity") == 0 && Value(line, "FactQuantity") == Value(stored, "FactQuantity")) || had.Length > 0 && KeptSerials(serials, line).Length == 0)
+                        lines.Rows.Remove(line);
+                }
+            return change;
+        }
 
         // A row's whole-number column, -1 where the row has none or it is empty.
         internal static int Value(DataRow row, string name) => row.Table.Columns.Contains(name) && !row.IsNull(name) ? Convert.ToInt32(row[name]) : -1;

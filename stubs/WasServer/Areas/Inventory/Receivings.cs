@@ -1,7 +1,7 @@
 // Part of the WAS server stand-in (stubs/WasServer): a receiving's post (041 PurchaseOrderReceiving, document
 // type 2, kept through the order's DoProcess; 034 WirelessDocumentViewerBase's post saves it with the posted
-// status 2, or it is saved closed, 4). Answered plainly from what the receiving carries, once, when its kept
-// status was neither: each line's serials (SerialProduct) become serial stock of the receiving store in the
+// status 2, or it is saved closed, 4). Answered plainly from what the receiving carries when its kept
+// status was neither, and from what it changed when it was (Documents.Change): each line's serials (SerialProduct) become serial stock of the receiving store in the
 // receiving's bin (inv_Stock, one a serial, as the serial scanner reads it), a line without serials adds its
 // quantity to the product's stock without a serial there. Removed lines and serials (their operations) are left out.
 using System;

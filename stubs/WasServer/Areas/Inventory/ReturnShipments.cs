@@ -1,6 +1,7 @@
 // Part of the WAS server stand-in (stubs/WasServer): a return to vendor's shipment post (041 ReturnShipping,
 // document type 10; 034 RTV_Viewer's post saves it with the posted status 2, or it is saved closed, 4). Answered
-// plainly from what the shipment carries, once, when its kept status was neither: each line's serials
+// plainly from what the shipment carries when its kept status was neither, and from what it changed when it was
+// (Documents.Change): each line's serials
 // (SerialProduct) leave the sending store's stock (inv_Stock), a line without serials takes its quantity out of
 // the product's stock there; each serial, or a line without serials, becomes a line awaiting the vendor's credit
 // (inv_RMALines: the shipment's RMA and return method, the line's product, reason, cost and restocking fee, as

@@ -1,6 +1,7 @@
 // Part of the WAS server stand-in (stubs/WasServer): a stock maintenance's post (041 StockMaintenanceDocument,
 // document type 17, created closed, status 4, by 015 BinTransferToolForm's Post through the stock maintenance's
-// DoProcess). Answered plainly from what the document carries, once, when its kept status was neither 2 nor 4:
+// DoProcess). Answered plainly from what the document carries when its kept status was neither 2 nor 4, and from what it
+// changed when it was (Documents.Change):
 // each line's serials (StockMaintenanceSerialProduct) move to the line's bin and grade in the store's stock
 // (inv_Stock), a line without serials takes its quantity from its old bin to its new one. Removed lines and
 // serials (their operations) are left out.

@@ -1,7 +1,7 @@
 // Part of the WAS server stand-in (stubs/WasServer): a store transfer's shipping and receiving posts (041 STShipping,
 // STReceiving, document types 22 and 23; 034 WirelessDocumentViewerBase's post saves them with the posted status 2,
-// or they are saved closed, 4). Answered plainly from what the document carries, once, when its kept status was
-// neither: a shipping's line serials (SerialProduct) leave the sending store's stock (inv_Stock) and a line without
+// or they are saved closed, 4). Answered plainly from what the document carries when its kept status was
+// neither, and from what it changed when it was (Documents.Change): a shipping's line serials (SerialProduct) leave the sending store's stock (inv_Stock) and a line without
 // serials takes its quantity out of the product's stock there; a receiving's serials become serial stock of the
 // receiving store and a line without serials adds its quantity there, in the receiving's bin (as Receivings.cs); the
 // receiving's lines move its shipping's back quantities and status (Documents.Save).
