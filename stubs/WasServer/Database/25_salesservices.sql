@@ -52,12 +52,12 @@ BEGIN
 END //
 
 -- The batches closed between the dates in the listed stores (a CSV of IDs), of one register or all:
--- who opened and closed them, the closing's count less what the drawer should have held, and its last edit.
+-- who opened and closed them, the closing's count (cash and checks) less what the drawer should have held, and its last edit.
 CREATE PROCEDURE spsl_getClosedBatchList(IN RegisterId VARCHAR(50), IN StoreID TEXT, IN DateFrom DATETIME, IN DateTill DATETIME)
 BEGIN
   SELECT c.StoreID, c.BatchId AS BatchID, c.RegisterID AS CashRegister, o.UserName AS Openedby, o.CreatedOn AS Openeddate,
          c.UserName AS Closingby, c.CreatedOn AS Closeddate,
-         c.CashAmount - (SELECT IFNULL(SUM(l.CashAmount), 0) FROM sl_CashRegisterLog l
+         c.CashAmount + c.CheckAmount - (SELECT IFNULL(SUM(l.CashAmount + l.CheckAmount), 0) FROM sl_CashRegisterLog l
                          WHERE l.StoreID = c.StoreID AND l.RegisterID = c.RegisterID AND l.BatchId = c.BatchId AND l.ActionType <> 'CLOSE') AS TotalVariance,
          c.ModifiedBy AS Modifiedby, c.ModifiedOn AS Modifieddate
   FROM sl_CashRegisterLog c

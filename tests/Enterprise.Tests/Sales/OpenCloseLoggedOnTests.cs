@@ -15,9 +15,9 @@ namespace Enterprise.Tests.Sales
     public class OpenCloseLoggedOnTests
     {
         // The drawer opens with its float counted by denomination (5 x $20) and closes again counted
-        // so too (1 x $100, 1 x $20; its totals follow the count), all of it deposited (no float
-        // left); the Z report asked for after the closing prints the batch's totals on the receipt
-        // printer (J40, J113).
+        // so too (1 x $100, 1 x $20; its totals follow the count) with a check of 25.50 typed, all of
+        // it deposited (no float left); the Z report asked for after the closing prints the batch's
+        // totals on the receipt printer (J40, J113).
         [Fact]
         public void OpenTheDrawerCountedByDenominationThenCloseIt()
         {
@@ -98,10 +98,11 @@ namespace Enterprise.Tests.Sales
                         }
                         dialog.BeginInvoke(new System.Action(() =>
                         {
-                            // The cash row's "..." opens the count; the closing's totals follow it.
+                            // The cash row's "..." opens the count, the check row's count is typed; the closing's totals follow them.
                             var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "gridReconcilation");
                             Screens.Call(grid, "OnClickCellButton", new Infragistics.Win.UltraWinGrid.CellEventArgs(grid.Rows[0].Cells[1]));
-                            closing = Values(dialog, "currencyManualTotal", "currencyCashCount", "currencyCashDeposit", "currencyTotalDeposit");
+                            grid.Rows[1].Cells["ManualCount"].Value = 25.50m;
+                            closing = Values(dialog, "currencyManualTotal", "currencyCashCount", "currencyCashDeposit", "currencyCheckDeposit", "currencyTotalDeposit");
                             Screens.Field<Infragistics.Win.Misc.UltraButton>(dialog, "buttonOK").PerformClick();
                         }));
                         return true;
@@ -113,10 +114,10 @@ namespace Enterprise.Tests.Sales
                 }
                 Assert.Equal("Cash Register # R1 [Closed] ", register.Text);
                 Assert.Equal("100.00|20.00|120.00", counted);
-                Assert.Equal("120.00|120.00|120.00|120.00", closing);
-                // The closing keeps its count (J41's variance) and the float it left.
-                var log = WasHost.Sql("SELECT ActionType, CashAmount, CashFloat, BatchId FROM sl_CashRegisterLog ORDER BY ID").Tables[0];
-                Assert.Equal("OPEN|100.0000||1,CLOSE|120.0000|0.0000|1", string.Join(",", log.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
+                Assert.Equal("145.50|120.00|120.00|25.50|145.50", closing);
+                // The closing keeps its counts of cash and checks (J41's variance) and the float it left.
+                var log = WasHost.Sql("SELECT ActionType, CashAmount, CheckAmount, CashFloat, BatchId FROM sl_CashRegisterLog ORDER BY ID").Tables[0];
+                Assert.Equal("OPEN|100.0000|0.0000||1,CLOSE|120.0000|25.5000|0.0000|1", string.Join(",", log.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
                 Assert.Contains("Register Z Report", lines);
                 Assert.Contains("Batch # 1", lines);
                 Assert.Contains(lines, l => l.StartsWith("Sales " + 37.5m.ToString("C") + " "));

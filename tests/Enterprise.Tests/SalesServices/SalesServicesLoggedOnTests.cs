@@ -340,12 +340,12 @@ namespace Enterprise.Tests.SalesServices
         }
 
         // J41: the closed registers screen lists the store's registers and finds today's closed
-        // batch of R1 with who opened and closed it and the count's variance.
+        // batch of R1 with who opened and closed it and the count's variance (cash and checks).
         [Fact]
         public void J41_FindAClosedBatch()
         {
             Terminal();
-            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'PICKUP', -30, 'manager'), (1, 'R1', 1, 'CLOSE', 65, 'clerk')");
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, CheckAmount, UserName) VALUES (1, 'R1', 1, 'PICKUP', -30, 0, 'manager'), (1, 'R1', 1, 'CLOSE', 65, 12.5, 'clerk')");
             using (var opened = Screens.Fire("ShowEditClosedBatch"))
             {
                 var screen = opened.Windows.OfType<WirelessClient.Manage.Sales.ClosedCashRegistersScreen>().Single();
@@ -354,7 +354,7 @@ namespace Enterprise.Tests.SalesServices
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(screen, "dgHeaders");
                 Until(() => grid.Rows.Count == 1, "the closed batches");
                 var batch = ((System.Data.DataTable)grid.DataSource).Rows[0];
-                Assert.Equal("R1|manager|clerk|-5.0000", string.Join("|", batch["CashRegister"], batch["Openedby"], batch["Closingby"], batch["TotalVariance"]));
+                Assert.Equal("R1|manager|clerk|7.5000", string.Join("|", batch["CashRegister"], batch["Openedby"], batch["Closingby"], batch["TotalVariance"]));
             }
         }
 

@@ -3,7 +3,7 @@
 //     float the last closing left (else the register's default float); saving it records an OPEN
 //     in sl_CashRegisterLog that begins the next batch; the closing document reconciles the open
 //     batch's cash (sl_CashRegisterLog) and checks (sl_SalePayments); saving it records the CLOSE
-//     (the cash counted, the float left). A closed batch reopens (an OPEN of the same batch); a
+//     (the cash and checks counted, the float left). A closed batch reopens (an OPEN of the same batch); a
 //     closed batch's edit changes its closing (the CLOSE row's count, float, checks and notes, and
 //     who edited it when).
 //   DAC CashRegister.GetCashState: the register's state (1 open, 0 closed, -1 not set up).
@@ -70,8 +70,8 @@ namespace WasServer.Areas.Sales
             var pos = document.PosClosing.PosID.Length > 0 ? document.PosClosing : document.PosOpened;
             if (State(pos) != 1)
                 throw new InvalidOperationException("Cash register " + pos.PosID + " is not open.");
-            // The cash counted is the closing's; the float stays in the drawer for the next opening.
-            Log(pos, Batch(pos), "CLOSE", document.CashCount, document.Notes, document.CashFloat);
+            // The cash and checks counted are the closing's; the float stays in the drawer for the next opening.
+            Log(pos, Batch(pos), "CLOSE", document.CashCount, document.Notes, document.CashFloat, document.CheckDeposit);
             return string.Format(CultureInfo.InvariantCulture, "Cash register {0} is closed; deposit {1:0.00}.", pos.PosID, document.TotalDeposit);
         }
 
@@ -145,16 +145,17 @@ namespace WasServer.Areas.Sales
             return value is DBNull ? 0m : Convert.ToDecimal(value);
         }
 
-        static void Log(PosInfo pos, int batch, string action, decimal cash, string notes, decimal? cashFloat = null)
+        static void Log(PosInfo pos, int batch, string action, decimal cash, string notes, decimal? cashFloat = null, decimal check = 0m)
         {
             var values = Values(pos, batch);
             values["ActionType"] = action;
             values["CashAmount"] = cash;
             values["CashFloat"] = cashFloat;
+            values["CheckAmount"] = check;
             values["UserName"] = pos.UserName;
             values["Notes"] = notes;
-            Database.Execute("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName, Notes, CashFloat) " +
-                             "VALUES (@StoreID, @Register, @BatchId, @ActionType, @CashAmount, @UserName, @Notes, @CashFloat)", CommandType.Text, values);
+            Database.Execute("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName, Notes, CashFloat, CheckAmount) " +
+                             "VALUES (@StoreID, @Register, @BatchId, @ActionType, @CashAmount, @UserName, @Notes, @CashFloat, @CheckAmount)", CommandType.Text, values);
         }
 
         static Dictionary<string, object> Values(PosInfo pos, int batch) => new Dictionary<string, object>
