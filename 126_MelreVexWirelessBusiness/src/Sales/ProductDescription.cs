@@ -26,6 +26,7 @@ namespace MelreVex.Wireless.Business.Sales
 		private string _shortDescription;
 		private string _active = "Y";
 		private int _storeID;
+		private int _quantityInStore;
 		private int _productLastVersionID;
 		private decimal _salePrice;
 		private decimal _realSalePrice;
@@ -113,6 +114,16 @@ namespace MelreVex.Wireless.Business.Sales
 		{
 			get { return _storeID; }
 			set { SetField(ref _storeID, value); }
+		}
+
+		/// <summary>
+		/// The store's stock of the product (of its serial, for a serial one) as the server answered it;
+		/// the line the product becomes counts its own units (SaleItem's Quantity, one at first).
+		/// </summary>
+		public new int Quantity
+		{
+			get { return _quantityInStore; }
+			set { SetField(ref _quantityInStore, value); }
 		}
 
 		/// <summary>

@@ -50,6 +50,25 @@ namespace Enterprise.Tests.Sales
                 var bar = Screens.Field<TotalControlButtons>(register, "_totalInfo");
                 Assert.All(new[] { "pictureBoxSubtotal", "pictureBoxSettings", "ultraPictureBox1" }.Select(name => Screens.Field<Infragistics.Win.UltraWinEditors.UltraPictureBox>(bar, name)),
                     box => Assert.True(((System.Drawing.Image)box.Image).Size == box.Size && box.Width > 16, box.Name));
+                // Issue 71: a stock item's lines are checked against the store's stock (the Travel Charger, 7 in store 1 in
+                // rows_products): scanned twice, its second unit is rung up without a word, a line of one unit each; a line
+                // raised past the stock is warned of; sold, the two leave the store's stock.
+                var stock = System.Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE StoreID = 1 AND ProductID = 503"));
+                var twice = Screens.While(() =>
+                {
+                    Call(register, "customerPanelN_OnScanned", "500000000503", null);
+                    Call(register, "customerPanelN_OnScanned", "500000000503", null);
+                });
+                Assert.Empty(twice.Dialogs);
+                var chargers = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.ProductID == 503).ToList();
+                Assert.Equal(new[] { 1, 1 }, chargers.Select(i => i.Quantity));
+                Assert.Equal(stock, chargers[1].ProductDescription.Quantity);
+                var quantity = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(register, "dgSaleItems").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                    .Single(r => r.ListObject == chargers[1]).Cells["Quantity"];
+                Assert.Contains("item in store", Assert.Single(Screens.While(() => quantity.SetValue(stock, false)).Dialogs));
+                Assert.Empty(Screens.While(() => quantity.SetValue(1, false)).Dialogs);
+                TenderInCash(register, Screens.Field<CashRegisterTotals>(register, "_totals").SaleAmount);
+                Assert.Equal(stock - 2, System.Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE StoreID = 1 AND ProductID = 503")));
             }
         }
 

@@ -1,9 +1,11 @@
 // Part of the WAS server stand-in (stubs/WasServer): what the register looks up to sell (issue 20).
 //   DAC CashRegister.ProductLookUpSearcher: the active products whose ID or UPC is the lookup
-//     string, each a ProductDescription at its retail price with the store's rates of its tax code.
+//     string, each a ProductDescription at its retail price with the store's rates of its tax code;
+//     its Quantity is the store's stock of a stock or serialized product (of its serial, for a
+//     serial), 1 for any other (a service, a non-inventory item).
 //   DAC CashRegister.ReceiveProductDescription: the same for the asked product IDs (one a serial
 //     when serials are given).
-// Tables ps_Products, ps_TaxByStore (Database/20_sales.sql).
+// Tables ps_Products, ps_TaxByStore (Database/20_sales.sql), inv_Stock (Database/26_products.sql).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -63,9 +65,12 @@ namespace WasServer.Areas.Sales
                 new Dictionary<string, object> { { "StoreID", store }, { "TaxCode", row["TaxCode"] } }).Tables[0].Rows.Cast<DataRow>()
                 .Select(t => Tuple.Create(Convert.ToInt32(t["ID"]), Convert.ToDecimal(t["TaxRate"]), 0m)).ToArray();
             var taxable = Convert.ToBoolean(row["IsTaxable"]);
+            var inventory = Convert.ToInt32(row["InventoryType"]);
+            var stock = Convert.ToInt32(Database.Fill("SELECT IFNULL(SUM(Quantity), 0) FROM inv_Stock WHERE StoreID = @StoreID AND ProductID = @ID AND (IFNULL(@Serial, '') = '' OR Serial = @Serial)",
+                CommandType.Text, new Dictionary<string, object> { { "StoreID", store }, { "ID", row["ID"] }, { "Serial", serial } }).Tables[0].Rows[0][0]);
             return new ProductDescription(Convert.ToInt32(row["ID"]), Convert.ToString(row["UPC"]), Convert.ToString(row["ShortDescription"]),
                 Convert.ToDecimal(row["RetailSalePrice"]), Convert.ToString(row["Active"]), Convert.ToInt32(row["SystemCategory"]), serial ?? string.Empty,
-                store, taxable ? (double)taxes.Sum(t => t.Item2) : 0, 1, (InventoryType)Convert.ToInt32(row["InventoryType"]),
+                store, taxable ? (double)taxes.Sum(t => t.Item2) : 0, inventory == 1 || inventory == 2 ? stock : 1, (InventoryType)inventory,
                 Convert.ToDecimal(row["MinSalePrice"]), 0m, Convert.ToInt32(row["TaxCode"]), Convert.ToDecimal(row["ProductCost"]), taxable)
             {
                 TaxList = taxable ? taxes : new Tuple<int, decimal, decimal>[0]
