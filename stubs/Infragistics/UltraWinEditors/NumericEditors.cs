@@ -460,6 +460,15 @@ namespace Infragistics.Win.UltraWinEditors
             set => ValueCore = value;
         }
 
+        /// <summary>Raised with ValueChanged: Mono's binding writes a bound ValueObject back on this event alone.</summary>
+        public event EventHandler ValueObjectChanged;
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            ValueObjectChanged?.Invoke(this, e);
+        }
+
         internal override int DefaultDecimalPlaces => 2;
     }
 

@@ -134,21 +134,22 @@ namespace Enterprise.Tests.Sales
             }
         }
 
-        // J19: a return by receipt: the receipt chooser finds the sale by the number typed on its
-        // receipt tab and shows it under its title with its customer, store and amount, its taxed
-        // line's tax rate; the one line of two ticked there by its check box (the taxed one) comes to
-        // the register's return from that receipt with its tax and the receipt's customer (of the home
-        // store), which its customer box shows, and its Total opens the refund tender for the line and
-        // its tax with the card the receipt was paid with beside its cash (spGetPayForCard), which
-        // stores the refund with the line's tax.
+        // J19: a return by receipt: the receipt chooser finds the sale by its phone's serial and an
+        // amount range typed on its search tab (the range compares the receipt's total with its
+        // tax; a zero box bounds nothing) and shows it under its title with its customer, store and
+        // amount, its taxed line's tax rate; the one line of two ticked there by its check box (the
+        // taxed one) comes to the register's return from that receipt with its tax and the
+        // receipt's customer (of the home store), which its customer box shows, and its Total opens
+        // the refund tender for the line and its tax with the card the receipt was paid with beside
+        // its cash (spGetPayForCard), which stores the refund with the line's tax.
         [Fact]
         public void ReturnALineFromItsReceipt()
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("DELETE FROM sl_ReceiptItems WHERE ReceiptID = 19019 OR TransactionID = 19019; DELETE FROM sl_ReceiptPayments WHERE ReceiptID = 19019; DELETE FROM sl_Receipts WHERE ReceiptID = 19019; " +
                         "INSERT INTO sl_Receipts (ReceiptID, ReceiptType, StoreID, TerminalID, UserName, CustomerID) VALUES (19019, 'S', 1, 'R1', 'manager', 102); " +
-                        "INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Quantity, UnitPrice, ExtendedPrice, Tax) VALUES " +
-                        "(19019, 2402, 'Flow screen guard', 1, 12.50, 12.50, 0), (19019, 1001, 'Phone case', 1, 20, 20, 1.65); " +
+                        "INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Quantity, UnitPrice, ExtendedPrice, Tax, Serial) VALUES " +
+                        "(19019, 2401, 'Flow handset', 1, 12.50, 12.50, 0, '356000000019019'), (19019, 1001, 'Phone case', 1, 20, 20, 1.65, NULL); " +
                         "INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName, CreditCardNumberMasked) VALUES " +
                         "(19019, 1, 12.49, 'Cash', NULL), (19019, 12, 10.00, 'Visa', '************4242')");
             var card = "";
@@ -156,7 +157,7 @@ namespace Enterprise.Tests.Sales
             using (Register(out register))
             {
                 string shown;
-                Assert.Equal("19019", Return(register, "19019", 1001, out shown));
+                Assert.Equal("20-34: ; 20-0: 19019", Return(register, "19019", 1001, out shown, "356000000019019"));
                 Assert.Equal("Select a Receipt|Bob Walters|Main Street|$34.15|0.000 %,8.250 %", shown);
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.TransactionID > 0);
                 Assert.Equal("1001|19019|-1|20.00", item.ProductID + "|" + item.TransactionID + "|" + item.Quantity + "|" + item.UnitPrice.ToString("0.00"));
@@ -235,10 +236,13 @@ namespace Enterprise.Tests.Sales
 
         // Returns the product of the receipt as the register's return does: the receipt chooser,
         // shown beside the register (semi-modal), is driven from a timer; answers the receipts found.
-        private static string Return(CashRegisterForm register, string receipt, int product, out string shown)
+        // Given a serial, it is typed on the search tab with the amounts from 20 to 34, then to 0: the
+        // answer names the receipts each search found.
+        private static string Return(CashRegisterForm register, string receipt, int product, out string shown, string serial = null)
         {
             var end = DateTime.Now.AddSeconds(30);
             var found = "";
+            var searched = "";
             var texts = "";
             var timer = new System.Windows.Forms.Timer { Interval = 20 };
             timer.Tick += (sender, e) =>
@@ -249,7 +253,18 @@ namespace Enterprise.Tests.Sales
                     return;
                 }
                 var document = viewer.Document;
-                if (document.GetFilter().IsReceiptNumNull())
+                if (serial != null && searched == "")
+                {
+                    Screens.Field<ValnoLia.Documents.UI.Controls.EditorControl>(viewer, "editorControlSerial").TextEditor.Value = serial;
+                    Screens.Field<ValnoLia.Documents.UI.Controls.CurrencyControl>(viewer, "currencyControlAmountFrom").DateTimeEditor.ValueObject = 20m;
+                    var to = Screens.Field<ValnoLia.Documents.UI.Controls.CurrencyControl>(viewer, "currencyControlAmountTo").DateTimeEditor;
+                    to.ValueObject = 34m;
+                    Call(viewer, "searchButton_Click", null, EventArgs.Empty);
+                    searched = "20-34: " + string.Join(",", document.Invoices.Select(r => r.ID)) + "; 20-0: ";
+                    to.ValueObject = 0m;
+                    Call(viewer, "searchButton_Click", null, EventArgs.Empty);
+                }
+                else if (serial == null && document.GetFilter().IsReceiptNumNull())
                 {
                     var tab = viewer.GetType().GetProperty("FilterTab", Any);
                     tab.SetValue(viewer, Enum.ToObject(tab.PropertyType, 1));
@@ -259,7 +274,7 @@ namespace Enterprise.Tests.Sales
                 else if (document.Products.Count > 0 && Ticked(viewer, product) || DateTime.Now > end)
                 {
                     timer.Stop();
-                    found = string.Join(",", document.Invoices.Select(r => r.ID));
+                    found = searched + string.Join(",", document.Invoices.Select(r => r.ID));
                     var cells = Screens.Field<UltraGrid>(viewer, "gridReceipts").Rows[0].Cells;
                     texts = string.Join("|", viewer.FindForm().Text, cells["CustomerName"].Text, cells["StoreName"].Text, cells["TotalSale"].Text,
                         string.Join(",", Screens.Field<UltraGrid>(viewer, "gridProducts").Rows.Cast<UltraGridRow>().Select(r => r.Cells["Tax"].Text)));

@@ -82,12 +82,15 @@ namespace WasServer.Areas.Sales
                 "FROM sl_Receipts r LEFT JOIN customers c ON c.CustomerID = r.CustomerID LEFT JOIN stores s ON s.ID = r.StoreID " +
                 "WHERE r.ReceiptType = 'S' AND r.Status = 'COMPLETED' " +
                 "AND (@ReceiptNum = '' OR CAST(r.ReceiptID AS CHAR) = @ReceiptNum) " +
-                "AND (@ReceiptNum <> '' OR ((@Customer = 0 OR r.CustomerID = @Customer) AND DATE(r.CreatedOn) BETWEEN DATE(@DateFrom) AND DATE(@DateTo))) " +
+                "AND (@ReceiptNum <> '' OR ((@Customer = 0 OR r.CustomerID = @Customer) AND DATE(r.CreatedOn) BETWEEN DATE(@DateFrom) AND DATE(@DateTo) " +
+                "AND (@Serial = '' OR EXISTS (SELECT 1 FROM sl_ReceiptItems x WHERE x.ReceiptID = r.ReceiptID AND x.Serial = @Serial)))) " +
                 "AND (IFNULL(@Stores, '') = '' OR FIND_IN_SET(r.StoreID, @Stores) > 0) AND (@Store = 0 OR r.StoreID = @Store) " +
-                "AND (@AllStores OR r.StoreID = @CurrentLocationID) ORDER BY r.ReceiptID DESC",
+                "AND (@AllStores OR r.StoreID = @CurrentLocationID) " +
+                "HAVING @ReceiptNum <> '' OR ((@AmountFrom = 0 OR TotalSale >= @AmountFrom) AND (@AmountTo = 0 OR TotalSale <= @AmountTo)) ORDER BY r.ReceiptID DESC",
                 "ReceiptNum", number.Trim(), "Customer", value("Customer") ?? 0, "DateFrom", value("DateFrom"), "DateTo", value("DateTo"),
                 "Stores", value("Stores"), "Store", value("Store") ?? 0, "AllStores", value("IsReturnFromAllStores") ?? false,
-                "CurrentLocationID", value("CurrentLocationID"));
+                "CurrentLocationID", value("CurrentLocationID"), "Serial", Convert.ToString(value("Serial")).Trim(),
+                "AmountFrom", value("AmountFrom") ?? 0, "AmountTo", value("AmountTo") ?? 0);
             // As a plain data set: the typed one writes its declared schema, without the UTC mode.
             var plain = new DataSet(answer.DataSetName);
             plain.Merge(answer.Invoices);

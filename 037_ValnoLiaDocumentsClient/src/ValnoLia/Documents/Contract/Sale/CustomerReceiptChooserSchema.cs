@@ -386,7 +386,8 @@ namespace ValnoLia.Documents.Contract.Sale
                 base.Columns.Add(this.columnProductID);
                 this.columnBundleID = new DataColumn("BundleID", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnBundleID);
-                // The chooser's amount boxes bind these.
+                // The chooser's serial and amount boxes bind these.
+                base.Columns.Add(new DataColumn("Serial", typeof(string), null, MappingType.Element));
                 base.Columns.Add(new DataColumn("AmountFrom", typeof(decimal), null, MappingType.Element));
                 base.Columns.Add(new DataColumn("AmountTo", typeof(decimal), null, MappingType.Element));
             }
