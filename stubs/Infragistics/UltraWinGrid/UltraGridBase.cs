@@ -1240,11 +1240,10 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Rows were added, removed, hidden or reordered.</summary>
         internal void RowsChanged()
         {
+            // The rows follow the list at once, also while the view waits to show them: a row the list removed is not read.
+            visibleRows = VisibleRootRows();
             if (viewAdding)
-            {
-                visibleRows = VisibleRootRows();
                 return;
-            }
             if (initializing || updateCount > 0)
             {
                 layoutDirty = true;

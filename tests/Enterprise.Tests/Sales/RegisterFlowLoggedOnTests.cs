@@ -134,9 +134,10 @@ namespace Enterprise.Tests.Sales
             }
         }
 
-        // J19: a return by receipt: the receipt chooser finds the sale by its phone's serial and an
-        // amount range typed on its search tab (the range compares the receipt's total with its
-        // tax; a zero box bounds nothing) and shows it under its title with its customer, store and
+        // J19: a return by receipt: the receipt chooser, having listed all receipts, finds the sale by
+        // its phone's serial and an amount range typed on its search tab (the range compares the
+        // receipt's total with its tax; a zero box bounds nothing), its grid then listing just that
+        // one without an error, and shows it under its title with its customer, store and
         // amount, its taxed line's tax rate; the one line of two ticked there by its check box (the
         // taxed one) comes to the register's return from that receipt with its tax and the
         // receipt's customer (of the home store), which its customer box shows, and its Total opens
@@ -157,7 +158,7 @@ namespace Enterprise.Tests.Sales
             using (Register(out register))
             {
                 string shown;
-                Assert.Equal("20-34: ; 20-0: 19019", Return(register, "19019", 1001, out shown, "356000000019019"));
+                Assert.Equal("all; 20-34: ; 20-0: 19019", Return(register, "19019", 1001, out shown, "356000000019019"));
                 Assert.Equal("Select a Receipt|Bob Walters|Main Street|$34.15|0.000 %,8.250 %", shown);
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.TransactionID > 0);
                 Assert.Equal("1001|19019|-1|20.00", item.ProductID + "|" + item.TransactionID + "|" + item.Quantity + "|" + item.UnitPrice.ToString("0.00"));
@@ -255,12 +256,15 @@ namespace Enterprise.Tests.Sales
                 var document = viewer.Document;
                 if (serial != null && searched == "")
                 {
+                    // A search with nothing set lists all receipts; the serial's then lists fewer in the same grid.
+                    Call(viewer, "searchButton_Click", null, EventArgs.Empty);
+                    var all = document.Invoices.Count > 1 ? "all; " : "";
                     Screens.Field<ValnoLia.Documents.UI.Controls.EditorControl>(viewer, "editorControlSerial").TextEditor.Value = serial;
                     Screens.Field<ValnoLia.Documents.UI.Controls.CurrencyControl>(viewer, "currencyControlAmountFrom").DateTimeEditor.ValueObject = 20m;
                     var to = Screens.Field<ValnoLia.Documents.UI.Controls.CurrencyControl>(viewer, "currencyControlAmountTo").DateTimeEditor;
                     to.ValueObject = 34m;
                     Call(viewer, "searchButton_Click", null, EventArgs.Empty);
-                    searched = "20-34: " + string.Join(",", document.Invoices.Select(r => r.ID)) + "; 20-0: ";
+                    searched = all + "20-34: " + string.Join(",", document.Invoices.Select(r => r.ID)) + "; 20-0: ";
                     to.ValueObject = 0m;
                     Call(viewer, "searchButton_Click", null, EventArgs.Empty);
                 }
@@ -274,7 +278,8 @@ namespace Enterprise.Tests.Sales
                 else if (document.Products.Count > 0 && Ticked(viewer, product) || DateTime.Now > end)
                 {
                     timer.Stop();
-                    found = searched + string.Join(",", document.Invoices.Select(r => r.ID));
+                    var listed = Screens.Field<Control>(viewer, "gridReceipts").Controls.OfType<DataGridView>().Single().RowCount;
+                    found = searched + string.Join(",", document.Invoices.Select(r => r.ID)) + (listed == document.Invoices.Count ? "" : " listing " + listed);
                     var cells = Screens.Field<UltraGrid>(viewer, "gridReceipts").Rows[0].Cells;
                     texts = string.Join("|", viewer.FindForm().Text, cells["CustomerName"].Text, cells["StoreName"].Text, cells["TotalSale"].Text,
                         string.Join(",", Screens.Field<UltraGrid>(viewer, "gridProducts").Rows.Cast<UltraGridRow>().Select(r => r.Cells["Tax"].Text)));
@@ -284,7 +289,8 @@ namespace Enterprise.Tests.Sales
             timer.Start();
             try
             {
-                Screens.While(() => Call(register, "miNewReturn_Click", null, EventArgs.Empty));
+                var errors = Screens.While(() => Call(register, "miNewReturn_Click", null, EventArgs.Empty)).Dialogs.Where(d => d.Contains("MessageBox"));
+                found += string.Concat(errors);
             }
             finally
             {
