@@ -167,18 +167,21 @@ namespace Enterprise.Tests.Sales
                         "(1, 'R1', 1, 'SALE', 21.65, 'manager'), (1, 'R1', 1, 'CLOSE', 121.65, 'manager'), (1, 'R1', 2, 'OPEN', 0, 'manager')");
             var refused = Screens.While(() => ClientLibraryLinker.Projects32Linker.ShowEditScreen(Screens.Main, "2", "R1", 1));
             Assert.Contains(refused.Dialogs, d => d.Contains("Register info wasn't received"));
+            var location = "";
             var edited = Screens.While(() => ClientLibraryLinker.Projects32Linker.ShowEditScreen(Screens.Main, "1", "R1", 1), dialog =>
             {
                 if (dialog.GetType().Name != "EditRegisterScreen")
                 {
                     return false;
                 }
+                location = Screens.Field<System.Windows.Forms.Control>(dialog, "labelLocation").Text;
                 var document = (ValnoLia.Contract.POSClosing.EditRegisterDocument)dialog.GetType().GetProperty("Document").GetValue(dialog);
                 document.Float = 40m;
                 document.Notes = "Recounted";
                 dialog.BeginInvoke(new System.Action(() => Screens.Field<Infragistics.Win.Misc.UltraButton>(dialog, "buttonOK").PerformClick()));
                 return true;
             });
+            Assert.Equal("Main Street", location);
             Assert.Contains(edited.Dialogs, d => d.Contains("is updated by manager; deposit 81.65."));
             Assert.Equal("121.6500|40.0000|Recounted", string.Join("|", WasHost.Sql("SELECT CashAmount, CashFloat, Notes FROM sl_CashRegisterLog WHERE ActionType = 'CLOSE'").Tables[0].Rows[0].ItemArray));
             using (var opened = Screens.Fire("ShowEditClosedBatch"))

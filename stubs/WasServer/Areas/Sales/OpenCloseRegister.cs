@@ -89,6 +89,7 @@ namespace WasServer.Areas.Sales
             document.PosOpened.CopyFrom(new PosInfo(pos.PosID, pos.LocationID, Convert.ToString(opened[0]["UserName"]), (DateTime)opened[0]["CreatedOn"]));
             document.PosClosing.CopyFrom(new PosInfo(pos.PosID, pos.LocationID, Convert.ToString(close["UserName"]), (DateTime)close["CreatedOn"]));
             document.BatchId = batch;
+            document.Location = Convert.ToString(Database.Fill("SELECT Nick FROM stores WHERE ID = @StoreID", CommandType.Text, Values(pos, batch)).Tables[0].Rows[0][0]);
             document.Float = close["CashFloat"] is DBNull ? 0m : Convert.ToDecimal(close["CashFloat"]);
             document.Notes = Convert.ToString(close["Notes"]);
             document.Reconciles.Add(EditRegisterDocument.RecordTypeCash, Convert.ToDecimal(close["CashAmount"]), Scalar(SystemCount("CashAmount"), pos, batch), "Cash", true, false);
