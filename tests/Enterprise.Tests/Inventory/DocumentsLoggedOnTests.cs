@@ -693,7 +693,8 @@ namespace Enterprise.Tests.Inventory
         }
 
         // J65, J64: a scanned count's line (no bin of its own) counted 2 and posted with the Post tool leaves 2 where 4
-        // were; an Add adjustment of 2, then a Subtract of 1, posted with their editors' Post tool, move the stock by as much;
+        // were; that stock taken away, an Add adjustment of 2 (its line has no bin) makes the store's row in its first bin,
+        // and it and a Subtract of 1, posted with their editors' Post tool, move the stock by as much;
         // each posted again with a line of 1 added moves that line's stock once, and posted again unchanged moves nothing.
         [Fact]
         public void CountsAndAdjustmentsMoveTheStock()
@@ -706,7 +707,8 @@ namespace Enterprise.Tests.Inventory
                 using (var posted = Screens.While(() => Tool(viewer, "Post"), Answer))
                     Assert.EndsWith("the document has been posted.", Assert.Single(posted.Dialogs));
                 Assert.Equal(2, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265")));
-                foreach (var (type, quantity, stock, again) in new[] { (5, 2, 4, 5), (6, 1, 4, 3) })
+                WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2265");
+                foreach (var (type, quantity, stock, again) in new[] { (5, 2, 2, 3), (6, 1, 2, 1) })
                 {
                     var adjustment = (ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.NewWirelessDocument(Button(diagram, type).Action.SystemDocumentType, out _);
                     var line = ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDetail.NewInvAdjustmentDetail((ValnoLia.Documents.Processes.DocumentTypes)type);
@@ -717,6 +719,7 @@ namespace Enterprise.Tests.Inventory
                     using (var posted = Screens.While(() => Tool(adjusting.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer, "Post"), Answer))
                         Assert.EndsWith("the document has been posted.", Assert.Single(posted.Dialogs));
                     Assert.Equal(stock, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265")));
+                    Assert.Equal("Sales floor", WasHost.Scalar("SELECT b.Name FROM inv_Stock s JOIN inv_Bins b ON b.ID = s.BinID WHERE s.ProductID = 2265"));
                     var added = ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDetail.NewInvAdjustmentDetail((ValnoLia.Documents.Processes.DocumentTypes)type);
                     adjustment.Details.Add(added);
                     added.ProductID = 2265;

@@ -3,7 +3,8 @@
 // with the posted status 2). Answered plainly from what the adjustment carries when its kept status was not
 // posted, and from what it changed when it was (Documents.Change): each line's serials (InvSerialProduct) enter (Add, in the serial's bin) or leave (Subtract) the
 // store's stock (inv_Stock), a line without serials adds its quantity to, or takes it from, the product's first
-// stock row without a serial there (in the line's bin when it names one; an Add with none makes one). Removed
+// stock row without a serial there (in the line's bin when it names one; an Add with none makes one, in the
+// line's bin or else the store's first bin, as the register's sale does). Removed
 // lines and serials (their operations) are left out.
 using System;
 using System.Data;
@@ -35,7 +36,7 @@ namespace WasServer.Areas.Inventory
                 }
                 if (its.Length == 0 && Database.Execute("UPDATE inv_Stock SET Quantity = Quantity + @Quantity WHERE StoreID = @StoreID AND ProductID = @ProductID " +
                     "AND IFNULL(Serial, '') = '' AND (@BinID = 0 OR BinID = @BinID) ORDER BY ID LIMIT 1", CommandType.Text, stock) == 0 && add)
-                    Database.Execute("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Quantity) VALUES (@StoreID, @BinID, @ProductID, @Quantity)", CommandType.Text, stock);
+                    Database.Execute("INSERT INTO inv_Stock (StoreID, BinID, ProductID, Quantity) VALUES (@StoreID, COALESCE(NULLIF(@BinID, 0), (SELECT MIN(b.ID) FROM inv_Bins b), 0), @ProductID, @Quantity)", CommandType.Text, stock);
             }
         }
     }
