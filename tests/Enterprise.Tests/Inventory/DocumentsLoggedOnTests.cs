@@ -226,7 +226,9 @@ namespace Enterprise.Tests.Inventory
 
         // J66/J60: a new receiving's parent chooser (semi-modal) lists the chosen vendor's open approval and takes it,
         // with the approval's line read back from the server; the receiving is kept with its creating date, vendor and
-        // line and opens again with them; posted, its line's quantity is added to the store's stock, once.
+        // line and opens again with them; reopened in its editor, the draft is posted from its toolbar (issue 75 item 3),
+        // its line's quantity added to the store's stock, once; reopened posted, its line shows its approval's quantity
+        // and number (item 2).
         [Fact]
         public void ANewReceivingsChooserTakesTheOpenApproval()
         {
@@ -268,20 +270,30 @@ namespace Enterprise.Tests.Inventory
                     using (var resaved = Screens.While(() => DocumentFactory.SaveWirelessDocument(again)))
                         Assert.Empty(resaved.Dialogs);
                     Assert.Equal(3, ((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)DocumentFactory.OpenDocument(receiving.ID)).Details.Single(d => d.ProductID == 2265).Quantity);
-                    // Posted (the viewer's post: a draft becomes posted, then saved), its line's quantity is the store's stock; saved posted again, it is not added again.
-                    Func<object> stock = () => WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265 AND StoreID = @Store", ("Store", LoggedOn.HomeStore));
-                    Assert.Equal(DBNull.Value, stock());
-                    again.DocumentStatusID = (int)ValnoLia.Documents.WirelessDocumentStatuses.edsPosted;
-                    for (var i = 0; i < 2; i++)
-                        using (var posted = Screens.While(() => DocumentFactory.SaveWirelessDocument(again)))
-                            Assert.Empty(posted.Dialogs);
-                    Assert.Equal(3m, Convert.ToDecimal(stock()));
-                    Assert.Equal(1, Convert.ToInt32(WasHost.Scalar("SELECT BinID FROM inv_Stock WHERE ProductID = 2265"))); // the bin its editor shows, the type's default
-                    // Its approval, received in full, is closed.
-                    Assert.Equal(4, Convert.ToInt32(WasHost.Scalar("SELECT DocumentStatusID FROM inv_Documents WHERE ID = @ID", ("ID", approval.ID.ToString()))));
                     using (Screens.While(() => editor.Windows.Single().Close(), ChooseVendor))
                         Assert.True(editor.Windows.Single().IsDisposed);
                 }
+                // Reopened, the saved draft is editable (the manager holds the receiving's Modify Draft) and its toolbar's Post posts it
+                // (a draft becomes posted, then saved): its line's quantity is the store's stock; saved posted again, it is not added again.
+                Func<object> stock = () => WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265 AND StoreID = @Store", ("Store", LoggedOn.HomeStore));
+                Assert.Equal(DBNull.Value, stock());
+                var draft = DocumentFactory.OpenDocument(receiving.ID);
+                using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(draft)))
+                {
+                    var viewer = (WirelessDocumentViewerBase)editor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
+                    Assert.False(viewer.ReadOnly);
+                    using (var posted = Screens.While(() => Tool(viewer, "Post")))
+                        Assert.EndsWith("has been posted.", Assert.Single(posted.Dialogs));
+                }
+                using (var posted = Screens.While(() => DocumentFactory.SaveWirelessDocument(draft)))
+                    Assert.Empty(posted.Dialogs);
+                Assert.Equal(3m, Convert.ToDecimal(stock()));
+                Assert.Equal(1, Convert.ToInt32(WasHost.Scalar("SELECT BinID FROM inv_Stock WHERE ProductID = 2265"))); // the bin its editor shows, the type's default
+                // Its approval, received in full, is closed.
+                Assert.Equal(4, Convert.ToInt32(WasHost.Scalar("SELECT DocumentStatusID FROM inv_Documents WHERE ID = @ID", ("ID", approval.ID.ToString()))));
+                // Reopened posted, its line shows the approval's quantity and number (POGrid's Approved Qty and Approval #).
+                var received = ((ValnoLia.Documents.Processes.PurchaseOrder.CommodityWirelessDocument)DocumentFactory.OpenDocument(receiving.ID)).Details.Single(d => d.ProductID == 2265);
+                Assert.Equal(new object[] { 3, approval.DocumentNumber }, new object[] { received.ParentQuantity, received.ParentDocNumber });
             }
             finally
             {

@@ -8,7 +8,7 @@
 //                                  -> the document's data set kept in inv_Documents with its header (an update's
 //                                     changed rows merged into the kept ones)
 //   open (8CF8CCFE)                -> the document's data set as it was saved, with the row's status (and an invoicing
-//                                     document's customer's name)
+//                                     document's customer's name), its lines' parents' numbers and quantities
 //   void (2111DD21)                -> the document's status becomes voided
 //   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects (its keyword in the number,
 //                                     sides, title, tracking and reference numbers, memo or note), and the finder's grid rows
@@ -327,7 +327,38 @@ namespace WasServer.Areas.Inventory
                 header["ReceiverName"] = Database.Fill("SELECT IF(AccountType = 'P', CONCAT(LastName, ', ', FirstName), CompanyName) FROM customers WHERE CustomerID = @ID",
                     CommandType.Text, ShellData.Parameters("ID", header["ReceiverId"].ToString())).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault() ?? DBNull.Value;
             }
+            // A line taken from a parent shows its parent's number and quantity (034 POGrid's Approval # and Approved Qty, STGrid's
+            // Request #...), which the client fills only as it copies the parent and never writes: 041 WirelessDetail.OnReadXml reads
+            // ParentDocNumber after ParentDocId, CommodityWirelessDetail's ParentQuantity after MinPrice.
+            foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.Columns.Contains("ParentDocId") && t.Columns.Contains("MinPrice")))
+            {
+                foreach (var added in new[] { "ParentDocNumber:ParentDocId", "ParentQuantity:MinPrice" })
+                    if (!lines.Columns.Contains(added.Split(':')[0]))
+                        lines.Columns.Add(added.Split(':')[0], typeof(string)).SetOrdinal(lines.Columns[added.Split(':')[1]].Ordinal + 1);
+                foreach (DataRow line in lines.Rows)
+                {
+                    var parent = ParentLine(line);
+                    if (parent != null)
+                    {
+                        line["ParentDocNumber"] = Header(parent.Table.DataSet)["DocNumber"];
+                        line["ParentQuantity"] = parent["Quantity"];
+                    }
+                }
+            }
             return ShellData.Answer(document);
+        }
+
+        // A line's parent line (ParentDocId, ParentItemId) in its kept document's data set, or null.
+        internal static DataRow ParentLine(DataRow line)
+        {
+            if (!line.Table.Columns.Contains("ParentItemId") || line.IsNull("ParentItemId") || !line.Table.Columns.Contains("ParentDocId"))
+                return null;
+            var kept = Database.Fill("SELECT Data FROM inv_Documents WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", line["ParentDocId"].ToString())).Tables[0];
+            if (kept.Rows.Count == 0)
+                return null;
+            var parent = new DataSet();
+            parent.ReadXml(new StringReader((string)kept.Rows[0]["Data"]), XmlReadMode.ReadSchema);
+            return parent.Tables[line.Table.TableName]?.Rows.Cast<DataRow>().FirstOrDefault(l => l["Id"].ToString() == line["ParentItemId"].ToString());
         }
 
         [DoProcess("2111DD21-90B1-489B-B99D-08A9F378A4CA")]

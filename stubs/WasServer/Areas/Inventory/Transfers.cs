@@ -9,8 +9,6 @@
 // (041 STDetail reads ApprovedQty; its writer has none): its parent line's, or, where that has none, its quantity.
 using System;
 using System.Data;
-using System.IO;
-using System.Linq;
 using WasServer.Services;
 using WasServer.Sql;
 
@@ -52,23 +50,10 @@ namespace WasServer.Areas.Inventory
                 lines.Columns.Add("ApprovedQty", typeof(string));
             foreach (DataRow line in lines.Rows)
             {
-                var parent = ParentLine(line);
+                var parent = Documents.ParentLine(line);
                 if (parent != null && line.IsNull("ApprovedQty"))
                     line["ApprovedQty"] = parent.Table.Columns.Contains("ApprovedQty") && !parent.IsNull("ApprovedQty") ? parent["ApprovedQty"] : parent["Quantity"];
             }
-        }
-
-        // A line's parent line (ParentDocId, ParentItemId) in its kept document's data set, or null.
-        static DataRow ParentLine(DataRow line)
-        {
-            if (!line.Table.Columns.Contains("ParentItemId") || line.IsNull("ParentItemId") || !line.Table.Columns.Contains("ParentDocId"))
-                return null;
-            var kept = Database.Fill("SELECT Data FROM inv_Documents WHERE ID = @ID", CommandType.Text, ShellData.Parameters("ID", line["ParentDocId"].ToString())).Tables[0];
-            if (kept.Rows.Count == 0)
-                return null;
-            var parent = new DataSet();
-            parent.ReadXml(new StringReader((string)kept.Rows[0]["Data"]), XmlReadMode.ReadSchema);
-            return parent.Tables["STDetails"]?.Rows.Cast<DataRow>().FirstOrDefault(l => l["Id"].ToString() == line["ParentItemId"].ToString());
         }
     }
 }
