@@ -726,6 +726,31 @@ namespace Enterprise.Tests.Inventory
                             Assert.Empty(reposted.Dialogs);
                     Assert.Equal(again, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265")));
                 }
+                // Issue 75: an Add adjustment's line picked in the Products & Services finder (its add row's Lookup button, the
+                // case searched and selected) takes the case's cost, as a typed code's line does, and the posted total follows it.
+                var picking = (ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.NewWirelessDocument(Button(diagram, 5).Action.SystemDocumentType, out _);
+                using (var pickingEditor = Screens.While(() => DocumentFactory.OpenDocumentEditor(picking)))
+                {
+                    var pickingViewer = pickingEditor.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer;
+                    var lines = Screens.Descendants(pickingViewer).OfType<ValnoLia.Documents.UI.Components.Document.Control.Grid.InvAdjAddGrid>().Single();
+                    using (var finder = Screens.While(() => Screens.Call(lines, "OnClickCellButton", new Infragistics.Win.UltraWinGrid.CellEventArgs(lines.Rows.TemplateAddRow.Cells["Lookup"]))))
+                    {
+                        var manager = finder.Windows.Single(w => w.GetType().Name == "ProductManager");
+                        Screens.Field<System.Windows.Forms.Control>(manager, "txtSearch").Text = "Counted case";
+                        Screens.Call(manager, "btnSearch_Click", null, EventArgs.Empty);
+                        var products = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(manager, "dgProducts");
+                        products.ActiveRow = products.Rows.Single();
+                        products.Rows[0].Selected = true;
+                        using (var chosen = Screens.While(() => Screens.Call(manager, "btnSelect_Click", null, EventArgs.Empty)))
+                            Assert.Empty(chosen.Dialogs);
+                    }
+                    var pickedLine = picking.Details.Single();
+                    Assert.Equal(7m, pickedLine.Cost);
+                    pickedLine.Quantity = 2;
+                    using (var posted = Screens.While(() => Tool(pickingViewer, "Post"), Answer))
+                        Assert.EndsWith("the document has been posted.", Assert.Single(posted.Dialogs));
+                    Assert.Equal(14m, Convert.ToDecimal(WasHost.Scalar("SELECT TotalAmount FROM inv_Documents WHERE ID = @ID", ("ID", picking.ID.ToString()))));
+                }
             }, true);
         }
 
@@ -751,7 +776,7 @@ namespace Enterprise.Tests.Inventory
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("UPDATE inv_StockLocks SET Released = 1 WHERE LocationID = @Store", ("Store", LoggedOn.HomeStore));
-            WasHost.Sql("REPLACE INTO ps_Products (ID, UPC, ShortDescription, InventoryType) VALUES (2265, 'CNT-2265', 'Counted case', 3)");
+            WasHost.Sql("REPLACE INTO ps_Products (ID, UPC, ShortDescription, InventoryType, ProductCost) VALUES (2265, 'CNT-2265', 'Counted case', 3, 7)");
             WasHost.Sql("DELETE FROM inv_Stock WHERE ProductID = 2265");
             // A posted count sets every line's stock, the uncounted ones to 0: the store's stock is kept to be put back.
             WasHost.Sql("DROP TABLE IF EXISTS j65_Stock");
