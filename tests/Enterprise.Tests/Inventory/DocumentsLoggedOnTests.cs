@@ -694,7 +694,8 @@ namespace Enterprise.Tests.Inventory
 
         // J65, J64: a scanned count's line (no bin of its own) counted 2 and posted with the Post tool leaves 2 where 4
         // were; an Add adjustment of 2, then a Subtract of 1, posted with their editors' Post tool, move the stock by as much;
-        // each posted again with a line of 1 added moves that line's stock once, and posted again unchanged moves nothing.
+        // each posted again with a line of 1 added moves that line's stock once, and posted again unchanged moves nothing;
+        // a line deleted from the kept draft or the posted adjustment (issue 75) stays gone, the posted one's stock back.
         [Fact]
         public void CountsAndAdjustmentsMoveTheStock()
         {
@@ -706,13 +707,28 @@ namespace Enterprise.Tests.Inventory
                 using (var posted = Screens.While(() => Tool(viewer, "Post"), Answer))
                     Assert.EndsWith("the document has been posted.", Assert.Single(posted.Dialogs));
                 Assert.Equal(2, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265")));
-                foreach (var (type, quantity, stock, again) in new[] { (5, 2, 4, 5), (6, 1, 4, 3) })
+                foreach (var (type, quantity, stock, again) in new[] { (5, 2, 4, 5), (6, 1, 3, 2) })
                 {
                     var adjustment = (ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.NewWirelessDocument(Button(diagram, type).Action.SystemDocumentType, out _);
                     var line = ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDetail.NewInvAdjustmentDetail((ValnoLia.Documents.Processes.DocumentTypes)type);
                     adjustment.Details.Add(line);
                     line.ProductID = 2265;
                     line.Quantity = quantity;
+                    // A second line of 1, kept with the draft, deleted and saved again, is gone when the draft is reopened, whose post
+                    // moves the first line's stock alone.
+                    var dropped = ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDetail.NewInvAdjustmentDetail((ValnoLia.Documents.Processes.DocumentTypes)type);
+                    adjustment.Details.Add(dropped);
+                    dropped.ProductID = 2265;
+                    dropped.Quantity = 1;
+                    foreach (var delete in new[] { false, true })
+                    {
+                        if (delete)
+                            adjustment.Details.Remove(dropped);
+                        using (var saved = Screens.While(() => DocumentFactory.SaveWirelessDocument(adjustment)))
+                            Assert.Empty(saved.Dialogs);
+                    }
+                    adjustment = (ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.OpenDocument(adjustment.ID);
+                    Assert.Equal(new[] { line.ID }, adjustment.Details.Select(d => d.ID));
                     using (var adjusting = Screens.While(() => DocumentFactory.OpenDocumentEditor(adjustment)))
                     using (var posted = Screens.While(() => Tool(adjusting.Windows.OfType<WirelessDocumentSimpleForm>().Single().ContainerControl.Viewer, "Post"), Answer))
                         Assert.EndsWith("the document has been posted.", Assert.Single(posted.Dialogs));
@@ -725,6 +741,12 @@ namespace Enterprise.Tests.Inventory
                         using (var reposted = Screens.While(() => DocumentFactory.SaveWirelessDocument(adjustment)))
                             Assert.Empty(reposted.Dialogs);
                     Assert.Equal(again, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265")));
+                    // The added line deleted from the posted adjustment and saved takes its 1 back, and stays gone when it is reopened.
+                    adjustment.Details.Remove(added);
+                    using (var removed = Screens.While(() => DocumentFactory.SaveWirelessDocument(adjustment)))
+                        Assert.Empty(removed.Dialogs);
+                    Assert.Equal(stock, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265")));
+                    Assert.Equal(new[] { line.ID }, ((ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.OpenDocument(adjustment.ID)).Details.Select(d => d.ID));
                 }
             }, true);
         }

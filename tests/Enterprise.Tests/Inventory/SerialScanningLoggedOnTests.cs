@@ -34,7 +34,10 @@ namespace Enterprise.Tests.Inventory
             receiving.SenderID = 10;
             receiving.ReceiverID = LoggedOn.HomeStore;
             receiving.DocumentStatusID = 1; // a draft, as the editor saves it
-            ((ValnoLia.Documents.CommodityWirelessDetail)receiving.Details.AddNew()).ProductID = 2267;
+            // Its line is kept with a quantity: a draft's line of none is sent as a removed one (041 WirelessDetail.OperationType 3).
+            var line = (ValnoLia.Documents.CommodityWirelessDetail)receiving.Details.AddNew();
+            line.ProductID = 2267;
+            line.Quantity = 1;
             try
             {
                 using (var saved = Screens.While(() => DocumentFactory.SaveWirelessDocument(receiving)))

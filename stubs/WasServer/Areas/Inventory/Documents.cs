@@ -13,7 +13,7 @@
 //   document finder (D734B3DF)     -> CommonDocument rows of the documents the filter selects (its keyword in the number,
 //                                     sides, title, tracking and reference numbers, memo or note), and the finder's grid rows
 //   e-statuses (82F46170)          -> inv_EStatuses (ID, Name)
-// A document is kept and read back as the client sent it; a count's, an adjustment's, a receiving's, a stock maintenance's, a
+// A document is kept and read back as the client sent it, less its removed lines; a count's, an adjustment's, a receiving's, a stock maintenance's, a
 // return shipment's and a store transfer's shipping and receiving post change the stores' stock (Counts.cs, Adjustments.cs,
 // Receivings.cs, StockMaintenance.cs, ReturnShipments.cs, Transfers.cs), and a purchase order's approval's, receiving's and bill's,
 // a store transfer's receiving's and an invoice's post moves its parents.
@@ -204,8 +204,20 @@ namespace WasServer.Areas.Inventory
                     if (serials.Columns.Contains("ItemStatusId") && Array.IndexOf(statuses, row["ItemStatusId"].ToString()) >= 0)
                         row["ItemStatusId"] = Array.IndexOf(statuses, row["ItemStatusId"].ToString()).ToString();
             }
+            // A removed line (3, 4: deleted, or of no quantity in a document not open) leaves the kept document with its serials (the rows
+            // that name it), as the client reads every line it gets as a live one (041 WirelessDetail.OnReadXml); the stock steps below
+            // read it from the document as sent.
+            var stored = document.Copy();
+            foreach (var lines in stored.Tables.Cast<DataTable>().Where(t => t.Columns.Contains("ProductId")))
+                foreach (var line in lines.Rows.Cast<DataRow>().Except(KeptLines(lines)).ToList())
+                {
+                    foreach (var its in stored.Tables.Cast<DataTable>().Where(t => t.Columns.Contains("CommodityDocumentDetailListId")))
+                        foreach (var serial in its.Rows.Cast<DataRow>().Where(s => s["CommodityDocumentDetailListId"].ToString() == line["Id"].ToString()).ToList())
+                            its.Rows.Remove(serial);
+                    lines.Rows.Remove(line);
+                }
             var xml = new StringWriter();
-            document.WriteXml(xml, XmlWriteMode.WriteSchema);
+            stored.WriteXml(xml, XmlWriteMode.WriteSchema);
             var values = new Dictionary<string, object>
             {
                 { "ID", header["Id"].ToString() },
