@@ -2010,8 +2010,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            // A disabled cell is never activated: its button is clicked only where its row's activation shows it (the register's line delete).
             if (e.Button == MouseButtons.Left && OwnEditButton(e.RowIndex, e.ColumnIndex) is UltraGridCell edit && e.X >= view.Columns[e.ColumnIndex].Width - view.Rows[e.RowIndex].Height
-                && edit.Activation != Activation.Disabled)
+                && (edit.Activation != Activation.Disabled || edit.Column.ButtonDisplayStyle == ButtonDisplayStyle.OnRowActivate))
                 OnClickCellButton(new CellEventArgs(edit));
             if (e.Button == MouseButtons.Left && AddRowEditButton(e.RowIndex, e.ColumnIndex) is UltraGridColumn addColumn && e.X >= view.Columns[e.ColumnIndex].Width - view.Rows[e.RowIndex].Height
                 && AddNewRow(RootBand()) is UltraGridRow added)
