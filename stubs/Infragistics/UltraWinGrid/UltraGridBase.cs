@@ -619,11 +619,14 @@ namespace Infragistics.Win.UltraWinGrid
                     break;
                 default:
                     rows.Sync();
-                    // An active row its list no longer has just goes (no BeforeRowDeactivate: its item can't be read).
+                    // An active row its list no longer has just goes (no BeforeRowDeactivate: its item can't be read);
+                    // a deleted one hands on to the row at its index or the last (where the currency manager stays).
                     if (activeRow != null && !rows.Contains(activeRow) && activeRow.ParentRow == null)
                     {
                         activeRow = null;
                         activeCell = null;
+                        if (e.ListChangedType == ListChangedType.ItemDeleted && rows.List.Count > 0)
+                            SetActiveRow(rows.GetRowWithListIndex(Math.Min(e.NewIndex, rows.List.Count - 1)), false);
                     }
                     Selected.RemoveMissing();
                     RowsChanged();

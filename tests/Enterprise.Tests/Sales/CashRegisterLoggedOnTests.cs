@@ -96,9 +96,10 @@ namespace Enterprise.Tests.Sales
                     shortTender = button.Enabled;
                     return paid;
                 };
-                // J14 (issue 74): three lines rung up, the second's delete button (its SaleItemImage cell's, a disabled cell whose
-                // button shows on its row's activation) clicked as a user clicks it: the line goes, the total follows. The first is
-                // rung up by the home page's Quick Sale, whose sale's page shows the list.
+                // J14 (issue 74): four lines rung up, the first's delete button (its SaleItemImage cell's, a disabled cell whose
+                // button shows on its row's activation) clicked as a user clicks it, then the next line's straight after (issue 78:
+                // the grid's active row moves on to the next line, so Delete stays on): both lines go, the total follows. The first
+                // is rung up by the home page's Quick Sale, whose sale's page shows the list.
                 Screens.Until(() => register.Controls[0].GetType().Name == "SaleChooserPaintPage", "the home page");
                 Call(register.Controls[0], "RunQuickSale", "000111222333");
                 var view = Screens.Descendants(Screens.Field<Control>(register, "dgSaleItems")).OfType<DataGridView>().Single();
@@ -106,13 +107,17 @@ namespace Enterprise.Tests.Sales
                 Screens.Until(() => view.Visible && view.RowCount == 2 && view.Height > 0, "the sale's list");
                 Screens.While(() => Call(register, "customerPanelN_OnScanned", "500000000503", null));
                 Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222444", null));
-                Assert.Equal(4, view.RowCount);
-                var button = view.GetCellDisplayRectangle(view.Columns["SaleItemImage"].Index, 1, false);
-                foreach (var name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-                    Screens.While(() => Call(view, name, new MouseEventArgs(MouseButtons.Left, 1, button.Right - button.Height / 2, button.Y + button.Height / 2, 0)));
-                Assert.Equal("1001 1002", string.Join(" ", register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.IsCompleted).Select(i => i.ProductID)));
-                Assert.Equal(36.65m, Screens.Field<CashRegisterTotals>(register, "_totals").SaleAmount);
-                TenderInCash(register, pay(36.65m), out _);
+                Screens.While(() => Call(register, "customerPanelN_OnScanned", "500000000503", null));
+                Assert.Equal(5, view.RowCount);
+                foreach (var row in new[] { 0, 1 })
+                {
+                    var button = view.GetCellDisplayRectangle(view.Columns["SaleItemImage"].Index, row, false);
+                    foreach (var name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        Screens.While(() => Call(view, name, new MouseEventArgs(MouseButtons.Left, 1, button.Right - button.Height / 2, button.Y + button.Height / 2, 0)));
+                }
+                Assert.Equal("503 503", string.Join(" ", register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.IsCompleted).Select(i => i.ProductID)));
+                Assert.Equal(39.98m, Screens.Field<CashRegisterTotals>(register, "_totals").SaleAmount);
+                TenderInCash(register, pay(39.98m), out _);
                 // The tender closed after the sale and the register starts a new sale.
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is WirelessClient.Manage.Sales.New.CashRegisterTender);
                 Assert.Empty(register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.IsCompleted));
@@ -124,10 +129,10 @@ namespace Enterprise.Tests.Sales
             // A sale's cash can be typed: the tender takes it as a payment the manager may accept (issue 45).
             Assert.True(cashOpen);
             var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, i.Tax, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0 ORDER BY r.ReceiptID, p.ID, i.ID", ("before", before)).Tables[0];
-            Assert.Equal("S|1001|20.0000|1.6500|1|36.6500 S|1002|15.0000|0.0000|1|36.6500 S|1001|20.0000|1.6500|1|25.0000 S|1001|20.0000|1.6500|9|-3.3500",
+            Assert.Equal("S|503|19.9900|0.0000|1|39.9800 S|503|19.9900|0.0000|1|39.9800 S|1001|20.0000|1.6500|1|25.0000 S|1001|20.0000|1.6500|9|-3.3500",
                 string.Join(" ", sale.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
             // The drawer takes each sale's total, the change given back (payment 9) counted out.
-            Assert.Equal("36.6500 21.6500", string.Join(" ", WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE' AND ID > @logged ORDER BY ID", ("logged", logged)).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
+            Assert.Equal("39.9800 21.6500", string.Join(" ", WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE' AND ID > @logged ORDER BY ID", ("logged", logged)).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
         }
 
         // J14 (issue 60): the shopping list stays drawn, its line's last cell current under the mouse,
