@@ -620,13 +620,24 @@ namespace Infragistics.Win.UltraWinGrid
                 default:
                     rows.Sync();
                     // An active row its list no longer has just goes (no BeforeRowDeactivate: its item can't be read);
-                    // a deleted one hands on to the row at its index or the last (where the currency manager stays).
+                    // a deleted one hands on to the row at its index or the last, where the currency manager stays
+                    // by itself (it may hear of the deletion after the grid: its position is not set meanwhile).
                     if (activeRow != null && !rows.Contains(activeRow) && activeRow.ParentRow == null)
                     {
                         activeRow = null;
                         activeCell = null;
                         if (e.ListChangedType == ListChangedType.ItemDeleted && rows.List.Count > 0)
-                            SetActiveRow(rows.GetRowWithListIndex(Math.Min(e.NewIndex, rows.List.Count - 1)), false);
+                        {
+                            handingOn = true;
+                            try
+                            {
+                                SetActiveRow(rows.GetRowWithListIndex(Math.Min(e.NewIndex, rows.List.Count - 1)), false);
+                            }
+                            finally
+                            {
+                                handingOn = false;
+                            }
+                        }
                     }
                     Selected.RemoveMissing();
                     RowsChanged();
@@ -635,6 +646,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         private readonly HashSet<UltraGridRow> changedRows = new HashSet<UltraGridRow>();
+        private bool handingOn;
 
         private void FireChangedRows(object sender, System.Data.DataRowChangeEventArgs e)
         {
@@ -912,7 +924,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Moves the position of the data source's currency manager to the active root row's item.</summary>
         private void SyncCurrencyManager(UltraGridRow row)
         {
-            if (row == null || row.ParentRow != null || dataSource == null || viewAdding)
+            if (row == null || row.ParentRow != null || dataSource == null || viewAdding || handingOn)
                 return;
             try
             {
