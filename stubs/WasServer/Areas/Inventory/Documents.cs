@@ -344,9 +344,9 @@ namespace WasServer.Areas.Inventory
             // ParentDocNumber after ParentDocId, CommodityWirelessDetail's ParentQuantity after MinPrice.
             foreach (var lines in document.Tables.Cast<DataTable>().Where(t => t.Columns.Contains("ParentDocId") && t.Columns.Contains("MinPrice")))
             {
-                foreach (var added in new[] { "ParentDocNumber:ParentDocId", "ParentQuantity:MinPrice" })
-                    if (!lines.Columns.Contains(added.Split(':')[0]))
-                        lines.Columns.Add(added.Split(':')[0], typeof(string)).SetOrdinal(lines.Columns[added.Split(':')[1]].Ordinal + 1);
+                foreach (var added in new[] { new[] { "ParentDocNumber", "ParentDocId" }, new[] { "ParentQuantity", "MinPrice" } })
+                    if (!lines.Columns.Contains(added[0]))
+                        lines.Columns.Add(added[0], typeof(string)).SetOrdinal(lines.Columns[added[1]].Ordinal + 1);
                 foreach (DataRow line in lines.Rows)
                 {
                     var parent = ParentLine(line);
