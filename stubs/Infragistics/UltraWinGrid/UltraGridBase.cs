@@ -973,7 +973,8 @@ namespace Infragistics.Win.UltraWinGrid
                 OnAfterCellActivate();
         }
 
-        /// <summary>Moves the view's current cell to the active cell (or the active row's first cell).</summary>
+        /// <summary>Moves the view's current cell to the active cell (or the active row's first cell); a row the view
+        /// doesn't have yet (added in a view event) gets it when the rows reach the view.</summary>
         private void SyncCurrentCell()
         {
             if (syncing || viewAdding || layoutDirty && updateCount > 0)
@@ -982,7 +983,7 @@ namespace Infragistics.Win.UltraWinGrid
             try
             {
                 var index = activeRow == null ? -1 : visibleRows.IndexOf(activeRow);
-                if (index < 0 || view.ColumnCount == 0)
+                if (index < 0 || index >= view.RowCount || view.ColumnCount == 0)
                 {
                     if (activeRow == null)
                         view.CurrentCell = null;
@@ -1860,6 +1861,13 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
+            // A row made active with no active cell (its row selector clicked) has no cell in edit mode: the view's
+            // current cell, put on the row, does not begin an edit (EditOnEnter).
+            if (syncing && activeCell == null)
+            {
+                e.Cancel = true;
+                return;
+            }
             if (e.RowIndex >= visibleRows.Count && e.ColumnIndex >= 0)
             {
                 e.Cancel = ((UltraGridColumn)view.Columns[e.ColumnIndex].Tag).CellActivation != Activation.AllowEdit;

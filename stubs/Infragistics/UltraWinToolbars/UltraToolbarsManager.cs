@@ -290,19 +290,28 @@ namespace Infragistics.Win.UltraWinToolbars
                 return;
             foreach (var area in areas)
                 foreach (Control control in area.Controls)
-                    if (control is ToolStrip strip)
-                        UpdateItems(strip.Items, key, strip is MenuStrip ? ToolPlace.MenuBar : ToolPlace.Toolbar);
+                    // Mono's strip can leave an item that a tool shown or hidden brought back from its overflow where it stood
+                    // in the overflow (over its first tools): the strip is laid out once more.
+                    if (control is ToolStrip strip && UpdateItems(strip.Items, key, strip is MenuStrip ? ToolPlace.MenuBar : ToolPlace.Toolbar))
+                        strip.PerformLayout();
         }
 
-        private static void UpdateItems(ToolStripItemCollection items, string key, ToolPlace place)
+        /// <summary>Updates the items of the key's tools (all with null); true when one was shown or hidden.</summary>
+        private static bool UpdateItems(ToolStripItemCollection items, string key, ToolPlace place)
         {
+            var shownOrHidden = false;
             foreach (ToolStripItem item in items)
             {
                 if (item.Tag is ToolBase tool && (key == null || string.Equals(tool.Key, key, StringComparison.OrdinalIgnoreCase)))
+                {
+                    var available = item.Available;
                     tool.UpdateItem(item, place);
+                    shownOrHidden |= item.Available != available;
+                }
                 if (item is ToolStripDropDownItem dropDown && dropDown.HasDropDownItems)
                     UpdateItems(dropDown.DropDownItems, key, ToolPlace.Menu);
             }
+            return shownOrHidden;
         }
 
         private void PostRebuild()

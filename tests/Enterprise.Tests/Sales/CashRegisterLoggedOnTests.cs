@@ -135,6 +135,63 @@ namespace Enterprise.Tests.Sales
             Assert.Equal("39.9800 21.6500", string.Join(" ", WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE' AND ID > @logged ORDER BY ID", ("logged", logged)).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
         }
 
+        // J14, J16 (issue 81): the register's other layout (the store's CashRegister.GuiPOSMode 1, kept on the server) opens
+        // at once on its toolbar and list; a code typed into the entry line's LookUp cell and Tab rings it up (a new entry
+        // line follows); a line's Quantity typed, another line's row selector clicked (its row active, no cell in edit) and
+        // Delete pressed, that line goes from the list; its Tender stores the sale.
+        [Fact]
+        public void TheToolbarLayoutRingsUpALookUpAndTendersIt()
+        {
+            Terminal();
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            var before = WasHost.Sql("SELECT IFNULL(MAX(ReceiptID), 0) FROM sl_Receipts").Tables[0].Rows[0][0];
+            var env = Config.GetLocalEnvironment();
+            var mode = cfg.core.ConfigurationParameterManager.GetByName("CashRegister.GuiPOSMode");
+            var layout = Config.GetConfigurationParameter("CashRegister.GuiPOSMode");
+            WasHost.Sql("INSERT IGNORE INTO csParameters (ID_GUID, ParameterName, TypeOf) VALUES (UUID(), 'CashRegister.GuiPOSMode', 'xsd:int'); " +
+                        "INSERT INTO csScope2ParameterData (ParameterID_GUID, ScopeID, ParameterValue) SELECT ID_GUID, 1, '1' FROM csParameters WHERE ParameterName = 'CashRegister.GuiPOSMode'");
+            env.SetActiveContext(LoggedOn.HomeStore);
+            env.ReloadData();
+            try
+            {
+                Assert.Equal(1, Config.GetConfigurationParameter("CashRegister.GuiPOSMode"));
+                using (var opened = Screens.Fire("ShowCashRegister"))
+                {
+                    var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                    Assert.Empty(register.Controls.OfType<SplashPage>());
+                    var view = Screens.Descendants(Screens.Field<Control>(register, "dgSaleItems")).OfType<DataGridView>().Single();
+                    Screens.Until(() => view.RowCount == 1, "the entry line");
+                    System.Action<int, string, string> type = (row, column, text) => Screens.While(() =>
+                    {
+                        view.CurrentCell = view.Rows[row].Cells[column];
+                        view.BeginEdit(true);
+                        view.EditingControl.Text = text;
+                        Call(view, "ProcessTabKey", Keys.Tab);
+                    });
+                    type(0, "LookUp", "503");
+                    Assert.Equal(2, view.RowCount);
+                    type(1, "LookUp", "1001");
+                    type(0, "Quantity", "2");
+                    var selector = view.GetRowDisplayRectangle(1, false);
+                    foreach (var name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        Screens.While(() => Call(view, name, new MouseEventArgs(MouseButtons.Left, 1, view.RowHeadersWidth / 2, selector.Y + selector.Height / 2, 0)));
+                    Assert.False(view.IsCurrentCellInEditMode);
+                    Screens.While(() => Call(view, "OnKeyDown", new KeyEventArgs(Keys.Delete)));
+                    Assert.Equal("503x2", string.Join(" ", register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.IsCompleted).Select(i => i.ProductID + "x" + i.Quantity)));
+                    Assert.Equal(2, view.RowCount);
+                    TenderInCash(register, 39.98m);
+                }
+            }
+            finally
+            {
+                env.SetConfigurationParameter(mode, layout);
+                env.SetActiveContext(0);
+                WasHost.Sql("DELETE FROM csScope2ParameterData WHERE ScopeID = 1 AND ParameterID_GUID IN (SELECT ID_GUID FROM csParameters WHERE ParameterName = 'CashRegister.GuiPOSMode')");
+            }
+            var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0", ("before", before)).Tables[0];
+            Assert.Equal("S|503|39.9800|1|39.9800", string.Join(" ", sale.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
+        }
+
         // J14 (issue 60): the shopping list stays drawn, its line's last cell current under the mouse,
         // when the register refreshes its state (the reason code column keeps its state: no new
         // layout), when a return's reason code column goes again (a new layout, one column less)

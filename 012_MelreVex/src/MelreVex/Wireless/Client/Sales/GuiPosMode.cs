@@ -10,8 +10,8 @@ namespace MelreVex.Wireless.Client.Sales
 		/// <summary>The default layout: the embedded new-button panels.</summary>
 		Default = 0,
 		EnableNewEmbedded = Default,
-		/// <summary>Full-screen layout, with a splash page while the form builds.</summary>
-		Full = 1,
+		/// <summary>The page-driven default layout: a splash page covers the form while it builds, until the first page replaces it.</summary>
+		Full = Default,
 		/// <summary>Dashboard layout.</summary>
 		Dashboard = 2,
 	}
