@@ -148,6 +148,7 @@ namespace Enterprise.Tests.Sales
             var env = Config.GetLocalEnvironment();
             var mode = cfg.core.ConfigurationParameterManager.GetByName("CashRegister.GuiPOSMode");
             var layout = Config.GetConfigurationParameter("CashRegister.GuiPOSMode");
+            var context = env.ActiveContext.ContextIdentity;
             WasHost.Sql("INSERT IGNORE INTO csParameters (ID_GUID, ParameterName, TypeOf) VALUES (UUID(), 'CashRegister.GuiPOSMode', 'xsd:int'); " +
                         "INSERT INTO csScope2ParameterData (ParameterID_GUID, ScopeID, ParameterValue) SELECT ID_GUID, 1, '1' FROM csParameters WHERE ParameterName = 'CashRegister.GuiPOSMode'");
             env.SetActiveContext(LoggedOn.HomeStore);
@@ -185,7 +186,7 @@ namespace Enterprise.Tests.Sales
             finally
             {
                 env.SetConfigurationParameter(mode, layout);
-                env.SetActiveContext(0);
+                env.SetActiveContext(context);
                 WasHost.Sql("DELETE FROM csScope2ParameterData WHERE ScopeID = 1 AND ParameterID_GUID IN (SELECT ID_GUID FROM csParameters WHERE ParameterName = 'CashRegister.GuiPOSMode')");
             }
             var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0", ("before", before)).Tables[0];

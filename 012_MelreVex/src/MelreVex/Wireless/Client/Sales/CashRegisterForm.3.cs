@@ -548,7 +548,8 @@ namespace MelreVex.Wireless.Client.Sales
                         //create new product coupon item.
                         var couponChoser = _controller != null && _controller.Pages.ContainsKey(POSPages.CouponChoosePage) ? _controller.Pages[POSPages.CouponChoosePage].Page as ICouponChooser : null;
                         // Coupons are attached only when the coupon page exists (only the default
-                        // layout has a page controller) and lists this exact SaleItem instance. Serial coupons also carry the serial coupon id.
+                        // layout has a page controller) and lists this exact SaleItem instance.
+                        // Serial coupons also carry the serial coupon id.
                         if (couponChoser != null)
                         {
                             var theProduct = couponChoser.DataSource.Products.FirstOrDefault(cp => cp.SaleItem == item);
