@@ -707,7 +707,8 @@ namespace Enterprise.Tests.Products
             {
                 var form = opened.Windows.OfType<WirelessClient.Manage.Products.TaxByLocationManager>().Single();
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgTaxCodes");
-                Screens.Until(() => grid.Rows.Count > 0, "the taxes by location");
+                // Its load has answered once it selects its first row (the list's rows may be there before: a shared table).
+                Screens.Until(() => grid.Selected.Rows.Count > 0, "the taxes by location");
                 Assert.Equal(WasHost.Sql("SELECT COUNT(*) FROM ps_TaxCodes CROSS JOIN stores WHERE ps_TaxCodes.Active = 'Y' AND stores.active = 'Y'").Tables[0].Rows[0][0], (long)grid.Rows.Count);
                 var mall = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => (int)r.Cells["StoreID"].Value == 2 && (int)r.Cells["TaxID"].Value == 1);
                 grid.Selected.Rows.Clear();
@@ -734,7 +735,8 @@ namespace Enterprise.Tests.Products
             {
                 var form = opened.Windows.OfType<WirelessClient.Manage.Products.TaxByLocationManager>().Single();
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgTaxCodes");
-                Screens.Until(() => grid.Rows.Count > 0, "the taxes by location");
+                // Its load has answered once it selects its first row (the list's rows may be there before: a shared table).
+                Screens.Until(() => grid.Selected.Rows.Count > 0, "the taxes by location");
                 grid.Selected.Rows.Clear();
                 grid.Selected.Rows.Add(grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => (int)r.Cells["StoreID"].Value == 2 && (int)r.Cells["TaxID"].Value == 1));
                 var view = Screens.Descendants(Screens.Field<Control>(form, "dgTaxCaps")).OfType<DataGridView>().Single();
