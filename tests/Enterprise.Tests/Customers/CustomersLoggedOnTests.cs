@@ -710,14 +710,8 @@ namespace Enterprise.Tests.Customers
         public void J55_TheActivatedPhonesAreSearchedAndTheirPricesKept()
         {
             LoggedOn.As("manager", "manager-pass");
-            var env = MelreVex.Wireless.Client.Config.GetLocalEnvironment();
-            var mode = cfg.core.ConfigurationParameterManager.GetByName("ActivatedPhone.PricingMode");
-            WasHost.Sql("INSERT IGNORE INTO csParameters (ID_GUID, ParameterName, TypeOf) VALUES (UUID(), 'ActivatedPhone.PricingMode', 'xsd:string'); " +
-                        "INSERT INTO csScope2ParameterData (ParameterID_GUID, ScopeID, ParameterValue) SELECT ID_GUID, 1, 'OLD' FROM csParameters WHERE ParameterName = 'ActivatedPhone.PricingMode'");
-            env.SetActiveContext(LoggedOn.HomeStore);
             // The logon loaded the store's settings: read again from the server.
-            env.ReloadData();
-            try
+            LoggedOn.WithStoreSetting("ActivatedPhone.PricingMode", "xsd:string", "OLD", () =>
             {
                 using (var opened = Screens.While(() => new WirelessClient.ActionProcessComponents().ShowCommPricingMatrix()))
                 {
@@ -741,13 +735,7 @@ namespace Enterprise.Tests.Customers
                     Assert.Equal(459.99m, Scalar("SELECT RetailPrice FROM ActivatedPhonePricing WHERE LocationID = 1"));
                     tool.Close();
                 }
-            }
-            finally
-            {
-                env.SetConfigurationParameter(mode, null);
-                env.SetActiveContext(0);
-                WasHost.Sql("DELETE FROM csScope2ParameterData WHERE ScopeID = 1 AND ParameterValue = 'OLD'");
-            }
+            });
         }
     }
 }

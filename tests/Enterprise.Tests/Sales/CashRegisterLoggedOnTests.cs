@@ -145,15 +145,7 @@ namespace Enterprise.Tests.Sales
             Terminal();
             WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
             var before = WasHost.Sql("SELECT IFNULL(MAX(ReceiptID), 0) FROM sl_Receipts").Tables[0].Rows[0][0];
-            var env = Config.GetLocalEnvironment();
-            var mode = cfg.core.ConfigurationParameterManager.GetByName("CashRegister.GuiPOSMode");
-            var layout = Config.GetConfigurationParameter("CashRegister.GuiPOSMode");
-            var context = env.ActiveContext.ContextIdentity;
-            WasHost.Sql("INSERT IGNORE INTO csParameters (ID_GUID, ParameterName, TypeOf) VALUES (UUID(), 'CashRegister.GuiPOSMode', 'xsd:int'); " +
-                        "INSERT INTO csScope2ParameterData (ParameterID_GUID, ScopeID, ParameterValue) SELECT ID_GUID, 1, '1' FROM csParameters WHERE ParameterName = 'CashRegister.GuiPOSMode'");
-            env.SetActiveContext(LoggedOn.HomeStore);
-            env.ReloadData();
-            try
+            LoggedOn.WithStoreSetting("CashRegister.GuiPOSMode", "xsd:int", "1", () =>
             {
                 Assert.Equal(1, Config.GetConfigurationParameter("CashRegister.GuiPOSMode"));
                 using (var opened = Screens.Fire("ShowCashRegister"))
@@ -182,13 +174,7 @@ namespace Enterprise.Tests.Sales
                     Assert.Equal(2, view.RowCount);
                     TenderInCash(register, 39.98m);
                 }
-            }
-            finally
-            {
-                env.SetConfigurationParameter(mode, layout);
-                env.SetActiveContext(context);
-                WasHost.Sql("DELETE FROM csScope2ParameterData WHERE ScopeID = 1 AND ParameterID_GUID IN (SELECT ID_GUID FROM csParameters WHERE ParameterName = 'CashRegister.GuiPOSMode')");
-            }
+            });
             var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0", ("before", before)).Tables[0];
             Assert.Equal("S|503|39.9800|1|39.9800", string.Join(" ", sale.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
         }

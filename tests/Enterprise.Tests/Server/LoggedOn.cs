@@ -143,6 +143,31 @@ namespace Enterprise.Tests.Server
 
         private static readonly Dictionary<string, object> Saved = new Dictionary<string, object>();
 
+        // A setting the server keeps for the home store (its csScope2ParameterData row), read again as the logon reads
+        // it, for the action's time; after it the row goes and the setting and the active context are as they were.
+        internal static void WithStoreSetting(string parameter, string type, string value, Action action)
+        {
+            var env = Config.GetLocalEnvironment();
+            var was = Config.GetConfigurationParameter(parameter);
+            var context = env.ActiveContext.ContextIdentity;
+            WasHost.Sql("INSERT IGNORE INTO csParameters (ID_GUID, ParameterName, TypeOf) VALUES (UUID(), @name, @type); " +
+                        "INSERT INTO csScope2ParameterData (ParameterID_GUID, ScopeID, ParameterValue) SELECT ID_GUID, @store, @value FROM csParameters WHERE ParameterName = @name",
+                ("name", parameter), ("type", type), ("store", HomeStore), ("value", value));
+            env.SetActiveContext(HomeStore);
+            env.ReloadData();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                env.SetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName(parameter), was);
+                env.SetActiveContext(context);
+                WasHost.Sql("DELETE FROM csScope2ParameterData WHERE ScopeID = @store AND ParameterID_GUID IN (SELECT ID_GUID FROM csParameters WHERE ParameterName = @name)",
+                    ("store", HomeStore), ("name", parameter));
+            }
+        }
+
         private static void Set(string parameter, object value)
         {
             var type = cfg.core.ConfigurationParameterManager.GetByName(parameter);
