@@ -410,7 +410,8 @@ namespace DaldeNo.Opos.Ingenico
                 string res1 = "Signature has been canceled";
                 IngenicoPa.DisplayBottom(res1, true);
                 Logger.WriteToEventLog("(uiaEcr23) OnSigCapDataRecieved  - " + res1, false);
-                OnSignatureReceived(null, null);
+                if (OnSignatureReceived != null)
+                    OnSignatureReceived(null, null);
             }
             else
             {
