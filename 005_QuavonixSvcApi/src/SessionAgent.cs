@@ -30,6 +30,7 @@ namespace Quavonix.Svc.Api
         /// </summary>
         private static readonly Queue<ISessionManager> SessionManagers = new Queue<ISessionManager>();
         private static ISessionManager _currentSvc;
+        private static readonly object SyncRoot = new object();
 
         static SessionAgent()
         {
@@ -202,6 +203,7 @@ namespace Quavonix.Svc.Api
 
             while (i < MaxExec)
             {
+                var svc = _currentSvc;
                 try
                 {
                     f();
@@ -210,7 +212,11 @@ namespace Quavonix.Svc.Api
                 catch (CommunicationException e)
                 {
                     LogManager.GetLogger().Error(e.Message);
-                    if (SessionManagers.Count != 0) _currentSvc = SessionManagers.Dequeue();
+                    lock (SyncRoot)
+                    {
+                        if (_currentSvc == svc && SessionManagers.Count != 0) _currentSvc = SessionManagers.Dequeue();
+                    }
+                    if (i == MaxExec - 1) throw;
                 }
 
                 i++;
@@ -227,6 +233,7 @@ namespace Quavonix.Svc.Api
 
             while (i < MaxExec)
             {
+                var svc = _currentSvc;
                 try
                 {
                     return f();
@@ -234,7 +241,10 @@ namespace Quavonix.Svc.Api
                 catch (CommunicationException e)
                 {
                     LogManager.GetLogger().Error(e.Message);
-                    if (SessionManagers.Count != 0) _currentSvc = SessionManagers.Dequeue();
+                    lock (SyncRoot)
+                    {
+                        if (_currentSvc == svc && SessionManagers.Count != 0) _currentSvc = SessionManagers.Dequeue();
+                    }
                 }
 
                 i++;
