@@ -16,7 +16,7 @@ namespace Quavonix.Svc.Api
             var messageId = Guid.Empty;
             var operationContext = OperationContext.Current;
             // A closed message's headers are not read, so messageId stays Guid.Empty.
-            if (operationContext != null && operationContext.RequestContext.RequestMessage.State != MessageState.Closed)
+            if (operationContext != null && operationContext.RequestContext != null && operationContext.RequestContext.RequestMessage.State != MessageState.Closed)
             {
                 if (operationContext.IncomingMessageHeaders.MessageId != null)
                     try
