@@ -339,13 +339,22 @@ namespace ValnoLia.Client.IngenicoECR {
             Logger.WriteToEventLog("(cc#12) COMPort_OnDataReceived", false);
             // Reads only the bytes buffered when the event fires, so one terminal reply can arrive
             // split over several calls. This runs on the serial port's event thread.
-            int ResponseLength = _COMPort.BytesToRead;
+            SerialPort port = _COMPort;
+            if(port == null) return;
 
-            byte[] CheckBuffer = new byte[ResponseLength];
-            _COMPort.Read(CheckBuffer, 0, ResponseLength);
+            byte[] CheckBuffer;
+            try {
+                int ResponseLength = port.BytesToRead;
 
-            if(OnDataReceived != null)
-                OnDataReceived(CheckBuffer);
+                CheckBuffer = new byte[ResponseLength];
+                port.Read(CheckBuffer, 0, ResponseLength);
+            } catch (InvalidOperationException) {
+                return;
+            }
+
+            DataReceived received = OnDataReceived;
+            if(received != null)
+                received(CheckBuffer);
         }
         private void HID_OnDataReceived(byte[] data) {
             
