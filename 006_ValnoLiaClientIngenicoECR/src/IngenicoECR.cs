@@ -286,6 +286,12 @@ namespace ValnoLia.Client.IngenicoECR
         public void Dispose()
         {
             Disconnect();
+
+            this.OnCardDataReceived = null;
+            this.OnSignatureReceived = null;
+            this.OnCancel = null;
+            this.OnDeviceStatusChange = null;
+
             GC.SuppressFinalize(this);
         }
 
@@ -305,6 +311,10 @@ namespace ValnoLia.Client.IngenicoECR
                 Disconnect();
                 return false;
             }
+
+            this.responseWaitHandle = this.responseWaitHandle ?? new EventWaitHandle(false, EventResetMode.ManualReset);
+            this.queueWaitHandle = this.queueWaitHandle ?? new EventWaitHandle(true, EventResetMode.AutoReset);
+            this.onlineWaitHandle = this.onlineWaitHandle ?? new EventWaitHandle(false, EventResetMode.ManualReset);
 
             this.port = new CommunicationPort(this.communicationPortType, this.OnCancel, new DataReceived(this.OnDataReceived), logger);
             this.CreatePort();
@@ -382,11 +392,6 @@ namespace ValnoLia.Client.IngenicoECR
                 }
 
                 this.ClearState();
-
-                this.OnCardDataReceived = null;
-                this.OnSignatureReceived = null;
-                this.OnCancel = null;
-                this.OnDeviceStatusChange = null;
 
                 logger.WriteToEventLog("(ecr#6) Disconnect 2");
             }
@@ -2461,7 +2466,11 @@ namespace ValnoLia.Client.IngenicoECR
             }
 
                 this.SendOffline();
-            
+
+            if (sendConfig)
+            {
+                this.SendConfig(enableEmv, allowEmvCards);
+            }
 
             this.TransactionAmount = amount;
 
@@ -2751,7 +2760,7 @@ namespace ValnoLia.Client.IngenicoECR
             SendClearDisplay();
             logger.WriteToEventLog("(ecr#24) SendSSNInputRequest");
             //for custom form 
-            AddCommandToQueue(SSNInputRequest.ToString(LongCommandFormat) + "input.K3Z");
+            AddCommandToQueue(SSNInputRequest.ToString(LongCommandFormat, CultureInfo.InvariantCulture) + "input.K3Z");
         }
 
         public void SendStopSignatureCaptureProcess()
