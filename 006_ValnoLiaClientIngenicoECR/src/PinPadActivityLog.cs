@@ -16,6 +16,8 @@ namespace ValnoLia.Client.IngenicoECR
       /// </summary>
       private static bool _theFirstRun = true;
 
+      private static readonly object _fileLocker = new object();
+
       public PinPadActivityLog()
       {
          // With logging off, no queue or thread is created, and WriteToEventLog returns early on
@@ -30,6 +32,7 @@ namespace ValnoLia.Client.IngenicoECR
             // as on the creating thread.
             _queueThread = new System.Threading.Thread(QueueChecker)
             {
+               IsBackground = true,
                CurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture,
                CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture
             };
@@ -111,8 +114,8 @@ namespace ValnoLia.Client.IngenicoECR
 
       /// <summary>
       /// Close can run more than once: from the constructor's catch, from Dispose and from the
-      /// finalizer. Each run queues a shutdown message and then clears the queue, which drops any
-      /// records not yet written.
+      /// finalizer. Each run queues a shutdown message and then writes out any records not yet
+      /// written.
       /// </summary>
       public void Close()
       {
@@ -121,7 +124,21 @@ namespace ValnoLia.Client.IngenicoECR
 
          System.Threading.Thread.Sleep(10);
          if (_logQueue != null)
-            _logQueue.Clear();
+            lock (_logQueue)
+            {
+               while (_logQueue.Count > 0)
+               {
+                  try
+                  {
+                     WriteToFile(_logQueue.Peek());
+                  }
+                  catch
+                  {
+                     // Ignored
+                  }
+                  _logQueue.Dequeue();
+               }
+            }
 
          if (_queueThread != null)
          {
@@ -154,7 +171,8 @@ namespace ValnoLia.Client.IngenicoECR
             text += "\n" + GetStack();
          }
 
-         _logQueue.Enqueue(text);
+         lock (_logQueue)
+            _logQueue.Enqueue(text);
       }
 
       private static string GetStack()
@@ -174,19 +192,29 @@ namespace ValnoLia.Client.IngenicoECR
          while (WritePiPadOperationLog)
          {
             System.Threading.Thread.Sleep(100);
-            // Check the queue
-            if (_logQueue.Count == 0)
-               continue;
-            // The record is removed only after WriteToFile returns.
-            string rec = _logQueue.Peek();
-            WriteToFile(rec);
-            _logQueue.Dequeue();
+            lock (_logQueue)
+            {
+               // Check the queue
+               if (_logQueue.Count == 0)
+                  continue;
+               // The record is removed once WriteToFile returns or fails.
+               string rec = _logQueue.Peek();
+               try
+               {
+                  WriteToFile(rec);
+               }
+               catch
+               {
+                  // Ignored
+               }
+               _logQueue.Dequeue();
+            }
          }
       }
 
       private void WriteToFile(string text)
       {
-         object locker = new object();
+         object locker = _fileLocker;
          lock(locker)
          {
             System.IO.FileStream writer = null;
