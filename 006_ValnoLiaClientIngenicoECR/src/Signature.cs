@@ -29,9 +29,9 @@ namespace ValnoLia.Client.IngenicoECR
         public static Signature Decode3ByteAsciiSignature(string sigData)
         {
             // Every encoded point takes at least one character, and one slot goes to the leading
-            // pen-up marker, so len slots are enough unless the string is nearly all 'p' markers.
+            // pen-up marker, so len + 1 slots are always enough.
             int len = sigData.Length;
-            Point[] resizeBuffer = new Point[len];
+            Point[] resizeBuffer = new Point[len + 1];
             string sigData_0 = sigData;
 
             // Signature vector's bounds.
@@ -194,8 +194,7 @@ namespace ValnoLia.Client.IngenicoECR
             // The bitmap size comes from bounds; after centering, that is the requested size.
             using (Bitmap bmp = new Bitmap(bounds.Width, bounds.Height))
             {
-                Pen p = new Pen(Color.Black, 1.0f);
-
+                using (Pen p = new Pen(Color.Black, 1.0f))
                 using (Graphics g = Graphics.FromImage(bmp))
                 {
                     g.Clear(Color.White);
@@ -280,9 +279,9 @@ namespace ValnoLia.Client.IngenicoECR
             // Move to zero position.
             int pointNum;
 
-            // The shift is applied only when both minimums are nonzero; if either minimum is
+            // The shift is applied when either minimum is nonzero; if both minimums are
             // already 0, the points stay where they are.
-            if (min_x != 0 && min_y != 0)
+            if (min_x != 0 || min_y != 0)
             {
                 for (pointNum = 0; pointNum < numPoints; pointNum++)
                 {
@@ -296,9 +295,9 @@ namespace ValnoLia.Client.IngenicoECR
 
             bounds.X = 0;
             bounds.Y = 0;
-            // The width and height come from the maxima found before the shift.
-            bounds.Width = max_x;
-            bounds.Height = max_y;
+            // The width and height are the extents; min_x and min_y hold the negated minimums.
+            bounds.Width = max_x + min_x;
+            bounds.Height = max_y + min_y;
         }
         
         /// <summary>
