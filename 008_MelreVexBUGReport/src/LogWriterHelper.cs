@@ -46,8 +46,8 @@ namespace MelreVex.BUGReport
                 exceptionSerializer.Serialize(ms, ex);
                 ms.Flush();
                 byte[] bts = ms.ToArray();
-                // Decoding as ASCII turns any non-ASCII character into '?'.
-                sb.Append(ASCIIEncoding.ASCII.GetString(bts, 0, bts.Length));
+                // The SOAP output is UTF-8 encoded.
+                sb.Append(Encoding.UTF8.GetString(bts, 0, bts.Length));
             }                            
             return sb.ToString();
         }
