@@ -11,6 +11,7 @@ namespace MelreVex.BUGReport.LogWriters
 	public class FileLogWriter : ILogWriter
 	{
         private string _fileName;
+        private static readonly object _writeLock = new object();
 
 		public FileLogWriter()
 		{
@@ -55,14 +56,17 @@ namespace MelreVex.BUGReport.LogWriters
             string clientId = SystemEventHandler.Config.ClientID;
             string strException = LogWriterHelper.ExceptionToXml(ex);
             byte[] exceptionByte = ASCIIEncoding.ASCII.GetBytes(strException);
-            // FileShare.Read lets other processes read the log while it is open, but a second
-            // writer opening it at the same moment gets an IOException.
-            using(FileStream fileLog = new FileStream(FileName, FileMode.Append, FileAccess.Write, FileShare.Read, 4096))
+            // FileShare.Read lets other processes read the log while it is open; writers in this
+            // process take turns through the lock.
+            lock(_writeLock)
             {
-                // Append mode already positions at the end; the seek keeps that explicit.
-                fileLog.Seek(0, SeekOrigin.End);
-                fileLog.Write(exceptionByte, 0, exceptionByte.Length);
-            }            
+                using(FileStream fileLog = new FileStream(FileName, FileMode.Append, FileAccess.Write, FileShare.Read, 4096))
+                {
+                    // Append mode already positions at the end; the seek keeps that explicit.
+                    fileLog.Seek(0, SeekOrigin.End);
+                    fileLog.Write(exceptionByte, 0, exceptionByte.Length);
+                }
+            }
         }
 	}
 }
