@@ -106,7 +106,7 @@ namespace MelreVex.BUGReport.LogWriters
             // The event time is stamped in UTC when the report is sent, not when the exception
             // occurred.
             DateTime dt = DateTime.UtcNow;
-            // Errors from the service call are swallowed here, so Write still returns true when
+            // Errors from the service call are passed on, so Write returns false when
             // the send fails.
             try 
             {
@@ -114,6 +114,7 @@ namespace MelreVex.BUGReport.LogWriters
             }
             catch(System.Exception)
             {
+                throw;
             }
         }
     }
