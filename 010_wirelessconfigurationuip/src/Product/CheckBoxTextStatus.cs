@@ -69,9 +69,10 @@ namespace wireless.configuration.uip.Product
 			{
 				// When the change came from the box itself, Checked already holds the value, so
 				// only the change event is raised.
-				if (!internalUpdate)
+				if (!internalUpdate && this.Checked != (value == "Y"))
 					this.Checked = (value == "Y") ? true : false;
-				OnCheckStateTextChanged();
+				else
+					OnCheckStateTextChanged();
 			}
 		}
 
