@@ -58,8 +58,8 @@ namespace wireless.configuration.uip.Sales
         {
             base.Init(environment);
 
-            // A failing binding is swallowed with no retry, and the bindings after it in this list
-            // are never added.
+            // A failing binding is logged and the bindings after it in this list are never added,
+            // so the page is disabled rather than showing controls whose edits would not be saved.
             try
             {
                 // The option set's data values are the strings "0" and "1", so the stored template
@@ -77,8 +77,10 @@ namespace wireless.configuration.uip.Sales
                 this.ConfigurationContext.AddBinding(this.chkLogoPosReceipts, "Checked", "Sales.ReceiptTemplate.LogoPOSSmall");
                 this.ConfigurationContext.AddBinding(this.chkLogoKioskReceipts, "Checked", "Sales.ReceiptTemplate.LogoKiosk");
             }
-            catch
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                this.Enabled = false;
             }
             // Refresh runs even when binding stopped partway, so any bindings added before a
             // failure still load their values.
