@@ -55,7 +55,7 @@ namespace wireless.configuration.uip.Sales
 
                     // The cashier option moves up into the hidden checkbox's slot so no gap is
                     // left at the top of the group.
-                    if (!cbShowPlan.Visible)
+                    if (!Extension.IsActivationEnabled)
                     {
                         checkBoxShowCashier.Location = cbShowPlan.Location;
                     }
@@ -73,9 +73,9 @@ namespace wireless.configuration.uip.Sales
 
         private void Compose()
         {
-            // A relative path is resolved against the current working directory, not the
-            // application folder.
-            if (File.Exists(@"Client.Extensions.dll"))
+            // The path is resolved against the application folder, where the assembly loader
+            // probes, not the current working directory.
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Client.Extensions.dll")))
             {
                 var assemblyCatalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 var batch = new CompositionBatch();
