@@ -87,7 +87,7 @@ namespace wireless.configuration.uip.Sales
             gridServices.DisplayLayout.Override.RowSizingAutoMaxLines = 4;
             gridServices.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
             gridServices.DisplayLayout.Override.RowSelectors = DefaultableBoolean.False;
-            gridServices.DisplayLayout.Override.AllowAddNew = AllowAddNew.Yes;
+            gridServices.DisplayLayout.Override.AllowAddNew = AllowAddNew.No;
             gridServices.DisplayLayout.Override.AllowDelete = DefaultableBoolean.False;
 
             //Name
@@ -215,8 +215,10 @@ namespace wireless.configuration.uip.Sales
         {
             // Clicks in the Active column are left to toggle the checkbox; anywhere else the row
             // under the pointer is selected.
-            if (gridServices.ActiveCell == null ||
-                gridServices.ActiveCell.Column.Key != "Active")
+            UIElement element = gridServices.DisplayLayout.UIElement.ElementFromPoint(e.Location);
+            UltraGridCell cell = element == null ? null : element.GetContext(typeof(UltraGridCell)) as UltraGridCell;
+            if (cell == null ||
+                cell.Column.Key != "Active")
             {
                 gridHelper.SelectRowUnderCursor(e.Location);
             }
