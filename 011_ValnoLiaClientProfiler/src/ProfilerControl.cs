@@ -29,8 +29,10 @@ namespace ValnoLia.Client.Profiler
 		/// </summary>
 		public void ShowProfilerControl()
 		{
-			ProfilerControlForm controlForm = new ProfilerControlForm();
-            controlForm.ShowDialog();
+			using (ProfilerControlForm controlForm = new ProfilerControlForm())
+			{
+				controlForm.ShowDialog();
+			}
 		}
         /// <summary>
         /// A call with a single string picks this overload, so braces in the text are logged as
