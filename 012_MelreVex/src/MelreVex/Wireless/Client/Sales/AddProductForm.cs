@@ -322,7 +322,9 @@ namespace MelreVex.Wireless.Client.Sales
 			}
 
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(SaleChooserPaintPage));
-			var children = serviceProviders.Where(c => c.GetProperty("ParentButton") == parentServiceCode).ToList();
+			var children = serviceProviders.Where(c => c.GetProperty("ParentButton") == parentServiceCode
+				&& c.IsInstalled && c.IsActive
+				&& (c.Signature.Length == 0 || WirelessClient.ApplicationClient.ItemPermission(c.Signature) == Accessible.Accessible)).ToList();
 
 			if (!children.Any())
 			{
@@ -367,7 +369,7 @@ namespace MelreVex.Wireless.Client.Sales
 		private void ExtService_Click(object sender, System.EventArgs e)
 		{
 			// If the popup was closed without a choice, it stays referenced until the next service
-			// click disposes it.
+			// click or the disposal of this form disposes it.
 			if (popupForm != null)
 			{
 				popupForm.Dispose();
@@ -484,6 +486,11 @@ namespace MelreVex.Wireless.Client.Sales
 				if (components != null)
 				{
 					components.Dispose();
+				}
+				if (popupForm != null)
+				{
+					popupForm.Dispose();
+					popupForm = null;
 				}
 			}
 			base.Dispose(disposing);
