@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using System.Text;
+using System.Globalization;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
@@ -122,16 +123,16 @@ namespace MelreVex.Wireless.Client.Sales
                             {
                                 if (taxval != null)
                                 {
-                                    // The dot is turned into a comma before parsing with the
-                                    // current culture. If parsing fails, TryParse leaves city_tax
+                                    // A comma is turned into a dot before parsing with the
+                                    // invariant culture. If parsing fails, TryParse leaves city_tax
                                     // at zero.
-                                    decimal.TryParse(taxval.Replace(".", ","), out city_tax);
+                                    decimal.TryParse(taxval.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out city_tax);
                                     // Rates arrive scaled by 10000, so "725" becomes 0.0725.
                                     city_tax = city_tax / 10000;
                                 }
                                 if (countryTaxVal != null)
                                 {
-                                    decimal.TryParse(countryTaxVal.Replace(".", ","), out country_tax);
+                                    decimal.TryParse(countryTaxVal.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out country_tax);
                                     country_tax = country_tax / 10000;
                                 }
                                 // Convert.ToInt32 throws if a tax code is not numeric. The third
@@ -257,6 +258,10 @@ namespace MelreVex.Wireless.Client.Sales
                 if (tempSIResult.ProductID == 995 || tempSIResult.ProductID == 967)
                     dgSaleItems.DisplayLayout.Bands[0].Columns["Tax"].CellActivation = Activation.NoEdit;
 
+
+            // The eBank lock below is column-wide, so the price is opened again for every other
+            // row; the price permissions are checked when the edit is committed.
+            dgSaleItems.DisplayLayout.Bands[0].Columns["UnitPrice"].CellActivation = Activation.AllowEdit;
 
             if (tempSIResult.ProductDescription == null)
             {
