@@ -581,7 +581,8 @@ namespace MelreVex.Wireless.Client.Sales
                         }
 
                     }
-                    // This runs whenever the lock above was not applied.
+                    // This runs only when the service returned no result.
+                    if (objResult == null)
                     _serviceFacade.ServiceOperation(c =>
                     {
                         c.TrackEvent("MDM was not reached.");
