@@ -76,10 +76,9 @@ namespace MelreVex.Wireless.Client.Sales
                         {
                             if (si.ProductDescription == null)
                             {
-                                // If any receipt line without a product description comes up
-                                // before the linked line, the handler returns here. That skips the
-                                // rest of the loop and the tax-cell validation at the end.
-                                return;
+                                // Receipt lines without a product description cannot be linked,
+                                // so they are skipped and the search goes on.
+                                continue;
                             }
 
                             if ((si.ProductID.Equals(
@@ -684,7 +683,7 @@ namespace MelreVex.Wireless.Client.Sales
             {
                 // A key with a registered action runs that action through Invoke on the UI thread.
                 // The grid toolbar handler still gets every click afterwards, and exceptions from
-                // either are ignored.
+                // either are shown to the user.
                 if (_actions[e.Tool.Key] != null)
                 {
                     Invoke((actionDelegate) _actions[e.Tool.Key]);
@@ -692,8 +691,10 @@ namespace MelreVex.Wireless.Client.Sales
 
                 toolBarManagerGrid_ToolClick(sender, e);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, ResManager.GetString(ResourceMessage.Warning),
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
