@@ -467,10 +467,11 @@ namespace MelreVex.Wireless.Client.Sales
 
                                 #region Financing
 
-                                // When the customization is off, the down payment line (967) is
-                                // refreshed with the final program name. Its amount is taken off
-                                // the financed line, floored at zero. A down payment built under
-                                // another ProductID skips this step.
+                                // When the customization is off, a plain deposit line is turned
+                                // into a down payment line (967) with the final program name, and
+                                // its amount is taken off the financed line, floored at zero. A
+                                // down payment already built as 967 skips this step: its amount
+                                // was taken off the phone price when it was built.
                                 if (!isVELTADEXCustomizationEnabled && phoneDownPaymentItem != null && phoneDownPaymentItem.UnitPrice > 0 && phoneDownPaymentItem.ProductID != 967)
                                 {
                                     foreach (SaleItem t in this.cashRegisterProcessComponent.CurrentReceipt.SaleItems)
@@ -495,8 +496,9 @@ namespace MelreVex.Wireless.Client.Sales
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(this, ex.Message, ResManager.GetString(ResourceMessage.Warning), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
 
