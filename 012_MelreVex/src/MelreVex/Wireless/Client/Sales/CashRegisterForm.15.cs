@@ -670,6 +670,8 @@ namespace MelreVex.Wireless.Client.Sales
                             }
                             catch  
                             {
+                                _skipCheckDublicates = false;
+                                EndInternalUpdate();
                             }
                     }
 
@@ -717,6 +719,7 @@ namespace MelreVex.Wireless.Client.Sales
             finally
             {
                 this.IsReturnInProcess = false;
+                poleDisplay.UnLock();
 
                 this.dgSaleItems.Visible = true;
                 if (!base.IsDisposed
