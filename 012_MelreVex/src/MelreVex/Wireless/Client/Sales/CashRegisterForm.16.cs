@@ -100,17 +100,25 @@ namespace MelreVex.Wireless.Client.Sales
             cb.Enabled = false;
 
             if(((Form)serchp).ShowDialog(this) != DialogResult.OK)
+            {
+                ((Form)serchp).Dispose();
+                poleDisplay.UnLock();
                 return;
+            }
 
             Ps_ProductsItem psi = (Ps_ProductsItem)serchp.SelectedItem;
             ((Form)serchp).Dispose();
 
             if (psi == null)
+            {
+                poleDisplay.UnLock();
                 return;
+            }
 
             if (psi.SystemCategory != 1)//CELLULAR PHONES
             {
                 MessageBox.Show(this.GetLocalizedString("OnlyCellPhoneProductsCouldBeSelectedForTradeInTransactionsWords"), WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                poleDisplay.UnLock();
                 return;
             }
 
@@ -142,7 +150,10 @@ namespace MelreVex.Wireless.Client.Sales
             // Returning Cancel from the scanner abandons the trade-in before any mode change, so
             // the register keeps its current state.
             if ((DialogResult)OpenTradeInMethod.Invoke(scanner, new object[] { psi.ID, loc.LastVersionID, this, psi.ShortDescription, new List<string>((string[])sl.ToArray(typeof(string))) }) == DialogResult.Cancel)
+            {
+                poleDisplay.UnLock();
                 return;
+            }
 
 
             string[] newSerialItems2 = scanner.SerialsArray;
@@ -151,12 +162,12 @@ namespace MelreVex.Wireless.Client.Sales
             // the suggested price (decimal); a null result means the grade choice was dropped and
             // the trade-in stops.
             object[] gs = Type.GetType("ValnoLia.Client.TradeIn.Facade, ValnoLia.Client.TradeIn").GetMethod("ChooseGradeCodeObjects").Invoke(null, new object[] { psi.ID, psi.ShortDescription }) as object[];
-            if (gs == null) return;
+            if (gs == null) { poleDisplay.UnLock(); return; }
 
             decimal suggestedNewPrice = (decimal)gs[1];
             int goodGradeCode = (int)gs[0];
             // The pole display was locked before the search dialogs so it stays blank while the
-            // product is picked; it is unlocked only once a grade has been chosen.
+            // product is picked; it is unlocked once a grade has been chosen or the trade-in stops.
             poleDisplay.UnLock();
 
 
@@ -313,10 +324,9 @@ namespace MelreVex.Wireless.Client.Sales
                 {
                     foreach (ValueListItem s in this.dgSaleItems.DisplayLayout.ValueLists["ReturnReasonTradeIn"].ValueListItems)
                     {
-                        // Only the display text is upper-cased here, so the match succeeds only
-                        // when ReasonCodeName is already upper case; the last matching item wins,
-                        // and with none the default trade-in reason is used.
-                        if (s.DisplayText.ToUpper() == sourceItem.ReasonCodeName)
+                        // Both texts are upper-cased so the match ignores case; the last
+                        // matching item wins, and with none the default trade-in reason is used.
+                        if (s.DisplayText.ToUpper() == sourceItem.ReasonCodeName.ToUpper())
                         {
                             vlii = s;
                         }
