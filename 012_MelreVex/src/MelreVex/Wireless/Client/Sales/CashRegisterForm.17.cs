@@ -57,7 +57,7 @@ namespace MelreVex.Wireless.Client.Sales {
             cashRegisterTender.AuthorizationVoidApproved -= cashRegisterTender_AuthorizationVoidApproved;
             ShowAuthorizationReversalMsg();
             isTenderScreenCreated = false;
-            _totalInfo.Slip.lb_AuthorizedAmount.Visible = false;
+            ShowAuthorizationAmountLable(false);
 
             // The configuration value is cast straight to bool, so a missing or non-boolean value
             // throws here.
@@ -443,8 +443,9 @@ namespace MelreVex.Wireless.Client.Sales {
                 var DiscountAmount = ((int)e.Row.Cells["Quantity"].Value) >= 0 ? ((decimal)e.Row.Cells["Discount"].Value).ToString("C").Replace("$", "$-") : ((decimal)e.Row.Cells["Discount"].Value).ToString("C");
                 var discountMessage = "Discount: " + DiscountAmount;
 
-                // The skip index is honored once. It is reset only after a row has actually been
-                // sent to the display.
+                // The skip index covers every update of the line SetCurrentSaleItem has just shown
+                // while it refreshes the totals; SetCurrentSaleItem clears it at its end, and so
+                // does showing another row.
                 if (_skipPoleItemIndex != -1 && e.Row.Index == _skipPoleItemIndex)
                     return;
 
@@ -703,11 +704,11 @@ namespace MelreVex.Wireless.Client.Sales {
 
                 foreach (SaleItem item in cashRegisterProcessComponent.CurrentReceipt.SaleItems)
                 {
-                    // Items already queued but not yet moved to linkedProducts pass this check, so
-                    // an item can be queued more than once and then appear more than once in the
-                    // result.
+                    // Items already queued but not yet moved to linkedProducts are skipped, so a
+                    // bundle item is queued only once.
                     if (item == currentitem) continue;
                     if (linkedProducts.Contains(item)) continue;
+                    if (LIFO_Products.Contains(item)) continue;
                     // Only completed rows join the walk, so a half-entered row stays out of a
                     // linked delete.
                     if (!item.IsCompleted) continue;
@@ -725,6 +726,7 @@ namespace MelreVex.Wireless.Client.Sales {
                     {
                         if (item == currentitem) continue;
                         if (linkedProducts.Contains(item)) continue;
+                        if (LIFO_Products.Contains(item)) continue;
                         if (!item.IsCompleted) continue;
 
                         if (item.ProductID == Convert.ToInt32(currentitem.ProductDescription.LinkedSIMProductId) &&
@@ -743,6 +745,7 @@ namespace MelreVex.Wireless.Client.Sales {
                     {
                         if (item == currentitem) continue;
                         if (linkedProducts.Contains(item)) continue;
+                        if (LIFO_Products.Contains(item)) continue;
                         if (!item.IsCompleted) continue;
 
                         if (item.ProductID == Convert.ToInt32(currentitem.ProductDescription.MasterProductID) &&
