@@ -195,10 +195,10 @@ namespace MelreVex.Wireless.Client.Sales
                 _activationSpecialInstructString = ActivationSpecialInstructString;
             }
 
-            // productSystemCategory is unboxed without a type check here, so a null or non-int
-            // category with a non-location inventory type throws.
+            // productSystemCategory is type-checked before unboxing here, so a null or non-int
+            // category is treated as not an activation.
             if ((INVENTORY_TYPE)inventoryType == INVENTORY_TYPE.IT_NON_LOCATION
-                && (int)productSystemCategory == 1)
+                && productSystemCategory is int && (int)productSystemCategory == 1)
             {
 
                 sa.IsActivatedPhone = Convert.ToBoolean((int)Config.GetConfigurationParameter("CashRegister.BundledActivated") > 0);
@@ -485,7 +485,7 @@ namespace MelreVex.Wireless.Client.Sales
                 if (toolBarManager != null)
                 {
                     // The toolbar Tender copies the button state before the no-customer rule
-                    // below, so it can stay enabled when the slip button is then disabled.
+                    // below, which disables both when it applies.
                     toolBarManager.Tools["Tender"].SharedProps.Enabled = _totalInfo.Slip.btnTender.Enabled;
                 }
             }
@@ -504,6 +504,8 @@ namespace MelreVex.Wireless.Client.Sales
                     if ((Boolean)Config.GetConfigurationParameter("Sales.NotAllowSellWithoutCustomer") && (this.Customer == null))
                     {
                         _totalInfo.Slip.btnTender.Enabled = false;
+                        if (toolBarManager != null)
+                            toolBarManager.Tools["Tender"].SharedProps.Enabled = false;
                     }
                 }
                 catch
