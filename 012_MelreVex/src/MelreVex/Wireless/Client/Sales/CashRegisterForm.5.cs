@@ -150,7 +150,7 @@ namespace MelreVex.Wireless.Client.Sales
             toolCreditCheckSite.SharedProps.Shortcut = Shortcut.F2;
 
             // With activation disabled the F2 shortcut is cleared along with the button. When only
-            // the permission is missing the button is hidden, but F2 is left assigned.
+            // the permission is missing the button is hidden and F2 is cleared as well.
             if (!IsActivationEnabled)
             {
                 toolCreditCheckSite.SharedProps.Visible = false;
@@ -159,6 +159,7 @@ namespace MelreVex.Wireless.Client.Sales
             else if (WirelessClient.ApplicationClient.ItemPermission("M010A002S008") != wscommon.Accessible.AllowedAll)
             {
                 toolCreditCheckSite.SharedProps.Visible = false;
+                toolCreditCheckSite.SharedProps.Shortcut = Shortcut.None;
             }
 
             toolBarManager.Tools.Add(toolCreditCheckSite);
@@ -347,8 +348,11 @@ namespace MelreVex.Wireless.Client.Sales
                 toolPopupGrid.Tools["AddActivation"].InstanceProps.Caption = this.GetLocalizedString("AddActivationWords");
                 // The shortcut is set on SharedProps, so it applies to the tool everywhere, not
                 // just in the popup. This overrides the F3 cleared earlier only when activation is
-                // enabled.
-                toolPopupGrid.Tools["AddActivation"].SharedProps.Shortcut = Shortcut.F3;
+                // enabled and the button is visible.
+                if (toolAddActivation2.SharedProps.Visible)
+                {
+                    toolPopupGrid.Tools["AddActivation"].SharedProps.Shortcut = Shortcut.F3;
+                }
             }
             toolPopupGrid.Tools["miNewReturn"].InstanceProps.Caption = this.GetLocalizedString("NewReturnWords");
             toolPopupGrid.Tools["miDropCash"].InstanceProps.Caption = this.GetLocalizedString("DropCashWords");
