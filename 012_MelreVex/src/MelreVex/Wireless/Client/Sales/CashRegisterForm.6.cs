@@ -313,14 +313,14 @@ namespace MelreVex.Wireless.Client.Sales
                 }
 
 
-                // These columns may be absent; the empty catch stops the first missing one from
-                // failing the constructor, but the remaining lines in the block are then skipped.
+                // These columns may be absent, so each is hidden only when it exists; the empty
+                // catch stops any other failure in the block from failing the constructor.
                 try
                 {
-                    dgSaleItems.DisplayLayout.Bands[0].Columns["CapTaxList"].Hidden = true;
-                    dgSaleItems.DisplayLayout.Bands[0].Columns["ReceiptProducts"].Hidden = true;
-                    dgSaleItems.DisplayLayout.Bands[0].Columns["PhoneNumber"].Hidden = true;
-                    dgSaleItems.DisplayLayout.Bands[0].Columns["IsValidProperties"].Hidden = true;
+                    if (dgSaleItems.DisplayLayout.Bands[0].Columns.Exists("CapTaxList")) dgSaleItems.DisplayLayout.Bands[0].Columns["CapTaxList"].Hidden = true;
+                    if (dgSaleItems.DisplayLayout.Bands[0].Columns.Exists("ReceiptProducts")) dgSaleItems.DisplayLayout.Bands[0].Columns["ReceiptProducts"].Hidden = true;
+                    if (dgSaleItems.DisplayLayout.Bands[0].Columns.Exists("PhoneNumber")) dgSaleItems.DisplayLayout.Bands[0].Columns["PhoneNumber"].Hidden = true;
+                    if (dgSaleItems.DisplayLayout.Bands[0].Columns.Exists("IsValidProperties")) dgSaleItems.DisplayLayout.Bands[0].Columns["IsValidProperties"].Hidden = true;
                     dgSaleItems.DisplayLayout.Bands[0].Columns["Discount"].Hidden = (bool)Config.GetConfigurationParameter("Sales.NewDiscountMode");
                 }
                 catch
