@@ -511,9 +511,9 @@ namespace MelreVex.Wireless.Client.Sales
                     {
                         try
                         {
-                            // The grid row is found by the item's position in the receipt list,
-                            // which assumes the grid rows follow the same order as SaleItems.
-                            UltraGridRow row = dgSaleItems.Rows[cashRegisterProcessComponent.CurrentReceipt.SaleItems.IndexOf(item)];
+                            // The grid row is found by the item bound to it, so the grid row order
+                            // does not need to follow the order of SaleItems.
+                            UltraGridRow row = dgSaleItems.Rows.Cast<UltraGridRow>().First(r => r.ListObject == item);
                             row.Selected = true;
                             row.Activate();
                             // Lets the selection and activation reach the grid before the delete
@@ -521,8 +521,9 @@ namespace MelreVex.Wireless.Client.Sales
                             Application.DoEvents();
                             btnDeleteSaleItem_Click(this, EventArgs.Empty);
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            WirelessClient.ApplicationClient.WriteExceptionToLog(ex);
                         }
                     }
                 }
