@@ -386,9 +386,12 @@ namespace MelreVex.Wireless.Client.Sales
                         // A parse failure leaves personalInfo empty before the XML load.
                         personalInfo = "";
                     }
-                    docMsg.LoadXml(personalInfo);
-                    foreach (XmlNode child in docMsg.SelectNodes("CustomerAccount"))
-                        sourceItem.RealID = child["OriginalItemID"].InnerText;
+                    if (!string.IsNullOrEmpty(personalInfo))
+                    {
+                        docMsg.LoadXml(personalInfo);
+                        foreach (XmlNode child in docMsg.SelectNodes("CustomerAccount"))
+                            sourceItem.RealID = child["OriginalItemID"].InnerText;
+                    }
 
                 }
 
@@ -719,6 +722,10 @@ namespace MelreVex.Wireless.Client.Sales
                                     productPhone = this.GetProductDescriptionStockDiscount((int)item.ProductDescription.MasterProductID, item.ProductDescription.MasterProductSerial, (item.Quantity > 0));
                                 }
                                 // DEFECT 9044 END
+                                if (productPhone == null)
+                                {
+                                    break;
+                                }
                                 if (productPhone.LinkSimFreeSell)
                                 {
                                     if (this.Mode == CashRegisterModeType.SaleMode || this.Mode == CashRegisterModeType.ExchangeMode)
