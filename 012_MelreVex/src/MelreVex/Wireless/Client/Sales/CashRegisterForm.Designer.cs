@@ -162,6 +162,7 @@ namespace MelreVex.Wireless.Client.Sales {
                     cashRegisterTender.TenderClose -= cashRegisterTender_TenderClose;
                     cashRegisterTender.TransactionCompleted -= cashRegisterTender_TransactionCompleted;
                     cashRegisterTender.TenderCompleted -= cashRegisterTender_TenderCompleted;
+                    cashRegisterTender.TenderOKPressed -= cashRegisterTender_TenderOKPressed;
                     cashRegisterTender.CRUCMClose -= cashRegisterTender_CRUCMClose;
                     ((Form)cashRegisterTender).Close();
                     return;
