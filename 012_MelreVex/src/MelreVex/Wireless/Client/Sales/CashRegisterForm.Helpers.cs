@@ -46,8 +46,7 @@ namespace MelreVex.Wireless.Client.Sales
                 case (int)SystemCategories.Phone:
 
                     // The link needs the serial and at least one of the two SIM ids. The Yes
-                    // branch casts LinkedSIM to int, so a phone carrying only LinkedSIMProductId
-                    // would throw there.
+                    // branch falls back to LinkedSIMProductId when LinkedSIM is not set.
                     if (item.ProductDescription.LinkedSIMSerial != null && (item.ProductDescription.LinkedSIM != null || item.ProductDescription.LinkedSIMProductId != null))
                     {
                         DialogResult mResult = DialogResult.None;
@@ -75,7 +74,8 @@ namespace MelreVex.Wireless.Client.Sales
                                 // The link is undone on the server before any local field is
                                 // cleared. If this call throws, the receipt keeps its phone-SIM
                                 // link and nothing is queued for delete.
-                                TransportFacade.GetProductManager().ServiceOperation(o => o.UnlinkSIM2((int) item.ProductDescription.LinkedSIM, item.ProductDescription.LinkedSIMSerial));
+                                int linkedSimId = (int) (item.ProductDescription.LinkedSIM ?? item.ProductDescription.LinkedSIMProductId);
+                                TransportFacade.GetProductManager().ServiceOperation(o => o.UnlinkSIM2(linkedSimId, item.ProductDescription.LinkedSIMSerial));
                                 listForDelete.Add(item);
 
                                 // Suggested items are pulled in only for a positive quantity, so a
@@ -88,7 +88,7 @@ namespace MelreVex.Wireless.Client.Sales
                                     // The SIM line is matched by both product id and serial, since
                                     // several lines can share one product id. Only the first match
                                     // is changed.
-                                    if (simSaleItem.ProductID == (int) item.ProductDescription.LinkedSIM &&
+                                    if (simSaleItem.ProductID == linkedSimId &&
                                         simSaleItem.Serial == item.ProductDescription.LinkedSIMSerial)
                                     {
                                         simSaleItem.ProductDescription.MasterProductSerial = null;
