@@ -420,8 +420,9 @@ namespace MelreVex.Wireless.Client.Sales{
 
                 return;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -446,8 +447,9 @@ namespace MelreVex.Wireless.Client.Sales{
             }
 
             // The customer's primary phone is overwritten with the wizard phone, which may be
-            // empty; a null result from the lookup is not checked here.
-            customer.PrimaryPhone = phone;
+            // empty; a null result from the lookup is returned as is.
+            if (customer != null)
+                customer.PrimaryPhone = phone;
             return customer;
         }
 
