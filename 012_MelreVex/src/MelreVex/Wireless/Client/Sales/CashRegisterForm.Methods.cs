@@ -313,7 +313,10 @@ namespace MelreVex.Wireless.Client.Sales
 
 			// If the dialog is cancelled, nothing is added and the method returns false.
 			if (((Form)dac).ShowDialog(this) != DialogResult.OK)
+			{
+				((Form)dac).Dispose();
 				return false;
+			}
 
 			Ps_ProductsItem psProductItem = (Ps_ProductsItem)dac.SelectedItem;
 			((Form)dac).Dispose();
