@@ -556,13 +556,14 @@ public partial class CashRegisterForm : ModalForm, ICashRegister, IWirelessForm,
 
 	public void Clear()
 	{
-		// Any failure while starting a new sale is swallowed, so Clear never throws.
+		// Any failure while starting a new sale is logged, so Clear never throws.
 		try
 		{
 			NewSale();
 		}
-		catch
+		catch (Exception ex)
 		{
+			WirelessClient.ApplicationClient.WriteExceptionToLog(ex);
 		}
 	}
 
@@ -658,8 +659,8 @@ public partial class CashRegisterForm : ModalForm, ICashRegister, IWirelessForm,
 	public void SetCustomerRemote(Customer customer, bool isReadonly)
 	{
 		// In GUI mode 0 the form switches to the POS page first unless the main page is already
-		// the last page shown.
-		if ((int)Config.GetConfigurationParameter("CashRegister.GuiPOSMode") == 0)
+		// the last page shown. A form not loaded yet has no pages, and only the customer is set.
+		if ((int)Config.GetConfigurationParameter("CashRegister.GuiPOSMode") == 0 && _controller != null)
 		{
 			SaleChooserController saleChooserController = _controller.Pages[POSPages.SaleChooserPage].Controller as SaleChooserController;
 			if (_controller.LastPageControl == null || _controller.LastPageControl.GetType() != typeof(MainPage))
