@@ -85,7 +85,7 @@ namespace MelreVex.Wireless.Client.Sales
                     return;
                 }
 
-                imageCustomer.CustomerAddressLine1 = SetMaskToPhoneNumber(customer.PrimaryPhone.ToString());
+                imageCustomer.CustomerAddressLine1 = SetMaskToPhoneNumber(customer != null ? Convert.ToString((object)customer.PrimaryPhone) : string.Empty);
                 imageCustomer.CustomerAddressLine2 = string.Empty;
                 imageCustomer.Balance = this.lblBalance.Text;
                 // The card covers the no-customer button; hidden, it missed the anchoring's moves.
@@ -1244,6 +1244,7 @@ namespace MelreVex.Wireless.Client.Sales
                     imageCustomer.Visible = false;
                     break;
             }
+            form.Dispose();
 
         }
 
@@ -1268,6 +1269,7 @@ namespace MelreVex.Wireless.Client.Sales
                     imageCustomer.Visible = false;
                     break;
             }
+            form.Dispose();
 
         }
 
