@@ -452,6 +452,7 @@ namespace MelreVex.Wireless.Client.Sales
             this.btnAddActivation.Size = new System.Drawing.Size(126, 23);
             this.btnAddActivation.TabIndex = 0;
             this.btnAddActivation.Text = "Add Activation";
+            this.btnAddActivation.Click += new System.EventHandler(this.btnAddActivation_Click);
             // 
             // btnDeleteSaleItem
             // 
