@@ -28,7 +28,7 @@ namespace MelreVex.Wireless.Client.Sales
         {
             if (TotalsChanged != null)
             {
-                // Nothing in this class raises this event. Subscribers are notified only when this
+                // Recalculate raises this event after updating the totals. Subscribers are notified only when this
                 // method is called.
                 TotalsChanged(this, new EventArgs());
             }
@@ -255,8 +255,8 @@ namespace MelreVex.Wireless.Client.Sales
                         }
 
                         // The hash is stored before the calculation runs. If the calculation then
-                        // throws, the same items are skipped next time even though the totals were
-                        // not fully computed.
+                        // throws, the stored hash is cleared so the same items are calculated again
+                        // next time.
                         _prevHashRefreshTotals = hashRefreshTotals;
                     }
 
@@ -340,6 +340,10 @@ namespace MelreVex.Wireless.Client.Sales
             catch (Exception exc)
             {
                 WirelessClient.ApplicationClient.WriteExceptionToLog(exc);
+                lock (_refreshTotalsLocker)
+                {
+                    _prevHashRefreshTotals = null;
+                }
                 //do nothing, it is probably not a sale item!
                 //Do not interupt execution
             }
@@ -352,6 +356,7 @@ namespace MelreVex.Wireless.Client.Sales
             _amountTax = TaxCalculator.RoundValue(ZeroCIOAmountTax);
             _amountTotal = TaxCalculator.RoundValue(LocalAmountTotal + ZeroCIOAmountTax);
             ProductCost = LocalProductCost;
+            OnTotalsChanged();
         }
     }
 }
