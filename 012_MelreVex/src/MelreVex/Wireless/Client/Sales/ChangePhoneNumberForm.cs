@@ -41,9 +41,9 @@ namespace MelreVex.Wireless.Client.Sales
                 return;
             }
 
-            // This runs on every close, Cancel included, so a partly typed number keeps the dialog
+            // This runs on every close except Cancel, so a partly typed number keeps the dialog
             // open.
-            if (PhoneNumber.Length < 10)
+            if (DialogResult != DialogResult.Cancel && PhoneNumber.Length < 10)
             {
                 MessageBox.Show("Incorrect phone number format.", BrandingManager.BrandModel.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 e.Cancel = true;
