@@ -66,10 +66,9 @@ namespace MelreVex.Wireless.Client.Sales
 
             try
             {
-                using (MemoryStream imgMs = new MemoryStream(provider.ServiceResources.GetResourceAsBytes(name)))
-                {
-                    resultImg = Image.FromStream(imgMs);
-                }
+                // The stream must stay open for as long as the image lives.
+                MemoryStream imgMs = new MemoryStream(provider.ServiceResources.GetResourceAsBytes(name));
+                resultImg = Image.FromStream(imgMs);
             }
             catch (Exception)
             {
