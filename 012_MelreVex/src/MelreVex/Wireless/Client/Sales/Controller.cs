@@ -55,11 +55,15 @@ namespace MelreVex.Wireless.Client.Sales
             var firstTimeLogon = false;
             while (true)
             {
-                _context.Page = pagenext;
+                // Cleanup on another thread can null _context between two pages.
+                var context = _context;
+                if (context == null)
+                    break;
+                context.Page = pagenext;
                 // Reset also sets Page to SaleChooserPage; SetActivePage writes the real page
                 // back.
                 if (pagenext == POSPages.SaleChooserPage || pagenext == POSPages.ReturnModePage)
-                    _context.Reset();
+                    context.Reset();
                 SetActivePage(pagenext);
                 // Runs on every pass until the user's next status is Empty or Out; any other
                 // status leaves firstTimeLogon false, so the check repeats.
@@ -108,16 +112,18 @@ namespace MelreVex.Wireless.Client.Sales
                 }
 
                 // Cleanup on another thread can null _pages while a page is still being processed.
-                if (_pages != null)
-                    _pages[pagenext].Controller.ProcessPage();
+                var pages = _pages;
+                if (pages != null)
+                    pages[pagenext].Controller.ProcessPage();
 
-                if (_pages == null || _context == null)
+                context = _context;
+                if (_pages == null || context == null)
                     break;     // We are done and context is disposed
 
                 // A null handler sends the register to the main page, as for all commands that set
                 // none.
                 POSPages? handler = null;
-                switch (_context.NextCommand)
+                switch (context.NextCommand)
                 {
                     case Commands.ShowClosePOS:
                     case Commands.GoToPOS:
@@ -139,9 +145,9 @@ namespace MelreVex.Wireless.Client.Sales
                     case Commands.AcceptPayment:
                     // Payment and refund always need a customer; a quick sale needs one only when
                     // the setting demands it.
-                    case Commands.IssueRefund:              if (_context.Customer == null) handler = POSPages.CustomerChoosePage; break;
+                    case Commands.IssueRefund:              if (context.Customer == null) handler = POSPages.CustomerChoosePage; break;
                     case Commands.QuickSale:
-                    case Commands.QuickSaleProductManager:  if (_context.Customer == null && customerRequired) handler = POSPages.CustomerChoosePage; break;
+                    case Commands.QuickSaleProductManager:  if (context.Customer == null && customerRequired) handler = POSPages.CustomerChoosePage; break;
 
                 }
                 pagenext = handler.HasValue ? handler.Value : POSPages.MainPOSPage;
@@ -168,22 +174,29 @@ namespace MelreVex.Wireless.Client.Sales
         private void SetActivePage(POSPages page)
         {
 
-            if (_context == null || _pages == null || _pos == null) return;
-            if (!_context.Form.IsHandleCreated) return;
+            // Locals keep a field that Cleanup nulls between a check and its use from being read
+            // as null.
+            var context = _context;
+            var pages   = _pages;
+            var pos     = _pos;
+            if (context == null || pages == null || pos == null) return;
+            if (!context.Form.IsHandleCreated) return;
 
-            _context.Page = page;
+            context.Page = page;
 
             if (_context == null || _pages == null || _pos == null) return;
-            _pages[page].Controller.Activate(_pages[page].Page);
+            pages[page].Controller.Activate(pages[page].Page);
 
             if (_context == null || _pages == null || _pos == null) return;
-            _pos.SetActivePage( _pages[page].Page as System.Windows.Forms.UserControl );
+            pos.SetActivePage( pages[page].Page as System.Windows.Forms.UserControl );
 
             if (_context == null || _pages == null || _pos == null) return;
-            if (_lastpagectrl != null)
-                _lastpagectrl.Deactivate(_lastpage);
-            _lastpage     = _pages[page].Page;
-            _lastpagectrl = _pages[page].Controller;
+            var lastpagectrl = _lastpagectrl;
+            var lastpage     = _lastpage;
+            if (lastpagectrl != null && lastpage != null)
+                lastpagectrl.Deactivate(lastpage);
+            _lastpage     = pages[page].Page;
+            _lastpagectrl = pages[page].Controller;
         }
 
         internal IPageControl LastPageControl { get { return _lastpage; }  }
