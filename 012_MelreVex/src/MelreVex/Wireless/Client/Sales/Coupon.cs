@@ -792,7 +792,7 @@ namespace MelreVex.Wireless.Client.Sales
 
                 if (2 == c.LimitType)
                 {
-                    if (discount < c.MaxDiscountLimit)
+                    if ((currentPrice - discount) < c.MaxDiscountLimit)
                         discount = currentPrice - c.MaxDiscountLimit;
                 }
                 else if (4 == c.LimitType)
@@ -975,7 +975,7 @@ namespace MelreVex.Wireless.Client.Sales
                 else if (4 == c.LimitType)
                 {
                     if (discount > (currentPrice - couponsDiscount) * c.MaxDiscountLimit)
-                        discount = currentPrice * c.MaxDiscountLimit;
+                        discount = (currentPrice - couponsDiscount) * c.MaxDiscountLimit;
                 }
             }
             else if (c.IsDiscountPercent)
