@@ -38,7 +38,11 @@ namespace MelreVex.Wireless.Client.Sales
             _modepage.TenderButtonPressed += new EventHandler(Page_TenderButtonPressed);
             modepage.OnShowPage(_context);
             // ProcessPage waits on this event, so Activate must run before it.
-            _event = new AutoResetEvent(false);
+            // One event serves every showing of the page: it is reset here rather than replaced.
+            if (_event == null)
+                _event = new AutoResetEvent(false);
+            else
+                _event.Reset();
 
             try
             {
