@@ -36,10 +36,13 @@ namespace MelreVex.Wireless.Client.Sales
             Dictionary<Guid, SaleItem> saleItems = new Dictionary<Guid, SaleItem>();
             List<SaleItem> plansList = new List<SaleItem>();
             
-            // Offset for keys of groups that cannot use their BundleID. Keys start at items.Count
-            // and go up by one for each such group, so these extra groups never share a key with
-            // each other.
+            // Offset for keys of groups that cannot use their BundleID. Keys start at items.Count,
+            // or above the largest BundleID when that is higher, and go up by one for each such
+            // group, so these extra groups never share a key with each other or with a bundle.
             int count = 0;
+            foreach (SaleItem item in items)
+                if (item.BundleID >= items.Count + count)
+                    count = item.BundleID - items.Count + 1;
 
             // Only plans with a positive quantity can be paired with other items, so returned
             // plans never form pairs.
@@ -83,9 +86,12 @@ namespace MelreVex.Wireless.Client.Sales
                             if (item.IsPhoneActivatedforCoupons)
                             {
                                 // An item activated for coupons is paired only with the plan of
-                                // its own bundle, and the loop stops. First throws if plansList
-                                // has no plan with that BundleID.
-                                items3.Add(plansList.First(s => s.BundleID == item.BundleID));
+                                // its own bundle, and the loop stops. If plansList has no plan
+                                // with that BundleID, the item is not paired.
+                                var ownPlan = plansList.FirstOrDefault(s => s.BundleID == item.BundleID);
+                                if (ownPlan == null)
+                                    break;
+                                items3.Add(ownPlan);
                                 items3.Add(item);
                                 couponProductGroups[items.Count + count] = items3;
                                 count++;
@@ -338,7 +344,8 @@ namespace MelreVex.Wireless.Client.Sales
                             // For plan results, the row's ProductID is matched to an item in the
                             // plan's own bundle group. Main plan coupons need an item that is
                             // activated for coupons.
-                            List<SaleItem> saleItemFromCollection = couponProductGroups[saleItem.BundleID];
+                            List<SaleItem> saleItemFromCollection;
+                            couponProductGroups.TryGetValue(saleItem.BundleID, out saleItemFromCollection);
                             if (saleItemFromCollection == null)
                             {
                                 continue;
