@@ -181,11 +181,11 @@ namespace MelreVex.Wireless.Client.Sales
                 var productsCountOriginal = bundleCouponList.Select(c => c.Product).Distinct(new CouponProductComparer()).ToList();
                 var productsCount = productsCountOriginal.Sum(p => p.Quantity);
 
-                // From here on, BundledCouponAffectedQty must have a value, because .Value throws
-                // on null. If the sale has fewer items than qualifying plus affected, the bundle
+                // From here on, a missing BundledCouponAffectedQty counts as zero. If the sale has
+                // fewer items than qualifying plus affected, the bundle
                 // and every copy it picked are dropped. For example, 2 + 1 needed against 2 items
                 // fails.
-                if ((coupon.BundledCouponQty.Value + coupon.BundledCouponAffectedQty.Value) > productsCount)
+                if ((coupon.BundledCouponQty.Value + (coupon.BundledCouponAffectedQty ?? 0)) > productsCount)
                 {
                     coupon.IsMustBeDeleted = true;
                     bundleCouponList.ForEach(c =>
@@ -193,8 +193,8 @@ namespace MelreVex.Wireless.Client.Sales
                         c.IsProcessed = c.IsMustBeDeleted = true;
                     });
                 }
-                else if ((coupon.IsBundledCoupon || coupon.IsBundledPlanCoupon) && !(coupon.BundledCouponQty.Value + coupon.BundledCouponAffectedQty.Value > productsCount)
-                    && (mainList.Count < coupon.BundledCouponQty.Value || discountList.Count < coupon.BundledCouponAffectedQty.Value))
+                else if ((coupon.IsBundledCoupon || coupon.IsBundledPlanCoupon) && !(coupon.BundledCouponQty.Value + (coupon.BundledCouponAffectedQty ?? 0) > productsCount)
+                    && (mainList.Count < coupon.BundledCouponQty.Value || discountList.Count < (coupon.BundledCouponAffectedQty ?? 0)))
                 {
                     coupon.IsMustBeDeleted = true;
                     bundleCouponList.ForEach(c =>
@@ -202,7 +202,7 @@ namespace MelreVex.Wireless.Client.Sales
                         c.IsProcessed = c.IsMustBeDeleted = true;
                     });
                 }
-                else if (!coupon.IsBundledPlanCoupon && (productsCount - productsCountOriginal.Count(c => c.SaleItem.IsPhoneActivatedforCoupons)) < (coupon.BundledCouponQty.Value + coupon.BundledCouponAffectedQty.Value))
+                else if (!coupon.IsBundledPlanCoupon && (productsCount - productsCountOriginal.Count(c => c.SaleItem.IsPhoneActivatedforCoupons)) < (coupon.BundledCouponQty.Value + (coupon.BundledCouponAffectedQty ?? 0)))
                 {
                     coupon.IsMustBeDeleted = true;
                     bundleCouponList.ForEach(c =>
@@ -210,12 +210,12 @@ namespace MelreVex.Wireless.Client.Sales
                         c.IsProcessed = c.IsMustBeDeleted = true;
                     });
                 }
-                else if ((coupon.BundledCouponQty.Value + coupon.BundledCouponAffectedQty.Value) == productsCount
+                else if ((coupon.BundledCouponQty.Value + (coupon.BundledCouponAffectedQty ?? 0)) == productsCount
                     && bundleCouponList.Count(c => c.IsApplying) == 0 && (coupon.IsBundledCoupon || coupon.IsBundledPlanCoupon))
                 {
                     // This is how many copies take the discount. A "type bundle" discounts the
                     // affected copies; otherwise it discounts the qualifying ones.
-                    var countCoupon = coupon.IsTypeBundle ? coupon.BundledCouponAffectedQty.Value : coupon.BundledCouponQty.Value;
+                    var countCoupon = coupon.IsTypeBundle ? (coupon.BundledCouponAffectedQty ?? 0) : coupon.BundledCouponQty.Value;
 
                     IOrderedEnumerable<Coupon> bundleSubList = null;
 
@@ -293,7 +293,7 @@ namespace MelreVex.Wireless.Client.Sales
                             }
                             else
                             {
-                                firstThreeChoice = hashTable.OrderBy(key => key.Value).Take(coupon.BundledCouponAffectedQty.Value);
+                                firstThreeChoice = hashTable.OrderBy(key => key.Value).Take(coupon.BundledCouponAffectedQty ?? 0);
                             }
 
                             var result = firstThreeChoice.Sum(key => key.Value);
@@ -397,7 +397,7 @@ namespace MelreVex.Wireless.Client.Sales
                         }
                         else
                         {
-                            firstThreeChoice = hashTable.OrderBy(key => key.Value).Take(coupon.BundledCouponAffectedQty.Value);
+                            firstThreeChoice = hashTable.OrderBy(key => key.Value).Take(coupon.BundledCouponAffectedQty ?? 0);
                         }
 
                         var result = firstThreeChoice.Sum(key => key.Value);
@@ -454,7 +454,7 @@ namespace MelreVex.Wireless.Client.Sales
                         _bundleCoupon = sortedBundledCoupons.ToList();
                     }
                 }
-                else if ((coupon.BundledCouponQty.Value + coupon.BundledCouponAffectedQty.Value) < productsCount)
+                else if ((coupon.BundledCouponQty.Value + (coupon.BundledCouponAffectedQty ?? 0)) < productsCount)
                 {
                     // Prefers copies that are not themselves bundled coupons. If they cover too
                     // few items, it falls back to broader sets below.
@@ -462,7 +462,7 @@ namespace MelreVex.Wireless.Client.Sales
                     var productsCountCoupons = couponsProductCount.Select(c => c.Product).Distinct(new CouponProductComparer()).ToList();
                     var productsCountCoupon = productsCountCoupons.Sum(p => p.Quantity);
 
-                    if ((coupon.BundledCouponQty.Value + coupon.BundledCouponAffectedQty.Value) > productsCountCoupon)
+                    if ((coupon.BundledCouponQty.Value + (coupon.BundledCouponAffectedQty ?? 0)) > productsCountCoupon)
                     {
                         if (coupon.IsBundledCoupon)
                         {
@@ -480,7 +480,7 @@ namespace MelreVex.Wireless.Client.Sales
                         productsCountCoupons = couponsProductCount.Select(c => c.Product).Distinct(new CouponProductComparer()).ToList();
                         productsCountCoupon = productsCountCoupons.Sum(p => p.Quantity);
 
-                        if ((coupon.BundledCouponQty.Value + coupon.BundledCouponAffectedQty.Value) > productsCountCoupon)
+                        if ((coupon.BundledCouponQty.Value + (coupon.BundledCouponAffectedQty ?? 0)) > productsCountCoupon)
                         {
                             // The last fallback is the bundled copies that are already applied.
                             couponsProductCount = bundleCouponList.Where(c => (c.IsBundledCoupon || c.IsBundledPlanCoupon) && c.IsApplying).ToList();
@@ -548,7 +548,7 @@ namespace MelreVex.Wireless.Client.Sales
                             }
                             else
                             {
-                                firstThreeChoice = hashTable.OrderBy(key => key.Value).Take(coupon.BundledCouponAffectedQty.Value);
+                                firstThreeChoice = hashTable.OrderBy(key => key.Value).Take(coupon.BundledCouponAffectedQty ?? 0);
                             }
 
                             var result = firstThreeChoice.Sum(key => key.Value);
@@ -639,6 +639,7 @@ namespace MelreVex.Wireless.Client.Sales
                             if (temp.IsBundledCoupon || temp.IsBundledPlanCoupon)
                             {
                                 discountAmount = Coupon.ApplyingPromoCoupon(temp);
+                                temp.DiscountAmount = discountAmount;
                             }
                             else
                             {
@@ -655,7 +656,7 @@ namespace MelreVex.Wireless.Client.Sales
                         }
                         else
                         {
-                            firstThreeChoice = hashTable.OrderBy(key => key.Value).Take(coupon.BundledCouponAffectedQty.Value);
+                            firstThreeChoice = hashTable.OrderBy(key => key.Value).Take(coupon.BundledCouponAffectedQty ?? 0);
                         }
 
                         var result = firstThreeChoice.Sum(key => key.Value);
@@ -666,9 +667,9 @@ namespace MelreVex.Wireless.Client.Sales
                             {
                                 if (c.IsBundledCoupon || c.IsBundledPlanCoupon)
                                 {
-                                    // This matches by UID, so only copies that are this same
-                                    // coupon object are counted.
-                                    if ((!c.IsApplying) && (c.UID == coupon.UID))
+                                    // This matches by ID, so every unapplied copy of this
+                                    // coupon on these products is counted.
+                                    if ((!c.IsApplying) && (c.ID == coupon.ID))
                                     {
                                         return true;
                                     }
@@ -702,11 +703,11 @@ namespace MelreVex.Wireless.Client.Sales
 
                     if (coupon.IsBundledCoupon)
                     {
-                        var count = coupon.IsTypeBundle ? coupon.BundledCouponAffectedQty.Value : coupon.BundledCouponQty.Value;
+                        var count = coupon.IsTypeBundle ? (coupon.BundledCouponAffectedQty ?? 0) : coupon.BundledCouponQty.Value;
 
                         // When the items are just enough, the first count copies apply and the
                         // rest are dropped.
-                        if (coupon.BundledCouponQty.Value + coupon.BundledCouponAffectedQty.Value >= productsCountCoupon)
+                        if (coupon.BundledCouponQty.Value + (coupon.BundledCouponAffectedQty ?? 0) >= productsCountCoupon)
                         {
                             couponsProductCount.Take(count).ForEach(makeAsApply);
                             couponsProductCount.Skip(count).ForEach(c => c.IsProcessed = c.IsMustBeDeleted = true);
@@ -768,7 +769,7 @@ namespace MelreVex.Wireless.Client.Sales
                         // minus existing discount.
                         List<Coupon> sortedCouponByPriceList = couponsProductCount.OrderByDescending(c => (c.Product.UnitPrice - c.Product.Discount)).ToList();
 
-                        var countCoupon = coupon.IsTypeBundle ? coupon.BundledCouponAffectedQty.Value : coupon.BundledCouponQty.Value;
+                        var countCoupon = coupon.IsTypeBundle ? (coupon.BundledCouponAffectedQty ?? 0) : coupon.BundledCouponQty.Value;
 
                         sortedCouponByPriceList.Take(countCoupon).ForEach(makeAsApply);
                         sortedCouponByPriceList.Skip(countCoupon).ForEach(c => c.IsProcessed = c.IsMustBeDeleted = true);
@@ -778,7 +779,7 @@ namespace MelreVex.Wireless.Client.Sales
                         // Percent discounts go to the items with the lowest unit price.
                         List<Coupon> sortedCouponByPriceList = couponsProductCount.OrderBy(c => c.Product.UnitPrice).ToList();
 
-                        var count = coupon.IsTypeBundle ? coupon.BundledCouponAffectedQty.Value : coupon.BundledCouponQty.Value;
+                        var count = coupon.IsTypeBundle ? (coupon.BundledCouponAffectedQty ?? 0) : coupon.BundledCouponQty.Value;
 
                         sortedCouponByPriceList.Take(count).ForEach(makeAsApply);
                         sortedCouponByPriceList.Skip(count).ForEach(c => c.IsProcessed = c.IsMustBeDeleted = true);
@@ -850,7 +851,7 @@ namespace MelreVex.Wireless.Client.Sales
                     }
                     else
                     {
-                        var appliedProductCoupons = _coupons.Where(c => coupon.UID == c.UID && c.IsProcessed && !c.IsMustBeDeleted && !coupon.IsApplying);
+                        var appliedProductCoupons = _coupons.Where(c => coupon.ID == c.ID && coupon.Product.UID == c.Product.UID && c.IsProcessed && !c.IsMustBeDeleted && c.IsApplying);
 
                         // The per-product limit is full. The coupon is settled unapplied.
                         if (coupon.IsMultipleApplyingAvailablePerProduct && (appliedProductCoupons.Count() >= coupon.MultipleLimitPerProduct))
