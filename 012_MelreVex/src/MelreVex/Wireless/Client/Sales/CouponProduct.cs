@@ -128,10 +128,7 @@ namespace MelreVex.Wireless.Client.Sales
 
             if (c.ApplyingQuantity != 0)
             {
-                for (int i = 0; i < Quantity; i++)
-                {
-                    c.PropertyChanged += CouponChanged;
-                }
+                c.PropertyChanged += CouponChanged;
                 _modifiedSelectedCoupons.Add(c);
             }
             isLoaded = true;
@@ -163,14 +160,15 @@ namespace MelreVex.Wireless.Client.Sales
         {
             if (!isLoaded)
             {
-                foreach (var c in _selectedCoupons)
+                foreach (var c in _selectedCoupons.ToList())
                 {
                     if (c.IsBundledCoupon || c.IsBundledPlanCoupon)
                     {
                         _modifiedSelectedCoupons = _selectedCoupons;
                     }
 
-                    if (!c.IsBundledCoupon && !c.IsBundledPlanCoupon)
+                    // Once the two lists are one, c is already in it.
+                    if (!c.IsBundledCoupon && !c.IsBundledPlanCoupon && !_modifiedSelectedCoupons.Contains(c))
                     {
                         _modifiedSelectedCoupons.Add(c);
                         this.NotifyPropertyChanged("SelectedCoupons");
