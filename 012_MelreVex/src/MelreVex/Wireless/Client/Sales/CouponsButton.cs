@@ -25,7 +25,10 @@ namespace MelreVex.Wireless.Client.Sales
             // While pressed the text moves one pixel right and down, (120, 47) to (121, 48), so it
             // moves with the pressed image.
             PointF pointText = _isdown ? new PointF(121, 48) : new PointF(120, 47);
-            pe.Graphics.DrawString(CouponsSum, new Font("Arial", 10.5f, FontStyle.Bold), Brushes.White, pointText);
+            using (Font font = new Font("Arial", 10.5f, FontStyle.Bold))
+            {
+                pe.Graphics.DrawString(CouponsSum, font, Brushes.White, pointText);
+            }
 
         }
         public string CouponsSum { get; set; }
