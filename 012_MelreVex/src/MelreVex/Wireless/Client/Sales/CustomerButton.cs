@@ -56,25 +56,40 @@ namespace MelreVex.Wireless.Client.Sales
                 ? CustomerAddressLine2.Substring(0, 25) + "..." 
                 : CustomerAddressLine2;
 
-            pe.Graphics.DrawString(name, new Font("Arial", 11.5f, FontStyle.Bold), _addressBrush, pointText);
-            pe.Graphics.DrawString(line1, new Font("Arial", 9.5f, FontStyle.Regular), _addressBrush, pointText.X, pointText.Y + 25);
-            pe.Graphics.DrawString(line2, new Font("Arial", 9.5f, FontStyle.Regular), _addressBrush, pointText.X, pointText.Y + 40);
+            using (var nameFont = new Font("Arial", 11.5f, FontStyle.Bold))
+            {
+                pe.Graphics.DrawString(name, nameFont, _addressBrush, pointText);
+            }
+            using (var addressFont = new Font("Arial", 9.5f, FontStyle.Regular))
+            {
+                pe.Graphics.DrawString(line1, addressFont, _addressBrush, pointText.X, pointText.Y + 25);
+                pe.Graphics.DrawString(line2, addressFont, _addressBrush, pointText.X, pointText.Y + 40);
+            }
 
             // Longer balances get a smaller font and start further left. Over 12 characters uses
             // 9pt at +200, 10 to 12 uses 10.5pt at +210, and otherwise 12pt at +215. A null
             // Balance counts as empty and takes the last branch.
             if (Convert.ToString(Balance ?? string.Empty).Length > 12)
             {
-                pe.Graphics.DrawString(Balance, new Font("Arial", 9f, FontStyle.Bold), _addressBrush, pointText.X + 200, pointText.Y + 25);
+                using (var balanceFont = new Font("Arial", 9f, FontStyle.Bold))
+                {
+                    pe.Graphics.DrawString(Balance, balanceFont, _addressBrush, pointText.X + 200, pointText.Y + 25);
+                }
             }
             else
                 if (Convert.ToString(Balance ?? string.Empty).Length > 9)
                 {
-                    pe.Graphics.DrawString(Balance, new Font("Arial", 10.5f, FontStyle.Bold), _addressBrush, pointText.X + 210, pointText.Y + 25);
+                    using (var balanceFont = new Font("Arial", 10.5f, FontStyle.Bold))
+                    {
+                        pe.Graphics.DrawString(Balance, balanceFont, _addressBrush, pointText.X + 210, pointText.Y + 25);
+                    }
                 }
                 else
                 {
-                    pe.Graphics.DrawString(Balance, new Font("Arial", 12, FontStyle.Bold), _addressBrush, pointText.X + 215, pointText.Y + 25);
+                    using (var balanceFont = new Font("Arial", 12, FontStyle.Bold))
+                    {
+                        pe.Graphics.DrawString(Balance, balanceFont, _addressBrush, pointText.X + 215, pointText.Y + 25);
+                    }
                 }
         }
 
