@@ -25,8 +25,12 @@ namespace MelreVex.Wireless.Client.Sales
 			chooser.ContinueButtonPressed += Page_ContinueButtonPressed;
 			chooser.StartOverButtonPressed += Page_StartOverButtonPressed;
 			chooser.OnShowPage(_context);
-			// Activate must run before ProcessPage, which waits on this event.
-			_event = new AutoResetEvent(false);
+			// Activate must run before ProcessPage, which waits on this event. One event serves
+			// every showing of the page: it is reset here rather than replaced.
+			if (_event == null)
+				_event = new AutoResetEvent(false);
+			else
+				_event.Reset();
 		}
 
 		void IPageController.Deactivate(IPageControl page)
