@@ -88,7 +88,6 @@ namespace MelreVex.Wireless.Client.Sales
             if (textEditorCustomer.InvokeRequired)
             {
                 textEditorCustomer.Invoke(new MethodInvoker(() =>{ textEditorCustomer.Enabled = true; }));
-                return;
             }
             else
             {
