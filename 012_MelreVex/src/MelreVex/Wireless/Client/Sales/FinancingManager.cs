@@ -20,7 +20,7 @@ namespace MelreVex.Wireless.Client.Sales
         private static DataSet _dbPrograms = null;
         private static int _locationID;
 
-        private static List<FinancingManager> _allFinManagers = new List<FinancingManager>();
+        private static List<WeakReference> _allFinManagers = new List<WeakReference>();
 
         //[productID_bundleID, FinProgram]
         private Dictionary<string, FinancingProgram> _finPrograms = new Dictionary<string, FinancingProgram>(); 
@@ -37,7 +37,8 @@ namespace MelreVex.Wireless.Client.Sales
                 _locationID = WirelessClient.ApplicationClient.GetCurrentStoreIdentity();
                 Clear();
             }
-            _allFinManagers.Add(this);
+            _allFinManagers.RemoveAll(w => !w.IsAlive);
+            _allFinManagers.Add(new WeakReference(this));
         }
 
         /// <summary>
@@ -321,7 +322,11 @@ namespace MelreVex.Wireless.Client.Sales
         {
             foreach (var item in _allFinManagers)
             {
-                item.Clear();
+                var manager = item.Target as FinancingManager;
+                if (manager != null)
+                {
+                    manager.Clear();
+                }
             }
         }
     }
