@@ -58,7 +58,7 @@ namespace MelreVex.Wireless.Client.Sales.Forms
     public void onResponseTender(string response)
     {
       // Responses that arrive after the form is hidden are ignored.
-      if (!this.Visible) return;
+      if (!this.Visible) { flag = true; return; }
       textLog.Text = textLog.Text + System.DateTime.Now.ToLongTimeString() + ": OK\r\n";
         // Releases the wait in buttonGo_Click.
         flag = true;
