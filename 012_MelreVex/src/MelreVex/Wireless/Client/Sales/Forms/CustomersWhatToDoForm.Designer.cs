@@ -65,7 +65,7 @@ namespace MelreVex.Wireless.Client.Sales.Forms
 			this.buttonReplace.Name = "buttonReplace";
 			this.buttonReplace.Size = new System.Drawing.Size(146, 24);
 			this.buttonReplace.TabIndex = 3;
-			this.buttonReplace.Text = "&Clear POS values";
+			this.buttonReplace.Text = "C&lear POS values";
 			// 
 			// labelText
 			// 
