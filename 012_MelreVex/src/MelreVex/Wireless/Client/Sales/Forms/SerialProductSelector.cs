@@ -385,7 +385,7 @@ namespace MelreVex.Wireless.Client.Sales.Forms
 
 			// An unknown member name aborts Init after the grid was already cleared.
 			if ( this._SerialPropertyInfo == null || this._ShortNamePropertyInfo == null )
-				throw new ArgumentNullException( $"Can't find in source object property {SerialMember } or {ShortNameMember}" );
+				throw new ArgumentException( $"Can't find in source object property {SerialMember } or {ShortNameMember}" );
 		}
 
 		private System.Reflection.PropertyInfo _SerialPropertyInfo;
