@@ -283,8 +283,8 @@ namespace MelreVex.Wireless.Client.Sales
 
                     try
                     {
-                        // The hatch fills the whole invalidRect, not its intersection with rect.
-                        graphics.FillRectangle(hatchBrush, invalidRect);
+                        // The hatch fills only the intersection of rect and invalidRect.
+                        graphics.FillRectangle(hatchBrush, Rectangle.Intersect(rect, invalidRect));
                     }
                     finally
                     {
@@ -571,17 +571,17 @@ namespace MelreVex.Wireless.Client.Sales
                                 {
                                     // The band is a fraction of the area. A 40 px high rect with
                                     // ratio 0.375 gives a 15 px band. For Bottom styles it starts
-                                    // at Bottom - 15 + 1.
+                                    // at Bottom - 15.
                                     int gHeight = (int)(gradientRect.Height * gradientRatio);
                                     if (isFillStart == false)
-                                        gradientRect.Y = gradientRect.Bottom - gHeight + 1;
+                                        gradientRect.Y = gradientRect.Bottom - gHeight;
                                     gradientRect.Height = gHeight;
                                 }
                                 else
                                 {
                                     int gWidth = (int)(gradientRect.Width * gradientRatio);
                                     if (isFillStart == false)
-                                        gradientRect.X = gradientRect.Right - gWidth + 1;
+                                        gradientRect.X = gradientRect.Right - gWidth;
                                     gradientRect.Width = gWidth;
                                 }
 
