@@ -56,10 +56,10 @@ namespace MelreVex.Wireless.Client.Sales.KPIWidgets
                 // An empty result keeps Widgets null rather than an empty list.
                 if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count < 1) return;
 
-                Widgets = new List<KpiWidget>();
+                var widgets = new List<KpiWidget>();
                 foreach (DataRow row in ds.Tables[0].Rows)
                 {
-                    Widgets.Add(new KpiWidget
+                    widgets.Add(new KpiWidget
                     {
                         Id = Convert.ToInt32(row["ID"]),
                         Caption = row["KPIName"].ToString(),
@@ -73,6 +73,7 @@ namespace MelreVex.Wireless.Client.Sales.KPIWidgets
                         IsTodayActualValue = row.Field<bool>("IsTodayActualValue")
                     });
                 }
+                Widgets = widgets;
 
                 // Only the first widget with TypeId 1 gets its caption changed.
                 var salesLapseWidget = Widgets.FirstOrDefault(widget => widget.TypeId == 1);
@@ -91,8 +92,9 @@ namespace MelreVex.Wireless.Client.Sales.KPIWidgets
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError(ex.ToString());
             }
         }
 
