@@ -202,6 +202,11 @@ namespace MelreVex.Wireless.Client.Sales
             {
                 components.Dispose();
             }
+            if (disposing && (_container != null))
+            {
+                _container.Dispose();
+                _container = null;
+            }
             base.Dispose(disposing);
         }
 
