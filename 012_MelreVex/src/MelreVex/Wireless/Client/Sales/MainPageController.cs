@@ -82,7 +82,10 @@ namespace MelreVex.Wireless.Client.Sales
 
             // IsContextAlive stays false until this runs, so ProcessPage does nothing before
             // Activate.
-            _event = new AutoResetEvent(false);
+            if (_event == null)
+                _event = new AutoResetEvent(false);
+            else
+                _event.Reset();
         }
 
         void IPageController.Deactivate(IPageControl page)
