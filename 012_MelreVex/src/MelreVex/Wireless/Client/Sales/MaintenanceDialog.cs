@@ -63,7 +63,7 @@ namespace MelreVex.Wireless.Client.Sales
 		{
 			if (WirelessClient.ApplicationClient.ItemPermission("M010A002S001F007") != wscommon.Accessible.Allow)
 			{
-				MessageBox.Show(ResManager.GetString(ResourceMessage.MaintenanceOnLine), ResManager.DefaultMessageCaption);
+				MessageBox.Show(ResManager.GetString(ResourceMessage.SalesAuthorizationFailure), ResManager.DefaultMessageCaption);
 				return;
 			}
 			ProcessCommand(Commands.AcceptPayment);
