@@ -35,7 +35,10 @@ namespace MelreVex.Wireless.Client.Sales
             openPOSPage.LookupButtonPressed += Page_LookupButtonPressed;
             openPOSPage.HelpButtonPressed += Page_HelpButtonPressed;
 
-            _event = new AutoResetEvent(false);
+            if (_event == null)
+                _event = new AutoResetEvent(false);
+            else
+                _event.Reset();
             openPOSPage.RefreshInfo();
             openPOSPage.OnShowPage(_context);
         }
