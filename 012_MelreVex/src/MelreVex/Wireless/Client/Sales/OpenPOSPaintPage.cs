@@ -112,7 +112,16 @@ namespace MelreVex.Wireless.Client.Sales
             ResponseMessage response = ResponseMessage.RestoreObject(TransportFacade.CallSendToServer(request.ToString()));
             DataSet ds = new DataSet();
             ds.ReadXml(new StringReader(response.Data));
-            // Reads the first row only, so an empty table throws here. For ModeID 2 the message is
+            if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+            {
+                MessageBox.Show(this,
+                       String.Format("Cash register {0} was not found in the register list.{1}Please use File->Configuration->General->Connection tab to change register.", Config.CRRN, Environment.NewLine),
+                       WorkspaceCore.MessageBoxCaption,
+                       MessageBoxButtons.OK,
+                       MessageBoxIcon.Error);
+                return;
+            }
+            // Reads the first row only; an empty result is reported above. For ModeID 2 the message is
             // shown and OpenPOSButtonPressed is not raised.
             if ((int)ds.Tables[0].Rows[0]["ModeID"] == 2)
             {
@@ -183,7 +192,7 @@ namespace MelreVex.Wireless.Client.Sales
         /// </summary>
         public void OnGetClosingData(String response)
         {
-            if (_form.TryResponse(response))
+            if (_form != null && _form.TryResponse(response))
             {
                 try
                 {
@@ -256,6 +265,11 @@ namespace MelreVex.Wireless.Client.Sales
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (_form != null))
+            {
+                _form.Dispose();
+                _form = null;
             }
             base.Dispose(disposing);
         }
