@@ -46,7 +46,7 @@ namespace MelreVex.Wireless.Client.Sales.PinPadManager
         }
 
         /// <summary>
-        /// Any exception from the send is swallowed and reported as false. The callers here ignore
+        /// Any exception from the send is logged and reported as false. The callers here ignore
         /// the result, so a failed send simply never calls back.
         /// </summary>
         private bool SendRequest(Delegate callback, string message)
@@ -55,8 +55,9 @@ namespace MelreVex.Wireless.Client.Sales.PinPadManager
             {
                 WirelessClient.ApplicationClient.Instance.cltCommunicationManager.Request(callback, message);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                WirelessClient.ApplicationClient.WriteExceptionToLog(ex);
                 return false;
             }
             return true;
@@ -94,13 +95,11 @@ namespace MelreVex.Wireless.Client.Sales.PinPadManager
                 {
                     dataSet.ReadXml(new StringReader(responseMessage.Data));
                     // Pre-authorization proceeds when a row matches a known transaction number, or
-                    // when the result has no tables at all. The last condition alone covers the
-                    // no-table case, so the middle clause adds nothing.
+                    // when there is no transaction number and the result has no tables.
                     if ((dataSet.Tables.Count == 1
                          && dataSet.Tables[0].Rows.Count >= 1
                          && !string.IsNullOrEmpty(PinPadDirector.PinPad.RespTransactionNo))
-                        || (string.IsNullOrEmpty(PinPadDirector.PinPad.RespTransactionNo) && dataSet.Tables.Count == 0)
-                        || dataSet.Tables.Count == 0)
+                        || (string.IsNullOrEmpty(PinPadDirector.PinPad.RespTransactionNo) && dataSet.Tables.Count == 0))
                     {
                         _cashRegisterForm.PreAuthorizeCards(0);
                     }
@@ -141,8 +140,10 @@ namespace MelreVex.Wireless.Client.Sales.PinPadManager
                     }
                     else
                     {
-                        var voidPaxTransactionForm = new VoidOrRefundPaxTransaction();
-                        voidPaxTransactionForm.ShowDialog();
+                        using (var voidPaxTransactionForm = new VoidOrRefundPaxTransaction())
+                        {
+                            voidPaxTransactionForm.ShowDialog();
+                        }
                     }
                 }
             }
