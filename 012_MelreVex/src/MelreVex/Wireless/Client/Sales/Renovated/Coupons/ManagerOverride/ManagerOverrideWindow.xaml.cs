@@ -42,6 +42,8 @@ namespace MelreVex.Wireless.Client.Sales.Renovated.Coupons.ManagerOverride
         /// </summary>
         private readonly string _channel;
         private bool _isRequestStart;
+        private readonly object _sync = new object();
+        private bool _isCancelled;
         private readonly CashRegisterForm _cashRegisterForm;
         private readonly ObservableCollection<CouponProduct> _products;
 
@@ -197,7 +199,12 @@ namespace MelreVex.Wireless.Client.Sales.Renovated.Coupons.ManagerOverride
             // below only when no response exists yet.
             _timer.Stop();
             var result = _managerOverride.ServiceOperation(o => o.ResponseMessage(_channel));
-            if (result != null)
+            lock (_sync)
+            if (_isCancelled)
+            {
+                return;
+            }
+            else if (result != null)
             {
                 if (result.Decision == ResponseDecision.Approved)
                 {
@@ -259,7 +266,11 @@ namespace MelreVex.Wireless.Client.Sales.Renovated.Coupons.ManagerOverride
         {
             // Cancelling always reports not approved, even if a decision arrived while the window
             // was closing.
-            Result = false;
+            lock (_sync)
+            {
+                _isCancelled = true;
+                Result = false;
+            }
             _timer.Stop();
             Close();
         }
