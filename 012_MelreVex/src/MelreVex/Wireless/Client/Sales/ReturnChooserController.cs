@@ -46,7 +46,10 @@ namespace MelreVex.Wireless.Client.Sales
             returnChooser.ClosePosPressed += Page_ClosePosPressed;
             returnChooser.SetContext(_context);
             returnChooser.OnShowPage(_context);
-            _event = new AutoResetEvent(false);
+            if (_event == null)
+                _event = new AutoResetEvent(false);
+            else
+                _event.Reset();
         }
 
         /// <summary>
