@@ -11,6 +11,7 @@ namespace MelreVex.Wireless.Client.Sales
     using Infragistics.Win.Misc;
     using System.ComponentModel.Composition;
     using System.ComponentModel.Composition.Hosting;
+    using System.ComponentModel.Composition.Primitives;
     using System.Reflection;
     using System.IO;
 
@@ -364,6 +365,17 @@ namespace MelreVex.Wireless.Client.Sales
                 if (components != null)
                 {
                     components.Dispose();
+                }
+                if (_container != null)
+                {
+                    CompositionContainer container = _container;
+                    _container = null;
+                    ComposablePartCatalog catalog = container.Catalog;
+                    container.Dispose();
+                    if (catalog != null)
+                    {
+                        catalog.Dispose();
+                    }
                 }
             }
             base.Dispose( disposing );
