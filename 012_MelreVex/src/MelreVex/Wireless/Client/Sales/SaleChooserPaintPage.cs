@@ -615,7 +615,9 @@ namespace MelreVex.Wireless.Client.Sales
 
             // Children are services whose "ParentButton" property equals the parent's code.
             // Without children, no popup opens.
-            var childServices = services.Where(c => c.GetProperty("ParentButton") == parentServiceCode).ToList();
+            var childServices = services.Where(c => c.GetProperty("ParentButton") == parentServiceCode
+                && c.IsInstalled && c.IsActive
+                && (string.IsNullOrEmpty(c.Signature) || WirelessClient.ApplicationClient.ItemPermission(c.Signature) == wscommon.Accessible.Y)).ToList();
 
             if (!childServices.Any())
                 return;
@@ -638,6 +640,11 @@ namespace MelreVex.Wireless.Client.Sales
             }
             popupForm.ClientSize = new Size(IMG_BTN_WIDTH, y);
             popupForm.ShowDialog();
+            if (popupForm != null)
+            {
+                popupForm.Dispose();
+                popupForm = null;
+            }
         }
 
         /// <summary>
@@ -754,16 +761,18 @@ namespace MelreVex.Wireless.Client.Sales
         {
             try
             {
-                var process = new Process();
-                process.StartInfo = new ProcessStartInfo
+                using (var process = new Process())
                 {
-                    FileName = "cmd",
-                    Arguments = @"/C net stop Spooler && net start Spooler",
-                    Verb = "runas"
-                };
+                    process.StartInfo = new ProcessStartInfo
+                    {
+                        FileName = "cmd",
+                        Arguments = @"/C net stop Spooler && net start Spooler",
+                        Verb = "runas"
+                    };
 
-                process.Start();
-                process.WaitForExit();
+                    process.Start();
+                    process.WaitForExit();
+                }
             }
             catch (Exception)
             {
@@ -779,8 +788,7 @@ namespace MelreVex.Wireless.Client.Sales
         {
             try
             {
-                var localPrintServer = new LocalPrintServer(PrintSystemDesiredAccess.AdministrateServer);
-
+                using (var localPrintServer = new LocalPrintServer(PrintSystemDesiredAccess.AdministrateServer))
                 using (var printServer = new PrintServer(PrintSystemDesiredAccess.AdministrateServer))
                 using (var printQueue = new PrintQueue(printServer, printerName, PrintSystemDesiredAccess.UsePrinter))
                 {
