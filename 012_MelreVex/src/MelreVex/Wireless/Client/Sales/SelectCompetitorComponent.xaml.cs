@@ -37,7 +37,7 @@ namespace MelreVex.Wireless.Client.Sales
 
         public bool ReadOnly
         {
-            get { return txtCompetitor.IsEnabled; }
+            get { return !txtCompetitor.IsEnabled; }
         }
 
         public bool Selected
