@@ -116,7 +116,7 @@ new Point(e.ClipRectangle.Right - 20,e.ClipRectangle.Top),
             
             // A new name is inserted on the server first, and the returned ID becomes
             // CompetitorID. If the response fails or does not convert, CompetitorID keeps its
-            // current value and the dialog still closes with OK.
+            // current value and the dialog stays open.
             if (-1 == component.Data)
             {
                 RequestMessage request = new RequestMessage("sp_execute", "spCompetitorList_Insert");
@@ -126,6 +126,7 @@ new Point(e.ClipRectangle.Right - 20,e.ClipRectangle.Top),
                 request.addParameter("CreatedTS", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"));
                 request.addParameter("CreatedUser", ApplicationClient.Instance.cltCommunicationManager.UserName);
                 request.addReturnValue("ID");
+                bool inserted = false;
                 bool multiThreaded = ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded;
                 ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded = false;
                 SendRequest(new onResponseFunctionPointer(delegate (string response)
@@ -136,6 +137,7 @@ new Point(e.ClipRectangle.Right - 20,e.ClipRectangle.Top),
                         {
                             ResponseMessage message = ResponseMessage.RestoreObject(response);
                             CompetitorID = Convert.ToInt32(message.Data);
+                            inserted = true;
                         }
                         catch
                         {
@@ -145,6 +147,8 @@ new Point(e.ClipRectangle.Right - 20,e.ClipRectangle.Top),
 
                 ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded = multiThreaded;
                 Application.DoEvents();
+                if (!inserted)
+                    return;
             }
             else
             {
