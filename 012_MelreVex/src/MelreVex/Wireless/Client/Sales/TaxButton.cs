@@ -28,7 +28,8 @@ namespace MelreVex.Wireless.Client.Sales
             pe.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             // Same one-pixel pressed offset as the other total buttons.
             PointF pointText = _isdown ? new PointF(121, 48) : new PointF(120, 47);
-            pe.Graphics.DrawString(TaxSum, new Font("Arial", 10.5f, FontStyle.Bold), Brushes.White, pointText);
+            using (Font taxFont = new Font("Arial", 10.5f, FontStyle.Bold))
+                pe.Graphics.DrawString(TaxSum, taxFont, Brushes.White, pointText);
 
             if (Checked)
             {
