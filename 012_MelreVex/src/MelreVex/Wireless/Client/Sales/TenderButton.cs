@@ -23,7 +23,10 @@ namespace MelreVex.Wireless.Client.Sales
             pe.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             // Pressed text moves one pixel right and down, matching the other total buttons.
             PointF pointText = _isdown ? new PointF(121, 48) : new PointF(120, 47);
-            pe.Graphics.DrawString(TotalSum, new Font("Arial", 12.5f, FontStyle.Bold), Brushes.White, pointText);
+            using (Font font = new Font("Arial", 12.5f, FontStyle.Bold))
+            {
+                pe.Graphics.DrawString(TotalSum, font, Brushes.White, pointText);
+            }
 
         }
         public string TotalSum { get; set; }
