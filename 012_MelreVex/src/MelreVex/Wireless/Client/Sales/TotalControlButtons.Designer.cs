@@ -76,7 +76,7 @@ namespace MelreVex.Wireless.Client.Sales
             this.pictureBoxAuthorizedAmount.BorderShadowColor = System.Drawing.Color.Empty;
             this.pictureBoxAuthorizedAmount.Image = resources.GetObject("pictureBoxAuthAmount.Image");
             this.pictureBoxAuthorizedAmount.Location = new System.Drawing.Point(0, 25);
-            this.pictureBoxAuthorizedAmount.Name = "pictureBoxSubtotal";
+            this.pictureBoxAuthorizedAmount.Name = "pictureBoxAuthorizedAmount";
             this.pictureBoxAuthorizedAmount.Size = new System.Drawing.Size(88, 22);
             this.pictureBoxAuthorizedAmount.TabIndex = 26;
             this.pictureBoxAuthorizedAmount.Visible = false;
