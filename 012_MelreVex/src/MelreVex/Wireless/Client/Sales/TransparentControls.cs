@@ -29,10 +29,12 @@ namespace MelreVex.Wireless.Client.Sales
 			// The panel is always filled with the theme fill color, whatever IsTransparent is set
 			// to.
 			pevent.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-			Brush brush = new SolidBrush(
-			Color.FromArgb(54,101,144));
-			pevent.Graphics.FillRectangle(brush, 
-			this.ClientRectangle);
+			using (Brush brush = new SolidBrush(
+			Color.FromArgb(54,101,144)))
+			{
+				pevent.Graphics.FillRectangle(brush, 
+				this.ClientRectangle);
+			}
 		}
 		
         /// <summary>
@@ -75,9 +77,8 @@ namespace MelreVex.Wireless.Client.Sales
             {
                 CreateParams cp = base.CreateParams;
                 // 0x20 is WS_EX_TRANSPARENT, which paints the window after its siblings so they
-                // show through. This assignment replaces every other extended style from the base
-                // class.
-                cp.ExStyle = 0x20;
+                // show through. The other extended styles from the base class are kept.
+                cp.ExStyle |= 0x20;
                 return cp;
             }
         }
@@ -118,8 +119,7 @@ namespace MelreVex.Wireless.Client.Sales
             get
             {
                 CreateParams cp = base.CreateParams;
-                // WS_EX_TRANSPARENT, which replaces all other extended styles, as in
-                // TransparentTableLayoutPanel.
+                // WS_EX_TRANSPARENT, which replaces all other extended styles.
                 cp.ExStyle = 0x20;
                 return cp;
             }
