@@ -147,7 +147,7 @@ namespace WirelessClient.Coupons.UI
                 }
 
             }
-            else if (coupon.IsPriceMatch)
+            if (coupon.IsPriceMatch)
             {
                 // The first delegate gives the limit shown to the cashier, the second validates
                 // the entered amount against that same limit type.
