@@ -118,14 +118,16 @@ namespace WirelessClient.Coupons.UI
                 this.HostPage.DataSource.PageIndex = 1;                
                 this.HostPage.DataSource.PageProductIndex = 1;                
 
-                // The handler is added on every show. Cancel and Dispose each remove it once.
+                // The handler is removed before it is added, so it stays attached only once.
+                this.HostPage.DataSource.PropertyChanged -= DataSource_PropertyChanged;
                 this.HostPage.DataSource.PropertyChanged += DataSource_PropertyChanged;
 
                 // Refresh Tax Incluede Method Functionality
                 this.IsTaxAllReadyIncluded = false;
                 ValnoLiaExtensions.SafeInvoke(this.Dispatcher, () =>
                 {
-                    this.btnTaxIncluded.IsEnabled = true;
+                    this.btnTaxIncluded.IsEnabled = !IsEmptyCashRegister && !IsTaxAllReadyIncluded
+                        && ApplicationClient.ItemPermission(signatureIncludeTax) == wscommon.Accessible.Atall;
                     btnTaxIncluded.IsTaxIncluded = false;
                 });
             }
@@ -140,7 +142,7 @@ namespace WirelessClient.Coupons.UI
                 btnPrev.IsEnabled = 1 < HostPage.DataSource.PageIndex;
                 btnNext.IsEnabled = HostPage.DataSource.PageIndex < HostPage.DataSource.PageCount;
 
-                btnPrevProduct.IsEnabled = false;
+                btnPrevProduct.IsEnabled = 1 < HostPage.DataSource.PageProductIndex;
                 btnNextProduct.IsEnabled = HostPage.DataSource.PageProductIndex < HostPage.DataSource.PageProductCount;
             });
         }
@@ -219,11 +221,11 @@ namespace WirelessClient.Coupons.UI
                 var eventArgs = new MelreVex.Wireless.Client.Sales.EventArguments.SaleWithCouponEventArgs();
                 this.HostPage.buttonTender_Click(eventArgs);
 
-                // When the pre-authorized amount exceeds the sale, all discounts applied above are
-                // cleared and the totals are recalculated.
+                // When the pre-authorized amount exceeds the sale, the coupon discounts added above
+                // are taken off again and the totals are recalculated.
                 if (eventArgs.IsPreAuthorizedAmountExceedsSaleAmount)
                 {
-                    HostPage.DataSource.Products.ForEach(p => p.SaleItem.Discount = 0m);
+                    HostPage.DataSource.Products.ForEach(p => p.SaleItem.Discount = p.Discount);
                     ((CashRegisterTotals)((MelreVex.Wireless.Documents.Sales.ICashRegister)_context.Form).Totals).Recalculate();
                 }
             }
@@ -516,7 +518,7 @@ namespace WirelessClient.Coupons.UI
 
                 // Matches text such as "; Financed: $12.50" and rewrites the amount with the
                 // current currency format. Negative amounts are shown as 0.
-                var match = System.Text.RegularExpressions.Regex.Match(si.Description, "; Financed: \\$[0-9]+\\.[0-9]+");
+                var match = System.Text.RegularExpressions.Regex.Match(si.Description, "; Financed: \\$[0-9,]+\\.[0-9]+");
 
                 if (match.Success)
                 {
@@ -671,8 +673,10 @@ namespace WirelessClient.Coupons.UI
                     descriptions.Add(p.SaleItem.ProductDescription.ShortDescription);
                     prices.Add(p.SaleItem.Quantity * p.SaleItem.UnitPrice - discounts);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    WorkspaceCore.HandleException(ex);
+                    return;
                 }
             }
 
