@@ -178,7 +178,15 @@ namespace MelreVex.Wireless.Client.Sales
 
 		~AbstractPinPad()
 		{
-			Disconnect();
+			try
+			{
+				// The form belongs to the UI thread and listeners may touch the UI, so neither is used here.
+				_StatusWindow = null;
+				_OnStatusChange = null;
+				Disconnect();
+			}
+			catch
+			{ }
 		}
 
 		protected StatusForm StatusWindow
@@ -905,7 +913,7 @@ namespace MelreVex.Wireless.Client.Sales
 			get
 			{
 				string res = String.Empty;
-				if (!String.IsNullOrEmpty(CardNumber))
+				if (!String.IsNullOrEmpty(CardNumber) && CardNumber.Length >= 4)
 				{
 					// Keeps the first 4 and last 4 with always ten asterisks between them,
 					// whatever the length. The result is 18 characters.
