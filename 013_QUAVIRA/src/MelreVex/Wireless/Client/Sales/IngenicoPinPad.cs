@@ -450,7 +450,7 @@ namespace MelreVex.Wireless.Client.Sales
             var scope = new ManagementScope(@"\\localhost", connectionOptions);
             ObjectQuery Query = new ObjectQuery(wql);
             var searcher = new ManagementObjectSearcher(scope, Query);
-            ManagementObjectCollection collection;
+            ManagementObjectCollection collection = null;
             T returnValue;
             try
             {
@@ -466,6 +466,11 @@ namespace MelreVex.Wireless.Client.Sales
             catch (ManagementException e)
             {
                 throw new Exception("Error processing WQL", e);
+            }
+            finally
+            {
+                collection?.Dispose();
+                searcher.Dispose();
             }
             return returnValue;
         }
