@@ -649,14 +649,11 @@ namespace MelreVex.Wireless.Client.Sales
 
 			_pg.ManageRequest = reqDoSignature;
 			// Repeats until ProcessTrans returns OK, with no retry count and no delay.
-			if (_pg.ProcessTrans().Code == ProcessTransResultCode.OK)
+			while (_pg.ProcessTrans().Code != ProcessTransResultCode.OK)
 			{
-				RequestGetSignature();
+				_pg.ManageRequest = reqDoSignature;
 			}
-			else
-			{
-				RequestDoSignature();
-			}
+			RequestGetSignature();
 
 		}
 
@@ -687,17 +684,17 @@ namespace MelreVex.Wireless.Client.Sales
 
 		private void StartPaymentRefund(object data)
 		{
+			if (_inProcess)
+			{
+				return;
+			}
+			_inProcess = true;
 			try
 			{
 				var request = ((PaymentRefund)data).PaymentRequest;
 				var clientResult = ((PaymentRefund)data).ClientResult;
 
 				#region Sale/Refund
-				if (_inProcess)
-				{
-					return;
-				}
-				_inProcess = true;
 
 				#region get current transaction
 				// The terminal's record count is read before the payment, and one is added to it.
@@ -757,6 +754,7 @@ namespace MelreVex.Wireless.Client.Sales
 							var afterTransactionCount = GetCurrentTransactionCount();
 							if (!string.IsNullOrEmpty(currentTransactionCount) && afterTransactionCount == currentTransactionCount)
 							{
+								_inProcess = false;
 								VoidCreditTransaction(currentTransactionCount);
 								MessageBox.Show("Current transaction payment result wasn't received. Payment was reversed because of the card payment processing timeout on PAX's terminal end. Please retry payment.", WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 							}
@@ -775,6 +773,7 @@ namespace MelreVex.Wireless.Client.Sales
 						var afterTransactionCount = GetCurrentTransactionCount();
 						if (!string.IsNullOrEmpty(currentTransactionCount) && afterTransactionCount == currentTransactionCount)
 						{
+							_inProcess = false;
 							VoidCreditTransaction(currentTransactionCount);
 							MessageBox.Show("Current transaction payment result wasn't received. Payment was reversed because of the card payment processing timeout on PAX's terminal end. Please retry payment.", WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						}
@@ -801,6 +800,7 @@ namespace MelreVex.Wireless.Client.Sales
 					var afterTransactionCount = GetCurrentTransactionCount();
 					if (!string.IsNullOrEmpty(currentTransactionCount) && afterTransactionCount == currentTransactionCount)
 					{
+						_inProcess = false;
 						VoidCreditTransaction(currentTransactionCount);
 						MessageBox.Show("Current transaction payment result wasn't received. Payment was reversed because of the card payment processing timeout on PAX's terminal end. Please retry payment.", WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}
