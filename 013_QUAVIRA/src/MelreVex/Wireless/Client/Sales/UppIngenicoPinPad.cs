@@ -434,14 +434,16 @@ namespace MelreVex.Wireless.Client.Sales
             var connectionOptions = new ConnectionOptions();
             var managementScope = new ManagementScope(@"\\localhost", connectionOptions);
             var objectQuery = new ObjectQuery(wql);
-            var searcher = new ManagementObjectSearcher(managementScope, objectQuery);
+            using (var searcher = new ManagementObjectSearcher(managementScope, objectQuery))
             try
             {
-                ManagementObjectCollection results = searcher.Get();
-                if (results.Count == 0)
-                    return default(T);
+                using (ManagementObjectCollection results = searcher.Get())
+                {
+                    if (results.Count == 0)
+                        return default(T);
 
-                return (T)results.Cast<ManagementObject>().FirstOrDefault()[key];
+                    return (T)results.Cast<ManagementObject>().FirstOrDefault()[key];
+                }
             }
             catch (ManagementException ex)
             {
