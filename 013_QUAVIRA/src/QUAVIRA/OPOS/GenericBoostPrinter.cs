@@ -78,7 +78,7 @@ namespace QUAVIRA.OPOS
                     {
                         // A single word longer than the limit is still printed on its own row,
                         // which then runs past the right border.
-                        if ((sLocalMessage + s2).Length > iWidth - 5)
+                        if (sLocalMessage != string.Empty && (sLocalMessage + s2).Length > iWidth - 5)
                         {
                             PrintLine(("* " + sLocalMessage).PadRight(iWidth - 2) + " *",string.Empty);
                             sLocalMessage = s2;
