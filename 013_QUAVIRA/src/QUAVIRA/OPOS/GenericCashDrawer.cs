@@ -46,15 +46,16 @@ namespace QUAVIRA.OPOS
                 p.StartInfo = si;
                 p.Start();
                 p.WaitForExit();
+                p.Dispose();
             }
 
             // Access, share and creation values of 3 mean read and write, shared read and write,
             // and open an existing device only.
             handle = CreateFileA(s, 0x00000003u, 0x00000003u, nullPtr, 0x00000003u, 0u, nullPtr);
 
-            // The stream is created only when the last Win32 error is 0. Otherwise the handle is
+            // The stream is created only when the returned handle is valid. Otherwise the handle is
             // cleared, so CheckHealth returns false and no write is attempted.
-            if (GetLastError() == 0u)
+            if (handle != (IntPtr)(-1))
             {
                 stream = new FileStream(handle, FileAccess.ReadWrite, true, 1024, false);
             }
