@@ -187,7 +187,7 @@ namespace QUAVIRA.OPOS
 
 					// The match is case-insensitive. A fallback swipe adds an issuer authorization
 					// mode line.
-					if (cd.EntryMethod.Equals("fswipe", StringComparison.InvariantCultureIgnoreCase))
+					if (cd.EntryMethod != null && cd.EntryMethod.Equals("fswipe", StringComparison.InvariantCultureIgnoreCase))
 					{
 						PrintLine("Authorization Mode".PadRight(labelWst) + "Issuer", "L");
 					}
