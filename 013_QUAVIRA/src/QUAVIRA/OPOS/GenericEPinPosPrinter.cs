@@ -252,7 +252,7 @@ namespace QUAVIRA.OPOS
 		{
 			if (DevMode == "Star")
 			{
-				byte[] Arr = { 27, 45, 1 };
+				byte[] Arr = { 27, 45, 48 };
 				PrintArr(Arr);
 			}
 			else
