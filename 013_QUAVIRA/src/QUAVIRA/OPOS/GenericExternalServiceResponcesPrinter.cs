@@ -87,7 +87,7 @@ namespace QUAVIRA.OPOS
             // Literal backslash-r-backslash-n text from the data becomes a real line break, then
             // every CR or CRLF is turned into '|' and split on; empty segments are dropped, so
             // blank lines in the value never print.
-            LineToPrint = LineToPrint.Replace("\\r\\n", "\r\n").Replace("\r", "\r\n").Replace("\r\n", "|");
+            LineToPrint = LineToPrint.Replace("\\r\\n", "\r\n").Replace("\r\n", "\r").Replace("\r", "|");
             foreach (var line in LineToPrint.Split(new[] { "|" }, System.StringSplitOptions.RemoveEmptyEntries))
             {
                 if (line.Length > iWidth)
@@ -104,7 +104,8 @@ namespace QUAVIRA.OPOS
                         // most iWidth - 1 characters.
                         if ((tmpToken + token).Length > (iWidth - 1))
                         {
-                            PrintLine(tmpToken, String.Empty);
+                            if (tmpToken != String.Empty)
+                                PrintLine(tmpToken, String.Empty);
                             tmpToken = token;
                         }
                         else
