@@ -101,6 +101,7 @@ namespace QUAVIRA.OPOS {
                 oProcess.StartInfo = oStartInfo;
                 oProcess.Start();
                 oProcess.WaitForExit();
+                oProcess.Dispose();
             }
 
             // The arguments are a numeric access mask, share mode 3 and OPEN_EXISTING (3), so the
@@ -116,10 +117,10 @@ namespace QUAVIRA.OPOS {
                          nullPtr					// Do not modify
                          );					// if handle is NULL, Open failed
 
-            // Success is judged by GetLastError instead of the returned handle; on failure handle
+            // Success is judged by the returned handle; on failure handle
             // is zeroed and stream stays null, so ResetPrinter's write throws and is logged, and
             // CheckHealth returns false.
-            if ((GetLastError() == 0))
+            if (handle != IntPtr.Zero && handle != new IntPtr(-1))
             {
                 stream = new FileStream(handle, FileAccess.ReadWrite, true, 1024, false);
             }
@@ -387,7 +388,7 @@ namespace QUAVIRA.OPOS {
                 {
                     // The +1 keeps one column spare; words already include their trailing space,
                     // so a line may end with a space.
-                    if (newStr.Length + wordList[i].ToString().Length + 1 <= charsPerLine)
+                    if (newStr.Length == 0 || newStr.Length + wordList[i].ToString().Length + 1 <= charsPerLine)
                     {
                         // if it is short enough just keep it in
                         newStr += wordList[i].ToString();
@@ -489,17 +490,18 @@ namespace QUAVIRA.OPOS {
                 get
                 {
                     // With no transaction ID, the stored status code is converted to a label on
-                    // each read and written back to the field; a non-numeric code becomes
-                    // NotCompleted. Later reads then see the label, and it stays NotCompleted.
+                    // each read, and the field keeps the code; a non-numeric code becomes
+                    // NotCompleted.
                     if (string.IsNullOrEmpty(TransactionID) || TransactionID =="0")
                     {
                         int CreditTranStatus = -3;
                         Int32.TryParse(vCreditTranStatus, out CreditTranStatus);
-                        vCreditTranStatus = GetLocalizedPosLabel("NotCompleted");
-                        if (CreditTranStatus == -2) vCreditTranStatus = GetLocalizedPosLabel("Cancelled");
-                        else if (CreditTranStatus == -1) vCreditTranStatus = GetLocalizedPosLabel("NotCompleted");
-                        else if (CreditTranStatus == 0) vCreditTranStatus = GetLocalizedPosLabel("NotApproved");
-                        else if (CreditTranStatus == 1) vCreditTranStatus = GetLocalizedPosLabel("Approved");
+                        string sStatus = GetLocalizedPosLabel("NotCompleted");
+                        if (CreditTranStatus == -2) sStatus = GetLocalizedPosLabel("Cancelled");
+                        else if (CreditTranStatus == -1) sStatus = GetLocalizedPosLabel("NotCompleted");
+                        else if (CreditTranStatus == 0) sStatus = GetLocalizedPosLabel("NotApproved");
+                        else if (CreditTranStatus == 1) sStatus = GetLocalizedPosLabel("Approved");
+                        return sStatus;
                     }
                     return vCreditTranStatus;
                 }
@@ -529,8 +531,8 @@ namespace QUAVIRA.OPOS {
                 get
                 {
                     int code = -1;
-                    if (!string.IsNullOrEmpty(CreditRespCode))
-                        int.TryParse(CreditRespCode, out code);
+                    if (!string.IsNullOrEmpty(CreditRespCode) && !int.TryParse(CreditRespCode, out code))
+                        code = -1;
                     return code >= 0 && code < 50;
                 }
             }
