@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace QUAVIRA.OPOS
 {
@@ -77,10 +78,10 @@ namespace QUAVIRA.OPOS
 		}
 		public void AddPayment(string sPaymentTitle,decimal amount)
 		{
-			// An amount is listed only if its currency text differs from "$0.00", so amounts that
-			// round to zero cents are dropped; the test relies on the current culture's currency
-			// format.
-			if(amount.ToString("C")!="$0.00")
+			// An amount is listed only if it does not round to zero in the current culture's
+			// currency digits, so amounts that round to zero cents are dropped; the test relies
+			// on the current culture's currency format.
+			if(Math.Round(amount,CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalDigits,MidpointRounding.AwayFromZero)!=0m)
 			{
 				// Title and formatted amount are joined with '^' and split apart again when
 				// printing, so a title containing '^' would shift the columns.
