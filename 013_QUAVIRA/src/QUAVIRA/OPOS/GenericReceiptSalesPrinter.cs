@@ -291,9 +291,9 @@ namespace QUAVIRA.OPOS
                 {
                     PrintLine("Entry Method".PadRight(xCWidth25) +  card.EntryMethod, "L");
                 }
-                // EntryMethod is dereferenced without a null check here, although the test above
-                // allows for null; a card with a null EntryMethod throws at this line.
-                if (card.EntryMethod.Equals("fswipe", StringComparison.InvariantCultureIgnoreCase))
+                // EntryMethod may be null here, as the test above allows; a card with a null
+                // EntryMethod simply does not match.
+                if (string.Equals(card.EntryMethod, "fswipe", StringComparison.InvariantCultureIgnoreCase))
                 {
                     PrintLine("Mode".PadRight(xCWidth25) + "Issuer", "L");
                 }
