@@ -61,7 +61,7 @@ namespace QUAVIRA.OPOS
                 if (xmlNode != null)
                     xmlNode.InnerXml = localNode.InnerXml;
                 else
-                    xmlInfo.SelectSingleNode("." + nodeGroupName).AppendChild(localNode);
+                    xmlInfo.SelectSingleNode("." + nodeGroupName).AppendChild(xmlInfo.ImportNode(localNode, true));
             }
         }
 
