@@ -61,20 +61,21 @@ namespace QUAVIRA.OPOS
                     }
                     finally
                     {
-                        // The handle is released even if OpenDrawer throws, but only on this
-                        // closed-drawer path; the opened and unknown-status branches return
-                        // without releasing it.
+                        // The handle is released even if OpenDrawer throws; the opened and
+                        // unknown-status branches release it before returning.
                         ReleaseHandle(device_handle);
                     }
                 }
                 else if (result == 2) //MSPOS_API_CASH_DRAWER_OPENED
                 {
                     // Drawer already open: nothing to do and nothing is logged.
+                    ReleaseHandle(device_handle);
                     return;
                 }
                 else
                 {
                     WirelessClient.ApplicationClient.WriteToDebugLog(string.Format("UsbCashDrawerMs.GetDrawerStatus - Can not get status cash drawer. Status: {0}", result));
+                    ReleaseHandle(device_handle);
                     return;
                 }
             }
