@@ -60,7 +60,8 @@ namespace ValnoLia.Client.Opos
                     }
                     else
                     {
-                        lines.Add(plainLine);
+                        if (plainLine.Length > 0)
+                            lines.Add(plainLine);
                         plainLine = "";
                         plainLine += lne;
                     }
