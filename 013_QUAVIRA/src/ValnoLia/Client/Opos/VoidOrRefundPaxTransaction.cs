@@ -48,7 +48,7 @@ namespace ValnoLia.Client.Opos
             InitializeComponent();
             ControlBox = false;
             lbCardNamberValue.Text = PinPadDirector.PinPad.CardNumberMasked;
-            lbAmountValue.Text = string.Format("$ {0:C}", amount);
+            lbAmountValue.Text = string.Format("{0:C}", amount);
             lbCardTypeValue.Text = "Debit"; // Only Debit 
             btnRefund.Visible = true;
             // The counter counts retries after the first attempt.
