@@ -93,6 +93,7 @@ namespace ValnoLia.Client.ScannedDocuments
             KeyValuePair<int, string>[] items = new KeyValuePair<int, string>[screen.Titles.Length + 1];
             items[0] = new KeyValuePair<int, string>(-1, GetLocalizedString("SelectTitle"));
             screen.Titles.CopyTo(items, 1);
+            screen.Dispose();
 
             // The DataSource is cleared before it is reassigned so the combo drops its old binding
             // before the new array is bound.
@@ -119,7 +120,7 @@ namespace ValnoLia.Client.ScannedDocuments
             dataRow.DocumentTitleID = (int)cmbFileTypes.SelectedValue;
             dataRow.Notes = txtNote.Text;
             // -1 stands for "no activation linked", the same key the placeholder item uses.
-            dataRow.Reference = cmbReferences.SelectedValue != null ? (int)cmbReferences.SelectedValue : -1;
+            dataRow.Reference = cmbReferences.SelectedValue != null ? (int)cmbReferences.SelectedValue : (dataRow.IsReferenceNull() ? -1 : dataRow.Reference);
 
             // Only a one-row copy of the edited record goes to the service. The bound row is then
             // accepted so it no longer shows pending changes.
