@@ -137,6 +137,10 @@ namespace ValnoLia.Client.ScannedDocuments
                     ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            finally
+            {
+                session.Close();
+            }
             // The tasks get a WirelessConfig rather than the session opened above. The connect
             // step acts only as a gate on whether the tasks are queued.
             config = new WirelessConfig();
@@ -234,6 +238,10 @@ namespace ValnoLia.Client.ScannedDocuments
                     ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            finally
+            {
+                session.Close();
+            }
             config = new WirelessConfig();
 
 
@@ -323,6 +331,10 @@ namespace ValnoLia.Client.ScannedDocuments
                     + e.Message,
                     ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
+            }
+            finally
+            {
+                session.Close();
             }
             IConfig config = new WirelessConfig();
 
