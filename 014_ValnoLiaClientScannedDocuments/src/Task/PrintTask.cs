@@ -198,22 +198,23 @@ namespace ValnoLia.Client.ScannedDocuments.Task
         {
             try
             {
-                Process printJob = new Process {
+                using (Process printJob = new Process {
                     StartInfo = {
                         FileName = filePath,
                         Verb = "printto",
                         CreateNoWindow = true,
                         WindowStyle = ProcessWindowStyle.Hidden,
                     }
-                };
+                })
+                {
+                    // Select available printere on the machine.
+                    var printDocument = new PrintDocument();
+                    printJob.StartInfo.Arguments = "\"" + printDocument.PrinterSettings.PrinterName + "\"";
 
-                // Select available printere on the machine.
-                var printDocument = new PrintDocument();
-                printJob.StartInfo.Arguments = "\"" + printDocument.PrinterSettings.PrinterName + "\"";
-
-                printJob.StartInfo.UseShellExecute = true;
-                printJob.StartInfo.WorkingDirectory = new FileInfo(filePath).Directory.FullName;
-                printJob.Start();
+                    printJob.StartInfo.UseShellExecute = true;
+                    printJob.StartInfo.WorkingDirectory = new FileInfo(filePath).Directory.FullName;
+                    printJob.Start();
+                }
             }
             catch (Exception ex)
             {
