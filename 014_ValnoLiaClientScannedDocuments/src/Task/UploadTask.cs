@@ -166,7 +166,7 @@ namespace ValnoLia.Client.ScannedDocuments.Task
             row.ID = -1;
             row.CustomerID = this.info.CustomerID;
             row.File = args.RemoteFileName;
-            row.FileExtension = new FileInfo(this.info.FilePath).Extension.Substring(1).ToUpper();
+            row.FileExtension = new FileInfo(this.info.FilePath).Extension.TrimStart('.').ToUpper();
             row.DocumentTitleID = this.info.TitleID;
             row.Reference = this.info.Reference;
             row.UserLastID = this.info.UserID;
@@ -189,6 +189,7 @@ namespace ValnoLia.Client.ScannedDocuments.Task
 
         protected override void OnRunTask(object state)
         {
+            bool uploaded = false;
             try
             {
                 // Encrypt Inseted file
@@ -212,11 +213,14 @@ namespace ValnoLia.Client.ScannedDocuments.Task
                     // Send file to CustomerFtpServer
                     FileInfo fileInfo = new FileInfo(this.info.FilePath);
                     this.ftpSession.CurrentDirectory.PutFile(ss, string.Format("{0}__{1}", fileInfo.Name, Guid.NewGuid().ToString()));
+                    uploaded = true;
                 }
             }
             finally
             {
-                if (this.info.FilePath.Contains("\\ValnoLia\\ScanTemp\\"))
+                if (this.ftpSession.IsConnected)
+                    this.ftpSession.Close();
+                if (uploaded && this.info.FilePath.Contains("\\ValnoLia\\ScanTemp\\"))
                     File.Delete(this.info.FilePath);
             }
         }
