@@ -115,9 +115,30 @@ namespace ValnoLia.Client.JalneLor
 			// arrives at least 400 ms after the call.
 			ThreadPool.QueueUserWorkItem(delegate(object state)
 			{
-				Manager manager = new Manager();
+				bool hasInStockEqupment;
+				try
+				{
+					Manager manager = new Manager();
 
-				bool hasInStockEqupment = manager.IsInStockEqupment(System.Convert.ToString(state));
+					hasInStockEqupment = manager.IsInStockEqupment(System.Convert.ToString(state));
+				}
+				catch (Exception ex)
+				{
+					Screen.Invoke((MethodInvoker)delegate
+					{
+						MessageBox.Show(ex.Message, WorkspaceCore.MessageBoxCaption);
+
+						Screen.pictureBoxBusy.Visible = false;
+
+						Screen.textEditorMEID.Enabled = true;
+						Screen.buttonCancel.Enabled = true;
+						Screen.buttonOK.Enabled = true;
+						Screen.optionSetEqupment.Enabled = true;
+
+						Screen.textEditorMEID.Focus();
+					});
+					return;
+				}
 
 				System.Threading.Thread.Sleep(400);
 				Screen.Invoke((hasInStockEqupment) ? invokerOK : invokerNotFound);
@@ -174,9 +195,30 @@ namespace ValnoLia.Client.JalneLor
 
 			ThreadPool.QueueUserWorkItem(delegate(object state)
 			{
-				Manager manager = new Manager();
+				bool hasInStockEqupment;
+				try
+				{
+					Manager manager = new Manager();
 
-				bool hasInStockEqupment = manager.IsInStockEqupment(System.Convert.ToString(state));
+					hasInStockEqupment = manager.IsInStockEqupment(System.Convert.ToString(state));
+				}
+				catch (Exception ex)
+				{
+					Screen.Invoke((MethodInvoker)delegate
+					{
+						MessageBox.Show(ex.Message, WorkspaceCore.MessageBoxCaption);
+
+						Screen.pictureBoxBusy.Visible = false;
+
+						Screen.textEditorMEID.Enabled = true;
+						Screen.buttonCancel.Enabled = true;
+						Screen.buttonOK.Enabled = true;
+						Screen.optionSetEqupment.Enabled = true;
+
+						Screen.textEditorMEID.Focus();
+					});
+					return;
+				}
 
 				System.Threading.Thread.Sleep(400);
 				Screen.Invoke((hasInStockEqupment) ? invokerOK : invokerNotfound);
