@@ -54,10 +54,12 @@ namespace ValnoLia.Client.JalneLor.WebBrowser
 
             if ("1" != WirelessClient.ApplicationClient.Instance.workingWithExternalServices.GetPropertyValue("SELTAVORalbeLia", "IsUseOldAPI"))
             {
-                var walletDialog = new WalletTopUpScreen();
-                if (walletDialog.ShowDialog() == DialogResult.OK)
+                using (var walletDialog = new WalletTopUpScreen())
                 {
-                    receivedDocument.WalletAmount = walletDialog.WalletAmount;
+                    if (walletDialog.ShowDialog() == DialogResult.OK)
+                    {
+                        receivedDocument.WalletAmount = walletDialog.WalletAmount;
+                    }
                 }
             }
 
