@@ -147,29 +147,29 @@ namespace MelreVex.Permissions.PermissionEntitys
 			{
 				// Without priority, enable beats disable and override beats inherit in this order:
 				// OverrideEnable, InheritEnable, OverrideDisable, then InheritDisable. Two Stubs
-				// merge to InheritDisable.
+				// merge to InheritDisable, except on non-actionable nodes, which stay Stub.
 				if((InheritState.OverrideEnable == permissionNode1.AccessState) || 
 					(InheritState.OverrideEnable == permissionNode2.AccessState))
 				{
-					_accessState = InheritState.OverrideEnable;
+					AccessState = InheritState.OverrideEnable;
 				}
 				else
 				{
 					if((InheritState.InheritEnable == permissionNode1.AccessState) || 
 						(InheritState.InheritEnable == permissionNode2.AccessState))
 					{
-						_accessState = InheritState.InheritEnable;
+						AccessState = InheritState.InheritEnable;
 					}
 					else
 					{
 						if((InheritState.OverrideDisable == permissionNode1.AccessState) ||
 							(InheritState.OverrideDisable == permissionNode2.AccessState))
 						{
-							_accessState = InheritState.OverrideDisable;
+							AccessState = InheritState.OverrideDisable;
 						}
-						else
+						else if(permissionNode1.Permission.Actionable)
 						{
-							_accessState = InheritState.InheritDisable;
+							AccessState = InheritState.InheritDisable;
 						}
 					}
 				}
