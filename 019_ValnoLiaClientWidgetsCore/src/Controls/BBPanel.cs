@@ -163,9 +163,8 @@ namespace ValnoLia.Client.Widgets.Core.Controls
             width = size.Width;
             height = size.Height;
 
-            Brush brush = new SolidBrush(Color.Black);
-
-            g.DrawString(text, Font, brush, x, y);
+            using (Brush brush = new SolidBrush(Color.Black))
+                g.DrawString(text, Font, brush, x, y);
         }
 
         /// <summary>
@@ -200,6 +199,7 @@ namespace ValnoLia.Client.Widgets.Core.Controls
             // Drawn 10 pixels below the content; Autosize uses the same gap when it works out the
             // height.
             g.DrawString(authorDT, this.lbAuthor.Font, grayBrush, sideSpacing, textY);
+            fmt.Dispose();
         }
 
         protected override void OnPaint(PaintEventArgs pe)
@@ -232,6 +232,7 @@ namespace ValnoLia.Client.Widgets.Core.Controls
             {
                 contentRect.Width = (this.Width - 30);
             }
+            fmt.Dispose();
         }
 
         public void Autosize()
@@ -239,6 +240,7 @@ namespace ValnoLia.Client.Widgets.Core.Controls
             var gr = this.CreateGraphics();
 
             RecalculateTextRectangle(gr);
+            gr.Dispose();
 
             // Content bottom + 10 gap + 14 author line + 5 spacing; for content ending at 60 the
             // delete link sits at 89.
