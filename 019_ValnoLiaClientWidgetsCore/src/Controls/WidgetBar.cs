@@ -98,10 +98,12 @@ namespace ValnoLia.Client.Widgets.Core.Controls
 
             if (isHatch)
             {
+                    if (hatchBrush != null) hatchBrush.Dispose();
                     hatchBrush = new HatchBrush(hatchMode, color1, color2);
             }
             else
             {
+                    if (gradientBrush != null) gradientBrush.Dispose();
                     gradientBrush = new LinearGradientBrush(new Rectangle(0, 0, width, height), color1, color2, gradientMode);
             }
            
@@ -164,11 +166,15 @@ namespace ValnoLia.Client.Widgets.Core.Controls
             // Releases the cache brush and unhooks manager events. These still run even if the
             // base dispose throws, because that exception is swallowed.
             DisposeCash();
+            if (hatchBrush != null) hatchBrush.Dispose();
+            if (gradientBrush != null) gradientBrush.Dispose();
             if (manager != null)
             {
                 manager.WidgetDataChanged -= new WidgetEventHandler(WidgetDataChanged);
                 manager.WidgetStateChanged -= new WidgetEventHandler(WidgetStateChanged);
                 manager.WidgetDeleted -= new WidgetEventHandler(WidgetDeleted);
+                manager.WidgetAdded -= new WidgetEventHandler(WidgetAdded);
+                manager.WidgetPosChanged -= new WidgetEventHandler(WidgetPosChanged);
             }
         }
      
@@ -356,7 +362,9 @@ namespace ValnoLia.Client.Widgets.Core.Controls
         public void WidgetAdded(object sender, WidgetEventArg e)
         {
             WidgetDescriptor wd = e.WidgetDescriptor;
-            this.AddMenuItem(wd);
+            int welcomeScreenWidgetType = 5;
+            if (wd.widgetTypeID != welcomeScreenWidgetType && wd.IsEnabled)
+                this.AddMenuItem(wd);
         }
 
         public void WidgetPosChanged(object sender, WidgetEventArg e)
@@ -725,6 +733,8 @@ namespace ValnoLia.Client.Widgets.Core.Controls
                 // pulled back so the list ends 25 pixels (padding*5) above the bottom edge instead
                 // of scrolling further. The step resets to 5.
                 TopSide = layoutTopSave - ScrollOffset + (Height - gBottom) - WidgetBar.padding*5;
+                if (TopSide > 0)
+                    TopSide = 0;
                 this.ScrollOffset = 5;
             }
             try
