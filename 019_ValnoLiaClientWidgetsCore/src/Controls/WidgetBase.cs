@@ -621,7 +621,7 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
             if (mShowCloseButton)
             {
                 mCloseIconPosition = 25;
-                mIconsAreaPos = mContextMenuIconPosition;
+                mIconsAreaPos = mCloseIconPosition;
             }
 
             if (mShowContextMenu)
@@ -704,11 +704,11 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
 
             // The manager is told only when the position actually changed since the last save.
             // SavePositionToDescriptor clears the flag.
-            if (isControlPositionChanged && this.widgetDescriptor.manager != null)
+            if (isControlPositionChanged && this.widgetDescriptor != null && this.widgetDescriptor.manager != null)
                 this.widgetDescriptor.manager.OnPosChanged(this.widgetDescriptor); 
 
             if (EndMove != null)
-                StartMove(this, new WidgetEventArg(this));
+                EndMove(this, new WidgetEventArg(this));
         }
 
         public virtual void OnStartResize()
@@ -744,6 +744,7 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
                 Graphics gr = CreateGraphics();
                 Invalidate(rc, false);
                 gr.DrawImage(Images.close3, rc.X, rc.Y);
+                gr.Dispose();
                 isAboveClose = false;
             }
 
@@ -759,7 +760,7 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
 
             // A press on the menu icon must not start a move, because the menu opens below
             // instead.
-            if (isMoving && !isAboveCtxMenu)
+            if (isMoving && !isAboveCtxMenu && !isAboveClose)
             {
                 BringToFront();
                 OnStartMove();
@@ -907,6 +908,7 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
                     isAboveCtxMenu = false;
                 }
             }
+            gr.Dispose();
 
             base.OnMouseMove(e);            
         }
@@ -947,6 +949,13 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
         /// </summary>
         protected void InitGDIFigures()
         {
+            if (cashBackgroundPath != null)
+                cashBackgroundPath.Dispose();
+            if (cashGlarePath != null)
+                cashGlarePath.Dispose();
+            if (cashRegionPath != null)
+                cashRegionPath.Dispose();
+
             cashRCBack = CreateBackgroundRectangle();
             cashBackgroundPath = CreateRoundedRectangle(cashRCBack.X, cashRCBack.Y, cashRCBack.X + cashRCBack.Width, cashRCBack.Y + cashRCBack.Height, this.mRoundCorners);
             cashGlarePath = CreateGlarePath(cashRCBack);
@@ -967,6 +976,17 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
         /// </summary>
         protected void InitGDIColors()
         {
+            if (cashFrameBrush != null)
+                cashFrameBrush.Dispose();
+            if (cashGlareBrush != null)
+                cashGlareBrush.Dispose();
+            if (cashCaptionBrush != null)
+                cashCaptionBrush.Dispose();
+            if (cashBorderPen != null)
+                cashBorderPen.Dispose();
+            if (cashBorderBrush != null)
+                cashBorderBrush.Dispose();
+
             cashFrameBrush = new SolidBrush(mFrameColor);
             Color glareColor = System.Windows.Forms.ControlPaint.Light(mFrameColor);
             cashGlareBrush = new SolidBrush(glareColor);
@@ -975,7 +995,11 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
 			// The panel gradient uses fixed grey colours and spans cashRCPanel. InitGDIFigures
 			// must therefore run first, which is the order in InitGDICash.
 			if(drawPanel)
+			{
+				if (cashPanelBrush != null)
+					cashPanelBrush.Dispose();
 				cashPanelBrush = new System.Drawing.Drawing2D.LinearGradientBrush(cashRCPanel, Color.FromArgb(187, 187, 187), Color.FromArgb(133, 133, 133), LinearGradientMode.Vertical);
+			}
 
             cashBorderBrush = new SolidBrush(this.mFrameBorderColor);
             cashBorderPen = new Pen(cashBorderBrush, (float)this.BorderThickness);
@@ -1068,7 +1092,10 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
         
             // The control is clipped to the rounded outline, so the corners outside the arcs are
             // not painted or hit-tested.
+            Region oldRegion = this.Region;
             this.Region = new Region(cashRegionPath);
+            if (oldRegion != null)
+                oldRegion.Dispose();
         }
 
         protected virtual void DrawAsWindow(Graphics gr)
@@ -1098,6 +1125,7 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
                     {
                         Pen brPen	= new Pen(brBrush, this.BorderThickness);
                         gr.DrawPath(brPen, path);
+                        brPen.Dispose();
                     }
                 }
             }
@@ -1128,6 +1156,7 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
                     {
                         Pen brPen	= new Pen(brBrush, this.BorderThickness);
                         gr.DrawPath(brPen, path);
+                        brPen.Dispose();
                     }
             }
         }
@@ -1309,7 +1338,7 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
                 y2 -= this.mShadowThickness;
             }
 
-            return CreateRoundedRectangle(rc.X, rc.Y, rc.X + rc.Width, rc.Y + rc.Height, this.mRoundCorners);
+            return CreateRoundedRectangle(rc.X, rc.Y, x2, y2, this.mRoundCorners);
         }
 
         private Rectangle CreateCloseButtonRectangle()
@@ -1355,6 +1384,7 @@ namespace  ValnoLia.Client.Widgets.Core.Controls
             rc.Height = fntSize.Height;
 
             gr.DrawString(mWidgetCaption, mCaptionFont, cashCaptionBrush, rc, sf);
+            sf.Dispose();
         }
 
         protected Rectangle GetPanelRectangle(Rectangle rc)
