@@ -16,6 +16,8 @@ namespace ValnoLia.Client.Widgets.Core.Controls
 
         public int TickmarksCount = 3;
 
+        private Font annotationFont;
+
         public WidgetKPI()
         {
             InitializeComponent();
@@ -288,7 +290,11 @@ namespace ValnoLia.Client.Widgets.Core.Controls
                 this.PaceRadialGaugeScale.Labels.FormatString = Resources.Messages.WKPI_PACE;
                 // "0.#" keeps at most one decimal, so 1234.56 shows as "1234.6".
                 this.DigitalText = String.Format("{0:0.#}", MTDFact);
-                this.AnnotationFont = new Font("Arial", 10f, FontStyle.Bold);
+                if (annotationFont == null)
+                {
+                    annotationFont = new Font("Arial", 10f, FontStyle.Bold);
+                }
+                this.AnnotationFont = annotationFont;
 
                 // Runs after the normal texts so the "not available" message and the zero readout
                 // replace them.
