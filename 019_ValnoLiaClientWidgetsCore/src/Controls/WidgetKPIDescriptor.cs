@@ -41,6 +41,7 @@ namespace ValnoLia.Client.Widgets.Core.Controls {
                 this.KPIID = d.KPI.Id;
             }
 
+            d.Dispose();
             return result;
         }
 
