@@ -63,6 +63,7 @@ namespace ValnoLia.Client.Widgets.Core.Controls {
             this.lbTimeFrame.Text = String.Format(Messages.WMC_FromToMask, DateTime.Now.ToShortDateString(), DateTime.Now.ToShortDateString());
             this.mResizeMode = ResizeModeEn.None;
             this.InitGDICash();
+            this.Disposed += (sender, e) => this.blkBrush.Dispose();
         }        
 
         protected override void OnPaint(PaintEventArgs e) {
@@ -157,10 +158,15 @@ namespace ValnoLia.Client.Widgets.Core.Controls {
                     // No source available: name, value and panel image are hidden and the range
                     // line is reused for the red warning text.
                     this.UserName = String.Empty;
-                    this.lbTimeFrame.Font = new Font("Microsoft Sans Serif", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+                    if (!this.lbTimeFrame.Font.Bold || this.lbTimeFrame.Font.Size != 10.5F) {
+                        this.lbTimeFrame.Font = new Font("Microsoft Sans Serif", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+                    }
                     this.dateTimeString = Messages.WMC_WSRIsNotActivated;
                     this.lbMyCommissions.Visible = false;
                     ultraPanel1.Appearance.ImageBackground = null;
+                    if (this.blkBrush != null) {
+                        this.blkBrush.Dispose();
+                    }
                     this.blkBrush = new SolidBrush(Color.Red);
                     this.RecalcLabelPositions();
                 }
