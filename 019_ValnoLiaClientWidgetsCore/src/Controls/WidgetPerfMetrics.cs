@@ -24,6 +24,7 @@ namespace ValnoLia.Client.Widgets.Core.Controls
         #region Private Fields
         private KPI currentKPI;
         private KPICollection kpi;
+        private Font baseKPIFont;
         /// <summary>
         /// A required designer variable.
         /// </summary>
@@ -57,6 +58,8 @@ namespace ValnoLia.Client.Widgets.Core.Controls
         {
             // This call is required by the Windows Form Designer.
             InitializeComponent();
+
+            baseKPIFont = lbKPI1Value.Font;
 
             this.Size = new System.Drawing.Size(322, 264);
 
@@ -136,6 +139,10 @@ namespace ValnoLia.Client.Widgets.Core.Controls
             Font fontToUse = startFont;
             while (fontSize >= minSize)
             {
+                if (fontToUse != startFont)
+                {
+                    fontToUse.Dispose();
+                }
                 fontToUse = new Font(startFont.FontFamily, fontSize, FontStyle.Bold);
                 Size textSize = gr.MeasureString(text, fontToUse, width, trimflag).ToSize();
                 if (textSize.Width < width)
@@ -144,8 +151,18 @@ namespace ValnoLia.Client.Widgets.Core.Controls
                 }
                 fontSize -= 0.25f;
             }
+            trimflag.Dispose();
             return fontToUse;
 
+        }
+        private void SetKPIFont(Font font)
+        {
+            Font old = this.KPIFont;
+            this.KPIFont = font;
+            if (old != font && old != baseKPIFont)
+            {
+                old.Dispose();
+            }
         }
         private string GetKPIAsString(object value)
         {
@@ -168,13 +185,15 @@ namespace ValnoLia.Client.Widgets.Core.Controls
                 string sMTD = GetKPIAsString(currentKPI["MTDFact"].Value);
                 string sPace = GetKPIAsString(currentKPI["PaceValue"].Value);
 
-                var g = this.CreateGraphics();
-                // Each call starts from the font the previous call chose, so the final font fits
-                // all three values. Because KPIFont keeps that result, the size only ever shrinks
-                // and never grows back when a later indicator has shorter values.
-                this.KPIFont = GetFont(g, sLastNight, lbKPI1Value.Width, KPIFont, 5f);
-                this.KPIFont = GetFont(g, sMTD, lbKPI2Value.Width, this.KPIFont, 5f);
-                this.KPIFont = GetFont(g, sPace, lbKPI3Value.Width, this.KPIFont, 5f);
+                using (var g = this.CreateGraphics())
+                {
+                    // Each call starts from the font the previous call chose, so the final font fits
+                    // all three values. The first call starts from the original size, so a later
+                    // indicator with shorter values gets a larger font again.
+                    SetKPIFont(GetFont(g, sLastNight, lbKPI1Value.Width, baseKPIFont, 5f));
+                    SetKPIFont(GetFont(g, sMTD, lbKPI2Value.Width, this.KPIFont, 5f));
+                    SetKPIFont(GetFont(g, sPace, lbKPI3Value.Width, this.KPIFont, 5f));
+                }
 
                 FormatKPI(lbKPI1Value, sLastNight);
                 FormatKPI(lbKPI2Value, sMTD);
@@ -237,8 +256,8 @@ namespace ValnoLia.Client.Widgets.Core.Controls
         {
             base.LoadDataFromDescriptor(descriptor);
             // Only the first indicator is loaded here, and only when it is not loaded yet or was
-            // loaded for a different store. Stepping to another indicator draws it without loading
-            // it.
+            // loaded for a different store. Stepping to another indicator loads it the same way
+            // before drawing it.
             kpi = widgetDescriptor.manager.GetKPIs();
             currentKPI = kpi[0];
 
