@@ -96,7 +96,7 @@ namespace ValnoLia.Client.Widgets.Core.Controls
 			{
 				throw new System.ArgumentException("Invalid type or null parameter, Expected WidgetRtfDescriptor.","descriptor");
 			}
-			descriptorRtf.rtf = this.rtf.Text;
+			descriptorRtf.rtf = this.rtf.Rtf;
 			// The colour is stored as an ARGB integer so it serialises as a plain XML number.
 			descriptorRtf.BackColor = this.rtf.BackColor.ToArgb();
 		}
