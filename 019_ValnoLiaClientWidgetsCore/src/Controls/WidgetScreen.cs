@@ -81,6 +81,11 @@ namespace ValnoLia.Client.Widgets.Core.Controls
         {
             if (disposing && (components != null))
                 components.Dispose();
+            if (disposing)
+            {
+                hatchBrush?.Dispose();
+                gradientBrush?.Dispose();
+            }
             base.Dispose(disposing);
             // Unsubscribes from the manager so it does not keep this control alive or call into it
             // after disposal.
@@ -325,10 +330,15 @@ namespace ValnoLia.Client.Widgets.Core.Controls
         /// <param name="wd"></param>
         public void RemoveWidget(WidgetDescriptor wd)
         {
-            // If no widget on the screen matches, w is null and nothing is removed. The control is
-            // not disposed and stays in _wCol.
+            // If no widget on the screen matches, w is null and nothing is removed. Otherwise the
+            // control is disposed and dropped from _wCol.
             WidgetBase w = GetWidgetByDescriptor(wd);
             this.Controls.Remove(w);
+            if (w != null)
+            {
+                _wCol.Remove(wd.widgetID);
+                w.Dispose();
+            }
         }
 
         private List<WidgetBase> GetWidgetsOnScreen()
@@ -483,10 +493,12 @@ namespace ValnoLia.Client.Widgets.Core.Controls
             
             if (isHatch)
             {
+                hatchBrush?.Dispose();
                 hatchBrush = new HatchBrush(hatchMode, color1, color2);
             }
             else
             {
+                gradientBrush?.Dispose();
                 gradientBrush = new LinearGradientBrush(
                     new Rectangle(0, 0, screenWidth, screenHeight), color1, color2, gradientMode);
             }
@@ -577,8 +589,10 @@ namespace ValnoLia.Client.Widgets.Core.Controls
         {
             if (screenMode == WidgetScreenMode.AdminMode)
             {
-                FrmSelectBG bgSelector = new FrmSelectBG(this);
-                bgSelector.ShowDialog();
+                using (FrmSelectBG bgSelector = new FrmSelectBG(this))
+                {
+                    bgSelector.ShowDialog();
+                }
             }
         }
 
