@@ -286,6 +286,11 @@ namespace ValnoLia.Client.Widgets.Core.Controls
             {
                 components.Dispose();
             }
+            if (disposing && (lblBrush != null))
+            {
+                lblBrush.Dispose();
+                lblBrush = null;
+            }
             base.Dispose(disposing);
         }
 
