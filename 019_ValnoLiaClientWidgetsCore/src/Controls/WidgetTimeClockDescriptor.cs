@@ -110,10 +110,17 @@ namespace ValnoLia.Client.Widgets.Core.Controls
                         // Order matters: the first call toggles status in the other store (np[1]
                         // must parse as an int or this throws), then the second call toggles in
                         // this store.
-                        connection.ServiceOperation(o => o.ChangeStatus(
-                            int.Parse(np[1]), userId, notes, ApplicationClient.Instance.workingWithExternalServices.isServiceInstalledAndActivated("TIMECLOCK_APP")));
-                        connection.ServiceOperation(o => o.ChangeStatus(
-                            storeId, userId, notes, ApplicationClient.Instance.workingWithExternalServices.isServiceInstalledAndActivated("TIMECLOCK_APP")));
+                        try
+                        {
+                            connection.ServiceOperation(o => o.ChangeStatus(
+                                int.Parse(np[1]), userId, notes, ApplicationClient.Instance.workingWithExternalServices.isServiceInstalledAndActivated("TIMECLOCK_APP")));
+                            connection.ServiceOperation(o => o.ChangeStatus(
+                                storeId, userId, notes, ApplicationClient.Instance.workingWithExternalServices.isServiceInstalledAndActivated("TIMECLOCK_APP")));
+                        }
+                        catch (Exception innerEx)
+                        {
+                            WidgetUIHelper.ShowWarning(innerEx.Message);
+                        }
                     }
                 }
                 else
