@@ -91,20 +91,19 @@ namespace ValnoLia.Client.Widgets.Core.Controls
                 throw new System.ArgumentException("Invalid type or null parameter, Expected WidgetRtfDescriptor.", "descriptor");
 
 
-            // The cookie is set asynchronously and the load does not wait, so the first request
-            // may go out without it.
+            // The cookie is set asynchronously and the page is loaded once setting it completes.
             if (_cookie != null)
                 Cef.GetGlobalCookieManager().SetCookieAsync(type.url, _cookie)
                     .ContinueWith(task => {
-                        // task.Result throws if setting the cookie faulted; the continuation only
-                        // writes to the console.
-                        if (task.Result)
+                        // The outcome of setting the cookie is only written to the console.
+                        if (task.Status == System.Threading.Tasks.TaskStatus.RanToCompletion && task.Result)
                             System.Console.WriteLine("Cookie set successfully.");
                         else
                             System.Console.WriteLine("Failed to set cookie.");
-                    });
-
-            web.LoadUrl(type.url);
+                        web.LoadUrl(type.url);
+                    }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
+            else
+                web.LoadUrl(type.url);
        }
 
         public override void OnStartMove()
