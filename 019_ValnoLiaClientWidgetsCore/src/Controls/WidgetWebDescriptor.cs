@@ -36,6 +36,7 @@ namespace ValnoLia.Client.Widgets.Core.Controls
                 caption = dlg.WidgetCaption;
             }
 
+            dlg.Dispose();
             return res;
         }
 
