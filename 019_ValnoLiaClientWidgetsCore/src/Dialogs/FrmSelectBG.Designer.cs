@@ -62,10 +62,10 @@ namespace ValnoLia.Client.Widgets.Core.Dialogs
         protected override void OnPaint(PaintEventArgs e)
         {
             System.Drawing.Graphics g = e.Graphics;
-            System.Drawing.Drawing2D.LinearGradientBrush lgb = new System.Drawing.Drawing2D.LinearGradientBrush(
+            using (System.Drawing.Drawing2D.LinearGradientBrush lgb = new System.Drawing.Drawing2D.LinearGradientBrush(
                 this.ClientRectangle, System.Drawing.Color.FromArgb(187, 187, 187),
-			System.Drawing.Color.FromArgb(133, 133, 133), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
-            g.FillRectangle(lgb, this.ClientRectangle);
+			System.Drawing.Color.FromArgb(133, 133, 133), System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                g.FillRectangle(lgb, this.ClientRectangle);
             base.OnPaint(e);
         }
 
@@ -83,6 +83,7 @@ namespace ValnoLia.Client.Widgets.Core.Dialogs
 
         private void SetSettings()
         {
+            if (screen == null) return;
             screen.Color1 = ultraColorPicker1.Color;
             screen.Color2 = ultraColorPicker2.Color;
             
@@ -117,6 +118,7 @@ namespace ValnoLia.Client.Widgets.Core.Dialogs
 
         private void FrmSelectBG_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (screen == null) return;
             if (screen.Color1 != pervColor1 || screen.Color2 != pervColor2 ||
                 screen.GradientMode != pervGradient || screen.HatchMode != pervHatch ||
                 screen.IsHatch != pervIsHatch)
