@@ -100,7 +100,12 @@ namespace ValnoLia.Client.Widgets.Core.Dialogs
 
                 // The picture goes in through the clipboard, so this replaces whatever the user
                 // had copied. A file that is not a valid image makes the Bitmap constructor throw.
-                Clipboard.SetDataObject(new System.Drawing.Bitmap(openFileDialog1.FileName));
+                // The file's bitmap is released at once so the file stays unlocked; the clipboard
+                // gets a copy of its own, which it keeps until the clipboard is replaced.
+                using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(openFileDialog1.FileName))
+                {
+                    Clipboard.SetDataObject(new System.Drawing.Bitmap(bitmap), true);
+                }
                 
                 DataFormats.Format format = DataFormats.GetFormat(DataFormats.Bitmap);
 
