@@ -155,7 +155,7 @@ namespace ValnoLia.Client.Widgets.Core
 
             int index = this.IndexOf(kpi);
             KPI value = null;
-            if (index == 0)
+            if (index <= 0)
             {
                 value = this[this.Count - 1];
             }
