@@ -7,7 +7,7 @@ namespace ValnoLia.Client.Widgets.Core
 {
     public class SqlDataProvider : IDataProvider
     {
-        string sqlConnectionStr = "Data Source=dbserver.example;Integrated Security=False;Persist Security Info=True;User ID=sa; Password=YOUR_PASSWORD;Initial Catalog=Wireless_72_Development;Min Pool Size=1;Max Pool Size=50;Pooling=true;Asynchronous Processing=True;MultipleActiveResultSets=True;Connect Timeout=20;Network Library=dbmssocn";
+        string sqlConnectionStr = "Data Source=dbserver.example;Integrated Security=False;Persist Security Info=True;User ID=" + Environment.GetEnvironmentVariable("WIDGETS_DB_USER") + "; Password=" + Environment.GetEnvironmentVariable("WIDGETS_DB_PASSWORD") + ";Initial Catalog=Wireless_72_Development;Min Pool Size=1;Max Pool Size=50;Pooling=true;Asynchronous Processing=True;MultipleActiveResultSets=True;Connect Timeout=20;Network Library=dbmssocn";
 
         public WidgetsSchema.WidgetTypeDataTable LoadWidgetTypes()
         {
