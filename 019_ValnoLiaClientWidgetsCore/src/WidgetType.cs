@@ -53,13 +53,16 @@ namespace ValnoLia.Client.Widgets.Core
 
         public WidgetDescriptor CreateWidget(WidgetsSchema.WidgetRow row)
         {
-            // An empty WidgetData gives a default descriptor for the type.
+            // An empty WidgetData starts from a default descriptor for the type.
+            WidgetDescriptor wd;
             if (String.IsNullOrEmpty(row.WidgetData))
-                return CreateWidget();
-
-            XmlSerializer ser = new XmlSerializer(Type.GetType(className + "," + assembleName));
-            StringReader sr = new StringReader(row.WidgetData);
-            WidgetDescriptor wd = ser.Deserialize(sr) as WidgetDescriptor;
+                wd = CreateWidget();
+            else
+            {
+                XmlSerializer ser = new XmlSerializer(Type.GetType(className + "," + assembleName));
+                StringReader sr = new StringReader(row.WidgetData);
+                wd = ser.Deserialize(sr) as WidgetDescriptor;
+            }
 
             // Row columns override whatever the XML held. The caption is the exception: the XML
             // caption wins, and the row caption is used only when it is empty.
