@@ -262,7 +262,10 @@ namespace ValnoLia.Client.Widgets.Core
             }
             System.Drawing.Size frmSize = ctrls[0].Size;
 
-            components = new System.ComponentModel.Container();
+            if (components == null)
+            {
+                components = new System.ComponentModel.Container();
+            }
             DockAreaPane dockableGroupPane = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedRight, new System.Guid("193e2f40-3489-44f9-b681-623298eb844d"));
             helper.ultraDockManager1 = new Infragistics.Win.UltraWinDock.UltraDockManager(components);
 
