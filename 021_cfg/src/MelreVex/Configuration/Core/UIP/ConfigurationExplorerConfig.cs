@@ -119,7 +119,7 @@ namespace MelreVex.Configuration.Core.UIP
         {
             XmlDocument terminalDocument = GetTerminalDocument();
             if (terminalDocument == null) { return null; }
-            return terminalDocument.SelectNodes("./POSEquipment/CashDrawers");
+            return terminalDocument.SelectNodes("./NewDataSet/POSEquipment/CashDrawers");
         }
 
         public static XmlDocument GetPosXmlDocument()
@@ -131,7 +131,7 @@ namespace MelreVex.Configuration.Core.UIP
         {
             XmlDocument terminalDocument = GetTerminalDocument();
             if (terminalDocument == null) { return null; }
-            return terminalDocument.SelectNodes("./POSEquipment/ReceiptPrinters");
+            return terminalDocument.SelectNodes("./NewDataSet/POSEquipment/ReceiptPrinters");
         }
 
 
