@@ -87,7 +87,10 @@ namespace MelreVex.Configuration.Core.UIP
                         resourceFullName = resource;
                         using (Stream resId =  customDll.GetManifestResourceStream(resourceFullName))
                         {
-                            return new Icon(resId, 32, 32).ToBitmap();
+                            using (Icon icon = new Icon(resId, 32, 32))
+                            {
+                                return icon.ToBitmap();
+                            }
                         }
                     }
                 }
@@ -139,7 +142,15 @@ namespace MelreVex.Configuration.Core.UIP
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (_title == null ? 0 : _title.GetHashCode());
+				hash = hash * 31 + (_toolTipText == null ? 0 : _toolTipText.GetHashCode());
+				hash = hash * 31 + (_imageFileName == null ? 0 : _imageFileName.GetHashCode());
+				hash = hash * 31 + (_permissionSignature == null ? 0 : _permissionSignature.GetHashCode());
+				return hash;
+			}
 		}
 		#endregion
 
