@@ -356,8 +356,10 @@ namespace cfg.core
                 object currValue = GetCurrentContextConfigurationParameterValue(type.Name);
                 object bufferValue = GetConfigurationBufferParameterValue(type.Name);
                 // A queued raw value is sent whether or not it changed, so it is written back
-                // through BeforeRowSave and stored encrypted.
-                if (FieldsToUpdateDuringTheNextSave.ContainsKey(type.Name))
+                // through BeforeRowSave and stored encrypted. The queue is keyed by name only, so
+                // only a context that holds that raw value sends it.
+                if (FieldsToUpdateDuringTheNextSave.ContainsKey(type.Name) &&
+                    Equals(currValue, FieldsToUpdateDuringTheNextSave[type.Name]))
                 {
                     changes.Add(new TransportValue(type.Name, FieldsToUpdateDuringTheNextSave[type.Name]));
                 }
@@ -372,13 +374,14 @@ namespace cfg.core
                 }
             }
 
-			// The queue is emptied before the children are visited, so only names among this
-			// context's own parameters are sent from it.
-			FieldsToUpdateDuringTheNextSave.Clear();
-
             transportContext.ContextValues = (TransportValue[])changes.ToArray(typeof(TransportValue));
 
             TransportContext[] childContextsChanges = GetChildContextChages();
+
+			// The queue is emptied by the root once the children have been visited, so each
+			// context sends the queued names among its own parameters.
+			if (IsTopLevelContext)
+				FieldsToUpdateDuringTheNextSave.Clear();
 
             if (transportContext.ContextValues.Length == 0)
             {
