@@ -24,8 +24,8 @@ namespace cfg.core
         }
 
         /// <summary>
-        /// The lock guards only the creation of the table. Later reads and Add calls are not
-        /// locked.
+        /// The lock guards the creation of the table. Add calls and enumeration take the same
+        /// lock; single lookups are not locked.
         /// </summary>
         private static Hashtable RegisteredTypes
         {
@@ -43,7 +43,8 @@ namespace cfg.core
         /// </summary>
         public static void Register(ConfigurationParameterType cfgType)
         {
-            RegisteredTypes.Add(cfgType.Name, cfgType);
+            lock (so_registeredTypes)
+                RegisteredTypes.Add(cfgType.Name, cfgType);
         }
 
         /// <summary>
@@ -75,9 +76,12 @@ namespace cfg.core
 
         public static ConfigurationParameterType[] GetAll()
         {
-            ConfigurationParameterType[] allTypes = new ConfigurationParameterType[RegisteredTypes.Values.Count];
-            RegisteredTypes.Values.CopyTo(allTypes, 0);
-            return allTypes;
+            lock (so_registeredTypes)
+            {
+                ConfigurationParameterType[] allTypes = new ConfigurationParameterType[RegisteredTypes.Values.Count];
+                RegisteredTypes.Values.CopyTo(allTypes, 0);
+                return allTypes;
+            }
         }
 
     }
