@@ -85,7 +85,7 @@ namespace cfg.core
                 // through as is.
                 if ((value != null) && (!value.GetType().Equals(((FieldInfo)member).FieldType)))
                 {
-                    finalValue = Convert.ChangeType(value, ((FieldInfo)member).FieldType);
+                    finalValue = ConvertValue(value, ((FieldInfo)member).FieldType);
                 }
 
                 ((FieldInfo)member).SetValue(sourceObject, finalValue);
@@ -96,7 +96,7 @@ namespace cfg.core
             {
                 if ((value != null) && (value.GetType() != ((PropertyInfo)member).PropertyType))
                 {
-                    value = Convert.ChangeType(value, ((PropertyInfo)member).PropertyType);
+                    value = ConvertValue(value, ((PropertyInfo)member).PropertyType);
                 }
                 ((PropertyInfo)member).SetValue(sourceObject, value, null);
             }
@@ -108,8 +108,18 @@ namespace cfg.core
         /// </summary>
         private static MemberInfo FindMember(object sourceObject, string memberName)
         {
-            if (sourceObject.GetType().GetMember(memberName).Length == 0) return null;
+            if (sourceObject == null || sourceObject.GetType().GetMember(memberName).Length == 0) return null;
             return sourceObject.GetType().GetMember(memberName)[0];
+        }
+
+        private static object ConvertValue(object value, Type targetType)
+        {
+            Type underlying = Nullable.GetUnderlyingType(targetType) ?? targetType;
+            if (underlying.IsEnum)
+            {
+                return value is string ? Enum.Parse(underlying, (string)value) : Enum.ToObject(underlying, value);
+            }
+            return Convert.ChangeType(value, underlying);
         }
 
         /// <summary>
