@@ -8,6 +8,9 @@ namespace cfg.core
     {
         private static ConfigurationParameterTypeBuilder _instance;
 
+        [ThreadStatic]
+        private static ArrayList _typesInBuild;
+
         private ConfigurationParameterTypeBuilder()
         { }
 
@@ -34,36 +37,52 @@ namespace cfg.core
 
         private ConfigurationParameterType[] BuildFromType(string prefix, Type type, ScopeType scope)
         {
-            ArrayList configParams = new ArrayList();
-            foreach (FieldInfo fInfo in type.GetFields())
+            if (_typesInBuild == null)
             {
-                if (!fInfo.IsInitOnly && !fInfo.IsStatic && !fInfo.IsNotSerialized)
-                {
-                    if (fInfo.FieldType.IsValueType || fInfo.FieldType == typeof(string))
-                    {
-                        configParams.AddRange(ParseValueType(CreateFieldValuePath(prefix, fInfo), fInfo.FieldType, CheckIsFieldHasParameterAttribute(scope, fInfo)));
-                    }
-                    else if (fInfo.FieldType.IsClass)
-                    {
-                        configParams.AddRange(ParseClassType(CreateFieldValuePath(prefix, fInfo), fInfo.FieldType, CheckIsFieldHasParameterAttribute(scope, fInfo)));
-                    }
-                }
+                _typesInBuild = new ArrayList();
             }
-
-            foreach (PropertyInfo pInfo in type.GetProperties())
+            if (_typesInBuild.Contains(type))
             {
-                if (pInfo.PropertyType.IsValueType || pInfo.PropertyType == typeof(string))
-                {
-                    configParams.AddRange(ParseValueType(CreatePropertyValuePath(prefix, pInfo), pInfo.PropertyType, CheckIsFieldHasParameterAttribute(scope, pInfo)));
-                }
-                else if (pInfo.PropertyType.IsClass)
-                {
-                    configParams.AddRange(ParseClassType(CreatePropertyValuePath(prefix, pInfo), pInfo.PropertyType, CheckIsFieldHasParameterAttribute(scope, pInfo)));
-                }
+                return new ConfigurationParameterType[0];
             }
+            _typesInBuild.Add(type);
+            try
+            {
+                ArrayList configParams = new ArrayList();
+                foreach (FieldInfo fInfo in type.GetFields())
+                {
+                    if (!fInfo.IsInitOnly && !fInfo.IsStatic && !fInfo.IsNotSerialized)
+                    {
+                        if (fInfo.FieldType.IsValueType || fInfo.FieldType == typeof(string))
+                        {
+                            configParams.AddRange(ParseValueType(CreateFieldValuePath(prefix, fInfo), fInfo.FieldType, CheckIsFieldHasParameterAttribute(scope, fInfo)));
+                        }
+                        else if (fInfo.FieldType.IsClass)
+                        {
+                            configParams.AddRange(ParseClassType(CreateFieldValuePath(prefix, fInfo), fInfo.FieldType, CheckIsFieldHasParameterAttribute(scope, fInfo)));
+                        }
+                    }
+                }
+
+                foreach (PropertyInfo pInfo in type.GetProperties())
+                {
+                    if (pInfo.PropertyType.IsValueType || pInfo.PropertyType == typeof(string))
+                    {
+                        configParams.AddRange(ParseValueType(CreatePropertyValuePath(prefix, pInfo), pInfo.PropertyType, CheckIsFieldHasParameterAttribute(scope, pInfo)));
+                    }
+                    else if (pInfo.PropertyType.IsClass)
+                    {
+                        configParams.AddRange(ParseClassType(CreatePropertyValuePath(prefix, pInfo), pInfo.PropertyType, CheckIsFieldHasParameterAttribute(scope, pInfo)));
+                    }
+                }
 
 
-            return (ConfigurationParameterType[])configParams.ToArray(typeof(ConfigurationParameterType));
+                return (ConfigurationParameterType[])configParams.ToArray(typeof(ConfigurationParameterType));
+            }
+            finally
+            {
+                _typesInBuild.Remove(type);
+            }
 
         }
 
