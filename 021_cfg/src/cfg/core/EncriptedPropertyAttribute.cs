@@ -51,9 +51,9 @@ namespace cfg.core
             {
                 if (!IsValueEncripted(value))
                     return value;
-                value = value.Remove(0, EncodedSignature.Length);
+                string encoded = value.Remove(0, EncodedSignature.Length);
                 using (DESCryptoServiceProvider des = new DESCryptoServiceProvider())
-                using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(value)))
+                using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(encoded)))
                 using (CryptoStream cs = new CryptoStream(ms, des.CreateDecryptor(_desKey, _desInitializationVector), CryptoStreamMode.Read))
                 using (StreamReader sr = new StreamReader(cs))
                 {
