@@ -83,24 +83,26 @@ namespace cfg.core
 						{
 							if (_netType2XmlType == null)
 							{
-								_netType2XmlType = new Hashtable();
-								_netType2XmlType[typeof (System.Uri)] = "xsd:anyURI";
-								_netType2XmlType[typeof (byte[])] = "xsd:base64Binary";
-								_netType2XmlType[typeof (bool)] = "xsd:boolean";
-								_netType2XmlType[typeof (sbyte)] = "xsd:Byte";
-								_netType2XmlType[typeof (DateTime)] = "xsd:dateTime";
-								_netType2XmlType[typeof (decimal)] = "xsd:decimal";
-								_netType2XmlType[typeof (TimeSpan)] = "xsd:duration";
-								_netType2XmlType[typeof (string[])] = "xsd:ENTITIES";
-								_netType2XmlType[typeof (float)] = "xsd:float";
-								_netType2XmlType[typeof (int)] = "xsd:int";
-								_netType2XmlType[typeof (long)] = "xsd:long";
-								_netType2XmlType[typeof (XmlQualifiedName)] = "xsd:QName";
-								_netType2XmlType[typeof (short)] = "xsd:short";
-								_netType2XmlType[typeof (string)] = "xsd:string";
-								_netType2XmlType[typeof (uint)] = "xsd:unsignedInt";
-								_netType2XmlType[typeof (ulong)] = "xsd:unsignedLong";
-								_netType2XmlType[typeof (ushort)] = "xsd:unsignedShort";
+								Hashtable map = new Hashtable();
+								map[typeof (System.Uri)] = "xsd:anyURI";
+								map[typeof (byte[])] = "xsd:base64Binary";
+								map[typeof (bool)] = "xsd:boolean";
+								map[typeof (sbyte)] = "xsd:byte";
+								map[typeof (DateTime)] = "xsd:dateTime";
+								map[typeof (decimal)] = "xsd:decimal";
+								map[typeof (TimeSpan)] = "xsd:duration";
+								map[typeof (string[])] = "xsd:ENTITIES";
+								map[typeof (float)] = "xsd:float";
+								map[typeof (int)] = "xsd:int";
+								map[typeof (long)] = "xsd:long";
+								map[typeof (XmlQualifiedName)] = "xsd:QName";
+								map[typeof (short)] = "xsd:short";
+								map[typeof (string)] = "xsd:string";
+								map[typeof (uint)] = "xsd:unsignedInt";
+								map[typeof (ulong)] = "xsd:unsignedLong";
+								map[typeof (ushort)] = "xsd:unsignedShort";
+								System.Threading.Thread.MemoryBarrier();
+								_netType2XmlType = map;
 							}
 						}
 					}
