@@ -52,8 +52,11 @@ namespace ValnoLia.Client.PoleDisplay
 			{
 				return;
 			}
-			this.MessageQuery.Add(Message);
-			this.timer.Enabled = true;
+			lock (this.MessageQuery)
+			{
+				this.MessageQuery.Add(Message);
+				this.timer.Enabled = true;
+			}
 		}
 
 		public void PrintInfo(string[] Lines)
@@ -108,25 +111,28 @@ namespace ValnoLia.Client.PoleDisplay
 		{
 			// The timer is stopped while a message is shown so a slow call cannot overlap the next
 			// tick.
-			this.timer.Enabled = false;
-			if (this.MessageQuery.Count == 0)
+			lock (this.MessageQuery)
 			{
-				return;
-			}
-			try
-			{
-				this.PrintInfo(new string[] { string.Empty, string.Empty });
-				this.PrintInfo(this.MessageQuery[0]);
-				this.MessageQuery.RemoveAt(0);
-			}
-			finally
-			{
+				this.timer.Enabled = false;
 				if (this.MessageQuery.Count == 0)
 				{
-					this.timer.Enabled = false;
+					return;
 				}
+				try
+				{
+					this.PrintInfo(new string[] { string.Empty, string.Empty });
+					this.PrintInfo(this.MessageQuery[0]);
+					this.MessageQuery.RemoveAt(0);
+				}
+				finally
+				{
+					if (this.MessageQuery.Count == 0)
+					{
+						this.timer.Enabled = false;
+					}
+				}
+				this.timer.Enabled = true;
 			}
-			this.timer.Enabled = true;
 		}
 	}
 }
