@@ -376,9 +376,10 @@ namespace ValnoLia.Client.PreCash
 		/// </summary>
 		private void CreateSale()
 		{
+			WaitDialog waitForm = null;
 			try
 			{
-				WaitDialog waitForm = new WaitDialog(ResManager.GetString(ResourceMessage.RALNOLIA_PROCESSING_DATA_MESSAGE), false, ApplicationClient.Instance);
+				waitForm = new WaitDialog(ResManager.GetString(ResourceMessage.RALNOLIA_PROCESSING_DATA_MESSAGE), false, ApplicationClient.Instance);
 				ParseFinished += waitForm.OnWaitFinished;
 
 				if (this._documentCashRegister != null)
@@ -409,6 +410,10 @@ namespace ValnoLia.Client.PreCash
 				{
 					this._documentCashRegister.EndUpdate();
 				}
+				if (waitForm != null)
+				{
+					ParseFinished -= waitForm.OnWaitFinished;
+				}
 			}
 		}
 
@@ -433,6 +438,7 @@ namespace ValnoLia.Client.PreCash
 		{
 			try			
 			{
+				response = null;
 				PreCashRequestMessage request = new PreCashRequestMessage();
 
 				if (this.webBrowser.SavedWebBrowser == null ||
@@ -446,7 +452,7 @@ namespace ValnoLia.Client.PreCash
 				if (document == null)
 				{
 					ApplicationClient.WriteToDebugLog("Error cast web document to mshtml.IHTMLDocument2 interface!");
-					this.Close();
+					this.Invoke(new MethodInvoker(this.Close));
 					return;
 				}
 			
@@ -472,19 +478,25 @@ namespace ValnoLia.Client.PreCash
 					{
 						ApplicationClient.WriteExceptionToLog(wex);
 						response = null;
-						MessageBox.Show(this, wex.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
-						this.Close();
+						this.Invoke((MethodInvoker)delegate
+						{
+							MessageBox.Show(this, wex.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							this.Close();
+						});
 						return;
 					}
 					catch(Exception ex)
 					{
 						ApplicationClient.WriteExceptionToLog(ex);
 						response = null;
-						DialogResult result = MessageBox.Show(this, ResManager.GetString(ResourceMessage.RALNOLIA_ERROR_REQUEST_MESSAGE), 
+						DialogResult result = (DialogResult)this.Invoke(new Func<DialogResult>(delegate
+						{
+							return MessageBox.Show(this, ResManager.GetString(ResourceMessage.RALNOLIA_ERROR_REQUEST_MESSAGE), 
 									ResManager.DefaultMessageCaption, MessageBoxButtons.RetryCancel, MessageBoxIcon.Question);
+						}));
 						if (result == DialogResult.Cancel)
 						{
-							this.Close();
+							this.Invoke(new MethodInvoker(this.Close));
 							return;
 						}
 					}
@@ -788,7 +800,7 @@ namespace ValnoLia.Client.PreCash
 			if (formName == string.Empty) formName = "cardRequest";
 
 			mshtml.HTMLDocument document = (webBrowser.axWebBrowser.Document as mshtml.HTMLDocument);
-
+			if (document != null)
 			{
 				if (document.forms != null)
 				{
@@ -859,7 +871,11 @@ namespace ValnoLia.Client.PreCash
 				WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<IPreCashService>().
 					ServiceOperation(o => o.UpdateCustomer(insertedRow.CustomerID, account));
 			}
-			catch { }
+			catch (Exception ex)
+			{
+				ApplicationClient.WriteExceptionToLog(ex);
+				MessageBox.Show(this, ex.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 
 			return insertedRow;
 		}
