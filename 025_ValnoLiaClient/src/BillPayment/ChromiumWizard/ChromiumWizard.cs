@@ -270,7 +270,7 @@ namespace ValnoLia.Client.BillPayment.ChromiumWizard
         private void SalesSdk_CloseWithAsk(object sender, EventArgs e)
         {
             Close();
-            IsClosing = true;
+            IsClosing = false;
         }
 
         private void ChangeServiceProvider(object sender, Modules.BillPayment.ServiceProvider e)
