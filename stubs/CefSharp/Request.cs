@@ -95,6 +95,8 @@ namespace CefSharp
     public interface ICallback : IDisposable
     {
         void Continue();
+
+        void Cancel();
     }
 
     public interface IRequestCallback

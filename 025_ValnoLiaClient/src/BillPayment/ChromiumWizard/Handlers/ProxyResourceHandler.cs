@@ -29,11 +29,12 @@ namespace ValnoLia.Client.BillPayment.ChromiumWizard.Handlers
         public override CefReturnValue ProcessRequestAsync(IRequest request, ICallback callback)
         {
             // The work runs on the thread pool. CEF waits until callback.Continue. If anything
-            // throws, the error only goes to the console and Continue is never called.
+            // throws, the error goes to the console and the request is cancelled.
             Task.Run(async () =>
             {
                 using (callback)
                 {
+                    HttpWebResponse webResponse = null;
                     try
                     {
                         var headers = new NameValueCollection(request.Headers);
@@ -64,21 +65,24 @@ namespace ValnoLia.Client.BillPayment.ChromiumWizard.Handlers
                             // ContentLength must be set before the request stream is opened.
                             httpWebRequest.ContentLength = data.Bytes.Length;
 
-                            var requestStream = httpWebRequest.GetRequestStream();
-                            await requestStream.WriteAsync(data.Bytes, 0, data.Bytes.Length);
+                            using (var requestStream = httpWebRequest.GetRequestStream())
+                            {
+                                await requestStream.WriteAsync(data.Bytes, 0, data.Bytes.Length);
+                            }
                         }
 
                         // GetResponseAsync throws WebException on 4xx and 5xx statuses, so those
                         // responses end in the catch.
-                        var webResponse = (await httpWebRequest.GetResponseAsync()) as HttpWebResponse;
+                        webResponse = (await httpWebRequest.GetResponseAsync()) as HttpWebResponse;
 
                         var receiveStream = webResponse.GetResponseStream();
 
-                        // ContentType throws when the response has no Content-Type header.
-                        var contentType = new ContentType(webResponse.ContentType);
+                        // ContentType throws on a missing Content-Type header, so the handler's
+                        // default mime type is kept in that case.
+                        var contentType = string.IsNullOrEmpty(webResponse.ContentType) ? null : new ContentType(webResponse.ContentType);
 
-                        var mimeType = contentType.MediaType;
-                        var charSet = contentType.CharSet;
+                        var mimeType = contentType?.MediaType ?? MimeType;
+                        var charSet = contentType?.CharSet;
 
                         var statusCode = webResponse.StatusCode;
                         var responseHeaders = webResponse.Headers;
@@ -116,6 +120,8 @@ namespace ValnoLia.Client.BillPayment.ChromiumWizard.Handlers
                     catch (Exception e)
                     {
                         Console.WriteLine(e);
+                        webResponse?.Dispose();
+                        callback.Cancel();
                     }
                 }
             });
