@@ -17,7 +17,7 @@ namespace ValnoLia.Client.BillPayment.ChromiumWizard.Handlers
         private readonly SalesSdk _salesSdk;
 
         public SaleSdkRequestHandler(SalesSdk salesSdk, string redirectUri = null, Dictionary<string, string> customHeaders = null)
-            : base(null, null)
+            : base(redirectUri, customHeaders)
         {
             _salesSdk = salesSdk;
         }
