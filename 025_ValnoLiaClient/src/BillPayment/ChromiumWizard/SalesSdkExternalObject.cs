@@ -652,6 +652,7 @@ namespace ValnoLia.Client.BillPayment.ChromiumWizard
             catch ( Exception e )
             #pragma warning restore 168 // Variable declared and not used
             {
+                _salesSdk.LogError( e );
             }
             finally
             {
@@ -690,6 +691,8 @@ namespace ValnoLia.Client.BillPayment.ChromiumWizard
 
                 (saleItem, _, confirmation ) = tuple;
 
+                confirmation = confirmation ?? new PosConfirmationData<object>();
+
                 confirmation.Status = ConfirmationStatus.Fail;
                 confirmation.Error = error?.Error;
 
@@ -700,6 +703,7 @@ namespace ValnoLia.Client.BillPayment.ChromiumWizard
             catch ( Exception e )
             #pragma warning restore 168 // Variable declared and not used
             {
+                _salesSdk.LogError( e );
             }
             finally
             {
