@@ -36,7 +36,7 @@ namespace ValnoLia.Client.BillPayment.Metro
 		}
 
 		/// <summary>
-		/// Asks for port-in promotions for Userphone. Failures never throw; they return code 4 with
+		/// Asks for port-in promotions for Userphone. Failures never throw; they return an error code with
 		/// the message.
 		/// </summary>
 		public MetroApiResponse GetEligibilityPortIn()
@@ -80,11 +80,16 @@ namespace ValnoLia.Client.BillPayment.Metro
 							errorCode = ex2.ErrorCode;
 							message = ex2.Message;
 						}
-						// The outer catch catches this exception too, so the caller only ever sees
-						// code 4.
+						// The outer catch catches this exception too and keeps its error code for
+						// the caller.
 						throw new MetroWebClientException(errorCode, message, ex.Response?.ResponseUri.ToString());
 					}
 				}
+			}
+			catch (MetroWebClientException ex4)
+			{
+				metroApiResponse.ErrorMessage = ex4.Message;
+				metroApiResponse.ResponseCode = ex4.ErrorCode;
 			}
 			catch (Exception ex3)
 			{
@@ -136,6 +141,11 @@ namespace ValnoLia.Client.BillPayment.Metro
 						throw new MetroWebClientException(errorCode, message, ex.Response?.ResponseUri.ToString());
 					}
 				}
+			}
+			catch (MetroWebClientException ex4)
+			{
+				metroApiResponse.ErrorMessage = ex4.Message;
+				metroApiResponse.ResponseCode = ex4.ErrorCode;
 			}
 			catch (Exception ex3)
 			{
@@ -246,6 +256,11 @@ namespace ValnoLia.Client.BillPayment.Metro
 						throw new MetroWebClientException(errorCode, message, ex.Response?.ResponseUri.ToString());
 					}
 				}
+			}
+			catch (MetroWebClientException ex4)
+			{
+				metroApiResponse.ErrorMessage = ex4.Message;
+				metroApiResponse.ResponseCode = ex4.ErrorCode;
 			}
 			catch (Exception ex3)
 			{
