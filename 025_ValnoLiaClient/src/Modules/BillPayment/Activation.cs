@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Xml.Serialization;
@@ -219,9 +220,11 @@ namespace ValnoLia.Client.Modules.BillPayment
                 activation.ServicePlanCode = string.Empty;
                 activation.ServicePlanDescription = string.Empty;
                 decimal fee;
-                // A fee written as "12.50" that fails under a culture with a comma decimal
-                // separator is tried again as "12,50"; if both fail, fee stays 0.
-                if ( !decimal.TryParse( param[ 31 ], out fee ) )
+                // A fee is read first with a period as decimal separator and no group separators;
+                // one that fails is read in the current culture, then tried again there with any
+                // period turned into a comma, so "12.50" becomes "12,50"; if all fail, fee stays 0.
+                if ( !decimal.TryParse( param[ 31 ], NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out fee )
+                    && !decimal.TryParse( param[ 31 ], out fee ) )
                 {
                     decimal.TryParse( param[ 31 ].Replace(".", ","), out fee );
                 }
