@@ -373,7 +373,8 @@ namespace ValnoLia.Client.Modules.BillPayment
                             // swallowed so the original error is still the one reported.
                             try
                             {
-                                VoidBundlesOnClientSide(processedBundles, transactionId);
+                                if (processedBundles.Count > 0)
+                                    VoidBundlesOnClientSide(processedBundles, transactionId);
                             }
                             catch // nothing can be done
                             {
@@ -491,7 +492,7 @@ namespace ValnoLia.Client.Modules.BillPayment
                 return false;
             }
 
-            return false;
+            return true;
         }
 
         static wscommon.ResponseMessage VoidTransaction(int transactionId, bool isCardTransaction)
