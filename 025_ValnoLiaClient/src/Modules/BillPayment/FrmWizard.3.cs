@@ -109,6 +109,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 				X509Store store = new X509Store(storeName, (StoreLocation)Enum.Parse(typeof(StoreLocation), storeLocation));
 				store.Open(OpenFlags.OpenExistingOnly);
 				X509Certificate2Collection certs = store.Certificates.Find((X509FindType)Enum.Parse(typeof(X509FindType), findType), findValue, true);
+				store.Close();
 				if (certs.Count == 0)
 					throw new Exception("Cannot find certificate.");
 
@@ -200,7 +201,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 				lxRequest.PreAuthenticate = true;
 
 
-				byte[] postBytes = (new ASCIIEncoding()).GetBytes(content);
+				byte[] postBytes = Encoding.UTF8.GetBytes(content);
 				lxRequest.ContentType = "text/xml; charset=utf-8";
 				lxRequest.ContentLength = postBytes.Length;
 
@@ -225,9 +226,14 @@ namespace ValnoLia.Client.Modules.BillPayment
 
 				return response;
 			}
-			catch (HttpException e)
+			catch (WebException e)
 			{
-				response.ErrorCode = e.ErrorCode.ToString();
+				HttpWebResponse errResponse = e.Response as HttpWebResponse;
+				if (errResponse != null)
+				{
+					response.ErrorCode = ((int)errResponse.StatusCode).ToString();
+					errResponse.Close();
+				}
 				response.ErrorMessage = e.Message;
 
 				return response;
@@ -326,7 +332,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 
 			DateTime dt = DateTime.Now;
 			TimeSpan ts = dt - dt.ToUniversalTime();
-			decimal gmt = ts.Hours;
+			decimal gmt = ts.Hours + ts.Minutes / 60m;
 
 			request.DataSetName = "ExtWebServiceCallCommand";
 			request.CallParams.AddCallParamsRow(serviceCode, paramName, currentLocation.ID, Config.CRRN, GetCurrentUserName(),
@@ -444,7 +450,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 
 			DateTime dt = DateTime.Now;
 			TimeSpan ts = dt - dt.ToUniversalTime();
-			decimal gmt = ts.Hours;
+			decimal gmt = ts.Hours + ts.Minutes / 60m;
 
 			request.DataSetName = "ExtWebServiceCallCommand";
 			request.CallParams.AddCallParamsRow(currentProvider.Code, cmdName,
@@ -464,7 +470,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 
 			DateTime dt = DateTime.Now;
 			TimeSpan ts = dt - dt.ToUniversalTime();
-			decimal gmt = ts.Hours;
+			decimal gmt = ts.Hours + ts.Minutes / 60m;
 
 			request.DataSetName = "ExtWebServiceCallCommand";
 			string dateTimeStamp = DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -525,7 +531,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 
 			DateTime dt = DateTime.Now;
 			TimeSpan ts = dt - dt.ToUniversalTime();
-			decimal gmt = ts.Hours;
+			decimal gmt = ts.Hours + ts.Minutes / 60m;
 
 			request.DataSetName = "ExtWebServiceCallCommand";
 			request.CallParams.AddCallParamsRow(this.currentProvider.Code, paramName, currentLocation.ID, Config.CRRN, GetCurrentUserName(),
@@ -729,7 +735,6 @@ namespace ValnoLia.Client.Modules.BillPayment
 		{
 			if (cust.CustomerID > 0)
 				customer.CustomerID = cust.CustomerID;
-			customer.CustomerID = cust.CustomerID;
 			customer.AccountType = cust.AccountType;
 			customer.AddressCity = Convert.ToString(cust.AddressCity);
 			customer.AddressState = Convert.ToString(cust.AddressState);
@@ -849,6 +854,8 @@ namespace ValnoLia.Client.Modules.BillPayment
 				this.OpenNewCashRegister();
 
 			MelreVex.Wireless.Business.Dictionaries.Customer cust = GetVariable(custF.indexId) as MelreVex.Wireless.Business.Dictionaries.Customer;
+			if (cust == null)
+				cust = new MelreVex.Wireless.Business.Dictionaries.Customer();
 
 			AssignCustomerProperties(cust, custF);
 
