@@ -141,8 +141,9 @@ namespace ValnoLia.Client.Modules.BillPayment {
         public void ChangeGCITax(string cityTaxCode, string countryTaxCode, string taxValueCity, string taxValueCountry)
         {
             var r = pos.GetReceipt();
-            // The receipt is dereferenced here before the null check below, so a null receipt
-            // throws at this line.
+            // With no current receipt there is nothing to change, so the method returns here.
+            if (r == null)
+                return;
             r.Customer.IsNotTax = false;
             decimal taxC1, taxC2;
             taxC1 = taxC2 = 0;
@@ -188,6 +189,8 @@ namespace ValnoLia.Client.Modules.BillPayment {
         public void ChangeGCIActivationTax(int saleCount, string cityTaxCode, string countryTaxCode, string taxValueCity, string taxValueCountry)
         {
             var r = pos.GetReceipt();
+            if (r == null)
+                return;
             r.Customer.IsNotTax = false;
             decimal taxC1, taxC2;
             taxC1 = taxC2 = 0;
@@ -249,6 +252,8 @@ namespace ValnoLia.Client.Modules.BillPayment {
         public void UpdateTax(int index, string desc, decimal val)
         {
             var r = pos.GetReceipt();
+            if (r == null)
+                return;
             r.Customer.IsNotTax = false;
 
             if (r != null)
@@ -327,6 +332,8 @@ namespace ValnoLia.Client.Modules.BillPayment {
         public void UpdateTaxByProductID(int prodID, string taxList)
         {
             var r = pos.GetReceipt();
+            if (r == null)
+                return;
             r.Customer.IsNotTax = false;
 
             if (r != null)
@@ -631,7 +638,7 @@ namespace ValnoLia.Client.Modules.BillPayment {
                     // returned. Its exchange note carries the requested new serial with product id
                     // 0 and flag Y instead of N.
                     SetReturnMode();
-                    pos.AddReturn(transactionDefenition.BundleId, oldProductDescription.ProductId, oldProductDescription.Description, oldProductDescription.Serial, -1, oldProductDescription.SalePrice, oldProductDescription.Discount, oldProductDescription.Tax, oldProductDescription.TaxValue, oldProductDescription.TaxMethod, oldProductDescription.ProductCost, false, MelreVex.Wireless.Business.Dictionaries.InventoryType.NewUsed, oldProductDescription.SystemCategory, oldProductDescription.MinPrice, "CellPhoneExchange^" + transactionDefenition.BundleId + "^" + newDeviceExchange + "^0^^Y^2018-02-21T00:00:00^Original Phone Serial #^" + ApplicationClient.Instance.UserDefaultStore + "^" + ApplicationClient.Instance.UserName, transactionDefenition.BundleId, oldProductDescription.SaleTransactionId, false);
+                    pos.AddReturn(transactionDefenition.BundleId, oldProductDescription.ProductId, oldProductDescription.Description, oldProductDescription.Serial, -1, oldProductDescription.SalePrice, oldProductDescription.Discount, oldProductDescription.Tax, oldProductDescription.TaxValue, oldProductDescription.TaxMethod, oldProductDescription.ProductCost, false, MelreVex.Wireless.Business.Dictionaries.InventoryType.NewUsed, oldProductDescription.SystemCategory, oldProductDescription.MinPrice, "CellPhoneExchange^" + transactionDefenition.BundleId + "^" + newDeviceExchange + "^0^^Y^" + DateTime.Now.ToString("yyyy-MM-dd") + "T00:00:00^Original Phone Serial #^" + ApplicationClient.Instance.UserDefaultStore + "^" + ApplicationClient.Instance.UserName, transactionDefenition.BundleId, oldProductDescription.SaleTransactionId, false);
                 }
 
                 if (!String.IsNullOrEmpty(exchangeCallback))
