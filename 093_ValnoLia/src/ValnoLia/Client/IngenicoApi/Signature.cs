@@ -21,9 +21,9 @@ namespace ValnoLia.Client.IngenicoApi
         public static Signature Decode3ByteAsciiSignature(string sigData)
         {
             int maxPoints = sigData.Length;
-            // The input length is an upper bound on the point count, since every point uses at
-            // least 3 characters; slot 0 holds the leading stroke marker.
-            Point[] pointArr = new Point[maxPoints];
+            // Every point or stroke marker uses at least one character and slot 0 holds the leading
+            // stroke marker, so the input length plus one is an upper bound on the point count.
+            Point[] pointArr = new Point[maxPoints + 1];
             string output = sigData;
             int maxX = -1000000;
             int maxY = maxX;
@@ -147,7 +147,7 @@ namespace ValnoLia.Client.IngenicoApi
             // two are equal, but if the signature was larger they may differ.
             using (Bitmap bitmap = new Bitmap(_bounds.Width, _bounds.Height))
             {
-                Pen pen = new Pen(Color.Black, 1);
+                using (Pen pen = new Pen(Color.Black, 1))
                 using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
                     graphics.Clear(Color.White);
@@ -217,9 +217,8 @@ namespace ValnoLia.Client.IngenicoApi
             }
             minX = -1 * minX;
             minY = -1 * minY;
-            // The shift is skipped when either minimum is already 0, so a signature with minX 0
-            // and minY 5 keeps its Y offset.
-            if (minX != 0 && minY != 0)
+            // The shift is skipped only when both minimums are already 0.
+            if (minX != 0 || minY != 0)
             {
                 for (int i = 0; i < _numPoints; i++)
                 {
@@ -232,9 +231,9 @@ namespace ValnoLia.Client.IngenicoApi
             }
             _bounds.X = 0;
             _bounds.Y = 0;
-            // Width and height are set to the pre-shift maxima, not to the shifted extent.
-            _bounds.Width = maxX;
-            _bounds.Height = maxY;
+            // Width and height are the shifted extents; minX and minY hold the negated minimums.
+            _bounds.Width = maxX + minX;
+            _bounds.Height = maxY + minY;
         }
 
         private void ScaleSignature(int sigWidth, int sigHeight)
