@@ -343,13 +343,28 @@ namespace ValnoLia.Client.IngenicoApi
 
             // Reads only what is buffered right now; a reply may arrive split over several events,
             // so the receiver has to reassemble it.
-            int count = _comPort.BytesToRead;
-            byte[] buffer = new byte[count];
-            _comPort.Read(buffer, 0, count);
-
-            if (_onDataReceived != null)
+            SerialPort port = _comPort;
+            if (port == null)
             {
-                _onDataReceived(buffer);
+                return;
+            }
+
+            byte[] buffer;
+            try
+            {
+                int count = port.BytesToRead;
+                buffer = new byte[count];
+                port.Read(buffer, 0, count);
+            }
+            catch (InvalidOperationException)
+            {
+                return;
+            }
+
+            DataReceived received = _onDataReceived;
+            if (received != null)
+            {
+                received(buffer);
             }
         }
     }
