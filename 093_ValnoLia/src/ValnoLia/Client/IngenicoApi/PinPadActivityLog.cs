@@ -13,6 +13,7 @@ namespace ValnoLia.Client.IngenicoApi
         /// Static, so "The First Run" is tagged once per process, not once per logger instance.
         /// </summary>
         private static bool _theFirstRun = true;
+        private static readonly object _fileLocker = new object();
         private readonly Queue<string> _logQueue;
         private string _logFileName = string.Empty;
         private Thread _queueThread = null;
@@ -32,7 +33,7 @@ namespace ValnoLia.Client.IngenicoApi
                     _logQueue = new Queue<string>();
                     // Copies the caller's culture so that DateTime.Now in the log is formatted the
                     // same as on the creating thread.
-                    _queueThread = new Thread(QueueChecker) {CurrentCulture = Thread.CurrentThread.CurrentCulture, CurrentUICulture = Thread.CurrentThread.CurrentUICulture};
+                    _queueThread = new Thread(QueueChecker) {IsBackground = true, CurrentCulture = Thread.CurrentThread.CurrentCulture, CurrentUICulture = Thread.CurrentThread.CurrentUICulture};
                     _queueThread.Start();
                 }
                 catch
@@ -103,14 +104,27 @@ namespace ValnoLia.Client.IngenicoApi
         public void Close()
         {
             WriteToEventLog("Logger is shutting down!");
-            // The short sleep gives the writer thread a chance to pick up the shutdown message,
-            // but because the thread polls every 100 ms and the queue is cleared right after, that
-            // message and any backlog are usually lost.
+            // The short sleep gives the writer thread a chance to pick up the shutdown message;
+            // whatever it has not written yet, that message included, is written out here.
             Thread.Sleep(10);
 
             if (_logQueue != null)
             {
-                _logQueue.Clear();
+                lock (_logQueue)
+                {
+                    while (_logQueue.Count > 0)
+                    {
+                        try
+                        {
+                            WriteToFile(_logQueue.Peek());
+                        }
+                        catch
+                        {
+                            // Ignored
+                        }
+                        _logQueue.Dequeue();
+                    }
+                }
             }
 
             if (_queueThread != null)
@@ -141,8 +155,10 @@ namespace ValnoLia.Client.IngenicoApi
                     text = text + "\n" + GetStack();
                 }
 
-                // The queue is also read by the writer thread without a lock.
-                _logQueue.Enqueue(text);
+                lock (_logQueue)
+                {
+                    _logQueue.Enqueue(text);
+                }
             }
         }
 
@@ -167,19 +183,28 @@ namespace ValnoLia.Client.IngenicoApi
             while (WritePiPadOperationLog)
             {
                 Thread.Sleep(100);
-                if (_logQueue.Count > 0)
+                lock (_logQueue)
                 {
-                    // Peek first and Dequeue only after the write succeeds, so an entry that fails
-                    // to write ends the thread while still sitting in the queue.
-                    string text = _logQueue.Peek();
-                    WriteToFile(text);
-                    _logQueue.Dequeue();
+                    if (_logQueue.Count > 0)
+                    {
+                        // The entry is removed once WriteToFile returns or fails.
+                        string text = _logQueue.Peek();
+                        try
+                        {
+                            WriteToFile(text);
+                        }
+                        catch
+                        {
+                            // Ignored
+                        }
+                        _logQueue.Dequeue();
+                    }
                 }
             }
         }
         private void WriteToFile(string text)
         {
-            lock (new object())
+            lock (_fileLocker)
             {
                 FileStream fs = null;
                 StreamWriter sw = null;
