@@ -2338,7 +2338,7 @@ namespace ValnoLia.Client.IngenicoApi.Upp
         {
             SendClearDisplay();
             _logger.WriteToEventLog("(ecr#24) SendSSNInputRequest");
-            AddCommandToQueue(21.00010205M.ToString(LongCommandFormat) + "input.K3Z");
+            AddCommandToQueue(21.00010205M.ToString(LongCommandFormat, CultureInfo.InvariantCulture) + "input.K3Z");
         }
 
         public void SendStopSignatureCaptureProcess()
