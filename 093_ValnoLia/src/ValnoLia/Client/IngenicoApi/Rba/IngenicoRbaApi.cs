@@ -2180,7 +2180,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
     {
       SendClearDisplay();
       Logger.WriteToEventLog("(ecr#24) SendSSNInputRequest");
-      AddCommandToQueue(21.00010205m.ToString(LongCommandFormat) + "input.K3Z");
+      AddCommandToQueue(21.00010205m.ToString(LongCommandFormat, CultureInfo.InvariantCulture) + "input.K3Z");
     }
 
     public void SendStopSignatureCaptureProcess()
