@@ -214,6 +214,38 @@ namespace Enterprise.Tests.Devices
             }
         }
 
+        // J118: the Ingenico ECR terminal, disconnected and connected again (as the tender screen
+        // does to reset the pad), still starts a sale and hands the swiped card back.
+        [Fact]
+        public void IngenicoEcrTerminalReadsASwipedCardAfterReconnecting()
+        {
+            string swipe = null;
+            using (var log = new Ecr.PinPadActivityLog())
+            {
+                try
+                {
+                    using (var pad = new RbaPad(2965, 145))
+                    {
+                        var ecr = new Ecr.IngenicoECR_i6580((card, pin, ksi, id, counter, contactless, emv, data) => swipe = card,
+                            (reason, comment) => { }, (small, big) => { }, (status, text) => { }, 2965, 145, log);
+                        Assert.True(ecr.Connect());
+                        ecr.Disconnect();
+                        Assert.True(ecr.Connect());
+                        ecr.StartPayment(Ecr.Interfaces.PaymentType.Credit, Ecr.Interfaces.TransactionType.Sale, 12.50m, false, false, false);
+                        Until(() => pad.Got("01."));
+                        pad.Swipe("B4111111111111111^DOE/JANE^2704101000000000000", "4111111111111111=27041010000000000");
+                        Until(() => swipe != null);
+                        Assert.Equal("%B4111111111111111^DOE/JANE^2704101000000000000?;4111111111111111=27041010000000000?", swipe);
+                        ecr.Disconnect();
+                    }
+                }
+                finally
+                {
+                    SpecifiedDevice.Detach();
+                }
+            }
+        }
+
         // J120: the signature pad's points (as the OPOS signature capture gives them, in the nibble
         // conversion) go to the ENFORM signature display on its hidden host form (SignProc, as the
         // UIA pin pad uses it), which draws them into the register's small and big images. Under
