@@ -52,5 +52,20 @@ namespace Enterprise.Tests.Configuration
                 File.Delete(terminal);
             }
         }
+
+        // A saved setting is read back with the type it was saved with, as the terminal file and
+        // the server keep it (the type name written beside the value).
+        [Fact]
+        public void ASavedSmallNumberIsReadBack()
+        {
+            var saved = cfg.core.PersistentBroker.PrepareToSave(new[]
+            {
+                new cfg.core.TransportContext { ContextValues = new[] { new cfg.core.TransportValue("Additional.Any", (sbyte)5) } }
+            });
+
+            var loaded = cfg.core.PersistentBroker.PrepareToLoad(saved);
+
+            Assert.Equal((sbyte)5, loaded.Single().ContextValues.Single().Value);
+        }
     }
 }
