@@ -99,8 +99,13 @@ namespace wireless.configuration.uip.Sales
 
                 base.ConfigurationContext.AddBinding(this.txtPolicyDays, "Value", "SalesPolicy.ReturnPolicyDays");
             }
-            catch
-            {}
+            catch (System.Exception ex)
+            {
+                // The bindings after the failing one are never added, so the page is disabled
+                // rather than showing controls whose edits would not be saved.
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                this.Enabled = false;
+            }
 
             base.ConfigurationContext.Refresh();
 
