@@ -197,15 +197,17 @@ namespace ValnoLia.Client.ScannedDocuments.Task
         {
             try
             {
-                Process openJob = new Process {
+                using (Process openJob = new Process {
                     StartInfo = {
                         FileName = filePath,
                         Verb = "open",
                         UseShellExecute = true,
                         WorkingDirectory = new FileInfo(filePath).Directory.FullName
                     }
-                };
-                openJob.Start();
+                })
+                {
+                    openJob.Start();
+                }
             }
             catch (Exception ex)
             {
