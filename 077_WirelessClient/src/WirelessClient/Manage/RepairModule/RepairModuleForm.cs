@@ -705,7 +705,7 @@ namespace WirelessClient.Manage.RepairModule
 
             DateTime now = DateTime.Now;
             TimeSpan localUTCOffset = now - now.ToUniversalTime();
-            decimal utcOffsetHours = (decimal)localUTCOffset.Hours;
+            decimal utcOffsetHours = localUTCOffset.Hours + localUTCOffset.Minutes / 60m;
 
             paramIn.DataSetName = "ExtWebServiceCallCommand";
             paramIn.CallParams.AddCallParamsRow(
@@ -738,7 +738,7 @@ namespace WirelessClient.Manage.RepairModule
             ValnoLia.Modules.Contract.BillPayment.ExtWebServiceCall paramIn = new ValnoLia.Modules.Contract.BillPayment.ExtWebServiceCall();
             DateTime now = DateTime.Now;
             TimeSpan localUTCOffset = now - now.ToUniversalTime();
-            decimal utcOffsetHours = (decimal)localUTCOffset.Hours;
+            decimal utcOffsetHours = localUTCOffset.Hours + localUTCOffset.Minutes / 60m;
 
             paramIn.DataSetName = "ExtWebServiceCallCommand";
             paramIn.CallParams.AddCallParamsRow(
