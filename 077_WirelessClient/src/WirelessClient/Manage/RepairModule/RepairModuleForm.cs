@@ -944,7 +944,6 @@ namespace WirelessClient.Manage.RepairModule
         private void AssignCustomerProperties(Customer customer, ValnoLia.Client.Modules.BillPayment.Customer cust)
         {
             if (cust.CustomerID > 0) customer.CustomerID = cust.CustomerID;
-            customer.CustomerID = cust.CustomerID;
             customer.AccountType = cust.AccountType;
             customer.AddressCity = Convert.ToString(cust.AddressCity);
             customer.AddressState = Convert.ToString(cust.AddressState);
