@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Enterprise.Tests.Start;
 using ValnoLia.Client.Modules.BillPayment;
@@ -47,6 +48,28 @@ namespace Enterprise.Tests.Customers
 
             ItemsHelper.SortBundles(bundles);
             Assert.Equal(new[] { 3, 7 }, bundles.Select(b => b.BundleId));
+        }
+
+        // An activation record's monthly fee is written with a period; a register whose culture
+        // uses a comma for decimals must still read "12.50" as 12.50, not 1250.
+        [Fact]
+        public void ActivationFeeWithAPeriodIsReadUnderACommaCulture()
+        {
+            var fields = Enumerable.Repeat(string.Empty, 32).ToArray();
+            fields[16] = "1";
+            fields[27] = "12";
+            fields[28] = "1";
+            fields[31] = "12.50";
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(12.50m, Activation.Parse(string.Join("^", fields)).MonthlyFee);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         private static void AddLine(WSSale.SalesReceiptsItemsDataTable items, int bundle, string serviceCode, string sku, string flags)
