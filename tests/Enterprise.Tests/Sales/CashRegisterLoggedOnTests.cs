@@ -72,6 +72,25 @@ namespace Enterprise.Tests.Sales
             }
         }
 
+        // J14: a bill payment account on the receipt brings its city and country tax rates, scaled by 10000 and
+        // written with a decimal point ("725.00" is 7.25%); a line's tax taken from it is their sum, 8.25%.
+        [Fact]
+        public void AccountTaxRatesReadWithADecimalPoint()
+        {
+            Terminal();
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            using (var opened = Screens.Fire("CashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
+                var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 1001);
+                item.ProductDescription.ExtServiceinfo = "BILLPAYMENT_C30ACC|1|0|<CustomerAccount><CityTaxCode>1</CityTaxCode><CountryTaxCode>2</CountryTaxCode><CityTax>725.00</CityTax><CountryTax>100.00</CountryTax></CustomerAccount>";
+                var line = (SaleItem)Call(register, "TryChangeTax", new SaleItem(), item);
+                Assert.Equal(new[] { 0.0725m, 0.01m }, line.TaxList.Select(t => t.Item2));
+                Assert.Equal(0.0825, line.Tax, 6);
+            }
+        }
+
         // J16: the register's Tender opens the tender on the sale's total; cash short of it leaves
         // Tender off, more than the total entered (Enter) stores the sale with its line, its cash
         // payment and the change (payment 9, negative: the receipt's Change Due), the drawer's batch
