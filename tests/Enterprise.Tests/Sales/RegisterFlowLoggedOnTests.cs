@@ -379,6 +379,18 @@ namespace Enterprise.Tests.Sales
             }
         }
 
+        // J21: a bundle's $10 coupon with a minimal price (limit type 2) of $50 on a $100 line takes
+        // its $10 (the price stays above the floor); one that would pass the floor stops at it.
+        [Fact]
+        public void KeepABundleCouponAtItsAmountAboveTheFloor()
+        {
+            var line = new CouponProduct { UnitPrice = 100, Quantity = 1 };
+            var coupon = new Coupon { Product = line, IsBundledCoupon = true, IsDiscountAmount = true, DiscountAmount = 10, LimitType = 2, MaxDiscountLimit = 50 };
+            Assert.Equal(10m, Coupon.ApplyingPromoCoupon(coupon));
+            coupon.DiscountAmount = 70;
+            Assert.Equal(50m, Coupon.ApplyingPromoCoupon(coupon));
+        }
+
         // J22: the competitor list (058's CompetitorWindow hosts WPF; its provider runs): a new
         // competitor without a name is refused, a named one stored; the register's competitor
         // choice (SelectCompetitorForm, WPF-hosted too) lists it and stores one the cashier types in.
