@@ -57,7 +57,10 @@ namespace MelreVex.Wireless.Client.Sales
 
 			// Created after the handlers are attached, so GoToPOS keeps waiting until the page is
 			// fully wired.
-			_event = new AutoResetEvent( false );
+			if ( _event == null )
+				_event = new AutoResetEvent( false );
+			else
+				_event.Reset();
 		}
 
 		void IPageController.Deactivate( IPageControl page )
