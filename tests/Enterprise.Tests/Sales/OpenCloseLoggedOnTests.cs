@@ -203,6 +203,28 @@ namespace Enterprise.Tests.Sales
             }
         }
 
+        // The Open Register page of a terminal whose register isn't in the store's register list
+        // says so instead of failing in its button's handler.
+        [Fact]
+        public void OpenARegisterNotInTheList()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var type = typeof(CashRegisterForm).Assembly.GetType("MelreVex.Wireless.Client.Sales.OpenPOSPaintPage");
+            using (var page = (System.Windows.Forms.Control)System.Activator.CreateInstance(type, true))
+            {
+                try
+                {
+                    Screens.Set("Connection.CashRegisterNumber", "R9");
+                    var opened = Screens.While(() => Screens.Call(page, "buttonOpenPOS_Click", null, System.EventArgs.Empty));
+                    Assert.Contains("Cash register R9 was not found in the register list.", Assert.Single(opened.Dialogs));
+                }
+                finally
+                {
+                    Screens.Set("Connection.CashRegisterNumber", "R1");
+                }
+            }
+        }
+
         private static string Values(System.Windows.Forms.Form screen, params string[] editors)
         {
             return string.Join("|", editors.Select(name => Screens.Field<UltraCurrencyEditor>(screen, name).Value.ToString("0.00")));
