@@ -1753,10 +1753,9 @@ namespace WirelessClient.Manage.Sales
                 for (int i = 0; i < tblSaleReceiptPayments.Rows.Count; i++)
                 {
                     var amount = Convert.ToDecimal(tblSaleReceiptPayments.Rows[i]["Amount"]);
-                    // Payments are skipped by their formatted text, so any amount that rounds to
-                    // "$0.00" in the current culture is left off. That comparison depends on a "$"
-                    // currency culture.
-                    if (amount.ToString("C") != "$0.00")
+                    // Any amount that rounds to zero in the current culture's currency digits is
+                    // left off.
+                    if (Math.Round(amount, CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalDigits, MidpointRounding.AwayFromZero) != 0m)
                     {
                         string type = string.Empty;
                         type = tblSaleReceiptPayments.Rows[i]["PaymentTypeMedia"].ToString();
