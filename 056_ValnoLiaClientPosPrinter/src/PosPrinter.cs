@@ -1177,7 +1177,7 @@ namespace ValnoLia.Client.PosPrinter
                     else
                     {
                         //відфільтрували всі порожні рядки
-                        if (!omitEmptyLines || !string.IsNullOrEmpty(currentString))
+                        if (!string.IsNullOrEmpty(currentString))
                             list2.Add(currentString);
                         currentString = "";
                         currentString += croppedStrings[i];   //begin a new string and concatenate words with it
