@@ -37,5 +37,15 @@ namespace Enterprise.Tests.Register
             Assert.Equal("JCB", PosPrinter.IdentifyCreditCardType("3530111333300000"));
             Assert.Equal("", PosPrinter.IdentifyCreditCardType("9999000000000000"));
         }
+
+        // The receipt reads a card's status twice (is it there, then print it): an approved card
+        // without a transaction id stays APPROVED on the second read.
+        [Fact]
+        public void KeepsAnApprovedCardApprovedOnEveryRead()
+        {
+            var card = new QUAVIRA.OPOS.GenericPosPrinterBase.CardData { CreditTranStatus = "1" };
+            Assert.Equal("APPROVED", card.CreditTranStatus);
+            Assert.Equal("APPROVED", card.CreditTranStatus);
+        }
     }
 }
