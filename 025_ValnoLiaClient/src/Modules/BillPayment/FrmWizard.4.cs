@@ -149,18 +149,17 @@ namespace ValnoLia.Client.Modules.BillPayment {
             taxC1 = taxC2 = 0;
             if (taxValueCity != null)
             {
-                var textC1 = taxValueCity.Replace(".", ",");
-                decimal.TryParse(textC1, out taxC1);
+                var textC1 = taxValueCity.Replace(",", ".");
+                decimal.TryParse(textC1, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out taxC1);
                 // Rates arrive scaled by 10000 and are divided back down. For example, "825"
-                // becomes 0.0825. Commas stand in for dots before parsing, which matters under a
-                // culture that uses a comma decimal separator. If TryParse fails, the rate is left
-                // at 0.
+                // becomes 0.0825. Commas become dots before parsing in the invariant culture.
+                // If TryParse fails, the rate is left at 0.
                 taxC1 = taxC1 / (decimal)10000;
             }
             if (taxValueCountry != null)
             {
-                var textC2 = taxValueCountry.Replace(".", ",");
-                decimal.TryParse(textC2, out taxC2);
+                var textC2 = taxValueCountry.Replace(",", ".");
+                decimal.TryParse(textC2, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out taxC2);
                 taxC2 = taxC2 / (decimal)10000;
             }
             if (r != null)
@@ -196,14 +195,14 @@ namespace ValnoLia.Client.Modules.BillPayment {
             taxC1 = taxC2 = 0;
             if (taxValueCity != null)
             {
-                var textC1 = taxValueCity.Replace(".", ",");
-                decimal.TryParse(textC1, out taxC1);
+                var textC1 = taxValueCity.Replace(",", ".");
+                decimal.TryParse(textC1, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out taxC1);
                 taxC1 = taxC1 / (decimal)10000;
             }
             if (taxValueCountry != null)
             {
-                var textC2 = taxValueCountry.Replace(".", ",");
-                decimal.TryParse(textC2, out taxC2);
+                var textC2 = taxValueCountry.Replace(",", ".");
+                decimal.TryParse(textC2, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out taxC2);
                 taxC2 = taxC2 / (decimal)10000;
             }
             if (r != null)
