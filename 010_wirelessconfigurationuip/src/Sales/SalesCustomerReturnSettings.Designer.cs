@@ -31,7 +31,7 @@ namespace wireless.configuration.uip.Sales
 
         private void Compose()
         {
-            if (System.IO.File.Exists("Client.Extensions.dll"))
+            if (System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
 
