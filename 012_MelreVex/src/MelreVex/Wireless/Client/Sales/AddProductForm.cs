@@ -444,8 +444,8 @@ namespace MelreVex.Wireless.Client.Sales
 
 		private void Compose()
 		{
-			// The check and the load go by the current directory, not the application folder.
-			if (File.Exists("Client.Extensions.dll"))
+			// The check and the load go by the application folder, not the current directory.
+			if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
 			{
 				AssemblyCatalog catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
 				CompositionBatch batch = new CompositionBatch();

@@ -790,7 +790,7 @@ namespace MelreVex.Wireless.Client.Sales
         {
             // Extensions are composed only when the extension assembly is present beside the
             // application. Otherwise no container is created.
-            if (System.IO.File.Exists("Client.Extensions.dll"))
+            if (System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var assemblyCatalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 CompositionBatch batch = new CompositionBatch();

@@ -50,7 +50,7 @@ namespace MelreVex.Wireless.Client.Sales
         public LookupDialog()
         {
             // Composition runs before the controls are built. If Client.Extensions.dll is not in
-            // the current directory, Extension stays null.
+            // the application folder, Extension stays null.
             Compose();
             InitializeComponent();
             // Fonts are scaled after InitializeComponent so that the child controls already exist.
@@ -68,7 +68,7 @@ namespace MelreVex.Wireless.Client.Sales
 
         private void Compose()
         {
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog =
                     new AssemblyCatalog(

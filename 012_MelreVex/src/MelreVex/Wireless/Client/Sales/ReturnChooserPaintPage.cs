@@ -24,7 +24,7 @@ namespace MelreVex.Wireless.Client.Sales
         internal ReturnChooserPaintPage()
         {
             // Runs before the controls exist and only fills the imported Extension. Without
-            // Client.Extensions.dll in the current directory, Extension stays null.
+            // Client.Extensions.dll in the application folder, Extension stays null.
             Compose();
             InitializeComponent();
 
@@ -335,7 +335,7 @@ namespace MelreVex.Wireless.Client.Sales
 
         private void Compose()
         {
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 AssemblyCatalog catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 var batch = new CompositionBatch();

@@ -64,9 +64,9 @@ namespace MelreVex.Wireless.Client.Sales
 
         private void Compose()
         {
-            // The file is checked relative to the current directory. Without it, Extension stays
+            // The file is checked relative to the application folder. Without it, Extension stays
             // null and the activation buttons keep their other visibility rules.
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 AssemblyCatalog catalog = new AssemblyCatalog(Assembly.Load(
                  "Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
