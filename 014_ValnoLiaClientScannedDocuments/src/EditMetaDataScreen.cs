@@ -339,7 +339,7 @@ namespace ValnoLia.Client.ScannedDocuments
         {
             // The extensions assembly is optional. Without the file no container is built and
             // Extension stays null, which leaves the reference panel visible.
-            if (System.IO.File.Exists("Client.Extensions.dll"))
+            if (System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 System.ComponentModel.Composition.Hosting.AssemblyCatalog _assemblyCatalog = new System.ComponentModel.Composition.Hosting.AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
 
