@@ -58,9 +58,9 @@ namespace ValnoLia.Documents.UI.Components.Document
 
         private void Compose()
         {
-            // Extensions load only when the DLL is in the working directory, and the imports are
+            // Extensions load only when the DLL is in the application folder, and the imports are
             // filled before the controls are built.
-            if (System.IO.File.Exists("Client.Extensions.dll"))
+            if (System.IO.File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new AssemblyCatalog(System.Reflection.Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
 

@@ -112,12 +112,12 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
 
         #region composition
         /// <summary>
-        /// Imports come from Client.Extensions.dll in the working directory only. The assembly is
+        /// Imports come from Client.Extensions.dll in the application folder only. The assembly is
         /// loaded by its exact name and version.
         /// </summary>
         private void Compose()
         {
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 AssemblyCatalog catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 CompositionBatch batch = new CompositionBatch();

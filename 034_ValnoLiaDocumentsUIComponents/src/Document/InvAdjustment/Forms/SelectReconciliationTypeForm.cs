@@ -117,9 +117,9 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms
 
         private void Compose()
         {
-            // The relative path resolves against the current working directory, not the
-            // application folder.
-            if (File.Exists("Client.Extensions.dll"))
+            // The relative path resolves against the application folder, not the
+            // current working directory.
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var filteredCatalog = new AssemblyCatalog(System.Reflection.Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
 

@@ -27,7 +27,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor.Forms
         public RMASerialScannerForm()
         {
             // Compose runs first because the Import is only filled here, and the header caption
-            // below reads Extension. Without Client.Extensions.dll in the working directory,
+            // below reads Extension. Without Client.Extensions.dll in the application folder,
             // Extension stays null and the fixed caption is used.
             Compose();
             InitializeComponent();
@@ -234,8 +234,8 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor.Forms
         private void Compose()
         {
 
-            // The relative path is resolved against the current working directory.
-            if (File.Exists("Client.Extensions.dll"))
+            // The relative path is resolved against the application folder.
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new System.ComponentModel.Composition.Hosting.AssemblyCatalog(System.Reflection.Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 var compositionBatch = new System.ComponentModel.Composition.Hosting.CompositionBatch();
