@@ -1074,7 +1074,7 @@ namespace ValnoLia.Client.Launcher
         /// </summary>
         private void Compose()
         {
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
 
