@@ -465,7 +465,7 @@ namespace ValnoLia.Client.SOS
         {
             // The extensions assembly is optional; without the file no container is created and
             // _container stays as it was.
-            string path = "Client.Extensions.dll";
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll");
             if (File.Exists(path))
             {
                 // Loaded by full name, so the file found on disk must carry this identity or the
