@@ -28,9 +28,9 @@ namespace ValnoLia.Client.CRM
         }
         private void Compose()
         {
-            // The file name is resolved against the current working directory. If the file is
+            // The file name is resolved against the application folder. If the file is
             // absent, nothing is composed and both imports and _container stay null.
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var container = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 CompositionBatch compositionBatch = new CompositionBatch();

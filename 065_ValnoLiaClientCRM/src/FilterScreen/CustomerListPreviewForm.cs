@@ -387,7 +387,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
             // Parts are composed only when the extensions assembly is present next to the process.
             // Otherwise Extension and CRMExtension stay null, which is why every use of them
             // checks for null first.
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 var batch = new CompositionBatch();

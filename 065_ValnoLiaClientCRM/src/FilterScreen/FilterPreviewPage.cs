@@ -163,8 +163,8 @@ namespace ValnoLia.Client.CRM.FilterScreen
         /// </summary>
         private void Compose()
         {
-            // A relative path, so it is resolved against the current working directory.
-            if (System.IO.File.Exists("Client.Extensions.dll"))
+            // A relative path, resolved against the application folder.
+            if (System.IO.File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 // Create our AssemblyCatalog.
                 var catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));

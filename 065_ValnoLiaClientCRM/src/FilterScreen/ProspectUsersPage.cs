@@ -213,12 +213,12 @@ namespace ValnoLia.Client.CRM.FilterScreen
         }
 
         /// <summary>
-        /// Imports are satisfied only when Client.Extensions.dll is in the working directory;
+        /// Imports are satisfied only when Client.Extensions.dll is in the application folder;
         /// otherwise Extension and CRMExtension remain null and callers must check.
         /// </summary>
         private void Compose()
         {
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 var batch = new CompositionBatch();

@@ -66,7 +66,7 @@ namespace ValnoLia.Client.CRM.MainScreen
         {
             // The extension assembly is optional; when the file is absent no container is made and
             // CRMExtension stays null, so the page runs without the renamed caption.
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 var batch = new CompositionBatch();

@@ -126,9 +126,9 @@ namespace ValnoLia.Client.CRM.MainScreen
 		/// </summary>
 		private void Compose()
         {
-            // The relative path is resolved against the current working directory, not the
-            // application folder.
-            if (File.Exists("Client.Extensions.dll"))
+            // The relative path is resolved against the application folder, not the
+            // current working directory.
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 AssemblyCatalog catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 CompositionBatch batch = new CompositionBatch();

@@ -102,9 +102,9 @@ namespace ValnoLia.Client.CRM.MainScreen
 
 		private void Compose()
 		{
-			// The extensions assembly is optional; the path is relative to the current directory,
+			// The extensions assembly is optional; the path is relative to the application folder,
 			// and when it is absent no import is made and Extension stays null.
-			if (System.IO.File.Exists("Client.Extensions.dll"))
+			if (System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
 			{
 				var catalog = new AssemblyCatalog(System.Reflection.Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
 				var batch = new CompositionBatch();

@@ -42,9 +42,9 @@ namespace ValnoLia.Client.CRM.MainScreen
 
         private void Compose()
         {
-            // The plug-in is optional: with no Client.Extensions.dll in the working directory
+            // The plug-in is optional: with no Client.Extensions.dll in the application folder
             // nothing is composed, _container stays null and CRMExtension stays null.
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 AssemblyCatalog catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 CompositionBatch batch = new CompositionBatch();

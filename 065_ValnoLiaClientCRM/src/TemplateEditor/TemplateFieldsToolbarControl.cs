@@ -74,7 +74,7 @@ namespace ValnoLia.Client.CRM.TemplateEditor
         {
             // The extensions assembly is optional. When the file is missing, Extension stays null
             // and the field filter above lets every field through.
-            if(File.Exists("Client.Extensions.dll"))
+            if(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 var compositionBatch = new CompositionBatch();

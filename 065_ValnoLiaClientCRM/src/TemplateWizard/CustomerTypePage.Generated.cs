@@ -21,7 +21,7 @@ namespace ValnoLia.Client.CRM.TemplateWizard
 		/// </summary>
 		private void Compose()
 		{
-            if (System.IO.File.Exists("Client.Extensions.dll"))
+            if (System.IO.File.Exists(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new AssemblyCatalog(System.Reflection.Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
 
