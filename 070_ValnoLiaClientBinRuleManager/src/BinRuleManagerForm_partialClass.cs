@@ -116,7 +116,7 @@ namespace ValnoLia.Client.BinRuleManager
         /// </summary>
         private void Compose()
         {
-            if (System.IO.File.Exists("Client.Extensions.dll"))
+            if (System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 AssemblyCatalog catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 CompositionBatch batch = new CompositionBatch();
