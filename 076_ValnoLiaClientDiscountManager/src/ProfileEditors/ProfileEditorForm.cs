@@ -1692,12 +1692,12 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
         }
 
         /// <summary>
-        /// Extensions are loaded only when the assembly file sits in the working directory.
+        /// Extensions are loaded only when the assembly file sits in the application folder.
         /// Otherwise Extension stays null.
         /// </summary>
         private void Compose()
         {
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 AssemblyCatalog catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
 

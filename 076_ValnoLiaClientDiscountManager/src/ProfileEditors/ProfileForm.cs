@@ -219,9 +219,9 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
         {
             const string dllName = "Client.Extensions.dll";
 
-            // The existence check uses a relative path, so it depends on the process working
-            // directory, while Assembly.Load resolves by name through the normal probing rules.
-            if (File.Exists(dllName))
+            // The existence check uses the application folder, not the process working
+            // directory, as Assembly.Load resolves by name through the normal probing rules.
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dllName)))
             {
                 var catalog =
                     new AssemblyCatalog(
