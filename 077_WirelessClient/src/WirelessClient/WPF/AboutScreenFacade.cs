@@ -12,9 +12,9 @@ namespace WirelessClient.WPF
         CompositionContainer _container;
         public AboutScreenFacade()
         {
-            // The path is relative, so the extension assembly is looked for in the current working
-            // directory.
-            if (File.Exists("Client.Extensions.dll"))
+            // The path is absolute, so the extension assembly is looked for in the application
+            // folder.
+            if (File.Exists(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 try
                 {

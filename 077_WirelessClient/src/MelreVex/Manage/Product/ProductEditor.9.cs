@@ -737,8 +737,8 @@ namespace MelreVex.Manage.Product
         private void Compose()
         {
             // The extension is optional. Without the file, no composition happens and Extension
-            // stays null. The relative path resolves against the current directory.
-            if (System.IO.File.Exists("Client.Extensions.dll"))
+            // stays null. The relative path resolves against the application folder.
+            if (System.IO.File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 string an = "Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null";
                 var catalog = new AssemblyCatalog(System.Reflection.Assembly.Load(an));

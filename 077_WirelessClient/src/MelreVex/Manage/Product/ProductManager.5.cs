@@ -99,7 +99,7 @@ namespace MelreVex.Manage.Product
         {
             // Extensions are optional; without the DLL beside the app no composition runs and
             // Extension stays unset.
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 var batch = new CompositionBatch();

@@ -273,13 +273,13 @@ namespace WirelessClient.Manage.Accounts
 		}
 
 		/// <summary>
-		/// Extensions are optional: with no Client.Extensions.dll in the working directory nothing
-		/// is composed and Extension stays null. The file check uses a relative path while
-		/// Assembly.Load resolves through the probing rules, so the two can disagree.
+		/// Extensions are optional: with no Client.Extensions.dll in the application folder nothing
+		/// is composed and Extension stays null. The file check uses the application folder, as
+		/// Assembly.Load resolves through the probing rules, so the two agree.
 		/// </summary>
 		private void Compose()
 		{
-			if (File.Exists("Client.Extensions.dll"))
+			if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
 			{
 				var catalog = new AssemblyCatalog((System.Reflection.Assembly)System.Reflection.Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
 				var batch = new CompositionBatch();

@@ -482,9 +482,9 @@ namespace WirelessClient.Manage.Accounts {
         #region --------------- Private region ---------------
         private void Compose() {
             // A missing Client.Extensions.dll is not an error: composition is skipped and the
-            // screen works without extensions. The file is looked up relative to the process
-            // working directory.
-            if (!System.IO.File.Exists("Client.Extensions.dll")) {
+            // screen works without extensions. The file is looked up relative to the
+            // application folder.
+            if (!System.IO.File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll"))) {
                 return;
             }
 			

@@ -573,8 +573,8 @@ namespace WirelessClient.Manage.Sales
 		private void Compose()
 		{
 			// Extensions are optional. Composition happens only if the assembly file is in the
-			// current directory. Otherwise _container is left unset.
-			if (File.Exists("Client.Extensions.dll"))
+			// application folder. Otherwise _container is left unset.
+			if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
 			{
 				var catalog =
 				   new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));

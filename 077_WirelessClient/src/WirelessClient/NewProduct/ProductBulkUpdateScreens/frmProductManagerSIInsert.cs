@@ -58,7 +58,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
         {
             // The extension assembly is optional; without the file no container is built and
             // Extension stays null, so Load keeps the default columns and captions.
-            if (System.IO.File.Exists("Client.Extensions.dll"))
+            if (System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new AssemblyCatalog(System.Reflection.Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 var batch = new CompositionBatch();

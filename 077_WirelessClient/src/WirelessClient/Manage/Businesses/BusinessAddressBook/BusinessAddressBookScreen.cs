@@ -1208,9 +1208,9 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
         /// </summary>
         private void Compose()
         {
-            // Looks for the extension assembly by relative path, so the result depends on the
-            // working directory.
-            if (System.IO.File.Exists("Client.Extensions.dll"))
+            // Looks for the extension assembly by absolute path, so the result depends on the
+            // application folder.
+            if (System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 /// 1. Add Catalogs to get part definations 
                 AssemblyCatalog assemblyCatalog = new AssemblyCatalog(Assembly.Load(@"Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
