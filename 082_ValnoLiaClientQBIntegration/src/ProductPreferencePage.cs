@@ -482,12 +482,12 @@ namespace ValnoLia.Client.QBIntegration
 
         #region [ functions ]
         /// <summary>
-        /// Extensions load only when Client.Extensions.dll exists in the current working directory.
+        /// Extensions load only when Client.Extensions.dll exists in the application folder.
         /// Without it, Extension stays null and the page runs unadapted.
         /// </summary>
         private void Compose()
         {
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 var batch = new CompositionBatch();
