@@ -50,9 +50,9 @@ namespace MelreVex.Configuration.UIP.Common
         /// </summary>
         private void Compose()
         {
-            // The file check is relative to the current directory, while Assembly.Load resolves
+            // The file check is relative to the application folder, where Assembly.Load resolves
             // the assembly by its name.
-            var dll = "Client.Extensions.dll";
+            var dll = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll");
             if (File.Exists(dll))
             {
                 var catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));

@@ -48,9 +48,9 @@ namespace MelreVex.Configuration.UIP.Common
         }
         private void Compose()
         {
-            // The relative path resolves against the current working directory, not the
-            // application folder.
-            if (!File.Exists("Client.Extensions.dll"))
+            // The relative path resolves against the application folder, not the
+            // current working directory.
+            if (!File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 return;
             }
