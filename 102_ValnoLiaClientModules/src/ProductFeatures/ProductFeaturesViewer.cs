@@ -792,7 +792,7 @@ namespace ValnoLia.Client.Modules.ProductFeatures
         {
             // The extension assembly is optional. When the file is absent nothing is composed,
             // Extension stays null and all three tabs are shown.
-            if (File.Exists("Client.Extensions.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
             {
                 var catalog = new AssemblyCatalog(Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
                 CompositionBatch container = new CompositionBatch();
