@@ -2510,9 +2510,9 @@ namespace MelreVex.Wireless.UIP.Locations {
         private delegate void onResponseFunctionPointer(string message);
 
         private void Compose() {
-            // The catalog is built only when the extension assembly sits in the working folder. If
+            // The catalog is built only when the extension assembly sits in the application folder. If
             // it is missing, nothing is imported and no container is created.
-            if (System.IO.File.Exists(@"Client.Extensions.dll")) {
+            if (System.IO.File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Client.Extensions.dll"))) {
                 var catalog = new System.ComponentModel.Composition.Hosting.AssemblyCatalog(System.Reflection.Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
 
                 var batch = new System.ComponentModel.Composition.Hosting.CompositionBatch();
