@@ -61,9 +61,12 @@ namespace wireless.configuration.uip.Sales
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // ignored
+                // The bindings after the failing one are never added, so the page is disabled
+                // rather than showing controls whose edits would not be saved.
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                this.Enabled = false;
             }
 
             // Refresh runs even when a binding above throws, so any bindings added before the

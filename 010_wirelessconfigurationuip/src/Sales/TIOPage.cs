@@ -73,7 +73,13 @@ namespace wireless.configuration.uip.Sales
                     ConfigurationContext.AddBinding(check, "Checked", propertyName);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                // The bindings after the failing one are never added, so the page is disabled
+                // rather than showing controls whose edits would not be saved.
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                this.Enabled = false;
+            }
             // Refresh after all bindings are added so each hidden checkbox picks up its stored
             // value, which in turn raises CheckStateChanged and copies it into the grid.
             ConfigurationContext.Refresh();
