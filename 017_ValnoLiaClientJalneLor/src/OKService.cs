@@ -124,25 +124,34 @@ namespace ValnoLia.Client.JalneLor
 				}
 				catch (Exception ex)
 				{
-					Screen.Invoke((MethodInvoker)delegate
-					{
-						MessageBox.Show(ex.Message, WorkspaceCore.MessageBoxCaption);
-
-						Screen.pictureBoxBusy.Visible = false;
-
-						Screen.textEditorMEID.Enabled = true;
-						Screen.buttonCancel.Enabled = true;
-						Screen.buttonOK.Enabled = true;
-						Screen.optionSetEqupment.Enabled = true;
-
-						Screen.textEditorMEID.Focus();
-					});
+					ShowStockCheckFailed(ex);
 					return;
 				}
 
 				System.Threading.Thread.Sleep(400);
 				Screen.Invoke((hasInStockEqupment) ? invokerOK : invokerNotFound);
 			}, meid);
+		}
+
+		/// <summary>
+		/// A failed stock check is shown to the user and the screen is enabled again, from the
+		/// pool thread that ran it.
+		/// </summary>
+		private void ShowStockCheckFailed(Exception ex)
+		{
+			Screen.Invoke((MethodInvoker)delegate
+			{
+				MessageBox.Show(ex.Message, WorkspaceCore.MessageBoxCaption);
+
+				Screen.pictureBoxBusy.Visible = false;
+
+				Screen.textEditorMEID.Enabled = true;
+				Screen.buttonCancel.Enabled = true;
+				Screen.buttonOK.Enabled = true;
+				Screen.optionSetEqupment.Enabled = true;
+
+				Screen.textEditorMEID.Focus();
+			});
 		}
 
 		/// <summary>
@@ -204,19 +213,7 @@ namespace ValnoLia.Client.JalneLor
 				}
 				catch (Exception ex)
 				{
-					Screen.Invoke((MethodInvoker)delegate
-					{
-						MessageBox.Show(ex.Message, WorkspaceCore.MessageBoxCaption);
-
-						Screen.pictureBoxBusy.Visible = false;
-
-						Screen.textEditorMEID.Enabled = true;
-						Screen.buttonCancel.Enabled = true;
-						Screen.buttonOK.Enabled = true;
-						Screen.optionSetEqupment.Enabled = true;
-
-						Screen.textEditorMEID.Focus();
-					});
+					ShowStockCheckFailed(ex);
 					return;
 				}
 
