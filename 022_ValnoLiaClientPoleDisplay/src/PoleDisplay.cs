@@ -49,20 +49,26 @@ namespace ValnoLia.Client.PoleDisplay
 			{
 				return;
 			}
-			this.MessageQuery.Add(Message);
-			this.timer.Enabled = true;
+			lock (this.MessageQuery)
+			{
+				this.MessageQuery.Add(Message);
+				this.timer.Enabled = true;
+			}
 		}
 
 		public void ClearTable()
 		{
-			if (this.MessageQuery.Count == 0)
+			lock (this.MessageQuery)
 			{
-				this.PrintInfo(new string[] { string.Empty, string.Empty });
-				return;
+				if (this.MessageQuery.Count == 0)
+				{
+					this.PrintInfo(new string[] { string.Empty, string.Empty });
+					return;
+				}
+				// With messages pending, the blank screen is queued so it follows them instead of
+				// cutting one short.
+				this.MessageQuery.Add(new string[] { string.Empty, string.Empty });
 			}
-			// With messages pending, the blank screen is queued so it follows them instead of
-			// cutting one short.
-			this.MessageQuery.Add(new string[] { string.Empty, string.Empty });
 		}
 
 		public void Lock()
@@ -155,28 +161,33 @@ namespace ValnoLia.Client.PoleDisplay
 
 		private void timer_Elapsed(object sender, ElapsedEventArgs e)
 		{
-			this.timer.Enabled = false;
-			if (this.MessageQuery.Count == 0)
+			// The tick runs on a pool thread while AddMessage runs on the UI thread, so both
+			// take the queue's lock.
+			lock (this.MessageQuery)
 			{
-				return;
-			}
-			try
-			{
-				this.PrintInfo(new string[] { string.Empty, string.Empty });
-				// A blank frame is written first, then the oldest message; removal happens only
-				// after both writes.
-				this.PrintInfo(this.MessageQuery[0]);
-				this.MessageQuery.RemoveAt(0);
-			}
-			finally
-			{
+				this.timer.Enabled = false;
 				if (this.MessageQuery.Count == 0)
 				{
-					this.timer.Enabled = false;
+					return;
 				}
+				try
+				{
+					this.PrintInfo(new string[] { string.Empty, string.Empty });
+					// A blank frame is written first, then the oldest message; removal happens only
+					// after both writes.
+					this.PrintInfo(this.MessageQuery[0]);
+					this.MessageQuery.RemoveAt(0);
+				}
+				finally
+				{
+					if (this.MessageQuery.Count == 0)
+					{
+						this.timer.Enabled = false;
+					}
+				}
+				// The timer restarts even when the queue is empty; the next tick then stops it.
+				this.timer.Enabled = true;
 			}
-			// The timer restarts even when the queue is empty; the next tick then stops it.
-			this.timer.Enabled = true;
 		}
 	}
 }
