@@ -173,7 +173,7 @@ namespace ValnoLia.Client.Modules.BillPayment
             if (currentProvider.Code == "BILLPAYMENT_C30IPH")
             {
                 String s = currentProvider.Code;
-                if (pd.ExtServiceinfo.Contains("<C30BillPayPostPaymentRequired>true</C30BillPayPostPaymentRequired>"))
+                if (pd.ExtServiceinfo != null && pd.ExtServiceinfo.Contains("<C30BillPayPostPaymentRequired>true</C30BillPayPostPaymentRequired>"))
                     s = "BILLPAYMENT_C30";
                 pd.ExtServiceinfo = Utils.ComposeExtServiceInfo(s, pd.SKU, flags, pd.ExtServiceinfo);
             }
@@ -365,8 +365,8 @@ namespace ValnoLia.Client.Modules.BillPayment
                         ImageConverter converter = new ImageConverter();
                         if (pos.PinPad.Signature != null)
                         {
-                            Image b = (Image)converter.ConvertFrom(pos.PinPad.Signature);
-                            Signature = Convert.ToBase64String(ImageToByteArray(b));
+                            using (Image b = (Image)converter.ConvertFrom(pos.PinPad.Signature))
+                                Signature = Convert.ToBase64String(ImageToByteArray(b));
                             webBrowser1.Document.InvokeScript("WS_TestScript", new [] { "pageCreditCheck.WS_ShowSignature('" + Signature + "')" });
                         }
                     }
@@ -797,6 +797,7 @@ namespace ValnoLia.Client.Modules.BillPayment
             prod.MinPrice = product.MinPrice;
             prod.ProductCost = product.ProductCost;
             prod.ProductID = product.ProductID;
+            prod.Quantity = product.Quantity;
             prod.SalePrice = product.SalePrice;
             if (!string.IsNullOrWhiteSpace(product.Serial))
                 prod.Serial = product.Serial;
