@@ -363,6 +363,8 @@ namespace ValnoLia.Client.Modules.BillPayment
             }
             catch (Exception)
             {
+                lastOperationErrorCode = 1;
+                ActivationScreenClosed = true;
             }
         }
 
@@ -590,7 +592,7 @@ namespace ValnoLia.Client.Modules.BillPayment
             {
                 DialogResult answ = MessageBox.Show("Are you sure you want to exit?", MelreVex.Wireless.Client.ResManager.DefaultMessageCaption,
                     MessageBoxButtons.YesNo);
-                if (answ != DialogResult.Yes) throw null;
+                if (answ != DialogResult.Yes) e.Cancel = true;
             }
             else
             {
