@@ -79,8 +79,8 @@ namespace ValnoLia.Client.Modules.BillPayment.QTool.Models
 
             if (matchingFee == null)
             {
-                // Throws when Name or a fee name is null.
-                matchingFee = activeFees.FirstOrDefault(x => this.Name.Trim().Equals(x.Name.Trim(), StringComparison.InvariantCultureIgnoreCase));
+                // Skipped when Name or a fee name is null.
+                matchingFee = activeFees.FirstOrDefault(x => this.Name != null && x.Name != null && this.Name.Trim().Equals(x.Name.Trim(), StringComparison.InvariantCultureIgnoreCase));
             }
 
             if (matchingFee == null)
