@@ -71,12 +71,18 @@ namespace ValnoLia.Client.BusinessGroups
             }
             catch (Exception ex)
             {
-                // Runs on the pool thread, so the message box and the progress panel change happen
-                // off the UI thread.
-                MessageBox.Show(Screen, Screen.GetLocalizedString("ErrorLoadGroups"),
-                    WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                WorkspaceCore.HandleException(ex);
-                Screen.tableLayoutProgress.Visible = false;
+                // Runs on the pool thread, so the message box and the progress panel change are
+                // marshalled to the UI thread.
+                if (Screen.IsHandleCreated)
+                {
+                    Screen.Invoke(new MethodInvoker(delegate
+                    {
+                        MessageBox.Show(Screen, Screen.GetLocalizedString("ErrorLoadGroups"),
+                            WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        WorkspaceCore.HandleException(ex);
+                        Screen.tableLayoutProgress.Visible = false;
+                    }));
+                }
             }
         }
 
