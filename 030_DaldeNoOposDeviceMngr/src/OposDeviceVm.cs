@@ -53,6 +53,7 @@ namespace DaldeNo.Opos.DeviceMngr
         public void Invalidate()
         {
             this.OnPropertyChanged(() => Name);
+            this.OnPropertyChanged(() => Connected);
             this.OnPropertyChanged(() => Status);
             this.OnPropertyChanged(() => FirmwareVersion);
             this.OnPropertyChanged(() => Diagnos);
