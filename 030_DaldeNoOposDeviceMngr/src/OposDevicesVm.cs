@@ -230,6 +230,23 @@ namespace DaldeNo.Opos.DeviceMngr
         }
 
         /// <summary>
+        /// Joins the names of still connected devices with ", " and records them in devicesWithErrors.
+        /// </summary>
+        private string GetStillConnectedMsg()
+        {
+            string msg="";
+            foreach (OposDeviceVm vm in this.Devices)
+                if (vm.Model.Connected)
+                {
+                    if (devicesWithErrors.Count > 0)
+                        msg += ", ";
+                    msg += vm.Name;
+                    devicesWithErrors.Add(vm);
+                }
+            return msg;
+        }
+
+        /// <summary>
         /// The visibility and status properties raise no notification when set, so callers change
         /// them first and then call this.
         /// </summary>
@@ -277,7 +294,7 @@ namespace DaldeNo.Opos.DeviceMngr
             if (this.Devices.Any(vm=>vm.Model.Connected))
             {
                 mask = "Could not disconnect from the device(s): {0}. Please try again or continue without connecting.";
-                arg = GetMsg();
+                arg = GetStillConnectedMsg();
                 ErrVisibility = Visibility.Visible;
             }
             ResultSummary = String.Format(mask, arg);
