@@ -37,6 +37,11 @@ namespace DataValidation.Controls
 				{
 					components.Dispose();
 				}
+				if(ballonWindow != null)
+				{
+					ballonWindow.Dispose();
+					ballonWindow = null;
+				}
 			}
 			base.Dispose( disposing );
 		}
