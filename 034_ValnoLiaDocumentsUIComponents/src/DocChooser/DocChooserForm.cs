@@ -427,13 +427,13 @@ namespace ValnoLia.Documents.UI.Components.DocChooser
 						}
 					}
 				}
-				// Each row's receiver is added once, keyed by receiverID and shown with the row's
-				// ReceiverName. For source type 10, only vendors that can take returns are added,
-				// keyed by their BAN.
+				// Each row's receiver is added once, keyed by its ReceiverCode (receiverID when empty)
+				// and shown with the row's ReceiverName. For source type 10, only vendors that can
+				// take returns are added, keyed by their BAN.
 				foreach (var row in gridDocuments.Rows)
 				{
 					var containsValueInReceivers = false;
-					int rowReceiverId = receiverID;
+					int rowReceiverId = System.Convert.IsDBNull(row.Cells["ReceiverCode"].Value) ? receiverID : (int)row.Cells["ReceiverCode"].Value;
 					string displayedName = row.Cells["ReceiverName"].Value.ToString();
 					foreach (ValueListItem receiverItem in comboEditorReceiver.Items)
 					{
@@ -479,7 +479,7 @@ namespace ValnoLia.Documents.UI.Components.DocChooser
                     }
 				}
 
-				if (gridDocuments.DisplayLayout.Bands[0].Columns.Contains("TotalAmount"))
+				else if (gridDocuments.DisplayLayout.Bands[0].Columns.Contains("TotalAmount"))
 				{
 					gridDocuments.DisplayLayout.Bands[0].Columns["TotalAmount"].Hidden = (WirelessClient.ApplicationClient.ItemPermission("M026A002S001F001") != wscommon.Accessible.Unlimited);
 
