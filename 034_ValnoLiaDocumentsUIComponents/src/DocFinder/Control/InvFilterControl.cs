@@ -362,7 +362,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder.Control
             // 
             // comboEditorDocTypes
             // 
-            this.comboEditorDocTypes.DropDownStyle = DropDownStyle.DropDown;
+            this.comboEditorDocTypes.DropDownStyle = DropDownStyle.DropDownList;
             itemAdjustAdd.DataValue = 5;
             itemAdjustAdd.DisplayText = "Inv. Adjustment Add";
             itemAdjustSub.DataValue = 6;
