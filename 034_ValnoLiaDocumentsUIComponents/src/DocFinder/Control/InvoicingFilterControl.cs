@@ -267,6 +267,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder.Control
                                 this.teCustomer.Text = custChooser.SelectedCustomer.CompanyName;
                             
                         }
+                        custChooser.Dispose();
                     }
                     break;
                 case "Clear":
