@@ -190,9 +190,9 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
         {
             // The combo has six entries and the tab control has seven. The Invoicing tab has no
             // combo entry, so the sixth entry (index 5, Reservation) selects the seventh tab
-            // (index 6).
+            // (index 6); with Purchase Order removed from both, index 4 selects tab 5.
             int selectedIndex = comboEditorProcesses.SelectedIndex;
-            if (selectedIndex == 5) selectedIndex++;
+            if (selectedIndex == (_hidePO ? 4 : 5)) selectedIndex++;
 
             tabControlFilters.SelectedTab = tabControlFilters.Tabs[selectedIndex];
         }
@@ -214,10 +214,10 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
                         item["TrackingNumber"] = GetLocalizedString("NoneWord");
 
                     string date = item["CreatingDate"].ToString();
-                    // The date is replaced by its short date string in the current UI culture. The
+                    // The date is replaced by its short date string in the current culture. The
                     // time part is dropped, which is why AscComparer parses the text back to a
                     // date when sorting.
-                    item["CreatingDate"] = Convert.ToDateTime(date, System.Threading.Thread.CurrentThread.CurrentUICulture).ToShortDateString();
+                    item["CreatingDate"] = Convert.ToDateTime(date, System.Threading.Thread.CurrentThread.CurrentCulture).ToShortDateString();
                 }
 
                 gridDocuments.DataSource = result;
@@ -574,7 +574,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
                 {
                     // Applied after the filter control loop, so a voided document always disables
                     // Void.
-                    toolbarsManager.Tools["Void"].SharedProps.Enabled = !((int)DictionarySource.EStatuses.Voided == (int)row.Cells["StatusId"].Value);
+                    toolbarsManager.Tools["Void"].SharedProps.Enabled = toolbarsManager.Tools["Void"].SharedProps.Enabled && !((int)DictionarySource.EStatuses.Voided == (int)row.Cells["StatusId"].Value);
                 }
 
                 // Void Reservation
@@ -685,7 +685,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
             {
                 string docNum = (string)gridHelper.GetSelectedRow().Cells["DocNumber"].Value;
                 Int32 status = (Int32)gridHelper.GetSelectedRow().Cells["StatusId"].Value;
-                VoidReservationConfirmationForm voidform = new VoidReservationConfirmationForm(status, docNum);
+                using (VoidReservationConfirmationForm voidform = new VoidReservationConfirmationForm(status, docNum))
                 if (voidform.ShowDialog() == DialogResult.OK)
                 {
                     // The sender code is passed as the store of the reservation.
@@ -726,7 +726,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
 
                 UltraGridRow row = gridHelper.GetSelectedRow();
 
-                VoidConfirmationForm voidform = new VoidConfirmationForm((int)row.Cells["StatusId"].Value, null);
+                using (VoidConfirmationForm voidform = new VoidConfirmationForm((int)row.Cells["StatusId"].Value, null))
                 if (voidform.ShowDialog() == DialogResult.OK)
                 {
                     Guid documentID = (Guid)gridHelper.GetSelectedRow().Cells["DocHeaderId"].Value;
@@ -736,6 +736,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
                         // On success only the row in the grid is updated, without a new search.
                         row.Cells["StatusName"].Value = GetLocalizedString("VoidedWord");
                         row.Cells["StatusId"].Value = (int)DictionarySource.EStatuses.Voided;
+                        UpdateToolbar();
                         MessageBox.Show(ResManager.GetString(ResourceMessage.DocumentVoidingSucceeded), WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
@@ -805,8 +806,8 @@ namespace ValnoLia.Documents.UI.Components.DocFinder
                 commonDocSchema.CommonDocument.AddCommonDocumentRow(docRow);
             }
 
-            ExportQuestionForm exportQuestionForm = new ExportQuestionForm(commonDocSchema);
-            exportQuestionForm.ShowDialog(this);
+            using (ExportQuestionForm exportQuestionForm = new ExportQuestionForm(commonDocSchema))
+                exportQuestionForm.ShowDialog(this);
 
             // The selection is cleared after the export dialog closes.
             gridDocuments.Selected.Rows.Clear();
