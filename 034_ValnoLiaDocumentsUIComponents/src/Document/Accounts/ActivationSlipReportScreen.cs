@@ -44,10 +44,13 @@ namespace ValnoLia.Documents.UI.Components.Document.Accounts
 
             foreach (DataRow activationrow in this.dataset.vw_account_activations.Rows)
             {
-                // The short-date text follows the current culture, and a null date makes
+                // The short-date text follows the current culture, and a null activation date makes
                 // DateTime.Parse throw here.
                 activationrow["activationDate"] = DateTime.Parse(activationrow["activationDate"].ToString()).ToShortDateString();
-                activationrow["ChangeDate"] = DateTime.Parse(activationrow["ChangeDate"].ToString()).ToShortDateString();
+                if (activationrow["ChangeDate"] != DBNull.Value)
+                {
+                    activationrow["ChangeDate"] = DateTime.Parse(activationrow["ChangeDate"].ToString()).ToShortDateString();
+                }
             }
 
             if (this.dataset.customers != null && this.dataset.customers.Count > 0)
