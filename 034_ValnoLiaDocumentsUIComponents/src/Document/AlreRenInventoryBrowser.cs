@@ -68,7 +68,7 @@ namespace ValnoLia.Documents.UI.Components.Document
             // button is shown, serials are not pasted automatically.
             if (e.Frame.Url.Equals(Url + "#" + "/receiving", StringComparison.InvariantCultureIgnoreCase) && !IsPasteBrancheIdVisible)
             {
-                PasteSerials();
+                this.BeginInvoke((Action)PasteSerials);
             }
         }
 
