@@ -385,10 +385,14 @@ namespace ValnoLia.Documents.UI.Components.Document.Commissions
                 }
                 finally
                 {
-                    // The wait cursor set in FillUsers is cleared here, but only when TryResponse
-                    // accepts the response.
+                    // The wait cursor set in FillUsers is cleared here when TryResponse accepts
+                    // the response, and in the else branch when it does not.
                     base.Cursor = Cursors.Default;
                 }
+            }
+            else
+            {
+                base.Cursor = Cursors.Default;
             }
         }
 
