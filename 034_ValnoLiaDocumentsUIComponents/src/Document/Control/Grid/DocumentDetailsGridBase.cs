@@ -20,7 +20,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             // Reads the viewer's flag, not the grid's editability, so a getter right after a set
             // may not return the value set.
             get =>
-                WirelessViewer.ReadOnly;
+                WirelessViewer?.ReadOnly ?? false;
 
             set =>
                 MakeGridEditable(!value);
