@@ -149,8 +149,8 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid.Forms
                 ResetLabelSize(labelProductSerial);
                 ResetLabelSize(labelSIMSerial);
 
-                ResetLabelSize(labelProductSerial);
-                ResetLabelSize(labelSIMSerial);
+                ResetLabelSize(labelProductUPC);
+                ResetLabelSize(labelSIMUPC);
 
                 // Centers the grid horizontally on the form. With the form 485 wide and the panel
                 // 443 wide, Left = 242 - 221 = 21.
