@@ -67,7 +67,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 DisplayLayout.TabNavigation = TabNavigation.NextCell;
                 // Return is mapped as an extra grid key action here. OnKeyDown also turns Return
                 // and Tab into a move to the next cell by tab order.
-                KeyActionMappings.Add(new GridKeyActionMapping(Keys.Return, UltraGridAction.PrevCell, 0, 0, 0, 0));
+                KeyActionMappings.Add(new GridKeyActionMapping(Keys.Return, UltraGridAction.NextCell, 0, 0, 0, 0));
                 TabStop = true;
                 DisplayLayout.Bands[0].Override.RowAlternateAppearance.BackColor = DisplayLayout.Bands[0].Override.RowAppearance.BackColor = FormBase.GridRowBackColor;
                 DisplayLayout.Bands[0].Override.RowSelectorWidth = 31;
@@ -1100,7 +1100,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                         productRow.Hidden = true;
                         // The duplicate row is hidden and given a marker product ID instead of
                         // being deleted immediately. RemoveHiddenRows deletes hidden rows later.
-                        productRow.Cells["ProductID"].Value = 997;    // temporary row
+                        productRow.Cells["ProductID"].Value = -997;    // temporary row
                         ActiveRow = null;
 
                         Selected.Rows.Clear();
