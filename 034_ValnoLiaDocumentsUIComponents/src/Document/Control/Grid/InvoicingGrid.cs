@@ -1253,6 +1253,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             if (Activation.Disabled == e.Cell.Activation)
                 return;
 
+            bool ownsCellUpdating = false;
             try
             {
                 // cellUpdating stops the handler from re-entering itself when it writes to cells
@@ -1263,6 +1264,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     if (cellUpdating)
                         return;
                     cellUpdating = true;
+                    ownsCellUpdating = true;
                 }
                 // IsAllowedProceed is false while proceedCount is positive, so cell values written
                 // by code inside BeginGridUpdate/EndGridUpdate never start a lookup or a scan.
@@ -1357,7 +1359,8 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             }
             finally
             {
-                cellUpdating = false;
+                if (ownsCellUpdating)
+                    cellUpdating = false;
             }
         }
 
@@ -1537,7 +1540,10 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 (int)DocumentTypesEnum.Init != this.Document.DocumentTypeID &&
                 (int)DocumentTypesEnum.Transfer != this.Document.DocumentTypeID &&
                 (int)DocumentTypesEnum.TransferDocument != this.Document.DocumentTypeID)
+            {
+                base.OnAfterRowsDeleted();
                 return;
+            }
             // Correct quantity of products due to deletion of serials
             foreach (InvoicingDetail detail in this.Document.Details)
             {
@@ -1626,6 +1632,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             // Leaving runs the activation cleanup so an abandoned entry row is removed.
             OnAfterCellActivate();
             onceEntered = false;
+            base.OnLeave(e);
         }
 
         /// <summary>
@@ -1655,8 +1662,8 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                     this.PerformAction(UltraGridAction.FirstCellInView);
                                     // After a quantity is committed, focus moves to the lookup
                                     // cell. Either the selected product row or, for a selected
-                                    // serial row, the product row after its parent is used. The
-                                    // latter fails on the last product and is caught below.
+                                    // serial row, the product row after its parent is used. After
+                                    // the last product the add row is used.
                                     if (0 == this.Selected.Rows[0].Band.Index)
                                     {
                                         this.ActiveCell = this.Selected.Rows[0].Cells["Lookup"];
@@ -1664,7 +1671,10 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                     else
                                     {
                                         int index = this.Selected.Rows[0].ParentRow.Index;
-                                        this.ActiveCell = Rows[index + 1].Cells["Lookup"];
+                                        if (index + 1 < Rows.Count)
+                                            this.ActiveCell = Rows[index + 1].Cells["Lookup"];
+                                        else
+                                            this.ActiveCell = this.Rows.TemplateAddRow.Cells["Lookup"];
                                     }
                                     this.PerformAction(UltraGridAction.LastCellInView);
                                     this.PerformAction(UltraGridAction.EnterEditMode);
