@@ -1684,7 +1684,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 UltraGridRow ExistingRow = this.GetRowForCellValue("Lookup", Product.Code);
                 if (ExistingRow != null)
                     this.ActiveRow = ExistingRow;
-                else if (this.ActiveRow == null)
+                else if (this.ActiveRow == null || Convert.ToInt32(this.ActiveRow.Cells["ProductID"].Value) > 0)
                     this.ActiveRow = this.DisplayLayout.Bands[0].AddNew();
 
                 UltraGridRow Row = this.ActiveRow;
@@ -1701,7 +1701,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     if (this.InOrder((Product.Serial).Trim(), (int)Product.VersionID))
                     {
                         MessageBox.Show(ResManager.GetString(ResourceMessage.wmsg_SerialNumberInOrder), WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        if (Row != null)
+                        if (Row != null && ExistingRow == null)
                             Row.Delete(false);
                         return;
                     }
@@ -1986,14 +1986,17 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 }
             }
             catch { }
-
-            base.OnEnter(e);
+            finally
+            {
+                base.OnEnter(e);
+            }
         }
 
         protected override void OnLeave(EventArgs e)
         {
             this.OnAfterCellActivate();
             onceEntered = false;
+            base.OnLeave(e);
         }
 
         /// <summary>
