@@ -1350,6 +1350,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 
             if (Activation.Disabled == e.Cell.Activation)
                 return;
+            bool ownsCellUpdating = false;
             try
             {
                 lock (this)
@@ -1357,6 +1358,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     if (this.cellUpdating)
                         return;
                     this.cellUpdating = true;
+                    ownsCellUpdating = true;
                 }
 
                 // A non-empty lookup starts a product/serial search, and the result arrives in
@@ -1418,8 +1420,8 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 {
                     try
                     {
-                        // The original value is recorded before it is read back, so oldValue is
-                        // the quantity from before this edit.
+                        // The original value is recorded only when none exists yet, so oldValue is
+                        // the quantity the row was loaded with.
                         base.StoreOriginalValue(e.Cell);
                         Int32 oldValue = (Int32)GetOriginalValue(e.Cell);
                         Int32 newValue = (Int32)e.Cell.Value;
@@ -1603,9 +1605,10 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             }
             finally
             {
-                // Cleared on every exit, including the early returns inside the try block, so the
-                // next edit is handled.
-                this.cellUpdating = false;
+                // Cleared on every exit of the call that set it, including the early returns
+                // inside the try block, so the next edit is handled.
+                if (ownsCellUpdating)
+                    this.cellUpdating = false;
             }
         }
 
@@ -1782,8 +1785,8 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
         }
 
         /// <summary>
-        /// After deletions on the four serial-tracking types, every detail's quantity is reset to
-        /// its serial count, so removing a serial row also lowers the product's quantity. The base
+        /// After deletions on the four serial-tracking types, every serialized detail's quantity is
+        /// reset to its serial count, so removing a serial row also lowers the product's quantity. The base
         /// handler is called only for these types.
         /// </summary>
         protected override void OnAfterRowsDeleted()
@@ -1795,7 +1798,8 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             {
                 foreach (ReturnWirelessDetail detail in this.Document.Details)
                 {
-                    if (detail.Quantity != detail.SerialList.Count)
+                    if (Convert.ToInt32(detail.InventoryType) == (int)DictionarySource.ProductInventoryType.Serialized &&
+                        detail.Quantity != detail.SerialList.Count)
                         SetProductQuantity(detail, detail.SerialList.Count);
                 }
                 base.OnAfterRowsDeleted();
@@ -1875,6 +1879,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
         {
             OnAfterCellActivate();
             this.onceEntered = false;
+            base.OnLeave(e);
         }
 
         /// <summary>
