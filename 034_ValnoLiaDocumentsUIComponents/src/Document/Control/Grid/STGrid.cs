@@ -588,9 +588,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 }
 
             }
-            catch
+            catch (Exception Exception)
             {
-                //ignore
+                WorkspaceCore.HandleException(Exception);
             }
             finally
             {
@@ -661,12 +661,17 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     string fileName = System.IO.Path.GetFileName(filePath);
 
                     BeginUpdate();
+                    try
+                    {
                     ProgressBarForm = progressBarForm;
                     // The whole file is sent to the lookup component along with the sender store.
                     // The -1 argument is passed through unchanged.
                     lookupComponent.LookupProductSerialList(Document, uploadFile, fileName, -1, Document.SenderID, progressBarForm);
-
+                    }
+                    finally
+                    {
                     EndUpdate();
+                    }
                 }
             }
             catch (Exception e)
@@ -1701,7 +1706,10 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                 ActiveRow.Delete(false);
                             }
                         }
-                        ActiveRow.Delete(false);
+                        else
+                        {
+                            ActiveRow.Delete(false);
+                        }
                         return;
                     }
                 }
@@ -2577,6 +2585,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             }
 
             var doc = Document;
+            bool guardSetHere = false;
 			try
 			{
                 lock (this)
@@ -2585,6 +2594,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 					if (cellUpdating)
 						return;
 					cellUpdating = true;
+					guardSetHere = true;
 				}
 
 				if (e.Cell.Column.Key.CompareTo("Lookup") == 0 && IsAllowedProceed)
@@ -2691,7 +2701,8 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 			}
 			finally
 			{
-				cellUpdating = false;
+				if (guardSetHere)
+					cellUpdating = false;
 			}
 		}
 		
@@ -2948,6 +2959,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 		{
             // Leaving the grid applies the same trailing-row cleanup as cell activation.
             OnAfterCellActivate();
+            base.OnLeave(e);
         }
 
 		/// <summary>
