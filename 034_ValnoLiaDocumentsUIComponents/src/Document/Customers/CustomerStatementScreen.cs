@@ -161,9 +161,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Customers
 			if (rbAllTrans.Checked) 
 			{
 				// All open transactions has no lower bound, so DBNull is sent, and the upper bound
-				// is the start of the statement day in UTC rather than its end.
+				// is the end of the statement day in UTC, so that day is fully included.
 				request.addParameter("pDateStmtFrom", DBNull.Value);
-				request.addParameter("pDateStmtTo", DateTimeUtil.GetDayStartTimeUTC(dtStatementDate.DateTime));
+				request.addParameter("pDateStmtTo", DateTimeUtil.GetDayEndTimeUTC(dtStatementDate.DateTime));
 			}
 			else 
 			{
