@@ -711,10 +711,10 @@ namespace ValnoLia.Documents.UI.Components.Document
             // copies.
             foreach (var parentDetail in ParentDoc.Details)
             {
-                if (Guid.Empty != parentDetail.LinkRecord)
+                if (Guid.Empty != parentDetail.LinkRecord && linkedDetailIDs.ContainsKey(parentDetail.ID))
                 {
-                    // Assumes the linked parent line was copied; a void parent line that still has
-                    // a link has no entry and the lookup throws.
+                    // Only parent lines that were copied are handled; a void parent line that still
+                    // has a link has no entry and is skipped.
                     var tmpDetail = Document.Details[linkedDetailIDs[parentDetail.ID]];
 
                     ReturnWirelessDetail linkDetail = null;
