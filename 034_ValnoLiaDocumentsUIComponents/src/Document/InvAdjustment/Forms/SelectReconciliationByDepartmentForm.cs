@@ -233,11 +233,12 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms
                 }
                 else // node is a child node
                 {
-                    // A department without categories also lands here and returns at once, since
-                    // it has no parent.
+                    // A department without categories also lands here and returns early after
+                    // updating OK, since it has no parent.
                     var parentNode = e.Node.Parent;
                     if (parentNode == null || parentNode.Checked == e.Node.Checked)
                     {
+                        button2.Enabled = IsCheckedNodes();
                         return;
                     }
 
