@@ -256,6 +256,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
             // whose operation type is Add are sent when any exist; otherwise, and for unposted
             // documents, every serial on serial-category lines is sent. Lines of other categories
             // add nothing, and an empty list is still passed on.
+            this.CommintRow();
             var serialProductsToCheck = Document.IsPosted 
                 ? (Document.Details.Where(o => o.SystemCategory == (int)WirelessProdCategory.Serial).SelectMany(o => o.SerialList)
                     .Where(o => o.OperationType == (int)WirelessActionType.Add).Any() 
@@ -270,7 +271,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                 : Document.Details.Where(o => o.SystemCategory == (int)WirelessProdCategory.Serial).SelectMany(o => o.SerialList.Select(s => s.Serial1)).ToList();  
                 
             // In browser-only mode the result is remembered so a later Post skips the inventory
-            // prompt; nothing is committed or posted here.
+            // prompt; nothing is posted here.
             if (showOnlyAlrerenInventoryBrowser)
             {
                 _isAlreRenInventoryPerformed = ProcessAlreRenInventory((DocumentTypes)Document.DocumentTypeID, serialProductsToCheck, null, null);
@@ -281,8 +282,8 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
             int statusIDBak = Document.DocumentStatusID;
             try
             {
-                // Pending grid edits are committed first so the EOL scan, the serial list of a
-                // later call and the base post see the row being edited.
+                // Pending grid edits are committed first so the EOL scan and the base post see
+                // the row being edited.
                 this.CommintRow();
 
                 // Only material adjustments ask for end-of-life confirmation; one EOL line is
@@ -304,6 +305,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                         EOLConfirmationForm eolCfmrm = new EOLConfirmationForm(Document);
 
                         DialogResult cfmresult = eolCfmrm.ShowDialog(this);
+                        eolCfmrm.Dispose();
                         // Only an explicit No aborts; any other dialog result lets posting
                         // continue.
                         if (DialogResult.No == cfmresult)
@@ -358,10 +360,10 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
             }
             catch
             {
-                // Any other failure is swallowed after restoring the status, so the caller cannot
+                // Any other failure is rethrown after restoring the status, so the caller can
                 // tell the post did not happen.
                 Document.DocumentStatusID = statusIDBak;
-
+                throw;
             }
 
         }
