@@ -260,6 +260,12 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                                 //Select ReconciliationType
                                 SelectReconciliationTypeForm ReconciliationTypeDlg = new SelectReconciliationTypeForm();
                                 ReconciliationTypeDlg.ShowDialog();
+                                if (ReconciliationTypeDlg.DialogResult == DialogResult.Cancel)
+                                {
+                                    cancel = true;
+                                    CancelShowForm = true;
+                                    return;
+                                }
                                 Document.ReconciliationType = ReconciliationTypeDlg.ReconciliationType;
 
                                 //Display the warning initial warning
@@ -490,7 +496,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
 
                         Document.BeginBulkLoad();
 
-                        foreach (DataRow r in ds.Tables[1].Rows)
+                        foreach (DataRow r in ds.Tables[1].Select("", "ProductID"))
                         {
                             // For inventory type 2, each row carries one serial. The first row
                             // creates the detail, and every row, including the first, adds its
@@ -520,6 +526,8 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                                 {
                                     if (InvAdjustmentFillInModeCheckListHideSystemQuantity && !InvAdjustmentFillInModeCheckListPrefillQuantity)
                                     {
+                                        if (!Convert.IsDBNull(r["Serial"]))
+                                            currentDetail.Quantity++;
                                         continue;
                                     }
 
@@ -763,7 +771,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                     gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.ReceiveTimeout] = timeout;
                     gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.ConnectionTimeout] = timeout;
                     gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.CallTimeOut] = timeout;
-                    gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.CallTimeOutDS] = timeout.Seconds;
+                    gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.CallTimeOutDS] = (int)timeout.TotalSeconds;
                     gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.MessageSendTimeout] = timeout;
                     gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.MessageReceiveTimeout] = timeout;
                     gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.AllowDropConnection] = true;
@@ -838,7 +846,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                     gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.ReceiveTimeout] = timeout;
                     gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.ConnectionTimeout] = timeout;
                     gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.CallTimeOut] = timeout;
-                    gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.CallTimeOutDS] = timeout.Seconds;
+                    gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.CallTimeOutDS] = (int)timeout.TotalSeconds;
                     gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.MessageSendTimeout] = timeout;
                     gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.MessageReceiveTimeout] = timeout;
                     gtc.ITransportContext.IParameterProvider[Belikov.GenuineChannels.Parameters.GenuineParameter.AllowDropConnection] = true;
@@ -1018,6 +1026,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                 catch
                 {
                     Grid.ChildDialogOpened = false;
+                    throw;
 
                 }
                 return LookupComponentProductSelected;
@@ -1178,7 +1187,18 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                 if (!string.IsNullOrEmpty(LookupString) && !Grid.ChildDialogOpened)
                 {
                     Trace.WriteLine("LookupString: " + LookupString);
-                    Invoke(new Action<string>(InvokeLookupComponent), LookupString);
+                    try
+                    {
+                        Invoke(new Action<string>(InvokeLookupComponent), LookupString);
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        break;
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        break;
+                    }
                 }
                 Application.DoEvents();
             }
