@@ -279,14 +279,15 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
             }
             catch
             {
-                // Any other failure is swallowed after rollback in both modes. The caller cannot
-                // tell from this method that the post did not happen.
+                // Any other failure is rolled back, then rethrown to interactive callers. A
+                // non-interactive post swallows it.
                 string number = Document.DocumentNumber;
                 Document.CancelEdit();
                 if (number != oldNumber)
                 {
                     Document.DocumentNumber = number;
                 }
+                if (IsInteractive) throw;
             }
         }
 
@@ -307,14 +308,15 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
             }
             catch
             {
-                // Same rollback as Post: every exception is swallowed, and a number assigned
-                // during the failed save survives CancelEdit.
+                // Same rollback as Post: every exception is rethrown after it, and a number
+                // assigned during the failed save survives CancelEdit.
                 string number = Document.DocumentNumber;
                 Document.CancelEdit();
                 if (number != oldNumber)
                 {
                     Document.DocumentNumber = number;
                 }
+                throw;
             }
         }
 
