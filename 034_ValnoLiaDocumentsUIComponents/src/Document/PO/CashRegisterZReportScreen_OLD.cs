@@ -111,7 +111,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO {
                     int storeID = Convert.ToInt32(storesID[i].Trim());
                     System.Data.DataRow row = ApplicationClient.dataset.stores.Rows.Find(storeID);
                     if (row != null) {
-                        if (i > 0) {
+                        if (strStoresName.Length > 0) {
                             strStoresName += ", ";
                         }
                         strStoresName += (string) row["Nick"];
