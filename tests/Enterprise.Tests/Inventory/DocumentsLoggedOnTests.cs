@@ -182,10 +182,17 @@ namespace Enterprise.Tests.Inventory
                     var report = shown.Windows.OfType<ValnoLia.Documents.UI.Components.Document.PO.DocumentReport>().Single();
                     var header = (System.Data.DataTable)report.repViwer.LocalReport.DataSources.Single(d => d.Name == "dsDetData1").Value;
                     Assert.Equal("Acme Main Street", header.Rows[0]["SenderName"] + " " + header.Rows[0]["ReceiverName"]);
-                    var lines = ReceiptQueue.Printed(() => Screens.While(() => Tool(report, "Print"), dialog =>
+                    // The report's Print handler cancels the viewer's own print and opens the print
+                    // dialog from its timer.
+                    var answered = false;
+                    var lines = ReceiptQueue.Printed(() => Screens.While(() =>
+                    {
+                        Tool(report, "Print");
+                        Screens.Until(() => answered, "the print dialog");
+                    }, dialog =>
                     {
                         Screens.Descendants(dialog).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "OK").PerformClick();
-                        return true;
+                        return answered = true;
                     }));
                     Assert.Contains("1 | 2402 | SF2402 | Flow screen guard | 2 | 0 | 0", lines);
                 }

@@ -136,6 +136,10 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 					ApplicationClient.WriteExceptionToLog(ex);
 				}
 			}
+			else
+			{
+				Ready = true;
+			}
 		}
 
 		private void ExportDS2File()
@@ -227,7 +231,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 					this.applicationClient = ApplicationClient.Instance;
 					this.MdiParent = ApplicationClient.Instance;
 					tPrint.Tick += new EventHandler(tPrintTick);
-					repViwer.Print += new ReportPrintEventHandler(repViwer_Print);
+					repViwer.Print += new ReportPrintEventHandler(delegate(object s, ReportPrintEventArgs a) { repViwer_Print(s, (CancelEventArgs) a); });
 					
 					// The document type is read from the opened document. It decides whether the
 					// reconciliation filters are shown and sent.
@@ -252,7 +256,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 						// onSubmitDocument re-enables them.
 						pnlParameters.Enabled = false;
 					}
-						PrepareReport();
+						CheckCNCG();
 					
 				}
 			}
@@ -380,6 +384,10 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 					}
 					
 				}
+				else
+				{
+					Ready = true;
+				}
 			}
 			catch (Exception ex)
 			{
@@ -399,9 +407,11 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 			XmlDocument result = null;
 			
 			try{
-				Stream rptXml = this.GetType().Assembly.GetManifestResourceStream(ReportFullName);
-				result = new XmlDocument();
-				result.Load(rptXml);
+				using (Stream rptXml = this.GetType().Assembly.GetManifestResourceStream(ReportFullName))
+				{
+					result = new XmlDocument();
+					result.Load(rptXml);
+				}
 				
 				ReportLocalizer rptLoc = new ReportLocalizer(ReportFullName.Replace(".rdlc",String.Empty), this.GetType());
 				Dictionary<string, string> LabelsList = rptLoc.LabelsList;
@@ -634,8 +644,9 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 		private void btnGetReport_Click(object sender, EventArgs e)
 		{
 			pnlParameters.Enabled = false;
-			// The detail tables are cleared before the request, so the merged response replaces
+			// The tables are cleared before the request, so the merged response replaces
 			// the earlier rows instead of adding to them.
+			dataset.ww_MyCompany.Clear();
 			dataset.Tables["DocumentRS1"].Clear();
 			dataset.Tables["DocumentRS2"].Clear();
 			PrepareReport();
