@@ -64,8 +64,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO.Forms
                 DetailsGridBase.FormatColumn(DetailsGridBase.GetColumnByKey(gridProducts, "ReceivedQuantity"), "Received Qty", false, DetailsGridBase.ColumnFormat.Integer, Infragistics.Win.HAlign.Right, 3, 50);
                 DetailsGridBase.FormatColumn(DetailsGridBase.GetColumnByKey(gridProducts, "Cost"), "Cost", false, DetailsGridBase.ColumnFormat.Money, Infragistics.Win.HAlign.Right, 4, 50);
 
-                // A failed cast or a null document is swallowed by the empty catch, leaving the
-                // grid empty instead of raising an error.
+                // A failed cast or a null document is reported to the user by the catch below.
                 foreach (Documents.CommodityWirelessDetail detail in ((Processes.PurchaseOrder.CommodityWirelessDocument)this.Document).Details)
                 {
                     // Only inventory type 2 rows are checked. Ordering 5 with 3 serials scanned
@@ -78,7 +77,10 @@ namespace ValnoLia.Documents.UI.Components.Document.PO.Forms
                 // otherwise.
                 DetailsGridBase.GetColumnByKey(gridProducts, "Cost").Hidden = WirelessClient.ApplicationClient.ItemPermission("M026A002S001F001") != wscommon.Accessible.AccessAllowed;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 // EndUpdate sits in finally so the grid repaints even when formatting or row
