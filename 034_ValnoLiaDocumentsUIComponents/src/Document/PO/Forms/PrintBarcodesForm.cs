@@ -34,6 +34,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO.Forms
         WirelessDocument documentToPrint;
         GridHelper gridHelper;
         private RemovePencilDrawFilter drawFilter = new RemovePencilDrawFilter();
+        private bool retailPricesPending;
 
         const string InventoryTypesListKey = "InventoryTypes";
 
@@ -158,7 +159,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO.Forms
                 }
             }
 
-            this.buttonContinue.Enabled = btnContiune;
+            this.buttonContinue.Enabled = btnContiune && !this.retailPricesPending;
         }
 
         /// <summary>
@@ -199,10 +200,12 @@ namespace ValnoLia.Documents.UI.Components.Document.PO.Forms
                     where += ")";
 
                     sm.Where = where;
-                    this.SendRequest(
+                    this.retailPricesPending = true;
+                    if (!this.SendRequest(
                         new onResponseFunctionPointer(this.onResponseProductsRetailPrice),
                         sm.ToString(),
-                        true);
+                        true))
+                        this.retailPricesPending = false;
                     break;
                 default:
                     this.buttonContinue.Enabled = true;
@@ -265,6 +268,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO.Forms
                     WirelessClient.ApplicationClient.WriteExceptionToLog(ex);
                 }
             }
+            this.retailPricesPending = false;
             this.buttonContinue.Enabled = true;
         }
 
