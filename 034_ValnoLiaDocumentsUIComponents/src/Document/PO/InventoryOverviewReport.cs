@@ -94,7 +94,8 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
             // The filter form is located by name at run time, so a rename or a move out of the
             // ClientLibrary assembly makes t null and this handler fails.
             Type t = Type.GetType("WirelessClient.Manage.Inventory.InventoryFilterForm, ClientLibrary");
-            Form frm = Activator.CreateInstance(t, new object[] { dataset }) as Form;
+            using (Form frm = Activator.CreateInstance(t, new object[] { dataset }) as Form)
+            {
             DialogResult d = frm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
 			if (DialogResult.OK == d)
 			{
@@ -104,6 +105,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
                 vCategoryID = (int)t.GetProperty("CategoryID").GetValue(frm, null);
                 vDepartmentID = (int)t.GetProperty("DepartmentID").GetValue(frm, null);
 			}
+            }
 		}
 		#endregion
 		#region Implemented abstract methods
