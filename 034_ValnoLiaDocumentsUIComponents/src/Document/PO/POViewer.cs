@@ -642,8 +642,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
                 }
 
                 // Serial-tracked lines whose serial count does not match their quantity stop the
-                // post here. The dialog opens and the method returns with the edit still open,
-                // neither applied nor cancelled.
+                // post here. The dialog opens and the method returns with the edit cancelled.
                 if ((int)DocumentTypes.PurchaseOrderReceiving == this.Document.DocumentTypeID && !this.IsAllProductsReceived)
                 {
                     // Asks for entering not-received products.
@@ -652,6 +651,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
                             this.Document as PurchaseOrderReceiving);
                     frm.ShowDialog(this);
 
+                    this.Document.CancelEdit();
                     return;
                 }
                 else
@@ -701,8 +701,8 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
             }
             catch (Exception)
             {
-                // Any other failure is rolled back the same way and swallowed, so the barcode
-                // prompt below runs only after a successful post.
+                // Any other failure is rolled back the same way, rethrown when interactive and
+                // otherwise swallowed, so the barcode prompt below runs only after a successful post.
                 string lastDocNum = this.Document.DocumentNumber;
 
                 this.Document.CancelEdit();
@@ -711,6 +711,12 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
                 {
                     this.Document.DocumentNumber = lastDocNum;
                 }
+
+                if (isInteractive)
+                {
+                    throw;
+                }
+
                 return;
             }
 
