@@ -72,12 +72,15 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
                 {
                     var responseMsg = wscommon.ResponseMessage.RestoreObject(response);
 
-                    // Cleared before the merge so repeated responses do not add duplicate rows.
-                    dataset.vw_DepartmentsCategories.Clear();
-
                     using (var ds = new DataSet())
                     {
                         ds.ReadXml(new StringReader(responseMsg.Data));
+                        // Cleared before the merge, only when the response carries this table, so
+                        // repeated responses do not add duplicate rows.
+                        if (ds.Tables.Contains(dataset.vw_DepartmentsCategories.TableName))
+                        {
+                            dataset.vw_DepartmentsCategories.Clear();
+                        }
                         WW.Common.Data.CDataSetUtils.MergeColumnDataTypeAware(dataset, ds);
                     }
                 }
@@ -123,7 +126,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
         private void btnSetFilter_Click(object sender, EventArgs e)
         {
             var type = Type.GetType("WirelessClient.Manage.Sales.ProductFilterForm, ClientLibrary");
-            var frm = Activator.CreateInstance(type, new object[] { dataset }) as Form;
+            using (var frm = Activator.CreateInstance(type, new object[] { dataset }) as Form)
             if (DialogResult.OK == frm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm))
             {
                 this.tbFilter.Text = type.GetProperty("FilterString").GetValue(frm, null).ToString();
@@ -205,7 +208,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
             }
 
             // Both requests share onLoadingResponse, which clears the departments table before
-            // each merge.
+            // a merge that carries it.
             wscommon.SelectMessage reqMsgDepCatPrd = new wscommon.SelectMessage("vw_CarriersGroupsPlans");
             if (SendRequest(new onResponseFunctionPointer(onLoadingResponse), reqMsgDepCatPrd.ToString()))
             {
