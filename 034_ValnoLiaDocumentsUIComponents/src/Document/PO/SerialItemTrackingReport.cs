@@ -347,6 +347,8 @@ namespace ValnoLia.Documents.UI.Components.Document.PO {
                     productManager.Shown += new EventHandler(OnShown);
                     productManager.Closed += new EventHandler(OnClosed);
                     productManager.Show();
+                } else {
+                    EnableControls(true);
                 }
             } catch (Exception e) {
                 EnableControls(true);
