@@ -26,7 +26,9 @@ namespace ValnoLia.Documents.UI.Components.Document
             Form wdForm = new WirelessDocumentSimpleForm(Document);
             // A form shown with ShowDialog cannot be an MDI child.
             wdForm.MdiParent = null;
-			return wdForm.ShowDialog(ParentForm);
+			DialogResult result = wdForm.ShowDialog(ParentForm);
+			wdForm.Dispose();
+			return result;
 		}
         public static DialogResult ShowSemiModalDialog(Type DocumentType, out Object Document, Form ParentForm)
         {
@@ -61,7 +63,9 @@ namespace ValnoLia.Documents.UI.Components.Document
         {
             Form wdForm = new WirelessDocumentSimpleForm(Document);
             wdForm.MdiParent = null;
-            return wdForm.ShowDialog(ParentForm);
+            DialogResult result = wdForm.ShowDialog(ParentForm);
+            wdForm.Dispose();
+            return result;
         }
     }
 }
