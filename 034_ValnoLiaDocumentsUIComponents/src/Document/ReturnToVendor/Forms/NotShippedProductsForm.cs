@@ -17,7 +17,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor.Forms
 
         /// <summary>
         /// Stays null with the parameterless constructor. Loading the form then throws at
-        /// Document.Details, and the empty catch swallows it.
+        /// Document.Details.
         /// </summary>
         private ReturnShipping document = null; // internal doc variable
 
@@ -74,8 +74,8 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor.Forms
             pictureBoxIconStop.Image = SystemIcons.Exclamation.ToBitmap();
             gridProducts.BeginUpdate();
 
-            // Any exception stops filling where it happened, and the rows added so far stay.
-            // Column formatting and rows are not guaranteed to be complete.
+            // Any exception stops filling where it happened and is passed on, so an incomplete
+            // list is not shown as the full one.
             try
             {
                 // Formatting runs after InitializeComponent, so these captions, positions and
@@ -114,7 +114,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor.Forms
                     }
                 }
             }
-            catch { }
+            catch { throw; }
             finally
             {
                 // EndUpdate stays in finally so the grid repaints even when the try block throws.
