@@ -252,6 +252,14 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor.Forms
             {
                 this.components.Dispose();
             }
+            if (disposing && _container != null)
+            {
+                var catalog = _container.Catalog;
+                _container.Dispose();
+                if (catalog != null)
+                    catalog.Dispose();
+                _container = null;
+            }
             base.Dispose(disposing);
         }
 
