@@ -572,9 +572,13 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
 
             DialogResult result = form.ShowDialog(ApplicationClient.ApplicationMainForm);
             if (result == DialogResult.Cancel)
+            {
+                form.Dispose();
                 return;
+            }
 
             this.sbxESN.Text = form.SelectedRecords;
+            form.Dispose();
         }
 
         private void toolbarsManager_ToolClick(object sender, Infragistics.Win.UltraWinToolbars.ToolClickEventArgs e)
@@ -617,6 +621,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
 
             if (((IWirelessForm)this).TryCloseForm())
             {
+                bHasChanges = false;
                 this.Close();
 
                 return true;
@@ -903,6 +908,10 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                         {
                             cell.Value = DBNull.Value;
                         }
+                        cell.Row.Update();
+                        RMAReconciliationSchema.RMAReconciliationRow dataRow = (cell.Row.ListObject as DataRowView).Row as RMAReconciliationSchema.RMAReconciliationRow;
+                        dataRow.Balance = dataRow.Cost - dataRow.RestockingFee - dataRow.Paid - dataRow.PaymentCredit;
+                        dataRow.IsModified = true;
                         recalculateValue();
                         recalcTotals();
                     }
@@ -911,9 +920,11 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
             else if (gridData.Focused && gridData.ActiveCell != null && "PaymentCredit" == gridData.ActiveCell.Column.Key && keyData == Keys.Return && ((gridData.CurrentState & Infragistics.Win.UltraWinGrid.UltraGridState.InEdit) == Infragistics.Win.UltraWinGrid.UltraGridState.InEdit))
             {
                 // Return commits the edit by deactivating the cell, then re-enters edit mode on
-                // the cell that becomes active next. Returning true keeps the form's AcceptButton,
+                // the same cell. Returning true keeps the form's AcceptButton,
                 // Search, from firing.
+                UltraGridCell activeCell = gridData.ActiveCell;
                 gridData.PerformAction(UltraGridAction.DeactivateCell);
+                gridData.ActiveCell = activeCell;
                 gridData.ActiveCell.Column.CellActivation = Activation.AllowEdit;
                 gridData.PerformAction(UltraGridAction.EnterEditMode);
                 gridData.ActiveCell.Selected = false;
@@ -938,6 +949,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
             {
                 editorControlRMANum.Text = f.Value;
             }
+            f.Dispose();
         }
 
         #region common
@@ -1022,7 +1034,10 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                 int statusID = form.StatusID;
 
                 if (value == null && statusID == -1)
+                {
+                    form.Dispose();
                     return;
+                }
 
                 if (gridData.Selected.Cells.Count > 0)
                 {
@@ -1091,6 +1106,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                 recalcTotals();
                 updateToolbars();
             }
+            form.Dispose();
         }
         /// <summary>
         /// Sends only rows flagged IsModified, with an Additional header row. Returns false when
@@ -1129,7 +1145,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                     mydatarows.RMAReconciliation.LoadDataRow(row.ItemArray, true);
                 }
             }
-            if (rmaReconciliationSchema.RMAReconciliation.Rows.Count == 0)
+            if (mydatarows.RMAReconciliation.Rows.Count == 0)
             {
                 //disable post button
                 bHasChanges = false;
@@ -1137,6 +1153,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                 //refresh screen
                 if (!fromSearch)
                     buttonSearch_Click(buttonSearch, EventArgs.Empty);
+                return true;
             }
 
             PostForm frm = new PostForm(cmbReturnType.SelectedItem.DisplayText);
@@ -1148,6 +1165,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                 DialogResult dialogResult = frm.ShowDialog(ApplicationClient.ApplicationMainForm);
                 if (DialogResult.Cancel == dialogResult)
                 {
+                    frm.Dispose();
                     return false;
                 }
             }
@@ -1184,6 +1202,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                 if (dataset.Message.Rows.Count > 0)
                 {
                     MessageBox.Show(this, dataset.Message[0].ErrorMessage, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    frm.Dispose();
                     return false;
                 }
 
@@ -1205,9 +1224,11 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
             catch (Exception Ex)
             {
                 WorkspaceCore.HandleException(Ex);
+                frm.Dispose();
                 return false;
             }
 
+            frm.Dispose();
             bHasChanges = false;
             updateToolbars();
             //refresh screen
