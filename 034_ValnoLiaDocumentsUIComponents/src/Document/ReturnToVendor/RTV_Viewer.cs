@@ -506,7 +506,6 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                 {
                     NotShippedProductsForm messageForm = new NotShippedProductsForm(this.Document as ReturnShipping);
                     messageForm.ShowDialog(this);
-                    this.Document.CancelEdit();
                     throw new DocumentNotValidException();
                 }
 
@@ -558,11 +557,12 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                         }));
 
                         // A failed request returns before base.Post, so nothing is posted. The
-                        // edit begun above is left open, and only the wait dialog is closed by
+                        // edit begun above is cancelled, and the wait dialog is closed by
                         // finally.
                         if (!res.IsSuccess)
                         {
                             MessageBox.Show(res.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            this.Document.CancelEdit();
                             return;
                         }
 
@@ -622,6 +622,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                 {
                     this.Document.DocumentNumber = tempDocNumber;
                 }
+                throw;
             }
             finally
             {
@@ -688,6 +689,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                 {
                     this.Document.DocumentNumber = tempDocNumber;
                 }
+                throw;
             }
         }
 
@@ -1083,7 +1085,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
                     }
                 }
 
-                this.FillSenderAddress(NewSenderVersionID);
+                this.FillSenderAddress(this.Document.SenderID);
 
             }
             catch (Exception ex)
@@ -1262,7 +1264,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
         /// </summary>
         private void cbxShipperServicetype_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (Document.ShipperServiceId != (int) cbxShipperServicetype.SelectedItem.DataValue)
+            if (cbxShipperServicetype.SelectedItem != null && Document.ShipperServiceId != (int) cbxShipperServicetype.SelectedItem.DataValue)
             {
                 Document.ShipperServiceId = (int)cbxShipperServicetype.SelectedItem.DataValue;
             }
