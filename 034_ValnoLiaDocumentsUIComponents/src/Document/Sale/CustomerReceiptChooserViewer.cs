@@ -145,7 +145,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Sale {
 					this.Document.CreateBundledReturn = true;
 				if (validationResult.ValidationSucceeded)
 					return false;
-				else if (validationResult.ClientShouldUseRecommenedSelection && validationResult.ValidationSucceeded)
+				else if (validationResult.ClientShouldUseRecommenedSelection)
 				{
 					// Each row's Selected becomes true only if its ID appears in the recommended
 					// selection; every other row is unselected.
