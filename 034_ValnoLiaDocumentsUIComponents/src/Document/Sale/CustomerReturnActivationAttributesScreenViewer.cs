@@ -78,6 +78,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Sale
 
         private void Grid_Enter(object sender, EventArgs e)
         {
+            this.Grid.Enter -= new EventHandler(Grid_Enter);
             // Assumes at least one row; the component opens the dialog only when there is one
             // returned activation or more.
             this.Grid.ActiveCell = this.Grid.Rows[0].Cells["Reason"];
