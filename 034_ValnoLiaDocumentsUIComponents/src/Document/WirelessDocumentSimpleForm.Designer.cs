@@ -222,6 +222,10 @@ namespace ValnoLia.Documents.UI.Components.Document
 					{ 
 						return false;
 					}
+					finally
+					{
+						ConfirmationForm.Dispose();
+					}
 				}
 			}
 
