@@ -235,7 +235,8 @@ namespace ValnoLia.Documents.UI.Components.DraftChooser
 					index = 0;
 				}
 
-				comboEditorStores.SelectedIndex = index;
+				if( comboEditorStores.Items.Count > 0 )
+					comboEditorStores.SelectedIndex = index;
 			}
 
 			gridDocuments.DisplayLayout.Bands[0].Columns["TotalAmount"].Hidden =
@@ -344,7 +345,7 @@ namespace ValnoLia.Documents.UI.Components.DraftChooser
 				ValnoLia.Documents.Client.Management.DocumentType dt =
 					ValnoLia.Documents.UI.Dictionaries.DictionarySource.LookupDictionaryObject( "DocumentTypes", this.documentTypeID, false ) as ValnoLia.Documents.Client.Management.DocumentType;
 
-				string selectedItemValue = comboEditorStores.SelectedItem.DataValue.ToString();
+				string selectedItemValue = comboEditorStores.SelectedItem != null ? comboEditorStores.SelectedItem.DataValue.ToString() : comboEditorStores.Text;
 				int visibledCount = 0;
                 UltraGridRow currRow = null;
 				foreach( UltraGridRow row in gridDocuments.Rows )
