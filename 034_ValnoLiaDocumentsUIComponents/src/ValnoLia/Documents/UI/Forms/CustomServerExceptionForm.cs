@@ -76,7 +76,7 @@ namespace ValnoLia.Documents.UI.Forms
         {
             try
             {
-                CustomServerExceptionForm form = new CustomServerExceptionForm(Exception.Message);
+                using (CustomServerExceptionForm form = new CustomServerExceptionForm(Exception.Message))
                 form.ShowDialog(WorkspaceCore.MdiParent);
             }
             catch
@@ -87,7 +87,7 @@ namespace ValnoLia.Documents.UI.Forms
         {
             try
             {
-                CustomServerExceptionForm form = new CustomServerExceptionForm(message);
+                using (CustomServerExceptionForm form = new CustomServerExceptionForm(message))
                 form.ShowDialog(WorkspaceCore.MdiParent);
             }
             catch
