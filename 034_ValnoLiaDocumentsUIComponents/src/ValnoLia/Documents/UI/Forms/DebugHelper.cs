@@ -188,6 +188,10 @@ namespace ValnoLia.Documents.UI.Forms
                 // A timeout of -1 means wait forever. The loop only notices that fRunning was
                 // cleared after this wait returns.
                 win32_helper.Win32_WaitForSingleObject(hReady, -1);
+                if (!fRunning)
+                {
+                    break;
+                }
 
                 // The shared buffer holds the sender's process id in its first 4 bytes, followed
                 // by the message text starting at offset 4.
@@ -249,7 +253,7 @@ namespace ValnoLia.Documents.UI.Forms
             // already exist under those names.
             hReady = win32_helper.Win32_CreateEvent(new IntPtr(0), false, false, "DBWIN_DATA_READY");
             // Each step runs only if the previous handle was created. When a later step fails,
-            // handles created earlier are left open.
+            // handles created earlier are closed again.
             if (hReady != new IntPtr(0))
             {
                 hAck = win32_helper.Win32_CreateEvent(new IntPtr(0), false, false, "DBWIN_BUFFER_READY");
@@ -269,16 +273,22 @@ namespace ValnoLia.Documents.UI.Forms
                         else
                         {
                             ErrorMsg = "Error to map file";
+                            CloseAndClear(ref hSharedFile);
+                            CloseAndClear(ref hAck);
+                            CloseAndClear(ref hReady);
                         }
                     }
                     else
                     {
                         ErrorMsg = "Error to create memory map file DBWIN_BUFFER";
+                        CloseAndClear(ref hAck);
+                        CloseAndClear(ref hReady);
                     }
                 }
                 else
                 {
                     ErrorMsg = "Error to create event DBWIN_BUFFER_READY";
+                    CloseAndClear(ref hReady);
                 }
             }
             else
@@ -289,15 +299,21 @@ namespace ValnoLia.Documents.UI.Forms
             return Result;
         } // Initialize(void)
 
+        private static void CloseAndClear(ref IntPtr handle)
+        {
+            win32_helper.Win32_CloseHandle(handle);
+            handle = IntPtr.Zero;
+        }
+
         // DeInitialize(void) : Use to stop other app to sent debug strings
         public bool DeInitialize()
         {
             // set default to false
             bool Result = false;
 
-            // The && operators short-circuit, so once one call fails the remaining handles are not
-            // released. hSharedFile is not closed here.
-            if (win32_helper.Win32_CloseHandle(hReady) && win32_helper.Win32_CloseHandle(hAck) && win32_helper.Win32_UnmapViewOfFile(hShareAddress))
+            // The & operators do not short-circuit, so every handle is released even when an
+            // earlier call fails.
+            if (win32_helper.Win32_CloseHandle(hReady) & win32_helper.Win32_CloseHandle(hAck) & win32_helper.Win32_UnmapViewOfFile(hShareAddress) & win32_helper.Win32_CloseHandle(hSharedFile))
             {
                 Result = true;
             }
@@ -323,12 +339,12 @@ namespace ValnoLia.Documents.UI.Forms
         {
             try
             {
-                bool Result = false;
+                bool Result = true;
 
                 fRunning = false;
                 // Signalling the ready event wakes the reader out of its infinite wait so it can
-                // see fRunning is false. Nothing in the buffer was written for that wake-up, yet
-                // the loop body still runs once and handlers still get an event.
+                // see fRunning is false. Nothing in the buffer was written for that wake-up, so
+                // the reader leaves the loop without raising an event.
                 win32_helper.Win32_SetEvent(hReady);
                 // Any exception thrown here lands in the catch below.
                 workingThread.Abort();
@@ -336,8 +352,8 @@ namespace ValnoLia.Documents.UI.Forms
             }
             catch
             {
-                // True is returned only when stopping threw. The normal path returns false.
-                return true;
+                // False is returned only when stopping threw. The normal path returns true.
+                return false;
             }
         }
         #endregion
