@@ -22,6 +22,7 @@ namespace ValnoLia.Documents.UI.Service
         public ProcessorForm()
         {
             _event = new System.Threading.AutoResetEvent(false);
+            this.Disposed += (s, e) => _event.Close();
         }
         public String ProcessRequest(string msg)
         {
