@@ -70,8 +70,9 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter.Controls
 
         public void Reset()
         {
-            foreach (Control ctrl in flowLayoutPanel.Controls)//UltraLabel
+            for (int i = flowLayoutPanel.Controls.Count - 1; i >= 0; i--)
             {
+                Control ctrl = flowLayoutPanel.Controls[i];//UltraLabel
                 ctrl.Parent = null;
                 ctrl.Dispose();
             }
