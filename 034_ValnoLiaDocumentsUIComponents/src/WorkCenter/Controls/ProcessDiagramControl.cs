@@ -130,8 +130,11 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter.Controls {
             }
             CustomDiagramControl = null;
             action2button.Clear();
-            foreach (Control control in panelContainer.Controls) {
+            Control[] oldControls = new Control[panelContainer.Controls.Count];
+            panelContainer.Controls.CopyTo(oldControls, 0);
+            foreach (Control control in oldControls) {
                 control.Parent = null;
+                control.Dispose();
             }
             panelContainer.Controls.Clear();
             // Forces the pending repaint right away so the old buttons and arrows disappear.
@@ -144,6 +147,10 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter.Controls {
         /// <param name="Counters">Count of drafts (key is the action ID)</param>
         public void Refresh(Dictionary<int, int> Counters) {
             try {
+                if (InvokeRequired) {
+                    Invoke(new MethodInvoker(delegate { Refresh(Counters); }));
+                    return;
+                }
                 switch (DiagramType) {
                     case DiagramTypeEnum.Automatic:
                         foreach (ClientAction key in action2button.Keys) {
