@@ -212,7 +212,10 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter
                         // valid after the stream is disposed.
                         using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(op.NormalImg)))
                         {
-                            newTool.SharedProps.AppearancesLarge.Appearance.Image = new Bitmap(Image.FromStream(ms));
+                            using (Image img = Image.FromStream(ms))
+                            {
+                                newTool.SharedProps.AppearancesLarge.Appearance.Image = new Bitmap(img);
+                            }
                         }
                     }
 
@@ -308,12 +311,15 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter
                             // visit to a process the cache is empty, so every action shows 0 until
                             // the background load calls Refresh.
                             int draftCount = 0;
-                            if (counters.ContainsKey(SelectedProcess.ID))
+                            lock (counters)
                             {
-                                Dictionary<int, int> dicSelectedProcessID = counters[SelectedProcess.ID];
-                                if (dicSelectedProcessID.ContainsKey(kvp.Value.ID))
+                                if (counters.ContainsKey(SelectedProcess.ID))
                                 {
-                                    draftCount = dicSelectedProcessID[kvp.Value.ID];
+                                    Dictionary<int, int> dicSelectedProcessID = counters[SelectedProcess.ID];
+                                    if (dicSelectedProcessID.ContainsKey(kvp.Value.ID))
+                                    {
+                                        draftCount = dicSelectedProcessID[kvp.Value.ID];
+                                    }
                                 }
                             }
                             CA.DraftsCount = draftCount;
@@ -376,13 +382,16 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter
                     
                     int storeID = WorkspaceCore.GetCurrentLoginedStoreID();
                     Dictionary<int, int> dic = DraftCounterManager.GetDraftCount(process, storeID, userID);
-                    if (counters.ContainsKey(process))
+                    lock (counters)
                     {
-                        counters[process] = dic;
-                    }
-                    else
-                    {
-                        counters.Add(process, dic);
+                        if (counters.ContainsKey(process))
+                        {
+                            counters[process] = dic;
+                        }
+                        else
+                        {
+                            counters.Add(process, dic);
+                        }
                     }
                     // Called from the worker thread. The newest result is pushed to the diagram
                     // even if the user has since switched to another process.
@@ -436,6 +445,7 @@ namespace ValnoLia.Documents.UI.Components.WorkCenter
         {
             try
             {
+                ValnoLia.Documents.UI.Dictionaries.DictionariesUpdater.UpdateWorkCenterEvent -= DictionariesUpdater_UpdateWorkCenterEvent;
                 WorkCenterForm.Workcenters.Remove(this);
             }
             catch { }
