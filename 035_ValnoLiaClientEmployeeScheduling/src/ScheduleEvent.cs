@@ -223,14 +223,19 @@ namespace ValnoLia.Client.EmployeeScheduling
         }
 
         /// <summary>
-        /// Pushes the current row values onto the existing appointments. In manager mode
-        /// Appointments[0] must exist; it throws when creation added nothing, for example a request
-        /// whose employee was not found.
+        /// Pushes the current row values onto the existing appointments. In manager mode nothing
+        /// is updated when creation added no appointments, for example a request whose employee
+        /// was not found.
         /// </summary>
         public void Refresh()
         {
             if (this.helper.IsManagerMode)
             {
+                if (Appointments.Count == 0)
+                {
+                    return;
+                }
+
                 if (this.EventType == EventType.CorporateEvent)
                 {
                     this.ownerKey = row.StoreId.ToString();
@@ -397,11 +402,11 @@ namespace ValnoLia.Client.EmployeeScheduling
                 }
                 this.ownerKey = empl.home_Store_ID.ToString();
                 AddAppointment(empl.fullname, row.StartDate, row.EndDate, this.ownerKey);
-                // AvailableStores is split on commas as is; an empty string gives one empty key
-                // and entries with spaces will not equal the home key.
+                // AvailableStores is split on commas as is; empty keys are skipped and entries
+                // with spaces will not equal the home key.
                 foreach (string otherStore in empl.AvailableStores.Split(','))
                 {
-                    if (this.ownerKey != otherStore)
+                    if (otherStore.Length != 0 && this.ownerKey != otherStore)
                     {
                         AddAppointment(empl.fullname, row.StartDate, row.EndDate, otherStore);
                     }
@@ -481,6 +486,10 @@ namespace ValnoLia.Client.EmployeeScheduling
                 ap.Appearance.Image = helper.ImageList.Images[helper.appConfig.ConflictedImageIndex];
                 ap.Appearance.ImageHAlign = HAlign.Left;
                 ap.Appearance.ImageVAlign = VAlign.Top;
+            }
+            else
+            {
+                ap.Appearance.Image = null;
             }
         }
 
@@ -605,8 +614,9 @@ namespace ValnoLia.Client.EmployeeScheduling
         }
 
         /// <summary>
-        /// Applies a drag or resize back to the row. The owner key must parse as an int and is
-        /// taken as the new store id. Work shifts also need the employee allowed at that store.
+        /// Applies a drag or resize back to the row. The owner key must parse as an int; in manager
+        /// mode it is taken as the new store id, otherwise the row's store is kept. Work shifts
+        /// also need the employee allowed at that store.
         /// Spans ending on a different day are rejected. On rejection, Refresh snaps the
         /// appointment back to the row values.
         /// </summary>
@@ -615,12 +625,15 @@ namespace ValnoLia.Client.EmployeeScheduling
             int newStoreId = -1;
             if (int.TryParse(ap.OwnerKey, out newStoreId))
             {
+                if (!this.helper.IsManagerMode)
+                {
+                    newStoreId = row.StoreId;
+                }
                 if ((this.EventType != EventType.WorkTimeEvent) ||
                     this.helper.CheckEmployee4Store(newStoreId, this.row.EmployeeId))
                 {
-                    // Compares only the day of the month, so an end on the same day number in a
-                    // later month also passes.
-                    if (ap.StartDateTime.Day == ap.EndDateTime.Day)
+                    // Compares the calendar date, so the span must start and end on the same day.
+                    if (ap.StartDateTime.Date == ap.EndDateTime.Date)
                     {
                         row.StoreId = newStoreId;
                         row.StartDate = ap.StartDateTime;
@@ -895,11 +908,10 @@ namespace ValnoLia.Client.EmployeeScheduling
                 Contract.Schedule.Sys_usersRow empl = helper.FindEmployee(row.EmployeeId);
                 nr.Employee = empl != null ? empl.fullname : string.Empty;
 
-                // Assumes the employee was found; empl and store are used without null checks
-                // here.
-                Contract.Schedule.StoreRow store = helper.FindStore(empl.home_Store_ID);
+                // A missing employee or home store leaves the store column empty.
+                Contract.Schedule.StoreRow store = empl != null ? helper.FindStore(empl.home_Store_ID) : null;
 
-                nr.Store = store.DisplayName;
+                nr.Store = store != null ? store.DisplayName : string.Empty;
 
                 nr.EventText = this.helper.GetRequestStatusText((RequestStatus)row.RequestStatus) + " " + this.helper.GetEventTypeText(EventType);
 
