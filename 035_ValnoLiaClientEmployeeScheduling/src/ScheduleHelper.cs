@@ -472,7 +472,10 @@ namespace ValnoLia.Client.EmployeeScheduling
 				return;
 			}
 			storeNode.Remove();
-			SetOwnerVisible(store.Id, false);
+			if (isManagerMode)
+			{
+				SetOwnerVisible(store.Id, false);
+			}
 		}
 
 		private UltraTreeNode FindStoreNode(int storeId)
@@ -734,8 +737,8 @@ namespace ValnoLia.Client.EmployeeScheduling
 			}
 		}
 		/// <summary>
-		/// FindStore returns null for a store outside the allowed list, and store.Active then
-		/// throws.
+		/// FindStore returns null for a store outside the allowed list; such a store is not cloned
+		/// into the list.
 		/// </summary>
 		public void SetStoreComboBoxValue(ComboBox cb, int selectedId)
 		{
@@ -744,7 +747,7 @@ namespace ValnoLia.Client.EmployeeScheduling
 				return;
 			}
 			StoreRow store = FindStore(selectedId);
-			if (!store.Active)
+			if (store != null && !store.Active)
 			{
 				StoreDataTable table = cb.DataSource as StoreDataTable;
 				if (table != null)
@@ -815,8 +818,8 @@ namespace ValnoLia.Client.EmployeeScheduling
 				ev.Row.Id = id;
 				ev.Modified = true;
 
-				// ev.Id is still -1 here, so EventsAdd leaves the copy out of the hash. It is then
-				// reachable only through the Events list, not through GetEventById.
+				// EventsAdd lists the copy while ev.Id is still -1; the Id setter then hashes it, so
+				// GetEventById finds it.
 				EventsAdd(ev);
 				ev.Id = id;
 			}
@@ -827,7 +830,7 @@ namespace ValnoLia.Client.EmployeeScheduling
 			foreach (UltraTreeNode storeNode in employeesTree.Nodes)
 			{
 				int storeId = (int)storeNode.Tag;
-				if (LoadSchedule(year, month, storeId))
+				if (LoadSchedule(year, month, storeId) && DictionaryFasade.CheckPerm("M020A018S001F003"))
 				{
 					LoadAndAssignConflicts();
 				}
@@ -863,13 +866,12 @@ namespace ValnoLia.Client.EmployeeScheduling
 			return true;
 		}
 		/// <summary>
-		/// Steps month by month from startDate. If startDate is late in a month and endDate falls
-		/// earlier in the last month's day range, that last month is not reached. For example, Jan
-		/// 31 to Feb 15 steps to Feb 29 or Mar 1 and loads only January.
+		/// Steps month by month from the first day of startDate's month, so every month up to
+		/// endDate's is reached. For example, Jan 31 to Feb 15 loads January and February.
 		/// </summary>
 		public void LoadSchedule(DateTime startDate, DateTime endDate)
 		{
-			for (DateTime date = startDate; date <= endDate; date = date.AddMonths(1))
+			for (DateTime date = new DateTime(startDate.Year, startDate.Month, 1); date <= endDate; date = date.AddMonths(1))
 			{
 				foreach (StoreRow store in stores)
 				{
@@ -905,7 +907,8 @@ namespace ValnoLia.Client.EmployeeScheduling
 		}
 		/// <summary>
 		/// Deletes go first in their own pass, then inserts for Id -1 and updates for the rest. Ids
-		/// returned by the inserts are not stored back, so a second save inserts again.
+		/// returned by the inserts are stored back and Modified is cleared, so a second save does
+		/// not insert again.
 		/// </summary>
 		public void SaveSchedule()
 		{
@@ -922,12 +925,15 @@ namespace ValnoLia.Client.EmployeeScheduling
 				{
 					if (e.Id == -1)
 					{
-						ESServerManager.InsertScheduleEvent(e.Row);
+						int id = ESServerManager.InsertScheduleEvent(e.Row);
+						e.Row.Id = id;
+						e.Id = id;
 					}
 					else
 					{
 						ESServerManager.UpdateScheduleEvent(e.Row);
 					}
+					e.Modified = false;
 				}
 			}
 		}
@@ -1133,7 +1139,7 @@ namespace ValnoLia.Client.EmployeeScheduling
 			int firstMon = (week - 1) * 7 - DayOfWeek(firstJan.DayOfWeek);
 			firstJan = firstJan.AddDays(firstMon);
 			month1 = firstJan.Month;
-			month2 = firstJan.AddDays(7).Month;
+			month2 = firstJan.AddDays(6).Month;
 			return (month1 != month2);
 		}
 		private int DayOfWeek(DayOfWeek day)
@@ -1333,13 +1339,14 @@ namespace ValnoLia.Client.EmployeeScheduling
 			EventsRemove(ev);
 		}
 		/// <summary>
-		/// The clone keeps the source Id, so with a real id EventsAdd throws on the duplicate hash
-		/// key.
+		/// The clone gets Id -1, so it is treated as new and is not hashed until it is saved.
 		/// </summary>
 		public ScheduleEvent Duplicate(ScheduleEvent ev)
 		{
 			ScheduleEventRow row = DictionaryFasade.Clone(ev.Row, EventsDataTable);
+			row.Id = -1;
 			ScheduleEvent newScheduleEvent = new ScheduleEvent(this, row, appConfig.GetAppearance(ev.EventType, false));
+			newScheduleEvent.Id = -1;
 			EventsAdd(newScheduleEvent);
 			return newScheduleEvent;
 		}
