@@ -331,7 +331,7 @@ namespace ValnoLia.Client.EmployeeScheduling
             if (row.Active == false)
             {
                 Sys_usersDataTable workingCopy = cb.DataSource as Sys_usersDataTable;
-                if (workingCopy != null)
+                if (workingCopy != null && workingCopy.Select("Id = " + selectedId).Length == 0)
                     workingCopy.AddSys_usersRow(DictionaryFasade.Clone(row, workingCopy));
             }
             cb.SelectedValue = selectedId;
@@ -555,7 +555,10 @@ namespace ValnoLia.Client.EmployeeScheduling
         private void SetRequestTypeValueList(UltraGridColumn column, UltraGridBase grid, bool addEmptyItem)
         {
             if (column.Band.Layout.ValueLists.Exists(REQUESTTYPE_VALUE_LIST_KEY))
+            {
+                UltraGridHelper.SetColumnValueList(grid, column, REQUESTTYPE_VALUE_LIST_KEY, ValueListType.Combobox);
                 return;
+            }
             ValueList valueList = column.Band.Layout.ValueLists.Add(REQUESTTYPE_VALUE_LIST_KEY);
             if (addEmptyItem)
                 valueList.ValueListItems.Add(-1, "Any");
@@ -574,7 +577,10 @@ namespace ValnoLia.Client.EmployeeScheduling
         private void SetRequestStatusValueList(UltraGridColumn column, UltraGridBase grid, bool addEmptyItem)
         {
             if (column.Band.Layout.ValueLists.Exists(REQUESTSTATUS_VALUE_LIST_KEY))
+            {
+                UltraGridHelper.SetColumnValueList(grid, column, REQUESTSTATUS_VALUE_LIST_KEY, ValueListType.Combobox);
                 return;
+            }
             ValueList valueList = column.Band.Layout.ValueLists.Add(REQUESTSTATUS_VALUE_LIST_KEY);
             if (addEmptyItem)
                 valueList.ValueListItems.Add(-1, "Any");
