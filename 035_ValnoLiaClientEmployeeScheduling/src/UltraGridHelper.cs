@@ -490,7 +490,9 @@ namespace ValnoLia.Client.EmployeeScheduling
             UltraGridCell cell = null;
 
             type = grid.Rows[0].Cells[0].GetType();
-            cell = (UltraGridCell)grid.DisplayLayout.UIElement.ElementFromPoint(point).GetContext(type);
+            var elementUnderPoint = grid.DisplayLayout.UIElement.ElementFromPoint(point);
+            if (elementUnderPoint == null) { return; }
+            cell = (UltraGridCell)elementUnderPoint.GetContext(type);
 
             if (cell == null)
             {
