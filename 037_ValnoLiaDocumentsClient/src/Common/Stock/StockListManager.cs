@@ -19,9 +19,9 @@ namespace ValnoLia.Documents.Client.Common.Stock
             InvStockFilterSchema.InvStockRequestRow wsRow = (InvStockFilterSchema.InvStockRequestRow)wsDataSet.InvStockRequest.NewRow();
             // Locations are sent as a pipe-terminated list, e.g. location 12 becomes "12|".
             wsRow.LocationList = LocationId.ToString() + '|';
-            // This overload always requests reconciliation type 1; the ReconciliationTypeId
-            // argument is not sent.
-            wsRow.ReconciliationType = 1;
+            // This overload requests the reconciliation type given by the ReconciliationTypeId
+            // argument.
+            wsRow.ReconciliationType = ReconciliationTypeId;
             // The field list is comma-terminated; the service returns only these columns.
             wsRow.FieldList = "LocationID,ProductID,LastVersionID,UPC,Description,Serial,BinId,GradeCodeId,systemCategory,inventoryType,cost,";
             wsRow.ShowInTransfer = 0;
