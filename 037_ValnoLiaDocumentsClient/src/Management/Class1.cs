@@ -219,7 +219,7 @@ namespace ValnoLia.Documents.Client.Management
 
 		#region Properties
 		/// <summary>
-		/// Matches relations whose class includes Store and whose document type equals
+		/// Matches relations whose class is Undefined or includes Store and whose document type equals
 		/// DocumentTypeID. Bins repeated across relations appear once, compared by bin id, in
 		/// first-seen order.
 		/// </summary>
@@ -230,7 +230,7 @@ namespace ValnoLia.Documents.Client.Management
 				List<Bin> lst = new List<Bin>();
 				foreach (BinsRelation rel in _binRelation)
 				{
-					if (BinManager.ContainsClassType(rel.LocationClassType, LocationClassType.Store))
+					if (rel.LocationClassType == LocationClassType.Undefined || BinManager.ContainsClassType(LocationClassType.Store, rel.LocationClassType))
 						if (_docTypeID == rel.DocumentType)
 							if (!lst.Contains(rel.Bin))
 								lst.Add(rel.Bin);
