@@ -9,7 +9,7 @@ namespace ValnoLia.Documents.Client.Management
     /// </summary>
     public class WorkCenterManager
     {
-        private Dictionary<int, WorkCenter> _workCenters;
+        private volatile Dictionary<int, WorkCenter> _workCenters;
 
         public WorkCenterManager()
         {
@@ -46,16 +46,17 @@ namespace ValnoLia.Documents.Client.Management
                         if (null == this._workCenters)
                         {
                             List<WorkCenter> workCenters = WorkCenterFacade.GetWorkCenters();
-                            this._workCenters = new Dictionary<int, WorkCenter>();
+                            Dictionary<int, WorkCenter> loaded = new Dictionary<int, WorkCenter>();
                             // A null result from the facade leaves an empty cache, which is still
                             // treated as loaded.
                             if (null != workCenters)
                             {
                                 foreach (WorkCenter workCenter in workCenters)
                                 {
-                                    this._workCenters.Add(workCenter.ID, workCenter);
+                                    loaded.Add(workCenter.ID, workCenter);
                                 }
                             }
+                            this._workCenters = loaded;
                         }
                     }
                 }
