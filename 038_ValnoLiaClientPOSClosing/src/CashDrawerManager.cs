@@ -22,11 +22,17 @@ namespace ValnoLia.Client.POSClosing
                     cashDrawer.Open();
                     // OpenDrawer runs only when CheckHealth passes. Close follows whether or not
                     // the health check passed.
-                    if (cashDrawer.CheckHealth())
+                    try
                     {
-                        cashDrawer.OpenDrawer();
+                        if (cashDrawer.CheckHealth())
+                        {
+                            cashDrawer.OpenDrawer();
+                        }
                     }
-                    cashDrawer.Close();
+                    finally
+                    {
+                        cashDrawer.Close();
+                    }
                 }
             }
             catch (Exception ex)
@@ -47,11 +53,17 @@ namespace ValnoLia.Client.POSClosing
                     GenericCashDrawer cashDrawer = new GenericCashDrawer(Config.CASHDRAWER);
                     cashDrawer = new GenericCashDrawer(Config.CASHDRAWER);
                     cashDrawer.Open();
-                    if (cashDrawer.CheckHealth())
+                    try
                     {
-                        cashDrawer.OpenDrawer();
+                        if (cashDrawer.CheckHealth())
+                        {
+                            cashDrawer.OpenDrawer();
+                        }
                     }
-                    cashDrawer.Close();
+                    finally
+                    {
+                        cashDrawer.Close();
+                    }
                 }
             }
             catch (Exception ex)
