@@ -71,7 +71,7 @@ namespace ValnoLia.Client.POSClosing.Close
 
         private bool IsPermissionGranted()
         {
-            return WirelessClient.ApplicationClient.ItemPermission("M07701") == wscommon.Accessible.No;
+            return WirelessClient.ApplicationClient.ItemPermission("M07701") != wscommon.Accessible.No;
         }
 
         private bool IsShowBlindVarianceLabel()
