@@ -25,7 +25,7 @@ namespace ValnoLia.Client.POSClosing.Close
             denominations.Merge(Document.Denominations);
 
             // Modal dialog.
-            var form = new DenominationCountScreen(denominations) { MdiParent = null };
+            using (var form = new DenominationCountScreen(denominations) { MdiParent = null })
 
             // Response action after modal denomination dialog.
             if (form.ShowDialog(Screen) == DialogResult.OK)
