@@ -56,6 +56,7 @@ namespace ValnoLia.Client.POSClosing.Close
                 {
                 }
             }
+            denominationCounter.Dispose();
             #endregion
         }
 
