@@ -92,9 +92,9 @@ namespace ValnoLia.Client.POSClosing.Close
             if (Screen.buttonXReport.Enabled)
             {
                 // The X report button is only ever narrowed here: it stays disabled if already
-                // disabled, and is enabled only when the item permission check returns
-                // Accessible.No.
-                Screen.buttonXReport.Enabled = WirelessClient.ApplicationClient.ItemPermission("M010A031") == wscommon.Accessible.No;
+                // disabled, and is kept enabled only when the item permission check does not
+                // return Accessible.No.
+                Screen.buttonXReport.Enabled = WirelessClient.ApplicationClient.ItemPermission("M010A031") != wscommon.Accessible.No;
             }
 
             #endregion
