@@ -56,13 +56,18 @@ namespace ValnoLia.Client.POSClosing.Close
                 request.addReturnTable("spOLRCashRegisterTransactionByPaymentType");
 
                 // The request is made with multithreading switched off for the shared
-                // communication manager. It is switched back on only if Request returns normally;
-                // an exception leaves it off.
+                // communication manager. It is switched back on once Request returns or throws.
                 WirelessClient.ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded = false;
-                WirelessClient.ApplicationClient.Instance.cltCommunicationManager.Request(
-                    new WirelessClient.WirelessBaseForm.onResponseFunctionPointer(onZReportResponse),
-                    request.ToString());
-                WirelessClient.ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded = true;
+                try
+                {
+                    WirelessClient.ApplicationClient.Instance.cltCommunicationManager.Request(
+                        new WirelessClient.WirelessBaseForm.onResponseFunctionPointer(onZReportResponse),
+                        request.ToString());
+                }
+                finally
+                {
+                    WirelessClient.ApplicationClient.Instance.cltCommunicationManager.IsMultiThreaded = true;
+                }
             }
             catch (MelreVex.Wireless.Client.Exceptions.UserHasNotPermissionForThisObject)
             { }
