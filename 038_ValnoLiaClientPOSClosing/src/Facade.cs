@@ -50,12 +50,14 @@ namespace ValnoLia.Client.POSClosing
                 ValnoLia.Documents.UI.WorkspaceCore.GetCurrentLoginedStoreID(), auth.CRUCM.User.AccountName);
             bool isStarter = wscommon.Accessible.TRUE == WirelessClient.ApplicationClient.ItemPermission("M010A002S001F002F001");
 
-            Form frm = new OpenRegisterScreen(doc, isStarter);
-            frm.MdiParent = null; // Detach from MDI to prohibit their movie on top and behind of all MDI childrens.
-
-            if (frm.ShowDialog(parent) == DialogResult.OK)
+            using (Form frm = new OpenRegisterScreen(doc, isStarter))
             {
-                return true;
+                frm.MdiParent = null; // Detach from MDI to prohibit their movie on top and behind of all MDI childrens.
+
+                if (frm.ShowDialog(parent) == DialogResult.OK)
+                {
+                    return true;
+                }
             }
 
             return false;
@@ -151,12 +153,14 @@ namespace ValnoLia.Client.POSClosing
             CashDrawerManager cdw = new CashDrawerManager();
             cdw.Open();
 
-            Form frm = new CloseRegisterScreen(doc);
-            frm.MdiParent = null; // Detach from MDI to prohibit their movie on top and behind of all MDI childrens.
-            
-            if (frm.ShowDialog(parent) != DialogResult.OK)
+            using (Form frm = new CloseRegisterScreen(doc))
             {
-                return false;
+                frm.MdiParent = null; // Detach from MDI to prohibit their movie on top and behind of all MDI childrens.
+
+                if (frm.ShowDialog(parent) != DialogResult.OK)
+                {
+                    return false;
+                }
             }
 
             return true;
@@ -182,12 +186,14 @@ namespace ValnoLia.Client.POSClosing
                 return false;
             }
 
-            Form frm = new EditRegisterScreen(doc);
-            frm.MdiParent = null; // Detach from MDI to prohibit their movie on top and behind of all MDI childrens.
-
-            if (frm.ShowDialog(parent) != DialogResult.OK)
+            using (Form frm = new EditRegisterScreen(doc))
             {
-                return false;
+                frm.MdiParent = null; // Detach from MDI to prohibit their movie on top and behind of all MDI childrens.
+
+                if (frm.ShowDialog(parent) != DialogResult.OK)
+                {
+                    return false;
+                }
             }
 
             return true;
