@@ -46,6 +46,7 @@ namespace ValnoLia.Client.POSClosing.Open
                 catch (ArgumentException)
                 { }
             }
+            denominationCountScreen.Dispose();
         }
 
         private void btnDenomination_Click(object sender, EventArgs e)
