@@ -56,14 +56,14 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
             }
             else
             {
-                // Equality compares document numbers, while the hash uses the header id.
+                // Equality compares document numbers, and the hash uses the number as well.
                 return _cmnHeader.Number.Equals(c.DocumentNumber);
             }
         }
 
         public override int GetHashCode()
         {
-            return ("InventoryAdjustmentAdd/" + _sysCmnHeader.ID).GetHashCode();
+            return ("InventoryAdjustmentAdd/" + _cmnHeader.Number).GetHashCode();
         }
         #endregion
 
