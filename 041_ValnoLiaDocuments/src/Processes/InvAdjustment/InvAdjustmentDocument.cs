@@ -373,8 +373,7 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
         }
 
         /// <summary>
-        /// Equality goes by document number, but GetHashCode goes by ID; two equal documents can
-        /// hash differently if their IDs differ.
+        /// Equality and GetHashCode both go by document number.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -391,7 +390,7 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
 
         public override int GetHashCode()
         {
-            return ("InvAdjustmentDocument/" + _sysCmnHeader.ID.ToString()).GetHashCode();
+            return ("InvAdjustmentDocument/" + _cmnHeader.Number.ToString()).GetHashCode();
         }
 
         /// <summary>Gets or sets the parent ID.</summary>
@@ -525,21 +524,29 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
                 xml = reader.ReadOuterXml();
             }
             base.OnReadXml(xml);
-            using (XmlTextReader tr = new XmlTextReader(new StringReader(xmlData)))
+            using (XmlTextReader hr = new XmlTextReader(new StringReader(xml)))
             {
                 this._reconciliationType = (int)ReadElement(
-                    xml, "InventoryMethodId", tr, this._reconciliationType);
+                    xml, "InventoryMethodId", hr, this._reconciliationType);
                 this._reconciliationTypeName = (string)ReadElement(
-                    xml, "InventoryMethodName", tr, this._reconciliationTypeName);
-                this._title = (string)ReadElement(xml, "Title", tr, this._title);
-                this._referenceNumber = (string)ReadElement(xml, "ReferenceNumber", tr, this._referenceNumber);
-                this._memo = (string)ReadElement(xml, "Memo", tr, this._memo);
-                this._lockID = (int)ReadElement(xml, "LockID", tr, this._lockID);
-                this._note = (string)ReadElement(xml, "Note", tr, this._note);
+                    xml, "InventoryMethodName", hr, this._reconciliationTypeName);
+                this._title = (string)ReadElement(xml, "Title", hr, this._title);
+                this._referenceNumber = (string)ReadElement(xml, "ReferenceNumber", hr, this._referenceNumber);
+                this._memo = (string)ReadElement(xml, "Memo", hr, this._memo);
+                this._lockID = (int)ReadElement(xml, "LockID", hr, this._lockID);
+                this._note = (string)ReadElement(xml, "Note", hr, this._note);
                 // The start time arrives as DopDt1 in UTC and is turned into local time;
                 // OnWriteXml turns it back to UTC.
-                this._startDateTime = (DateTime)ReadElement(xml, "DopDt1", tr, this._startDateTime);
+                this._startDateTime = (DateTime)ReadElement(xml, "DopDt1", hr, this._startDateTime.ToUniversalTime());
                 this._startDateTime = DateTime.SpecifyKind(_startDateTime, DateTimeKind.Utc).ToLocalTime();
+            }
+            using (XmlTextReader tr = new XmlTextReader(new StringReader(xmlData)))
+            {
+                // Steps onto the header element as the first reader did, then onto its first
+                // child node.
+                tr.Read();
+                tr.Read();
+                tr.Read();
 
                 // Skips the rest of the header up to its closing tag, so the loop below starts on
                 // the sibling nodes.
