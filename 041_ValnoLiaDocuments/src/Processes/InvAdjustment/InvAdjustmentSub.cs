@@ -85,7 +85,7 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
 
         public override int GetHashCode()
         {
-            return ("Inventory Adjustment Subtract/" + _sysCmnHeader.ID.ToString()).GetHashCode();
+            return ("Inventory Adjustment Subtract/" + _cmnHeader.Number).GetHashCode();
         }
 
         #endregion operations
