@@ -114,7 +114,7 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
 
         public override int GetHashCode()
         {
-            return ("Inventory/" + _sysCmnHeader.ID.ToString()).GetHashCode();
+            return ("Inventory/" + _cmnHeader.Number).GetHashCode();
         }
 
         #endregion operations
