@@ -513,14 +513,13 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
         {
             InvReconciliation toDoc = obj as InvReconciliation;
             if (toDoc == null) return false;
-            // Equality goes by document number, while the hash goes by ID. Two documents that are
-            // equal can therefore hash differently.
+            // Equality and the hash both go by document number.
             return (_cmnHeader.Number.Equals(toDoc.DocumentNumber));
         }
 
         public override int GetHashCode()
         {
-            return ("Inventory Reconciliation/" + _sysCmnHeader.ID).GetHashCode();
+            return ("Inventory Reconciliation/" + _cmnHeader.Number).GetHashCode();
         }
 
         #endregion
