@@ -43,6 +43,7 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
         /// </summary>
         public InvUndefinedProduct(DataRow row)
         {
+            MarkAsChild();
             _id = System.Guid.Parse(row["Id"].ToString());
             _quantity = int.Parse(row["Quantity"].ToString());
             _identifier = row["Identifier"].ToString();
@@ -119,7 +120,7 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
                 if (value != _id)
                 {
                     _id = value;
-                    PropertyHasChanged("ID");
+                    PropertyHasChanged("Id");
                     // Setters call MarkAsDirty on the owning document, so the item must sit in a
                     // list exposing a Document property before any value is changed.
                     WirelessDocument.MarkAsDirty();
@@ -235,7 +236,7 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
                 // ReadToFollowing only moves forward, so elements must appear in the order Id,
                 // Quantity, Identifier; a missing element leaves the current value unchanged.
                 if (reader.ReadToFollowing("Id", ORMHelpers.Namespace))
-                    Id = new System.Guid(reader.ReadElementContentAsString());
+                    _id = new System.Guid(reader.ReadElementContentAsString());
                 if (reader.ReadToFollowing("Quantity", ORMHelpers.Namespace))
                     _quantity = reader.ReadElementContentAsInt("Quantity", ORMHelpers.Namespace);
                 if (reader.ReadToFollowing("Identifier", ORMHelpers.Namespace))
