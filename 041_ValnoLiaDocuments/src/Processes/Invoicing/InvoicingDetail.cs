@@ -158,8 +158,8 @@ namespace ValnoLia.Documents.Processes.Invoicing
                 _payment = copyFrom._payment;
                 _systemCost = copyFrom._systemCost;
                 _tax = copyFrom.Tax;
-                // The equipment rebate is not copied here, so a copied line starts with the
-                // default rebate.
+                // The equipment rebate is copied with the other invoicing fields.
+                _equipmentRebate = copyFrom._equipmentRebate;
                 _discount = copyFrom._discount;
             }
             return true;
