@@ -148,7 +148,7 @@ namespace ValnoLia.Documents.Processes.Invoicing
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-				if (value != _addHeader.ReceiverAddress)
+				if (value != _addHeader.ShipTo)
 				{
 					_addHeader.ShipTo = value;
 					_sysCmnHeader.IsAdditionalEdit = true;
@@ -808,7 +808,7 @@ namespace ValnoLia.Documents.Processes.Invoicing
 			writer.WriteElementString("Freight", Freight);
 			writer.WriteElementString("FOB", FOB);
 			writer.WriteElementString("DopDt1", DueDate.ToString("yyyy-MM-ddTHH:mm:ss"));
-			writer.WriteElementString("SalesTax", SalesTax.ToString());
+			writer.WriteElementString("SalesTax", XmlConvert.ToString(SalesTax));
 			writer.WriteEndElement();
 
 			foreach (InvoicingDetail detail in this._items)
