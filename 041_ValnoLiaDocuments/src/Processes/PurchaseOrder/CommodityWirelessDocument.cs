@@ -953,18 +953,17 @@ namespace ValnoLia.Documents.Processes.PurchaseOrder
                     {
                         if (reader.ReadToFollowing("RequiringDateST", ORMHelpers.Namespace))
                         {
-                            // The date is read with the current UI culture, while OnWriteXml
-                            // writes it with ToShortDateString in the current culture. When the
-                            // two cultures differ, the text may not parse back to the same date.
+                            // The date is read with the current culture, the same culture that
+                            // OnWriteXml uses when it writes it with ToShortDateString.
                             _addHeader.RequiredDate = Convert.ToDateTime(reader.ReadElementContentAsString("RequiringDateST", ORMHelpers.Namespace),
-                                                                        Thread.CurrentThread.CurrentUICulture);
+                                                                        Thread.CurrentThread.CurrentCulture);
                         }
                     }
                     else
                     {
                         
                         _addHeader.RequiredDate = Convert.ToDateTime(reader.ReadElementContentAsString("RequiringDateST", ORMHelpers.Namespace),
-                                                                    Thread.CurrentThread.CurrentUICulture);
+                                                                    Thread.CurrentThread.CurrentCulture);
                     }
                 }
                 if (xmlWirelessDoc.Contains("<ShippVia"))
@@ -1064,7 +1063,7 @@ namespace ValnoLia.Documents.Processes.PurchaseOrder
                         reader.ReadToFollowing("DiscontDateST", ORMHelpers.Namespace);
                     }
                     _addHeader.DiscontDate = Convert.ToDateTime(reader.ReadElementContentAsString("DiscontDateST", ORMHelpers.Namespace),
-                                                                Thread.CurrentThread.CurrentUICulture);
+                                                                Thread.CurrentThread.CurrentCulture);
                 }
                 if (xmlWirelessDoc.Contains("<TermDiscount"))
                 {
