@@ -162,14 +162,22 @@ namespace ValnoLia.Documents.Processes.PurchaseOrder
 				if (detail_xml.Contains("<BinName"))
 				{
 					if ("BinName" != reader.LocalName)
-						reader.ReadToFollowing("BinName", ORMHelpers.Namespace);
-					this._addHeader.BinName = reader.ReadElementContentAsString("BinName", ORMHelpers.Namespace);
+					{
+						if (reader.ReadToFollowing("BinName", ORMHelpers.Namespace))
+							this._addHeader.BinName = reader.ReadElementContentAsString("BinName", ORMHelpers.Namespace);
+					}
+					else
+						this._addHeader.BinName = reader.ReadElementContentAsString("BinName", ORMHelpers.Namespace);
 				}
 				if (detail_xml.Contains("<RMA"))
 				{
 					if ("RMA" != reader.LocalName)
-						reader.ReadToFollowing("RMA", ORMHelpers.Namespace);
-					this._addHeader.RMANumber = reader.ReadElementContentAsString("RMA", ORMHelpers.Namespace);
+					{
+						if (reader.ReadToFollowing("RMA", ORMHelpers.Namespace))
+							this._addHeader.RMANumber = reader.ReadElementContentAsString("RMA", ORMHelpers.Namespace);
+					}
+					else
+						this._addHeader.RMANumber = reader.ReadElementContentAsString("RMA", ORMHelpers.Namespace);
 				}
 			}
 		}
