@@ -481,6 +481,7 @@ namespace ValnoLia.Documents.Processes.ReturnToVendor
                 if (value != _restockingFeeMethod)
                 {
                     _restockingFeeMethod = value;
+                    this.RecalcTotals();
                     // The notification names DocumentRestockingFee, because that getter changes
                     // with the method.
                     this.PropertyHasChanged("DocumentRestockingFee");
