@@ -131,11 +131,21 @@ namespace ValnoLia.Documents.Processes.ReturnToVendor
             {
                 ReturnWirelessDetail d = detail as ReturnWirelessDetail;
 
-                // These setters recalculate totals and mark the owning document dirty on each
-                // change.
-                this.RestockingFee = d.RestockingFee;
-                this.SystemCost = d.SystemCost;
-                this.ReturnReasonID = d.ReturnReasonID;
+                if (this.Parent == null)
+                {
+                    // Not attached to a document yet, so there are no totals to recalculate.
+                    this._restockingFee = d.RestockingFee;
+                    this._systemCost = d.SystemCost;
+                    this._returnReason = d.ReturnReasonID;
+                }
+                else
+                {
+                    // These setters recalculate totals and mark the owning document dirty on each
+                    // change.
+                    this.RestockingFee = d.RestockingFee;
+                    this.SystemCost = d.SystemCost;
+                    this.ReturnReasonID = d.ReturnReasonID;
+                }
             }
 
             return true;
@@ -195,8 +205,8 @@ namespace ValnoLia.Documents.Processes.ReturnToVendor
             // The fee is written only when the document's RestockingFeeMethod is 1; otherwise 0 is
             // written. For example, a fee of 5.50 with method 2 is saved as "0".
             writer.WriteElementString("Discount", ((ReturnDocument)this.WirelessDocument).RestockingFeeMethod == 1 ? this.RestockingFee.ToString(System.Globalization.CultureInfo.CreateSpecificCulture("en-US")) : inactiveRestockingFee.ToString(System.Globalization.CultureInfo.CreateSpecificCulture("en-US")));
-            // Written with the current culture; int values contain no decimal separator.
-            writer.WriteElementString("ReturnReasonId", this.ReturnReasonID.ToString());
+            // Written with the invariant culture so the XML int reader can parse it.
+            writer.WriteElementString("ReturnReasonId", this.ReturnReasonID.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         #endregion
