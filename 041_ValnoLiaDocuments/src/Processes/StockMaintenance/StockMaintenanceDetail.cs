@@ -272,7 +272,7 @@ namespace ValnoLia.Documents.Processes.StockMaintenance
                     GradeCodeID = r.ReadElementContentAsInt("GradeCodeID", ORMHelpers.Namespace);
                 }
 
-                if (detail.Contains("ReasonCodeID"))
+                if (detail.Contains("<ReasonCodeID"))
                 {
                     if ("ReasonCodeID" != r.LocalName)
                     {
