@@ -149,8 +149,7 @@ namespace ValnoLia.Documents.Processes.StockMaintenance
 			{
 				return false;
 			}
-			// Equality uses the document number but GetHashCode uses the system ID, so two
-			// documents that compare equal can hash differently.
+			// Equality and GetHashCode both use the document number.
 			if (_cmnHeader.Number.Equals(obg.DocumentNumber))
 			{
 				return true;
@@ -160,7 +159,7 @@ namespace ValnoLia.Documents.Processes.StockMaintenance
 
 		public override int GetHashCode()
 		{
-			return ("StockMaintenanceDocument/" + _sysCmnHeader.ID.ToString()).GetHashCode();
+			return ("StockMaintenanceDocument/" + _cmnHeader.Number.ToString()).GetHashCode();
 		}
 
 		#region factory method
@@ -189,7 +188,7 @@ namespace ValnoLia.Documents.Processes.StockMaintenance
 		protected override void OnReadXml(string xmlData)
 		{
             string s;
-            using (XmlTextReader r = new XmlTextReader(new StringReader(xmlData)))
+            using (XmlTextReader r = new XmlTextReader(new StringReader(xmlData)) { XmlResolver = null })
             {
                 r.Read();
                 r.Read();
@@ -200,7 +199,7 @@ namespace ValnoLia.Documents.Processes.StockMaintenance
             // siblings and are read below.
             base.OnReadXml(s);
 
-			using (XmlTextReader r = new XmlTextReader(new StringReader(xmlData)))
+			using (XmlTextReader r = new XmlTextReader(new StringReader(xmlData)) { XmlResolver = null })
 			{
 				r.Read();
 				r.Read();
