@@ -60,13 +60,13 @@ namespace ValnoLia.Documents.Processes.StoreTransfer
             {
                 return _addQuantity1;
             }
-            // Unlike the other quantities, this setter neither raises a property change nor marks
-            // the document dirty, so editing it alone does not flag anything for saving.
+            // Raises a property change on this detail, which flags the edit for saving.
             set
             {
                 if (value != _addQuantity1)
                 {
                     _addQuantity1 = value;
+                    PropertyHasChanged("AddQuantity1");
                 }
             }
         }
