@@ -1087,16 +1087,16 @@ namespace ValnoLia.Documents
                     {
                         if (xr.ReadToFollowing("CreatingDateST", ORMHelpers.Namespace))
                         {
-                            // The text is parsed with the current UI culture. OnWriteXml writes
-                            // the sortable yyyy-MM-ddTHH:mm:ss form, for example
-                            // 2020-03-05T14:30:00, which Convert.ToDateTime accepts in most
-                            // cultures.
-                            this._cmnHeader.CreatingDate = Convert.ToDateTime(xr.ReadElementContentAsString("CreatingDateST", ORMHelpers.Namespace), Thread.CurrentThread.CurrentUICulture);
+                            // The text is parsed with the current culture. OnWriteXml writes
+                            // the sortable yyyy-MM-ddTHH:mm:ss form with the invariant culture,
+                            // for example 2020-03-05T14:30:00, which any culture reads; a
+                            // receiving writes a short date of the current culture.
+                            this._cmnHeader.CreatingDate = Convert.ToDateTime(xr.ReadElementContentAsString("CreatingDateST", ORMHelpers.Namespace), Thread.CurrentThread.CurrentCulture);
                         }
                     }
                     else
                     {
-                        this._cmnHeader.CreatingDate = Convert.ToDateTime(xr.ReadElementContentAsString("CreatingDateST", ORMHelpers.Namespace), Thread.CurrentThread.CurrentUICulture);
+                        this._cmnHeader.CreatingDate = Convert.ToDateTime(xr.ReadElementContentAsString("CreatingDateST", ORMHelpers.Namespace), Thread.CurrentThread.CurrentCulture);
                     }
                 }
 
@@ -1173,8 +1173,9 @@ namespace ValnoLia.Documents
                 }
 
                 this._cmnHeader.ConfirmedBy = xr.ReadElementContentAsInt("ConfirmedBy", ORMHelpers.Namespace);
-                // ConfirmedByName is required here, but OnWriteXml does not write it.
-                this._cmnHeader.ConfirmedByName = xr.ReadElementContentAsString("ConfirmedByName", ORMHelpers.Namespace);
+                // ConfirmedByName is read only when present here; OnWriteXml does not write it.
+                if (xr.LocalName == "ConfirmedByName")
+                    this._cmnHeader.ConfirmedByName = xr.ReadElementContentAsString("ConfirmedByName", ORMHelpers.Namespace);
 
                 // IsVoided is not optional in the way the others are. If the reader is elsewhere
                 // it scans forward for it, and if it is never found, IsVoid keeps its previous
@@ -1259,9 +1260,9 @@ namespace ValnoLia.Documents
             writer.WriteElementString("DocNumber", this.DocumentNumber);
             writer.WriteElementString("SenderId", this.SenderID.ToString());
             writer.WriteElementString("ReceiverId", this.ReceiverID.ToString());
-            // Written without a zone, in local time. The reader parses it back with the UI
-            // culture.
-            writer.WriteElementString("CreatingDateST", this.CreatingDate.ToString("yyyy-MM-ddTHH:mm:ss"));
+            // Written without a zone, in local time, with the invariant culture. The reader parses
+            // it back with the current culture.
+            writer.WriteElementString("CreatingDateST", this.CreatingDate.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
             writer.WriteElementString("TotalAmount", this.TotalAmount.ToString(info));
             writer.WriteElementString("SubTotalAmount", this.SubTotalAmount.ToString(info));
             writer.WriteElementString("TotalQuantity", this.TotalQuantity.ToString());
