@@ -108,7 +108,9 @@ namespace QUAVIRA.MailDistribution
 			// source file.
 			string sFileName = System.Guid.NewGuid().ToString()+".doc";
 			// Adds a backslash only when the directory does not already end with one. An empty
-			// directory string makes the index check throw.
+			// directory string gives the bare file name.
+			if( sDicPath.Length==0 )
+				return sFileName;
 			return  sDicPath + (sDicPath[sDicPath.Length-1]=='\\'?sFileName:"\\"+sFileName);
 		}
 
@@ -160,12 +162,12 @@ namespace QUAVIRA.MailDistribution
 			Word.Application wdApp = null;
 			try
 			{
-				wdApp = new Word.ApplicationClass();
-				Word._Document wdTempl = null;
-				Word._Document wdSrcDoc = null;
 				// Generate a unique source file name for every mailmerge function call
 				// This is required when mail merge is called simultaneously in a multithreaded application
 				string dataSource =  GetDSFileName(sTemplateFileName);
+				wdApp = new Word.ApplicationClass();
+				Word._Document wdTempl = null;
+				Word._Document wdSrcDoc = null;
 				try
 				{
 					// Obtain header 
