@@ -90,9 +90,11 @@ namespace ValnoLia.Client.Launcher
                         var syncControl = SyncControl;
                         if (syncControl != null)
                         {
-                            // Invoke blocks this thread until the UI thread has finished the
-                            // reload. When no sync control is set, this pass skips the reload.
-                            syncControl.Invoke(new ThreadStart(ReloadRunningLineString));                            
+                            // This thread waits until the UI thread has finished the reload or
+                            // Stop is signalled. When no sync control is set, this pass skips the reload.
+                            IAsyncResult result = syncControl.BeginInvoke(new ThreadStart(ReloadRunningLineString));
+                            if (WaitHandle.WaitAny(new WaitHandle[] { result.AsyncWaitHandle, _runningLineStopThread }) == 0)
+                            { syncControl.EndInvoke(result); }
                         }                        
                     }
                     else
