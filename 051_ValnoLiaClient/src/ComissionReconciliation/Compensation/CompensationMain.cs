@@ -81,8 +81,8 @@ namespace ValnoLia.Client.ComissionReconciliation.Compensation
                             {
                                 string[] errColumns = row[2].ToString().Split(';');
                                 if (errColumns.Length > 0)
-                                    ExcelProvider.MarkErrorCell(ws, ((int)row[0]) + 1, errColumns);
-                                ExcelProvider.SetErrorMessage(ws, ((int)row[0]) + 1, ttlHeaderCol, row[1].ToString());
+                                    ExcelProvider.MarkErrorCell(ws, ((int)row[0]) + 2, errColumns);
+                                ExcelProvider.SetErrorMessage(ws, ((int)row[0]) + 2, ttlHeaderCol, row[1].ToString());
                             }
 
                             xlApp.Visible = true;
@@ -330,7 +330,7 @@ namespace ValnoLia.Client.ComissionReconciliation.Compensation
                 AddCustomHeaders(ws, cHeaders);
                 for (int i = 1; i < colLen; i++)
                 {
-                    ((Excel.Range)ws.Cells[1, i]).Interior.Color = Color.FromArgb(1, 255, 128, 128);
+                    ((Excel.Range)ws.Cells[1, i]).Interior.Color = ColorTranslator.ToOle(Color.FromArgb(1, 255, 128, 128));
                 }
                 SetHeader(ws, colLen, "Error Description");
                 SetErrorMessage(ws, 2, colLen, strErrors);
@@ -388,7 +388,7 @@ namespace ValnoLia.Client.ComissionReconciliation.Compensation
                 if (!String.IsNullOrWhiteSpace(cName) && (Enum.TryParse(cName, true, out field)))
                 {
                     int colIndx = (int)field;
-                    ((Excel.Range)wsheet.Cells[row, colIndx]).Interior.Color = Color.FromArgb(1, 255, 128, 128);
+                    ((Excel.Range)wsheet.Cells[row, colIndx]).Interior.Color = ColorTranslator.ToOle(Color.FromArgb(1, 255, 128, 128));
                 }
             }
         }
@@ -421,19 +421,28 @@ namespace ValnoLia.Client.ComissionReconciliation.Compensation
             Thread.CurrentThread.CurrentCulture = c;
 
             Excel.Application app = null;
+            Excel.Workbook wbook = null;
+            Excel.Worksheet wsheet = null;
             try
             {
                 app = new Excel.Application();
                 excelVersion = GetExcelVersion(app.Version);
 
-                Excel.Worksheet wsheet = GetWorkSheet(OpenWorkbook(app, filePath), 1);
-                // Reads columns A–Z from row 2 to the last used row. Quit is called, but the COM
-                // reference is not released here.
+                wbook = OpenWorkbook(app, filePath);
+                wsheet = GetWorkSheet(wbook, 1);
+                // Reads columns A–Z from row 2 to the last used row. Quit is called and the COM
+                // references are released here.
                 return (object[,])wsheet.Range["A2:Z" + GetLastRow(wsheet).ToString()].Value;
             }
             finally
             {
-                if (app != null) app.Quit();
+                if (wsheet != null) Marshal.ReleaseComObject(wsheet);
+                if (wbook != null) Marshal.ReleaseComObject(wbook);
+                if (app != null)
+                {
+                    app.Quit();
+                    Marshal.ReleaseComObject(app);
+                }
                 app = null;
             }
         }
@@ -474,12 +483,12 @@ namespace ValnoLia.Client.ComissionReconciliation.Compensation
                     else
                     {
                         val = d.ToString();
-                        // Only values that contain a comma are put in quotes; quotes inside the
-                        // value are not escaped.
-                        if (val.IndexOf(',') != -1)
+                        // Values that contain a comma, a quote or a line break are put in quotes;
+                        // quotes inside the value are doubled.
+                        if (val.IndexOf(',') != -1 || val.IndexOf('"') != -1 || val.IndexOf('\n') != -1 || val.IndexOf('\r') != -1)
                         {
                             bld.Append('"');
-                            bld.Append(val);
+                            bld.Append(val.Replace("\"", "\"\""));
                             bld.Append('"');
                         }
                         else
