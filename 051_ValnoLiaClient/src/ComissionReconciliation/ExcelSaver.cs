@@ -19,7 +19,8 @@ namespace ValnoLia.Client.ComissionReconciliation
             {
                 throw new ArgumentNullException();
             }
-            // The culture change lasts for the rest of this thread, not just this export.
+            // The culture is switched for this export and restored when the method ends.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
             Excel.Application excel = null;
@@ -33,16 +34,17 @@ namespace ValnoLia.Client.ComissionReconciliation
                 }
                 catch (Exception)
                 {
-                    // If Excel cannot be started, the method returns without writing any file or
-                    // reporting anything.
-                    return;
+                    // If Excel cannot be started, the error is passed to the outer handler.
+                    throw;
                 }
 
                 StringBuilder builder = new StringBuilder(10240);
 
-                // GetTempFileName already creates an empty file. The ".csv" suffix gives a second
-                // path, and that path is the one written and later deleted.
-                string fileNames = Path.GetTempFileName() + ".csv";
+                // GetTempFileName creates an empty file, which is removed at once. The ".csv" suffix
+                // gives a second path, and that path is the one written and later deleted.
+                string tempBase = Path.GetTempFileName();
+                File.Delete(tempBase);
+                string fileNames = tempBase + ".csv";
 
                 // Creating and filling temp csv file:
                 using (StreamWriter swT = new StreamWriter(fileNames))
@@ -51,11 +53,11 @@ namespace ValnoLia.Client.ComissionReconciliation
                     {
                         if (!string.IsNullOrEmpty(tmpColumn.Caption))
                         {
-                            builder.Append(tmpColumn.Caption);
                             if (builder.Length > 0)
                             {
                                 builder.Append(",");
                             }
+                            builder.Append(tmpColumn.Caption);
                         }
                     }
                     swT.WriteLine(builder.ToString());
@@ -95,7 +97,7 @@ namespace ValnoLia.Client.ComissionReconciliation
                                 else
                                 {
                                     builder.Append("\"");
-                                    builder.Append(buf);
+                                    builder.Append(buf.Replace("\"", "\"\""));
                                     builder.Append("\"");
                                 }
                             }
@@ -140,9 +142,12 @@ namespace ValnoLia.Client.ComissionReconciliation
                 }
                 catch
                 {
-                    // If opening the CSV fails, the method returns and the temp file is left on
-                    // disk.
-                    return;
+                    // If opening the CSV fails, Excel is closed, the temp file is removed and the
+                    // error is passed to the outer handler.
+                    excel.Quit();
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    File.Delete(fileNames);
+                    throw;
                 }
 
                 // try to delete old file:
@@ -162,8 +167,8 @@ namespace ValnoLia.Client.ComissionReconciliation
 
                 Wb.SaveAs(filepath, Excel.XlFileFormat.xlWorkbookNormal, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Excel.XlSaveAsAccessMode.xlNoChange, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
 
-                // The temp CSV is removed only after a successful save. An exception earlier
-                // leaves it behind.
+                // The temp CSV is removed here after a successful save. Other earlier exceptions
+                // can leave it behind.
                 File.Delete(fileNames);
 
                 excel.Visible = true;
@@ -174,6 +179,10 @@ namespace ValnoLia.Client.ComissionReconciliation
             catch (Exception ex) // catch unhandled exceptions:
             {
                 WorkspaceCore.HandleException(ex);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
     }
