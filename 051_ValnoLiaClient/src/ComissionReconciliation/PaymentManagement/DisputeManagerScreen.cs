@@ -84,6 +84,12 @@ namespace ValnoLia.Client.ComissionReconciliation.PaymentManagement
                     PostChanges();
                 else if (DialogResult.Cancel == reailyWantSaveChanges)
                     return;
+                else
+                {
+                    toolbarsManager.Toolbars[0].Tag = false;
+                    this.Text = this.Tag.ToString();
+                    toolbarsManager.Tools["Save"].SharedProps.Enabled = false;
+                }
             }
 
             #region Validate
