@@ -82,6 +82,7 @@ namespace ValnoLia.Client.ComissionReconciliation.PaymentManagement
             catch (Exception generalException)
             {
 				WirelessClient.ApplicationClient.WriteExceptionToLog(generalException);
+				MessageBox.Show(this, "The activity log could not be loaded: " + generalException.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 	}
