@@ -352,12 +352,16 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager
 
             form.ApplyFilters(this.GetCurrentFilterSettings());
 
-            form.Show();
-            
-            if (form.IsWasCallUpdate && MessageBox.Show(ResManager.GetString(ResourceMessage.ItemListEdit), ResManager.DefaultMessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            form.FormClosed += (s, args) =>
             {
-              btnSearch_Click(this.btnSearch, EventArgs.Empty);
-            }
+            
+              if (form.IsWasCallUpdate && MessageBox.Show(ResManager.GetString(ResourceMessage.ItemListEdit), ResManager.DefaultMessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+              {
+                btnSearch_Click(this.btnSearch, EventArgs.Empty);
+              }
+            };
+
+            form.Show();
 
             break;
           }
@@ -1275,6 +1279,8 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager
           WorkspaceCore.HandleException(exception);
         }
       }
+
+      frmEditProfile.Dispose();
     }
 
     #region internal class
