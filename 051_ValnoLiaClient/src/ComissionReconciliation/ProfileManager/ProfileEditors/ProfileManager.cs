@@ -54,12 +54,19 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager.ProfileEditors
             profileManager.MdiParent = null;
             profileManager.StartPosition = FormStartPosition.CenterScreen;
 
-            if (profileManager.ShowDialog() == DialogResult.OK)
+            try
             {
-                return profileManager.SelectedProfileId;
+                if (profileManager.ShowDialog() == DialogResult.OK)
+                {
+                    return profileManager.SelectedProfileId;
+                }
+                else
+                    return -1;
             }
-            else
-                return -1;
+            finally
+            {
+                profileManager.Dispose();
+            }
         }
 
 
