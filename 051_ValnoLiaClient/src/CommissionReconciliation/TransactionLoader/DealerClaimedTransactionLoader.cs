@@ -50,6 +50,7 @@ namespace ValnoLia.Client.CommissionReconciliation.TransactionLoader
             Form frm = new DealerClaimedTransactionLoader();
             frm.MdiParent = null;
             frm.ShowDialog();
+            frm.Dispose();
         }
         public static void OpenNewLoad()
         {
@@ -57,6 +58,7 @@ namespace ValnoLia.Client.CommissionReconciliation.TransactionLoader
             frm.IsNewFormMode = true;
             frm.MdiParent = null;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         public DealerClaimedTransactionLoader()
@@ -266,8 +268,13 @@ namespace ValnoLia.Client.CommissionReconciliation.TransactionLoader
                 MessageBox.Show(GetLocalizedString("CannotFindFile"));
                 return;
             }
-            // SelectedItem is null when nothing has been picked in a combo, and this line then
-            // throws before the try block. DataValue must be a boxed int.
+            // SelectedItem is null when nothing has been picked in a combo, and then the empty
+            // combo gets the focus and nothing is loaded. DataValue must be a boxed int.
+            if (cbCarrier.SelectedItem == null || cbStore.SelectedItem == null)
+            {
+                (cbCarrier.SelectedItem == null ? cbCarrier : cbStore).Focus();
+                return;
+            }
             int carrierId = (int)cbCarrier.SelectedItem.DataValue;
             int storeId = (int)cbStore.SelectedItem.DataValue;
             string fileName = edFileName.Text;
