@@ -107,8 +107,9 @@ namespace ValnoLia.Client.CommissionReconciliation.TransactionLoader
         private static object[,] GetDealerClaimedTransactionsData(string filePath)
         {
 
-            // The culture is set before Excel is created and is never restored, so the calling
-            // thread stays en-US afterwards.
+            // The culture is set before Excel is created and is restored once Excel has been
+            // closed, so the calling thread keeps its own culture afterwards.
+            CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             Excel.Application xlApp = null;
             try
@@ -119,7 +120,10 @@ namespace ValnoLia.Client.CommissionReconciliation.TransactionLoader
                 Excel.Worksheet ws = GetWorkSheet(wbook, 1);
 
                 // A last used row of 50 gives "A2:J50", which is 49 data rows.
-                var range = ws.get_Range("A2:J" + GetLastRow(ws).ToString(), Type.Missing);
+                int lastRow = GetLastRow(ws);
+                if (lastRow < 2)
+                    return null;
+                var range = ws.get_Range("A2:J" + lastRow.ToString(), Type.Missing);
                 object[,] data = (object[,])range.get_Value(Excel.XlRangeValueDataType.xlRangeValueDefault);
                 return data;
             }
@@ -129,6 +133,7 @@ namespace ValnoLia.Client.CommissionReconciliation.TransactionLoader
                 // after a failed import.
                 if (xlApp != null) xlApp.Quit();
                 xlApp = null;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
 
         }
@@ -231,12 +236,12 @@ namespace ValnoLia.Client.CommissionReconciliation.TransactionLoader
                     else
                     {
                         val = obj.ToString();
-                        // Values holding a comma are wrapped in quotes so the comma does not split
-                        // the field.
-                        if (val.IndexOf(',') != -1)
+                        // Values holding a comma, quote or line break are wrapped in quotes, with
+                        // inner quotes doubled, so they do not split the field.
+                        if (val.IndexOf(',') != -1 || val.IndexOf('"') != -1 || val.IndexOf('\n') != -1 || val.IndexOf('\r') != -1)
                         {
                             sb.Append('"');
-                            sb.Append(val);
+                            sb.Append(val.Replace("\"", "\"\""));
                             sb.Append('"');
                         }
                         else
@@ -293,6 +298,7 @@ namespace ValnoLia.Client.CommissionReconciliation.TransactionLoader
                 }
                 catch (Exception ex)
                 {
+                    if (xlApp != null) xlApp.Quit();
                     ShowError(ex.Message);
                 }
             }
