@@ -18,7 +18,7 @@ namespace ValnoLia.Wireless.Toolkit
         /// </summary>
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register("ItemsSource", typeof(ObservableProductItemList), typeof(ProductTreeControl), new UIPropertyMetadata(null));
 
-        public static readonly DependencyProperty OnlyCellPhoneProperty = DependencyProperty.Register("OnlyCellPhone", typeof(bool), typeof(ProductTreeControl), new UIPropertyMetadata(null));
+        public static readonly DependencyProperty OnlyCellPhoneProperty = DependencyProperty.Register("OnlyCellPhone", typeof(bool), typeof(ProductTreeControl), new UIPropertyMetadata(false));
 
         public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(ProductTreeControl), new UIPropertyMetadata(string.Empty));
         public static readonly DependencyProperty DefaultTextProperty = DependencyProperty.Register("DefaultText", typeof(string), typeof(ProductTreeControl), new UIPropertyMetadata(string.Empty));
