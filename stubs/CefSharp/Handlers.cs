@@ -1,5 +1,6 @@
 // Stand-in for CefSharp (not the original library): the handler interfaces the browser calls and the
 // plain base handlers of CefSharp.Handler that the product's handlers derive from.
+using System.Security.Cryptography.X509Certificates;
 using CefSharp.Handler;
 
 namespace CefSharp
@@ -58,6 +59,18 @@ namespace CefSharp.Handler
         protected virtual IResourceRequestHandler GetResourceRequestHandler(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IRequest request, bool isNavigation, bool isDownload, string requestInitiator, ref bool disableDefaultHandling)
         {
             return null;
+        }
+
+        /// <summary>False lets the request go on the default way, without a client certificate chosen here.</summary>
+        protected virtual bool OnSelectClientCertificate(IWebBrowser chromiumWebBrowser, IBrowser browser, bool isProxy, string host, int port, X509Certificate2Collection certificates, ISelectClientCertificateCallback callback)
+        {
+            return false;
+        }
+
+        /// <summary>True when the callback is (or will be) continued with credentials; false cancels the request.</summary>
+        protected virtual bool GetAuthCredentials(IWebBrowser chromiumWebBrowser, IBrowser browser, string originUrl, bool isProxy, string host, int port, string realm, string scheme, IAuthCallback callback)
+        {
+            return false;
         }
     }
 

@@ -43,7 +43,7 @@ namespace ValnoLia.Client.Chromium.Handler
             return _resourceRequestHandler;
         }
 
-        public bool OnSelectClientCertificate(IWebBrowser browserControl, IBrowser browser, bool isProxy, string host, int port, X509Certificate2Collection certificates, ISelectClientCertificateCallback callback)
+        protected override bool OnSelectClientCertificate(IWebBrowser browserControl, IBrowser browser, bool isProxy, string host, int port, X509Certificate2Collection certificates, ISelectClientCertificateCallback callback)
         {
             if (browser.IsDisposed)
             {
@@ -66,7 +66,7 @@ namespace ValnoLia.Client.Chromium.Handler
             }));
             return (true);
         }
-        public bool GetAuthCredentials(IWebBrowser browserControl, IBrowser browser, string originUrl, bool isProxy, string host, int port, string realm, string scheme, IAuthCallback callback)
+        protected override bool GetAuthCredentials(IWebBrowser browserControl, IBrowser browser, string originUrl, bool isProxy, string host, int port, string realm, string scheme, IAuthCallback callback)
         {
             AuthForm authForm = new AuthForm(host);
             authForm.ShowDialog();
@@ -78,8 +78,10 @@ namespace ValnoLia.Client.Chromium.Handler
             {
                 callback.Dispose();
             }
+            bool accepted = authForm.DialogResult == DialogResult.OK;
+            authForm.Dispose();
 
-            return (false);
+            return (accepted);
         }
     }
 }
