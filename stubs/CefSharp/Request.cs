@@ -11,7 +11,8 @@ namespace CefSharp
     public enum CefReturnValue
     {
         Continue,
-        ContinueAsync
+        ContinueAsync,
+        Cancel
     }
 
     public enum ResourceType

@@ -35,7 +35,7 @@ namespace ValnoLia.Client.Chromium.Handler
                     {
                         callback.Cancel();
                         this.OnAuthorizeEvent?.Invoke(this, response);
-                        return (CefReturnValue.Continue);
+                        return (CefReturnValue.Cancel);
                     }
                 }
             }
