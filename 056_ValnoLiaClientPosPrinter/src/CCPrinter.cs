@@ -244,7 +244,7 @@ namespace ValnoLia.Client.PosPrinter
                 // The amount text may carry "$" and accounting parentheses. "(12.50)" becomes
                 // -12.50 and is printed as a refund. Text that fails to parse leaves 0, which is
                 // printed as a purchase.
-                decimal.TryParse(crdData.TotalCreditCardAmount.Replace("$", "").Replace("(", "-").Replace(")", ""), out decAmount);
+                decimal.TryParse((crdData.TotalCreditCardAmount ?? string.Empty).Replace("$", "").Replace("(", "-").Replace(")", ""), out decAmount);
 
                 if (string.IsNullOrEmpty(crdData.TotalCreditCardAmount) || decAmount >= 0)
                     PrintLine(GetLocalizedPosLabel("PURCHASE"), PrinterAlignment.Center);
@@ -361,7 +361,7 @@ namespace ValnoLia.Client.PosPrinter
                     PrintLine("Entry Method ".AddColon().PadRight(iPad1) + crdData.EntryMethod, PrinterAlignment.Left);
 
                 // FSwipe transactions are labelled as issuer-authorized.
-                if (crdData.EntryMethod.Equals("fswipe", StringComparison.InvariantCultureIgnoreCase))
+                if ("fswipe".Equals(crdData.EntryMethod, StringComparison.InvariantCultureIgnoreCase))
                 {
                     PrintLine("Auth.Mode".AddColon().PadRight(iPad1) + " Issuer", PrinterAlignment.Left);
                 }
@@ -558,7 +558,7 @@ namespace ValnoLia.Client.PosPrinter
             {
                 PrintEmpty();
                 // The AID value is read untrimmed here, while Print compares trimmed values.
-                var aid = cardData.EmvData.First(o => o.EmvDataSetPropertyName.Trim() == "AID").EmvDataSetPropertyValue;
+                var aid = cardData.EmvData.Where(o => o.EmvDataSetPropertyName.Trim() == "AID").Select(o => o.EmvDataSetPropertyValue).FirstOrDefault();
                 if (cardData.EmvData.Exists(o => o.EmvDataSetPropertyName.Trim() == "CVM"))
                 {
                     if (cardData.EmvData.First(o => o.EmvDataSetPropertyName.Trim() == "CVM").EmvDataSetPropertyValue.Trim() == "Pin")
