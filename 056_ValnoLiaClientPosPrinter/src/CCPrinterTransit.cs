@@ -11,10 +11,12 @@ namespace ValnoLia.Client.PosPrinter
     public class CCPrinterTransit : CCPrinter
     {
         private bool _declined;
+        private readonly bool _declinedAtStart;
 
         public CCPrinterTransit(string PrinterName, bool declined) : base(PrinterName)
         {
             _declined = declined;
+            _declinedAtStart = declined;
         }
 
         #region Print
@@ -84,9 +86,9 @@ namespace ValnoLia.Client.PosPrinter
                     var responsecodename = Convert.ToString(cardData.Row["ResponseCodeName"]) ?? "";
                     // A row counts as declined unless its ResponseCodeName contains "Approv" or
                     // "APPRV", case-insensitively; an empty or missing name therefore declines.
-                    // The flag is never reset inside the loop, so once one card is declined every
-                    // later card in Cards also prints as declined.
-                    _declined = _declined ||
+                    // The flag is recomputed for each card from the constructor value and this
+                    // row's response code name.
+                    _declined = _declinedAtStart ||
                                 (responsecodename.IndexOf("Approv", StringComparison.InvariantCultureIgnoreCase) < 0
                                  && responsecodename.IndexOf("APPRV", StringComparison.InvariantCultureIgnoreCase) < 0);
                     if (!String.IsNullOrEmpty(persistencestr))
@@ -114,10 +116,10 @@ namespace ValnoLia.Client.PosPrinter
 
                                 string responseMessageGateway;
                                 json.TryGetValue("responseMessage", out responseMessageGateway);
-                                // When the gateway sends no responseMessage, responseMessage
-                                // becomes null here, replacing the "decline" default.
+                                // When the gateway sends no responseMessage, the "decline"
+                                // default is kept.
                                 if (responseMessageGateway != null) responseMessageGateway = responseMessageGateway.ToUpper();
-                                responseMessage = responseMessageGateway;
+                                responseMessage = responseMessageGateway ?? responseMessage;
                                 // Z3 overrides whatever message the gateway sent.
                                 if (hostResponseCode == "Z3")
                                     responseMessage = "UNABLE TO GO ONLINE";
@@ -469,8 +471,8 @@ namespace ValnoLia.Client.PosPrinter
                             // PIN, a bypass or no CVM. It is also needed for no CVM on the three
                             // listed AIDs when the total reaches the card limit. Note that the
                             // limit being exactly equal to the total both requires a signature
-                            // here and suppresses it in PrintEmvData. decimal.Parse throws when
-                            // the amount is empty or unparseable.
+                            // here and suppresses it in PrintEmvData. An empty amount needs no
+                            // signature; decimal.Parse throws when the amount is unparseable.
                             if (cvmdata != null &&
                                 (cvmdata.EmvDataSetPropertyValue.Trim() != "Pin"
                                  && cvmdata.EmvDataSetPropertyValue.Trim() != "PinBypassed"
@@ -478,7 +480,8 @@ namespace ValnoLia.Client.PosPrinter
                                  || (cvmdata.EmvDataSetPropertyValue.Trim() == "NoCvm" &&
                                      (aid == "A0000000042203" || aid == "A0000000980840" || aid == "A0000001524010")
                                      &&
-                                     (cardData.CardAmountLimit <=
+                                     (!string.IsNullOrEmpty(cardData.TotalCreditCardAmount) &&
+                                      cardData.CardAmountLimit <=
                                       decimal.Parse(cardData.TotalCreditCardAmount, NumberStyles.Currency))
                                      )
                                     )
@@ -493,10 +496,9 @@ namespace ValnoLia.Client.PosPrinter
                                     PrintLine("%CustomerSignature%", PrinterAlignment.Left);
                                 }
                                 PrintLine(GetLocalizedPosLabel("X -35"), PrinterAlignment.Left);
-                                // This condition uses || while the non-EMV branch uses &&, so here
-                                // an empty holder name still prints "()" for non-contactless
-                                // entry.
-                                if (!string.IsNullOrEmpty(cardData.CreditCardHolder) ||
+                                // As in the non-EMV branch, the holder line needs a name and a
+                                // non-contactless entry.
+                                if (!string.IsNullOrEmpty(cardData.CreditCardHolder) &&
                                     !"Contactless".Equals(cardData.EntryMethod, StringComparison.OrdinalIgnoreCase))
                                     PrintLine("(" + cardData.CreditCardHolder + ")", PrinterAlignment.Right);
                             }
@@ -535,7 +537,7 @@ namespace ValnoLia.Client.PosPrinter
 
                         if (_declined)
                         {
-                            // This can be null when the gateway omitted responseMessage.
+                            // This keeps the default text when the gateway omitted responseMessage.
                             PrintLine(responseMessage, PrinterAlignment.Center);
                         }
 
@@ -564,8 +566,8 @@ namespace ValnoLia.Client.PosPrinter
 
         /// <summary>
         /// Returns true when a PIN, PIN-bypass or no-CVM-under-limit message was printed, so the
-        /// caller can skip the signature. Nothing is printed for declined transactions. Calling
-        /// First for the AID throws if the EMV data has a CVM entry but no AID entry.
+        /// caller can skip the signature. Nothing is printed for declined transactions. A missing
+        /// AID entry leaves the AID null.
         /// </summary>
         private bool PrintEmvData(CardData cardData, int iPad1)
         {                
@@ -573,7 +575,7 @@ namespace ValnoLia.Client.PosPrinter
             if (cardData.EmvData != null && cardData.EmvData.Any())
             {
                 PrintEmpty();
-                var aid = cardData.EmvData.First(o => o.EmvDataSetPropertyName.Trim() == "AID").EmvDataSetPropertyValue;
+                var aid = cardData.EmvData.FirstOrDefault(o => o.EmvDataSetPropertyName.Trim() == "AID")?.EmvDataSetPropertyValue.Trim();
                 if (!_declined)
                 {
                     if (cardData.EmvData.Exists(o => o.EmvDataSetPropertyName.Trim() == "CVM"))
@@ -615,10 +617,11 @@ namespace ValnoLia.Client.PosPrinter
                             cardData.EmvData.First(o => o.EmvDataSetPropertyName.Trim() == "CVM")
                                     .EmvDataSetPropertyValue.Trim() == "NoCvm")
                         {
-                            // No CVM needs no signature when the total is at or below the card
-                            // limit, or when the AID is not one of the three listed. This AID is
-                            // untrimmed, unlike the one in Print.
-                            if (cardData.CardAmountLimit >=
+                            // No CVM needs no signature when the total is missing or at or below
+                            // the card limit, or when the AID is not one of the three listed. This
+                            // AID is trimmed, as in Print.
+                            if (string.IsNullOrEmpty(cardData.TotalCreditCardAmount) ||
+                                cardData.CardAmountLimit >=
                                 decimal.Parse(cardData.TotalCreditCardAmount, NumberStyles.Currency)
                                 ||
                                 (
