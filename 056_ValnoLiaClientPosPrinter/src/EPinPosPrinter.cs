@@ -153,7 +153,7 @@ namespace ValnoLia.Client.PosPrinter
 
                 // Control number and date share one row when both fit, otherwise each gets its own
                 // row; below 36 columns the left margin space is dropped to save one column.
-                if (controlStr.Length + dateStr.Length + 1 < this.iWidth)
+                if (controlStr.Length + dateStr.Length + 1 < this.iWidth - 3)
                 {
                     this.PrintLine("* " + controlStr + dateStr.PadLeft(this.iWidth - 4 - controlStr.Length) + " *", PrinterAlignment.Left);
                 }
