@@ -74,10 +74,9 @@ namespace ValnoLia.Client.PosPrinter
             this.PrintLine(System.DateTime.Now.ToShortDateString().PadRight(iPad41) + System.DateTime.Now.ToShortTimeString().PadLeft(iPad42 + iPad43), PrinterAlignment.Left);
             int i = (iPad42 + iPad43);
             string storeName = dataSet.spOLRCashRegisterZReport_Log[0].StoreName;
-            this.PrintLine("Store".PadRight(iPad41) + storeName.PadLeft(i), PrinterAlignment.Left);
+            this.PrintLine("Store".PadRight(iPad41) + storeName.Substring(0, Math.Min(i, storeName.Length)).PadLeft(i), PrinterAlignment.Left);
             // Store names wider than the value column continue on extra lines, indented past the
-            // label. The first line already printed the full name padded, so it can overflow the
-            // row.
+            // label. The first line prints only as much of the name as fits the value column.
             if (dataSet.spOLRCashRegisterZReport_Log[0].StoreName.Length > i)
             {
                 foreach (var item in SplitStringOnChunks(dataSet.spOLRCashRegisterZReport_Log[0].StoreName.Substring(i), i))
@@ -105,9 +104,8 @@ namespace ValnoLia.Client.PosPrinter
                 if (dataSet.spOLRCashRegisterZReport_Log[0].OpenedNote.Length > iWidth)
                 {
                     string[] sText = PrepareText(dataSet.spOLRCashRegisterZReport_Log[0].OpenedNote, iWidth, false);
-                    // The loop starts at index 1 and the last element is printed separately, so
-                    // element 0 of PrepareText's result is never printed.
-                    for (int i1 = 1; i1 < sText.GetLength(0) - 1; i1++)
+                    // The loop starts at index 0 and the last element is printed separately.
+                    for (int i1 = 0; i1 < sText.GetLength(0) - 1; i1++)
                     {
                         string sLine = sText[i1];
                         this.PrintLine(sLine.PadRight(iPad51), PrinterAlignment.Left);
@@ -129,7 +127,7 @@ namespace ValnoLia.Client.PosPrinter
                 if (dataSet.spOLRCashRegisterZReport_Log[0].ClosedNote.Length > iWidth)
                 {
                     string[] sText = PrepareText(dataSet.spOLRCashRegisterZReport_Log[0].ClosedNote, iWidth, false);
-                    for (int i1 = 1; i1 < sText.GetLength(0) - 1; i1++)
+                    for (int i1 = 0; i1 < sText.GetLength(0) - 1; i1++)
                     {
                         string sLine = sText[i1];
                         this.PrintLine(sLine.PadRight(iPad51), PrinterAlignment.Left);
@@ -201,20 +199,21 @@ namespace ValnoLia.Client.PosPrinter
             decimal valOpenFloat = 0;
             decimal valOpenFloatManual = 0;
             decimal valChecksManualCount = 0;
+            bool bFloatRead = false;
             // Only a closed shift has float values; for an X report the float and check amounts
             // stay 0.
             if (!dataSet.spOLRCashRegisterZReport_Log[0].IsClosedByNull())
             {
                 foreach (WW.Common.Data.WirelessDataSet.spOLRCashRegisterZReport_ClosingPaysRow dr in dataSet.spOLRCashRegisterZReport_ClosingPays)
                 {
-                    // The loop stops at the first float row. Any check row after it is not read,
-                    // so valChecksManualCount keeps only a check row that comes earlier.
-                    if (dr.PaymentTypeID == PaymentTypeFloat)
+                    // Only the first float row is used; check rows are read wherever they appear.
+                    if (dr.PaymentTypeID == PaymentTypeFloat && !bFloatRead)
                     {
                         valOpenFloat = dr.FloatValue;
                         valOpenFloatManual = dr.ManualCount;
                         this.PrintLine("Opening float".PadRight(iPad41 + iPad42) + dr.FloatValue.ToString("C").PadLeft(iPad43), PrinterAlignment.Left);
-                        break;
+                        bFloatRead = true;
+                        continue;
                     }
                     if (dr.PaymentTypeID == PaymentTypeCheck)
                     {
@@ -240,7 +239,7 @@ namespace ValnoLia.Client.PosPrinter
 
                     string[] tmp3 = PosPrinter.PrepareText(dr.PaymentTypeName, iPad51, false);
 
-                    // Unlike the note wrapping above, this loop starts at index 0.
+                    // Like the note wrapping above, this loop starts at index 0.
                     for (int i1 = 0; i1 < tmp3.GetLength(0) - 1; i1++)
                     {
                         string temp = tmp3[i1];
