@@ -565,16 +565,34 @@ namespace ExcelHelper
         /// </summary>
         private void OnExportFinished(IAsyncResult result) {
             // The handler is raised before EndInvoke. An exception from StartExport therefore
-            // surfaces only after ExportFinished has been raised.
+            // surfaces only after ExportFinished has been raised, and is written to the console.
             EventHandler handler = ExportFinished;
             if (handler != null)
                 handler(this, new EventArgs());
 
             StartExportDelegate del = (StartExportDelegate)result.AsyncState;
-            del.EndInvoke(result);
+            try {
+                del.EndInvoke(result);
+            }
+            catch (Exception ex) {
+                System.Console.WriteLine(ex.Message + "\n" + ex.StackTrace);
+            }
         }
 
         private delegate void StartExportDelegate();
+
+        private static string SheetName(string name) {
+            foreach (char ch in new char[] { '\\', '/', '?', '*', '[', ']', ':' }) {
+                name = name.Replace(ch.ToString(), "");
+            }
+            if (name.Length > 31) {
+                name = name.Substring(0, 31);
+            }
+            if (name.Length == 0) {
+                name = "Untitled";
+            }
+            return name;
+        }
 
         #region Private Procedures
 
@@ -596,7 +614,7 @@ namespace ExcelHelper
                     if (reportName.Length == 0) {
                         reportName = "Untitled";
                     }
-                    wSheet.Name = reportName;
+                    wSheet.Name = SheetName(reportName);
 
                     //Cell Settings                
                     int currentRow = 1;
@@ -734,6 +752,7 @@ namespace ExcelHelper
 						cell.Value2 = "#Error: " + ex.Message + "  Formula=["+formula+"]";
 					}
 				} else {
+					object cellValue = rw[c.ColumnName];
 					try {
 						if (c.Format != null && c.Format != GeneralFormat) {
                             // Formats containing "%" are not handed to Excel as number formats.
@@ -746,7 +765,7 @@ namespace ExcelHelper
                             else if (c.Format == "d")
                             { 
                                 //replace the 'T' separator so the displayed date matches the stored day
-                                rw[c.ColumnName] = rw[c.ColumnName].ToString().Replace("T", " ");
+                                if (cellValue is string) { cellValue = ((string)cellValue).Replace("T", " "); }
 
                                 //client and server are not always available, so use the default culture info 
                                 String cultureCode = "en-US";
@@ -794,10 +813,10 @@ namespace ExcelHelper
                             // The "%" is removed from the format and appended after the number.
                             // For example, format "0.00 %" with value 12.5 produces the text
                             // "12.50 %", right-aligned.
-                            cell.Value2 = string.Format("{0:" + c.Format.Replace("%", "").Trim() + "} %", rw[c.ColumnName]);
+                            cell.Value2 = string.Format("{0:" + c.Format.Replace("%", "").Trim() + "} %", cellValue);
                         }
                         else { 
-						    cell.Value2 = rw[c.ColumnName];
+						    cell.Value2 = cellValue;
 					    }
                     }
 					catch (System.Runtime.InteropServices.COMException) {
@@ -815,7 +834,7 @@ namespace ExcelHelper
 						// The fallback always stores text, so the cell keeps the formatted string
 						// instead of Excel converting it back to a number.
 						cell.NumberFormat = "@";
-						cell.Value2 = String.Format(formatOutput, rw[c.ColumnName]);
+						cell.Value2 = String.Format(formatOutput, cellValue);
 					}
 				}
 				
