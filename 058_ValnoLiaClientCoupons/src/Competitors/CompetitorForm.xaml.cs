@@ -17,7 +17,7 @@ namespace ValnoLia.Client.Coupons.Competitors
         DataGridRow _selRow;
         public event EventHandler OnClose;
         /// <summary>
-        /// Cleared only when a Name commit passes the uniqueness check; while false, Save refuses
+        /// Cleared only when a Name commit passes the uniqueness check or a Name edit is cancelled; while false, Save refuses
         /// and CanClose always prompts.
         /// </summary>
         bool _isValueValid = true;
@@ -266,6 +266,12 @@ namespace ValnoLia.Client.Coupons.Competitors
                     }
                     _isValueValid = true;
                 }
+            }
+            else if (e.EditAction == DataGridEditAction.Cancel && e.Column.DisplayIndex == 1)
+            {
+                _isValueValid = true;
+                _selCol = null;
+                _selRow = null;
             }
         }
 
