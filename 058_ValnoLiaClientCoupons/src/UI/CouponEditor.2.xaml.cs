@@ -140,8 +140,8 @@ namespace ValnoLia.Client.Coupons.UI
 				txtApplyingLimitPerProd.IsEnabled = false;
 				return;
 			}
-			chkMultipleApplyingPerProd.IsEnabled = true;
-			txtApplyingLimitPerProd.IsEnabled = chkMultipleApplyingPerProd.IsChecked.Value;
+			chkMultipleApplyingPerProd.IsEnabled = true == chkMultipleApplying.IsChecked;
+			txtApplyingLimitPerProd.IsEnabled = chkMultipleApplyingPerProd.IsEnabled && chkMultipleApplyingPerProd.IsChecked.Value;
 		}
 
 		private void cmbValueFormat1_SelectionChanged(object sender, RoutedEventArgs e)
