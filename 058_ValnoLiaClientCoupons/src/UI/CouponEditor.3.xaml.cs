@@ -323,8 +323,8 @@ namespace ValnoLia.Client.Coupons.UI
                 cmbDepCatManDataAdditional.Visibility = Visibility.Visible;
                 cmbDepCatManDataAdditional.DefaultText = Properties.Resources.SelectManufacturer;
                 cmbDepCatManDataAdditional.IsEnabled = true;
-                // loadManufacturersBundle fills and selects the additional list. If it fails,
-                // earlier items stay.
+                // loadManufacturersBundle fills and selects the additional list. If its server
+                // call fails, earlier items stay.
                 loadManufacturersBundle();
             }
         }
@@ -383,6 +383,7 @@ namespace ValnoLia.Client.Coupons.UI
                 // The default text is set before the response is parsed, so it is in place even if
                 // parsing fails.
                 cmbDepCatManData.DefaultText = Properties.Resources.SelectManufacturer;
+                cmbDepCatManData.ItemsSource = null;
                 var respMsg = wscommon.ResponseMessage.RestoreObject(dsstring);
                 using (var retDs = new WirelessDataSet())
                 {
@@ -425,6 +426,7 @@ namespace ValnoLia.Client.Coupons.UI
             {
                 // The default text is set before parsing so it shows even on failure.
                 cmbDepCatManDataAdditional.DefaultText = Properties.Resources.SelectManufacturer;
+                cmbDepCatManDataAdditional.ItemsSource = null;
                 var respMsg = wscommon.ResponseMessage.RestoreObject(dsstring);
                 using (var retDs = new WirelessDataSet())
                 {
