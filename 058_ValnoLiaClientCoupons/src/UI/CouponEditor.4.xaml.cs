@@ -268,11 +268,11 @@ namespace ValnoLia.Client.Coupons.UI
 
             // An existing time is parsed. A null time clears the control explicitly, so a value
             // from an earlier load does not stay behind.
-            if (!CouponRow.IsEffectiveTimeFromNull())
+            if (!CouponRow.IsEffectiveTimeFromNull() && !string.IsNullOrEmpty(CouponRow.EffectiveTimeFrom))
                 dtudEffectiveTimeFrom.Value = DateTime.Parse(CouponRow.EffectiveTimeFrom);
             else
                 dtudEffectiveTimeFrom.Value = null;
-            if (!CouponRow.IsEffectiveTimeToNull())
+            if (!CouponRow.IsEffectiveTimeToNull() && !string.IsNullOrEmpty(CouponRow.EffectiveTimeTo))
                 dtudEffectiveTimeTo.Value = DateTime.Parse(CouponRow.EffectiveTimeTo);
             else
                 dtudEffectiveTimeTo.Value = null;
@@ -421,10 +421,8 @@ namespace ValnoLia.Client.Coupons.UI
 
         private void rbtnWithDiscount_Checked(object sender, RoutedEventArgs e)
         {
-            // Plan-driven coupons keep their current label, and only the other kinds get the
-            // bundle label.
-            if (CouponDrivenBy.PlanDriven != DrivenBy)
-                lblMainProducts.Text = "Main bundle products:";
+            // Every kind of coupon gets the bundle label.
+            lblMainProducts.Text = "Main bundle products:";
 
             grdAdditionalProducts.Visibility = Visibility.Visible;
             if (CouponDrivenBy.PlanDriven == DrivenBy)
