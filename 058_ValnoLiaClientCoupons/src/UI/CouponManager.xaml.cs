@@ -124,6 +124,7 @@ namespace ValnoLia.Client.Coupons.UI
             // The type chooser is modal. Cancel ends the New action, and any other result opens
             // the editor with the chosen type and driver.
             DialogResult dr = frm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
+            frm.Dispose();
             if (DialogResult.Cancel == dr) return;
 
 
@@ -460,6 +461,21 @@ namespace ValnoLia.Client.Coupons.UI
                 System.Windows.Forms.MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm,
                                 ResManager.GetString(ResourceMessage.GE_NoneSelected),
                                 ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
+            }
+            wscommon.Accessible ac = WirelessClient.ApplicationClient.ItemPermission("M008F001F001");
+            if (wscommon.Accessible.NoAccessAllowed == ac)
+            {
+                System.Windows.Forms.MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm,
+                    ResManager.GetString(ResourceMessage.GE_NoAccessAllowed),
+                    ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
+            }
+            if (wscommon.Accessible.ReadOnlyAllowed == ac)
+            {
+                System.Windows.Forms.MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm,
+                    ResManager.GetString(ResourceMessage.GE_ReadOnlyAccessAllowed),
+                    ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
             if (null == service)
@@ -1444,7 +1460,7 @@ namespace ValnoLia.Client.Coupons.UI
                 // this closure, so the update goes to that row even if the selection has changed
                 // since then.
                 CouponDataSet.CouponsResultRow resrow = drv.Row as CouponDataSet.CouponsResultRow;
-                if (DialogResult.OK == frm.DialogResult)
+                if (!forClone && DialogResult.OK == frm.DialogResult)
                 {
                     // Editing an existing coupon updates its grid row in place and does not run a
                     // new search, so the current filter and row order are kept.
@@ -1456,8 +1472,8 @@ namespace ValnoLia.Client.Coupons.UI
                 host.Dispose();
                 host = null;
                 // A copy is a new coupon, so after saving it the grid is searched again and
-                // _lastSKU selects the copy. doRefreshGrid above has also already written the
-                // copy's values into the source row that drv points to.
+                // _lastSKU selects the copy. doRefreshGrid above is skipped for a copy, so the
+                // source row that drv points to keeps its own values.
                 if (forClone)
                 {
                     if (DialogResult.OK == frm.DialogResult)
@@ -1518,6 +1534,7 @@ namespace ValnoLia.Client.Coupons.UI
             frm.ResumeLayout(false);
 
             DialogResult dr = frm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
+            frm.Dispose();
         }
 
         private void doExport()
