@@ -51,6 +51,11 @@ namespace ValnoLia.Client.Coupons.UI
         {
             return _threadKill;
         }
+        private object GetHeader(string field)
+        {
+            DataGridColumn col = _grid.Columns.FirstOrDefault(c => c.SortMemberPath == field);
+            return col != null ? col.Header : field;
+        }
         private void MakeStep(int stepsCount)
         {
             TimeSpan OnExportTime = DateTime.Now - _startTime;
@@ -120,8 +125,8 @@ namespace ValnoLia.Client.Coupons.UI
             {
                 for (int i = 0; i < _exportColumns.Count; i++)
                 {
-                    // Here the keys are list positions, and the header line looks them up as grid
-                    // column indexes, so position i takes the header of grid column i.
+                    // Here the keys are list positions; the header line finds each grid column by
+                    // its field name.
                     Dic.Add(i, _exportColumns[i]);
                 }
             }
@@ -134,9 +139,10 @@ namespace ValnoLia.Client.Coupons.UI
                 post = _postColumns;
 
             string value = string.Empty;
+            Stream s = null;
             try
             {
-                Stream s = File.Open(_fileName, FileMode.Create);
+                s = File.Open(_fileName, FileMode.Create);
                 StreamWriter sw = new StreamWriter(s, Encoding.Unicode);
 
                 if (pre != null)
@@ -149,7 +155,7 @@ namespace ValnoLia.Client.Coupons.UI
                     }
                 }
                 foreach (Int32 index in Dic.Keys)
-                    value += string.Format("\"{0}\";", _grid.Columns[index].Header);
+                    value += string.Format("\"{0}\";", GetHeader(Dic[index]));
                 if (post != null)
                 {
                     foreach (string key in post.Keys)
@@ -217,10 +223,13 @@ namespace ValnoLia.Client.Coupons.UI
             catch (Exception exc)
             {
                 WirelessClient.ApplicationClient.WriteExceptionToLog(exc);
+                if (s != null)
+                    s.Close();
+                ExportEnd();
+                return;
             }
 
-            // This runs even after an exception while writing, so the spreadsheet opens whatever
-            // partial file exists.
+            // This runs only after the file was written completely.
             Sandboxer.StartExport(_reportName, _reportHeader, _fileName, Dic);
 
             ExportEnd();
