@@ -52,13 +52,20 @@ namespace ValnoLia.Client.Coupons.UI
             
             // create the sandboxed domain
             AppDomain sandboxDomain = AppDomain.CreateDomain("Sandbox" , null, setup, GetPermissionSet(), new StrongName[] { });
-            sandboxDomain.Load("Interop.Excel");
+            try
+            {
+                sandboxDomain.Load("Interop.Excel");
 
-            // The helper is created inside the new domain and called through a remoting proxy,
-            // which is why this class derives from MarshalByRefObject.
-            Sandboxer fullTrustHelper = (Sandboxer)sandboxDomain.CreateInstanceFrom(typeof(Sandboxer).Assembly.ManifestModule.FullyQualifiedName, typeof(Sandboxer).FullName).Unwrap();
+                // The helper is created inside the new domain and called through a remoting proxy,
+                // which is why this class derives from MarshalByRefObject.
+                Sandboxer fullTrustHelper = (Sandboxer)sandboxDomain.CreateInstanceFrom(typeof(Sandboxer).Assembly.ManifestModule.FullyQualifiedName, typeof(Sandboxer).FullName).Unwrap();
 
-            fullTrustHelper.ExecuteUntrustedCode(untrustedAssembly, untrustedClass, entryPoint, parameters);
+                fullTrustHelper.ExecuteUntrustedCode(untrustedAssembly, untrustedClass, entryPoint, parameters);
+            }
+            finally
+            {
+                AppDomain.Unload(sandboxDomain);
+            }
         }
 
         public static PermissionSet GetPermissionSet()
