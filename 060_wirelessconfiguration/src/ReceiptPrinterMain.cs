@@ -18,8 +18,8 @@ namespace wireless.configuration
             }
         }
         public string CaptionText = string.Empty;
-        public string WhenUsing = "Never";
-        public string WhereUsing = "None";
+        public string WhenUsing = "None";
+        public string WhereUsing = "Never";
     }
 
     [Flags]
