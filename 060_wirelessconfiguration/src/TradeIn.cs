@@ -118,8 +118,8 @@ namespace wireless.configuration
             public const string WADP = "Warn and deny process";
             public const string NWANP = "Not warn and not process";
             public const string WAA_TEXT = "Warn, but allow to process";
-            public const string WADP_TEXT = "Do not warn, allow to process";
-            public const string NWANP_TEXT = "Do not allow to process and warn";
+            public const string WADP_TEXT = "Warn and do not allow to process";
+            public const string NWANP_TEXT = "Do not warn and do not allow to process";
 
             /// <summary>
             /// Both start empty, so neither holds one of the constants above by default.
