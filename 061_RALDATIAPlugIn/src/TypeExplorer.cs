@@ -127,7 +127,12 @@ namespace RALDATIA.PlugIn
             }
 
             // if the file are, load all types from it and check if the type is loaded
-            LoadType(Path.Combine(DllPath, dll), typeName);
+            var dllFile = Path.Combine(DllPath, dll);
+            type = File.Exists(dllFile) ? LoadAssemblyTypes(dllFile).FirstOrDefault(t => t.FullName == typeName) : null;
+            if (type != null)
+            {
+                return type;
+            }
 
             // if not just check all available types for this assembly
             type = LoadAssemblyTypes(dll).FirstOrDefault(t => t.FullName == typeName);
@@ -172,8 +177,8 @@ namespace RALDATIA.PlugIn
 
         public static Assembly AssemblyInfo(string file)
         {
-            // The suffix check is case-sensitive, so "X.DLL" becomes "X.DLL.dll".
-            if (!file.EndsWith(".dll"))
+            // The suffix check ignores case, so "X.DLL" is used as given.
+            if (!file.EndsWith(".dll", StringComparison.OrdinalIgnoreCase))
             {
                 file += ".dll";
             }
