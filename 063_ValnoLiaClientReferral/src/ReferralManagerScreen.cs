@@ -142,7 +142,7 @@ namespace ValnoLia.Client.Referral {
         /// </summary>
         internal void SetDocument(ReferralListDocument document) {
             if (document == null) {
-                throw new ArgumentNullException("Docuemnt should be valid non-null reference.");
+                throw new ArgumentNullException("document", "Docuemnt should be valid non-null reference.");
             }
 
             _document = document;
