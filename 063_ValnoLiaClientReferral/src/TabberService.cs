@@ -25,9 +25,10 @@ namespace ValnoLia.Client.Referral
         if (currentCell.Row.Index == Screen.gridReferrals.Rows.Count - 1)
         {
           // Unhooking Enter keeps the grid from reopening the first cell when focus moves on;
-          // nothing here hooks it again.
+          // it is hooked again once focus has left the grid.
           Screen.gridReferrals.Enter -= Grid_Enter;
           Screen.buttonSave.Focus();
+          Screen.gridReferrals.Enter += Grid_Enter;
         }
     }
 
