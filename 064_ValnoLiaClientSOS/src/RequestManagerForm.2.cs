@@ -122,7 +122,7 @@ namespace ValnoLia.Client.SOS
             {
                 try
                 {
-                    if ((int)editor.Value > int.MaxValue)
+                    if (Convert.ToDecimal(editor.Value) > int.MaxValue)
                         editor.Value = int.MaxValue;
                     else
                         editor.Value = 0;
@@ -182,6 +182,7 @@ namespace ValnoLia.Client.SOS
                 prEditor.ProductSaved += new MelreVex.Manage.Product.ProductCreatedHandler(OnProductSaved);
                 
                 prEditor.ShowDialog(ApplicationClient.ApplicationMainForm);
+                prEditor.Dispose();
             }
         }
 
@@ -197,7 +198,7 @@ namespace ValnoLia.Client.SOS
                     // The saved product is kept in the ProductID cell's Tag so later code on this
                     // row sees the edited data.
                     row.Cells["ProductID"].Tag = product;
-                    row.Cells["Description"].Value = WorkspaceCore.GetConfigurationParameterBool("Documents.FullDescription") ? product.ShortDescription : product.FullDescription;
+                    row.Cells["Description"].Value = WorkspaceCore.GetConfigurationParameterBool("Documents.FullDescription") ? product.FullDescription : product.ShortDescription;
                     row.Cells["Cost"].Value = product.Cost;
                     row.Cells["UPC"].Value = product.UPC;
                     
@@ -495,6 +496,7 @@ namespace ValnoLia.Client.SOS
                 {
                     pcm.MdiParent = null;
                     pcm.ShowDialog(ApplicationClient.ApplicationMainForm);
+                    pcm.Dispose();
                 }
             }
         }
