@@ -109,9 +109,9 @@ namespace ValnoLia.Client.SOS
             if ("Select" == e.FilterCell.Column.Key
                 && 0 < dgProducts.DisplayLayout.Rows.Count)
             {
-                e.FilterCell.Value = (DBNull.Value != e.FilterCell.Value
-                    && null != e.FilterCell.Value
-                    && !(Boolean)e.FilterCell.Value);
+                e.FilterCell.Value = (DBNull.Value == e.FilterCell.Value
+                    || null == e.FilterCell.Value
+                    || !(Boolean)e.FilterCell.Value);
 
                 foreach (UltraGridRow row in dgProducts.DisplayLayout.Rows)
                 {
@@ -555,8 +555,10 @@ namespace ValnoLia.Client.SOS
                         return;
                     }
 
-                    ExportQuestionForm form = new ExportQuestionForm(dispatches);
-                    form.ShowDialog(this);
+                    using (ExportQuestionForm form = new ExportQuestionForm(dispatches))
+                    {
+                        form.ShowDialog(this);
+                    }
                     // Processed rows are hidden only after the user has closed the result dialog.
                     HideProcessedRow(true);
                 }
@@ -586,8 +588,10 @@ namespace ValnoLia.Client.SOS
                         return;
                     }
 
-                    ExportQuestionForm form = new ExportQuestionForm(prs);
-                    form.ShowDialog(this);
+                    using (ExportQuestionForm form = new ExportQuestionForm(prs))
+                    {
+                        form.ShowDialog(this);
+                    }
 
                     HideProcessedRow(false);
                 }
