@@ -109,6 +109,7 @@ namespace ValnoLia.Client.SOS
         {
             // A new ToolTip is created on every mouse enter and replaces the previous reference;
             // InitialDelay 0 shows it at once and AutoPopDelay hides it after 5000 ms.
+            if (toolTip != null) toolTip.Dispose();
             toolTip = new ToolTip() { InitialDelay = 0, AutoPopDelay = 5000 };
             toolTip.Show("Specify value for faster search", sender as IWin32Window);
         }
