@@ -110,17 +110,20 @@ namespace ValnoLia.Client.CRM.CampaignScreen
                     CRMFilters filters = Screen.Grid.DataSource as CRMFilters;
                     // Jobs and JobLogs are both cleared and accepted, so the merge starts from
                     // empty tables with no pending changes.
-                    filters.Jobs.Clear();
-                    filters.Jobs.AcceptChanges();
-                    filters.JobLogs.Clear();
-                    filters.JobLogs.AcceptChanges();
+                    Screen.Invoke((MethodInvoker)delegate
+                    {
+                        filters.Jobs.Clear();
+                        filters.Jobs.AcceptChanges();
+                        filters.JobLogs.Clear();
+                        filters.JobLogs.AcceptChanges();
+                    });
 
                     Application.DoEvents();
 
                     DataSet data = CRMManager.GetCampaignLog();
 
-                    // BackgroundWorker un thread i ile merge edilmez diye merge bu thread içine taşındı!
-                    filters.Merge(data);
+                    // The merge runs on the UI thread because the grid is bound to this data source.
+                    Screen.Invoke((MethodInvoker)delegate { filters.Merge(data); });
                 }
                 catch (Exception ex)
                 {
