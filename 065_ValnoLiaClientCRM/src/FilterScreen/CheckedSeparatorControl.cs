@@ -29,7 +29,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 
         [System.ComponentModel.Bindable(true)]
         [System.ComponentModel.SettingsBindable(true)]
-        [System.ComponentModel.DefaultValue(false)]
+        [System.ComponentModel.DefaultValue(true)]
         public bool Checked
         {
             get
