@@ -198,7 +198,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 		}
 
 		/// <summary>
-		/// Also wired to the end editor and to text and tab-stop changes, so any edit of either
+		/// Also wired to the end editor and to text changes, so any edit of either
 		/// date hides the warning until Next is pressed again.
 		/// </summary>
 		private void dateTimeEditorDOBStart_ValueChanged(object sender, EventArgs e)
@@ -383,7 +383,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 			this.dateTimeEditorDOBEnd.AfterDropDown += new System.EventHandler(this.dateTimeEditorDOBStart_AfterDropDown);
 			this.dateTimeEditorDOBEnd.AfterCloseUp += new System.EventHandler(this.dateTimeEditorDOBStart_AfterDropDown);
 			this.dateTimeEditorDOBEnd.AfterExitEditMode += new System.EventHandler(this.dateTimeEditorDOBStart_AfterDropDown);
-			this.dateTimeEditorDOBEnd.TabStopChanged += new System.EventHandler(this.dateTimeEditorDOBStart_ValueChanged);
+			this.dateTimeEditorDOBEnd.TextChanged += new System.EventHandler(this.dateTimeEditorDOBStart_ValueChanged);
 			// 
 			// ultraLabel2
 			// 
