@@ -550,6 +550,7 @@ namespace WirelessClient.Manage.Sales.New {
 				if (sig != null)
 				{
 					string signature = Convert.ToBase64String(ImageToByteArray(sig));
+					sig.Dispose();
 					PostFinalSignatureTransaction(receiptID, signature);
 				}
 			}
