@@ -36,10 +36,14 @@ namespace ValnoLia.Client.Referral
       }
       catch (Exception ex)
       {
-        MessageBox.Show(Screen, Properties.Resources.ErrorLoadReferrals, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-        //Log the exception
-        ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
-        Screen.tableLayoutProgress.Visible = false;
+        if (Screen.IsHandleCreated)
+          Screen.Invoke(new MethodInvoker(delegate
+          {
+            MessageBox.Show(Screen, Properties.Resources.ErrorLoadReferrals, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            //Log the exception
+            ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
+            Screen.tableLayoutProgress.Visible = false;
+          }));
       }
     }
 
