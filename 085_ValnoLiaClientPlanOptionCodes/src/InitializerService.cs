@@ -32,9 +32,15 @@ namespace ValnoLia.Client.PlanOptionCodes
 			}
 			catch(Exception error)
 			{
-        System.Windows.Forms.MessageBox.Show(Screen, Properties.Resources.ErrorLoadCodes, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-        ValnoLia.Documents.UI.WorkspaceCore.HandleException(error);
-        Screen.tableLayoutProgress.Visible = false;
+        if (Screen.IsHandleCreated)
+        {
+          Screen.Invoke(new MethodInvoker(delegate
+          {
+            System.Windows.Forms.MessageBox.Show(Screen, Properties.Resources.ErrorLoadCodes, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            ValnoLia.Documents.UI.WorkspaceCore.HandleException(error);
+            Screen.tableLayoutProgress.Visible = false;
+          }));
+        }
       }
 		}
     
