@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Linq;
 using Enterprise.Tests.Start;
 using ValnoLia.Client.Modules.BillPayment;
+using ValnoLia.Client.Modules.BillPayment.QTool.Models;
 using ValnoLia.Modules.Contract.BillPayment;
 using Xunit;
 
@@ -70,6 +71,15 @@ namespace Enterprise.Tests.Customers
             {
                 CultureInfo.CurrentCulture = culture;
             }
+        }
+
+        // A dealer fee read without an action name (known by its code only) is passed over when a
+        // contract type's name is matched, so the contract list is still built with its fees.
+        [Fact]
+        public void DealerFeeWithoutAnActionNameIsPassedOverByTheNameMatch()
+        {
+            var fees = new[] { new FeeModel { Code = "FEE1" }, new FeeModel { Code = "FEE2", Name = " monthly " } };
+            Assert.True(new ContractTypeModel { Name = "Monthly", ReferenceNumber = "M" }.SetDealerFee(fees).IsWithDealerFee);
         }
 
         private static void AddLine(WSSale.SalesReceiptsItemsDataTable items, int bundle, string serviceCode, string sku, string flags)
