@@ -1547,10 +1547,10 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             // Correct quantity of products due to deletion of serials
             foreach (InvoicingDetail detail in this.Document.Details)
             {
-                // After rows are deleted in serial-tracked document types, every quantity is
-                // realigned to its serial count. This catches serials removed through the grid's
-                // own delete.
-                if (detail.Quantity != detail.SerialList.Count)
+                // After rows are deleted in serial-tracked document types, every serial line's
+                // quantity is realigned to its serial count. This catches serials removed through
+                // the grid's own delete.
+                if (detail.InventoryType == (int)ProductInventoryType.Serial && detail.Quantity != detail.SerialList.Count)
                     this.SetProductQuantity(detail, detail.SerialList.Count);
             }
             base.OnAfterRowsDeleted();
