@@ -1413,7 +1413,10 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
         protected override void OnAfterRowsDeleted()
         {
             if (this.Document.DocumentTypeID != (int)DocumentTypes.PurchaseOrderReceiving)
+            {
+                base.OnAfterRowsDeleted();
                 return;
+            }
             try
             {
                 foreach (CommodityWirelessDetail CommodWirDetail in this.Document.Details)
