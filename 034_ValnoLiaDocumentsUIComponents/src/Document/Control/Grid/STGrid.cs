@@ -2873,7 +2873,10 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 		{
             if ((Document.DocumentTypeID != (int)DocumentTypes.STShipping)
                 && (Document.DocumentTypeID != (int)DocumentTypes.STReceiving))
+            {
+                base.OnAfterRowsDeleted();
                 return;
+            }
             foreach (STDetail detailItem in Document.Details)
             {
                 // After a deletion, each serialized detail's quantity is resynced to its serial
