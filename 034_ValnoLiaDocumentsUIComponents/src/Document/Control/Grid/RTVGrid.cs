@@ -1787,7 +1787,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
         /// <summary>
         /// After deletions on the four serial-tracking types, every serialized detail's quantity is
         /// reset to its serial count, so removing a serial row also lowers the product's quantity. The base
-        /// handler is called only for these types.
+        /// handler is called for every type.
         /// </summary>
         protected override void OnAfterRowsDeleted()
         {
@@ -1802,8 +1802,8 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                         detail.Quantity != detail.SerialList.Count)
                         SetProductQuantity(detail, detail.SerialList.Count);
                 }
-                base.OnAfterRowsDeleted();
             }
+            base.OnAfterRowsDeleted();
         }
 
         /// <summary>
