@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using ValnoLia.Documents;
 using ValnoLia.Documents.Processes;
 using ValnoLia.Documents.Processes.PurchaseOrder;
+using ValnoLia.Documents.Processes.ReturnToVendor;
 using Xunit;
 
 namespace Enterprise.Tests.Documents
@@ -69,6 +71,25 @@ namespace Enterprise.Tests.Documents
             Assert.Equal(string.Empty, errors["SenderID"]);
             // A valid order with no quantity is still not savable.
             Assert.False(order.IsSavable);
+        }
+
+        [Fact]
+        public void AReturnTakesItsParentsLinesPastAVoidLinkedLine()
+        {
+            // A return's next step copies the parent's lines; a void line still linked to a copied
+            // one is left out, not looked up.
+            var request = (ReturnDocument)DocumentFactory.NewReturnToVendor(DocumentTypes.ReturnRequest, 1, new DateTime(2026, 12, 1));
+            var phone = DocumentFactory.NewReturnDetail(request);
+            request.Details.Add(phone);
+            phone.ProductID = 503;
+            var sim = DocumentFactory.NewReturnDetail(request);
+            request.Details.Add(sim);
+            sim.ProductID = 504;
+            sim.LinkRecord = phone.ID;
+            sim.ItemStatusID = (int)DocumentStatus.Void;
+            var approval = (ReturnDocument)DocumentFactory.NewReturnToVendor(DocumentTypes.ReturnApproval, 1, new DateTime(2026, 12, 1));
+            ValnoLia.Documents.UI.Components.Document.DocumentFactory.AddParentDocument(ref approval, request);
+            Assert.Equal(503, Assert.Single(approval.Details.Cast<ReturnWirelessDetail>()).ProductID);
         }
     }
 }
