@@ -128,9 +128,13 @@ namespace ValnoLia.Client.Launcher
                         var ctrl = SyncControl;
                         if (ctrl != null)
                         {
-                            // Invoke runs the reload on the control's UI thread and blocks until
-                            // it finishes. If no control is set, this cycle is skipped.
-                            ctrl.Invoke(new System.Threading.ThreadStart(this.ReloadRunningLineString));
+                            // The reload runs on the control's UI thread; this thread waits until it
+                            // finishes or Stop is signalled. If no control is set, this cycle is skipped.
+                            IAsyncResult result = ctrl.BeginInvoke(new System.Threading.ThreadStart(this.ReloadRunningLineString));
+                            if (System.Threading.WaitHandle.WaitAny(new System.Threading.WaitHandle[] { result.AsyncWaitHandle, this._runningLineStopThread }) == 0)
+                            {
+                                ctrl.EndInvoke(result);
+                            }
                         }
                     }
                     else
