@@ -551,6 +551,31 @@ namespace Enterprise.Tests.Commissions
             Assert.Equal(new[] { "Ann Able 5550100", "Bob Baker 5550101" }, rows.Select(r => r[0] + " " + r[1]).ToArray());
         }
 
+        // J91: reading a load's spreadsheet leaves the user's culture as it was; its error log
+        // keeps a value with quotes and a comma in one field.
+        [Fact]
+        public void DealerClaimedLoadKeepsTheCultureAndItsLogKeepsQuotedValues()
+        {
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "claims-culture.csv");
+            System.IO.File.WriteAllText(file, "Store,Customer,ESN,SIM,Mobile,Date,Plan,,,\n1,Ann Able,3500001,8901,5550100,12/01/2026,UT39,,,\n");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                typeof(ValnoLia.Client.CommissionReconciliation.TransactionLoader.ExcelImporter).GetMethod("GetDealerClaimedTransactionsData", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { file });
+                Assert.Equal("en-GB", System.Threading.Thread.CurrentThread.CurrentCulture.Name);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            var log = new System.Data.DataTable();
+            log.Columns.Add("Comments");
+            log.Rows.Add("Plan \"Unlimited\", 2 lines");
+            ValnoLia.Client.CommissionReconciliation.TransactionLoader.ExcelImporter.ExportDataTable(log, false, file, false);
+            Assert.Equal("\"Plan \"\"Unlimited\"\", 2 lines\",", System.IO.File.ReadAllLines(file)[0]);
+        }
+
         // J91: the Commission Express updater, opened from a profile's editor with the editor's
         // filters, sends its update, which the server records for the profile; on its answer (no
         // commission changed) the updater closes.
