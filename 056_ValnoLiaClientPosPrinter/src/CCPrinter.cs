@@ -557,8 +557,8 @@ namespace ValnoLia.Client.PosPrinter
             if (cardData.EmvData != null && cardData.EmvData.Any())
             {
                 PrintEmpty();
-                // The AID value is read untrimmed here, while Print compares trimmed values.
-                var aid = cardData.EmvData.Where(o => o.EmvDataSetPropertyName.Trim() == "AID").Select(o => o.EmvDataSetPropertyValue).FirstOrDefault();
+                // The AID value is trimmed here, as in Print.
+                var aid = cardData.EmvData.Where(o => o.EmvDataSetPropertyName.Trim() == "AID").Select(o => o.EmvDataSetPropertyValue.Trim()).FirstOrDefault();
                 if (cardData.EmvData.Exists(o => o.EmvDataSetPropertyName.Trim() == "CVM"))
                 {
                     if (cardData.EmvData.First(o => o.EmvDataSetPropertyName.Trim() == "CVM").EmvDataSetPropertyValue.Trim() == "Pin")
