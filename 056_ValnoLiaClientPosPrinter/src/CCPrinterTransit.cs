@@ -77,7 +77,7 @@ namespace ValnoLia.Client.PosPrinter
                     // Accounting-style text such as "($12.50)" becomes "-12.50" so refunds parse
                     // as negative. If parsing fails, amount stays 0 and the receipt prints as a
                     // Sale.
-                    Decimal.TryParse(cardData.TotalCreditCardAmount.Replace("$", "").Replace("(", "-").Replace(")", ""), out amount);
+                    Decimal.TryParse((cardData.TotalCreditCardAmount ?? string.Empty).Replace("$", "").Replace("(", "-").Replace(")", ""), out amount);
 
                     var responseMessage = "decline";
                     string persistencestr = Convert.ToString(cardData.Row["Persistence"]);
