@@ -43,5 +43,33 @@ namespace Enterprise.Tests.BackOffice
                 File.Delete(path);
             }
         }
+
+        // A report named after its period ("Sales 01/2026") still exports: the sheet leaves out
+        // the characters a sheet name can't hold.
+        [Fact]
+        public void ReportNamedWithASlashStillExports()
+        {
+            var table = new DataTable("Sales");
+            table.Columns.Add("Dealer", typeof(string));
+            table.Rows.Add("North");
+            var name = "Sales" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var report = new ExcelHelper.ExcelHelper { ReportName = name + " 01/2026", Table = table };
+            report.ExportColumns.Add(new ExcelHelper.ExportColumn("Dealer", "Dealer"));
+
+            report.Export();
+
+            var path = Path.Combine(Path.GetTempPath(), name + " 012026.xlsx");
+            try
+            {
+                using (var book = new XLWorkbook(path))
+                {
+                    Assert.Equal("North", book.Worksheet(name + " 012026").Cell(2, 1).GetString());
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
     }
 }
