@@ -620,6 +620,7 @@ namespace WirelessClient.NewProduct.Components
             // A zero layout size means no width limit, so the full single-line width is measured.
             SizeF fitSize = g.MeasureString(ultraTextBox.Text, ultraTextBox.Font, new SizeF(0, 0), strFormat);
             strFormat.Dispose();
+            g.Dispose();
             return (int)(fitSize.Width);
         }
 
@@ -631,6 +632,7 @@ namespace WirelessClient.NewProduct.Components
             strFormat.LineAlignment = StringAlignment.Near;
             SizeF fitSize = g.MeasureString(text, ultraTextBox.Font, new SizeF(0, 0), strFormat);
             strFormat.Dispose();
+            g.Dispose();
             return (int)(fitSize.Width);
         }
 
