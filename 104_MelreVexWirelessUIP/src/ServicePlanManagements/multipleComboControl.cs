@@ -548,6 +548,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             System.Drawing.SizeF textSize;
             textSize = g.MeasureString(this.ultraTextBox.Text, this.ultraTextBox.Font, new System.Drawing.SizeF(0, 0), stringFormat);
             stringFormat.Dispose();
+            g.Dispose();
             return (int)textSize.Width;
         }
         private int TextWidth(string text)
@@ -559,6 +560,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             System.Drawing.SizeF textSize;
             textSize = g.MeasureString(text, this.ultraTextBox.Font, new System.Drawing.SizeF(0, 0), stringFormat);
             stringFormat.Dispose();
+            g.Dispose();
             return (int)textSize.Width;
         }
 
