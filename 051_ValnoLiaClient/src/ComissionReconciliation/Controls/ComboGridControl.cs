@@ -399,6 +399,7 @@ namespace ValnoLia.Client.ComissionReconciliation.Controls
 				ultraTextBox.Font,
 			new SizeF(0.0F, 0.0F), format);
 			format.Dispose();
+			g.Dispose();
 			return (int)size.Width;		
 			
 		}
@@ -413,6 +414,7 @@ namespace ValnoLia.Client.ComissionReconciliation.Controls
 				ultraTextBox.Font,
 				new SizeF(0.0F, 0.0F), format);
 			format.Dispose();
+			g.Dispose();
 			return (int)size.Width;		
 			
 		}
