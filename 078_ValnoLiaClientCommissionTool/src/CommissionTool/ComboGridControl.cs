@@ -618,6 +618,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 			// single line.
 			SizeF TextSize = g.MeasureString(this.ultraTextBox.Text, this.ultraTextBox.Font, new SizeF(0, 0), format);
 			format.Dispose();
+			g.Dispose();
 			return (int)TextSize.Width;
 		}
 		
@@ -632,6 +633,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 			SizeF TextSize = g.MeasureString(text, this.ultraTextBox.Font, new SizeF(0, 0), format);
 
 			format.Dispose();
+			g.Dispose();
 			return (int)TextSize.Width;
 		}
 		
