@@ -356,6 +356,7 @@ namespace ValnoLia.Client.DiscountManager.Controls
 			_StringFormat.LineAlignment = StringAlignment.Near;//垂直近点     
 			SizeF _SizeF = _Graphics.MeasureString(this.ultraTextBox.Text, this.ultraTextBox.Font, new SizeF(0, 0), _StringFormat);
 			_StringFormat.Dispose();
+			_Graphics.Dispose();
 
 			return (int)_SizeF.Width;
 		}
@@ -368,6 +369,7 @@ namespace ValnoLia.Client.DiscountManager.Controls
 			_StringFormat.LineAlignment = StringAlignment.Near;//垂直近点     
 			SizeF _SizeF = _Graphics.MeasureString(text, this.ultraTextBox.Font, new SizeF(0, 0), _StringFormat);
 			_StringFormat.Dispose();
+			_Graphics.Dispose();
 
 			return (int)_SizeF.Width;
 		}
