@@ -347,15 +347,18 @@ namespace ValnoLia.Client.CRM.MainScreen
                     CRMFilters filters = Page.Grid.DataSource as CRMFilters;
                     // AcceptChanges after Clear leaves no pending deletions, so the merged rows do
                     // not conflict with removed ones.
-                    filters.Templates.Clear();
-                    filters.Templates.AcceptChanges();
+                    Page.Invoke((MethodInvoker)delegate
+                    {
+                        filters.Templates.Clear();
+                        filters.Templates.AcceptChanges();
+                    });
 
                     Application.DoEvents();
 
                     DataSet data = CRMManager.GetTemplateList();
 
-                    // BackgroundWorker un thread i ile merge edilmez diye merge bu thread içine taşındı!
-                    filters.Merge(data);
+                    // The merge runs on the UI thread because the grid is bound to this data source.
+                    Page.Invoke((MethodInvoker)delegate { filters.Merge(data); });
                 }
                 catch (Exception ex)
                 {
