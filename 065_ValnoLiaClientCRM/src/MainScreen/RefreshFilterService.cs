@@ -64,14 +64,17 @@ namespace ValnoLia.Client.CRM.MainScreen
                     CRMFilters crmData = Page.Grid.DataSource as CRMFilters;
                     // Clear plus AcceptChanges leaves no pending deletions, so Merge adds the
                     // fresh rows as a clean set.
-                    crmData.Filters.Clear();
-                    crmData.Filters.AcceptChanges();
+                    Page.Invoke((System.Windows.Forms.MethodInvoker)delegate
+                    {
+                        crmData.Filters.Clear();
+                        crmData.Filters.AcceptChanges();
+                    });
 
                     System.Windows.Forms.Application.DoEvents();
 
                     var crmFilters = CRMManager.GetCustomerLists();
 
-                    crmData.Merge(crmFilters);
+                    Page.Invoke((System.Windows.Forms.MethodInvoker)delegate { crmData.Merge(crmFilters); });
                 }
                 catch (Exception ex)
                 {
