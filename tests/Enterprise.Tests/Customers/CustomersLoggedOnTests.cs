@@ -273,6 +273,28 @@ namespace Enterprise.Tests.Customers
                 Assert.Equal(3, grid.Rows.Count);
             }
         }
+
+        // Enter on the referral grid's last row moves on to Save; the grid, entered again, opens
+        // a cell for editing again.
+        [Fact]
+        public void TheReferralGridEditsACellWhenEnteredAgain()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var type = typeof(ValnoLia.Client.Referral.Facade).Assembly.GetType("ValnoLia.Client.Referral.ReferralManagerScreen");
+            using (var screen = (Form)Activator.CreateInstance(type))
+            {
+                Screens.While(screen.Show);
+                var grid = Screens.Field<UltraGrid>(screen, "gridReferrals");
+                Until(() => grid.Rows.Count >= 2, "the referrals");
+                Action<string, EventArgs> raise = (name, e) => typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { e });
+                grid.ActiveCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+                raise("OnKeyDown", new KeyEventArgs(Keys.Enter));
+                grid.ActiveCell = null;
+                raise("OnLeave", EventArgs.Empty);
+                raise("OnEnter", EventArgs.Empty);
+                Assert.True(grid.ActiveCell != null && grid.ActiveCell.IsInEditMode);
+            }
+        }
     
 
         // J48: a new line for the chosen customer opens the activation screen with the master
