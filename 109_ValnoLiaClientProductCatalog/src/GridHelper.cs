@@ -97,7 +97,7 @@ namespace ValnoLia.Client.ProductCatalog
             // The type of the first cell is used as the context type for the lookup, so the grid
             // needs at least one row, which is checked above.
             Type aType = grid.Rows[0].Cells[0].GetType();
-            UltraGridCell aCell = (UltraGridCell)grid.DisplayLayout.UIElement.ElementFromPoint(point).GetContext(aType);
+            UltraGridCell aCell = (UltraGridCell)grid.DisplayLayout.UIElement.ElementFromPoint(point)?.GetContext(aType);
 
             if (aCell == null)
             {
