@@ -59,12 +59,12 @@ namespace Enterprise.Tests.Sales
                     return true;
                 });
                 Assert.Equal("Cash Register # R1 [Open] ", register.Text);
-                // The closing's Z-Report button is for a user who has neither the register totals
-                // (M07701) nor M010A031: the Z report asked for after the closing prints on the
+                // The closing's Z-Report button is for a user who has both the register totals
+                // (M07701) and M010A031: the Z report asked for after the closing prints on the
                 // receipt printer.
                 var permissions = WirelessClient.ApplicationClient.Instance.MyPermissionManager;
                 var source = permissions.ItemPermissionSource;
-                permissions.ItemPermissionSource = (signature, store) => signature == "M07701" || signature == "M010A031" ? Accessible.No : source(signature, store);
+                permissions.ItemPermissionSource = (signature, store) => signature == "M07701" || signature == "M010A031" ? Accessible.AccessAllowed : source(signature, store);
                 System.Collections.Generic.List<string> lines;
                 string counted = null, closing = null;
                 try
