@@ -29,6 +29,25 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // A bin kept for every location class (LocationClassId 0, rows_inventory.sql) is among its
+        // document type's bins, as a receiving's bin box lists them.
+        [Fact]
+        public void ADocumentTypesBinsIncludeThoseKeptForEveryLocationClass()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            Screens.Fire("ShowInventoryWorkCenter").Dispose();
+            var type = ValnoLia.Documents.Client.Management.BinManager.DocumentTypeID;
+            try
+            {
+                ValnoLia.Documents.Client.Management.BinManager.DocumentTypeID = 2;
+                Assert.Equal(new[] { "Sales Floor" }, ValnoLia.Documents.Client.Management.BinManager.Bins.Select(b => b.BinName));
+            }
+            finally
+            {
+                ValnoLia.Documents.Client.Management.BinManager.DocumentTypeID = type;
+            }
+        }
+
         // J62 return to vendor, J64 adjustment:
         // the process's first step of its diagram, made and saved as the editor's Save does
         // (DocumentFactory.SaveWirelessDocument), is kept by the server and opens again.
