@@ -91,5 +91,19 @@ namespace Enterprise.Tests.Documents
             ValnoLia.Documents.UI.Components.Document.DocumentFactory.AddParentDocument(ref approval, request);
             Assert.Equal(503, Assert.Single(approval.Details.Cast<ReturnWirelessDetail>()).ProductID);
         }
+
+        [Fact]
+        public void AReturnLineCopiedIntoANewLineKeepsItsFeeAndReason()
+        {
+            // As the return's grid splits a line: the copy is made before it joins the document.
+            var shipping = DocumentFactory.NewReturnToVendor(DocumentTypes.ReturnShipping, 1, new DateTime(2026, 12, 1));
+            var line = (ReturnWirelessDetail)((ReturnDocument)shipping).Details.AddNew();
+            line.RestockingFee = 5m;
+            line.ReturnReasonID = 2;
+
+            var copy = DocumentFactory.NewReturnDetail(shipping, line);
+            Assert.Equal(5m, copy.RestockingFee);
+            Assert.Equal(2, copy.ReturnReasonID);
+        }
     }
 }
