@@ -169,8 +169,17 @@ namespace ValnoLia.Documents.Processes.StoreTransfer
 
                 // STDetail properties
                 AddQuantity1 = src.AddQuantity1;
-                AddQuantity2 = src.AddQuantity2;
-                AddQuantity3 = src.AddQuantity3;
+                if (this.Parent == null)
+                {
+                    // Not attached to a document yet, so there is no document to mark dirty.
+                    _addQuantity2 = src.AddQuantity2;
+                    _addQuantity3 = src.AddQuantity3;
+                }
+                else
+                {
+                    AddQuantity2 = src.AddQuantity2;
+                    AddQuantity3 = src.AddQuantity3;
+                }
                 // SavedQuantity and ParentDocId are not copied, so a copied detail keeps their
                 // defaults.
                 ApprovedQty = src.ApprovedQty;
