@@ -38,6 +38,8 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms
         private void FillDataLists()
         {
             RecTypes = DictionarySource.GetInvReconciliationTypesSimple();
+            var listedTypes = new List<DictionaryItem>();
+            int typeIndex = 0;
 
             foreach (InvReconciliationType recType in DictionarySource.GetInvReconciliationTypeList())
             {
@@ -46,10 +48,13 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment.Forms
                 if (-1 == recType.SystemCategoryId || null == Extension || Extension.IsActivationEnabled)
                 {
                     comboBoxReconciliationTypes.Items.Add(recType.Name);
+                    listedTypes.Add(RecTypes[typeIndex]);
                 }
+                typeIndex++;
             }
+            RecTypes = listedTypes;
 
-            if (RecTypes.Count > 0)
+            if (comboBoxReconciliationTypes.Items.Count > 0)
             {
                 comboBoxReconciliationTypes.SelectedIndex = 0;
             }
