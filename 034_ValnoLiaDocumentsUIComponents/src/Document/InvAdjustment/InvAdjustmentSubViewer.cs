@@ -312,6 +312,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
 
         public override void Post(bool IsInteractive, bool showOnlyAlrerenInventoryBrowser = false, bool isShipAndReceive = false)
 		{
+            CommintRow();
             List<string> searilNoVoid;
             if (Document.IsPosted)
             {
