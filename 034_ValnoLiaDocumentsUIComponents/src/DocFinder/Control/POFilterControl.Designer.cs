@@ -288,7 +288,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder.Control
 			// 
 			// comboEditorDocTypes
 			// 
-			this.comboEditorDocTypes.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+			this.comboEditorDocTypes.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 			valueListItem1.DataValue = 0;
 			valueListItem1.DisplayText = "Purchase Order";
 			valueListItem2.DataValue = 1;
