@@ -890,6 +890,7 @@ namespace WirelessClient.Manage.Sales
         public ProcessorForm()
         {
             this._event = new AutoResetEvent(false);
+            this.Disposed += (s, e) => this._event.Close();
         }
 
         public string ProcessRequest(string msg)
