@@ -265,6 +265,39 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J103: a line never changed since its activation (no change date) prints its slip too.
+        [Fact]
+        public void TheActivationSlipOfAnUnchangedLineOpens()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO activations (customerID, StoreID, phoneNumber, activationDate) VALUES (101, 1, '2175550198', CURDATE())");
+            var line = Convert.ToInt32(WasHost.Sql("SELECT MAX(lineNumber) FROM activations WHERE phoneNumber = '2175550198'").Tables[0].Rows[0][0]);
+            try
+            {
+                using (var opened = Screens.Fire("ShowAccountManager"))
+                {
+                    var manager = opened.Windows.OfType<WirelessClient.Manage.Accounts.AccountsManager>().Single();
+                    Screens.Field<System.Windows.Forms.ComboBox>(manager, "cbSearchField").SelectedIndex = 2;
+                    Screens.Field<System.Windows.Forms.Control>(manager, "txtSearchValue").Text = "Walker";
+                    Screens.Call(manager, "btnSearch_Click", manager, EventArgs.Empty);
+                    var accounts = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(manager, "dgAccounts");
+                    Screens.Until(() => accounts.Rows.Count > 0, "the accounts");
+                    accounts.Selected.Rows.Add(accounts.Rows[0]);
+                    manager.GetType().GetMethod("updateActivations", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, null);
+                    var activations = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(manager, "dgActivations");
+                    Screens.Until(() => activations.Rows.Any(r => Convert.ToInt32(r.Cells["lineNumber"].Value) == line), "the line");
+                    activations.Selected.Rows.Add(activations.Rows.First(r => Convert.ToInt32(r.Cells["lineNumber"].Value) == line));
+
+                    using (var printed = Screens.While(() => Screens.Call(manager, "btnPrintSalesReciept_Click", manager, EventArgs.Empty)))
+                        Assert.Single(printed.Windows.OfType<ValnoLia.Documents.UI.Components.Document.Accounts.ActivationSlipReportScreen>());
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM activations WHERE lineNumber = @line", ("line", line));
+            }
+        }
+
         // Presses the screen's Get Report and waits for the report to end; what it showed meanwhile.
         private static (bool Finished, System.Collections.Generic.List<string> Dialogs) Report(BaseReportViewer screen)
         {
