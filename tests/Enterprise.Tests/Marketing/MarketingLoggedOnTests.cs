@@ -92,6 +92,28 @@ namespace Enterprise.Tests.Marketing
             }
         }
 
+        // J53: a statement as of the day of a transaction lists that transaction (Rita Quade's paid
+        // one of the 3rd, beside Quinn Rhodes's of the 2nd).
+        [Fact]
+        public void J53_TheCustomerStatementIncludesItsOwnDay()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("CustomerStatements"))
+            {
+                var screen = opened.Windows.OfType<CustomerStatementScreen>().Single();
+                Screens.Field<RadioButton>(screen, "rbCustomersByType").Checked = true;
+                Screens.Field<RadioButton>(screen, "rbAllTrans").Checked = true;
+                Screens.Field<CheckBox>(screen, "cbPaidInFull").Checked = true;
+                Screens.Field<CheckBox>(screen, "cbxNoZeroBalanceInvoices").Checked = false;
+                Screens.Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(screen, "dtStatementDate").Value = new DateTime(2026, 11, 3);
+                var finished = false;
+                screen.GetReportFinished += (sender, e) => finished = true;
+                Screens.While(() => screen.btnGetReport_Click(screen, EventArgs.Empty));
+                Until(() => finished, "the statements");
+                Assert.Contains(screen.dataset.Tables["spCustomerStatement"].Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt32(r["CustomerID"]) == 282);
+            }
+        }
+
         // Presses a button of a CRM wizard (its WizardButtons value by name), as its buttons do.
         private static void Press(Form wizard, string button)
         {
