@@ -71,7 +71,11 @@ namespace ValnoLia.Client.Coupons.UI
                 overflowGrid.Visibility = System.Windows.Visibility.Collapsed; 
             }
         }
-        private void btnNew_Click(object sender, System.Windows.RoutedEventArgs e)
+        /// <summary>
+        /// New and Copy both make a coupon, under the same permission (M008F001F001); a user
+        /// without it, or with read-only access, is told so.
+        /// </summary>
+        private bool IsNewCouponAllowed()
         {
             wscommon.Accessible ac = WirelessClient.ApplicationClient.ItemPermission("M008F001F001");
             if (wscommon.Accessible.NoAccessAllowed == ac) 
@@ -79,15 +83,20 @@ namespace ValnoLia.Client.Coupons.UI
                 System.Windows.Forms.MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm,
                     ResManager.GetString(ResourceMessage.GE_NoAccessAllowed),
                     ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                return;
+                return false;
             }
             if (wscommon.Accessible.ReadOnlyAllowed == ac) 
             {
                 System.Windows.Forms.MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm,
                     ResManager.GetString(ResourceMessage.GE_ReadOnlyAccessAllowed),
                     ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                return;
+                return false;
             }
+            return true;
+        }
+        private void btnNew_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            if (!IsNewCouponAllowed()) return;
 
             Form frm = new Form();
             System.Windows.Forms.Integration.ElementHost host = new System.Windows.Forms.Integration.ElementHost();
@@ -463,21 +472,7 @@ namespace ValnoLia.Client.Coupons.UI
                                 ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
-            wscommon.Accessible ac = WirelessClient.ApplicationClient.ItemPermission("M008F001F001");
-            if (wscommon.Accessible.NoAccessAllowed == ac)
-            {
-                System.Windows.Forms.MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm,
-                    ResManager.GetString(ResourceMessage.GE_NoAccessAllowed),
-                    ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                return;
-            }
-            if (wscommon.Accessible.ReadOnlyAllowed == ac)
-            {
-                System.Windows.Forms.MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm,
-                    ResManager.GetString(ResourceMessage.GE_ReadOnlyAccessAllowed),
-                    ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                return;
-            }
+            if (!IsNewCouponAllowed()) return;
             if (null == service)
             {
                 return;
