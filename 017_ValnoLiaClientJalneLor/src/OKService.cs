@@ -116,21 +116,34 @@ namespace ValnoLia.Client.JalneLor
 			ThreadPool.QueueUserWorkItem(delegate(object state)
 			{
 				bool hasInStockEqupment;
-				try
+				if (!TryIsInStockEqupment(state, out hasInStockEqupment))
 				{
-					Manager manager = new Manager();
-
-					hasInStockEqupment = manager.IsInStockEqupment(System.Convert.ToString(state));
-				}
-				catch (Exception ex)
-				{
-					ShowStockCheckFailed(ex);
 					return;
 				}
 
 				System.Threading.Thread.Sleep(400);
 				Screen.Invoke((hasInStockEqupment) ? invokerOK : invokerNotFound);
 			}, meid);
+		}
+
+		/// <summary>
+		/// Runs the stock check on the pool thread; false when it failed (and was shown).
+		/// </summary>
+		private bool TryIsInStockEqupment(object meid, out bool hasInStockEqupment)
+		{
+			try
+			{
+				Manager manager = new Manager();
+
+				hasInStockEqupment = manager.IsInStockEqupment(System.Convert.ToString(meid));
+				return true;
+			}
+			catch (Exception ex)
+			{
+				hasInStockEqupment = false;
+				ShowStockCheckFailed(ex);
+				return false;
+			}
 		}
 
 		/// <summary>
@@ -205,15 +218,8 @@ namespace ValnoLia.Client.JalneLor
 			ThreadPool.QueueUserWorkItem(delegate(object state)
 			{
 				bool hasInStockEqupment;
-				try
+				if (!TryIsInStockEqupment(state, out hasInStockEqupment))
 				{
-					Manager manager = new Manager();
-
-					hasInStockEqupment = manager.IsInStockEqupment(System.Convert.ToString(state));
-				}
-				catch (Exception ex)
-				{
-					ShowStockCheckFailed(ex);
 					return;
 				}
 
