@@ -247,9 +247,12 @@ namespace ValnoLia.Client.CRM.FilterScreen
 
                 // The table is cleared and its changes accepted before the merge, so rows from an
                 // earlier run do not stay in the grid next to the new results.
-                this._document.Customers.Clear();
-                this._document.Customers.AcceptChanges();
-                this._document.Customers.Merge(filters.Customers);
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    this._document.Customers.Clear();
+                    this._document.Customers.AcceptChanges();
+                    this._document.Customers.Merge(filters.Customers);
+                }));
 
                 this._document.ExecutionSlip.Clear();
                 this._document.ExecutionSlip.AcceptChanges();
@@ -259,7 +262,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
                 // UI thread. It runs only after the result tables have been merged into _document.
                 this.Invoke(new EventHandler(FormatGrid), new object[] { null, EventArgs.Empty });
 
-                this.tableLayoutProgress.Visible = false;
+                this.HideProgress();
             }
             catch (Exception ex)
             {
@@ -269,7 +272,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
             }
             finally
             {
-                this.tableLayoutProgress.Visible = false;
+                this.HideProgress();
             }
         }
 
@@ -288,7 +291,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 
                 this.Invoke(new EventHandler(FormatGrid), new object[] { null, EventArgs.Empty });
 
-                this.tableLayoutProgress.Visible = false;
+                this.HideProgress();
             }
             catch(Exception ex)
             {
@@ -297,8 +300,19 @@ namespace ValnoLia.Client.CRM.FilterScreen
             }
             finally
             {
-                this.tableLayoutProgress.Visible = false;
+                this.HideProgress();
             }
+        }
+
+        private void HideProgress()
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(HideProgress));
+                return;
+            }
+
+            this.tableLayoutProgress.Visible = false;
         }
 
         private void FormatGrid(object sender, System.EventArgs e)
@@ -428,6 +442,11 @@ namespace ValnoLia.Client.CRM.FilterScreen
                 if (components != null) 
                 {
                     components.Dispose();
+                }
+
+                if (_container != null)
+                {
+                    _container.Dispose();
                 }
             }
             base.Dispose( disposing );
