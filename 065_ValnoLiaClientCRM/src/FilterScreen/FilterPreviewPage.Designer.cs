@@ -35,6 +35,11 @@ namespace ValnoLia.Client.CRM.FilterScreen
             {
                 components.Dispose();
             }
+            if (disposing && (_container != null))
+            {
+                _container.Dispose();
+                _container = null;
+            }
             base.Dispose(disposing);
         }
 
