@@ -144,7 +144,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
             this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 20F));
             this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 20F));
             this.tableLayoutPanel.Controls.Add(this.panelReferrals, 3, 0);
-            this.tableLayoutPanel.Controls.Add(this.panelStates, 1, 0);
+            this.tableLayoutPanel.Controls.Add(this.panelStates, 2, 0);
             this.tableLayoutPanel.Controls.Add(this.panelStores, 1, 0);
             this.tableLayoutPanel.Controls.Add(this.panelEthnicity, 4, 0);
             this.tableLayoutPanel.Controls.Add(this.panelCities, 0, 0);
