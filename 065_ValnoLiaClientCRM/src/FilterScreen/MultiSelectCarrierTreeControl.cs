@@ -252,6 +252,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
                         {
                             e.Cell.Row.ParentRow.Cells["Selected"].Value = true;
                         }
+                        FireCarrierListChanged();
                         break;
                 }
             }
