@@ -34,11 +34,17 @@ namespace ValnoLia.Client.CRM.FilterScreen
                 this.panelControls.Visible = false;
 
                 // clear existing controls
-                foreach (var control in this.panelControls.Controls)
+                Control[] oldControls = new Control[this.panelControls.Controls.Count];
+                this.panelControls.Controls.CopyTo(oldControls, 0);
+                foreach (var control in oldControls)
                 {
                     ((Control)(control)).DataBindings.Clear();
                 }
                 this.panelControls.Controls.Clear();
+                foreach (Control control in oldControls)
+                {
+                    control.Dispose();
+                }
 
                 List<Control> list = new List<Control>();
                 // -1 means no group yet. A carrier whose ID is -1 would get no heading for its
