@@ -179,9 +179,10 @@ namespace ValnoLia.Client.CRM.FilterScreen
                 _holdProcessing = false;
             }
 
-            // Throws if the panel has no controls. Passing a real check box also copies that
+            // Skipped if the panel has no controls. Passing a real check box also copies that
             // item's state to every item sharing its text.
-            button_CheckedChanged(panelControls.Controls[0], new EventArgs());
+            if (panelControls.Controls.Count > 0)
+                button_CheckedChanged(panelControls.Controls[0], new EventArgs());
         }
 
         /// <summary>
@@ -318,7 +319,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 
                 foreach (Control c in panelControls.Controls)
                 {
-                    if (c is UltraCheckEditor)
+                    if (c is UltraCheckEditor && c.Name == string.Empty)
                         (c as UltraCheckEditor).Checked = isChecked;
                 }
 
