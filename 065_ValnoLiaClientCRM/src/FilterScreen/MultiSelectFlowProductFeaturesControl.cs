@@ -28,6 +28,9 @@ namespace ValnoLia.Client.CRM.FilterScreen
             {
                 panelControls.Visible = false;
 
+                Control[] oldControls = new Control[panelControls.Controls.Count];
+                panelControls.Controls.CopyTo(oldControls, 0);
+
                 foreach (Control item in panelControls.Controls)
                 {
                     // Bindings are cleared before removal so old controls stop writing to rows of
@@ -36,6 +39,11 @@ namespace ValnoLia.Client.CRM.FilterScreen
                 }
 
                 panelControls.Controls.Clear();
+
+                foreach (Control item in oldControls)
+                {
+                    item.Dispose();
+                }
 
                 List<Control> items = new List<Control>();
 
@@ -123,7 +131,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 
         public override Boolean OnValidate()
         {
-            if (!checkEditorSelectAll.Checked)
+            if (checkEditorSelectAll.CheckState == CheckState.Unchecked)
             {
                 pictureBoxValidation.Visible = true;
                 checkEditorSelectAll.Focus();
@@ -186,7 +194,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
                 else
                 {
                     // Indeterminate means some but not all visible features are ticked; OnValidate
-                    // treats it as not selected, because Checked is then false.
+                    // accepts it, as only the unchecked state fails.
                     checkEditorSelectAll.CheckState = CheckState.Indeterminate;
                 }
 
