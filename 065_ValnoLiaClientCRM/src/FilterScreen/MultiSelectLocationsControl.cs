@@ -99,7 +99,9 @@ namespace ValnoLia.Client.CRM.FilterScreen
 				AddLocationItem(panelGrid, row);
 			}			
 			// Sets the All box to match the stores' Selected values as they arrived.
+			_holdProcessing = true;
 			ChangeCheckAllStatus();
+			_holdProcessing = false;
 		}
 
         /// <summary>
@@ -367,9 +369,9 @@ namespace ValnoLia.Client.CRM.FilterScreen
         /// <returns>True, if all data selected.</returns>
         public override bool OnValidate()
         {
-            // Checked is false for both unchecked and indeterminate, so this fails whenever not
-            // every store is selected.
-            if (!checkEditorSelectAll.Checked)
+            // Fails only when no store is selected; indeterminate means some stores are
+            // selected.
+            if (checkEditorSelectAll.CheckState == CheckState.Unchecked)
 			{
 				pictureBoxValidation.Visible = true;
 				checkEditorSelectAll.Focus();
