@@ -128,7 +128,6 @@ namespace ValnoLia.Client.CRM.FilterScreen
                 // Loop sales people based on current store
                 foreach (DataRow rowSalesPerson in _salespeople.Select(string.Format(Literals.LITERAL_QUERY_SALESPERSON, (int)rowStore["ID"])))
                 {
-                    currentStore.AddChild(rowSalesPerson);
                     // In the flat list, salespeople are indented one step under their store.
                     this.AddSalesPeopleItem(this.panelGrid, rowSalesPerson, 1);
                 }
