@@ -83,7 +83,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 
         void RefreshPath(string currentkey)
         {
-            if (_document == null) { new InvalidOperationException("Please set up the document first, see ProgressControl.SetDocument()."); }
+            if (_document == null) { throw new InvalidOperationException("Please set up the document first, see ProgressControl.SetDocument()."); }
 
             try
             {
