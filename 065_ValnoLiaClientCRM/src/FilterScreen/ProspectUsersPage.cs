@@ -238,6 +238,13 @@ namespace ValnoLia.Client.CRM.FilterScreen
                 this.components.Dispose();
             }
 
+            if (disposing && _container != null)
+            {
+                var container = _container;
+                _container = null;
+                container.Dispose();
+            }
+
             base.Dispose(disposing);
         }
 
