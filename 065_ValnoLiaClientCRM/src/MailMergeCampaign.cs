@@ -78,17 +78,19 @@ namespace ValnoLia.Client.CRM
             {
                 _errmessage = wex.Message;
                 WorkspaceCore.HandleException(wex);
+                _filehelper.SweepTempFiles();
                 return CampaignReturnCode.Failed;
             }
             catch (Exception ex)
             {
                 _errmessage = Properties.Resources.CampaignRunErrorMessage;
                 WorkspaceCore.HandleException(ex);
+                _filehelper.SweepTempFiles();
                 return CampaignReturnCode.Failed;
             }
 
-            // Reached only when the merge call returns; the early returns and the catch blocks
-            // leave the registered temp files in place.
+            // Reached only when the merge call returns; the catch blocks sweep on their own and
+            // the early returns leave the registered temp files in place.
             _filehelper.SweepTempFiles();
 
             return CampaignReturnCode.Successfully;
