@@ -31,7 +31,7 @@ namespace ValnoLia.Client.CRM.MainScreen
             if (_campaignslip == null)
                 return;
 
-            ThreadPool.QueueUserWorkItem(RunCampaignProc);
+            ThreadPool.QueueUserWorkItem(RunCampaignProc, _campaignslip);
         }
 
         /// <summary>
@@ -40,10 +40,11 @@ namespace ValnoLia.Client.CRM.MainScreen
         /// </summary>
         private void RunCampaignProc(object state)
         {
+            CampaignSlip slip = (CampaignSlip)state;
             try
             {
                 ICampaign campaign = null;
-                switch ((TemplateTypes)_campaignslip.Template.TemplateType)
+                switch ((TemplateTypes)slip.Template.TemplateType)
                 {
                     case TemplateTypes.EMail:
                         campaign = new EMailCampaign();
@@ -58,7 +59,7 @@ namespace ValnoLia.Client.CRM.MainScreen
                         break;
                 }
 
-                switch(campaign.Run(_campaignslip))
+                switch(campaign.Run(slip))
                 {
                     case CampaignReturnCode.Successfully:
                         ClickButton(WizardButtons.Next);
@@ -67,12 +68,12 @@ namespace ValnoLia.Client.CRM.MainScreen
                     // The message is stored on the slip before the click, so it is already there
                     // when the wizard moves on.
                     case CampaignReturnCode.Failed:
-                        _campaignslip.ErrorMessage = campaign.GetMessage();
+                        slip.ErrorMessage = campaign.GetMessage();
                         ClickButton(WizardButtons.Error);
                         break;
                        
                     case CampaignReturnCode.SpecialState:
-                        _campaignslip.ErrorMessage = campaign.GetMessage();
+                        slip.ErrorMessage = campaign.GetMessage();
                         ClickButton(WizardButtons.State1);
                         break;
 
@@ -83,7 +84,7 @@ namespace ValnoLia.Client.CRM.MainScreen
                 // Any exception from building or running the campaign ends here. A generic message
                 // is stored before the wizard moves to the error step.
                 ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
-                _campaignslip.ErrorMessage = Resources.CampaignRunErrorMessage;
+                slip.ErrorMessage = Resources.CampaignRunErrorMessage;
                 ClickButton(WizardButtons.Error);
             }
         }
