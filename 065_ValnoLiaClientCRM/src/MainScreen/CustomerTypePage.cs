@@ -71,16 +71,16 @@ namespace ValnoLia.Client.CRM.MainScreen
                 optionSetCustomerType.Items.RemoveAt((int)CustomerType.ActivatedCustomers);
             }
 
-            // These writes also index Items by enum value. After the activated item is removed,
-            // each index points one item further down the list than its enum name.
+            // The caption writes find each item by its place in the list, which moves up by one
+            // after the activated item is removed.
             if (CRMExtension != null)
             {
 				labelAllCustomers.Text = CRMExtension.GetString(CustomerType.AllCustomers);
-				ultraLabel4.Text = CRMExtension.GetString(CustomerType.ActivatedCustomers);
-				ultraLabel5.Text = CRMExtension.GetString(CustomerType.NonActivatedCustomers);
-				optionSetCustomerType.Items[(int)CustomerType.AllCustomers].DisplayText = CRMExtension.GetCustomerTypeCaption(CustomerType.AllCustomers);
-				optionSetCustomerType.Items[(int)CustomerType.ActivatedCustomers].DisplayText = CRMExtension.GetCustomerTypeCaption(CustomerType.ActivatedCustomers);
-				optionSetCustomerType.Items[(int)CustomerType.NonActivatedCustomers].DisplayText = CRMExtension.GetCustomerTypeCaption(CustomerType.NonActivatedCustomers);
+				ultraLabel3.Text = CRMExtension.GetString(CustomerType.ActivatedCustomers);
+				ultraLabel4.Text = CRMExtension.GetString(CustomerType.NonActivatedCustomers);
+				SetItemCaption(CustomerType.AllCustomers);
+				SetItemCaption(CustomerType.ActivatedCustomers);
+				SetItemCaption(CustomerType.NonActivatedCustomers);
 			}
 		}
 
@@ -109,6 +109,20 @@ namespace ValnoLia.Client.CRM.MainScreen
         {
             _campaignslip.CustomerType = optionSetCustomerType.Value == DBNull.Value ? null : optionSetCustomerType.Value;
             return _campaignslip;
+        }
+
+        private void SetItemCaption(CustomerType type)
+        {
+            // The items sit in the enum's order (their data values are not the enum values); once
+            // the activated item is removed, three are left and those below it sit one place up.
+            int index = (int)type;
+            if (optionSetCustomerType.Items.Count == 3 && type >= CustomerType.ActivatedCustomers)
+            {
+                if (type == CustomerType.ActivatedCustomers)
+                    return;
+                index--;
+            }
+            optionSetCustomerType.Items[index].DisplayText = CRMExtension.GetCustomerTypeCaption(type);
         }
 
         /// <summary>
