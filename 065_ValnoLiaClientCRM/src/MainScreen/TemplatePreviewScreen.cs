@@ -149,11 +149,12 @@ namespace ValnoLia.Client.CRM.MainScreen
                 throw new Exception("Invalid thumbnail image string");
             }
 
-            // Disposing the stream after Image.FromStream returns can make later drawing fail for
-            // some formats, since GDI+ may read from the stream lazily.
+            // GDI+ may read from the stream lazily, so the image is copied into a bitmap that no
+            // longer needs the stream once it is disposed.
             using (MemoryStream stream = new MemoryStream(bytes))
+            using (Image loaded = Image.FromStream(stream))
             {
-                return Image.FromStream(stream);
+                return new Bitmap(loaded);
             }
         }
 
