@@ -89,16 +89,19 @@ namespace ValnoLia.Client.CRM.TemplateEditor
     }
     public static void ShowHideAnimatedSimply(Control control, bool show)
     {
+      Graphics g = null;
+      Pen p = null;
+      Pen p2 = null;
       try
       {
-        Graphics g = control.CreateGraphics();
+        g = control.CreateGraphics();
         int steps = 5;
         // Per-frame inset. For a 300 by 200 control, w = 55 and h = 35, so frame k sits at
         // (10+55k, 10+35k) with size (280-110k, 180-70k).
         int w = control.Width / steps - 5;
         int h = control.Height / steps - 5;
-        Pen p = new Pen(System.Drawing.Color.Black);
-        Pen p2 = new Pen(control.BackColor);
+        p = new Pen(System.Drawing.Color.Black);
+        p2 = new Pen(control.BackColor);
         p.LineJoin = System.Drawing.Drawing2D.LineJoin.Round;
         if (show)
         {
@@ -126,6 +129,12 @@ namespace ValnoLia.Client.CRM.TemplateEditor
         }
       }
       catch{}
+      finally
+      {
+        if (p2 != null) p2.Dispose();
+        if (p != null) p.Dispose();
+        if (g != null) g.Dispose();
+      }
     }
   }
 }
