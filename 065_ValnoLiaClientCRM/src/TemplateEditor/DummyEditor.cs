@@ -194,7 +194,7 @@ namespace ValnoLia.Client.CRM.TemplateEditor
             MicrosoftWordHelper.SetupWordRegistry();
 
             templateFieldsToolbarControl.Init(Document.Template.CustomerType);
-            FireOnLoaded();
+            LoadWordProc();
 		}
 		
 		public override void OnSaveDocument()
