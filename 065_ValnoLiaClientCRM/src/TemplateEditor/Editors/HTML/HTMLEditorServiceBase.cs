@@ -281,6 +281,7 @@ namespace ValnoLia.Client.CRM.TemplateEditor.Editors.HTML
 			form.MdiParent = null;
 
 			form.ShowDialog();
+			form.Dispose();
 		}
 	}
 
@@ -288,8 +289,7 @@ namespace ValnoLia.Client.CRM.TemplateEditor.Editors.HTML
 	{
 		protected override void OnInitialized()
 		{
-			// Status is read once at start-up; Invoke does not update it, so the checked state
-			// shown reflects only the initial ShowDetails value.
+			// Status is read at start-up from ShowDetails; Invoke updates it on each toggle.
 			this.Status = Editor.EditorControl.ShowDetails
 				? ServiceStatuses.Enable | ServiceStatuses.Checked
 				: ServiceStatuses.Enable | ServiceStatuses.Unchecked;
@@ -298,6 +298,9 @@ namespace ValnoLia.Client.CRM.TemplateEditor.Editors.HTML
 		public override void Invoke()
 		{
 			Editor.EditorControl.ShowDetails = !Editor.EditorControl.ShowDetails;
+			this.Status = Editor.EditorControl.ShowDetails
+				? ServiceStatuses.Enable | ServiceStatuses.Checked
+				: ServiceStatuses.Enable | ServiceStatuses.Unchecked;
 		}
 	}
 
