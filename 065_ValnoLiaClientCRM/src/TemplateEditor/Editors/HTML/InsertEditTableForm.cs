@@ -102,17 +102,19 @@ namespace ValnoLia.Client.CRM.TemplateEditor.Editors.HTML
         /// </summary>
         public static TableSlip GetTableParams()
         {
-            var form = new InsertEditTableForm();
-            // The dialog is shown on its own, not as an MDI child, because ShowDialog cannot run
-            // as an MDI child.
-            form.MdiParent = null;
-
-            if (form.ShowDialog() == DialogResult.Cancel)
+            using (var form = new InsertEditTableForm())
             {
-                return null;
-            }
+                // The dialog is shown on its own, not as an MDI child, because ShowDialog cannot run
+                // as an MDI child.
+                form.MdiParent = null;
 
-            return form.GetTableSlip();
+                if (form.ShowDialog() == DialogResult.Cancel)
+                {
+                    return null;
+                }
+
+                return form.GetTableSlip();
+            }
         }
 
         /// <summary>
@@ -121,9 +123,11 @@ namespace ValnoLia.Client.CRM.TemplateEditor.Editors.HTML
         /// </summary>
         public static void EditTable(mshtml.IHTMLElement table)
         {
-            var form = new InsertEditTableForm(table);
-            form.MdiParent = null;
-            form.ShowDialog();
+            using (var form = new InsertEditTableForm(table))
+            {
+                form.MdiParent = null;
+                form.ShowDialog();
+            }
         }
 
         public TableSlip GetTableSlip()
