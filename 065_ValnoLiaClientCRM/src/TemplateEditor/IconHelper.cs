@@ -17,7 +17,8 @@ namespace ValnoLia.Client.CRM.TemplateEditor
         Win32.SHGetFileInfo(path, 0,
           ref shfileinfo, (uint)Marshal.SizeOf(shfileinfo),
           Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON);
-        System.Drawing.Icon icon = System.Drawing.Icon.FromHandle(shfileinfo.hIcon);
+        System.Drawing.Icon icon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(shfileinfo.hIcon).Clone();
+        Win32.DestroyIcon(shfileinfo.hIcon);
         (form.FindForm()).Icon = icon;
       }
       catch (Exception ex)
@@ -52,6 +53,9 @@ namespace ValnoLia.Client.CRM.TemplateEditor
       [DllImport("shell32.dll")]
       public static extern IntPtr SHGetFileInfo(string pszPath, uint
         dwFileAttributes, ref SHFILEINFO psfi, uint cbSizeFileInfo, uint uFlags);
+
+      [DllImport("user32.dll")]
+      public static extern bool DestroyIcon(IntPtr hIcon);
     }
   }
 }
