@@ -39,7 +39,6 @@ namespace ValnoLia.Client.CRM.TemplateEditor
 		/// </summary>
 		private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer();
 		private ServiceCollection _services;
-		private Thread _threadLoadMSWord;
 		private object _syncObject = new object();
 
 		#endregion
@@ -73,7 +72,7 @@ namespace ValnoLia.Client.CRM.TemplateEditor
 		}
 
 		/// <summary>
-		/// Requires Document to be set. Word loads on a separate thread: success is reported
+		/// Requires Document to be set. Word loads later on the UI thread: success is reported
 		/// through DocumentLoaded from NavigateComplete2, and failure through CriticalErrorOccured.
 		/// </summary>
 		public override void OnLoadDocument()
@@ -96,8 +95,7 @@ namespace ValnoLia.Client.CRM.TemplateEditor
 
 			// Returns at once. WordDocument and WordApplication stay null until navigation
 			// completes, and the services do nothing while they are null.
-			_threadLoadMSWord = new Thread(LoadWordProc);
-			_threadLoadMSWord.Start();
+			BeginInvoke(new MethodInvoker(LoadWordProc));
 		}
 
 		/// <summary>
