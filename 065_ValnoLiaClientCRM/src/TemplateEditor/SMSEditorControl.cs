@@ -118,7 +118,8 @@ namespace ValnoLia.Client.CRM.TemplateEditor {
                 if(handle == IntPtr.Zero)
                     return String.Empty;
 
-                var bmp = GDIHelper.MakeThumbnail(GDIHelper.CaptureWindow(handle), 400, 300);
+                using(var captured = GDIHelper.CaptureWindow(handle))
+                using(var bmp = GDIHelper.MakeThumbnail(captured, 400, 300)) {
                 CSharpFilters.BitmapFilter.Sharpen(bmp as System.Drawing.Bitmap, 8);
 
                 System.Drawing.Imaging.Encoder myEncoder =
@@ -131,7 +132,8 @@ namespace ValnoLia.Client.CRM.TemplateEditor {
 
                 bmp.Save(ms, ImageFormat.Png);
 
-                return Convert.ToBase64String(ms.GetBuffer());
+                return Convert.ToBase64String(ms.ToArray());
+                }
             }
             catch(Exception exc) {
                 WorkspaceCore.HandleException(exc);
