@@ -59,9 +59,11 @@ namespace ValnoLia.Client.CRM.TemplateEditor
                     tool.SharedProps.Caption = field.DisplayName;
                     tool.SharedProps.ToolTipText = field.ToolTipText;
                     tool.SharedProps.AppearancesSmall.Appearance.Image = image;
-                    this.Tools.Add(tool);
+                    if (!this.Tools.Exists(name))
+                        this.Tools.Add(tool);
 
-                    Toolbars[barName].Tools.AddTool(name);
+                    if (!Toolbars[barName].Tools.Exists(name))
+                        Toolbars[barName].Tools.AddTool(name);
                     // Grouping is set on the toolbar instance, because the shared tool only holds
                     // appearance, caption and tooltip.
                     Toolbars[barName].Tools[name].InstanceProps.IsFirstInGroup = field.IsNewGroup;
@@ -81,9 +83,21 @@ namespace ValnoLia.Client.CRM.TemplateEditor
                 // This control is added as a part so the container can satisfy its [Import] of
                 // Extension.
                 compositionBatch.AddPart(this);
+                if (_container != null)
+                    _container.Dispose();
                 _container = new CompositionContainer(catalog);
                 _container.Compose(compositionBatch);    
             }
         }  
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _container != null)
+            {
+                _container.Dispose();
+                _container = null;
+            }
+            base.Dispose(disposing);
+        }
     }
 }
