@@ -43,6 +43,7 @@ namespace ValnoLia.Client.CRM
 		private System.Windows.Forms.PictureBox pictureBox;
 		private UltraToolTipManager toolTipValidation;
 		private bool _loaded;
+		private bool _loadFailed;
 
 		public TemplateEditorFrameForm(TemplatesRow template)
 		{
@@ -91,9 +92,11 @@ namespace ValnoLia.Client.CRM
 					
 					// Pumps messages until the worker sets _loaded, so the window stays responsive
 					// and the worker's Invoke of Shutdown can run on this thread. The loop ends
-					// only when _loaded becomes true.
+					// when _loaded becomes true or the load has failed.
 					do { Application.DoEvents(); Thread.Sleep(10); }
-					while (!_loaded);
+					while (!_loaded && !_loadFailed);
+					if (!_loaded)
+						return;
 				}
 
 				SetCaption(Document.Template.Name);
@@ -166,6 +169,7 @@ namespace ValnoLia.Client.CRM
 				catch(Exception ex)
 				{
 					WorkspaceCore.HandleException(ex);
+					_loadFailed = true;
 					// This runs on a pool thread, so Shutdown is marshalled to the UI thread;
 					// showing the message box and closing must happen there.
 					Invoke(new EventHandler(Shutdown), this, EventArgs.Empty);
