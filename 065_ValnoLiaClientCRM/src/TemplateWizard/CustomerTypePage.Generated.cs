@@ -30,6 +30,8 @@ namespace ValnoLia.Client.CRM.TemplateWizard
 
                 // The container is kept in a field for the lifetime of the page.
                 _container = new CompositionContainer(catalog);
+                var container = _container;
+                Disposed += (sender, e) => container.Dispose();
                 _container.Compose(batch);
             }
 
