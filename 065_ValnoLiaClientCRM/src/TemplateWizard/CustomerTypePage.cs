@@ -19,6 +19,8 @@ namespace ValnoLia.Client.CRM.TemplateWizard
 		    
             InitializeComponent();
 
+            bool activatedRemoved = false;
+
 		    // With activation disabled, the activated option and its description are removed and
 		    // the labels below move up one slot.
 		    if (null != ActivationExtension && optionSetCustomerType.Items.Count > 3 && 
@@ -31,17 +33,25 @@ namespace ValnoLia.Client.CRM.TemplateWizard
                 // Index 1 is the Activated Customers item; the removal leaves three items, so the
                 // indices 0 to 2 used below stay valid.
                 optionSetCustomerType.Items.RemoveAt(1);
+                activatedRemoved = true;
             }
 
 		    if (null != CRMExtension)
 		    {
                 labelAllCustomers.Text = CRMExtension.GetString(CustomerType.All);
-                ultraLabel4.Text = CRMExtension.GetString(CustomerType.Activated);
-                ultraLabel5.Text = CRMExtension.GetString(CustomerType.NonActivated);
+                ultraLabel3.Text = CRMExtension.GetString(CustomerType.Activated);
+                ultraLabel4.Text = CRMExtension.GetString(CustomerType.NonActivated);
 
                 optionSetCustomerType.Items[0].DisplayText = CRMExtension.GetCustomerTypeCaption(CustomerType.All);
-                optionSetCustomerType.Items[1].DisplayText = CRMExtension.GetCustomerTypeCaption(CustomerType.Activated);
-                optionSetCustomerType.Items[2].DisplayText = CRMExtension.GetCustomerTypeCaption(CustomerType.NonActivated);
+                if (activatedRemoved)
+                {
+                    optionSetCustomerType.Items[1].DisplayText = CRMExtension.GetCustomerTypeCaption(CustomerType.NonActivated);
+                }
+                else
+                {
+                    optionSetCustomerType.Items[1].DisplayText = CRMExtension.GetCustomerTypeCaption(CustomerType.Activated);
+                    optionSetCustomerType.Items[2].DisplayText = CRMExtension.GetCustomerTypeCaption(CustomerType.NonActivated);
+                }
 		    }
 		}
 
