@@ -5,6 +5,7 @@ using Infragistics.Win.UltraWinEditors;
 using WirelessClient;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Runtime;
+using System.Runtime.InteropServices;
 using MelreVex.Wireless;
 
 namespace ValnoLia.Client.CommissionReconciliationTransactionLoader
@@ -49,16 +50,38 @@ namespace ValnoLia.Client.CommissionReconciliationTransactionLoader
             // This starts a separate spreadsheet process; excelVersion is shared static state and
             // is set again on each call.
             Excel.Application excelApp = new Excel.ApplicationClass();
-            excelVersion = GetExcelVersion(excelApp.Version);
-            Excel.Workbook wbook = OpenWorkbook(excelApp, filePath);
+            Excel.Workbook wbook = null;
+            try
+            {
+                excelVersion = GetExcelVersion(excelApp.Version);
+                wbook = OpenWorkbook(excelApp, filePath);
 
-            Excel.Worksheet wsheet = GetWorkSheet(wbook, 1);
-            int nRow = wsheet.Rows.Count;
-            // Only the single cell A1 is read, returned as a 1-based 2D array.
-            object[,] vals = (object[,])wsheet.get_Range("A1:A1", Type.Missing).get_Value(Excel.XlRangeValueDataType.xlRangeValueDefault);
-            // Quit runs only if no earlier step throws, and the workbook is not closed before it.
-            excelApp.Quit();
-            return vals;
+                Excel.Worksheet wsheet = GetWorkSheet(wbook, 1);
+                int nRow = wsheet.Rows.Count;
+                // Only the single cell A1 is read, returned as a 1-based 2D array.
+                object[,] vals = (object[,])wsheet.get_Range("A1:A1", Type.Missing).get_Value(Excel.XlRangeValueDataType.xlRangeValueDefault);
+                return vals;
+            }
+            finally
+            {
+                // The workbook is closed and Quit runs whether or not an earlier step throws.
+                try
+                {
+                    if (wbook != null)
+                    {
+                        wbook.Close(false, Type.Missing, Type.Missing);
+                        // ReleaseComObject throws for an object that is not a COM wrapper.
+                        if (Marshal.IsComObject(wbook))
+                            Marshal.ReleaseComObject(wbook);
+                    }
+                }
+                finally
+                {
+                    excelApp.Quit();
+                    if (Marshal.IsComObject(excelApp))
+                        Marshal.ReleaseComObject(excelApp);
+                }
+            }
         }
         public static void LoadDealerClaimedTransactions(string filePath)
         {
