@@ -90,11 +90,22 @@ namespace ValnoLia.Client.BinRuleManager
                 }
             }
 
+            // Pending cell edits are committed first, as SaveTradeInAndFru does, so an edit still
+            // being typed counts; only the grids saved for this document type are looked at.
+            grdTradeIn.UpdateData();
+            grdFryReturn.UpdateData();
+            grdFruSale.UpdateData();
+            bool gridsModified = DocTypeID == DocumentTypes.CustomerReturn
+                ? IsModified(grdTradeIn) || IsModified(grdFryReturn)
+                : IsModified(grdFruSale);
             if (!SaveTradeInAndFru())
             {
                 return false;
             }
-            HasChanged = true;
+            if (gridsModified)
+            {
+                HasChanged = true;
+            }
 
             if (HasChanged)
             {
