@@ -334,6 +334,8 @@ namespace MelreVex.Cashes
 				{
 					IList original = (IList)copy.OriginalObject;
 					IList copyobj = (IList)copy.CopiedObject;
+					if (copyobj == null)
+						continue;
 
 					foreach (object obj in original)
 					{
