@@ -103,12 +103,13 @@ namespace MelreVex.Collections
 		}
 
 		/// <summary>
-		/// If the value is absent, IndexOf gives -1 and RemoveAt throws
-		/// ArgumentOutOfRangeException.
+		/// If the value is absent, nothing is removed and no event is raised.
 		/// </summary>
 		public void Remove(object value)
 		{
 			int index = this.InternalList.IndexOf(value);
+			if (index < 0)
+				return;
 			this.InternalList.RemoveAt(index);
 			OnRemoved(index);
 		}
@@ -165,12 +166,13 @@ namespace MelreVex.Collections
 
 		/// <summary>
 		/// Raises a single ItemAdded for the last index only, for example adding 3 items to 2
-		/// reports index 4. An empty array reports Count - 1, which may be -1.
+		/// reports index 4. An empty array raises no event.
 		/// </summary>
 		protected internal void AddRange(object[] values)
 		{
 			this.InternalList.AddRange(values);
-			OnInsert(this.InternalList.Count - 1);
+			if (values.Length > 0)
+				OnInsert(this.InternalList.Count - 1);
 		}
 
 		#region Implementation of ICollection
