@@ -66,12 +66,13 @@ namespace MelreVex.Collections
 		}
 
 		/// <summary>
-		/// Clearing raises no Reset, then one ItemAdded is raised per copied item. Items already
+		/// Clearing raises a Reset, then one ItemAdded is raised per copied item. Items already
 		/// present are skipped, so duplicates in the source show once.
 		/// </summary>
 		protected virtual void Suncronieze(ListBase list) 
 		{
 			this.ViewList.Clear();
+			this.OnClear();
 			
 			foreach(object item in (object[])list.ToArray(typeof(object)))
 			{
