@@ -46,7 +46,9 @@ namespace MelreVex.UI.Scaling
                 ScaleControlFontInternal(control);
             }
 
-            ScaleControlFontProc(control, basesize, basefontname);
+            // Children are compared with the parent's font as it is now (already scaled), so a
+            // child that inherits it is not scaled a second time.
+            ScaleControlFontProc(control, control.Font.Size, control.Font.Name);
         }
 
         private static void ScaleControlFontProc(Control control, float basesize, string basefontname)
@@ -57,7 +59,7 @@ namespace MelreVex.UI.Scaling
             {
                 try
                 {
-                    if (c.Font.Size != basesize || c.Name != basefontname)
+                    if (c.Font.Size != basesize || c.Font.Name != basefontname)
                     {
                         ScaleControlFontInternal(c);
                     }
@@ -66,7 +68,7 @@ namespace MelreVex.UI.Scaling
                 {
                     MessageBox.Show(ex.Message);
                 }
-                ScaleControlFontProc(c, basesize, basefontname);
+                ScaleControlFontProc(c, c.Font.Size, c.Font.Name);
             }
         }
 
