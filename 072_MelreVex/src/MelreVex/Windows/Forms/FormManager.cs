@@ -14,8 +14,7 @@ namespace MelreVex.Windows.Forms
 		#region inner delegate
 
 		/// <summary>
-		/// Removal goes through this delegate so it can run asynchronously via BeginInvoke from the
-		/// Closed handler.
+		/// Removal goes through this delegate, which the Closed handler invokes.
 		/// </summary>
 		private delegate void RemoveFormDelegate(Form frm);
 
@@ -56,15 +55,18 @@ namespace MelreVex.Windows.Forms
 		/// </summary>
 		public bool Add(object sessionKey, Form control) 
 		{
-			if(Contains(sessionKey, control)) 
+			lock(_formList.SyncRoot)
 			{
-				return false;
-			}
+				if(Contains(sessionKey, control)) 
+				{
+					return false;
+				}
 
-			// Create throws ArgumentNullException for a null session key or form, so nothing is
-			// added in that case.
-			_formList.Add(UIPProcessDescriptor.Create(sessionKey, control));
-			control.Closed += new EventHandler(control_Closed);
+				// Create throws ArgumentNullException for a null session key or form, so nothing is
+				// added in that case.
+				_formList.Add(UIPProcessDescriptor.Create(sessionKey, control));
+				control.Closed += new EventHandler(control_Closed);
+			}
 
 			return true;
 		}
@@ -227,9 +229,8 @@ namespace MelreVex.Windows.Forms
 
 		private void control_Closed(object sender, EventArgs e)
 		{
-			// Removal runs on a thread-pool thread, so the entry can still be found for a short
-			// time after the form closes.
-			this._removeDelegateForm.BeginInvoke((Form)sender, null, null);
+			// Removal runs synchronously, so the entry is gone once the form has closed.
+			this._removeDelegateForm((Form)sender);
 		}
 
 
