@@ -53,8 +53,8 @@ namespace MelreVex.Windows.Forms
 				case 0x0112:
 				case 0x0222:
 
-					// FromHandle returns null for windows not owned by this application, and
-					// GetOwnerForm would then throw on the null.
+					// FromHandle returns null for windows not owned by this application; such
+					// messages are ignored.
 					this.OnUltraGridLockedDamage(Control.FromHandle(m.HWnd));
 					break;
 
@@ -93,7 +93,7 @@ namespace MelreVex.Windows.Forms
 		{
 			UltraGridLockedDamageHandler handler = this.UltraGridLockedDamage;
 
-			if(handler != null)
+			if(handler != null && ctrl != null)
 			{
 				UltraGridLockedDamageEventArgs args = new UltraGridLockedDamageEventArgs();
 
