@@ -24,17 +24,19 @@ namespace MelreVex.Wireless.Business2.Reports {
 
         public static OnlineReportDataset GetReports() {
             WirelessSvcClient<IOnlineReporting> client = WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<IOnlineReporting>();
-            // Loaded only once. If loading fails, the empty dataset stays cached and no retry
-            // happens until Logoff.
+            // Loaded once and cached until Logoff. If loading fails, an uncached empty dataset is
+            // returned and the next call tries again.
             if (OnlineReportManager._storage == null) {
-                OnlineReportManager._storage = new OnlineReportDataset();
+                OnlineReportDataset storage = new OnlineReportDataset();
                 try {
                     byte[] bytesArray = client.ServiceOperation(o => o.GetReports(), null);
                     // MissingSchemaAction.Error makes the merge throw on any incoming table or
                     // column not in OnlineReportDataset. That exception is logged below.
-                    OnlineReportManager._storage.Merge(DataSerializer.ByteArray2DataSet(bytesArray), false, System.Data.MissingSchemaAction.Error);
+                    storage.Merge(DataSerializer.ByteArray2DataSet(bytesArray), false, System.Data.MissingSchemaAction.Error);
+                    OnlineReportManager._storage = storage;
                 } catch(Exception e) {
                     WirelessClient.ApplicationClient.WriteExceptionToLog(e);
+                    return storage;
                 }
             }
             return OnlineReportManager._storage;
