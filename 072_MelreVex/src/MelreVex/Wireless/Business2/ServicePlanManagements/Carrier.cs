@@ -387,7 +387,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 			// Markets is not copied from the source; the copy reads its own Markets, which builds
 			// a new dictionary for the copy.
 			copiedCarrier._markets = copiedCarrier.Markets;
-			copiedCarrier._dealerCodes = copiedCarrier.DealerCodes.Copy(copiedCarrier); 
+			copiedCarrier._dealerCodes = DealerCodes.Copy(copiedCarrier); 
 			
 			return copiedCarrier;
 		}
@@ -461,9 +461,8 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 
 		public override int GetHashCode()
 		{
-			// Reference-based hash while Equals compares values, so equal carriers can hash
-			// differently.
-			return base.GetHashCode();
+			// Based on Identity, which Equals compares, so equal carriers hash alike.
+			return Identity.GetHashCode();
 		}
 
 		#endregion
