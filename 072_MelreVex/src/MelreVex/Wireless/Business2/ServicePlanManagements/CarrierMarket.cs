@@ -222,11 +222,11 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 		}
 
 		/// <summary>
-		/// TypeCode.Empty tells Convert that this object has no primitive type code.
+		/// TypeCode.Object tells Convert that this object has no primitive type code.
 		/// </summary>
 		public TypeCode GetTypeCode()
 		{
-			return TypeCode.Empty;
+			return TypeCode.Object;
 		}
 
 		public decimal ToDecimal(IFormatProvider provider)
@@ -283,12 +283,12 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 
 
 		/// <summary>
-		/// The hash comes from the object reference while Equals compares values, so equal markets
-		/// can hash differently in hashed collections.
+		/// The hash comes from the identity, which Equals also compares, so equal markets
+		/// hash alike in hashed collections.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _id.GetHashCode();
 		}
 
 		#region IDataObject Members
@@ -317,7 +317,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 
 		/// <summary>
 		/// Equal requires the same identity, active flag, name and owner carrier identity;
-		/// ReferenceNumber and QuavonixId are ignored. Both owners must be non-null or this throws.
+		/// ReferenceNumber and QuavonixId are ignored. A null owner matches only another null owner.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
@@ -327,7 +327,9 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 			return market.Identity.Equals(Identity)
 				   && market.IsActive == IsActive
 				   && market.Name == Name
-                   && market.OwnerCarrier.Identity == OwnerCarrier.Identity
+                   && (market.OwnerCarrier == null || OwnerCarrier == null
+                       ? object.ReferenceEquals(market.OwnerCarrier, OwnerCarrier)
+                       : market.OwnerCarrier.Identity == OwnerCarrier.Identity)
 					;
 		}
 	}
