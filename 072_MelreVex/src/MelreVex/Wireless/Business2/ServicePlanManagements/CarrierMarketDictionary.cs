@@ -61,13 +61,13 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
         {
             get
             {
-                // Every market is copied here with no IsActive filter, so despite the name
-                // inactive markets are returned too; the array is a snapshot and later changes to
-                // Markets do not show up in it.
+                // Only markets whose IsActive is true are copied here; the array is a snapshot and
+                // later changes to Markets do not show up in it.
                 ArrayList al = new ArrayList();
                 foreach (CarrierMarket i in Markets)
                 {
-                    al.Add( i );
+                    if ( i.IsActive )
+                        al.Add( i );
                 }
                 // ToArray with the element type yields a typed CarrierMarket[] rather than
                 // object[], so the cast succeeds; an empty collection gives an empty array, never
@@ -224,7 +224,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
         [ System.ComponentModel.Browsable( false ) ]
         public ServicePlanOption[] ActivePlanOption
         {
-            // Unlike ActiveMarkets, this filter keeps only options whose IsActive is true.
+            // Like ActiveMarkets, this filter keeps only options whose IsActive is true.
             get
             {
                 ArrayList al = new ArrayList();
