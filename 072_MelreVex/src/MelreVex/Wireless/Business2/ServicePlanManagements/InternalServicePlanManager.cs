@@ -39,11 +39,11 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
             {
                 if (!CashManager.ContainsKey(type))
                     CashManager[type] = new SystemObjectInfo(type);
-            }
 
-            // The read is outside the lock. This is safe only because an entry, once added, is
-            // never replaced. Only Reset removes entries, all at once.
-            return (SystemObjectInfo)CashManager[type];
+                // The read is inside the lock, so Reset cannot clear the table between the check
+                // and the read.
+                return (SystemObjectInfo)CashManager[type];
+            }
         }
 
         /// <summary>
@@ -53,7 +53,10 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
         /// </summary>
         public static void Reset()
         {
-            CashManager.Clear();
+            lock (CashManager)
+            {
+                CashManager.Clear();
+            }
         }
 
         /// <summary>
@@ -809,7 +812,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
         {
             // Makes sure the commission item cache has been loaded before it is enumerated.
             if (!GetCash( typeof(CommissionItem)).IsLoaded)
-                LoadSystemDictionaries();
+                GetCommissionItemAll();
 
             ArrayList returnData = new ArrayList();
             Hashtable hashData = new Hashtable();
@@ -1671,7 +1674,6 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
             bool currentValue;
             if (outMsg.CarrierTerms != null)
                 GetCash( typeof(CarrierContractTerm)).Push(ConvertCarrierContractTermDataToCarrierContractTerm(outMsg.CarrierTerms));
-            GetCash( typeof(CarrierContractTerm)).Push(ConvertCarrierContractTermDataToCarrierContractTerm(outMsg.CarrierTerms));
             GetCash( typeof(CarrierContractType)).Push(ConvertCarrierContractTypeDataToCarrierContractType(outMsg.CarrierTypes));
             GetCash( typeof(CarrierMarket)).Push(ConvertCarrierMarkerDataToCarrierMarket(outMsg.CarrierMarkets));
             GetCash( typeof(CarrierCommissionType)).Push(ConvertCarrierCommissionTypeDataToCarrierCommissionType(outMsg.CarrierCommissions));
@@ -1858,13 +1860,13 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
                         #region copies & originals
                         // When the cached object has an edit copy or is itself a copy, its
                         // counterpart gets the same identity so the two still pair up later.
-                        if (CopiedObjects.System.IsHasCopy(term))
+                        if (outData != null && CopiedObjects.System.IsHasCopy(term))
                         {
                             CarrierContractTerm copy = CopiedObjects.System.GetObjectCopy(term) as CarrierContractTerm;
                             if (copy != null)
                                 copy.SetNewIdentity(outData.ID);
                         }
-                        if (CopiedObjects.System.IsHasOriginal(term))
+                        if (outData != null && CopiedObjects.System.IsHasOriginal(term))
                         {
                             CarrierContractTerm org = CopiedObjects.System.GetObjectOriginal(term) as CarrierContractTerm;
                             if (org != null)
@@ -1877,6 +1879,8 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
                     }
                 }
                 #endregion update cash
+
+                if (outData == null) { i++; continue; }
 
                 #region updating copies
                 // Free-standing copies of contract terms that point at the same term also take the
@@ -1935,13 +1939,13 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
                         ct.Name = updt.Name;
                         ct.ReferenceNumber = updt.ReferenceNumber;
                         #region copies & originals
-                        if (CopiedObjects.System.IsHasCopy(ct))
+                        if (outData != null && CopiedObjects.System.IsHasCopy(ct))
                         {
                             CarrierCommissionType copy = CopiedObjects.System.GetObjectCopy(ct) as CarrierCommissionType;
                             if (copy != null)
                                 copy.SetNewIdentity(outData.ID);
                         }
-                        if (CopiedObjects.System.IsHasOriginal(ct))
+                        if (outData != null && CopiedObjects.System.IsHasOriginal(ct))
                         {
                             CarrierCommissionType org = CopiedObjects.System.GetObjectOriginal(ct) as CarrierCommissionType;
                             if (org != null)
@@ -1954,6 +1958,8 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
                     }
                 }
                 #endregion update Cash
+
+                if (outData == null) { i++; continue; }
 
                 #region updating copies
                 // Copies of this commission type that are not in the cache are renumbered as well.
@@ -2014,13 +2020,13 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
                         ct.IsDefault = updt.IsDefault;
 
                         #region copies & originals
-                        if (CopiedObjects.System.IsHasCopy(ct))
+                        if (outData != null && CopiedObjects.System.IsHasCopy(ct))
                         {
                             CarrierContractType copy = CopiedObjects.System.GetObjectCopy(ct) as CarrierContractType;
                             if (copy != null)
                                 copy.SetNewIdentity(outData.ID);
                         }
-                        if (CopiedObjects.System.IsHasOriginal(ct))
+                        if (outData != null && CopiedObjects.System.IsHasOriginal(ct))
                         {
                             CarrierContractType org = CopiedObjects.System.GetObjectOriginal(ct) as CarrierContractType;
                             if (org != null)
@@ -2033,6 +2039,8 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
                     }
                 }
                 #endregion update Cash
+
+                if (outData == null) { i++; continue; }
 
                 #region updating copies
                 foreach (CarrierContractType ct in CopiedObjects.System.GetCopies(typeof(CarrierContractType)))
@@ -4699,7 +4707,8 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 
             rule.Identity = GetServicePlanManager().ServiceOperation<CreateNewCarrierNoteRuleOutMsg>(o => o.CreateNewCarrierNoteRule(inputMsg)).addedItemIdentities[0];
             // The rule is added to the local list only after the server has assigned its identity.
-            carrierNoteRules.Add(rule);
+            if (carrierNoteRules != null)
+                carrierNoteRules.Add(rule);
             return rule;
         }
         private static CarrierNoteRule GetCarrierNoteById(int id)
@@ -4755,13 +4764,16 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
         public static ChargebackRule[] GetChargebackRules(int carrierId)
         {
             List<ChargebackRule> forReturn = new List<ChargebackRule>();
-            if (chargebackRules == null)
+            // The request names one carrier, so the rules are loaded on every call; a list kept
+            // from the first call would hold only that carrier's rules.
+            LoadChargebackRuleInputMsg inputMsg = new LoadChargebackRuleInputMsg();
+            inputMsg.carrierId = carrierId;
+            ChargebackRuleData[] rulesArray = GetServicePlanManager().ServiceOperation<LoadChargebackRuleOutMsg>(o => o.LoadChargebackRule(inputMsg)).items;
+            chargebackRules = new List<ChargebackRuleData>();
+            chargebackRules.AddRange(rulesArray);
+            foreach (ChargebackRuleData item in chargebackRules)
             {
-                LoadChargebackRuleInputMsg inputMsg = new LoadChargebackRuleInputMsg();
-                inputMsg.carrierId = carrierId;
-                ChargebackRuleData[] rulesArray = GetServicePlanManager().ServiceOperation<LoadChargebackRuleOutMsg>(o => o.LoadChargebackRule(inputMsg)).items;
-                chargebackRules = new List<ChargebackRuleData>();
-                chargebackRules.AddRange(rulesArray);
+                if (item.CarrierID == carrierId) forReturn.Add(ChargebackRuleData2ConvertChargebackRule(item));
             }
 
             return forReturn.ToArray();
@@ -4774,7 +4786,8 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
             foreach (int id in outMsg.indentityDeletedItems)
             {
                 // Only the identities the server reports as deleted are removed locally.
-                carrierNoteRules.Remove(GetCarrierNoteById(id));
+                if (carrierNoteRules != null)
+                    carrierNoteRules.Remove(GetCarrierNoteById(id));
             }
             return outMsg.indentityDeletedItems;
         }
