@@ -415,15 +415,23 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
             result._network					= _network;
             result._planDescription			= _planDescription;
             result._serviceArea				= _serviceArea;
-            // Options are copied with the clone as their new owner; the field is used directly, so
-            // it must already exist (reading ServicePlanOptions once creates it) or a
-            // NullReferenceException is thrown.
-            result._servicePlanOptions		= _servicePlanOptions.Copy( result );
+            // Options are copied with the clone as their new owner; the property is read, so the
+            // collection is created when it does not exist yet.
+            result._servicePlanOptions		= ServicePlanOptions.Copy( result );
             result._startDate				= _startDate;
             result._startDateSpecified		= _startDateSpecified;
             result._isActive				= _isActive;
-            // PlanCodes, IsFeatureOnly and the Fruit and OfferBook values are not copied, so a
-            // clone takes their defaults.
+            // PlanCodes, IsFeatureOnly, the reporting fee and the Fruit and OfferBook values are
+            // copied as well.
+            result._planCodes				= _planCodes == null ? null : (ServicePlanCode[])_planCodes.Clone();
+            result._isfeatureOnly			= _isfeatureOnly;
+            result.ReportingMonthlyFee		= ReportingMonthlyFee;
+            result.Fruit_PlanTypeID			= Fruit_PlanTypeID;
+            result.Fruit_UsedByID			= Fruit_UsedByID;
+            result.Fruit_LineTypeID			= Fruit_LineTypeID;
+            result.Fruit_IsCorporate		= Fruit_IsCorporate;
+            result.OfferBook_PackageID		= OfferBook_PackageID;
+            result.OfferBook_PlanProductDependency_ComponentID = OfferBook_PlanProductDependency_ComponentID;
             result._referenceNumber			= ReferenceNumber;
             return result;
         }
