@@ -234,12 +234,13 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 		#region ICloneable Members
 
 		/// <summary>
-		/// The new collection's constructor already fills one entry per market, so the copied
-		/// entries added below come after those and each market appears twice in the result.
+		/// The new collection's constructor already fills one entry per market; those are cleared
+		/// so the result holds only the copied entries added below.
 		/// </summary>
 		public new object Clone()
 		{
 			ServicePlanAvailableMarketCollection clonedCollection = new ServicePlanAvailableMarketCollection(this.OwnerServicePlan);
+			((IList)clonedCollection).Clear();
 			
 			// Entry copies are shallow: they share the same plan and market objects and carry only
 			// the availability flag separately.
@@ -354,9 +355,10 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 
 		public new object Clone()
 		{
-			// The constructor already fills one entry per market, so the copied entries below are
-			// added after them and each market appears twice.
+			// The constructor already fills one entry per market; those are cleared so only the
+			// copied entries below remain.
 			PlanOptionAvailableMarketCollection clonedCollection = new PlanOptionAvailableMarketCollection(_ownerPlanOption);
+			((IList)clonedCollection).Clear();
 			
 			foreach (PlanOptionAvailableMarket plan in this)
 				clonedCollection.Add(plan.Copy());
