@@ -127,9 +127,18 @@ namespace MelreVex.Wireless.Client
 		/// <param name="newValue"></param>
 		protected override void OnSetComplete(int index, Object oldValue, Object newValue)
 		{
+			_indexAction.Remove(((ActionInfo)oldValue).ActionID);
+			try
+			{
+				_indexAction.Add(((ActionInfo)newValue).ActionID, newValue);
+			}
+			catch
+			{
+				_indexAction[((ActionInfo)oldValue).ActionID] = oldValue;
+				throw;
+			}
 			((ActionInfo)oldValue).ParentModuleInfo = null;
 			((ActionInfo)newValue).ParentModuleInfo = _parentModuleInfo;
-			_indexAction.Add(((ActionInfo)newValue).ActionID, newValue);
 			base.OnSetComplete (index, oldValue, newValue);
 		}
  
