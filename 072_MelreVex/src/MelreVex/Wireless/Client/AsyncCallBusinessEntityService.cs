@@ -62,16 +62,18 @@ namespace MelreVex.Wireless.Client
 		}
 		public override void CallFunction()
 		{
+			ServiceMessage operationResult;
 			try
 			{
-				// The finally block passes null to the callback whether Save succeeds or throws.
-				// An exception still continues on the worker thread after the callback.
-				TransportFacade.Save(InputMessage);
+				// The callback gets the Save result when Save succeeds and null when it throws.
+				operationResult = TransportFacade.Save(InputMessage);
 			}
-			finally
+			catch (Exception)
 			{
 				CallBackDelegate(null);
+				return;
 			}
+			CallBackDelegate(operationResult);
 		}
 	}
 
