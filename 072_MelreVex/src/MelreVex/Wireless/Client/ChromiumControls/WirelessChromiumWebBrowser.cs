@@ -86,7 +86,14 @@ namespace MelreVex.Wireless.Client.ChromiumControls
         {
             if (e.DownloadItem.IsComplete && IsRunFile(e.Browser.MainFrame.Url))
             {
-                Process.Start(e.DownloadItem.FullPath);
+                var path = e.DownloadItem.FullPath;
+                var answer = (DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show(this,
+                    "Do you want to run the downloaded file?\r\n\r\n" + path,
+                    ResManager.DefaultMessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question)));
+                if (answer == DialogResult.Yes)
+                {
+                    Process.Start(path);
+                }
             }
         }
 
