@@ -72,7 +72,7 @@ namespace MelreVex.Wireless.Client.Cryptography
 
         public String Decrypt(String s)
         {
-            Byte[] textBytes = ASCIIEncoding.UTF8.GetBytes(s);
+            Byte[] textBytes = Convert.FromBase64String(s);
             return Decrypt(textBytes);
         }
 
@@ -95,7 +95,7 @@ namespace MelreVex.Wireless.Client.Cryptography
                 cspParams.Flags = CspProviderFlags.UseArchivableKey;
                 cspParams.KeyNumber = (int)KeyNumber.Exchange;
 
-                RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(cspParams);
+                RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(2048, cspParams);
                 // Keys are written in the provider's XML format, not PEM.
                 string publicKeyText = rsaProvider.ToXmlString(false);
                 // Save the public key into the file
@@ -131,7 +131,7 @@ namespace MelreVex.Wireless.Client.Cryptography
         private static String GetRsaKey(String res)
         {
             var resource = Path.Combine(AssemblyExtension.InExecFolder("Cryptography"), res);
-            using (FileStream stream = new FileStream(resource, System.IO.FileMode.Open))
+            using (FileStream stream = new FileStream(resource, System.IO.FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 return GetStringFromStream(stream);
             }
