@@ -84,7 +84,11 @@ namespace MelreVex.Wireless.Client.Dialogs
 
         private void AssignPresentationControl(Control presentationControl)
         {
-            // The current control is always released first, so passing null empties the form.
+            // The current control is released first unless it is passed again, so passing null empties the form.
+            if (object.ReferenceEquals(presentationControl, _presentationPageControl))
+            {
+                return;
+            }
             ReleaseCurrentPresentationControl();
             if (null == presentationControl)
             {
