@@ -124,7 +124,10 @@ namespace MelreVex.Wireless.Client
             }
             foreach (Form childFrm in childrenForms)
             {
-                FormManagerHelper.CloseAllModalForm(childFrm);
+                if (FormManagerHelper.HasModalForm(childFrm))
+                {
+                    return true;
+                }
                 if (childFrm.Disposing)
                 {
                     continue;
