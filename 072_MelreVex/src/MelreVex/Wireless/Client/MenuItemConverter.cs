@@ -185,7 +185,10 @@ namespace MelreVex.Wireless.Client
                     // bitmaps are used as loaded.
                     if (image is System.Drawing.Icon)
                     {
-                        image = new System.Drawing.Icon(image as System.Drawing.Icon, 16, 16).ToBitmap();
+                        using (System.Drawing.Icon smallIcon = new System.Drawing.Icon(image as System.Drawing.Icon, 16, 16))
+                        {
+                            image = smallIcon.ToBitmap();
+                        }
                     }
                     appearance.Image = image;
                     toolBase.SharedProps.AppearancesSmall.Appearance = appearance;
@@ -234,10 +237,10 @@ namespace MelreVex.Wireless.Client
             {
                 if (item.SharedProps.Tag is DinamicWirelessMenuItem)
                 {
-                    // A child with no component type ends the whole loop, so any children after it
-                    // are not filled on this opening.
+                    // A child with no component type is skipped, and the children after it are
+                    // still filled on this opening.
                     if((item.SharedProps.Tag as DinamicWirelessMenuItem).ControlComponentType == null)
-                        return;
+                        continue;
                     // throwOnError is true, so an unknown type name throws here; the null check
                     // after it cannot be reached with null.
                     Type type = Type.GetType((item.SharedProps.Tag as DinamicWirelessMenuItem).ControlComponentType, true, true);
