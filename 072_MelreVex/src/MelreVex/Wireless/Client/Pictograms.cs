@@ -47,14 +47,19 @@ namespace MelreVex.Wireless.Client
 		/// <param name="imageFileName">Название файла в котором хранится картинка</param>
 		private void SetPictogram(string name, string imageFileName)
 		{
-			// Image.FromStream expects its stream to stay open for the image's lifetime, and the
-			// stream is closed here once the using block ends.
+			// Image.FromStream expects its stream to stay open for the image's lifetime, so the
+			// image is read from an in-memory copy that stays open after the file is closed.
 			using(FileStream stream = new FileStream(imageFileName, FileMode.Open))
 			{													
-				Image image = Image.FromStream(stream);				
+				Image image = Image.FromStream(CopyToMemory(stream));				
 				// A later load under the same name replaces the earlier picture.
 				_indexPictogram[name] = image;
 			}
+		}
+
+		private static MemoryStream CopyToMemory(Stream stream)
+		{
+			return new MemoryStream(new BinaryReader(stream).ReadBytes((int)stream.Length));
 		}
 
 		public void LoadFromResourceAssembly(string assemblyName)
@@ -73,19 +78,19 @@ namespace MelreVex.Wireless.Client
                         // folders overwrite one another.
                         string[] sp = str.Split('.');
                         
-                        // Any name containing ".ico" anywhere loads as an Icon; everything else is
+                        // A name ending in ".ico" loads as an Icon; everything else is
                         // tried as an image, and resources that are not images are skipped
                         // silently.
-                        if (str.LastIndexOf(".ico") != -1)
+                        if (str.EndsWith(".ico"))
                         {
                             Icon ico = new Icon(imgStream);
                             _indexPictogram[sp[sp.Length - 2]] = ico;
                         }
                         else
                         {
-                            // Image.FromStream expects its stream to stay open, but the using
-                            // block closes it after this call.
-                            _indexPictogram[sp[sp.Length - 2]] = Image.FromStream(imgStream);
+                            // Image.FromStream expects its stream to stay open, so it reads an
+                            // in-memory copy that outlives the using block.
+                            _indexPictogram[sp[sp.Length - 2]] = Image.FromStream(CopyToMemory(imgStream));
                         }
                     }
                     catch
