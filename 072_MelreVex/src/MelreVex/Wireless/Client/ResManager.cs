@@ -179,6 +179,8 @@ namespace MelreVex.Wireless.Client
 				return WhiteLabels.Messages.WordMailMerge_CantDeleteTempFile.Replace("\\n", "\n");
 			else if (ResourceMessage.CREDITCARD_SWIPE_ERROR == key)
 				return WhiteLabels.Messages.CREDITCARD_SWIPE_ERROR.Replace("\\n", "\n");
+			else if (ResourceMessage.CREDITCARDVOIDERROR == key)
+				return WhiteLabels.Messages.CREDITCARDVOIDERROR.Replace("\\n", "\n");
 			else if (ResourceMessage.STORELICENCEVIOLATION == key)
 				return WhiteLabels.Messages.STORELICENCEVIOLATION.Replace("\\n", "\n");
 			else if (ResourceMessage.SOSCFGPage_AutoOrderPaimentDisableTooltip == key)
