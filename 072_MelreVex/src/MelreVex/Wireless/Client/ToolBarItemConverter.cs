@@ -26,7 +26,10 @@ namespace MelreVex.Wireless.Client
                 {
                     // An icon is redrawn at 64 by 64 as a bitmap; other pictograms are used as
                     // returned.
-                    objPictogram = new System.Drawing.Icon((System.Drawing.Icon)objPictogram, 64, 64).ToBitmap();
+                    using (var resizedIcon = new System.Drawing.Icon((System.Drawing.Icon)objPictogram, 64, 64))
+                    {
+                        objPictogram = resizedIcon.ToBitmap();
+                    }
                 }
 
                 appearance.Image = objPictogram;
