@@ -65,7 +65,7 @@ namespace MelreVex.Wireless.Client
 
             // Lazy: keys are matched only when enumerated, and changing the dictionary before or
             // during enumeration affects or breaks the result.
-            return dict.Keys.Where(k => dict[k].Equals(val));
+            return dict.Keys.Where(k => EqualityComparer<TValue>.Default.Equals(dict[k], val));
         }
     }
 }
