@@ -24,7 +24,8 @@ namespace MelreVex.Wireless.Client
         {
             string fileName = "MelreVex.Wireless.Client.Images.gradient.PNG";
             using (Stream s = Assembly.GetExecutingAssembly().GetManifestResourceStream(fileName))
-                _simpleButtonBackground = new Bitmap(s);
+            using (Bitmap b = new Bitmap(s))
+                _simpleButtonBackground = new Bitmap(b);
         }
         #endregion
 
