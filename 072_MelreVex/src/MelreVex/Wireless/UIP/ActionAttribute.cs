@@ -161,10 +161,13 @@ namespace MelreVex.Wireless.UIP
 		private static Image GetImage(string imageName)
 		{	
 			object img = Client.Config.Pictograms.GetPictogram(imageName);
-			// Icons are rebuilt at 16 by 16 pixels, but an Icon is not an Image, so the "as" cast
-			// below yields null for them; only bitmap pictograms come back.
+			// Icons are rebuilt at 16 by 16 pixels and turned into bitmaps, since an Icon is not
+			// an Image.
 			if ( img is Icon )
-				img = new Icon((Icon)img, 16, 16);
+			{
+				using ( Icon icon = new Icon((Icon)img, 16, 16) )
+					img = icon.ToBitmap();
+			}
 			return img as Image;
 		}//GetImage
 
