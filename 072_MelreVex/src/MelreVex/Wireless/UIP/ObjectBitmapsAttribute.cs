@@ -88,10 +88,10 @@ namespace MelreVex.Wireless.UIP
 		public static Image	GetImage(string name)
 		{
 			object img = Client.Config.Pictograms.GetPictogram(name);
-			// Icons are resized to 16 by 16 but, not being an Image, come back as null; only
-			// bitmap pictograms give an image.
+			// Icons are resized to 16 by 16 and handed back as a bitmap image.
 			if ( img is Icon )
-				img = new Icon((Icon)img, 16, 16);
+				using ( Icon icon = new Icon((Icon)img, 16, 16) )
+					img = icon.ToBitmap();
 			return img as Image;
 		}
 
