@@ -33,6 +33,7 @@ namespace MelreVex.Wireless.Windows.Controls
 		private static Color _outColor22 = Color.White;
 		private static bool _isStarted = false;
 		private static int _currentState = 0;
+		private static int _instanceCount = 0;
 
 		private System.ComponentModel.Container components = null;
 		private Thread		refershThread = null;
@@ -155,6 +156,11 @@ namespace MelreVex.Wireless.Windows.Controls
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
 
+			mut.WaitOne();
+			mutRelease.WaitOne();
+			_instanceCount++;
+			ReleaseSurfaces();
+
 			// Drawing goes through this Graphics from the worker thread, bypassing the usual paint
 			// messages; it is tied to this instance's window.
 			currentCraphics = this.CreateGraphics();
@@ -171,8 +177,11 @@ namespace MelreVex.Wireless.Windows.Controls
 
 			using (Graphics gr = Graphics.FromImage(bitmap_EmptyState))
 			{
-				gr.FillRectangle(new SolidBrush(EmptyColor), 0, 0, bitmap_EmptyState.Width, bitmap_EmptyState.Height);
+				using (SolidBrush emptyBrush = new SolidBrush(EmptyColor))
+					gr.FillRectangle(emptyBrush, 0, 0, bitmap_EmptyState.Width, bitmap_EmptyState.Height);
 			}
+			mutRelease.ReleaseMutex();
+			mut.ReleaseMutex();
 			// The background thread redraws about every 15 ms for the control's whole life;
 			// Dispose aborts it.
 			refershThread = new Thread(new ThreadStart(MoveThread));
@@ -210,14 +219,17 @@ namespace MelreVex.Wireless.Windows.Controls
 					float angel2 = (360 / bitmap_States.Length) * (bitmap_States.Length - i);
 
 					//back ground
-					gr.FillRectangle(new SolidBrush(EmptyColor), 0, 0, bitmap.Width, bitmap.Height);
-					gr.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, bitmap.Width, bitmap.Height), col1, col2, angel1 * 10, true), 0, 0, bitmap.Width, bitmap.Height);
+					using (SolidBrush emptyBrush = new SolidBrush(EmptyColor))
+						gr.FillRectangle(emptyBrush, 0, 0, bitmap.Width, bitmap.Height);
+					using (System.Drawing.Drawing2D.LinearGradientBrush outBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, bitmap.Width, bitmap.Height), col1, col2, angel1 * 10, true))
+						gr.FillRectangle(outBrush, 0, 0, bitmap.Width, bitmap.Height);
 				
 					// The inner rectangle keeps a 30% margin; on an 8 by 11 bitmap that is 2 and 3
 					// pixels, giving a 4 by 5 centre.
 					int left = (int)(bitmap.Width * .3);
 					int top = (int)(bitmap.Height * .3);
-					gr.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(left, top, bitmap.Width - left * 2, bitmap.Height - top * 2), col3, col4, angel2 * 10, true),  left, top, bitmap.Width - left * 2, bitmap.Height - top * 2);
+					using (System.Drawing.Drawing2D.LinearGradientBrush inBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(left, top, bitmap.Width - left * 2, bitmap.Height - top * 2), col3, col4, angel2 * 10, true))
+						gr.FillRectangle(inBrush,  left, top, bitmap.Width - left * 2, bitmap.Height - top * 2);
 				}
 				bitmap_States[i] = bitmap;
 			}
@@ -270,6 +282,21 @@ namespace MelreVex.Wireless.Windows.Controls
 			}//for
 			bitmap_States = null;
 		}
+
+		/// <summary>
+		/// Disposes the shared drawing surfaces
+		/// </summary>
+		private static void ReleaseSurfaces()
+		{
+			if ( currentCraphics != null )
+				currentCraphics.Dispose();
+			if ( bitmap_EmptyState != null )
+				bitmap_EmptyState.Dispose();
+			if ( bitmap_BufferedBackGroundHide != null )
+				bitmap_BufferedBackGroundHide.Dispose();
+			if ( bitmap_RealBackGround != null )
+				bitmap_RealBackGround.Dispose();
+		}
 		#endregion
 		
 		#region Overrides
@@ -284,11 +311,21 @@ namespace MelreVex.Wireless.Windows.Controls
 			{
 				if ( refershThread != null )
 				{
+					mut.WaitOne();
+					mutRelease.WaitOne();
 					refershThread.Abort();
+					refershThread.Join();
 					refershThread = null;
-				}
+					_instanceCount--;
 
-				ClearStateImages();
+					if ( _instanceCount == 0 )
+					{
+						ClearStateImages();
+						ReleaseSurfaces();
+					}
+					mutRelease.ReleaseMutex();
+					mut.ReleaseMutex();
+				}
 
 				if(components != null)
 				{
@@ -374,7 +411,8 @@ namespace MelreVex.Wireless.Windows.Controls
 				else
 				{
 					// reset backgroud
-					gr.FillRectangle(new SolidBrush(EmptyColor), 0, 0, bitmap_BufferedBackGroundHide.Width, bitmap_BufferedBackGroundHide.Height);
+					using (SolidBrush emptyBrush = new SolidBrush(EmptyColor))
+						gr.FillRectangle(emptyBrush, 0, 0, bitmap_BufferedBackGroundHide.Width, bitmap_BufferedBackGroundHide.Height);
 			
 					//Draw sates
 					for (int j=0; j < boxListState.Count; j++)
