@@ -55,7 +55,7 @@ namespace MelreVex.Wireless.Windows.Controls
 		{
 			// WParam is read before the message type is checked, and is only used when the message
 			// is WM_CHAR.
-			char chr = (char)(int)m.WParam;	
+			char chr = (char)m.WParam.ToInt64();	
 
 			if (m.Msg == WM_CHAR && char.IsLetter(chr))
 			{
