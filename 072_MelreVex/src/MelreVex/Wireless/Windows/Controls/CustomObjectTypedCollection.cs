@@ -36,6 +36,7 @@ namespace MelreVex.Wireless.Windows.Controls
 			set
 			{
 				_customObjectType = value;
+				_findersProperties=null;
 				// Every column comes from this sample wrapper, so the type needs a public
 				// parameterless constructor and must be set before a grid asks for columns; until
 				// then the sample is null.
@@ -104,8 +105,8 @@ namespace MelreVex.Wireless.Windows.Controls
 			}
 		}
 		/// <summary>
-		/// Descriptors come from the declared element type and are cached by name, so after
-		/// CustomObjectType changes, stale entries for the old type can still be returned.
+		/// Descriptors come from the declared element type and are cached by name; the cache is
+		/// emptied whenever CustomObjectType changes.
 		/// </summary>
 		private PropertyDescriptor GetSearchProperty(string propertyName)
 		{
@@ -544,12 +545,18 @@ namespace MelreVex.Wireless.Windows.Controls
 
 		public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
 		{
-			return TypeDescriptor.GetProperties(_realObject.GetType(),attributes);
+			PropertyDescriptorCollection properties=TypeDescriptor.GetProperties(_realObject.GetType(),attributes);
+			PropertyDescriptor[] result=new PropertyDescriptor[properties.Count];
+			for(int i=0;i<properties.Count;i++)
+			{
+				result[i]=new EntityPropertyDescriptor(properties[i].Name,properties[i].PropertyType,properties[i].IsReadOnly);
+			}
+			return new PropertyDescriptorCollection(result);
 		}
 
 		/// <summary>
-		/// Every property is rebuilt as a writable EntityPropertyDescriptor, so read-only flags and
-		/// attributes on the wrapped type do not reach the grid; values are read and written by
+		/// Every property is rebuilt as an EntityPropertyDescriptor that keeps its read-only flag,
+		/// but attributes on the wrapped type do not reach the grid; values are read and written by
 		/// reflection on each call.
 		/// </summary>
 		PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties()
@@ -558,7 +565,7 @@ namespace MelreVex.Wireless.Windows.Controls
 			PropertyDescriptorCollection properties=TypeDescriptor.GetProperties(_realObject.GetType());
 			foreach(PropertyDescriptor item in properties)
 			{
-				propertyArray.Add(new EntityPropertyDescriptor(item.Name,item.PropertyType,false));
+				propertyArray.Add(new EntityPropertyDescriptor(item.Name,item.PropertyType,item.IsReadOnly));
 			}
 			return new PropertyDescriptorCollection((PropertyDescriptor[])propertyArray.ToArray(typeof(PropertyDescriptor)));
 		}
