@@ -95,6 +95,8 @@ namespace MelreVex.Wireless.Windows.Controls
 			{
                 btClear2.Enabled = false;
                 this.btSelectEntity.Enabled = false;
+                this.btSelectEntityLarge2.Enabled = false;
+                this.btAddNew2.Enabled = false;
 			}
 
 			if (sp != null)
@@ -429,7 +431,7 @@ namespace MelreVex.Wireless.Windows.Controls
 
 				PropertyInfo[] prop = GetSelecedObjectType().GetProperties();
 
-				ddd.Add(GetSelecedObjectType().GetProperty(member).GetValue(_selectedObject, null));
+				ddd.Add(GetSelecedObjectType().GetProperty(member.Trim()).GetValue(_selectedObject, null));
 				}
 
 			//формирует строковое представление с помощью формат-строки _displayFormatMask,
@@ -506,6 +508,11 @@ namespace MelreVex.Wireless.Windows.Controls
 		public void btAddNew_Click(object sender, EventArgs e)
 		{
 			ISearchPage searchPage = (ISearchPage) TaskManager.Instance.CreateTemplateForm(TemplateFormType.AccountManager, WirelessClient.ApplicationClient.Instance);
+			if (!(searchPage is IIntellectualSearch))
+			{
+				((Form)searchPage).Dispose();
+				return;
+			}
             searchPage.Initialize(null);
 
 			searchPage.Selected+=new ObjectSelectedEventHandler(searchPage_Selected);
