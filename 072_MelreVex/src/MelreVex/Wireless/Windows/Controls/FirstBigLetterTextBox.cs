@@ -48,7 +48,7 @@ namespace MelreVex.Wireless.Windows.Controls {
 			if (!this.DesignMode) 
 			{
 				// Only in WM_CHAR messages does WParam hold the typed character.
-				char c = (char)(int)m.WParam;
+				char c = m.Msg == WM_CHAR ? (char)(int)m.WParam : '\0';
 				// Only the first letter typed into an empty or whitespace-only box is upper-cased;
 				// later letters are passed through as typed.
 				if (m.Msg == WM_CHAR && char.IsLetter(c) && this.Text.Trim().Length == 0)
