@@ -37,7 +37,9 @@ namespace MelreVex.Wireless.Windows.Controls
 				{
 					// The image is scaled once for the current size; a later resize does not
 					// rescale it.
+					Image oldImage = pictureBox.Image;
 					pictureBox.Image = ScaleImage(value,this.Size);
+					if (oldImage != null) oldImage.Dispose();
 				}
 				else
 				{
@@ -55,9 +57,9 @@ namespace MelreVex.Wireless.Windows.Controls
 			// The smaller ratio keeps the aspect ratio and fits both sides. Example: a 400x200
 			// image in a 100x100 box gives ratio 0.25 and a 100x50 result.
 			double ratio = Math.Min(xRatio, yRatio);
-			int realNewWidth = (int)(image.Width * ratio);
-			int realNewHeight = (int)(image.Height * ratio);
-			// A very small box can round a side down to 0, and a zero-sized Bitmap throws.
+			int realNewWidth = Math.Max(1, (int)(image.Width * ratio));
+			int realNewHeight = Math.Max(1, (int)(image.Height * ratio));
+			// A very small box could round a side down to 0, so each side is kept at least 1.
 			Bitmap newImage = new Bitmap(realNewWidth, realNewHeight);
 			using (Graphics g = Graphics.FromImage(newImage))
 			{
