@@ -104,6 +104,7 @@ namespace MelreVex.Wireless.Windows.Controls {
             int x = e.Bounds.Width / 2 - image.Width / 2;
             int y = e.Bounds.Height / 2 - image.Height / 2;
             e.Graphics.DrawImage(image, e.Bounds.Left + x, e.Bounds.Top + y);
+            image.Dispose();
 
             // The default image is marked by a disabled checked box drawn over its top-left
             // corner. This is the only visual cue, so a change of default needs a repaint.
@@ -327,7 +328,7 @@ namespace MelreVex.Wireless.Windows.Controls {
         }
 
         private void btnAddImage_Click(object sender, EventArgs e) {
-            OpenFileDialog f = new OpenFileDialog();
+            using (OpenFileDialog f = new OpenFileDialog()) {
             f.Multiselect = true;
             f.Filter = "Image Files (*.png, *.jpg, *.bmp, *.tif)|*.jpg;*.jpeg;*.png;*.bmp;*.tif;*.tiff";
             if (f.ShowDialog() == DialogResult.OK) {
@@ -355,7 +356,7 @@ namespace MelreVex.Wireless.Windows.Controls {
 
                     byte[] buffer = File.ReadAllBytes(fileName);
                     try {
-                        Image image = Image.FromStream(new MemoryStream(buffer));
+                        using (Image image = Image.FromStream(new MemoryStream(buffer))) { }
                     } catch (Exception) {
                         MessageBox.Show(string.Format("File '{0}' is not a image or corrupted.", fileName), ResManager.DefaultMessageCaption);
 
@@ -390,6 +391,7 @@ namespace MelreVex.Wireless.Windows.Controls {
 
                 Cursor.Current = Cursors.Default;
 
+            }
             }
         }
 
@@ -431,8 +433,8 @@ namespace MelreVex.Wireless.Windows.Controls {
 
                 var resp = e.Response as HttpWebResponse;
 
-                // Any WebException yields null instead of bytes.
-                return null;
+                // Any WebException is passed on to the caller.
+                throw;
             } finally {
                 client.Dispose();
             }
