@@ -193,7 +193,7 @@ namespace MelreVex.Wireless.Windows.Controls
 
         [Category("Appearance")]
         [Description("Border style of the control")]
-        [DefaultValue(typeof(System.Windows.Forms.BorderStyle), "Fixed3D")]
+        [DefaultValue(typeof(System.Windows.Forms.BorderStyle), "None")]
         public new System.Windows.Forms.BorderStyle BorderStyle
         {
             get
@@ -229,7 +229,7 @@ namespace MelreVex.Wireless.Windows.Controls
 
         [Category("Configuration")]
         [Description("Animation interval in milliseconds")]
-        [DefaultValue(typeof(int), "250")]
+        [DefaultValue(typeof(int), "150")]
         public int Interval
         {
             get
@@ -245,7 +245,7 @@ namespace MelreVex.Wireless.Windows.Controls
 
         [Category("Configuration")]
         [Description("Scrolling speed, in units [1..10]")]
-        [DefaultValue(typeof(int), "1")]
+        [DefaultValue(typeof(int), "5")]
         public int ScrollSpeed
         {
             get
