@@ -162,9 +162,9 @@ namespace NorneMex
 			{
 				try
 				{
-					// The cast truncates to whole cents: 12.345 gives 1234 and "$ 12.34". Writing
+					// The amount is rounded to whole cents: 12.344 gives 1234 and "$ 12.34". Writing
 					// base.Text skips the Text setter's formatting.
-					long n = (long)(Convert.ToDouble(value) * 100);
+					long n = (long)Math.Round(Convert.ToDouble(value) * 100);
 					base.Text = ConvertToCurrency(n);
 				}
 				catch
@@ -223,7 +223,7 @@ namespace NorneMex
 							{
 								// "12.5" becomes 1250 cents and is shown as "$ 12.50". Text that
 								// does not parse clears the box.
-								long n = (long)(Convert.ToDouble(str) * 100);
+								long n = (long)Math.Round(Convert.ToDouble(str) * 100);
 								base.Text = ConvertToCurrency(n);
 							}
 							catch
@@ -273,7 +273,8 @@ namespace NorneMex
 
 		private void InitializeComponent()
 		{
-			this.errorProvider1 = new ErrorProvider();
+			this.components = new System.ComponentModel.Container();
+			this.errorProvider1 = new ErrorProvider(this.components);
 			this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 			
 			// events
@@ -598,6 +599,7 @@ namespace NorneMex
 										else
 										{
 											errorProvider1.SetError(this, "Make sure this month have the day");
+											e.Handled = true;
 										}
 									}
 								}
@@ -770,7 +772,7 @@ namespace NorneMex
 						DelimitNumber -= 1;
 						if (index > -1)
 						{
-							digitPos = (int)(len - index);
+							digitPos = (DelimitNumber == 0) ? pos : pos2;
 						}
 						else
 						{
@@ -859,7 +861,7 @@ namespace NorneMex
 						DelimitNumber -= 1;
 						if (index > -1)
 						{
-							digitPos = (int)(len - index);
+							digitPos = pos;
 						}
 						else
 						{
