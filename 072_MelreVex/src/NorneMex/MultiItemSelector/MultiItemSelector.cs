@@ -95,10 +95,13 @@ namespace NorneMex.MultiItemSelector
 
 		private void btn_Click(object sender, System.EventArgs e)
 		{
-			MultiSelectionWindow  msw = new MultiSelectionWindow(this.lblArea);
-			msw.Location = new Point(btn.ClientRectangle.Location.X, btn.ClientRectangle.Location.Y + btn.Height);
-			// Modal, owned by the main form of WirelessClient.ApplicationClient.
-			msw.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
+			using (MultiSelectionWindow  msw = new MultiSelectionWindow(this.lblArea))
+			{
+				msw.StartPosition = FormStartPosition.Manual;
+				msw.Location = btn.PointToScreen(new Point(0, btn.Height));
+				// Modal, owned by the main form of WirelessClient.ApplicationClient.
+				msw.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
+			}
 		}
 	}
 
