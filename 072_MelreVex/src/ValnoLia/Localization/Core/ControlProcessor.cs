@@ -114,7 +114,7 @@ namespace ValnoLia.Localization.Core
                 }
 
                 type = type.BaseType;
-            } while (type != typeof(Control));
+            } while (type != null && type != typeof(Control));
 
             return false;
         }
