@@ -79,9 +79,9 @@ namespace ValnoLia.Localization.Core
                                 {
                                     rowView[comboBox.DisplayMember] = caption.Text;
                                     comboBox.Update();
-                                    // AcceptChanges commits the new display text to the table, so
+                                    // AcceptChanges commits the new display text to the row, so
                                     // the row is no longer marked as changed.
-                                    rowView.Row.Table.AcceptChanges();
+                                    rowView.Row.AcceptChanges();
                                     break;
                                 }
                             }
@@ -148,38 +148,50 @@ namespace ValnoLia.Localization.Core
                     return null;
                 }
 
-                // Only the first item is read, so at most one caption is produced for a bound
-                // list.
-                object item = comboBox.Items[0];
-
-                if (item is DataRowView)
+                // Every item is read, so one caption is produced for each item of a bound list.
+                // Items whose members do not match a property are skipped.
+                foreach (object item in comboBox.Items)
                 {
-                    DataRowView row = item as DataRowView;
-                    Caption caption = new Caption();
-                    caption.Text = Convert.ToString(row[comboBox.DisplayMember]);
-                    caption.Parameters.Add("key", Convert.ToString(row[comboBox.ValueMember]));
-                    captions.Add(caption);
-                }
-                else
-                {
-                    Type itemType = item.GetType();
+                    if (item is DataRowView)
+                    {
+                        DataRowView row = item as DataRowView;
+                        Caption caption = new Caption();
+                        caption.Text = Convert.ToString(row[comboBox.DisplayMember]);
+                        caption.Parameters.Add("key", Convert.ToString(row[comboBox.ValueMember]));
+                        captions.Add(caption);
+                    }
+                    else
+                    {
+                        Type itemType = item.GetType();
 
-                    object val = GetPropertySafe(itemType, comboBox.ValueMember).GetValue(item, null);
-                    object disp = GetPropertySafe(itemType, comboBox.DisplayMember).GetValue(item, null);
+                        PropertyInfo valueInfo = GetPropertySafe(itemType, comboBox.ValueMember);
+                        PropertyInfo displayInfo = GetPropertySafe(itemType, comboBox.DisplayMember);
 
-                    Caption caption = new Caption();
-                    caption.Text = Convert.ToString(disp);
-                    caption.Parameters.Add("key", Convert.ToString(val));
-                    captions.Add(caption);
+                        if (valueInfo == null || displayInfo == null)
+                        {
+                            continue;
+                        }
 
+                        object val = valueInfo.GetValue(item, null);
+                        object disp = displayInfo.GetValue(item, null);
+
+                        Caption caption = new Caption();
+                        caption.Text = Convert.ToString(disp);
+                        caption.Parameters.Add("key", Convert.ToString(val));
+                        captions.Add(caption);
+
+                    }
                 }
             }
             else
             {
-                Caption caption = new Caption();
-                caption.Text = Convert.ToString(comboBox.Items[0]);
-                caption.Parameters.Add("key", Convert.ToString(comboBox.Items[0]));
-                captions.Add(caption);
+                foreach (object item in comboBox.Items)
+                {
+                    Caption caption = new Caption();
+                    caption.Text = Convert.ToString(item);
+                    caption.Parameters.Add("key", Convert.ToString(item));
+                    captions.Add(caption);
+                }
             }
 
             return captions.ToArray();
