@@ -158,6 +158,11 @@ namespace ValnoLia.Localization.Core
             {
                 foreach (UltraGridBand band in ultraGrid.DisplayLayout.Bands)
                 {
+                    if (band.Index != 0 && string.IsNullOrEmpty(band.Key))
+                    {
+                        continue;
+                    }
+
                     foreach (UltraGridColumn column in band.Columns)
                     {
                         Caption overrideCaption = new Caption();
