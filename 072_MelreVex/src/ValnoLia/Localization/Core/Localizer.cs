@@ -87,12 +87,17 @@ namespace ValnoLia.Localization.Core
             }
             while (baseType != null && !baseType.FullName.StartsWith("System"));
 
-            // Throws NullReferenceException if no resource set in the hierarchy was found, since
+            // Nothing is applied if no resource set in the hierarchy was found, since
             // _resourceList is only created in ReadInternal.
+            if (_resourceList == null)
+            {
+                return;
+            }
+
             ResourceLine[] resourceArray = _resourceList.ToArray();
 
-            // The hash is built only once per reader, but the empty-path root entry is added on
-            // every call, so a second Read on the same instance throws on the duplicate key.
+            // The hash is built only once per reader; the empty-path root entry is set on every
+            // call.
             BuildControlsHash();
             BuildHandlersChain();
 
@@ -160,6 +165,11 @@ namespace ValnoLia.Localization.Core
                 baseType = baseType.BaseType;
             }
             while (baseType != null && !baseType.FullName.StartsWith("System"));
+
+            if (_resourceList == null)
+            {
+                return;
+            }
 
             ResourceLine[] resourceArray = _resourceList.ToArray();
 
@@ -236,7 +246,7 @@ namespace ValnoLia.Localization.Core
 
             // An empty ControlPath turns into the string "" for hashing and equality.
             ControlPath path = new ControlPath(new string[] { });
-            _controls.Add(path, _control);
+            _controls[path] = _control;
         }
 
         /// <summary>
