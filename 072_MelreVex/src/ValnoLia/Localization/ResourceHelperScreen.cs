@@ -163,11 +163,13 @@ namespace ValnoLia.Localization
 			{
 				// Any failure, including a missing key (OpenSubKey then returns null) or a missing
 				// ProductDir value, ends in an empty string rather than an exception.
-				RegistryKey rk = Registry.LocalMachine.OpenSubKey(
-					"SOFTWARE\\Microsoft\\VisualStudio\\8.0\\Setup\\VS");
-				string ret = rk.GetValue("ProductDir").ToString();
-				rk.Close();
-				return ret;
+				using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(
+					"SOFTWARE\\Microsoft\\VisualStudio\\8.0\\Setup\\VS"))
+				{
+					string ret = rk.GetValue("ProductDir").ToString();
+					rk.Close();
+					return ret;
+				}
 			}
 			catch
 			{
