@@ -483,16 +483,20 @@ namespace WirelessClient
         }
 
         static WirelessClient.Dialogs.WaitRequestDialog waitDialog;
-        static Thread waitDialogThread;
+        static volatile Thread waitDialogThread;
 
         private static void WaitDialogThread()
         {
-            if (waitDialog == null)
-                waitDialog = new WirelessClient.Dialogs.WaitRequestDialog();
+            WirelessClient.Dialogs.WaitRequestDialog dialog = new WirelessClient.Dialogs.WaitRequestDialog();
+            // When Hide ran before the dialog appeared, the dialog closes itself once shown.
+            dialog.Shown += delegate { if (waitDialogThread != Thread.CurrentThread) dialog.Close(); };
+            waitDialog = dialog;
 
             // ShowDialog blocks this background thread until WaitRequesDialogHide closes the
             // dialog. The dialog is owned by a form that belongs to another thread.
-            waitDialog.ShowDialog(ApplicationClient.ApplicationMainForm);
+            dialog.ShowDialog(ApplicationClient.ApplicationMainForm);
+            Interlocked.CompareExchange(ref waitDialog, null, dialog);
+            dialog.Dispose();
         }
 
         public static void WaitRequesDialogShow()
@@ -513,17 +517,16 @@ namespace WirelessClient
             if (waitDialogThread == null)
                 return;
 
-            if (waitDialog != null && !waitDialog.Disposing)
-            {
-                // Close and Dispose are called from the caller's thread, not from the thread that
-                // shows the dialog.
-                waitDialog.Close();
-                waitDialog.Dispose();
-                waitDialog = null;
-            }
-
-            // Clearing the reference lets the next Show create a fresh thread.
+            // Clearing the reference lets the next Show create a fresh thread, and makes a
+            // dialog that is not shown yet close itself as soon as it appears.
             waitDialogThread = null;
+
+            WirelessClient.Dialogs.WaitRequestDialog dialog = waitDialog;
+            if (dialog != null && !dialog.Disposing && dialog.IsHandleCreated)
+            {
+                // Close runs on the thread that shows the dialog; that thread then disposes it.
+                dialog.BeginInvoke(new MethodInvoker(dialog.Close));
+            }
         }
 
         public static string GetProductVersion()
