@@ -157,10 +157,17 @@ namespace WirelessClient.BusinessLayer.BObjects
         {
             set
             {
-                // Any assignment, even false, turns tax-inclusive pricing on and recalculates
-                // once.
-                _taxInclude = true;
-                this.RecalcSalePrice();
+                // Turning tax-inclusive pricing on recalculates once; assigning false turns it
+                // off.
+                if (value && !_taxInclude)
+                {
+                    _taxInclude = true;
+                    this.RecalcSalePrice();
+                }
+                else
+                {
+                    _taxInclude = value;
+                }
             }
             get
             {
@@ -267,9 +274,9 @@ namespace WirelessClient.BusinessLayer.BObjects
                 }
                 else
                 {
-                    // Per-unit price after discount; for example 10.00 - 4.00/2 = 8.00. A quantity
-                    // of 0 throws DivideByZeroException.
-                    pSalePrice = this.SalePrice - Convert.ToDecimal(this.Discount) / Convert.ToInt32(Math.Abs(this.Quantity));
+                    // Per-unit price after discount; for example 10.00 - 4.00/2 = 8.00. With a
+                    // quantity of 0 the unit price is checked as it is.
+                    pSalePrice = this.Quantity == 0 ? this.SalePrice : this.SalePrice - Convert.ToDecimal(this.Discount) / Convert.ToInt32(Math.Abs(this.Quantity));
                 }
 
                 // The check runs on the per-unit price, not on the line total.
@@ -292,6 +299,8 @@ namespace WirelessClient.BusinessLayer.BObjects
                 }
                 else
                 {
+                    _oldSalePrice = _salePrice;
+                    _oldDiscount = _discount;
                     if (this.ChangedExtendedPrice != null)
                     {
                         this.ChangedExtendedPrice(this, null);
@@ -305,14 +314,16 @@ namespace WirelessClient.BusinessLayer.BObjects
             _oldSalePrice = this.SalePrice;
 
             // Removes tax from the price; for example (110.00 - 0) / 1.10 = 100.00.
-            this.SalePrice = (_oldSalePrice - this.Discount) / ((100 + this.TaxPercent) / 100);
+            decimal pSalePrice = (_oldSalePrice - this.Discount) / ((100 + this.TaxPercent) / 100);
 
             if (_taxInclude)
             {
                 // Adds the discount back after the tax is removed, since Changed() subtracts it
                 // again from the line total.
-                this.SalePrice += this.Discount;
+                pSalePrice += this.Discount;
             }
+
+            this.SalePrice = pSalePrice;
         }
     }
 }

@@ -147,8 +147,7 @@ namespace WirelessClient.BusinessLayer.BObjects
                     // skipped.
                     if (product.ProductID > 0)
                     {
-                        // Setting Product.TaxInclude always turns tax-inclusive pricing on, even
-                        // when value is false.
+                        // Setting Product.TaxInclude to false turns tax-inclusive pricing off.
                         product.TaxInclude = value;
                     }
                 }
