@@ -204,7 +204,10 @@ namespace WirelessClient
             {
                 Text = Text.Replace(".", "");
                 int pos = OldText.IndexOf('.');
-                Text = Text.Insert(pos, ".");
+                if (pos != -1)
+                {
+                    Text = Text.Insert(pos + (Text.IndexOf('-') == 0 ? 1 : 0), ".");
+                }
                 selStart--;
             }
             
