@@ -45,6 +45,8 @@ namespace WirelessClient
 
 		public void addRequest(RequestObject aNewRequest)
 		{
+			lock (this)
+			{
 			for (int i = 0; i < queue.Count; i++)
 			{
 				RequestObject item = (RequestObject)(queue[i]);
@@ -58,6 +60,7 @@ namespace WirelessClient
 				}
 			}
 			queue.Add(aNewRequest);
+			}
 		}
 
 		public bool HasMore()
@@ -452,7 +455,7 @@ namespace WirelessClient
 			this.RefreshBinding(grid.DataSource);
 			// After the copy, the grid moves to the next row so the next lookup lands on another
 			// row.
-			this.dgItems.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.NextRow,false,false);
+			grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.NextRow,false,false);
 			
 		}
 		#endregion
