@@ -271,11 +271,13 @@ namespace WirelessClient
             {
                 return;
             }
+            bool waitDialogShown = IsWaitDialogNeed;
+            bool callbackInvoked = false;
             try
             {
                 // The flag is shared across all requests. It is set by the caller of Request and
                 // cleared by whichever request finishes first.
-                if (IsWaitDialogNeed)
+                if (waitDialogShown)
                 {
                     ApplicationClient.WaitRequesDialogShow();
                 }
@@ -285,6 +287,7 @@ namespace WirelessClient
                 wscommon.ResponseMessage responseMsg = wscommon.ResponseMessage.RestoreObject(this.SendToServer(rObject.message));
                 ClientManagerState = CommunicationManagerStateType.Available;
                 // The callback receives the whole response message as a single string argument.
+                callbackInvoked = true;
                 ApplicationClient.Instance.Invoke(rObject.callback, new object[] { responseMsg.ToString() });
             }
             catch (Exception ex)
@@ -292,14 +295,17 @@ namespace WirelessClient
                 ApplicationClient.WriteExceptionToLog(ex);
                 // On any failure the callback still runs once, with the literal string
                 // "CONNECTION_LOST" in place of a response, so callers must test for that value.
-                ApplicationClient.Instance.Invoke(rObject.callback, new object[] { "CONNECTION_LOST" });
+                if (!callbackInvoked)
+                {
+                    ApplicationClient.Instance.Invoke(rObject.callback, new object[] { "CONNECTION_LOST" });
+                }
             }
             finally
             {
                 // The state is set to Available in the finally block as well, so it is Available
                 // after failed requests too.
                 ClientManagerState = CommunicationManagerStateType.Available;
-                if(IsWaitDialogNeed)
+                if(waitDialogShown)
                 {
                     ApplicationClient.WaitRequesDialogHide();
                     // The flag is cleared so a later request that skips GetIsWaitDialogNeed, such
@@ -351,6 +357,13 @@ namespace WirelessClient
                     // The new state is stored before the switch because the cases and the trailing
                     // Enabled assignments read _loginState rather than value.
                     _loginState = value;
+                    // Login state defaults for actions whose Enabled value may be set by the
+                    // external services switch below.
+                    ActionManager.Instance.FindAction("RalbeLiaLogin").Enabled =
+                    ActionManager.Instance.FindAction("ShowTimeAndAttendance").Enabled =
+                    ActionManager.Instance.FindAction("ShowReporting").Enabled =
+                    ActionManager.Instance.FindAction("ShowMarketing").Enabled =
+                    ActionManager.Instance.FindAction("ShowRepair").Enabled = _loginState == LoginState.Login;
                     switch (_loginState)
                     {
                         case LoginState.Login:
@@ -558,6 +571,7 @@ namespace WirelessClient
                             ActionManager.Instance.FindAction("ShowReports").IsAccessAllowed = false;
                             ActionManager.Instance.FindAction("ShowMarketing").IsAccessAllowed = false;
                             ActionManager.Instance.FindAction("ShowDashboard").IsAccessAllowed = false;
+                            ActionManager.Instance.FindAction("BIDashboardDesigner").IsAccessAllowed = false;
                             ActionManager.Instance.FindAction("ShowAccountManager").IsAccessAllowed = false;
                             ActionManager.Instance.FindAction("ShowCashRegister").IsAccessAllowed = false;
                             ActionManager.Instance.FindAction("ShowCashRegisterExtended").IsAccessAllowed = false;
@@ -603,10 +617,9 @@ namespace WirelessClient
                     ActionManager.Instance.FindAction("login").Enabled = !(_loginState == LoginState.Login);
                     ActionManager.Instance.FindAction("ShowSalesLogViewer").Enabled =
                     ActionManager.Instance.FindAction("lock").Enabled = !ActionManager.Instance.FindAction("login").Enabled;
-                    // Enabled for all of these ends up tied only to the login state. Any Enabled
-                    // value set for the same action inside the external services switch above is
-                    // replaced here, for example ShowReporting, ShowMarketing, ShowRepair and
-                    // RalbeLiaLogin.
+                    // Enabled for all of these ends up tied only to the login state. Actions whose
+                    // Enabled value comes from the external services switch above are given their
+                    // login state default before the switch instead.
                     ActionManager.Instance.FindAction("ShowAccountManager").Enabled =
                     ActionManager.Instance.FindAction("ShowCashRegister").Enabled =
                     ActionManager.Instance.FindAction("ShowCashRegisterExtended").Enabled =
@@ -621,17 +634,12 @@ namespace WirelessClient
                     ActionManager.Instance.FindAction("accessReports").Enabled =
                     ActionManager.Instance.FindAction("accessFavorites").Enabled =
                     ActionManager.Instance.FindAction("accessSupport").Enabled =
-                    ActionManager.Instance.FindAction("RalbeLiaLogin").Enabled =
                     ActionManager.Instance.FindAction("ShowPhoneChooser").Enabled =
                     ActionManager.Instance.FindAction("ShowPhoneFinder").Enabled =
-                    ActionManager.Instance.FindAction("ShowTimeAndAttendance").Enabled =
-                    ActionManager.Instance.FindAction("ShowReporting").Enabled =
                     ActionManager.Instance.FindAction("ShowReports").Enabled =
-                    ActionManager.Instance.FindAction("ShowMarketing").Enabled =
                     ActionManager.Instance.FindAction("ShowInventoryWorkCenter").Enabled =
                     ActionManager.Instance.FindAction("ShowCommissionWorkCenter").Enabled =
                     ActionManager.Instance.FindAction("OpenWidgetWelcomeScreen").Enabled =
-                    ActionManager.Instance.FindAction("ShowRepair").Enabled =
                     !ActionManager.Instance.FindAction("login").Enabled; // authorization true = NOT login!!!
                 }
                 finally
