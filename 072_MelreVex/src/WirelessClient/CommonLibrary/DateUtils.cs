@@ -17,14 +17,9 @@ namespace WirelessClient.CommonLibrary
 
 		public static DateTime AddMonths(DateTime date, int months)
 		{
-			months = date.Month + months;
-			int year = 0;
-			if (months > 12)
-			{
-				months -= 12;
-				year = 1;
-			}
-			return new DateTime(date.Year + year, date.Month , date.Day);
+			// A term over 12 months moves on the year as often as needed, and a day past the end
+			// of a shorter month becomes its last day; the time of day is dropped.
+			return date.Date.AddMonths(months);
 		}
 
 		/// <summary>
