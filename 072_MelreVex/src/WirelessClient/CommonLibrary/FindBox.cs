@@ -285,11 +285,18 @@ namespace WirelessClient.CommonLibrary
 			}
 			else
 			{
-				// An upward search starts from the first selected row, not from the stored
-				// position.
-				startIndex = dataGrid.Selected.Rows[0].Index;
+				// An upward search starts just above the first selected row, or from the last
+				// row when none is selected, not from the stored position.
+				if (dataGrid.Selected.Rows.Count > 0)
+				{
+					startIndex = dataGrid.Selected.Rows[0].Index - 1;
+				}
+				else
+				{
+					startIndex = dataGrid.Rows.Count - 1;
+				}
 
-				for (int i = startIndex; i > 0; i--)
+				for (int i = startIndex; i >= 0; i--)
 				{
 					try
 					{
