@@ -20,7 +20,7 @@ namespace WirelessClient.CommonLibrary
 			// or group separator, so "1.5" fails. Parsing into a double lets "2147483648" parse
 			// and then fail the range test.
 			if (Double.TryParse(data, NumberStyles.Integer, NumberFormatInfo.InvariantInfo, out val))
-				if (val <= Int32.MaxValue)
+				if (val <= Int32.MaxValue && val >= Int32.MinValue)
 				    return true;
             return false;
 		}
