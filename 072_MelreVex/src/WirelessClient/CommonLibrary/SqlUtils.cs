@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace WirelessClient.CommonLibrary
 {
@@ -11,12 +12,12 @@ namespace WirelessClient.CommonLibrary
 		{			
 			// The result is already wrapped in single quotes for embedding in SQL text; don't add
 			// quotes again.
-			return "'" + dt.ToString("yyyy-MM-ddTHH:mm:ss tt") + "'";
+			return "'" + dt.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "'";
 		}
 
 		public static string FullDateTimeToString(DateTime dt)
 		{			
-			return "'" + dt.ToString("yyyy-MM-ddTHH:mm:ss tt") + "'";
+			return "'" + dt.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "'";
 		}
 
 		public static string DateTimeToString(DateTime dt)
