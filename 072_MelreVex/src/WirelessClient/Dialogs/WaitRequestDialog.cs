@@ -103,7 +103,7 @@ namespace WirelessClient.Dialogs
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if ((keyData & Keys.F4) > 0 && (keyData & Keys.Alt) > 0)
+            if ((keyData & Keys.KeyCode) == Keys.F4 && (keyData & Keys.Alt) == Keys.Alt)
                 return true;
 
             return base.ProcessCmdKey(ref msg, keyData);
