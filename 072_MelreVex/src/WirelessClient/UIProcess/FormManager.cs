@@ -134,7 +134,7 @@ namespace WirelessClient.UIProcess
 
             // The new form is registered as a child only when the parent is itself a pooled form.
             // Otherwise it is not closed along with the parent.
-            if (_hshFormMetaF.Contains(parent))
+            if (_hshFormMetaF.Contains(parent) && !((MetaForm)_hshFormMetaF[parent]).Childs.Contains(mForm))
             {
                 ((MetaForm)_hshFormMetaF[parent]).Childs.Add(mForm);
             }
@@ -159,7 +159,7 @@ namespace WirelessClient.UIProcess
                 mForm.Parent = parent;
                 mForm.IsActive = true;
                 mForm.Mode = Mode.Singleton;
-                if (_hshFormMetaF.Contains(parent))
+                if (_hshFormMetaF.Contains(parent) && !((MetaForm)_hshFormMetaF[parent]).Childs.Contains(mForm))
                 {
                     ((MetaForm)_hshFormMetaF[parent]).Childs.Add(mForm);
                 }
@@ -189,7 +189,7 @@ namespace WirelessClient.UIProcess
                 mForm.Parent = parent;
                 mForm.IsActive = true;
                 mForm.Mode = Mode.SingletonInit;
-                if (_hshFormMetaF.Contains(parent))
+                if (_hshFormMetaF.Contains(parent) && !((MetaForm)_hshFormMetaF[parent]).Childs.Contains(mForm))
                 {
                     ((MetaForm)_hshFormMetaF[parent]).Childs.Add(mForm);
                 }
@@ -430,8 +430,12 @@ namespace WirelessClient.UIProcess
                     // through its Childs as well.
                     foreach (MetaForm metaForm in this.Childs)
                     {
-                        metaForm.Form.Close();
+                        if (metaForm.IsActive && metaForm.Parent == this.Form)
+                        {
+                            metaForm.Form.Close();
+                        }
                     }
+                    this.Childs.Clear();
                 }
             }
             #endregion
