@@ -19,8 +19,7 @@ namespace wscommon.UserAccessControl
         }
 
         /// <summary>
-        /// LocationIdentity writes the same field as ID, so p_LocationIdentity replaces
-        /// p_LocationID.
+        /// LocationIdentity is stored separately from ID.
         /// </summary>
         public Location(int p_LocationID, string p_LocationNickName, int p_LocationIdentity)
         {
@@ -50,8 +49,8 @@ namespace wscommon.UserAccessControl
 
         public int LocationIdentity
         {
-            get { return this.v_LocationID; }
-            set { v_LocationID = value; }
+            get { return this._locationIdentity; }
+            set { _locationIdentity = value; }
         }
 
         /// <summary>
@@ -75,9 +74,8 @@ namespace wscommon.UserAccessControl
 
         public override int GetHashCode()
         {
-            // Reads NickName[0], so a null or empty nickname throws; uses the name, which Equals
-            // ignores.
-            return (this.ID + this.NickName[0])*this.NickName.Length;
+            // Uses the ID only, matching Equals.
+            return this.ID.GetHashCode();
         }
 
         public override string ToString()
