@@ -188,7 +188,10 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 
 							// The loaded entries are now in the caches, so this call reads them
 							// back through the normal lookup.
-							ReStore(user, location, _key, _keyParent, ref _value);
+							if(m_cacheLocation.ContainsKey(key) || m_cacheUser.ContainsKey(keyUser))
+							{
+								ReStore(user, location, _key, _keyParent, ref _value);
+							}
 						}
 					}
 					catch
@@ -254,7 +257,10 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
                                 Store(user.ID, permission.LocationID, permission.ActionID.ToString(), permission);
                             }
 
-                            ReStore(user, location, _key, _keyParent, ref _value);
+                            if (m_cacheLocation.ContainsKey(key) || m_cacheUser.ContainsKey(keyUser))
+                            {
+                                ReStoreOriginal(user, location, _key, _keyParent, ref _value);
+                            }
                         }
                     }
                     catch
@@ -435,7 +441,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 					}
 				}
 			}
-            else if (upeRemoveList.Count > 0)
+            if (upeRemoveList.Count > 0)
 			{
 				// Si está activado el permiso de jerarquía de roles
 				if ((bool)Config.GetConfigurationParameter("Administration.AdminRoleHierarchy"))
