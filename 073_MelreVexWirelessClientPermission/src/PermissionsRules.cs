@@ -110,9 +110,8 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
                     ds.ReadXml(new System.IO.StringReader(rm.Data));
                     foreach (DataRow dr in ds.Tables["UserActions"].Rows)
                     {
-                         // A repeated ID makes Dictionary.Add throw, as does a DBNull ParentID
-                         // cast; the catch then returns the entries added before the bad row.
-                         curentPermissions.Add((System.Guid)dr["ID"], new InfoAction() { Name = dr["Name"].ToString(), Parrent_Id = (System.Guid)dr["ParentID"] });
+                         // A repeated ID keeps the last row read; a DBNull ParentID maps to Guid.Empty.
+                         curentPermissions[(System.Guid)dr["ID"]] = new InfoAction() { Name = dr["Name"].ToString(), Parrent_Id = dr.IsNull("ParentID") ? System.Guid.Empty : (System.Guid)dr["ParentID"] };
                     }
                 }
             }
@@ -148,6 +147,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
             catch (System.Exception ex)
             {
                 WirelessClient.ApplicationClient.WriteExceptionToLog(ex);
+                throw;
             }
 
             return curentPermissions;
