@@ -455,8 +455,9 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
         /// </summary>
         private void _cbRoleList_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            // Check if we prefer to remain there and cancel the change
-            if (_cbRoleList.SelectedIndex == _curSelRoleIndex)
+            // Check if we prefer to remain there and cancel the change. Removing the selected
+            // role from the list clears the selection (-1), which has no role to load.
+            if (_cbRoleList.SelectedIndex == _curSelRoleIndex || _cbRoleList.SelectedIndex < 0)
             {
                 return;
             }
@@ -971,6 +972,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
                             PermissionOperation.DeleteRole(_curSelRole.Role);
                             _cbRoleList.Items.RemoveAt(_curSelRoleIndex);
                             _roleList.RemoveAt(_curSelRoleIndex);
+                            _permissionTreeChanged = false;
 
                             // Mark the neighbouring item selected
                             if (_cbRoleList.Items.Count <= _curSelRoleIndex)
@@ -984,8 +986,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
                                 // The index is reset to -1 so the equality check in the selection
                                 // handler does not skip loading the role that now sits at the same
                                 // index. The unsaved-changes prompt is also skipped here, because
-                                // the flag was cleared when the deleted role was last saved or
-                                // loaded.
+                                // the flag was cleared once the role was deleted.
                                 _curSelRoleIndex = -1;
                                 _cbRoleList.SelectedIndex = newIndex;
                             }
@@ -995,6 +996,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
                                 _curSelRoleIndex = -1;
 
                                 // Reset the permissions tree
+                                _utPermissionsTree.Nodes.Clear();
                                 LoadPermissionList(_curSelRole);
                                 OnChangePermissions(true);
                             }
