@@ -640,19 +640,21 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 				try
 				{
 
-					((DataTable)ApplicationClient.dataset.SYS_users).Clear();
 					ResponseMessage message = ResponseMessage.RestoreObject(response);
 
 					using (var ds = new DataSet())
                     {
 						ds.ReadXml(new System.IO.StringReader(message.Data));
+						((DataTable)ApplicationClient.dataset.SYS_users).Clear();
 						WW.Common.Data.CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, ds);
                     }
 						
 					LoadUserList();
 				}
-				catch
-				{ }
+				catch(Exception ex)
+				{
+					MessageBox.Show(this, ex.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 			}
 
 		}
@@ -769,6 +771,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 		private void UpdateRoleListView()
 		{
 			_tvRoleList.Nodes.Clear();
+			_selectedRole = null;
 			if(_curSelUserLocation == null) return;
 
 			foreach(RolePlayingEntity rolePlayingEntity in _curSelUserLocation.RolePlayingList)
@@ -865,7 +868,15 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 				_permissionsChanged = false;
 				System.Windows.Forms.DialogResult result = MessageBox.Show(this, ResManager.GetString(ResourceMessage.QUESTION_WORK_IS_NOT_SAVED), ResManager.DefaultMessageCaption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button1);
 				if(DialogResult.Yes == result)
+				{
 					SaveChanges();
+					// A save that stopped early leaves the edits pending.
+					if(_curSelUserLocation != null && _curSelUserLocation.RolePlayingList.Exists(x => x.IsChanged))
+					{
+						_permissionsChanged = true;
+						return true;
+					}
+				}
 				else if(DialogResult.Cancel == result)
 				{
 					_permissionsChanged = true;
@@ -912,8 +923,9 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 				if (_explorerLocation.GetSelectedNode.Level == 0 || _explorerLocation.GetSelectedNode.Nodes.Count > 0 )
 				{
 					// _selectedRole is set only by a mouse-down or a state change on the role
-					// list. If this branch is reached without either, it is still null.
-					string message = "Please note that the role '" + _selectedRole.Name + "' will be applied to all stores and all previously stored values will be replaced for this user. Do you wish to proceed ?"; 
+					// list. If this branch is reached without either, the assigned role is named.
+					RoleEntity role = _selectedRole ?? _curSelUserLocation.RolePlayingList.Find(x => x.PlayingState == InheritState.Enable)?.Role;
+					string message = "Please note that the role '" + (role != null ? role.Name : string.Empty) + "' will be applied to all stores and all previously stored values will be replaced for this user. Do you wish to proceed ?"; 
 					
 					if(System.Windows.Forms.DialogResult.OK == MessageBox.Show(this, message, ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Information))
 					{
