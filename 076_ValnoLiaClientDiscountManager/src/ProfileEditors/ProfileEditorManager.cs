@@ -64,6 +64,7 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
                     WorkspaceCore.HandleException(exc);
                 }
             }
+            form.Dispose();
         }
 
         /// <summary>
