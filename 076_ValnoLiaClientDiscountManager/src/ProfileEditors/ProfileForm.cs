@@ -102,9 +102,9 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
 
             if (Extension != null)
             {
-                // 399 is the designed client height. Without activation the plan discount panel's
+                // The current client height is kept. Without activation the plan discount panel's
                 // height is taken off, and the panel is then hidden.
-                ClientSize = Extension.IsActivationEnabled ? new System.Drawing.Size(525, 399) : new System.Drawing.Size(525, 399 - pnlPlanDiscountType.Height);
+                ClientSize = Extension.IsActivationEnabled ? ClientSize : new System.Drawing.Size(ClientSize.Width, ClientSize.Height - pnlPlanDiscountType.Height);
                 pnlPlanDiscountType.Visible = Extension.IsActivationEnabled;
             } 
         }
@@ -453,6 +453,11 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (_container != null))
+            {
+                _container.Dispose();
+                _container = null;
             }
             base.Dispose(disposing);
         }
