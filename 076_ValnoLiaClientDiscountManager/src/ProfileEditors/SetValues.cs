@@ -65,8 +65,9 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
             if (ValueType.Amount == _val)
                 cmbFields.SelectedIndex = (int) FieldType.MarginAmount;
             pnlSelect.Visible = !_setPlanValue;
-            // The height is reduced even when the panel stays visible.
-            Height = Height - pnlSelect.Height;
+            // The height is reduced only when the panel is hidden.
+            if (_setPlanValue)
+                Height = Height - pnlSelect.Height;
 
         }
 
@@ -169,6 +170,8 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
             {
                 if (1 < cmbValueType.Items.Count)
                     cmbValueType.Items.RemoveAt(1);
+
+                cmbValueType.SelectedIndex = 0;
             }
             else
             {
