@@ -338,11 +338,11 @@ namespace ValnoLia.Client.DiscountManager
                                 // example, deleting the row at index 3 makes the next row, now at
                                 // 4, land at index 3. A previous sibling keeps its index, so it is
                                 // used as is. -1 means no row is left to select.
-                                int nextRowIndex = (null == nextRow) ? -1 : nextRow.ListIndex - 1;
+                                int nextRowIndex = (null == nextRow) ? -1 : nextRow.Index - 1;
                                 if (null == nextRow)
                                 {
                                     nextRow = gridProfiles.ActiveRow.GetSibling(SiblingRow.Previous);
-                                    nextRowIndex = (null == nextRow) ? -1 : nextRow.ListIndex;
+                                    nextRowIndex = (null == nextRow) ? -1 : nextRow.Index;
                                 }
 
                                 // The row index is computed before this delete, while the active
