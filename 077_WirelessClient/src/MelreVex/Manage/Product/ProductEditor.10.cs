@@ -106,7 +106,10 @@ namespace MelreVex.Manage.Product
                             {
                                 CurrentProduct.ProductImage = imgBytes;
                                 MemoryStream ms = new MemoryStream(imgBytes);
-                                this.pbxLogo.Image = Image.FromStream(ms);
+                                using (Image tmp = Image.FromStream(ms))
+                                {
+                                    this.pbxLogo.Image = new Bitmap(tmp);
+                                }
   
                                 ms.Close();
                                 // The picture box takes the image's own size and is centred in the
@@ -157,6 +160,7 @@ namespace MelreVex.Manage.Product
                         {
                             MessageBox.Show("Decrease horizontal or/and vertical size of picture to insert it."
                                             , ResManager.GetString(ResourceMessage.WarningTitle));
+                            img.Dispose();
                         }
                         else
                         {
@@ -281,7 +285,7 @@ namespace MelreVex.Manage.Product
             // Draw highlighted background if combo box is disabled
             if (!enabled)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.LightGray), e.Bounds);
+                e.Graphics.FillRectangle(Brushes.LightGray, e.Bounds);
             }
 
             // Draw the label
