@@ -385,7 +385,7 @@ namespace MelreVex.Manage.Product
                     this._suggItemCell = null;
                 }
             }
-            else if (key == "DiscWithoutPlan")
+            else if (key == "DiscWithOutPlan")
             {
                 cell.Value = 0m;
                 if (this._suggItemCell != null)
@@ -394,7 +394,7 @@ namespace MelreVex.Manage.Product
                     this._suggItemCell = null;
                 }
             }
-            else if (key == "MaxDiscWithoutPlan")
+            else if (key == "MaxDiscWithOutPlan")
             {
                 cell.Value = cell.Row.Cells["DiscWithoutPlan"].Value;
                 if (this._suggItemCell != null)
@@ -602,7 +602,7 @@ namespace MelreVex.Manage.Product
                     break;
 
                 case "DiscWithOutPlan":
-                    if ((decimal)e.NewValue > item.MaxDiscWithOutPlan)
+                    if (!(bool)Config.GetConfigurationParameter("Sales.NewDiscountMode") && (decimal)e.NewValue > item.MaxDiscWithOutPlan)
                     {
                         messageBoxAction(ResourceMessage.Disc_With_Plan_OutOfRange_2);
                         return;
