@@ -298,9 +298,9 @@ namespace MelreVex.Manage.Product
                 ultraGrid_Carriers.DisplayLayout.Bands[0].Columns["CarrierName"].Header.Caption = "Carrier";
             }
 
-            // Bands.Count > 2 is checked and then Bands[1] is read, so a grid with exactly two
-            // bands skips the GroupName setup.
-            if (ultraGrid_Carriers.DisplayLayout.Bands.Count > 2 && ultraGrid_Carriers.DisplayLayout.Bands[1].Columns.Exists("GroupName"))
+            // Bands.Count > 1 is checked before Bands[1] is read, so a grid with a single band
+            // skips the GroupName setup.
+            if (ultraGrid_Carriers.DisplayLayout.Bands.Count > 1 && ultraGrid_Carriers.DisplayLayout.Bands[1].Columns.Exists("GroupName"))
             {
                 ultraGrid_Carriers.DisplayLayout.Bands[1].Columns["GroupName"].CellActivation = Activation.NoEdit;
                 ultraGrid_Carriers.DisplayLayout.Bands[1].Columns["GroupName"].Header.Caption = "Group";
