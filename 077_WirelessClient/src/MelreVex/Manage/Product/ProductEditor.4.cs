@@ -314,6 +314,7 @@ namespace MelreVex.Manage.Product
                         if (buffer.Length > 102400)
                         {
                             MessageBox.Show("The maximum allowed file size is 100KB", ResManager.GetString(ResourceMessage.StandardCaption), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            RemoveMergedStoreRows(product);
                             return false;
                         }
                         product.ProductImage = buffer;
@@ -334,20 +335,20 @@ namespace MelreVex.Manage.Product
                     {
                         Cursor.Current = Cursors.WaitCursor;
 
-                        // Removed files are deleted from the cloud first. After that, each added
-                        // image's local Uri is replaced by the uploaded Uri, so the serialized
-                        // list holds only hosted addresses.
-                        if (this.imageChooser.RemovedImages.Any())
-                        {
-                            var removedUrls = this.imageChooser.RemovedImages.Select(obj => obj.Uri).ToList();
-
-                            TransportFacade.GetProductManager().ServiceOperation(o => o.RemoveFilesFromAmazonCloud(removedUrls));
-                        }
+                        // Each added image's local Uri is replaced by the uploaded Uri, so the
+                        // serialized list holds only hosted addresses. Removed files are deleted
+                        // from the cloud after the uploads.
                         foreach (var imageD in this.imageChooser.AddedImages)
                         {
                             var fileExtension = System.IO.Path.GetExtension(imageD.Uri.LocalPath);
                             var imageData = File.ReadAllBytes(imageD.Uri.LocalPath);
                             imageD.Uri = TransportFacade.GetProductManager().ServiceOperation(o => o.UploadProductFile(imageData, fileExtension, was.server.business.v2108.FileFosting.ResourceType.Image, WirelessSystemDomain.CurrentWirelessDomain.SessionManager.OLRIdentity), null);
+                        }
+                        if (this.imageChooser.RemovedImages.Any())
+                        {
+                            var removedUrls = this.imageChooser.RemovedImages.Select(obj => obj.Uri).ToList();
+
+                            TransportFacade.GetProductManager().ServiceOperation(o => o.RemoveFilesFromAmazonCloud(removedUrls));
                         }
 
                         Cursor.Current = Cursors.Default;
@@ -371,12 +372,9 @@ namespace MelreVex.Manage.Product
                 try
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    // Whenever a summary URL is already set, that file is removed before the new
-                    // one is uploaded.
-                    if (!string.IsNullOrEmpty(product.SummaryUrl))
-                    {
-                        TransportFacade.GetProductManager().ServiceOperation(o => o.RemoveFilesFromAmazonCloud(new List<Uri> { new Uri(product.SummaryUrl) }));
-                    }
+                    // Whenever a summary URL is already set, that file is removed after the new
+                    // summary URL has been set.
+                    var oldSummaryUrl = product.SummaryUrl;
 
                     // An empty editor, or one holding only the placeholder HTML, clears the
                     // summary URL instead of uploading.
@@ -388,6 +386,11 @@ namespace MelreVex.Manage.Product
                     {
                         var summaryData = System.Text.Encoding.UTF8.GetBytes(this.summary.InnerHtml);
                         product.SummaryUrl = TransportFacade.GetProductManager().ServiceOperation(o => o.UploadProductFile(summaryData, ".htm", was.server.business.v2108.FileFosting.ResourceType.Document, WirelessSystemDomain.CurrentWirelessDomain.SessionManager.OLRIdentity), null).ToString();
+                    }
+
+                    if (!string.IsNullOrEmpty(oldSummaryUrl))
+                    {
+                        TransportFacade.GetProductManager().ServiceOperation(o => o.RemoveFilesFromAmazonCloud(new List<Uri> { new Uri(oldSummaryUrl) }));
                     }
 
                     Cursor.Current = Cursors.Default;
@@ -406,6 +409,7 @@ namespace MelreVex.Manage.Product
             // skipped. Subscribers are still notified and trade-in values are still saved.
             if (collection == null && !isPlanPricingChanged)
             {
+                RemoveMergedStoreRows(product);
                 try
                 {
                     if (ProductSaved != null)
@@ -544,6 +548,22 @@ namespace MelreVex.Manage.Product
                 }
             }
             return result;
+        }
+
+        private void RemoveMergedStoreRows(Ps_ProductsItem product)
+        {
+            ArrayList cleanProduct = new ArrayList();
+            foreach (Ps_Stores_ProductsItem psp in ((Ps_Stores_ProductsItem)product.StoresProduct[0]).NotAllStore)
+            {
+                cleanProduct.Add(psp);
+            }
+            foreach (Ps_Stores_ProductsItem psp in cleanProduct)
+            {
+                if (product.StoresProduct.IndexOf(psp) != -1)
+                {
+                    product.StoresProduct.RemoveItem(psp);
+                }
+            }
         }
 
         private void ClearWrongLines()
