@@ -114,7 +114,8 @@ namespace MelreVex.Manage.Product
 			// Example: "Cases (Acme)" with catName "Acme" keeps the first 12 - 7 = 5 characters,
 			// "Cases". If the item is not in catspecdict, catName stays empty and only the last 3
 			// characters are removed.
-			catspecdict.TryGetValue(cbxOfferBookCat.SelectedItem.ToString(), out catName);
+			if (!catspecdict.TryGetValue(cbxOfferBookCat.SelectedItem.ToString(), out catName))
+				catName = "";
 			return
 				catalog.ServiceOperation(
 					o =>
@@ -315,9 +316,9 @@ namespace MelreVex.Manage.Product
 			{
 				CurrentProduct.SystemCategory = (int)cbxSystemCategory.SelectedValue;
 			}
-			// This check passes for any non-null value and also for null, because null is never
-			// DBNull. A null SelectedValue therefore reaches the cast below.
-			if (cbxSystemCategory.SelectedValue != null || !(cbxSystemCategory.SelectedValue is DBNull))
+			// This check skips the block when SelectedValue is null or DBNull, so neither value
+			// reaches the cast below.
+			if (cbxSystemCategory.SelectedValue != null && !(cbxSystemCategory.SelectedValue is DBNull))
 			{
 				SetTabPagesVisibility((SystemCategoryID)cbxSystemCategory.SelectedValue);
 				SetInputPriceMask();
@@ -697,10 +698,9 @@ namespace MelreVex.Manage.Product
 					break;
 			}
 
-			// Because of ||, this condition is false only when the ID is 967. So the Accounting
-			// flag is added for every product except 967.
+			// The Accounting flag is added for every product except IDs 801, 802, 995 and 967.
 			if ((801 != CurrentProduct.ID &&
-				802 != CurrentProduct.ID && 995 != CurrentProduct.ID || 967 != CurrentProduct.ID))
+				802 != CurrentProduct.ID && 995 != CurrentProduct.ID && 967 != CurrentProduct.ID))
 			{
 				VisiblePages |= PageType.Accounting;
 			}
