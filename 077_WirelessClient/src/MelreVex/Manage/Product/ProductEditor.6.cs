@@ -350,7 +350,7 @@ namespace MelreVex.Manage.Product
                             {
                                 catName = catalog.ServiceOperation(o => o.GetCategoryName(Convert.ToInt32(((Ps_ProductsItem)productController.Collection[0]).OfferBookCategoryID)));
                                 catcode = catalog.ServiceOperation(o => o.GetCategoryCode(Convert.ToInt32(((Ps_ProductsItem)productController.Collection[0]).OfferBookCategoryID)));
-                                KeyValuePair<string, string> kvp = kvPairs.Find(kv => kv.Key.Contains(catName) && kv.Value.Contains(catcode));
+                                KeyValuePair<string, string> kvp = kvPairs.Find(kv => kv.Key.Contains(catcode) && kv.Value.Contains(catName));
                                 cbxOfferBookCat.SelectedItem = kvp.Value;
                             }
                             // Only the first department holding the product's category is used;
