@@ -508,7 +508,7 @@ namespace MelreVex.Manage.Product
                     }
                     break;
                 case ExtendedProductManagerMode.ReturnPolicyMode:
-                    if ((VisiblePages & PageType.SuggestItems) > 0)
+                    if ((VisiblePages & PageType.ReturnPolicy) > 0)
                     {
                         tabControl1.SelectedTab = tabPage_ReturnPolicy;
                     }
