@@ -169,7 +169,11 @@ namespace MelreVex.Manage.Product
         private void dgVendors_ClickCellButton(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
         {
             BusinessAddressBookScreen businessVendorsScreen = new BusinessAddressBookScreen(applicationClient);
-            if (wscommon.Accessible.Allow == businessVendorsScreen.isAccessAllowed())
+            if (wscommon.Accessible.Allow != businessVendorsScreen.isAccessAllowed())
+            {
+                businessVendorsScreen.Dispose();
+            }
+            else
             {
                 _selectedProductVendor = (ProductVendor)e.Cell.Row.ListObject;
                 businessVendorsScreen.SetSelectMode();
@@ -186,6 +190,7 @@ namespace MelreVex.Manage.Product
                 {
                     businessVendorsScreen.MdiParent = null;
                     businessVendorsScreen.ShowDialog(this);
+                    businessVendorsScreen.Dispose();
                 }
             }            		
         }
@@ -745,7 +750,7 @@ namespace MelreVex.Manage.Product
                         {
                             e.Cancel = true;
                         }
-                        else if (int.Parse(e.NewValue.ToString()) == 0)
+                        else if (int.Parse(e.NewValue.ToString()) <= 0)
                         {
                             MessageBox.Show(ResManager.GetString(ResourceMessage.MinLengthGreaterThanZero), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             e.Cancel = true;
