@@ -696,6 +696,7 @@ namespace MelreVex.Manage.Product
             productManager.MdiParent = null;
             productManager.SetSelectMode();
             productManager.ShowDialog(this);
+            productManager.Dispose();
         }
 
         private void screen_OnSelectProductEvent(Ps_ProductsItem product)
