@@ -131,10 +131,10 @@ namespace MelreVex.Manage.Product
 
                     SetToolState("New", true, false);
                     SetToolState("Edit", true, true);
-                    // Return policy mode turns on Stock and SetValue without any permission check.
-                    SetToolState("Stock", true, true);
+                    // Return policy mode turns on Stock and SetValue according to user permissions.
+                    SetToolState("Stock", true, ApplicationClient.ItemPermission(signatureViewStock) == wscommon.Accessible.fullAccess);
                     SetToolState("Save", true, true);
-                    SetToolState("SetValue", true, true);
+                    SetToolState("SetValue", true, ApplicationClient.ItemPermission(signatureModifyProduct) == wscommon.Accessible.fullAccess);
                     SetToolState("SelectAll", true, true);
                     SetToolState("UnSelectAll", true, true);
                     SetToolState("Delete", true, false);
@@ -197,8 +197,8 @@ namespace MelreVex.Manage.Product
                     uceMode.ValueChanged -= uceMode_ValueChanged;
                     uceMode.Value = prev;
                     uceMode.ValueChanged += uceMode_ValueChanged;
-                    // currentMode still holds the rejected mode at this point, because it was
-                    // assigned before the check.
+                    // currentMode was assigned before the check, so it is put back as well.
+                    currentMode = prev;
                     return;
                 }
             }
@@ -560,12 +560,14 @@ namespace MelreVex.Manage.Product
 
         private void uceSelectAll_CheckedChanged(object sender, EventArgs e)
         {
-            // Each row's IsSelected cell is written and committed one row at a time. Every row in
-            // the Rows collection is set, including rows hidden by a filter.
+            // Each row's IsSelected cell is written and committed one row at a time. Rows hidden
+            // by a filter are not ticked; unticking clears every row.
             if (dgProducts.DataSource != null && dgProducts.Rows.Count != 0)
             {
                 foreach (UltraGridRow row in dgProducts.Rows)
                 {
+                    if (uceSelectAll.Checked && row.IsFilteredOut)
+                        continue;
                     row.Cells["IsSelected"].Value = uceSelectAll.Checked;
                     row.Update();
                 }
