@@ -243,14 +243,17 @@ namespace MelreVex.Manage.Product
                             var request = new RequestMessage("sp_execute", "spProduct_BulkUpdateActivity");
                             request.addParameter("jsonInfo", jsonIDs);
                             request.addParameter("active", IsActive);
-                            // Server errors are swallowed, and the completion message appears even
-                            // when the call fails.
+                            // A server error is shown to the user, and the completion message is
+                            // then skipped.
                             try
                             {
                                 ResponseMessage.RestoreObject(SendToServer(request.ToString()));
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                MessageBox.Show(ex.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK,
+                                    MessageBoxIcon.Error);
+                                return;
                             }
 
 
@@ -289,8 +292,11 @@ namespace MelreVex.Manage.Product
                             {
                                 ResponseMessage.RestoreObject(SendToServer(request.ToString()));
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                MessageBox.Show(ex.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK,
+                                    MessageBoxIcon.Error);
+                                return;
                             }
 
 
@@ -309,7 +315,7 @@ namespace MelreVex.Manage.Product
 
                 case ExtendedProductManagerMode.PriceEditingMode:
                 {
-                    frmProductManagerSetValue frmSetValue = new frmProductManagerSetValue();
+                    using (frmProductManagerSetValue frmSetValue = new frmProductManagerSetValue())
                     if (frmSetValue.ShowDialog(ApplicationClient._MainForm) == DialogResult.OK)
                     {
                         // Percentage modes divide by 100. For example, ADD 10% on 50.00 gives 50 *
@@ -385,9 +391,11 @@ namespace MelreVex.Manage.Product
                         constructedDialog.MdiParent = null;
 
                         DialogResult result = constructedDialog.ShowDialog(this);
+                        var selectedMode = constructedDialog.SelectedMode;
+                        constructedDialog.Dispose();
                         if (result == DialogResult.OK)
                         {
-                            switch (constructedDialog.SelectedMode)
+                            switch (selectedMode)
                             {
                                 case PMDialogResult.RemoveAll:
                                 {
@@ -561,12 +569,14 @@ namespace MelreVex.Manage.Product
                         constructedDialog.MdiParent = null;
 
                         DialogResult result = constructedDialog.ShowDialog(this);
+                        var selectedMode = constructedDialog.SelectedMode;
+                        constructedDialog.Dispose();
                         if (result == DialogResult.OK)
                         {
                             MethodInfo deleteSI = mType.GetMethod("DeleteSuggestedItem");
                             List<int> suggestedItemsIDs = new List<int>();
 
-                            switch (constructedDialog.SelectedMode)
+                            switch (selectedMode)
                             {
                                 case PMDialogResult.RemoveAll:
                                 {
