@@ -53,6 +53,8 @@ namespace MelreVex.Manage.Product
 
         public event EventHandler PreSelectData;
 
+        private int _pendingDeleteProductId;
+
         public bool AllowSelectNotActive { 
             get 
             { 
@@ -642,7 +644,7 @@ namespace MelreVex.Manage.Product
 
             try
             {
-                Ps_ProductsItem product = (Ps_ProductsItem)((FLCollection)dgProducts.DataSource).GetItem((int)dgProducts.ActiveRow.Cells["ID"].Value);
+                Ps_ProductsItem product = (Ps_ProductsItem)((FLCollection)dgProducts.DataSource).GetItem(Convert.ToInt32(dgProducts.Selected.Rows[(int)0].Cells["ID"].Value));
                 // DialogResult is set, and in the special mode the form is closed, before the
                 // active check. An inactive product therefore still ends the dialog with OK, but
                 // raises no events unless AllowSelectNotActive is set.
@@ -711,6 +713,7 @@ namespace MelreVex.Manage.Product
 
             // Only the first selected row is deleted, even when several rows are selected.
             int productId = Convert.ToInt32(dgProducts.Selected.Rows[(int)0].Cells["ID"].Value);
+            _pendingDeleteProductId = productId;
 
 
             // Trying to delete database reference
@@ -747,7 +750,7 @@ namespace MelreVex.Manage.Product
                     // item.
                     if (res.Status == 0)
                     {
-                        int productID = Convert.ToInt32(dgProducts.Selected.Rows[(int)0].Cells["ID"].Value);         
+                        int productID = _pendingDeleteProductId;
                         
                         var product = ((FLCollection)dgProducts.DataSource).GetItem(productID);
                         if (product is MelreVex.Business.Ps_ProductsItem) DeleteImagesFromCloudAfterDeletingProduct(product as MelreVex.Business.Ps_ProductsItem);
