@@ -881,7 +881,8 @@ namespace MelreVex.Manage.PurchaseOrders
 			{
 				this.ultraGrid_ReceivingHeaders.DataSource = po.ReceivingHeaders;
 				po.ReceivingHeaders.Clear();
-				((BusinessBase.FLCollection)this.ultraGrid_ReceivingDetails.DataSource).Clear();
+				if(this.ultraGrid_ReceivingDetails.DataSource != null)
+					((BusinessBase.FLCollection)this.ultraGrid_ReceivingDetails.DataSource).Clear();
 			}
 			else
 			{
