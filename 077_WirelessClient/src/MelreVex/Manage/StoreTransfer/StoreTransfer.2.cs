@@ -152,6 +152,8 @@ namespace MelreVex.Manage.StoreTransfer
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, ResManager.GetString(ResourceMessage.MESSAGE));
+                return;
             }
             // Both detail lists are cleared before merging so that reloading the same document
             // does not duplicate lines.
@@ -164,8 +166,8 @@ namespace MelreVex.Manage.StoreTransfer
                 this._StoreTransferHeader.Document_number = ((MelreVex.Wireless.Business.StoreTransfer.StoreTransferNumber)((FLCollection)ret_message.GetValue("Num"))[0]).Next_Number;
                 return;
             }
-            // If the query above failed silently, these casts receive whatever the message holds
-            // for the keys, so this merge depends on that call having succeeded.
+            // These casts receive whatever the message holds for the keys, so this merge depends
+            // on that call having succeeded.
             this._StoreTransferHeader.StoreOutDetails.Merge((FLCollection)ret_message.GetValue("OUT"));
             this._StoreTransferHeader.StoreInDetails.Merge((FLCollection)ret_message.GetValue("IN"));
         }
@@ -219,6 +221,7 @@ namespace MelreVex.Manage.StoreTransfer
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, ResManager.GetString(ResourceMessage.MESSAGE));
+                return;
             }
             BusinessBase.FLCollection inOutDetailSerialsCol;
             foreach (MelreVex.Wireless.Business.StoreTransfer.StoreTransferOutDetails item in this._StoreTransferHeader.StoreOutDetails)
