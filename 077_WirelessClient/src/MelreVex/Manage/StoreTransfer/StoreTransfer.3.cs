@@ -400,7 +400,7 @@ using Infragistics.Win.UltraWinGrid;
 			{
 				// The serial scanner opens only when the quantity goes up on a serialized product;
 				// lowering it asks for nothing.
-				if (WW.Common.Data.CDataSetUtils.ConvertToInt(newValue) > WW.Common.Data.CDataSetUtils.ConvertToInt(oldValue) && IsSerialProduct(((StoreTransferOutDetails)sender).Product.Parent))
+				if (WW.Common.Data.CDataSetUtils.ConvertToInt(newValue) > WW.Common.Data.CDataSetUtils.ConvertToInt(oldValue) && ((StoreTransferOutDetails)sender).Product != null && IsSerialProduct(((StoreTransferOutDetails)sender).Product.Parent))
 					DetOutShowSerialScanner((StoreTransferOutDetails)sender);
 			}
 
@@ -426,7 +426,7 @@ using Infragistics.Win.UltraWinGrid;
 			}
 			else if (valueName == "Quantity")
 			{
-				if (WW.Common.Data.CDataSetUtils.ConvertToInt(newValue) > WW.Common.Data.CDataSetUtils.ConvertToInt(oldValue) && IsSerialProduct(((StoreTransferInDetails)sender).Product.Parent))
+				if (WW.Common.Data.CDataSetUtils.ConvertToInt(newValue) > WW.Common.Data.CDataSetUtils.ConvertToInt(oldValue) && ((StoreTransferInDetails)sender).Product != null && IsSerialProduct(((StoreTransferInDetails)sender).Product.Parent))
 					DetInShowSerialScanner((StoreTransferInDetails)sender);
 			}
 			
@@ -514,9 +514,9 @@ using Infragistics.Win.UltraWinGrid;
 			product.Active = "Y";
 			product.ManagerMode = 2;
 
-			// The search always uses the receiving store, even for sent lines, and falls back to
-			// the default store when none is chosen.
-			object storeInDetailsStoreID = _StoreTransferHeader.StoreIn.ForeignKeyID;
+			// The search uses the sending store for sent lines and the receiving store otherwise,
+			// and falls back to the default store when none is chosen.
+			object storeInDetailsStoreID = IsOut ? _StoreTransferHeader.StoreOut.ForeignKeyID : _StoreTransferHeader.StoreIn.ForeignKeyID;
 			if (storeInDetailsStoreID != System.DBNull.Value)
 				product.StoreId = (int)storeInDetailsStoreID;
 			else
