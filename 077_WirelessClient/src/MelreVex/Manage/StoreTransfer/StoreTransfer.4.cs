@@ -760,10 +760,10 @@ namespace MelreVex.Manage.StoreTransfer
                                             break;
                                     }
 
-                                    // linkedProductID is still -1 on this path, so no out line is
-                                    // matched by ID. The cost then comes from the store lookup or
-                                    // from the fallback rule.
-                                    decimal cost = GetCostForLinckedProduct(linkedProductID, lnkStockItem,
+                                    // The product's linked SIM ID is used on this path, so the out
+                                    // line is matched by that ID. Otherwise the cost comes from the
+                                    // store lookup or from the fallback rule.
+                                    decimal cost = GetCostForLinckedProduct((int)product.LinkedSIM, lnkStockItem,
                                                                            strLinkedSerial, lnkProduct, product);
 
                                     if (!FindAndAddToInExistProduct((int)product.LinkedSIM, cost, lnkStockItem))
