@@ -135,7 +135,8 @@ namespace MelreVex.Manage.StoreTransfer
                     // deletion as allowed without deleting the partner.
                     if (rslt == DialogResult.OK)
                     {
-                        UnlinkedSim(row);
+                        if (!UnlinkedSim(row))
+                            return 2;
                         return 1;
                     }
                     else
@@ -387,8 +388,8 @@ namespace MelreVex.Manage.StoreTransfer
                 }
                 else if (pDesc.SystemCategory == Wireless.Operation.SystemCategory.SIMProduct)
                 {
-                    // The guard tests the item's own Serial, but the call passes LinkedSIMSerial.
-                    if (pDesc.LinkedSIMProductId != null && pDesc.Serial != string.Empty)
+                    // The guard tests the same LinkedSIMSerial that the call passes.
+                    if (pDesc.LinkedSIMProductId != null && !string.IsNullOrEmpty(pDesc.LinkedSIMSerial))
                     {
                         // A SIM item is unlinked through the ids of the product it is linked to.
                         TransportFacade.GetProductManager().ServiceOperation(o => o.UnlinkSIM2((int)pDesc.LinkedSIMProductId, pDesc.LinkedSIMSerial));
@@ -610,7 +611,9 @@ namespace MelreVex.Manage.StoreTransfer
                     {
                         if (CheckWithLinkedProduct(serialRow))
                         {
-                            if (!DeleteLinkedProduct(serialRow))
+                            bool linkedDone = DeleteLinkedProduct(serialRow);
+                            nowDeleteLinkedProduct = false;
+                            if (!linkedDone)
                             {
                                 return false;
                             }
@@ -657,7 +660,9 @@ namespace MelreVex.Manage.StoreTransfer
                     {
                         if (CheckWithLinkedProduct(serialRow))
                         {
-                            if (!DeleteLinkedProduct(serialRow))
+                            bool linkedDone = DeleteLinkedProduct(serialRow);
+                            nowDeleteLinkedProduct = false;
+                            if (!linkedDone)
                             {
                                 return false;
                             }
