@@ -209,9 +209,9 @@ namespace MelreVex.Manage.StoreTransfer
                 return;
             }
             string nStr = ((System.Windows.Forms.TextBox)sender).Text;
-            // An empty string passes IsNumber, so empty text is also compared with the next free
-            // number.
-            if (IsNumber(nStr) && nStr != GetOriginalNumber())
+            // An empty string passes IsNumber, so empty text is excluded before comparing with the
+            // next free number.
+            if (nStr.Length > 0 && IsNumber(nStr) && nStr != GetOriginalNumber())
             {
                 button_Save.Enabled = false;
                 button_SaveClose.Enabled = false;
@@ -334,7 +334,8 @@ namespace MelreVex.Manage.StoreTransfer
                 if (this.ultraGrid_TransferOut.ActiveRow != null)
                     this.ultraGrid_TransferOut.ActiveCell = this.ultraGrid_TransferOut.ActiveRow.Cells["LookUp"];
 
-                SetNeededActivation(this.ultraGrid_TransferOut.ActiveRow);
+                if (this.ultraGrid_TransferOut.ActiveRow != null)
+                    SetNeededActivation(this.ultraGrid_TransferOut.ActiveRow);
             }
 
             if (this.ultraGrid_TransferIn.Rows.Count != 0)
@@ -343,7 +344,8 @@ namespace MelreVex.Manage.StoreTransfer
                 if (this.ultraGrid_TransferIn.ActiveRow != null)
                     this.ultraGrid_TransferIn.ActiveCell = this.ultraGrid_TransferIn.ActiveRow.Cells["LookUp"];
 
-                SetNeededActivation(this.ultraGrid_TransferIn.ActiveRow);
+                if (this.ultraGrid_TransferIn.ActiveRow != null)
+                    SetNeededActivation(this.ultraGrid_TransferIn.ActiveRow);
             }
         }
 
@@ -484,9 +486,11 @@ namespace MelreVex.Manage.StoreTransfer
         }
 
         /// <summary>
-        /// Same Quantity rule as the outgoing grid. Both grids share _cellValue and
-        /// _afterRegexCorrection.
+        /// Same Quantity rule as the outgoing grid. Both grids share _afterRegexCorrection; this
+        /// grid keeps its own last valid value in _cellValueIn.
         /// </summary>
+        private string _cellValueIn = String.Empty;
+
         private void ultraGrid_TransferIn_CellChange(object sender, CellEventArgs e)
         {
             if (e.Cell.Column.Key == "Quantity")
@@ -500,18 +504,18 @@ namespace MelreVex.Manage.StoreTransfer
 
                 if (e.Cell.Text.Length == 0)
                 {
-                    _cellValue = String.Empty;
+                    _cellValueIn = String.Empty;
                     return;
                 }
 
                 if (System.Text.RegularExpressions.Regex.IsMatch(e.Cell.Text, "^[0-9]{1,3}$"))
                 {
-                    _cellValue = e.Cell.Text;
+                    _cellValueIn = e.Cell.Text;
                 }
                 else
                 {
                     _afterRegexCorrection = true;
-                    e.Cell.EditorResolved.Value = _cellValue;
+                    e.Cell.EditorResolved.Value = _cellValueIn;
                 }
             }
         }
