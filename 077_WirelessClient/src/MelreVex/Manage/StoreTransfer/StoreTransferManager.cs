@@ -65,6 +65,7 @@ namespace MelreVex.Manage.StoreTransfer
         private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _WirelessBaseForm_Toolbars_Dock_Area_Right;
 
         private delegate void EndSearchHandler(ServiceMessage sm);
+        private delegate void FillSearchHandler(StoreTransferHeader sti);
 
 
         public StoreTransferManager(WirelessClient.ApplicationClient appClient)
@@ -1048,7 +1049,39 @@ namespace MelreVex.Manage.StoreTransfer
         }
         private void Search(object state)
         {
-            StoreTransferHeader sti = new StoreTransferHeader();
+            try
+            {
+                StoreTransferHeader sti = new StoreTransferHeader();
+                // The search fields are read on the UI thread, since Search may run on a
+                // thread-pool thread.
+                ((StoreTransferManager)state).Invoke(new FillSearchHandler(((StoreTransferManager)state).FillSearchCriteria), new object[] { sti });
+
+                ServiceMessage sm = new ServiceMessage();
+                sm.AddQuery("Search", sti);
+                sm = (ServiceMessage)TransportFacade.GetItems(sm);
+                // Search runs on a thread-pool thread from the Search button, so the grid update is
+                // marshalled back to the UI thread with Invoke; EndSearch touches dgList and must not
+                // be called from the worker directly.
+                EndSearchHandler d = new EndSearchHandler(((StoreTransferManager)state).EndSearch);
+                ((StoreTransferManager)state).Invoke(d, new object[] { sm });
+            }
+            catch (Exception ex)
+            {
+                WirelessClient.ApplicationClient.WriteExceptionToLog(ex);
+                StoreTransferManager f = (StoreTransferManager)state;
+                try
+                {
+                    if (!f.IsDisposed)
+                        f.Invoke(new EventHandler(f.OnSearchFinished), new object[] { f, EventArgs.Empty });
+                }
+                catch (Exception ex2)
+                {
+                    WirelessClient.ApplicationClient.WriteExceptionToLog(ex2);
+                }
+            }
+        }
+        private void FillSearchCriteria(StoreTransferHeader sti)
+        {
             if (txbSTNumber.Text.Trim().Length > 0)
                 sti.Document_number = txbSTNumber.Text.Trim();
 
@@ -1075,16 +1108,6 @@ namespace MelreVex.Manage.StoreTransfer
 
             if ((int)cmbStoreIn.SelectedValue != -1)
                 sti.StoreIn = new BusinessBase.ForeignKey((int)cmbStoreIn.SelectedValue);
-
-            ServiceMessage sm = new ServiceMessage();
-            sm.AddQuery("Search", sti);
-            sm = (ServiceMessage)TransportFacade.GetItems(sm);
-            // Search runs on a thread-pool thread from the Search button, so the grid update is
-            // marshalled back to the UI thread with Invoke; EndSearch touches dgList and must not
-            // be called from the worker directly.
-            EndSearchHandler d = new EndSearchHandler(((StoreTransferManager)state).EndSearch);
-            ((StoreTransferManager)state).Invoke(d, new object[] { sm });
-
         }
         public void EndSearch(ServiceMessage sm)
         {
@@ -1162,11 +1185,13 @@ namespace MelreVex.Manage.StoreTransfer
         #region form handlers
         private void frm_StoreTransferUpdate(StoreTransferHeader updatedItem, BusinessBase.ItemStateEnum action)
         {
-            // A delete reported by the edit form clears the whole list before Applay runs.
+            // A delete reported by the edit form removes only the listed transfer with that ID;
+            // the reported item is a copy returned by the save, so it is matched by ID and not
+            // put back.
             if ((action & BusinessBase.ItemStateEnum.Deleted) > 0)
-                storeTransferHeader.Clear();
-
-            storeTransferHeader.Applay(updatedItem);
+                storeTransferHeader.DeleteItem(storeTransferHeader.GetItem(updatedItem.ID));
+            else
+                storeTransferHeader.Applay(updatedItem);
             storeTransferHeader.AcceptChanges();
         }
         #endregion
