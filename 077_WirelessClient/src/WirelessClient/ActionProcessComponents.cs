@@ -780,7 +780,7 @@ namespace WirelessClient {
 				if (lastStoreId != ApplicationClient.GetLoginedStore().ID)
 				{
 					ValnoLia.Documents.UI.Coordinator.Coordinator.OnLogoff();
-					ValnoLia.Documents.UI.Coordinator.Coordinator.OnLogon(ApplicationClient.GetLoginedStore().ID);
+					ValnoLia.Documents.UI.Coordinator.Coordinator.OnLogon(WirelessSystemDomain.CurrentWirelessDomain.SessionManager.User.OldID);
 				}
 				
 				((IStatusView)ApplicationClient.ApplicationMainForm).ShowRuningLine(true);
@@ -1260,8 +1260,8 @@ namespace WirelessClient {
 					var url = $"{zendeskHelpCenterUrl}/access/jwt?jwt={tokenInfo.Token}";
 					if (!string.IsNullOrWhiteSpace(zendeskPage))
 					{
-						// return_to is appended without URL encoding.
-						url += $"&return_to={zendeskPage}";
+						// return_to is appended URL-encoded.
+						url += $"&return_to={HttpUtility.UrlEncode(zendeskPage)}";
 					}
 
 					Process.Start(url);
