@@ -481,10 +481,12 @@ namespace WirelessClient
 							return;
 						}
 					}
-					// Unlike the manual branch, this path does not set _isallowedclosing or close
-					// the form here.
+					// As in the manual branch, the form is allowed to close once the new login has
+					// started.
 					MelreVex.Wireless.Client.ActionManager.Instance.FireAction("logoff");
 					this.login();
+					this._isallowedclosing = true;
+					this.Close();
 				}
 			}
 		}
@@ -857,8 +859,9 @@ namespace WirelessClient
 				{
 					this.DialogResult = DialogResult.OK;
 				}
-				catch(Exception)
+				catch(Exception exception)
 				{
+					ApplicationClient.WriteExceptionToLog(exception);
 					this.DialogResult = DialogResult.None;
 				}
 			}
