@@ -266,11 +266,10 @@ namespace WirelessClient
 
         private void btnCancel_Click(object sender, System.EventArgs e)
         {
-            // The Cancel button's caption doubles as the logon state. When it reads the plain
-            // localized "btnCancel/" text, no logon is running and the dialog closes with Cancel.
-            // Any other caption (the countdown or "Canceling") means a logon thread is active, so
-            // the click cancels that thread and leaves the dialog open.
-            if(this.btnCancel.Text == GetLocalizedString("btnCancel/"))
+            // When no logon thread is running, the dialog closes with Cancel. While a logon
+            // thread is active, the click cancels that thread and leaves the dialog open.
+            Thread runningLogon = _authenticateThread;
+            if (runningLogon == null || !runningLogon.IsAlive)
             {
                 DialogResult = DialogResult.Cancel;
                 Close();
@@ -398,7 +397,7 @@ namespace WirelessClient
                     WirelessSystemDomain.CurrentWirelessDomain.SessionManager.LocalizationHelper.SetDatabaseLanguage(dbLanguage);
                 }
 
-                FormatMenuElements();
+                this.Invoke(new MethodInvoker(FormatMenuElements));
 
                 this.DialogResult = DialogResult.OK;
             }
@@ -456,8 +455,10 @@ namespace WirelessClient
             {
                 this.DialogResult = DialogResult.OK;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ApplicationClient.WriteExceptionToLog(ex);
+                MessageBoxEx.ShowException(this, ex.Message);
                 this.DialogResult = DialogResult.None;
             }
             finally
@@ -798,7 +799,9 @@ namespace WirelessClient
             logonScreen.LogonControler = logonControler;
             
             
-            return logonScreen.ShowDialog(ApplicationClient.ApplicationMainForm);
+            DialogResult result = logonScreen.ShowDialog(ApplicationClient.ApplicationMainForm);
+            logonScreen.DisposeAfterLogon();
+            return result;
         }
 
 
@@ -820,7 +823,25 @@ namespace WirelessClient
             logonScreen.Height -= 5;
             
             
-            return logonScreen.ShowDialog(ApplicationClient.ApplicationMainForm);
+            DialogResult result = logonScreen.ShowDialog(ApplicationClient.ApplicationMainForm);
+            logonScreen.DisposeAfterLogon();
+            return result;
+        }
+
+        /// <summary>
+        /// The logon thread ends by posting EndAuthentification to this form, which may still be
+        /// queued when ShowDialog returns. After a logon that ended with OK its thread is awaited,
+        /// so that call has been posted, and the form is disposed through the same queue, behind it.
+        /// </summary>
+        private void DisposeAfterLogon()
+        {
+            Thread logon = _authenticateThread;
+            if (logon != null && this.DialogResult == DialogResult.OK)
+                logon.Join();
+            if (IsHandleCreated)
+                BeginInvoke(new MethodInvoker(Dispose));
+            else
+                Dispose();
         }
         #endregion
 
