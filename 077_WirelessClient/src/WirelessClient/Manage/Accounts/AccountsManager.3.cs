@@ -127,9 +127,9 @@ namespace WirelessClient.Manage.Accounts
                 return false;
             }
                 Application.DoEvents();
-            // Index 3 is the last-and-first-name entry in comboSources, but the request below
-            // searches COMPANY_NAME with the full, unsplit query.
-            cbSearchField.SelectedItem = this.comboSources[3];
+            // Index 5 is the company-name entry in comboSources; the request below searches
+            // COMPANY_NAME with the full, unsplit query.
+            cbSearchField.SelectedItem = this.comboSources[5];
             txtSearchValue.Text = queryString;
             RequestMessage request2 = new RequestMessage("sp_execute", "spFindCustomer");
             request2.addParameter("FieldName", "COMPANY_NAME");
@@ -177,17 +177,21 @@ namespace WirelessClient.Manage.Accounts
                     ResponseMessage message = ResponseMessage.RestoreObject(response);
                     loadAccounts(message.Data);
 
-                    // Rows[0] throws when the search returned no customers; the empty catch
-                    // swallows that, so updateSalesOrActivations is not run on an empty result.
-                    var row = dgAccounts.Rows[0];
-                    row.Selected = true;
-                    row.Activate();
-                    dgAccounts.Focus();
+                    // When the search returned no customers, nothing is selected and
+                    // updateSalesOrActivations is not run on the empty result.
+                    if (dgAccounts.Rows.Count > 0)
+                    {
+                        var row = dgAccounts.Rows[0];
+                        row.Selected = true;
+                        row.Activate();
+                        dgAccounts.Focus();
 
-                    updateSalesOrActivations();
+                        updateSalesOrActivations();
+                    }
                 }
-                catch (Exception)
+                catch (Exception exc)
                 {
+                    ApplicationClient.WriteExceptionToLog(exc);
                 }
             }
             btnSearch.Enabled = true;
@@ -284,7 +288,7 @@ namespace WirelessClient.Manage.Accounts
                 // missing) is replaced with the locally configured label, in lower case.
                 string ssnOrTaxID = (GetLocalizedString(ClientSearchKeys.SsnTaxID) ?? ClientSearchKeys.SsnTaxID).Replace("ssn", labelSsn[0].Caption.ToLower());
                 // The order of these items matters: TryToSearch and TryToSearchAll pick entries by
-                // index 0, 2 and 3.
+                // index 0, 2 and 5.
                 this.comboSources.AddRange(new MelreVex.Wireless.Windows.Controls.ComboItem[]
                 {
                     new MelreVex.Wireless.Windows.Controls.ComboItem(ClientSearchKeys.AllFields, this.GetLocalizedString(ClientSearchKeys.AllFields)),
