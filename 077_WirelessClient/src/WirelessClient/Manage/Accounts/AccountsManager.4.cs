@@ -473,9 +473,9 @@ namespace WirelessClient.Manage.Accounts
       requestMessage.addParameter("ActiveStoreID", (long)ApplicationClient.GetCurrentStoreIdentity());
       requestMessage.addReturnTable("customers");
 
-      // The button is disabled only when the request was actually sent. onResponse then re-enables
-      // it, and the wait loops above depend on that.
-      if (SendRequest(new onResponseFunctionPointer(onResponse), requestMessage.ToString())) btnSearch.Enabled = false;
+      // The button is disabled only when the request was actually sent, and enabled otherwise.
+      // onResponse then re-enables it, and the wait loops above depend on that.
+      btnSearch.Enabled = !SendRequest(new onResponseFunctionPointer(onResponse), requestMessage.ToString());
     }
 
     /// <summary>
@@ -569,6 +569,8 @@ namespace WirelessClient.Manage.Accounts
       this.HasSelectedCustomer = false;
     }
 
+    private UltraGridRow drPendingDelete;
+
     private void btnDeleteAccount_Click(object sender, System.EventArgs e)
     {
       DeleteSelectedRow();
@@ -611,6 +613,7 @@ namespace WirelessClient.Manage.Accounts
       // The filter is built from the row's customerID cell text, for example "customerID=42".
       dMsg.Where = "customerID=" + customerID;
 
+      drPendingDelete = drSelected;
       if (SendRequest(new onResponseFunctionPointer(onDeleteResponse), dMsg.ToString()))
         this.btnDeleteAccount.Enabled = false;
     }
@@ -631,7 +634,7 @@ namespace WirelessClient.Manage.Accounts
           // Selection moves off the row before it is deleted: to the previous row, or to row 1
           // when the deleted row is first. When the deleted row is the only one, nothing is
           // selected.
-          UltraGridRow drSelected = (UltraGridRow)dgAccounts.Selected.Rows[0];
+          UltraGridRow drSelected = drPendingDelete ?? (UltraGridRow)dgAccounts.Selected.Rows[0];
           UltraGridRow drForSelection = null;
 
           // select the next customer on the list
@@ -665,6 +668,7 @@ namespace WirelessClient.Manage.Accounts
       }
 
       this.btnDeleteAccount.Enabled = true;
+      drPendingDelete = null;
       canDeletingRow = true;
       breakMessageDelete = true;
     }
