@@ -109,8 +109,9 @@ namespace WirelessClient.Manage.Accounts
           // previous customer's sales stay on screen.
           this.dataset.vw_CustomerSalesHistory.Clear();
         }
-        catch
+        catch (Exception ex)
         {
+          ApplicationClient.WriteExceptionToLog(ex);
         }
       }
     }
