@@ -408,14 +408,13 @@ namespace WirelessClient.Manage.Accounts {
 			// Store IDs are shown as store nicknames through the first value list, filled from the
 			// application store table.
 			Infragistics.Win.ValueList vl = this.dgSales.DisplayLayout.ValueLists[0];
+			vl.ValueListItems.Clear();
 			foreach(DataRow dRow in ApplicationClient.dataset.stores.Rows){
 				Infragistics.Win.ValueListItem item = new Infragistics.Win.ValueListItem();
 				item.DataValue = Convert.ToInt32(dRow["ID"]);
 				item.DisplayText = Convert.ToString(dRow["Nick"]);
 				vl.ValueListItems.Add(item);
 			}
-			//Add the valuelist to the display layout
-			this.dgSales.DisplayLayout.ValueLists.Add(vl);
 			
 			band.Columns["StoreID"].ValueList = this.dgSales.DisplayLayout.ValueLists[0];
 		}
