@@ -618,9 +618,8 @@ namespace WirelessClient.Manage.Accounts
             {
                 request.addParameter("NewStoreId", -1L);
                 request.addParameter("OldStoreId", (long)iOldStoreID);
-                // The returned serial comes from the selected row, but its product ID from
-                // Rows[0]. This is only consistent when the newest row is the selected one.
-                request.addParameter("ReturnSerial1", dgESN.Selected.Rows[0].Cells["esn_imei"].Value);
+                // The returned serial and its product ID both come from Rows[0], the newest row.
+                request.addParameter("ReturnSerial1", dgESN.Rows[0].Cells["esn_imei"].Value);
                 request.addParameter("ReturnProductsID", Convert.ToInt32(dgESN.Rows[0].Cells["ProductID"].Value).ToString());
             }
             if (!bOldPhoneCustomer && !bNewPhoneCustomer)
@@ -629,7 +628,7 @@ namespace WirelessClient.Manage.Accounts
                 request.addParameter("OldStoreId", (long)iOldStoreID);
                 request.addParameter("SaleSerial1", txtESN.Text);
                 request.addParameter("SaleProductsID", iNewESNProductID.ToString());
-                request.addParameter("ReturnSerial1", dgESN.Selected.Rows[0].Cells["esn_imei"].Value);
+                request.addParameter("ReturnSerial1", dgESN.Rows[0].Cells["esn_imei"].Value);
                 request.addParameter("ReturnProductsID", Convert.ToInt32(dgESN.Rows[0].Cells["ProductID"].Value).ToString());
             }
             request.addParameter("ActivationID", (long)activationScreen.ActivationID);
@@ -729,11 +728,11 @@ namespace WirelessClient.Manage.Accounts
                         sOldProductID = dgESN.Rows[0].Cells["ProductID"].Value.ToString();
                     }
                     DataView dvOldPhone = new DataView(dataset.vw_SerialItemInventoryLookup);
-                    // Values are put straight inside quotes, so a serial with an apostrophe breaks
-                    // the filter expression.
-                    dvOldPhone.RowFilter = "Serial1='" + sOldSerial + "' AND ProductID='" + sOldProductID + "'";
+                    // Single quotes in the values are doubled so each stays one literal in the
+                    // filter expression.
+                    dvOldPhone.RowFilter = "Serial1='" + sOldSerial.Replace("'", "''") + "' AND ProductID='" + sOldProductID.Replace("'", "''") + "'";
                     DataView dvNewPhone = new DataView(dataset.vw_SerialItemInventoryLookup);
-                    dvNewPhone.RowFilter = "Serial1='" + txtESN.Text + "' AND ProductID='" + iNewESNProductID.ToString() + "'";
+                    dvNewPhone.RowFilter = "Serial1='" + txtESN.Text.Replace("'", "''") + "' AND ProductID='" + iNewESNProductID.ToString() + "'";
                     if (!bOldPhoneCustomer)
                     {
                         if (dvOldPhone.Count == 1)
@@ -793,7 +792,7 @@ namespace WirelessClient.Manage.Accounts
             {
                 oOldPhoneProductRecord = (WirelessDataSet.vw_SerialItemInventoryLookupRow)WirelessClient.CommonLibrary.HelperFunctions.CloneRow(drSerialProduct);
                 DataView dvNewPhone = new DataView(dataset.vw_SerialItemInventoryLookup);
-                dvNewPhone.RowFilter = "Serial1='" + txtESN.Text + "'";
+                dvNewPhone.RowFilter = "Serial1='" + txtESN.Text.Replace("'", "''") + "'";
                 if (!bNewPhoneCustomer)
                 {
                     if (dvNewPhone.Count == 1)
@@ -879,14 +878,16 @@ namespace WirelessClient.Manage.Accounts
                                 int originalSaleReceiptItemsID = OriginalSaleReceiptItemsID;
                                 // Linked-item handling is turned off while the SIM line is added
                                 // and always restored in finally. Errors from AddReturn are
-                                // swallowed, so the SIM line may just be missing.
+                                // logged and shown, and the SIM line is then missing.
                                 cashRegisterForm.IsIgnoreLinkedInSetSaleItem = true;
                                 // Quantity -1 marks a returned unit. The receipt item links the
                                 // return to the original sale.
                                 this._documentCashRegister.AddReturn((int)lineNumber, simProduct.ID, simProduct.ShortDescription, activationScreen.SIMSerial, -1, soldInfo.UnitPrice, soldInfo.Discount, soldInfo.Tax, soldInfo.TaxValue, soldInfo.TaxMethod, soldInfo.ProductCost, soldInfo.IsSalesTaxOption, InventoryType.Serialized, WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value, decimal.Zero, string.Empty, -1, originalSaleReceiptItemsID, false);
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                ApplicationClient.WriteExceptionToLog(ex);
+                                MessageBox.Show(this, ex.Message, ResManager.GetString(ResourceMessage.MessageCaption), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             finally
                             {
@@ -919,9 +920,9 @@ namespace WirelessClient.Manage.Accounts
                     sOldSerial = dgESN.Rows[0].Cells["ESN_IMEI"].Value.ToString();
                 }
                 DataView dvOldPhone = new DataView(dataset.vw_SerialItemInventoryLookup);
-                dvOldPhone.RowFilter = "Serial1='" + sOldSerial + "'";
+                dvOldPhone.RowFilter = "Serial1='" + sOldSerial.Replace("'", "''") + "'";
                 DataView dvNewPhone = new DataView(dataset.vw_SerialItemInventoryLookup);
-                dvNewPhone.RowFilter = "Serial1='" + txtESN.Text + "'";
+                dvNewPhone.RowFilter = "Serial1='" + txtESN.Text.Replace("'", "''") + "'";
                 if (_documentCashRegister != null && (_documentCashRegister as MelreVex.Wireless.Client.Sales.CashRegisterForm).IsClosed)
                 {
                     _documentCashRegister = null;
@@ -986,8 +987,8 @@ namespace WirelessClient.Manage.Accounts
                             bool isSalesTaxOption = (bool)historyRow.Cells["IsSalesTaxOption"].Value;
                             decimal minSalePrice = (decimal)oOldPhoneProductRecord["MinSalePrice"];
                             bool isFinancing = !string.IsNullOrEmpty(oOldPhoneProductRecord["IsFinancing"].ToString()) && (bool)oOldPhoneProductRecord["IsFinancing"];
-                            bool isCompensated = (bool)historyRow.Cells["IsCompensated"].Value;
-                            decimal financedAmount = (decimal)historyRow.Cells["FinancedAmount"].Value;
+                            bool isCompensated = historyRow.Cells["IsCompensated"].Value.GetType() != typeof(DBNull) && (bool)historyRow.Cells["IsCompensated"].Value;
+                            decimal financedAmount = historyRow.Cells["FinancedAmount"].Value is DBNull ? decimal.Zero : (decimal)historyRow.Cells["FinancedAmount"].Value;
                             bool isProfitProduct = (bool)historyRow.Cells["IsProfitProduct"].Value;
                             int originalSaleReceiptItemsID = OriginalSaleReceiptItemsID;
                             // Quantity 1 here, but -1 in the exchange branch below. Prices come
@@ -1043,8 +1044,8 @@ namespace WirelessClient.Manage.Accounts
                             bool isSalesTaxOption = (bool)historyRow.Cells["IsSalesTaxOption"].Value;
                             decimal minSalePrice = (decimal)oOldPhoneProductRecord["MinSalePrice"];
                             bool isFinancing = !string.IsNullOrEmpty(oOldPhoneProductRecord["IsFinancing"].ToString()) && (bool)oOldPhoneProductRecord["IsFinancing"];
-                            // Here the optional columns tolerate DBNull, while the return-only
-                            // branch above casts them directly.
+                            // Here, as in the return-only branch above, the optional columns
+                            // tolerate DBNull.
                             bool isNotTax = (bool)historyRow.Cells["IsNotTax"].Value;
                             bool isCompensated = historyRow.Cells["IsCompensated"].Value.GetType() != typeof(DBNull) && (bool)historyRow.Cells["IsCompensated"].Value;
                             decimal financedAmount = historyRow.Cells["FinancedAmount"].Value is DBNull ? decimal.Zero : (decimal)historyRow.Cells["FinancedAmount"].Value;
@@ -1087,7 +1088,7 @@ namespace WirelessClient.Manage.Accounts
                         // regular sale prices.
                         _documentCashRegister.AddProductActivation(oNewPhoneProductRecord["ProductID"], iActivationLineNumber, oNewPhoneProductRecord["ShortDescription"].ToString(), 1, bOldPhoneReturned ? oNewPhoneProductRecord["StoreSalePrice"] : oNewPhoneProductRecord["SalePrice"], WirelessClient.Manage.Inventory.INVENTORY_TYPE.SERIALIZED, WirelessClient.Manage.Products.ProductSystemCategories.Cellphone_Value, oNewPhoneProductRecord["TaxCode"], oNewPhoneProductRecord["Serial1"], GetCellPhoneSpecialInstructionsString(), bOldPhoneReturned ? oNewPhoneProductRecord["StoreMinSalePrice"] : oNewPhoneProductRecord["MinSalePrice"], oNewPhoneProductRecord.ProductCost, activationScreen.GetActivationSpecialInstructionsString());
                     }
-                    else if (MessageBox.Show(this, ResManager.GetString(ResourceMessage.OldPhoneNotInInventoryQuestion, new object[] { dgESN.Rows[0].Cells["ESN_IMEI"].Value.ToString() }), ResManager.GetString(ResourceMessage.MessageCaption), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                    else if (dvNewPhone.Count == 0 || MessageBox.Show(this, ResManager.GetString(ResourceMessage.OldPhoneNotInInventoryQuestion, new object[] { dgESN.Rows[0].Cells["ESN_IMEI"].Value.ToString() }), ResManager.GetString(ResourceMessage.MessageCaption), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     {
                         _documentCashRegister.Open(CashRegisterModeType.Sale);
                     }
@@ -1101,8 +1102,8 @@ namespace WirelessClient.Manage.Accounts
                         {
                             _documentCashRegister.Open(CashRegisterModeType.Sale);
                         }
-                        // Takes the first stock row, not the chosen new-phone record.
-                        WirelessDataSet.vw_SerialItemInventoryLookupRow newPhoneRecord = (WirelessDataSet.vw_SerialItemInventoryLookupRow)WirelessClient.CommonLibrary.HelperFunctions.CloneRow(dataset.vw_SerialItemInventoryLookup.Rows[0]);
+                        // Takes the chosen new-phone record.
+                        WirelessDataSet.vw_SerialItemInventoryLookupRow newPhoneRecord = oNewPhoneProductRecord;
                         _documentCashRegister.IsEsnExchange = true;
                         _documentCashRegister.AddProductActivation(newPhoneRecord["ProductID"], (int)lineNumber, newPhoneRecord["ShortDescription"].ToString(), 1, newPhoneRecord["SalePrice"], WirelessClient.Manage.Inventory.INVENTORY_TYPE.SERIALIZED, WirelessClient.Manage.Products.ProductSystemCategories.Cellphone_Value, newPhoneRecord["TaxCode"], newPhoneRecord["Serial1"], GetCellPhoneSpecialInstructionsString(), newPhoneRecord["MinSalePrice"], newPhoneRecord.ProductCost, activationScreen.GetActivationSpecialInstructionsString());
                     }
