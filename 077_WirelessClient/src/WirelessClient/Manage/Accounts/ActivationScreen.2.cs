@@ -299,21 +299,21 @@ namespace WirelessClient.Manage.Accounts
 			this.comboBox_cancelReasonCode.ValueMember = "ID";
 			this.comboBox_cancelReasonCode.DisplayMember = "Name";
 
-			object val = this.selectedActivationRecordUltra.Cells["cancelDate"].Value;
+			object val = activationRecord.Cells["cancelDate"].Value;
 			if (!val.ToString().Equals("") && !val.ToString().Equals("0"))
 			{
 				this.groupBoxCancelOfActivation.Visible = true;
 				this.buttonCancel.Visible = false;
 				this.txtCancelDate.Nullable = false;
 
-				this.comboBox_cancelReasonCode.SelectedValue = this.selectedActivationRecordUltra.Cells["CancelReasonCodeID"].Value;
+				this.comboBox_cancelReasonCode.SelectedValue = activationRecord.Cells["CancelReasonCodeID"].Value;
 			}
 			else
 			{
 				this.comboBox_cancelReasonCode.SelectedIndex = 0;
 			}
 
-			this.textEditor_CancelNote.Text = Convert.ToString(this.selectedActivationRecordUltra.Cells["CancelReasonNote"].Value);
+			this.textEditor_CancelNote.Text = Convert.ToString(activationRecord.Cells["CancelReasonNote"].Value);
 		}
 
 		private void InitConfigurationParameter()
