@@ -773,7 +773,7 @@ namespace WirelessClient.Manage.Accounts
 						"^",
 						text2,
 						"^",
-						Convert.ToString(dataRow["Notes"]),
+						Convert.ToString(dataRow["Notes"]).Replace("^", "").Replace("|", ""),
 						"^"
 					});
 				}
@@ -939,7 +939,7 @@ namespace WirelessClient.Manage.Accounts
 			}
 			catch
 			{
-				return true;
+				return false;
 			}
 			do
 			{
