@@ -85,8 +85,11 @@ namespace WirelessClient.Manage.Accounts
 							MessageBox.Show(GetLocalizedString("NewPlanCodeHasNotSavedWords"), WorkspaceCore.MessageBoxCaption);
 						}
 					}
-					catch
+					catch (Exception planCodeException)
 					{
+						ApplicationClient.WriteExceptionToLog(planCodeException);
+						Show();
+						MessageBox.Show(GetLocalizedString("NewPlanCodeHasNotSavedWords"), WorkspaceCore.MessageBoxCaption);
 					}
 				}
 			}
@@ -304,7 +307,7 @@ namespace WirelessClient.Manage.Accounts
 						_documentCashRegister.EndUpdate();
 					}
 
-					OnActivationCompleted(activationSpecialInstructionString, productActivationRow, m_EsnMinPrice, m_EsnSimMinPrice, ProductPhone, ProductSimCard, ProductDepositToCarrier);
+					OnActivationCompleted(activationSpecialInstructionString, productActivationRow, m_EsnMinPrice, m_EsnSimMinPrice, ProductPhone, ProductSimCard, (SelectedContractTypeId < 0) ? ProductFlexPayDeposit : ProductDepositToCarrier);
 
 					// After closing, focus goes to the first other open activation screen, if
 					// there is one.
@@ -422,6 +425,8 @@ namespace WirelessClient.Manage.Accounts
 			catch (Exception ee)
 			{
 				ApplicationClient.WriteExceptionToLog(ee);
+				Show();
+				MessageBox.Show(ee.Message, WorkspaceCore.MessageBoxCaption);
 			}
 		}
 
