@@ -544,6 +544,7 @@ namespace WirelessClient.Manage.Accounts
 					exceptionsAppears = true;
 					this.txtMobilePhone.Value = null;
 				}
+				bool warningShown = exceptionsAppears;
 				if (exceptionsAppears)
 				{
 					System.Windows.Forms.MessageBox.Show(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.ValidationVarDisapearedWarningMessage),
@@ -558,7 +559,7 @@ namespace WirelessClient.Manage.Accounts
 					exceptionsAppears = true;
 					this.txtPinCode.Text = null;
 				}
-				if (exceptionsAppears)
+				if (exceptionsAppears && !warningShown)
 				{
 					System.Windows.Forms.MessageBox.Show(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.ValidationVarDisapearedWarningMessage),
 						MelreVex.Wireless.Client.ResManager.DefaultMessageCaption,
