@@ -44,6 +44,12 @@ namespace ValnoLia.Client.CRM.MainScreen
                     _rowindex = row.Index;
                     _gridHelper.DeselectRow(_gridHelper.GetSelectedRow());
                 }
+                else if(Page.Grid.Rows.Count > 0)
+                {
+                    // A shown list with nothing selected stays so; the first load keeps the
+                    // default 0 and selects the first row.
+                    _rowindex = -1;
+                }
                 ThreadPool.QueueUserWorkItem(LoadCustomerListsProc, null);
             }
         }
@@ -95,9 +101,9 @@ namespace ValnoLia.Client.CRM.MainScreen
         {
             try
             {
-                // Example: index 5 with 3 rows falls back to row 0; with 0 rows nothing is
-                // selected.
-                if(Page.Grid.Rows.Count > _rowindex)
+                // Example: index 5 with 3 rows falls back to row 0; with 0 rows, or with no row
+                // selected before the refresh, nothing is selected.
+                if(_rowindex >= 0 && Page.Grid.Rows.Count > _rowindex)
                 {
                     _gridHelper.SelectRow(Page.Grid.Rows[_rowindex]);
                 }
