@@ -110,6 +110,7 @@ namespace ValnoLia.Client.CRM.MainScreen
             // Yeni Template kaydedildikten sonra açılan ekran kapatılıp, template grid'e dönüldüğünde refresh service execute edilir
             try
             {
+                Page.Services.ServiceStatusChanged += Services_ServiceStatusChanged;
                 Page.Services["Refresh"].Invoke();
 
                 // Lets pending UI messages run before the grid is scrolled.
