@@ -317,6 +317,10 @@ namespace ValnoLia.Client.CRM.MainScreen
                     _rowindex = grid.Index;
                     _gridHelper.DeselectRow(_gridHelper.GetSelectedRow());
                 }
+                else if (_gridHelper.Grid.Rows.Count > 0)
+                {
+                    _rowindex = -1;
+                }
 
                 System.Threading.ThreadPool.QueueUserWorkItem(LoadTemplatesProc);
             }
@@ -381,15 +385,15 @@ namespace ValnoLia.Client.CRM.MainScreen
 
         /// <summary>
         /// Restores the selection to the saved index, or to the first row if the list has shrunk
-        /// below it. The index defaults to 0, so the first row is also selected when nothing was
-        /// selected before.
+        /// below it. The index defaults to 0, so the first load selects the first row; a refresh of
+        /// a shown list with nothing selected leaves nothing selected.
         /// </summary>
         public void HideAnimation(Object sender, EventArgs e)
         {
             try
             {
                 // Refresh edildikten sonra önceden seçili olan row yoksa önceden seçili olan row'un index'indeki row'u seçili duruma getiriyoruz
-                if (_gridHelper.Grid.Rows.Count > _rowindex)
+                if ((_rowindex >= 0) && (_gridHelper.Grid.Rows.Count > _rowindex))
                 {
                     _gridHelper.SelectRow(_gridHelper.Grid.Rows[_rowindex]);
                 }
