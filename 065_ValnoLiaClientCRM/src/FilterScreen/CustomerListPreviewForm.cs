@@ -283,7 +283,10 @@ namespace ValnoLia.Client.CRM.FilterScreen
                 // StateInfo must be the boxed int queued by the Load handler.
                 CRMFilters filters = CRMManager.RunFilter((int)StateInfo, true);
 
-                this._document.Customers.Merge(filters.Customers);
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    this._document.Customers.Merge(filters.Customers);
+                }));
                 // Filters is merged too because FormatGrid, SetCaption and the export read
                 // Filters[0], and this document starts empty.
                 this._document.Filters.Merge(filters.Filters);
