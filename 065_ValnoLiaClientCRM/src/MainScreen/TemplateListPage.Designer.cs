@@ -20,6 +20,11 @@ namespace ValnoLia.Client.CRM.MainScreen
             {
                 components.Dispose();
             }
+            if (disposing && (_container != null))
+            {
+                _container.Dispose();
+                _container = null;
+            }
             base.Dispose(disposing);
         }
 
