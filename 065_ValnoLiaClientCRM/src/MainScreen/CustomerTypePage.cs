@@ -161,6 +161,11 @@ namespace ValnoLia.Client.CRM.MainScreen
             {
                 components.Dispose();
             }
+            if (disposing && (_container != null))
+            {
+                _container.Dispose();
+                _container = null;
+            }
             base.Dispose(disposing);
         }
 
