@@ -38,9 +38,13 @@ namespace ValnoLia.Client.CRM.FilterScreen
                 
                 // Bindings are cleared before the old controls are dropped so the old rows stop
                 // pushing values into discarded check boxes.
+                Control[] oldControls = new Control[panelControls.Controls.Count];
+                panelControls.Controls.CopyTo(oldControls, 0);
                 foreach (Control c in panelControls.Controls)
                     c.DataBindings.Clear();
                 panelControls.Controls.Clear();
+                foreach (Control c in oldControls)
+                    c.Dispose();
 
                 var controlsForAdd = new List<Control>();
                 foreach (DataRow row in document.Tables[table].Rows)
