@@ -37,12 +37,18 @@ namespace ValnoLia.Client.CRM.FilterScreen
             	// again, even if building fails.
             	panelControls.Visible = false;
             	
+            	Control[] oldControls = new Control[panelControls.Controls.Count];
+            	panelControls.Controls.CopyTo(oldControls, 0);
             	foreach(Control cc in panelControls.Controls)
             	{
             		// Bindings are cleared before the old boxes are removed from the panel.
             		cc.DataBindings.Clear();
             	}
             	panelControls.Controls.Clear();
+            	foreach(Control cc in oldControls)
+            	{
+            		cc.Dispose();
+            	}
             	List<Control> lstButtons = new List<Control>();
             	
             	foreach (DataRow rr in document.Tables[table].Rows)
