@@ -119,5 +119,45 @@ namespace Enterprise.Tests.Customers
             var error = Assert.Throws<TargetInvocationException>(() => Parameters(zips, "ID"));
             Assert.IsType<ArgumentNullException>(error.InnerException);
         }
+
+        // A customer list's contract types follow the carriers chosen: those of a carrier left out
+        // are hidden and unticked, and clearing the page ("All" ticked) ticks only the shown ones,
+        // so the list sends the chosen carriers' types, not "any".
+        [Fact]
+        public void ClearingTheContractTypesTicksOnlyThoseOfTheChosenCarriers()
+        {
+            var document = new ValnoLia.Client.CRM.FilterScreen.FilterDocument();
+            foreach (var id in new[] { 1, 2 })
+            {
+                var carrier = document.FilterCarriers.NewRow();
+                carrier["ID"] = id;
+                carrier["Name"] = "Carrier " + id;
+                carrier["Selected"] = true;
+                document.FilterCarriers.Rows.Add(carrier);
+
+                var type = document.FilterContractTypes.NewRow();
+                type["ID"] = 10 + id;
+                type["Name"] = "Two years " + id;
+                type["Selected"] = true;
+                type["CarrierID"] = id;
+                document.FilterContractTypes.Rows.Add(type);
+            }
+
+            using (var host = new Form())
+            {
+                var types = new ValnoLia.Client.CRM.FilterScreen.MultiSelectFlowFilteredCheckControl();
+                host.Controls.Add(types);
+                host.Show();
+                types.OnInitialize(document, "FilterContractTypes");
+
+                types.OnCarrierListChanged(new System.Collections.Generic.List<int> { 1 });
+                Assert.False((bool)document.FilterContractTypes.Rows[1]["Selected"]);
+
+                types.OnClear();
+                Assert.True((bool)document.FilterContractTypes.Rows[0]["Selected"]);
+                Assert.False((bool)document.FilterContractTypes.Rows[1]["Selected"]);
+                Assert.Equal("11|", Parameters(document.FilterContractTypes, "ID"));
+            }
+        }
     }
 }
