@@ -373,10 +373,10 @@ namespace ValnoLia.Client.CRM.TemplateEditor
                 }
 
                 //Захватываем окно контрола и создаем миниатюру
-                System.Drawing.Bitmap img = (System.Drawing.Bitmap)GDIHelper.CaptureWindow(controlHandle);
-
+                using (System.Drawing.Bitmap img = (System.Drawing.Bitmap)GDIHelper.CaptureWindow(controlHandle))
                 // The captured window is scaled to a 400 by 300 thumbnail.
-                System.Drawing.Image thumbnail = GDIHelper.MakeThumbnail(img, 400, 300); 
+                using (System.Drawing.Image thumbnail = GDIHelper.MakeThumbnail(img, 400, 300))
+                {
 
                 //Применяем фильтры к изображению
                 CSharpFilters.BitmapFilter.Sharpen(thumbnail as System.Drawing.Bitmap, 8);
@@ -394,9 +394,10 @@ namespace ValnoLia.Client.CRM.TemplateEditor
                 thumbnail.Save(msTemp, System.Drawing.Imaging.ImageFormat.Png);
 
                 //Конвертируем MemoryStream.ToByteArray() в string.
-                string Thumbnail = System.Convert.ToBase64String(msTemp.GetBuffer());
+                string Thumbnail = System.Convert.ToBase64String(msTemp.ToArray());
 
                 return Thumbnail;
+                }
             }
             catch (System.Exception e)
             {
