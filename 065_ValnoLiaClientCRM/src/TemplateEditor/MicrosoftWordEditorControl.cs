@@ -265,8 +265,8 @@ namespace ValnoLia.Client.CRM.TemplateEditor
 					return String.Empty;
 				}
 
-				Image tmp = GDIHelper.CaptureWindow(wordHandle);
-				Image thumb = GDIHelper.MakeThumbnail(tmp, 400, 300);
+				using (Image tmp = GDIHelper.CaptureWindow(wordHandle))
+				using (Image thumb = GDIHelper.MakeThumbnail(tmp, 400, 300)) {
 
 				// 5,6,7,8 - good quality
 				BitmapFilter.Sharpen(thumb as Bitmap, 8);
@@ -290,6 +290,7 @@ namespace ValnoLia.Client.CRM.TemplateEditor
 				String rt = Convert.ToBase64String(memStr.ToArray());
 
 				return rt;
+				}
 			} catch (Exception ex) {
 				WorkspaceCore.HandleException(ex);
 				return String.Empty;
