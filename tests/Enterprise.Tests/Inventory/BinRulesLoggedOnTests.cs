@@ -55,6 +55,20 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // Save with nothing changed in any grid saves nothing, so no "Data saved." message shows.
+        [Fact]
+        public void SaveWithNoChangesShowsNoDataSavedMessage()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.While(() => new ValnoLia.Client.BinMenuManager.BinMenuManager().ShowBinRuleManager()))
+            {
+                var form = opened.Windows.OfType<BinRuleManagerForm>().Single();
+                Receiving(form);
+                using (var saved = Screens.While(() => Screens.Call(form, "btnSave_Click", null, EventArgs.Empty)))
+                    Assert.Empty(saved.Dialogs);
+            }
+        }
+
         // The tree's purchase order receiving node, activated: its rules grid's table.
         static DataTable Receiving(BinRuleManagerForm form)
         {
