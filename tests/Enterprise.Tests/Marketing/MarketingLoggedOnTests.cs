@@ -328,6 +328,31 @@ namespace Enterprise.Tests.Marketing
             }
         }
 
+        // J56: a template gone from the server (another user deleted it) is opened in the editor:
+        // its load fails, the editor says so and closes, and the program goes on.
+        [Fact]
+        public void J56_TheTemplateEditorClosesWhenItsTemplateCannotBeLoaded()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var row = new ValnoLia.CRM.Contract.CRMFilters().Templates.NewTemplatesRow();
+            row.ID = Convert.ToInt32(Scalar("SELECT COALESCE(MAX(ID), 0) + 1000 FROM crm_Templates"));
+            var type = typeof(ValnoLia.Client.CRM.CRMComponent).Assembly.GetType("ValnoLia.Client.CRM.TemplateEditorFrameForm");
+            var editor = (Form)Activator.CreateInstance(type, row);
+            // Ends the editor's wait for its load after 60 s, should nothing else end it.
+            var released = false;
+            using (new System.Threading.Timer(_ =>
+            {
+                released = true;
+                type.GetField("_loaded", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(editor, true);
+            }, null, 60000, Timeout.Infinite))
+            using (var opened = While(() => { editor.Show(); Until(() => editor.IsDisposed || released, "the editor to close", 90); }))
+            {
+                Assert.False(released);
+                Assert.True(editor.IsDisposed);
+                Assert.Contains(opened.Dialogs, d => d.Contains("MessageBox"));
+            }
+        }
+
         // The rows a list screen of 077's Marketing shows once its procedure answered.
         private static System.Data.DataTable List(Form screen)
         {
