@@ -275,8 +275,10 @@ namespace MelreVex.Collections
 		
 		void IList.Remove(object value)
 		{
-			// A missing value gives -1 and RemoveAt throws.
+			// A missing value is left alone: nothing is removed and no event is raised.
 			int index = this.ViewList.IndexOf(value); 
+			if (index < 0)
+				return;
 			((IList)this).RemoveAt(index);
 		}
 
