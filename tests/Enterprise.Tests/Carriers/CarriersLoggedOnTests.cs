@@ -89,6 +89,19 @@ namespace Enterprise.Tests.Carriers
             }
         }
 
+        [Fact]
+        public void LoadedServicePlanCanBeCopied()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var alpha = ServicePlanManager.Instance.GetCarriers().Single(c => c.Name == "Alpha Wireless");
+            var group = alpha.ServicePlanGroups.Groups.Cast<ServicePlanGroup>().Single(g => g.Name == "Unlimited");
+            var plan = group.GroupServicePlans.ServicePlans.Cast<ServicePlan>().Single(p => p.ServicePlanName == "Unlimited Talk");
+            // A plan just loaded, its options never read, is copied as a carrier copy copies its
+            // plans; the copy is the same plan.
+            var copy = plan.Copy();
+            Assert.Equal(new object[] { plan.Identity, "Unlimited Talk", 39.50m }, new object[] { copy.Identity, copy.ServicePlanName, copy.MonthlyFee });
+        }
+
         static object[] Cells(Form form, string grid, string column)
         {
             return Screens.Field<CarrierGridControlBase>(form, grid).GridControl.Rows.Cast<UltraGridRow>().Select(r => r.Cells[column].Value).ToArray();
