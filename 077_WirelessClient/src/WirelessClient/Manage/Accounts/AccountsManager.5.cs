@@ -512,12 +512,14 @@ namespace WirelessClient.Manage.Accounts
       Infragistics.Win.ValueList valueList = this.dgAccounts.DisplayLayout.ValueLists[0];
       foreach (DataRow row in dataset.referrals.Rows)
       {
+        // A referral added by an earlier layout initialisation is not added again.
+        if (valueList.FindByDataValue((object) Convert.ToInt32(row["ID"])) != null)
+          continue;
         ValueListItem valueListItem = new ValueListItem();
         valueListItem.DataValue = (object) Convert.ToInt32(row["ID"]);
         valueListItem.DisplayText = Convert.ToString(row["Name"]);
         valueList.ValueListItems.Add(valueListItem);
       }
-      this.dgAccounts.DisplayLayout.ValueLists.Add(valueList);
       band.Columns["ReferralID"].ValueList = (Infragistics.Win.IValueList) this.dgAccounts.DisplayLayout.ValueLists[0];
       // The DOB column is sorted with DOBSortComparer instead of the grid's default comparison.
       band.Columns[7].SortComparer = (IComparer) new AccountsManager.DOBSortComparer();
