@@ -603,7 +603,10 @@ namespace WirelessClient
 
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
-            if (this.btnCancel2.Text == GetLocalizedString("btnCancel/"))
+            // The dialog closes with Cancel only when no logon thread is running; while one is,
+            // the click cancels it.
+            Thread runningLogon = _authenticateThread;
+            if (runningLogon == null || !runningLogon.IsAlive)
             {                
 				DialogResult = DialogResult.Cancel;
 				Close();
@@ -750,7 +753,7 @@ namespace WirelessClient
                 //Load all data END
 
                 //Update the menu
-				FormatMenuElements();
+				Invoke(new MethodInvoker(FormatMenuElements));
 				DialogResult = DialogResult.OK;
 			}
 			catch (System.Threading.ThreadAbortException) {
@@ -813,8 +816,10 @@ namespace WirelessClient
                 Invoke(new Action(() => ShowConnectionInfo(e.NewConnectionUrl)));
                 LogonThread(true);
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				ApplicationClient.WriteExceptionToLog(ex);
+				MessageBoxEx.ShowException(this, ex.Message);
 				DialogResult = DialogResult.None;
 			}
             finally {
