@@ -80,6 +80,26 @@ namespace Enterprise.Tests.Customers
             }
         }
 
+        // The quick search (a name typed in a customer box) finds no last name and looks for a
+        // company of that name; the account manager is left on the company-name field, so the
+        // user's next search with a corrected name finds the company.
+        [Fact]
+        public void TheQuickSearchLeavesTheCompanyNameFieldItSearched()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                Assert.False(manager.TryToSearch("Acme Telecom"));
+
+                Screens.Field<Control>(manager, "txtSearchValue").Text = "Acme Phones";
+                Click(manager, "btnSearch");
+                var grid = Screens.Field<UltraGrid>(manager, "dgAccounts");
+                Until(() => grid.Rows.Count > 0, "the company search", 10);
+                Assert.Equal(104, Convert.ToInt32(grid.Rows.Single().Cells["CustomerID"].Value));
+            }
+        }
+
         // J52: the chosen customer's scanned files are listed from the server; the profile editor
         // files one under another title with a note (the files themselves stay on the FTP server).
         [Fact]
