@@ -996,7 +996,7 @@ namespace Infragistics.Win.UltraWinGrid
                     return;
                 view.CurrentCell = view.Rows[index].Cells[columnIndex];
             }
-            catch (InvalidOperationException)
+            catch (Exception e) when (e is InvalidOperationException || e is ArgumentOutOfRangeException)
             {
             }
             finally
