@@ -325,6 +325,7 @@ namespace ValnoLia.Client.DiscountManager.Controls
 				}
 			}
 
+			timer1.Enabled = false;
 			this.CalculateCaption();
 			string sTemp = string.Empty;
 			int index = 0;
@@ -609,7 +610,7 @@ namespace ValnoLia.Client.DiscountManager.Controls
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this.Name, ex.Message);
+                MessageBox.Show(ex.Message, this.Name);
             }
         }
 
