@@ -2240,6 +2240,11 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
             {
                 components.Dispose();
             }
+            if (disposing && (_container != null))
+            {
+                _container.Dispose();
+                _container = null;
+            }
             base.Dispose(disposing);
         }
         #endregion }}}}}}}}}}
