@@ -1689,6 +1689,7 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
                     WorkspaceCore.HandleException(ex);
                 }
             }
+            profileForm.Dispose();
         }
 
         /// <summary>
