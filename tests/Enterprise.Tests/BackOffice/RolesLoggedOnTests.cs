@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Enterprise.Tests.Server;
 using Enterprise.Tests.Start;
+using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using MelreVex.Permissions.PermissionEntitys;
 using MelreVex.Wireless.Client.PermissionsEngine;
@@ -53,6 +54,46 @@ namespace Enterprise.Tests.BackOffice
             finally
             {
                 WasHost.Sql("DELETE FROM SYS_RolesActions WHERE RoleID = 2 AND ActionID = @id", ("id", TimeClockReview));
+            }
+        }
+
+        // A role changed in the tree and deleted before a save: the role left selected in its place
+        // loads without asking to save the deleted one, and nothing of the deleted role is stored.
+        [Fact]
+        public void ADeletedRolesUnsavedChangeIsNotSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO SYS_Roles (Name) VALUES ('Temp')");
+            var id = Convert.ToInt32(WasHost.Scalar("SELECT ID FROM SYS_Roles WHERE Name = 'Temp'"));
+            try
+            {
+                using (var opened = Screens.Fire("ShowRolePermissionManager"))
+                {
+                    var manager = (RolePermissionManager)opened.Windows.Single(w => w is RolePermissionManager);
+                    var roles = Screens.Field<ComboBox>(manager, "_cbRoleList");
+                    roles.SelectedIndex = roles.Items.IndexOf("Temp");
+                    var tree = Screens.Field<UltraTree>(manager, "_utPermissionsTree");
+                    tree.ActiveNode = tree.GetNodeByKey(TimeClockReview);
+                    Screens.Call(manager, "SetActiveActionNodeNewPermission", InheritState.Enable);
+
+                    var toolbar = Screens.Field<UltraToolbarsManager>(manager, "ultraToolbarsManager1");
+                    using (var deleted = Screens.While(() => Screens.Call(manager, "ultraToolbarsManager1_ToolClick", toolbar, new ToolClickEventArgs(toolbar.Tools["toolbarDeleteRole"])), dialog =>
+                    {
+                        dialog.DialogResult = DialogResult.Yes;
+                        return true;
+                    }))
+                    {
+                        Assert.True(deleted.Dialogs.Count == 1, string.Join("|", deleted.Dialogs));
+                    }
+                    Assert.Equal(new[] { "Clerk", "Manager" }, roles.Items.Cast<string>());
+                    Assert.Equal(1, roles.SelectedIndex);
+                }
+                Assert.Equal(0, Convert.ToInt32(WasHost.Scalar("SELECT COUNT(*) FROM SYS_RolesActions WHERE RoleID = @id", ("id", id))));
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM SYS_RolesActions WHERE RoleID = @id", ("id", id));
+                WasHost.Sql("DELETE FROM SYS_Roles WHERE ID = @id", ("id", id));
             }
         }
     }
