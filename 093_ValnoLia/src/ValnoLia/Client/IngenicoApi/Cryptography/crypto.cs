@@ -73,9 +73,7 @@ namespace ValnoLia.Client.IngenicoApi.Cryptography
         /// </returns>
         public string Decrypt(string s)
         {
-            // The string's UTF-8 bytes are used directly as ciphertext, not decoded from base64
-            // first.
-            var b = System.Text.Encoding.UTF8.GetBytes(s);
+            var b = Convert.FromBase64String(s);
 
             return Decrypt(b);
         }
@@ -94,7 +92,7 @@ namespace ValnoLia.Client.IngenicoApi.Cryptography
             {
                 // Provider type 1 with an exchange key; the archivable flag lets the private key
                 // be exported to XML below.
-                var rsa = new RSACryptoServiceProvider(new CspParameters()
+                var rsa = new RSACryptoServiceProvider(2048, new CspParameters()
                 {
                     ProviderType = 1,
                     Flags = CspProviderFlags.UseArchivableKey,
