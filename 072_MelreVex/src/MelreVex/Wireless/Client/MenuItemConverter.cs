@@ -260,9 +260,9 @@ namespace MelreVex.Wireless.Client
                 {
                     FavoritesMenuItem selectedItem = item.SharedProps.Tag as FavoritesMenuItem;
                     
-                    // Unlike the dynamic branch, an empty string also stops the loop here.
+                    // Unlike the dynamic branch, an empty string is also skipped here.
                     if(String.IsNullOrEmpty(selectedItem.ControlComponentType))
-                        return;
+                        continue;
 
                     Type type = Type.GetType(selectedItem.ControlComponentType, true, true);
                     if (type != null)
