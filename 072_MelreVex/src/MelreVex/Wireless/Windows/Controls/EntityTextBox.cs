@@ -66,10 +66,12 @@ namespace MelreVex.Wireless.Windows.Controls {
             }
             catch
             {
-                // If the search page cannot be created, selecting and clearing are turned off for
-                // the lifetime of the control.
+                // If the search page cannot be created, selecting, adding and clearing are turned
+                // off for the lifetime of the control.
                 this.btClear.Enabled = false;
                 this.btSelectEntity.Enabled = false;
+                this.btSelectEntityLarge.Enabled = false;
+                this.btAddNew.Enabled = false;
             }
             if (searchPage != null)
             {
@@ -334,7 +336,7 @@ namespace MelreVex.Wireless.Windows.Controls {
                 selectedType.GetProperties();
                 // Each member must be a readable public property of the selected object's runtime
                 // type.
-                oddos.Add(selectedType.GetProperty(strProperty).GetValue(_selectedObject, null));
+                oddos.Add(selectedType.GetProperty(strProperty.Trim()).GetValue(_selectedObject, null));
             }
 
 			// Values are supplied in token order, matching the indices written into the format
@@ -392,6 +394,11 @@ namespace MelreVex.Wireless.Windows.Controls {
             // The form is hidden and asked to create a new record; the choice arrives through
             // searchPage_Selected.
             ISearchPage searchPage = (ISearchPage)TaskManager.Instance.CreateTemplateForm(TemplateFormType.AccountManager, WirelessClient.ApplicationClient.Instance);
+            if (!(searchPage is IIntellectualSearch))
+            {
+                ((Form)searchPage).Dispose();
+                return;
+            }
             searchPage.Initialize(null);
             searchPage.Selected += new ObjectSelectedEventHandler(this.searchPage_Selected);
             ((Form)searchPage).Closed += new EventHandler(selectForm_Closed);
