@@ -964,7 +964,7 @@ namespace NorneMex
 						DelimitNumber -= 1;
 						if (index > -1)
 						{
-							digitPos = (int)(len - index);
+							digitPos = index - Text.Substring(0, index).LastIndexOf(".") - 1;
 						}
 						else
 						{
