@@ -32,6 +32,27 @@ namespace Enterprise.Tests.Carriers
                 Assert.Equal("Online Report: Store Dashboard", Shown(opened).Text);
         }
 
+        // A menu whose dynamic button without a component type comes before the online reports'
+        // dynamic submenu: opening the menu still fills that submenu with the server's reports.
+        [Fact]
+        public void OpeningAMenuFillsTheReportsAfterADynamicButton()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var toolbars = new UltraToolbarsManager())
+            {
+                var reports = new WirelessMenuItem { MenuItemID = "miReportsMenu", Title = "Reports" };
+                reports.MenuItems.Add(new DinamicWirelessMenuItem { MenuItemID = "miReportsButton", Title = "Dashboard", IsButton = true });
+                reports.MenuItems.Add(new DinamicWirelessMenuItem { MenuItemID = "miReportsOnline", Title = "Online Reports", ControlComponentType = typeof(OnlineReportMenuCreator).AssemblyQualifiedName });
+                var menu = (PopupMenuTool)MenuItemConverter.CreateFromWirelessMenuItem(toolbars, reports);
+
+                typeof(MenuItemConverter).GetMethod("popup_BeforeToolDropdown", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(null, new object[] { menu, new BeforeToolDropdownEventArgs(menu) });
+
+                var online = menu.Tools.Cast<ToolBase>().OfType<PopupMenuTool>().Single();
+                Assert.Equal(new[] { "Daily Sales" }, online.Tools.Cast<ToolBase>().Select(t => t.SharedProps.Caption));
+            }
+        }
+
         // The report window, once its page has loaded (the browser shows then).
         private static OnlineReportForm Shown(Screens.Opened opened)
         {
