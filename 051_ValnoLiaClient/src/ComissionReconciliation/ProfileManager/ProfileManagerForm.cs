@@ -361,20 +361,20 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager
 						{
 							UltraGridRow nextRow = gridProfiles.ActiveRow.GetSibling(SiblingRow.Next);
 							// The target row is resolved before profRow.Delete(), while ActiveRow
-							// still exists. A next sibling's ListIndex shifts down by one once the
+							// still exists. A next sibling's row index shifts down by one once the
 							// row is removed. For example, deleting index 2 of 5 makes the next
 							// row, index 3, become index 2. A previous sibling keeps its index. -1
 							// means no row remains to select.
 							int index = null == nextRow
 								? -1
-								: nextRow.ListIndex - 1;
+								: nextRow.Index - 1;
 
 							if (null == nextRow)
 							{
 								nextRow = gridProfiles.ActiveRow.GetSibling(SiblingRow.Previous);
 								index = null == nextRow
 									? -1
-									: nextRow.ListIndex;
+									: nextRow.Index;
 							}
 
 							profRow.Delete();
