@@ -359,7 +359,7 @@ namespace ValnoLia.Client.SOS.Controls
 					{
 						// Works on a copy because unchecking changes CheckedItems. Items past the
 						// limit in CheckedItems order are unchecked. Each uncheck raises
-						// ItemCheck, which re-arms timer1 for one more pass.
+						// ItemCheck, which re-arms timer1; it is stopped again below.
 						if(checkeditems.IndexOf(checkeditem) >= MaxCheckedItems)
 						{
 							checkeditem.Checked = false;
@@ -368,6 +368,7 @@ namespace ValnoLia.Client.SOS.Controls
 				}
 			}
 
+			timer1.Enabled = false;
 			CalculateCaption();				
 			string captionTemp = string.Empty;
 			int index = 0;
@@ -654,9 +655,9 @@ namespace ValnoLia.Client.SOS.Controls
 			}
 			catch(Exception e)
 			{
-				// Failures are shown rather than thrown, with the control name as text and the
-				// error as title.
-				MessageBox.Show(this.Name,e.Message);
+				// Failures are shown rather than thrown, with the error as text and the control
+				// name as title.
+				MessageBox.Show(e.Message, this.Name);
 			}
 		}
 

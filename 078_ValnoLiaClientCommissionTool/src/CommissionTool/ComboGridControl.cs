@@ -567,7 +567,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 
 				ArrayList list = new ArrayList();
 				// The overflow items are copied first because unchecking them changes
-				// CheckedItems. Each uncheck raises ItemCheck again, which re-arms timer1.
+				// CheckedItems. Each uncheck raises ItemCheck again, which re-arms timer1; it is stopped again below.
 				list.AddRange(this.listView1.CheckedItems);
 
 
@@ -582,6 +582,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 				}
 			}
 
+			this.timer1.Enabled = false;
 			CalculateCaption();
 			
 			string tempString = string.Empty;
@@ -886,7 +887,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show(this.Name, ex.Message);
+				MessageBox.Show(ex.Message, this.Name);
 			}
 		}
 
