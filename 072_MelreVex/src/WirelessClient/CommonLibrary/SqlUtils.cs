@@ -23,7 +23,7 @@ namespace WirelessClient.CommonLibrary
 		public static string DateTimeToString(DateTime dt)
 		{
 
-			return "'" + dt.ToString("yyyy-MM-ddTHH:mm:ss") + "'";
+			return "'" + dt.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "'";
 		}
 
 		/// <summary>
