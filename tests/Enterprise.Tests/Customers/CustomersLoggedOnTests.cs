@@ -481,6 +481,31 @@ namespace Enterprise.Tests.Customers
             }
         }
 
+        // J49 (issue 88): the customer's line list draws a line as in effect while its term runs,
+        // its end being its activation date plus its term's months (24, activated 13 months ago).
+        [Fact]
+        public void J49_TheLineListDrawsALineInEffectUntilItsTermEnds()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM activations WHERE customerID = 101; INSERT INTO activations (customerID, StoreID, carrier_id, PlanID, phoneNumber, esn_imei, activationDate, ContractTermID, contractTerms, ContractTypeID) " +
+                        "VALUES (101, 1, 1, 1, '2175550188', '990000862471888', '" + DateTime.Today.AddMonths(-13).ToString("yyyy-MM-dd") + "', 1, 24, 1)");
+            try
+            {
+                using (var opened = Screens.Fire("ShowAccountManager"))
+                {
+                    var manager = opened.Windows.OfType<AccountsManager>().Single();
+                    Search(manager, "Walker");
+                    var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
+                    Until(() => lines.Rows.Count == 1, "the customer's line");
+                    Assert.Equal(System.Drawing.Color.AliceBlue, lines.Rows[0].Appearance.BackColor);
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM activations WHERE customerID = 101");
+            }
+        }
+
         // The chosen customer's one line, stored anew (its phone esn, then the rows of more) with its
         // term's months as the program stores a line (the list draws no line without them), opened
         // for editing from the account manager's list as drawn.
