@@ -22,6 +22,27 @@ namespace Enterprise.Tests.Server
             Assert.False(ActionManager.Instance.FindAction("ShowSalesLogViewer").IsAccessAllowed);
         }
 
+        // Issue 88: an external service the company has installed but not active (reporting)
+        // gives its menu action, allowed, disabled at the logon.
+        [Fact]
+        public void AnInactiveServicesActionIsDisabledAtTheLogon()
+        {
+            WasHost.Start();
+            WasHost.Sql("REPLACE INTO ww_ExternalServices (Code, Installed, Active, Title) VALUES ('REPORTING', 'Y', 'N', 'Reporting')");
+            try
+            {
+                LoggedOn.Off();
+                LoggedOn.As("manager", "manager-pass");
+                Assert.True(ActionManager.Instance.FindAction("ShowReporting").IsAccessAllowed);
+                Assert.False(ActionManager.Instance.FindAction("ShowReporting").Enabled);
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM ww_ExternalServices WHERE Code = 'REPORTING'");
+                LoggedOn.Off();
+            }
+        }
+
         // J7: on a terminal not held to its home store, the store chosen by Change Store is the
         // current store (the one sales and documents send) after its OK, Mall and then Main Street.
         [Fact]
