@@ -643,8 +643,7 @@ namespace Enterprise.Tests.Customers
                     var manager = opened.Windows.OfType<AccountsManager>().Single();
                     var lines = Screens.Field<UltraGrid>(manager, "dgActivations");
                     Click(manager, "btnSearch");
-                    Until(() => lines.Rows.Count == 1 && (string)lines.Rows[0].Cells["esn_imei"].Value == "356000000004902", "the line listed again");
-                    Assert.Empty(lines.Selected.Rows);
+                    Until(() => lines.Rows.Count == 1 && (string)lines.Rows[0].Cells["esn_imei"].Value == "356000000004902" && lines.Selected.Rows.Count == 0, "the line listed again, the old pick gone");
                     var window = Descendants(Screens.Main).OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).First(i => i.Text == "Window");
                     window.ShowDropDown();
                     Assert.Equal(new[] { "Account Manager", "Activation for Alice Walker", "Activation Phone# History" },
