@@ -482,20 +482,7 @@ namespace MelreVex.Manage.Product
                 Ps_Stores_ProductsItem proDefaultStoreItem = (Ps_Stores_ProductsItem)product.StoresProduct[0];
 
                 FLCollection DefaultStoreProductSource = ((Ps_Stores_ProductsItem)product.StoresProduct[0]).NotAllStore;
-                // The rows are copied into a separate list first, because removing items from a
-                // collection while enumerating it would break the enumeration.
-                ArrayList cleanProduct = new ArrayList();
-                foreach (Ps_Stores_ProductsItem psp in ((Ps_Stores_ProductsItem)product.StoresProduct[0]).NotAllStore)
-                {
-                    cleanProduct.Add(psp);
-                }
-                foreach (Ps_Stores_ProductsItem psp in cleanProduct)
-                {
-                    if (product.StoresProduct.IndexOf(psp) != -1)
-                    {
-                        product.StoresProduct.RemoveItem(psp);
-                    }
-                }
+                RemoveMergedStoreRows(product);
                 #endregion Remove Default StoreProductInfo
                 System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.GetCultureInfo("en-US");
                 if (result)
@@ -552,6 +539,8 @@ namespace MelreVex.Manage.Product
 
         private void RemoveMergedStoreRows(Ps_ProductsItem product)
         {
+            // The rows are copied into a separate list first, because removing items from a
+            // collection while enumerating it would break the enumeration.
             ArrayList cleanProduct = new ArrayList();
             foreach (Ps_Stores_ProductsItem psp in ((Ps_Stores_ProductsItem)product.StoresProduct[0]).NotAllStore)
             {
