@@ -185,6 +185,7 @@ namespace WirelessClient.Manage.Accounts
                         this.lblInventoryStatusImage2.ImageIndex = 1;
                         this.lblInventoryStatusImage2.Visible = true;
 
+                        txtSim.Tag = txtSim.Text;
                         txtSim.Modified = false;
 
                         this.txtMobilePhone.Focus();
@@ -345,11 +346,9 @@ namespace WirelessClient.Manage.Accounts
         private void screenSIM_Closed(object sender, EventArgs e)
         {
             SerialProductSelector sel = (SerialProductSelector)sender;
-            // The handler removed here is OnMultipleESNSelectResponse, while the one added was
-            // OnMultipleSIMSelectResponse. Because delegate removal matches by target method, the
-            // SIM handler stays attached after this line. Clearing bSimMultiply lets the next
-            // multi-row lookup open a selector.
-            sel.OnSelectSerialProductEvent -= new OnSelectSerialProductDelegate(this.OnMultipleESNSelectResponse);
+            // The handlers added when the selector was opened are detached here. Clearing
+            // bSimMultiply lets the next multi-row lookup open a selector.
+            sel.OnSelectSerialProductEvent -= new OnSelectSerialProductDelegate(this.OnMultipleSIMSelectResponse);
             sel.SelectCanceled -= new EventHandler(screenSIM_SelectCanceled);
             sel.Closed -= new EventHandler(screenSIM_Closed);
             bSimMultiply = false;
