@@ -617,9 +617,10 @@ namespace WirelessClient.Manage.Accounts
             edProcessingType.Text = selectedActivationRecord["ActivationProcessingTypeName"].ToString();
             edActionStatus.Text = selectedActivationRecord["ActivationActionStatusName"].ToString();
             // The lookup passes the row's "ActivationActionStatusName" column through an int cast,
-            // so it only succeeds when that column of the fresh row holds a boxed int; any other
-            // value makes the cast throw and stops construction.
-            cbPlanCode.SelectedIndex = GetIndexByValue(cbPlanCode, (int)selectedActivationRecord["ActivationActionStatusName"]);
+            // so it runs only when that column of the fresh row holds a boxed int; any other
+            // value leaves the plan code selection as it is.
+            if (selectedActivationRecord["ActivationActionStatusName"] is int)
+                cbPlanCode.SelectedIndex = GetIndexByValue(cbPlanCode, (int)selectedActivationRecord["ActivationActionStatusName"]);
 
             // This constructor uses the create-function signature as the store location source,
             // while the other uses the screen signature.
