@@ -285,7 +285,7 @@ public partial class ActivationScreen : WirelessBaseForm
             row["CarrierCodeID"] is DBNull ? -1 : ((int)((int?)row["CarrierCodeID"])));
 
         InitConfigurationParameter();
-        ReloadValidation(Convert.ToInt32(row["carrier_id"]));
+        ReloadValidation(row["carrier_id"] is DBNull ? -1 : Convert.ToInt32(row["carrier_id"]));
 
         //Коды анулирования
         comboBox_cancelReasonCode.DataSource = ValnoLia.Documents.UI.Dictionaries.DictionarySource.GetDictionary("ReasonCancellationCodes");
@@ -549,7 +549,8 @@ public partial class ActivationScreen : WirelessBaseForm
 
         txtCarrier.Text = XMLrow.getValueAtColumn("Carrier");
 
-        txtCarrier.Tag = int.Parse(XMLrow.getValueAtColumn("carrier_id"));
+        if (XMLrow.getValueAtColumn("carrier_id") != string.Empty)
+            txtCarrier.Tag = int.Parse(XMLrow.getValueAtColumn("carrier_id"));
 
         txtServicePlan.Text = XMLrow.getValueAtColumn("ServicePlan");
         txtPlanDescription.Text = XMLrow.getValueAtColumn("PlanDescription");
