@@ -772,13 +772,13 @@ namespace WirelessClient.Manage.Accounts
 
 		private void onLoadResponse(System.Data.DataSet responseDataSet)
 		{
-			sbrSIM.Text = GetLocalizedString("RecordsWord") + ": " + dv.Count.ToString();
 			HighlightCurrentSimRecord();
 
 			try
 			{
                 dataset.simCardHistory.Clear();
 				WW.Common.Data.CDataSetUtils.MergeColumnDataTypeAware(dataset, responseDataSet);
+				sbrSIM.Text = GetLocalizedString("RecordsWord") + ": " + dv.Count.ToString();
 
 				HighlightCurrentSimRecord();
 			}
@@ -904,7 +904,7 @@ namespace WirelessClient.Manage.Accounts
 			// real change.
 			if(0 < this.dgSIM.Rows.Count && this.dgSIM.Rows[0].Cells["SIM"].Value.ToString() == this.txtSIM.Text )
 			{
-				if(((int)(this.dgSIM.Rows[0].Cells["ProductID"].Value) == iNewSIMProductID) || iNewSIMProductID == 0)
+				if((!(this.dgSIM.Rows[0].Cells["ProductID"].Value is System.DBNull) && System.Convert.ToInt32(this.dgSIM.Rows[0].Cells["ProductID"].Value) == iNewSIMProductID) || iNewSIMProductID == 0)
 				{
 					MessageBox.Show(ResManager.GetString(ResourceMessage.ACTIVATION__UNCHANGED_SIM_CARD_NUMBER),
 						ResManager.DefaultMessageCaption,
@@ -1573,7 +1573,15 @@ namespace WirelessClient.Manage.Accounts
 															, (int)WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value
 															, minPrice, string.Empty, (int)this.lineNumber);
 							}
-							catch { }
+							catch (Exception exRefund)
+							{
+								ApplicationClient.WriteExceptionToLog(exRefund);
+								System.Windows.Forms.MessageBox.Show(this, exRefund.Message,
+									ResManager.GetString(ResourceMessage.INFORMATION),
+									System.Windows.Forms.MessageBoxButtons.OK,
+									System.Windows.Forms.MessageBoxIcon.Error);
+								return;
+							}
 							finally
 							{
 								oldCashReg.IsIgnoreLinkedInSetSaleItem = false;
@@ -1636,8 +1644,9 @@ namespace WirelessClient.Manage.Accounts
 															, oNewSIMProductRecord["MinSalePrice"], oNewSIMProductRecord.ProductCost
 															, activationScreen.GetActivationSpecialInstructionsString());
 
-						// The first row of the lookup table is taken and sold as a phone line.
+						// The first row of the lookup table is sold as a phone line, unless it is the new SIM added above.
 						var nr = (WW.Common.Data.WirelessDataSet.vw_SerialItemInventoryLookupRow)cltcommon.HelperFunctions.CloneRow(dataset.vw_SerialItemInventoryLookup.Rows [0]);
+						if (nr.Serial1 != this.txtSIM.Text)
 						oCashRegister.AddProduct(nr.ProductID
 							, (int)lineNumber, ((System.Data.DataRow)nr)["ShortDescription"].ToString()
 							, 1, nr.SalePrice, WirelessClient.Manage.Inventory.INVENTORY_TYPE.SingleSerialItem
@@ -2215,7 +2224,7 @@ namespace WirelessClient.Manage.Accounts
 			txtDate.Focus();
 
 			ProductDescription desc = TransportFacade.GetProductDescriptionInStock(iNewSIMProductID, this.txtSIM.Text, applicationClient.MyPermissionManager.DEFAULT_STORE);
-			if (desc.MasterProductID != null)
+			if (desc != null && desc.MasterProductID != null)
 			{
 				this._newLinkedESNID = (int)desc.MasterProductID;
 				this._newLinkedESNSerial = desc.MasterProductSerial;
