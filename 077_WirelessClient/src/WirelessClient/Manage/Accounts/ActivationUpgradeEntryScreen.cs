@@ -1068,7 +1068,7 @@ namespace WirelessClient.Manage.Accounts
             }
             if (NewServicePlan == null)
             {
-                System.Windows.Forms.MessageBox.Show(ResManager.GetString(ResourceMessage.SelectServicePlanErrorMsg, ResManager.GetString(ResourceMessage.WM_AlertMessage)));
+                System.Windows.Forms.MessageBox.Show(ResManager.GetString(ResourceMessage.SelectServicePlanErrorMsg), ResManager.GetString(ResourceMessage.WM_AlertMessage));
                 return;
             }
 
