@@ -856,7 +856,7 @@ namespace WirelessClient.Manage.Accounts
                 WirelessDataSet.vw_activation_detailsRow currentPlan = this.GetCurrentUpgradeRecord();
 
                 this.RaiseOnPlanUpgradeCompleletedEvent((long)currentPlan.lineNumber, currentPlan.ID, currentPlan.StoreID,
-                    currentPlan.PlanID, DateTime.Parse(currentPlan.ChangeDate), currentPlan.planDescription,
+                    currentPlan.PlanID, DateTime.Parse(currentPlan.ChangeDate, System.Globalization.CultureInfo.InvariantCulture), currentPlan.planDescription,
                     currentPlan.TermID, currentPlan.activationTypeID, currentPlan.ContractItems);
             }
         }
@@ -901,7 +901,7 @@ namespace WirelessClient.Manage.Accounts
                 item.DisplayText = c.Name;
                 vlCarrier.ValueListItems.Add(item);
             }
-            this.dgUpgrades.DisplayLayout.ValueLists.Add(vlStore);
+            this.dgUpgrades.DisplayLayout.ValueLists.Add(vlCarrier);
             e.Layout.Bands[0].Columns["carrier_id"].ValueList = this.dgUpgrades.DisplayLayout.ValueLists[1];
 
             #endregion
