@@ -1158,7 +1158,7 @@ namespace WirelessClient.Manage.Accounts
             // are not picked up.
             this.ToolbarsManager.Tools[@"New"].SharedProps.Enabled = ApplicationClient.ItemPermission(signatureAddAddress) == Accessible.Unlimited;
             this.ToolbarsManager.Tools[@"Edit"].SharedProps.Enabled = ApplicationClient.ItemPermission(signatureModifyAddress) == Accessible.Unlimited;
-            this.ToolbarsManager.Tools[@"Delete"].SharedProps.Enabled = ApplicationClient.ItemPermission(signatureModifyAddress) == Accessible.Unlimited;
+            this.ToolbarsManager.Tools[@"Delete"].SharedProps.Enabled = ApplicationClient.ItemPermission(signatureDeleteAddress) == Accessible.Unlimited;
 
             // Staff without the e-mail permission can still see the address e-mail, but the box is
             // disabled.
@@ -1384,6 +1384,16 @@ namespace WirelessClient.Manage.Accounts
                     {
                         MessageBox.Show(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.EmptyDescription),
                             MelreVex.Wireless.Client.ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
+                    //Zip
+                    if (!string.IsNullOrEmpty(txtAddressZip.Text.Trim())
+                        && !MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.LocalizationHelper.DatabaseLanguage.IsZipCompatible(txtAddressZip.Text))
+                    {
+                        WirelessDataSet.LocalizationLabelsRow[] rows = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select(@"[ReferenceCaption] = 'Zip'");
+                        System.Windows.Forms.MessageBox.Show(this, MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.WrongZipWord, new object[] { rows[0].Caption }),
+                            MelreVex.Wireless.Client.ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        txtAddressZip.Focus();
                         return;
                     }
 
