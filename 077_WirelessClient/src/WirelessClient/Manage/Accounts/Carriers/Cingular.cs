@@ -350,11 +350,11 @@ namespace WirelessClient.Manage.Accounts.Carriers
             {
                 mshtml.IHTMLDocument2 document = (mshtml.IHTMLDocument2)_simpleWebBrowser.axWebBrowser.Document;
 
-                mshtml.IHTMLElement loginElement = (mshtml.IHTMLElement)document.all.item("username", 0);
-                loginElement.innerText = _login;
+                mshtml.IHTMLInputElement loginElement = (mshtml.IHTMLInputElement)document.all.item("username", 0);
+                loginElement.value = _login;
 
-                mshtml.IHTMLElement passwordElement = (mshtml.IHTMLElement)document.all.item("password", 0);
-                passwordElement.innerText = _password;
+                mshtml.IHTMLInputElement passwordElement = (mshtml.IHTMLInputElement)document.all.item("password", 0);
+                passwordElement.value = _password;
 
                 if (_login.Length != 0 && _password.Length != 0)
                 {
