@@ -75,8 +75,8 @@ namespace WirelessClient.Manage.Accounts.Carriers
                  }
                 _simpleWebBrowser.Fill("lastName", _objCustomerScreen.txtLastName.Text);
 
-                // The two street lines are joined with no separator between them.
-                _simpleWebBrowser.Fill("street", _objCustomerScreen.txtAddressStreet.Text + _objCustomerScreen.txtAddressStreet2.Text);
+                // The two street lines are joined with a space between them.
+                _simpleWebBrowser.Fill("street", JoinStreet(_objCustomerScreen.txtAddressStreet.Text, _objCustomerScreen.txtAddressStreet2.Text));
                 _simpleWebBrowser.FillAddressCity(_objCustomerScreen.txtAddressCity.Text);
                 _simpleWebBrowser.FillState(_objCustomerScreen.cbxAddressState.Text);
                 _simpleWebBrowser.FillZipCode(_objCustomerScreen.txtAddressZip.Text);
@@ -108,7 +108,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 }
                 _simpleWebBrowser.Fill("lastName", _objCustomerScreen.txtCLastName.Text);
 
-                _simpleWebBrowser.Fill("street", _objCustomerScreen.txtAddressStreet.Text + _objCustomerScreen.txtAddressStreet2.Text);
+                _simpleWebBrowser.Fill("street", JoinStreet(_objCustomerScreen.txtAddressStreet.Text, _objCustomerScreen.txtAddressStreet2.Text));
                 _simpleWebBrowser.FillAddressCity(_objCustomerScreen.txtAddressCity.Text);
                 _simpleWebBrowser.FillState(_objCustomerScreen.cbxAddressState.Text);
                 _simpleWebBrowser.FillZipCode(_objCustomerScreen.txtAddressZip.Text);
@@ -127,6 +127,11 @@ namespace WirelessClient.Manage.Accounts.Carriers
 
         public void CreateActivation()
         {
+        }
+
+        private static string JoinStreet(string street, string street2)
+        {
+            return string.IsNullOrEmpty(street2) ? street : street + " " + street2;
         }
 
         public void OnNavigationComplete(object sender, DWebBrowserEvents2_DocumentCompleteEvent e)
