@@ -163,7 +163,11 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 request.addReturnTable("ww_DBInfo");
                 // The activation finishes in OnIsUsedCNCG, once the server returns the ww_DBInfo
                 // table.
-                SendRequest(new onResponseFunctionPointer( OnIsUsedCNCG),request.ToString());
+                if (!SendRequest(new onResponseFunctionPointer( OnIsUsedCNCG),request.ToString()))
+                {
+                    MessageBox.Show(ResManager.GetString(ResourceMessage.MSG_ERROR_UNEXPECTED));
+                    OnIsUsedCNCG("CONNECTION_LOST");
+                }
             }
             catch
             {
