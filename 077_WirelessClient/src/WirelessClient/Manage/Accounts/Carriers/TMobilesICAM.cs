@@ -52,9 +52,9 @@ namespace WirelessClient.Manage.Accounts.Carriers
             if (_objCustomerScreen.txtSSN.PromptChar != '*')
                 _simpleWebBrowser.Fill("SSN", _objCustomerScreen.txtSSN.Text.Replace("-", ""));
             _simpleWebBrowser.Fill("LNAME", _objCustomerScreen.txtLastName.Text);
-            // Street lines are joined with no separator, so "12 Main St" and "Apt 4" become "12
-            // Main StApt 4".
-            _simpleWebBrowser.Fill("I2KSTREETNAME", _objCustomerScreen.txtAddressStreet.Text + _objCustomerScreen.txtAddressStreet2.Text);
+            // Street lines are joined with a space, so "12 Main St" and "Apt 4" become "12
+            // Main St Apt 4".
+            _simpleWebBrowser.Fill("I2KSTREETNAME", (_objCustomerScreen.txtAddressStreet.Text + " " + _objCustomerScreen.txtAddressStreet2.Text).Trim());
             _simpleWebBrowser.Fill("ZIPCODE", _objCustomerScreen.txtAddressZip.Text);
             _simpleWebBrowser.Fill("HOMETEL", _objCustomerScreen.txtPrimaryPhone.Text);
             // The date field can hold DBNull as well as null, and both are skipped so no
@@ -91,10 +91,11 @@ namespace WirelessClient.Manage.Accounts.Carriers
             if (_simpleWebBrowser.axWebBrowser.LocationURL == @ApplicationClient.Instance.workingWithExternalServices.GetPropertyValue(wscommon.ApplicationProtocol.SERVICE_ICAM, "CUSTOMER_LOOKUP"))
             {
                 _simpleWebBrowser.Fill("FNAME", _objCustomerScreen.txtFirstName.Text);
-                // Unlike AutoFill, this path sends the SSN even when the mask prompt is '*'.
-                _simpleWebBrowser.Fill("SSN", _objCustomerScreen.txtSSN.Text.Replace("-", ""));
+                // As in AutoFill, the SSN is skipped when the mask prompt is '*'.
+                if (_objCustomerScreen.txtSSN.PromptChar != '*')
+                    _simpleWebBrowser.Fill("SSN", _objCustomerScreen.txtSSN.Text.Replace("-", ""));
                 _simpleWebBrowser.Fill("LNAME", _objCustomerScreen.txtLastName.Text);
-                _simpleWebBrowser.Fill("I2KSTREETNAME", _objCustomerScreen.txtAddressStreet.Text + _objCustomerScreen.txtAddressStreet2.Text);
+                _simpleWebBrowser.Fill("I2KSTREETNAME", (_objCustomerScreen.txtAddressStreet.Text + " " + _objCustomerScreen.txtAddressStreet2.Text).Trim());
                 _simpleWebBrowser.Fill("ZIPCODE", _objCustomerScreen.txtAddressZip.Text);
                 _simpleWebBrowser.Fill("HOMETEL", _objCustomerScreen.txtPrimaryPhone.Text);
                 if (_objCustomerScreen.dtpDOB.Value != null && _objCustomerScreen.dtpDOB.Value.GetType() != typeof(DBNull))
