@@ -49,8 +49,8 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 _simpleWebBrowser.Fill("firstName", _objCustomerScreen.txtFirstName.Text);
                 _simpleWebBrowser.Fill("lastName", _objCustomerScreen.txtLastName.Text);
                 _simpleWebBrowser.Fill("middleName", _objCustomerScreen.txtMI.Text);
-                // Only null is tested here, not DBNull, unlike the other carriers.
-                if (_objCustomerScreen.dtpDOB.Value != null)
+                // Both null and DBNull are tested here, like the other carriers.
+                if (_objCustomerScreen.dtpDOB.Value != null && !(_objCustomerScreen.dtpDOB.Value is DBNull))
                 {
                     // Month and day are zero padded to two digits, so 5 March 1980 fills month1
                     // "03", day1 "05" and year1 "1980".
