@@ -61,9 +61,9 @@ namespace WirelessClient.Manage.Accounts.Carriers
                     }
                     else if (numberOfNestedFrames > 0)
                     {
-                        // Recursion returns the nested result at once, even when it is empty, so
-                        // frames after a nested frameset are never searched.
-                        return CreateActivationWithFrame(nestedFramedDoc, frameName, regExpression, returnString);
+                        // A non-empty nested result is returned below; otherwise the search goes on
+                        // with the frames after the nested frameset.
+                        returnString = CreateActivationWithFrame(nestedFramedDoc, frameName, regExpression, returnString);
                     }
                     else
                     {
