@@ -34,6 +34,11 @@ namespace SHDocVw
         OLECMDEXECOPT_DONTPROMPTUSER
     }
 
+    public enum RefreshConstants
+    {
+        REFRESH_NORMAL
+    }
+
     public class WebBrowserClass : IDocumentHost
     {
         internal const int CommandNavigateForward = 1;

@@ -60,7 +60,7 @@ namespace WirelessClient.Manage.Accounts
 
             foreach (string sSignal in sAptSignals)
             {
-                lines = lines.Replace(sSignal, string.Empty);
+                lines = System.Text.RegularExpressions.Regex.Replace(lines, @"(?<![A-Za-z])" + System.Text.RegularExpressions.Regex.Escape(sSignal) + @"(?![A-Za-z])\.?(\s*\d\w*)?", string.Empty);
             }
 
             return lines;
@@ -838,7 +838,7 @@ namespace WirelessClient.Manage.Accounts
 
 		private void btnRefresh_Click(object sender, System.EventArgs e)
 		{
-			object flags = simpleWebBrowser1.axWebBrowser.LocationURL;
+			object flags = (int)SHDocVw.RefreshConstants.REFRESH_NORMAL;
 			simpleWebBrowser1.axWebBrowser.Refresh2(ref flags);
 		}
 
@@ -899,7 +899,7 @@ namespace WirelessClient.Manage.Accounts
                     break;
 
                 case "Refresh":
-                    refURL = this.simpleWebBrowser1.axWebBrowser.LocationURL;
+                    refURL = (int)SHDocVw.RefreshConstants.REFRESH_NORMAL;
                     this.simpleWebBrowser1.axWebBrowser.Refresh2(ref refURL);
                     break;
 
