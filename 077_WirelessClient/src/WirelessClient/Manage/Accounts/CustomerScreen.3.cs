@@ -118,7 +118,7 @@ namespace WirelessClient.Manage.Accounts
             object customerPhoneID = DBNull.Value;
             string customerPhoneName = string.Empty;
             string customerCarrierName = string.Empty;
-            if ((int)optionSetKids.Value == -2)
+            if ((int)optionSetKids.Value == 2)
             {
                 try { customerKidsCount = int.Parse(editorKidsCount.Value.ToString()); }
                 catch { }
@@ -387,7 +387,8 @@ namespace WirelessClient.Manage.Accounts
                             // An empty credit limit is stored as 0 in the grid.
                             selectedCustomerRecord.Cells["CreditLimit"].Value = Convert.ToInt32(Convert.ToInt32(String.IsNullOrEmpty(txtCreditLimit.Value.ToString())?"0":txtCreditLimit.Value.ToString()));
                         }
-                        selectedCustomerRecord.Cells["Representative"].Value = ((User)cmbCustomers.SelectedItem).ID;
+                        if (cmbCustomers.SelectedItem != null)
+                            selectedCustomerRecord.Cells["Representative"].Value = ((User)cmbCustomers.SelectedItem).ID;
                         selectedCustomerRecord.Cells["AddressStreetOne"].Value = txtAddressStreet.Text;
                         selectedCustomerRecord.Cells["AddressStreetTwo"].Value = txtAddressStreet2.Text;
                         selectedCustomerRecord.Cells["AddressCity"].Value = txtAddressCity.Text;
@@ -510,6 +511,7 @@ namespace WirelessClient.Manage.Accounts
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                             this.Cursor = System.Windows.Forms.Cursors.Default;
                             ApplicationClient.WriteExceptionToLog(Ex);
+                            MessageBox.Show(Ex.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
                     }
