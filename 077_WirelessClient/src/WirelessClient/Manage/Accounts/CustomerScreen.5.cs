@@ -196,7 +196,7 @@ namespace WirelessClient.Manage.Accounts
                             this.txtTaxID.PromptChar = '*';
                             // The mask keeps the last four digits, padding short values. For
                             // example, "987" becomes "**-***0987".
-                            this.txtTaxID.Value = "**-***" + ssnOriginal.PadLeft(4, '0');
+                            this.txtTaxID.Value = "**-***" + (ssnOriginal.Length > 4 ? ssnOriginal.Substring(ssnOriginal.Length - 4) : ssnOriginal.PadLeft(4, '0'));
                         }
                     }
                     try
@@ -549,7 +549,7 @@ namespace WirelessClient.Manage.Accounts
                         if (string.Empty != ssnOriginal)
                         {
                             this.txtTaxID.PromptChar = '*';
-                            this.txtTaxID.Value = "**-***" + ssnOriginal.PadLeft(4, '0');
+                            this.txtTaxID.Value = "**-***" + (ssnOriginal.Length > 4 ? ssnOriginal.Substring(ssnOriginal.Length - 4) : ssnOriginal.PadLeft(4, '0'));
                         }
                     }
                     try
