@@ -222,7 +222,9 @@ namespace WirelessClient.Manage.Accounts
 					if (locationItem.Active && locationItem.LocationTypeID == 4)
 					{//STORE
 						MelreVex.Wireless.Business.LocationItem locationItemDistrict = GetDistrict(locationItems, locationItem.ParentID);
-						districts.Rows.Add(false, locationItem.DisplayName, locationItem.ID, locationItemDistrict.DisplayName, locationItemDistrict.ID);
+						districts.Rows.Add(false, locationItem.DisplayName, locationItem.ID,
+							locationItemDistrict == null ? (object)DBNull.Value : locationItemDistrict.DisplayName,
+							locationItemDistrict == null ? (object)DBNull.Value : locationItemDistrict.ID);
 					}
 				}
 
@@ -294,6 +296,8 @@ namespace WirelessClient.Manage.Accounts
 			}
 			catch (Exception ex)
 			{
+				ApplicationClient.WriteExceptionToLog(ex);
+				MessageBox.Show(ex.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 		public void onSaveSubDealer(string response)
@@ -336,8 +340,13 @@ namespace WirelessClient.Manage.Accounts
 						}
 					}
 				}
-				catch
+				catch (Exception e)
 				{
+					ApplicationClient.WriteExceptionToLog(e);
+					// Unbind the grid so a later save leaves the stored assignments untouched
+					// and the next tab activation loads them again.
+					gridDistricts.DataSource = null;
+					districts = null;
 				}
 		}
 		private bool CheckSubDealersSave()
@@ -561,14 +570,26 @@ namespace WirelessClient.Manage.Accounts
 		{
 			// This runs on the worker thread and reads the zip that was written to the text box
 			// before the thread started.
-			QUAVIRA.WhitePages.ZipData data = QUAVIRA.WhitePages.ZipDataService.GetZipDataOnZipCode(txtAddressZip.Text);
-			if (data != null)
+			try
 			{
-				txtAddressCity.Text = data.CITY;
-				this.cbxAddressState.SelectedIndex = this.cbxAddressState.FindString(data.ABBR);
-			}
+				string zipCode = null;
+				this.Invoke((MethodInvoker)delegate { zipCode = txtAddressZip.Text; });
+				QUAVIRA.WhitePages.ZipData data = QUAVIRA.WhitePages.ZipDataService.GetZipDataOnZipCode(zipCode);
+				this.Invoke((MethodInvoker)delegate
+				{
+					if (data != null)
+					{
+						txtAddressCity.Text = data.CITY;
+						this.cbxAddressState.SelectedIndex = this.cbxAddressState.FindString(data.ABBR);
+					}
 
-			Cursor.Current = System.Windows.Forms.Cursors.Default;
+					Cursor.Current = System.Windows.Forms.Cursors.Default;
+				});
+			}
+			catch (InvalidOperationException)
+			{
+				// The screen was closed during the lookup.
+			}
 		}
 
 		void timer_Tick(object sender, EventArgs e)
@@ -747,7 +768,8 @@ namespace WirelessClient.Manage.Accounts
 			}
 
 			//Load features 
-			CustomerProductFeaturesSchema schema = new ProductFeaturesManager().LoadCustomerFeatures(string.IsNullOrEmpty(customerID) ? -1 : int.Parse(customerID));
+			int customerKey;
+			CustomerProductFeaturesSchema schema = new ProductFeaturesManager().LoadCustomerFeatures(int.TryParse(customerID, out customerKey) ? customerKey : -1);
 			
 			gridFeatureCategories.DataSource = schema;
 
