@@ -66,7 +66,7 @@ namespace WirelessClient.Manage.Accounts
         /// <summary>
         /// Runs only once per screen, because a customer object already present makes it return at
         /// once. An empty customerID starts a new customer with ID 0 and an empty, editable list;
-        /// any exception is logged rather than shown.
+        /// any exception is logged and shown, and the customer is left unset so the next load tries again.
         /// </summary>
         void LoadPreCash()
         {
@@ -115,6 +115,9 @@ namespace WirelessClient.Manage.Accounts
             catch (Exception x)
             {
                 ApplicationClient.WriteExceptionToLog(x);
+                customer = null;
+                MessageBox.Show(x.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK,
+                    MessageBoxIcon.Hand);
             }
         }
 
