@@ -595,10 +595,12 @@ namespace WirelessClient.Manage.Accounts {
         }
 
         protected override void Dispose(bool disposing) {
-            // Only the designer components container is disposed here; the composition container
-            // is not.
+            // The designer components container and the composition container are disposed here.
             if (disposing && components != null) {
                 components.Dispose();
+            }
+            if (disposing && _container != null) {
+                _container.Dispose();
             }
             base.Dispose(disposing);
         }
