@@ -45,6 +45,7 @@ namespace WirelessClient.Manage.Admin.UserAccessControl
         private Button btnSave;
         private Label label2;
         private bool v_CurrentUserPermissionChanged;
+        private int v_CurrentUserIndex = -1;
 		private System.ComponentModel.IContainer components;
 
 		public ApplicationPermissionManager(ApplicationClient applicationClient)
@@ -623,6 +624,14 @@ namespace WirelessClient.Manage.Admin.UserAccessControl
 			// Only a change made while the combo has focus reloads data, so selection changes
 			// caused by binding or code are ignored here.
 			if(cbxUsers.Focused ==false) return;
+			// With unsaved changes the previous user is selected again, as the dropdown does.
+			if(this.CurrentUserPermissionChanged == true)
+			{
+				if(cbxUsers.SelectedIndex == v_CurrentUserIndex) return;
+				cbxUsers.SelectedIndex = v_CurrentUserIndex;
+				MessageBox.Show(ResManager.GetString(ResourceMessage.USERACCESSCONTROL_NO_SWITCH_USERS,new object[1]{this.cbxUsers.Text}));
+				return;
+			}
 			LoadUserData();
 			this.CurrentUserPermissionChanged = false;
 		}
@@ -637,6 +646,7 @@ namespace WirelessClient.Manage.Admin.UserAccessControl
 			// The permission manager is cleared first, so stores from the previous user are not
 			// carried over.
 			this.pm.Clear();
+			this.v_CurrentUserIndex = this.cbxUsers.SelectedIndex;
 			this.tvPermissions.SelectedNode = this.tvPermissions.Nodes[0];
 			this.LoadUserStores();
 			this.LoadUserPermissions();
