@@ -21,6 +21,10 @@ namespace WirelessClient.Manage.Admin.UserAccessControl
 	{
 		
 		OnScreenFunctionPermissionManager osfpmManager;
+        private DataRow pendingAddRow;
+        private int pendingAddStoreID;
+        private String pendingAddStoreName;
+        private DataRow pendingDeleteRow;
         private DataView dvUserStores;
         private System.Windows.Forms.ComboBox cbxUsers;
         private System.Windows.Forms.Label lblUserName;
@@ -274,7 +278,7 @@ namespace WirelessClient.Manage.Admin.UserAccessControl
                     }
                     loadStorePermissions();
 
-                    dvUserStores.RowFilter = "username='" + this.cbxUsers.Text + "'";
+                    dvUserStores.RowFilter = "username='" + this.cbxUsers.Text.Replace("'", "''") + "'";
                 }
                 catch { }
 
@@ -319,12 +323,14 @@ namespace WirelessClient.Manage.Admin.UserAccessControl
             Int64 storeID = Convert.ToInt64(((DataRowView)lbxAllStores.SelectedItem)["ID"]);
             String storeName = Convert.ToString(this.lbxAllStores.Text); 
             DataView dv = new DataView(ApplicationClient.dataset.vw_user_StorePermissions);
-            dv.RowFilter = "username='" + userName + "' AND storeid=" + storeID; 
+            dv.RowFilter = "username='" + userName.Replace("'", "''") + "' AND storeid=" + storeID; 
 
             if (dv.Count == 0) // Member not found
             {
                 
-                ApplicationClient.dataset.vw_user_StorePermissions.Rows.Add(new object[] {userName, storeID, storeName});
+                pendingAddRow = ApplicationClient.dataset.vw_user_StorePermissions.Rows.Add(new object[] {userName, storeID, storeName});
+                pendingAddStoreID = Convert.ToInt32(storeID);
+                pendingAddStoreName = storeName;
 
                 // Save in database
                 InsertMessage imsg = new InsertMessage("SYS_StorePermissions");
@@ -349,14 +355,16 @@ namespace WirelessClient.Manage.Admin.UserAccessControl
         {
             this.btnDeleteStores.Enabled = true;
             this.btnAddStore.Enabled = true;
+            bool stored = false;
 
             if (TryResponse(response))
             {
                 ResponseMessage resp = ResponseMessage.RestoreObject(response);
                 if (resp.Status == ResponseMessage.OperationSucceeded)
                 {
-                    int storeID = Convert.ToInt32(((DataRowView)lbxAllStores.SelectedItem)["ID"]);
-                    String storeName = Convert.ToString(this.lbxAllStores.Text); 
+                    stored = true;
+                    int storeID = pendingAddStoreID;
+                    String storeName = pendingAddStoreName; 
 
                     if (cbxUsers.Text == applicationClient.UserName)
                     {
@@ -364,11 +372,18 @@ namespace WirelessClient.Manage.Admin.UserAccessControl
                     }
                 }
             }
+
+            if (!stored && pendingAddRow != null && pendingAddRow.RowState != DataRowState.Detached)
+            {
+                ApplicationClient.dataset.vw_user_StorePermissions.Rows.Remove(pendingAddRow);
+            }
         }
 
         private void btnDeleteStores_Click(object sender, EventArgs e)
         {
             int iStoreID = Convert.ToInt32(lbxUserStores.SelectedValue);
+            DataRowView drvSelected = lbxUserStores.SelectedItem as DataRowView;
+            pendingDeleteRow = drvSelected != null ? drvSelected.Row : null;
 
             RequestMessage rqMsgDel = new RequestMessage("sp_execute", "spUserStorePermissionsRecordDelete");
             rqMsgDel.addParameter("UserName", this.cbxUsers.Text);
@@ -400,7 +415,8 @@ namespace WirelessClient.Manage.Admin.UserAccessControl
 
                     if (Convert.ToInt32(ds.Tables["ww_ErrorMessage"].Rows[0]["ErrorCode"]) == 0)
                     {
-                        this.dvUserStores.Delete(this.lbxUserStores.SelectedIndex);
+                        if (pendingDeleteRow != null)
+                            pendingDeleteRow.Delete();
                     }
 
                 } catch { }
@@ -414,7 +430,7 @@ namespace WirelessClient.Manage.Admin.UserAccessControl
 
         private void cbxUsers_SelectedIndexChanged(object sender, EventArgs e)
         {
-            dvUserStores.RowFilter = "username='" + this.cbxUsers.Text + "'";
+            dvUserStores.RowFilter = "username='" + this.cbxUsers.Text.Replace("'", "''") + "'";
         }
 
     }
