@@ -23,7 +23,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
 
 
         private String username = String.Empty;
-        private String strOldPassword = "";
+        private String strOldPassword = null;
         private int iTries = 3;
 
         public ChangeOfPasswordWPF(ApplicationClient applicationClient, String userName)
