@@ -86,9 +86,11 @@ namespace WirelessClient.Manage.Admin.UserManagement
 		{
 			// Always takes the first reader. With no reader attached, CurrentReader keeps its
 			// previous value, which may be null.
+			ReaderCollection previousReaders = _readers;
 			_readers = ReaderCollection.GetReaders();
 			if (_readers.Count > 0)
 				CurrentReader = _readers[0];
+			DisposeReaders(previousReaders, CurrentReader);
 			// If the control already exists, only its reader is rebound, so the event handlers are
 			// not attached twice.
 			if (_enrollmentControl != null)
@@ -117,9 +119,12 @@ namespace WirelessClient.Manage.Admin.UserManagement
 
 		private void enrollment_OnStartEnroll(DPCtlUruNet.EnrollmentControl _enrollmentControl, DPUruNet.Constants.ResultCode result, int fingerPosition)
 		{
+			ReaderCollection previousReaders = _readers;
 			_readers = ReaderCollection.GetReaders();
 			if (_readers.Count > 0)
 				CurrentReader = _readers[0];
+			_enrollmentControl.Reader = CurrentReader;
+			DisposeReaders(previousReaders, CurrentReader);
 
 			btnCancel.Visible = true;
 			btnOK.Visible = false;
@@ -227,6 +232,9 @@ namespace WirelessClient.Manage.Admin.UserManagement
 		private void frmEnrollment_Closed(object sender, EventArgs e)
 		{
 			_enrollmentControl.Cancel();
+			DisposeReaders(_readers, CurrentReader);
+			if (CurrentReader != null)
+				CurrentReader.Dispose();
 			var tbl = FingerPrintsManager.CreateEnrolledFingersTable(FmdsInternalDictionary.Keys.ToArray());
 			mainForm.gridEnrolledFingers.DataSource = tbl;
 		}
@@ -234,6 +242,15 @@ namespace WirelessClient.Manage.Admin.UserManagement
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			Close();
+		}
+
+		private static void DisposeReaders(ReaderCollection readers, Reader keep)
+		{
+			if (readers == null)
+				return;
+			foreach (Reader reader in readers)
+				if (reader != keep)
+					reader.Dispose();
 		}
 
 		void onUpdateResponse(string response)
