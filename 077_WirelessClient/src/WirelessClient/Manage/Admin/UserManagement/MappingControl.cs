@@ -37,7 +37,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
         internal string OperatorID
         {
             get { return edOperatorID.Text; }
-            set { edOperatorID.Text = value; }
+            set { edOperatorID.Text = value; savedOperatorID = value ?? String.Empty; }
         }
 
         internal String DealerCodeRawXml
@@ -263,7 +263,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
                 // Only rows above the checked row are compared. With stores 5, 7, 5 in rows 0 to
                 // 2, only row 2 is reported. Every location cell must hold an int, or the casts
                 // throw. The template add row seeds -1 for that reason.
-                if (row != checkedRow && checkedRow.Index > row.Index &&
+                if (row != checkedRow && checkedRow.Index > row.Index && IsLocationAssigned(checkedRow) &&
                     (int)row.Cells[colNameLocationId].Value == (int)checkedRow.Cells[colNameLocationId].Value)
                 {
                     return true;
