@@ -389,7 +389,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
                 request.addParameter("State", this.cbState.Text);
                 request.addParameter("HomePhone", edHomePhone.Text);
                 request.addParameter("AdditionalPhone", edAdditionalPhone.Text);
-                request.addParameter("email", this.edEmail.Text.Trim());
+                request.addParameter("email", this.edEmail.Text.Trim() == emailPlaceHolder ? String.Empty : this.edEmail.Text.Trim());
                 if (UltraComboBoxHelper.IsNullSelected(this.viewSaleCommissionProfile))
                 {
                     // "MESSAGE.NULL" is the text marker this request format uses for a null
