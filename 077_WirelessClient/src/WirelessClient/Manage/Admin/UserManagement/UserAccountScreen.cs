@@ -422,7 +422,8 @@ namespace WirelessClient.Manage.Admin.UserManagement
             try
             {
                 SetSelectedStore(cbxUserStores, Convert.ToInt32(selectedUser.Cells["default_store_id"].Value));
-                SetSelectedStore(cbxUserHomeStores, Convert.ToInt32(selectedUser.Cells["home_store_id"].Value));
+                if (!string.IsNullOrEmpty(Convert.ToString(selectedUser.Cells["home_store_id"].Value)))
+                    SetSelectedStore(cbxUserHomeStores, Convert.ToInt32(selectedUser.Cells["home_store_id"].Value));
                 // This reuses SetSelectedStore for the language combo because it selects by an
                 // integer value member.
                 SetSelectedStore(cbUserLanguage, Convert.ToInt32(selectedUser.Cells["LanguageID"].Value));
