@@ -172,6 +172,7 @@ namespace WirelessClient.Manage.Alreren
 				// the final value of response.
 				DoModal(waitDialg);
 				while (!ar.IsCompleted)Application.DoEvents();
+				ParseFinished -= waitDialg.OnWaitFinished;
 
 				ProcessResult();
 			}
@@ -240,9 +241,9 @@ namespace WirelessClient.Manage.Alreren
 					{
 						ApplicationClient.WriteExceptionToLog(wExc);
 						response = null;
-						MessageBox.Show(this,wExc.Message,ResManager.DefaultMessageCaption,
-							MessageBoxButtons.OK,MessageBoxIcon.Error);
-						this.Close();
+						this.Invoke(new MethodInvoker(() => MessageBox.Show(this,wExc.Message,ResManager.DefaultMessageCaption,
+							MessageBoxButtons.OK,MessageBoxIcon.Error)));
+						this.Invoke(new MethodInvoker(this.Close));
 						return;
 					}
 					catch(Exception ep)
@@ -250,11 +251,11 @@ namespace WirelessClient.Manage.Alreren
 						ApplicationClient.WriteExceptionToLog(ep);
 						response = null;
 
-						DialogResult dr = MessageBox.Show( this,ResManager.GetString(ResourceMessage.ErrorOccuredDoUWantToRetry),
-							ResManager.DefaultMessageCaption,MessageBoxButtons.RetryCancel,MessageBoxIcon.Question);
+						DialogResult dr = (DialogResult)this.Invoke(new Func<DialogResult>(() => MessageBox.Show( this,ResManager.GetString(ResourceMessage.ErrorOccuredDoUWantToRetry),
+							ResManager.DefaultMessageCaption,MessageBoxButtons.RetryCancel,MessageBoxIcon.Question)));
 						if(DialogResult.Cancel == dr)
 						{
-							this.Close();
+							this.Invoke(new MethodInvoker(this.Close));
 							return;
 						}
 					}
@@ -514,7 +515,7 @@ namespace WirelessClient.Manage.Alreren
 
 				if (el is mshtml.HTMLAnchorElement && el.title != null)
 				{
-					if ("logout" == el.title.ToLower() || "logout" == el.className.ToLower())
+					if ("logout" == el.title.ToLower() || (el.className != null && "logout" == el.className.ToLower()))
 					{
 						mshtml.HTMLAnchorElement link = el as mshtml.HTMLAnchorElement;
 						if (link != null)
