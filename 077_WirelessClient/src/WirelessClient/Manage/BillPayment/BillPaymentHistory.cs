@@ -519,7 +519,7 @@ namespace WirelessClient.Manage.BillPayment
             // exportPaymentAccountNumber
             // 
             this.exportPaymentAccountNumber.Caption = "Account Number";
-            this.exportPaymentAccountNumber.ColumnName = "AccountName";
+            this.exportPaymentAccountNumber.ColumnName = "AccountNumber";
             this.exportPaymentAccountNumber.Format = "@";
             // 
             // exportAmount
@@ -910,6 +910,7 @@ namespace WirelessClient.Manage.BillPayment
 
         private void MakePayment(BillerEntity biller, string accountNumber)
         {
+            this._defaultBill = 0;
             MakePayment makePaymentForm = new MakePayment(this.CurSelCustomer, this._evbeLixCustomerID, biller, null, accountNumber);
 
             makePaymentForm.Closed += new EventHandler(this.OnMakePayment_Closed);
@@ -920,6 +921,7 @@ namespace WirelessClient.Manage.BillPayment
         private void MakePayment(BillEntity bill)
         {
             int billViewIndex = this.GetBillViewIndex(bill);
+            this._defaultBill = billViewIndex;
 
             MakePayment makePaymentForm = new MakePayment(this.CurSelCustomer, this._evbeLixCustomerID, null, bill, "");
 
@@ -937,7 +939,7 @@ namespace WirelessClient.Manage.BillPayment
             // grids as they were.
             if (makePaymentForm.TenderComplete)
             {
-                this.GetCurSelCustomerBillPaymentInfo(0, 0);
+                this.GetCurSelCustomerBillPaymentInfo(this._defaultBill, 0);
             }
         }
 
