@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 using MelreVex.Wireless.Client;
@@ -70,9 +71,9 @@ namespace WirelessClient.Manage.BillPayment
 			BillEntity[] bills = Call.EndInvoke(ref  evbeLixCustomerID,Result);	
 
 			// The general finished notice always fires before the result-specific event.
-			if (BillPaymentOperationFinished != null)
-				BillPaymentOperationFinished(BillPaymentOperationFinished,new EventArgs());
-			BillPaymentOperationFinished = null;
+			EventHandler finished = Interlocked.Exchange<EventHandler>(ref BillPaymentOperationFinished, null);
+			if (finished != null)
+				finished(finished,new EventArgs());
 
 
 			FindCustomerWithPaymentsFinished(FindCustomerWithPaymentsFinished, new CustomerWithPaymentsActionEventArgs(bills , evbeLixCustomerID));  
@@ -119,9 +120,9 @@ namespace WirelessClient.Manage.BillPayment
 
 			BillerEntity[] billers = Call.EndInvoke(Result);
 
-			if (BillPaymentOperationFinished != null)
-				BillPaymentOperationFinished(null,new EventArgs());
-			BillPaymentOperationFinished = null;
+			EventHandler finished = Interlocked.Exchange<EventHandler>(ref BillPaymentOperationFinished, null);
+			if (finished != null)
+				finished(null,new EventArgs());
 
 
 			FindBillersFinished(null, new BillersActionEventArgs(billers));  
@@ -175,9 +176,9 @@ namespace WirelessClient.Manage.BillPayment
 
 			BillerEntity biller = Call.EndInvoke(Result);
 
-			if (BillPaymentOperationFinished != null)
-				BillPaymentOperationFinished(null,new EventArgs());
-			BillPaymentOperationFinished = null;
+			EventHandler finished = Interlocked.Exchange<EventHandler>(ref BillPaymentOperationFinished, null);
+			if (finished != null)
+				finished(null,new EventArgs());
 
 
 			AddBillerFinished(null, new BillerActionEventArgs(biller));  
@@ -227,9 +228,9 @@ namespace WirelessClient.Manage.BillPayment
 
 			PaymentReceiptInfo rcpt = Call.EndInvoke(Result);
 
-			if (BillPaymentOperationFinished != null)
-				BillPaymentOperationFinished(null,new EventArgs());
-			BillPaymentOperationFinished = null;
+			EventHandler finished = Interlocked.Exchange<EventHandler>(ref BillPaymentOperationFinished, null);
+			if (finished != null)
+				finished(null,new EventArgs());
 
 
 			GetPaymentReceiptInfoFinished(null, new PaymentReceiptInfoActionEventArgs(rcpt));  
@@ -276,9 +277,9 @@ namespace WirelessClient.Manage.BillPayment
 
 			BillerEntity biller = Call.EndInvoke(Result);
 
-			if (BillPaymentOperationFinished != null)
-				BillPaymentOperationFinished(null,new EventArgs());
-			BillPaymentOperationFinished = null;
+			EventHandler finished = Interlocked.Exchange<EventHandler>(ref BillPaymentOperationFinished, null);
+			if (finished != null)
+				finished(null,new EventArgs());
 
 
 			GetBillerFinished(null, new BillerActionEventArgs(biller));  
@@ -293,8 +294,9 @@ namespace WirelessClient.Manage.BillPayment
 		/// </summary>
 		private static void OnServiceError()
 		{
-			BillPaymentOperationFinished(null,new EventArgs());
-			BillPaymentOperationFinished = null;
+			EventHandler finished = Interlocked.Exchange<EventHandler>(ref BillPaymentOperationFinished, null);
+			if (finished != null)
+				finished(null,new EventArgs());
 			MessageBox.Show(ResManager.GetString(ResourceMessage.ServiceIsUnavailable), "Service Unavailable", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 	}
