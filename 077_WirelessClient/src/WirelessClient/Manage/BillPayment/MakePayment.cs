@@ -97,9 +97,9 @@ namespace WirelessClient.Manage.BillPayment
 			if(sName.Length > 0)
 				_nameOnBill = _nameOnBill + sName + " ";
 
-			// The cast gives null when MI is not a string, and Length then throws.
+			// The cast gives null when MI is not a string, so null is checked before Length.
 			sName = _customer.MI as string;
-			if(sName.Length > 0)
+			if(sName != null && sName.Length > 0)
 				_nameOnBill += sName;
 
 			_dteDueDate.DateTime = DateTime.Now;
@@ -456,14 +456,14 @@ namespace WirelessClient.Manage.BillPayment
 
 		private bool ValidateAllEditableField()
 		{
-			if(_tbFriendlyName.Text.Trim()  == "")
+			if(_tbFriendlyName.Text.Trim()  == "" || _tbFriendlyName.Text.IndexOf('^') >= 0)
 			{
 				MessageBox.Show(ResManager.GetString(ResourceMessage.BPInputFriendlyName),ResManager.DefaultMessageCaption,MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				_tbFriendlyName.Focus();
 				return false;
 			}
 
-			if(_tbAccountNumber.Text.Trim()  == "")
+			if(_tbAccountNumber.Text.Trim()  == "" || _tbAccountNumber.Text.IndexOf('^') >= 0)
 			{
 				MessageBox.Show(ResManager.GetString(ResourceMessage.BPInputAccountNumber),ResManager.DefaultMessageCaption,MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				_tbAccountNumber.Focus();
@@ -479,8 +479,8 @@ namespace WirelessClient.Manage.BillPayment
 				return false;
 			}
 
-			// Zero is rejected, but a negative amount passes this check.
-			if(System.Convert.ToDouble(this._curbCost.Value) == 0)
+			// Zero and negative amounts are rejected.
+			if(System.Convert.ToDouble(this._curbCost.Value) <= 0)
 			{
 				MessageBox.Show(ResManager.GetString(ResourceMessage.BPInputPaymentAmount),ResManager.DefaultMessageCaption,MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				_curbCost.Focus();
@@ -550,9 +550,8 @@ namespace WirelessClient.Manage.BillPayment
 				if((_biller != null))
 					BillerID = _biller.ID;
 				
-				// Caret-separated record passed with the payment line; field order is fixed, so a
-				// caret typed in the friendly name, account number or customer name shifts every
-				// later field.
+				// Caret-separated record passed with the payment line; field order is fixed, so
+				// ValidateAllEditableField refuses a caret in the friendly name or account number.
 				string info = "BillPayment" + "^" +
 							  _evbeLixCustomerID.ToString() + "^" +
 							  BillID.ToString() + "^" +
