@@ -260,7 +260,12 @@ namespace WirelessClient.Manage.BillPayment
 		{
 			// The binding position of the collection follows the grid's active row, so it picks
 			// the row the user highlighted.
-			SelectedBiller = (MelreVex.Wireless.Business.Entities.BillPayment.BillerEntity)_billerCC.Collection[this.BindingContext[_billerCC.Collection].Position];
+			int position = this.BindingContext[_billerCC.Collection].Position;
+			if (position < 0)
+			{
+				return;
+			}
+			SelectedBiller = (MelreVex.Wireless.Business.Entities.BillPayment.BillerEntity)_billerCC.Collection[position];
 			// The account number is read from the box as it is now, which may differ from the text
 			// used for the search.
 			AccountNumber = _tbAccountNumber.Text.Trim();
