@@ -25,6 +25,7 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
         private System.Data.DataTable tblBusinessTypesAndAll;
         private WW.Controls.SelectBox sbxSource;
         private CommonLibrary.Permissions.ScreenFunctionPermissionManager sfpManager;
+        private string pendingDeleteBan;
 		#region constructor
 
         public BusinessAddressBookScreen(ApplicationClient applicationClient)
@@ -543,6 +544,7 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 			int ban=Convert.ToInt32(this.dgBusinesses.Selected.Rows[0].Cells["BAN"].Value);
 			wscommon.DeleteMessage deleteMessage = new wscommon.DeleteMessage("BusinessAddressBook");
 			deleteMessage.Where=" BAN="+ban.ToString();
+			pendingDeleteBan = System.Convert.ToString(this.dgBusinesses.Selected.Rows[0].Cells["BAN"].Value);
 
 			// Delete stays disabled until onDelete answers, so the same row cannot be sent twice.
 			if (SendRequest(new WirelessClient.WirelessBaseForm.onResponseFunctionPointer(onDelete), deleteMessage.ToString()))
@@ -834,9 +836,9 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 					{
                         foreach (DataRow row in this.dataset.BusinessAddressBook.Rows)
                         {
-                            // Matches against the grid selection at the moment the response
-                            // arrives. It is not the selection made when the delete was sent.
-                            if (row["BAN"].ToString() == System.Convert.ToString(this.dgBusinesses.Selected.Rows[0].Cells["BAN"].Value))
+                            // Matches against the BAN recorded when the delete was sent, not the
+                            // grid selection at the moment the response arrives.
+                            if (row["BAN"].ToString() == pendingDeleteBan)
                             {
                                 row.Delete();
                                 break;
@@ -879,6 +881,7 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 					// Cleared before the merge, so old results never mix with new ones even when
 					// the response holds no rows.
 					dataset.BusinessAddressBook.Clear();
+					dataset.BusinessesAndTypes.Clear();
 
                     using (System.Data.DataSet ds = new System.Data.DataSet())
                     {
