@@ -92,9 +92,9 @@ namespace WirelessClient.Manage.CashRegisterReceipt
 
 		private void PrintCustomLine(string lineName, string value)
 		{
-			// The value wraps to the width left after the label and its column, and continuation
+			// The value wraps to the width left after the label column, and continuation
 			// lines are printed under the value column.
-			var lineValues = PrepareText(value, iWidth - (lineName.Length + iPad41));
+			var lineValues = PrepareText(value, iWidth - iPad41);
 			PrintLine(lineName.PadRight(iPad41) + lineValues[0].PadLeft(padLeft));
 			var notesSkipFirst = lineValues.Where((val, indx) => indx != 0).ToArray();
 			foreach (string line in notesSkipFirst)
