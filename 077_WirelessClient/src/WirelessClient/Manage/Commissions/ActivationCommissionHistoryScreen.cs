@@ -342,7 +342,7 @@ namespace WirelessClient.Manage.Commissions
             e.Layout.Bands[0].Columns["ContractTermId"].Hidden = true;
 
             // Fill the Store ValueList
-            Infragistics.Win.ValueList storeValueList = this.dgHistory.DisplayLayout.ValueLists[0];
+            Infragistics.Win.ValueList storeValueList = new Infragistics.Win.ValueList();
             foreach (DataRow Row in ApplicationClient.dataset.stores.Rows)
             {
                Infragistics.Win.ValueListItem vli = new Infragistics.Win.ValueListItem();
@@ -350,11 +350,11 @@ namespace WirelessClient.Manage.Commissions
                vli.DisplayText = Convert.ToString(Row["Nick"]);
                storeValueList.ValueListItems.Add(vli);
             }
-            // Adds the list again after it has been filled; storeID then binds to index 0.
+            // Adds the list to the layout after it has been filled; storeID then binds to it.
             this.dgHistory.DisplayLayout.ValueLists.Add(storeValueList);
             // Keys are integer store IDs, so a storeID cell must hold an int to show the store
             // nick rather than the raw number.
-            e.Layout.Bands[0].Columns["storeID"].ValueList = this.dgHistory.DisplayLayout.ValueLists[0];
+            e.Layout.Bands[0].Columns["storeID"].ValueList = storeValueList;
 
 
             Infragistics.Win.ValueList vlComm = new Infragistics.Win.ValueList();
