@@ -259,6 +259,11 @@ namespace WirelessClient.Manage.Commissions
                 if (columnsCount < Convert.ToInt32(this.SelectedTemplate.Note))
                     columnsCount = Convert.ToInt32(this.SelectedTemplate.Note);
             }
+            foreach (ReconciliationTemplateCommissionType rctct in this.SelectedTemplate.CommissionTypesSettings)
+            {
+                if (rctct.CollNumber != string.Empty && columnsCount < Convert.ToInt32(rctct.CollNumber))
+                    columnsCount = Convert.ToInt32(rctct.CollNumber);
+            }
 
             // The sheet names are only checked for being non-empty here. The chosen sheet is
             // looked up by name after the workbook is opened below.
@@ -385,6 +390,13 @@ namespace WirelessClient.Manage.Commissions
             {
                 MessageBox.Show(ResManager.GetString(ResourceMessage.ReconciliationAdditionalInformation0), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ApplicationClient.WriteExceptionToLog(ex);
+                _Book.Close(false, Missing.Value, Missing.Value);
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(_Book);
+                _Book = null;
+                _Xcl.Quit();
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(_Xcl);
+                _Xcl = null;
+                GC.Collect();
                 return false;
             }
 
@@ -509,6 +521,11 @@ namespace WirelessClient.Manage.Commissions
         private string[] getWorkSheets(string FileName)
         {
             string[] _names = new string[0];
+            ArrayList existingExcelIds = new ArrayList();
+            foreach (Process existingProcess in Process.GetProcessesByName("EXCEL"))
+            {
+                existingExcelIds.Add(existingProcess.Id);
+            }
             try
             {
                 Object oXLApplication = Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application"));
@@ -536,14 +553,14 @@ namespace WirelessClient.Manage.Commissions
             }
             finally
             {
-                // Every process named EXCEL is killed here, including Excel windows the user
-                // opened separately. This also kills the instance started above, since it is never
-                // closed explicitly.
+                // Every process named EXCEL that was not running before this call is killed here.
+                // This kills the instance started above, since it is never closed explicitly.
                 Process[] myProcesses = Process.GetProcessesByName("EXCEL");
                 foreach (Process myProcess in myProcesses)
                 {
                     string exeName = myProcess.ProcessName;
-                    myProcess.Kill();
+                    if (!existingExcelIds.Contains(myProcess.Id))
+                        myProcess.Kill();
                 }
             }
 
@@ -694,6 +711,8 @@ namespace WirelessClient.Manage.Commissions
                     }
                     else
                     {
+                        this.MatchingFinished.Invoke(this, new EventArgs());
+                        this.MatchingFinished = null;
                         MessageBox.Show(this, ResManager.GetString(ResourceMessage.TransactionsFromToDateAdditionalInformation), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
