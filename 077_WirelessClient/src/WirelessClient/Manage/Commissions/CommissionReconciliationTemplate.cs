@@ -1583,7 +1583,8 @@ namespace WirelessClient.Manage.Commissions
                     return false;
                 }
             }
-            return true;
+            int tmpValue;
+            return int.TryParse(s, out tmpValue);
         }
 
 		private void TemplateModify()
@@ -1616,8 +1617,8 @@ namespace WirelessClient.Manage.Commissions
                 MessageBox.Show(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.LastRowMustBeANumber));
                 return;
             }
-            // Convert.ToInt32 is safe here because IsNumber has already passed. Very long digit
-            // strings, however, can still overflow and throw.
+            // Convert.ToInt32 is safe here because IsNumber has already passed, and IsNumber
+            // also rejects digit strings too large for an int.
             if (Convert.ToInt32(this.txt_FirstRow.Text) > Convert.ToInt32(this.txt_LastRow.Text))
             {
                 MessageBox.Show(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.FirstRowMustBeLessEqualthenLastRow), MelreVex.Wireless.Client.ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1686,7 +1687,7 @@ namespace WirelessClient.Manage.Commissions
 
             // Every mapped field and every commission-type row draws on one shared table of
             // indexes. Two fields that point at the same column therefore count as a duplicate,
-            // even SIM and ESN, despite what the on-screen hint about them says.
+            // except SIM and ESN, which may share one column as the on-screen hint says.
             Hashtable indexHash = new Hashtable();
             try
             {
@@ -1695,7 +1696,10 @@ namespace WirelessClient.Manage.Commissions
                 toMuchFieldIndex |= !CheckFieldIndex(ref indexHash, this.txt_AccountName.Text);
                 toMuchFieldIndex |= !CheckFieldIndex(ref indexHash, this.txt_Phone.Text);
                 toMuchFieldIndex |= !CheckFieldIndex(ref indexHash, this.txt_ESN.Text);
-                toMuchFieldIndex |= !CheckFieldIndex(ref indexHash, this.txt_SIM.Text);
+                if (SetParametrPosition(this.txt_SIM.Text) != SetParametrPosition(this.txt_ESN.Text))
+                {
+                    toMuchFieldIndex |= !CheckFieldIndex(ref indexHash, this.txt_SIM.Text);
+                }
                 toMuchFieldIndex |= !CheckFieldIndex(ref indexHash, this.txt_Note.Text);
                 toMuchFieldIndex |= !CheckFieldIndex(ref indexHash, this.txt_ReferenceID.Text);
                 foreach (CRTemplate.CommissionTypeSettingRow row in this.crTemplate1.CommissionTypeSetting.Rows)
