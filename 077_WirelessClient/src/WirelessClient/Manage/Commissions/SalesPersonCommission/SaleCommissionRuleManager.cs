@@ -769,8 +769,11 @@ namespace WirelessClient.Manage.Commissions.SalesPersonCommission
            
             wscommon.DeleteMessage message = new wscommon.DeleteMessage("sl_SalesCommissionProfiles");
             message.Where = "ID=" + ((System.Data.DataRowView)(cbxProfiles.SelectedItem))["ID"].ToString();
+            deletingProfileId = profileId;
             SendRequest(new onResponseFunctionPointer(onDeleteResponse), message.ToString());
         }
+
+        private int deletingProfileId;
 
         private void onDeleteResponse(string response)
         {
@@ -778,16 +781,17 @@ namespace WirelessClient.Manage.Commissions.SalesPersonCommission
             {
                 try
                 {
-                    // The row to remove is found from the current selection when the reply
-                    // arrives, not from the id that was sent.
-                    WW.Common.Data.WirelessDataSet.sl_SalesCommissionProfilesRow r = dataset.sl_SalesCommissionProfiles.FindByID(Convert.ToInt32(((System.Data.DataRowView)(cbxProfiles.SelectedItem))["ID"]));
+                    // The row to remove is found from the id that was sent, not from the
+                    // current selection when the reply arrives.
+                    WW.Common.Data.WirelessDataSet.sl_SalesCommissionProfilesRow r = dataset.sl_SalesCommissionProfiles.FindByID(deletingProfileId);
                     if (r != null) r.Delete();
                     dataset.sl_SalesCommissionProfiles.AcceptChanges();
 
                     FixCommissionLevelsTable();
                 }
-                catch
+                catch (Exception exp)
                 {
+                    ApplicationClient.WriteExceptionToLog(exp);
                 }
             }
         }
@@ -832,6 +836,11 @@ namespace WirelessClient.Manage.Commissions.SalesPersonCommission
                 pnlRuleDetails.Visible = true;
 
             SaleCommissionItem item = (SaleCommissionItem)(aNode.Tag);
+            if (item == null)
+            {
+                pnlRuleDetails.Visible = false;
+                return;
+            }
             cbxMethod.Items.Add(GetLocalizedString("cbxMethod_None"));
             if (item.Category == SaleCommissionItem.CATEGORY.PRODUCT)
             {
@@ -915,6 +924,7 @@ namespace WirelessClient.Manage.Commissions.SalesPersonCommission
                 return;
             }
 
+            FixCommissionLevelsTable();
             foreach (UltraGridRow r in dgRules.Rows)
             {
                 if (cbxMethod.SelectedIndex > 1 && Convert.ToDecimal(r.Cells["CommissionValue"].Value) > 100)
@@ -1267,8 +1277,8 @@ namespace WirelessClient.Manage.Commissions.SalesPersonCommission
         /// <summary>
         /// Asks for the children of the node by sending its backslash-separated key as L1, L2 and
         /// so on. The node is kept in utItems.Tag until the reply arrives. If the send fails,
-        /// EndBuildTreeView is called straight away so the placeholder and the update lock are
-        /// cleared.
+        /// the pending marker is cleared and the placeholder stays, so a later expand asks
+        /// again.
         /// </summary>
         private void GetPartialData(UltraTreeNode node)
         {
@@ -1290,6 +1300,8 @@ namespace WirelessClient.Manage.Commissions.SalesPersonCommission
             }
             else
             {
+                utItems.Tag = null;
+                StartBuildTreeView();
                 EndBuildTreeView();
             }
         }
