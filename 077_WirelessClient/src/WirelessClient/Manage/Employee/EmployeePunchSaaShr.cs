@@ -240,14 +240,13 @@ namespace WirelessClient.Manage.Employee {
 				Activate();
 				DoModal(waitDlg);
 
-				// Runs on a pool thread through BeginInvoke. Binding on Users is suspended until
-				// the list is merged and resumed on the UI thread in the callback.
+				// Runs on a pool thread through BeginInvoke. Binding on Users is suspended on the
+				// UI thread until the list is merged and resumed there in the callback.
+				this.BindingContext[this.Users].SuspendBinding();
 				ThreadStart loadEventHandler = new ThreadStart(delegate {
-					this.BindingContext[this.Users].SuspendBinding();
 					MelreVex.Wireless.Business.User o = new MelreVex.Wireless.Business.User();
 					sm.AddQuery("Users", o);	
 					sm = MelreVex.Wireless.Client.TransportFacade.GetItems(sm);					
-					this.Users.Merge( (BusinessBase.FLCollection)sm.GetValue("Users"));
 					return;
 				});
 
@@ -255,8 +254,23 @@ namespace WirelessClient.Manage.Employee {
 				// Closes the wait dialog from the worker thread and then clears the references so
 				// the delegates can be collected.
 				AsyncCallback callback = delegate( IAsyncResult ar ) {
+					Exception loadError = null;
+					try {
+						loadEventHandler.EndInvoke(ar);
+					}
+					catch (Exception loadEx) {
+						loadError = loadEx;
+						ApplicationClient.WriteExceptionToLog(loadEx);
+					}
 					waitDlg.OnWaitFinished(null, System.EventArgs.Empty);
 					SendOrPostCallback doneLoading = delegate( object state ) {
+						if (loadError == null) {
+							lock (this.Users) {
+								this.Users.Merge( (BusinessBase.FLCollection)sm.GetValue("Users"));
+							}
+						}
+						else
+							this.groupBoxUserInfo.Controls.Add(new FingerprintIdentificationForm.FingerprintIdentFailureResultControl(loadError.Message));
 						this.BindingContext[this.Users].ResumeBinding();
 						return;
 					};
@@ -324,12 +338,12 @@ namespace WirelessClient.Manage.Employee {
 
 					DataResult<Fmd> resultConversion
 						= FeatureExtraction.CreateFmdFromFid(captureResult.Data, Constants.Formats.Fmd.ISO);
-					if (captureResult.ResultCode != Constants.ResultCode.DP_SUCCESS) {
+					if (resultConversion.ResultCode != Constants.ResultCode.DP_SUCCESS) {
 						bioManager.Reset = true;
 
 						// Raised after Reset is set so that the catch below logs the result code
 						// instead of showing a result.
-						throw new Exception("" + captureResult.ResultCode);
+						throw new Exception("" + resultConversion.ResultCode);
 					}
 					// The threshold comes from configuration on every capture. A missing or
 					// non-numeric value throws and is logged, and no result is shown for that
@@ -345,20 +359,22 @@ namespace WirelessClient.Manage.Employee {
 					// The punch is sent only for an identified user. If the id is not in the
 					// loaded Users list, the success control is built with a new empty User.
 					if (userID >= 0) {
-						foreach (MelreVex.Wireless.Business.User u in Users)
-							if (u.ID == userID) {
-								us = u;
-								break;
-							}
+						lock (Users) {
+							foreach (MelreVex.Wireless.Business.User u in Users)
+								if (u.ID == userID) {
+									us = u;
+									break;
+								}
+						}
 						eLOutput = MelreVex.Wireless.Client.TransportFacade.GetBiometricsManager().ServiceOperation<string>(
 							o => o.PunchInData(userID, ApplicationClient.Instance.MyPermissionManager.DEFAULT_STORE, bioManager.CurrentReader.Description.Id.ProductId.ToString()));
 					}
 
-					// Clears the previous employee's result before the new one is added. This runs
-					// on the capture callback's thread, and only the Add is marshalled.
-					this.groupBoxUserInfo.Controls.Clear();
+					// Clears the previous employee's result before the new one is added. Both the
+					// Clear and the Add are marshalled to the UI thread.
 					var fingerCtrl = GetControlForResult(userID, us, eLOutput);
 					InvokeIfNeeded(this.groupBoxUserInfo, () => {
+						this.groupBoxUserInfo.Controls.Clear();
 						this.groupBoxUserInfo.Controls.Add(fingerCtrl);
 					});
 				}
