@@ -173,9 +173,9 @@ namespace WirelessClient.Manage.Employee.EmployeeTimeClockChecking
 			appearance5.TextHAlign = Infragistics.Win.HAlign.Left;
 			this.ultraGrid_WorkTime.DisplayLayout.CaptionAppearance = appearance5;
 			this.ultraGrid_WorkTime.DisplayLayout.GroupByBox.Prompt = "Drag a column header here to group by that column.";
-			// Add-new is switched on here although the columns above are read-only; deleting rows
+			// Add-new stays off, matching the read-only columns above; deleting rows
 			// stays off.
-			this.ultraGrid_WorkTime.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.Yes;
+			this.ultraGrid_WorkTime.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.No;
 			this.ultraGrid_WorkTime.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.False;
 			// A click selects the whole row, which matches single row selection and no cell
 			// selection below.
