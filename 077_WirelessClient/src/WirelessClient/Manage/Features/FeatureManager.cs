@@ -155,10 +155,10 @@ namespace WirelessClient.Manage.Features
 			{
 				foreach(ProductFeature productFeature in productFeatures)
 				{
-					// At most one entry with ID 0 or an empty name is taken out before sending.
+					// At most one entry with ID 0 and an empty name is taken out before sending.
 					// The loop ends after the removal because changing a collection while
 					// enumerating it with foreach throws.
-					if(productFeature.ID == 0 || productFeature.Name == string.Empty)
+					if(productFeature.ID == 0 && productFeature.Name == string.Empty)
 					{
 						productFeatures.RemoveItem(productFeature);
 						break;
@@ -174,7 +174,7 @@ namespace WirelessClient.Manage.Features
 			{
 				foreach(PlanFeature planFeature in planFeatures)
 				{
-					if(planFeature.ID == 0 || planFeature.Name == string.Empty)
+					if(planFeature.ID == 0 && planFeature.Name == string.Empty)
 					{
 						planFeatures.RemoveItem(planFeature);
 						break;
