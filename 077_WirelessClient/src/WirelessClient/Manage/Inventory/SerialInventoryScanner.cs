@@ -126,13 +126,13 @@ namespace WirelessClient.Manage.Inventory
 		}
 
 		/// <summary>
-		/// This overload sets the PO flag only after OnCreate, so the allowed-serials request sent
-		/// there has already used its store ID rule.
+		/// This overload sets the PO flag before OnCreate, so the allowed-serials request sent
+		/// there uses it for its store ID rule.
 		/// </summary>
 		public SerialInventoryScanner(WirelessClient.ApplicationClient applicationClient, SCREEN_MODE pMode, int StoreID, Ps_ProductsItem product, string[] pOnOrderSerials, bool IsPOReciving, ArrayList allowableSerials)
 		{
-			OnCreate(applicationClient, pMode, StoreID, product, pOnOrderSerials, true);
 			bIsPOReciving = IsPOReciving;
+			OnCreate(applicationClient, pMode, StoreID, product, pOnOrderSerials, true);
 			this._allowableSerials = allowableSerials;
 		}
 
@@ -2150,8 +2150,8 @@ namespace WirelessClient.Manage.Inventory
 		/// <summary>
 		/// Returns true when OK may continue. It applies only to cash mode with at least one wrong
 		/// item. Cash sales always refuse. Cash returns follow "Sales.Action": "Warn and allow
-		/// process" allows, "Warn and deny process" also returns true, and "Not warn and not
-		/// process" shows a warning and refuses.
+		/// process" warns and allows, "Warn and deny process" warns and refuses, and "Not warn and
+		/// not process" refuses without a warning.
 		/// </summary>
 		private bool CheckCashCondition(int wrongItems)
 		{
@@ -2166,11 +2166,11 @@ namespace WirelessClient.Manage.Inventory
 			if (IsModeCashReturn)
 			{
 				string configValue = (string)Config.GetConfigurationParameter("Sales.Action");
-				if (configValue == "Warn and allow process" || configValue == "Not warn and not process")
+				if (configValue == "Warn and allow process" || configValue == "Warn and deny process")
 				{
 					MessageBox.Show(ResManager.GetString((ResourceMessage)517), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
-				return configValue == "Warn and allow process" || configValue == "Warn and deny process";
+				return configValue == "Warn and allow process";
 			}
 			else
 			{
