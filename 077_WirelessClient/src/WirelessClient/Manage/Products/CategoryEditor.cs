@@ -290,6 +290,7 @@ namespace WirelessClient.Manage.Products
             this.cbxActive.Name = "cbxActive";
             this.cbxActive.Size = new System.Drawing.Size(16, 16);
             this.cbxActive.TabIndex = 60;
+            this.cbxActive.CheckedChanged += new System.EventHandler(this.cbxActive_CheckedChanged);
             // 
             // txtCategoryFullDescription
             // 
@@ -302,6 +303,7 @@ namespace WirelessClient.Manage.Products
             this.txtCategoryFullDescription.Size = new System.Drawing.Size(233, 40);
             this.txtCategoryFullDescription.TabIndex = 59;
             this.txtCategoryFullDescription.TextChanged += new System.EventHandler(this.txtCategoryFullDescription_TextChanged);
+            this.txtCategoryFullDescription.Enter += new System.EventHandler(this.txtCategoryFullDescription_Enter);
             // 
             // txtCategoryShortName
             // 
@@ -563,6 +565,7 @@ namespace WirelessClient.Manage.Products
                             {
                                 o.RemoveFilesFromAmazonCloud(new List<Uri> { new Uri(_imageUrl) });
                             });
+                        _imageUrl = null;
                     }
                     // A non-empty path means Browse picked a new file. An empty path after Delete
                     // clears the URL. An empty path with no change keeps the URL loaded at open,
@@ -813,6 +816,7 @@ namespace WirelessClient.Manage.Products
                 {
                     var stream = new MemoryStream(fileBytes);
                     var ptImage = Image.FromStream(stream);
+                    ptImage.Dispose();
                 }
                 catch (Exception)
                 {
@@ -821,7 +825,12 @@ namespace WirelessClient.Manage.Products
                 }
                 
                 txtPicFilePath.Text = dlg.FileName;
-                picBox.Image = Image.FromFile(dlg.FileName);
+                var oldImage = picBox.Image;
+                using (var fileImage = Image.FromFile(dlg.FileName))
+                {
+                    picBox.Image = new Bitmap(fileImage);
+                }
+                oldImage?.Dispose();
                 _isImageChanged = true;
             }
         }
