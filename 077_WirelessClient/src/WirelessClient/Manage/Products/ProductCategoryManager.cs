@@ -50,6 +50,8 @@ namespace WirelessClient.Manage.Products
         private readonly int AccessLevelLock;
         private int _lastSelectedDepartment;
         private int _lastSelectedCategory;
+        private int _deletingDepartment;
+        private int _deletingCategory;
         private readonly string _locked = "LOCKED";
         private readonly string _departmentName = "DepartmentName";
         private readonly string _categoryName = "CategoryName";
@@ -181,7 +183,7 @@ namespace WirelessClient.Manage.Products
                 // The previous selection is restored by ID. If the new filter hid that department,
                 // SelectedValue comes back null and the first row is chosen instead.
                 lbxDepartments.SelectedValue = _lastSelectedDepartment;
-                if (lbxDepartments.SelectedValue == null)
+                if (lbxDepartments.SelectedValue == null && lbxDepartments.Items.Count > 0)
                 {
                     lbxDepartments.SelectedIndex = 0;
                 }
@@ -636,6 +638,7 @@ namespace WirelessClient.Manage.Products
 
             wscommon.DeleteMessage vDeleteMessage = new wscommon.DeleteMessage("ps_Departments");
             vDeleteMessage.Where = " id=" + vDepartmentCode;
+            _deletingDepartment = vDepartmentCode;
             if (SendRequest(new onResponseFunctionPointer(onDeleteDepartment), vDeleteMessage.ToString()))
             {
                 // The button stays disabled while the request is pending. onDeleteDepartment
@@ -657,16 +660,15 @@ namespace WirelessClient.Manage.Products
                     if (vResp.Status == 0)
                     {
                         string vCode = "";
-                        // The ID is read from the current selection, so the same department must
-                        // still be selected when the response arrives.
-                        vCode = Convert.ToString(((DataRowView)lbxDepartments.SelectedItem)["ID"]);
+                        // The ID is the one saved when the delete request was sent.
+                        vCode = Convert.ToString(_deletingDepartment);
                         // The department's categories are removed locally as well, cascading the
                         // delete.
                         for (int i = 0; i < ApplicationClient.dataset.ps_Categories.Rows.Count; i++)
                         {
                             if (ApplicationClient.dataset.ps_Categories.Rows[i].RowState != DataRowState.Deleted &&
                                 ApplicationClient.dataset.ps_Categories.Rows[i]["DepartmentCode"].ToString() ==
-                                Convert.ToString(((DataRowView)lbxDepartments.SelectedItem)["ID"]))
+                                vCode)
                             {
                                 DataRowState state = ApplicationClient.dataset.ps_Categories.Rows[i].RowState;
                                 ApplicationClient.dataset.ps_Categories.Rows[i].Delete();
@@ -727,6 +729,7 @@ namespace WirelessClient.Manage.Products
 
             wscommon.DeleteMessage vDeleteMessage = new wscommon.DeleteMessage("ps_Categories");
             vDeleteMessage.Where = " id=" + vCategoryCode;
+            _deletingCategory = vCategoryCode;
             if (SendRequest(new onResponseFunctionPointer(onDeleteCategory), vDeleteMessage.ToString()))
             {
                 btnDeleteCategory.Enabled = false;
@@ -741,7 +744,7 @@ namespace WirelessClient.Manage.Products
                 try
                 {
                     string vCode = "";
-                    vCode = Convert.ToString(((DataRowView)lbxCategories.SelectedItem)["ID"]);
+                    vCode = Convert.ToString(_deletingCategory);
                     wscommon.ResponseMessage vResp = wscommon.ResponseMessage.RestoreObject(response);
                     if (vResp.Status == 0)
                     {
@@ -818,7 +821,7 @@ namespace WirelessClient.Manage.Products
             {
                 // A fresh view picks up rows the editor added or changed. The global filter is
                 // reapplied only when the checkbox is in use.
-                dvDepartments = new DataView(ApplicationClient.dataset.ps_Departments);
+                dvDepartments = new DataView(dvDepartments.Table);
                 if (chkGlobalOnly.Visible)
                 {
                     chkGlobalOnly_CheckedChanged(chkGlobalOnly, EventArgs.Empty);
@@ -860,7 +863,7 @@ namespace WirelessClient.Manage.Products
         {
             // A locked department blocks adding and deleting its categories. Otherwise the
             // permission manager decides whether those buttons are enabled.
-            if (GetLockedDepartmentCategory(lbxDepartments.Items[lbxDepartments.SelectedIndex] as DataRowView))
+            if (GetLockedDepartmentCategory(lbxDepartments.SelectedItem as DataRowView))
             {
                 btnAddCategory.Enabled = false;
                 btnDeleteCategory.Enabled = false;
@@ -941,8 +944,8 @@ namespace WirelessClient.Manage.Products
 
             // Categories take on their department's lock. Each category row gets the same flag as
             // the selected department.
-            bool lokckFlag = GetLockedDepartmentCategory(lbxDepartments.Items[lbxDepartments.SelectedIndex] as DataRowView);
-            foreach (var row in rows)
+            bool lokckFlag = GetLockedDepartmentCategory(lbxDepartments.SelectedItem as DataRowView);
+            foreach (var row in rows ?? Enumerable.Empty<DataRowView>())
             {
                 row[_locked] = lokckFlag;
             }
