@@ -389,6 +389,7 @@ namespace WirelessClient.Manage.Products
 				e.Layout.Bands[0].Columns["Serial2"].Header.Caption = "Serial 2";
 			}
 
+			dvTemp.Dispose();
 			dvTemp = new DataView(dvProducts.Table, "Serial3 <> ''", "Serial3", DataViewRowState.CurrentRows);
 
 			if(dvTemp.Count > 0)
@@ -397,6 +398,7 @@ namespace WirelessClient.Manage.Products
 				e.Layout.Bands[0].Columns["Serial3"].Header.Caption = "Serial 3";
 			}
 
+			dvTemp.Dispose();
 			dvTemp = new DataView(dvProducts.Table, "Serial4 <> ''", "Serial4", DataViewRowState.CurrentRows);
 
 			if(dvTemp.Count > 0)
@@ -404,6 +406,8 @@ namespace WirelessClient.Manage.Products
 				e.Layout.Bands[0].Columns["Serial4"].Hidden = false;
 				e.Layout.Bands[0].Columns["Serial4"].Header.Caption = "Serial 4";
 			}
+
+			dvTemp.Dispose();
 		}
 
 		private void SerialProductSelector_Closing(object sender, System.ComponentModel.CancelEventArgs e)
