@@ -351,7 +351,7 @@ namespace WirelessClient.Manage.Products
         private void txtGroupName_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             // Pressing Enter in the name box saves, the same as clicking Save.
-            if (e.KeyCode.Equals(System.Windows.Forms.Keys.Return))
+            if (e.KeyCode.Equals(System.Windows.Forms.Keys.Return) && btnSave.Enabled)
             {
                 this.SaveChanges();
             }
@@ -460,8 +460,8 @@ namespace WirelessClient.Manage.Products
             {
                 if (mode == ADD_NEW)
                 {
-                    // Failures while creating an option group are logged and the form stays open,
-                    // so the user sees no success message.
+                    // Failures while creating an option group are logged and reported to the user,
+                    // and the form stays open.
                     try
                     {
                         ServicePlanOptionGroupData newPlanOptionGroup = new ServicePlanOptionGroupData()
@@ -513,6 +513,8 @@ namespace WirelessClient.Manage.Products
                     catch (Exception ex)
                     {
                         WirelessClient.ApplicationClient.WriteExceptionToLog(ex);
+                        MessageBox.Show(ex.Message, ResManager.DefaultMessageCaption,
+                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                    
                 }
