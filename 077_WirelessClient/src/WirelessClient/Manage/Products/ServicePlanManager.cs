@@ -43,8 +43,8 @@ namespace WirelessClient.Manage.Products
         private readonly CommonLibrary.Permissions.ScreenFunctionPermissionManager sfpManager;
         /// <summary>
         /// The node whose load request is in flight. There is one field for both trees, and every
-        /// onResponseLoad* handler reads it, so a response is applied to whichever node was set
-        /// last.
+        /// onResponseLoad* handler reads it. Each request's callback sets it back to its own node
+        /// just before the handler runs, so a response is applied to the node that requested it.
         /// </summary>
         private UltraTreeNode oNodeExtanding;
 
@@ -1002,7 +1002,7 @@ namespace WirelessClient.Manage.Products
                 // The carrier id is Key segment 1, for example 7 from "Carrier/7".
                 sMsg.Where = " CarrierID = " + Convert.ToInt32(obj.GetValue(1)).ToString();
 
-                base.SendRequest(new onResponseFunctionPointer(this.onResponseLoadGroup),
+                base.SendRequest(new onResponseFunctionPointer(delegate (string r) { oNodeExtanding = oNode; this.onResponseLoadGroup(r); }),
                     sMsg.ToString());
             }
             finally
@@ -1027,7 +1027,7 @@ namespace WirelessClient.Manage.Products
 
                 sMsg.Where = " CarrierID = " + Convert.ToInt32(obj.GetValue(1)).ToString();
 
-                base.SendRequest(new onResponseFunctionPointer(this.onResponseLoadOptionGroup),
+                base.SendRequest(new onResponseFunctionPointer(delegate (string r) { oNodeExtanding = oNode; this.onResponseLoadOptionGroup(r); }),
                     sMsg.ToString());
             }
             finally
@@ -1052,7 +1052,7 @@ namespace WirelessClient.Manage.Products
 
                 sMsg.Where = " CarrierID = " + Convert.ToInt32(obj.GetValue(1)).ToString();
 
-                base.SendRequest(new onResponseFunctionPointer(this.onResponseLoadOption),
+                base.SendRequest(new onResponseFunctionPointer(delegate (string r) { oNodeExtanding = oNode; this.onResponseLoadOption(r); }),
                     sMsg.ToString());
             }
             finally
@@ -1134,7 +1134,7 @@ namespace WirelessClient.Manage.Products
 
                 procMessage.addParameter("RETURN_TABLE", "ps_ServicePlans");
 
-                base.SendRequest(new onResponseFunctionPointer(this.onResponseLoadPlans), procMessage.ToString());
+                base.SendRequest(new onResponseFunctionPointer(delegate (string r) { oNodeExtanding = oNode; this.onResponseLoadPlans(r); }), procMessage.ToString());
             }
             finally
             {
@@ -1701,6 +1701,11 @@ namespace WirelessClient.Manage.Products
                     }
                     oNode.Nodes.Add(node);
                 }
+
+                if (oNode.Nodes.Count == 0 && !oNode.Expanded)
+                {
+                    oNode.Nodes.Add(new UltraTreeNode());
+                }
             }
             catch (Exception e)
             {
@@ -1924,8 +1929,8 @@ namespace WirelessClient.Manage.Products
 
         /// <summary>
         /// Searches only the group level of the plan tree and compares the numeric last Key
-        /// segment. A carrier's placeholder key ends in the carrier id, so a placeholder can match
-        /// when that id equals groupID.
+        /// segment. Only keys with a Group segment are compared, so a carrier's placeholder, whose
+        /// key also ends in the carrier id, is never matched.
         /// </summary>
         private UltraTreeNode FindServicePlanGroupNode(int groupID)
         {
@@ -1938,7 +1943,7 @@ namespace WirelessClient.Manage.Products
                         int index = node.Key.LastIndexOf("/");
                         int groupIDExisted = Convert.ToInt32(node.Key.Substring(index + 1, node.Key.Length - (index + 1)));
 
-                        if (groupID == groupIDExisted)
+                        if (node.Key.IndexOf("/Group/") != (-1) && groupID == groupIDExisted)
                         {
                             return node;
                         }
@@ -2559,12 +2564,15 @@ namespace WirelessClient.Manage.Products
 
         private void chbActivePlansOnly_CheckedChanged(object sender, EventArgs e)
         {
-            // Applies to every child of every carrier, including carrier placeholders. That works
-            // only because their key has a numeric segment 3.
+            // Applies to every group node of every carrier. Carrier placeholders are skipped.
             foreach (UltraTreeNode carrierNode in this.ultraTree.Nodes[(int)UltraTreeLevel.RootLevel].Nodes)
             {
                 foreach (UltraTreeNode groupNode in carrierNode.Nodes)
                 {
+                    if (groupNode.Key.IndexOf("/Group/") == (-1))
+                    {
+                        continue;
+                    }
                     RebuildPlansGroupNode(groupNode);
                 }
             }
@@ -2636,7 +2644,7 @@ namespace WirelessClient.Manage.Products
             try
             {
                 // The form closes first, then the selected plan is passed back through
-                // OnPlanSelect. Any exception here is swallowed.
+                // OnPlanSelect. Any exception here is logged.
                 if (this.ultraTree.SelectedNodes[0].Key.IndexOf("Plan") == (-1))
                 {
                     MessageBox.Show(ResManager.GetString(ResourceMessage.Messageservicemanagerplsselectservicplans), ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -2646,8 +2654,9 @@ namespace WirelessClient.Manage.Products
                 this.Close();
                 OnPlanSelect();
             }
-            catch
+            catch (Exception ex)
             {
+                ApplicationClient.WriteExceptionToLog(ex);
             }
         }
 
@@ -2769,6 +2778,7 @@ namespace WirelessClient.Manage.Products
                     InsertMessage iMsg = new InsertMessage("ps_ServicePlanOptions", "ID");
 
                     iMsg.setParameter("CarrierID", carrierId);
+                    iMsg.setParameter("GroupID", Convert.ToInt32(obj.GetValue(3)));
                     iMsg.setParameter("ShortName", sServicePlanOptionNamePasteAs);
                     iMsg.setParameter("FullName", dv[0].Row["FullName"]);
                     iMsg.setParameter("MonthlyFee", dv[0].Row["MonthlyFee"]);
@@ -2935,7 +2945,7 @@ namespace WirelessClient.Manage.Products
                 return;
             }
             string key = this.ultraTree.SelectedNodes[0].Key;
-            if (key.IndexOf("Plan") == (-1))
+            if (key.IndexOf("/Plan/") == (-1))
             {
                 return;
             }
