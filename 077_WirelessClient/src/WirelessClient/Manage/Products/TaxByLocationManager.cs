@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Text;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO;
 using MelreVex.Wireless.Client;
@@ -637,7 +638,12 @@ namespace WirelessClient.Manage.Products
 
             req.addReturnValue("RetValue");
 
-            if (this.SendRequest(new onResponseFunctionPointer(onResponse), req.ToString()))
+            Infragistics.Win.UltraWinGrid.UltraGridRow savedRow = dgTaxCodes.Selected.Rows[0];
+            Decimal savedTaxValue = GetTaxCapValue();
+            object savedAccountID = txtTaxAccount.Tag;
+            String savedAccountText = txtTaxAccount.Text;
+            String savedAgencyName = txtTaxAgencyName.Text;
+            if (this.SendRequest(new onResponseFunctionPointer(delegate(string response) { onResponse(response, savedRow, savedTaxValue, savedAccountID, savedAccountText, savedAgencyName); }), req.ToString()))
             {
                 // The button is disabled only if the request was actually sent, and onResponse
                 // turns it back on.
@@ -646,7 +652,7 @@ namespace WirelessClient.Manage.Products
 
 		}
 
-		public void onResponse(string response)
+		private void onResponse(string response, Infragistics.Win.UltraWinGrid.UltraGridRow savedRow, Decimal savedTaxValue, object savedAccountID, String savedAccountText, String savedAgencyName)
 		{
             btnAction.Enabled = true;
 
@@ -656,10 +662,10 @@ namespace WirelessClient.Manage.Products
                 {
                     // The grid is updated locally after the server accepts the save, instead of
                     // reloading the whole list.
-                    dgTaxCodes.Selected.Rows[0].Cells["TaxValue"].Value = GetTaxCapValue();
-                    dgTaxCodes.Selected.Rows[0].Cells["AccountID"].Value = txtTaxAccount.Tag;
-                    dgTaxCodes.Selected.Rows[0].Cells["AccountNumberWithName"].Value = txtTaxAccount.Text;
-                    dgTaxCodes.Selected.Rows[0].Cells["TaxAgencyName"].Value = txtTaxAgencyName.Text;
+                    savedRow.Cells["TaxValue"].Value = savedTaxValue;
+                    savedRow.Cells["AccountID"].Value = savedAccountID;
+                    savedRow.Cells["AccountNumberWithName"].Value = savedAccountText;
+                    savedRow.Cells["TaxAgencyName"].Value = savedAgencyName;
                 }
                 catch (Exception ex)
                 {
@@ -942,11 +948,11 @@ namespace WirelessClient.Manage.Products
 
             if (!_enableTaxCaps)
             {
-                // With tax caps off this reads row 0 before the Count test on the next line, so an
-                // empty table throws here rather than returning false. The rate must be zero or
-                // more and have at most four decimals, so 7.25 passes and 7.12345 fails.
+                // With tax caps off an empty table or a missing rate returns false. The rate must
+                // be zero or more and have at most four decimals, so 7.25 passes and 7.12345 fails.
+                if (dv.Table.Rows.Count == 0 || Convert.IsDBNull(dv.Table.Rows[0][0])) return false;
                 Decimal currentValue = (Decimal)(dv.Table.Rows[0][0]);
-                if (dv.Table.Rows.Count > 0 && currentValue >= Decimal.Zero && Math.Round(currentValue, 4) == currentValue) return true;
+                if (currentValue >= Decimal.Zero && Math.Round(currentValue, 4) == currentValue) return true;
                 return false;
             }
 
@@ -1145,7 +1151,7 @@ namespace WirelessClient.Manage.Products
 
         /// <summary>
         /// Serializes every band in table order for the TaxXml parameter. Values are formatted with
-        /// the current culture, so the decimal separator follows the machine settings.
+        /// the invariant culture, so the decimal separator does not follow the machine settings.
         /// </summary>
         private String GetTaxCapsXml()
         {
@@ -1154,7 +1160,7 @@ namespace WirelessClient.Manage.Products
 			xmlItems.AppendLine("<Root>");
 			foreach (DataRow taxCapsSegmentRow in ((DataView)dgTaxCaps.DataSource).Table.Rows)
 			{
-				String item = String.Format("<Item FromAmount=\"{0}\" ToAmount=\"{1}\" TaxValue=\"{2}\"/>", taxCapsSegmentRow["From"], taxCapsSegmentRow["To"], taxCapsSegmentRow["TaxValue"]);
+				String item = String.Format(CultureInfo.InvariantCulture, "<Item FromAmount=\"{0}\" ToAmount=\"{1}\" TaxValue=\"{2}\"/>", taxCapsSegmentRow["From"], taxCapsSegmentRow["To"], taxCapsSegmentRow["TaxValue"]);
 				xmlItems.AppendLine(item);
 			}
 			xmlItems.AppendLine("</Root>");
@@ -1186,10 +1192,10 @@ namespace WirelessClient.Manage.Products
                         request.addParameter("LocationID", dgTaxCodes.Selected.Rows[0].Cells["StoreID"].Value);
                         request.addParameter("TaxID", dgTaxCodes.Selected.Rows[0].Cells["TaxID"].Value);
                         request.addReturnTable("TaxCaps");
-                        // The Set button stays off while the request is in flight, and only comes
-                        // back on when SendRequest reports the request was sent.
+                        // The Set button stays off while the request is in flight, and comes back
+                        // on when the response arrives, or at once if the request was not sent.
                         btnAction.Enabled = false;
-                        if (SendRequest(new onResponseFunctionPointer(SetTaxCaps), request.ToString()))
+                        if (!SendRequest(new onResponseFunctionPointer(SetTaxCaps), request.ToString()))
                         {
                             btnAction.Enabled = true;
                         }
@@ -1227,6 +1233,7 @@ namespace WirelessClient.Manage.Products
         /// <param name="response">String response representation from the server.</param>
         private void SetTaxCaps(String response)
         {
+            btnAction.Enabled = true;
             if (TryResponse(response))
             {
                 var responseMessage = ResponseMessage.RestoreObject(response);
