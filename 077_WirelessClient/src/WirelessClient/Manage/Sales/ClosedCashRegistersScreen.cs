@@ -717,6 +717,10 @@ namespace WirelessClient.Manage.Sales
 
         private void stores_valueChanged(object sender, EventArgs e)
         {
+            if (registerList == null)
+            {
+                return;
+            }
             // The filter is built by string concatenation, so it depends on the store ID being a
             // plain number.
             string rowFilter = "StoreID = " + ((DataRowView)cbxUserStores.SelectedItem)["ID"].ToString();
@@ -741,13 +745,21 @@ namespace WirelessClient.Manage.Sales
             }
             else
             {
-                cbxRegisterList.DataSource = result.CopyToDataTable<DataRow>() ;
+                DataTable dt = registerList.Tables[0].Clone();
+                if (registerList.Tables[0].Rows.Count > 0)
+                {
+                    dt.ImportRow(registerList.Tables[0].Rows[0]);
+                }
+                cbxRegisterList.DataSource = dt;
             }
             cbxRegisterList.DisplayMember = "CashRegister";
             cbxRegisterList.ValueMember = "ID";
             // The first entry is always selected after every store change, so the previous
             // register choice is not kept.
-            cbxRegisterList.SelectedIndex = 0;
+            if (cbxRegisterList.Items.Count > 0)
+            {
+                cbxRegisterList.SelectedIndex = 0;
+            }
         }
 
 
@@ -959,16 +971,19 @@ namespace WirelessClient.Manage.Sales
             {
                 try
                 {
-                    dataset.customers.Clear();
                     ResponseMessage resp = ResponseMessage.RestoreObject(response);
                     using (WirelessDataSet dsIncomingData = new WirelessDataSet())
                     {
                         dsIncomingData.ReadXml(new StringReader(resp.Data));
 
+                        dataset.customers.Clear();
                         CDataSetUtils.MergeColumnDataTypeAware(dataset, dsIncomingData);
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    ApplicationClient.WriteExceptionToLog(ex);
+                }
             }
             btnSearch.Enabled = true;
         }
@@ -983,21 +998,24 @@ namespace WirelessClient.Manage.Sales
             {
                 try
                 {
-                    if (dataset.Tables.Contains("ProductsForReceipt"))
-                    {
-                        dataset.Tables["ProductsForReceipt"].Clear();
-                    }
 
                     ResponseMessage resp = ResponseMessage.RestoreObject(response);
                     using (WirelessDataSet dsIncomingData = new WirelessDataSet())
                     {
                         dsIncomingData.ReadXml(new StringReader(resp.Data));
+                        if (dataset.Tables.Contains("ProductsForReceipt"))
+                        {
+                            dataset.Tables["ProductsForReceipt"].Clear();
+                        }
                         dataset.Merge(dsIncomingData, true, MissingSchemaAction.Add);
                     }
 
 
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    ApplicationClient.WriteExceptionToLog(ex);
+                }
             }
             btnSearch.Enabled = true;
         }
