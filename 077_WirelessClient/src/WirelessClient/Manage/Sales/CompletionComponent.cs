@@ -131,7 +131,7 @@ namespace WirelessClient.Manage.Sales
                     DataTable dT = data.Tables[0];
                     if (dT.Columns.Contains(@"ErrorCode") && dT.Columns.Contains(@"ErrorMessage"))
                     {
-                        if (dT.Rows.Count > 0 && Convert.ToInt32(data.Tables["ww_ErrorMessage"].Rows[0]["ErrorCode"]) != 0)
+                        if (dT.Rows.Count > 0 && Convert.ToInt32(dT.Rows[0]["ErrorCode"]) != 0)
                         {
                             return false;
                         }
