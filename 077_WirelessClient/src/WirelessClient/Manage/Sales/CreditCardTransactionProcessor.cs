@@ -401,6 +401,10 @@ namespace WirelessClient.Manage.Sales
                             _event.Set();
                         });
                         break;
+                    // Returns have no pending authorization to void, as in capture, so they count
+                    // as success without touching the terminal.
+                    case ReceiptTypes.Return:
+                        return true;
                 }
 
                 do
