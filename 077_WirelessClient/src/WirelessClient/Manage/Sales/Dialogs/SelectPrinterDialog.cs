@@ -110,7 +110,7 @@ namespace WirelessClient.Manage.Sales.Dialogs
 
             // This assignment runs after the isActivations branch above and sets the final state
             // of the upload box.
-            chkUploadFile.Checked = fromCashRegister
+            chkUploadFile.Checked = isActivations && fromCashRegister
                 && (bool)MelreVex.Wireless.Client.Config.GetConfigurationParameter("Customer.PromptToUpload");
             edCustomerEmail.Text = customerEmail;
 
@@ -442,12 +442,12 @@ namespace WirelessClient.Manage.Sales.Dialogs
 
         private Boolean IsFormValid()
         {
-            const string EMAIL_REGEX = @"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*([,;]\s*\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*)*";
+            const string EMAIL_REGEX = @"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*([,;]\s*\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*)*$";
 
             Regex oRegex = new Regex(EMAIL_REGEX, RegexOptions.IgnoreCase);
 
-            // The address is validated only when the receipt is emailed.
-            if (this.chkEmailReceipt.Checked && !oRegex.Match(this.edCustomerEmail.Text).Success)
+            // The address is validated only when the receipt or the contract is emailed.
+            if ((this.chkEmailReceipt.Checked || (this.chkEmailContract.Visible && this.chkEmailContract.Checked)) && !oRegex.Match(this.edCustomerEmail.Text).Success)
             {
                 MessageBox.Show(this, MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.NotValideEmailFormat), MelreVex.Wireless.Client.ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
