@@ -257,7 +257,7 @@ namespace WirelessClient.Manage.Sales.LongDistance
 			// the first request carries the account fields.
 			if((string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"AUTOLOGIN") == "Y")
 			{
-				simpleWebBrowser1.SetPostData("Phone=" + v_Account + "&Password=" + v_Password + "&Authorizeresale=Authorizeresale");
+				simpleWebBrowser1.SetPostData("Phone=" + System.Web.HttpUtility.UrlEncode(v_Account) + "&Password=" + System.Web.HttpUtility.UrlEncode(v_Password) + "&Authorizeresale=Authorizeresale");
 			}
 			
 			simpleWebBrowser1.GoToURL(v_PrimaryServer);
@@ -270,7 +270,7 @@ namespace WirelessClient.Manage.Sales.LongDistance
 		{
 			if((string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"AUTOLOGIN") == "Y")
 			{
-				simpleWebBrowser1.SetPostData("Phone=" + v_Account + "&Password=" + v_Password + "&Authorizeresale=Authorizeresale");
+				simpleWebBrowser1.SetPostData("Phone=" + System.Web.HttpUtility.UrlEncode(v_Account) + "&Password=" + System.Web.HttpUtility.UrlEncode(v_Password) + "&Authorizeresale=Authorizeresale");
 			}
 
 			if(rbtnServer1.Checked)
@@ -287,7 +287,7 @@ namespace WirelessClient.Manage.Sales.LongDistance
 		{
 			if((string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"AUTOLOGIN") == "Y")
 			{
-				simpleWebBrowser1.SetPostData("Phone=" + v_Account + "&Password=" + v_Password + "&Authorizeresale=Authorizeresale");
+				simpleWebBrowser1.SetPostData("Phone=" + System.Web.HttpUtility.UrlEncode(v_Account) + "&Password=" + System.Web.HttpUtility.UrlEncode(v_Password) + "&Authorizeresale=Authorizeresale");
 			}
 
 			if(rbtnServer1.Checked)
