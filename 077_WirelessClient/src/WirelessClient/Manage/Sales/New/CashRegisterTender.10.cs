@@ -422,14 +422,11 @@ namespace WirelessClient.Manage.Sales.New
 
                 ValnoLia.Contract.RabbitMQ.RebbitMqConnectConfiguration сonnectConfiguration = GetRebbitMqConnectConfiguration();
                 if (applicationClient.workingWithExternalServices.isServiceInstalledAndActivated(_RabbitMqServiceCode)
-                    && (oSlip.ReceiptType) != "R")
+                    && (oSlip.ReceiptType) != "R"
+                    && Int32.TryParse(ApplicationClient.Instance.workingWithExternalServices.GetPropertyValue(_RabbitMqServiceCode, "ThreadId"), out threadId))
                 {
-                    // Without a numeric ThreadId the method returns early, which also skips the
-                    // return and OSMS notifications below.
-                    if (!Int32.TryParse(ApplicationClient.Instance.workingWithExternalServices.GetPropertyValue(_RabbitMqServiceCode, "ThreadId"), out threadId))
-                    {
-                        return;
-                    }
+                    // Without a numeric ThreadId only this transaction notification is skipped;
+                    // the return and OSMS notifications below still go out.
 
                     // Routing key shape is TRN.<OLRIdentity>.<threadId>, with .ACT=Y or .ACT=N
                     // added when the compensation service is active.
