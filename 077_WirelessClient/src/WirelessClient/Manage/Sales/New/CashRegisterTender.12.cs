@@ -27,12 +27,12 @@ namespace WirelessClient.Manage.Sales.New
                     }
                     else
                     {
-                        // The amount is already formatted as en-US currency with three decimals,
-                        // so 12.5 shows as "$12.500". The card shows the last 8 characters of the
+                        // The amount is already formatted as en-US currency with two decimals,
+                        // so 12.5 shows as "$12.50". The card shows the last 8 characters of the
                         // masked number, which throws if the number is shorter than 8. After the
                         // warning, HasPendingPayment stays set.
                         System.Windows.Forms.MessageBox.Show(String.Format(@"There could be a problem with saving last transaction in {2}. There is Payment found on Terminal which is not recorded in ValnoLia POS for Amount {0:0.00} paid with {1} Card. Please recreate a transaction with the same products/payments.",
-                                    MelreVex.Wireless.Client.Sales.PinPadDirector.PinPad.CashRegisterAmount.ToString("C3", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")),
+                                    MelreVex.Wireless.Client.Sales.PinPadDirector.PinPad.CashRegisterAmount.ToString("C2", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")),
                                     MelreVex.Wireless.Client.Sales.PinPadDirector.PinPad.MaskedCardNumber.Substring(MelreVex.Wireless.Client.Sales.PinPadDirector.PinPad.MaskedCardNumber.Length - 8, 8),
                                     ValnoLia.Client.Branding.BrandingManager.BrandModel.ApplicationName),
                                     MelreVex.Wireless.Client.ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
