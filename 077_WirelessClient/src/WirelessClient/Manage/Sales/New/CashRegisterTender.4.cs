@@ -74,10 +74,11 @@ namespace WirelessClient.Manage.Sales.New {
 					TenderOKPressed(this, new System.EventArgs());
 				}
 
-				// This return leaves isProcessing set to true, so later clicks are ignored while
-				// the register stays closed.
+				// isProcessing is reset before this return, so the button works again once the
+				// register is reopened.
 				if (_documentCashRegister.IsCashRegisterClosed())
 				{
+					isProcessing = false;
 					return;
 				}
 				// check pending transaction for pax
@@ -398,6 +399,7 @@ namespace WirelessClient.Manage.Sales.New {
 										bool ebt = isPurchase && isSale && StringHelpers.ParseBool(Convert.ToString(Config.GetConfigurationParameter("Ebt.Enabled")), false);
 										var form = new CreditOrDebitCard(true, ebt);
 										var dlgResult = form.ShowDialog(ApplicationClient.ApplicationMainForm);
+										form.Dispose();
 										// In this dialog Yes means credit, No means debit and OK
 										// means EBT. Any other result cancels the tender.
 										if (dlgResult != DialogResult.Yes && dlgResult != DialogResult.No && dlgResult != DialogResult.OK)
@@ -545,6 +547,7 @@ namespace WirelessClient.Manage.Sales.New {
 					}
 					// The pinpad is sent offline whether the signature was accepted or cancelled.
 					_documentCashRegister.PinPad.SendOffline();
+					tys.Dispose();
 				}
 
 				if (sig != null)
