@@ -656,6 +656,11 @@ namespace WirelessClient.Manage.Sales.New
                 {
                     oSlip.CardsAuthorized.Clear();
                 }
+                if (!Enabled)
+                {
+                    UnlockWindow();
+                    EnableAndCloseWaitDialog();
+                }
                 btnTender.Enabled = true;
                 ApplicationClient.WriteExceptionToLog(exception);
             }
@@ -690,9 +695,13 @@ namespace WirelessClient.Manage.Sales.New
                 var boxObject = c.Controls.Cast<Control>().OfType<CurrencyBox>().FirstOrDefault();
                 if (boxObject != null)
                 {
-                    // The raw tag is used here without the divide by 100, so an info row is found
-                    // only when its id equals the tag.
+                    // Tags above 99 are divided by 100, as in Tender, so the id matches the
+                    // collected info row.
                     var paymentid = Convert.ToInt32(boxObject.Tag);
+                    if (paymentid > 99)
+                    {
+                        paymentid /= 100;
+                    }
                     var paymentname = Convert.ToString(boxObject.Name);
 
                     var price = isPayment ? boxObject.Value : -boxObject.Value;
