@@ -259,7 +259,7 @@ namespace WirelessClient.Manage.Sales.New {
                     _documentCashRegister.PinPad.ManualEnterSwipe(UserSelectedCard, oSlip.CreditCardSwipedString);                                    
                 } else if (oSlip.CreditCardName != null  && oSlip.CreditCardName != string.Empty &&
                            oSlip.CreditCardExpDate != null && oSlip.CreditCardExpDate != string.Empty) {
-                    _documentCashRegister.PinPad.ManualEnterCardData(oSlip.CreditCardName,
+                    _documentCashRegister.PinPad.ManualEnterCardData(oSlip.CreditCardNumber,
                         oSlip.CreditCardExpDate, oSlip.CreditCardName, oSlip.CreditCardCVV2CVC, 
                         oSlip.CreditCardBillingZip, oSlip.CreditCardBillingAddress);
                 }
