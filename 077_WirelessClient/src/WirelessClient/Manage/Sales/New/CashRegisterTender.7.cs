@@ -261,14 +261,14 @@ namespace WirelessClient.Manage.Sales.New
                     // rejected the confirmation; the server's text replaces the message.
                     if (System.Convert.ToInt32(ds2.Tables["ww_ErrorMessage"].Rows[0]["ErrorCode"]) < 0 && ds2.Tables["ww_ErrorMessage"].Columns.Contains("ErrorMessage"))
                     {
-                        this.messageText = System.Convert.ToString(ds2.Tables["ww_ErrorMessage"].Rows[0]["ErrorMessage"]);
+                        messageText = System.Convert.ToString(ds2.Tables["ww_ErrorMessage"].Rows[0]["ErrorMessage"]);
                     }
                 }
                 else
                 {
                     // A failed response means the card was already charged but completion is
                     // uncertain, so the cashier is told to void the transaction manually.
-                    this.messageText = "There could be a problem with the completion of your transaction due to poor internet connection. Card payment was processed. You should void this transaction in Sales Log Viewer and repeat transaction. You can also call ValnoLia support at 555.555.0100 Option 2.";
+                    messageText = "There could be a problem with the completion of your transaction due to poor internet connection. Card payment was processed. You should void this transaction in Sales Log Viewer and repeat transaction. You can also call ValnoLia support at 555.555.0100 Option 2.";
                 }
             }
             catch (Exception ex)
@@ -289,7 +289,7 @@ namespace WirelessClient.Manage.Sales.New
                 WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<IServiceFacade>().ServiceOperation(
                     serviceFacade => serviceFacade.ReportEmvFail(jsonData.Status, jsonData.StatusDetails, jsonData.Data, jsonData.TransactionId, jsonData.Exception));
 
-                this.messageText = "There could be a problem with the completion of your transaction due to poor internet connection. Card payment was processed. You should void this transaction in Sales Log Viewer and repeat transaction. You can also call ValnoLia support at 555.555.0100 Option 2.";
+                messageText = "There could be a problem with the completion of your transaction due to poor internet connection. Card payment was processed. You should void this transaction in Sales Log Viewer and repeat transaction. You can also call ValnoLia support at 555.555.0100 Option 2.";
                 EnableAndCloseWaitDialog();
                 MessageBox.Show(messageText, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 throw;
