@@ -154,7 +154,7 @@ namespace WirelessClient.Manage.Sales.New {
             if (salesPersonCommissionControl1.RunPermissionModel(applicationClient.MyPermissionManager,
                     applicationClient.MyPermissionManager.DEFAULT_STORE) != wscommon.UserAccessControl.PermissionManager.ACCESS_LEVEL.ACCESS_INVISIBLE) {
                 if (!salesPersonCommissionControl1.Loaded) {
-                    wscommon.SelectMessage _SelectMessage = new wscommon.SelectMessage("SYS_users");
+                    wscommon.SelectMessage _SelectMessage = new wscommon.SelectMessage("vw_TenderUsers");
                     _SelectMessage.Where = "Active = 1";
                     SendRequest(new onResponseFunctionPointer(this.OnSalesPersonResponse), _SelectMessage.ToString());
                 }
