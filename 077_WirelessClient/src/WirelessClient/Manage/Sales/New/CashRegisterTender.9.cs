@@ -240,17 +240,18 @@ namespace WirelessClient.Manage.Sales.New
 
         private bool checkPermissionsRefundPayment()
         {
-            // Without the right for the chosen mode, the other radio button is checked. That fires
-            // its CheckedChanged and runs this check again for that mode.
+            // Without the right for the chosen mode, the other radio button is checked if the user
+            // has the right for it. That fires its CheckedChanged and runs this check again for that mode.
             if ((rbtPayments.Checked && !CashRegisterForm.GetAcceptPaymentButtonPermision()) ||
                 (rbtRefunds.Checked && !CashRegisterForm.GetIssueRefundButtonPermision())
                 )
             {
                 if (rbtPayments.Checked)
                 {
-                    this.rbtRefunds.Checked = true;
+                    if (CashRegisterForm.GetIssueRefundButtonPermision())
+                        this.rbtRefunds.Checked = true;
                 }
-                else
+                else if (CashRegisterForm.GetAcceptPaymentButtonPermision())
                 {
                     this.rbtPayments.Checked = true;
                 }
