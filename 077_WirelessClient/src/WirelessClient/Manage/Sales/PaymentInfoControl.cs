@@ -172,19 +172,19 @@ namespace WirelessClient.Manage.Sales
                var labelControl = GetGroupBoxControlByName("labelNumber_" + i);
                if (labelControl != null)
                {
-                  groupBox.Controls.Remove(labelControl);
+                  ReleaseRowControl(labelControl, false);
                }
 
                var txtControl = GetGroupBoxControlByName("tePaymentNum_" + i);
                if (txtControl != null)
                {
-                  groupBox.Controls.Remove(txtControl);
+                  ReleaseRowControl(txtControl, true);
                }
 
                var lbAdd = GetGroupBoxControlByName("lbAddNumber_" + i);
                if (lbAdd != null)
                {
-                  groupBox.Controls.Remove(lbAdd);
+                  ReleaseRowControl(lbAdd, true);
                }
             }
          }
@@ -200,6 +200,31 @@ namespace WirelessClient.Manage.Sales
          }
       }
       
+      /// <summary>
+      /// remove a row control from the groupbox and release it, with its own font if it has one
+      /// </summary>
+      private void ReleaseRowControl(Control control, bool ownsFont)
+      {
+         groupBox.Controls.Remove(control);
+         Font font = ownsFont ? control.Font : null;
+         MethodInvoker release = () =>
+         {
+            control.Dispose();
+            if (font != null)
+            {
+               font.Dispose();
+            }
+         };
+         if (IsHandleCreated)
+         {
+            BeginInvoke(release);
+         }
+         else
+         {
+            release();
+         }
+      }
+
       /// <summary>
       /// find contorl on groupbox with name Parameter
       /// </summary>
