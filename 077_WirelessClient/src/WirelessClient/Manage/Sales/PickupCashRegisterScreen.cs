@@ -54,8 +54,7 @@ namespace WirelessClient.Manage.Sales
 		}
 
 		/// <summary>
-		/// Unlike the parameterless constructor, this one does not call LoadCashPickUpTypes and
-		/// sets the MDI parent.
+		/// Unlike the parameterless constructor, this one sets the MDI parent.
 		/// </summary>
 		public PickupCashRegisterScreen( ApplicationClient applicationClient )
 		{
@@ -64,6 +63,8 @@ namespace WirelessClient.Manage.Sales
 			InitializeComponent();
 			txtRegister.Text =  Config.CRRN;
 			gbPrintOptions.Visible = (bool)Config.GetConfigurationParameter("Sales.PrintCashPickupReceipt");
+
+			LoadCashPickUpTypes();
 		}
 
 		/// <summary>
@@ -407,7 +408,9 @@ namespace WirelessClient.Manage.Sales
 				reqmsg.addParameter("Notes", txtNote.Text);
 				reqmsg.addParameter("CashPickupType", this._drpType.SelectedValue);
 				reqmsg.addParameter("RETURN_TABLE", "ww_ErrorMessage");
-				SendRequest(new onResponseFunctionPointer(onResponse), reqmsg.ToString());
+				btnSave.Enabled = false;
+				if (!SendRequest(new onResponseFunctionPointer(onResponse), reqmsg.ToString()))
+					btnSave.Enabled = true;
 			}
 			catch (Exception ex)
 			{
@@ -488,8 +491,8 @@ namespace WirelessClient.Manage.Sales
 										eventType = "PICKUP",
 										transactionId = string.Empty,
 										userId = receiptInfo.Employee,
-										datetime = DateTime.Now.ToString("MM-dd-yyyy hh:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
-										amount = (receiptInfo.Amount * -1).ToString("0.00")
+										datetime = DateTime.Now.ToString("MM-dd-yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
+										amount = (receiptInfo.Amount * -1).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)
 									}
 								});
 							});
@@ -531,6 +534,7 @@ namespace WirelessClient.Manage.Sales
 						{
 							receiptScreen.ShowDialog(this);
 						}
+						receiptScreen.Dispose();
 					}
 					// The drawer opens only after a successful save, and only after any receipt
 					// dialog has been closed.
