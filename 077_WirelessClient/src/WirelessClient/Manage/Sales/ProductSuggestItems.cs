@@ -650,7 +650,7 @@ namespace WirelessClient.Manage.Sales
 
 		protected bool LastEditCell(UltraGridCell cell)
 		{
-			if ((cell.Row.Index == this.dgSuggestItems.Rows.Count - 1) && (cell.Column.Key == "Serial"))
+			if (cell != null && (cell.Row.Index == this.dgSuggestItems.Rows.Count - 1) && (cell.Column.Key == "Serial"))
 				return true;
 			return false;
 		}
@@ -740,7 +740,7 @@ namespace WirelessClient.Manage.Sales
 				return;
 
 			// The error image is shown only for a non-empty serial that failed validation.
-			if (SelectedSuggestItem.IsSerialValid || SelectedSuggestItem.Serial.Length == 0)
+			if (SelectedSuggestItem.IsSerialValid || SelectedSuggestItem.Serial == null || SelectedSuggestItem.Serial.Length == 0)
 			{
 				this.dgSuggestItems.ActiveRow.Cells["Serial"].Appearance.Image = null;
 			}
@@ -899,6 +899,7 @@ namespace WirelessClient.Manage.Sales
 			}
 			catch
 			{
+				this._itemsSelected = false;
 				this.btnOK.Enabled = true;
 				this.btnCancel.Enabled = true;
 				throw;
@@ -907,12 +908,12 @@ namespace WirelessClient.Manage.Sales
 		}
 
 		/// <summary>
-		/// Any close other than a successful OK goes through the cancel confirmation. The close is
-		/// kept open when the clerk chooses to stay.
+		/// Any close other than a successful OK or an already cancelled sale goes through the cancel
+		/// confirmation. The close is kept open when the clerk chooses to stay.
 		/// </summary>
 		private void ProductSuggestItems_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if (!_itemsSelected)
+			if (!_itemsSelected && !_isCanceled)
 			{
 				e.Cancel = !RaiseCancelSuggestItems();
 			}
@@ -1109,6 +1110,7 @@ namespace WirelessClient.Manage.Sales
 			inventoryViewer.SetShowOnlyInStockState(false);
 			inventoryViewer.MdiParent = null;
 			inventoryViewer.ShowDialog();
+			inventoryViewer.Dispose();
 		}
 
 		private void inventoryViewer_Closed(object sender, EventArgs e)
