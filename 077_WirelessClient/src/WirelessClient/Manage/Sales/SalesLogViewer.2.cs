@@ -1101,6 +1101,12 @@ namespace WirelessClient.Manage.Sales
             this.exportColumnID.Caption = "ID";
             this.exportColumnID.ColumnName = "ID";
             // 
+            // exportColumnTransactionID
+            // 
+            this.exportColumnTransactionID.Caption = "Transaction #";
+            this.exportColumnTransactionID.ColumnName = "ExternalPOSReceiptID";
+            this.exportColumnTransactionID.Format = "@";
+            // 
             // exportColumnReference
             // 
             this.exportColumnReference.Caption = "Reference #";
