@@ -568,7 +568,7 @@ namespace WirelessClient.Manage.Sales
 
             // If an account screen is already open for this customer it is brought forward instead
             // of opening a second one.
-            if (FormManager.Instance.HasFormBy(customerId, typeof(Manage.Accounts.CustomerScreen)))
+            if (FormManager.Instance.HasFormBy(customerId, typeof(Manage.Accounts.AccountsManager)))
             {
                 FormManager.ActivateForm(
                     FormManager.Instance.FindFormBy(customerId, typeof(Manage.Accounts.AccountsManager))
@@ -616,7 +616,7 @@ namespace WirelessClient.Manage.Sales
                         CDataSetUtils.MergeColumnDataTypeAware(dataset, ds);
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex) { ApplicationClient.WriteExceptionToLog(ex); }
             }
             btnSearch.Enabled = true;
         }
@@ -633,7 +633,7 @@ namespace WirelessClient.Manage.Sales
                         dataset.Merge(ds, true, MissingSchemaAction.Add);
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex) { ApplicationClient.WriteExceptionToLog(ex); }
             }
             // Runs whether or not the response succeeded, so the search button is always freed.
             btnSearch.Enabled = true;
