@@ -100,13 +100,12 @@ namespace WirelessClient.Manage.Sales
             ultraToolbarsManager1.Tools["toolbarComplete"].SharedProps.Enabled =
                 isComplete && "Failed".Equals(status, StringComparison.OrdinalIgnoreCase);
 
-            // Without the void permission this returns early. The carrier-original-data button
-            // below is then not updated and keeps whatever enabled state the previous selection
-            // left.
+            // Without the void permission the void button stays disabled. The carrier-original-data
+            // button below is still updated for the current selection.
             if (ApplicationClient.ItemPermission("M010A020S001F001") != Accessible.YES)
             {
                 ultraToolbarsManager1.Tools["toolbarVoid"].SharedProps.Enabled = false;
-                return;
+                voidEnable = false;
             }
 
             ultraToolbarsManager1.Tools["toolbarVoid"].SharedProps.Enabled = voidEnable;
@@ -483,6 +482,8 @@ namespace WirelessClient.Manage.Sales
                     new ValnoLia.Documents.UI.Core.GridHelper(dgHeaders).Export("SalesLogViewer");
                     break;
                 case "EditReference":
+                    if (dgHeaders.Selected.Rows.Count == 0)
+                        return;
                     EditReferenceForm editReferenceForm = new EditReferenceForm();
                     UltraGridRow gridRow = (UltraGridRow)dgHeaders.Selected.Rows.GetItem(0);
                     // A null reference number is shown as an empty string in the dialog.
