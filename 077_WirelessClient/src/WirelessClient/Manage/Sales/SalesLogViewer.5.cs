@@ -117,8 +117,13 @@ namespace WirelessClient.Manage.Sales
 			Type cellType = null;
 			UltraGridCell cell = null;
 
-			// Rows[0] is read only to get the cell type for GetContext, so the grid must hold at
-			// least one row when it is clicked.
+			// Rows[0] is read only to get the cell type for GetContext, so a click on an empty
+			// grid does nothing.
+			if (dgItems.Rows.Count == 0)
+			{
+				return;
+			}
+
 			cellType = dgItems.Rows[0].Cells["ProductType"].GetType();
 
 			cell = (UltraGridCell) dgItems.DisplayLayout.UIElement
