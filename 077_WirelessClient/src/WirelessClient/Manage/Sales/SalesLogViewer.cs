@@ -226,11 +226,13 @@ namespace WirelessClient.Manage.Sales
             cbxUserStores.DataSource = this.applicationClient.MyPermissionManager.GetAllowedStoresForItemDataTable(this.Signature, false, true);
             cbxUserStores.DisplayMember = "NickName";
             cbxUserStores.ValueMember = "ID";
-            // SelectedIndex 0 is set first so the list has a selection even when the current store
-            // is not among the allowed stores and the SelectedValue assignment finds no match.
+            // SelectedIndex 0 is set first, and again below when the SelectedValue assignment finds
+            // no match, so the list has a selection even when the current store is not allowed.
             this.cbxUserStores.SelectedIndex = 0;
             // Preselects the user's current store when it is in the allowed list.
             this.cbxUserStores.SelectedValue = ApplicationClient.GetCurrentStoreIdentity();
+            if (this.cbxUserStores.SelectedIndex < 0)
+                this.cbxUserStores.SelectedIndex = 0;
 
             this.SetPaymentTypes();
 
