@@ -593,12 +593,12 @@ namespace WirelessClient.Manage.Sales
 			Form fIndicator = this.FindForm();
             // FindForm can return null if the control is not yet on a form; any form other than
             // the two listed keeps the previous access level.
-            if (fIndicator.GetType() == typeof(WirelessClient.Manage.Sales.SalesLogViewer))
+            if (fIndicator != null && fIndicator.GetType() == typeof(WirelessClient.Manage.Sales.SalesLogViewer))
             {
                 this.objItemSignature = new ItemSignature("M020A023");
                 this.tAccessLevel = pManager.DataByLocationPermission(this.objItemSignature, iLocation);
             }
-            else if (fIndicator.GetType() == typeof(WirelessClient.Manage.Sales.New.CashRegisterTender))
+            else if (fIndicator != null && fIndicator.GetType() == typeof(WirelessClient.Manage.Sales.New.CashRegisterTender))
             {
                 this.objItemSignature = new ItemSignature(SalesPersonCommissionControl.signatureSalesPersonCommissionRecords);
                 this.tAccessLevel = pManager.DataByLocationPermission(this.objItemSignature, iLocation);
