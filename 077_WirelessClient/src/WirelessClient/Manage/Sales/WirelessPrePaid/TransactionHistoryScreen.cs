@@ -825,8 +825,10 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
                             toolbarsManager.Tools["toolbarExport"].SharedProps.Enabled = false;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    ApplicationClient.WriteExceptionToLog(ex);
+                    MessageBox.Show(ex.Message, ResManager.GetString(ResourceMessage.Error));
                 }
             }
         }
