@@ -161,7 +161,7 @@ namespace WirelessClient.Manage.Sales.ZTel
                 
                 lblAccount.Text = "Your Account # "+account;
 
-                simpleWebBrowser1.SetPostData("txtName="+account+"&txtPassword="+password);
+                simpleWebBrowser1.SetPostData("txtName="+System.Web.HttpUtility.UrlEncode(account)+"&txtPassword="+System.Web.HttpUtility.UrlEncode(password));
             }
 
 
