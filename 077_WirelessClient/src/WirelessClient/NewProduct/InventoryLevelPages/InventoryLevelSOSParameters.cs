@@ -69,8 +69,8 @@ namespace WirelessClient.NewProduct.InventoryLevelPages
             // panelCalculated returns the panel itself.
             Control ctrl = GetChildAtPoint(mousePoint);
 
-            // Acts only when the control under the pointer changes. ctrlMouseMove is stored only
-            // for the trend area, so the hide call repeats on idle passes outside it.
+            // Acts only when the control under the pointer changes. ctrlMouseMove is cleared
+            // outside the trend area, so the hide call repeats on idle passes over other controls.
             if (ctrl != ctrlMouseMove)
             {
                 if ((ctrl == rbCalculated) || (ctrl == panelCalculated) || (panelCalculated.Controls.Contains(ctrl)))
@@ -81,6 +81,7 @@ namespace WirelessClient.NewProduct.InventoryLevelPages
                 else
                 {
                     ShowToolTip(null);
+                    ctrlMouseMove = null;
                 }
             }
         }
@@ -209,7 +210,9 @@ namespace WirelessClient.NewProduct.InventoryLevelPages
 
             if (tmpTxt == ((TextBox)sender).Text) return;
 
+            int caretPos = ValidateText(((TextBox)sender).Text.Substring(0, ((TextBox)sender).SelectionStart)).Length;
             ((TextBox)sender).Text = tmpTxt;
+            ((TextBox)sender).SelectionStart = caretPos;
         }
 
         private void ShowToolTip(Control ctrl)
