@@ -126,6 +126,7 @@ namespace WirelessClient.NewProduct
             pageSOSParameters.txtCalcReorderPoint.DataBindings.Add("Text", _locationInfo, "ReorderPointPeriod");
             pageSOSParameters.txtCalcRestockLevel.DataBindings.Add("Text", _locationInfo, "RestockLevelPeriod");
             pageSOSParameters.txtCalcTrendPeriod.DataBindings.Add("Text", _locationInfo, "SalesTrendPeriod");
+            pageSOSParameters.SOSCalcTypeChanged -= new EventHandler(pageSOSParameters_SOSCalcTypeChanged);
             pageSOSParameters.SOSCalcTypeChanged += new EventHandler(pageSOSParameters_SOSCalcTypeChanged);
             pageSchedule.DataBindings.Add("ScheduleOrderingType", _locationInfo, "ScheduleOrderingType");
             // OnPropertyChanged pushes schedule edits into the entity at once, not on validation.
