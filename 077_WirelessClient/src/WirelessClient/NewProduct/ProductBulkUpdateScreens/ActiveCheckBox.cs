@@ -12,6 +12,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
         /// </summary>
         protected override void OnParentChanged(EventArgs e)
         {
+            base.OnParentChanged(e);
             Form parent = FindForm();
             if ( parent != null)
             {
