@@ -31,6 +31,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
                 {
                     taxCodesManagerScreen.MdiParent = null;
                     taxCodesManagerScreen.ShowDialog(ApplicationClient.ApplicationMainForm);
+                    taxCodesManagerScreen.Dispose();
                     return;
                 }
                 DoModal(taxCodesManagerScreen);
