@@ -230,7 +230,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
             // the mode-specific fields. Any one missing shows a single generic message, with no
             // focus hint.
             if ((rbManually.Checked && (ReorderPoint == DBNull.Value || RestockLevel == DBNull.Value)) || rbCalculated.Checked && (RestockLevelPeriod == DBNull.Value
-                                     || SalesTrendPeriod == DBNull.Value || ReorderPointPeriod == DBNull.Value) || MinQuantity == DBNull.Value || Supplier == DBNull.Value || SOSCalcType == DBNull.Value || ScheduleOrderingType == DBNull.Value)
+                                     || SalesTrendPeriod == DBNull.Value || ReorderPointPeriod == DBNull.Value) || MinQuantity == DBNull.Value || Supplier == null || Supplier == DBNull.Value || SOSCalcType == DBNull.Value || ScheduleOrderingType == DBNull.Value)
             {
                 MessageBox.Show(ResManager.GetString(ResourceMessage.Err_ThereAreNotDefinedRequiredParmeters), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 
