@@ -111,7 +111,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
                 }
                 else
                 {
-                    dgSuggestedItems.DisplayLayout.BandsSerializer[0].Columns["DiscWithPlan"].DefaultCellValue = false;
+                    dgSuggestedItems.DisplayLayout.BandsSerializer[0].Columns["DiscWithPlan"].Hidden = true;
                 }
 
                 // Hide Max Disc. w. Plan -> (2/8/2016) WEB-17740 - Changes in plan validations for suggested items
@@ -121,7 +121,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
                 }
                 else
                 {
-                    dgSuggestedItems.DisplayLayout.BandsSerializer[0].Columns["MaxDiscWithPlan"].DefaultCellValue = false;
+                    dgSuggestedItems.DisplayLayout.BandsSerializer[0].Columns["MaxDiscWithPlan"].Hidden = true;
                 }
 
                 #endregion
@@ -235,6 +235,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
             pm.OnSelectProductEvent += new BtbBusiness.OnSelectProductDelegate(pm_OnSelectProductEvent);
             pm.Closed += new EventHandler(pm_Closed);
             pm.ShowDialog(this);
+            pm.Dispose();
         }
 
         private void pm_OnSelectProductEvent(Ps_ProductsItem product)
@@ -417,7 +418,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
 
             // PlanValidation 0 is "With Plan only" in the value list, so the without-plan discount
             // cells are locked for such rows.
-            if ((int)e.Cell.Row.Cells["PlanValidation"].Value == 0)
+            if (e.Cell.Row.Cells["PlanValidation"].Value is int && (int)e.Cell.Row.Cells["PlanValidation"].Value == 0)
             {
                 if (e.Cell.Equals(e.Cell.Row.Cells["DiscWithOutPlan"]) || e.Cell.Equals(e.Cell.Row.Cells["MaxDiscWithOutPlan"]))
                 {
@@ -445,6 +446,8 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
             {
                 if (components != null)
                     components.Dispose();
+                if (_container != null)
+                    _container.Dispose();
             }
             base.Dispose(disposing);
         }
