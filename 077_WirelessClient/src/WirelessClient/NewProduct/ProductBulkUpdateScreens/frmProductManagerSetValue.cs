@@ -218,7 +218,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
             // 
             // cmbMode
             // 
-            this.cmbMode.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this.cmbMode.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             this.cmbMode.Location = new System.Drawing.Point(92, 48);
             this.cmbMode.Name = "cmbMode";
             this.cmbMode.Size = new System.Drawing.Size(88, 21);
