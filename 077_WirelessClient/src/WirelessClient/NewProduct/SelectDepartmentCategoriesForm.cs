@@ -330,6 +330,7 @@ namespace WirelessClient.NewProduct
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(479, 533);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form_KeyDown);
             this.Controls.Add(this._btnDeselectAll);
             this.Controls.Add(this._btnSelectAll);
