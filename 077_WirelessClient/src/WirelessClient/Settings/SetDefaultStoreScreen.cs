@@ -328,7 +328,7 @@ namespace WirelessClient.Settings
         }
         /// <summary>
         /// Failed responses are ignored. Only the first returned table is merged, and any error is
-        /// swallowed before closing.
+        /// reported to the user before closing.
         /// </summary>
         public void OnLoadDepartmentsByLocationResponse(String response)
         {
@@ -351,7 +351,10 @@ namespace WirelessClient.Settings
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Departments for the selected location could not be loaded: " + ex.Message);
+            }
             finally
             {
                 this.Close();
