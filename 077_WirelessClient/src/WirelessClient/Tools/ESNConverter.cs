@@ -140,9 +140,16 @@ namespace WirelessClient.Tools
 			// gives 026 and 00000015, so 02600000015.
 			if (txtESNHex.Text.Trim().Length == 8)
 			{
-				string upperOct = System.Convert.ToString(System.Convert.ToUInt64(txtESNHex.Text.ToString().Trim().Substring(0, 2), 16));
-				string lowerOct = System.Convert.ToString(System.Convert.ToUInt64(txtESNHex.Text.ToString().Trim().Substring(2, 6), 16));
-				txtESNDecimal.Text = upperOct.PadLeft(3, '0') + lowerOct.PadLeft(8, '0');
+				try
+				{
+					string upperOct = System.Convert.ToString(System.Convert.ToUInt64(txtESNHex.Text.ToString().Trim().Substring(0, 2), 16));
+					string lowerOct = System.Convert.ToString(System.Convert.ToUInt64(txtESNHex.Text.ToString().Trim().Substring(2, 6), 16));
+					txtESNDecimal.Text = upperOct.PadLeft(3, '0') + lowerOct.PadLeft(8, '0');
+				}
+				catch (FormatException)
+				{
+					MessageBox.Show( MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.MSG_6016));
+				}
 			}
 			else
 				MessageBox.Show( MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.MSG_6016));
@@ -154,9 +161,23 @@ namespace WirelessClient.Tools
 			// digits; 02600000015 gives 1A00000F.
 			if (txtESNDecimal.Text.Trim().Length ==11)
 			{
-				UInt64 upperOct = System.Convert.ToUInt64(txtESNDecimal.Text.ToString().Trim().Substring(0, 3)); 
-				UInt64 lowerOct = System.Convert.ToUInt64(txtESNDecimal.Text.ToString().Trim().Substring(3, 8));
-				txtESNHex.Text = string.Format("{0:x}", upperOct).ToUpper().PadLeft(2, '0') + string.Format("{0:x}", lowerOct).ToUpper().PadLeft(6, '0');
+				try
+				{
+					UInt64 upperOct = System.Convert.ToUInt64(txtESNDecimal.Text.ToString().Trim().Substring(0, 3)); 
+					UInt64 lowerOct = System.Convert.ToUInt64(txtESNDecimal.Text.ToString().Trim().Substring(3, 8));
+					if (upperOct > 255 || lowerOct > 16777215)
+						MessageBox.Show( MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.MSG_6015));
+					else
+						txtESNHex.Text = string.Format("{0:x}", upperOct).ToUpper().PadLeft(2, '0') + string.Format("{0:x}", lowerOct).ToUpper().PadLeft(6, '0');
+				}
+				catch (FormatException)
+				{
+					MessageBox.Show( MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.MSG_6015));
+				}
+				catch (OverflowException)
+				{
+					MessageBox.Show( MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.MSG_6015));
+				}
 			}
 			else
 				MessageBox.Show( MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.MSG_6015));
