@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms.Integration;
 using System.Windows.Input;
+using System.Runtime.InteropServices;
 
 namespace WirelessClient.WPF
 {
@@ -29,13 +30,17 @@ namespace WirelessClient.WPF
             System.Drawing.Bitmap LeftImage = WhiteLabels.AboutScreen.Resource.LeftImage;
             // Converts the GDI+ bitmap to a WPF BitmapSource at its own pixel size.
             // Int32Rect.Empty takes the whole image.
+            IntPtr leftImageHandle = LeftImage.GetHbitmap ();
             this.LeftImage = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap (
-                LeftImage.GetHbitmap (), IntPtr.Zero, Int32Rect.Empty,
+                leftImageHandle, IntPtr.Zero, Int32Rect.Empty,
                   System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight (LeftImage.Width, LeftImage.Height));
+            DeleteObject (leftImageHandle);
             System.Drawing.Bitmap DeveloperLogo = WhiteLabels.AboutScreen.Resource.DeveloperLogo;
+            IntPtr developerLogoHandle = DeveloperLogo.GetHbitmap();
             this.DeveloperLogo = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap (
-                DeveloperLogo.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty,
+                developerLogoHandle, IntPtr.Zero, Int32Rect.Empty,
                   System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight (DeveloperLogo.Width, DeveloperLogo.Height));
+            DeleteObject (developerLogoHandle);
 
             CloseScreen = new DelegateCommand<object>(OnCloseScreen);
         }
@@ -72,6 +77,9 @@ namespace WirelessClient.WPF
         public System.Windows.Media.Imaging.BitmapSource LeftImage { get; set; }
         public System.Windows.Media.Imaging.BitmapSource DeveloperLogo { get; set; }
         public ICommand CloseScreen { get; private set; }
+
+        [DllImport ("gdi32.dll")]
+        private static extern bool DeleteObject (IntPtr hObject);
     }
 
 }
