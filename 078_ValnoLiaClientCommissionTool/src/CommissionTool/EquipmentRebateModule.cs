@@ -264,13 +264,12 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
                             }
                         case TypeIncrement.ADD:
                             {
+                                HashSet<UltraGridRow> changedRows = new HashSet<UltraGridRow>();
                                 foreach (UltraGridCell cell in ultraGrid1.Selected.Cells.All)
                                 {
-                                    // Skips a cell whose row was just changed, so a row is changed
-                                    // once even when several of its cells are selected. Only
-                                    // adjacent cells are caught: a row whose cells aren't next to
-                                    // each other in the selection is changed again.
-                                    if (currentRow == null || currentRow != cell.Row)
+                                    // Skips a cell whose row was already changed, so a row is
+                                    // changed once even when several of its cells are selected.
+                                    if ((currentRow == null || currentRow != cell.Row) && changedRows.Add(cell.Row))
                                     {
                                         currentRow = cell.Row;
                                         cell.Row.Cells["EquipmentRebate"].Value = Convert.ToDecimal(cell.Row.Cells["EquipmentRebate"].Value) + dlg.NewValue;
@@ -280,9 +279,10 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
                             }
                         case TypeIncrement.SUB:
                             {
+                                HashSet<UltraGridRow> changedRows = new HashSet<UltraGridRow>();
                                 foreach (UltraGridCell cell in ultraGrid1.Selected.Cells.All)
                                 {
-                                    if (currentRow == null || currentRow != cell.Row)
+                                    if ((currentRow == null || currentRow != cell.Row) && changedRows.Add(cell.Row))
                                     {
                                         currentRow = cell.Row;
                                         cell.Row.Cells["EquipmentRebate"].Value = Convert.ToDecimal(cell.Row.Cells["EquipmentRebate"].Value) - dlg.NewValue;
@@ -314,6 +314,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
                     }
                 }
             }
+            dlg.Dispose();
         }
 
         public override bool Save(System.Data.DataSet dataSet)
@@ -411,6 +412,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
                 Form pe = new MelreVex.Manage.Product.ProductEditor(WirelessClient.ApplicationClient.Instance, product);
                 pe.MdiParent = null;
                 pe.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
+                pe.Dispose();
             }
             else
             {
