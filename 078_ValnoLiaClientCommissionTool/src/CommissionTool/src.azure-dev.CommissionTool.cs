@@ -1211,7 +1211,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
                             _modify(changedTbl);
                     }
                 }
-                else
+                else if (this.SelectedDataSet != null)
                 {
                     _module.Save(this.SelectedDataSet);
                 }
@@ -1220,7 +1220,8 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 
                 // Reached only when no WirelessException was thrown. Accepting the changes clears
                 // the dirty state, so the next prompt does not ask again.
-                SelectedDataSet.AcceptChanges();
+                if (SelectedDataSet != null)
+                    SelectedDataSet.AcceptChanges();
             }
             catch (MelreVex.Wireless.WirelessException ex)
             {
@@ -1544,7 +1545,8 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 				{
 					if (keyData == Keys.Return)
 					{
-						this.Search();
+						if (CheckOnDataChange())
+							this.Search();
 						return true;
 					}
 				}
@@ -1673,7 +1675,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 
                 // ClearSelectedRecords skips cgcPlanOptions, which is reset separately on the next
                 // line.
-                ClearSelectedRecords(cgcPlanOptions);
+                ClearSelectedRecords(this);
 
                 cgcPlanOptions.Reset();
                 errorProvider.SetError(cgcLocations, "");
@@ -1764,8 +1766,9 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 
                 return;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, ResManager.DefaultMessageCaption);
                 return;
             }
             finally
