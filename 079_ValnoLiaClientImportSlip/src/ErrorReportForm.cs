@@ -30,9 +30,11 @@ namespace ValnoLia.Client.ImportSlip
                 // The dialog centres itself on its parent, so a parent is required.
                 throw new ArgumentNullException("parent", "Please specify parent form.");
             }
-            ErrorReportForm viewer = new ErrorReportForm();
-            viewer.txtError.Text = errorText;
-            viewer.ShowDialog(parent);
+            using (ErrorReportForm viewer = new ErrorReportForm())
+            {
+                viewer.txtError.Text = errorText;
+                viewer.ShowDialog(parent);
+            }
         }
         
         internal ErrorReportForm()
