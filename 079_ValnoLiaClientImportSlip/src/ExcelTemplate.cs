@@ -193,6 +193,7 @@ namespace ValnoLia.Client.ImportSlip
 				return;
 			}
 			_excelApp.Workbooks.Close();
+			_excelApp.Quit();
 			Marshal.ReleaseComObject(_excelApp);
 			_excelApp = null;
 
