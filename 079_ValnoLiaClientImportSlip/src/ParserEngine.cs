@@ -312,7 +312,7 @@ namespace ValnoLia.Client.ImportSlip
                     // table itself, which ignores DefaultView.RowFilter and matches SKU with
                     // exact, case-sensitive Equals. Changing the filter inside the loop therefore
                     // does not disturb the enumeration.
-                    response.Product.DefaultView.RowFilter = string.Format(@"SKU = '{0}'", inDocument.VendorSKU);
+                    response.Product.DefaultView.RowFilter = string.Format(@"SKU = '{0}'", inDocument.VendorSKU.Replace("'", "''"));
                     if (response.Product.DefaultView.Count == 0)
                     {
                         if (null != _onError)
@@ -379,7 +379,7 @@ namespace ValnoLia.Client.ImportSlip
                         if (!string.IsNullOrEmpty(linkedCode))
                         {
                             foreach (CommodityWirelessDetail currentDetail in document.Details)
-                                if (currentDetail.ProductID == int.Parse(linkedCode))
+                                if (currentDetail.ProductID == int.Parse(linkedCode) && row.SIM != string.Empty)
                                 {
                                     linkedDetail = currentDetail;
                                     break;
