@@ -126,6 +126,10 @@ namespace ValnoLia.Client.ImportSlip
 
 		private void bgWorker_RunWorkerCompleted( object sender, RunWorkerCompletedEventArgs e )
 		{
+			if( null != e.Error )
+			{
+				MessageBox.Show( this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error );
+			}
 			// Export stays disabled when the import produced no error rows, so an empty log is
 			// never written.
 			if( 0 < this.gridErrors.DisplayLayout.Rows.Count )
@@ -149,6 +153,11 @@ namespace ValnoLia.Client.ImportSlip
 
 		private void engine_OnErrorOccured( object sender, StringEventArgs e )
 		{
+			if( this.InvokeRequired )
+			{
+				this.Invoke( new EventHandler<StringEventArgs>( engine_OnErrorOccured ), sender, e );
+				return;
+			}
 			// One message can hold several errors separated by Environment.NewLine; each becomes
 			// its own grid row and blank lines are dropped.
 			foreach( string errMsg in e.Message.Split( new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries ) )
