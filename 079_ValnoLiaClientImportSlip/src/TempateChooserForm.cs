@@ -21,17 +21,19 @@ namespace ValnoLia.Client.ImportSlip
             if (templates.Template.Count == 0)
                 throw new ArgumentException("You must specify at least one template.", "templates");
 
-            TempateChooserForm instance = new TempateChooserForm(templates);
-            DialogResult res = instance.ShowDialog(parent);
-            if (DialogResult.Cancel == res)
-                return null;
+            using (TempateChooserForm instance = new TempateChooserForm(templates))
+            {
+                DialogResult res = instance.ShowDialog(parent);
+                if (DialogResult.Cancel == res)
+                    return null;
 
-            // The filter stays on the table's DefaultView after this method returns.
-            templates.Template.DefaultView.RowFilter = string.Format(@"TemplateName = '{0}'", instance.cmbTemplates.SelectedItem);
-            if (templates.Template.DefaultView.Count == 0)
-                throw new Exception(string.Format(@"Can't find template with the name {0}",
-                    instance.cmbTemplates.SelectedItem));
-            return templates.Template.DefaultView[0].Row as TemplateSchema.TemplateRow;
+                // The filter stays on the table's DefaultView after this method returns.
+                templates.Template.DefaultView.RowFilter = string.Format(@"TemplateName = '{0}'", instance.cmbTemplates.SelectedItem.ToString().Replace("'", "''"));
+                if (templates.Template.DefaultView.Count == 0)
+                    throw new Exception(string.Format(@"Can't find template with the name {0}",
+                        instance.cmbTemplates.SelectedItem));
+                return templates.Template.DefaultView[0].Row as TemplateSchema.TemplateRow;
+            }
         }
 
         #region Constructors
