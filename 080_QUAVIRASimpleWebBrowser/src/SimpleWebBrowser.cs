@@ -112,7 +112,7 @@ namespace QUAVIRA.SimpleWebBrowser
 		{
 			if (NewWindowEvent != null)
 			{
-				BeginInvoke(NewWindowEvent, new object[] { e });
+				NewWindowEvent(e);
 			}
 		}
 		
@@ -199,15 +199,17 @@ namespace QUAVIRA.SimpleWebBrowser
 		{
 			object o=0;
 			object t="";
-			// SetPostData must have been called first, because a null post string makes GetBytes
-			// and the Length check throw. The post string is never cleared here, so every later
-			// GoToURL posts it again until SetPostData replaces it.
-			object l=Encoding.ASCII.GetBytes(v_PostData);
+			// A missing post string counts as empty. The post string is used for this navigation
+			// only and is then cleared, so later GoToURL calls send no body unless SetPostData is
+			// called again.
+			string postData = v_PostData == null ? "" : v_PostData;
+			v_PostData = "";
+			object l=Encoding.ASCII.GetBytes(postData);
 			object h="";            
             
 			// The form-encoded header is sent only with a non-empty body, so an empty post string
 			// gives a plain GET.
-			if (v_PostData.Length > 0)
+			if (postData.Length > 0)
 				h = "Content-Type: application/x-www-form-urlencoded\r\n";
 			axWebBrowser.Navigate2(ref url, ref o, ref t, ref l, ref h);
 		}
@@ -274,7 +276,10 @@ namespace QUAVIRA.SimpleWebBrowser
 				while ((currentReadyState = axWebBrowser.ReadyState) != readyState &&
 					(waitTimeCounter < milliseconds || milliseconds == -1))
 				{
-					// The sleep blocks the calling thread for the whole wait.
+					// On the UI thread, pending messages are processed between sleeps so the
+					// browser can advance. A worker thread has no messages of the browser to pump.
+					if (!InvokeRequired)
+						Application.DoEvents();
 					Thread.Sleep(100);
 					waitTimeCounter = waitTimeCounter + 100;
 				}
@@ -386,9 +391,10 @@ namespace QUAVIRA.SimpleWebBrowser
 				// message is not found.
 				if (v_SilentLogin == true)
 				{
+					bool v_LoginFailed = FindString(v_SilentLoginErrorMessage);
 					v_Document.write(new object[] { "" });
 					v_Document.close();
-					RaiseSilentLoginEvent(!FindString(v_SilentLoginErrorMessage));
+					RaiseSilentLoginEvent(!v_LoginFailed);
 					v_SilentLogin = false;
 				}
 				
@@ -469,13 +475,15 @@ namespace QUAVIRA.SimpleWebBrowser
 				// The table is static and shared by every instance. Hashtable.Add throws if the
 				// same dispatch object is added twice.
 				popupForms.Add(e.ppDisp, f);
+				object popupDispatch = e.ppDisp;
+				f.FormClosed += delegate { popupForms.Remove(popupDispatch); };
 				f.ClientSize = new System.Drawing.Size(500, 400);
 				f.Visible = true;
 			}
 			else
 			{
-				// The handler runs through BeginInvoke after NewWindow2 has returned, so changes
-				// it makes to e.ppDisp or e.Cancel come after the browser has already read them.
+				// The handler runs before NewWindow2 returns, so the browser reads any e.ppDisp or
+				// e.Cancel it sets.
 				RaiseNewWindowEvent(e);
 			}
 		}
@@ -732,7 +740,7 @@ namespace QUAVIRA.SimpleWebBrowser
 							boolFilled = true;
 						}
 					}
-					else if ((htmlFormInput.type == "radio") && (txtInput.IndexOf(sFillFieldName) >= 0) && (htmlFormInput.value == sFillValue))
+					else if ((htmlFormInput.type == "radio") && (txtInput.IndexOf(sFillFieldName.ToLower()) >= 0) && (htmlFormInput.value == sFillValue))
 					{
 						htmlFormInput.@checked = true;
 						boolFilled = true;
@@ -812,7 +820,7 @@ namespace QUAVIRA.SimpleWebBrowser
 					string txtFillName = sFillFieldName.ToLower();
 					if (txtInput.IndexOf(txtFillName) >= 0)
 					{
-						FillOptionsInSelect(htmlSelectBox, sFillValue);
+						boolFilled = FillOptionsInSelect(htmlSelectBox, sFillValue) || boolFilled;
 					}
 				}
 				catch (Exception anythingGoesWrong)
