@@ -15,6 +15,7 @@ namespace MelreVex.Wireless.Contract.Security.Manual.Messages
 			// The client identity goes into the base ClientKey field.
 			ClientKey = clientIdentity;
 			LogonName = logonName;
+			Password = password;
 		}
 
 		public string LogonName;
