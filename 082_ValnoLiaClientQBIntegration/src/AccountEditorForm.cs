@@ -261,7 +261,11 @@ namespace ValnoLia.Client.QBIntegration
             else if (DialogResult.Yes == answer)
             {
                 this.DialogResult = DialogResult.OK;
-                this.saveData();
+                if (!this.ValidateChildren() || !this.saveData())
+                {
+                    this.DialogResult = DialogResult.None;
+                    e.Cancel = true;
+                }
             }
             else if (DialogResult.No == answer)
             {
