@@ -74,7 +74,7 @@ namespace ValnoLia.Client.QBIntegration
         {
             // Delete clears the account only when the active cell is the account column. Other
             // columns ignore the key.
-            if ((Keys.Delete == e.KeyData) && ("AccountNumberWithName" == this.dgAddAccounts.ActiveCell.Column.Key))
+            if ((Keys.Delete == e.KeyData) && (this.dgAddAccounts.ActiveCell != null) && ("AccountNumberWithName" == this.dgAddAccounts.ActiveCell.Column.Key))
             {
                 this.clearAddAdjAccount();
             }
@@ -89,7 +89,7 @@ namespace ValnoLia.Client.QBIntegration
 
         private void dgSubAccounts_KeyDown(object sender, KeyEventArgs e)
         {
-            if ((Keys.Delete == e.KeyData) && ("AccountNumberWithName" == this.dgSubAccounts.ActiveCell.Column.Key))
+            if ((Keys.Delete == e.KeyData) && (this.dgSubAccounts.ActiveCell != null) && ("AccountNumberWithName" == this.dgSubAccounts.ActiveCell.Column.Key))
             {
                 this.clearSubAdjAccount();
             }
@@ -168,7 +168,7 @@ namespace ValnoLia.Client.QBIntegration
                     return true;
                 }
             }
-            return ((this.sysAddAccountsID.Count == 0) || (this.sysSubAccountsID.Count == 0));
+            return ((this.sysAddAccountsID.Count == 0) && (this.sysSubAccountsID.Count == 0));
         }
 
         public override void Init(ConfigurationEnvironment environment)
@@ -708,6 +708,10 @@ namespace ValnoLia.Client.QBIntegration
 
         private void selectAddAdjAccount()
         {
+            if (this.dgAddAccounts.ActiveRow == null)
+            {
+                return;
+            }
             DataRow row = ((DataRowView) this.dgAddAccounts.ActiveRow.ListObject).Row;
             ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow row2 = (ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow) row;
             // The picker gets -1 when the row has no account yet, and it is filtered to the row's
@@ -735,10 +739,15 @@ namespace ValnoLia.Client.QBIntegration
                 this.txtAdj.Text = (string.Empty == this.cashText) ? "Adj" : string.Empty;
                 this.updateColor(this.dgAddAccounts);
             }
+            form.Dispose();
         }
 
         private void clearAddAdjAccount()
         {
+            if (this.dgAddAccounts.ActiveRow == null)
+            {
+                return;
+            }
             DataRow row = ((DataRowView) this.dgAddAccounts.ActiveRow.ListObject).Row;
             ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow row2 = (ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow) row;
             // Inherited rows cannot be cleared here. The user gets a message and the row is left
@@ -771,6 +780,10 @@ namespace ValnoLia.Client.QBIntegration
 
         private void selectSubAdjAccount()
         {
+            if (this.dgSubAccounts.ActiveRow == null)
+            {
+                return;
+            }
             DataRow row = ((DataRowView) this.dgSubAccounts.ActiveRow.ListObject).Row;
             ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow row2 = (ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow) row;
             ChartOfAccountsManagerForm form = new ChartOfAccountsManagerForm(true, row2.AccountTypeName, row2.IsAccountIDNull() ? -1 : row2.AccountID)
@@ -789,10 +802,15 @@ namespace ValnoLia.Client.QBIntegration
                 this.txtAdj.Text = (string.Empty == this.cashText) ? "Adj" : string.Empty;
                 this.updateColor(this.dgSubAccounts);
             }
+            form.Dispose();
         }
 
         private void clearSubAdjAccount()
         {
+            if (this.dgSubAccounts.ActiveRow == null)
+            {
+                return;
+            }
             DataRow row = ((DataRowView) this.dgSubAccounts.ActiveRow.ListObject).Row;
             ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow row2 = (ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow) row;
             // Same rule as for add codes: inherited subtract rows cannot be cleared.
