@@ -231,6 +231,7 @@ namespace ValnoLia.Client.QBIntegration
 
     private void toolbarsManager_ToolClick(object sender, ToolClickEventArgs e)
     {
+      if (null == this.dgAccounts.ActiveRow) return;
       switch (e.Tool.Key)
       {
         case "Select Account":
@@ -287,15 +288,17 @@ namespace ValnoLia.Client.QBIntegration
       ConfigAccountsSchema.ConfigAccountsRow row = (((this.dgAccounts.ActiveRow.ListObject as DataRowView).Row) as ConfigAccountsSchema.ConfigAccountsRow);
       // The chooser opens filtered to the row's account type with the current account, or -1 when
       // none is set.
-      ChartOfAccountsManagerForm frmSelectAccount = new ChartOfAccountsManagerForm(true, row.AccountTypeName, row.IsAccountIDNull() ? -1 : row.AccountID);
-      frmSelectAccount.MdiParent = null;
-      DialogResult result = frmSelectAccount.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
-      if (DialogResult.Cancel == result) return;
-      // Picking an account makes the row an own value of this context, even when it matches the
-      // inherited one.
-      row.IsInherited = false;
-      row.AccountID = frmSelectAccount.Selected.ID;
-      row.AccountNumberWithName = string.Format("{0} - {1}", frmSelectAccount.Selected.AccountNumber, frmSelectAccount.Selected.AccountName);
+      using (ChartOfAccountsManagerForm frmSelectAccount = new ChartOfAccountsManagerForm(true, row.AccountTypeName, row.IsAccountIDNull() ? -1 : row.AccountID))
+      {
+        frmSelectAccount.MdiParent = null;
+        DialogResult result = frmSelectAccount.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
+        if (DialogResult.Cancel == result) return;
+        // Picking an account makes the row an own value of this context, even when it matches the
+        // inherited one.
+        row.IsInherited = false;
+        row.AccountID = frmSelectAccount.Selected.ID;
+        row.AccountNumberWithName = string.Format("{0} - {1}", frmSelectAccount.Selected.AccountNumber, frmSelectAccount.Selected.AccountName);
+      }
       if (!this.sysAccountsID.Contains(row.SystemAccountID))
       {
         this.sysAccountsID.Add(row.SystemAccountID);
