@@ -147,11 +147,13 @@ namespace ValnoLia.Client.QBIntegration.CategoryEditor
 			// Any result other than Cancel is taken as a choice, and frm.Selected is read.
 			if (DialogResult.Cancel == dr)
 			{
+				frm.Dispose();
 				return;
 			}
 			row.IsInherited = false;
 			row.AccountID = frm.Selected.ID;
 			row.AccountNumberWithName = string.Format("{0} - {1}", frm.Selected.AccountNumber, frm.Selected.AccountName);
+			frm.Dispose();
 			// Contains keeps each SystemAccountID at most once, however often the row is edited.
 			if (!this.sysInvAccountsID.Contains(row.SystemAccountID))
 			{
@@ -200,12 +202,14 @@ namespace ValnoLia.Client.QBIntegration.CategoryEditor
 			DialogResult dr = frm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
 			if (DialogResult.Cancel == dr)
 			{
+				frm.Dispose();
 				return;
 			}
 
 			row.IsInherited = false;
 			row.AccountID = frm.Selected.ID;
 			row.AccountNumberWithName = string.Format("{0} - {1}", frm.Selected.AccountNumber, frm.Selected.AccountName);
+			frm.Dispose();
 			if (!this.sysNonInvAccountsID.Contains(row.SystemAccountID))
 			{
 				this.sysNonInvAccountsID.Add(row.SystemAccountID);
@@ -249,12 +253,14 @@ namespace ValnoLia.Client.QBIntegration.CategoryEditor
 			DialogResult dr = frm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
 			if (DialogResult.Cancel == dr)
 			{
+				frm.Dispose();
 				return;
 			}
 
 			row.IsInherited = false;
 			row.AccountID = frm.Selected.ID;
 			row.AccountNumberWithName = string.Format("{0} - {1}", frm.Selected.AccountNumber, frm.Selected.AccountName);
+			frm.Dispose();
 			if (!this.sysGiftAccountsID.Contains(row.SystemAccountID))
 			{
 				this.sysGiftAccountsID.Add(row.SystemAccountID);
@@ -439,7 +445,15 @@ namespace ValnoLia.Client.QBIntegration.CategoryEditor
 
 		private void editor_CategorySaved(int departmentID, int categoryID)
 		{
-			this.save(departmentID, categoryID);
+			try
+			{
+				this.save(departmentID, categoryID);
+			}
+			catch
+			{
+				this.processing = false;
+				throw;
+			}
 			// The save was asked for by accountLocation_BeforeSelectedNodeChanged. Refresh key and
 			// the grids from whatever node is selected now.
 			if (this.processing)
