@@ -83,9 +83,12 @@ namespace ValnoLia.Client.QBIntegration
                 // Selected is read only on OK; Cancel or closing the window falls through and
                 // returns null, the same value a permission refusal gives, so callers cannot tell
                 // the two apart.
-                return chartOfSelectManagerForm.Selected;
+                DataRow selected = chartOfSelectManagerForm.Selected;
+                chartOfSelectManagerForm.Dispose();
+                return selected;
             }
 
+            chartOfSelectManagerForm.Dispose();
             return null;
         }
         /// <summary>
@@ -118,9 +121,12 @@ namespace ValnoLia.Client.QBIntegration
 
             if (DialogResult.OK == dialogResult)
             {
-                return chartOfSelectManagerForm.Selected;
+                DataRow selected = chartOfSelectManagerForm.Selected;
+                chartOfSelectManagerForm.Dispose();
+                return selected;
             }
 
+            chartOfSelectManagerForm.Dispose();
             return null;
         }
 
@@ -156,9 +162,12 @@ namespace ValnoLia.Client.QBIntegration
 
             if (DialogResult.OK == dialogResult)
             {
-                return chartOfSelectManagerForm.Selected;
+                DataRow selected = chartOfSelectManagerForm.Selected;
+                chartOfSelectManagerForm.Dispose();
+                return selected;
             }
 
+            chartOfSelectManagerForm.Dispose();
             return null;
         }
         /// <summary>
