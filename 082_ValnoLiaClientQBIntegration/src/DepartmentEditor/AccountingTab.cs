@@ -128,12 +128,16 @@ namespace ValnoLia.Client.QBIntegration.DepartmentEditor
 			// Any result other than Cancel is taken as a choice, and Selected is read without
 			// further checks.
 			if (DialogResult.Cancel == result)
+			{
+			    accountsForm.Dispose();
 			    return;
+			}
 
 			// The row now holds its own account, so it is drawn in black.
 			dr.IsInherited = false;
 			dr.AccountID = accountsForm.Selected.ID;
 			dr.AccountNumberWithName = string.Format("{0} - {1}", accountsForm.Selected.AccountNumber, accountsForm.Selected.AccountName);
+			accountsForm.Dispose();
 			if (!this.sysInvAccountsID.Contains(dr.SystemAccountID))
 				this.sysInvAccountsID.Add(dr.SystemAccountID);
 
@@ -179,11 +183,15 @@ namespace ValnoLia.Client.QBIntegration.DepartmentEditor
 			accountsForm.MdiParent = null;
 			DialogResult result = accountsForm.ShowDialog(ApplicationClient.ApplicationMainForm);
 			if (DialogResult.Cancel == result)
+			{
+				accountsForm.Dispose();
 				return;
+			}
 
 			dr.IsInherited = false;
 			dr.AccountID = accountsForm.Selected.ID;
 			dr.AccountNumberWithName = string.Format("{0} - {1}", accountsForm.Selected.AccountNumber, accountsForm.Selected.AccountName);
+			accountsForm.Dispose();
 
 			if (!this.sysNonInvAccountsID.Contains(dr.SystemAccountID))
 				this.sysNonInvAccountsID.Add(dr.SystemAccountID);
@@ -222,11 +230,15 @@ namespace ValnoLia.Client.QBIntegration.DepartmentEditor
 			accountsForm.MdiParent = null;
 			DialogResult result = accountsForm.ShowDialog(ApplicationClient.ApplicationMainForm);
 			if (DialogResult.Cancel == result)
+			{
+				accountsForm.Dispose();
 				return;
+			}
 
 			dr.IsInherited = false;
 			dr.AccountID = accountsForm.Selected.ID;
 			dr.AccountNumberWithName = string.Format("{0} - {1}", accountsForm.Selected.AccountNumber, accountsForm.Selected.AccountName);
+			accountsForm.Dispose();
 
 
 			if (!this.sysGiftAccountsID.Contains(dr.SystemAccountID))
@@ -385,7 +397,15 @@ namespace ValnoLia.Client.QBIntegration.DepartmentEditor
 		/// </summary>
 		private void editor_DepartmentSaved(Int32 departmentID)
 		{
-			this.save(departmentID);
+			try
+			{
+				this.save(departmentID);
+			}
+			catch
+			{
+				this.processing = false;
+				throw;
+			}
 			if (this.processing)
 			{
 				if (null != this.accountLocation.GetSelectedNode)
