@@ -65,6 +65,7 @@ namespace ValnoLia.Client.QBIntegration
 
 			_errors = errors;
 
+			FormBase.SetGridStyle(gridErrors);
 			FormBase.SetToolbarStyle(toolbarsManager);
 		}
 
@@ -123,6 +124,7 @@ namespace ValnoLia.Client.QBIntegration
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ErrorListForm));
             pnlToolbar = new System.Windows.Forms.Panel();
             this._pnlToolbar_Toolbars_Dock_Area_Left = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+            this.components = new System.ComponentModel.Container();
             this.toolbarsManager = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
             this._pnlToolbar_Toolbars_Dock_Area_Right = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             this._pnlToolbar_Toolbars_Dock_Area_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
