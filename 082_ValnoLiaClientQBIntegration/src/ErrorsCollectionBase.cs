@@ -40,11 +40,11 @@ namespace ValnoLia.Client.QBIntegration
 
 		public void ShowAndHighlightErrors(Control parent)
 		{
-			Form form = new ErrorListForm(this)
+			using (Form form = new ErrorListForm(this)
 			{
 				MdiParent = null
-			};
-			form.ShowDialog(parent);
+			})
+				form.ShowDialog(parent);
 		}
 	}
 }
