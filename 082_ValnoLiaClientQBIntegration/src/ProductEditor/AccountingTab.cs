@@ -119,10 +119,12 @@ namespace ValnoLia.Client.QBIntegration.ProductEditor
 			switch (e.Tool.Key)
 			{
 				case "Select Account":
+					if (dgAccounts.ActiveRow == null) { return; }
 			selectAccount();
 			dgAccounts.PerformAction(UltraGridAction.NextCellByTab);
 					return;
 				case "Clear Account":
+					if (dgAccounts.ActiveRow == null) { return; }
 			clearAccount();
 			dgAccounts.PerformAction(UltraGridAction.NextCellByTab);
 					return;
@@ -269,6 +271,7 @@ namespace ValnoLia.Client.QBIntegration.ProductEditor
 			DialogResult result = form.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
 			if (DialogResult.Cancel == result)
 			{
+				form.Dispose();
 				return;
 			}
 
@@ -277,6 +280,7 @@ namespace ValnoLia.Client.QBIntegration.ProductEditor
 			activeRow.IsInherited = false;
 			activeRow.AccountID = form.Selected.ID;
 			activeRow.AccountNumberWithName = string.Format("{0} - {1}", form.Selected.AccountNumber, form.Selected.AccountName);
+			form.Dispose();
 			if (!sysAccountsID.Contains(activeRow.SystemAccountID))
 			{
 				sysAccountsID.Add(activeRow.SystemAccountID);
