@@ -2175,7 +2175,7 @@ namespace WirelessClient.Manage.Accounts
 							txtDate.Focus();
 
 							ProductDescription desc = TransportFacade.GetProductDescriptionInStock(iNewSIMProductID, this.txtSIM.Text, applicationClient.MyPermissionManager.DEFAULT_STORE);
-							if (desc.MasterProductID != null)
+							if (desc != null && desc.MasterProductID != null)
 							{
 								this._newLinkedESNID = (int)desc.MasterProductID;
 								this._newLinkedESNSerial = desc.MasterProductSerial;
