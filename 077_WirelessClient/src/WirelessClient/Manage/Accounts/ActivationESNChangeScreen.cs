@@ -1548,7 +1548,7 @@ namespace WirelessClient.Manage.Accounts
                             // A linked SIM on the new phone is remembered in _newLinkedSIMID and
                             // _newLinkedSIMSerial. The exchange flow later asks whether to keep
                             // that pairing.
-                            if (newPhoneDesc.LinkedSIMProductId != null)
+                            if (newPhoneDesc != null && newPhoneDesc.LinkedSIMProductId != null)
                             {
                                 _newLinkedSIMID = (int)newPhoneDesc.LinkedSIMProductId;
                                 _newLinkedSIMSerial = newPhoneDesc.LinkedSIMSerial;
@@ -1598,7 +1598,7 @@ namespace WirelessClient.Manage.Accounts
             lblInventoryStatusImage.ImageIndex = 1;
             txtDate.Focus();
             ProductDescription newPhoneDesc = TransportFacade.GetProductDescriptionInStock(iNewESNProductID, txtESN.Text, applicationClient.MyPermissionManager.DEFAULT_STORE);
-            if (newPhoneDesc.LinkedSIMProductId != null)
+            if (newPhoneDesc != null && newPhoneDesc.LinkedSIMProductId != null)
             {
                 _newLinkedSIMID = (int)newPhoneDesc.LinkedSIMProductId;
                 _newLinkedSIMSerial = newPhoneDesc.LinkedSIMSerial;
