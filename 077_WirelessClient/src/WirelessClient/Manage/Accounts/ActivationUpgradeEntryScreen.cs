@@ -202,7 +202,7 @@ namespace WirelessClient.Manage.Accounts
                     // Modify shows the stored change date. Upgrade starts from the current time.
                     if (this.ScreenMode == ScreenModeType.Modify)
                     {
-                        this.ChangeDate = DateTime.Parse(this._activationUpgrade.Cells["changeDate"].Value.ToString());
+                        this.ChangeDate = DateTime.Parse(this._activationUpgrade.Cells["changeDate"].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     }
                     else
                     {
