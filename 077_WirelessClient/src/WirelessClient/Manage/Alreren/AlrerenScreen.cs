@@ -79,7 +79,7 @@ namespace WirelessClient.Manage.Alreren
 
 		private void btnRefresh_Click(object sender, EventArgs e)
 		{
-			object location = this.simpleWebBrowser1.axWebBrowser.LocationURL;
+			object location = (int)SHDocVw.RefreshConstants.REFRESH_NORMAL;
 			this.simpleWebBrowser1.axWebBrowser.Refresh2(ref location);
 		}
 
