@@ -321,7 +321,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
         {
             // Reloads the current URL in place, so the DocumentComplete handlers run again for
             // that page.
-            object rlurl = _simpleWebBrowser.axWebBrowser.LocationURL;
+            object rlurl = (int)SHDocVw.RefreshConstants.REFRESH_NORMAL;
             _simpleWebBrowser.axWebBrowser.Refresh2(ref rlurl);
         }
 
