@@ -131,9 +131,9 @@ namespace ValnoLia.Client.PreCash
 
 		private void btnRefresh_Click(object sender, System.EventArgs e)
 		{
-			// Refresh2 takes the URL by ref as an object, so the location is boxed into a local
+			// Refresh2 takes the refresh level by ref as an object, so it is boxed into a local
 			// first.
-			object obj = webBrowser.axWebBrowser.LocationURL;
+			object obj = (int)SHDocVw.RefreshConstants.REFRESH_NORMAL;
 			webBrowser.axWebBrowser.Refresh2(ref obj);
 		}
 
