@@ -250,7 +250,7 @@ namespace WirelessClient.Manage.Accounts
 				this.txtIncludedMinutes.Value = activationRecordData["includedMinutes"] is DBNull ? "99999" : activationRecordData["includedMinutes"].ToString();
 				this.InitConfigurationParameter();
 
-				this.ReloadValidation(Convert.ToInt32(activationRecordData["carrier_id"]));
+				this.ReloadValidation(activationRecordData["carrier_id"] is DBNull ? -1 : Convert.ToInt32(activationRecordData["carrier_id"]));
 			}
 			else if (this.ScreenMode == ScreenModeType.Edit)
 			{
@@ -283,7 +283,7 @@ namespace WirelessClient.Manage.Accounts
 				this.txtIncludedMinutes.Value = activationRecordData["includedMinutes"] is DBNull ? "99999" : activationRecordData["includedMinutes"].ToString();
 				this.InitConfigurationParameter();
 
-				this.ReloadValidation(Convert.ToInt32(activationRecordData["carrier_id"]));
+				this.ReloadValidation(activationRecordData["carrier_id"] is DBNull ? -1 : Convert.ToInt32(activationRecordData["carrier_id"]));
 			}
 
 			if (!selectedCarrier.IsActive && this.ScreenMode == ScreenModeType.CreateNew)
