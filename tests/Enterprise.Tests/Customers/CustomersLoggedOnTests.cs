@@ -80,6 +80,33 @@ namespace Enterprise.Tests.Customers
             }
         }
 
+        // J47: the address book's Delete follows the delete right, not the modify right.
+        [Fact]
+        public void J47_TheAddressBookDeleteFollowsTheDeleteRight()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var permissions = WirelessClient.ApplicationClient.Instance.MyPermissionManager;
+            var source = permissions.ItemPermissionSource;
+            permissions.ItemPermissionSource = (signature, store) => signature == AddressBookManager.signatureDeleteAddress ? wscommon.Accessible.NeedPermission : source(signature, store);
+            try
+            {
+                using (var opened = Screens.Fire("ShowAccountManager"))
+                {
+                    var manager = opened.Windows.OfType<AccountsManager>().Single();
+                    Search(manager, "Walker");
+                    using (var book = Screens.While(() => Click(manager, "btnAddressBook")))
+                    {
+                        var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(book.Windows.OfType<AddressBookManager>().Single(), "ToolbarsManager").Tools;
+                        Assert.Equal("True False", tools["Edit"].SharedProps.Enabled + " " + tools["Delete"].SharedProps.Enabled);
+                    }
+                }
+            }
+            finally
+            {
+                permissions.ItemPermissionSource = source;
+            }
+        }
+
         // The quick search (a name typed in a customer box) finds no last name and looks for a
         // company of that name; the account manager is left on the company-name field, so the
         // user's next search with a corrected name finds the company.
@@ -520,6 +547,19 @@ namespace Enterprise.Tests.Customers
             lines.Selected.Rows.Add(lines.Rows[0]);
             lines.Rows[0].Activate();
             return Screens.While(() => Click(manager, "btnEditActivation"));
+        }
+
+        // J49: a line stored with no carrier opens for editing too.
+        [Fact]
+        public void J49_ALineWithNoCarrierOpensForEditing()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            using (var edit = EditLine(opened.Windows.OfType<AccountsManager>().Single(), more: "UPDATE activations SET carrier_id = NULL WHERE customerID = 101"))
+            {
+                Assert.Empty(edit.Dialogs);
+                Assert.Equal("990000862471849", Screens.Field<Control>(edit.Windows.OfType<ActivationScreen>().Single(), "txtESN").Text);
+            }
         }
 
         // J49: the edited line's SIM change screen (opened after the manager has loaded its line
