@@ -236,8 +236,8 @@ namespace WirelessClient.Manage.Accounts.Carriers
                     if (fCanLogin2)
                     {
                         IHTMLDocument2 htmlDocument = (IHTMLDocument2)((AxSHDocVw.AxWebBrowser)this._simpleWebBrowser.axWebBrowser).Document;
-                        ((IHTMLElement)htmlDocument.all.item("username",0)).innerText = _login_2;
-                        ((IHTMLElement)htmlDocument.all.item("password", 0)).innerText = _password_2;
+                        ((IHTMLInputElement)htmlDocument.all.item("username",0)).value = _login_2;
+                        ((IHTMLInputElement)htmlDocument.all.item("password", 0)).value = _password_2;
                         // This fills on every load until both credentials are non-empty. After
                         // that, the second login page is never filled again for this instance.
                         if (_login_2.Length > 0 && _password_2.Length > 0)
@@ -266,10 +266,10 @@ namespace WirelessClient.Manage.Accounts.Carriers
                         if (iHtmldoc != null && this.fCanLogin)  
                          {
 
-                            ((IHTMLElement)iHtmldoc.all.item("USER", 0)).innerText = _login;
+                            ((IHTMLInputElement)iHtmldoc.all.item("USER", 0)).value = _login;
                             userDone = true;
 
-                            ((IHTMLElement)iHtmldoc.all.item("PASSWORD", 0)).innerText = _password;
+                            ((IHTMLInputElement)iHtmldoc.all.item("PASSWORD", 0)).value = _password;
                             passDone = true;
 
                             if (userDone == true && passDone == true)
