@@ -384,6 +384,10 @@ namespace WirelessClient.Manage.Accounts
             {
                 components.Dispose();
             }
+            if (disposing && _container != null)
+            {
+                _container.Dispose();
+            }
                 
             base.Dispose(disposing);
         }
