@@ -505,8 +505,8 @@ namespace WirelessClient.Manage.Sales.New
                             eventType = "Transaction",
                             transactionId = transactionId.ToString(),
                             userId = (ApplicationClient.Instance).UserName,
-                            datetime = DateTime.Now.ToString("MM-dd-yyyy hh:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
-                            amount = totalAmount.ToString("0.00")
+                            datetime = DateTime.Now.ToString("MM-dd-yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
+                            amount = totalAmount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)
                         }
                     }));
                 }
