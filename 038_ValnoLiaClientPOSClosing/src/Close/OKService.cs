@@ -125,9 +125,9 @@ namespace ValnoLia.Client.POSClosing.Close
                                 eventType = "CLOSE",
                                 transactionId = string.Empty,
                                 userId = appClient.UserName,
-                                datetime = DateTime.Now.ToString("MM-dd-yyyy hh:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
+                                datetime = DateTime.Now.ToString("MM-dd-yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
                                 // If message consumer doesn't use code to calculate the sales value, amount in message always has value is total sales
-                                amount = systemCount.ToString("0.00")
+                                amount = systemCount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)
                             }
                         }));
                 }
