@@ -87,8 +87,8 @@ namespace ValnoLia.Client.POSClosing.Open
                                  eventType = action,
                                  transactionId = string.Empty,
                                  userId = WirelessClient.ApplicationClient.Instance.UserName,
-                                 datetime = DateTime.Now.ToString("MM-dd-yyyy hh:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
-                                 amount = Document.ManualCount.ToString("0.00")
+                                 datetime = DateTime.Now.ToString("MM-dd-yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
+                                 amount = Document.ManualCount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)
                              }
                         }));
                 }
