@@ -154,7 +154,9 @@ namespace WirelessClient.Manage.Sales
 				reqmsg.addParameter("User", applicationClient.UserName);
 				reqmsg.addParameter("Notes", txtNote.Text);
 				reqmsg.addParameter("RETURN_TABLE", "ww_ErrorMessage");
-				SendRequest(new onResponseFunctionPointer(onResponse), reqmsg.ToString());
+				btnSave.Enabled = false;
+				if (!SendRequest(new onResponseFunctionPointer(onResponse), reqmsg.ToString()))
+					btnSave.Enabled = true;
 			}
 			catch (Exception ex)
 			{
@@ -164,6 +166,7 @@ namespace WirelessClient.Manage.Sales
 
 		public void onResponse(string response)
 		{
+			btnSave.Enabled = true;
 			if (!TryResponse(response)) return; // Exception or non-authorized. Error handled.
 			try
 			{
