@@ -294,7 +294,6 @@ namespace WirelessClient.Manage.RepairModule
         public void CloseForm()
         {
             Close();
-            Logoff();
         }
 
         #endregion
@@ -571,6 +570,7 @@ namespace WirelessClient.Manage.RepairModule
                     System.Enum.Parse(typeof(System.Security.Cryptography.X509Certificates.X509FindType), findType) as System.Security.Cryptography.X509Certificates.X509FindType?
                     ?? System.Security.Cryptography.X509Certificates.X509FindType.FindBySubjectName, 
                     findValue, true);
+                store.Close();
 
                 if (col.Count == 0)
                 {
@@ -1078,13 +1078,15 @@ namespace WirelessClient.Manage.RepairModule
                                 Pos.SetCustomerRemote(customer, true);
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
                 }
         }
 
@@ -1124,8 +1126,9 @@ namespace WirelessClient.Manage.RepairModule
                                 prod.MinPrice,
                                 prod.ProductCost);
             }
-            catch
+            catch (Exception ex)
             {
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
             }
             finally
             {
@@ -1169,10 +1172,10 @@ namespace WirelessClient.Manage.RepairModule
         public void UpdateTax(int index, string desc, decimal val)
         {
             Receipt receipt = Pos.GetReceipt();
-            receipt.Customer.IsNotTax = false;
 
             if (receipt != null)
             {
+                receipt.Customer.IsNotTax = false;
                 for (int i = 0; i < receipt.SaleItems.Count; i++)
                 {
                     if (receipt.SaleItems[i].TaxList != null && i == index)
@@ -1206,10 +1209,10 @@ namespace WirelessClient.Manage.RepairModule
         public void UpdateTaxByProductID(int prodID, string taxList)
         {
             Receipt receipt = Pos.GetReceipt();
-            receipt.Customer.IsNotTax = false;
 
             if (receipt != null)
             {
+                receipt.Customer.IsNotTax = false;
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.LoadXml(taxList);
@@ -1290,7 +1293,7 @@ namespace WirelessClient.Manage.RepairModule
             ServiceProductFlags wsFlags = currentProvider.Flags;
             if (!product.IsVoidable)
             {
-                wsFlags ^= ServiceProductFlags.NotVoidable;
+                wsFlags |= ServiceProductFlags.NotVoidable;
             }
             if (product.ProcessOnClientSide)
             {
@@ -1352,7 +1355,7 @@ namespace WirelessClient.Manage.RepairModule
             ServiceProductFlags wsFlags = curProvider.Flags;
             if (!product.IsVoidable)
             {
-                wsFlags ^= ServiceProductFlags.NotVoidable;
+                wsFlags |= ServiceProductFlags.NotVoidable;
             }
             if (product.ProcessOnClientSide)
             {
