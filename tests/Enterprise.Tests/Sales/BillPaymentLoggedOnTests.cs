@@ -52,6 +52,14 @@ namespace Enterprise.Tests.Sales
                 Assert.Equal(92801, Field<int>(history, "_evbeLixCustomerID"));
                 Assert.Equal(1L, Convert.ToInt64(WasHost.Scalar("SELECT COUNT(*) FROM bp_Requests WHERE Operation = 'FindCustomersWithPayments' AND Arguments = '2801'")));
 
+                // Select on the billers screen before any search picks no biller and leaves it open.
+                using (var adding = While(() => Call(history, "_utmBillPaymet_ToolClick", toolbars, new ToolClickEventArgs(toolbars.Tools["toolbarCreateAccount"]))))
+                {
+                    var billers = adding.Windows.OfType<ManageBillersDebitCard>().Single();
+                    Call(billers, "_btnSelect_Click", billers, EventArgs.Empty);
+                    Assert.False(billers.IsDisposed);
+                }
+
                 // The payment screen of the bill loads its biller from the network.
                 using (var paying = While(() => Call(history, "_utmBillPaymet_ToolClick", toolbars, new ToolClickEventArgs(toolbars.Tools["toolbarMakePayment"]))))
                 {
@@ -59,8 +67,10 @@ namespace Enterprise.Tests.Sales
                     Until(() => Field<TextBox>(pay, "_tbBillerName").Text.Length > 0, "the bill's biller");
                     Assert.Equal("Flow Power & Light FPL-2801", Field<TextBox>(pay, "_tbBillerName").Text + " " + Field<TextBox>(pay, "_tbAccountNumber").Text);
 
-                    // A payment of nothing is refused; the amount goes to this terminal's register
-                    // with the biller's charge.
+                    // A payment of nothing or less is refused; the amount goes to this terminal's
+                    // register with the biller's charge.
+                    Assert.Contains(While(() => Call(pay, "_btnPay_Click", pay, EventArgs.Empty)).Dialogs, d => d.Contains("Please enter the payment amount."));
+                    Field<CurrencyBox>(pay, "_curbCost").Value = -5m;
                     Assert.Contains(While(() => Call(pay, "_btnPay_Click", pay, EventArgs.Empty)).Dialogs, d => d.Contains("Please enter the payment amount."));
                     WasHost.Sql("DELETE FROM sl_CashRegisterLog");
                     WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
