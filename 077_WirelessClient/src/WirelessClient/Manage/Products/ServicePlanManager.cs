@@ -2522,9 +2522,9 @@ namespace WirelessClient.Manage.Products
         {
             if (this.ultraTree.SelectedNodes.Count > 0)
             {
-                // Select is enabled for any key containing "Plan". That includes a group's
-                // "MorePlans" placeholder.
-                if (this.ultraTree.SelectedNodes[0].Key.IndexOf("Plan") == (-1))
+                // Select is enabled only for plan nodes, not for a group's "MorePlans"
+                // placeholder.
+                if (this.ultraTree.SelectedNodes[0].Key.IndexOf("/Plan/") == (-1))
                 {
                     this.btnSelect.Enabled = false;
                 }
@@ -2587,6 +2587,10 @@ namespace WirelessClient.Manage.Products
                 foreach (UltraTreeNode groupNode in carrierNode.Nodes)
                 {
                     // Each group is collapsed before its options are rebuilt.
+                    if (groupNode.Key.IndexOf("/More") != (-1))
+                    {
+                        continue;
+                    }
                     groupNode.Expanded = false;
                     RebuildOptionGroupNode(groupNode);
                 }
@@ -2645,7 +2649,7 @@ namespace WirelessClient.Manage.Products
             {
                 // The form closes first, then the selected plan is passed back through
                 // OnPlanSelect. Any exception here is logged.
-                if (this.ultraTree.SelectedNodes[0].Key.IndexOf("Plan") == (-1))
+                if (this.ultraTree.SelectedNodes[0].Key.IndexOf("/Plan/") == (-1))
                 {
                     MessageBox.Show(ResManager.GetString(ResourceMessage.Messageservicemanagerplsselectservicplans), ResManager.DefaultMessageCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     this.ultraTree.Focus();
@@ -2847,6 +2851,10 @@ namespace WirelessClient.Manage.Products
                         {
                             foreach (UltraTreeNode groupNode in carrierNode.Nodes)
                             {
+                                if (groupNode.Key.IndexOf("/Group/") == (-1))
+                                {
+                                    continue;
+                                }
                                 RebuildPlansGroupNode(groupNode);
                             }
                         }
@@ -2885,6 +2893,10 @@ namespace WirelessClient.Manage.Products
                         {
                             foreach (UltraTreeNode groupNode in carrierNode.Nodes)
                             {
+                                if (groupNode.Key.IndexOf("/More") != (-1))
+                                {
+                                    continue;
+                                }
                                 RebuildOptionGroupNode(groupNode);
                             }
                         }
