@@ -1173,7 +1173,7 @@ namespace WirelessClient.Manage.Products
         /// </summary>
         private String GetTaxCapsXmlValue(Decimal value)
         {
-            return String.Format("<Root><Item FromAmount=\"0\" ToAmount=\"99999\" TaxValue=\"{0}\"/></Root>",value);
+            return String.Format(CultureInfo.InvariantCulture, "<Root><Item FromAmount=\"0\" ToAmount=\"99999\" TaxValue=\"{0}\"/></Root>",value);
         }
         #endregion
 
