@@ -477,7 +477,7 @@ namespace WirelessClient.NewProduct.Components
             UnSelectAll();
             // Routing through the tool-click handler both clears the ticks and sets the mode to
             // ANY, then raises ModeChanged.
-            ultraToolbarsManager1_ToolClick(ultraToolbarsManager1, new ToolClickEventArgs(ultraToolbarsManager1.Tools["ANY"], null));
+            ultraToolbarsManager1_ToolClick(ultraToolbarsManager1, new ToolClickEventArgs(ultraToolbarsManager1.Toolbars[0].Tools["ANY"], null));
         }
 
         public ListView Control
@@ -876,7 +876,7 @@ namespace WirelessClient.NewProduct.Components
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this.Name, ex.Message);
+                MessageBox.Show(ex.Message, this.Name);
             }
         }
 
@@ -935,6 +935,7 @@ namespace WirelessClient.NewProduct.Components
 
             ultraToolbarsManager1.ToolClick += new ToolClickEventHandler(ultraToolbarsManager1_ToolClick);
             this._filterMode = e.Tool.Key;
+            this.SelectedRecords = ",";
             this.CalculateCaption();
 
             if (this.ModeChanged != null)
