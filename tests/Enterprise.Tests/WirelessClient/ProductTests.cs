@@ -37,5 +37,47 @@ namespace Enterprise.Tests.WirelessClientJobs
                 Assert.Equal(0m, Convert.ToDecimal(amount.MinValue));
             }
         }
+
+        // The suggested items dialog (J77): a cell of a new item, whose plan validation is still
+        // empty, can be made the active cell.
+        [Fact]
+        public void SuggestedItemsDialogActivatesACellOfANewItem()
+        {
+            Program.Started();
+            using (var dialog = new frmProductManagerSIInsert(1))
+            {
+                dialog.Show();
+                var items = dialog.RequestDataSet.Tables["ProductSIInsertTable"];
+                items.Rows.Add(items.NewRow());
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "dgSuggestedItems");
+                grid.ActiveCell = grid.Rows[0].Cells["DiscWithOutPlan"];
+                Assert.Same(grid.Rows[0].Cells["DiscWithOutPlan"], grid.ActiveCell);
+            }
+        }
+
+        // The features selector of the bulk features dialog (J77): a ticked feature is given once
+        // however often the mode is changed.
+        [Fact]
+        public void FeatureSelectorGivesATickedFeatureOnceAfterModeChanges()
+        {
+            Program.Started();
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var selector = new WirelessClient.NewProduct.Components.FeatureSelector();
+                form.Controls.Add(selector);
+                form.Show();
+                var features = new BusinessBase.FLCollection(typeof(MelreVex.Wireless.Business.Entities.Product.ProductFeature));
+                features.Add(new MelreVex.Wireless.Business.Entities.Product.ProductFeature { ID = 7, Name = "Camera" });
+                features.Add(new MelreVex.Wireless.Business.Entities.Product.ProductFeature { ID = 8, Name = "Radio" });
+                selector.SetData(features);
+                selector.Control.Items[0].Checked = true;
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                selector.GetType().GetMethod("ComboGridControl_ItemChecked", flags).Invoke(selector, new object[] { null, EventArgs.Empty });
+                var modes = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(selector, "ultraToolbarsManager1");
+                foreach (var mode in new[] { "OR", "AND" })
+                    selector.GetType().GetMethod("ultraToolbarsManager1_ToolClick", flags).Invoke(selector, new object[] { modes, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(modes.Toolbars[0].Tools[mode], null) });
+                Assert.Equal(",7,", selector.SelectedRecords);
+            }
+        }
     }
 }
