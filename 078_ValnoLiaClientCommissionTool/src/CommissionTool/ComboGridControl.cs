@@ -834,6 +834,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 			}
 			else if(item != _lastItem)
 			{				
+				timer2.Tick -= new EventHandler(timer2_Tick);
 				timer2.Tick += new EventHandler(timer2_Tick);
 				timer2.Enabled = true;
 			}
