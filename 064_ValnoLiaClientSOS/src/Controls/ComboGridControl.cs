@@ -608,6 +608,7 @@ namespace ValnoLia.Client.SOS.Controls
 			{
 				// The tooltip waits one timer2 interval after reaching a new item. timer2_Tick
 				// removes this extra subscription.
+				this.timer2.Tick -= new EventHandler(timer2_Tick);
 				this.timer2.Tick += new EventHandler(timer2_Tick);
 				this.timer2.Enabled = true;
 			}
