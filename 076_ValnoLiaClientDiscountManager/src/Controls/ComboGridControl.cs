@@ -564,6 +564,7 @@ namespace ValnoLia.Client.DiscountManager.Controls
             }
             else if (item != _lastItem)
             {
+                this.timer2.Tick -= new EventHandler(timer2_Tick);
                 this.timer2.Tick += new EventHandler(timer2_Tick);
                 this.timer2.Enabled = true;
             }
