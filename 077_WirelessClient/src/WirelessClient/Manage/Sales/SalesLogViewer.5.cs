@@ -397,12 +397,13 @@ namespace WirelessClient.Manage.Sales
 			band.Columns["Amount"].Format = "$##0.00";
 
 			// create a value list from available payment types
+			ValueList paymentTypes = new ValueList();
 			foreach (WirelessDataSet.PaymentTypeRow row in ApplicationClient.dataset.PaymentType.Rows)
 			{
 				ValueListItem item = new ValueListItem();
 				item.DataValue = row.PaymentTypeID;
 				item.DisplayText = row.Description;
-				dgPayments.DisplayLayout.ValueLists[0].ValueListItems.Add(item);
+				paymentTypes.ValueListItems.Add(item);
 			}
 
 			// Without this permission the card number, authorization code, card type and
@@ -415,7 +416,7 @@ namespace WirelessClient.Manage.Sales
 				band.Columns["OwnerCard"].Hidden = true;
 			}
 
-			band.Columns["PaymentType"].ValueList = dgPayments.DisplayLayout.ValueLists[0];
+			band.Columns["PaymentType"].ValueList = paymentTypes;
 
 			//define order of displayed columns
 			HideAfterColumn(band.Columns, "Status");
