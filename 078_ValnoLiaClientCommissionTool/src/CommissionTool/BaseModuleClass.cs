@@ -222,6 +222,7 @@ values.ProductTypeWithoutCommisions = ! this.IsAnythingElseSelected(this.ultraGr
 
 
 if(values.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm) != DialogResult.OK) {
+values.Dispose();
 return;
 }
 
@@ -265,6 +266,7 @@ cell.Value = 0;
 break; 
 }
 }
+values.Dispose();
 // Commits the changed cells to the underlying data source.
 this.ultraGrid1.UpdateData();
 
