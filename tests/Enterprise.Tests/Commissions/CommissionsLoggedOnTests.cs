@@ -219,6 +219,34 @@ namespace Enterprise.Tests.Commissions
             }
         }
 
+        // J88: SIM and ESN mapped to one column, as the template window's hint allows, are kept.
+        [Fact]
+        public void ReconciliationTemplateKeepsSimAndEsnInOneColumn()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var layout = WasHost.Scalar("SELECT Layout FROM CommissionTemplates WHERE Name = 'Alpha monthly'");
+            try
+            {
+                using (var opened = Screens.Fire("ShowCommissionReconciliation"))
+                using (var chooser = Screens.While(() => Screens.Call(opened.Windows.OfType<CommissionReconciliation>().Single(), "btn_GetTemplate_Click", null, EventArgs.Empty)))
+                {
+                    var window = chooser.Windows.OfType<CommissionReconciliationTemplate>().Single();
+                    var templates = Screens.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(window, "viewTemplates");
+                    templates.SelectedIndex = templates.Items.Cast<Infragistics.Win.ValueListItem>().ToList().FindIndex(i => i.DisplayText == "Alpha monthly");
+                    Screens.Field<CRTemplate>(window, "crTemplate1").CommissionTypeSetting.Clear();
+                    foreach (var (field, text) in new[] { ("txt_SheetName", "Payments"), ("txt_FirstRow", "2"), ("txt_LastRow", "40"), ("txt_Header", "1"), ("txtColumnCount", "5"),
+                        ("txt_RecordType", "A"), ("txt_AccountName", "B"), ("txt_Phone", "C"), ("txt_ESN", "D"), ("txt_SIM", "D"), ("txt_Note", ""), ("txt_ReferenceID", "E") })
+                        Screens.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(window, field).Text = text;
+                    using (var chosen = Screens.While(() => Screens.Call(window, "btn_Select1_Click", null, EventArgs.Empty)))
+                        Assert.True(chosen.Dialogs.Count == 0, string.Join(" / ", chosen.Dialogs));
+                }
+            }
+            finally
+            {
+                WasHost.Sql("UPDATE CommissionTemplates SET Layout = @Layout WHERE Name = 'Alpha monthly'", ("Layout", layout));
+            }
+        }
+
         // J89: the activation commissions of the last month in the user's stores are listed; a
         // search whose start is after its end is refused with a message.
         [Fact]
@@ -401,6 +429,21 @@ namespace Enterprise.Tests.Commissions
                 using (var saved = Screens.While(() => Screens.Call(editor, "Save")))
                     Assert.True(saved.Dialogs.Count == 0, string.Join(" / ", saved.Dialogs));
                 Assert.Equal(30m, WasHost.Sql("SELECT Value FROM CommissionPlanValues WHERE TermID = 101 AND ContractTypeID = 101 AND CommissionTypeID = 101").Tables[0].Rows[0][0]);
+            }
+        }
+
+        // J92: Save pressed before any search saves nothing and is no error.
+        [Fact]
+        public void PricingMatrixSaveBeforeSearchIsNoError()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowCommPricingMatrix"))
+            {
+                var form = opened.Windows.OfType<ValnoLia.Client.CommissionTool.CommissionTool.CommissionTool>().Single();
+                using (Screens.While(() => Assert.Equal(true, Screens.Call(form, "Save"))))
+                {
+                }
+                form.Close();
             }
         }
 
