@@ -354,7 +354,7 @@ namespace ValnoLia.Client.QBIntegration
         {
             // Delete clears the mapping only while the account column is active. Delete in any
             // other column is ignored.
-            if (Keys.Delete != e.KeyData || "AccountNumberWithName" != this.dgInventory.ActiveCell.Column.Key) { return; }
+            if (Keys.Delete != e.KeyData || null == this.dgInventory.ActiveCell || "AccountNumberWithName" != this.dgInventory.ActiveCell.Column.Key) { return; }
             this.clearInventoryAccount();
         }
 
@@ -384,7 +384,7 @@ namespace ValnoLia.Client.QBIntegration
 
         private void dgNonInventory_KeyDown(object sender, KeyEventArgs e)
         {
-            if (Keys.Delete != e.KeyData || "AccountNumberWithName" != this.dgNonInventory.ActiveCell.Column.Key) { return; }
+            if (Keys.Delete != e.KeyData || null == this.dgNonInventory.ActiveCell || "AccountNumberWithName" != this.dgNonInventory.ActiveCell.Column.Key) { return; }
             this.clearNonInventoryAccount();
         }
 
@@ -414,7 +414,7 @@ namespace ValnoLia.Client.QBIntegration
 
         private void dgGifts_KeyDown(object sender, KeyEventArgs e)
         {
-            if (Keys.Delete != e.KeyData || "AccountNumberWithName" != this.dgGifts.ActiveCell.Column.Key) { return; }
+            if (Keys.Delete != e.KeyData || null == this.dgGifts.ActiveCell || "AccountNumberWithName" != this.dgGifts.ActiveCell.Column.Key) { return; }
             this.clearGiftsAccount();
         }
 
@@ -430,7 +430,7 @@ namespace ValnoLia.Client.QBIntegration
 
         private void dgActSale_KeyDown(object sender, KeyEventArgs e)
         {
-            if (Keys.Delete != e.KeyData || "AccountNumberWithName" != this.dgActSale.ActiveCell.Column.Key) { return; }
+            if (Keys.Delete != e.KeyData || null == this.dgActSale.ActiveCell || "AccountNumberWithName" != this.dgActSale.ActiveCell.Column.Key) { return; }
             this.clearActSaleAccount();
         }
 
@@ -584,8 +584,7 @@ namespace ValnoLia.Client.QBIntegration
 
         private void selectInventoryAccount()
         {
-            // This assumes a grid row is active. The button and menu paths are only reachable from
-            // an active row.
+            if (null == this.dgInventory.ActiveRow) { return; }
             ConfigAccountsSchema.ConfigAccountsRow row = ((this.dgInventory.ActiveRow.ListObject as DataRowView).Row) as ConfigAccountsSchema.ConfigAccountsRow;
 
             // -1 tells the chart-of-accounts form that the row has no account of its own to
@@ -593,12 +592,13 @@ namespace ValnoLia.Client.QBIntegration
             ChartOfAccountsManagerForm form = new ChartOfAccountsManagerForm(true, row.AccountTypeName, row.IsAccountIDNull() ? -1 : row.AccountID);
             form.MdiParent = null;
             DialogResult key = form.ShowDialog(ApplicationClient.ApplicationMainForm);
-            if (DialogResult.Cancel == key) { return; }
+            if (DialogResult.Cancel == key) { form.Dispose(); return; }
             // Choosing an account makes the mapping the location's own. Clearing later is allowed
             // only because IsInherited is now false.
             row.IsInherited = false;
             row.AccountID = form.Selected.ID;
             row.AccountNumberWithName = string.Format("{0} - {1}", form.Selected.AccountNumber, form.Selected.AccountName);
+            form.Dispose();
 
             if (!this.sysInvAccountsID.Contains(row.SystemAccountID)) { this.sysInvAccountsID.Add(row.SystemAccountID); }
 
@@ -611,6 +611,7 @@ namespace ValnoLia.Client.QBIntegration
 
         private void clearInventoryAccount()
         {
+            if (null == this.dgInventory.ActiveRow) { return; }
             ConfigAccountsSchema.ConfigAccountsRow row = ((this.dgInventory.ActiveRow.ListObject as DataRowView).Row) as ConfigAccountsSchema.ConfigAccountsRow;
             // An inherited mapping has nothing local to remove, so the user is told so and nothing
             // is queued.
@@ -639,15 +640,17 @@ namespace ValnoLia.Client.QBIntegration
 
         private void selectNonInventoryAccount()
         {
+            if (null == this.dgNonInventory.ActiveRow) { return; }
             ConfigAccountsSchema.ConfigAccountsRow row = ((this.dgNonInventory.ActiveRow.ListObject as DataRowView).Row) as ConfigAccountsSchema.ConfigAccountsRow;
 
             ChartOfAccountsManagerForm form = new ChartOfAccountsManagerForm(true, row.AccountTypeName, row.IsAccountIDNull() ? -1 : row.AccountID);
             form.MdiParent = null;
             DialogResult key = form.ShowDialog(ApplicationClient.ApplicationMainForm);
-            if (DialogResult.Cancel == key) { return; }
+            if (DialogResult.Cancel == key) { form.Dispose(); return; }
             row.IsInherited = false;
             row.AccountID = form.Selected.ID;
             row.AccountNumberWithName = string.Format("{0} - {1}", form.Selected.AccountNumber, form.Selected.AccountName);
+            form.Dispose();
             if (!this.sysNonInvAccountsID.Contains(row.SystemAccountID)) { this.sysNonInvAccountsID.Add(row.SystemAccountID); }
             this.txtProduct.Text = string.Empty == this.cashText ? "Product" : string.Empty;
             this.updateColor(this.dgNonInventory);
@@ -655,6 +658,7 @@ namespace ValnoLia.Client.QBIntegration
 
         private void clearNonInventoryAccount()
         {
+            if (null == this.dgNonInventory.ActiveRow) { return; }
             ConfigAccountsSchema.ConfigAccountsRow row = ((this.dgNonInventory.ActiveRow.ListObject as DataRowView).Row) as ConfigAccountsSchema.ConfigAccountsRow;
             if (!row.IsIsInheritedNull() && row.IsInherited)
             {
@@ -676,15 +680,17 @@ namespace ValnoLia.Client.QBIntegration
 
         private void selectGiftsAccount()
         {
+            if (null == this.dgGifts.ActiveRow) { return; }
             ConfigAccountsSchema.ConfigAccountsRow row = ((this.dgGifts.ActiveRow.ListObject as DataRowView).Row) as ConfigAccountsSchema.ConfigAccountsRow;
 
             ChartOfAccountsManagerForm form = new ChartOfAccountsManagerForm(true, row.AccountTypeName, row.IsAccountIDNull() ? -1 : row.AccountID);
             form.MdiParent = null;
             DialogResult key = form.ShowDialog(ApplicationClient.ApplicationMainForm);
-            if (DialogResult.Cancel == key) { return; }
+            if (DialogResult.Cancel == key) { form.Dispose(); return; }
             row.IsInherited = false;
             row.AccountID = form.Selected.ID;
             row.AccountNumberWithName = string.Format("{0} - {1}", form.Selected.AccountNumber, form.Selected.AccountName);
+            form.Dispose();
             if (!this.sysGiftAccountsID.Contains(row.SystemAccountID)) { this.sysGiftAccountsID.Add(row.SystemAccountID); }
             this.txtProduct.Text = string.Empty == this.cashText ? "Product" : string.Empty;
             this.updateColor(this.dgGifts);
@@ -692,6 +698,7 @@ namespace ValnoLia.Client.QBIntegration
 
         private void clearGiftsAccount()
         {
+            if (null == this.dgGifts.ActiveRow) { return; }
             ConfigAccountsSchema.ConfigAccountsRow row = ((this.dgGifts.ActiveRow.ListObject as DataRowView).Row) as ConfigAccountsSchema.ConfigAccountsRow;
             if (!row.IsIsInheritedNull() && row.IsInherited)
             {
@@ -718,10 +725,11 @@ namespace ValnoLia.Client.QBIntegration
             ChartOfAccountsManagerForm form = new ChartOfAccountsManagerForm(true, row.AccountTypeName, row.IsAccountIDNull() ? -1 : row.AccountID);
             form.MdiParent = null;
             DialogResult key = form.ShowDialog(ApplicationClient.ApplicationMainForm);
-            if (DialogResult.Cancel == key) { return; }
+            if (DialogResult.Cancel == key) { form.Dispose(); return; }
             row.IsInherited = false;
             row.AccountID = form.Selected.ID;
             row.AccountNumberWithName = string.Format("{0} - {1}", form.Selected.AccountNumber, form.Selected.AccountName);
+            form.Dispose();
             if (!this.sysActSaleAccountsID.Contains(row.SystemAccountID)) { this.sysActSaleAccountsID.Add(row.SystemAccountID); }
             this.txtProduct.Text = string.Empty == this.cashText ? "Product" : string.Empty;
             this.updateColor(this.dgActSale);
