@@ -96,6 +96,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 				// so callers should check HasErrors first.
 				highlighter.Highlight( this[ 0 ], true );
 			}
+			form.Dispose();
 		}
 		#endregion
 	}
