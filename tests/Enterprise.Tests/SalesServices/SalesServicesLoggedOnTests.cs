@@ -284,6 +284,22 @@ namespace Enterprise.Tests.SalesServices
             }
         }
 
+        // J32: the ZTel portal's sign-in is posted with its first page only; its refresh posts none.
+        [Fact]
+        public void J32_TheZTelRefreshPostsNoSignIn()
+        {
+            Terminal();
+            using (var opened = Screens.Fire("ShowZTelRecellerCenter"))
+            {
+                var window = opened.Windows.OfType<WirelessClient.WirelessBaseForm>().Single(w => w.Text == "ZTel Resale Center");
+                byte[] posted = null;
+                Screens.Field<QUAVIRA.SimpleWebBrowser.SimpleWebBrowser>(window, "simpleWebBrowser1").BeforeNavigateEvent += e => posted = posted ?? ((string)e.uRL == "about:Blank" ? null : (byte[])e.postData);
+                Click(window, "btnRefresh");
+                Until(() => posted != null, "the portal's start page");
+                Assert.Empty(posted);
+            }
+        }
+
         // J46: the repair window opens under the repair service's title on the service's address, in
         // its window width (the settings of DoProcess 65855177; Mono's WebBrowser loads no page).
         [Fact]
