@@ -64,6 +64,7 @@ namespace WirelessClient.WPF
                     container.ElementHost.Child = screenUserInterface;
                     container.Text = viewModel.ScreenTitle;
                     container.ShowDialog();
+                    container.Dispose();
                     break;
                 // Unlike the standard case, the title is left at the container's default "About".
                 case Mode.WhiteLabel:
@@ -77,6 +78,10 @@ namespace WirelessClient.WPF
                     web.ShowDialog();
                     break;
 
+            }
+            if (screenController._container != null)
+            {
+                screenController._container.Dispose();
             }
         }
 
