@@ -788,7 +788,7 @@ namespace WirelessClient
 			}
 			catch(AuthenticationException)
 			{
-				_authenticationProviderContainer.ShowSecurityDataWrong();
+				Invoke(new MethodInvoker(() => _authenticationProviderContainer.ShowSecurityDataWrong()));
 				DialogResult = DialogResult.None;
 				failLogonAttempt++;
 			}
@@ -809,6 +809,7 @@ namespace WirelessClient
 			}
 			catch(wireless.contract.security.Exceptions.ConnectionUrlMismatchException e)
 			{
+				if (updateTerminalConfig) { DialogResult = DialogResult.None; return; }
 				wireless.exchange.Configuration.ConfigurationEnvironment.Instance.TerminalContext.SetConfigurationParameterValue("Connection.ServiceUrl", e.NewConnectionUrl);
 				DialogResult = DialogResult.None;
 				WirelessSystemDomain.CurrentWirelessDomain.SessionManager.AuthenticationServices.Clear();
@@ -823,7 +824,7 @@ namespace WirelessClient
 				DialogResult = DialogResult.None;
 			}
             finally {
-                BeginInvoke(new ThreadStart(EndAuthentification));
+                if (!updateTerminalConfig) BeginInvoke(new ThreadStart(EndAuthentification));
             }
         }
 
@@ -1083,7 +1084,9 @@ namespace WirelessClient
 			Web2LoginScreen logonScreen = new Web2LoginScreen();
 			ExternalLogonControler logonControler = ExternalLogonControler.CreateDefaultLogonControler(new ExternalLogonControler.FireLogonHandler(logonScreen.DefaultAuthenticate));
 			logonScreen.LogonControler = logonControler;
-			return logonScreen.ShowDialog(ApplicationClient.ApplicationMainForm);
+			DialogResult result = logonScreen.ShowDialog(ApplicationClient.ApplicationMainForm);
+			logonScreen.DisposeAfterLogon();
+			return result;
 		}
 
         public static DialogResult DoLoggon(ExternalLogonControler logonControler) {
@@ -1100,7 +1103,21 @@ namespace WirelessClient
                 }
             }
             logonScreen.Height -= 5;
-			return logonScreen.ShowDialog(ApplicationClient.ApplicationMainForm);
+			DialogResult result = logonScreen.ShowDialog(ApplicationClient.ApplicationMainForm);
+			logonScreen.DisposeAfterLogon();
+			return result;
+        }
+
+        // As in LoginScreen: a logon that ended the dialog with OK is let finish (it still queues
+        // EndAuthentification), and the form is disposed after what it queued.
+        private void DisposeAfterLogon() {
+            Thread logon = _authenticateThread;
+            if (logon != null && DialogResult == DialogResult.OK)
+                logon.Join();
+            if (IsHandleCreated)
+                BeginInvoke(new MethodInvoker(Dispose));
+            else
+                Dispose();
         }
 
 
