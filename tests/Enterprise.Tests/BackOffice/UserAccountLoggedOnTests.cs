@@ -108,5 +108,55 @@ namespace Enterprise.Tests.BackOffice
                 Screens.Until(() => grid.Rows.Any(r => (string)r.Cells["username"].Value == "newclerk"), "the new user");
             }
         }
+
+        // J107: after a capture the reader reports failed (a message tells so), the next finger
+        // clicked is still captured from the reader and stored.
+        [Fact]
+        public void AFingerIsEnrolledAfterAFailedCapture()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowUserManager"))
+            {
+                var manager = opened.Windows.Single(w => w is UserManager);
+                var grid = Screens.Field<UltraGrid>(manager, "dgUsers");
+                Screens.Until(() => grid.Rows.Count == 2, "the employees");
+                grid.Selected.Rows.Clear();
+                grid.Selected.Rows.Add(grid.Rows.Single(r => (string)r.Cells["username"].Value == "clerk"));
+                using (var modify = Screens.While(Screens.Field<Button>(manager, "btnModify").PerformClick))
+                {
+                    var account = (UserAccountScreen)modify.Windows.Single(w => w is UserAccountScreen);
+                    var reader = new Reader(1, 500);
+                    ReaderCollection.Connect(reader);
+                    try
+                    {
+                        var stored = false;
+                        Func<long> middleFingers = () => Convert.ToInt64(WasHost.Scalar("SELECT COUNT(*) FROM SYS_user_fingers WHERE UserID = 2 AND NumberFinger = 2"));
+                        Screens.While(() =>
+                        {
+                            Screens.Call(account, "btnEnroll_Click", null, EventArgs.Empty);
+                            Screens.Until(() => stored, "the enrolment");
+                        }, dialog =>
+                        {
+                            if (!(dialog is WirelessClient.Manage.Admin.UserManagement.EnrollmentControl))
+                                return false;
+                            var fingers = dialog.Controls.OfType<DPCtlUruNet.EnrollmentControl>().Single();
+                            fingers.Controls.OfType<Button>().Single(b => b.Text == "Right Index").PerformClick();
+                            var failure = new CaptureResult(Constants.ResultCode.DP_DEVICE_FAILURE, Constants.CaptureQuality.DP_QUALITY_CANCELED, null);
+                            Screens.While(() => Screens.Call(dialog, "enrollment_OnCaptured", fingers, failure, 1));
+                            fingers.Controls.OfType<Button>().Single(b => b.Text == "Right Middle").PerformClick();
+                            reader.Feed(new Fid(new byte[] { 4, 5, 6 }));
+                            try { Screens.Until(() => middleFingers() == 1, "the finger stored", 10); } catch (Exception) { }
+                            stored = true;
+                            return false;
+                        });
+                        Assert.Equal(1L, middleFingers());
+                    }
+                    finally
+                    {
+                        ReaderCollection.Disconnect(reader);
+                    }
+                }
+            }
+        }
     }
 }
