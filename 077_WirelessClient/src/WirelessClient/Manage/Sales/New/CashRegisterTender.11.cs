@@ -514,7 +514,7 @@ namespace WirelessClient.Manage.Sales.New
                         }
                         else if (!string.IsNullOrEmpty(oSlip.CreditCardName) && !string.IsNullOrEmpty(oSlip.CreditCardExpDate))
                         {
-                            _documentCashRegister.PinPad.ManualEnterCardData(oSlip.CreditCardName, oSlip.CreditCardExpDate, oSlip.CreditCardName, oSlip.CreditCardCVV2CVC, oSlip.CreditCardBillingZip, oSlip.CreditCardBillingAddress);
+                            _documentCashRegister.PinPad.ManualEnterCardData(oSlip.CreditCardNumber, oSlip.CreditCardExpDate, oSlip.CreditCardName, oSlip.CreditCardCVV2CVC, oSlip.CreditCardBillingZip, oSlip.CreditCardBillingAddress);
                         }
                     }
 
