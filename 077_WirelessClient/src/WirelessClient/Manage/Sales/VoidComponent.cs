@@ -140,7 +140,7 @@ namespace WirelessClient.Manage.Sales
                     DataTable tbl = data.Tables[0];
                     if (tbl.Columns.Contains("ErrorCode") && tbl.Columns.Contains("ErrorMessage") && tbl.Rows.Count > 0)
                     {
-                        if (Convert.ToInt32(data.Tables["ww_ErrorMessage"].Rows[0]["ErrorCode"]) != 0)
+                        if (Convert.ToInt32(tbl.Rows[0]["ErrorCode"]) != 0)
                             return false;
                     }
                 }
