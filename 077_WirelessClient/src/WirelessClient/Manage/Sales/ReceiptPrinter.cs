@@ -195,6 +195,7 @@ namespace WirelessClient.Manage.Sales
                                 // lines 0, 1 and 2 with contract ids "A", "B", "A" get bundle ids
                                 // 0, 1 and 0.
                                 currentBundleId = index;
+                                actFee = null;
                                 #region blocks
                                 string userCode = null;
                                 string device = null;
@@ -246,10 +247,9 @@ namespace WirelessClient.Manage.Sales
                                             XmlNode actFeeNode = xDoc.SelectSingleNode("/CustomerAccount/ChargeActivationFee");
                                             if (actFeeNode != null && !string.IsNullOrWhiteSpace(actFeeNode.InnerText))
                                             {
-                                                // actFee is captured outside the lambda and never
-                                                // reset between lines. A value parsed for one
-                                                // activation carries over to every later activation
-                                                // that has no ChargeActivationFee node.
+                                                // actFee is captured outside the lambda and reset
+                                                // at the start of each line, so an activation with
+                                                // no ChargeActivationFee node gets no fee.
                                                 // decimal.Parse uses the current culture.
                                                 actFee = decimal.Parse(actFeeNode.InnerText);
                                             }
@@ -897,11 +897,14 @@ namespace WirelessClient.Manage.Sales
             {
                 QUAVIRA.OPOS.GenericCreditCardPaymnetPrinter cCPrinter = new QUAVIRA.OPOS.GenericCreditCardPaymnetPrinter(Config.ReceiptPrinter);
 
-                // The OPOS device is opened before the health check. If the check fails, the
-                // method returns false without closing the device.
+                // The OPOS device is opened before the health check. A failed check means the port
+                // did not open, so there is nothing to close; once open, the device is closed even
+                // when a later step throws.
                 cCPrinter.Open();
                 if (!cCPrinter.CheckHealth())
                     return false;
+                try
+                {
 
                 cCPrinter.CompanyName = ((System.Data.DataTable)ApplicationClient.dataset.ww_MyCompany).Rows[0]["CompanyLegalName"].ToString();
                 cCPrinter.StoreName = store.IsNickNull() ? string.Empty : store.Nick;
@@ -965,7 +968,11 @@ namespace WirelessClient.Manage.Sales
 
 
                 cCPrinter.PrintReceipt();
-                cCPrinter.Close();
+                }
+                finally
+                {
+                    cCPrinter.Close();
+                }
                 // The short pause after Close gives the device time to release before the next
                 // print opens it.
                 System.Threading.Thread.Sleep(100);
@@ -1352,6 +1359,8 @@ namespace WirelessClient.Manage.Sales
                 salesPrinter.Open();
                 if (!salesPrinter.CheckHealth())
                     return false;
+                try
+                {
 
                 if (isTransactionSale())
                 {
@@ -1585,8 +1594,11 @@ namespace WirelessClient.Manage.Sales
                     salesPrinter.PrintReceipt();
                     salesPrinter.Cut();
                 }
-
-                salesPrinter.Close();
+                }
+                finally
+                {
+                    salesPrinter.Close();
+                }
                 // -- END -- Specific print instructions --
 
                 if (tblEPinsSold.Rows.Count > 0)
@@ -2344,9 +2356,9 @@ namespace WirelessClient.Manage.Sales
 
         DateTimeOffset TransactionDateTime
         {
-            // CreatedTS is reparsed from its string form with the invariant culture, so the stored
-            // text must be in a format that culture reads.
-            get { return DateTimeOffset.Parse(tblSalesReceiptsHeader.Rows[0]["CreatedTS"].ToString(), CultureInfo.InvariantCulture); }
+            // CreatedTS is reparsed from its string form with the current culture, the same
+            // culture that formatted it.
+            get { return DateTimeOffset.Parse(tblSalesReceiptsHeader.Rows[0]["CreatedTS"].ToString(), CultureInfo.CurrentCulture); }
         }
 
         string TerminalId
