@@ -154,6 +154,34 @@ namespace Enterprise.Tests.Sales
             Assert.Equal("39.9800 21.6500", string.Join(" ", WasHost.Sql("SELECT CashAmount FROM sl_CashRegisterLog WHERE ActionType = 'SALE' AND ID > @logged ORDER BY ID", ("logged", logged)).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
         }
 
+        // The tender's Tender pressed while the drawer is closed is refused with the register's
+        // message; once the drawer is open again the same tender's Tender stores the sale.
+        [Fact]
+        public void TenderWorksAgainOnceTheDrawerReopens()
+        {
+            Terminal();
+            const string log = "INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, @Action, 100, 'manager')";
+            WasHost.Sql(log, ("Action", "OPEN"));
+            var before = WasHost.Sql("SELECT IFNULL(MAX(ReceiptID), 0) FROM sl_Receipts").Tables[0].Rows[0][0];
+            var dialogs = new System.Collections.Generic.List<string>();
+            using (var opened = Screens.Fire("ShowCashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
+                TenderInCash(register, tender =>
+                {
+                    WasHost.Sql(log, ("Action", "CLOSE"));
+                    Cash(tender, 25m);
+                    var button = Screens.Field<Control>(tender, "btnTender");
+                    button.GetType().GetMethod("PerformClick").Invoke(button, null);
+                    WasHost.Sql(log, ("Action", "OPEN"));
+                    return 25m;
+                }, out _, dialog => { dialogs.Add(Describe(dialog)); return false; });
+            }
+            Assert.Contains(ResManager.GetString(ResourceMessage.CASH_REGISTER_CASHISCLOSED, "R1"), dialogs.First());
+            Assert.Equal(1L, System.Convert.ToInt64(WasHost.Sql("SELECT COUNT(*) FROM sl_Receipts WHERE ReceiptID > @before", ("before", before)).Tables[0].Rows[0][0]));
+        }
+
         // J14, J16 (issue 81): the register's other layout (the store's CashRegister.GuiPOSMode 1, kept on the server) opens
         // at once on its toolbar and list; a code typed into the entry line's LookUp cell and Tab rings it up (a new entry
         // line follows); a line's Quantity typed, another line's row selector clicked (its row active, no cell in edit) and
