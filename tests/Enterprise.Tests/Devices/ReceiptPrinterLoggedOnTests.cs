@@ -108,6 +108,26 @@ namespace Enterprise.Tests.Devices
             }
         }
 
+        // The print dialog with only the contract to email (no print) refuses an address that is not one,
+        // even with a good address inside other text, and stays open.
+        [Fact]
+        public void ThePrintDialogRefusesABadAddressForTheContract()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            foreach (var address in new[] { "rita at example", "to rita@example.com please" })
+            {
+                using (var dialog = new WirelessClient.Manage.Sales.Dialogs.SelectPrinterDialog(120, address, false, true, true))
+                {
+                    dialog.Show();
+                    Screens.Field<System.Windows.Forms.CheckBox>(dialog, "chkPrint").Checked = Screens.Field<System.Windows.Forms.CheckBox>(dialog, "chkEmailReceipt").Checked = false;
+                    Screens.Field<System.Windows.Forms.CheckBox>(dialog, "chkEmailContract").Checked = true;
+                    var refused = Screens.While(() => Screens.Call(dialog, "btYes_Click", dialog, EventArgs.Empty));
+                    Assert.True(dialog.Visible && dialog.DialogResult != System.Windows.Forms.DialogResult.OK, address);
+                    Assert.Contains(refused.Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.NotValideEmailFormat)));
+                }
+            }
+        }
+
         // The rows a report screen's viewer shows under a data source's name.
         private static System.Data.DataView Shown(ValnoLia.Documents.UI.Components.Document.BaseReportViewer screen, string source)
         {
