@@ -50,11 +50,11 @@ namespace ValnoLia.Client.PhoneChooser
             _retailPrice = 0;
             // Currency text for zero in the current culture, so SalePrice shows as a price rather
             // than empty.
-            _salePrice = (0).ToString("C");
-            _servicePlan = string.Empty;
-            _spPrice = 0;
-            _term = string.Empty;
-            _type = string.Empty;
+            SalePrice = (0).ToString("C");
+            ServicePlan = string.Empty;
+            ServicePlanPrice = 0;
+            Term = string.Empty;
+            ContractType = string.Empty;
 
             // Setting Accessories through its setter also raises TotalPrice.
             Accessories = null;
