@@ -181,21 +181,24 @@ namespace ValnoLia.Client.PhoneChooser
             dataset = new WW.Common.Data.WirelessDataSet();
             schema = null;
 
-            // Any load failure is swallowed, which can leave the caches null so they reload on the
+            // Any load failure is logged and not thrown, which can leave the caches null so they reload on the
             // next call.
             try
             {
-                Carriers();
-                BodyStyles();
-
                 if (dataset.BusinessAddressBook.Rows.Count == 0)
                 {
                     onStartSearch();
                 }
 
+                Carriers();
+                BodyStyles();
+
                 schema = new ValnoLia.Client.Modules.ProductFeatures.ProductFeaturesManager().LoadFeatures();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                WirelessClient.ApplicationClient.WriteExceptionToLog(ex);
+            }
         }
     }
 }
