@@ -120,6 +120,8 @@ namespace ValnoLia.Client.PhoneChooser
         private bool bTrackChanged;
         private bool bTextChanged;
         private UltraCheckEditor btnAll = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+        private EventHandler allBodyStylesHandler;
+        private EventHandler allManufacturersHandler;
 
         public FilterPage()
         {
@@ -170,7 +172,7 @@ namespace ValnoLia.Client.PhoneChooser
                     }
                     else
                     {
-                        cmbCarriers.Value = value;
+                        cmbCarriers.Value = value.Identity;
                     }
                 }
             }
@@ -355,7 +357,7 @@ namespace ValnoLia.Client.PhoneChooser
             this.CurrentItem.BodyStyles = this.BodyStyles;
             this.CurrentItem.FilterPrice = this.Price;
             this.CurrentItem.Manufacturer = this.Manufacturer;
-            this.CurrentItem.Features = this.Features;
+            this.CurrentItem.Features = this.Features.ToArray();
 
             Next.Selected = true;
         }
@@ -501,6 +503,15 @@ namespace ValnoLia.Client.PhoneChooser
 
             // The All box is added first so it leads the flow layout. The same btnAllBodyStyles
             // instance is put back on every refill.
+            foreach (Control c in pnlBodyStyles.ClientArea.Controls.Cast<Control>().ToArray())
+            {
+                if (btnAllBodyStyles != c)
+                {
+                    Font font = c.Font;
+                    c.Dispose();
+                    font.Dispose();
+                }
+            }
             pnlBodyStyles.ClientArea.Controls.Clear();
 
             addAllBodyStyleButton();
@@ -597,7 +608,8 @@ namespace ValnoLia.Client.PhoneChooser
 
             // Checking All clears every specific style. Unchecking All while no style is checked
             // re-checks it, so All cannot be turned off on its own.
-            btnAllBodyStyles.CheckedChanged += delegate (object sender, EventArgs e)
+            btnAllBodyStyles.CheckedChanged -= allBodyStylesHandler;
+            allBodyStylesHandler = delegate (object sender, EventArgs e)
             {
                 if (btnAllBodyStyles.Checked)
                 {
@@ -617,6 +629,7 @@ namespace ValnoLia.Client.PhoneChooser
                     }
                 }
             };
+            btnAllBodyStyles.CheckedChanged += allBodyStylesHandler;
         }
 
         private void fillFeatures()
@@ -706,6 +719,7 @@ namespace ValnoLia.Client.PhoneChooser
             // when the DataProvider reports it is done. Otherwise it is built now.
             if (0 == this.DataProvider.dataset.BusinessAddressBook.Rows.Count)
             {
+                this.DataProvider.OnManufacturerFinishedEvent -= new EventHandler(DataProvider_OnManufacturerFinishedEvent);
                 this.DataProvider.OnManufacturerFinishedEvent += new EventHandler(DataProvider_OnManufacturerFinishedEvent);
             }
             else
@@ -816,7 +830,8 @@ namespace ValnoLia.Client.PhoneChooser
             this.pnlManufacturer.ClientArea.Controls.Add(btnAll);
 
             // Checking All clears every maker. All cannot be unchecked while no maker is checked.
-            btnAll.CheckedChanged += delegate(object sender, EventArgs e)
+            btnAll.CheckedChanged -= allManufacturersHandler;
+            allManufacturersHandler = delegate(object sender, EventArgs e)
             {
                 if (btnAll.Checked)
                 {
@@ -836,6 +851,7 @@ namespace ValnoLia.Client.PhoneChooser
                     }
                 }
             };
+            btnAll.CheckedChanged += allManufacturersHandler;
         }
     }
 }
