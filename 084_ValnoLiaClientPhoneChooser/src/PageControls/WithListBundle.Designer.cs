@@ -13,6 +13,7 @@ namespace ValnoLia.Client.PhoneChooser.PageControls
 
         public WithListBundle()
         {
+            InitializeComponent();
         }
 
         /// <summary> 
