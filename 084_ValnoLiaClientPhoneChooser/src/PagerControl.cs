@@ -16,6 +16,7 @@ namespace ValnoLia.Client.PhoneChooser
         /// </summary>
         private int pageIndex;
         private int pageCount;
+        private bool correctingPageValue;
 
         public PagerControl()
         {
@@ -45,9 +46,9 @@ namespace ValnoLia.Client.PhoneChooser
             set 
             {
                 pageCount = value; 
+                cmbPages.Items.Clear();
                 if (0 < pageCount)
                 {
-                    cmbPages.Items.Clear();
                     cmbPages.Items.AddRange(Enumerable.Range(1, pageCount)
                         .Select(idx => { return new Infragistics.Win.ValueListItem { DisplayText = idx.ToString(), DataValue = idx }; })
                         .ToArray<Infragistics.Win.ValueListItem>());
@@ -92,6 +93,7 @@ namespace ValnoLia.Client.PhoneChooser
             if (null == cmbPages.SelectedItem)
             {
                 int selectedIdx = PageIndex;
+                correctingPageValue = true;
                 if (null == cmbPages.Value)
                 {
                     cmbPages.Value = PageIndex + 1;
@@ -105,6 +107,7 @@ namespace ValnoLia.Client.PhoneChooser
                     if (0 > selectedIdx) PageIndex = 0;
                     else if (PageCount < selectedIdx) PageIndex = PageCount - 1;
                 }
+                correctingPageValue = false;
             }
             else
             {
@@ -115,7 +118,7 @@ namespace ValnoLia.Client.PhoneChooser
             }
 
             // Exceptions thrown by listeners are discarded.
-            if (null != OnPageChanged)
+            if (null != OnPageChanged && !correctingPageValue)
                 try
                 {
                     OnPageChanged(PageIndex);
@@ -136,12 +139,14 @@ namespace ValnoLia.Client.PhoneChooser
         private void cmbSorting_ValueChanged(object sender, EventArgs e)
         {
             if (null != OnSortChanged)
+            {
+                Sorting = (int)cmbSorting.SelectedItem.DataValue;
                 try
                 {
-                    Sorting = (int)cmbSorting.SelectedItem.DataValue;
                     OnSortChanged(Sorting);
                 }
                 catch { }
+            }
         }
 
         private void refreshButtonState()
