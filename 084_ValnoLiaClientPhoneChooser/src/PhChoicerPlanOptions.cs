@@ -449,10 +449,19 @@ namespace ValnoLia.Client.PhoneChooser
                 try
                 {
                     ResponseMessage respMessage = ResponseMessage.RestoreObject(response);
+                    Dictionary<int, bool> previousChecks = new Dictionary<int, bool>();
                     if (MainData == null)
                         MainData = new DataSet();
                     else
+                    {
+                        if (MainData.Tables.Count == 1 && MainData.Tables[0].Columns.Contains("IsChecked"))
+                            foreach (DataRow rowP in MainData.Tables[0].Rows)
+                                previousChecks[Convert.ToInt32(rowP["ServicePlanOptionID"])] = false;
+                        if (CurrentItem.PlanOptions != null)
+                            foreach (PlanOption option in CurrentItem.PlanOptions)
+                                previousChecks[option.ID] = true;
                         MainData.Clear();
+                    }
                     MainData.ReadXml(new StringReader(respMessage.Data));
                     DataView dataSugg = null;
                     DataView dataAdv = null;
@@ -470,15 +479,26 @@ namespace ValnoLia.Client.PhoneChooser
                                                                 {
                                                                     MainData.Tables[0].Columns["ServicePlanOptionID"]
                                                                 };
-                            // IsDefault is copied into IsChecked only when the column is new. A
-                            // refill of a kept set keeps the column, and its new rows start
-                            // unchecked.
+                            // IsDefault is copied into IsChecked when the column is new. A
+                            // refill of a kept set keeps the column; its rows are checked as the
+                            // item's plan options are (the picker may have shown another item),
+                            // and rows not seen before take IsDefault.
                             if (!MainData.Tables[0].Columns.Contains("IsChecked"))
                             {
                                 DataColumn dt = new DataColumn("IsChecked") { DataType = typeof(bool), DefaultValue = false, ReadOnly = false };
                                 MainData.Tables[0].Columns.Add(dt);
                                 foreach (DataRow rowI in MainData.Tables[0].Rows)
                                     rowI["IsChecked"] = rowI["IsDefault"];
+                            }
+                            else
+                            {
+                                foreach (DataRow rowI in MainData.Tables[0].Rows)
+                                {
+                                    bool wasChecked;
+                                    rowI["IsChecked"] = previousChecks.TryGetValue(Convert.ToInt32(rowI["ServicePlanOptionID"]), out wasChecked)
+                                        ? (object)wasChecked
+                                        : rowI["IsDefault"];
+                                }
                             }
                             dataSugg = new DataView(MainData.Tables[0]);
                             // IsSuggested 1 goes to the suggested tab and 0 to more features. Rows
