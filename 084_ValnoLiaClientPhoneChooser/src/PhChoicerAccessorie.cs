@@ -45,8 +45,9 @@ namespace ValnoLia.Client.PhoneChooser
 
         private void OnAccessoryRemoved(Int32 id)
         {
-            // Negative ids are ignored.
-            if (id < 0)
+            // Negative ids are ignored, and so is a tile that a page reload has disposed: it can no
+            // longer post the change.
+            if (id < 0 || this.IsDisposed)
             {
                 return;
             }

@@ -15,6 +15,7 @@ namespace ValnoLia.Client.PhoneChooser
     {
 
         int AccessoriesOnPage;
+        List<Image> pageImages = new List<Image>();
         #region Events
         #endregion
 
@@ -58,6 +59,7 @@ namespace ValnoLia.Client.PhoneChooser
                 dv.Sort = "ShortDescription";
 
             List<PhChoicerAccessorie> controls = new List<PhChoicerAccessorie>();
+            List<Image> images = new List<Image>();
             for (int i = FirstProductIndex; i < FirstProductIndex + AccessoriesOnPage; i++)
             {
                 try
@@ -87,6 +89,8 @@ namespace ValnoLia.Client.PhoneChooser
                     {
                         ImageConverter ic = new ImageConverter();
                         img = (Image)ic.ConvertFrom(dr.Row["ProductImage"]);
+                        if (img != null)
+                            images.Add(img);
                     }
 
                     bool Selected = false;
@@ -111,7 +115,14 @@ namespace ValnoLia.Client.PhoneChooser
             }
             // Layout is suspended so the panel is laid out once, not once per added tile.
             TLPanel.SuspendLayout();
+            Control[] oldControls = new Control[TLPanel.Controls.Count];
+            TLPanel.Controls.CopyTo(oldControls, 0);
             TLPanel.Controls.Clear();
+            foreach (Control oldControl in oldControls)
+                oldControl.Dispose();
+            foreach (Image oldImage in pageImages)
+                oldImage.Dispose();
+            pageImages = images;
             TLPanel.Controls.AddRange(controls.ToArray());
             TLPanel.ResumeLayout();
         }
