@@ -214,9 +214,10 @@ namespace ValnoLia.Client.PhoneChooser {
         public void btnWishList_Click ( object sender, EventArgs e ) {
             // An empty wish list opens no viewer. The viewer is modal and shares the live list.
             if (this.wishItems.Count == 0) return;
-            WishListViewer wishListViewer = new WishListViewer();
-            wishListViewer.WishItems = this.wishItems;
-            wishListViewer.ShowDialog();
+            using (WishListViewer wishListViewer = new WishListViewer()) {
+                wishListViewer.WishItems = this.wishItems;
+                wishListViewer.ShowDialog();
+            }
         }
 
         #region UI Methods
