@@ -167,6 +167,7 @@ namespace ValnoLia.Client.PhoneChooser
             else
             {
                 // A null list removes every row.
+                foreach (Control row in pnlPlans.Controls.Cast<Control>().ToArray()) row.Dispose();
                 pnlPlans.Controls.Clear();
             }
 
