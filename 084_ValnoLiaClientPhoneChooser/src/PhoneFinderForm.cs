@@ -167,9 +167,11 @@ namespace ValnoLia.Client.PhoneChooser
             {
                 return;
             }
-            var wlv = new WishListViewer();
-            wlv.WishItems = wishItems;
-            wlv.ShowDialog();
+            using (var wlv = new WishListViewer())
+            {
+                wlv.WishItems = wishItems;
+                wlv.ShowDialog();
+            }
         }
 
         /// <summary>
