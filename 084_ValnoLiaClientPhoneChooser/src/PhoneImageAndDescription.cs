@@ -59,6 +59,13 @@ namespace ValnoLia.Client.PhoneChooser
             lblPlanPrice.DataBindings.Clear();
             lblPlanPrice.DataBindings.Add("Text", CurrentItem, "SalePrice");
 
+            foreach (var oldLabel in pnlFeatures.ClientArea.Controls.OfType<UltraLabel>().ToArray())
+            {
+                var oldFont = oldLabel.Font;
+                oldLabel.Dispose();
+                if (!ReferenceEquals(oldFont, pnlFeatures.ClientArea.Font))
+                    oldFont.Dispose();
+            }
             pnlFeatures.ClientArea.Controls.Clear();
 
             // This single byte, decoded with code page 1252, is put in front of every feature
@@ -109,7 +116,7 @@ namespace ValnoLia.Client.PhoneChooser
                         // three selections.
                         cmbRatePlan_ValueChanged(null, EventArgs.Empty);
                     }
-                    catch { }
+                    catch { return; }
 
                     cmbTerms.DataSource = rows.ContractTerms;
                     cmbTerms.ValueMember = "ID";
