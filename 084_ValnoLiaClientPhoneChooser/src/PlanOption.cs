@@ -37,7 +37,7 @@ namespace ValnoLia.Client.PhoneChooser
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.ID.GetHashCode();
         }
 
         public override string ToString()
