@@ -149,9 +149,9 @@ namespace ValnoLia.Client.PhoneChooser
             phoneData.CurrentItem = this.CurrentItem;
             phoneData.refreshData();
 
-            // The picker is reloaded only while the item has no plan options yet, so an item that
-            // already holds options keeps the picker as it was left.
-            if (this.CurrentItem.PlanOptions == null)
+            // The picker is reloaded while the item has no plan options yet or the picker shows
+            // another item, so the same item that already holds options keeps the picker as it was left.
+            if (this.CurrentItem.PlanOptions == null || this.phChoicerPlanOptions.CurrentItem != this.CurrentItem)
             {
                 this.phChoicerPlanOptions.CurrentItem = this.CurrentItem;
                 this.phChoicerPlanOptions.refreshData();
