@@ -172,7 +172,11 @@ namespace ValnoLia.Client.PhoneChooser
 
         private void pager_OnPageChanged(int page)
         {
-            refreshPage();
+            // The new page's images are fetched before it is shown. The page count is left as it
+            // is: setting it selects page 1 again.
+            processResult();
+            lock (_sync)
+                refreshPage();
         }
 
         private void pager_OnSortChanged(int sort)
@@ -190,10 +194,13 @@ namespace ValnoLia.Client.PhoneChooser
                 {
                     try
                     {
-                        refreshPage();
-                        // Ceiling division. 13 results gives (13 + 6 - 1) / 6 = 3 pages, and 0
-                        // results gives 0 pages.
-                        pager.PageCount = (_result.PhoneChooserResult.Count + PAGE_COUNT - 1) / PAGE_COUNT;
+                        lock (_sync)
+                        {
+                            refreshPage();
+                            // Ceiling division. 13 results gives (13 + 6 - 1) / 6 = 3 pages, and 0
+                            // results gives 0 pages.
+                            pager.PageCount = (_result.PhoneChooserResult.Count + PAGE_COUNT - 1) / PAGE_COUNT;
+                        }
                     }
                     catch
                     {
@@ -359,6 +366,8 @@ namespace ValnoLia.Client.PhoneChooser
 
                 // Old tiles are removed before searching so stale phones are not shown while the
                 // new search runs.
+                foreach (var oldPhone in pnlPhones.Controls.Cast<Control>().ToArray())
+                    oldPhone.Dispose();
                 pnlPhones.Controls.Clear();
 
                 pnlRight.ClientArea.Controls.Remove(lblUnavailable);
@@ -526,7 +535,7 @@ namespace ValnoLia.Client.PhoneChooser
             {
                 // This runs on a worker thread. In accessory mode no carrier is sent. Price -1
                 // means no limit, and an empty string means no filter for that list.
-                _result = PCService.Instance.ServiceOperation(o =>
+                var found = PCService.Instance.ServiceOperation(o =>
                 {
                     return o.Search(
                         WirelessClient.ApplicationClient.GetCurrentStoreIdentity(),
@@ -535,11 +544,13 @@ namespace ValnoLia.Client.PhoneChooser
                         null,
                         null,
                         CurrentItem.FilterPrice.HasValue ? CurrentItem.FilterPrice.Value : decimal.MinusOne,
-                        BodyStyles.Length == 0 ? string.Empty : abookXML.ToString(),
+                        CurrentItem.BodyStyles.Length == 0 ? string.Empty : abookXML.ToString(),
                         CurrentItem.Manufacturer.Length == 0 ? string.Empty : manXML.ToString(),
                         CurrentItem.Features.Any() ? featXML.ToString() : string.Empty);
                 }, null);
 
+                lock (_sync)
+                    _result = found;
                 processResult();
             };
 
@@ -547,17 +558,35 @@ namespace ValnoLia.Client.PhoneChooser
 
             AsyncCallback temp = (IAsyncResult ar) =>
             {
+                Exception error = null;
+                try
+                {
+                    searchEventHandler.EndInvoke(ar);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                    lock (_sync)
+                        _result = null;
+                }
+
                 var todo = new SendOrPostCallback((o) =>
                  {
+                     if (error != null)
+                         MessageBox.Show(this, error.Message, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+
                      try
                      {
-                         refreshPage();
-                         // The same ceiling as in pager_OnSortChanged. 13 / 6 = 2 with remainder
-                         // 1, so 3 pages.
-                         var count = _result.PhoneChooserResult.Count/6;
-                         if (_result.PhoneChooserResult.Count%6 != 0)
-                             count++;
-                         pager.PageCount = count;
+                         lock (_sync)
+                         {
+                             refreshPage();
+                             // The same ceiling as in pager_OnSortChanged. 13 / 6 = 2 with remainder
+                             // 1, so 3 pages.
+                             var count = _result.PhoneChooserResult.Count/6;
+                             if (_result.PhoneChooserResult.Count%6 != 0)
+                                 count++;
+                             pager.PageCount = count;
+                         }
                      }
                      catch
                      {
@@ -589,50 +618,59 @@ namespace ValnoLia.Client.PhoneChooser
         }
 
         private IEnumerable<PhoneChooserResultSchema.PhoneChooserResultRow> res;
+        private readonly object _sync = new object();
         private void processResult()
         {
-            // Without a search result there is nothing to sort. res is kept from the previous
-            // call.
-            if (_result == null)
-                return;
-
             var phonesToLoad = new List<int>();
-            
-            res = null;
+            PhoneChooserResultSchema result;
 
-            // Sorting 0 is price ascending, 1 is price descending, 2 is manufacturer and 3 is
-            // name. Ties are broken by short description. refreshPage pages over res, so it must
-            // be set here first.
-            if (0 == pager.Sorting)
-                res = _result.PhoneChooserResult
-                    .OrderBy(p => p.SalePrice)
-                    .ThenBy(p => p.ShortDescription);
-            else if (1 == pager.Sorting)
-                res = _result.PhoneChooserResult
-                    .OrderByDescending(p => p.SalePrice)
-                    .ThenBy(p => p.ShortDescription);
-            else if (2 == pager.Sorting)
-                res = _result.PhoneChooserResult
-                    .OrderBy(p => p.ManufacturerName)
-                    .ThenBy(p => p.ShortDescription);
-            else if (3 == pager.Sorting)
-                res = _result.PhoneChooserResult
-                    .OrderBy(p => p.ShortDescription);
-
-
-            // Only the visible page is checked for images. PageIndex 2 covers sorted rows 12 to
-            // 17.
-            foreach (var chooserResultRow in res.Skip(pager.PageIndex * 6).Take(6))
+            // res and the image table are shared with refreshPage on the UI thread, so they are
+            // read and written under _sync. The service call below runs outside it: the remote
+            // call counter waits for the UI thread, which may be waiting for _sync.
+            lock (_sync)
             {
-                var imagesRows = _result.PhoneImages.Select(string.Format("ProductID = {0}", chooserResultRow.ProductID)) as PhoneChooserResultSchema.PhoneImagesRow[];
-                if (imagesRows.Any())
+                // Without a search result there is nothing to sort. res is kept from the previous
+                // call.
+                result = _result;
+                if (result == null)
+                    return;
+
+                res = null;
+
+                // Sorting 0 is price ascending, 1 is price descending, 2 is manufacturer and 3 is
+                // name. Ties are broken by short description. refreshPage pages over res, so it must
+                // be set here first.
+                if (0 == pager.Sorting)
+                    res = _result.PhoneChooserResult
+                        .OrderBy(p => p.SalePrice)
+                        .ThenBy(p => p.ShortDescription);
+                else if (1 == pager.Sorting)
+                    res = _result.PhoneChooserResult
+                        .OrderByDescending(p => p.SalePrice)
+                        .ThenBy(p => p.ShortDescription);
+                else if (2 == pager.Sorting)
+                    res = _result.PhoneChooserResult
+                        .OrderBy(p => p.ManufacturerName)
+                        .ThenBy(p => p.ShortDescription);
+                else if (3 == pager.Sorting)
+                    res = _result.PhoneChooserResult
+                        .OrderBy(p => p.ShortDescription);
+
+
+                // Only the visible page is checked for images. PageIndex 2 covers sorted rows 12 to
+                // 17.
+                foreach (var chooserResultRow in res.Skip(pager.PageIndex * 6).Take(6))
                 {
-                    // A row with a null image that is already marked loaded has been fetched
-                    // before and came back without an image, so it is not requested again.
-                    if (imagesRows[0].IsProductImageNull() && !imagesRows[0].IsLoaded)
-                        phonesToLoad.Add(chooserResultRow.ProductID);
+                    var imagesRows = _result.PhoneImages.Select(string.Format("ProductID = {0}", chooserResultRow.ProductID)) as PhoneChooserResultSchema.PhoneImagesRow[];
+                    if (imagesRows.Any())
+                    {
+                        // A row with a null image that is already marked loaded has been fetched
+                        // before and came back without an image, so it is not requested again.
+                        if (imagesRows[0].IsProductImageNull() && !imagesRows[0].IsLoaded)
+                            phonesToLoad.Add(chooserResultRow.ProductID);
+                    }
+                    else phonesToLoad.Add(chooserResultRow.ProductID);
                 }
-                else phonesToLoad.Add(chooserResultRow.ProductID);
             }
 
             // A single service call fetches all missing images for the page.
@@ -642,37 +680,39 @@ namespace ValnoLia.Client.PhoneChooser
                     new XElement("ROOT", 
                         phonesToLoad.Select(m => new XElement("Product", new XAttribute("ID", m)))));
 
-                foreach (var img in PCService.Instance.ServiceOperation(o => o.LoadPhoneImages(WirelessClient.ApplicationClient.GetCurrentStoreIdentity(), products.ToString()), null).PhoneImages)
-                {
-                    // Fetched data is merged into the cached PhoneImages table. An existing row is
-                    // updated, otherwise a new row is added. Null fields from the service never
-                    // overwrite cached values.
-                    var imagesRows = _result.PhoneImages.Select(string.Format("ProductID = {0}", img.ProductID)) as PhoneChooserResultSchema.PhoneImagesRow[];
-                    if (imagesRows.Any())
+                var loaded = PCService.Instance.ServiceOperation(o => o.LoadPhoneImages(WirelessClient.ApplicationClient.GetCurrentStoreIdentity(), products.ToString()), null).PhoneImages;
+                lock (_sync)
+                    foreach (var img in loaded)
                     {
-                        // The row is marked loaded even when no image came back, which stops
-                        // repeated requests for that product.
-                        imagesRows[0].IsLoaded = true;
-                        if (!img.IsProductImageNull())
-                            imagesRows[0].ProductImage = img.ProductImage;
+                        // Fetched data is merged into the cached PhoneImages table. An existing row is
+                        // updated, otherwise a new row is added. Null fields from the service never
+                        // overwrite cached values.
+                        var imagesRows = result.PhoneImages.Select(string.Format("ProductID = {0}", img.ProductID)) as PhoneChooserResultSchema.PhoneImagesRow[];
+                        if (imagesRows.Any())
+                        {
+                            // The row is marked loaded even when no image came back, which stops
+                            // repeated requests for that product.
+                            imagesRows[0].IsLoaded = true;
+                            if (!img.IsProductImageNull())
+                                imagesRows[0].ProductImage = img.ProductImage;
 
-                        if (!img.IsFullDescriptionNull())
-                            imagesRows[0].FullDescription = img.FullDescription;
+                            if (!img.IsFullDescriptionNull())
+                                imagesRows[0].FullDescription = img.FullDescription;
+                        }
+                        else
+                        {
+                            var newRow = result.PhoneImages.NewPhoneImagesRow();
+                            newRow.IsLoaded = true;
+                            newRow.ProductID = img.ProductID;
+                            if (!img.IsProductImageNull())
+                                newRow.ProductImage = img.ProductImage;
+
+                            if (!img.IsFullDescriptionNull())
+                                newRow.FullDescription = img.FullDescription;
+
+                            result.PhoneImages.AddPhoneImagesRow(newRow);
+                        }
                     }
-                    else
-                    {
-                        var newRow = _result.PhoneImages.NewPhoneImagesRow();
-                        newRow.IsLoaded = true;
-                        newRow.ProductID = img.ProductID;
-                        if (!img.IsProductImageNull())
-                            newRow.ProductImage = img.ProductImage;
-
-                        if (!img.IsFullDescriptionNull())
-                            newRow.FullDescription = img.FullDescription;
-
-                        _result.PhoneImages.AddPhoneImagesRow(newRow);
-                    }
-                }
             }
         }
 
@@ -682,6 +722,8 @@ namespace ValnoLia.Client.PhoneChooser
             // whenever the pager has no pages.
             if (_result == null)
             {
+                foreach (var oldPhone in pnlPhones.Controls.Cast<Control>().ToArray())
+                    oldPhone.Dispose();
                 pnlPhones.Controls.Clear();
 
                 pnlRight.ClientArea.Controls.Add(lblUnavailable);
@@ -724,8 +766,11 @@ namespace ValnoLia.Client.PhoneChooser
                 // The grid is replaced in one step between suspend and resume. The finally block
                 // resumes layout even if building a tile threw.
                 pnlPhones.SuspendLayout();
+                var oldPhones = pnlPhones.Controls.Cast<Control>().ToArray();
                 pnlPhones.Controls.Clear();
                 pnlPhones.Controls.AddRange(phones.ToArray());
+                foreach (var oldPhone in oldPhones)
+                    oldPhone.Dispose();
             }
             finally
             {
