@@ -42,16 +42,18 @@ namespace ValnoLia.Client.PhoneChooser
 			// it appears to sink with the pressed button.
 			PointF location = _isdown ? new PointF( 39f,  9f) :new PointF( 38f,  8f);
 
+			using (Font textFont = new Font("Arial", 11.5f, FontStyle.Regular))
 			pe.Graphics.DrawString(Properties.Resources.WishList, 
-				new Font("Arial", 11.5f, FontStyle.Regular), 
+				textFont, 
 				_textBrush, 
 				location);
 
 			
 			// The count uses the same one-pixel press offset (150,10 becomes 151,11).
 			location = _isdown ? new PointF( 151f, 11f) : new PointF(150f, 10f);
+			using (Font countFont = new Font("Arial", 8f, FontStyle.Regular))
 			pe.Graphics.DrawString(string.Format(Properties.Resources.WishListCount, Count),
-				new Font("Arial", 8f, FontStyle.Regular),
+				countFont,
 				_countBrush,
 				location.X, location.Y);          
 
