@@ -280,6 +280,7 @@ namespace ValnoLia.Client.PhoneChooser
         {
             try
             {
+                this.reportViewer.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
                 this.reportViewer.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
                 this.reportViewer.RefreshReport();
             }
