@@ -62,7 +62,7 @@ namespace ValnoLia.Client.PlanOptionCodes
                 _helper.Grid.Focus();
                 // Steps back one row when the deleted row was the last, e.g. 3 rows left and index
                 // 3 selects index 2.
-                if (_helper.Grid.Rows.Count >= index)
+                if (_helper.Grid.Rows.Count <= index)
                     index -= 1;
                 _helper.SelectRow(_helper.Grid.Rows[index]);
                 _helper.Grid.PerformAction(UltraGridAction.PrevCellByTab);
