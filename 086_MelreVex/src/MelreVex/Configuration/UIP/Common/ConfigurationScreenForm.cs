@@ -66,8 +66,8 @@ namespace MelreVex.Configuration.UIP.Common
             legentItemDef.Size = new Size(100, 20);
             this.MinimumSize = new System.Drawing.Size(800, 800);
 
-            // Subscribes to a session-wide event. The handler is never detached in the shown code,
-            // so the domain keeps a reference to this form after it closes.
+            // Subscribes to a session-wide event. The handler is detached in Dispose, so the domain
+            // releases this form once it is disposed.
             MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.RemoteCallError += new MelreVex.Wireless.Security.Client.ExceptionHandler(_sessionManager_RemoteCallError);
             Shown += new EventHandler(ConfigurationScreenForm_Shown);
         }
@@ -94,6 +94,10 @@ namespace MelreVex.Configuration.UIP.Common
 				if (components != null) 
 				{
 					components.Dispose();
+				}
+				if (!DesignMode)
+				{
+					MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.RemoteCallError -= new MelreVex.Wireless.Security.Client.ExceptionHandler(_sessionManager_RemoteCallError);
 				}
 			}
 			base.Dispose( disposing );
@@ -200,6 +204,7 @@ namespace MelreVex.Configuration.UIP.Common
             this.Name = "ConfigurationScreenForm";
             this.Text = "Configuration Screen";
             this.Load += new System.EventHandler(this.ConfigurationScreenForm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dataset_internal)).EndInit();
             this.panelButtons.ResumeLayout(false);
             this.panelBrowser.ResumeLayout(false);
             this.ResumeLayout(false);
