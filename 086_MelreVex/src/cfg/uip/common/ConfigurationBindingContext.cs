@@ -187,14 +187,14 @@ namespace cfg.uip.common
         /// <param name="scope">Forçar o scope da propriedade.</param>
         public void AddBinding(Control control, string controlPropertyName, string configurationParameterName, cfg.core.ScopeType scope)
         {
-            // Unlike the other overload, this one overwrites all four flags with the forced scope,
-            // so a later forced binding discards scopes set by earlier bindings. Example: a
-            // Company binding followed by a forced Terminal binding leaves only
+            // Like the other overload, the forced scope is OR-ed into each flag, so a later forced
+            // binding keeps scopes set by earlier bindings. Example: a Company binding followed by
+            // a forced Terminal binding leaves both IsHasCompanyContext and
             // IsHasTerminalContext true.
-            _isHasCompanyContext = (scope & cfg.core.ScopeType.Company) == cfg.core.ScopeType.Company;
-            _isHasTerminalContext = (scope & cfg.core.ScopeType.Terminal) == cfg.core.ScopeType.Terminal;
-            _isHasStoreContext = (scope & cfg.core.ScopeType.Store) == cfg.core.ScopeType.Store;
-            _isHasUserContext = (scope & cfg.core.ScopeType.User) == cfg.core.ScopeType.User;
+            _isHasCompanyContext = (scope & cfg.core.ScopeType.Company) == cfg.core.ScopeType.Company || _isHasCompanyContext;
+            _isHasTerminalContext = (scope & cfg.core.ScopeType.Terminal) == cfg.core.ScopeType.Terminal || _isHasTerminalContext;
+            _isHasStoreContext = (scope & cfg.core.ScopeType.Store) == cfg.core.ScopeType.Store || _isHasStoreContext;
+            _isHasUserContext = (scope & cfg.core.ScopeType.User) == cfg.core.ScopeType.User || _isHasUserContext;
             lock (access_lock)
             {
                 Bindings.Add(new ConfigurationBinding(this, control, controlPropertyName, configurationParameterName));
