@@ -48,6 +48,7 @@ namespace ValnoLia.Documents.UI.Components.Document
 			if (documentContainer.IsCancelled)
 			{
 				Close();
+				return;
 			}
 			RelocateForm();
 		}
@@ -94,11 +95,12 @@ namespace ValnoLia.Documents.UI.Components.Document
 				throw new InvalidOperationException( "Document is already assigned!" );
 
 			documentContainer.LoadDocument( Document, string.Empty);
-			// If the container reports the load as cancelled, the form is closed, but relocation
-			// and showing the container still run afterwards.
+			// If the container reports the load as cancelled, the form is closed and neither
+			// relocation nor showing the container runs afterwards.
 			if (documentContainer.IsCancelled)
 			{
 				Close();
+				return;
 			}
 			RelocateForm();
 
@@ -176,9 +178,9 @@ namespace ValnoLia.Documents.UI.Components.Document
 			}
 			if (keyData == Keys.F11)
 			{
-				// F11 shrinks the form by 16 pixels on each side while either dimension is still
+				// F11 shrinks the form by 16 pixels on each side while both dimensions are still
 				// more than 32 over the minimum.
-				if( MinimumSize.Width < Width - 32 ||
+				if( MinimumSize.Width < Width - 32 &&
 					MinimumSize.Height < Height - 32 )
 				{
 					Top = Top + 16;
@@ -187,8 +189,8 @@ namespace ValnoLia.Documents.UI.Components.Document
 					Height -= 32;
 				}
 			}
-			// Returning false leaves every key, including F11 and F12, to normal processing.
-			return false;
+			// Every key, including F11 and F12, is then passed on to normal processing.
+			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
 		/// <summary> 
