@@ -109,7 +109,10 @@ namespace ValnoLia.Documents.UI.Components.Document
 			
 			theForm.SetDocument(Document);
 
-			return theForm.ShowDialog(ParentForm);
+			using (theForm)
+			{
+				return theForm.ShowDialog(ParentForm);
+			}
 		}
 
 		/// <summary>
@@ -149,7 +152,10 @@ namespace ValnoLia.Documents.UI.Components.Document
 
 			// This call takes no owner, unlike ShowDialog(ParentForm) in the plain dialog
 			// overloads.
-			return theForm.ShowDialog();
+			using (theForm)
+			{
+				return theForm.ShowDialog();
+			}
 		}
 
 		/// <summary>
@@ -180,7 +186,10 @@ namespace ValnoLia.Documents.UI.Components.Document
 			}
 
 
-			return theForm.ShowDialog();
+			using (theForm)
+			{
+				return theForm.ShowDialog();
+			}
 		}
 
 		/// <summary>
@@ -204,7 +213,10 @@ namespace ValnoLia.Documents.UI.Components.Document
 
 			theForm.SetDocument(Document);
 
-			return theForm.ShowDialog(ParentForm);
+			using (theForm)
+			{
+				return theForm.ShowDialog(ParentForm);
+			}
 		}
 		/// <summary>
 		/// Registers the viewer to use for a document type. The registry is static, so this applies
