@@ -93,7 +93,7 @@ namespace ValnoLia.Documents.UI.Controls
         public ValueListItem GetItemForValue(object value)
         {
             foreach (ValueListItem item in this.comboEditor.Items)
-                if (item.DataValue.Equals(value))
+                if (object.Equals(item.DataValue, value))
                     return item;
             return null;
         }
