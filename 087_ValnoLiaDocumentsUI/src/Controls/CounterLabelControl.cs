@@ -126,6 +126,8 @@ namespace ValnoLia.Documents.UI.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+                this.timer.Dispose();
             base.Dispose(disposing);
         }
 
