@@ -194,27 +194,32 @@ namespace ValnoLia.Documents.UI.Controls
                     if (hasEmptyItem)
                     {
                         //--- REMOVE OLD EMPTY ROW
-                        if (ComboEditor.Items[0].Tag != null)
+                        if (ComboEditor.Items.Count > 0 && ComboEditor.Items[0].Tag != null)
                             dictionaryLookup.RemoveAt(0);
 
                         //--- ADD NEW EMPTY ROW
-                        this.emptyItemMessage = GetLocalizedString("NotSelectedWords");
+                        if (this.emptyItemMessage == null)
+                            this.emptyItemMessage = GetLocalizedString("NotSelectedWords");
                         dictionaryLookup.Insert(0, new DictionaryItem(0, 0, this.emptyItemMessage));
-                        ComboEditor.Items[0].Tag = 0;
                         // Rebinding makes the editor show the row just inserted before it is
-                        // colored.
+                        // tagged and colored.
                         ComboEditor.DataBind();
+                        ComboEditor.Items[0].Tag = 0;
                         ComboEditor.Items[0].Appearance.ForeColor = Color.RoyalBlue;
                     }
                     else 
                     {
                         //--- REMOVE OLD EMPTY ROW
-                        if (ComboEditor.Items[0].Tag != null)
+                        if (ComboEditor.Items.Count > 0 && ComboEditor.Items[0].Tag != null)
+                        {
                             dictionaryLookup.RemoveAt(0);
+                            ComboEditor.DataBind();
+                        }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    WorkspaceCore.HandleException(ex);
                 }
             }
         }
