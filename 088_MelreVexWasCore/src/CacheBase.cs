@@ -84,10 +84,10 @@ namespace MelreVex.Was.Core
                         {
                         	item = RestoreCacheItem(key);
                             // Only real items are cached, so a "not found" is loaded again on
-                            // every call. The one-minute sliding window is fixed and ignores
+                            // every call. The sliding window follows
                             // DefaultSlidingExpirationTime.
                             if(item != null && (_nullItem == null || !_nullItem.Equals(item)))
-								this._cache.Add(key.ToString(), item, null, Cache.NoAbsoluteExpiration, TimeSpan.FromMinutes(1), CacheItemPriority.Normal, this._cashedSessionRemovedCallBack);
+								this._cache.Add(key.ToString(), item, null, Cache.NoAbsoluteExpiration, this._defaultSlidingExpirationTime, CacheItemPriority.Normal, this._cashedSessionRemovedCallBack);
                         }				
                     }
                 }
@@ -110,7 +110,7 @@ namespace MelreVex.Was.Core
             if (!this.Enabled)
             {
                 item = this.RestoreCacheItem(key);
-                if (item != null && (this._nullItem == null || !this._nullItem.Equals(item)))
+                if (item == null)
                 {
                     item = this._nullItem;
                 }
