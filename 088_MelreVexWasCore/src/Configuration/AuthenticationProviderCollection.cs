@@ -25,7 +25,7 @@ namespace MelreVex.Was.Core.Configuration
         /// <summary>
         /// Dictionary contain default authentication providers
         /// </summary>
-        private Dictionary<string, IAuthenticationProvider> _storeAuthenticationProviders;
+        private volatile Dictionary<string, IAuthenticationProvider> _storeAuthenticationProviders;
 
         /// <summary>
         /// Get the dictionary contains default authentication providres from config file
@@ -45,7 +45,7 @@ namespace MelreVex.Was.Core.Configuration
 
                             // Built on first use from the elements already read, so changes to the
                             // collection after that point are not seen.
-                            _storeAuthenticationProviders = new Dictionary<string, IAuthenticationProvider>();
+                            Dictionary<string, IAuthenticationProvider> providers = new Dictionary<string, IAuthenticationProvider>();
                             foreach (AuthenticationProviderElement element in this)
                             {
                                 IAuthenticationProvider provider = element.GetAuthenticationProvider();
@@ -60,8 +60,9 @@ namespace MelreVex.Was.Core.Configuration
                                 // Providers are keyed by the full name of the request type they
                                 // handle, not by their config key; if two providers handle the
                                 // same request type, the one read later replaces the earlier.
-                                _storeAuthenticationProviders[provider.LogonRequestType.FullName] = provider;
+                                providers[provider.LogonRequestType.FullName] = provider;
                             }
+                            _storeAuthenticationProviders = providers;
                         }
                     }
                 }
