@@ -154,7 +154,7 @@ namespace MelreVex.Was.Core.Configuration
         /// <summary>
         /// Indica si el monitor de memória está habilitado o no.
         /// </summary>
-        [ConfigurationProperty(attribute_Enable)]
+        [ConfigurationProperty(attribute_Enable, DefaultValue = true)]
         [DefaultSettingValue("true")]
         public bool Enable
         {
@@ -166,7 +166,7 @@ namespace MelreVex.Was.Core.Configuration
         /// <summary>
         /// Obtiene o establece el nombre del contador de rendimiento.
         /// </summary>
-        [ConfigurationProperty(attribute_PerformanceCounter)]
+        [ConfigurationProperty(attribute_PerformanceCounter, DefaultValue = @"Memory\% Committed Bytes In Use")]
         [DefaultSettingValue(@"Memory\% Committed Bytes In Use")]
         public string PerformanceCounterName
         {
@@ -176,7 +176,7 @@ namespace MelreVex.Was.Core.Configuration
         /// <summary>
         /// Obtiene o establece el valor del indicador del contador de rendimiento de memoria.
         /// </summary>
-        [ConfigurationProperty(attribute_Limit)]
+        [ConfigurationProperty(attribute_Limit, DefaultValue = 70L)]
         [DefaultSettingValue("70")]
         public long LimitValue
         {
@@ -492,7 +492,7 @@ namespace MelreVex.Was.Core.Configuration
         /// <summary>
         /// Indica si el cache activo debe ser habilitado o no.
         /// </summary>
-        [ConfigurationProperty(key_enableCache)]
+        [ConfigurationProperty(key_enableCache, DefaultValue = true)]
         [DefaultSettingValue("true")]
         public bool EnableCache
         {
