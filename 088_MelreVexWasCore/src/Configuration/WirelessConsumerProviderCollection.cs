@@ -33,7 +33,7 @@ namespace MelreVex.Was.Core.Configuration
                         {
                             // Built once from the elements present at first access and never
                             // refreshed.
-                            _storeWirelessConsumerProviders = new Dictionary<string, IWirelessConsumerProvider>();
+                            Dictionary<string, IWirelessConsumerProvider> providers = new Dictionary<string, IWirelessConsumerProvider>();
                             foreach (WirelessConsumerProviderElement element in this)
                             {
                                 IWirelessConsumerProvider provider = element.GetWirelessConsumerProvider();
@@ -42,9 +42,10 @@ namespace MelreVex.Was.Core.Configuration
                                     // Keyed by handled request type; a later provider for the same
                                     // request type overwrites an earlier one. Unresolvable entries
                                     // are silently dropped.
-                                    _storeWirelessConsumerProviders[provider.LogonRequestType.FullName] = provider;
+                                    providers[provider.LogonRequestType.FullName] = provider;
                                 }
                             }
+                            _storeWirelessConsumerProviders = providers;
                         }
                     }
                 }
