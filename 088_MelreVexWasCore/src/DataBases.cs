@@ -229,12 +229,12 @@ namespace MelreVex.Was.Core
                         {
                             try
                             {
-                                // The dots are removed and the digits compared as one number, for
-                                // example "8.6.5" becomes 865, which is below 870, so version
+                                // The value is parsed as a dotted version and compared part by
+                                // part, for example "8.6.5" is below 8.7, so version
                                 // record 0 is used. Any non-numeric value, or a null Version
                                 // value, throws and falls through to the catch, which uses the
                                 // authentication service version record.
-                                if (Convert.ToInt32(this.Version.Value.Replace(".", "")) < 870)
+                                if (new System.Version(this.Version.Value) < new System.Version(8, 7))
                                 {
                                     _authenticationVersionItem = WirelessVersionManager.GetWirelessVersionItemByID(this, 0);
                                 }
