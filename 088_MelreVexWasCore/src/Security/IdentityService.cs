@@ -151,10 +151,9 @@ namespace MelreVex.Was.Core.Security
                 catch (WebException error)
                 {
                     // On a failure with no HTTP response (DNS or connect errors), error.Response
-                    // is null and this line throws NullReferenceException instead of returning
-                    // null.
+                    // is null and no status code is read.
                     var response = (HttpWebResponse)error.Response;
-                    var statusCode = response.StatusCode;
+                    var statusCode = response?.StatusCode;
 
                     return null;
                 }
@@ -180,7 +179,7 @@ namespace MelreVex.Was.Core.Security
                 catch (WebException error)
                 {
                     var response = (HttpWebResponse)error.Response;
-                    var statusCode = response.StatusCode;
+                    var statusCode = response?.StatusCode;
 
                     return null;
                 }
@@ -211,6 +210,11 @@ namespace MelreVex.Was.Core.Security
             catch (WebException error)
             {
                 var response = (HttpWebResponse)error.Response;
+                if (response == null)
+                {
+                    stringsMessage.Add(error.Message);
+                    return stringsMessage;
+                }
                 var statusCode = response.StatusCode;
 
                 if (statusCode == HttpStatusCode.Unauthorized || statusCode == HttpStatusCode.Forbidden)
@@ -355,8 +359,8 @@ namespace MelreVex.Was.Core.Security
                 }
                 catch(WebException exc)
                 {
-                    // A non-HTTP failure leaves exc.Response null, and this line then throws.
-                    using (var responseReader = new StreamReader(exc.Response.GetResponseStream()))
+                    // A non-HTTP failure leaves exc.Response null, and an empty stream is read instead.
+                    using (var responseReader = new StreamReader(exc.Response?.GetResponseStream() ?? Stream.Null))
                     {
                         var errorMsg = responseReader.ReadToEnd();
                     }
@@ -402,6 +406,8 @@ namespace MelreVex.Was.Core.Security
 
                 catch(WebException webException)
                 {
+                    if (webException.Response == null)
+                        return new TokenResponse(webException);
                     var statusCode = ((HttpWebResponse)webException.Response).StatusCode;
                     var errorDescription = ((HttpWebResponse)webException.Response).StatusDescription;
 
