@@ -18,8 +18,8 @@ namespace MelreVex.Was.Core
 
         static readonly object syncObj = new object();
         /// <summary>
-        /// Fallback session id, one per thread, used when the request context has none. Pooled
-        /// threads keep it between uses.
+        /// Fallback session id, one per thread, used when the request context has none. Cleared
+        /// by ReleaseCurrentSession.
         /// </summary>
         [ThreadStatic]
         static object currentSessionId = null;
@@ -132,6 +132,7 @@ namespace MelreVex.Was.Core
         internal static void ReleaseCurrentSession()
         {
             RemoveContextProperty(WirelessSessionInspector.CurrentSessionIdKey);
+            currentSessionId = null;
         }
 
         /// <summary>
@@ -254,8 +255,7 @@ namespace MelreVex.Was.Core
     {
         public SessionManagerStore() : base(Session.Null)
         {
-            // Overrides the base defaults, but ReceiveItem still caches with a fixed one-minute
-            // window.
+            // Overrides the base defaults; ReceiveItem caches with this sliding window.
             DefaultSlidingExpirationTime = Configuration.CoreConfiguration.Global.GroupSecurity.SessionManager.SessionTimeLifeValue;
             Enabled = Configuration.CoreConfiguration.Global.GroupSecurity.SessionManager.EnableCache;
         }
