@@ -134,7 +134,7 @@ namespace MelreVex.Was.Core
         /// <summary>
         /// Compares segment by segment across all of this item's segments. versionValue must have
         /// at least ConstDecidingVersionFirstNumbers segments, and if it has fewer segments than
-        /// Value the indexing throws. For example, Value "8.7" matches "8.7.3" but not "8.6.3".
+        /// Value the result is false. For example, Value "8.7" matches "8.7.3" but not "8.6.3".
         /// Either string being null or empty gives false.
         /// </summary>
         public bool Compare(string versionValue)
@@ -147,7 +147,7 @@ namespace MelreVex.Was.Core
 
             var localV = Value.Split(new char[] { ConstVersionSeparator });
             var supportedV = versionValue.Split(new char[] { ConstVersionSeparator });
-            if (supportedV.Length < ConstDecidingVersionFirstNumbers)
+            if (supportedV.Length < ConstDecidingVersionFirstNumbers || supportedV.Length < localV.Length)
                 return false;
 
             for (var i = 0; i < localV.Length; i++)
