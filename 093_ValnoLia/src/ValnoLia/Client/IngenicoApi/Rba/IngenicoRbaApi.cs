@@ -42,6 +42,10 @@ namespace ValnoLia.Client.IngenicoApi.Rba
     /// Set by the receive side and consumed by the queue thread, which writes the ACK.
     /// </summary>
     private volatile bool _sendAck;
+    private readonly CardDataReceived _cardDataReceived;
+    private readonly TransactionCanceled _canceled;
+    private readonly SignatureReceived _signatureReceived;
+    private readonly DeviceStatusChanged _statusChanged;
 
     #endregion Private fields
 
@@ -70,6 +74,10 @@ namespace ValnoLia.Client.IngenicoApi.Rba
       OnCancel += canceled;
       OnSignatureReceived += signatureReceived;
       OnDeviceStatusChange += statusChanged;
+      _cardDataReceived = cardDataReceived;
+      _canceled = canceled;
+      _signatureReceived = signatureReceived;
+      _statusChanged = statusChanged;
       _commandQueue = new Queue<byte[]>();
       _commandQueueSync = new object();
       _deviceIsReadyLock = new object();
@@ -114,6 +122,19 @@ namespace ValnoLia.Client.IngenicoApi.Rba
         {
           Disconnect();
           return false;
+        }
+
+        if (ResponseWaitHandle == null)
+          ResponseWaitHandle = new EventWaitHandle(false, EventResetMode.ManualReset);
+        if (_queueWaitHandle == null)
+          _queueWaitHandle = new EventWaitHandle(true, EventResetMode.AutoReset);
+        if (_onlineWaitHandle == null)
+        {
+          _onlineWaitHandle = new EventWaitHandle(false, EventResetMode.ManualReset);
+          OnCardDataReceived += _cardDataReceived;
+          OnCancel += _canceled;
+          OnSignatureReceived += _signatureReceived;
+          OnDeviceStatusChange += _statusChanged;
         }
 
         // The port must exist before CreatePort and the queue thread run, since the thread loops
@@ -571,7 +592,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
           return;
         //Make sure we did not receive the response yet
         //(in theory a fast response might be received while preparing the data to resend)
-        _queueWaitHandle.WaitOne(TimeSpan.FromSeconds(3));
+        _queueWaitHandle.WaitOne(TimeSpan.Zero);
         command = _commandQueue.Peek();
       }
       // The repeat count grows only on a NAK-driven resend. Any fresh send resets it to 1.
@@ -1274,7 +1295,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
           SendOffline(3);
         }
         // Wakes a caller waiting for the EMV result. ResponseWaitHandle is disposed and nulled on
-        // Disconnect, so a 33.05 after that would throw here.
+        // Disconnect and made again by the next Connect.
         ResponseWaitHandle.Set();
         return;
       }
