@@ -21,6 +21,8 @@ namespace ValnoLia.Client.IngenicoApi.Uia
         private readonly Action _sndSgn;
         private bool _msrFallbackScreen;
         private bool _cardInserted;
+        private readonly object _offlineLock = new object();
+        private int _offlineRequest;
 
         protected int DisplayChartsWidth = 21;
         #endregion
@@ -70,14 +72,25 @@ namespace ValnoLia.Client.IngenicoApi.Uia
         public override void SendOffline(int delayInSeconds)
         {
             // The delayed offline screen runs on a background thread, so the caller does not
-            // block. Errors are only logged.
+            // block. Errors are only logged. A payment started during the delay cancels it.
+            int request;
+            lock (_offlineLock)
+            {
+                request = _offlineRequest;
+            }
             new Thread(
                 () =>
                 {
                     try
                     {
                         System.Threading.Thread.Sleep(delayInSeconds * 1000);
-                        SendOffline();
+                        lock (_offlineLock)
+                        {
+                            if (request == _offlineRequest)
+                            {
+                                SendOffline();
+                            }
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -125,6 +138,10 @@ namespace ValnoLia.Client.IngenicoApi.Uia
         public void StartPayment(PaymentType paymType, TransactionType tType, decimal amount, bool enableEmv, bool allowEmvCards, bool sendConfig)
         {
             _logger.WriteToEventLog($"(uiaEcr14) Send_PaymentType PaymType ={paymType}, amount = {amount}");
+            lock (_offlineLock)
+            {
+                _offlineRequest++;
+            }
             TransactionType = tType;
             _msrFallbackScreen = false;
             IngenicoPa.Msr.DeviceEnabled = true;
@@ -508,12 +525,12 @@ namespace ValnoLia.Client.IngenicoApi.Uia
                 _logger.WriteToEventLog(ex.ToString());
             }
 
-            // Track2 alone is enough. Track1 is checked only when Track2 fails, and CheckTrack1
-            // also accepts an empty Track1 for debit.
+            // Track2 alone is enough. Track1 is checked only when Track2 fails; an empty Track1,
+            // which CheckTrack1 accepts for debit, is not enough.
             if (!CheckTrack2())
             {
                 _logger.WriteToEventLog("Bad track 2 " + Track2);
-                if (!CheckTrack1())
+                if (!CheckTrack1() || string.IsNullOrEmpty(Track1))
                 {
                     _logger.WriteToEventLog("Bad track 1 " + Track1);
                     CheckAttempts();
@@ -821,10 +838,10 @@ namespace ValnoLia.Client.IngenicoApi.Uia
             emvTags.TryGetValue("TFF21", out var emvTrack);
             // The first character of the FF21 value is skipped before the rest is Base64-decoded
             // as encrypted track 3. Values of one character or less are ignored.
-            if (emvTrack != null && emvTrack.Length > 1 && ParseTracks(emvTrack.Substring(1)))
+            if (emvTrack != null && emvTrack.Length > 1 && ParseTracks(emvTrack.Substring(1)) && Track2IsReady)
             {
                 // For ";4111=2512101?" the account number is "4111", copied into AccountNumber as
-                // well. The Substring call throws if Track2 has no '='.
+                // well.
                 string accNum = AccountNumber = Track2.Substring(1, Track2.IndexOf('=') - 1);
                 // The length is the Track2 length minus the account-number length minus 3, which
                 // covers ';', '=' and '?'. For ";4111=2512101?" (14 chars) this gives 14 - 4 - 3 =
