@@ -34,7 +34,7 @@ namespace ValnoLia.Client.Branding
 
                 SetNewBrandModel(brandingModel ?? new BrandModel());
             }
-            catch (FileNotFoundException e)
+            catch (Exception e) when (e is FileNotFoundException || e is DirectoryNotFoundException || e is JsonException)
             {
                 ApplicationClient.WriteExceptionToLog(e);
             }
@@ -91,57 +91,59 @@ namespace ValnoLia.Client.Branding
             ServicePointManager.Expect100Continue = true;
             ServicePointManager.SecurityProtocol =
                 SecurityProtocolType.Tls12;
-            var webClient = new WebClient();
-            webClient.Headers.Add("AuthorizationLocal", BrandingConstants.ACCESS_TOKEN);
-            var jsonString = webClient.DownloadString(brandingUrl);
-            var model = JsonConvert.DeserializeObject<BrandModel>(jsonString);
-
-            // get brand mapping
-            var mappingUrl = GetMappingUrl();
-            var brandingJsonString = webClient.DownloadString(mappingUrl);
-            var brandingResources = JsonConvert.DeserializeObject<List<BrandMapping>>(brandingJsonString);
-            var brandingMapping = brandingResources.FirstOrDefault(b => b.CarrierName.ToLower() == carrierName.ToLower());
-            var brand = brandingMapping == null ? Brand.Default:
-                !Enum.TryParse(brandingMapping.Brand, out Brand resultBrand) ? Brand.Default : resultBrand;
-            var newBrandInformation = string.Empty;
-            if (BrandModel.Brand != brand)
+            using (var webClient = new WebClient())
             {
-                var newBrandUrl = GetBrandingUrl(brand);
-                newBrandInformation = webClient.DownloadString(newBrandUrl);
-                model = JsonConvert.DeserializeObject<BrandModel>(newBrandInformation);
-                UpdateBrandResources(newBrandInformation);
-                var applicationIconName = model.ApplicationIcon;
-                UpdateIcon(applicationIconName, brand);
-                var splashImageName = model.SplashImage;
-                UpdateImage(splashImageName, brand);
-                // get the new login error page
-                var loginErrorUrl = $"{GetBrandingUrl(brand)}/LoginError";
-                var loginErrorContent = webClient.DownloadString(loginErrorUrl);
-                var loginFolderPath = Environment.CurrentDirectory + @"\Branding\Login";
-                var loginErrorPath = loginFolderPath + @"\error.html";
-                // create Branding/Login if not exists
-                Directory.CreateDirectory(loginFolderPath);
-                // write the login error page content to error.html
-                File.WriteAllText(loginErrorPath, loginErrorContent);
+                webClient.Headers.Add("AuthorizationLocal", BrandingConstants.ACCESS_TOKEN);
+                var jsonString = webClient.DownloadString(brandingUrl);
+                var model = JsonConvert.DeserializeObject<BrandModel>(jsonString);
 
-                brandChanged = true;
-            }
+                // get brand mapping
+                var mappingUrl = GetMappingUrl();
+                var brandingJsonString = webClient.DownloadString(mappingUrl);
+                var brandingResources = JsonConvert.DeserializeObject<List<BrandMapping>>(brandingJsonString);
+                var brandingMapping = brandingResources.FirstOrDefault(b => b.CarrierName.ToLower() == carrierName.ToLower());
+                var brand = brandingMapping == null ? Brand.Default:
+                    !Enum.TryParse(brandingMapping.Brand, out Brand resultBrand) ? Brand.Default : resultBrand;
+                var newBrandInformation = string.Empty;
+                if (BrandModel.Brand != brand)
+                {
+                    var newBrandUrl = GetBrandingUrl(brand);
+                    newBrandInformation = webClient.DownloadString(newBrandUrl);
+                    model = JsonConvert.DeserializeObject<BrandModel>(newBrandInformation);
+                    UpdateBrandResources(newBrandInformation);
+                    var applicationIconName = model.ApplicationIcon;
+                    UpdateIcon(applicationIconName, brand);
+                    var splashImageName = model.SplashImage;
+                    UpdateImage(splashImageName, brand);
+                    // get the new login error page
+                    var loginErrorUrl = $"{GetBrandingUrl(brand)}/LoginError";
+                    var loginErrorContent = webClient.DownloadString(loginErrorUrl);
+                    var loginFolderPath = Environment.CurrentDirectory + @"\Branding\Login";
+                    var loginErrorPath = loginFolderPath + @"\error.html";
+                    // create Branding/Login if not exists
+                    Directory.CreateDirectory(loginFolderPath);
+                    // write the login error page content to error.html
+                    File.WriteAllText(loginErrorPath, loginErrorContent);
 
-            if (!string.IsNullOrWhiteSpace(BrandModel.Version) && BrandModel.Version.Equals(model.Version, StringComparison.CurrentCultureIgnoreCase))
-            {
+                    brandChanged = true;
+                }
+
+                if (!brandChanged && !string.IsNullOrWhiteSpace(BrandModel.Version) && BrandModel.Version.Equals(model.Version, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    return brandChanged;
+                }
+
+                if (string.IsNullOrEmpty(newBrandInformation))
+                {
+                    UpdateBrandResources(jsonString);
+                }
+                else
+                {
+                    SetNewBrandModel(model);
+                }
+
                 return brandChanged;
             }
-
-            if (string.IsNullOrEmpty(newBrandInformation))
-            {
-                UpdateBrandResources(jsonString);
-            }
-            else
-            {
-                SetNewBrandModel(model);
-            }
-
-            return brandChanged;
         }
 
         /// <summary>
@@ -222,7 +224,7 @@ namespace ValnoLia.Client.Branding
         public string GetLink(string link)
         {
             var rootFolder = GetBrandingUrl();
-            return Uri.TryCreate(link, UriKind.Absolute, out var uri) && uri.Scheme == Uri.UriSchemeHttp
+            return Uri.TryCreate(link, UriKind.Absolute, out var uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
                 ? link
                 : $"{rootFolder}/{link}";
         }
