@@ -283,6 +283,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 // after the loop.
                 _primarySerialUpdate = true;
 
+                _screen.Grid.ActiveRow = _screen.Grid.Rows[_rowIndex];
                 _screen.Grid.Rows[_rowIndex].Cells["Serial"].Value = r["Serial"];
                 _rowIndex++;
             }
