@@ -1404,10 +1404,9 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                     }
                 }
 
-                // The array is fetched once per driver and never reset, so a later paste reuses
-                // the answers of the first one; each index matches the position in the first
-                // pasted list, not the current one.
-                if (!_useCachedSerials && _areSerialsAllowedResult == null)
+                // The array is fetched for every paste, so each index matches the position in
+                // the current pasted list.
+                if (!_useCachedSerials)
                 {
                     // Serials rejected above are passed as null entries, which keeps the returned
                     // flags aligned with the indices of the serials array.
@@ -1485,8 +1484,8 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                     _screen.NumberItems = _screen.Grid.ActiveRow.Index + removedSerials.Count;
                 }
 
-                // Reset before writing rows so the first pasted serial reads entry 0 of the batch
-                // result.
+                // Reset before writing rows; each pasted serial then reads the batch result at
+                // its clipboard position.
                 _serialPasteIdx = 0;
 
                 try
@@ -1498,14 +1497,15 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 
                     foreach (string serial1 in removedSerials)
                     {
+                        // The kept copy is the first occurrence, so this is its clipboard position.
+                        _serialPasteIdx = Array.IndexOf(serials, serial1);
                         // Assigning the value fires BeforeCellUpdate, so each pasted serial goes
                         // through the same length, duplicate and order checks as a typed one.
                         _screen.Grid.Rows[currentLineIndex].Cells["Serial"].Value = serial1;
                         _screen.Grid.Rows[currentLineIndex].Update();
                         currentLineIndex++;
-                        // Advances with currentLineIndex, so cell k is checked against
-                        // removedSerials[k]; this index counts deduplicated serials, which can
-                        // differ from the original clipboard position.
+                        // The index is set again from the clipboard position before the next
+                        // serial is written.
                         _serialPasteIdx++;
                     }
                 }
