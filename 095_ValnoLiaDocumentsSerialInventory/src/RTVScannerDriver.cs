@@ -1392,6 +1392,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                     ApplySerialState(_screen.Grid.ActiveRow.Cells["Serial"], SerialState.Unallowed);
                     MessageBox.Show(Msg.GetString(ResourceMessage.IncorrectProduct), Msg.GetString(ResourceMessage.WirelessCaption));
                     bAlreadyMsgBox = true ;
+                    _stayOnCurrentCell = true;
                     return;
                 }
 
@@ -1409,6 +1410,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                             ApplySerialState(_screen.Grid.ActiveRow.Cells["Serial"], SerialState.Unallowed);
                             MessageBox.Show(Msg.GetString(ResourceMessage.IncorrectProduct), Msg.GetString(ResourceMessage.WirelessCaption));
                             bAlreadyMsgBox = true;
+                            _stayOnCurrentCell = true;
                             return;
                         }
                     }
@@ -1423,7 +1425,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 // Serial cell, so filling the row does not loop back here.
                 _primarySerialUpdate = true;
 
-                ApplySerialState(_screen.Grid.ActiveCell, SerialState.Allowed);
+                ApplySerialState(activeRow.Cells["Serial"], SerialState.Allowed);
 
                 if (-1 != _screen.Grid.Rows.Band.Columns.IndexOf("Serial2"))
                 {
@@ -1497,6 +1499,10 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             catch (Exception exc)
             {
                 ApplicationClient.WriteExceptionToLog(exc);
+            }
+            finally
+            {
+                _primarySerialUpdate = false;
             }
         }
 
