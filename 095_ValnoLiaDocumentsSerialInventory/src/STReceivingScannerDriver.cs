@@ -1044,9 +1044,9 @@ namespace ValnoLia.Documents.SerialInventoryScanner {
         private void _screen_BeforeEnterEditMode(object sender, CancelEventArgs e) {
             if ("Serial" != _screen.Grid.ActiveCell.Column.Key) {
                 // In Allow mode only the primary column can be edited by hand, plus the SIM cell
-                // when the primary is a confirmed discrepancy. The Serial cell's Tag must hold a
-                // state here or the cast fails.
-                if ("SIM" != _screen.Grid.ActiveCell.Column.Key || (SerialState)_screen.Grid.ActiveRow.Cells["Serial"].Tag != SerialState.Descrepancy) {
+                // when the primary is a confirmed discrepancy. A Serial cell with no state yet
+                // counts as Unknown.
+                if ("SIM" != _screen.Grid.ActiveCell.Column.Key || GetSerialState(_screen.Grid.ActiveRow.Cells["Serial"]) != SerialState.Descrepancy) {
                     if (DescrMode.Allow == _descrMode) {
                         e.Cancel = true;
                     }
