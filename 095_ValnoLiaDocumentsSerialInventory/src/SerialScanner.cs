@@ -207,10 +207,9 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 
             DialogResult toReturn = DialogResult.OK;
 
-            // The local result stays OK whatever the dialog returns, so serials from the driver
-            // are merged even after a cancel; compare OpenTradeIn, which checks ShowDialog's
-            // result.
-            screen.ShowDialog(ParentForm);
+            // The local result takes the dialog's result, so serials from the driver are merged
+            // only after OK, as in OpenTradeIn.
+            toReturn = screen.ShowDialog(ParentForm);
 
             if (toReturn == DialogResult.OK)
                 serials.Merge(driver.Serials);
@@ -235,6 +234,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             if (result == DialogResult.OK)
                 serials.Merge(driver.Serials);
 
+            screen.Dispose();
             return result;
         }
 
