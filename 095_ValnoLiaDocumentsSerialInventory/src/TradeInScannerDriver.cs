@@ -355,6 +355,8 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 				gridCol.TabStop = false;
 			}
 
+			int index = 0;
+
 			foreach (ProductSerialInfo info in serialsInfo)
 			{
 				UltraGridColumn col = null;
@@ -385,10 +387,8 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 					col.Hidden = true;
 				}
 
-				// index is reset on every loop pass, so each column that gets a tab stop ends up
-				// with TabIndex 0.
-				int index = 0;
-
+				// index carries across loop passes, so each column that gets a tab stop takes the
+				// next TabIndex in order.
 				if (col != null)
 				{
 					col.TabStop = true;
@@ -613,7 +613,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 					{
 						string mess;
 						
-						if (info.MinLength > 1)
+						if (info.MinLength <= 1)
 							mess = String.Format(Properties.Resources.SerialLengthShouldBeShorterThanCharactersWords, info.MaxLength);
 						else
 							mess = String.Format(Properties.Resources.SerialLengthShouldBeMoreThanAndShorterThanCharactersWords, info.MinLength, info.MaxLength);
@@ -622,7 +622,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 					}
 				}
 
-				if (info.IsUnique && IsSerialAllowedByCallerDocument(key, value))
+				if (info.IsUnique && !IsSerialAllowedByCallerDocument(key, value))
 				{
 					state.MakeUnallowedAndThrow(Properties.Resources.SerialAlreadyExistedInTheDocumentWords);
 				}
@@ -743,8 +743,9 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 				screen.ProductShortDescription = description;
 				screen.NumberItems = quantity;
 			}
-			catch 
+			catch (Exception ex)
 			{
+				ShowSerialErrorMessage(ex.Message);
 			}
 		}
 		#region Screen handlers
@@ -796,6 +797,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 		private void Screen_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			e.Cancel = _errorValidating;
+			_errorValidating = false;
 		}
 		protected void Screen_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
 		{
