@@ -1230,7 +1230,7 @@ namespace ValnoLia.Contract.POSClosing
                 if (e.ListChangedType == ListChangedType.ItemChanged)
                 {
                     this.OnPropertyChanged("ManualTotal");
-                    this.OnPropertyChanged("Variance");
+                    this.OnPropertyChanged("VarianceTotal");
                 }
             }
 
@@ -1372,7 +1372,7 @@ namespace ValnoLia.Contract.POSClosing
                 if (e.ListChangedType == ListChangedType.ItemChanged)
                 {
                     this.OnPropertyChanged("ManualTotal");
-                    this.OnPropertyChanged("Variance");
+                    this.OnPropertyChanged("VarianceTotal");
                 }
             }
 
