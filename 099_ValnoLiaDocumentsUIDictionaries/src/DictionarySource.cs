@@ -93,8 +93,8 @@ namespace ValnoLia.Documents.UI.Dictionaries
         public static List<DictionaryItem> EStatusesSimple = null;
         static WorkCenterDictionary workCenters = null;
         /// <summary>
-        /// Stays Hidden until LoadSELTAVOStatus reads a terminal row. An empty response leaves the
-        /// previous value in place.
+        /// Stays Hidden until LoadSELTAVOStatus reads a terminal row. An empty response resets it
+        /// to Hidden.
         /// </summary>
         public static SELTAVOStatusEnum SELTAVOStatus = SELTAVOStatusEnum.Hidden;
         public enum SELTAVOStatusEnum { Enabled = 1, Disabled = 2, Hidden = 3, Provisioning = Enabled, Invisible = Hidden, NotAvailable = Hidden }
@@ -1356,6 +1356,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
             // terminal's status decides SELTAVOStatus, and the numeric value must match SELTAVOStatusEnum.
             ValnoLia.Modules.Contract.JalneLor.JalneLorServiceSchema.TerminalsDataTable terminals = (DocumentEnvirounment.DocumentFacadeFactory.CreateDocumentFacade().Run(ServiceID_SELTAVO, ValnoLia.Modules.Contract.JalneLor.JalneLorServiceSchema.CreateServiceStatusRequest(WorkspaceCore.GetCurrentLoginedStoreID())) as ValnoLia.Modules.Contract.JalneLor.JalneLorServiceSchema).Terminals;
             if (terminals.Rows.Count > 0) SELTAVOStatus = (SELTAVOStatusEnum)terminals[0].Status;
+            else SELTAVOStatus = SELTAVOStatusEnum.Hidden;
         }
         #endregion
 
@@ -1374,7 +1375,7 @@ namespace ValnoLia.Documents.UI.Dictionaries
             // The result is merged into a typed schema so the Terminals table can be read with
             // typed rows.
             response.Merge(serviceResult);
-            // Unlike SELTAVO, no terminals resets TIO to Hidden, so a store without TIO terminals
+            // As with SELTAVO, no terminals resets TIO to Hidden, so a store without TIO terminals
             // never keeps a status from a previous session.
             if (response.Terminals.Rows.Count > 0)
                 TIOStatus = (TIOStatusEnum)response.Terminals[0].Status;
