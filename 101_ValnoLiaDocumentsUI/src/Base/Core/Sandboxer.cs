@@ -67,12 +67,19 @@ namespace ValnoLia.Documents.UI.Base.Core
                 ).Unwrap(); // Unwrap to required we subsequently have the real object and not an ObjectHandle
 
 
-            sandboxer1.ExecuteUntrustedCode(
-                untrustedAssembly,
-                untrustedClass,
-                entryPoint,
-                parameters
-                );
+            try
+            {
+                sandboxer1.ExecuteUntrustedCode(
+                    untrustedAssembly,
+                    untrustedClass,
+                    entryPoint,
+                    parameters
+                    );
+            }
+            finally
+            {
+                AppDomain.Unload(newDomain);
+            }
         }
 
         public static PermissionSet GetPermissionSet()
@@ -105,13 +112,13 @@ namespace ValnoLia.Documents.UI.Base.Core
                 // printed if we are running in full trust.
                 // Because the next statement could throw another SecurityException we need to shield it.
                 new PermissionSet(PermissionState.Unrestricted).Assert();
-                // Exceptions from the invoked method are reported only on the console of this
-                // process.
+                // Exceptions from the invoked method are reported on the console of this
+                // process and passed on to the caller.
                 Console.WriteLine("SecurityException caught:\n{0}", ex.ToString());
                 CodeAccessPermission.RevertAssert();
 
-                // Give the user some chance to see the exception before the example ends.
-                Console.ReadLine();
+                // Pass the exception on to the caller.
+                throw;
             }
         }
     }
