@@ -93,6 +93,7 @@ namespace ValnoLia.Documents.UI.Core
             if (Viewer != null && !Viewer.IsDisposed)
                 return;
             ActiveDocument = NewDocument;
+            this.lockedStores = lockedStores;
             ActiveViewer = CreateViewer(lockedStores);
             // The map entry is added before OnAfterLoadDocument so GetContainer already resolves
             // the new viewer during that call. Add throws if this container is still mapped.
@@ -104,6 +105,7 @@ namespace ValnoLia.Documents.UI.Core
                 // A cancelled load leaves the viewer out of the panel and removes the map entry.
                 isCancelled = true;
                 ViewersHash.Remove(this);
+                Viewer.Dispose();
             }
             else
             {
