@@ -77,11 +77,14 @@ namespace ValnoLia.Documents.UI.Core
       try
       {
         // This binds the child's "Value" property with formatting on, so the document updates on
-        // each property change. Any failure, such as an unknown field, is swallowed and leaves the
-        // child unbound.
+        // each property change. Any failure, such as an unknown field, is reported as a
+        // DocumentsUIException.
         DocumentControl.DataBindings.Add(DocumentControlBase.DefaultControlPropertyName, this.DataProvider.Document, DocumentField, true, DataSourceUpdateMode.OnPropertyChanged);
       }
-      catch { }
+      catch (Exception ex)
+      {
+        throw new DocumentsUIException("Cannot bind document field '" + DocumentField + "': " + ex.Message);
+      }
     }
     #endregion
 
