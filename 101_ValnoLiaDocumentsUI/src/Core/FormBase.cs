@@ -678,7 +678,7 @@ namespace ValnoLia.Documents.UI.Core
 			}
 			else
 			{
-				DoModalDelegate d = new DoModalDelegate(this.ShowModal);
+				Action<ValnoLia.Documents.UI.Core.FormBase> d = new Action<ValnoLia.Documents.UI.Core.FormBase>(this.ShowModal);
 				BeginInvoke(d, ModalChildForm);
 			}
 		}
@@ -992,6 +992,8 @@ namespace ValnoLia.Documents.UI.Core
 						// The message is not passed to base, so this form does no focus handling
 						// of its own while blocked.
 						this.RedirectMessage2ChildForm(ref m);
+						if(m.HWnd != this.Handle)
+							((Form)Control.FromHandle(m.HWnd)).Activate();
 						return;
 
 						// WM_CHILDACTIVATE is processed and then masqueraded:
@@ -1062,7 +1064,8 @@ namespace ValnoLia.Documents.UI.Core
 		{
 			// A second enable is harmless, because the Closing handler has already emptied the
 			// stored list.
-			this.SetAllControlsEnabled(true);
+			if(!this.Blocked)
+				this.SetAllControlsEnabled(true);
 			if(OnChildClosed != null)
 				OnChildClosed(sender,e);
 		}
@@ -1112,7 +1115,7 @@ namespace ValnoLia.Documents.UI.Core
 				if (BaseForm.Blocked)
 					return FindLastForm(BaseForm._modalChildForm);
 				else
-					return BaseForm._modalChildForm;
+					return srcForm;
 			}
 			else if (srcForm is ValnoLia.Documents.UI.Core.FormBase)
 			{
@@ -1120,7 +1123,7 @@ namespace ValnoLia.Documents.UI.Core
 				if (BaseForm.Blocked)
 					return FindLastForm(BaseForm.modalChildForm);
 				else
-					return BaseForm.modalChildForm;
+					return srcForm;
 			}
 			else
 				return srcForm;
