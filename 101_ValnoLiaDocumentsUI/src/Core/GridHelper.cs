@@ -59,7 +59,7 @@ namespace ValnoLia.Documents.UI.Core
             List<UltraGridRow> checkedItems = new List<UltraGridRow>();
             foreach (UltraGridRow row in grid.Rows)
             {
-                if (((bool)row.Cells["Selected"].Value) == true)
+                if ((row.Cells["Selected"].Value as bool?) == true)
                 {
                     checkedItems.Add(row);
                 }
@@ -233,14 +233,14 @@ namespace ValnoLia.Documents.UI.Core
 
                 // A null value counts as false, so the first toggle of an unset cell sets it to
                 // true.
-                object value = Row.Cells["Selected"].Value;
+                object value = Row.Cells[CellKey].Value;
 
                 if (value == null)
                 {
                     value = false;
                 }
 
-                Row.Cells["Selected"].Value = !((bool)value);
+                Row.Cells[CellKey].Value = !((bool)value);
 
                 return;
             }
