@@ -64,33 +64,51 @@ namespace ValnoLia.Documents.UI.Core
         {
             // Each sized variant builds a new Icon of the requested size from the loaded one,
             // using the closest image the icon holds.
-            return new Icon(GetImage(Index), 8, 8);
+            using (Icon source = GetImage(Index))
+            {
+                return new Icon(source, 8, 8);
+            }
         }
 
         public static Icon GetImage10(string Index)
         {
-            return new Icon(GetImage(Index), 10, 10);
+            using (Icon source = GetImage(Index))
+            {
+                return new Icon(source, 10, 10);
+            }
         }
 
         public static Icon GetImage16(string Index)
         {
-            return new Icon(GetImage(Index), 16, 16);
+            using (Icon source = GetImage(Index))
+            {
+                return new Icon(source, 16, 16);
+            }
         }
 
         public static Icon GetImage32(string Index)
         {
-            return new Icon(GetImage(Index), 32, 32);
+            using (Icon source = GetImage(Index))
+            {
+                return new Icon(source, 32, 32);
+            }
         }
 
         public static Icon GetImage64(string Index)
         {
-            return new Icon(GetImage(Index), 64, 64);
+            using (Icon source = GetImage(Index))
+            {
+                return new Icon(source, 64, 64);
+            }
         }
 
 
         public static Icon GetImageXY(string Index,int Width,int Height)
         {
-            return new Icon(GetImage(Index), Width, Height);
+            using (Icon source = GetImage(Index))
+            {
+                return new Icon(source, Width, Height);
+            }
         }
 
         /// <summary>
@@ -113,8 +131,14 @@ namespace ValnoLia.Documents.UI.Core
             // large image stays set and the small one does not.
             try
             {
-                Toolbar.Tools[ToolKey].SharedProps.AppearancesLarge.Appearance.Image = ImageHelper.GetImage32(ImageKey).ToBitmap();
-                Toolbar.Tools[ToolKey].SharedProps.AppearancesSmall.Appearance.Image = ImageHelper.GetImage16(ImageKey).ToBitmap();
+                using (Icon large = ImageHelper.GetImage32(ImageKey))
+                {
+                    Toolbar.Tools[ToolKey].SharedProps.AppearancesLarge.Appearance.Image = large.ToBitmap();
+                }
+                using (Icon small = ImageHelper.GetImage16(ImageKey))
+                {
+                    Toolbar.Tools[ToolKey].SharedProps.AppearancesSmall.Appearance.Image = small.ToBitmap();
+                }
             }
             catch
             {}
