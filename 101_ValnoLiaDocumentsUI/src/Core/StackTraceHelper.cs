@@ -25,7 +25,7 @@ namespace ValnoLia.Documents.UI.Core
         {
             // SkipLevels frames are left out of the trace before hashing.
             StackTrace stackTrace = new StackTrace(SkipLevels);
-            return stackTrace.GetHashCode();
+            return stackTrace.ToString().GetHashCode();
         }
     }
 }
