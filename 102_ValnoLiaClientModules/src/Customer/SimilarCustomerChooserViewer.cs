@@ -315,7 +315,7 @@ namespace ValnoLia.Client.Modules.Customer
 
         private void MarkDuplicates()
         {
-            Regex ssnNormalizationRegex = SSNMask;
+            Regex ssnNormalizationRegex = SSNMask ?? new Regex("(\\d{3})(\\d{2})(\\d{4})");
             Regex primaryNormalizationRegex = new Regex("(\\d{3})(\\d{3})(\\d{4})");
 
             foreach( UltraGridRow row in Grid.Rows )
@@ -458,12 +458,15 @@ namespace ValnoLia.Client.Modules.Customer
 
         /// <summary>
         /// The button's DialogResult is OK, but OnOK only runs after the user confirms. Answering
-        /// No returns without setting SelectedCustomer.
+        /// No clears the form's result, so the dialog stays open, without setting SelectedCustomer.
         /// </summary>
         private void buttonSelect_Click( object sender, EventArgs e )
         {
             if ( MessageBox.Show( Resources.UpdateCustomerConfirmation, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo ) == DialogResult.No )
+            {
+                Form.DialogResult = DialogResult.None;
                 return;
+            }
 
             // Assumes a selected row bound to a DataRowView. This holds only because the button is
             // enabled only while a row is selected.
