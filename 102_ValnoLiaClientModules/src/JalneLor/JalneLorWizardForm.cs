@@ -92,7 +92,16 @@ namespace ValnoLia.Client.Modules.JalneLor
 
 			frmTioWizard.ActivatePage(typeof(JalneLorCustomerInquirePage));
 
-			bool hasData = frmTioWizard.ShowDialog() == DialogResult.OK;
+			bool hasData;
+			try
+			{
+				hasData = frmTioWizard.ShowDialog() == DialogResult.OK;
+			}
+			finally
+			{
+				foreach (WizardPageBase page in frmTioWizard.pages.Values) page.Dispose();
+				frmTioWizard.Dispose();
+			}
 			if (!hasData) return null;
 
 			return frmTioWizard.customerData;
