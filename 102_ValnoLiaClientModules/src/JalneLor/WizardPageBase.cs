@@ -71,6 +71,9 @@ namespace ValnoLia.Client.Modules.JalneLor
 			{
 				// Each icon is removed from the parent it was added to, then the list is emptied.
 				ctl.Parent.Controls.Remove(ctl);
+				System.Drawing.Image icon = ctl.Image as System.Drawing.Image;
+				ctl.Dispose();
+				if (icon != null) icon.Dispose();
 			}
 			this.errors.Clear();
 		}
