@@ -24,7 +24,10 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             // permission is anything other than None.
             if (WirelessClient.ApplicationClient.ItemPermission("M008F002") != Accessible.None) { RegularFormFactory.ShowForm(ref frm); }
             else
+            {
+                if (frm != null) ((System.IDisposable)frm).Dispose();
                 MessageBox.Show("You do not have permission for this action." ,WorkspaceCore.MessageBoxCaption ,MessageBoxButtons.OK,MessageBoxIcon.Information);
+            }
 
         }
     }
