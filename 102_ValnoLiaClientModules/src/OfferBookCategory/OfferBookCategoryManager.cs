@@ -34,9 +34,11 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
         {
             if (TryResponse(response))
             {
+                DataSet backup = null;
                 try
                 {
                     ResponseMessage wres = ResponseMessage.RestoreObject(response);
+                    backup = dataset.Copy();
                     // clear data for this client
                     dataset.EnforceConstraints = false;
                     dataset.Clear();
@@ -55,8 +57,13 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
                 }
                 catch (Exception ex)
                 {
-                    // Failures are only logged; the data set may be left cleared or partly filled.
+                    // Failures are logged and the data set is restored to its previous content.
                     ApplicationClient.WriteExceptionToLog(ex);
+                    if (backup != null)
+                    {
+                        dataset.Clear();
+                        dataset.Merge(backup);
+                    }
                 }
             }
         }
