@@ -129,12 +129,14 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
                 else
                 {
                     System.Windows.Forms.MessageBox.Show("Unique Category Code and Category Name are required", WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return false;
                 }
             }
             catch (System.Exception ex)
             {
-                // Service errors go to the shared handler, and the method still returns true.
+                // Service errors go to the shared handler, and the method returns false.
                 WorkspaceCore.HandleException(ex);
+                return false;
             }
             return true;
         }
@@ -184,9 +186,14 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
                     this._gridHelperCategory.SelectRow(row);
                     foreach (UltraGridRow aRow in this.gridCategories.Selected.Rows.All)
                     {
-                        // Rows are matched by grid position, so this assumes the fresh data lists
-                        // categories in the same order as the grid.
-                        ds.Tables["ProductCategory"].Rows[aRow.Index].Delete();
+                        // Rows are matched by ID, so the order of the fresh data does not matter.
+                        foreach (DataRow dataRow in ds.Tables["ProductCategory"].Select())
+                        {
+                            if (object.Equals(dataRow["ID"], aRow.Cells["ID"].Value))
+                            {
+                                dataRow.Delete();
+                            }
+                        }
                     }
                     ds1 = (OfferBook_ProductCategorySchema)ds;
                     // The service answers with the text "False" when the category cannot be
@@ -238,14 +245,13 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
         // Token: 0x06000235 RID: 565 RVA: 0x00006FB1 File Offset: 0x000051B1
         private void buttonSave_Click(object sender, System.EventArgs e)
         {
-            this.Save();
-            this.wasSaved = true;
+            this.wasSaved = this.Save();
         }
 
         // Token: 0x06000236 RID: 566 RVA: 0x0009BB20 File Offset: 0x00099D20
         private void buttonSaveClose_Click(object sender, System.EventArgs e)
         {
-            // Save always returns true here, so the form always closes after saving.
+            // The form closes only when Save succeeds.
             bool flag = !this.Save();
             if (!flag)
             {
