@@ -256,6 +256,7 @@ namespace ValnoLia.Client.Modules.ProductFeatures
             catch (Exception ex)
             {
                 WorkspaceCore.HandleException(ex);
+                return false;
             }
             finally
             {
@@ -512,7 +513,7 @@ namespace ValnoLia.Client.Modules.ProductFeatures
 
                 // The same rule applies to deleting: a category still referenced by any feature is
                 // not deleted.
-                _gridHelperFeatures.SelectRow(row);
+                _gridHelperCategory.SelectRow(row);
 
                 var categoryID = (int)row.Cells["ID"].Value;
 
