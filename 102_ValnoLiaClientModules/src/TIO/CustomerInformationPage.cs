@@ -50,7 +50,7 @@ namespace ValnoLia.Client.Modules.TIO
                 textEditorAccountNoValue.Text = _context.WizardCustomerResponse.AccountNumber;
                 maskedEditMobilePhoneValue.Text = _context.WizardCustomerResponse.MobilePhoneNumber;
 
-                groupBoxCustomer.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[0].ToString()));
+                if (charHideInfo != null) groupBoxCustomer.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[0].ToString()));
 
                 DateTime dt;
 
@@ -62,22 +62,22 @@ namespace ValnoLia.Client.Modules.TIO
                 {
                     labelBillDueValue.Text = _context.WizardCustomerResponse.BillDueDate;
                 }
-                gbBillDate.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[1].ToString()));
+                if (charHideInfo != null) gbBillDate.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[1].ToString()));
 
                 labelCurrentAmountDueValue.Text = string.Format("{0:c}", _context.WizardCustomerResponse.CurrentAmountDue);
-                gbCurAm.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[2].ToString()));
+                if (charHideInfo != null) gbCurAm.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[2].ToString()));
 
                 labelPastAmountDueValue.Text = string.Format("{0:c}", _context.WizardCustomerResponse.PastAmountDue);
-                gbPastAm.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[3].ToString()));
+                if (charHideInfo != null) gbPastAm.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[3].ToString()));
 
                 labelTotalAmountDueValue.Text = string.Format("{0:c}", _context.WizardCustomerResponse.TotalAmountDue);
-                gbTotalAm.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[4].ToString()));
+                if (charHideInfo != null) gbTotalAm.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[4].ToString()));
 
                 labelTotalFeeAmount.Text = string.Format("{0:c}", _context.WizardCustomerResponse.TransactionFeeAmount);
                 gbFeeAm.Visible = _context.WizardCustomerResponse.TransactionFeeAmount > 0;
 
                 lableDueNowAmount.Text = string.Format("{0:c}", _context.WizardCustomerResponse.CustomerPromptAmount);
-                gbDueNowAmount.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[6].ToString()));
+                if (charHideInfo != null) gbDueNowAmount.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[6].ToString()));
 
                 if (_context.WizardCustomerResponse.CustomerPromptAmount > 0)
                 {
@@ -85,7 +85,7 @@ namespace ValnoLia.Client.Modules.TIO
                     // so staff start from the prompt only when one exists.
                     currencyEditorAmountToPayValue.Value = _context.WizardCustomerResponse.CustomerPromptAmount;
                 }
-                gbAmountPay.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[7].ToString()));
+                if (charHideInfo != null) gbAmountPay.Visible = Convert.ToBoolean(Convert.ToInt16(charHideInfo[7].ToString()));
                 if (_context.IsSingleWizardService == true)
                 {
                     labelPage.Text = "2).";
