@@ -39,6 +39,7 @@ namespace ValnoLia.Client.Modules.TIO
 				{
 					if (ts.Wizard != null)
 						if ((ts.Wizard as System.Windows.Forms.Form).Visible) break;
+					if (!t.IsAlive) return null;
 				}
 			} while(true);
 
@@ -58,6 +59,7 @@ namespace ValnoLia.Client.Modules.TIO
 			catch(Exception ex)
 			{
 				WorkspaceCore.HandleException(ex);
+				ts.Wizard.Close();
 			}
 			return null;
 		}
