@@ -171,7 +171,7 @@ namespace ValnoLia.Client.Modules.TIO
                 wizard.SetupButtons(WizardButtons.Cancel);
                 wizard.SetData(ex.Message + ", " + Resources.SystemErrorWords + ".");
                 WizardButtons _btn = wizard.WaitForResponse();
-                if (_btn == WizardButtons.Cancel) return null;
+                return null;
             }
 
             // Empty when no service came back or every one is disabled in configuration.
