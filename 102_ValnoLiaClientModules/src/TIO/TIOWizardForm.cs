@@ -51,7 +51,9 @@ namespace ValnoLia.Client.Modules.TIO
         /// </summary>
         public WizardButtons WaitForResponse()
         {
-            return GetActivePageControl().WaitForResponse();
+            WizardPageBase page = null;
+            Invoke(new MethodInvoker(delegate { page = GetActivePageControl(); }));
+            return page.WaitForResponse();
         }
 
         /// <summary>
