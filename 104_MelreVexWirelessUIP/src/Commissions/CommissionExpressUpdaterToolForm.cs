@@ -1022,8 +1022,8 @@ namespace MelreVex.Wireless.UIP.Commissions
             phoneSelectorControl.SelectedRecords = string.Empty;
 
             // The product list is requested by the identity of the selected carrier. The
-            // SelectedItem is cast directly, so this call expects a carrier to be selected.
-            System.Data.DataSet ds = (System.Data.DataSet)TransportFacade.CommissionTool.ServiceOperation<UTCDataSetResponse>((o)=>
+            // SelectedItem is cast directly, so this call is made only when a carrier is selected.
+            System.Data.DataSet ds = this.IsCarrierNull ? null : (System.Data.DataSet)TransportFacade.CommissionTool.ServiceOperation<UTCDataSetResponse>((o)=>
                                                                                                                                             o.GetProductListByCarrier(((Carrier)this.viewCarrier.SelectedItem.DataValue).Identity)
                                                                                                                                             );
           
@@ -1512,10 +1512,11 @@ namespace MelreVex.Wireless.UIP.Commissions
             int indexDeposit = -1;
             for (int i = 0; i < viewCommissionType.Items.Count; i++)
             {
-                // Every item is cast to CarrierCommissionType. If an item is of another type, such
-                // as the plain CommissionType this method adds itself or the list built when no
-                // carrier is chosen, the cast throws InvalidCastException.
-                if ( ((CarrierCommissionType)viewCommissionType.Items[i].DataValue).Identity == DepositCommissionTypeID)
+                // An item is either a plain CommissionType, such as the one this method adds itself
+                // or the list built when no carrier is chosen, or a CarrierCommissionType.
+                object typeValue = viewCommissionType.Items[i].DataValue;
+                int typeIdentity = typeValue is CommissionType ? ((CommissionType)typeValue).Identity : ((CarrierCommissionType)typeValue).Identity;
+                if (typeIdentity == DepositCommissionTypeID)
                 {
                     indexDeposit = i;
                     break;
@@ -1563,11 +1564,10 @@ namespace MelreVex.Wireless.UIP.Commissions
             this.SetCarrier(valueFilters.CarrierID, valueFilters.CarrierIDSpecified);
             this.SetContractTerm(valueFilters.ContractTermID, valueFilters.ContractTermIDSpecified);
             this.SetContractType(valueFilters.ContractTypeID, valueFilters.ContractTypeIDSpecified);            
-            this.SetCommissionType(valueFilters.CommissionTypeID, valueFilters.CommissionTypeIDSpecified);
-            // The commission item is set after the commission type, but its selection-change
-            // handler rebuilds the type list and selects index 0. That can replace the type chosen
-            // just before.
+            // The commission item is set before the commission type, because its selection-change
+            // handler rebuilds the type list and selects index 0.
             this.SetCommissionItem(valueFilters.ContractItemID, valueFilters.ContractItemIDSpecified);
+            this.SetCommissionType(valueFilters.CommissionTypeID, valueFilters.CommissionTypeIDSpecified);
             this.SetStore(valueFilters.StoreID, valueFilters.StoreIDs, valueFilters.StoreIDSpecified);
             this.SetDateFrom(valueFilters.DateFrom, valueFilters.DateFromSpecified);
             this.SetDateTo(valueFilters.DateTo, valueFilters.DateToSpecified);
