@@ -98,7 +98,7 @@ namespace MelreVex.Wireless.UIP
 			// An empty AllowedChars string means no character restriction at all.
 			if(_attribute.AllowedChars.Length > 0)
 			{
-				if(!ignoreKeys.Contains((Keys)e.KeyChar))
+				if(!ignoreKeys.Contains((Keys)e.KeyChar) && !char.IsControl(e.KeyChar))
 				{
 					if(_attribute.AllowedChars.IndexOf(e.KeyChar.ToString()) == -1)
 					{
@@ -184,9 +184,9 @@ namespace MelreVex.Wireless.UIP
 						{
 							// Example: MaxLength 10, current text 7 characters, filtered paste
 							// "12345" leaves 3 allowed characters, so "123" is inserted.
-							if(this.Text.Length + filteredString.Length > _attribute.MaxLength)
+							if(this.Text.Length - this.SelectionLength + filteredString.Length > _attribute.MaxLength)
 							{
-								int charsAllowed = _attribute.MaxLength - this.Text.Length;
+								int charsAllowed = _attribute.MaxLength - (this.Text.Length - this.SelectionLength);
 								if(charsAllowed <= 0)
 								{
 									// The box is already full, so the paste is consumed and
@@ -202,7 +202,7 @@ namespace MelreVex.Wireless.UIP
 
 
 
-						this.Text = this.Text.Insert(this.SelectionStart,filteredString);
+						this.Text = this.Text.Remove(this.SelectionStart,this.SelectionLength).Insert(this.SelectionStart,filteredString);
 						// The caret moves to the end of the whole text, not to the end of the
 						// pasted part.
 						this.SelectionStart = this.Text.Length;
