@@ -211,6 +211,8 @@ namespace MelreVex.Wireless.UIP
 		/// </summary>
 		private void ultraCheckEditor1_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if(_defaultValue == ultraCheckEditor1.Checked)
+				return;
 			try
 			{
 				BeginInternalUpdate();
