@@ -38,7 +38,18 @@ namespace MelreVex.Wireless.UIP.Locations
 		public DialogResult Show()
 		{
 			thyselfs.Add(this);
-			return ShowDialog( ApplicationClient.ApplicationMainForm ); 
+			try
+			{
+				return ShowDialog( ApplicationClient.ApplicationMainForm ); 
+			}
+			finally
+			{
+				int i = thyselfs.LastIndexOf(this);
+				if( i >= 0 )
+				{
+					thyselfs.RemoveAt(i);
+				}
+			}
 		}
 		/// <summary>
 		/// Hides Form.Close, so only calls through a CreatedLocationForm reference unregister the
@@ -552,8 +563,8 @@ namespace MelreVex.Wireless.UIP.Locations
 
 		#region Implementacion de eventos 
 		/// <summary>
-		/// Runs when the "stores" reload answers. Parse failures are swallowed so the tree is still
-		/// told about the new location even if the cached store table stays empty.
+		/// Runs when the "stores" reload answers. Parse failures are reported and the cached store
+		/// table is left as it was; the tree is still told about the new location.
 		/// </summary>
 		public void onLoadResponse(string response)
 		{
@@ -563,16 +574,19 @@ namespace MelreVex.Wireless.UIP.Locations
 				{
 					// The table is cleared before the merge so deleted or renamed stores do not
 					// linger next to the reloaded rows.
-					WirelessClient.ApplicationClient.dataset.stores.Clear();
 					ResponseMessage rm = ResponseMessage.RestoreObject(response);
 					using (DataSet destinations = new DataSet())
 					{
 						destinations.ReadXml(new System.IO.StringReader(rm.Data));
+						WirelessClient.ApplicationClient.dataset.stores.Clear();
 						//Apply Logic Presentation Layer dataTypes
 						CDataSetUtils.MergeColumnDataTypeAware( WirelessClient.ApplicationClient.dataset, destinations );
 					}
 				}
-				catch{}
+				catch( Exception ex )
+				{
+					MessageBox.Show( ex.Message, ResManager.GetString( ResourceMessage.SystemTitleMessage ), MessageBoxButtons.OK, MessageBoxIcon.Error );
+				}
 			}
 
 			((ExplorerLocation)this._treeNode.Control.Parent.Parent).OnLocationItemCreated(new LocationItemCreatedEventArgs(this._locItem, this._treeNode));
