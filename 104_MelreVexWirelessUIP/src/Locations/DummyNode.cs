@@ -17,14 +17,14 @@ namespace MelreVex.Wireless.UIP.Locations
 		}
 
 		/// <summary>
-		/// Any object whose type is a subclass of DummyNode compares equal. Null never does.
+		/// Any object that is a DummyNode compares equal. Null never does.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
 			if ( obj == null) 
 				return false;
 
-			if ( obj.GetType().IsSubclassOf( typeof(DummyNode)) )
+			if ( obj is DummyNode )
 				return true;
 			else
 				return false;
