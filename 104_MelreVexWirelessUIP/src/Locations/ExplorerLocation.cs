@@ -859,8 +859,9 @@ namespace MelreVex.Wireless.UIP.Locations
                                 }
                             }
                         }
-                        catch (Exception)
+                        catch (Exception exc)
                         {
+                            WirelessClient.ApplicationClient.WriteExceptionToLog(exc);
                         }
                     }
                     var expTool = new ButtonTool("Expand All");
@@ -1525,7 +1526,7 @@ namespace MelreVex.Wireless.UIP.Locations
         /// </summary>
         private void treeView1_AfterCollapse(object sender, Infragistics.Win.UltraWinTree.NodeEventArgs e)
         {
-            UltraTreeNode par = this.treeView1.SelectedNodes[0].Parent;
+            UltraTreeNode par = this.GetSelectedNode != null ? this.GetSelectedNode.Parent : null;
             while (par != null && par != (UltraTreeNode)e.TreeNode)
             {
                 par = par.Parent;
