@@ -1728,7 +1728,7 @@ namespace MelreVex.Wireless.UIP.Locations {
             // prefix "123" (from 3, 3 long) and tail "4567" (from 6, 4 long), which line 1736
             // writes back as "(555) 123-4567".
             string strPrefix = strNewValue.Substring(Math.Min(strNewValue.Length, 3), Math.Min((strNewValue.Length-3)<0?0:(strNewValue.Length-3), 3));
-			string strTail = strNewValue.Substring(Math.Min(strNewValue.Length, 6), Math.Min((strNewValue.Length-4)<0?0:(strNewValue.Length-4), 4));
+			string strTail = strNewValue.Substring(Math.Min(strNewValue.Length, 6), Math.Min((strNewValue.Length-6)<0?0:(strNewValue.Length-6), 4));
 
 			// If any of the three parts is empty, for example when the cell holds no digits at
 			// all, the cell is cleared instead of being given a half-built number.
@@ -1901,9 +1901,9 @@ namespace MelreVex.Wireless.UIP.Locations {
                 CanChangeNode = true;
                 ValnoLia.Documents.UI.Coordinator.Coordinator.UpdateDictionary("Stores");
                 ValnoLia.Documents.UI.Coordinator.Coordinator.UpdateDictionary("Locations");
-                if (this.VisibleCountryCombo) {
+                if (this.VisibleCountryCombo && this.cmbCountry.SelectedItem != null) {
                     wscommon.RequestMessage spRq = new wscommon.RequestMessage("sp_execute", "spCRMCountry_Set");
-                    // This assumes a country is selected whenever the combo is visible.
+                    // The country is sent only when the combo is visible and a country is selected.
                     spRq.addParameter("CountryCode", ((cmbCountry.SelectedItem.DataValue).ToString()));
                     MelreVex.Wireless.Client.TransportFacade.CallSendToServer(spRq.ToString(),null);
                     selectedItem = this.cmbCountry.SelectedItem;
@@ -2358,7 +2358,7 @@ namespace MelreVex.Wireless.UIP.Locations {
 	        string strPrefix = strNewValue.Substring(Math.Min(strNewValue.Length, 3),
 	                                                 Math.Min((strNewValue.Length - 3) < 0 ? 0 : (strNewValue.Length - 3), 3));
 	        string strTail = strNewValue.Substring(Math.Min(strNewValue.Length, 6),
-	                                               Math.Min((strNewValue.Length - 4) < 0 ? 0 : (strNewValue.Length - 4),
+	                                               Math.Min((strNewValue.Length - 6) < 0 ? 0 : (strNewValue.Length - 6),
 	                                                        4));
 
 	        if (strCode.Length == 0 || strPrefix.Length == 0 || strTail.Length == 0)
@@ -2381,7 +2381,7 @@ namespace MelreVex.Wireless.UIP.Locations {
 	            // BeforeCellUpdate.
 	            if (LastRowTypeId == Web || LastRowTypeId == Email)
 	            {
-	                if (NewTypeId != Web || NewTypeId != Email)
+	                if (NewTypeId != Web && NewTypeId != Email)
 	                {
 	                    e.Cell.Row.Cells[columnContactInformation].Value = string.Empty;
 	                }
