@@ -142,8 +142,9 @@ namespace MelreVex.Wireless.UIP.Locations
 			catch(Exception e)
 			{
 				MessageBox.Show(e.Message, ResManager.GetString(ResourceMessage.DefaultMessageCaption));
+				return;
 			}
-			// These rows are removed locally after the save call returns or its error is shown.
+			// These rows are removed locally only after the save call returns.
 			foreach(LocationContactInformationItem d in contactInformationItem)
 			{
 				LocatiocContactInformation.DeleteItem(d);
