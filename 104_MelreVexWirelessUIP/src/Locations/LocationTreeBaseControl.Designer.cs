@@ -745,7 +745,7 @@ namespace MelreVex.Wireless.UIP.Locations
             if (this.chkShowStoresOnly.Checked != !this.chkShowGeographical.Checked)
             {
                 this.chkShowStoresOnly.Checked = !this.chkShowGeographical.Checked;
-                this.ShowStoresOnly = false;
+                this.ShowStoresOnly = !this.chkShowGeographical.Checked;
             }
         }
 
@@ -754,7 +754,7 @@ namespace MelreVex.Wireless.UIP.Locations
             if (this.chkShowGeographical.Checked != !this.chkShowStoresOnly.Checked)
             {
                 this.chkShowGeographical.Checked = !this.chkShowStoresOnly.Checked;
-                this.ShowStoresOnly = true;             
+                this.ShowStoresOnly = this.chkShowStoresOnly.Checked;             
             }
         }
 
