@@ -227,9 +227,10 @@ namespace MelreVex.Wireless.UIP.Locations
                     else if (d.Value is Control)
                         AttachControl((Control)d.Value);
                 }
-                // Resets the flag so the page counts as unchanged from this point.
-                pageChanged = false;
+                controlsAttachment = true;
             }
+            // Resets the flag so the page counts as unchanged from this point.
+            pageChanged = false;
         }
 
         public void DeattachControls()
@@ -253,6 +254,7 @@ namespace MelreVex.Wireless.UIP.Locations
                     else if (d.Value is Control)
                         DeattachControl((Control)d.Value);
                 }
+                controlsAttachment = false;
             }
         }
 
