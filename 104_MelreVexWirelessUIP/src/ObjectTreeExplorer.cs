@@ -398,10 +398,12 @@ namespace MelreVex.Wireless.UIP
 		   // Create PopupMenuTool that belong to selected object.
 		   PopupMenuTool popup = new PopupMenuTool(selectedObject.ToString()); 
 		   ultraToolbarsManager1.Tools.Add(popup);
+		   int toolIndex = 0;
 		   // Add a menu item for each action.
            foreach(ActionData actionData in actionList) 
 		   { 
-			  ButtonTool bTool = new ButtonTool(actionData.Action.ActionMethodName);
+			  ButtonTool bTool = new ButtonTool(actionData.Action.ActionMethodName + "_" + toolIndex.ToString());
+			  toolIndex++;
 			  // ToolClick reads this ActionData back to fire the action. Tools without it are
 			  // ignored.
 			  bTool.SharedProps.Tag = actionData;
@@ -561,7 +563,7 @@ namespace MelreVex.Wireless.UIP
 		{
 		   get 
 		   {
-			  return (_allowedTypes.Count > 0);
+			  return (AllowedTypes.Count > 0);
 		   }
 		}
 
