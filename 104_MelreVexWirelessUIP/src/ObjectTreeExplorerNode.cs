@@ -415,6 +415,7 @@ namespace MelreVex.Wireless.UIP
 				if(!IsHidenProperty(prop))
 				{
 					object val=prop.GetValue(this.Tag);
+					if (val==null) continue;
 					if(IsHidenCollection(val))
 					{
 						if(val is MelreVex.Collections.ObjectBindingList)
@@ -425,6 +426,25 @@ namespace MelreVex.Wireless.UIP
 					}
 				}
 			}
+		}
+
+		private void UnbindDescendants()
+		{
+			UnbindHidenPropertyValues();
+			foreach(ObjectTreeExplorerNode node in this.Nodes)
+			{
+				node.UnbindDataObject();
+				node.UnbindDescendants();
+			}
+		}
+
+		private bool IsAncestorObject(object value)
+		{
+			for (UltraTreeNode n=this; n!=null; n=n.Parent)
+			{
+				if (object.ReferenceEquals(n.Tag,value)) return true;
+			}
+			return false;
 		}
 
 		/// <summary>
@@ -466,6 +486,7 @@ namespace MelreVex.Wireless.UIP
 				foreach(ObjectTreeExplorerNode node in this.Nodes)
 				{
 					node.UnbindDataObject();
+					node.UnbindDescendants();
 				}
 				// Clear only after unbinding, or the old child nodes would stay subscribed to
 				// their objects.
@@ -500,6 +521,7 @@ namespace MelreVex.Wireless.UIP
 						if(!IsHidenProperty(prop))
 						{
 							object node=prop.GetValue(this.Tag);
+							if (node==null) continue;
 							if (IsAllowedType(node.GetType())||(!this.IsCheckAllowedType))
 							{
 								if (this.CanBeAdded(node))
@@ -507,7 +529,7 @@ namespace MelreVex.Wireless.UIP
 									ObjectTreeExplorerNode nd = new ObjectTreeExplorerNode(node);
 									this.Nodes.Add(nd);
 									nd.CheckChecking();
-									nd.Populate();
+									if (!IsAncestorObject(node)) nd.Populate();
 								}
 							}
 						}
@@ -525,6 +547,7 @@ namespace MelreVex.Wireless.UIP
 					if(!IsHidenProperty(prop))
 					{
 						object val=prop.GetValue(this.Tag);
+						if (val==null) continue;
 						ObjectTreeExplorerNode node;
 						// Items of a hidden collection are shown directly under this node instead
 						// of under a node for the collection.
@@ -591,6 +614,8 @@ namespace MelreVex.Wireless.UIP
 		{
 			if (!this.CanBeAdded(this.Tag))
 			{
+				UnbindDataObject();
+				UnbindDescendants();
 				this.Remove();
 				
 			}
