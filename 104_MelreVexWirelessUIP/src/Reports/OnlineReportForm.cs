@@ -330,7 +330,14 @@ namespace MelreVex.Wireless.UIP.Reports {
             lock (so_object)
             {
                 simpleWebBrowser1.WaitReadyState(SHDocVw.tagREADYSTATE.READYSTATE_COMPLETE, 1000);
-                this.BeginInvoke(new __navComlited2Delegate(__navComlited2), state);
+                try
+                {
+                    this.BeginInvoke(new __navComlited2Delegate(__navComlited2), state);
+                }
+                catch (InvalidOperationException)
+                {
+                    // The form was closed while waiting; there is nothing left to update.
+                }
             }
         }
         private void axWebBrowser_ProgressChange(object sender, AxSHDocVw.DWebBrowserEvents2_ProgressChangeEvent e)
