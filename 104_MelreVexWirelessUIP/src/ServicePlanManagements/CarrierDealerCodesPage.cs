@@ -56,7 +56,9 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 					}
 					else
 					{
-						row.Cells[i].Column.CellActivation = Activation.AllowEdit;				
+						PropertyViewSettingsAttribute attrib = ObjectExplorerHelper.GetPropertyViewSettingsAttribute(
+							ObjectExplorerHelper.GetListIndexerType(ultraGrid.DataSource), row.Cells[i].Column.Key);
+						row.Cells[i].Column.CellActivation = (attrib != null && attrib.ReadOnly) ? Activation.NoEdit : Activation.AllowEdit;
 					}
 				}
 			}
@@ -798,6 +800,10 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
+			if( disposing )
+			{
+				UnbindIDataObject();
+			}
 			if( disposing && components != null )
 			{
 				components.Dispose();
@@ -841,6 +847,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 
 			if (DataSource == null)
 			{
+				UnbindIDataObject();
 				ultraGrid.DataSource = null;
 				ultraGrid.ResetDisplayLayout();
 				ultraGrid.DisplayLayout.AutoFitColumns = true;
@@ -897,6 +904,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 				this.ultraGrid.BeginUpdate();
 
 				// reset binding to avoid binding half applied to objects have no this properties
+				UnbindIDataObject();
 				ultraGrid.DataSource = null;
 				// With no list member the grid stays unbound. The finally block still calls
 				// EndUpdate.
@@ -931,6 +939,19 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 				{
 					((MelreVex.Data.IDataObject)obj).StateChanged -= new StateChangedHandler(ObjectGridExplorer_StateChanged);
 					((MelreVex.Data.IDataObject)obj).StateChanged += new StateChangedHandler(ObjectGridExplorer_StateChanged);
+				}
+			}
+		}
+
+		private void UnbindIDataObject()
+		{
+			IList list = ultraGrid.DataSource as IList;
+			if (list == null) return;
+			foreach (object obj in list)
+			{
+				if (obj is MelreVex.Data.IDataObject)
+				{
+					((MelreVex.Data.IDataObject)obj).StateChanged -= new StateChangedHandler(ObjectGridExplorer_StateChanged);
 				}
 			}
 		}
@@ -1105,6 +1126,9 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             // 
             // txtEdit
             // 
+            DropDownEditorButton dropDownEditorButton1 = new DropDownEditorButton();
+            dropDownEditorButton1.Control = this.ultraStoreGrid;
+            this.txtEdit.ButtonsRight.Add(dropDownEditorButton1);
             this.txtEdit.Location = new System.Drawing.Point(248, 256);
             this.txtEdit.Name = "txtEdit";
             this.txtEdit.Size = new System.Drawing.Size(216, 21);
