@@ -587,7 +587,11 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
                 switch (res)
                 {
                     case DialogResult.Yes:
-                        this.Save();
+                        if (!this.Save())
+                        {
+                            // some errors were occured so can not close the form
+                            return;
+                        }
                         break;
                     case DialogResult.Cancel:
                         return;
