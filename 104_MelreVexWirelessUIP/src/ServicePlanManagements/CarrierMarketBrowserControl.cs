@@ -267,13 +267,16 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             WirelessStore[] copyStores = new WirelessStore[ultraTree1.SelectedNodes.Count];
 
             int index = 0;
-            // Every selected node is cast to MarketStoreNode, so this expects a selection of store
-            // nodes only; a market node in the selection throws InvalidCastException.
-            foreach (MarketStoreNode marketStoreNode in ultraTree1.SelectedNodes)
+            // Only store nodes are copied; other selected nodes such as markets are skipped.
+            foreach (UltraTreeNode selectedNode in ultraTree1.SelectedNodes)
             {
+                MarketStoreNode marketStoreNode = selectedNode as MarketStoreNode;
+                if (marketStoreNode == null)
+                    continue;
                 copyStores[index] = marketStoreNode.Data;	
                 index++;
             }
+            Array.Resize(ref copyStores, index);
             Copy(copyStores);
         }
 
@@ -321,6 +324,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             
             CheckMarketMenu();
             CheckStoreMenu();
+            OnSelectedMarketChanged();
 
             // A mixed selection gets the market menu, because market is checked first.
             if (market)
