@@ -615,32 +615,34 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 		{
 			if (IsBeforeCellUpdateEventAllowed)
 			{
-				// A duplicate Name or Code is not cancelled. The value is committed, and
-				// DeleteRowFlag makes AfterCellUpdate delete the whole row.
+				// A duplicate Name or Code is cancelled, and DeleteRowFlag is cleared so the row
+				// is kept.
 				if (e.Cell.Column.Key == "Name")
 				{
 					if (!IsUniqueValue(e.NewValue, e.Cell))
 					{
+						e.Cancel = true;
 						ShowWarning(GetLocalizedString("ValueNotUnique"), MessageBoxButtons.OK);
-						DeleteRowFlag = true;
+						DeleteRowFlag = false;
 					}
 				}
 				else if (e.Cell.Column.Key == "Code")
 				{
 					if (!IsUniqueValue(e.NewValue, e.Cell))
 					{
+						e.Cancel = true;
 						ShowWarning(GetLocalizedString("ValueNotUnique"), MessageBoxButtons.OK);
-						DeleteRowFlag = true;
+						DeleteRowFlag = false;
 					}
 				}
 				else if (e.Cell.Column.Key == "Term")
 				{
-					// A duplicate Term is cancelled and also raises DeleteRowFlag.
+					// A duplicate Term is cancelled and clears DeleteRowFlag.
 					if (!IsUniqueValue(e.NewValue, e.Cell))
 					{
 						e.Cancel = true;
 						ShowWarning(GetLocalizedString("ValueNotUnique"), MessageBoxButtons.OK);
-						DeleteRowFlag = true;
+						DeleteRowFlag = false;
 					}
 				}
 				else if (e.Cell.Column.Key == "StoreID")
