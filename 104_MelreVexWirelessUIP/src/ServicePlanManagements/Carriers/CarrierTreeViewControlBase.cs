@@ -348,6 +348,10 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 			if (this.TreeControl.Nodes.Count == 2)
 			{
 				// sanity check
+				if (this.TreeControl.SelectedNodes.Count == 0)
+				{
+					return false;
+				}
 				bool ret = (this.TreeControl.SelectedNodes[0].Tag is MelreVex.Wireless.Business2.ServicePlanManagements.CarrierMarketStore) ? true : false;
 				ret &= (node.Tag is MelreVex.Wireless.Business2.ServicePlanManagements.CarrierMarket) ? true : false;
 
