@@ -36,6 +36,8 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 
 			var contractTermTypes = ServicePlanManager.Instance.GetSystemContractTypes();
 
+			comboControl.Clear();
+
 			foreach (var contractType in contractTermTypes)
 				comboControl.AddItem(contractType.Name, contractType.Identity,
 					checkedValues.Count == 0 || checkedValues.Exists(x => (int)x == contractType.Identity), null);
@@ -137,16 +139,35 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 				// list arrives. The loading label shows until results come back.
 				System.Threading.ThreadPool.QueueUserWorkItem(x =>
 				{
-					sm = TransportFacade.GetItems(sm);
-					FLCollection arr = (FLCollection)sm.GetValue("Products");
-					comboControl.HideLoadingLabel();
-					foreach (Ps_ProductsItem pi in arr)
+					FLCollection arr = null;
+					try
 					{
-						// Phones are limited to the categories checked in the cell before. An
-						// empty category selection lets every category through.
-						if (checkedValuesCategory.Count == 0 || checkedValuesCategory.Exists(id => (int)id == (int)pi.CategoryCode))
-							comboControl.AddItem(pi.FullDescription, pi.ID,
-								checkedValues.Count == 0 || checkedValues.Exists(id => (int)id == pi.ID), pi.CategoryCode);
+						sm = TransportFacade.GetItems(sm);
+						arr = (FLCollection)sm.GetValue("Products");
+					}
+					catch (Exception)
+					{
+						arr = null;
+					}
+					try
+					{
+						BeginInvoke((MethodInvoker)delegate
+						{
+							comboControl.HideLoadingLabel();
+							if (arr == null)
+								return;
+							foreach (Ps_ProductsItem pi in arr)
+							{
+								// Phones are limited to the categories checked in the cell before. An
+								// empty category selection lets every category through.
+								if (checkedValuesCategory.Count == 0 || checkedValuesCategory.Exists(id => (int)id == (int)pi.CategoryCode))
+									comboControl.AddItem(pi.FullDescription, pi.ID,
+										checkedValues.Count == 0 || checkedValues.Exists(id => (int)id == pi.ID), pi.CategoryCode);
+							}
+						});
+					}
+					catch (InvalidOperationException)
+					{
 					}
 				});
 			}
@@ -204,8 +225,8 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 						{
 							if (item.IsActive)
 								comboControl.AddItem(servicePlanGroup.Name + "->" + item.ServicePlanName + "(" +
-									item.MonthlyFee.ToString("C") + ")", servicePlanGroup.Identity,
-									checkedValues.Count == 0 || checkedValues.Exists(x => (int)x == servicePlanGroup.Identity), null);
+									item.MonthlyFee.ToString("C") + ")", item.Identity,
+									checkedValues.Count == 0 || checkedValues.Exists(x => (int)x == item.Identity), null);
 						}
 					}
 				}
