@@ -560,7 +560,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 			UltraNumericEditor edit = sender as UltraNumericEditor;
 
 			// An empty editor is treated as 0 before spinning.
-			if ( null == edit.Value )
+			if ( null == edit.Value || DBNull.Value == edit.Value )
 			{
 				edit.Value = 0;
 			}
@@ -591,6 +591,12 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 		private void DataValidationValidateEdit( object sender, CancelEventArgs e )
 		{
 			UltraNumericEditor edit = sender as UltraNumericEditor;
+
+			// An empty editor is accepted; ValidateGroup treats it as unset.
+			if ( null == edit.Value || DBNull.Value == edit.Value )
+			{
+				return;
+			}
 
 			e.Cancel = !CheckDataValidationEditValue( (int)edit.Value, edit );
 		}
@@ -843,10 +849,10 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 
 				if ( true == ValidateMarketName( marketToModify ) )
 				{
-					ServicePlanManager.Instance.CarrierMarketModify( selectedMarket, form.edit1.Text, form.edit2.Text );
+					ServicePlanManager.Instance.CarrierMarketModify( selectedMarket, marketToModify.Name, marketToModify.ReferenceNumber );
 
 					this.MarketsTree.TreeControl.BeginUpdate();
-					this.MarketsTree.TreeControl.SelectedNodes[0].Text = GetMarketNodeText( form.edit1.Text, form.edit2.Text ); ;
+					this.MarketsTree.TreeControl.SelectedNodes[0].Text = GetMarketNodeText( marketToModify.Name, marketToModify.ReferenceNumber ); ;
 					this.MarketsTree.TreeControl.EndUpdate();
 				}
 				else
