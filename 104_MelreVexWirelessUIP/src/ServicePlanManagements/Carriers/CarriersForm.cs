@@ -388,6 +388,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
             DataTable tbl = GetTbl(ActNoteRulesGrid.GridControl);
             foreach (DataRow row in tbl.Rows)
             {
+                if (row.RowState == DataRowState.Deleted) continue;
                 if (row["ContractTypeId"] != null && row["ContractTypeId"]!=DBNull.Value && (int)row["ContractTypeId"] == ContractTypeId)
                 {
                     return true;
@@ -404,6 +405,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
             DataTable tbl = GetTbl(ActNoteRulesGrid.GridControl);
             foreach (DataRow row in tbl.Rows)
             {
+                if (row.RowState == DataRowState.Deleted) continue;
                 if (row["TermId"] != null && row["TermId"] != DBNull.Value && (int)row["TermId"] == ContractTermId)
                 {
                     return true;
@@ -460,7 +462,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
         private void DealerCodesGrid_BeforeCellListDropDown(object sender, CancelableCellEventArgs e)
         {
             ValueList VL = StoresValueList.Clone();
-            if (!VL.ValueListItems.Contains(e.Cell.Value))
+            if (e.Cell.Value != null && e.Cell.Value != DBNull.Value && !VL.ValueListItems.Contains(e.Cell.Value))
             {
                 LocationItem loc = GetLocationById((int) e.Cell.Value);
                 if (loc != null)
@@ -505,6 +507,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
                     pmForm.MdiParent = null;
                     pmForm.ShowDialog(this);
                 }
+                pmForm.Dispose();
             }
             else 
             {
@@ -513,6 +516,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
                 e.Cell.Row.Cells["ProductId"].Value = -1;
                 e.Cell.Row.Cells["PhoneDescription"].Value = "";
                 ActNoteRulesGrid.Refresh();
+                if (pmForm != null) pmForm.Dispose();
                 
             }
         }
