@@ -391,8 +391,11 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
             {
                 DataRowView row = dv[i];
                 ChargebackRule cbr = new ChargebackRule(ownerCarrier.Identity);
-                cbr.Identity = (int)row["ID"];
+                cbr.Identity = (int)row["Identity"];
                 cbr.CarrierID = (int)row["CarrierID"];
+                cbr.ContractType = (string)row["ContractType"];
+                cbr.ContractTerm = (string)row["ContractTerm"];
+                cbr.Tokenization = (string)row["Tokenization"];
                 cbr.ActivatedPhoneCategory = (string)row["ActivatedPhoneCategory"];
                 cbr.ActivatedPhone = (string)row["ActivatedPhone"];
                 cbr.ServicePlanGroup = (string)row["ServicePlanGroup"];
@@ -412,6 +415,8 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
                 // Rows whose Identity is DBNull are skipped, for example new rows before an id is
                 // assigned. The first row with a matching Identity is returned, or null if none
                 // matches.
+                if (r.RowState == DataRowState.Deleted)
+                    continue;
                 if (r["Identity"] != DBNull.Value && r["Identity"] != null)
                     if ((int)r["Identity"] == Identity)
                         return r;
