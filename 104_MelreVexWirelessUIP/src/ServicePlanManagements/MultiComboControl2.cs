@@ -80,11 +80,16 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 			cb.Left = 10;
 			cb.Top = i * 25;
 			cb.Tag = value;
-			SizeF sizef = cb.CreateGraphics().MeasureString(text, cb.Font);
+			SizeF sizef;
+			using (Graphics g = cb.CreateGraphics())
+			{
+				sizef = g.MeasureString(text, cb.Font);
+			}
 			cb.Width = (int)(sizef.Width) + 50;
 			cb.Height = 25;
 			ToolTip toolTip1 = new System.Windows.Forms.ToolTip();
 			toolTip1.SetToolTip(cb, text);
+			cb.Disposed += (s, e) => toolTip1.Dispose();
 			return cb;
 		}
 
@@ -230,7 +235,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 				{
 					// Matching uses the exact string, and any box whose tag is not in the list
 					// becomes unchecked.
-					cb.Checked = value.IndexOf(cb.Tag.ToString()) >= 0;
+					cb.Checked = cb.Tag != null && value.IndexOf(cb.Tag.ToString()) >= 0;
 				}
 			}
 		}
@@ -266,7 +271,10 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 		}
 		public void Clear()
 		{
+			List<Control> removed = this.MainPanel.Panel1.Controls.Cast<Control>().ToList();
 			this.MainPanel.Panel1.Controls.Clear();
+			foreach (Control c in removed)
+				c.Dispose();
 			this.btnCheckAll.Enabled = false;
 			this.btnUncheckAll.Enabled = false;
 			this.RefreshSelectedText(true);
