@@ -153,6 +153,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 		#region ctor dctor
 		public CarrierNode(MelreVex.Wireless.Business2.ServicePlanManagements.Carrier carrier) : base(carrier.Name, carrier)
 		{
+			Nodes.Add("Dummy", "Dummy");
 		}
 		#endregion
 
@@ -186,6 +187,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 		#region ctor dctor
         public ServicePlanGroupNode(ServicePlanGroup servicePlanGroup) : base(servicePlanGroup.Name, servicePlanGroup)
         {
+            Nodes.Add("Dummy", "Dummy");
         }
 		#endregion
 
