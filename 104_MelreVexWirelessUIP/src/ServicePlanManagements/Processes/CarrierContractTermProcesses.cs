@@ -71,20 +71,21 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
                 return;
             }
 
-            CreateNewContractTermDialog dialogForm = new CreateNewContractTermDialog();
-
-            // The dialog is given the dictionary, unlike the commission type form, which is set up
-            // only with a field constraint or a maximum length.
-            dialogForm.Dictionary = state as CarrierContractTermDictionary;
-            if (dialogForm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm) == DialogResult.OK)
+            using (CreateNewContractTermDialog dialogForm = new CreateNewContractTermDialog())
             {
-                // Only on OK; the term and reference number come from the dialog, and the new term
-                // is always created active.
-                CarrierContractTermDictionary.CreateNew(dialogForm.Term,
-                    dialogForm.ReferenceNumber,
-                    true,
-                    (state as CarrierContractTermDictionary).OwnerCarrier
-                   );
+                // The dialog is given the dictionary, unlike the commission type form, which is set up
+                // only with a field constraint or a maximum length.
+                dialogForm.Dictionary = state as CarrierContractTermDictionary;
+                if (dialogForm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm) == DialogResult.OK)
+                {
+                    // Only on OK; the term and reference number come from the dialog, and the new term
+                    // is always created active.
+                    CarrierContractTermDictionary.CreateNew(dialogForm.Term,
+                        dialogForm.ReferenceNumber,
+                        true,
+                        (state as CarrierContractTermDictionary).OwnerCarrier
+                       );
+                }
             }
         }
         #endregion
