@@ -61,23 +61,24 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
 			if (!ProcessComponentHelper.CheckChanges("create new", EntityTypeName, ResourceMessage.createnew_confirmation))
 				return;
 
-			CreateNewForm cnForm = new CreateNewForm();
+			using (CreateNewForm cnForm = new CreateNewForm())
+			{
+				cnForm.DialogCaption = "Create New Contract Type ...";
+				FieldConstraintAttribute attribute = null;
+				// Uses the declared constraint on the Name field when present; otherwise the name
+				// input is capped at 50 characters.
+				if ((attribute = FieldConstraintAttribute.GetFieldConstraintBy(
+					typeof(CarrierContractType), "Name")) != null)
+					cnForm.FieldConstraint = attribute;
+				else
+					cnForm.MaxLength = 50;
 
-			cnForm.DialogCaption = "Create New Contract Type ...";
-			FieldConstraintAttribute attribute = null;
-			// Uses the declared constraint on the Name field when present; otherwise the name
-			// input is capped at 50 characters.
-			if ((attribute = FieldConstraintAttribute.GetFieldConstraintBy(
-				typeof(CarrierContractType), "Name")) != null)
-				cnForm.FieldConstraint = attribute;
-			else
-				cnForm.MaxLength = 50;
-
-			// Only OK creates the record; the new contract type starts active, belongs to the
-			// dictionary's owner carrier, and is not a system record.
-			if (cnForm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm) == DialogResult.OK)
-				CarrierContractTypeDictionary.CreateNew(cnForm.ObjectName, cnForm.ReferenceNumber,
-					true, ((CarrierContractTypeDictionary)state).OwnerCarrier, false);
+				// Only OK creates the record; the new contract type starts active, belongs to the
+				// dictionary's owner carrier, and is not a system record.
+				if (cnForm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm) == DialogResult.OK)
+					CarrierContractTypeDictionary.CreateNew(cnForm.ObjectName, cnForm.ReferenceNumber,
+						true, ((CarrierContractTypeDictionary)state).OwnerCarrier, false);
+			}
 		}
 
 		public static bool MarkActiveAllowed(object state)
