@@ -48,7 +48,8 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
 				return;
 
 			// Uses the dealer code dialog, which also collects the store that the code belongs to.
-			CreateNewDealerCodeForm cnForm = new CreateNewDealerCodeForm();
+			using (CreateNewDealerCodeForm cnForm = new CreateNewDealerCodeForm())
+			{
 
 			cnForm.DialogCaption = "Create New Dealer Code ...";
 			FieldConstraintAttribute attribute = null;
@@ -64,6 +65,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
 			if (cnForm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm) == DialogResult.OK)
 				CarrierDealerCodeDictionary.CreateNew(cnForm.StoreID, cnForm.ObjectName, cnForm.ReferenceNumber,
 					true, ((CarrierDealerCodeDictionary)state).OwnerCarrier);
+			}
 		}
 
 		public static bool MarkActiveAllowed(object state)
