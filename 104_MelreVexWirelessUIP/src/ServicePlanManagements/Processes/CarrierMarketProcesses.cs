@@ -103,8 +103,13 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
 				return false;
 			}
 
+			if(state is System.Array)
+				foreach(object element in (System.Array)state)
+					if(!(element is CarrierMarket))
+						return false;
+
 			// A single market is wrapped in a one-item array; any other array is copied into a
-			// typed array, and ToArray throws if an element is not a CarrierMarket.
+			// typed array.
 			CarrierMarket[] arr = state is CarrierMarket ? new CarrierMarket[]{(CarrierMarket)state} :
 				(CarrierMarket[])new System.Collections.ArrayList((System.Collections.ICollection)state).ToArray(typeof(CarrierMarket));
 
@@ -155,6 +160,11 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
 			{
 				return false;
 			}
+
+			if(state is System.Array)
+				foreach(object element in (System.Array)state)
+					if(!(element is CarrierMarket))
+						return false;
 
 			CarrierMarket[] arr = state is CarrierMarket ? new CarrierMarket[]{(CarrierMarket)state} :
 				(CarrierMarket[])new System.Collections.ArrayList((System.Collections.ICollection)state).ToArray(typeof(CarrierMarket));
