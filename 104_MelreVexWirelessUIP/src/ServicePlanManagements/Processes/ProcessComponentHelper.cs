@@ -46,7 +46,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
 			// operation goes ahead.
 			if((int)defaultMessageID != (int)ResourceMessage.QuestionForDeleteNewAddedRow)
 				return DialogResult.Yes == MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm,
-					string.Format(ResManager.GetString(ResourceMessage.ConfirmDelete), entityTypeName),
+					string.Format(ResManager.GetString(defaultMessageID), entityTypeName),
 					ResManager.DefaultMessageCaption, 
 					MessageBoxButtons.YesNo,
 					MessageBoxIcon.Question);
