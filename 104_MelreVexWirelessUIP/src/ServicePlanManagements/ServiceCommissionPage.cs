@@ -502,7 +502,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 		{
 			// Enter, Up and Down each get a navigation action and an EnterEditMode action. All
 			// state masks are zero, so neither is limited by grid state.
-			Infragistics.Win.UltraWinGrid.GridKeyActionMapping ctrlEnterGridMapping = new Infragistics.Win.UltraWinGrid.GridKeyActionMapping(System.Windows.Forms.Keys.Enter, Infragistics.Win.UltraWinGrid.UltraGridAction.ToggleCellSel, 0, 0, 0, 0);			
+			Infragistics.Win.UltraWinGrid.GridKeyActionMapping ctrlEnterGridMapping = new Infragistics.Win.UltraWinGrid.GridKeyActionMapping(System.Windows.Forms.Keys.Enter, Infragistics.Win.UltraWinGrid.UltraGridAction.BelowCell, 0, 0, 0, 0);			
 			Infragistics.Win.UltraWinGrid.GridKeyActionMapping ctrlEnterEditMapping = new Infragistics.Win.UltraWinGrid.GridKeyActionMapping(System.Windows.Forms.Keys.Enter, Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode, 0, 0, 0, 0);			
 			Infragistics.Win.UltraWinGrid.GridKeyActionMapping ctrlUpGridMapping = new Infragistics.Win.UltraWinGrid.GridKeyActionMapping(System.Windows.Forms.Keys.Up, Infragistics.Win.UltraWinGrid.UltraGridAction.AboveCell, 0, 0, 0, 0);			
 			Infragistics.Win.UltraWinGrid.GridKeyActionMapping ctrlUpEditMapping = new Infragistics.Win.UltraWinGrid.GridKeyActionMapping(System.Windows.Forms.Keys.Up, Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode, 0, 0, 0, 0);			
