@@ -96,7 +96,8 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements {
                 SelectedServicePlan.OfferBook_PlanProductDependency_ComponentID = 0;
                 SelectedServicePlan.Fruit_IsCorporate = false;
             } else {
-                SelectedServicePlan.OfferBook_PlanProductDependency_ComponentID = string.IsNullOrEmpty(viewNetwork.Text) ? 0 : Convert.ToInt32(viewNetwork.Value);
+                int componentID;
+                SelectedServicePlan.OfferBook_PlanProductDependency_ComponentID = string.IsNullOrEmpty(viewNetwork.Text) ? 0 : (int.TryParse(viewNetwork.Text, out componentID) ? componentID : SelectedServicePlan.OfferBook_PlanProductDependency_ComponentID);
                 // Plan type and account type always get a value when a plan is loaded, so
                 // SelectedItem is expected to be set. Line type may stay unselected, hence the
                 // null check below.
@@ -108,7 +109,8 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements {
                 }
                 // Key presses are limited to digits and MaxLength is 8, so the largest typed value
                 // is 99999999, well within Int32. An empty box maps back to 0.
-                SelectedServicePlan.OfferBook_PackageID = string.IsNullOrEmpty(ultraTextEditorPackID.Text) ? 0 : Convert.ToInt32(ultraTextEditorPackID.Value);
+                int packageID;
+                SelectedServicePlan.OfferBook_PackageID = string.IsNullOrEmpty(ultraTextEditorPackID.Text) ? 0 : (int.TryParse(ultraTextEditorPackID.Text, out packageID) ? packageID : SelectedServicePlan.OfferBook_PackageID);
                 SelectedServicePlan.Fruit_IsCorporate = corporateCheckBox.Checked;
             }
         }
