@@ -109,11 +109,15 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             // ValueChanged, which uses them to tick the saved categories.
             accountTypeComboBox.DataSource = accountTypeDataSet.Fruit_UsedBy;
             accountTypeComboBox.DataBind();
+            this.catNames = new List<string>();
+            object previousAccountType = accountTypeComboBox.Value;
             // Zero means unset, and the value 3 is then used as the default account type.
             if (SelectedServicePlanOption.Fruit_UsedByID != 0)
                 accountTypeComboBox.Value = SelectedServicePlanOption.Fruit_UsedByID;
             else
                 accountTypeComboBox.Value = 3;
+            if (Equals(previousAccountType, accountTypeComboBox.Value))
+                accountTypeComboBox_ValueChanged(accountTypeComboBox, EventArgs.Empty);
 
             //field Line Type
             this.lineTypeDataSet = TransportFacade.GetServicePlanManager().ServiceOperation<WirelessDataSet>(e => e.LoadLineTypes(0));
@@ -133,7 +137,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             // carrier all five fields are reset to zero or false. An option must be selected.
             if (SelectedServicePlanOption.OwnerServicePlanOptionGroup.OwnerCarrier.ReferenceNumber == "BILLPAYMENT_C30IPH")
             {
-                SelectedServicePlanOption.OfferBook_FeatureProductDependency_ComponentID = Convert.ToInt32(this.ultraTextEditorComponentID.Value);
+                SelectedServicePlanOption.OfferBook_FeatureProductDependency_ComponentID = string.IsNullOrEmpty(this.ultraTextEditorComponentID.Text) ? 0 : Convert.ToInt32(this.ultraTextEditorComponentID.Value);
                 // Feature type is written only when an item is picked; otherwise the stored ID is
                 // left unchanged.
                 if (featureTypeComboBox.SelectedItem != null)
