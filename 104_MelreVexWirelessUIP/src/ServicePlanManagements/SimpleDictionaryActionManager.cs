@@ -211,7 +211,12 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             using (Stream stream = typeof(SimpleDictionaryActionManager).Assembly.GetManifestResourceStream(controlReferenceName))
             {
                 if (stream != null)
-                    return System.Drawing.Image.FromStream(stream);
+                {
+                    using (System.Drawing.Image image = System.Drawing.Image.FromStream(stream))
+                    {
+                        return new Bitmap(image);
+                    }
+                }
             }
 
             return null;
