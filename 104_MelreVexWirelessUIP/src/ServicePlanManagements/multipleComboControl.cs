@@ -668,7 +668,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 
         public void OpenList()
         {
-            this.ultraTextBox_EditorButtonClick(this, new EditorButtonEventArgs(this.ultraTextBox.ButtonsRight[0], null));
+            ((DropDownEditorButton)this.ultraTextBox.ButtonsRight["SelectButton"]).DropDown();
         }
 
         private void ultraTextBox_EditorButtonClick(object sender, Infragistics.Win.UltraWinEditors.EditorButtonEventArgs e)
@@ -768,6 +768,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             }
             else if (lvi != _lastItem)
             {
+                timer2.Tick -= new EventHandler(timer2_Tick);
                 timer2.Tick += new EventHandler(timer2_Tick);
                 timer2.Enabled = true;
             }
@@ -815,7 +816,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             }
             catch (Exception e)
             {
-                MessageBox.Show(this.Name, e.Message);
+                MessageBox.Show(e.Message, this.Name);
             }
         }
 
