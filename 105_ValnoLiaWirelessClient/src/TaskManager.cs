@@ -67,6 +67,10 @@ namespace ValnoLia.Wireless.Client
                 // Lets the window process messages between starts, so handlers may run and change
                 // these queues mid-loop.
                 Application.DoEvents();
+                if ((0 == pendingQueue.Count) || (MAX_TASK_COUNT <= runningQueue.Count))
+                {
+                    break;
+                }
                 Task bTask = pendingQueue.Dequeue();
                 runningQueue.Add(bTask);
                 bTask.RunTask();
@@ -75,12 +79,13 @@ namespace ValnoLia.Wireless.Client
 
         public void Stop()
         {
-            for (int indx = 0; indx < runningQueue.Count; indx++)
+            List<Task> snapshot = new List<Task>(runningQueue);
+            for (int indx = 0; indx < snapshot.Count; indx++)
             {
                 Application.DoEvents();
                 // Cancel only signals the task. It stays in the running list until it reports
                 // Finished.
-                runningQueue[indx].Cancel();
+                snapshot[indx].Cancel();
             }
         }
 
@@ -88,6 +93,15 @@ namespace ValnoLia.Wireless.Client
         {
             // Cancels before clearing, while the running tasks are still listed.
             Stop();
+
+            foreach (Task task in pendingQueue)
+            {
+                task.StatusChangedEvent -= new EventHandler<StatusChangedEventArgs>(task_StatusChanged);
+            }
+            foreach (Task task in runningQueue)
+            {
+                task.StatusChangedEvent -= new EventHandler<StatusChangedEventArgs>(task_StatusChanged);
+            }
 
             pendingQueue.Clear();
             runningQueue.Clear();
