@@ -224,12 +224,12 @@ namespace ValnoLia.Client.BinAndGradeCodes {
 			//Bins save modified rows
 			int index = -1;
 
-			// Pairs the Nth table row with the Nth grid row through index, so the grid's row order
-			// must match the table's row order for the hidden check to apply to the right row.
+			// Looks up the grid row bound to each table row through index, so the hidden check
+			// applies to the right row whatever the grid's sort order.
 			foreach (ValnoLia.BinAndGradeCodes.Contract.SelectBins.BinsSchema.BinDictionaryRow 
 				row in ((ValnoLia.BinAndGradeCodes.Contract.SelectBins.BinsSchema)ultraGridBins.DataSource).BinDictionary.Rows) 
 			{
-				index ++;
+				index = ultraGridBins.Rows.Cast<UltraGridRow>().First(r => ((DataRowView)r.ListObject).Row == row).Index;
 				if (!ultraGridBins.Rows[index].Hidden) 
 				{
 					switch (row.RowState) 
