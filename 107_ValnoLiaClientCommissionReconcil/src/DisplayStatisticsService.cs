@@ -32,6 +32,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
             [return: MarshalAs(UnmanagedType.I4)]
             int IsDirty();
             void Load([In] int fFullyAvailable, [In, MarshalAs(UnmanagedType.Interface)] IMoniker pmk, [In, MarshalAs(UnmanagedType.Interface)] object pbc, [In, MarshalAs(UnmanagedType.U4)] uint grfMode);
+            void Save([In, MarshalAs(UnmanagedType.Interface)] IMoniker pmk, [In, MarshalAs(UnmanagedType.Interface)] object pbc, [In, MarshalAs(UnmanagedType.Bool)] bool fRemember);
             void SaveCompleted([In, MarshalAs(UnmanagedType.Interface)] IMoniker pmk, [In, MarshalAs(UnmanagedType.Interface)]  object pbc);
             [return: MarshalAs(UnmanagedType.Interface)] IMoniker GetCurMoniker();
         }
@@ -206,6 +207,8 @@ namespace ValnoLia.Client.CommissionReconciliationManager
                 // Navigating to about:blank creates a document whose DOM can be cast to
                 // IPersistMoniker.
                 Editor.webBrowser.Navigate( "about:blank" );
+                while( Editor.webBrowser.ReadyState != WebBrowserReadyState.Complete )
+                    Application.DoEvents();
                 IPersistMoniker persist = Editor.webBrowser.Document.DomDocument as IPersistMoniker;
                 if( persist == null )
                     return;
