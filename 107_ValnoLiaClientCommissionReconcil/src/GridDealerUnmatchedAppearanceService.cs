@@ -30,9 +30,8 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 
 		public override void Invoke()
 		{
-			// Pending messages are processed before resizing so the grid reflects the latest list
-			// change.
-			System.Windows.Forms.Application.DoEvents();
+			// List changes are deferred to the message queue so the grid reflects the latest list
+			// change when resizing.
 			ArrangeGridColumns(_helper.Grid);
 			Editor.labelDealerUnmatchedCounter.Text = RecordsCounterHelper.GetFormattedString(_helper.Grid, "dealer unmatched line", "dealer unmatched lines");
 		}
@@ -59,7 +58,10 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 
 		private void Matched_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
 		{
-			Invoke();
+			if (_helper.Grid.IsHandleCreated)
+				_helper.Grid.BeginInvoke(new MethodInvoker(Invoke));
+			else
+				Invoke();
 		}
 
 
