@@ -28,7 +28,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 				foreach (UltraGridColumn column in grid.DisplayLayout.Bands[0].Columns)
 				{
 					column.AutoSizeMode = ColumnAutoSizeMode.VisibleRows;
-					column.PerformAutoResize(PerformAutoSizeType.None);
+					column.PerformAutoResize(PerformAutoSizeType.VisibleRows);
 				}
 			}
 			finally
