@@ -43,9 +43,19 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 			}
 			catch (Exception e)
 			{
-				System.Windows.Forms.MessageBox.Show(Editor, Resources.ErrorShowReconcile, WorkspaceCore.MessageBoxCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-				WorkspaceCore.HandleException(e);
-				Editor.Close();
+				if (Editor.IsHandleCreated)
+				{
+					Editor.Invoke((System.Windows.Forms.MethodInvoker)delegate
+					{
+						System.Windows.Forms.MessageBox.Show(Editor, Resources.ErrorShowReconcile, WorkspaceCore.MessageBoxCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+						WorkspaceCore.HandleException(e);
+						Editor.Close();
+					});
+				}
+				else
+				{
+					WorkspaceCore.HandleException(e);
+				}
 			}
 			finally
 			{
