@@ -166,7 +166,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 				ch.ITransportContext.IParameterProvider[GenuineParameter.ReceiveTimeout] = time;
 
 				ch.ITransportContext.IParameterProvider[GenuineParameter.SendMessageTimeout] = time;
-				ch.ITransportContext.IParameterProvider[GenuineParameter.SendMessageTimeoutSeconds] = time.Seconds;
+				ch.ITransportContext.IParameterProvider[GenuineParameter.SendMessageTimeoutSeconds] = (int)time.TotalSeconds;
 				ch.ITransportContext.IParameterProvider[GenuineParameter.FrameReceivingTimeout] = time;
 				ch.ITransportContext.IParameterProvider[GenuineParameter.ConnectionEstablishmentTimeout] = time;
 
@@ -442,7 +442,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 				ch.ITransportContext.IParameterProvider[GenuineParameter.ReceiveTimeout] = time;
 
 				ch.ITransportContext.IParameterProvider[GenuineParameter.SendMessageTimeout] = time;
-				ch.ITransportContext.IParameterProvider[GenuineParameter.SendMessageTimeoutSeconds] = time.Seconds;
+				ch.ITransportContext.IParameterProvider[GenuineParameter.SendMessageTimeoutSeconds] = (int)time.TotalSeconds;
 				ch.ITransportContext.IParameterProvider[GenuineParameter.FrameReceivingTimeout] = time;
 				ch.ITransportContext.IParameterProvider[GenuineParameter.ConnectionEstablishmentTimeout] = time;
 
@@ -473,7 +473,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 				ch.ITransportContext.IParameterProvider[GenuineParameter.ReceiveTimeout] = time;
 
 				ch.ITransportContext.IParameterProvider[GenuineParameter.SendMessageTimeout] = time;
-				ch.ITransportContext.IParameterProvider[GenuineParameter.SendMessageTimeoutSeconds] = time.Seconds;
+				ch.ITransportContext.IParameterProvider[GenuineParameter.SendMessageTimeoutSeconds] = (int)time.TotalSeconds;
 				ch.ITransportContext.IParameterProvider[GenuineParameter.FrameReceivingTimeout] = time;
 				ch.ITransportContext.IParameterProvider[GenuineParameter.ConnectionEstablishmentTimeout] = time;
 
@@ -504,7 +504,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 				ch.ITransportContext.IParameterProvider[GenuineParameter.ReceiveTimeout] = time;
 
 				ch.ITransportContext.IParameterProvider[GenuineParameter.SendMessageTimeout] = time;
-				ch.ITransportContext.IParameterProvider[GenuineParameter.SendMessageTimeoutSeconds] = time.Seconds;
+				ch.ITransportContext.IParameterProvider[GenuineParameter.SendMessageTimeoutSeconds] = (int)time.TotalSeconds;
 				ch.ITransportContext.IParameterProvider[GenuineParameter.FrameReceivingTimeout] = time;
 				ch.ITransportContext.IParameterProvider[GenuineParameter.ConnectionEstablishmentTimeout] = time;
 
