@@ -12,14 +12,16 @@ namespace ValnoLia.Client.CommissionReconciliationManager
 		{
 			// Out parameter must be set on every path; on cancel callers get today.
 			paymentdate = DateTime.Today;
-			ReconcilePostForm form = new ReconcilePostForm();
-			// Closing from the title bar also returns Cancel.
-			if (form.ShowDialog(parent) == DialogResult.Cancel)
+			using (ReconcilePostForm form = new ReconcilePostForm())
 			{
-				return false;
+				// Closing from the title bar also returns Cancel.
+				if (form.ShowDialog(parent) == DialogResult.Cancel)
+				{
+					return false;
+				}
+				paymentdate = form.DatePayment.DateTime;
+				return true;
 			}
-			paymentdate = form.DatePayment.DateTime;
-			return true;
 		}
 		#endregion
 
