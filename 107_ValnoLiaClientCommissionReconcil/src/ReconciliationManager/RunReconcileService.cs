@@ -65,9 +65,15 @@ namespace ValnoLia.Client.CommissionReconciliationManager.ReconciliationManager
 			try
 			{
 				Thread.CurrentThread.CurrentUICulture = (CultureInfo)state;
-				// Validation runs again on the worker thread before the Excel files are loaded.
-				ReconciliationErrorsCollection errors = new ReconciliationErrorsCollection(Manager);
-				if (errors.HasErrors())
+				// Validation runs again on the UI thread before the Excel files are loaded.
+				ReconciliationErrorsCollection errors = null;
+				bool hasErrors = false;
+				Manager.Invoke((MethodInvoker)delegate
+				{
+					errors = new ReconciliationErrorsCollection(Manager);
+					hasErrors = errors.HasErrors();
+				});
+				if (hasErrors)
 				{
 					// Every UI change from this thread goes through Manager.Invoke, because
 					// controls may only be touched on their own thread.
