@@ -17,6 +17,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager.ReconciliationManager
 			dialog.Title = "Select an unclaimed file to load";
 			if (dialog.ShowDialog() == DialogResult.OK)
 				Manager.textUnclaimedFile.Text = dialog.FileName;
+			dialog.Dispose();
 		}
 
 		private void FilePath_EditorButtonClick(object sender, EditorButtonEventArgs e)
