@@ -12,11 +12,13 @@ namespace ValnoLia.Client.CommissionReconciliationManager.ReconciliationManager
 
 		public override void Invoke()
 		{
-			OpenFileDialog dialog = new OpenFileDialog();
-			dialog.Filter = "Excel files (*.xls)|*.xls|Excel files 2007 (*.xlsx)|*.xlsx|CSV files (*.csv)|*.csv|All files (*.*)|*.*";
-			dialog.Title = "Select an Excel file";
-			if (dialog.ShowDialog() == DialogResult.OK)
-				Manager.textXlsFilePath.Text = dialog.FileName;
+			using (OpenFileDialog dialog = new OpenFileDialog())
+			{
+				dialog.Filter = "Excel files (*.xls)|*.xls|Excel files 2007 (*.xlsx)|*.xlsx|CSV files (*.csv)|*.csv|All files (*.*)|*.*";
+				dialog.Title = "Select an Excel file";
+				if (dialog.ShowDialog() == DialogResult.OK)
+					Manager.textXlsFilePath.Text = dialog.FileName;
+			}
 		}
 
 		private void FilePath_EditorButtonClick(object sender, EditorButtonEventArgs e)
