@@ -64,6 +64,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager.TemplateEditor
 							highlighter.Highlight(error, false);
 						highlighter.Highlight(result[0], true);
 					}
+					errorListForm.Dispose();
 					return;
 				}
 
