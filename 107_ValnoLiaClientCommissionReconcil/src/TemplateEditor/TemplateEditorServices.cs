@@ -119,6 +119,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager.TemplateEditor
             {
                 e.Cell.Value = valueEditorForm.Value;
             }
+            valueEditorForm.Dispose();
         }
     }
     #endregion
@@ -149,6 +150,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager.TemplateEditor
             {
                 e.Cell.Value = valueEditorForm.Value;
             }
+            valueEditorForm.Dispose();
         }
     }
     #endregion
@@ -175,6 +177,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager.TemplateEditor
             {
                 e.Cell.Value = valueEditorForm.Value;
             }
+            valueEditorForm.Dispose();
         }
     }
     #endregion
