@@ -50,12 +50,11 @@ namespace ValnoLia.Client.CommissionReconciliationManager.TemplateManager
             // Выполняем обновление списка шаблонов
             try
             {
-                // Refresh loads on a background thread; DoEvents only pumps pending messages, so
-                // the first-row jump may run before new data arrives.
+                // Refresh loads on a background thread; the first-row jump runs once the
+                // Refresh service becomes enabled again.
+                Manager.Services.ServiceStatusChanged -= Services_ServiceStatusChanged;
+                Manager.Services.ServiceStatusChanged += Services_ServiceStatusChanged;
                 Manager.Services["Refresh"].Invoke();
-
-                Application.DoEvents();
-                Manager.gridTemplates.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.FirstRowInGrid);
             }
             catch (Exception ex)
             {
