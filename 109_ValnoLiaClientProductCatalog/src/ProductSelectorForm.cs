@@ -231,11 +231,15 @@ namespace ValnoLia.Client.ProductCatalog
                     string filter = "Code='" + foundProduct.ProductCode.Replace("'", "''") + "'";
 
                     // When only one product was found but its code has several variants, the
-                    // search most likely matched a serial. The filter is narrowed to that serial
-                    // so only the scanned unit is listed.
+                    // search may have matched a serial. If a variant has that serial, the filter
+                    // is narrowed to it so only the scanned unit is listed.
                     if (response.Product.Select(filter).Length > 1 && response.TargetProduct.Select().Length == 1)
                     {
-                        filter = "Code = '" + foundProduct.ProductCode.Replace("'", "''") + "' AND Serial = '" + (lookup ?? String.Empty).Replace("'", "''") + "'";
+                        string serialFilter = "Code = '" + foundProduct.ProductCode.Replace("'", "''") + "' AND Serial = '" + (lookup ?? String.Empty).Replace("'", "''") + "'";
+                        if (response.Product.Select(serialFilter).Length > 0)
+                        {
+                            filter = serialFilter;
+                        }
                     }
 
                     foreach (DataRow? row in response.Product.Select(filter))
@@ -300,7 +304,7 @@ namespace ValnoLia.Client.ProductCatalog
             }
             // Preselects the catalog row behind the first grid row, so SelectedProduct is set even
             // before the user confirms.
-            if (gridProducts != null && gridProducts.DataSource != null && gridProducts.Rows.Count != 0)
+            if (gridProducts != null && gridProducts.DataSource != null && gridProducts.Rows.Count != 0 && gridHelper?.GetSelectedRow() != null)
             {
                 string code = gridHelper!.GetSelectedRow()!.Cells["ProductID"].Value!.ToString()!;
                 string upc = gridHelper.GetSelectedRow()!.Cells["UPC"].Value!.ToString()!;
