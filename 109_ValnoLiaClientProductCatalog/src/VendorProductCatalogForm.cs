@@ -43,6 +43,11 @@ namespace ValnoLia.Client.ProductCatalog
         private ComboBox cmbCategory;
         private Infragistics.Win.Misc.UltraButton ubtnPicture;
         private readonly VendorProductCatalog _vendorProductCatalog;
+        private readonly object searchLock = new object();
+        private int searchGeneration;
+        private int searchTicket;
+        private string searchQuery;
+        private string searchCategory;
         private VendorProductCatalogForm()
         {
             InitializeComponent();
@@ -400,7 +405,13 @@ namespace ValnoLia.Client.ProductCatalog
         {
             // The previous download is stopped before its rows are cleared, so pages from the old
             // query do not keep arriving. On the first search no controller exists yet.
-            if (downloadProductcontroler != null) downloadProductcontroler.Stop();
+            lock (searchLock)
+            {
+                if (downloadProductcontroler != null) downloadProductcontroler.Stop();
+                searchGeneration++;
+                searchQuery = ctrlSearchQuery.Text.Replace("*", "");
+                searchCategory = this.cmbCategory.Text;
+            }
             //clear the search result
             ctrlRecordCount.Text = "0";
             dataSourceVendorProductCatalog.VendorProduct.Rows.Clear();
@@ -414,36 +425,47 @@ namespace ValnoLia.Client.ProductCatalog
         /// </summary>
         private void SearchWorkItem()
         {
-            // Runs on a thread-pool thread and reads the search box and combo from there, so the
-            // query is the text present when the delegate starts. Asterisks are removed, so the
-            // default "*" becomes an empty query.
-            string strQuery = ctrlSearchQuery.Text.Replace("*", "");
-            string strCategory = this.cmbCategory.Text;
+            // Runs on a thread-pool thread. The search box and combo are read by Search on the UI
+            // thread. Asterisks are removed, so the default "*" becomes an empty query.
+            int ticket;
+            string strQuery;
+            string strCategory;
+            lock (searchLock)
+            {
+                ticket = ++searchTicket;
+                strQuery = searchQuery;
+                strCategory = searchCategory;
+            }
             // Replaces the controller that Search may have just stopped. The close, select and
             // double-click paths always stop whichever controller is stored last.
-            downloadProductcontroler = _vendorProductCatalog.DownloadProductBy(strQuery, strCategory);
-            downloadProductcontroler.ProductPageLoad += OnPageLoad;
-            downloadProductcontroler.Start();
+            DownloadProductControler controler = _vendorProductCatalog.DownloadProductBy(strQuery, strCategory);
+            lock (searchLock)
+            {
+                if (ticket != searchGeneration) return;
+                downloadProductcontroler = controler;
+                controler.ProductPageLoad += OnPageLoad;
+                controler.Start();
+            }
             // Blocks this worker until the controller signals completion, so the page handler
             // stays attached for the whole download and is detached only afterwards.
-            downloadProductcontroler.WaitOne();
-            downloadProductcontroler.ProductPageLoad -= OnPageLoad;
+            controler.WaitOne();
+            controler.ProductPageLoad -= OnPageLoad;
         }
         //search result handler
         private void OnPageLoad(object sender, DownloadProductControler.ProductPageLoadEventArgs pageLoadEventArgs)
         {
-            // Page events arrive on the download thread. Rows are built here but added to the
+            // Page events arrive on the download thread. Rows are built and added to the
             // bound table only on the UI thread through Invoke, because the grid is bound to that
             // table.
             AddProductsHandler dlg = AddProducts;
-            VendorProductCatalogSchema.VendorProductRow[] lstProducts = Convert(pageLoadEventArgs.ProductItems);
+            var items = pageLoadEventArgs.ProductItems;
             //add the product to the grid
             try
             {
                 // Invoke throws once the form's handle is gone, for example after closing during a
                 // download. The empty catch drops that page, along with any other failure from
                 // AddProducts.
-                Invoke(dlg, new object[] { lstProducts });
+                Invoke(new MethodInvoker(() => dlg(Convert(items))));
             }
             catch
             { }
@@ -579,9 +601,8 @@ namespace ValnoLia.Client.ProductCatalog
                 VendorProductCatalogSchema.VendorProductRow productRow = GetSelectedRow();
                 if (productRow != null)
                 {
-                    // The download is stopped before the selection is handed back. Here the
-                    // controller is used without a null check, unlike in the Closing handler.
-                    downloadProductcontroler.Stop();
+                    // The download is stopped before the selection is handed back.
+                    if (downloadProductcontroler != null) downloadProductcontroler.Stop();
                     OnProductSelected(productRow);
                     Close();
                 }
@@ -593,21 +614,21 @@ namespace ValnoLia.Client.ProductCatalog
             // The value list created in the designer is reused. It maps InventoryType codes 1, 2
             // and 3 to display names, and values outside that range show unmapped.
             ValueList list1 = ctrlProductListGrid.DisplayLayout.ValueLists[0];
-            ValueListItem item1 = new ValueListItem();
-            item1.DataValue = 1;
-            item1.DisplayText = "Standard";
-            list1.ValueListItems.Add(item1);
-            ValueListItem item2 = new ValueListItem();
-            item2.DataValue = 2;
-            item2.DisplayText = "Serial";
-            list1.ValueListItems.Add(item2);
-            ValueListItem item3 = new ValueListItem();
-            item3.DataValue = 3;
-            item3.DisplayText = "Non-Inventory";
-            list1.ValueListItems.Add(item3);
-            // The same list is added to the collection again. Index 0 still refers to the
-            // populated list.
-            ctrlProductListGrid.DisplayLayout.ValueLists.Add(list1);
+            if (list1.ValueListItems.Count == 0)
+            {
+                ValueListItem item1 = new ValueListItem();
+                item1.DataValue = 1;
+                item1.DisplayText = "Standard";
+                list1.ValueListItems.Add(item1);
+                ValueListItem item2 = new ValueListItem();
+                item2.DataValue = 2;
+                item2.DisplayText = "Serial";
+                list1.ValueListItems.Add(item2);
+                ValueListItem item3 = new ValueListItem();
+                item3.DataValue = 3;
+                item3.DisplayText = "Non-Inventory";
+                list1.ValueListItems.Add(item3);
+            }
             e.Layout.Bands[0].Columns["InventoryType"].ValueList = ctrlProductListGrid.DisplayLayout.ValueLists[0];
             // This is a custom format string, so the output has a literal "$" and two decimals.
             // For example, 1234.5 shows as $1234.50.
@@ -647,7 +668,7 @@ namespace ValnoLia.Client.ProductCatalog
             VendorProductCatalogSchema.VendorProductRow row = GetSelectedRow();
             if (row != null)
             {
-                downloadProductcontroler.Stop();
+                if (downloadProductcontroler != null) downloadProductcontroler.Stop();
                 OnProductSelected(row);
                 Close();
             }
