@@ -96,7 +96,7 @@ namespace ValnoLia.Client.ProductCatalog.Vendor_Product_Catalog
 			{				
 				if( _finished != null )
 				{
-					_finished.Reset();
+					_finished.Set();
 				}
 			}
 		}		
