@@ -11,6 +11,8 @@ namespace ValnoLia.Client.TradeIn.UI.FRU
     /// </summary>
     class CancelService : FRUProcessServiceBase
     {
+        private bool closeConfirmed;
+
         protected override void OnInitialized()
         {
             Screen.FormClosing += new FormClosingEventHandler(Screen_FormClosing);
@@ -27,8 +29,10 @@ namespace ValnoLia.Client.TradeIn.UI.FRU
                     if (MessageBox.Show(Resources.ExitConformation, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No)
                         return;
 
+                closeConfirmed = true;
                 Screen.DialogResult = DialogResult.Cancel;
                 Screen.Close();               
+                closeConfirmed = false;
             }
             catch
             {
@@ -50,7 +54,7 @@ namespace ValnoLia.Client.TradeIn.UI.FRU
         {
             // Closing with OK never prompts. Any other close, including the window's close box,
             // asks first when there are unsaved changes.
-            if (Screen.DialogResult != DialogResult.OK)
+            if (Screen.DialogResult != DialogResult.OK && !closeConfirmed)
                 if (Document.IsChanged)
                     if (MessageBox.Show(Resources.ExitConformation, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No)
                     {
