@@ -308,11 +308,15 @@ namespace ValnoLia.Client.TradeIn.UI.FRU
 		/// </summary>
 		private UnlinkResult UnlinkSim(ProductDescription sim)
         {
-			FRUUnlinkDialog f = new FRUUnlinkDialog();
-			f.MdiParent = null;
-			f.labelModel.Text = string.Format(f.labelModel.Text, sim.Serial, sim.ShortDescription);
+			DialogResult result;
+			using (FRUUnlinkDialog f = new FRUUnlinkDialog())
+			{
+				f.MdiParent = null;
+				f.labelModel.Text = string.Format(f.labelModel.Text, sim.Serial, sim.ShortDescription);
+				result = f.ShowDialog(Screen);
+			}
 
-			switch (f.ShowDialog(Screen))
+			switch (result)
             {
 				case DialogResult.OK:
 					return UnlinkResult.SellTogether;
@@ -355,7 +359,15 @@ namespace ValnoLia.Client.TradeIn.UI.FRU
 			_dataRow = null;
 			// The viewer is shown with no owner, and _dataRow is filled only if a serial is
 			// selected before the dialog closes.
-			page.ShowDialog();
+			try
+			{
+				page.ShowDialog();
+			}
+			finally
+			{
+				page.OnSelectSerialItemEvent -= Viewer_OnSelectSerialItemEvent;
+				page.Dispose();
+			}
 			
 			if (_dataRow == null || _dataRow.Length == 0)
 				return null;
