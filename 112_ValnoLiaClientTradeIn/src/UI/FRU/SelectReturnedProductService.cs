@@ -151,6 +151,9 @@ namespace ValnoLia.Client.TradeIn.UI.FRU
 				returnP = new ProductDescription(product);
 
 				returnP.Serial = Screen.textEditorReturnedESNIMEI.Text;
+
+				if (!CheckForDuplicate(returnP))
+					return;
 			}
 
 			Document.ProductReturn = returnP;
