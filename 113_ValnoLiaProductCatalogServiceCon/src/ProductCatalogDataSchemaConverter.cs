@@ -36,9 +36,6 @@ namespace ValnoLia.ProductCatalogService.Contract
                 newProductRow.Price = prod.SalePrice;
                 newProductRow.ReasonCodeId = Guid.Empty;
                 newProductRow.GradeCodeId = 0;
-                // This later assignment overrides the ProductCost set above, so every converted
-                // row leaves with Cost equal to zero.
-                newProductRow.Cost = 0;
                 newProductRow.Rest = 0;
                 newProductRow.TaxValue = 0;
                 newProductRow.Serial = prod.Serial;
