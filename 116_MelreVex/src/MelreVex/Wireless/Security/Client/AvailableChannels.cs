@@ -36,8 +36,9 @@ namespace MelreVex.Wireless.Security.Client
                     {
                         if (_global == null)
                         {
-                            _global = new AvailableChannels();
-                            _global.Configure();
+                            AvailableChannels channels = new AvailableChannels();
+                            channels.Configure();
+                            _global = channels;
                         }
                     }
                 }
