@@ -227,7 +227,10 @@ namespace MelreVex.Wireless.Security.Client
 
         public RealChannel[] ToArray()
         {
-            return (RealChannel[])  new ArrayList(_registeredChannels.ToArray()).ToArray(typeof(RealChannel));
+            lock (_syncObjAccess)
+            {
+                return (RealChannel[])  new ArrayList(_registeredChannels.ToArray()).ToArray(typeof(RealChannel));
+            }
         }
 
         public void Clear()
@@ -369,7 +372,11 @@ namespace MelreVex.Wireless.Security.Client
             // A snapshot of the channels that are in service. If all are marked down, the loop
             // does nothing and the call ends as ServerIsUnavailable, which also arms the re-enable
             // timer.
-            List<RealChannel> availableChannels = _registeredChannels.Where(rc => rc.IsAvailable).ToList();
+            List<RealChannel> availableChannels;
+            lock (_syncObjAccess)
+            {
+                availableChannels = _registeredChannels.Where(rc => rc.IsAvailable).ToList();
+            }
             bool requestDone = false;
             IMethodReturnMessage returnMethodMessage = null;
             foreach (var realChannel in availableChannels)
@@ -553,9 +560,8 @@ namespace MelreVex.Wireless.Security.Client
         }
 
         /// <summary>
-        /// Raises the event only on an actual change. Handlers run asynchronously through
-        /// BeginInvoke, which works only for single-subscriber delegates; with several subscribers
-        /// it throws and the error is just traced.
+        /// Raises the event only on an actual change. Handlers run asynchronously, each subscriber
+        /// through its own BeginInvoke; an error starting them is just traced.
         /// </summary>
         private void OnConnectionStateChanged(ConnectionStateType connectionState)
         {
@@ -570,7 +576,8 @@ namespace MelreVex.Wireless.Security.Client
             {
                 try
                 {
-                    handle.BeginInvoke(this, connectionStateChangedEventArgs, null, null);
+                    foreach (ConnectionStateChangedEventHandler h in handle.GetInvocationList())
+                        h.BeginInvoke(this, connectionStateChangedEventArgs, null, null);
                 }
                 catch (Exception ex)
                 {
@@ -593,7 +600,8 @@ namespace MelreVex.Wireless.Security.Client
             {
                 try
                 {
-                    handle.BeginInvoke(this, args, null, null);
+                    foreach (ActiveChannelChangedEventHandler h in handle.GetInvocationList())
+                        h.BeginInvoke(this, args, null, null);
                 }
                 catch (Exception ex)
                 {
