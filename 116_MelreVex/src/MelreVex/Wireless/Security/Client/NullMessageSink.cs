@@ -35,7 +35,7 @@ namespace MelreVex.Wireless.Security.Client
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return typeof(NullMessageSink).GetHashCode();
         }
     }
 }
