@@ -44,6 +44,7 @@ namespace MelreVex.Wireless.Security.Client
         /// </summary>
         private RemoteServiceDescriptor FindRemoteServiceDescriptor(Type remoteServiceType)
         {
+            lock (_storage.SyncRoot)
             foreach (DictionaryEntry entry in _storage)
             {
                 var remoteServiceDescriptor = (RemoteServiceDescriptor)entry.Value;
