@@ -238,6 +238,10 @@ namespace MelreVex.Wireless.Security.Client
 				Authentificate(logonRequest);
 				PreLogon();
 				EnterDepartment(departmentID);
+				if (CurrentSessionState != SessionStateType.Loggoned)
+				{
+					return false;
+				}
 			} catch (Exception)
 			{
 				return false;
@@ -458,7 +462,10 @@ namespace MelreVex.Wireless.Security.Client
 					// StateLost is raised asynchronously through BeginInvoke. Subscribers may run
 					// after StateChanged has already fired, and their exceptions are not observed
 					// here.
-					connectStateChangedMethod.BeginInvoke(this, e, null, null);
+					foreach (SessionManagerStateChangedEventHandler handler in connectStateChangedMethod.GetInvocationList())
+					{
+						handler.BeginInvoke(this, e, null, null);
+					}
 			}
 		}
 		#endregion
