@@ -32,7 +32,7 @@ namespace wireless.exchange.Configuration {
         }
 
         public override Type ComponentType {
-            get { return typeof(ConfigurationParameterType); }
+            get { return typeof(ConfigurationEnvironment); }
         }
 
         public override object GetValue(object component) {
