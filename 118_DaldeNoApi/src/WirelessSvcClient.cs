@@ -246,7 +246,7 @@ namespace DaldeNo.Api
 			{
 				if (cacheResultWithKey != null && Cache.Contains(cacheResultWithKey))
 				{
-					return Cache.Get<TResult>(cacheResultWithKey);
+					try { return Cache.Get<TResult>(cacheResultWithKey); } catch (KeyNotFoundException) { }
 				}
 				var r = clientSvc.ServiceOperation(operation);
 				if (cacheResultWithKey != null) Cache.Put(cacheResultWithKey, r);
