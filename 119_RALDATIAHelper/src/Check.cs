@@ -134,7 +134,7 @@ namespace RALDATIA.Helper
             // A unary node appears when the member is converted, e.g. () => (object)item.Id boxing
             // a value type.
             if (expression is UnaryExpression)
-                memberExpression = (MemberExpression)((UnaryExpression)expression).Operand;
+                memberExpression = ((UnaryExpression)expression).Operand as MemberExpression;
 
             else if (expression is MemberExpression)
                 memberExpression = (MemberExpression)expression;
