@@ -90,7 +90,7 @@ namespace RALDATIA.Helper {
                     }
                 }
             } else { 
-                yield return null;
+                yield break;
             }
         }
         /// <summary>
