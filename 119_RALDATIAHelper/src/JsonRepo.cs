@@ -15,6 +15,10 @@ namespace RALDATIA.Helper
             {
                 file = @"Data\Repo.jsn"; 
             }
+            if (!Path.IsPathRooted(file))
+            {
+                file = file.InExecFolder();
+            }
             repoFile = file;
 
             var fileDir = Path.GetDirectoryName(file);
