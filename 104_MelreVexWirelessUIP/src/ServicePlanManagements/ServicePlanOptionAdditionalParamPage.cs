@@ -137,7 +137,8 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
             // carrier all five fields are reset to zero or false. An option must be selected.
             if (SelectedServicePlanOption.OwnerServicePlanOptionGroup.OwnerCarrier.ReferenceNumber == "BILLPAYMENT_C30IPH")
             {
-                SelectedServicePlanOption.OfferBook_FeatureProductDependency_ComponentID = string.IsNullOrEmpty(this.ultraTextEditorComponentID.Text) ? 0 : Convert.ToInt32(this.ultraTextEditorComponentID.Value);
+                int componentID;
+                SelectedServicePlanOption.OfferBook_FeatureProductDependency_ComponentID = string.IsNullOrEmpty(this.ultraTextEditorComponentID.Text) ? 0 : (int.TryParse(this.ultraTextEditorComponentID.Text, out componentID) ? componentID : SelectedServicePlanOption.OfferBook_FeatureProductDependency_ComponentID);
                 // Feature type is written only when an item is picked; otherwise the stored ID is
                 // left unchanged.
                 if (featureTypeComboBox.SelectedItem != null)
