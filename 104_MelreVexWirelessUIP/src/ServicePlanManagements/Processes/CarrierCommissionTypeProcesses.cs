@@ -106,6 +106,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
                     (state as CarrierCommissionTypeDictionary).OwnerCarrier
                    );
             }
+            dialogForm.Dispose();
         }
         #endregion
         #region Mark Active/Inactive
