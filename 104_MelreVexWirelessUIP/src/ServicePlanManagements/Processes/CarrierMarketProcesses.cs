@@ -86,6 +86,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
 					true,
 					((CarrierMarketDictionary)state).OwnerCarrier);
 			}
+			form.Dispose();
 		}
 		#endregion
 		#region MarkActive Method
@@ -332,6 +333,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
 			{
 				CarrierMarketDictionary.Modify(market, form.ReferenceNumber, form.ObjectName);
 			}
+			form.Dispose();
 		}
 		#endregion
 	}
