@@ -88,6 +88,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
 			{
 				CarrierDictionary.CreateNew(form.ObjectName, form.ReferenceNumber, true);
 			}
+			form.Dispose();
 		}
 		#endregion
 		#region MarkActive Method
