@@ -30,6 +30,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Processes
 				// form.
 				cd.CreateNew(form.ObjectName, true);
 			}
+			form.Dispose();
 		}
 
 		public static void Delete(object state)
