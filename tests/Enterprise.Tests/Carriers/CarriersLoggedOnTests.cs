@@ -102,6 +102,32 @@ namespace Enterprise.Tests.Carriers
             Assert.Equal(new object[] { plan.Identity, "Unlimited Talk", 39.50m }, new object[] { copy.Identity, copy.ServicePlanName, copy.MonthlyFee });
         }
 
+        [Fact]
+        public void AContractTypeIsDeletedAfterANoteRuleWas()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowCarriers"))
+            {
+                var form = opened.Windows.OfType<CarriersForm>().Single();
+                var tree = Screens.Field<CarrierTreeViewControlBase>(form, "CarriersTree").TreeControl;
+                using (Screens.While(() => tree.Nodes[0].Nodes[0].Selected = true))
+                {
+                }
+                // A note rule of the carrier deleted on screen, not yet saved.
+                var notes = (System.Data.DataTable)Screens.Field<CarrierGridControlBase>(form, "ActNoteRulesGrid").GridControl.DataSource;
+                var rule = notes.NewRow();
+                rule["ContractTypeId"] = -1;
+                notes.Rows.Add(rule);
+                notes.AcceptChanges();
+                rule.Delete();
+                // Then a contract type deleted: no rule uses it, so nothing stops it.
+                var postpaid = Screens.Field<CarrierGridControlBase>(form, "ContractTypesGrid").GridControl.Rows.Cast<UltraGridRow>().Single(r => "Postpaid".Equals(r.Cells["Name"].Value));
+                var arguments = new object[] { postpaid, true };
+                Screens.Call(form, "ContractTypesGrid_OnBeforeDelete", arguments);
+                Assert.False((bool)arguments[1]);
+            }
+        }
+
         static object[] Cells(Form form, string grid, string column)
         {
             return Screens.Field<CarrierGridControlBase>(form, grid).GridControl.Rows.Cast<UltraGridRow>().Select(r => r.Cells[column].Value).ToArray();
