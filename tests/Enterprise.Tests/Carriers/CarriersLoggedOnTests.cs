@@ -128,6 +128,15 @@ namespace Enterprise.Tests.Carriers
             }
         }
 
+        [Fact]
+        public void CreatingAContractTypeAsksTheCreateConfirmation()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var alpha = ServicePlanManager.Instance.GetCarriers().Single(c => c.Name == "Alpha Wireless");
+            using (var asked = Screens.While(() => CarrierContractTypeProcesses.CreateNew(alpha.ContractTypes)))
+                Assert.Contains("Createnew confirmation.", Assert.Single(asked.Dialogs));
+        }
+
         static object[] Cells(Form form, string grid, string column)
         {
             return Screens.Field<CarrierGridControlBase>(form, grid).GridControl.Rows.Cast<UltraGridRow>().Select(r => r.Cells[column].Value).ToArray();
