@@ -335,7 +335,10 @@ namespace ValnoLia.Client.PhoneChooser
                 // loading finishes. Otherwise they are built now, and a null dataset makes the
                 // handler return early.
                 if (DataProvider.dataset != null && DataProvider.dataset.BusinessAddressBook.Rows.Count == 0)
+                {
+                    DataProvider.OnManufacturerFinishedEvent -= DataProvider_OnManufacturerFinishedEvent;
                     DataProvider.OnManufacturerFinishedEvent += DataProvider_OnManufacturerFinishedEvent;
+                }
                 else
                     DataProvider_OnManufacturerFinishedEvent(null, EventArgs.Empty);
 
