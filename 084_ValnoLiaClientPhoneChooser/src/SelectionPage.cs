@@ -326,7 +326,7 @@ namespace ValnoLia.Client.PhoneChooser
                 cmbCarrier.DisplayMember = "Name";
                 cmbCarrier.ValueMember = "Identity";
                 cmbCarrier.DataBind();
-                cmbCarrier.Value = CurrentItem.CurrentCarrier;
+                cmbCarrier.Value = CurrentItem.CurrentCarrier == null ? null : (object)CurrentItem.CurrentCarrier.Identity;
 
                 Price = CurrentItem.FilterPrice;
 
