@@ -59,5 +59,20 @@ namespace Enterprise.Tests.Customers
                 Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        // Clear on the selection page resets the item: the fields bound to its sale price, plan,
+        // term and contract type are told, so they do not keep showing the earlier phone's values.
+        [Fact]
+        public void ResettingTheItemTellsItsBoundFields()
+        {
+            var item = (CurrentItem)Activator.CreateInstance(typeof(CurrentItem), true);
+            item.SalePrice = "$10.00";
+            item.ServicePlan = item.Term = item.ContractType = "x";
+            var told = new System.Collections.Generic.List<string>();
+            item.PropertyChanged += (sender, e) => told.Add(e.PropertyName);
+            item.Reset();
+            foreach (var name in new[] { "SalePrice", "ServicePlan", "Term", "ContractType" })
+                Assert.Contains(name, told);
+        }
     }
 }
