@@ -74,5 +74,19 @@ namespace Enterprise.Tests.Customers
             foreach (var name in new[] { "SalePrice", "ServicePlan", "Term", "ContractType" })
                 Assert.Contains(name, told);
         }
+
+        // The results' page picker offers the pages of the last search only: after a search of
+        // three pages, one that finds nothing leaves no page to pick.
+        [Fact]
+        public void ThePagePickerOffersNoPageWhenNothingIsFound()
+        {
+            using (var pager = new PagerControl())
+            {
+                Set(pager, "PageCount", 3);
+                Set(pager, "PageCount", 0);
+                var pages = (Infragistics.Win.UltraWinEditors.UltraComboEditor)typeof(PagerControl).GetField("cmbPages", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pager);
+                Assert.Equal(0, pages.Items.Count);
+            }
+        }
     }
 }
