@@ -134,15 +134,15 @@ namespace ValnoLia.Client.QBIntegration
                 {
                     COAService.Instance.ServiceOperation(o => o.SaveAccountMapping(request));
                 }
+                // The queue is emptied only when the service call succeeded, so a failed group
+                // stays queued for a later save.
+                this.sysInvAccountsID.Clear();
             }
             catch (Exception ex)
             {
                 WorkspaceCore.HandleException(ex);
             }
 
-            // The queue is emptied whether or not the service call succeeded, so a failed group
-            // will not be retried by a later save.
-            this.sysInvAccountsID.Clear();
             // The same request object is reused for the next group. Clear drops the previous
             // group's rows so they are not sent twice.
             request.Clear();
@@ -169,13 +169,13 @@ namespace ValnoLia.Client.QBIntegration
                 {
                     COAService.Instance.ServiceOperation(o => o.SaveAccountMapping(request));
                 }
+                this.sysNonInvAccountsID.Clear();
             }
             catch (Exception ex)
             {
                 WorkspaceCore.HandleException(ex);
             }
 
-            this.sysNonInvAccountsID.Clear();
             request.Clear();
             foreach (ConfigAccountsSchema.ConfigAccountsRow row in this.dsGiftCards.ConfigAccounts)
             {
@@ -200,13 +200,13 @@ namespace ValnoLia.Client.QBIntegration
                 {
                     COAService.Instance.ServiceOperation(o => o.SaveAccountMapping(request));
                 }
+                this.sysGiftAccountsID.Clear();
             }
             catch (Exception ex)
             {
                 WorkspaceCore.HandleException(ex);
             }
 
-            this.sysGiftAccountsID.Clear();
             request.Clear();
             foreach (ConfigAccountsSchema.ConfigAccountsRow row in this.dsActSale.ConfigAccounts)
             {
@@ -231,13 +231,13 @@ namespace ValnoLia.Client.QBIntegration
                 {
                     COAService.Instance.ServiceOperation(o => o.SaveAccountMapping(request));
                 }
+                this.sysActSaleAccountsID.Clear();
             }
             catch (Exception ex)
             {
                 WorkspaceCore.HandleException(ex);
             }
 
-            this.sysActSaleAccountsID.Clear();
             // The current hidden text becomes the new baseline, so the next edit flips it relative
             // to the saved state.
             this.cashText = this.txtProduct.Text;
