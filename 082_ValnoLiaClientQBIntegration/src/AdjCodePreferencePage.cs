@@ -599,7 +599,7 @@ namespace ValnoLia.Client.QBIntegration
                 }
                 // Add and subtract mappings go out in two separate service calls. A failure in the
                 // first is reported and the second is still attempted. Each change list is cleared
-                // whether or not its call succeeded.
+                // only when its call succeeded.
                 try
                 {
                     if (0 < schema.ConfigAccountsModify.Count)
@@ -608,12 +608,12 @@ namespace ValnoLia.Client.QBIntegration
                             o.SaveAccountMapping(schema);
                         });
                     }
+                    this.sysAddAccountsID.Clear();
                 }
                 catch (Exception exception)
                 {
                     WorkspaceCore.HandleException(exception);
                 }
-                this.sysAddAccountsID.Clear();
                 // The same schema instance is reused for the subtract rows, so it has to be
                 // emptied first. Without this, the add rows would be sent a second time.
                 schema.Clear();
@@ -657,12 +657,12 @@ namespace ValnoLia.Client.QBIntegration
                             o.SaveAccountMapping(schema);
                         });
                     }
+                    this.sysSubAccountsID.Clear();
                 }
                 catch (Exception exception2)
                 {
                     WorkspaceCore.HandleException(exception2);
                 }
-                this.sysSubAccountsID.Clear();
                 // Resetting the cache after saving means the next selection flips the marker again
                 // from the saved value.
                 this.cashText = this.txtAdj.Text;
