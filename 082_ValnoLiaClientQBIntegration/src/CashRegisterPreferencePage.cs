@@ -118,14 +118,14 @@ namespace ValnoLia.Client.QBIntegration
             o.SaveAccountMapping(schema);
           });
         }
+        // The pending list is cleared only when the service call succeeded, so a failed save is
+        // offered again on the next page or context change.
+        this.sysAccountsID.Clear();
       }
       catch (Exception ex)
       {
         WorkspaceCore.HandleException(ex);
       }
-      // The pending list is cleared even when the service call failed, so a failed save is not
-      // offered again on the next page or context change.
-      this.sysAccountsID.Clear();
       this.cashText = this.txtCashRegister.Text;
     } 
     #endregion
