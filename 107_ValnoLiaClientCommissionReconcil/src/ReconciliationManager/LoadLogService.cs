@@ -79,7 +79,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager.ReconciliationManager
                 {
                     // Sizes each column to fit the rows that are visible, not all rows.
                     grid.DisplayLayout.Bands[0].Columns[i].AutoSizeMode = Infragistics.Win.UltraWinGrid.ColumnAutoSizeMode.VisibleRows;
-                    grid.DisplayLayout.Bands[0].Columns[i].PerformAutoResize(Infragistics.Win.UltraWinGrid.PerformAutoSizeType.None);
+                    grid.DisplayLayout.Bands[0].Columns[i].PerformAutoResize(Infragistics.Win.UltraWinGrid.PerformAutoSizeType.VisibleRows);
                 }
 
             }
