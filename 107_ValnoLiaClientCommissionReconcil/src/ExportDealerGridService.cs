@@ -27,6 +27,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
                 // The whole dealer grid is exported, since no column list is given.
                 ExportExcel(dlg.FileName, Editor.gridUnmatchedDealer, null);
             }
+            dlg.Dispose();
         }
     }
 
@@ -42,6 +43,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
                 // The whole matched grid is exported, since no column list is given.
                 ExportExcel(dlg.FileName, Editor.gridMatched, null);
             }
+            dlg.Dispose();
         }
     }
 
@@ -62,6 +64,7 @@ namespace ValnoLia.Client.CommissionReconciliationManager
                 var lst = new List<string>() { "Action", "ProductTypeName", "CommissionTypeName", "MobileNumber", "CustomerName", "ESN", "SIM", "CarrierPlanCode", "Account", "ServiceStateDate", "PaymentAmount", "CancelDate", "ReactivationDate", "CarrierNote", "DealerCode" };
                 ExportExcel(dlg.FileName, Editor.gridUnmatchedCarrier, lst);
             }
+            dlg.Dispose();
         }
     }
 }
