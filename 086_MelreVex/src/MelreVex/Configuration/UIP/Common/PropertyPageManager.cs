@@ -200,10 +200,11 @@ namespace MelreVex.Configuration.UIP.Common
                     return currentScopes;
                 }
                 ClearPages();
-                // The empty node clears the pages but is not stored as the previous node, so the
-                // old node would not match later and is rebuilt.
+                // The empty node clears the pages and is stored as the previous node, so the
+                // old node does not match later and is rebuilt.
                 if (ConfigurationNode.Empty.Equals(cfgNode))
                 {
+                    _previusNode = cfgNode;
                     return currentScopes;
                 }
 
