@@ -18,7 +18,8 @@ namespace MelreVex.Wireless.Security.Client
             var handler = LengthChanged;
             if (handler != null)
             {
-                handler.BeginInvoke(this, new EventArgs(), null, null);
+                foreach (EventHandler h in handler.GetInvocationList())
+                    h.BeginInvoke(this, new EventArgs(), null, null);
             }
         }
 
