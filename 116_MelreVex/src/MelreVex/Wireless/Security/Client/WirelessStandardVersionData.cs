@@ -78,7 +78,7 @@ namespace MelreVex.Wireless.Security.Client
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return typeof(NullWirelessStandardVersionData).GetHashCode();
 		}
 	}
 }
