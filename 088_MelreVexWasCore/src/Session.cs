@@ -395,7 +395,7 @@ namespace MelreVex.Was.Core
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return typeof(NullSession).GetHashCode();
         }
     }
 
