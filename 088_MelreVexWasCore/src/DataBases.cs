@@ -350,7 +350,7 @@ namespace MelreVex.Was.Core
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return typeof(NullWirelessConsumnerItem).GetHashCode();
         }
         public override bool Equals(object obj)
         {
