@@ -48,6 +48,14 @@ namespace Enterprise.Tests.Server
             Assert.False(found.ContainsKey("Client.Ping"));
         }
 
+        // An account of a later two-part version (9.1, not below 8.7) signs in with the
+        // authentication service's version record, not the old record 0.
+        [Fact]
+        public void ALaterVersionTakesTheAuthenticationServiceVersion()
+        {
+            Assert.Equal(WirelessVersionItem.AUTHENTICATION_SERVICE_VERSION, WasCore.Start().AuthenticationVersion("9.1"));
+        }
+
         [Fact]
         public void ARefusalReachesTheClientAsItsException()
         {
@@ -122,6 +130,22 @@ namespace Enterprise.Tests.Server
                 { "AccessToken", restored.AccessTokeIdentityServer },
                 { "SessionId", restored.SessionId },
             };
+        }
+
+        // The version record an account of this version signs in with (its version as record 90,
+        // beside the authentication service's record).
+        public int AuthenticationVersion(string version)
+        {
+            Execute("REPLACE INTO was_Version (ID, VersionValue, Information) VALUES (90, @Value, 'tests'), (-1, NULL, 'tests')", "@Value", version);
+            try
+            {
+                return WirelessConsumerItem.Create("v90", "was", "127.0.0.1", "v90", null, 1, 90, false, 1, null, "English", "en-US", false)
+                    .AuthenticationServiceVersion.Id;
+            }
+            finally
+            {
+                Execute("DELETE FROM was_Version WHERE ID IN (90, -1)");
+            }
         }
 
         public Dictionary<string, string> ServerParams(string timeOut)
