@@ -753,8 +753,10 @@ namespace MelreVex.Wireless.Client.Sales
 
         private void buttonHardwareSetup_Click(object sender, EventArgs e)
         {
-            ConfigurationScreenForm frm = new ConfigurationScreenForm(1);
-            frm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
+            using (ConfigurationScreenForm frm = new ConfigurationScreenForm(1))
+            {
+                frm.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm);
+            }
         }
 
         private void RestartSpooler()
