@@ -111,10 +111,11 @@ namespace ValnoLia.Client.IngenicoApi.Cryptography
             }
             catch (Exception ex)
             {
-                // Errors are only printed; callers get no exception and may be left with partial
-                // or missing files.
+                // Errors are printed and then passed on to the caller; partial or missing files
+                // may remain.
                 Console.WriteLine($"Exception generating a new key pair! More info:");
                 Console.WriteLine(ex.Message);
+                throw;
             }
             finally
             {
