@@ -241,7 +241,7 @@ namespace ValnoLia.Client.IngenicoApi
             // Leaves a 1-pixel margin on each side: a 500-wide box gives a target of 498, and the
             // +1 below moves points off the edge.
             float scale = _bounds.Width / (float)(sigWidth - 2);
-            if (_bounds.Height / (float)sigHeight > scale)
+            if (_bounds.Height / (float)(sigHeight - 2) > scale)
             {
                 scale = _bounds.Height / (float)(sigHeight - 2);
             }
