@@ -309,7 +309,7 @@ namespace ValnoLia.Client.IngenicoECR
         {
             // Find ratio.
             float ratio = (float)bounds.Width / (float)(sig_width - 2);
-            if ((float)bounds.Height / (float)sig_height > ratio)
+            if ((float)bounds.Height / (float)(sig_height - 2) > ratio)
             {
                 ratio = (float)bounds.Height / (float)(sig_height - 2);
             }
