@@ -110,10 +110,10 @@ namespace MelreVex.Wireless.Client.Cryptography
             }
             catch (Exception ex)
             {
-                // Failures are only printed and not rethrown, so a caller cannot tell whether
-                // files were written.
+                // Failures are printed and then rethrown; partial or missing files may remain.
                 Console.WriteLine("Exception generating a new key pair! More info:");
                 Console.WriteLine(ex.Message);
+                throw;
             }
             finally
             {
