@@ -64,7 +64,7 @@ namespace RALDATIA.Helper {
                     }
                 }
             } else { 
-                yield return null;
+                yield break;
             }
         }
 
