@@ -194,7 +194,7 @@ namespace DaldeNo.Api
 			}
 			else
 			{
-				clientSvc = Cache.Get<WcfClient<TContract>>(cacheKey);
+				try { clientSvc = Cache.Get<WcfClient<TContract>>(cacheKey); } catch (KeyNotFoundException) { clientSvc = new WirelessSvcClient<TContract>(url).clientSvc; }
 			}
 		}
 
@@ -230,7 +230,7 @@ namespace DaldeNo.Api
 			}
 			else
 			{
-				clientSvc = Cache.Get<WcfClient<TContract>>(cacheKey);
+				try { clientSvc = Cache.Get<WcfClient<TContract>>(cacheKey); } catch (KeyNotFoundException) { clientSvc = new WirelessSvcClient<TContract>(url, sessionId, lang, ci, null, null, null).clientSvc; }
 			}
 
 			this.onOperationError = onOperationError;
