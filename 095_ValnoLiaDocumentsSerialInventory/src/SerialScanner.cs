@@ -213,6 +213,8 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 
             if (toReturn == DialogResult.OK)
                 serials.Merge(driver.Serials);
+
+            screen.Dispose();
             return toReturn;
         }
 
