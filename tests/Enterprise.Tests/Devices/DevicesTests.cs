@@ -180,6 +180,31 @@ namespace Enterprise.Tests.Devices
             });
         }
 
+        // J117: the Ingenico RBA pin pad let go by the register and taken again (its driver connects
+        // again) still starts a payment and reads the swiped card.
+        [Fact]
+        public void IngenicoPinPadReadsASwipedCardAfterReconnecting()
+        {
+            WithPinPad("Ingenico iSC250", "USB", "<ID>6</ID><USBVendorId>2965</USBVendorId><USBProductId>144</USBProductId>", () =>
+            {
+                using (var pad = new RbaPad(2965, 144))
+                {
+                    Assert.IsType<IngenicoPinPad>(PinPadDirector.AcquirePinPad());
+                    PinPadDirector.ReleasePinPad();
+                    PinPadDirector.DisconnectPinPad();
+                    var pinPad = Assert.IsType<IngenicoPinPad>(PinPadDirector.AcquirePinPad());
+                    Assert.Equal((int)ClientResults.StatusReady, pinPad.StatusID);
+                    pinPad.Amount = 12.50m;
+                    pinPad.SwipeCard(CardPaymentType.Credit, false, false, false, false);
+                    Until(() => pad.Got("01."));
+                    pad.Swipe("B4111111111111111^DOE/JANE^2704101000000000000", "4111111111111111=27041010000000000");
+                    Until(() => pinPad.CardNumber == "4111111111111111");
+                    PinPadDirector.ReleasePinPad();
+                    PinPadDirector.DisconnectPinPad();
+                }
+            });
+        }
+
         // J118: the Ingenico ECR terminal on USB (the i6580, which no part makes yet: the test makes
         // it as a pin pad driver would) connects to the pad found by its USB ids, a credit sale
         // starts on the pad, and the swiped card's tracks come back to the register. With no pad
