@@ -366,6 +366,32 @@ namespace Enterprise.Tests.Sales
             }
         }
 
+        // J24: the Flow handset's IMEI typed in the serial window, which is then closed without its
+        // OK: the handset is not rung up.
+        [Fact]
+        public void AHandsetIsNotSoldWhenItsSerialWindowIsClosed()
+        {
+            Terminal();
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            using (var opened = Screens.Fire("ShowCashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                var shown = Screens.While(() => Call(register, "customerPanelN_OnScanned", "SF2401", null), dialog =>
+                {
+                    if (!(dialog is ValnoLia.Documents.SerialInventoryScanner.SerialScannerScreen scanner))
+                        return false;
+                    dialog.BeginInvoke(new System.Action(() =>
+                    {
+                        ((System.Data.DataTable)scanner.Grid.DataSource).Rows[0]["Serial"] = "356000000002401";
+                        scanner.Close();
+                    }));
+                    return true;
+                });
+                Assert.Equal("SerialScannerScreen", Assert.Single(shown.Dialogs).Split(':')[0].Split('.').Last());
+                Assert.DoesNotContain(register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>(), i => i.ProductID == 2401);
+            }
+        }
+
         // J43: the register's Drop Cash puts 20 into the open drawer: its batch records the DROP,
         // and the drawer's cash (the closing's system amount) counts it.
         [Fact]
