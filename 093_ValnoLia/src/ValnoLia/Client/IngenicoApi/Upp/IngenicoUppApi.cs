@@ -55,6 +55,10 @@ namespace ValnoLia.Client.IngenicoApi.Upp
         private readonly float _comStopBits;
         private readonly int _comDataBits;
         private readonly int _comWriteReadTimeout;
+        private readonly CardDataReceived _cardDataReceived;
+        private readonly TransactionCanceled _canceled;
+        private readonly SignatureReceived _signatureReceived;
+        private readonly DeviceStatusChanged _statusChanged;
 
         private bool _cvmModification;
         private int _amountOfCommandRepeat = 1;
@@ -83,6 +87,10 @@ namespace ValnoLia.Client.IngenicoApi.Upp
             OnCancel += canceled;
             OnSignatureReceived += signatureReceived;
             OnDeviceStatusChange += statusChanged;
+            _cardDataReceived = cardDataReceived;
+            _canceled = canceled;
+            _signatureReceived = signatureReceived;
+            _statusChanged = statusChanged;
 
             _commandQueue = new Queue<byte[]>();
 
@@ -131,6 +139,11 @@ namespace ValnoLia.Client.IngenicoApi.Upp
                     return false;
                 }
 
+                if (ResponseWaitHandle == null)
+                {
+                    ResponseWaitHandle = new EventWaitHandle(false, EventResetMode.ManualReset);
+                }
+
                 if (_queueWaitHandle == null)
                 {
                     _queueWaitHandle = new EventWaitHandle(true, EventResetMode.AutoReset);
@@ -139,6 +152,10 @@ namespace ValnoLia.Client.IngenicoApi.Upp
                 if (_onlineWaitHandle == null)
                 {
                     _onlineWaitHandle = new EventWaitHandle(false, EventResetMode.ManualReset);
+                    OnCardDataReceived += _cardDataReceived;
+                    OnCancel += _canceled;
+                    OnSignatureReceived += _signatureReceived;
+                    OnDeviceStatusChange += _statusChanged;
                 }
 
                 Port = new CommunicationPort(ValnoLia.Client.IngenicoApi.Interfaces.CommunicationPortType.ComPort, new TransactionCanceled(OnCancelEvent),
