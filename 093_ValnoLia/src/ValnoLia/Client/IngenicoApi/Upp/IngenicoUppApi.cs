@@ -593,7 +593,7 @@ namespace ValnoLia.Client.IngenicoApi.Upp
                 {
                     return;
                 }
-                _queueWaitHandle.WaitOne(TimeSpan.FromSeconds(3));
+                _queueWaitHandle.WaitOne(TimeSpan.Zero);
                 command = _commandQueue.Peek();
             }
             _amountOfCommandRepeat = resendLastCommand ? _amountOfCommandRepeat + 1 : 1;
