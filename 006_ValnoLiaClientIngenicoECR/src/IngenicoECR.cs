@@ -659,10 +659,9 @@ namespace ValnoLia.Client.IngenicoECR
                     return;
                 }
 
-                // Waits up to 3 s for the auto-reset handle that DeleteCommandFromTheQueue sets.
-                // It is taken while holding commandQueueSync, so enqueueing from other threads
-                // blocks for that time.
-                this.queueWaitHandle.WaitOne(TimeSpan.FromSeconds(3));
+                // Takes the auto-reset handle that DeleteCommandFromTheQueue sets, without waiting:
+                // its setter needs a lock held here.
+                this.queueWaitHandle.WaitOne(TimeSpan.Zero);
                 cmd = this.commandQueue.Peek();
             }
 
