@@ -368,7 +368,7 @@ namespace DaldeNo.Opos.Ingenico
             }
             Logger.WriteToEventLog("Bad track 2 " + Track2);
 
-            if (CheckTrack1())
+            if (CheckTrack1() && !string.IsNullOrEmpty(Track1))
             {
                 return true;
             }
