@@ -314,6 +314,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                     ((IDisposable)colenum).Dispose();
             }
 
+            int index = 0;
             foreach (ProductSerialInfo serialInfo in serialsInfo)
             {
                 UltraGridColumn column = null;
@@ -343,9 +344,8 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 
                 if (column != null)
                 {
-                    // The index is reset for every column, so each tab-stop column gets TabIndex 0
-                    // and tab order falls back to column order.
-                    int index = 0;
+                    // The index carries across columns, so each tab-stop column takes the next
+                    // TabIndex in order.
                     switch (this.Mode)
                     {
                         case ScannerMode.InStock:
