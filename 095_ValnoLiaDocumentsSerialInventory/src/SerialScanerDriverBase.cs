@@ -848,9 +848,9 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                             if (stringValue.Length < info.MinLength || stringValue.Length > info.MaxLength)
                             {
                                 string message;
-                                // Message selection keys on MinLength above 1, so the wording that
-                                // mentions both limits is used only when MinLength is at most 1.
-                                if (info.MinLength > 1)
+                                // The wording that mentions both limits is used when MinLength is
+                                // above 1.
+                                if (info.MinLength <= 1)
                                     message = string.Format(Properties.Resources.SerialLengthShouldBeShorterThanCharactersWords, info.MaxLength);
                                 else
                                     message = string.Format(Properties.Resources.SerialLengthShouldBeMoreThanAndShorterThanCharactersWords, info.MinLength, info.MaxLength);
