@@ -1008,7 +1008,10 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 screen.ProductShortDescription = description;
                 screen.NumberItems = quantity;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                ShowSerialErrorMessage(ex.Message);
+            }
         }
         #endregion
 
