@@ -356,7 +356,7 @@ namespace ValnoLia.Client.IngenicoApi
                 buffer = new byte[count];
                 port.Read(buffer, 0, count);
             }
-            catch (InvalidOperationException)
+            catch (Exception)
             {
                 return;
             }
