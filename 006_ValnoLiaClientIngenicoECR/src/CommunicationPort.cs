@@ -348,7 +348,7 @@ namespace ValnoLia.Client.IngenicoECR {
 
                 CheckBuffer = new byte[ResponseLength];
                 port.Read(CheckBuffer, 0, ResponseLength);
-            } catch (InvalidOperationException) {
+            } catch (Exception) {
                 return;
             }
 
