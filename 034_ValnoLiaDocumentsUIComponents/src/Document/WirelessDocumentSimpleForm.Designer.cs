@@ -53,7 +53,10 @@ namespace ValnoLia.Documents.UI.Components.Document
 			// Load Document
 			this.documentContainer.LoadDocument(TheDocument, string.Empty);
 			if (this.documentContainer.IsCancelled)
+			{
 				this.Close();
+				return;
+			}
 
 			
             RelocateForm();
@@ -73,7 +76,10 @@ namespace ValnoLia.Documents.UI.Components.Document
 			this.documentContainer.LoadDocument(TheDocument, string.Empty);
 
             if (this.documentContainer.IsCancelled)
+            {
                 this.Close();
+                return;
+            }
 			
 			RelocateForm();
 		}
@@ -145,7 +151,10 @@ namespace ValnoLia.Documents.UI.Components.Document
 			//Load Document
 			this.documentContainer.LoadDocument(Document, string.Empty);
 			if (this.documentContainer.IsCancelled) 
+			{
 				this.Close();
+				return;
+			}
 
 			RelocateForm();
 			this.documentContainer.Visible = true;
