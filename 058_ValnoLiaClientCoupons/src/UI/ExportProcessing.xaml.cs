@@ -230,7 +230,14 @@ namespace ValnoLia.Client.Coupons.UI
             }
 
             // This runs only after the file was written completely.
-            Sandboxer.StartExport(_reportName, _reportHeader, _fileName, Dic);
+            try
+            {
+                Sandboxer.StartExport(_reportName, _reportHeader, _fileName, Dic);
+            }
+            catch (Exception exc)
+            {
+                WirelessClient.ApplicationClient.WriteExceptionToLog(exc);
+            }
 
             ExportEnd();
         }

@@ -93,7 +93,7 @@ namespace ValnoLia.Client.Coupons.UI
 
                 Console.WriteLine("SecurityException caught:\n{0}", e.ToString());
                 CodeAccessPermission.RevertAssert();
-                Console.ReadLine();
+                throw;
             }
         }
     }
