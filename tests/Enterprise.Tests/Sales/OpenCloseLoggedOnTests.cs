@@ -225,6 +225,21 @@ namespace Enterprise.Tests.Sales
             }
         }
 
+        // J41: a count typed on a row of the closing refreshes the variance total the closing
+        // screen binds beside the manual total.
+        [Fact]
+        public void ACountTypedOnTheClosingRefreshesItsVarianceTotal()
+        {
+            var reconciles = new ValnoLia.Contract.POSClosing.ReconcileCollection();
+            var check = reconciles.Add(3, 30m, "Check", false, false);
+            var notified = new System.Collections.Generic.List<string>();
+            reconciles.Totals.PropertyChanged += (sender, e) => notified.Add(e.PropertyName);
+            reconciles.Totals.BeginTrackChanges();
+            check.ManualCount = 25.50m;
+            Assert.Equal(-4.50m, reconciles.Totals.VarianceTotal);
+            Assert.Contains("VarianceTotal", notified);
+        }
+
         private static string Values(System.Windows.Forms.Form screen, params string[] editors)
         {
             return string.Join("|", editors.Select(name => Screens.Field<UltraCurrencyEditor>(screen, name).Value.ToString("0.00")));
