@@ -61,6 +61,26 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J83: Save & Close of the offer-book categories refused (a code used twice) keeps the window open.
+        [Fact]
+        public void OfferBookCategoriesStayOpenWhenSaveAndCloseIsRefused()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.While(() => new ValnoLia.Client.Modules.OfferBookCategory.OfferBookCategoryComponent().Open()))
+            {
+                var form = opened.Windows.Single();
+                var viewer = Screens.Descendants(form).Single(c => c.GetType().Name == "OfferBookCategoryViewer");
+                var categories = (OfferBook_ProductCategorySchema)Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(viewer, "gridCategories").DataSource;
+                var added = categories.ProductCategory.NewProductCategoryRow();
+                added.CategoryCode = "PHN";
+                added.CategoryName = "Tablets";
+                categories.ProductCategory.AddProductCategoryRow(added);
+                using (var refused = Screens.While(() => Screens.Call(viewer, "buttonSaveClose_Click", null, EventArgs.Empty)))
+                    Assert.Contains(refused.Dialogs, d => d.EndsWith("Unique Category Code and Category Name are required"));
+                Assert.False(form.IsDisposed);
+            }
+        }
+
         // J84: the postpaid product catalog is exported to Excel with the carrier's rows.
         [Fact]
         public void PostpaidCatalogIsExported()
