@@ -52,6 +52,35 @@ namespace Enterprise.Tests.Products
             }
         }
 
+        // J71: a new bin removed (hidden) from the bins grid sorted by name is not saved.
+        [Fact]
+        public void BinRemovedFromTheSortedGridIsNotSaved()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.While(() => new ValnoLia.Client.BinMenuManager.BinMenuManager().ShowBinAndCodes()))
+            {
+                var form = opened.Windows.OfType<ValnoLia.Client.BinAndGradeCodes.BinAndGradeCodesForm>().Single();
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "ultraGridBins");
+                var bin = ((BinsSchema)grid.DataSource).BinDictionary.NewBinDictionaryRow();
+                bin.ID = -1;
+                bin.Name = "Dropped";
+                bin.IsActive = true;
+                bin.Description = "";
+                ((BinsSchema)grid.DataSource).BinDictionary.AddBinDictionaryRow(bin);
+                grid.DisplayLayout.Bands[0].SortedColumns.Add("Name", false);
+                grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => "Dropped".Equals(r.Cells["Name"].Value)).Hidden = true;
+                try
+                {
+                    Assert.False(form.SaveChanges());
+                    Assert.Equal(0L, WasHost.Sql("SELECT COUNT(*) FROM inv_Bins WHERE Name = 'Dropped'").Tables[0].Rows[0][0]);
+                }
+                finally
+                {
+                    WasHost.Sql("DELETE FROM inv_Bins WHERE Name = 'Dropped'");
+                }
+            }
+        }
+
         // J71: the bin transfer tool refuses to post without lines; a serial looked up in the
         // store's stock and moved to another bin posts the stock maintenance document.
         [Fact]
