@@ -432,7 +432,10 @@ namespace MelreVex.Wireless.UIP
                     if (settings.ReadOnly || !allowEdit)
                         row.Cells[i].Column.CellActivation = Activation.NoEdit;
                     else
-                        row.Cells[i].Column.CellActivation = Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
+                    {
+                        PropertyViewSettingsAttribute attr = ObjectExplorerHelper.GetPropertyViewSettingsAttribute(t, row.Cells[i].Column.Key);
+                        row.Cells[i].Column.CellActivation = (attr != null && attr.ReadOnly) ? Activation.NoEdit : Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
+                    }
                 }
             }
         }
