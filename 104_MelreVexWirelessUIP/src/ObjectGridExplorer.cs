@@ -60,6 +60,7 @@ namespace MelreVex.Wireless.UIP
         {
             if (disposing)
             {
+                UnbindIDataObject();
                 if (components != null)
                 {
                     components.Dispose();
@@ -217,6 +218,7 @@ namespace MelreVex.Wireless.UIP
 
             if (DataSource == null)
             {
+                UnbindIDataObject();
                 ultraGrid1.DataSource = null;
                 ultraGrid1.ResetDisplayLayout();
                 ultraGrid1.DisplayLayout.AutoFitColumns = true;
@@ -273,6 +275,7 @@ namespace MelreVex.Wireless.UIP
                 // Clearing the DataSource first forces a full rebind even when the property
                 // returns the same list instance. On an early return, the finally block still ends
                 // the update and the grid is left empty.
+                UnbindIDataObject();
                 ultraGrid1.DataSource = null;
 
                 if (ListMemberPropertyDescriptor == null)
@@ -311,6 +314,19 @@ namespace MelreVex.Wireless.UIP
                 {
                     ((MelreVex.Data.IDataObject)entity).StateChanged -= new MelreVex.Data.StateChangedHandler(ObjectGridExplorer_StateChanged);
                     ((MelreVex.Data.IDataObject)entity).StateChanged += new MelreVex.Data.StateChangedHandler(ObjectGridExplorer_StateChanged);
+                }
+            }
+        }
+
+        private void UnbindIDataObject()
+        {
+            IList list = ultraGrid1.DataSource as IList;
+            if (list == null) return;
+            foreach (object entity in list)
+            {
+                if (entity is MelreVex.Data.IDataObject)
+                {
+                    ((MelreVex.Data.IDataObject)entity).StateChanged -= new MelreVex.Data.StateChangedHandler(ObjectGridExplorer_StateChanged);
                 }
             }
         }
