@@ -2225,7 +2225,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 		/// </summary>
 		private void _utActionTree_AfterCollapse(object sender, Infragistics.Win.UltraWinTree.NodeEventArgs e)
 		{
-			UltraTreeNode checkNode = _utActionTree.SelectedNodes[0].Parent;
+			UltraTreeNode checkNode = _utActionTree.SelectedNodes.Count != 0 ? _utActionTree.SelectedNodes[0].Parent : null;
 
 			while (null != checkNode && checkNode != e.TreeNode)
 				checkNode = checkNode.Parent;
