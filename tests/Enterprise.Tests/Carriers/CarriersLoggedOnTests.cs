@@ -137,6 +137,25 @@ namespace Enterprise.Tests.Carriers
                 Assert.Contains("Createnew confirmation.", Assert.Single(asked.Dialogs));
         }
 
+        // A saved commission type renamed to another type's name is refused with a warning; the
+        // row stays.
+        [Fact]
+        public void DuplicateNameKeepsTheRow()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowCarriers"))
+            {
+                var form = opened.Windows.OfType<CarriersForm>().Single();
+                using (Screens.While(() => Screens.Field<CarrierTreeViewControlBase>(form, "CarriersTree").TreeControl.Nodes[0].Nodes[0].Selected = true))
+                {
+                }
+                var grid = Screens.Field<CarrierGridControlBase>(form, "CommissionTypesGrid").GridControl;
+                using (var warned = Screens.While(() => grid.Rows.Cast<UltraGridRow>().Single(r => "Spiff".Equals(r.Cells["Name"].Value)).Cells["Name"].SetValue("Activation", false)))
+                    Assert.Single(warned.Dialogs);
+                Assert.Equal(new object[] { "Activation", "Spiff" }, Cells(form, "CommissionTypesGrid", "Name"));
+            }
+        }
+
         static object[] Cells(Form form, string grid, string column)
         {
             return Screens.Field<CarrierGridControlBase>(form, grid).GridControl.Rows.Cast<UltraGridRow>().Select(r => r.Cells[column].Value).ToArray();
