@@ -73,5 +73,22 @@ namespace Enterprise.Tests.Carriers
                 Assert.Equal("North", picker.SelectedRecordsNames);
             }
         }
+
+        // Unchecking Geographical turns the picker to its stores-only list.
+        [Fact]
+        public void UncheckingGeographicalShowsStoresOnly()
+        {
+            using (var host = new Form())
+            {
+                var picker = new LocationTreeBaseControl();
+                host.Controls.Add(picker);
+                host.Show();
+                // Every store chosen (no store list is read here).
+                Set(picker, "isGlobal", true);
+                Screens.Field<CheckBox>(picker, "chkShowGeographical").Checked = false;
+                Assert.True(picker.ShowStoresOnly);
+                Assert.True(Screens.Field<CheckBox>(picker, "chkShowStoresOnly").Checked);
+            }
+        }
     }
 }
