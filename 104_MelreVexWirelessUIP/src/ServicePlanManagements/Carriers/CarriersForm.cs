@@ -290,7 +290,6 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
         /// </summary>
         private void ContractTypesGrid_BeforeCellUpdate(object sender, BeforeCellUpdateEventArgs e)
         {
-            e.Cancel = false;
             if (e.Cell.Column.Key == "IsActive")
             {
                 if (!(bool) e.NewValue)
@@ -320,7 +319,6 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
 
         private void ContractTermsGrid_BeforeCellUpdate(object sender, BeforeCellUpdateEventArgs e)
         {
-            e.Cancel = false;
             if (e.Cell.Column.Key == "IsActive")
             {
                 if (!(bool)e.NewValue)
