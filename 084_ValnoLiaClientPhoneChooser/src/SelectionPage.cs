@@ -536,13 +536,13 @@ namespace ValnoLia.Client.PhoneChooser
 
             ThreadStart searchEventHandler = () =>
             {
-                // This runs on a worker thread. In accessory mode no carrier is sent. Price -1
-                // means no limit, and an empty string means no filter for that list.
+                // This runs on a worker thread. Outside phone mode no carrier is chosen or sent.
+                // Price -1 means no limit, and an empty string means no filter for that list.
                 var found = PCService.Instance.ServiceOperation(o =>
                 {
                     return o.Search(
                         WirelessClient.ApplicationClient.GetCurrentStoreIdentity(),
-                        (ChooserMode.Accessories == CurrentItem.Mode) ? null : new int?(CurrentItem.CurrentCarrier.Identity),
+                        (ChooserMode.Phone != CurrentItem.Mode) ? null : new int?(CurrentItem.CurrentCarrier.Identity),
                         null,
                         null,
                         null,
