@@ -809,6 +809,27 @@ namespace Enterprise.Tests.Customers
             }
         }
 
+        // In the phone with accessories mode no carrier is chosen (its list is hidden): the search
+        // sends none and lists the phones.
+        [Fact]
+        public void ThePhoneWithAccessoriesSearchListsThePhones()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowPhoneChooser"))
+            {
+                var form = opened.Windows.Single(w => w.GetType().Name == "PhoneChooserForm");
+                Assert.Empty(Screens.While(() => Click(form, "btnPhoneAccessories")).Dialogs);
+                var filter = Screens.Field<ValnoLia.Client.PhoneChooser.FilterPage>(form, "filter");
+                var phones = Screens.Field<Control>(Screens.Field<ValnoLia.Client.PhoneChooser.SelectionPage>(form, "selection"), "pnlPhones");
+                Assert.Empty(Screens.While(() =>
+                {
+                    Click(filter, "btnNext");
+                    Until(() => phones.Controls.OfType<ValnoLia.Client.PhoneChooser.SelectionPhoneControl>().Count() == 2, "the phones");
+                }).Dialogs);
+                form.Close();
+            }
+        }
+
         // J55: the commission tool (the store's pricing mode "OLD", kept on the server) opens on the
         // carrier's activated phones; a search with no phone model chosen is refused; the home store's
         // search lists its row, whose edited retail price is saved.
