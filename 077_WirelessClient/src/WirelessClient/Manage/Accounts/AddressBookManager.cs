@@ -1365,6 +1365,27 @@ namespace WirelessClient.Manage.Accounts
             else 
                 return false;
         }
+
+        /// <summary>
+        /// Checks the postal code box against the database language; a wrong one is named in a
+        /// message and gets the focus.
+        /// </summary>
+        private bool ZipIsCompatible()
+        {
+            if (!string.IsNullOrEmpty(txtAddressZip.Text.Trim())
+                && !MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.LocalizationHelper.DatabaseLanguage.IsZipCompatible(txtAddressZip.Text))
+            {
+                WirelessDataSet.LocalizationLabelsRow[] rows = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select(@"[ReferenceCaption] = 'Zip'");
+                // The message names the localized postal code label, taken from the "Zip"
+                // label row.
+                System.Windows.Forms.MessageBox.Show(this, MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.WrongZipWord, new object[] { rows[0].Caption }),
+                    MelreVex.Wireless.Client.ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                // Focus moves to the postal code box so the user can correct it.
+                txtAddressZip.Focus();
+                return false;
+            }
+            return true;
+        }
         #endregion
         #region Edit phone refactored
         /// <summary>
@@ -1387,15 +1408,8 @@ namespace WirelessClient.Manage.Accounts
                         return;
                     }
                     //Zip
-                    if (!string.IsNullOrEmpty(txtAddressZip.Text.Trim())
-                        && !MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.LocalizationHelper.DatabaseLanguage.IsZipCompatible(txtAddressZip.Text))
-                    {
-                        WirelessDataSet.LocalizationLabelsRow[] rows = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select(@"[ReferenceCaption] = 'Zip'");
-                        System.Windows.Forms.MessageBox.Show(this, MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.WrongZipWord, new object[] { rows[0].Caption }),
-                            MelreVex.Wireless.Client.ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                        txtAddressZip.Focus();
+                    if (!ZipIsCompatible())
                         return;
-                    }
 
                     //Проверка на корректность e-mail
                     if (!string.IsNullOrEmpty(teEmail.Text) && !IsEmail(teEmail.Text))
@@ -1448,18 +1462,8 @@ namespace WirelessClient.Manage.Accounts
                         return;
                     }
                     //Zip
-                    if (!string.IsNullOrEmpty(txtAddressZip.Text.Trim())
-                        && !MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.LocalizationHelper.DatabaseLanguage.IsZipCompatible(txtAddressZip.Text))
-                    {
-                        WirelessDataSet.LocalizationLabelsRow[] rows = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select(@"[ReferenceCaption] = 'Zip'");
-                        // The message names the localized postal code label, taken from the "Zip"
-                        // label row.
-                        System.Windows.Forms.MessageBox.Show(this, MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.WrongZipWord, new object[] { rows[0].Caption }),
-                            MelreVex.Wireless.Client.ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                        // Focus moves to the postal code box so the user can correct it.
-                        txtAddressZip.Focus();
+                    if (!ZipIsCompatible())
                         return;
-                    }
                     //Проверка на корректность e-mail
                     if (!string.IsNullOrEmpty(teEmail.Text) && !IsEmail(teEmail.Text))
                     {
