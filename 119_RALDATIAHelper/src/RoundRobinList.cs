@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 
 namespace RALDATIA.Helper
 {
@@ -38,17 +39,19 @@ namespace RALDATIA.Helper
 
             for (var i = start; i < items.Length; i++)
             {
-                // Records the index just reached so MarkBad can mark the item the caller is
-                // holding.
-                if (bad.Contains(j = i))
+                // Records, per thread, the index being returned so MarkBad can mark the item the
+                // caller is holding.
+                if (IsBad(i))
                     continue;
+                current.Value = i;
                 yield return items[i];
             }
 
             for (var i = 0; i < start; i++)
             {
-                if (bad.Contains(j = i))
+                if (IsBad(i))
                     continue;
+                current.Value = i;
                 yield return items[i];
             }
         }
@@ -62,11 +65,22 @@ namespace RALDATIA.Helper
         private readonly T[] items;
         private readonly List<int> bad = new List<int>();
         private int head;
-        private int j;
+        private readonly ThreadLocal<int> current = new ThreadLocal<int>();
+
+        private bool IsBad(int i)
+        {
+            lock (bad)
+            {
+                return bad.Contains(i);
+            }
+        }
 
         public void MarkAllFree()
         {
-            bad.Clear();
+            lock (bad)
+            {
+                bad.Clear();
+            }
         }
         /// <summary>
         /// The mark stays even when this throws because every item is marked. MarkAllFree clears
@@ -74,18 +88,25 @@ namespace RALDATIA.Helper
         /// </summary>
         public void MarkBad()
         {
-            if (!bad.Contains(j))
+            lock (bad)
             {
-                bad.Add(j);
+                var k = current.Value;
+                if (!bad.Contains(k))
+                {
+                    bad.Add(k);
+                }
+
+                if(bad.Count >= items.Length)
+                    throw new Exception("There are no available items in the RoundRobinList");
             }
-            
-            if(bad.Count >= items.Length)
-                throw new Exception("There are no available items in the RoundRobinList");
         }
 
         public int GetFree()
         {
-            return items.Length-bad.Count;
+            lock (bad)
+            {
+                return items.Length-bad.Count;
+            }
         }
     }
 }
