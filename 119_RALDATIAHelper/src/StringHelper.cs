@@ -136,7 +136,7 @@ namespace RALDATIA.Helper
         {
             // Splits each line at the first comma or semicolon only, so the value may hold further
             // separators. A line without a separator, or a duplicate key, throws.
-            return lines.Select(line => line.Split(new char[] { ',', ';' }, 2, StringSplitOptions.RemoveEmptyEntries)).ToDictionary(items => items[0].Trim(), items => items[1].Trim());
+            return lines.Select(line => line.Split(new char[] { ',', ';' }, 2, StringSplitOptions.None)).ToDictionary(items => items[0].Trim(), items => items[1].Trim());
         }
 
         /// <summary>
