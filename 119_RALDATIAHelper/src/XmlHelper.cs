@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -117,7 +118,7 @@ namespace RALDATIA.Helper
             var result = document.GetStrElement(elementName);
 
             double d;
-            if (!string.IsNullOrEmpty(result) && double.TryParse(result, out d))
+            if (!string.IsNullOrEmpty(result) && double.TryParse(result, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out d))
             {
                 return d;
             }
@@ -131,7 +132,7 @@ namespace RALDATIA.Helper
                              : element.GetStrElement(elementName);
 
             double d;
-            if (!string.IsNullOrEmpty(result) && double.TryParse(result, out d))
+            if (!string.IsNullOrEmpty(result) && double.TryParse(result, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out d))
             {
                 return d;
             }
