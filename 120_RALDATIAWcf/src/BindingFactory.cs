@@ -70,7 +70,7 @@ namespace RALDATIA.Wcf
             }
             else if (url.Scheme == Uri.UriSchemeHttp || url.Scheme == Uri.UriSchemeHttps)
             {
-                return new WSHttpBinding(SecurityMode.None)
+                return new WSHttpBinding(url.Scheme == Uri.UriSchemeHttps ? SecurityMode.Transport : SecurityMode.None)
                 {
                     MaxReceivedMessageSize = 1024 * 1024 * 1024 //1GB
                 };
