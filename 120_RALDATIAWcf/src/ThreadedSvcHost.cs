@@ -26,7 +26,6 @@ namespace RALDATIA.Wcf
         {
             try
             {
-                running = true;
                 while (running)
                 {
                     Thread.Sleep(SleepTime);
@@ -61,6 +60,7 @@ namespace RALDATIA.Wcf
             host.AddServiceEndpoint(typeof(TI), BindingFactory.CreateDefBinding(Url), Url);
 
             host.Open();
+            running = true;
 
             thread = new Thread(this.ThreadMethod);
             thread.Start();
@@ -74,6 +74,7 @@ namespace RALDATIA.Wcf
             host.AddServiceEndpoint(ti, BindingFactory.CreateDefBinding(Url), Url);
 
             host.Open();
+            running = true;
 
             thread = new Thread(this.ThreadMethod);
             thread.Start();
