@@ -12,14 +12,16 @@ namespace RALDATIA.Wcf
     {
         protected TContract Client { get; private set; }
 
+        private ChannelFactory<TContract> ownedFactory;
+
         public WcfClient()            
         {
-            Client = CreateClient(CreateFactory());
+            Client = CreateClient(ownedFactory = CreateFactory());
         }
 
         public WcfClient(Uri url, bool def = false)            
         {
-            Client = CreateClient(CreateFactory(def ? url : null), url);
+            Client = CreateClient(ownedFactory = CreateFactory(def ? url : null), url);
         }
 
         public WcfClient(ChannelFactory<TContract> factory, Uri url)            
@@ -69,11 +71,21 @@ namespace RALDATIA.Wcf
                 if (client.State == CommunicationState.Faulted)
                     client.Abort();
                 else
-                    client.Close();   
+                {
+                    try { client.Close(); }
+                    catch { client.Abort(); throw; }
+                }
             }
             finally
             {
                 Client = default(TContract);
+                if (ownedFactory != null)
+                {
+                    try { ownedFactory.Close(); }
+                    catch (CommunicationException) { ownedFactory.Abort(); }
+                    catch (TimeoutException) { ownedFactory.Abort(); }
+                    ownedFactory = null;
+                }
                 GC.SuppressFinalize(this);
             }
         }
