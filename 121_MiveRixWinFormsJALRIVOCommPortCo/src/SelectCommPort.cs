@@ -242,9 +242,11 @@ namespace MiveRix.WinForms.JALRIVO.CommPortComponent
                 // This is set only after a successful read. If GetAvailableCommPorts throws, the
                 // flag stays false and the next activation reads again.
                 m_bListLoaded = true;
+                ComboBoxLlabel.Text = "Available Comm Ports";
             }
             catch (Exception)
             {
+                ComboBoxLlabel.Text = "Unable to read Comm Ports";
             }
         }
 
