@@ -75,8 +75,8 @@ namespace MiveRix.WinForms.JALRIVO.SDK
             {
                 try
                 {
-                    // Always reads the current setup; setType is not passed on.
-                    n = DecodeDefs.hhpReadSymbologyConfig(SetupType.ST_CURRENT, m_symId, ref flagsStruct);
+                    // Reads the setup named by setType.
+                    n = DecodeDefs.hhpReadSymbologyConfig(setType, m_symId, ref flagsStruct);
                 }
                 catch (Exception e)
                 {
