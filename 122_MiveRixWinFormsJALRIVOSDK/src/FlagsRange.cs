@@ -281,9 +281,10 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 
                 tmpRangeStruct.m_mask = SymBitMask.FLAGS | SymBitMask.RANGE;
 
-                // The result of this read is not checked; the lengths keep whatever the struct
-                // holds afterward.
-                DecodeDefs.hhpReadSymbologyConfig(SetupType.ST_DEFAULT, symId, ref tmpRangeStruct);
+                // Errors other than unsupported are thrown, as in SymbolMinMax.
+                ImagerResult n = DecodeDefs.hhpReadSymbologyConfig(SetupType.ST_DEFAULT, symId, ref tmpRangeStruct);
+                if ((n != ImagerResult.RESULT_SUCCESS) && (n != ImagerResult.RESULT_ERR_UNSUPPORTED))
+                    throw new ImagerException(n);
 
                 nMinLen = tmpRangeStruct.m_minLength;
                 nMaxLen = tmpRangeStruct.m_maxLength;
@@ -404,8 +405,8 @@ namespace MiveRix.WinForms.JALRIVO.SDK
             {
                 try
                 {
-                    // Always reads the current setup; setType is not passed on.
-                    n = DecodeDefs.hhpReadSymbologyConfig(SetupType.ST_CURRENT, m_symId, ref rangeStruct);
+                    // Reads the setup selected by setType.
+                    n = DecodeDefs.hhpReadSymbologyConfig(setType, m_symId, ref rangeStruct);
                 }
                 catch (Exception e)
                 {
