@@ -211,6 +211,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
                 {
                     throw new ImagerException(ImagerResult.RESULT_ERR_PARAMETER, "whiteValue Out Of Range");
                 }
+                ReadConfigPrivate(SetupType.ST_CURRENT);
                 m_imgAcqu.m_whiteValue = value; 
             }
         }
