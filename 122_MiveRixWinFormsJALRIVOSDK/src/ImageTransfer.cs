@@ -342,11 +342,13 @@ namespace MiveRix.WinForms.JALRIVO.SDK
         }       
          
         /// <summary>
-        /// This getter skips the device read and returns whatever the cached struct holds.
+        /// Like the other getters, this reads the device once and then returns the cached struct value.
         /// </summary>
         public bool UnsharpenBrighten
         {
-            get { return ((m_imgTrans.m_unsharpenBrighten == CBool.True) ? true : false); }
+            get { ReadConfigPrivate(SetupType.ST_CURRENT);
+                  return ((m_imgTrans.m_unsharpenBrighten == CBool.True) ? true : false);
+                }
 
             set { m_imgTrans.m_unsharpenBrighten = (CBool)((value) ? 1 : 0); }
         }
