@@ -169,7 +169,9 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 		/// </summary>
 		public void GetSequenceBarcode(int nIndex, ref SequenceBarcode seqBarcode)
 		{
-			this.ReadSequenceModePrivate(SetupType.ST_CURRENT);
+			ImagerResult ir = this.ReadSequenceModePrivate(SetupType.ST_CURRENT);
+			if((ir != ImagerResult.RESULT_SUCCESS) && (ir != ImagerResult.RESULT_ERR_UNSUPPORTED_ENGINE))
+				throw new ImagerException(ir);
 			if((nIndex < 0) || (nIndex >= this.m_seqModeStruct.m_nNumBarcodes))
 				throw new ImagerException(ImagerResult.RESULT_ERR_PARAMETER,"nIndex Out Of Range.");
 
@@ -292,7 +294,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 		}
 		/// <summary>
 		/// Failures other than an unsupported engine are returned, not thrown, and leave the cache
-		/// flag clear; callers here ignore the result and use the cached struct.
+		/// flag clear; the property getters ignore the result and use the cached struct.
 		/// </summary>
 		private ImagerResult ReadSequenceModePrivate(SetupType setupType)
 		{
