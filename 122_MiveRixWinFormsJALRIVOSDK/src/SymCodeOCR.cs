@@ -137,7 +137,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
             {
                 try
                 {
-                    n = DecodeDefs.hhpReadSymbologyConfig(SetupType.ST_CURRENT, SymID.SYM_OCR, ref ocrStruct);
+                    n = DecodeDefs.hhpReadSymbologyConfig(setType, SymID.SYM_OCR, ref ocrStruct);
                 }
                 catch (Exception e)
                 {
