@@ -112,6 +112,7 @@ public class SerialPortConfig : ImagerUtils
         }
         set
         {
+			ReadConfigPrivate(SetupType.ST_CURRENT);
 			m_serialPort.m_baudRate = value;    
         }
     }
@@ -128,6 +129,7 @@ public class SerialPortConfig : ImagerUtils
         }
         set
         {
+			ReadConfigPrivate(SetupType.ST_CURRENT);
 			m_serialPort.m_dataBits = value;    
         }
     }
@@ -144,6 +146,7 @@ public class SerialPortConfig : ImagerUtils
         }
         set
         {
+			ReadConfigPrivate(SetupType.ST_CURRENT);
 			m_serialPort.m_parity = value;    
         }
     }
@@ -160,6 +163,7 @@ public class SerialPortConfig : ImagerUtils
         }
         set
         {
+			ReadConfigPrivate(SetupType.ST_CURRENT);
 			m_serialPort.m_stopBits = value;    
         }
     }
@@ -180,6 +184,7 @@ public class SerialPortConfig : ImagerUtils
         }
         set
         {
+            ReadConfigPrivate(SetupType.ST_CURRENT);
             m_serialPort.m_autoBaud = value ? CBool.True : CBool.False;    
         }
     }
