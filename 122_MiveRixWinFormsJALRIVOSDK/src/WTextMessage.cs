@@ -54,9 +54,11 @@ public class TextMessage
         }
         set
         {
-            // This replaces the buffer but does not change m_length. Set length to match, or the
+            // This copies into the buffer but does not change m_length. Set length to match, or the
             // getter returns the old number of bytes.
-            m_textStruct.m_message = StringUtils.StringToByteArray(value);
+            byte[] bytes = StringUtils.StringToByteArray(value);
+            Array.Clear(m_textStruct.m_message, 0, m_textStruct.m_message.Length);
+            Array.Copy(bytes, m_textStruct.m_message, Math.Min(bytes.Length, m_textStruct.m_message.Length));
         }
     }
 
