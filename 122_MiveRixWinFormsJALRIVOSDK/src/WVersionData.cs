@@ -117,9 +117,10 @@ public class VersionData: ImagerUtils
         }
         set
         {
-            // This replaces the 128-byte buffer. Marshalling still needs the array to be at least
-            // 128 bytes long.
-            m_versionStruct.m_apiRev = StringUtils.StringToByteArray( value );
+            // The text is copied into a new 128-byte buffer, the length marshalling needs.
+            byte[] bytes = StringUtils.StringToByteArray( value );
+            m_versionStruct.m_apiRev = new byte[128];
+            Array.Copy( bytes, m_versionStruct.m_apiRev, Math.Min( bytes.Length, 128 ) );
         }
     }
 
