@@ -841,9 +841,9 @@ namespace MiveRix.WinForms.JALRIVO.SDK
         [DllImport("jalrivoImgrSDK.dll", EntryPoint = "jalrivoWriteConfigItem", CharSet = CharSet.Ansi, SetLastError = true)]
         internal static extern ImagerResult
         hhpWriteConfigItem(
-            ConfigItem              item,
-            ref SymbologyConfig     configStruct,
-            bool                    bWriteToFlash
+            ConfigItem                  item,
+            ref SymbologyConfigStruct   configStruct,
+            bool                        bWriteToFlash
         );
 
         // ****************************************************************************
