@@ -164,8 +164,8 @@ namespace MiveRix.WinForms.JALRIVO.Utility
             if (!bReadOnly)
                 nFlags |= keyWrite;
 
-            // The first segment is always opened with keyRead only. nFlags, and with it write
-            // access, applies from the second segment on.
+            // The first segment is opened with nFlags only when it is the whole path, else with
+            // keyRead; nFlags, and with it write access, applies from the second segment on.
             try
             {
             if (bCreateKey)
@@ -173,13 +173,13 @@ namespace MiveRix.WinForms.JALRIVO.Utility
             // IntPtr hkResult, int Reserved, string lpClass, int dwOptions, int samDesired, IntPtr lpSecurityAttributes, IntPtr hKey, ref IntPtr phkResult, ref regDisp lpdwDisp);
                 m_nLastError = (Win32Errors)sysRegCreateKeyEx(
                     BaseKeyToIntPtr(hKey), path[0], 0, String.Empty,
-                    0, keyRead, IntPtr.Zero, ref m_curKey, ref dispFlags);
+                    0, (path.Length == 1) ? nFlags : keyRead, IntPtr.Zero, ref m_curKey, ref dispFlags);
             }
             else
             {
                 // hKey, lpSubKey, ulOptions, samDesired, phkResult
                 m_nLastError = (Win32Errors)sysRegOpenKeyEx(
-                    BaseKeyToIntPtr(hKey), path[0], 0, keyRead, ref m_curKey);
+                    BaseKeyToIntPtr(hKey), path[0], 0, (path.Length == 1) ? nFlags : keyRead, ref m_curKey);
             }
             }
             catch (DllNotFoundException)
@@ -356,8 +356,8 @@ namespace MiveRix.WinForms.JALRIVO.Utility
                     if (data is string)
                     {
                         sTempValue = data as string;
-                        // string length + char width
-                        nLen = (sTempValue.Length) * Marshal.SizeOf(typeof(Char));
+                        // string length + terminator
+                        nLen = (sTempValue.Length) + 1;
                         m_nLastError = (Win32Errors)sysRegSetValueEx(
                             m_curKey, valueName, 0,
                             dataType, sTempValue, nLen);
@@ -385,7 +385,7 @@ namespace MiveRix.WinForms.JALRIVO.Utility
 
             m_nLastError = Win32Errors.ERROR_SUCCESS;
             subKeys = null;
-            nLen = (chName.Length) * Marshal.SizeOf(typeof(Char));
+            nLen = chName.Length;
 
             if (!m_bPathOpen)
             {
@@ -714,7 +714,7 @@ namespace MiveRix.WinForms.JALRIVO.Utility
 
                     if (dataType != eRegValueType.REG_MULTI_SZ)
                     {
-                        obj = new string(chTmp);
+                        obj = new string(chTmp).TrimEnd('\0');
                     }
                     else
                     {
