@@ -1159,8 +1159,8 @@ namespace ValnoLia.Client.Launcher
 			{
 				WirelessToolBarButton item = WirelessToolBarButton.CreateFromXml(node);
 				// A button is kept when there is no toolbar extension, or when the extension's
-				// IsFilteredOut returns true for its id.
-				if (MainToolbarExtension == null || MainToolbarExtension.IsFilteredOut(item.ToolBarButtonID))
+				// IsFilteredOut returns false for its id.
+				if (MainToolbarExtension == null || !MainToolbarExtension.IsFilteredOut(item.ToolBarButtonID))
 				{
 					toolbarMenuList.Add(item);
 				}
