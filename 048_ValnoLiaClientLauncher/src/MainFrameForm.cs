@@ -1688,8 +1688,8 @@ namespace ValnoLia.Client.Launcher
                 var item = WirelessToolBarButton.CreateFromXml(node2);
 
                 // A button is kept when there is no extension, or when the extension's
-                // IsFilteredOut returns true for its id.
-                if (MainToolbarExtension == null || MainToolbarExtension.IsFilteredOut(item.ToolBarButtonID))
+                // IsFilteredOut returns false for its id.
+                if (MainToolbarExtension == null || !MainToolbarExtension.IsFilteredOut(item.ToolBarButtonID))
                     filteredToolBarButtons.Add(item);
             }
 
