@@ -378,24 +378,24 @@ namespace WirelessClient.Manage.Accounts
 				{
 					text = base.GetLocalizedString("ZeroMinutesWords");
 				}
-				string text2 = string.Empty;
+				string mobilePhone = string.Empty;
 				if (this.txtMobilePhone.Value != null)
 				{
-					text2 = this.txtMobilePhone.Value.ToString();
+					mobilePhone = this.txtMobilePhone.Value.ToString();
 				}
-				text2 = HelperFunctions.FormatPhoneNumber(text2);
-				// str2 is the start of the pipe-delimited ActivationInfo field. A '|' inside the
+				mobilePhone = HelperFunctions.FormatPhoneNumber(mobilePhone);
+				// activationInfo is the start of the pipe-delimited ActivationInfo field. A '|' inside the
 				// plan name is replaced with "{vline}" so the field count does not shift. Carrier
 				// and contract display texts are not escaped.
-				string str2 = this.txtCarrier.Text + "|" + this.cmbContractType.SelectedItem.DisplayText + "|" + this.txtServicePlan.Text.Replace("|", "{vline}") + "|" + this.cmbContractTerm.SelectedItem.DisplayText + "|";
+				string activationInfo = this.txtCarrier.Text + "|" + this.cmbContractType.SelectedItem.DisplayText + "|" + this.txtServicePlan.Text.Replace("|", "{vline}") + "|" + this.cmbContractTerm.SelectedItem.DisplayText + "|";
 				dataRow["Description"] = this.txtCarrier.Text + " - " + this.txtServicePlan.Text;
 				dataRow["Description"] = (dataRow["Description"] + " " + this.cmbContractType.SelectedItem.DisplayText);
 				dataRow["Description"] = (dataRow["Description"] + " " + this.cmbContractTerm.SelectedItem.DisplayText + " " + base.GetLocalizedString("MonthsWord"));
-				string text3 = "";
-				string text4 = "";
-				string text5 = this.txtMonthlyFee.Value.ToString("C");
-				string text6 = "";
-				string text7 = "";
+				string serviceType = "";
+				string corporate = "";
+				string monthlyFee = this.txtMonthlyFee.Value.ToString("C");
+				string tradedIn = "";
+				string financed = "";
 				// ExtServiceInfo XML is optional. A parse failure is swallowed, and each value
 				// then keeps its default: the text-box monthly fee and empty strings.
 				try
@@ -411,27 +411,27 @@ namespace WirelessClient.Manage.Accounts
 						decimal a;
 						if (xmlNode != null && decimal.TryParse(xmlNode.InnerText, out a))
 						{
-							text5 = a.ToString("C");
+							monthlyFee = a.ToString("C");
 						}
 						XmlNode xmlNode2 = xmlDocument.SelectSingleNode("/CustomerAccount/ServiceType");
 						if (xmlNode2 != null)
 						{
-							text3 = xmlNode2.InnerText.ToUpper();
+							serviceType = xmlNode2.InnerText.ToUpper();
 						}
 						XmlNode xmlNode3 = xmlDocument.SelectSingleNode("/CustomerAccount/Corporate");
 						if (xmlNode3 != null)
 						{
-							text4 = xmlNode3.InnerText.ToUpper();
+							corporate = xmlNode3.InnerText.ToUpper();
 						}
 						XmlNode xmlNode4 = xmlDocument.SelectSingleNode("/CustomerAccount/TradedIn");
 						if (xmlNode4 != null)
 						{
-							text6 = xmlNode4.InnerText.ToUpper();
+							tradedIn = xmlNode4.InnerText.ToUpper();
 						}
 						XmlNode xmlNode5 = xmlDocument.SelectSingleNode("/CustomerAccount/IsFinanced");
 						if (xmlNode5 != null)
 						{
-							text7 = xmlNode5.InnerText.ToUpper();
+							financed = xmlNode5.InnerText.ToUpper();
 						}
 					}
 				}
@@ -443,10 +443,10 @@ namespace WirelessClient.Manage.Accounts
 				// current culture.
 				if (ActivationScreen.AllowShowPlanAndMonthlyFee)
 				{
-					dataRow["Description"] = (dataRow["Description"] + " (" + text5 + ") " + text);
-					str2 += this.txtMonthlyFee.Value.ToString(CultureInfo.InvariantCulture);
+					dataRow["Description"] = (dataRow["Description"] + " (" + monthlyFee + ") " + text);
+					activationInfo += this.txtMonthlyFee.Value.ToString(CultureInfo.InvariantCulture);
 				}
-				str2 += "|";
+				activationInfo += "|";
 				dataRow["Description"] = string.Concat(new string[]
 				{
 					dataRow["Description"]?.ToString(),
@@ -455,11 +455,11 @@ namespace WirelessClient.Manage.Accounts
 					Environment.NewLine,
 					base.GetLocalizedString("MobileNumWord"),
 					" ",
-					text2,
+					mobilePhone,
 					" ",
-					text3,
+					serviceType,
 					" ",
-					text4,
+					corporate,
 					" ",
 					this.GetPlanOptionNameString(true)
 				});
@@ -483,16 +483,16 @@ namespace WirelessClient.Manage.Accounts
 				// keeps the category name and code as two empty fields.
 				dataRow["ActivationInfo"] = string.Concat(new string[]
 				{
-					str2,
+					activationInfo,
 					this.GetPlanOptionNameString(false),
 					"|",
 					(this.oESN.SalePrice != null) ? this.oESN.SalePrice.ToString() : string.Empty,
 					"|",
 					(productPrice != null) ? (productPrice.CategoryName + "|" + productPrice.CategoryCode) : "|",
 					"|",
-					text6,
+					tradedIn,
 					"|",
-					text7,
+					financed,
 					"|",
 					this.ActivationContractTypeReferenceNumber
 				});
@@ -520,8 +520,8 @@ namespace WirelessClient.Manage.Accounts
 				dataRow["ProductCost"] = this.oESN.ProductCost;
 				dataRow["Tax"] = this.oESN.Tax(this.applicationClient.MyPermissionManager.DEFAULT_STORE);
 				// IsFinanced is written as false when there is no activation object.
-				bool? flag = (this.ActivationObject != null) ? new bool?(this.ActivationObject.IsFinanced) : null;
-				dataRow["IsFinanced"] = ((flag != null) ? flag.GetValueOrDefault() : false);
+				bool? isFinanced = (this.ActivationObject != null) ? new bool?(this.ActivationObject.IsFinanced) : null;
+				dataRow["IsFinanced"] = ((isFinanced != null) ? isFinanced.GetValueOrDefault() : false);
 				dataRow["QUAVONIXId"] = this.ActivationObject?.QUAVONIXId;
 				return dataRow;
 			}
@@ -634,27 +634,27 @@ namespace WirelessClient.Manage.Accounts
 		/// </summary>
 		public string GetActivationSpecialInstructionsString()
 		{
-			string text = string.Empty;
+			string activationDate = string.Empty;
 			if (this.txtActivationDate.Value != null)
 			{
 				// The activation date is written as an ISO date with a midnight time part. With no
 				// date, the field is empty.
-				text = this.txtActivationDate.DateTime.ToString("yyyy-MM-dd") + "T00:00:00";
+				activationDate = this.txtActivationDate.DateTime.ToString("yyyy-MM-dd") + "T00:00:00";
 			}
-			string text2 = string.Empty;
+			string zip = string.Empty;
 			if (this.txtAddressZip.Text != null)
 			{
-				text2 = this.txtAddressZip.Text.Trim();
+				zip = this.txtAddressZip.Text.Trim();
 			}
-			string text3 = "N";
-			string text4 = "N";
+			string customerCellPhone = "N";
+			string customerSimCard = "N";
 			if (this.IsCustomerCellPhone)
 			{
-				text3 = "Y";
+				customerCellPhone = "Y";
 			}
 			if (this.IsCustomerSimCard)
 			{
-				text4 = "Y";
+				customerSimCard = "Y";
 			}
 			return string.Concat(new string[]
 			{
@@ -665,7 +665,7 @@ namespace WirelessClient.Manage.Accounts
 				"^",
 				this.txtApprovedLines.Text,
 				"^",
-				text,
+				activationDate,
 				"^",
 				this.txtFreeText.Text.Replace("^", "").Replace("|", ""),
 				"^$$DEPOSIT$$^",
@@ -683,7 +683,7 @@ namespace WirelessClient.Manage.Accounts
 				"^",
 				this.cbxAddressState.Text,
 				"^",
-				text2,
+				zip,
 				"^",
 				this.txtPlanDescription.Text.Replace("^", "").Replace("|", ""),
 				"^",
@@ -695,7 +695,7 @@ namespace WirelessClient.Manage.Accounts
 				"^",
 				this.txtPhoneModel.Text.Replace("^", "").Replace("|", ""),
 				"^",
-				text3,
+				customerCellPhone,
 				"^",
 				(this.txtMobilePhone.Value != null) ? this.txtMobilePhone.Value.ToString() : null,
 				"^",
@@ -703,7 +703,7 @@ namespace WirelessClient.Manage.Accounts
 				"^",
 				(this.oSIM.ProductID != null) ? this.oSIM.ProductID.ToString() : null,
 				"^",
-				text4,
+				customerSimCard,
 				"^",
 				this.txtPinCode.Text.Replace("^", "").Replace("|", ""),
 				"^",
@@ -734,27 +734,27 @@ namespace WirelessClient.Manage.Accounts
 		/// </summary>
 		private string GetPlanOptionString()
 		{
-			string text = string.Empty;
+			string planOptions = string.Empty;
 			foreach (object obj in this.dtActivationPlanOptions.Rows)
 			{
 				DataRow dataRow = (DataRow)obj;
 				if ((bool)dataRow["IsSelect"])
 				{
-					string text2 = "";
+					string codeText = "";
 					if (!Convert.IsDBNull(dataRow["CodeID"]) && !string.IsNullOrEmpty(dataRow["CodeID"].ToString()))
 					{
 						int key = int.Parse(dataRow["ServicePlanOptionID"].ToString());
-						int num = int.Parse(dataRow["CodeID"].ToString());
-						if (num != -1)
+						int codeID = int.Parse(dataRow["CodeID"].ToString());
+						if (codeID != -1)
 						{
 							try
 							{
 								foreach (object obj2 in ((SubObjectsCollectionBase)((ValueList)this.planOptionCodes.GetByIndex(this.planOptionCodes.IndexOfKey(key))).ValueListItems).All)
 								{
 									ValueListItem valueListItem = (ValueListItem)obj2;
-									if ((int)valueListItem.DataValue == num)
+									if ((int)valueListItem.DataValue == codeID)
 									{
-										text2 = valueListItem.DisplayText;
+										codeText = valueListItem.DisplayText;
 										break;
 									}
 								}
@@ -764,38 +764,38 @@ namespace WirelessClient.Manage.Accounts
 							}
 						}
 					}
-					text = string.Concat(new string[]
+					planOptions = string.Concat(new string[]
 					{
-						text,
+						planOptions,
 						dataRow["ServicePlanOptionID"].ToString(),
 						"^",
 						dataRow["ContractTermID"].ToString(),
 						"^",
-						text2,
+						codeText,
 						"^",
 						Convert.ToString(dataRow["Notes"]).Replace("^", "").Replace("|", ""),
 						"^"
 					});
 				}
 			}
-			return text;
+			return planOptions;
 		}
 
 		private decimal GetPlanOptionsMonthlyFee()
 		{
-			decimal num = 0m;
+			decimal total = 0m;
 			foreach (object obj in this.dtActivationPlanOptions.Rows)
 			{
 				DataRow dataRow = (DataRow)obj;
 				if ((bool)dataRow["IsSelect"])
 				{
-					decimal num2;
+					decimal fee;
 					// Fees that cannot be parsed count as 0.
-					decimal.TryParse(dataRow["MonthlyFee"].ToString(), out num2);
-					num += num2;
+					decimal.TryParse(dataRow["MonthlyFee"].ToString(), out fee);
+					total += fee;
 				}
 			}
-			return num;
+			return total;
 		}
 
 		private string GetPlanOptionIDList()
