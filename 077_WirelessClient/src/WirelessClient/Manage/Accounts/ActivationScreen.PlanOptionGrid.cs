@@ -131,7 +131,7 @@ namespace WirelessClient.Manage.Accounts
                     // Enter can finish editing that cell.
                     if (ultraGrid1.ActiveCell.Column.Key == "ContractTermID")
                     {
-                        // Bug#5589 We do not want to change the state of the option to
+                        // We do not want to change the state of the option to
                         // selected on pressing the enter, when the active cell is ContractTermID.
                         return;
                     }
@@ -555,7 +555,7 @@ namespace WirelessClient.Manage.Accounts
                 if (custPhone != txtESN.Text.ToUpper())
                 {
                     // special validation context - device does not found
-                    if (validator.errorContext == CarrierValidationContext.OTHER_ERRORS) // #43127
+                    if (validator.errorContext == CarrierValidationContext.OTHER_ERRORS)
                     {
                         esnMaskValidating.SetError(this.txtESN, validator.ErrorMessage, true);
                     }
@@ -793,7 +793,6 @@ namespace WirelessClient.Manage.Accounts
         }
 
 
-        #region CR#17863
         private void cmbContractType_ValueChanged(object sender, EventArgs e)
         {
             MelreVex.Wireless.Business2.ServicePlanManagements.CarrierContractType selectedItem = this.cmbContractType.Value as MelreVex.Wireless.Business2.ServicePlanManagements.CarrierContractType;
@@ -823,7 +822,6 @@ namespace WirelessClient.Manage.Accounts
                 }
             }
         }
-        #endregion CR#17863
 
 
         #region [ ScreenHistoryGrid_OnInitializeLayout ]
