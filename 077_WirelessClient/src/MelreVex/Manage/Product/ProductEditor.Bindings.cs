@@ -185,7 +185,7 @@ namespace MelreVex.Manage.Product
             // Body style can only be edited for rate inventory products.
             cmbBodyStyle.Enabled = currSystemCategoryID == (int)SystemCategoryID.RateInventory;
 
-            #region This part was implemented for mantis  #14971: Taxable/Non-taxable product management
+            #region Taxable/Non-taxable product management
             cbxTaxCode.SetColum(new[] { "Tax Code" });
             // TaxIDs is a comma-separated list; blank entries and the spaces around each ID are
             // dropped, so "1, ,3" gives "1" and "3", and each tax code whose ID appears is shown
@@ -217,7 +217,7 @@ namespace MelreVex.Manage.Product
                 rbtnNotTaxable.Checked = !(bool)((Ps_ProductsItem)productController.Collection[0]).IsTaxable;
                 rbtnTaxable.Checked = (bool)((Ps_ProductsItem)productController.Collection[0]).IsTaxable;
             }
-            #endregion This part was implemented for mantis  #14971: Taxable/Non-taxable product management
+            #endregion Taxable/Non-taxable product management
 
             // Binding other controls
             txtReferenceNum.DataBindings.Add(new Binding("Text", productController.Collection, "ReferenceNum"));

@@ -156,7 +156,6 @@ namespace MelreVex.Manage.Product
                     return false;
                 }
 
-                //LIREC-3804
                 if (!CheckAllStoreProductPrices(true))
                 {
                     return false;
@@ -244,7 +243,6 @@ namespace MelreVex.Manage.Product
             {
                 product.TaxIDs = string.Empty;
             }
-            // LIREC-3804
             if ((bool)Config.GetConfigurationParameter("Sales.NewDiscountMode") && product.SystemCategory == (int)SystemCategory.Adapter)
             {
                 ((Ps_Stores_ProductsItem)product.StoresProduct[0]).MinSalePrice = -9999.99m;
@@ -507,7 +505,6 @@ namespace MelreVex.Manage.Product
                                         p.RetailSalePrice = Convert.ToDecimal(psp.RetailSalePrice);
                                         break;
                                     }
-                                    // LIREC-3804
                                     if ((bool)Config.GetConfigurationParameter("Sales.NewDiscountMode") && product.SystemCategory == (int)SystemCategory.Adapter)
                                     {
                                         p.MinSalePrice = -9999.99m;
