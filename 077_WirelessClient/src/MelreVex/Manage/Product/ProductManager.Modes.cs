@@ -160,11 +160,11 @@ namespace MelreVex.Manage.Product
             // The old mode is kept so a cancelled switch can put the combo box back.
             ExtendedProductManagerMode prev = currentMode;
 
-            // #6.9.1.1019 - Change tools layout and visibility according current edit mode
+            // Change tools layout and visibility according current edit mode
 
             currentMode = (ExtendedProductManagerMode)uceMode.Value;
 
-            // #6.9.1.1021 - Implement SetValue tool (extended batch update)
+            // Implement SetValue tool (extended batch update)
             // Check for unsaved changes and return this combo box value to its previous state
             if (dgProducts.DataSource != null && ((FLCollection)dgProducts.DataSource).GetChanges() != null)
             {
@@ -206,10 +206,10 @@ namespace MelreVex.Manage.Product
 
             this.lblType.Visible = this.uceType.Visible = currentMode == ExtendedProductManagerMode.SuggestedOrderingEditingMode;
 
-			// #6.6.3.735 - Add "Return policy" flag and settings
+			// Add "Return policy" flag and settings
             ChangeUIStateDueReturnPolicyMode();
 
-            // #6.9.1.1014 - Reset visible cards in both click directions
+            // Reset visible cards in both click directions
             if (prev != currentMode)
             {
                 // The card panel is hidden when entering standard mode and shown when leaving it.
@@ -296,15 +296,15 @@ namespace MelreVex.Manage.Product
 
                     break;
 
-                // #6.9.1.1021 - Implement SetValue tool (extended batch update)
+                // Implement SetValue tool (extended batch update)
                 case ExtendedProductManagerMode.TaxEditMode:
 
-					// #6.9.1.1251 - Make Store combo box unvisible for Tax edit mode
+					// Make Store combo box unvisible for Tax edit mode
                     lblLocation.Visible = false;
                     dictionaryStores.Visible = false;
 
                     this.Text = GetLocalizedString("FormText_Default");
-                    // #6.9.1.1249 - Implement SetValue (extended) tool for Tax edit mode
+                    // Implement SetValue (extended) tool for Tax edit mode
                     SetColumnVisible("IsSelected", true, true, 0);
                     SetColumnEditable(true, "IsSelected");
                     SetColumnVisible("RetailSalePrice", true, true, 8);
@@ -337,11 +337,11 @@ namespace MelreVex.Manage.Product
 
                     break;
 
-                // #6.6.3.161 Implement retail price and costs upgrade procedure in Products
+                // Implement retail price and costs upgrade procedure in Products
                 case ExtendedProductManagerMode.PriceEditingMode:
 
                     this.Text = GetLocalizedString("FormText_UpdateMode");
-                    // #6.6.3.168 "Is selected" column
+                    // "Is selected" column
                     SetColumnVisible("IsSelected", true, true, 0);
                     SetColumnEditable(true, "IsSelected");
                     SetColumnVisible("RetailSalePrice", true, true, 8);
@@ -354,10 +354,10 @@ namespace MelreVex.Manage.Product
                     if (ApplicationClient.ItemPermission("M026A002S001F001") == wscommon.Accessible.fullAccess)
                         SetColumnVisible("Cost", true, true, 10);
 
-                    //#6.6.3.170 hide Taxable column, it is not needed for product upgrade
+                    // hide Taxable column, it is not needed for product upgrade
                     SetColumnVisible("Taxable", false, true, 11);
 
-                    //#6.6.3.170 hide TaxShortName column, it is not needed for product upgrade
+                    // hide TaxShortName column, it is not needed for product upgrade
                     SetColumnVisible("TaxShortName", false, true, 12);
 
                     if (ApplicationClient.ItemPermission(signatureViewStock) == wscommon.Accessible.fullAccess)
@@ -378,10 +378,10 @@ namespace MelreVex.Manage.Product
 
                     break;
 
-					// #6.6.3.172 Implement Suggested Ordering group
+					// Implement Suggested Ordering group
                 case ExtendedProductManagerMode.SuggestedOrderingEditingMode:                  
                     this.Text = GetLocalizedString("FormText_UpdateMode");
-                    // #6.9.1.1019 - Set columns for new Suggested Ordering card
+                    // Set columns for new Suggested Ordering card
                     SetColumnVisible("RetailSalePrice", false, true, 8);
 
                     if (!(bool)Config.GetConfigurationParameter("Sales.NewDiscountMode"))
@@ -397,7 +397,7 @@ namespace MelreVex.Manage.Product
 
                     SetColumnVisible("CompanyQty", false, true, 14);
 
-                    // #6.4.1.52 - Extend Product manager columns for new suggested ordering settings
+                    // Extend Product manager columns for new suggested ordering settings
                     SetColumnVisible("RestockLevel", true, true, 15);
                     SetColumnVisible("ReorderPoint", true, true, 16);
                     SetColumnVisible("SOSCalcType", true, true, 17);
@@ -481,10 +481,10 @@ namespace MelreVex.Manage.Product
 
                     break;
 
-				// #6.9.1.1606 - Add return policy mode to product manager
+				// Add return policy mode to product manager
                 case ExtendedProductManagerMode.ReturnPolicyMode:
 
-					// #6.9.1.1684 - Reset inapplicable columns in Return policy card
+					// Reset inapplicable columns in Return policy card
                     this.dgProducts.DisplayLayout.Override.AllowUpdate = DefaultableBoolean.True;
                     this.dgProducts.DisplayLayout.Override.CellClickAction = CellClickAction.Edit;
 
@@ -509,7 +509,7 @@ namespace MelreVex.Manage.Product
                     break;
             }
 
-            // #6.9.1.1010 - Arrange visibility and position of the rest columns
+            // Arrange visibility and position of the rest columns
 
             SetColumnVisible("Manufacturer", false, true, 20);
             SetColumnVisible("FullDescription", false, true, 21);
