@@ -521,7 +521,7 @@ namespace WirelessClient.Manage.Sales
 
 		#endregion Online Commissions
 
-		private void Fuck()
+		private void ResizeDataGridPanel()
 		{
 			// The grid panel gets the form height less 330 pixels, so an 800 pixel form gives a
 			// 470 pixel panel.
