@@ -543,22 +543,22 @@ namespace WirelessClient.Manage.Accounts
             catch
             {
             }
-            int num = 0;
+            int position = 0;
             for (int i = 0; i < 2; i++)
             {
-                num = value.IndexOf("/", num);
+                position = value.IndexOf("/", position);
                 // With fewer than two slashes the search restarts at 0, so the cut falls at the
                 // first space anywhere in the text.
-                if (num == -1)
+                if (position == -1)
                 {
-                    num = 0;
+                    position = 0;
                     break;
                 }
             }
-            num = value.IndexOf(" ", num);
-            if (num == -1)
+            position = value.IndexOf(" ", position);
+            if (position == -1)
                 return value.Trim();
-            return value.Substring(0, num);
+            return value.Substring(0, position);
         }
 
         public void loadActivations(string xmlData)
