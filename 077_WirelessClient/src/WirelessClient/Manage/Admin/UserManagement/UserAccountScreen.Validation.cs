@@ -440,14 +440,14 @@ namespace WirelessClient.Manage.Admin.UserManagement
 
         private bool IsQUAVONIXSupport()
         {
-            bool flag = false;
+            bool isSupportLogin = false;
 			var user = MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.User;
 			// A negative OldID on the session user marks a support login.
 			if (user.OldID < 0)
             {
-				flag = true;
+				isSupportLogin = true;
 			}
-            return flag;
+            return isSupportLogin;
         }
         private bool IsNeedToSaveCelluphone()
         {
