@@ -352,15 +352,15 @@ namespace WirelessClient.Manage.Accounts
 				// keeps a unit price of 0.
 				if (this._activation != null && this._activation.Id == new Guid("00000000-0000-0000-0000-000000000001"))
 				{
-					decimal d = 0m;
-					foreach (DataRow dataRow2 in this.dtActivationPlanOptions.Rows)
+					decimal optionFees = 0m;
+					foreach (DataRow optionRow in this.dtActivationPlanOptions.Rows)
 					{
-						if ((bool)dataRow2["IsSelect"])
+						if ((bool)optionRow["IsSelect"])
 						{
-							d += (decimal)dataRow2["MonthlyFee"];
+							optionFees += (decimal)optionRow["MonthlyFee"];
 						}
 					}
-					dataRow["UnitPrice"] = d + this.txtMonthlyFee.Value;
+					dataRow["UnitPrice"] = optionFees + this.txtMonthlyFee.Value;
 				}
 				string text = base.GetLocalizedString("UnlimitedAirtimeMinutesWords");
 				if (this.txtIncludedMinutes.Value != null && this.txtIncludedMinutes.Value.GetType() != typeof(DBNull))
@@ -407,31 +407,31 @@ namespace WirelessClient.Manage.Accounts
 						// entities or DTDs named in the stored XML.
 						xmlDocument.XmlResolver = null;
 						xmlDocument.LoadXml(this._activation.ExtServiceInfo);
-						XmlNode xmlNode = xmlDocument.SelectSingleNode("//PricePlan/recurringCharge");
-						decimal a;
-						if (xmlNode != null && decimal.TryParse(xmlNode.InnerText, out a))
+						XmlNode recurringChargeNode = xmlDocument.SelectSingleNode("//PricePlan/recurringCharge");
+						decimal recurringCharge;
+						if (recurringChargeNode != null && decimal.TryParse(recurringChargeNode.InnerText, out recurringCharge))
 						{
-							monthlyFee = a.ToString("C");
+							monthlyFee = recurringCharge.ToString("C");
 						}
-						XmlNode xmlNode2 = xmlDocument.SelectSingleNode("/CustomerAccount/ServiceType");
-						if (xmlNode2 != null)
+						XmlNode serviceTypeNode = xmlDocument.SelectSingleNode("/CustomerAccount/ServiceType");
+						if (serviceTypeNode != null)
 						{
-							serviceType = xmlNode2.InnerText.ToUpper();
+							serviceType = serviceTypeNode.InnerText.ToUpper();
 						}
-						XmlNode xmlNode3 = xmlDocument.SelectSingleNode("/CustomerAccount/Corporate");
-						if (xmlNode3 != null)
+						XmlNode corporateNode = xmlDocument.SelectSingleNode("/CustomerAccount/Corporate");
+						if (corporateNode != null)
 						{
-							corporate = xmlNode3.InnerText.ToUpper();
+							corporate = corporateNode.InnerText.ToUpper();
 						}
-						XmlNode xmlNode4 = xmlDocument.SelectSingleNode("/CustomerAccount/TradedIn");
-						if (xmlNode4 != null)
+						XmlNode tradedInNode = xmlDocument.SelectSingleNode("/CustomerAccount/TradedIn");
+						if (tradedInNode != null)
 						{
-							tradedIn = xmlNode4.InnerText.ToUpper();
+							tradedIn = tradedInNode.InnerText.ToUpper();
 						}
-						XmlNode xmlNode5 = xmlDocument.SelectSingleNode("/CustomerAccount/IsFinanced");
-						if (xmlNode5 != null)
+						XmlNode financedNode = xmlDocument.SelectSingleNode("/CustomerAccount/IsFinanced");
+						if (financedNode != null)
 						{
-							financed = xmlNode5.InnerText.ToUpper();
+							financed = financedNode.InnerText.ToUpper();
 						}
 					}
 				}
