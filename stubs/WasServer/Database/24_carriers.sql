@@ -38,7 +38,7 @@ CREATE TABLE CommissionTypes (
 );
 
 -- Numbered apart from ContractTerms and ContractTypes: a carrier's terms and types list the system
--- ones and its own by identity (Carrier.2.cs), as its commission types do.
+-- ones and its own by identity (CarrierItemCollections.cs), as its commission types do.
 CREATE TABLE CarrierContractTerms (
   ID              INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
   CarrierID       INT         NOT NULL,
@@ -58,7 +58,7 @@ CREATE TABLE CarrierContractTypes (
 ) AUTO_INCREMENT = 101;
 
 -- Numbered apart from CommissionTypes: a carrier's commission types list the system ones and its
--- own by identity (Carrier.2.cs; the profile editor keys both in one dictionary).
+-- own by identity (CarrierItemCollections.cs; the profile editor keys both in one dictionary).
 CREATE TABLE CarrierCommissionTypes (
   ID              INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
   CarrierID       INT          NOT NULL,
