@@ -685,7 +685,6 @@ namespace MelreVex.Wireless.Client.Sales
                             {
                                 SoldProductInfo rows = default(SoldProductInfo);
 
-                                // DEFECT 9044 BEGIN
                                 int servicePlanID = -1;
                                 int termID = -1;
                                 int contractTypeID = -1;
@@ -702,10 +701,10 @@ namespace MelreVex.Wireless.Client.Sales
                                     {
                                         forSale = item.Quantity > 0;
                                     }
-                                    string[] activationInstructionsArray = _activationSpecialInstructString.Split('^');  // DEFECT 12389
+                                    string[] activationInstructionsArray = _activationSpecialInstructString.Split('^');
                                     servicePlanID = int.Parse(activationInstructionsArray[16]);
-                                    termID = int.Parse(activationInstructionsArray[27]);   // DEFECT 12389
-                                    contractTypeID = int.Parse(activationInstructionsArray[28]);  // DEFECT 12389
+                                    termID = int.Parse(activationInstructionsArray[27]);
+                                    contractTypeID = int.Parse(activationInstructionsArray[28]);
 
                                     int qtyPerItem = 0;
                                     int.TryParse(activationInstructionsArray[29], out qtyPerItem);
@@ -721,7 +720,6 @@ namespace MelreVex.Wireless.Client.Sales
                                 {
                                     productPhone = this.GetProductDescriptionStockDiscount((int)item.ProductDescription.MasterProductID, item.ProductDescription.MasterProductSerial, (item.Quantity > 0));
                                 }
-                                // DEFECT 9044 END
                                 if (productPhone == null)
                                 {
                                     break;
