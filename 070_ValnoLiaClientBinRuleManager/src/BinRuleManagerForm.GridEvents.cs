@@ -147,7 +147,7 @@ namespace ValnoLia.Client.BinRuleManager
             }
         }
 
-        #region Bugfix #15190
+        #region Bugfix
         private void grdBinRulesManager_BeforeRowsDeleted(object sender, BeforeRowsDeletedEventArgs e)
         {
             // The grid's own confirmation prompt is suppressed for deletes from this grid.
