@@ -321,15 +321,15 @@ namespace MelreVex.Wireless.Client.Sales
             // empty.
             if (Mode != CashRegisterModeType.Sale)
             {
-                bool flag = false;
+                bool hasNegativeQuantity = false;
                 foreach (SaleItem rsi in cashRegisterProcessComponent.CurrentReceipt.SaleItems)
                 {
                     if (rsi.Quantity < 0)
                     {
-                        flag = true;
+                        hasNegativeQuantity = true;
                     }
                 }
-                if (!flag && cashRegisterProcessComponent.CurrentReceipt.SaleItems.Count > 0)
+                if (!hasNegativeQuantity && cashRegisterProcessComponent.CurrentReceipt.SaleItems.Count > 0)
                 {
                     Mode = CashRegisterModeType.Sale;
                     CustomerPanel.Slip.etb_Customer.ReadOnly = false;
@@ -361,17 +361,17 @@ namespace MelreVex.Wireless.Client.Sales
             poleDisplay.ClearTable();
 			if ((bool)Config.GetConfigurationParameter("Sales.EsnExchangePriceReal") == true)
 			{
-				var flag = false;
+				var returnPhoneOnReceipt = false;
 				// The price is restored only once the phone line being returned in the exchange is
 				// no longer on the receipt.
 				foreach (SaleItem si in cashRegisterProcessComponent.CurrentReceipt.SaleItems)
 				{
 					if (si == _returnactivationphone)
 					{
-						flag = true;
+						returnPhoneOnReceipt = true;
 					}
 				}
-				if ((flag == false) && (_sellingactivationphone != null))
+				if ((returnPhoneOnReceipt == false) && (_sellingactivationphone != null))
 				{
 					// Any failure while restoring the selling phone's price is swallowed, so the
 					// delete itself still completes.

@@ -680,7 +680,7 @@ namespace MelreVex.Wireless.Client.Sales
                         case 2:
 
                             // start code to support looking up linked phone inventory
-                            bool flag = false;
+                            bool activationPathTaken = false;
                             if (item.ProductDescription.MasterProductID != null)
                             {
                                 SoldProductInfo rows = default(SoldProductInfo);
@@ -711,10 +711,10 @@ namespace MelreVex.Wireless.Client.Sales
 
                                     productPhone = this.GetProductDescriptionStockActivation((int)item.ProductDescription.MasterProductID, item.ProductDescription.MasterProductSerial, forSale, servicePlanID, termID, contractTypeID, qtyPerItem);
                                     // Cleared after one use, so only the first phone added after
-                                    // an activation uses its instructions. flag records that this
+                                    // an activation uses its instructions. activationPathTaken records that this
                                     // path was taken.
                                     _activationSpecialInstructString = string.Empty;
-                                    flag = true;
+                                    activationPathTaken = true;
                                 }
                                 else
                                 {
@@ -886,7 +886,7 @@ namespace MelreVex.Wireless.Client.Sales
                                 // With real exchange pricing on and the activation path taken, the
                                 // phone keeps the plain stock description for the product manager
                                 // and a copy of its activation-priced description.
-                                if ((bool)Config.GetConfigurationParameter("Sales.EsnExchangePriceReal") && flag)
+                                if ((bool)Config.GetConfigurationParameter("Sales.EsnExchangePriceReal") && activationPathTaken)
                                 {
                                     ProductDescription prd = this.GetProductDescriptionStockDiscount((int)item.ProductDescription.MasterProductID, item.ProductDescription.MasterProductSerial, (item.Quantity > 0));
 
