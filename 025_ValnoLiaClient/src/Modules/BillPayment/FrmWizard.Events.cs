@@ -377,8 +377,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 
         private Infragistics.Win.UltraWinToolbars.ButtonTool GetToolBarButton(ToolbarButton button)
         {
-            Infragistics.Win.UltraWinToolbars.ButtonTool tool = tbMainToolbar.Toolbars["MainBar"].Tools[button.ToString()] as Infragistics.Win.UltraWinToolbars.ButtonTool;
-            return tool;
+            return tbMainToolbar.Toolbars["MainBar"].Tools[button.ToString()] as Infragistics.Win.UltraWinToolbars.ButtonTool;
         }
 
         public void SetButtonVisible(ToolbarButton button, bool value)

@@ -541,8 +541,7 @@ namespace ValnoLia.Client.Modules.BillPayment
             using (WebClient client = new WebClient())
             {
                 byte[] buffer = client.DownloadData(url);
-                string jsScript = Encoding.UTF8.GetString(buffer);
-                return jsScript;
+                return Encoding.UTF8.GetString(buffer);
             }
         }
         private bool IsScriptExternal(string script)

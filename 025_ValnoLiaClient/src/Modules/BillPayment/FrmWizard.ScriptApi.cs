@@ -313,8 +313,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 				constructorParams[6] = trace;
 				constructorParams[7] = execScript;
 
-				object o1 = Activator.CreateInstance(t1, constructorParams);
-				return o1;
+				return Activator.CreateInstance(t1, constructorParams);
 			}
 			catch (Exception e)
 			{
@@ -580,8 +579,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 		private ButtonTool GetCustomButton(int buttonId)
 		{
 			string buttonKey = "btCustomButton" + buttonId.ToString();
-			ButtonTool bt = tbMainToolbar.Toolbars["MainBar"].Tools[buttonKey] as ButtonTool;
-			return bt;
+			return tbMainToolbar.Toolbars["MainBar"].Tools[buttonKey] as ButtonTool;
 		}
 
 		public void SetupCustomButton(int buttonId, string caption, string toolTip, string callbackHandler, string imageData)
