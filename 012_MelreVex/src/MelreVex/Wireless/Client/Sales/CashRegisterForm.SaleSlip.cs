@@ -642,7 +642,7 @@ namespace MelreVex.Wireless.Client.Sales
             newForm.MakePOSInitialPage();
             newForm.Show();
             newForm.NewSale();
-            return newForm as ICashRegister;
+            return newForm;
         }
         #endregion
 
