@@ -283,7 +283,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 		{
 			try
 			{
-				Assembly a = null;
+				Assembly pluginAssembly = null;
 
 				if (reload)
 				{
@@ -293,15 +293,15 @@ namespace ValnoLia.Client.Modules.BillPayment
 				{
 					DaldeNo.Api.WirelessSvcClient<ValnoLia.Modules.Contract.IExternalIntegrationService> client = MelreVex.Wireless.Client.WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<ValnoLia.Modules.Contract.IExternalIntegrationService>();
 					byte[] data = client.ServiceOperation<byte[]>(x => x.LoadPlugin(filePath));
-					a = Assembly.Load(data);
-					pluginsAssembles.Add(filePath, a);
+					pluginAssembly = Assembly.Load(data);
+					pluginsAssembles.Add(filePath, pluginAssembly);
 				}
 				else
 				{
-					a = pluginsAssembles[filePath];
+					pluginAssembly = pluginsAssembles[filePath];
 				}
 
-				Type t1 = a.GetType(className);
+				Type pluginType = pluginAssembly.GetType(className);
 
 				object[] constructorParams = new object[8];
 				constructorParams[0] = currentProvider.Code;
@@ -313,7 +313,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 				constructorParams[6] = trace;
 				constructorParams[7] = execScript;
 
-				return Activator.CreateInstance(t1, constructorParams);
+				return Activator.CreateInstance(pluginType, constructorParams);
 			}
 			catch (Exception e)
 			{
