@@ -83,18 +83,18 @@ namespace ValnoLia.Documents.Processes.ReturnToVendor
                 TotalAmount = TotalAmount;
             }
 
-            var num = 0;
+            var totalQuantity = 0;
             foreach (ReturnWirelessDetail detail in _items)
             {
                 // Lines with a ProductID of zero add nothing to the total quantity, and the sum
                 // stays zero when there are no details.
                 if (detail.ProductID != 0)
                 {
-                    num += detail.Quantity;
+                    totalQuantity += detail.Quantity;
                 }
             }
 
-            TotalQuantity = num;
+            TotalQuantity = totalQuantity;
         }
         #endregion Business Rules methods
 
