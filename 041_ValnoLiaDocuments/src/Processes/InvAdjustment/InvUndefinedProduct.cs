@@ -300,14 +300,14 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
 
         public override bool Equals(object obj)
         {
-            var obj2 = obj as InvUndefinedProduct;
-            if (null == obj2)
+            var other = obj as InvUndefinedProduct;
+            if (null == other)
             {
                 return false;
             }
             else
             {
-                return Id.Equals(obj2.Id);
+                return Id.Equals(other.Id);
             }
         }
 
