@@ -1263,9 +1263,9 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                     var simFlag = InvAdjustmentDataEntryScanning && Product.InventoryTypeID == (int)ProductTypeItem.ProductTypes.Standard;
                     var serialFlag = !string.IsNullOrWhiteSpace(Product.Serial) && Product.InventoryTypeID == (int)ProductTypeItem.ProductTypes.Serial;
                     var unidentifiedFlag = InvAdjustmentBlindCount && Product.InventoryTypeID == (int) ProductTypeItem.ProductTypes.Undefined;
-                    var flag = simFlag || serialFlag || unidentifiedFlag;
+                    var isRepeatAllowed = simFlag || serialFlag || unidentifiedFlag;
 
-                    if (Grid.ProductExists(Product.Code) && !flag)
+                    if (Grid.ProductExists(Product.Code) && !isRepeatAllowed)
                     {
                         ShowWarning(ResManager.GetString(ResourceMessage.ProductAlreadyInListWarningMessage), MessageBoxButtons.OK);
                         txtQuickLookup.Text = string.Empty;
