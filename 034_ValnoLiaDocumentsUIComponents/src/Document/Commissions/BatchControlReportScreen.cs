@@ -287,13 +287,13 @@ namespace ValnoLia.Documents.UI.Components.Document.Commissions
             // converted. Anything else returns null and the caller keeps the original text.
             if (!BatchControlReportScreen.rexNonNum.Match(strEsn).Success)
             {
-                string str1 = strEsn.PadLeft(11, '0');
-                string str = $"{int.Parse(str1.Substring(0, 3)):X}";
+                string paddedEsn = strEsn.PadLeft(11, '0');
+                string str = $"{int.Parse(paddedEsn.Substring(0, 3)):X}";
                 if (str.Length < 2)
                 {
                     str = str.PadLeft(2, '0');
                 }
-                str = str + $"{int.Parse(str1.Substring(3, 8)):X}".PadLeft(6, '0');
+                str = str + $"{int.Parse(paddedEsn.Substring(3, 8)):X}".PadLeft(6, '0');
                 return str;
             }
             return null;
