@@ -1074,12 +1074,12 @@ namespace ValnoLia.Client.PosPrinter
                     // right by about 27 units.
                     System.Drawing.Font font = new System.Drawing.Font("Code 128", 32);
                     var indexOfErcData = currentLine.IndexOf("ERCdata=");
-                    string text1 = currentLine.Substring(0, indexOfErcData).Trim();
+                    string label = currentLine.Substring(0, indexOfErcData).Trim();
                     string text = currentLine.Substring(indexOfErcData).Replace("ERCdata=", "");
                     var textSize = ev.Graphics.MeasureString(text, font);
 
                     cur_Y -= _printFont.Height / 2 - 10;
-                    ev.Graphics.DrawString(text1.PadRight(padLeftStr, ' '), _printFont, Brushes.Black, 0, cur_Y, new StringFormat());
+                    ev.Graphics.DrawString(label.PadRight(padLeftStr, ' '), _printFont, Brushes.Black, 0, cur_Y, new StringFormat());
                     // This adds a line to _text while the page loop is reading it, so HasMorePages
                     // can ask for an extra page.
                     this.PrintEmpty();
@@ -1130,7 +1130,7 @@ namespace ValnoLia.Client.PosPrinter
             if (LineWidth == 0)
                 return new string[] { };
 
-            System.Collections.ArrayList list2 = new System.Collections.ArrayList(); //final receipt's list
+            System.Collections.ArrayList lines = new System.Collections.ArrayList(); //final receipt's list
             Text = Text.Replace("\r\n", "\n");
             foreach (string LString in Text.Split(new char[] { '\r', '\n' }))
             {
@@ -1178,7 +1178,7 @@ namespace ValnoLia.Client.PosPrinter
                     {
                         //відфільтрували всі порожні рядки
                         if (!string.IsNullOrEmpty(currentString))
-                            list2.Add(currentString);
+                            lines.Add(currentString);
                         currentString = "";
                         currentString += croppedStrings[i];   //begin a new string and concatenate words with it
                     }
@@ -1187,10 +1187,10 @@ namespace ValnoLia.Client.PosPrinter
                 // Adds the last partial line of each paragraph. An empty input line gives one
                 // empty line unless omitEmptyLines is set.
                 if (!omitEmptyLines || !string.IsNullOrEmpty(currentString))
-                    list2.Add(currentString);
+                    lines.Add(currentString);
             }
 
-            return (string[])list2.ToArray(typeof(string));
+            return (string[])lines.ToArray(typeof(string));
         }
 
         /// <summary>
