@@ -998,10 +998,10 @@ namespace NorneMex
 		/// </summary>
 		private bool CheckDayOfMonth(int mon, int day)
 		{
-			bool flag = true;
+			bool isValidDay = true;
 			if (day == 0)
 			{
-				flag = false;
+				isValidDay = false;
 			}
 
 			switch (mon)
@@ -1009,7 +1009,7 @@ namespace NorneMex
 				case 1:
 					if (day > 31)
 					{
-						flag = false;
+						isValidDay = false;
 					}
 					break;
 
@@ -1019,86 +1019,86 @@ namespace NorneMex
 					int daySum = (year % 4 == 0 && (year % 100 != 0 || year % 400 == 0) ? 29: 28);
 					if (day > daySum)
 					{
-						flag = false;
+						isValidDay = false;
 					}
 					break;
 
 				case 3:
 					if (day > 31)
 					{
-						flag = false;
+						isValidDay = false;
 					}
 					break;
 
 				case 4:
 					if (day > 30)
 					{
-						flag = false;
+						isValidDay = false;
 					}
 					break;
 
 				case 5:
 					if (day > 31)
 					{
-						flag = false;
+						isValidDay = false;
 					}
 					break;
 
 				case 6:
 					if (day > 30)
 					{
-						flag = false;
+						isValidDay = false;
 					}
 					break;
 
 				case 7:
 					if (day > 31)
 					{
-						flag = false;
+						isValidDay = false;
 					}                            
 					break;
 
 				case 8:
 					if (day > 31)
 					{
-						flag = false;
+						isValidDay = false;
 					}
 					break;
 
 				case 9:
 					if (day > 30)
 					{
-						flag = false;
+						isValidDay = false;
 					}
 					break;
 
 				case 10:
 					if (day > 31)
 					{
-						flag = false;
+						isValidDay = false;
 					}
 					break;
 
 				case 11:
 					if (day > 30)
 					{
-						flag = false;
+						isValidDay = false;
 					}
 					break;
 
 				case 12:
 					if (day > 31)
 					{
-						flag = false;
+						isValidDay = false;
 					}
 					break;  
 
 				default:
-					flag = false;
+					isValidDay = false;
 					break;
 			}
 
-			return flag;
+			return isValidDay;
 		}
 		public bool isValid()
 		{
