@@ -145,11 +145,11 @@ namespace ValnoLia.Documents.UI.Components.Document.PO {
         }
 
         protected override void FillReport() {
-            ((DataTable)dataset.spCashRegisterZReport_Sales).Clear();
-            ((DataTable)dataset.spCashRegisterZReport_ActivationsByCarrier).Clear();
-            ((DataTable)dataset.spCashRegisterZReport_PaymentsRefunds).Clear();
-            ((DataTable)dataset.spCashRegisterZReport_SalesTotals).Clear();
-            ((DataTable)dataset.CashRegisterZReport_DepositsbyCarrier).Clear();
+            dataset.spCashRegisterZReport_Sales.Clear();
+            dataset.spCashRegisterZReport_ActivationsByCarrier.Clear();
+            dataset.spCashRegisterZReport_PaymentsRefunds.Clear();
+            dataset.spCashRegisterZReport_SalesTotals.Clear();
+            dataset.CashRegisterZReport_DepositsbyCarrier.Clear();
 
             base.FillReport();
 
