@@ -365,7 +365,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Sale
                 // The Status line is blanked when the customization flag is set or the
                 // CREDITCARDRECEIPT service is not activated. This reads row 0 of the
                 // application's ww_DBInfo table.
-                if ((bool)((DataTable) WirelessClient.ApplicationClient.dataset.ww_DBInfo).Rows[0]["IsGCICustomizationEnabled"] || 
+                if ((bool)WirelessClient.ApplicationClient.dataset.ww_DBInfo.Rows[0]["IsGCICustomizationEnabled"] || 
                     !WirelessClient.ApplicationClient.Instance.workingWithExternalServices.isServiceActivated("CREDITCARDRECEIPT"))
                 {
                     row["Status"] = string.Empty;
