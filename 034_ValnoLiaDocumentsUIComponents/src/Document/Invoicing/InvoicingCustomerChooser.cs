@@ -127,7 +127,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
 				UltraGridRow r = dgCustomers.Selected.Rows[0];
 
 				customer.AccountType = r.Cells["AccountType"].Value.ToString();
-				customer.AddressCity = (string)r.Cells["AddressCity"].Value.ToString();
+				customer.AddressCity = r.Cells["AddressCity"].Value.ToString();
 				customer.AddressState = r.Cells["AddressState"].Value.ToString();
 				customer.AddressStreetOne = r.Cells["AddressStreetOne"].Value.ToString();
 				customer.AddressStreetTwo = r.Cells["AddressStreetTwo"].Value.ToString();
@@ -422,7 +422,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
 			_customer = new Customer();
 			UltraGridRow row = dgCustomers.Selected.Rows[0];
 			_customer.AccountType = row.Cells["AccountType"].Value.ToString();
-			_customer.AddressCity = (string)row.Cells["AddressCity"].Value.ToString();
+			_customer.AddressCity = row.Cells["AddressCity"].Value.ToString();
 			_customer.AddressState = row.Cells["AddressState"].Value.ToString();
 			_customer.AddressStreetOne = row.Cells["AddressStreetOne"].Value.ToString();
 			_customer.AddressStreetTwo = row.Cells["AddressStreetTwo"].Value.ToString();
