@@ -492,7 +492,7 @@ namespace NorneMex
 		/// </summary>
 		private void MaskDate(KeyPressEventArgs e)
 		{
-			int len = (int)(this.Text.Length);
+			int len = this.Text.Length;
 			int index = Text.LastIndexOf("/");
 	
 
@@ -708,7 +708,7 @@ namespace NorneMex
 		/// </summary>
 		private void MaskPhoneSSN(KeyPressEventArgs e, int pos, int pos2)
 		{
-			int len = (int)(this.Text.Length);
+			int len = this.Text.Length;
 			int index = Text.LastIndexOf("-");
 
 			if (this.SelectedText == this.Text)
@@ -806,7 +806,7 @@ namespace NorneMex
 		/// </summary>
 		private void MaskTaxID(KeyPressEventArgs e, int pos)
 		{
-			int len = (int)(this.Text.Length);
+			int len = this.Text.Length;
 			int index = Text.LastIndexOf("-");
 
 			if (this.SelectedText == this.Text)
@@ -890,7 +890,7 @@ namespace NorneMex
 
 		private void MaskIpAddr(KeyPressEventArgs e)
 		{
-			int len = (int)(this.Text.Length);
+			int len = this.Text.Length;
 			int index = Text.LastIndexOf(".");
 
 			if (this.SelectedText == this.Text)
