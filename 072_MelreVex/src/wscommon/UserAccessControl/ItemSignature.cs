@@ -96,7 +96,7 @@ namespace wscommon.UserAccessControl
         public int OriginalItemLevel
         {
             // Level is the number of 4-character blocks, e.g. 12 characters give 3, a screen.
-            get { return (int)this.OriginalSignature.Length / 4; }
+            get { return this.OriginalSignature.Length / 4; }
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace wscommon.UserAccessControl
         /// </summary>
         public int ItemLevel
         {
-            get { return (int)this.Signature.Length / 4; }
+            get { return this.Signature.Length / 4; }
         }
         
         /// <summary>
