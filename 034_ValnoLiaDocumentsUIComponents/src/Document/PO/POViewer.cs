@@ -92,11 +92,11 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 
                 if (doc.DocumentNumber.Length == 0)
                 {
-                    title = string.Format(this.GetLocalizedString("DocumentWords"), DictionarySource.LookupName("DocumentTypes", ((WirelessDocument)Document).DocumentTypeID));
+                    title = string.Format(this.GetLocalizedString("DocumentWords"), DictionarySource.LookupName("DocumentTypes", Document.DocumentTypeID));
                 }
                 else
                 {
-                    title = string.Format(this.GetLocalizedString("Document2Words"), DictionarySource.LookupName("DocumentTypes", ((WirelessDocument)Document).DocumentTypeID), doc.DocumentNumber);
+                    title = string.Format(this.GetLocalizedString("Document2Words"), DictionarySource.LookupName("DocumentTypes", Document.DocumentTypeID), doc.DocumentNumber);
                 }
 
                 if (doc.IsNew)
@@ -120,7 +120,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
         {
             try
             {
-                var ds = ValnoLia.Documents.Client.Common.LinkedDocuments.LinkedDocumentsManager.GetLinkedDocument(((WirelessDocument)this.Document).ID);
+                var ds = ValnoLia.Documents.Client.Common.LinkedDocuments.LinkedDocumentsManager.GetLinkedDocument(this.Document.ID);
                 this._billsList = ds.Tables["ChildDocuments"] as ChildDocumentsDataTable;
 
                 this.Invoke(new SimplyEvent(this.ShowBillButton));
@@ -213,7 +213,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
                 this.editorControlDocNum.Enabled = this._isNew;
                 this.dictionaryComboControlSender.Enabled = this._isNew;
 
-                DocumentType dt = DictionarySource.LookupDictionaryObject("DocumentTypes", ((WirelessDocument)Document).DocumentTypeID, false) as DocumentType;
+                DocumentType dt = DictionarySource.LookupDictionaryObject("DocumentTypes", Document.DocumentTypeID, false) as DocumentType;
                 if (dt != null)
                 {
                     this.dictionaryComboControlReceiver.Enabled = this._isNew && !dt.IsStockApplicable;
@@ -1054,7 +1054,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
             this._isInitialized = true;
 
             // Enable/disable receiver controls if document type has no access to inventory.
-            DocumentType docType2 = DictionarySource.LookupDictionaryObject("DocumentTypes", ((WirelessDocument)Document).DocumentTypeID, false) as DocumentType;
+            DocumentType docType2 = DictionarySource.LookupDictionaryObject("DocumentTypes", Document.DocumentTypeID, false) as DocumentType;
             if (docType2 != null)
             {
                 this.dictionaryComboControlReceiver.Enabled = this._isNew && !docType2.IsStockApplicable;
@@ -1439,12 +1439,12 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
             {
                 case PostKey:
                     // Stock documents can be posted only from the store that receives them.
-                    DocumentType docType2 = DictionarySource.LookupDictionaryObject("DocumentTypes", ((WirelessDocument)Document).DocumentTypeID, false) as DocumentType;
+                    DocumentType docType2 = DictionarySource.LookupDictionaryObject("DocumentTypes", Document.DocumentTypeID, false) as DocumentType;
                      
                     if (docType2 != null && docType2.IsStockApplicable)
                     {
                         // On toolbar
-                        return this.mainToolbarControl.Saveable && ((WirelessDocument)Document).ReceiverCode == WorkspaceCore.GetCurrentLoginedStoreID();
+                        return this.mainToolbarControl.Saveable && Document.ReceiverCode == WorkspaceCore.GetCurrentLoginedStoreID();
                     }
 
                     // On toolbar
@@ -1452,7 +1452,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 
                 case VoidKey:
                     // On toolbar
-                    return this.mainToolbarControl.Voidable && isAccessAllowed && ((WirelessDocument)Document).ReceiverCode == WorkspaceCore.GetCurrentLoginedStoreID();
+                    return this.mainToolbarControl.Voidable && isAccessAllowed && Document.ReceiverCode == WorkspaceCore.GetCurrentLoginedStoreID();
 
                 case PrintBarcodes:
                     // On toolbar
