@@ -113,9 +113,9 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
         /// </summary>
         private void LowClose()
         {
-            ((Form)this).Closing -= RolePermissionManager_Closing;
-            ((Form)this).MdiParent = null;
-            ((Form)this).Close();
+            this.Closing -= RolePermissionManager_Closing;
+            this.MdiParent = null;
+            this.Close();
         }
 
         /// <summary>
