@@ -90,7 +90,7 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
             _type = type;
             _profExist = profExist;
             InitializeComponent();
-            ((Form)this).Icon = WirelessClient.ApplicationClient.ApplicationMainForm.Icon;
+            this.Icon = WirelessClient.ApplicationClient.ApplicationMainForm.Icon;
             // Runs before the two handler calls below, so the price list panel is already hidden
             // and the title set for a discount profile by the time the legends are filled.
             Initializer.CreateInitializer(_type).Initialize(this);
