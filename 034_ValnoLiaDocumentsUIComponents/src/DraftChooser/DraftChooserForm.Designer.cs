@@ -57,7 +57,7 @@ namespace ValnoLia.Documents.UI.Components.DraftChooser
 		{
 			MdiParent = null;
 			gridHelper = new GridHelper( gridDocuments );
-			this.documentTypeID = (int)DocumentTypeID;
+			this.documentTypeID = DocumentTypeID;
 
 			ValnoLia.Documents.Client.Management.DocumentType dt =
 				ValnoLia.Documents.UI.Dictionaries.DictionarySource.LookupDictionaryObject( "DocumentTypes", DocumentTypeID, false ) as ValnoLia.Documents.Client.Management.DocumentType;
@@ -73,7 +73,7 @@ namespace ValnoLia.Documents.UI.Components.DraftChooser
 		{
 			MdiParent = null;
 			gridHelper = new GridHelper( gridDocuments );
-			this.documentTypeID = (int)DocumentTypeID;
+			this.documentTypeID = DocumentTypeID;
 			this.m_bCurrentStore = currentStore;
 			ValnoLia.Documents.Client.Management.DocumentType dt =
 				ValnoLia.Documents.UI.Dictionaries.DictionarySource.LookupDictionaryObject( "DocumentTypes", DocumentTypeID, false ) as ValnoLia.Documents.Client.Management.DocumentType;
