@@ -52,20 +52,17 @@ namespace ValnoLia.Documents.UI.Forms
         /// </summary>
         public bool Win32_SetEvent(IntPtr hEvent)
         {
-            bool Result = SetEvent(hEvent);
-            return Result;
+            return SetEvent(hEvent);
         }
 
         public bool Win32_ResetEvent(IntPtr hEvent)
         {
-            bool Result = ResetEvent(hEvent);
-            return Result;
+            return ResetEvent(hEvent);
         }
 
         public IntPtr Win32_OpenEvent(uint dwDesiredAccess, bool bInheritHandle, string lpName)
         {
-            IntPtr Result = OpenEvent(dwDesiredAccess, bInheritHandle, lpName);
-            return Result;
+            return OpenEvent(dwDesiredAccess, bInheritHandle, lpName);
         }
         public uint Win32_GetLastError()
         {
@@ -74,14 +71,12 @@ namespace ValnoLia.Documents.UI.Forms
 
         public IntPtr Win32_CreateEvent(IntPtr lpEventAttributes, bool bManualReset, bool bInitialState, string lpName)
         {
-            IntPtr Result = CreateEvent(lpEventAttributes, bManualReset, bInitialState, lpName);
-            return Result;
+            return CreateEvent(lpEventAttributes, bManualReset, bInitialState, lpName);
         }
 
         public bool Win32_CloseHandle(IntPtr hObject)
         {
-            bool Result = CloseHandle(hObject);
-            return Result;
+            return CloseHandle(hObject);
         }
 
         [DllImport("Kernel32")]
@@ -89,8 +84,7 @@ namespace ValnoLia.Documents.UI.Forms
 
         public IntPtr Win32_CreateFileMapping(IntPtr hFile, IntPtr lpAttributes, uint flProtect, uint dwMaximumSizeHigh, uint dwMaximumSizeLow, string lpName)
         {
-            IntPtr Result = CreateFileMapping(hFile, lpAttributes, flProtect, dwMaximumSizeHigh, dwMaximumSizeLow, lpName);
-            return Result;
+            return CreateFileMapping(hFile, lpAttributes, flProtect, dwMaximumSizeHigh, dwMaximumSizeLow, lpName);
         }
 
         [DllImport("Kernel32.dll", CharSet = CharSet.Auto)]
@@ -98,8 +92,7 @@ namespace ValnoLia.Documents.UI.Forms
 
         public IntPtr Win32_MapViewOfFile(IntPtr hFileMappingObject, uint dwDesiredAccess, uint dwFileOffsetHigh, uint dwFileOffsetLow, uint dwNumberOfBytesToMap)
         {
-            IntPtr Result = MapViewOfFile(hFileMappingObject, dwDesiredAccess, dwFileOffsetHigh, dwFileOffsetLow, dwNumberOfBytesToMap);
-            return Result;
+            return MapViewOfFile(hFileMappingObject, dwDesiredAccess, dwFileOffsetHigh, dwFileOffsetLow, dwNumberOfBytesToMap);
         }
 
         [DllImport("Kernel32.dll", CharSet = CharSet.Auto)]
@@ -107,8 +100,7 @@ namespace ValnoLia.Documents.UI.Forms
 
         public bool Win32_UnmapViewOfFile(IntPtr lpBaseAddress)
         {
-            bool Result = UnmapViewOfFile(lpBaseAddress);
-            return Result;
+            return UnmapViewOfFile(lpBaseAddress);
         }
 
         /// <summary>
