@@ -12,8 +12,7 @@ namespace ValnoLia.Documents.Client.Common.EStatuses
         public static DataSet GetEStatuses()
         {
             DocumentFacade facade = DocumentEnvirounment.DocumentFacadeFactory.CreateDocumentFacade();
-            DataSet Statuses = facade.Run(service_GetEStatuses, null);
-            return Statuses;
+            return facade.Run(service_GetEStatuses, null);
         }
     }
 }

@@ -23,8 +23,7 @@ namespace ValnoLia.Documents.Client.Common.Sale
         public static DataSet GetReasonCancellationCodes()
         {
             DocumentFacade facade = DocumentEnvirounment.DocumentFacadeFactory.CreateDocumentFacade();
-            DataSet Statuses = facade.Run(service_ReasonCancellationCode, null);
-            return Statuses;
+            return facade.Run(service_ReasonCancellationCode, null);
         }
 
         #endregion
