@@ -18,8 +18,7 @@ namespace ValnoLia.Client.Coupons.UI
         {
             // values[0] must be a boxed decimal and values[1] a boxed int, or the casts throw.
             // Percentage shows 0.125 as "12.50%"; every other type shows currency.
-            string retVal = string.Format(((int)LimitTypes.Percentage == (int)values[1]) ? "{0:0.00%}" : "{0:C}", (decimal)values[0]);
-            return retVal;
+            return string.Format(((int)LimitTypes.Percentage == (int)values[1]) ? "{0:0.00%}" : "{0:C}", (decimal)values[0]);
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
