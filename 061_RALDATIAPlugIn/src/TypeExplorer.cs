@@ -190,8 +190,7 @@ namespace RALDATIA.PlugIn
                 var currentDirectory = AssemblyExtension.GetCurrentExecutingDirectory();
                 file = Path.Combine(currentDirectory, file);
             }
-            var result = Assembly.LoadFrom(file);
-            return result;
+            return Assembly.LoadFrom(file);
         }
 
         #endregion public static: AssemblyInfo
