@@ -106,8 +106,7 @@ namespace MelreVex.Wireless.Business2.Permissions
 			object permissionObject = _actions2State[signature];
 			if (permissionObject is Accessible)
 			{
-				Accessible accessible = (Accessible)permissionObject;
-				return accessible;
+				return (Accessible)permissionObject;
 			}
 			else if (permissionObject is bool)
 			{
