@@ -102,8 +102,7 @@ namespace MelreVex.Wireless.Client
         public int Add(ModuleInfo value)
         {
             // Returns the zero-based position the module was added at.
-            int index = List.Add(value);
-            return index;
+            return List.Add(value);
 
         }
 
