@@ -427,8 +427,7 @@ namespace MelreVex.Wireless.Windows.Controls {
                 // Bypasses caches so a changed remote image is always fetched again.
                 client.CachePolicy = new System.Net.Cache.RequestCachePolicy(System.Net.Cache.RequestCacheLevel.NoCacheNoStore);
 
-                var data = client.DownloadData(uri);
-                return data;
+                return client.DownloadData(uri);
             } catch (WebException e) {
 
                 var resp = e.Response as HttpWebResponse;
