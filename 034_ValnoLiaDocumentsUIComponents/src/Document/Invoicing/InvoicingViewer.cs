@@ -139,7 +139,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
         public bool IsAdditedControlsEnabled{
             // Status IDs 4 and 5 lock the customer and address controls. The setter does nothing
             // and exists only so these properties can serve as binding sources.
-            get { return Document.DocumentStatusID != 4 && Document.DocumentStatusID != 5; }
+            get { return Document.DocumentStatusID != (int)DocumentStatus.Closed && Document.DocumentStatusID != (int)DocumentStatus.Voided; }
             set { }
             }
 
