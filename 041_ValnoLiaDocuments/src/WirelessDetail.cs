@@ -416,7 +416,7 @@ namespace ValnoLia.Documents
         internal virtual void OnReadXml(string detail)
         {
 
-            //#10.3.1.01 Not allowed to save direct children objects in outside PO or CPO.
+            //Not allowed to save direct children objects in outside PO or CPO.
             //Transition=YES, Source type= PO , doc type = CPO
 
             using (XmlTextReader reader = new XmlTextReader(new StringReader(detail)))
@@ -455,7 +455,6 @@ namespace ValnoLia.Documents
                 //should read out the value.
                 reader.ReadElementString("DocumentHeaderId", ORMHelpers.Namespace);
 
-                //add for #10.3.1.01 
                 if (detail.Contains("<ParentDocId"))
                 {
                     if ("ParentDocId" != reader.LocalName)
@@ -510,7 +509,7 @@ namespace ValnoLia.Documents
                 writer.WriteElementString("ParentDocId", ParentID.ToString());
             writer.WriteElementString("DocumentHeaderId", DocumentID.ToString());
 
-            //add for #10.3.1.01 Not allowed to save direct children objects in outside PO or CPO.
+            //Not allowed to save direct children objects in outside PO or CPO.
             //Transition=YES, Source type= PO , doc type = CPO
             writer.WriteElementString("IsStatusEdit", this.IsStatusEdit == true ? "true" : "false");
             // This flag marks that the line has been written in this save pass. MakeOld and
