@@ -170,7 +170,6 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
         {
             try
             {
-                //Task #99299 and related
                 //Disabled StartDate, EndDate, Location, ReconciliationType and Assigned To controls
                 editorControlStartDate.DateTimeEditor.Enabled = false;
                 editorControlStartDate.TabStop = false;
@@ -228,7 +227,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
 
                         editorControlStartDate.DateTimeEditor.FormatString  = Thread.CurrentThread.CurrentUICulture.DateTimeFormat.ShortDatePattern + " " + Thread.CurrentThread.CurrentUICulture.DateTimeFormat.ShortTimePattern;
                         LoadConfigurationSettings();
-                        //Task 107241: Hide the lookup button when the count mode is blind
+                        //Hide the lookup button when the count mode is blind
                         if (InvAdjustmentBlindCount)
                         {
                             txtQuickLookup.ButtonsRight.Clear();
@@ -332,7 +331,6 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                         }
                         else
                         {
-                            //Task 107241
                             if (Document.BlindCountMode)
                             {
                                 foreach (var detail in Document.Details)
@@ -1297,7 +1295,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                     var newRow = Grid.Rows.Band.AddNew();
                     var oldRow = Grid.GetRowForCellValue(key, Product.Code, false);
 
-                    //Task 107241: Get the row associated to the Undefined product
+                    //Get the row associated to the Undefined product
                     if (oldRow == null || String.IsNullOrWhiteSpace(Product.Serial))
                     {
                         Grid.BuildRowByProduct(newRow, Product, 1);
