@@ -285,7 +285,7 @@ namespace ValnoLia.Documents.UI.Components.DocChooser
                 });
 
                 Invoke(method);
-                // Disable Express button if user has no right to create it. #304720 - if original document is one by customer - express doc is the one by vendor
+                // Disable Express button if user has no right to create it. If original document is one by customer - express doc is the one by vendor
                 if (sourceDocumentTypeID == 22)
                 {
                     bool tmpEnabled = (CheckExpressPermission(sourceDocumentTypeID) == wscommon.Accessible.Unlimited);
