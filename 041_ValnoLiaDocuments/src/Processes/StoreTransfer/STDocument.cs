@@ -653,7 +653,7 @@ namespace ValnoLia.Documents.Processes.StoreTransfer
             // was saved.
             if (1 != DocumentStatusID)
             {
-                // fix the issue [DE 1930], for transfer header, user may open
+                // for transfer header, user may open
                 // the transfer request and just click save button to repost the doucment.
                 // In this case, we need to set the savedQuantity via the quantity. Otherwise,
                 // the savedQuantity may be 0 and the repaly quantity may be greater than saved
