@@ -280,8 +280,8 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
 
             // The same one-based grouping is sent to the stored procedure as a long.
             reqMsg.addParameter("pGroupBy", (long)(this.cbxGroupBy.SelectedIndex + 1));
-			reqMsg.addParameter("pTZDiff", (object)this.TZDiff);
-			reqMsg.addParameter("pDaylightChanges", (object)this.DaylightChanges);
+			reqMsg.addParameter("pTZDiff", this.TZDiff);
+			reqMsg.addParameter("pDaylightChanges", this.DaylightChanges);
 			reqMsg.addReturnTable(MainTable);
 
 			if (SendRequest(new onResponseFunctionPointer(onSubmitResponse), reqMsg.ToString()))

@@ -92,8 +92,8 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
             reqMsg.addParameter("pDateFrom", txtDateFrom.DateTime);
             reqMsg.addParameter("pDateTo", txtDateTo.DateTime);
             reqMsg.addParameter("pStoresIDList", GetStoreID(cbxStore));
-            reqMsg.addParameter("pTZDiff", (object)this.TZDiff);
-            reqMsg.addParameter("pDaylightChanges", (object)this.DaylightChanges);
+            reqMsg.addParameter("pTZDiff", this.TZDiff);
+            reqMsg.addParameter("pDaylightChanges", this.DaylightChanges);
             reqMsg.addReturnTable(MainTable);
 
             if (SendRequest(new onResponseFunctionPointer(onSubmitResponse), reqMsg.ToString()))
