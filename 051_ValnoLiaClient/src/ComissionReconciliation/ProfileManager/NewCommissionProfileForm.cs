@@ -95,7 +95,7 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager
       // stays null and the duplicate-code check is skipped.
       if (_profExist != null && _profExist(edProfileCode.Text))
       {
-        MessageBox.Show(this, string.Format(ResManager.GetString(ResourceMessage.ProfileAlreadyExists), (object)this.edProfileName.Text), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(this, string.Format(ResManager.GetString(ResourceMessage.ProfileAlreadyExists), this.edProfileName.Text), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
       }
 
