@@ -968,10 +968,10 @@ namespace ValnoLia.Documents.UI.Components.Document
                 if (DocNumEx.Message.Contains("-3001"))
                 {
                     DialogResult dr = MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, ResManager.GetString(ResourceMessage.m761_DuplicateNumberDocumentMessage), WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                    int tmp;
-                    string tmp1;
-                    if (DialogResult.Yes == dr && GetDocumentNumberManager.GetNumber(this.Document.DocumentTypeID, out tmp, out tmp1))
-                        this.Document.DocumentNumber = tmp.ToString();
+                    int docNumber;
+                    string lockedStores;
+                    if (DialogResult.Yes == dr && GetDocumentNumberManager.GetNumber(this.Document.DocumentTypeID, out docNumber, out lockedStores))
+                        this.Document.DocumentNumber = docNumber.ToString();
 
                     if (IsInteractive)
                         throw;
@@ -1125,10 +1125,10 @@ namespace ValnoLia.Documents.UI.Components.Document
                 if (DocNumEx.Message.Contains("-3001"))
                 {
                     DialogResult dr = MessageBox.Show(WirelessClient.ApplicationClient.ApplicationMainForm, ResManager.GetString(ResourceMessage.m761_DuplicateNumberDocumentMessage), WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                    int tmp;
-                    string tmp1;
-                    if (DialogResult.Yes == dr && GetDocumentNumberManager.GetNumber(this.Document.DocumentTypeID, out tmp, out tmp1))
-                        this.Document.DocumentNumber = tmp.ToString();
+                    int docNumber;
+                    string lockedStores;
+                    if (DialogResult.Yes == dr && GetDocumentNumberManager.GetNumber(this.Document.DocumentTypeID, out docNumber, out lockedStores))
+                        this.Document.DocumentNumber = docNumber.ToString();
                 }
                 else
                 {
