@@ -563,16 +563,16 @@ namespace ValnoLia.Client.PosPrinter
             {
                 get
                 {
-                    var tmp = -1;
+                    var responseCode = -1;
 
-                    // An empty or non-numeric code leaves tmp at -1, or TryParse sets it to 0.
+                    // An empty or non-numeric code leaves responseCode at -1, or TryParse sets it to 0.
                     // Codes 0 to 49 count as approved, so "abc" reads as approved and "" does not.
                     if (!string.IsNullOrEmpty(this.CreditRespCode))
                     {
-                        int.TryParse(this.CreditRespCode, out tmp);
+                        int.TryParse(this.CreditRespCode, out responseCode);
                     }
 
-                    return tmp >= 0 && tmp < 50;
+                    return responseCode >= 0 && responseCode < 50;
                 }
             }
 
