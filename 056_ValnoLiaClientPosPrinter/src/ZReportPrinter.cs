@@ -237,16 +237,16 @@ namespace ValnoLia.Client.PosPrinter
                 if (dr.PaymentTypeName.Length > iPad51)
                 {
 
-                    string[] tmp3 = PosPrinter.PrepareText(dr.PaymentTypeName, iPad51, false);
+                    string[] sText = PosPrinter.PrepareText(dr.PaymentTypeName, iPad51, false);
 
                     // Like the note wrapping above, this loop starts at index 0.
-                    for (int i1 = 0; i1 < tmp3.GetLength(0) - 1; i1++)
+                    for (int i1 = 0; i1 < sText.GetLength(0) - 1; i1++)
                     {
-                        string temp = tmp3[i1];
-                        this.PrintLine(temp.PadRight(iPad51), PrinterAlignment.Left);
+                        string sLine = sText[i1];
+                        this.PrintLine(sLine.PadRight(iPad51), PrinterAlignment.Left);
 
                     }
-                    this.PrintLine(tmp3[tmp3.GetLength(0) - 1].PadRight(iPad51) + dr.SystemCount.ToString("C").PadLeft(iPad52) + dr.ManualCount.ToString("C").PadLeft(iPad53), PrinterAlignment.Left);
+                    this.PrintLine(sText[sText.GetLength(0) - 1].PadRight(iPad51) + dr.SystemCount.ToString("C").PadLeft(iPad52) + dr.ManualCount.ToString("C").PadLeft(iPad53), PrinterAlignment.Left);
 
                 }
                 else
@@ -254,24 +254,24 @@ namespace ValnoLia.Client.PosPrinter
                     this.PrintLine(dr.PaymentTypeName.PadRight(iPad51) + dr.SystemCount.ToString("C").PadLeft(iPad52) + dr.ManualCount.ToString("C").PadLeft(iPad53), PrinterAlignment.Left);
 
                 }
-                string tmp = dr.PaymentTypeName + " (Variance)";
-                if (tmp.Length > iPad51)
+                string varianceLabel = dr.PaymentTypeName + " (Variance)";
+                if (varianceLabel.Length > iPad51)
                 {
 
-                    string[] tmp3 = PosPrinter.PrepareText(tmp, iPad51, false);
+                    string[] sText = PosPrinter.PrepareText(varianceLabel, iPad51, false);
 
-                    for (int i1 = 0; i1 < tmp3.GetLength(0) - 1; i1++)
+                    for (int i1 = 0; i1 < sText.GetLength(0) - 1; i1++)
                     {
-                        string temp = tmp3[i1];
-                        this.PrintLine(temp.PadRight(iPad51 + iPad52), PrinterAlignment.Left);
+                        string sLine = sText[i1];
+                        this.PrintLine(sLine.PadRight(iPad51 + iPad52), PrinterAlignment.Left);
 
                     }
-                    this.PrintLine(tmp3[tmp3.GetLength(0) - 1].PadRight(iPad51 + iPad52) + dr.Variance.ToString("C").PadLeft(iPad53), PrinterAlignment.Left);
+                    this.PrintLine(sText[sText.GetLength(0) - 1].PadRight(iPad51 + iPad52) + dr.Variance.ToString("C").PadLeft(iPad53), PrinterAlignment.Left);
 
                 }
                 else
                 {
-                    this.PrintLine(tmp.PadRight(iPad51 + iPad52) + dr.Variance.ToString("C").PadLeft(iPad53), PrinterAlignment.Left);
+                    this.PrintLine(varianceLabel.PadRight(iPad51 + iPad52) + dr.Variance.ToString("C").PadLeft(iPad53), PrinterAlignment.Left);
 
                 }
                 // System totals always add up. Manual totals and variance add up only for a closed
