@@ -15,7 +15,7 @@ namespace ValnoLia.Client.POSClosing.Open
 
         private void Numeric_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 Screen.SelectNextControl(sender as Control, true, true, true, true);
             }
