@@ -108,7 +108,7 @@ namespace ValnoLia.Documents.Processes.PurchaseOrder
 			{
 				try
 				{
-					if (2 != this.DocumentTypeID)
+					if ((int)DocumentTypes.Receiving != this.DocumentTypeID)
 						return false;
 
 					// This cast throws if a detail is not a ReceivingDetail, and the catch then
