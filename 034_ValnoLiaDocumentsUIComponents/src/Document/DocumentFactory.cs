@@ -67,9 +67,9 @@ namespace ValnoLia.Documents.UI.Components.Document
         /// </summary>
         internal static string Signature(int docTypes)
         {
-            if (docsSignatures.ContainsKey((int)docTypes))
+            if (docsSignatures.ContainsKey(docTypes))
             {
-                return docsSignatures[(int)docTypes];
+                return docsSignatures[docTypes];
             }
             return string.Empty;
         }
