@@ -395,7 +395,7 @@ namespace ValnoLia.Client.DiscountManager
         {
             // Refreshes the counter once the form is visible, in case the data came in while it
             // was loading.
-            SetRecordCounts(((ProfileListSchema)this.profileListSchema).ProfileList.Count);
+            SetRecordCounts(this.profileListSchema.ProfileList.Count);
         }
 
         #endregion ProfileManagerForm_Shown
