@@ -10,9 +10,7 @@ namespace ValnoLia.Documents.Client.Common.OpenDocument
         /// </summary>
         public static WirelessDocument OpenDocument(Guid id)
         {
-            WirelessDocument doc;
-            doc = OpenDocumentFacade.OpenDocument(id);
-            return doc;
+            return OpenDocumentFacade.OpenDocument(id);
         }
     }
 }
