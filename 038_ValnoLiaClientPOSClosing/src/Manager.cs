@@ -36,9 +36,8 @@ namespace ValnoLia.Client.POSClosing
 
         public static List<String> SaveOpeningDocument(OpenRegisterDocument document)
         {
-            var list = WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<IOpenCloseRegister>()
+            return WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<IOpenCloseRegister>()
                 .ServiceOperation(o => o.SaveOpeningDocument(document));
-            return list;
         }
 
         public static string SaveReopeningDocument(OpenRegisterDocument document)
