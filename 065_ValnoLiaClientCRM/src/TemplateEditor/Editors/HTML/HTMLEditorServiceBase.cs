@@ -126,10 +126,10 @@ namespace ValnoLia.Client.CRM.TemplateEditor.Editors.HTML
 
 			// Missing.Value fills the by-ref argument slot of ExecCommand when only the prompt
 			// option matters.
-			object obj = System.Reflection.Missing.Value;
+			object missing = System.Reflection.Missing.Value;
 			if (_isuserprompt)
 				this.Editor.EditorControl.ExecCommand(_command.Value,
-					DHTMLEDLib.OLECMDEXECOPT.OLECMDEXECOPT_PROMPTUSER, ref obj);
+					DHTMLEDLib.OLECMDEXECOPT.OLECMDEXECOPT_PROMPTUSER, ref missing);
 			else
 				this.Editor.EditorControl.ExecCommand(_command.Value);
 
@@ -186,10 +186,10 @@ namespace ValnoLia.Client.CRM.TemplateEditor.Editors.HTML
 
 		public override void Invoke()
 		{
-			object obj = System.Reflection.Missing.Value;
+			object missing = System.Reflection.Missing.Value;
 			// Always prompts the user, regardless of the constructor flag, because the image
 			// command needs a path from a dialog.
-			Editor.EditorControl.ExecCommand(Command.Value, DHTMLEDLib.OLECMDEXECOPT.OLECMDEXECOPT_PROMPTUSER, ref obj);
+			Editor.EditorControl.ExecCommand(Command.Value, DHTMLEDLib.OLECMDEXECOPT.OLECMDEXECOPT_PROMPTUSER, ref missing);
 		}
 	}
 
