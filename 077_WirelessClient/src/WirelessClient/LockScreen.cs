@@ -998,15 +998,15 @@ namespace WirelessClient
 			if(tExported)
 				return;
 
-			string caption1 = ((object)MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.FirstReceiptDesclaminer.CaptionText")).ToString();
-			string whenUsing1 = ((object)MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.FirstReceiptDesclaminer.WhenUsing")).ToString();
-			string whereUsing1 = ((object)MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.FirstReceiptDesclaminer.WhereUsing")).ToString();
+			string caption1 = MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.FirstReceiptDesclaminer.CaptionText").ToString();
+			string whenUsing1 = MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.FirstReceiptDesclaminer.WhenUsing").ToString();
+			string whereUsing1 = MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.FirstReceiptDesclaminer.WhereUsing").ToString();
 
-			string caption2 = ((object)MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.SecondReceiptDesclaminer.CaptionText")).ToString();
-			string whenUsing2 = ((object)MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.SecondReceiptDesclaminer.WhenUsing")).ToString();
-			string whereUsing2 = ((object)MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.SecondReceiptDesclaminer.WhereUsing")).ToString();
+			string caption2 = MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.SecondReceiptDesclaminer.CaptionText").ToString();
+			string whenUsing2 = MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.SecondReceiptDesclaminer.WhenUsing").ToString();
+			string whereUsing2 = MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.SecondReceiptDesclaminer.WhereUsing").ToString();
 
-			string usedValue = ((object)MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.IncludeSignature.WhenUsing")).ToString();
+			string usedValue = MelreVex.Wireless.Client.Config.GetConfigurationParameter("ReceiptPrinter.IncludeSignature.WhenUsing").ToString();
 
 			int sId = ApplicationClient.GetCurrentStoreIdentity();
 			cfg.core.PropagatorType type = cfg.core.PropagatorType.Store;
