@@ -122,7 +122,7 @@ namespace WirelessClient.Manage.Sales.New
                 bool suspendCC = false;
                 // A value that does not parse as a bool leaves suspendCC false, so processing is
                 // not suspended.
-                bool.TryParse(((object)MelreVex.Wireless.Client.Config.GetConfigurationParameter("Sales.SuspendCCProcessing")).ToString(), out suspendCC);
+                bool.TryParse(MelreVex.Wireless.Client.Config.GetConfigurationParameter("Sales.SuspendCCProcessing").ToString(), out suspendCC);
 
                 return suspendCC;
             }
