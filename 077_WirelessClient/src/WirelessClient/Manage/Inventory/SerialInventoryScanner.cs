@@ -234,7 +234,7 @@ namespace WirelessClient.Manage.Inventory
 
 				string eName = (row.Label.Length > 0 ? row.Label : row.Description);
 				dgItems.DisplayLayout.Bands[0].Columns[name].Header.Caption = eName;
-				dgItems.DisplayLayout.Bands[0].Columns[name].MaxLength = (int)row.MaxLength;
+				dgItems.DisplayLayout.Bands[0].Columns[name].MaxLength = row.MaxLength;
 				dgItems.DisplayLayout.Bands[0].Columns[name].Tag = row; //ProductSerialInfo object 
 				dgItems.DisplayLayout.Bands[0].Columns[name].Width = 250;
                 // Outside receiving, secondary serials are read-only; they are filled in from the
@@ -276,7 +276,7 @@ namespace WirelessClient.Manage.Inventory
 				catch
 				{ }
 				dgItems.DisplayLayout.Bands[0].Columns["SIM"].Tag = psi;  //ProductSerialInfo object for SIM
-				dgItems.DisplayLayout.Bands[0].Columns["SIM"].MaxLength = (int)psi.MaxLength;
+				dgItems.DisplayLayout.Bands[0].Columns["SIM"].MaxLength = psi.MaxLength;
 			}
 
 			dgItems.DisplayLayout.Bands[0].Columns["SIM"].Hidden = true;
@@ -1676,7 +1676,7 @@ namespace WirelessClient.Manage.Inventory
 					}
 					else
 					{
-						if (((string)e.NewValue).Length < (int)psi.MinLength)
+						if (((string)e.NewValue).Length < psi.MinLength)
 						{
                             bAlreadyMsgBox = true;
                             MessageBox.Show(ResManager.GetString((ResourceMessage)643), ResManager.GetString((ResourceMessage)1));
@@ -1690,7 +1690,7 @@ namespace WirelessClient.Manage.Inventory
 							// Duplicates are compared without regard to case against every other
 							// row in the same column. Null cell values would throw on ToString,
 							// but new rows get empty strings through the editor.
-							if (e.Cell.Row != dr && ((object)dr.Cells[e.Cell.Column.Key].Value).ToString().ToUpper().CompareTo(((object)e.NewValue).ToString().ToUpper()) == 0)
+							if (e.Cell.Row != dr && dr.Cells[e.Cell.Column.Key].Value.ToString().ToUpper().CompareTo(e.NewValue.ToString().ToUpper()) == 0)
 							{
 								if (e.Cell.Column.Key == "Serial")
 								{
@@ -1701,7 +1701,7 @@ namespace WirelessClient.Manage.Inventory
 									// below, without a message here.
 									foreach (UltraGridCell cell in e.Cell.Row.Cells)
 									{
-										if (((object)cell.Value).ToString().Length > 0 && cell.Column.Index > 0 && !cell.Column.Hidden)
+										if (cell.Value.ToString().Length > 0 && cell.Column.Index > 0 && !cell.Column.Hidden)
 										{
 											t = true;
 										}
@@ -1806,7 +1806,7 @@ namespace WirelessClient.Manage.Inventory
 					}
 					else
 					{
-						if (((string)e.NewValue).Length < (int)psi.MinLength)
+						if (((string)e.NewValue).Length < psi.MinLength)
 						{
 							_stayOnCurrentCell = true;
 							e.Cancel = true;
@@ -2127,7 +2127,7 @@ namespace WirelessClient.Manage.Inventory
 				if (row.Cells[cellName].Tag == null || (SerialState)row.Cells[cellName].Tag != SerialState.Unallowed)
 					return false;
 
-				if (((object)row.Cells[cellName].Value).ToString().Length == 0 && psi.IsRequired)
+				if (row.Cells[cellName].Value.ToString().Length == 0 && psi.IsRequired)
 				{
 					ApplaySerialState(row.Cells[cellName], SerialState.Unallowed);
 					Application.DoEvents();
@@ -2280,7 +2280,7 @@ namespace WirelessClient.Manage.Inventory
 		{
 			if (txtQuantity.Value == DBNull.Value)
 			{
-				txtQuantity.Value = (int)0;
+				txtQuantity.Value = 0;
 				this.SyncronizeRow2Quantity();
 			}
 		}
