@@ -73,7 +73,7 @@ namespace WirelessClient.Manage.Alreren
 
 			if(!IsPopup)
 			{
-				simpleWebBrowser1.GoToURL((object)_loginPage);
+				simpleWebBrowser1.GoToURL(_loginPage);
 			}
 		}
 
