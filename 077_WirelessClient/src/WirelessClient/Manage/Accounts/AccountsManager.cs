@@ -281,7 +281,7 @@ namespace WirelessClient.Manage.Accounts
 		{
 			if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client.Extensions.dll")))
 			{
-				var catalog = new AssemblyCatalog((System.Reflection.Assembly)System.Reflection.Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
+				var catalog = new AssemblyCatalog(System.Reflection.Assembly.Load("Client.Extensions, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
 				var batch = new CompositionBatch();
 
 				// Adding this form to the batch lets the container satisfy its [Import];
