@@ -458,7 +458,7 @@ namespace WirelessClient.Manage.Sales
 					// '^' separates fields and '|' ends a record, so both are stripped from names
 					// and values. Example: two people at 50 give "A^50^|B^50^|".
 					s += dtSalesPersonCommissions.Rows[i]["Sales Person"].ToString().Replace("^","").Replace("|","") + "^";
-					decimal d = (decimal)Convert.ToDecimal(this.dtSalesPersonCommissions.Rows[i]["% split"]);					
+					decimal d = Convert.ToDecimal(this.dtSalesPersonCommissions.Rows[i]["% split"]);					
 					// Decimal keeps its scale, so a split of 33.3 is written as "33.3" and 50.0 as
 					// "50.0".
 					s += d.ToString(ci).Replace("^","").Replace("|","") + "^";
