@@ -672,7 +672,7 @@ namespace WirelessClient.Manage.Accounts
 				dgNotes.Selected.Rows[0].Selected = false;
 			}
 
-			((WirelessClient.CommonLibrary.Permissions.OnScreenFunctionPermissionManager)osfpmManager).GetManagedGroup("CBX").SetCurrentStoreID(applicationClient.MyPermissionManager.DEFAULT_STORE);
+			osfpmManager.GetManagedGroup("CBX").SetCurrentStoreID(applicationClient.MyPermissionManager.DEFAULT_STORE);
 			cbxStatus.SelectedIndex = 2;
 		}
 
@@ -829,7 +829,7 @@ namespace WirelessClient.Manage.Accounts
 			imMessage.setParameter("priority", (long)(cbxPriority.SelectedIndex + 1));
 			imMessage.setParameter("status", cbxStatus.Text);
 			imMessage.setParameter("notetype", cbxType.SelectedValue);
-			imMessage.setParameter("StoreID", (long)((WirelessClient.CommonLibrary.Permissions.OnScreenFunctionPermissionManager)osfpmManager).GetManagedGroup("CBX").CurrentStoreID);
+			imMessage.setParameter("StoreID", (long)osfpmManager.GetManagedGroup("CBX").CurrentStoreID);
             imMessage.setParameter("CreatedUser", applicationClient.cltCommunicationManager.UserName);
             imMessage.setParameter("CreatedTS", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"));
 			// Id 0 is the blank "unassigned" entry, and in that case the column is left out of the
@@ -866,7 +866,7 @@ namespace WirelessClient.Manage.Accounts
 					newRow["linenumber"] = lineNumber;
 					newRow["textOfNote"] = this.txtNote.Text;
 					newRow["status"] = cbxStatus.Text;
-					newRow["StoreID"] = ((WirelessClient.CommonLibrary.Permissions.OnScreenFunctionPermissionManager)osfpmManager).GetManagedGroup("CBX").CurrentStoreID;
+					newRow["StoreID"] = osfpmManager.GetManagedGroup("CBX").CurrentStoreID;
 					newRow["noteType"] = cbxType.SelectedValue;
                     // The dates are stored as short date strings, the same form
                     // dgNotes_InitializeRow produces for loaded rows.
@@ -914,7 +914,7 @@ namespace WirelessClient.Manage.Accounts
 			umUpdateMessage.setParameter("priority", (long)(cbxPriority.SelectedIndex + 1));
 			umUpdateMessage.setParameter("status", cbxStatus.Text);
 			umUpdateMessage.setParameter("notetype", cbxType.SelectedValue);
-			umUpdateMessage.setParameter("storeID", (long)((WirelessClient.CommonLibrary.Permissions.OnScreenFunctionPermissionManager)osfpmManager).GetManagedGroup("CBX").CurrentStoreID);
+			umUpdateMessage.setParameter("storeID", (long)osfpmManager.GetManagedGroup("CBX").CurrentStoreID);
             umUpdateMessage.setParameter("ModifiedUser", applicationClient.cltCommunicationManager.UserName);
             umUpdateMessage.setParameter("ModifiedTS", System.DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"));
 			if (Convert.ToInt32(cbxAssignedTo.SelectedValue) != 0) {
@@ -950,7 +950,7 @@ namespace WirelessClient.Manage.Accounts
 					if (Convert.ToInt32(cbxAssignedTo.SelectedValue) != 0) {
 						ugrActiveRow.Cells["AssignedUserID"].Value = cbxAssignedTo.SelectedValue;
 					}
-					dgNotes.Selected.Rows[0].Cells["StoreID"].Value = ((WirelessClient.CommonLibrary.Permissions.OnScreenFunctionPermissionManager)osfpmManager).GetManagedGroup("CBX").CurrentStoreID;
+					dgNotes.Selected.Rows[0].Cells["StoreID"].Value = osfpmManager.GetManagedGroup("CBX").CurrentStoreID;
 					// Widening and narrowing the column by one pixel leaves the width unchanged
 					// but makes the grid re-measure the multiline text. Row sizing is AutoFree, so
 					// the row height follows an edited note.
@@ -1071,8 +1071,8 @@ namespace WirelessClient.Manage.Accounts
 				} else if (0 < cbxAssignedTo.Items.Count) {
 					cbxAssignedTo.SelectedIndex = 0;
 				}
-				((WirelessClient.CommonLibrary.Permissions.OnScreenFunctionPermissionManager)osfpmManager).GetManagedGroup("DG").SetCurrentStoreID(ugrActiveRow.Cells["storeID"].Value);
-				((WirelessClient.CommonLibrary.Permissions.OnScreenFunctionPermissionManager)osfpmManager).GetManagedGroup("CBX").SetCurrentStoreID(ugrActiveRow.Cells["storeID"].Value);
+				osfpmManager.GetManagedGroup("DG").SetCurrentStoreID(ugrActiveRow.Cells["storeID"].Value);
+				osfpmManager.GetManagedGroup("CBX").SetCurrentStoreID(ugrActiveRow.Cells["storeID"].Value);
 			}
 			catch (System.Exception ex)
 			{
