@@ -381,9 +381,9 @@ namespace MelreVex.Manage.Product
             // filter.
             int storeId = Convert.ToInt32(this.applicationClient.MyPermissionManager.DEFAULT_STORE);
 
-            int productId = Convert.ToInt32(dgProducts.Selected.Rows[(int)0].Cells["ID"].Value);
-            string productDescription = Convert.ToString(dgProducts.Selected.Rows[(int)0].Cells["ShortDescription"].Value);
-            int inventoryType = Convert.ToInt32(dgProducts.Selected.Rows[(int)0].Cells["InventoryType"].Value);
+            int productId = Convert.ToInt32(dgProducts.Selected.Rows[0].Cells["ID"].Value);
+            string productDescription = Convert.ToString(dgProducts.Selected.Rows[0].Cells["ShortDescription"].Value);
+            int inventoryType = Convert.ToInt32(dgProducts.Selected.Rows[0].Cells["InventoryType"].Value);
 
             // Only inventory types up to serialized open the stock viewer. Higher types return
             // without a message.
@@ -638,13 +638,13 @@ namespace MelreVex.Manage.Product
             // product even when the events are not raised.
             if (sbxSource != null)
             {
-                sbxSource.Text = dgProducts.Selected.Rows[(int)0].Cells["ShortDescription"].Value.ToString();
-                sbxSource.Value = Convert.ToInt32(dgProducts.Selected.Rows[(int)0].Cells["ID"].Value);
+                sbxSource.Text = dgProducts.Selected.Rows[0].Cells["ShortDescription"].Value.ToString();
+                sbxSource.Value = Convert.ToInt32(dgProducts.Selected.Rows[0].Cells["ID"].Value);
             }
 
             try
             {
-                Ps_ProductsItem product = (Ps_ProductsItem)((FLCollection)dgProducts.DataSource).GetItem(Convert.ToInt32(dgProducts.Selected.Rows[(int)0].Cells["ID"].Value));
+                Ps_ProductsItem product = (Ps_ProductsItem)((FLCollection)dgProducts.DataSource).GetItem(Convert.ToInt32(dgProducts.Selected.Rows[0].Cells["ID"].Value));
                 // DialogResult is set, and in the special mode the form is closed, before the
                 // active check. An inactive product therefore still ends the dialog with OK, but
                 // raises no events unless AllowSelectNotActive is set.
@@ -691,7 +691,7 @@ namespace MelreVex.Manage.Product
             }
 
             // A product flagged "Y" in SystemProduct can never be deleted from this screen.
-            if (dgProducts.Selected.Rows[(int)0].Cells["SystemProduct"].Value.ToString() == "Y")
+            if (dgProducts.Selected.Rows[0].Cells["SystemProduct"].Value.ToString() == "Y")
             {
                 // You cannot delete the system products!
                 MessageBox.Show(
@@ -712,7 +712,7 @@ namespace MelreVex.Manage.Product
             }
 
             // Only the first selected row is deleted, even when several rows are selected.
-            int productId = Convert.ToInt32(dgProducts.Selected.Rows[(int)0].Cells["ID"].Value);
+            int productId = Convert.ToInt32(dgProducts.Selected.Rows[0].Cells["ID"].Value);
             _pendingDeleteProductId = productId;
 
 
