@@ -2804,7 +2804,7 @@ namespace WirelessClient.Manage.Products
 
             // Runs after either paste path, including after a logged exception, to reload the
             // selected node.
-            this.menuItemRefresh_Click((object)this, e);
+            this.menuItemRefresh_Click(this, e);
         }
 
         /// <summary>
