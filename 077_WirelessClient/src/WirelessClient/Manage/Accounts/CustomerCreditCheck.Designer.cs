@@ -670,7 +670,7 @@ namespace WirelessClient.Manage.Accounts
         {
             try
             {
-                ((LabelTool)((LabelTool)toolbarsManager.Tools["Label"])).SharedProps.Caption = simpleWebBrowser1.lblStatus.Text;
+                ((LabelTool)toolbarsManager.Tools["Label"]).SharedProps.Caption = simpleWebBrowser1.lblStatus.Text;
             }
             catch
             {}
@@ -721,7 +721,7 @@ namespace WirelessClient.Manage.Accounts
    
 		private void axWebBrowser_BeforeNavigate2(AxSHDocVw.DWebBrowserEvents2_BeforeNavigate2Event e)
 		{
-			object o = (object) e.pDisp;
+			object o = e.pDisp;
 			object document = o.GetType().InvokeMember("Document",BindingFlags.GetProperty,null,o,null);
 
 			if (e.uRL.ToString().CompareTo("https://eroes.south.verizonwireless.com/eroes/ctrlIndCrdApp.jsp") == 0
