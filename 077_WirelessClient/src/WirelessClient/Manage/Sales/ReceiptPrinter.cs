@@ -804,7 +804,7 @@ namespace WirelessClient.Manage.Sales
                     cCPrinter = new CCPrinter(ppinfo.PortInfo);
                 }
 
-                cCPrinter.CompanyName = ((System.Data.DataTable)ApplicationClient.dataset.ww_MyCompany).Rows[0]["CompanyLegalName"].ToString();
+                cCPrinter.CompanyName = ApplicationClient.dataset.ww_MyCompany.Rows[0]["CompanyLegalName"].ToString();
                 cCPrinter.StoreName = store.IsNickNull() ? string.Empty : store.Nick;
                 cCPrinter.StoreAddress = store.IsAddressStreetOneNull() ? string.Empty : store.AddressStreetOne;
                 cCPrinter.StoreCity = store.IsAddressCityNull() ? string.Empty : store.AddressCity;
@@ -906,7 +906,7 @@ namespace WirelessClient.Manage.Sales
                 try
                 {
 
-                cCPrinter.CompanyName = ((System.Data.DataTable)ApplicationClient.dataset.ww_MyCompany).Rows[0]["CompanyLegalName"].ToString();
+                cCPrinter.CompanyName = ApplicationClient.dataset.ww_MyCompany.Rows[0]["CompanyLegalName"].ToString();
                 cCPrinter.StoreName = store.IsNickNull() ? string.Empty : store.Nick;
                 cCPrinter.StoreAddress = store.IsAddressStreetOneNull() ? string.Empty : store.AddressStreetOne;
                 cCPrinter.StoreCity = store.IsAddressCityNull() ? string.Empty : store.AddressCity;
@@ -1029,7 +1029,7 @@ namespace WirelessClient.Manage.Sales
                 salesPrinter.CustomerAddress = GetCustomerAddress();
                 salesPrinter.CustomerPhone = GetCustomerPhone();
 
-                salesPrinter.CompanyName = ((System.Data.DataTable)ApplicationClient.dataset.ww_MyCompany).Rows[0]["CompanyLegalName"].ToString();
+                salesPrinter.CompanyName = ApplicationClient.dataset.ww_MyCompany.Rows[0]["CompanyLegalName"].ToString();
 
                 var store = GetStore();
 
@@ -1381,7 +1381,7 @@ namespace WirelessClient.Manage.Sales
                 salesPrinter.CustomerAddress = GetCustomerAddress();
                 salesPrinter.CustomerPhone = GetCustomerPhone();
 
-                salesPrinter.CompanyName = ((System.Data.DataTable)ApplicationClient.dataset.ww_MyCompany).Rows[0]["CompanyLegalName"].ToString();
+                salesPrinter.CompanyName = ApplicationClient.dataset.ww_MyCompany.Rows[0]["CompanyLegalName"].ToString();
 
                 var store = GetStore();
 
@@ -1698,7 +1698,7 @@ namespace WirelessClient.Manage.Sales
                 paymentPrinter.CustomerRefNumber = GetCustomerRefNumber();
                 paymentPrinter.CustomerAddress = GetCustomerAddress();
                 paymentPrinter.CustomerPhone = GetCustomerPhone();
-                paymentPrinter.CompanyName = ((System.Data.DataTable)ApplicationClient.dataset.ww_MyCompany).Rows[0]["CompanyLegalName"].ToString();
+                paymentPrinter.CompanyName = ApplicationClient.dataset.ww_MyCompany.Rows[0]["CompanyLegalName"].ToString();
                 paymentPrinter.StoreName = store.IsNickNull() ? string.Empty : store.Nick;
                 paymentPrinter.StoreAddress = store.IsAddressStreetOneNull() ? string.Empty : store.AddressStreetOne;
                 paymentPrinter.StoreCity = store.IsAddressCityNull() ? string.Empty : store.AddressCity;
@@ -1839,7 +1839,7 @@ namespace WirelessClient.Manage.Sales
                 paymentPrinter.CustomerAddress = GetCustomerAddress();
                 paymentPrinter.CustomerPhone = GetCustomerPhone();
 
-                paymentPrinter.CompanyName = ((System.Data.DataTable)ApplicationClient.dataset.ww_MyCompany).Rows[0]["CompanyLegalName"].ToString();
+                paymentPrinter.CompanyName = ApplicationClient.dataset.ww_MyCompany.Rows[0]["CompanyLegalName"].ToString();
                 paymentPrinter.StoreName = store.IsNickNull() ? string.Empty : store.Nick;
                 paymentPrinter.StoreAddress = store.IsAddressStreetOneNull() ? string.Empty : store.AddressStreetOne;
                 paymentPrinter.StoreCity = store.IsAddressCityNull() ? string.Empty : store.AddressCity;
@@ -2098,7 +2098,7 @@ namespace WirelessClient.Manage.Sales
                 if (!ApplicationClient.GetLoginedStore().IsEmailNull())
                     from = Convert.ToString(ApplicationClient.GetLoginedStore().Email);
                 if (from.Length == 0)
-                    from = Convert.ToString(((System.Data.DataTable)ApplicationClient.dataset.ww_MyCompany).Rows[0]["Email"].ToString());
+                    from = Convert.ToString(ApplicationClient.dataset.ww_MyCompany.Rows[0]["Email"].ToString());
                 if (from.Length == 0)
                     from = (string)Config.GetConfigurationParameter("Sales.SendFromEmail");
 
@@ -2755,7 +2755,7 @@ namespace WirelessClient.Manage.Sales
                         for (int i = 0; i < tblCustomerSignature.Count; i++)
                         {
                             ImageConverter converter = new ImageConverter();
-                            signatures.Add((Image)converter.ConvertFrom((byte[])tblCustomerSignature[i].CustomerSignature));
+                            signatures.Add((Image)converter.ConvertFrom(tblCustomerSignature[i].CustomerSignature));
                         }
                     }
                     catch (Exception ex)
