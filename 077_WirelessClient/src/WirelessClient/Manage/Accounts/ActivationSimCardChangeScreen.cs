@@ -1648,12 +1648,12 @@ namespace WirelessClient.Manage.Accounts
 						var nr = (WW.Common.Data.WirelessDataSet.vw_SerialItemInventoryLookupRow)cltcommon.HelperFunctions.CloneRow(dataset.vw_SerialItemInventoryLookup.Rows [0]);
 						if (nr.Serial1 != this.txtSIM.Text)
 						oCashRegister.AddProduct(nr.ProductID
-							, (int)lineNumber, ((System.Data.DataRow)nr)["ShortDescription"].ToString()
+							, (int)lineNumber, nr["ShortDescription"].ToString()
 							, 1, nr.SalePrice, WirelessClient.Manage.Inventory.INVENTORY_TYPE.SingleSerialItem
 							, (int)WirelessClient.Manage.Products.ProductSystemCategories.Cellphone_Value
 							, nr.TaxCode, nr.Serial1
 							, GetSIMCardSpecialInstructionsString()
-							, ((System.Data.DataRow)nr)["MinSalePrice"], nr.ProductCost);
+							, nr["MinSalePrice"], nr.ProductCost);
 					}
 				}
 
