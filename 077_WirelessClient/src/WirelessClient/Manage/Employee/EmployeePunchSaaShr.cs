@@ -390,7 +390,7 @@ namespace WirelessClient.Manage.Employee {
 		/// </summary>
 		public static void InvokeIfNeeded(Control control, Action doit) {
 			if (control.InvokeRequired)
-				control.Invoke((Delegate)doit);
+				control.Invoke(doit);
 			else
 				doit();
 		}
