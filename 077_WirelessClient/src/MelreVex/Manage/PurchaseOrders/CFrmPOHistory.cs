@@ -1313,9 +1313,9 @@ namespace MelreVex.Manage.PurchaseOrders
             // The voided flag is read from the bound collection by the row's ID rather than from a
             // cell. Voided receivings get read-only header cells and a disabled details grid.
             // Other receivings get both re-enabled.
-            bool v = ((MelreVex.Business.Entities.PurchaseOrder.In_ReceivingHeaderItem)((BusinessBase.FLCollection)ultraGrid_ReceivingHeaders.DataSource).GetItem((int)row.Cells["ID"].Value)).IsVoided;
+            bool isVoided = ((MelreVex.Business.Entities.PurchaseOrder.In_ReceivingHeaderItem)((BusinessBase.FLCollection)ultraGrid_ReceivingHeaders.DataSource).GetItem((int)row.Cells["ID"].Value)).IsVoided;
 
-            if (v)
+            if (isVoided)
             {
                 SetHeaderAccesss(row, true);
                 this.ultraGrid_ReceivingDetails.Enabled = false;
