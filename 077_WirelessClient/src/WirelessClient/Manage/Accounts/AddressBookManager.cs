@@ -1692,15 +1692,15 @@ namespace WirelessClient.Manage.Accounts
         {
             // This uses the same stripping as the request parameters. Fewer than 10 digits, such
             // as a partly filled mask, shows a format message.
-            string h =this.tePhone.Text.Replace(@"(", @"").Replace(@")", @"").Replace(@" ", @"").Replace("_", @"").Replace(@"-", @"");
-            if (h.Length < 10)
+            string phoneDigits =this.tePhone.Text.Replace(@"(", @"").Replace(@")", @"").Replace(@" ", @"").Replace("_", @"").Replace(@"-", @"");
+            if (phoneDigits.Length < 10)
             {
                // The lookup itself needs exactly 10 digits. This check only rejects fewer.
                MessageBox.Show(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.IncorrectPhoneNumberFormat), MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.Information));
                 return;
             }
             // The stripped digits are passed on, and OnStartAddressSearch filters them again.
-            OnStartAddressSearch(h);
+            OnStartAddressSearch(phoneDigits);
         }
 
         /// <summary>
@@ -1710,19 +1710,19 @@ namespace WirelessClient.Manage.Accounts
         {
             // The phone text is stripped on every command key, even when the phone box is not
             // focused.
-            string h = this.tePhone.Text.Replace(@"(", @"").Replace(@")", @"").Replace(@" ", @"").Replace("_", @"").Replace(@"-", @"");
+            string phoneDigits = this.tePhone.Text.Replace(@"(", @"").Replace(@")", @"").Replace(@" ", @"").Replace("_", @"").Replace(@"-", @"");
             // Return in the phone box starts a lookup and is consumed. On a short number the key
             // is passed on to the base class after the message.
             if (this.tePhone.Focused && keyData == Keys.Return)
             {
-                if (h.Length < 10)
+                if (phoneDigits.Length < 10)
                 {
                     MessageBox.Show(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.IncorrectPhoneNumberFormat), MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.Information));
                     // Passing the key on keeps normal Return handling for the form.
                     return base.ProcessCmdKey(ref msg, keyData);
                 }
                 // The lookup runs on the UI thread while the wait cursor shows.
-                OnStartAddressSearch(h);
+                OnStartAddressSearch(phoneDigits);
                 // Returning true stops the Return key from reaching any other handler.
                 return true;
             }
