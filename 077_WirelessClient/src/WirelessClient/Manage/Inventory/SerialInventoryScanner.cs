@@ -267,11 +267,11 @@ namespace WirelessClient.Manage.Inventory
 				// 0, zero lengths.
 				try
 				{
-					ProductSerialInfo local = (ProductSerialInfo)((FLCollection)simMsg.GetValue("SerialInfo"))[0];
-					psi.IsUnique = local.IsUnique;
-					psi.Type = local.Type;
-					psi.MinLength = local.MinLength;
-					psi.MaxLength = local.MaxLength;
+					ProductSerialInfo simSerialInfo = (ProductSerialInfo)((FLCollection)simMsg.GetValue("SerialInfo"))[0];
+					psi.IsUnique = simSerialInfo.IsUnique;
+					psi.Type = simSerialInfo.Type;
+					psi.MinLength = simSerialInfo.MinLength;
+					psi.MaxLength = simSerialInfo.MaxLength;
 				}
 				catch
 				{ }
@@ -1223,12 +1223,12 @@ namespace WirelessClient.Manage.Inventory
 			// as well.
 			v_DataView.RowFilter = "Serial <> '' or Serial is not null";
 
-			int r = 0;
+			int onOrderCount = 0;
 			if (vOnOrderSerials != null)
-				r = vOnOrderSerials.Length;
+				onOrderCount = vOnOrderSerials.Length;
 			// The first part holds this grid's serials, followed by the on-order serials. For
 			// example, 2 entered and 3 on order gives 5 entries.
-			string[] m_OrderedSerials = new string[v_DataView.Count + r];
+			string[] m_OrderedSerials = new string[v_DataView.Count + onOrderCount];
 			for (int i = 0; i < m_OrderedSerials.Length; i++)
 			{
 				if (i < v_DataView.Count)
@@ -1537,9 +1537,9 @@ namespace WirelessClient.Manage.Inventory
 			{
 				if (vOnOrderSerials != null)
 				{
-					foreach (string str in vOnOrderSerials)
+					foreach (string onOrderSerial in vOnOrderSerials)
 					{
-						if (str == productSerial)
+						if (onOrderSerial == productSerial)
 						{
 							return true;
 						}
@@ -1604,9 +1604,9 @@ namespace WirelessClient.Manage.Inventory
 			{
 				return false;
 			}
-			foreach (string str in vOnOrderSerials)
+			foreach (string onOrderSerial in vOnOrderSerials)
 			{
-				if (str == serial)
+				if (onOrderSerial == serial)
 				{
 					return true;
 				}
@@ -1694,7 +1694,7 @@ namespace WirelessClient.Manage.Inventory
 							{
 								if (e.Cell.Column.Key == "Serial")
 								{
-									bool t = false;
+									bool otherCellHasValue = false;
 									// A repeated primary serial is rejected outright only when no
 									// other visible cell in the row (besides the first column) has
 									// a value. Otherwise it falls through to the general cancel
@@ -1703,10 +1703,10 @@ namespace WirelessClient.Manage.Inventory
 									{
 										if (cell.Value.ToString().Length > 0 && cell.Column.Index > 0 && !cell.Column.Hidden)
 										{
-											t = true;
+											otherCellHasValue = true;
 										}
 									}
-									if (!t)
+									if (!otherCellHasValue)
 									{
 										_stayOnCurrentCell = true;
 										MessageOfErrorValue(null);
