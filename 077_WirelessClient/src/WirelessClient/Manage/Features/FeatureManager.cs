@@ -373,22 +373,22 @@ namespace WirelessClient.Manage.Features
 				return;
 			}
 			// Both grids share this handler, and the sender picks the word used in the messages.
-			string str=sender==(object)this.dgProductFeatures?"feature":"characteristic";
+			string itemKind=sender==(object)this.dgProductFeatures?"feature":"characteristic";
 			// Only the first row is checked. Entries still in use are marked by IsCanDelete and
 			// cannot be removed.
 			if(!((bool)e.Rows[0].Cells["IsCanDelete"].Value))
 			{			
 				string msg = ResManager.GetString(ResourceMessage.IsUsed);
 				string caption = ResManager.DefaultMessageCaption;
-				MessageBox.Show(string.Format(msg, str,e.Rows[0].Cells["Name"].Value.ToString()),caption,MessageBoxButtons.OK,MessageBoxIcon.Hand);						
+				MessageBox.Show(string.Format(msg, itemKind,e.Rows[0].Cells["Name"].Value.ToString()),caption,MessageBoxButtons.OK,MessageBoxIcon.Hand);						
 				e.Cancel = true;
 				return;
 			}	
 
-			string msg2 = ResManager.GetString(ResourceMessage.DelMsg);
-			string caption2 = ResManager.DefaultMessageCaption;
+			string deleteMsg = ResManager.GetString(ResourceMessage.DelMsg);
+			string deleteCaption = ResManager.DefaultMessageCaption;
 			// Answering No cancels the delete.
-			e.Cancel = (MessageBox.Show(string.Format(msg2,str), caption2, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No);				
+			e.Cancel = (MessageBox.Show(string.Format(deleteMsg,itemKind), deleteCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No);				
 		}
 		#endregion
 
@@ -506,14 +506,14 @@ namespace WirelessClient.Manage.Features
 		/// </summary>
 		private void dgProductFeatures_CellDataError(object sender, Infragistics.Win.UltraWinGrid.CellDataErrorEventArgs e)
 		{
-			string str=sender==(object)this.dgProductFeatures?"feature":"characteristic";
+			string itemKind=sender==(object)this.dgProductFeatures?"feature":"characteristic";
 			// Shared by both grids. The message here replaces the grid's own error. OK keeps the
 			// cell in edit mode so it can be fixed, and Cancel puts back the previous value.
 			e.RaiseErrorEvent = false;
 			DialogResult dr;
 			string msg = ResManager.GetString(ResourceMessage.CellDataError);
 			string caption = ResManager.DefaultMessageCaption;
-			dr = MessageBox.Show(string.Format(msg, str),caption,MessageBoxButtons.OKCancel,MessageBoxIcon.Error);
+			dr = MessageBox.Show(string.Format(msg, itemKind),caption,MessageBoxButtons.OKCancel,MessageBoxIcon.Error);
 			if (DialogResult.OK == dr)
 			{
 				e.StayInEditMode = true;
