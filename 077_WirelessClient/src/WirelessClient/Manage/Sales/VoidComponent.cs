@@ -222,7 +222,7 @@ namespace WirelessClient.Manage.Sales
 
                 using (var evt = new System.Threading.AutoResetEvent(false))
                 {
-                    bool result1 = false;
+                    bool voided = false;
                     string messageForClient = null;
 
                     // Rows of type C3 are reversed as returns with a freshly generated order ID.
@@ -231,7 +231,7 @@ namespace WirelessClient.Manage.Sales
                         pinpad.VoidPurchase(
                         new CardTransactionProcResponce((rc, sysstatus, message) =>
                         {
-                            result1 = rc; messageForClient = message;
+                            voided = rc; messageForClient = message;
                             evt.Set();
                         }));
                     else
@@ -239,7 +239,7 @@ namespace WirelessClient.Manage.Sales
                         pinpad.SetOrderID();//refund void with new order ID generation
                         pinpad.VoidReturn((new CardTransactionProcResponce((rc, sysstatus, message) =>
                         {
-                            result1 = rc; messageForClient = message;
+                            voided = rc; messageForClient = message;
                             evt.Set();
                         })));
                     }
@@ -254,7 +254,7 @@ namespace WirelessClient.Manage.Sales
 
                     msg = messageForClient;
 
-                    if (!result1)
+                    if (!voided)
                         return false;
                 }
             }
