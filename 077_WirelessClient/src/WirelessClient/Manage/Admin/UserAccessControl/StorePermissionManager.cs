@@ -271,10 +271,10 @@ namespace WirelessClient.Manage.Admin.UserAccessControl
                 {
                     ApplicationClient.dataset.SYS_users.Clear();
                     ResponseMessage resp = ResponseMessage.RestoreObject(response);
-                    using (DataSet ds1 = new DataSet())
+                    using (DataSet ds = new DataSet())
                     {
-                        ds1.ReadXml(new StringReader(resp.Data));
-                        CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, ds1);
+                        ds.ReadXml(new StringReader(resp.Data));
+                        CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, ds);
                     }
                     loadStorePermissions();
 
@@ -307,10 +307,10 @@ namespace WirelessClient.Manage.Admin.UserAccessControl
                 {
                     ApplicationClient.dataset.vw_user_StorePermissions.Clear();
                     ResponseMessage resp = ResponseMessage.RestoreObject(response);
-                    using (DataSet ds1 = new DataSet())
+                    using (DataSet ds = new DataSet())
                     {
-                        ds1.ReadXml(new StringReader(resp.Data));
-                        CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, ds1);
+                        ds.ReadXml(new StringReader(resp.Data));
+                        CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, ds);
                     }
                 }
                 catch { }
