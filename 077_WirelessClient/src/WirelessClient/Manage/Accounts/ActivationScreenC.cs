@@ -599,11 +599,11 @@ public partial class ActivationScreen : WirelessBaseForm
         // An empty or unparsable SimID becomes -1.
         if (XMLrow.getValueAtColumn("SimID").Length > 0)
         {
-            int num = -1;
-            try { num = Convert.ToInt32(XMLrow.getValueAtColumn("SimID")); }
+            int simId = -1;
+            try { simId = Convert.ToInt32(XMLrow.getValueAtColumn("SimID")); }
             catch { }
 
-            SIMID = num;
+            SIMID = simId;
         }
         else
         {
