@@ -675,8 +675,8 @@ namespace WirelessClient {
 				                                                     "CommissionTool.CommissionToolProcesses");
 				if (TypeCommissionTool != null)
 				{
-					object obj = Activator.CreateInstance(TypeCommissionTool);
-					TypeCommissionTool.GetMethod("ShowCommissionTool").Invoke(obj, null);
+					object commissionToolProcesses = Activator.CreateInstance(TypeCommissionTool);
+					TypeCommissionTool.GetMethod("ShowCommissionTool").Invoke(commissionToolProcesses, null);
 				}
 			}
 		}
