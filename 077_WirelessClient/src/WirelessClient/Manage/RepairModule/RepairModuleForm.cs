@@ -1272,11 +1272,11 @@ namespace WirelessClient.Manage.RepairModule
             {
                 hashTable.Add("SystemCategory", systemCategory);
             }
-            System.Collections.ArrayList a = Pos.LookupProduct(hashTable);
-            if (a.Count == 0) return null;
-            if (a.Count > 1) throw new Exception("Too many products found.");
+            System.Collections.ArrayList foundProducts = Pos.LookupProduct(hashTable);
+            if (foundProducts.Count == 0) return null;
+            if (foundProducts.Count > 1) throw new Exception("Too many products found.");
             ValnoLia.Client.Modules.BillPayment.Product product = new ValnoLia.Client.Modules.BillPayment.Product();
-            AssingProductProperties(product, (ProductDescription)a[0]);
+            AssingProductProperties(product, (ProductDescription)foundProducts[0]);
             return product;
         }
 
@@ -1802,9 +1802,9 @@ namespace WirelessClient.Manage.RepairModule
         public void SetMinFormSize(int width, int height)
         {
             this.MinimumSize = new System.Drawing.Size(width, height);
-            int h = Pos.GetForm().Height;
-            h = (h > height) ? Pos.GetForm().Height : height;
-            this.Size = new System.Drawing.Size(width, h);
+            int formHeight = Pos.GetForm().Height;
+            formHeight = (formHeight > height) ? Pos.GetForm().Height : height;
+            this.Size = new System.Drawing.Size(width, formHeight);
         }
         #endregion
 
