@@ -395,7 +395,7 @@ namespace WirelessClient.Manage.Sales
 				if (!SalesPersonCommisionRecordRequried)
 					return 100;
 
-				decimal d = 0;
+				decimal total = 0;
 				foreach (Infragistics.Win.UltraWinGrid.UltraGridRow r in dgCommissions.Rows)
 				{
 					// Only cells whose value is boxed as decimal count, so a DBNull or an
@@ -403,9 +403,9 @@ namespace WirelessClient.Manage.Sales
 					// a literal 0 or 100 may hold an int here.
 					if (r.Cells["% split"].Value.GetType() == System.Type.GetType("System.Decimal")
 						&& Convert.ToBoolean(r.Cells["Selected"].Value))
-						d+= Convert.ToDecimal(r.Cells["% split"].Value);
+						total+= Convert.ToDecimal(r.Cells["% split"].Value);
 				}
-				return d;
+				return total;
 			}
 		}
 		public void RunSplitEqually()
@@ -417,7 +417,7 @@ namespace WirelessClient.Manage.Sales
             }
 
 
-			decimal d = 0;
+			decimal total = 0;
 			decimal iSalesPersons = 0;
 			Infragistics.Win.UltraWinGrid.UltraGridRow firstRow = null;
 
@@ -434,15 +434,15 @@ namespace WirelessClient.Manage.Sales
 					// If no row is selected, this line is never reached, so the zero count is
 					// never used as a divisor.
 					r.Cells["% split"].Value = Convert.ToDecimal(100)/iSalesPersons;
-					d+= Convert.ToDecimal(100)/iSalesPersons;
+					total+= Convert.ToDecimal(100)/iSalesPersons;
 					if (firstRow == null)
 						firstRow = r;
 				}
 				else r.Cells["% split"].Value = 0;
 			}
 
-			if (d < 100 && firstRow!=null)
-				firstRow.Cells["% split"].Value = ((decimal)100)/iSalesPersons + (100-d);
+			if (total < 100 && firstRow!=null)
+				firstRow.Cells["% split"].Value = ((decimal)100)/iSalesPersons + (100-total);
 
 			dgCommissions.EndUpdate();
 			this.UpdatePercentageLabel();
@@ -458,10 +458,10 @@ namespace WirelessClient.Manage.Sales
 					// '^' separates fields and '|' ends a record, so both are stripped from names
 					// and values. Example: two people at 50 give "A^50^|B^50^|".
 					s += dtSalesPersonCommissions.Rows[i]["Sales Person"].ToString().Replace("^","").Replace("|","") + "^";
-					decimal d = Convert.ToDecimal(this.dtSalesPersonCommissions.Rows[i]["% split"]);					
+					decimal split = Convert.ToDecimal(this.dtSalesPersonCommissions.Rows[i]["% split"]);					
 					// Decimal keeps its scale, so a split of 33.3 is written as "33.3" and 50.0 as
 					// "50.0".
-					s += d.ToString(ci).Replace("^","").Replace("|","") + "^";
+					s += split.ToString(ci).Replace("^","").Replace("|","") + "^";
 					s += "|";
 				}
 			return s;
