@@ -1002,14 +1002,14 @@ namespace WirelessClient.Manage.Admin.UserManagement
                         RequestMessage msg = new RequestMessage("select", sSql);
                         try
                         {
-                            var p = ResponseMessage.RestoreObject(TransportFacade.CallSendToServer(msg.ToString(), null));
-                            if (p.Status != 0)
+                            var response = ResponseMessage.RestoreObject(TransportFacade.CallSendToServer(msg.ToString(), null));
+                            if (response.Status != 0)
                             {
                                 return;
                             }
 
                             DataSet dts = new DataSet();
-                            dts.ReadXml(new StringReader(p.Data));
+                            dts.ReadXml(new StringReader(response.Data));
 
                             foreach (DataRow Rows in dts.Tables[0].Rows)
                             {
