@@ -114,10 +114,10 @@ namespace MelreVex.Manage.Product
             get
             {
                 // get the system string
-                var str = (string)this.GetEnvirionment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("Product.AllowDuplicateAliases"));
+                var setting = (string)this.GetEnvirionment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("Product.AllowDuplicateAliases"));
 
                 // check the string
-                if (str == "Y") return true;
+                if (setting == "Y") return true;
                 else return false;
             }
         }
@@ -130,10 +130,10 @@ namespace MelreVex.Manage.Product
             get
             {
                 // get the system string
-                var str = (string)this.GetEnvirionment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("Product.AllowDuplicateProductUPC"));
+                var setting = (string)this.GetEnvirionment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("Product.AllowDuplicateProductUPC"));
 
                 // check the string
-                if (str == "Y") return true;
+                if (setting == "Y") return true;
                 else return false;
             }
         }
