@@ -1025,8 +1025,7 @@ namespace WirelessClient
 
 		private cfg.core.TransportValue TrValue(string name, object val)
 		{
-			cfg.core.TransportValue trVal = new cfg.core.TransportValue(name, val);
-			return trVal;
+			return new cfg.core.TransportValue(name, val);
 		}
 		
 		/// <summary>
