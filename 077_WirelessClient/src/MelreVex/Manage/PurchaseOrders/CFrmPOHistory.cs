@@ -1156,7 +1156,7 @@ namespace MelreVex.Manage.PurchaseOrders
             if (productItem.LinkedSIMProductId != null || productItem.MasterProductID != null) // SIM product or device linked to a SIM
             {
                 string prompt = null;
-                if (productItem.SystemCategory == 1) // device with a linked SIM product
+                if (productItem.SystemCategory == (int)global::Business.Entities.Product.SystemCategoryID.Cellphone) // device with a linked SIM product
                     prompt = MelreVex.Wireless.Client.ResManager.GetString(ResourceMessage.ProductDevice_SimWarning);
                 else
                     prompt = MelreVex.Wireless.Client.ResManager.GetString(ResourceMessage.ProductSim_SIMWarning);
@@ -1178,7 +1178,7 @@ namespace MelreVex.Manage.PurchaseOrders
                         // The unlink call always needs the SIM side of the pair. From a device
                         // (category 1) that is the linked SIM. Otherwise the selected item is
                         // itself the SIM.
-                        if (productItem.SystemCategory == 1) // product has linked SIM, system category = device
+                        if (productItem.SystemCategory == (int)global::Business.Entities.Product.SystemCategoryID.Cellphone) // product has linked SIM, system category = device
                         {
                             linkedSIMID = (int)productItem.LinkedSIMProductId;
                             linkedSIMSerial = productItem.LinkedSIMSerial;
