@@ -1640,7 +1640,7 @@ namespace WirelessClient.Manage.Accounts
             try
             {
                 // Inventory type 2 is taken as serialized. Other types cannot supply a serial.
-                if ((int)p_DataRow["InventoryType"] == 2)
+                if ((int)p_DataRow["InventoryType"] == (int)WirelessClient.Manage.Inventory.INVENTORY_TYPE.Serial)
                 {
                     WirelessClient.Manage.Inventory.ProductInventoryViewer inventoryViewer = new WirelessClient.Manage.Inventory.ProductInventoryViewer(applicationClient, 2, applicationClient.MyPermissionManager.DEFAULT_STORE, (int)p_DataRow["ID"], (string)p_DataRow["ShortDescription"], -10);
                     if (inventoryViewer.isAccessAllowed() == wscommon.Accessible.Allowed)
