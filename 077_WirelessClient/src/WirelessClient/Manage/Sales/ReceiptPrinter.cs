@@ -2098,7 +2098,7 @@ namespace WirelessClient.Manage.Sales
                 if (!ApplicationClient.GetLoginedStore().IsEmailNull())
                     from = Convert.ToString(ApplicationClient.GetLoginedStore().Email);
                 if (from.Length == 0)
-                    from = Convert.ToString(ApplicationClient.dataset.ww_MyCompany.Rows[0]["Email"].ToString());
+                    from = ApplicationClient.dataset.ww_MyCompany.Rows[0]["Email"].ToString();
                 if (from.Length == 0)
                     from = (string)Config.GetConfigurationParameter("Sales.SendFromEmail");
 
