@@ -208,10 +208,10 @@ namespace MelreVex.Manage.StoreTransfer
             sfpManager.SetCurrentStoreID(this.applicationClient.MyPermissionManager.DEFAULT_STORE);
 
             // disabled checkbox relating isconfirmed
-            sfpManager.Add(new wscommon.UserAccessControl.ItemSignature(signature_ChangeConfirmationRequired), (object)this.checkBox_IsNeedConfirmation, true, true);
+            sfpManager.Add(new wscommon.UserAccessControl.ItemSignature(signature_ChangeConfirmationRequired), this.checkBox_IsNeedConfirmation, true, true);
 
             // disable button relating receive all
-            sfpManager.Add(new wscommon.UserAccessControl.ItemSignature(signature_ReceiveAll), (object)this.button_receiveAll, true, true);
+            sfpManager.Add(new wscommon.UserAccessControl.ItemSignature(signature_ReceiveAll), this.button_receiveAll, true, true);
 
             // Must run after every Add, since only the controls registered by then are checked.
             sfpManager.CheckManagedItemsPermissions();
