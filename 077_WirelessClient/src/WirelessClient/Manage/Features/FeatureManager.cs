@@ -196,8 +196,8 @@ namespace WirelessClient.Manage.Features
 						// The reply carries the saved entries with their IDs. An ID is copied to
 						// the first local entry with the same name, so new rows get their IDs from
 						// the server.
-						BusinessBase.FLCollection coll1 = sm.GetValue("productFeatureCollection") as BusinessBase.FLCollection;
-						foreach(ProductFeature productFeature in coll1)
+						BusinessBase.FLCollection savedProductFeatures = sm.GetValue("productFeatureCollection") as BusinessBase.FLCollection;
+						foreach(ProductFeature productFeature in savedProductFeatures)
 						{
 							foreach(ProductFeature feature in _productFeatures)
 							{	
@@ -215,8 +215,8 @@ namespace WirelessClient.Manage.Features
 					}
 					if(planFeatures != null)
 					{
-						BusinessBase.FLCollection coll2 = sm.GetValue("planFeatureCollection") as BusinessBase.FLCollection;
-						foreach(PlanFeature planFeature in coll2)
+						BusinessBase.FLCollection savedPlanFeatures = sm.GetValue("planFeatureCollection") as BusinessBase.FLCollection;
+						foreach(PlanFeature planFeature in savedPlanFeatures)
 						{
 							foreach(PlanFeature feature in _planFeatures)
 							{	
