@@ -644,10 +644,10 @@ namespace WirelessClient.Manage.Products
                 {
                     updreq.addParameter("ImageUrl", _imageUrl);
                 }
-                string yn2 = "Y";
+                string yn = "Y";
                 if (cbxActive.Checked == false)
-                    yn2 = "N";
-                updreq.addParameter("Active", yn2);
+                    yn = "N";
+                updreq.addParameter("Active", yn);
                 if (SendRequest(new onResponseFunctionPointer(onResponseUpdate), updreq.ToString()))
                 {
                     btnSave.Enabled = false;
