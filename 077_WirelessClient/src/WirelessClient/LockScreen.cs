@@ -619,17 +619,17 @@ namespace WirelessClient
 					}
 					else path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase.TrimEnd(new char[]{'\\'});
 
-					string path2 = path +"\\EmergencyServers.xml";
-					System.Security.Permissions.FileIOPermission permis = new System.Security.Permissions.FileIOPermission(System.Security.Permissions.FileIOPermissionAccess.AllAccess, path2);
-					if(System.IO.File.Exists(path2))
+					string emergencyServersFile = path +"\\EmergencyServers.xml";
+					System.Security.Permissions.FileIOPermission permis = new System.Security.Permissions.FileIOPermission(System.Security.Permissions.FileIOPermissionAccess.AllAccess, emergencyServersFile);
+					if(System.IO.File.Exists(emergencyServersFile))
 					{
-						System.IO.File.Delete(path2);
+						System.IO.File.Delete(emergencyServersFile);
 					}
 					XmlSerializer ser = new XmlSerializer(typeof(string[]));
 					// The file is written as UTF-16. RestoreEmergencyServerURLs reads it with
 					// detectEncodingFromByteOrderMarks set, so the BOM is what lets it read the
 					// file correctly.
-					using(System.IO.StreamWriter writer = new System.IO.StreamWriter(path2, false, Encoding.Unicode, 4096))
+					using(System.IO.StreamWriter writer = new System.IO.StreamWriter(emergencyServersFile, false, Encoding.Unicode, 4096))
 					{
 						ser.Serialize(writer, oindicesUrlHistory.ToArray(typeof(System.String)));
 					};
