@@ -520,10 +520,10 @@ namespace WirelessClient.Manage.Accounts
             cbxAddressState.SelectedIndex = 0;
             // Both selects index [0] without a length check, so the dataset must hold a
             // localization label with ReferenceCaption 'State' and one with 'Zip'.
-            WirelessDataSet.LocalizationLabelsRow[] localizationLabel1 = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'State'");
-            WirelessDataSet.LocalizationLabelsRow[] localizationLabel2 = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'Zip'");
-            label10.Text = localizationLabel2[0].Caption;
-            label9.Text = localizationLabel1[0].Caption;
+            WirelessDataSet.LocalizationLabelsRow[] stateLabels = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'State'");
+            WirelessDataSet.LocalizationLabelsRow[] zipLabels = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'Zip'");
+            label10.Text = zipLabels[0].Caption;
+            label9.Text = stateLabels[0].Caption;
             txtAddressStreetOne.Text = _documentCashRegister.BillTo.StreetOne;
             txtAddressStreetTwo.Text = _documentCashRegister.BillTo.StreetTwo;
             txtAddressCity.Text = _documentCashRegister.BillTo.City;
@@ -595,10 +595,10 @@ namespace WirelessClient.Manage.Accounts
             cbxAddressState.DisplayMember = "Code";
             cbxAddressState.ValueMember = "Code";
             cbxAddressState.SelectedIndex = 0;
-            WirelessDataSet.LocalizationLabelsRow[] localizationLabel1 = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'State'");
-            WirelessDataSet.LocalizationLabelsRow[] localizationLabel2 = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'Zip'");
-            label10.Text = localizationLabel2[0].Caption;
-            label9.Text = localizationLabel1[0].Caption;
+            WirelessDataSet.LocalizationLabelsRow[] stateLabels = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'State'");
+            WirelessDataSet.LocalizationLabelsRow[] zipLabels = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'Zip'");
+            label10.Text = zipLabels[0].Caption;
+            label9.Text = stateLabels[0].Caption;
             // Empty Cancel date 
             txtCancelDate.Value = string.Empty;
             //
