@@ -197,11 +197,11 @@ namespace WirelessClient.Manage.Accounts
             // These lookups take element [0], so the localization table must hold a "State" and a
             // "Zip" label row.
             WirelessDataSet.LocalizationLabelsRow[] rows = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select(@"[ReferenceCaption] = 'State'");
-            WirelessDataSet.LocalizationLabelsRow[] rows1 = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select(@"[ReferenceCaption] = 'Zip'");
+            WirelessDataSet.LocalizationLabelsRow[] zipRows = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select(@"[ReferenceCaption] = 'Zip'");
             
             // The leading "&" makes C the mnemonic for this label. The result reads like
             // "&City/State/Zip" with localized parts.
-            lblCity.Text = string.Format("&{0}/{1}/{2}", GetLocalizedString("City"), rows[0].Caption, rows1[0].Caption);
+            lblCity.Text = string.Format("&{0}/{1}/{2}", GetLocalizedString("City"), rows[0].Caption, zipRows[0].Caption);
 
             // Loading is asynchronous. The grid is empty until onLoadAddressesResponse binds the
             // first table of the reply.
@@ -1306,11 +1306,11 @@ namespace WirelessClient.Manage.Accounts
 
             // Element [0] is read, so both labels must exist.
             WirelessDataSet.LocalizationLabelsRow[] rows = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select(@"[ReferenceCaption] = 'State'");
-            WirelessDataSet.LocalizationLabelsRow[] rows1 = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select(@"[ReferenceCaption] = 'Zip'");
+            WirelessDataSet.LocalizationLabelsRow[] zipRows = (WirelessDataSet.LocalizationLabelsRow[])ApplicationClient.dataset.LocalizationLabels.Select(@"[ReferenceCaption] = 'Zip'");
 
             // The Zip and State headers use the same localization labels as the city label in
             // SetData.
-            e.Layout.Bands[0].Columns[@"Zip"].Header.Caption = rows1[0].Caption;
+            e.Layout.Bands[0].Columns[@"Zip"].Header.Caption = zipRows[0].Caption;
             e.Layout.Bands[0].Columns[@"State"].Header.Caption = rows[0].Caption;
 		}
 
