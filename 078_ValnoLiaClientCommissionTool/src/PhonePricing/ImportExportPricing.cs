@@ -65,15 +65,15 @@ namespace ValnoLia.Client.CommissionTool.PhonePricing
 			{
 				return;
 			}
-			string text = commissionTool.cmbCommissionCategory.Text;
+			string category = commissionTool.cmbCommissionCategory.Text;
 			// The combo text must match these literals exactly, and the match is case-sensitive.
 			// Service Plan and Plan Option share one layout. Any other category exports nothing.
-			if ("Service Plan" == text || "Plan Option" == text)
+			if ("Service Plan" == category || "Plan Option" == category)
 			{
-				Dictionary<string, string> dictionary = new Dictionary<string, string>();
-				dictionary.Add("Import Data", text);
-				dictionary.Add("Carrier", commissionTool.Carrier);
-				Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
+				Dictionary<string, string> preColumns = new Dictionary<string, string>();
+				preColumns.Add("Import Data", category);
+				preColumns.Add("Carrier", commissionTool.Carrier);
+				Dictionary<string, string> postColumns = new Dictionary<string, string>();
 				for (int i = 0; i < commissionTool.ultraGrid1.DisplayLayout.Bands[0].Columns.Count; i++)
 				{
 					Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn = commissionTool.ultraGrid1.DisplayLayout.Bands[0].Columns[i];
@@ -81,39 +81,39 @@ namespace ValnoLia.Client.CommissionTool.PhonePricing
 					// column. Two such columns with the same caption would make Add throw.
 					if (!ultraGridColumn.Hidden && ultraGridColumn.Key.Contains("value"))
 					{
-						dictionary2.Add($"Amount for {ultraGridColumn.Header.Caption}", string.Empty);
+						postColumns.Add($"Amount for {ultraGridColumn.Header.Caption}", string.Empty);
 					}
 				}
 				// The template name is the category with spaces removed, for example "Plan Option"
 				// becomes "PlanOption".
-				new ValnoLia.Documents.UI.Core.GridHelper(commissionTool.ultraGrid1).Export(text.Replace(" ", ""), null, dictionary, dictionary2);
+				new ValnoLia.Documents.UI.Core.GridHelper(commissionTool.ultraGrid1).Export(category.Replace(" ", ""), null, preColumns, postColumns);
 			}
-			else if ("Equipment Rebate" == text)
+			else if ("Equipment Rebate" == category)
 			{
-				List<string> list = new List<string>();
-				list.AddRange(new string[9] { "MarketName", "ContractTypeName", "Term", "GroupName", "ServicePlanName", "ProductID", "ShortDescription", "LocationName", "MonthlyFee" });
-				Dictionary<string, string> dictionary3 = new Dictionary<string, string>();
-				dictionary3.Add("Import Data", text);
-				dictionary3.Add("Carrier", commissionTool.Carrier);
-				Dictionary<string, string> dictionary4 = new Dictionary<string, string>();
-				dictionary4.Add("Equipment Rebate", string.Empty);
-				dictionary4.Add("Rebate Start", string.Empty);
-				dictionary4.Add("Rebate End", string.Empty);
-				new ValnoLia.Documents.UI.Core.GridHelper(commissionTool.ultraGrid1).Export(text.Replace(" ", ""), list, dictionary3, dictionary4);
+				List<string> exportedColumns = new List<string>();
+				exportedColumns.AddRange(new string[9] { "MarketName", "ContractTypeName", "Term", "GroupName", "ServicePlanName", "ProductID", "ShortDescription", "LocationName", "MonthlyFee" });
+				Dictionary<string, string> preColumns = new Dictionary<string, string>();
+				preColumns.Add("Import Data", category);
+				preColumns.Add("Carrier", commissionTool.Carrier);
+				Dictionary<string, string> postColumns = new Dictionary<string, string>();
+				postColumns.Add("Equipment Rebate", string.Empty);
+				postColumns.Add("Rebate Start", string.Empty);
+				postColumns.Add("Rebate End", string.Empty);
+				new ValnoLia.Documents.UI.Core.GridHelper(commissionTool.ultraGrid1).Export(category.Replace(" ", ""), exportedColumns, preColumns, postColumns);
 			}
-			else if ("Pricing on activated phone" == text)
+			else if ("Pricing on activated phone" == category)
 			{
-				List<string> list2 = new List<string>();
+				List<string> exportedColumns = new List<string>();
 				// These keys differ from the Equipment Rebate list, for example ContractTermName
 				// instead of Term.
-				list2.AddRange(new string[9] { "MarketName", "ContractTypeName", "ContractTermName", "ServicePlanGroupName", "ServicePlanName", "ProductID", "ProductName", "LocationName", "MonthlyFee" });
-				Dictionary<string, string> dictionary5 = new Dictionary<string, string>();
-				dictionary5.Add("Import Data", text);
-				dictionary5.Add("Carrier", commissionTool.Carrier);
-				Dictionary<string, string> dictionary6 = new Dictionary<string, string>();
-				dictionary6.Add("Min Amount", string.Empty);
-				dictionary6.Add("Retail Amount", string.Empty);
-				new ValnoLia.Documents.UI.Core.GridHelper(commissionTool.ultraGrid1).Export(text.Replace(" ", ""), list2, dictionary5, dictionary6);
+				exportedColumns.AddRange(new string[9] { "MarketName", "ContractTypeName", "ContractTermName", "ServicePlanGroupName", "ServicePlanName", "ProductID", "ProductName", "LocationName", "MonthlyFee" });
+				Dictionary<string, string> preColumns = new Dictionary<string, string>();
+				preColumns.Add("Import Data", category);
+				preColumns.Add("Carrier", commissionTool.Carrier);
+				Dictionary<string, string> postColumns = new Dictionary<string, string>();
+				postColumns.Add("Min Amount", string.Empty);
+				postColumns.Add("Retail Amount", string.Empty);
+				new ValnoLia.Documents.UI.Core.GridHelper(commissionTool.ultraGrid1).Export(category.Replace(" ", ""), exportedColumns, preColumns, postColumns);
 			}
 		}
 
