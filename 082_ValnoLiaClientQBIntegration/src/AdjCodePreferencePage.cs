@@ -565,36 +565,36 @@ namespace ValnoLia.Client.QBIntegration
                 {
                     if (this.sysAddAccountsID.Contains(row.AdjustmentCodeGUID))
                     {
-                        ConfigAccountsModifySchema.ConfigAccountsModifyRow row2 = schema.ConfigAccountsModify.NewConfigAccountsModifyRow();
-                        row2.LocationID = base.Environment.ActiveContext.ContextIdentity;
-                        row2.SystemAccountID = row.SystemAccountID;
-                        row2.AdjustmentCodeGUID = row.AdjustmentCodeGUID;
+                        ConfigAccountsModifySchema.ConfigAccountsModifyRow modifyRow = schema.ConfigAccountsModify.NewConfigAccountsModifyRow();
+                        modifyRow.LocationID = base.Environment.ActiveContext.ContextIdentity;
+                        modifyRow.SystemAccountID = row.SystemAccountID;
+                        modifyRow.AdjustmentCodeGUID = row.AdjustmentCodeGUID;
                         // -1 marks a cleared account. The row is still sent, but with AccountID
                         // left unset, so the service receives no account for that code.
                         if (-1 != row.AccountID)
                         {
-                            row2.AccountID = row.AccountID;
+                            modifyRow.AccountID = row.AccountID;
                         }
-                        row2.ModifiedUser = WirelessClient.ApplicationClient.Instance.UserName;
+                        modifyRow.ModifiedUser = WirelessClient.ApplicationClient.Instance.UserName;
                         // ApplyMethod codes: Paste=1, Stores=2, SelectedLevel=3, ToBelow=4. Any
                         // other propagator type leaves ApplyMethod at its schema default.
                         if (base.Environment.LastPropogatorType == PropagatorType.Paste)
                         {
-                            row2.ApplyMethod = 1;
+                            modifyRow.ApplyMethod = 1;
                         }
                         else if (PropagatorType.SelectedLevel == base.Environment.LastPropogatorType)
                         {
-                            row2.ApplyMethod = 3;
+                            modifyRow.ApplyMethod = 3;
                         }
                         else if (PropagatorType.ToBelow == base.Environment.LastPropogatorType)
                         {
-                            row2.ApplyMethod = 4;
+                            modifyRow.ApplyMethod = 4;
                         }
                         else if (PropagatorType.Stores == base.Environment.LastPropogatorType)
                         {
-                            row2.ApplyMethod = 2;
+                            modifyRow.ApplyMethod = 2;
                         }
-                        schema.ConfigAccountsModify.AddConfigAccountsModifyRow(row2);
+                        schema.ConfigAccountsModify.AddConfigAccountsModifyRow(modifyRow);
                     }
                 }
                 // Add and subtract mappings go out in two separate service calls. A failure in the
@@ -617,36 +617,36 @@ namespace ValnoLia.Client.QBIntegration
                 // The same schema instance is reused for the subtract rows, so it has to be
                 // emptied first. Without this, the add rows would be sent a second time.
                 schema.Clear();
-                foreach (ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow row3 in this.dsAdjustment.ConfigSubAdjAccounts)
+                foreach (ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow row in this.dsAdjustment.ConfigSubAdjAccounts)
                 {
-                    if (this.sysSubAccountsID.Contains(row3.AdjustmentCodeGUID))
+                    if (this.sysSubAccountsID.Contains(row.AdjustmentCodeGUID))
                     {
-                        ConfigAccountsModifySchema.ConfigAccountsModifyRow row4 = schema.ConfigAccountsModify.NewConfigAccountsModifyRow();
-                        row4.LocationID = base.Environment.ActiveContext.ContextIdentity;
-                        row4.SystemAccountID = row3.SystemAccountID;
-                        row4.AdjustmentCodeGUID = row3.AdjustmentCodeGUID;
-                        if (-1 != row3.AccountID)
+                        ConfigAccountsModifySchema.ConfigAccountsModifyRow modifyRow = schema.ConfigAccountsModify.NewConfigAccountsModifyRow();
+                        modifyRow.LocationID = base.Environment.ActiveContext.ContextIdentity;
+                        modifyRow.SystemAccountID = row.SystemAccountID;
+                        modifyRow.AdjustmentCodeGUID = row.AdjustmentCodeGUID;
+                        if (-1 != row.AccountID)
                         {
-                            row4.AccountID = row3.AccountID;
+                            modifyRow.AccountID = row.AccountID;
                         }
-                        row4.ModifiedUser = WirelessClient.ApplicationClient.Instance.UserName;
+                        modifyRow.ModifiedUser = WirelessClient.ApplicationClient.Instance.UserName;
                         if (base.Environment.LastPropogatorType == PropagatorType.Paste)
                         {
-                            row4.ApplyMethod = 1;
+                            modifyRow.ApplyMethod = 1;
                         }
                         else if (PropagatorType.SelectedLevel == base.Environment.LastPropogatorType)
                         {
-                            row4.ApplyMethod = 3;
+                            modifyRow.ApplyMethod = 3;
                         }
                         else if (PropagatorType.ToBelow == base.Environment.LastPropogatorType)
                         {
-                            row4.ApplyMethod = 4;
+                            modifyRow.ApplyMethod = 4;
                         }
                         else if (PropagatorType.Stores == base.Environment.LastPropogatorType)
                         {
-                            row4.ApplyMethod = 2;
+                            modifyRow.ApplyMethod = 2;
                         }
-                        schema.ConfigAccountsModify.AddConfigAccountsModifyRow(row4);
+                        schema.ConfigAccountsModify.AddConfigAccountsModifyRow(modifyRow);
                     }
                 }
                 try
@@ -659,9 +659,9 @@ namespace ValnoLia.Client.QBIntegration
                     }
                     this.sysSubAccountsID.Clear();
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
-                    WorkspaceCore.HandleException(exception2);
+                    WorkspaceCore.HandleException(exception);
                 }
                 // Resetting the cache after saving means the next selection flips the marker again
                 // from the saved value.
