@@ -77,9 +77,9 @@ namespace ValnoLia.Client.PhoneChooser
 
         internal void onSelected(bool forward)
         {
-            int num1 = this.WishItems.Where<CurrentItem>((Func<CurrentItem, bool>)(ci => ci.Accessories != null)).Select<CurrentItem, int>((Func<CurrentItem, int>)(ci => ci.Accessories.Count)).Sum();
-            int num2 = this.WishItems.Where<CurrentItem>((Func<CurrentItem, bool>)(ci => ChooserMode.Accessories != ci.Mode)).Count<CurrentItem>();
-            this.btnWishList.Count = num2 + num1;
+            int accessoryCount = this.WishItems.Where<CurrentItem>((Func<CurrentItem, bool>)(ci => ci.Accessories != null)).Select<CurrentItem, int>((Func<CurrentItem, int>)(ci => ci.Accessories.Count)).Sum();
+            int itemsCount = this.WishItems.Where<CurrentItem>((Func<CurrentItem, bool>)(ci => ChooserMode.Accessories != ci.Mode)).Count<CurrentItem>();
+            this.btnWishList.Count = itemsCount + accessoryCount;
             this.phoneData.Step = 2;
             if (this.CurrentItem.Mode == ChooserMode.BYOD)
             {
