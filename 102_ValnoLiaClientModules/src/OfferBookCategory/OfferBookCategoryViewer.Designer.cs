@@ -12,8 +12,7 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
         // Token: 0x0600020F RID: 527 RVA: 0x0009A7DC File Offset: 0x000989DC
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }

@@ -103,8 +103,7 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             {
                 // Compares against the "Name" column exactly, case-sensitive. A null cell converts
                 // to an empty string.
-                bool flag = Convert.ToString(row.Cells["Name"].Value).Equals(categoryName);
-                if (flag)
+                if (Convert.ToString(row.Cells["Name"].Value).Equals(categoryName))
                 {
                     this._gridHelperCategory.SelectRow(row);
                     // Only the first matching row is selected.
@@ -149,12 +148,10 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
         // Token: 0x0600022C RID: 556 RVA: 0x0009B39C File Offset: 0x0009959C
         private void toolbarsManagerCategories_ToolClick(object sender, ToolClickEventArgs e)
         {
-            bool flag = e.Tool.Key == "Delete";
-            if (flag)
+            if (e.Tool.Key == "Delete")
             {
                 UltraGridRow row = this._gridHelperCategory.GetRowOnSelection();
-                bool flag2 = row == null;
-                if (!flag2)
+                if (row != null)
                 {
                     try
                     {
@@ -165,8 +162,7 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
                     }
                     catch
                     {
-                        bool flag3 = MessageBox.Show(Resources.FeaturesDeleteCategoryConfirmation, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No;
-                        if (!flag3)
+                        if (MessageBox.Show(Resources.FeaturesDeleteCategoryConfirmation, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.No)
                         {
                             this._gridHelperCategory.SelectRow(row);
                             this.gridCategories.DeleteSelectedRows(false);
@@ -208,8 +204,7 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
                         return;
                     }
 
-                    bool flag4 = MessageBox.Show(Resources.FeaturesDeleteCategoryConfirmation, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No;
-                    if (!flag4)
+                    if (MessageBox.Show(Resources.FeaturesDeleteCategoryConfirmation, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.No)
                     {
                         // The row is selected again because the message boxes may have moved focus
                         // or selection, and DeleteSelectedRows acts only on the selection.
@@ -223,8 +218,7 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
         // Token: 0x06000231 RID: 561 RVA: 0x0009BAC8 File Offset: 0x00099CC8
         private void gridCategories_MouseDown(object sender, MouseEventArgs e)
         {
-            bool flag = e.Button == MouseButtons.Right;
-            if (flag)
+            if (e.Button == MouseButtons.Right)
             {
                 // Right-click selects the row under the mouse, so the context menu's Delete acts
                 // on that row.
@@ -252,8 +246,7 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
         private void buttonSaveClose_Click(object sender, System.EventArgs e)
         {
             // The form closes only when Save succeeds.
-            bool flag = !this.Save();
-            if (!flag)
+            if (this.Save())
             {
                 this._allowClosing = true;
                 base.FindForm().Close();
@@ -265,18 +258,15 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
         {
             // The save prompt appears only when there are pending changes and no Save has been
             // pressed since the last edit.
-            bool flag = this.WasUpdated() && !this.wasSaved;
-            if (flag)
+            if (this.WasUpdated() && !this.wasSaved)
             {
                 DialogResult result = MessageBox.Show(Resources.FeaturesSaveConfirmation, WorkspaceCore.MessageBoxCaption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                bool flag2 = result == DialogResult.Cancel;
-                if (flag2)
+                if (result == DialogResult.Cancel)
                 {
                     // Cancel leaves the form open without saving.
                     return;
                 }
-                bool flag3 = result == DialogResult.Yes;
-                if (flag3)
+                if (result == DialogResult.Yes)
                 {
                     // Answering No skips saving and closes anyway.
                     this.Save();
@@ -296,8 +286,7 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             this.Document.Merge(ds, false);
             this.Document.HasChanges();
             // GetChanges returns null when there are no added, modified or deleted rows.
-            bool flag = (OfferBook_ProductCategorySchema)this.Document.GetChanges() == null;
-            return !flag;
+            return (OfferBook_ProductCategorySchema)this.Document.GetChanges() != null;
         }
 
         // Token: 0x06000239 RID: 569 RVA: 0x00003FD8 File Offset: 0x000021D8
@@ -305,8 +294,7 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
         {
             // This flag is set only by the Close and Save&Close buttons just before they close the
             // form.
-            bool allowClosing = this._allowClosing;
-            if (!allowClosing)
+            if (!this._allowClosing)
             {
                 // Closing from the window frame is routed through the Close button logic, which
                 // asks about unsaved changes and then sets _allowClosing before calling Close
