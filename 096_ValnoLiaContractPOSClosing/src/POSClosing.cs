@@ -716,12 +716,12 @@ namespace ValnoLia.Contract.POSClosing
             {
                 get
                 {
-                    decimal num = decimal.Zero;
+                    decimal total = decimal.Zero;
                     foreach (DenominationInfo info in this._target)
                     {
-                        num += info.Total;
+                        total += info.Total;
                     }
-                    return num;
+                    return total;
                 }
             }
 
@@ -1238,12 +1238,12 @@ namespace ValnoLia.Contract.POSClosing
             {
                 get
                 {
-                    decimal num = decimal.Zero;
+                    decimal total = decimal.Zero;
                     foreach (ReconcileEditInfo info in this._target)
                     {
-                        num += info.ManualCount;
+                        total += info.ManualCount;
                     }
-                    return num;
+                    return total;
                 }
             }
 
@@ -1251,12 +1251,12 @@ namespace ValnoLia.Contract.POSClosing
             {
                 get
                 {
-                    decimal num = decimal.Zero;
+                    decimal total = decimal.Zero;
                     foreach (ReconcileEditInfo info in this._target)
                     {
-                        num += info.SystemCount;
+                        total += info.SystemCount;
                     }
-                    return num;
+                    return total;
                 }
             }
 
@@ -1264,14 +1264,14 @@ namespace ValnoLia.Contract.POSClosing
             {
                 get
                 {
-                    decimal num = decimal.Zero;
+                    decimal total = decimal.Zero;
                     foreach (ReconcileEditInfo info in this._target)
                     {
                         // Equals ManualTotal minus SystemTotal, since each row's Variance is its
                         // manual amount minus its system amount.
-                        num += info.Variance;
+                        total += info.Variance;
                     }
-                    return num;
+                    return total;
                 }
             }
 
@@ -1380,12 +1380,12 @@ namespace ValnoLia.Contract.POSClosing
             {
                 get
                 {
-                    decimal num = decimal.Zero;
+                    decimal total = decimal.Zero;
                     foreach (ReconcileInfo info in this._target)
                     {
-                        num += info.ManualCount;
+                        total += info.ManualCount;
                     }
-                    return num;
+                    return total;
                 }
             }
 
@@ -1393,12 +1393,12 @@ namespace ValnoLia.Contract.POSClosing
             {
                 get
                 {
-                    decimal num = decimal.Zero;
+                    decimal total = decimal.Zero;
                     foreach (ReconcileInfo info in this._target)
                     {
-                        num += info.SystemCount;
+                        total += info.SystemCount;
                     }
-                    return num;
+                    return total;
                 }
             }
 
@@ -1406,12 +1406,12 @@ namespace ValnoLia.Contract.POSClosing
             {
                 get
                 {
-                    decimal num = decimal.Zero;
+                    decimal total = decimal.Zero;
                     foreach (ReconcileInfo info in this._target)
                     {
-                        num += info.Variance;
+                        total += info.Variance;
                     }
-                    return num;
+                    return total;
                 }
             }
 
