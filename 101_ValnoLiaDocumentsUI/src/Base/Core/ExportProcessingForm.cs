@@ -297,7 +297,7 @@ namespace ValnoLia.Documents.UI.Base.Core
                 preColumns = Params[4] as Dictionary<string, string>;
             if (Params[5] != null)
                 postColumns = Params[5] as Dictionary<string, string>;
-            string str = string.Empty;
+            string captionLine = string.Empty;
 
             try
             {
@@ -310,23 +310,23 @@ namespace ValnoLia.Documents.UI.Base.Core
                 if (preColumns != null)
                 {
                     foreach (string key in preColumns.Keys)
-                        str += string.Format("\"{0}\";", key);
+                        captionLine += string.Format("\"{0}\";", key);
                 }
                 // Caption order matches the row order below: pre columns, then grid columns, then
                 // post columns. Every field ends with ";".
                 foreach (string column in exportColumns.Values)
-                    str += string.Format("\"{0}\";", _grid.DisplayLayout.Bands[0].Columns[column].Header.Caption);
+                    captionLine += string.Format("\"{0}\";", _grid.DisplayLayout.Bands[0].Columns[column].Header.Caption);
                 if (postColumns != null)
                 {
                     foreach (string key in postColumns.Keys)
-                        str += string.Format("\"{0}\";", key);
+                        captionLine += string.Format("\"{0}\";", key);
                 }
 
                 #endregion Columns names
 
                 #region Rows data
 
-                sw.WriteLine(str);
+                sw.WriteLine(captionLine);
                 StringBuilder sb = null;
                 sb = new StringBuilder(1048576);
                 for (int i = 0; i < grid.Rows.Count; i++) {
@@ -337,10 +337,10 @@ namespace ValnoLia.Documents.UI.Base.Core
                     {
                         foreach (string value in preColumns.Values)
                         {
-                            string str1 = QuoteString(value);
+                            string quoted = QuoteString(value);
                             // Line breaks are turned into spaces so that each grid row stays on a
                             // single line of the file.
-                            sb.Append("\"").Append(str1.Replace('\n', ' ').Replace('\r', ' ')).Append("\";");
+                            sb.Append("\"").Append(quoted.Replace('\n', ' ').Replace('\r', ' ')).Append("\";");
                         }
                     }
                     foreach (string column in exportColumns.Values)
@@ -355,16 +355,16 @@ namespace ValnoLia.Documents.UI.Base.Core
                         }
                         else
                         {
-                            string str1 = QuoteString(grid.Rows[i].Cells[column].Text);
-                            sb.Append("\"").Append(str1.Replace('\n', ' ').Replace('\r', ' ')).Append("\";");
+                            string quoted = QuoteString(grid.Rows[i].Cells[column].Text);
+                            sb.Append("\"").Append(quoted.Replace('\n', ' ').Replace('\r', ' ')).Append("\";");
                         }
                     }
                     if (postColumns != null)
                     {
                         foreach (string value in postColumns.Values)
                         {
-                            string str1 = QuoteString(value);
-                            sb.Append("\"").Append(str1.Replace('\n', ' ').Replace('\r', ' ')).Append("\";");
+                            string quoted = QuoteString(value);
+                            sb.Append("\"").Append(quoted.Replace('\n', ' ').Replace('\r', ' ')).Append("\";");
                         }
                     }
                     #endregion CreateRow
