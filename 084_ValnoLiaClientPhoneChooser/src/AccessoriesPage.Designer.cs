@@ -77,18 +77,18 @@ namespace ValnoLia.Client.PhoneChooser
 
         internal void onSelected(bool forward)
         {
-            int accessoryCount = this.WishItems.Where<CurrentItem>((Func<CurrentItem, bool>)(ci => ci.Accessories != null)).Select<CurrentItem, int>((Func<CurrentItem, int>)(ci => ci.Accessories.Count)).Sum();
-            int itemsCount = this.WishItems.Where<CurrentItem>((Func<CurrentItem, bool>)(ci => ChooserMode.Accessories != ci.Mode)).Count<CurrentItem>();
+            int accessoryCount = this.WishItems.Where<CurrentItem>(ci => ci.Accessories != null).Select<CurrentItem, int>(ci => ci.Accessories.Count).Sum();
+            int itemsCount = this.WishItems.Where<CurrentItem>(ci => ChooserMode.Accessories != ci.Mode).Count<CurrentItem>();
             this.btnWishList.Count = itemsCount + accessoryCount;
             this.phoneData.Step = 2;
             if (this.CurrentItem.Mode == ChooserMode.BYOD)
             {
-                this.label.Appearance.Image = (object)Properties.Resources.AccessoriesLabel;
+                this.label.Appearance.Image = Properties.Resources.AccessoriesLabel;
                 this.label.Size = this.label.ImageSize = new Size(365, 40);
             }
             else
             {
-                this.label.Appearance.Image = (object)Properties.Resources.navigation_short_accessories;
+                this.label.Appearance.Image = Properties.Resources.navigation_short_accessories;
                 this.label.Size = this.label.ImageSize = new Size(200, 40);
             }
             this.phoneData.CurrentItem = this.CurrentItem;
