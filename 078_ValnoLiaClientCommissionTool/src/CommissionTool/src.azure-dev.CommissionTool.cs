@@ -1855,7 +1855,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
         {
             set
             {                
-    			this.ultraGrid1.DataSource = (object)value;
+    			this.ultraGrid1.DataSource = value;
 				this._dataSet = value;
             }
         }
