@@ -870,7 +870,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner {
                         _stayOnCurrentCell = true;
                         e.Cancel = true;
                         return;
-                    } else if (((object)e.NewValue).ToString().Length > pserial.MaxLength || ((object)e.NewValue).ToString().Length < pserial.MinLength) {
+                    } else if (e.NewValue.ToString().Length > pserial.MaxLength || e.NewValue.ToString().Length < pserial.MinLength) {
                         bAlreadyMsgBox = true;
                         MessageBox.Show(ResManager.GetString(ResourceMessage.TheEnteredSerialInWrongFormatTryAgain), ResManager.DefaultMessageCaption);
                         ApplySerialState(cellToSetSerialState, SerialState.Unallowed);
@@ -881,7 +881,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner {
                         // Duplicates are compared without regard to case across all other rows in
                         // the same column.
                         if ((from UltraGridRow row in _screen.Grid.Rows
-                        where row != e.Cell.Row && (((object)row.Cells[e.Cell.Column.Key].Value).ToString().ToUpperInvariant() == ((object)e.NewValue).ToString().ToUpperInvariant())
+                        where row != e.Cell.Row && (row.Cells[e.Cell.Column.Key].Value.ToString().ToUpperInvariant() == e.NewValue.ToString().ToUpperInvariant())
                             select row).Any()) {
                             if ("Serial" == e.Cell.Column.Key) {
                                 // A duplicate primary on an otherwise empty row is reported and
@@ -1004,7 +1004,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner {
                             e.Cancel = true;
                             return;
                         } else {
-                            if (((object)e.NewValue).ToString().Length > pserial.MaxLength || ((object)e.NewValue).ToString().Length < pserial.MinLength) {
+                            if (e.NewValue.ToString().Length > pserial.MaxLength || e.NewValue.ToString().Length < pserial.MinLength) {
                                 _stayOnCurrentCell = true;
                                 e.Cancel = true;
                                 return;
