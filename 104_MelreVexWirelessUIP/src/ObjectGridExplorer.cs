@@ -788,7 +788,7 @@ namespace MelreVex.Wireless.UIP
 
         private void ultraGrid1_Error(object sender, ErrorEventArgs e)
         {
-            ((System.ComponentModel.CancelEventArgs)e).Cancel = true;
+            e.Cancel = true;
             // Every grid error is cancelled. Only the exact text of a failed string-to-Int32
             // conversion of an empty string is matched, and that cell is set to 0.
             if (e.ErrorText == ERROR_CONVERT_STRING_TO_INT &&
@@ -796,7 +796,7 @@ namespace MelreVex.Wireless.UIP
             {
                 e.DataErrorInfo.Cell.Value = 0;
             }
-            ((System.ComponentModel.CancelEventArgs)e).Cancel = true;
+            e.Cancel = true;
         }
 
         private void ultraGrid1_BeforeCellUpdate(object sender, BeforeCellUpdateEventArgs e)
