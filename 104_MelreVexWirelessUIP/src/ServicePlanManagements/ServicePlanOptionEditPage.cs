@@ -613,7 +613,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 
         private void planOptionPage1_Load(object sender, EventArgs e)
         {
-            ((PlanOptionPage)planOptionPage1).NameChanged += new NameChangedHandler(planOptionPage1_NameChanged);
+            planOptionPage1.NameChanged += new NameChangedHandler(planOptionPage1_NameChanged);
 			ValnoLia.Documents.UI.Core.FormBase.SetGridStyle(this.dgPlanOptionsProductFeature);
 
             // Type.GetType returns null if this assembly cannot be loaded, and the next line then
