@@ -408,7 +408,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 return;
             try
             {
-                ((ContainerControl)this.Viewer).ParentForm.Shown += new EventHandler(ParentForm_Shown);
+                this.Viewer.ParentForm.Shown += new EventHandler(ParentForm_Shown);
             }
             catch (Exception ex)
             {
