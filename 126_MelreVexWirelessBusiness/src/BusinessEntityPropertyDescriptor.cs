@@ -25,8 +25,7 @@ namespace MelreVex.Wireless.Business
 			// Looks the property up by name on the runtime type of each component, so any type
 			// with a same-named public property works; a missing one throws
 			// NullReferenceException.
-			object obj = component.GetType().GetProperty(_propertyName).GetValue(component,null);
-			return obj;
+			return component.GetType().GetProperty(_propertyName).GetValue(component,null);
 		}
 
 		public override void SetValue(object component,object value)
