@@ -372,8 +372,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements.Carriers
         private int GetCorrectIdentity(object identity)
         {
             if (identity == null || identity==DBNull.Value) return -1;
-            int id = (int)identity;
-            return id;
+            return (int)identity;
         }
 
         /// <summary>
