@@ -58,8 +58,7 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
         // Token: 0x06000203 RID: 515 RVA: 0x0009A070 File Offset: 0x00098270
         private WirelessSvcClient<IOfferBookCategory> GetCatalogService()
         {
-            var catalogService = WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<IOfferBookCategory>();
-            return catalogService;
+            return WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<IOfferBookCategory>();
         }
 
         // Token: 0x06000205 RID: 517 RVA: 0x0009A4E4 File Offset: 0x000986E4
