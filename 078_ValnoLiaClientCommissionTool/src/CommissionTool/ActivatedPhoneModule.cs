@@ -240,7 +240,7 @@ cgcProducts.Control.Items.Clear();
 cgcProducts.SelectedRecords = string.Empty;
 
 
-DataSet ds = (DataSet)TransportFacade.CommissionTool.ServiceOperation(
+DataSet ds = TransportFacade.CommissionTool.ServiceOperation(
 s => s.GetProductListByCarrier(carrier.Identity)
 ); 
 

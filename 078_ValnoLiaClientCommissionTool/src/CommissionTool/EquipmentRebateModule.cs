@@ -200,7 +200,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
             {
                 return null;
             }
-            return (System.Data.DataSet) TransportFacade.CommissionTool.ServiceOperation<UTCDataSetResponse>(o => o.Search("EquipmentRebate", carrierID, markets, planGroups, planOptions,
+            return TransportFacade.CommissionTool.ServiceOperation<UTCDataSetResponse>(o => o.Search("EquipmentRebate", carrierID, markets, planGroups, planOptions,
                 productList, contractTypes, contractTerms, monthlyFeeFrom, monthlyFeeTo, locations)); 
         }
 
@@ -221,7 +221,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
             cgcProducts.Control.Items.Clear();
             cgcProducts.SelectedRecords = "";
 
-            System.Data.DataSet dsProducts = (System.Data.DataSet)TransportFacade.CommissionTool.ServiceOperation<UTCDataSetResponse>(o => o.GetProductListByCarrier(carrier.Identity)); 
+            System.Data.DataSet dsProducts = TransportFacade.CommissionTool.ServiceOperation<UTCDataSetResponse>(o => o.GetProductListByCarrier(carrier.Identity)); 
             if (dsProducts != null)
             {
                 foreach (System.Data.DataRow row in dsProducts.Tables["products"].Rows)
@@ -319,7 +319,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 
         public override bool Save(System.Data.DataSet dataSet)
         {
-            return (bool)TransportFacade.CommissionTool.ServiceOperation<bool>(o => o.SaveEquipmentRebate(GetEquipmentRebate(dataSet)));
+            return TransportFacade.CommissionTool.ServiceOperation<bool>(o => o.SaveEquipmentRebate(GetEquipmentRebate(dataSet)));
         }
 
         private ProductServicePlan[] GetEquipmentRebate(System.Data.DataSet dataSet)

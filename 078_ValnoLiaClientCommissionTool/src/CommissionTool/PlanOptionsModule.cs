@@ -144,7 +144,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
             {
                 return null;
             }
-            return (DataSet)TransportFacade.CommissionTool.ServiceOperation(o => { return o.Search("PlanOption", carrierID, markets, planGroups, planOptions, productList, contractTypes, contractTerms, monthlyFeeFrom, monthlyFeeTo, locations); });
+            return TransportFacade.CommissionTool.ServiceOperation(o => { return o.Search("PlanOption", carrierID, markets, planGroups, planOptions, productList, contractTypes, contractTerms, monthlyFeeFrom, monthlyFeeTo, locations); });
         }
         
         public override void cgcMarkets_ItemChecked(object sender, System.EventArgs e)
@@ -173,7 +173,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
         {
             // When the table has no pending changes, GetPlanOptionValue returns null and that null
             // is what gets passed to SavePlanOptions.
-            return (bool)TransportFacade.CommissionTool.ServiceOperation(o => { return o.SavePlanOptions(GetPlanOptionValue(dataSet)); });
+            return TransportFacade.CommissionTool.ServiceOperation(o => { return o.SavePlanOptions(GetPlanOptionValue(dataSet)); });
         }
 
         /// <summary>

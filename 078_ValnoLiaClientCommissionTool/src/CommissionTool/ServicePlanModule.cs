@@ -118,7 +118,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
             {
                 return null;
             }
-            return (DataSet)TransportFacade.CommissionTool.ServiceOperation(o => { return o.Search("Plan", carrierID, markets, planGroups, planOptions, productList, contractTypes, contractTerms, monthlyFeeFrom, monthlyFeeTo, locations); });
+            return TransportFacade.CommissionTool.ServiceOperation(o => { return o.Search("Plan", carrierID, markets, planGroups, planOptions, productList, contractTypes, contractTerms, monthlyFeeFrom, monthlyFeeTo, locations); });
         }
         
         public override void Properties(UltraGridRow row)
@@ -139,7 +139,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
         {
             // A table with no changes produces a null array, and that null is passed straight to
             // SaveServicePlans.
-            return (bool)TransportFacade.CommissionTool.ServiceOperation(o => { return o.SaveServicePlans(GetServesePlanValue(dataSet)); });
+            return TransportFacade.CommissionTool.ServiceOperation(o => { return o.SaveServicePlans(GetServesePlanValue(dataSet)); });
         }
 
         /// <summary>
