@@ -39,7 +39,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
 
             CommissionTool commissionTool = new CommissionTool();
             commissionTool.Show();
-            IActivatedPhoneFilter filter = (IActivatedPhoneFilter)commissionTool;
+            IActivatedPhoneFilter filter = commissionTool;
 
             // The managers are loaded by name at runtime and their handlers bound by reflection,
             // so renaming either type, its assembly or the StartSearch, Modify or
@@ -49,7 +49,7 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
             filter.OnStartSearch += Delegate.CreateDelegate(typeof(StartSearch), activatedPhoneManager, activatedPhoneManagerType.GetMethod("StartSearch")) as StartSearch;
             filter.OnModify += Delegate.CreateDelegate(typeof(Modify), activatedPhoneManager, activatedPhoneManagerType.GetMethod("Modify")) as Modify;
 
-            IStoreFilter todella = (IStoreFilter)commissionTool;
+            IStoreFilter todella = commissionTool;
             //storeManager instances
             Type storeFilterManagerType = Type.GetType("ValnoLia.Client.ActivatedPhone.StoreFilterManager, ValnoLia.Client.ActivatedPhone");
             storeManager = Activator.CreateInstance(storeFilterManagerType, new object[] { filter });
