@@ -646,7 +646,7 @@ namespace ValnoLia.Client.PhoneChooser
                 {
                     // Only active features of the category get a checkbox. The boxes are collected
                     // first, then added in one AddRange while layout is suspended.
-                    foreach (ProductFeaturesSchema.ProductFeaturesRow feature in ((ProductFeaturesSchema.ProductFeaturesDataTable)DataProvider.ProductFeatures.ProductFeatures).Select(string.Format("CategoryID = {0}", category.ID)) as ProductFeaturesSchema.ProductFeaturesRow[])
+                    foreach (ProductFeaturesSchema.ProductFeaturesRow feature in DataProvider.ProductFeatures.ProductFeatures.Select(string.Format("CategoryID = {0}", category.ID)) as ProductFeaturesSchema.ProductFeaturesRow[])
                     {
                         if (feature.IsActive)
                         {
@@ -684,7 +684,7 @@ namespace ValnoLia.Client.PhoneChooser
 
                 if (category != null && category.IsActive)
                 {
-                    foreach (ProductFeaturesSchema.ProductFeaturesRow feature in ((ProductFeaturesSchema.ProductFeaturesDataTable)DataProvider.ProductFeatures.ProductFeatures).Select(string.Format("CategoryID = {0}", category.ID)) as ProductFeaturesSchema.ProductFeaturesRow[])
+                    foreach (ProductFeaturesSchema.ProductFeaturesRow feature in DataProvider.ProductFeatures.ProductFeatures.Select(string.Format("CategoryID = {0}", category.ID)) as ProductFeaturesSchema.ProductFeaturesRow[])
                     {
                         if (feature.IsActive)
                         {
