@@ -187,8 +187,8 @@ namespace ValnoLia.Client.PhoneChooser
             {
                 if (System.Windows.Forms.Keys.Tab == kam.KeyCode)
                 {
-                    if (Infragistics.Win.SpecialKeys.Ctrl == (Infragistics.Win.SpecialKeys)kam.SpecialKeysRequired ||
-                        Infragistics.Win.SpecialKeys.CtrlShift == (Infragistics.Win.SpecialKeys)kam.SpecialKeysRequired)
+                    if (Infragistics.Win.SpecialKeys.Ctrl == kam.SpecialKeysRequired ||
+                        Infragistics.Win.SpecialKeys.CtrlShift == kam.SpecialKeysRequired)
                     {
                         ctrlTabsToRemove.Add(kam);
                     }
