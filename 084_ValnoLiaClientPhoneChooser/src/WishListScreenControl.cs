@@ -74,7 +74,7 @@ namespace ValnoLia.Client.PhoneChooser
                 string res = "White";
                 try
                 {
-                        XmlElement undo =(XmlElement)((XmlElement)rptDocument.DocumentElement.GetElementsByTagName("Body")[0]);
+                        XmlElement undo =(XmlElement)rptDocument.DocumentElement.GetElementsByTagName("Body")[0];
                       
                         // Only a BackgroundColor whose grandparent is Body counts, that is, the
                         // body's own style and not report items inside it. If none is found, the
@@ -100,7 +100,7 @@ namespace ValnoLia.Client.PhoneChooser
             {
                 try
                 {
-                    XmlElement undo = (XmlElement)((XmlElement)rptDocument.DocumentElement.GetElementsByTagName("Body")[0]);
+                    XmlElement undo = (XmlElement)rptDocument.DocumentElement.GetElementsByTagName("Body")[0];
 
                     foreach (XmlElement child in undo.GetElementsByTagName("BackgroundColor"))
                     {
@@ -345,7 +345,7 @@ namespace ValnoLia.Client.PhoneChooser
                 rptDocument.DocumentElement.GetElementsByTagName("Page")[0].RemoveChild(rptPageHeader);
 
                 TextReader tr = new StringReader(rptDocument.OuterXml);
-                ((Report)reportViewer.LocalReport).LoadReportDefinition(tr);
+                reportViewer.LocalReport.LoadReportDefinition(tr);
 
                 if (subreports != null && subreports.Count > 0)
                 {
@@ -392,7 +392,7 @@ namespace ValnoLia.Client.PhoneChooser
                 rptDocument.DocumentElement.GetElementsByTagName("Page")[0].AppendChild(rptPageHeader);
 
                 TextReader tr = new StringReader(rptDocument.OuterXml);
-                ((Report)reportViewer.LocalReport).LoadReportDefinition(tr);
+                reportViewer.LocalReport.LoadReportDefinition(tr);
 
                 if (subreports != null && subreports.Count > 0)
                 {
