@@ -217,7 +217,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
       var trx = new List<byte>();
       trx.Add(2);
       trx.AddRange(Encoding.ASCII.GetBytes("28.9000104"));
-      trx.AddRange(Encoding.ASCII.GetBytes((string)text));
+      trx.AddRange(Encoding.ASCII.GetBytes(text));
       trx.Add(3);
       byte[] message = AddLrc(trx.ToArray());
       AddCommandToQueue(message);
