@@ -705,7 +705,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                     currentRow.Cells["LinkedBinID"].Value = (int)productRow["BinID"];
                     currentRow.Cells["LinkedGC"].Value = (int)productRow["GradeCodeID"];
                     currentRow.Cells["LinkedRC"].Value = (Guid)productRow["ReasonCodeID"];
-                    currentRow.Cells["LinkedUPC"].Value = (string)productRow.UPC;
+                    currentRow.Cells["LinkedUPC"].Value = productRow.UPC;
                     currentRow.Cells["LinkedDescription"].Value = productRow.ShortName;
                     currentRow.Cells["LinkedFullDescription"].Value = productRow.FullName;
                     currentRow.Cells["LinkedProductVersionID"].Value = productRow.VersionID;

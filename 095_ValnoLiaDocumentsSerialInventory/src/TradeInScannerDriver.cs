@@ -921,7 +921,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 							var newRow = screen.Grid.DisplayLayout.Bands[0].AddNew();
 
 							newRow.Cells["ProductID"].Value = productCode;
-							newRow.Cells["InventoryType"].Value = (int)InventoryTypes.Regular;
+							newRow.Cells["InventoryType"].Value = InventoryTypes.Regular;
 
 							screen.Grid.DisplayLayout.Rows.Move(newRow, row.Index + 1, true);
 							row = newRow;
