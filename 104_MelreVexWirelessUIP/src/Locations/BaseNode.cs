@@ -52,7 +52,7 @@ namespace MelreVex.Wireless.UIP.Locations
 		/// </summary>
 		public void SetImage( StoreImages ImageIndex )
 		{
-		   LeftImages.Add ((object) Util.Icons.Images[(int) ImageIndex]);
+		   LeftImages.Add (Util.Icons.Images[(int) ImageIndex]);
 		}
 
 

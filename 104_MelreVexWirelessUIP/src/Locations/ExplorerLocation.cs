@@ -1160,8 +1160,8 @@ namespace MelreVex.Wireless.UIP.Locations
             // The node is added under the node carried in the event args, which is then expanded.
             // The new node becomes active and selected.
             node.Nodes.Clear();
-            ((UltraTreeNode)e.TreeNode).Nodes.Add(node);
-            ((UltraTreeNode)e.TreeNode).Expanded = true;
+            e.TreeNode.Nodes.Add(node);
+            e.TreeNode.Expanded = true;
             treeView1.ActiveNode = node;
             node.Selected = true;
             BaseNode.GetParent(node).OnStateNodeAdded(node);
@@ -1527,7 +1527,7 @@ namespace MelreVex.Wireless.UIP.Locations
         private void treeView1_AfterCollapse(object sender, Infragistics.Win.UltraWinTree.NodeEventArgs e)
         {
             UltraTreeNode par = this.GetSelectedNode != null ? this.GetSelectedNode.Parent : null;
-            while (par != null && par != (UltraTreeNode)e.TreeNode)
+            while (par != null && par != e.TreeNode)
             {
                 par = par.Parent;
             }
