@@ -1433,7 +1433,7 @@ namespace MelreVex.Wireless.UIP.Locations {
 			// if no row selected -> no validate needed
 			if (this.ultraGrid_ContactInformation.ActiveRow != null) {
 				this.ultraGrid_ContactInformation.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.CommitRow);
-				MelreVex.Wireless.Business.LocationContactInformationItem cpi = (MelreVex.Wireless.Business.LocationContactInformationItem) ((UltraGridRow) this.ultraGrid_ContactInformation.ActiveRow).ListObject;
+				MelreVex.Wireless.Business.LocationContactInformationItem cpi = (MelreVex.Wireless.Business.LocationContactInformationItem) this.ultraGrid_ContactInformation.ActiveRow.ListObject;
 				/* Update first empty row if user filled it changes */
 				this.UpdateObject(cpi);
 				this.UpdateEmptyLineInGrid();
@@ -1470,7 +1470,7 @@ namespace MelreVex.Wireless.UIP.Locations {
 						// and the active cell are moved back.
 						Application.DoEvents();
 						this.ultraGrid_ContactInformation.Focus();
-						this.ultraGrid_ContactInformation.ActiveCell = ((UltraGridRow) this.ultraGrid_ContactInformation.ActiveRow).Cells[columnContactTypeID];
+						this.ultraGrid_ContactInformation.ActiveCell = this.ultraGrid_ContactInformation.ActiveRow.Cells[columnContactTypeID];
 						Application.DoEvents();
 						this.ultraGrid_ContactInformation.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
 						// The invalid row is kept as the placeholder, so the empty-row logic does
@@ -1486,7 +1486,7 @@ namespace MelreVex.Wireless.UIP.Locations {
 						MessageBox.Show(ResManager.GetString(ResourceMessage.ST_CONTACT_INFO_EXISTS_FAX), ResManager.GetString(ResourceMessage.ST_ERROR_MESSAGE_CAPTION));
 						Application.DoEvents();
 						this.ultraGrid_ContactInformation.Focus();
-						this.ultraGrid_ContactInformation.ActiveCell = ((UltraGridRow) this.ultraGrid_ContactInformation.ActiveRow).Cells[columnContactTypeID];
+						this.ultraGrid_ContactInformation.ActiveCell = this.ultraGrid_ContactInformation.ActiveRow.Cells[columnContactTypeID];
 						Application.DoEvents();
 						this.ultraGrid_ContactInformation.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
 						this.SetEmptyLineObject(cpi);
@@ -1500,7 +1500,7 @@ namespace MelreVex.Wireless.UIP.Locations {
 							Application.DoEvents();
 							this.ultraGrid_ContactInformation.Focus();
 							// set active tontact type column
-							this.ultraGrid_ContactInformation.ActiveCell = ((UltraGridRow) this.ultraGrid_ContactInformation.ActiveRow).Cells[columnContactTypeID];
+							this.ultraGrid_ContactInformation.ActiveCell = this.ultraGrid_ContactInformation.ActiveRow.Cells[columnContactTypeID];
 							this.ultraGrid_ContactInformation.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
 							this.SetEmptyLineObject(cpi);
 							return false;
@@ -1512,7 +1512,7 @@ namespace MelreVex.Wireless.UIP.Locations {
 							Application.DoEvents();
 							this.ultraGrid_ContactInformation.Focus();
 							// set active contact information column
-							this.ultraGrid_ContactInformation.ActiveCell = ((UltraGridRow) this.ultraGrid_ContactInformation.ActiveRow).Cells[columnContactInformation];
+							this.ultraGrid_ContactInformation.ActiveCell = this.ultraGrid_ContactInformation.ActiveRow.Cells[columnContactInformation];
 							this.ultraGrid_ContactInformation.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
 							this.SetEmptyLineObject(cpi);
 							return false;
