@@ -407,7 +407,7 @@ namespace MelreVex.Wireless.UIP
 			  // ToolClick reads this ActionData back to fire the action. Tools without it are
 			  // ignored.
 			  bTool.SharedProps.Tag = actionData;
-			  bTool.SharedProps.AppearancesSmall.Appearance.Image = (actionData.Action.GetImage() as object);
+			  bTool.SharedProps.AppearancesSmall.Appearance.Image = actionData.Action.GetImage();
 			  bTool.SharedProps.Caption = actionData.Action.Title;
 			  // Without an allowed-method check the button keeps its default enabled state.
 			  if (actionData.Action.HasAllowedMethod) 

@@ -13,12 +13,12 @@ namespace MelreVex.Wireless.UIP
 		public static ToolBase CreateToolFrom(UltraToolbar toolBar, ActionData actionData)
 		{
 			ButtonTool newTool = new ButtonTool(actionData.Action.ActionMethodName);
-			((ToolBase)(newTool)).SharedProps.Tag = actionData;
-			((ToolBase)(newTool)).SharedProps.AppearancesSmall.Appearance.Image = actionData.Action.GetImage();
-			((ToolBase)(newTool)).SharedProps.Caption = actionData.Action.Title;
+			newTool.SharedProps.Tag = actionData;
+			newTool.SharedProps.AppearancesSmall.Appearance.Image = actionData.Action.GetImage();
+			newTool.SharedProps.Caption = actionData.Action.Title;
 			// The enabled state is evaluated once, at creation, against the action's source.
 			if (actionData.Action.HasAllowedMethod)
-				((ToolBase)(newTool)).SharedProps.Enabled = actionData.Action.FireAllowed(actionData.Source);
+				newTool.SharedProps.Enabled = actionData.Action.FireAllowed(actionData.Source);
 			// Tool definitions live on the manager and are registered once per key; if the key
 			// already exists, the toolbar entry is built from that existing definition and not
 			// from newTool.

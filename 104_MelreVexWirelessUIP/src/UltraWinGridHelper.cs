@@ -29,7 +29,7 @@ namespace MelreVex.Wireless.UIP
 				}
 			}
 
-			return (object[])result.ToArray();
+			return result.ToArray();
 		}
 	}
 }
