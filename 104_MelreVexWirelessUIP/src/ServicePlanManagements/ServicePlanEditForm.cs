@@ -269,7 +269,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements {
             foreach (MelreVex.Wireless.Business.Entities.Product.PlanFeature pf in item._activePlanFeatures) {
                 FindOut = false;
                 foreach (MelreVex.Wireless.Contract.ServicePlanManagements.ServicePlanFeatures planfeatures in item._servicePlanFeaturesCollection) {
-                    if (pf.ID == (int)planfeatures.PFeatureID) {
+                    if (pf.ID == planfeatures.PFeatureID) {
                         FindOut = true;
                         break;
                     }
@@ -378,7 +378,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements {
 
 			// Only changed feature rows are sent; GetChanges gives null when nothing changed, and
 			// then no save call is made.
-			FLCollection changedCollection = (FLCollection)((FLCollection)servicePlanEditPage1.PlanFeaturesDataSource).GetChanges();
+			FLCollection changedCollection = ((FLCollection)servicePlanEditPage1.PlanFeaturesDataSource).GetChanges();
 			if (changedCollection != null) {
 				ServiceMessage changesMessage = new ServiceMessage();
 				changesMessage.AddQuery("FeatureChanges", changedCollection);

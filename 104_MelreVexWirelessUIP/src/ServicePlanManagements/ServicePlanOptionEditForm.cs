@@ -273,7 +273,7 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
                 exist = false;
                 foreach (ServicePlanOptionFeatures servicePlanOptionFeature in frm._servicePlanOptionFeaturesCollection)
                 {
-                    if (productFeature.ID == (int)servicePlanOptionFeature.FeatureID)
+                    if (productFeature.ID == servicePlanOptionFeature.FeatureID)
                     {
                         exist = true;
                         break;
