@@ -140,7 +140,7 @@ namespace ValnoLia.Client.ProductCatalog
                 linkedProduct.SystemCategoryID = linkedSIM.SystemCategory;
                 linkedProduct.ShortName = linkedSIM.ShortDescription;
                 // This overwrites the SystemCategory value set above with the category code.
-                linkedProduct.SystemCategoryID = (int)linkedSIM.CategoryCode;
+                linkedProduct.SystemCategoryID = linkedSIM.CategoryCode;
                 // Price for the SIM is taken from ProductCost, not the retail price used for the
                 // main product.
                 linkedProduct.Price = linkedSIM.ProductCost;
@@ -1089,7 +1089,7 @@ namespace ValnoLia.Client.ProductCatalog
                 (MelreVex.Wireless.Business.Entities.Product.ProductVendor)product.Vendors[0];
             int vendorID = (int)((MelreVex.Wireless.Business.Entities.Product.ProductVendor)product.Vendors[0]).VendorID;
             string sku = ((MelreVex.Wireless.Business.Entities.Product.ProductVendor)product.Vendors[0]).SKU;
-            decimal cost = (decimal)((MelreVex.Wireless.Business.Entities.Product.ProductVendor)product.Vendors[0]).Cost;
+            decimal cost = ((MelreVex.Wireless.Business.Entities.Product.ProductVendor)product.Vendors[0]).Cost;
             int productID = ProductLookUpManager.VendorProductCatalogGetID(vendorID, sku);
             // -1 means the vendor item is not yet a product: the user is told, the item is saved,
             // and the new ID is used.
@@ -1202,7 +1202,7 @@ namespace ValnoLia.Client.ProductCatalog
                         // runtime array is typed; a null result here means no linked SIM is
                         // attached.
                         ProductCatalogResponse.LinkedProductRow[] linkedProduct =
-                            ((System.Data.DataTable)Response.LinkedProduct)
+                            Response.LinkedProduct
                             .Select("FirstSerialProductCode='" + selectedProduct.Code.Trim().Replace("'", "''") + "'")
                                 as ProductCatalogResponse.LinkedProductRow[];
                         ProductCatalogResponse.ProductRow[] productSecondSerial = null;
@@ -1212,7 +1212,7 @@ namespace ValnoLia.Client.ProductCatalog
                             // returned array is not a ProductRow[], and the product is then
                             // reported with no linked SIM.
                             productSecondSerial =
-                                 ((System.Data.DataTable)Response.Product)
+                                 Response.Product
                                 .Select("Code = '" + linkedProduct[0].SecondSerialProductCode.Replace("'", "''") + "'") as ProductCatalogResponse.ProductRow[];
                         }
                         if ((productSecondSerial != null) && (productSecondSerial.Length > 0))
