@@ -169,7 +169,7 @@ namespace MelreVex.Wireless.Security.Client
         {
             get
             {
-                return (int)_registeredChannels.Count;
+                return _registeredChannels.Count;
             }
         }
 
