@@ -236,7 +236,7 @@ namespace MiveRix.WinForms.JALRIVO.CommPortComponent
                 if (m_commPorts != null)
                     m_commPorts.Initialize();
 
-                m_commPorts = portCls.GetAvailableCommPorts(m_portTypes as Object[]);
+                m_commPorts = portCls.GetAvailableCommPorts(m_portTypes);
 
                 SetAvailableComPorts();
                 // This is set only after a successful read. If GetAvailableCommPorts throws, the

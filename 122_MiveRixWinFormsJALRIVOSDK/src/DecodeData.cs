@@ -134,7 +134,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 		/// </summary>
 		public char symModifier	
 		{ 
-			get { return (char) System.Convert.ToChar(m_raw.m_symModifier); }
+			get { return System.Convert.ToChar(m_raw.m_symModifier); }
 			set{ m_raw.m_symModifier = System.Convert.ToByte(value); }
 		}
 		/// <summary>

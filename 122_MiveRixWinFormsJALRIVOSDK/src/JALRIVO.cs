@@ -70,12 +70,12 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 					//
 					// 24-bit format is BBGGRRBBGGRR... (first byte triple is first pixel, etc.)
 					//
-					bData[b++] = (Byte)(uchImgData[i]);				// blue
+					bData[b++] = uchImgData[i];				// blue
 					// The same gray byte is written to all three channels, so the pixel renders as
 					// a neutral gray. The source index advances only on the red write, once per
 					// pixel.
-					bData[b++] = (Byte)(uchImgData[i]);				// green
-					bData[b++] = (Byte)(uchImgData[i++]);			// red
+					bData[b++] = uchImgData[i];				// green
+					bData[b++] = uchImgData[i++];			// red
 				}
                 
 				nSrcCount += width;
@@ -552,7 +552,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 			bool bResult = false;
 			UtilMethods.HotkeyID hkID = KeyCodeToKeyID(nKeyCode);
 			Win32Errors winErr = 0;
-			if((winErr = UtilMethods.RegisterHotKeyWinError(hWnd, hkID, (UtilMethods.HotkeyMod)KeyMods, (int)nKeyCode)) == 0)
+			if((winErr = UtilMethods.RegisterHotKeyWinError(hWnd, hkID, (UtilMethods.HotkeyMod)KeyMods, nKeyCode)) == 0)
 			{
 				//
 				// The function succeeded.
