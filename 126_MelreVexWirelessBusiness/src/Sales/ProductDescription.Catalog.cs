@@ -64,7 +64,7 @@ namespace MelreVex.Wireless.Business.Sales
 		public ProductDescription(Ps_ProductsItem product)
 			: this(product.ID, product.UPC, product.ShortDescription, product.RetailSalePrice, product.Active,
 				product.SystemCategory, string.Empty, product.StoreId, (double)product.TaxRate, 1,
-				(InventoryType)product.InventoryType, Convert.ToDecimal(product.MinSalePrice), 0m, (int)product.TaxCode,
+				(InventoryType)product.InventoryType, Convert.ToDecimal(product.MinSalePrice), 0m, product.TaxCode,
 				product.ProductCost, product.IsTaxable)
 		{
 		}
