@@ -49,11 +49,11 @@ namespace ValnoLia.Client.CommissionTool.CommissionTool
             filter.OnStartSearch += Delegate.CreateDelegate(typeof(StartSearch), activatedPhoneManager, activatedPhoneManagerType.GetMethod("StartSearch")) as StartSearch;
             filter.OnModify += Delegate.CreateDelegate(typeof(Modify), activatedPhoneManager, activatedPhoneManagerType.GetMethod("Modify")) as Modify;
 
-            IStoreFilter todella = commissionTool;
+            IStoreFilter storeFilter = commissionTool;
             //storeManager instances
             Type storeFilterManagerType = Type.GetType("ValnoLia.Client.ActivatedPhone.StoreFilterManager, ValnoLia.Client.ActivatedPhone");
             storeManager = Activator.CreateInstance(storeFilterManagerType, new object[] { filter });
-            todella.OnStartFilterLocation += Delegate.CreateDelegate(typeof(StartFilterLocation), storeManager, storeFilterManagerType.GetMethod("StartFilterLocation")) as StartFilterLocation;
+            storeFilter.OnStartFilterLocation += Delegate.CreateDelegate(typeof(StartFilterLocation), storeManager, storeFilterManagerType.GetMethod("StartFilterLocation")) as StartFilterLocation;
 
         }
 
