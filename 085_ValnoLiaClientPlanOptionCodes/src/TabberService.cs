@@ -20,7 +20,7 @@ namespace ValnoLia.Client.PlanOptionCodes
 
       // Enter (key value 13) on the last row unhooks Grid_Enter, so later focus no longer jumps to
       // the last row.
-      if (e.KeyValue == 13 && cell.Row.Index == Screen.gridPlanOptionCodes.Rows.Count - 1)
+      if (e.KeyValue == (int)Keys.Enter && cell.Row.Index == Screen.gridPlanOptionCodes.Rows.Count - 1)
       {
         Screen.gridPlanOptionCodes.Enter -= Grid_Enter;
       }
