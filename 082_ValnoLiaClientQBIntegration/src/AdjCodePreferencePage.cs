@@ -713,24 +713,24 @@ namespace ValnoLia.Client.QBIntegration
                 return;
             }
             DataRow row = ((DataRowView) this.dgAddAccounts.ActiveRow.ListObject).Row;
-            ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow row2 = (ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow) row;
+            ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow accountRow = (ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow) row;
             // The picker gets -1 when the row has no account yet, and it is filtered to the row's
             // account type. Cancel leaves the row untouched.
-            ChartOfAccountsManagerForm form = new ChartOfAccountsManagerForm(true, row2.AccountTypeName, row2.IsAccountIDNull() ? -1 : row2.AccountID)
+            ChartOfAccountsManagerForm form = new ChartOfAccountsManagerForm(true, accountRow.AccountTypeName, accountRow.IsAccountIDNull() ? -1 : accountRow.AccountID)
             {
                 MdiParent = null
             };
             if (DialogResult.Cancel != form.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm))
             {
                 // An explicit pick overrides inheritance, so the row becomes clearable afterwards.
-                row2.IsInherited = false;
-                row2.AccountID = form.Selected.ID;
+                accountRow.IsInherited = false;
+                accountRow.AccountID = form.Selected.ID;
                 // The display text follows the form "number - name", for example "4010 -
                 // Shrinkage".
-                row2.AccountNumberWithName = string.Format("{0} - {1}", form.Selected.AccountNumber, form.Selected.AccountName);
-                if (!this.sysAddAccountsID.Contains(row2.AdjustmentCodeGUID))
+                accountRow.AccountNumberWithName = string.Format("{0} - {1}", form.Selected.AccountNumber, form.Selected.AccountName);
+                if (!this.sysAddAccountsID.Contains(accountRow.AdjustmentCodeGUID))
                 {
-                    this.sysAddAccountsID.Add(row2.AdjustmentCodeGUID);
+                    this.sysAddAccountsID.Add(accountRow.AdjustmentCodeGUID);
                 }
                 // Flipping the hidden bound text box makes its bound setting differ from the value
                 // cached in cashText: "Adj" when the cached text is empty, empty otherwise.
@@ -749,10 +749,10 @@ namespace ValnoLia.Client.QBIntegration
                 return;
             }
             DataRow row = ((DataRowView) this.dgAddAccounts.ActiveRow.ListObject).Row;
-            ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow row2 = (ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow) row;
+            ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow accountRow = (ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow) row;
             // Inherited rows cannot be cleared here. The user gets a message and the row is left
             // unchanged.
-            if (!row2.IsIsInheritedNull() && row2.IsInherited)
+            if (!accountRow.IsIsInheritedNull() && accountRow.IsInherited)
             {
                 MessageBox.Show(this, MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.SRM_US_NOT_ALLOW_CLEAR), MelreVex.Wireless.Client.ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
@@ -762,15 +762,15 @@ namespace ValnoLia.Client.QBIntegration
                 // At context 0 or below, a row can always be cleared. At a store or level it is
                 // cleared only when it has its own account, which avoids marking a row that holds
                 // nothing as changed.
-                if ((0 >= contextIdentity) || !row2.IsAccountIDNull())
+                if ((0 >= contextIdentity) || !accountRow.IsAccountIDNull())
                 {
-                    row2.AccountID = -1;
+                    accountRow.AccountID = -1;
                     // After clearing, the row shows the inherited account text if there is one,
                     // otherwise it is blank.
-                    row2.AccountNumberWithName = !row2.IsInheritedAccountNull() ? row2.InheritedAccount : string.Empty;
-                    if (!this.sysAddAccountsID.Contains(row2.AdjustmentCodeGUID))
+                    accountRow.AccountNumberWithName = !accountRow.IsInheritedAccountNull() ? accountRow.InheritedAccount : string.Empty;
+                    if (!this.sysAddAccountsID.Contains(accountRow.AdjustmentCodeGUID))
                     {
-                        this.sysAddAccountsID.Add(row2.AdjustmentCodeGUID);
+                        this.sysAddAccountsID.Add(accountRow.AdjustmentCodeGUID);
                     }
                     this.txtAdj.Text = (string.Empty == this.cashText) ? "Adj" : string.Empty;
                     this.updateColor(this.dgAddAccounts);
@@ -785,19 +785,19 @@ namespace ValnoLia.Client.QBIntegration
                 return;
             }
             DataRow row = ((DataRowView) this.dgSubAccounts.ActiveRow.ListObject).Row;
-            ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow row2 = (ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow) row;
-            ChartOfAccountsManagerForm form = new ChartOfAccountsManagerForm(true, row2.AccountTypeName, row2.IsAccountIDNull() ? -1 : row2.AccountID)
+            ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow accountRow = (ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow) row;
+            ChartOfAccountsManagerForm form = new ChartOfAccountsManagerForm(true, accountRow.AccountTypeName, accountRow.IsAccountIDNull() ? -1 : accountRow.AccountID)
             {
                 MdiParent = null
             };
             if (DialogResult.Cancel != form.ShowDialog(WirelessClient.ApplicationClient.ApplicationMainForm))
             {
-                row2.IsInherited = false;
-                row2.AccountID = form.Selected.ID;
-                row2.AccountNumberWithName = string.Format("{0} - {1}", form.Selected.AccountNumber, form.Selected.AccountName);
-                if (!this.sysSubAccountsID.Contains(row2.AdjustmentCodeGUID))
+                accountRow.IsInherited = false;
+                accountRow.AccountID = form.Selected.ID;
+                accountRow.AccountNumberWithName = string.Format("{0} - {1}", form.Selected.AccountNumber, form.Selected.AccountName);
+                if (!this.sysSubAccountsID.Contains(accountRow.AdjustmentCodeGUID))
                 {
-                    this.sysSubAccountsID.Add(row2.AdjustmentCodeGUID);
+                    this.sysSubAccountsID.Add(accountRow.AdjustmentCodeGUID);
                 }
                 this.txtAdj.Text = (string.Empty == this.cashText) ? "Adj" : string.Empty;
                 this.updateColor(this.dgSubAccounts);
@@ -812,9 +812,9 @@ namespace ValnoLia.Client.QBIntegration
                 return;
             }
             DataRow row = ((DataRowView) this.dgSubAccounts.ActiveRow.ListObject).Row;
-            ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow row2 = (ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow) row;
+            ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow accountRow = (ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow) row;
             // Same rule as for add codes: inherited subtract rows cannot be cleared.
-            if (!row2.IsIsInheritedNull() && row2.IsInherited)
+            if (!accountRow.IsIsInheritedNull() && accountRow.IsInherited)
             {
                 MessageBox.Show(this, MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.SRM_US_NOT_ALLOW_CLEAR), MelreVex.Wireless.Client.ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
@@ -822,13 +822,13 @@ namespace ValnoLia.Client.QBIntegration
             {
                 int contextIdentity = base.Environment.ActiveContext.ContextIdentity;
                 // Same context rule as clearAddAdjAccount.
-                if ((0 >= contextIdentity) || !row2.IsAccountIDNull())
+                if ((0 >= contextIdentity) || !accountRow.IsAccountIDNull())
                 {
-                    row2.AccountID = -1;
-                    row2.AccountNumberWithName = !row2.IsInheritedAccountNull() ? row2.InheritedAccount : string.Empty;
-                    if (!this.sysSubAccountsID.Contains(row2.AdjustmentCodeGUID))
+                    accountRow.AccountID = -1;
+                    accountRow.AccountNumberWithName = !accountRow.IsInheritedAccountNull() ? accountRow.InheritedAccount : string.Empty;
+                    if (!this.sysSubAccountsID.Contains(accountRow.AdjustmentCodeGUID))
                     {
-                        this.sysSubAccountsID.Add(row2.AdjustmentCodeGUID);
+                        this.sysSubAccountsID.Add(accountRow.AdjustmentCodeGUID);
                     }
                     this.txtAdj.Text = (string.Empty == this.cashText) ? "Adj" : string.Empty;
                     this.updateColor(this.dgSubAccounts);
@@ -911,26 +911,26 @@ namespace ValnoLia.Client.QBIntegration
                 DataRowView listObject = (DataRowView) row.ListObject;
                 if (listObject.Row is ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow)
                 {
-                    ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow row2 = (ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow) listObject.Row;
-                    if (row2.IsInheritedAccountNull() || row2.IsAccountNumberWithNameNull())
+                    ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow accountRow = (ConfigAdjAccountsSchema.ConfigAddAdjAccountsRow) listObject.Row;
+                    if (accountRow.IsInheritedAccountNull() || accountRow.IsAccountNumberWithNameNull())
                     {
                         row.Cells["AccountNumberWithName"].Appearance.ForeColor = Color.Black;
                     }
                     else
                     {
-                        row.Cells["AccountNumberWithName"].Appearance.ForeColor = (row2.InheritedAccount == row2.AccountNumberWithName) ? Color.Gray : Color.Black;
+                        row.Cells["AccountNumberWithName"].Appearance.ForeColor = (accountRow.InheritedAccount == accountRow.AccountNumberWithName) ? Color.Gray : Color.Black;
                     }
                 }
                 else if (listObject.Row is ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow)
                 {
-                    ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow row3 = (ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow) listObject.Row;
-                    if (row3.IsInheritedAccountNull() || row3.IsAccountNumberWithNameNull())
+                    ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow accountRow = (ConfigAdjAccountsSchema.ConfigSubAdjAccountsRow) listObject.Row;
+                    if (accountRow.IsInheritedAccountNull() || accountRow.IsAccountNumberWithNameNull())
                     {
                         row.Cells["AccountNumberWithName"].Appearance.ForeColor = Color.Black;
                     }
                     else
                     {
-                        row.Cells["AccountNumberWithName"].Appearance.ForeColor = (row3.InheritedAccount == row3.AccountNumberWithName) ? Color.Gray : Color.Black;
+                        row.Cells["AccountNumberWithName"].Appearance.ForeColor = (accountRow.InheritedAccount == accountRow.AccountNumberWithName) ? Color.Gray : Color.Black;
                     }
                 }
             }
