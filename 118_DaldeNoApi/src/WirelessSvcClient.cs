@@ -148,11 +148,11 @@ namespace DaldeNo.Api
 			var myHeader = MessageHeader.CreateHeader("SessionID", string.Empty, _sessionID);
 			request.Headers.Add(myHeader);
 
-			var myHeaderCultureInfo = MessageHeader.CreateHeader("CurrentLanguage", string.Empty, _lang);
-			request.Headers.Add(myHeaderCultureInfo);
+			var myHeaderLanguage = MessageHeader.CreateHeader("CurrentLanguage", string.Empty, _lang);
+			request.Headers.Add(myHeaderLanguage);
 
-			var myHeaderCultureInfo2 = MessageHeader.CreateHeader("CurrentCultureInfo", string.Empty, _cultureInfo);
-			request.Headers.Add(myHeaderCultureInfo2);
+			var myHeaderCultureInfo = MessageHeader.CreateHeader("CurrentCultureInfo", string.Empty, _cultureInfo);
+			request.Headers.Add(myHeaderCultureInfo);
 
 			return null;
 		}
