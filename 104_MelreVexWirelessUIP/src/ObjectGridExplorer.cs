@@ -478,15 +478,15 @@ namespace MelreVex.Wireless.UIP
                 ActionData action = (ActionData)button.SharedProps.Tag;
                 if (action.Action.HasAllowedMethod)
                 {
-                    bool b = true;
+                    bool allowed = true;
                     // Null or Missing sources are checked against the selected objects, and fixed
                     // sources against themselves. Actions without an allowed method keep their
                     // enabled state.
                     if (action.Source == null || action.Source.Equals(System.Type.Missing))
-                        b = action.Action.FireAllowed(selectedObject);
+                        allowed = action.Action.FireAllowed(selectedObject);
                     else
-                        b = action.Action.FireAllowed(action.Source);
-                    button.SharedProps.Enabled = b;
+                        allowed = action.Action.FireAllowed(action.Source);
+                    button.SharedProps.Enabled = allowed;
                 }
             }
         }
