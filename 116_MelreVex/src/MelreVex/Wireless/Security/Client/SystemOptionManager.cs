@@ -82,12 +82,12 @@ namespace MelreVex.Wireless.Security.Client
         private static void ApplyIsChangeServerWhenTimeoutHaveHappened(string value)
         {
             // Missing or unparsable text turns server switching on rather than off.
-            bool b = true;	            
+            bool changeServer = true;	            
             try            
             {                
-                b = Boolean.Parse(value);			
+                changeServer = Boolean.Parse(value);			
             } catch {}
-            RealChannel.IsChangeServerWhenTimeoutHaveHappened = b;
+            RealChannel.IsChangeServerWhenTimeoutHaveHappened = changeServer;
         }
         #endregion
     }
