@@ -478,18 +478,18 @@ namespace ValnoLia.Client.QBIntegration.CategoryEditor
 
 			if (0 < this.sysInvAccountsID.Count || 0 < this.sysNonInvAccountsID.Count || 0 < this.sysGiftAccountsID.Count)
 			{
-				DialogResult dr2 = MessageBox.Show(this, Properties.Resources.WarnSaveConfiguration,
+				DialogResult dr = MessageBox.Show(this, Properties.Resources.WarnSaveConfiguration,
 					MelreVex.Wireless.Client.ResManager.DefaultMessageCaption,
 					MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-				if (DialogResult.Yes == dr2)
+				if (DialogResult.Yes == dr)
 				{
 					this.processing = true;
 					// The whole category is saved. This tab's part arrives through
 					// editor_CategorySaved.
 					this._editor.DoCategorySave(false);
 				}
-				else if (DialogResult.No == dr2)
+				else if (DialogResult.No == dr)
 				{
 					// Discards the pending list entries so they are not saved later. The edited
 					// rows remain until the next reload. The selection change itself is not
