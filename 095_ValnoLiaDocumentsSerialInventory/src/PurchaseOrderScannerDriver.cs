@@ -1321,8 +1321,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 // Outside the handled columns this default has MinLength and MaxLength of their
                 // defaults, so length checks depend on those values.
                 var serial = new ProductSerialInfo();
-                string text = _screen.Grid.ActiveCell.Column.Key;
-                switch (text)
+                switch (_screen.Grid.ActiveCell.Column.Key)
                 {                   
                     case "Serial":
                         serial = (ProductSerialInfo)_screen.Grid.ActiveCell.Column.Tag;
