@@ -6,10 +6,8 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
     using System.Drawing;
     using System.Windows.Forms;
 
-    // Token: 0x02000073 RID: 115
     internal partial class OfferBookCategoryViewer
     {
-        // Token: 0x0600020F RID: 527 RVA: 0x0009A7DC File Offset: 0x000989DC
         protected override void Dispose(bool disposing)
         {
             if (disposing && this.components != null)
@@ -26,7 +24,6 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
 
         public BeforeCellUpdateEventHandler gridCategories_BeforeCellUpdate { get; set; }
 
-        // Token: 0x06000210 RID: 528 RVA: 0x0009A808 File Offset: 0x00098A08
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -228,7 +225,6 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             base.ResumeLayout(false);
         }
 
-        // Token: 0x06000211 RID: 529 RVA: 0x0009B040 File Offset: 0x00099240
         private void gridCategories_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
             e.Layout.Bands[0].Columns["CategoryCode"].Header.VisiblePosition = 0;
@@ -240,40 +236,29 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             e.Layout.Bands[0].Columns["CategoryDescription"].Hidden = true;
         }
 
-        // Token: 0x0400025D RID: 605
         private System.ComponentModel.IContainer components;
 
         private UltraToolbarsManager toolbarsManagerCategories;
 
-        // Token: 0x0400025E RID: 606
         private UltraGrid gridCategories;
 
-        // Token: 0x0400025F RID: 607
         private Panel OfferBookCategory_Fill_Panel;
 
-        // Token: 0x04000260 RID: 608
         private UltraToolbarsDockArea _ultraTabPageControlCategories_Toolbars_Dock_Area_Left;
 
-        // Token: 0x04000261 RID: 609
         private UltraToolbarsDockArea _ultraTabPageControlCategories_Toolbars_Dock_Area_Right;
 
-        // Token: 0x04000262 RID: 610
         private UltraToolbarsDockArea _ultraTabPageControlCategories_Toolbars_Dock_Area_Top;
 
-        // Token: 0x04000263 RID: 611
         private UltraToolbarsDockArea _ultraTabPageControlCategories_Toolbars_Dock_Area_Bottom;
 
 
-        // Token: 0x04000267 RID: 615
         private Panel panelBottom;
 
-        // Token: 0x04000268 RID: 616
         private Infragistics.Win.Misc.UltraButton buttonSave;
 
-        // Token: 0x04000269 RID: 617
         private Infragistics.Win.Misc.UltraButton buttonSaveClose;
 
-        // Token: 0x0400026B RID: 619
         private Infragistics.Win.Misc.UltraButton buttonClose;
     }
 }

@@ -14,30 +14,23 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
     using ValnoLia.Documents.UI.Components.Document;
     using Resources = ValnoLia.Client.Modules.Resources;
 
-    // Token: 0x02000073 RID: 115
     internal partial class OfferBookCategoryViewer : OrdinaryViewerBase
     {
 
-        // Token: 0x040002D0 RID: 720
 
         public System.Collections.ArrayList list = new System.Collections.ArrayList();
 
-        // Token: 0x04000274 RID: 628
 
         private WirelessSvcClient<IOfferBookCategory> catalog;
 
-        // Token: 0x04000275 RID: 629
         private bool wasSaved;
 
-        // Token: 0x04000276 RID: 630
 
         private bool _allowClosing;
 
-        // Token: 0x04000277 RID: 631
 
         private GridHelper _gridHelperCategory;
 
-        // Token: 0x06000201 RID: 513 RVA: 0x00099F9B File Offset: 0x0009819B
         public OfferBookCategoryViewer()
         {
             InitializeComponent();
@@ -45,8 +38,6 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             this._gridHelperCategory = new GridHelper(gridCategories);
         }
 
-        // Token: 0x1700008B RID: 139
-        // (get) Token: 0x06000209 RID: 521 RVA: 0x0009A097 File Offset: 0x00098297
         public OfferBookCategoryDocument Document
         {
             get
@@ -55,13 +46,11 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             }
         }
 
-        // Token: 0x06000203 RID: 515 RVA: 0x0009A070 File Offset: 0x00098270
         private WirelessSvcClient<IOfferBookCategory> GetCatalogService()
         {
             return WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<IOfferBookCategory>();
         }
 
-        // Token: 0x06000205 RID: 517 RVA: 0x0009A4E4 File Offset: 0x000986E4
         private void OfferBookCategoryViewer_Load(object sender, System.EventArgs e)
         {
             base.FindForm().Text = Resources.OfferBookCategoryCaption;
@@ -95,7 +84,6 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             base.FindForm().FormClosing += this.OfferBookCategoryViewer_FormClosing;
         }
 
-        // Token: 0x06000221 RID: 545 RVA: 0x0009B078 File Offset: 0x00099278
         private void SelectCategoryRow(string categoryName)
         {
             foreach (UltraGridRow row in this.gridCategories.Rows)
@@ -111,7 +99,6 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             }
         }
 
-        // Token: 0x06000223 RID: 547 RVA: 0x0009B130 File Offset: 0x00099330
         private bool Save()
         {
             OfferBook_ProductCategorySchema ds = (OfferBook_ProductCategorySchema)this.gridCategories.DataSource;
@@ -139,12 +126,10 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             return true;
         }
 
-        // Token: 0x06000225 RID: 549 RVA: 0x000037FE File Offset: 0x000019FE
         private void CheckSave()
         {
         }
 
-        // Token: 0x0600022C RID: 556 RVA: 0x0009B39C File Offset: 0x0009959C
         private void toolbarsManagerCategories_ToolClick(object sender, ToolClickEventArgs e)
         {
             if (e.Tool.Key == "Delete")
@@ -214,7 +199,6 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             }
         }
 
-        // Token: 0x06000231 RID: 561 RVA: 0x0009BAC8 File Offset: 0x00099CC8
         private void gridCategories_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
@@ -225,7 +209,6 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             }
         }
 
-        // Token: 0x06000233 RID: 563 RVA: 0x00003F4E File Offset: 0x0000214E
         private void gridCategories_CellChange(object sender, CellEventArgs e)
         {
             // Commits the cell edit to the data source at once, so WasUpdated sees the change even
@@ -235,13 +218,11 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             this.wasSaved = false;
         }
 
-        // Token: 0x06000235 RID: 565 RVA: 0x00006FB1 File Offset: 0x000051B1
         private void buttonSave_Click(object sender, System.EventArgs e)
         {
             this.wasSaved = this.Save();
         }
 
-        // Token: 0x06000236 RID: 566 RVA: 0x0009BB20 File Offset: 0x00099D20
         private void buttonSaveClose_Click(object sender, System.EventArgs e)
         {
             // The form closes only when Save succeeds.
@@ -252,7 +233,6 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             }
         }
 
-        // Token: 0x06000237 RID: 567 RVA: 0x0009BB50 File Offset: 0x00099D50
         private void buttonClose_Click(object sender, System.EventArgs e)
         {
             // The save prompt appears only when there are pending changes and no Save has been
@@ -275,7 +255,6 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             base.FindForm().Close();
         }
 
-        // Token: 0x06000238 RID: 568 RVA: 0x0009BBB4 File Offset: 0x00099DB4
         private bool WasUpdated()
         {
             new OfferBook_ProductCategorySchema();
@@ -288,7 +267,6 @@ namespace ValnoLia.Client.Modules.OfferBookCategory
             return (OfferBook_ProductCategorySchema)this.Document.GetChanges() != null;
         }
 
-        // Token: 0x06000239 RID: 569 RVA: 0x00003FD8 File Offset: 0x000021D8
         private void OfferBookCategoryViewer_FormClosing(object sender, FormClosingEventArgs e)
         {
             // This flag is set only by the Close and Save&Close buttons just before they close the
