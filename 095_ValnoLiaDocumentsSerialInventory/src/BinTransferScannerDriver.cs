@@ -1041,7 +1041,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 }
                 if (activeCell.EditorResolved is UGTextEditor)
                 {
-                    ((UGTextEditor)activeCell.EditorResolved).RASTORMOTIT();
+                    ((UGTextEditor)activeCell.EditorResolved).ReshowTextBox();
                 }
             }
             string message = ResManager.GetString(ResourceMessage.ESNIsNotValidEnterAnotherESN);

@@ -223,7 +223,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 activeCell.Value = DBNull.Value;
 
             if (activeCell.EditorResolved is UGTextEditor)
-                (activeCell.EditorResolved as UGTextEditor).RASTORMOTIT();
+                (activeCell.EditorResolved as UGTextEditor).ReshowTextBox();
         }
         string Message = ResManager.GetString(ResourceMessage._C_ScannerError_LengthChanged);
         // Skip the warning when the rejection already showed one; the flag is reset on every call.

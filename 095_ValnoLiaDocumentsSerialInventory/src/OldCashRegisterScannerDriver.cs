@@ -284,7 +284,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                         activeCell.Value = System.DBNull.Value;
 
                     if (activeCell.EditorResolved is UGTextEditor)
-                        ((UGTextEditor)activeCell.EditorResolved).RASTORMOTIT();
+                        ((UGTextEditor)activeCell.EditorResolved).ReshowTextBox();
                 }
             }
 

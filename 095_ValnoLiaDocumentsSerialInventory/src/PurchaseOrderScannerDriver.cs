@@ -612,7 +612,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
 
                 if (activeCell.EditorResolved is UGTextEditor gtbe)
                 {
-                    gtbe.RASTORMOTIT();
+                    gtbe.ReshowTextBox();
                 }
             }
 

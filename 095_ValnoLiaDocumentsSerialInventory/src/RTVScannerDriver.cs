@@ -510,7 +510,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 }
                 if (activeCell.EditorResolved is UGTextEditor)
                 {
-                    (activeCell.EditorResolved as UGTextEditor).RASTORMOTIT();
+                    (activeCell.EditorResolved as UGTextEditor).ReshowTextBox();
                 }
             }
             string SayErorMassage = Msg.GetString(ResourceMessage.Serial_Is_Not_Allowed);

@@ -298,7 +298,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner {
                     activeCell.Row.Cells["Serial4"].Value = DBNull.Value;
                 }
                 if (activeCell.EditorResolved is UGTextEditor) {
-                    ((UGTextEditor)activeCell.EditorResolved).RASTORMOTIT();
+                    ((UGTextEditor)activeCell.EditorResolved).ReshowTextBox();
                 }
             }
             var strmsg = ResManager.GetString(ResourceMessage.ThisItemIsNotAvailable);

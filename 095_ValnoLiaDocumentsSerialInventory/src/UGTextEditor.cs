@@ -17,7 +17,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             }
         }
 
-        public void RASTORMOTIT()
+        public void ReshowTextBox()
         {
             // Hide runs before Show, so the text box always ends up visible.
             this.TextBox.Hide();

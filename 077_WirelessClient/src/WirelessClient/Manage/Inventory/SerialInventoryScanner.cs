@@ -1841,7 +1841,7 @@ namespace WirelessClient.Manage.Inventory
 		private void SerialInventoryScanner_Activated(object sender, System.EventArgs e)
 		{
 			Application.DoEvents();
-			_gluckEditor.RASTORMOTIT();
+			_gluckEditor.ReshowTextBox();
 			_gluckEditor.Hide();
 			RefreshLastEditableCell();
 			ResetLastEditableCell();
@@ -2349,7 +2349,7 @@ namespace WirelessClient.Manage.Inventory
 				}
                 if (activeCell.EditorResolved is UGTextEditor)
 				{
-                    ((UGTextEditor)activeCell.EditorResolved).RASTORMOTIT();
+                    ((UGTextEditor)activeCell.EditorResolved).ReshowTextBox();
 				}
 			}
 			string message = string.Empty;

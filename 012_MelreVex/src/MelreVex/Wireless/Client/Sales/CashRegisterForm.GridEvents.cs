@@ -460,7 +460,7 @@ namespace MelreVex.Wireless.Client.Sales
 
                         if (e.Cell.EditorResolved is UGTextEditor)
                         {
-                            ((UGTextEditor) e.Cell.EditorResolved).RASTORMOTIT();
+                            ((UGTextEditor) e.Cell.EditorResolved).ReshowTextBox();
                         }
                     }
 

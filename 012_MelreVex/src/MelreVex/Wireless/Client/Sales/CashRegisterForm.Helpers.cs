@@ -299,7 +299,7 @@ namespace MelreVex.Wireless.Client.Sales
         {
             // The grid then moves to the first cell of the last row, which should be the new entry
             // line, and enters edit mode there, so typing can go on straight away.
-            gluckEditor.RASTORMOTIT();
+            gluckEditor.ReshowTextBox();
             dgSaleItems.PerformAction(UltraGridAction.LastRowFirstCell);
             BeginEditNewLine();
             dgSaleItems.PerformAction(UltraGridAction.EnterEditMode);

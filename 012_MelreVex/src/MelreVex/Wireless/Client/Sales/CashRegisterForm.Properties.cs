@@ -685,7 +685,7 @@ namespace MelreVex.Wireless.Client.Sales
 		/// </summary>
 		private void BeginActivate()
 		{
-			gluckEditor.RASTORMOTIT();
+			gluckEditor.ReshowTextBox();
 			if (this.dgSaleItems != null)
 			{
 				// Rows are deselected so the new line is not added while another row is still

@@ -40,7 +40,7 @@ namespace MelreVex.Wireless.Client.Sales
     /// <summary>
     /// Hides and immediately reshows the text box in one call.
     /// </summary>
-    public void RASTORMOTIT()
+    public void ReshowTextBox()
     {
       TextBox.Hide();
       TextBox.Show();
