@@ -188,7 +188,7 @@ namespace Enterprise.Tests.BackOffice
                     var cash = screen.dataset.Tables["spOLRCashRegisterReconciliation"].Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Register"] == "REC1");
                     Assert.Equal("70 75 5", Convert.ToDecimal(cash["Expected"]).ToString("0") + " " + Convert.ToDecimal(cash["Counted"]).ToString("0") + " " + Convert.ToDecimal(cash["ClosingVariance"]).ToString("0"));
 
-                    // Issue 42: the Store drop-down lists the tree by name, each level under its own
+                    // The Store drop-down lists the tree by name, each level under its own
                     // (expansion indicators shown), and a store unticked with a click leaves the Store box and the report.
                     var picker = Screens.Field<MelreVex.Wireless.UIP.Locations.LocationTreeControl>(screen, "storesTreeMultiSelect1");
                     var tree = Screens.Descendants(picker).OfType<System.Windows.Forms.DataGridView>().Single();

@@ -13,7 +13,7 @@ using static Enterprise.Tests.Server.WasHost;
 
 namespace Enterprise.Tests.Customers
 {
-    // Issue 21's jobs logged on (LoggedOn, rows_customers.sql): each fires the job's action from the
+    // The customers' jobs logged on (LoggedOn, rows_customers.sql): each fires the job's action from the
     // main window, works its screen against the server stand-in and checks the result in the
     // database.
     public class CustomersLoggedOnTests
@@ -508,7 +508,7 @@ namespace Enterprise.Tests.Customers
             }
         }
 
-        // J49 (issue 88): the customer's line list draws a line as in effect while its term runs,
+        // J49: the customer's line list draws a line as in effect while its term runs,
         // its end being its activation date plus its term's months (24, activated 13 months ago).
         [Fact]
         public void J49_TheLineListDrawsALineInEffectUntilItsTermEnds()
@@ -675,7 +675,7 @@ namespace Enterprise.Tests.Customers
                         Assert.Equal(new[] { "356000000004901 -1", "356000000004902 1" }, sold(register));
                         var printed = Enterprise.Tests.Server.ReceiptQueue.Printed(() => Enterprise.Tests.Sales.CashRegisterLoggedOnTests.TenderInCash(register, 0m,
                             dialog => dialog.GetType().Name == "SelectPrinterDialog" && Call(dialog, "btYes_Click", dialog, EventArgs.Empty) == null));
-                        // Its receipt is the exchange's: the returned phone at its negative price (issue 66).
+                        // Its receipt is the exchange's: the returned phone at its negative price.
                         Assert.Equal(new[] { "EXCHANGE RECEIPT", "4901 Exchange Flip " + (-99m).ToString("C"), "4901 Exchange Flip " + 99m.ToString("C") },
                             printed.Where(l => l.StartsWith("4901") || l.EndsWith("RECEIPT")));
                     }

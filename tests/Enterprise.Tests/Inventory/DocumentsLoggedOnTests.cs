@@ -174,7 +174,7 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
-        // Issue 59: a posted purchase order's Print tool shows its report (spOLRDocumentGetInfo: the order's
+        // A posted purchase order's Print tool shows its report (spOLRDocumentGetInfo: the order's
         // header and line), whose own Print puts them on the page.
         [Fact]
         public void APostedOrdersPrintToolShowsAndPrintsItsReport()
@@ -222,7 +222,7 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
-        // Issue 65: a posted purchase order voided with its editor's Void tool (answered Void) reopens voided, and its Post is off.
+        // A posted purchase order voided with its editor's Void tool (answered Void) reopens voided, and its Post is off.
         [Fact]
         public void AVoidedOrderReopensVoided()
         {
@@ -252,9 +252,9 @@ namespace Enterprise.Tests.Inventory
 
         // J66/J60: a new receiving's parent chooser (semi-modal) lists the chosen vendor's open approval and takes it,
         // with the approval's line read back from the server; the receiving is kept with its creating date, vendor and
-        // line and opens again with them; reopened in its editor, the draft is posted from its toolbar (issue 75 item 3),
+        // line and opens again with them; reopened in its editor, the draft is posted from its toolbar,
         // its line's quantity added to the store's stock, once; reopened posted, its line shows its approval's quantity
-        // and number (item 2).
+        // and number.
         [Fact]
         public void ANewReceivingsChooserTakesTheOpenApproval()
         {
@@ -734,7 +734,7 @@ namespace Enterprise.Tests.Inventory
         // were; that stock taken away, an Add adjustment of 2 (its line has no bin) makes the store's row in its first bin,
         // and it and a Subtract of 1, posted with their editors' Post tool, move the stock by as much;
         // each posted again with a line of 1 added moves that line's stock once, and posted again unchanged moves nothing;
-        // a line deleted from the kept draft or the posted adjustment (issue 75) stays gone, the posted one's stock back.
+        // a line deleted from the kept draft or the posted adjustment stays gone, the posted one's stock back.
         [Fact]
         public void CountsAndAdjustmentsMoveTheStock()
         {
@@ -789,7 +789,7 @@ namespace Enterprise.Tests.Inventory
                     Assert.Equal(stock, Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE ProductID = 2265")));
                     Assert.Equal(new[] { line.ID }, ((ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.OpenDocument(adjustment.ID)).Details.Select(d => d.ID));
                 }
-                // Issue 75: an Add adjustment's line picked in the Products & Services finder (its add row's Lookup button, the
+                // An Add adjustment's line picked in the Products & Services finder (its add row's Lookup button, the
                 // case searched and selected) takes the case's cost, as a typed code's line does, and the posted total follows it.
                 var picking = (ValnoLia.Documents.Processes.InvAdjustment.InvAdjustmentDocument)DocumentFactory.NewWirelessDocument(Button(diagram, 5).Action.SystemDocumentType, out _);
                 using (var pickingEditor = Screens.While(() => DocumentFactory.OpenDocumentEditor(picking)))

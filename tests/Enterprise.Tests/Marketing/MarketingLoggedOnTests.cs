@@ -14,7 +14,7 @@ using static Enterprise.Tests.Server.WasHost;
 
 namespace Enterprise.Tests.Marketing
 {
-    // Issue 21's marketing jobs logged on (LoggedOn, rows_marketing.sql): each opens the job's screen
+    // The marketing jobs logged on (LoggedOn, rows_marketing.sql): each opens the job's screen
     // from the main window, works it against the server stand-in and checks the result in the
     // database.
     public class MarketingLoggedOnTests

@@ -745,7 +745,7 @@ namespace Enterprise.Tests.Products
             }
         }
 
-        // J79 (issue 60): a rate typed into the Tax Value cell and left with Tab (the grid binds its
+        // J79: a rate typed into the Tax Value cell and left with Tab (the grid binds its
         // rates again after each edit) is the one saved.
         [Fact]
         public void TaxRateTypedAndTabbedIsSaved()

@@ -122,7 +122,7 @@ namespace Enterprise.Tests.Products
             }
         }
 
-        // J71 (issue 60): the Lookup cell (an edit button cell) takes a typed serial; Enter looks it up
+        // J71: the Lookup cell (an edit button cell) takes a typed serial; Enter looks it up
         // in the store's stock and fills the line.
         [Fact]
         public void BinTransferToolLooksUpATypedSerial()

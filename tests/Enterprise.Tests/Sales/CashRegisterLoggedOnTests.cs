@@ -42,15 +42,15 @@ namespace Enterprise.Tests.Sales
                 var item = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Single(i => i.ProductID == 1001);
                 Assert.Equal("Phone case|1|20.0000|8.2500|True", string.Join("|", item.Description, item.Quantity, item.UnitPrice, string.Join(",", item.TaxList.Select(t => t.Item2)), item.IsCompleted));
                 Assert.Equal(21.65m, Screens.Field<CashRegisterTotals>(register, "_totals").SaleAmount);
-                // Its title's words are in its resources (issue 45).
+                // Its title's words are in its resources.
                 Assert.Equal("Cash Register # R1 [Open]", register.Text.Trim());
-                // The shopping list shows its lines' columns, none of their internal ones (issue 45).
+                // The shopping list shows its lines' columns, none of their internal ones.
                 Assert.Equal("Quantity|ExtendedPrice|UnitPrice|LookUp|Description|Serial|SaleItemImage", string.Join("|", Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(register, "dgSaleItems").DisplayLayout.Bands[0].Columns.Cast<Infragistics.Win.UltraWinGrid.UltraGridColumn>().Where(c => !c.Hidden).Select(c => c.Key)));
-                // The totals bar's amounts have their captions, pictures of their boxes' size (issue 45).
+                // The totals bar's amounts have their captions, pictures of their boxes' size.
                 var bar = Screens.Field<TotalControlButtons>(register, "_totalInfo");
                 Assert.All(new[] { "pictureBoxSubtotal", "pictureBoxSettings", "ultraPictureBox1" }.Select(name => Screens.Field<Infragistics.Win.UltraWinEditors.UltraPictureBox>(bar, name)),
                     box => Assert.True(((System.Drawing.Image)box.Image).Size == box.Size && box.Width > 16, box.Name));
-                // Issue 71: a stock item's lines are checked against the store's stock (the Travel Charger, 7 in store 1 in
+                // A stock item's lines are checked against the store's stock (the Travel Charger, 7 in store 1 in
                 // rows_products): scanned twice, its second unit is rung up without a word, a line of one unit each; a line
                 // raised past the stock is warned of; sold, the two leave the store's stock.
                 var stock = System.Convert.ToInt32(WasHost.Scalar("SELECT SUM(Quantity) FROM inv_Stock WHERE StoreID = 1 AND ProductID = 503"));
@@ -115,9 +115,9 @@ namespace Enterprise.Tests.Sales
                     shortTender = button.Enabled;
                     return paid;
                 };
-                // J14 (issue 74): four lines rung up, the first's delete button (its SaleItemImage cell's, a disabled cell whose
-                // button shows on its row's activation) clicked as a user clicks it, then the next line's straight after (issue 78:
-                // the grid's active row moves on to the next line, so Delete stays on): both lines go, the total follows. The first
+                // J14: four lines rung up, the first's delete button (its SaleItemImage cell's, a disabled cell whose
+                // button shows on its row's activation) clicked as a user clicks it, then the next line's straight after
+                // (the grid's active row moves on to the next line, so Delete stays on): both lines go, the total follows. The first
                 // is rung up by the home page's Quick Sale, whose sale's page shows the list.
                 Screens.Until(() => register.Controls[0].GetType().Name == "SaleChooserPaintPage", "the home page");
                 Call(register.Controls[0], "RunQuickSale", "000111222333");
@@ -140,12 +140,12 @@ namespace Enterprise.Tests.Sales
                 // The tender closed after the sale and the register starts a new sale.
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is WirelessClient.Manage.Sales.New.CashRegisterTender);
                 Assert.Empty(register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.IsCompleted));
-                // The register's next sale, paid with change, is stored as a sale too (issue 49).
+                // The register's next sale, paid with change, is stored as a sale too.
                 Screens.While(() => Call(register, "customerPanelN_OnScanned", "000111222333", null));
                 TenderInCash(register, pay(25m), out _);
             }
             Assert.False(shortTender);
-            // A sale's cash can be typed: the tender takes it as a payment the manager may accept (issue 45).
+            // A sale's cash can be typed: the tender takes it as a payment the manager may accept.
             Assert.True(cashOpen);
             var sale = WasHost.Sql("SELECT r.ReceiptType, i.ProductID, i.ExtendedPrice, i.Tax, p.PaymentID, p.Amount FROM sl_Receipts r JOIN sl_ReceiptItems i ON i.ReceiptID = r.ReceiptID JOIN sl_ReceiptPayments p ON p.ReceiptID = r.ReceiptID WHERE r.ReceiptID > @before AND p.Amount <> 0 ORDER BY r.ReceiptID, p.ID, i.ID", ("before", before)).Tables[0];
             Assert.Equal("S|503|19.9900|0.0000|1|39.9800 S|503|19.9900|0.0000|1|39.9800 S|1001|20.0000|1.6500|1|25.0000 S|1001|20.0000|1.6500|9|-3.3500",
@@ -182,7 +182,7 @@ namespace Enterprise.Tests.Sales
             Assert.Equal(1L, System.Convert.ToInt64(WasHost.Sql("SELECT COUNT(*) FROM sl_Receipts WHERE ReceiptID > @before", ("before", before)).Tables[0].Rows[0][0]));
         }
 
-        // J14, J16 (issue 81): the register's other layout (the store's CashRegister.GuiPOSMode 1, kept on the server) opens
+        // J14, J16: the register's other layout (the store's CashRegister.GuiPOSMode 1, kept on the server) opens
         // at once on its toolbar and list; a code typed into the entry line's LookUp cell and Tab rings it up (a new entry
         // line follows); a line's Quantity typed, another line's row selector clicked (its row active, no cell in edit) and
         // Delete pressed, that line goes from the list; its Tender stores the sale.
@@ -226,7 +226,7 @@ namespace Enterprise.Tests.Sales
             Assert.Equal("S|503|39.9800|1|39.9800", string.Join(" ", sale.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
         }
 
-        // J14 (issue 60): the shopping list stays drawn, its line's last cell current under the mouse,
+        // J14: the shopping list stays drawn, its line's last cell current under the mouse,
         // when the register refreshes its state (the reason code column keeps its state: no new
         // layout), when a return's reason code column goes again (a new layout, one column less)
         // and when its Unit Price is clicked (a new layout as the cell is edited), a price typed and Enter pressed,
@@ -328,7 +328,7 @@ namespace Enterprise.Tests.Sales
 
         // J24: the Flow handset scanned (rows_salesflow) asks its IMEI in the serial window's row
         // of the one handset, then shows its suggested items; the screen guard chosen there is on
-        // the sale beside the handset and its serial, one of each at its price (issue 66).
+        // the sale beside the handset and its serial, one of each at its price.
         [Fact]
         public void SellAHandsetWithASuggestedItem()
         {
@@ -359,7 +359,7 @@ namespace Enterprise.Tests.Sales
                     return true;
                 });
                 Assert.Equal(new[] { "SerialScannerScreen", "ProductSuggestItems" }, shown.Dialogs.Select(d => d.Split(':')[0].Split('.').Last()));
-                // The list's laid-out columns only, the guard at its price (issue 66).
+                // The list's laid-out columns only, the guard at its price.
                 Assert.Equal("Selected False|Availability True|Promotion False|Product ID 2402|Description Flow screen guard|Price $12.50|Serial ", listed);
                 var lines = register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>().Where(i => i.ProductID > 0);
                 Assert.Equal("2401|356000000002401|1|399.00 2402||1|12.50", string.Join(" ", lines.Select(i => i.ProductID + "|" + i.Serial + "|" + i.Quantity + "|" + i.ExtendedPrice)));

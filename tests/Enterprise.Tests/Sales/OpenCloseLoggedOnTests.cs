@@ -32,7 +32,7 @@ namespace Enterprise.Tests.Sales
             using (var opened = Screens.Fire("ShowCashRegister"))
             {
                 var register = opened.Windows.OfType<CashRegisterForm>().Single();
-                // The closed register's page: its buttons are seen at their pictures' size (issue 45).
+                // The closed register's page: its buttons are seen at their pictures' size.
                 Screens.Until(() => register.Controls.Count > 0 && register.Controls[0].GetType().Name == "OpenPOSPaintPage", "the Closed page");
                 Assert.All(new[] { "buttonOpenCashRegister", "imageButton1", "buttonLookup", "buttonTimeClock" }.Select(name => Screens.Field<ImageButton>(register.Controls[0], name)),
                     button => Assert.True(button.Visible && button.Size == button.NormalImage.Size && button.Width > 16, button.Name));
@@ -77,7 +77,7 @@ namespace Enterprise.Tests.Sales
                             return true;
                         }
                         // The cash is counted by denomination, 1 x $100 typed and 1 x $20 spun, each
-                        // taken as its box is left: the lines' totals and the Total follow (issue 50).
+                        // taken as its box is left: the lines' totals and the Total follow.
                         if (dialog.GetType().Name == "DenominationCountScreen")
                         {
                             var hundreds = Screens.Field<UltraNumericEditor>(dialog, "numericHundred");

@@ -76,7 +76,7 @@ namespace Enterprise.Tests.Sales
                 Shows(register, "SaleChooserPaintPage");
                 Call(register.Controls[0], "buttonReturns_Click", null, EventArgs.Empty);
                 var returns = Shows(register, "ReturnChooserPaintPage");
-                // Issue 45: its image buttons take their pictures' size (blank 16x16 pictures hid them).
+                // Its image buttons take their pictures' size (blank 16x16 pictures hid them).
                 Assert.Equal("buttonCloseRegister 112x32|buttonESNExchange 200x48|buttonFRU 200x48|buttonHelp 102x29|buttonLookup 103x29|buttonOperations 122x29|buttonReturnReceipt 200x48|buttonReturnSimply 200x48|buttonSales 200x48",
                     string.Join("|", Descendants(returns).OfType<ImageButton>().OrderBy(b => b.Name).Select(b => b.Name + " " + b.Width + "x" + b.Height)));
             }

@@ -12,7 +12,7 @@ using static Enterprise.Tests.Start.Screens;
 
 namespace Enterprise.Tests.SalesServices
 {
-    // The register's services behind the sign-in (issue 20; rows_salesservices.sql): each job's action
+    // The register's services behind the sign-in (rows_salesservices.sql): each job's action
     // fired from the logged-on main window, its screen worked against the host's database. This
     // terminal is store 1's register R1, open.
     public class SalesServicesLoggedOnTests

@@ -22,7 +22,7 @@ namespace Enterprise.Tests.Server
             Assert.False(ActionManager.Instance.FindAction("ShowSalesLogViewer").IsAccessAllowed);
         }
 
-        // Issue 88: an external service the company has installed but not active (reporting)
+        // An external service the company has installed but not active (reporting)
         // gives its menu action, allowed, disabled at the logon.
         [Fact]
         public void AnInactiveServicesActionIsDisabledAtTheLogon()

@@ -1,4 +1,4 @@
--- The tests' rows of the registers (issue 20): store 1's register R1, a tax code (a register opens
+-- The tests' rows of the registers: store 1's register R1, a tax code (a register opens
 -- only with one), the manager's register signatures (with the tender's cash, card and check on a
 -- payment, and the receipt's printing) and the cash pickup types.
 INSERT INTO sl_RegisterList (StoreID, CashRegister, PosName, ModeID, DefaultFloat) VALUES (1, 'R1', 'Front register', 1, 100);

@@ -1,4 +1,4 @@
--- The tests' rows of the register's sale flow (issue 20, J19-J26): a financing program the carrier
+-- The tests' rows of the register's sale flow (J19-J26): a financing program the carrier
 -- collects the tax of (the phone rung up at $0.00), and a customer the register's customer box finds.
 INSERT INTO sl_FinancingPrograms (ProgramID, LocationID, ProgramName, quavonixID, FinancingCriteriaID, TaxCollector, FinancingPOSUnitPrice, FinancingReceiptDesclaminer_CaptionText) VALUES
   (1, 1, 'EasyPay 24', NULL, 2, 'Carrier', '$0.00', 'Financed by the carrier over 24 months');
@@ -25,10 +25,10 @@ INSERT INTO bp_Payments (ID, BillID, CustomerID, Amount, DueDate, Status) VALUES
 -- The bill payment's products on the register (077 MakePayment: 996 the payment, 998 the biller's charge).
 INSERT INTO ps_Products (ID, UPC, ShortDescription, RetailSalePrice, MinSalePrice, InventoryType) VALUES
   (996, 'BP996', 'Bill payment', 0.00, 0.00, 3), (998, 'BP998', 'Biller payment charge', 1.99, 1.99, 3);
--- The manager's rights the register's jobs and their screens check (issue 61): drop, pickup, price
+-- The manager's rights the register's jobs and their screens check: drop, pickup, price
 -- check, accept payment, the sales log's void, trade-in, FRU, products' add and modify, stock
--- requests' Post and Save Draft; and (issue 66) a sold line's unit price raised, lowered or changed,
--- the vendor book's Add, Edit and Delete; (issue 67) costs shown, as to a store manager.
+-- requests' Post and Save Draft; and a sold line's unit price raised, lowered or changed,
+-- the vendor book's Add, Edit and Delete; costs shown, as to a store manager.
 INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010A002S001F003'), ('M010A002S027'), ('M008A023'), ('M010A002S001F007'), ('M010A020S001F001'),
   ('M010A002S00150'), ('M010A002S00151'), ('M008A002S001F001'), ('M008A002S001F002'), ('M008A002S001F006'), ('M008A002S001F006G001'), ('M033A005S001F001'), ('M033A005S001F002'),
   ('M010A002S001F010'), ('M010A002S001F023'), ('M010A002S028'), ('M003A003S001F001'), ('M003A003S001F002'), ('M003A003S001F003'), ('M026A002S001F001');

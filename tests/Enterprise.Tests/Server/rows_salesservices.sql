@@ -1,4 +1,4 @@
--- The tests' rows of the register's services (issue 20): the manager's signatures of their screens,
+-- The tests' rows of the register's services: the manager's signatures of their screens,
 -- a carrier's ePins (a $10 PIN and a $25 PIN) and a PIN sold before.
 INSERT IGNORE INTO PackageSignatures (Signature) VALUES ('M010A005S001'), ('M010A005S002'), ('M010A001');
 INSERT IGNORE INTO SYS_Actions (ID, Signature, Name) VALUES
