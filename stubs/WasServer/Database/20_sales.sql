@@ -1,4 +1,4 @@
--- Part of the WAS server stand-in (stubs/WasServer): the registers and the sales (issue 20). The
+-- Part of the WAS server stand-in (stubs/WasServer): the registers and the sales. The
 -- stores' registers (sl_RegisterList), what happens in their drawers (sl_CashRegisterLog: each
 -- opening, closing, drop and pickup, by batch), the sales and their lines and payments, and the
 -- procedures and named operations (SalesSpec_*) the register calls through the generic channel.

@@ -1,5 +1,5 @@
 -- Part of the WAS server stand-in (stubs/WasServer): what the register asks for along a sale
--- (issue 20, J19-J26, J28) beside 20_sales.sql's registers and sales. Columns come from the client's
+-- (J19-J26, J28) beside 20_sales.sql's registers and sales. Columns come from the client's
 -- readers (012's FinancingProgram; 126's bill payment entities). No rows.
 
 -- ---- Financing (J26) ---------------------------------------------------------------------------

@@ -1,5 +1,5 @@
--- Part of the WAS server stand-in (stubs/WasServer): the customers area's tables and procedures
--- (issue 21): the customers and their address book, billing types and referrals, that the account
+-- Part of the WAS server stand-in (stubs/WasServer): the customers area's tables and procedures:
+-- the customers and their address book, billing types and referrals, that the account
 -- manager and the customer screen (077 Manage/Accounts) read and write over ISocketServer, and the
 -- states and users the screens' entity queries list (Areas/Customers/Entities.cs). Columns come
 -- from the client's typed tables (129_WW) and the call sites. No rows: the company's data is data.

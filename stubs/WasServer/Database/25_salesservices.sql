@@ -1,5 +1,5 @@
--- Part of the WAS server stand-in (stubs/WasServer): the register's services beside the sale
--- (issue 20): the ePins it sells and their transactions (077 BuyWirelessPin, TransactionHistoryScreen;
+-- Part of the WAS server stand-in (stubs/WasServer): the register's services beside the sale:
+-- the ePins it sells and their transactions (077 BuyWirelessPin, TransactionHistoryScreen;
 -- Areas/SalesServices/EPins.cs) and the closed registers' batches (077 ClosedCashRegistersScreen). The
 -- products, registers and drawer log are the register's (20_sales.sql).
 -- Columns come from the client's call sites. No rows: the company's data is data.

@@ -1,4 +1,4 @@
--- Part of the WAS server stand-in (stubs/WasServer): the products' managers (issue 22, J70–J87):
+-- Part of the WAS server stand-in (stubs/WasServer): the products' managers (J70–J87):
 -- product features and offer-book categories, the carrier's postpaid product catalog, coupons,
 -- discount and price profiles with their assignments, the locations' seasons, stock by store and
 -- bin, the bins, and departments and categories. Columns come
@@ -176,7 +176,7 @@ BEGIN
 END //
 DELIMITER ;
 
--- ---- Stock by location and bin (039 StockViewerSchema; issue 22, J70, J71) ----------------------
+-- ---- Stock by location and bin (039 StockViewerSchema, J70, J71) --------------------------------
 
 -- The bins stock is kept in (106 BinsSchema); IsHidden bins are listed only when asked for.
 CREATE TABLE inv_Bins (
@@ -204,7 +204,7 @@ CREATE TABLE inv_Stock (
   ReceivedDate    DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
--- ---- Departments and categories (129 ps_Departments, ps_Categories; issue 22, J78) ---------------
+-- ---- Departments and categories (129 ps_Departments, ps_Categories, J78) -------------------------
 -- Preloaded with the sign-in's data; the department editor creates and updates through the
 -- procedures below, the manager deletes rows through the message channel.
 
@@ -314,7 +314,7 @@ CREATE TABLE ps_ReorderLevels (
   PRIMARY KEY (ProductID, StoreID)
 );
 
--- ---- The product manager's bulk updates (114 ProductBulkUpdateManager; issue 22, J77) -----------
+-- ---- The product manager's bulk updates (114 ProductBulkUpdateManager, J77) ---------------------
 
 -- A product's return policy, its minimum reorder quantity and how its levels are set (0 manually,
 -- 1 calculated), and its features with their rates.
@@ -453,7 +453,7 @@ BEGIN
 END //
 DELIMITER ;
 
--- ---- Taxes by location (077 TaxByLocationManager; issue 22, J79) --------------------------------
+-- ---- Taxes by location (077 TaxByLocationManager, J79) ------------------------------------------
 
 -- A store's tax agency and account beside its rate (the rate bands' XML is not kept: one flat rate).
 ALTER TABLE ps_TaxByStore ADD COLUMN TaxAgencyName VARCHAR(100) NULL, ADD COLUMN AccountID INT NULL;

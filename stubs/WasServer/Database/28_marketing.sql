@@ -1,5 +1,5 @@
--- Part of the WAS server stand-in (stubs/WasServer): the marketing area's tables and procedures
--- (issue 21): the business groups and discount groups (Areas/Marketing/BusinessGroups.cs) and the
+-- Part of the WAS server stand-in (stubs/WasServer): the marketing area's tables and procedures:
+-- the business groups and discount groups (Areas/Marketing/BusinessGroups.cs) and the
 -- customer statements' report (034 CustomerStatementScreen, over ISocketServer sp_execute) and the
 -- CRM's customer lists, templates and campaigns (Areas/Marketing/Crm.cs), the customers' mailing
 -- and e-mail lists and the e-mail campaigns (077 Marketing's list screens, sp_execute) and the

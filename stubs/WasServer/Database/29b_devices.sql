@@ -1,4 +1,4 @@
--- The devices' rows (issue 20): the logo a location prints on its receipts, which the POS
+-- The devices' rows: the logo a location prints on its receipts, which the POS
 -- printer (056's PosPrinter) asks for before a print and CompanyLogo shows. No job's screen stores
 -- one, so a location has a logo only when a row is put here; without one the print has none.
 CREATE TABLE sl_LocationLogo (

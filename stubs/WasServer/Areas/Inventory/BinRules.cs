@@ -1,5 +1,5 @@
-// Part of the WAS server stand-in (stubs/WasServer): the bin rules of 070's bin rule manager (issue
-// 22, J71), answered through the sales area's IBinRuleManagerService (ReturnReasons) for every
+// Part of the WAS server stand-in (stubs/WasServer): the bin rules of 070's bin rule manager (J71),
+// answered through the sales area's IBinRuleManagerService (ReturnReasons) for every
 // document type but the customer returns' (4) and the bin transfer tool's reasons (-1). GetList's
 // tables in the form's order: the location classes' captions (L1-L4), the type's rules
 // (inv_BinRules, the form's columns from the eighth on being the classes), and the codes, trade-in

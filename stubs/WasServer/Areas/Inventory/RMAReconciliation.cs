@@ -1,5 +1,5 @@
 // Part of the WAS server stand-in (stubs/WasServer): the RMA reconciliation's service of
-// IServiceFacade.DoProcess (2FB88ADD, 034 RMAReconciliationScreen; issue 22, J62). The returned
+// IServiceFacade.DoProcess (2FB88ADD, 034 RMAReconciliationScreen; J62). The returned
 // lines waiting for the vendor's credit are inv_RMALines, each on a kept return document
 // (inv_Documents: its receiver the vendor, its sender the store); a posted return shipment puts its
 // lines there (ReturnShipments.cs).

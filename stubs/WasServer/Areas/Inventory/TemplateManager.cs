@@ -1,4 +1,4 @@
-// Part of the WAS server stand-in (stubs/WasServer): the import templates (issue 22, J68) of 059's
+// Part of the WAS server stand-in (stubs/WasServer): the import templates (J68) of 059's
 // ITemplateManager, on inv_ImportTemplates and inv_ImportTemplateVendors (Database/22_inventory.sql):
 // the purchase order viewer's list of a vendor's templates (GetAssignedTemplates) and the templates
 // (GetTemplates). Template edits and assignment have no caller in the parts and are refused; so is the

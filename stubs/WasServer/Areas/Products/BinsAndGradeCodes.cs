@@ -1,5 +1,5 @@
-// Part of the WAS server stand-in (stubs/WasServer): the bins and grade codes dictionaries (issue 22,
-// J71) that 106's BinAndGradeCodesForm and 015's bin transfer tool read and edit. IBinsService keeps
+// Part of the WAS server stand-in (stubs/WasServer): the bins and grade codes dictionaries (J71)
+// that 106's BinAndGradeCodesForm and 015's bin transfer tool read and edit. IBinsService keeps
 // inv_Bins (Database/26_products.sql), IGradeCodesService wc_GradeCode (22_inventory.sql). Modify
 // with ID -1 creates the row and answers it with its new ID first; Used answers 2 (used elsewhere)
 // for a bin or grade code stock is kept under, else 0.

@@ -1,4 +1,4 @@
-// Part of the WAS server stand-in (stubs/WasServer): the coupon manager's coupons (issue 22, J85),
+// Part of the WAS server stand-in (stubs/WasServer): the coupon manager's coupons (J85),
 // ICouponService on coup_Coupons (Database/26_products.sql). A coupon is kept as the client saved
 // it (its data set's Coupon row, with the columns the manager lists and filters by beside it):
 //   Insert/Modify -> stored (a SKU used by another coupon is refused in CouponResult), Get -> the

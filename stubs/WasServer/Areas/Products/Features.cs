@@ -1,5 +1,5 @@
 // Part of the WAS server stand-in (stubs/WasServer): product features and offer-book categories
-// (issue 22, J83), on Database/26_products.sql:
+// (J83), on Database/26_products.sql:
 //   DoProcess 707630A4 (102's ProductFeaturesManager): "ReadFeatures" answers the feature
 //     categories, features and plan characteristics; "SaveFeatures" stores the rows the client
 //     added, changed or deleted (new categories' temporary negative IDs are mapped for their

@@ -1,4 +1,4 @@
-// Part of the WAS server stand-in (stubs/WasServer): the locations' seasons (issue 22, J87), the
+// Part of the WAS server stand-in (stubs/WasServer): the locations' seasons (J87), the
 // DoProcess service E38DDFAA that 016's LocationSeasonsManager loads and saves through, on
 // ls_LocationSeasons (Database/26_products.sql). Loading answers the seasons of the request's
 // location (all locations' without one) in "LocationTable" (ID, LocationID, SeasonName,

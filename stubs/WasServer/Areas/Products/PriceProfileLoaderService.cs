@@ -1,5 +1,5 @@
-// Part of the WAS server stand-in (stubs/WasServer): the discount manager's profiles (issue 22,
-// J86), IPriceProfileLoaderService on Database/26_products.sql: the discount, price and cash
+// Part of the WAS server stand-in (stubs/WasServer): the discount manager's profiles (J86),
+// IPriceProfileLoaderService on Database/26_products.sql: the discount, price and cash
 // profiles (dm_Profiles) with their products' margins and discounts (dm_ProfileProducts, listed
 // with ps_Products) and activated phone values (dm_ProfileActivatedPhones), and the discount
 // profile each employee sells with in each store (dm_Assignments).

@@ -1,5 +1,5 @@
-// Part of the WAS server stand-in (stubs/WasServer): the product manager's bulk updates (issue 22,
-// J77), DoProcess 876E3831 that 114's ProductBulkUpdateManager sends every request to; the data
+// Part of the WAS server stand-in (stubs/WasServer): the product manager's bulk updates (J77),
+// DoProcess 876E3831 that 114's ProductBulkUpdateManager sends every request to; the data
 // set's name says what is asked, on Database/20_sales.sql and 26_products.sql:
 //   ProductPricesSchema: the products' cost, retail and minimum sale prices (ps_Products: one
 //     price a product, the store sent is not kept apart);

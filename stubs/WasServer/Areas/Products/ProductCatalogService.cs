@@ -1,4 +1,4 @@
-// Part of the WAS server stand-in (stubs/WasServer): the product catalog lookup (issue 22, J73) that
+// Part of the WAS server stand-in (stubs/WasServer): the product catalog lookup (J73) that
 // 109's ProductLookupComponent orders and receives products through. PurchaseOrderLookUp and
 // PurchaseOrderReceivingLookUp answer the ps_Products rows whose code is the search text or whose
 // UPC or description contains it (Product, each also a TargetProduct the client chooses from); the

@@ -1,5 +1,5 @@
-// Part of the WAS server stand-in (stubs/WasServer): the product editor's entity queries (issue 22,
-// J76; IBusiniessEntityService.GetItems and Save). "Depatments" the departments (ps_Departments),
+// Part of the WAS server stand-in (stubs/WasServer): the product editor's entity queries (J76;
+// IBusiniessEntityService.GetItems and Save). "Depatments" the departments (ps_Departments),
 // "Departments" the same with their tax settings, the one of the asked ID (the department editor
 // opened on a department, J78) or all of the asked activity (the product editor),
 // each department's categories asked under the department's ID or "dep" and the ID (ps_Categories),

@@ -1,4 +1,4 @@
-// Part of the WAS server stand-in (stubs/WasServer): the product manager's list (issue 22, J76),
+// Part of the WAS server stand-in (stubs/WasServer): the product manager's list (J76),
 // the entity query "Products" (IBusiniessEntityService.GetItems): the products of ps_Products
 // (Database/20_sales.sql, 26_products.sql) that the query's Ps_ProductsItem selects (its ID, UPC
 // or description text, active only, inventory type, system category), as Ps_ProductsItem

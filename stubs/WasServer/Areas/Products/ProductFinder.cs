@@ -1,4 +1,4 @@
-// Part of the WAS server stand-in (stubs/WasServer): suggested orders (issue 22, J72).
+// Part of the WAS server stand-in (stubs/WasServer): suggested orders (J72).
 // IProductFinder.FindProduct answers each active product of the ticked stores ("1,2" or "1|2|")
 // with its stock there (inv_Stock) and the store's reorder point and restock level
 // and supplier (ps_ReorderLevels, Database/26_products.sql): a product at or below its reorder point is

@@ -1,5 +1,5 @@
 // Part of the WAS server stand-in (stubs/WasServer): IProductManager, the product maintenance
-// members the product manager and editor call (issue 22): whether a UPC is used by another
+// members the product manager and editor call: whether a UPC is used by another
 // product, whether a product is referred to, and the removal of a product's pictures (no picture
 // storage stands behind this host: there is nothing to remove, and nothing is uploaded), and for
 // the register whether a sold product has suggested add-on items (ps_SuggestItems,

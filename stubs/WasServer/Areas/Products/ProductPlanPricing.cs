@@ -1,5 +1,5 @@
-// Part of the WAS server stand-in (stubs/WasServer): the product editor's plan pricing (issue 22,
-// J76). "ServicePlanGroups" answers a carrier's active plan groups (ps_ServicePlanGroups),
+// Part of the WAS server stand-in (stubs/WasServer): the product editor's plan pricing (J76).
+// "ServicePlanGroups" answers a carrier's active plan groups (ps_ServicePlanGroups),
 // "ServicePlans" a group's active plans (ps_ServicePlans), each allowed to sell; a plan's pricing
 // for a product in a store (IServicePlanManager.GetServicePlanOptionsByCarrier) is a row for each
 // of the carrier's active markets, contract terms and contract types with the prices kept for it

@@ -1,4 +1,4 @@
-// Part of the WAS server stand-in (stubs/WasServer): the stock viewer (issue 22, J70).
+// Part of the WAS server stand-in (stubs/WasServer): the stock viewer (J70).
 // IStockViewerService.GetList answers inv_Stock (Database/26_products.sql) with its products'
 // UPC and description, filtered by the caller's stores and bins ("1|2|" lists, empty for all),
 // product, grade code, reason code, vendor, inventory type and age in days (-1 / empty for any);

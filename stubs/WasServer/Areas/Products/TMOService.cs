@@ -1,5 +1,5 @@
 // Part of the WAS server stand-in (stubs/WasServer): the carrier's postpaid product catalog that
-// 077's PostpaidProductCatalogExport exports to Excel (issue 22, J84). ITMOService.ExportGetInfo
+// 077's PostpaidProductCatalogExport exports to Excel (J84). ITMOService.ExportGetInfo
 // answers the catalog rows kept for the named carrier (tmo_ProductCatalog, Database/26_products.sql);
 // the carrier's own catalog feed is outside this stand-in, so the rows are what is stored.
 using ValnoLia.Contract.DRANONO;

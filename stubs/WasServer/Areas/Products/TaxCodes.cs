@@ -1,4 +1,4 @@
-// Part of the WAS server stand-in (stubs/WasServer): the tax codes manager (issue 22, J79), on
+// Part of the WAS server stand-in (stubs/WasServer): the tax codes manager (J79), on
 // ps_TaxCodes (Database/20_sales.sql): the entity query "TaxCodes" (every code, active or not, as
 // Ps_TaxCodesItem) and the save of the manager's changed codes, which it sends as the entity
 // message "FLCollection" (new codes added, changed ones stored; a short name used twice refused).

@@ -1,5 +1,5 @@
 // Part of the WAS server stand-in (stubs/WasServer): the company profile's HTTP answer that the
-// register's cash pickup reads through 088's CompanyProfileService (issue 20): the pickup types
+// register's cash pickup reads through 088's CompanyProfileService: the pickup types
 // (sl_CashPickupTypes, Database/20_sales.sql), served by the web front at
 // {Url}/CompanyProfile/api/cashpickuptypes (App.config CompanyProfileServiceUrl, CashPickupTypesUrl).
 using System.Collections.Generic;

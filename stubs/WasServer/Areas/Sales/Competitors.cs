@@ -1,5 +1,5 @@
 // Part of the WAS server stand-in (stubs/WasServer): the competitors a price-match coupon names
-// (issue 20, J22), ICompetitorService (058's competitor list) on coup_Competitors
+// (J22), ICompetitorService (058's competitor list) on coup_Competitors
 // (20b_salesflow.sql), where the register's competitor choice (spCompetitorList_GetInfo/_Insert)
 // finds and adds them too:
 //   Load -> every competitor; Save -> the list's added, changed and deleted rows stored, the list

@@ -1,5 +1,5 @@
 // Part of the WAS server stand-in (stubs/WasServer): a manager's approval of a sale's postponed
-// coupons (issue 20, J25), IManagerOverride on mo_ApprovalRequests (20b_salesflow.sql):
+// coupons (J25), IManagerOverride on mo_ApprovalRequests (20b_salesflow.sql):
 //   PublishMessage -> the request kept by its channel for the manager it names;
 //   ResponseMessage -> the decision stored for the channel (the coupons the manager removed with
 //   it), null while none is made.

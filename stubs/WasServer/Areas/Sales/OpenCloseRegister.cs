@@ -1,4 +1,4 @@
-// Part of the WAS server stand-in (stubs/WasServer): the register's drawer (issue 20).
+// Part of the WAS server stand-in (stubs/WasServer): the register's drawer.
 //   IOpenCloseRegister (096, 038's opening and closing screens): the opening document counts the
 //     float the last closing left (else the register's default float); saving it records an OPEN
 //     in sl_CashRegisterLog that begins the next batch; the closing document reconciles the open

@@ -1,5 +1,5 @@
 // Part of the WAS server stand-in (stubs/WasServer): the payment types the register's tender
-// offers (issue 20). DAC DynamicPaymentTypes.GetPaymentTypes (the store's id): the rows of
+// offers. DAC DynamicPaymentTypes.GetPaymentTypes (the store's id): the rows of
 // sl_PaymentTypes (Database/20_sales.sql), each its tender panel's id for a payment and for a refund.
 using System.Data;
 using WasServer.Sql;

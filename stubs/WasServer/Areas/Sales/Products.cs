@@ -1,4 +1,4 @@
-// Part of the WAS server stand-in (stubs/WasServer): what the register looks up to sell (issue 20).
+// Part of the WAS server stand-in (stubs/WasServer): what the register looks up to sell.
 //   DAC CashRegister.ProductLookUpSearcher: the active products whose ID or UPC is the lookup
 //     string, each a ProductDescription at its retail price with the store's rates of its tax code;
 //     its Quantity is the store's stock of a stock or serialized product (of its serial, for a

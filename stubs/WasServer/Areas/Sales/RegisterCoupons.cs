@@ -1,5 +1,5 @@
 // Part of the WAS server stand-in (stubs/WasServer): the coupons the register offers on a sale
-// (issue 20, J21), from the coupon manager's coupons (coup_Coupons, Areas/Products/CouponService.cs)
+// (J21), from the coupon manager's coupons (coup_Coupons, Areas/Products/CouponService.cs)
 // and their serials (coup_CouponSerials, 20b_salesflow.sql).
 //   DAC GetCouponList (012's CouponDBHelper): for each query (a line's productID, or a plan's group
 //     with seekInMain) the active coupons in effect at its EffectiveDateTime in its LocationID whose

@@ -1,5 +1,5 @@
 // Part of the WAS server stand-in (stubs/WasServer): IBinRuleManagerService.GetList, the reasons
-// the register offers for returned items (issue 20; the returns' lists are answered here,
+// the register offers for returned items (the returns' lists are answered here,
 // the other document types' bin rules and their Modify in Areas/Inventory/BinRules.cs). Its tables in order: the rules' column captions (none), the
 // document type's return reasons (sl_ReturnReasons list 1), its codes (none), the trade-in
 // reasons (list 3) and the FRU reasons (list 4); each reason ID, L1 (1 offered, 2 the default),

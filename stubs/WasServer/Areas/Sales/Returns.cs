@@ -1,5 +1,5 @@
 // Part of the WAS server stand-in (stubs/WasServer): the receipts a customer return is made from
-// (issue 20, J19), on 20_sales.sql's stored sales (sl_Receipts, sl_ReceiptItems).
+// (J19), on 20_sales.sql's stored sales (sl_Receipts, sl_ReceiptItems).
 //   DoProcess BF28884C (037's CustomerReceiptFinderFacade), ServiceMode 0: the completed sales the
 //     filter selects (a receipt number, else the customer and the days from DateFrom to DateTo),
 //     in the filter's stores (Stores, else Store; the current location only unless
