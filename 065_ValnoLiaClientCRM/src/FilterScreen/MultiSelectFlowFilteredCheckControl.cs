@@ -71,7 +71,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
                     controlsForAdd.Add(item);
                 }
 
-                #region [ Issue 68337 - Wrong order of plans in Report Builder Screen ]
+                #region [ Wrong order of plans in Report Builder Screen ]
                 /* In SqlClient XAction, dataset table containes values in ascended order, 
                  * but SqlDataReader::Read() returns data in descended order(maybe).
                  * Therefore controls will be in ascended order if we do reverce of controlsForAdd
@@ -271,7 +271,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 
                 // A real event with no visible items forces the All box off, so OnValidate then
                 // fails.
-                if (!checkedEmpty && e != EventArgs.Empty)//Issue 74709
+                if (!checkedEmpty && e != EventArgs.Empty)
                     checkedAll = false;
 
                 if (checkedAll)
