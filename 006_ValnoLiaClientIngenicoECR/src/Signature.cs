@@ -46,11 +46,11 @@ namespace ValnoLia.Client.IngenicoECR
             int y = 0;
 
             // Decode the points into the resizeBuffer.
-            int num = 0;
+            int pointCount = 0;
             // A point of (-1, -1) marks a pen lift; the stroke list always starts with one.
-            resizeBuffer[num].X = -1;
-            resizeBuffer[num].Y = -1;
-            num++;
+            resizeBuffer[pointCount].X = -1;
+            resizeBuffer[pointCount].Y = -1;
+            pointCount++;
 
             int I;
             for (I = 0; I < len; I++)
@@ -59,9 +59,9 @@ namespace ValnoLia.Client.IngenicoECR
                 // is reset to (0, 0).
                 if (sigData_0[I] == 'p')
                 {
-                    resizeBuffer[num].X = -1;
-                    resizeBuffer[num].Y = -1;
-                    num++;
+                    resizeBuffer[pointCount].X = -1;
+                    resizeBuffer[pointCount].Y = -1;
+                    pointCount++;
                     x = 0;
                     y = 0;
                 }
@@ -75,9 +75,9 @@ namespace ValnoLia.Client.IngenicoECR
                     // The loop's own increment skips the fourth character, so this consumes all 4
                     // characters.
                     I += 3;
-                    resizeBuffer[num].X = x;
-                    resizeBuffer[num].Y = y;
-                    num++;
+                    resizeBuffer[pointCount].X = x;
+                    resizeBuffer[pointCount].Y = y;
+                    pointCount++;
                     if (x > max_x)
                     {
                         max_x = x;
@@ -112,9 +112,9 @@ namespace ValnoLia.Client.IngenicoECR
                     // point or it drifts from (0, 0).
                     x += (int)rel_x;
                     y += (int)rel_y;
-                    resizeBuffer[num].X = x;
-                    resizeBuffer[num].Y = y;
-                    num++;
+                    resizeBuffer[pointCount].X = x;
+                    resizeBuffer[pointCount].Y = y;
+                    pointCount++;
                     if (x > max_x)
                     {
                         max_x = x;
@@ -137,14 +137,14 @@ namespace ValnoLia.Client.IngenicoECR
             // Copy resizeBuffer to the signature points,
             // but with 'inverting' the y-axis.
             Signature sig = new Signature();
-            sig.points = new Point[num];
+            sig.points = new Point[pointCount];
 
             // Flip the Y axis within the bounds: y becomes min_y + max_y - y. Pen-lift markers
             // keep -1.
             if (sig.points != null)
             {
                 I = 0;
-                for (; I < num; I++)
+                for (; I < pointCount; I++)
                 {
                     sig.points[I].X = resizeBuffer[I].X;
                     if (resizeBuffer[I].Y == -1)
@@ -156,7 +156,7 @@ namespace ValnoLia.Client.IngenicoECR
                         sig.points[I].Y = min_y + (max_y - resizeBuffer[I].Y);
                     }
                 }
-                sig.numPoints = num;
+                sig.numPoints = pointCount;
                 sig.bounds.X = min_x;
                 sig.bounds.Y = min_y;
                 sig.bounds.Width = max_x - min_x;
