@@ -13,7 +13,7 @@ namespace MelreVex.Wireless.Client.Sales.Forms
         private System.Windows.Forms.Button buttonGo;
         private System.Windows.Forms.TextBox textLog;
 
-        private bool flag = false;
+        private bool responded = false;
 
         public CashRegisterLoadTest()
             : base()
@@ -35,13 +35,13 @@ namespace MelreVex.Wireless.Client.Sales.Forms
       // one new GUID per request, so successive requests differ.
       while (this.Visible)
       {
-        flag = false;
+        responded = false;
         textLog.Text = "Starting...";
         string r = request.Replace("%1", Guid.NewGuid().ToString());
         SendRequest(new onResponseFunctionPointer(this.onResponseTender), r);
         // Polling with DoEvents keeps the UI and the response callback running. The next request
-        // is sent only after flag is set.
-        while (!flag)
+        // is sent only after responded is set.
+        while (!responded)
         {
           System.Threading.Thread.Sleep(50);
           Application.DoEvents();
@@ -58,10 +58,10 @@ namespace MelreVex.Wireless.Client.Sales.Forms
     public void onResponseTender(string response)
     {
       // Responses that arrive after the form is hidden are ignored.
-      if (!this.Visible) { flag = true; return; }
+      if (!this.Visible) { responded = true; return; }
       textLog.Text = textLog.Text + System.DateTime.Now.ToLongTimeString() + ": OK\r\n";
         // Releases the wait in buttonGo_Click.
-        flag = true;
+        responded = true;
 
     }
 
