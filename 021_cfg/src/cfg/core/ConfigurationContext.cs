@@ -188,8 +188,8 @@ namespace cfg.core
                 return (type.DefaultValue != null && type.DefaultValue.Equals(objBuffer)) ? ConfigurationParameterValueSourceType.Default : ConfigurationParameterValueSourceType.Current;
             }
 
-            object obj2 = GetConfigurationParameterValue(type.Name);
-            return (IsTopLevelContext && (obj2 != null && (type.DefaultValue != null && type.DefaultValue.Equals(obj2)))) ?
+            object objValue = GetConfigurationParameterValue(type.Name);
+            return (IsTopLevelContext && (objValue != null && (type.DefaultValue != null && type.DefaultValue.Equals(objValue)))) ?
                 ConfigurationParameterValueSourceType.Default : ConfigurationParameterValueSourceType.Inherited;
         }
 
