@@ -38,11 +38,11 @@ namespace cfg.core
 							var rows = oTable.Select(string.Format("Name = '{0}'", Convert.ToString(row["Name"]).Replace("'", "''")));
 							if (rows != null && rows.Length > 0)
 							{
-								foreach (DataRow row1 in rows)
+								foreach (DataRow storedRow in rows)
 								{
-									row1["TypeOf"] = row["TypeOf"];
-									row1["Value"] = row["Value"];
-									row1.AcceptChanges();
+									storedRow["TypeOf"] = row["TypeOf"];
+									storedRow["Value"] = row["Value"];
+									storedRow.AcceptChanges();
 								}
 							}
 							else
