@@ -28,13 +28,13 @@ namespace ValnoLia.Client.BillPayment.ChromiumWizard
                     continue;
                 }
 
-                string text = saleItem.ProductDescription.ExtServiceinfo;
-                if (!ExternalServiceInfo.IsValidExternalServiceInfoFormat(text))
+                string extServiceInfo = saleItem.ProductDescription.ExtServiceinfo;
+                if (!ExternalServiceInfo.IsValidExternalServiceInfoFormat(extServiceInfo))
                 {
                     continue;
                 }
 
-                ExternalServiceInfo info = new ExternalServiceInfo(text);
+                ExternalServiceInfo info = new ExternalServiceInfo(extServiceInfo);
                 PosConfirmationData<object> data = ReadConfirmationData(info.ServiceInfo);
                 if (data != null)
                 {
