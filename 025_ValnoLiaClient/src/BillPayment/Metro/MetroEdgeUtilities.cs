@@ -75,10 +75,10 @@ namespace ValnoLia.Client.BillPayment.Metro
 							errorCode = 2;
 						}
 						string message = ex.Message;
-						if (ex.InnerException is MetroWebClientException ex2)
+						if (ex.InnerException is MetroWebClientException inner)
 						{
-							errorCode = ex2.ErrorCode;
-							message = ex2.Message;
+							errorCode = inner.ErrorCode;
+							message = inner.Message;
 						}
 						// The outer catch catches this exception too and keeps its error code for
 						// the caller.
@@ -86,14 +86,14 @@ namespace ValnoLia.Client.BillPayment.Metro
 					}
 				}
 			}
-			catch (MetroWebClientException ex4)
+			catch (MetroWebClientException ex)
 			{
-				metroApiResponse.ErrorMessage = ex4.Message;
-				metroApiResponse.ResponseCode = ex4.ErrorCode;
+				metroApiResponse.ErrorMessage = ex.Message;
+				metroApiResponse.ResponseCode = ex.ErrorCode;
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				metroApiResponse.ErrorMessage = ex3.Message;
+				metroApiResponse.ErrorMessage = ex.Message;
 				metroApiResponse.ResponseCode = 4;
 			}
 			return metroApiResponse;
@@ -133,23 +133,23 @@ namespace ValnoLia.Client.BillPayment.Metro
 							errorCode = 2;
 						}
 						string message = ex.Message;
-						if (ex.InnerException is MetroWebClientException ex2)
+						if (ex.InnerException is MetroWebClientException inner)
 						{
-							errorCode = ex2.ErrorCode;
-							message = ex2.Message;
+							errorCode = inner.ErrorCode;
+							message = inner.Message;
 						}
 						throw new MetroWebClientException(errorCode, message, ex.Response?.ResponseUri.ToString());
 					}
 				}
 			}
-			catch (MetroWebClientException ex4)
+			catch (MetroWebClientException ex)
 			{
-				metroApiResponse.ErrorMessage = ex4.Message;
-				metroApiResponse.ResponseCode = ex4.ErrorCode;
+				metroApiResponse.ErrorMessage = ex.Message;
+				metroApiResponse.ResponseCode = ex.ErrorCode;
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				metroApiResponse.ErrorMessage = ex3.Message;
+				metroApiResponse.ErrorMessage = ex.Message;
 				metroApiResponse.ResponseCode = 4;
 			}
 			return metroApiResponse;
@@ -196,20 +196,20 @@ namespace ValnoLia.Client.BillPayment.Metro
 						errorCode = 2;
 					}
 					string message = ex.Message;
-					if (ex.InnerException is MetroWebClientException ex2)
+					if (ex.InnerException is MetroWebClientException inner)
 					{
-						errorCode = ex2.ErrorCode;
-						message = ex2.Message;
+						errorCode = inner.ErrorCode;
+						message = inner.Message;
 					}
 					// This is thrown from within the try, so the generic catch below does not
 					// catch it.
 					throw new MetroWebClientException(errorCode, message, ex.Response?.ResponseUri.ToString());
 				}
-				catch (Exception ex3)
+				catch (Exception ex)
 				{
 					// Anything other than WebException loses its type and becomes a plain
 					// Exception.
-					throw new Exception("Authorization request error:" + ex3.Message);
+					throw new Exception("Authorization request error:" + ex.Message);
 				}
 			}
 		}
@@ -248,23 +248,23 @@ namespace ValnoLia.Client.BillPayment.Metro
 							errorCode = 2;
 						}
 						string message = ex.Message;
-						if (ex.InnerException is MetroWebClientException ex2)
+						if (ex.InnerException is MetroWebClientException inner)
 						{
-							errorCode = ex2.ErrorCode;
-							message = ex2.Message;
+							errorCode = inner.ErrorCode;
+							message = inner.Message;
 						}
 						throw new MetroWebClientException(errorCode, message, ex.Response?.ResponseUri.ToString());
 					}
 				}
 			}
-			catch (MetroWebClientException ex4)
+			catch (MetroWebClientException ex)
 			{
-				metroApiResponse.ErrorMessage = ex4.Message;
-				metroApiResponse.ResponseCode = ex4.ErrorCode;
+				metroApiResponse.ErrorMessage = ex.Message;
+				metroApiResponse.ResponseCode = ex.ErrorCode;
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				metroApiResponse.ErrorMessage = ex3.Message;
+				metroApiResponse.ErrorMessage = ex.Message;
 				metroApiResponse.ResponseCode = 4;
 			}
 			return metroApiResponse;
