@@ -728,7 +728,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 		/// <returns></returns>
 		public bool IsNotRollbackAllowedProductExists()
 		{
-			string str1, str2, tag;
+			string serviceCode, serviceInfo, tag;
 			wscommon.ServiceProductFlags flags;
 
 			if (pos.AreAnyProducts())
@@ -742,7 +742,7 @@ namespace ValnoLia.Client.Modules.BillPayment
 					if (pd == null || string.IsNullOrWhiteSpace(pd.ExtServiceinfo)) continue;
 					try
 					{
-						wscommon.Utils.ParseExtServiceinfo(pd.ExtServiceinfo, out str1, out tag, out flags, out str2);
+						wscommon.Utils.ParseExtServiceinfo(pd.ExtServiceinfo, out serviceCode, out tag, out flags, out serviceInfo);
 						if ((flags & wscommon.ServiceProductFlags.RollbackAllowed) == 0)
 						{
 							return true;
