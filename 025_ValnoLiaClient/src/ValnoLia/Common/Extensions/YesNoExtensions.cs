@@ -16,9 +16,9 @@ namespace ValnoLia.Common.Extensions
 			if (value == null)
 				return false;
 
-			string flag = value.Trim();
-			return string.Equals(flag, "Y", StringComparison.OrdinalIgnoreCase)
-				|| string.Equals(flag, "YES", StringComparison.OrdinalIgnoreCase);
+			string trimmed = value.Trim();
+			return string.Equals(trimmed, "Y", StringComparison.OrdinalIgnoreCase)
+				|| string.Equals(trimmed, "YES", StringComparison.OrdinalIgnoreCase);
 		}
 	}
 }
