@@ -124,12 +124,12 @@ namespace DataValidation.Controls
 				// Compare before overwriting Message: a changed text forces a hide-then-show so
 				// the balloon is redrawn, while an unchanged text leaves a visible balloon
 				// untouched.
-				bool flag = (ballonWindow.Message != value);
+				bool messageChanged = (ballonWindow.Message != value);
 
 				ballonWindow.Message = value;
 				ballonWindow.ShowLegend = false;
              
-				if (flag && ballonWindow.Visible)
+				if (messageChanged && ballonWindow.Visible)
 				{
 					ballonWindow.Hide();
 				}
@@ -172,12 +172,12 @@ namespace DataValidation.Controls
 				ballonWindow.Timeout = 7000;
 				ballonWindow.Title = "Warning!";
 
-				bool flag = (ballonWindow.Message != value);
+				bool messageChanged = (ballonWindow.Message != value);
 
 				ballonWindow.Message = value;
 				ballonWindow.ShowLegend = ShowLegend;
              
-				if (flag && ballonWindow.Visible)
+				if (messageChanged && ballonWindow.Visible)
 				{
 					ballonWindow.Hide();
 				}
