@@ -32,7 +32,6 @@ namespace ValnoLia.Client.IngenicoECR
             // pen-up marker, so len + 1 slots are always enough.
             int len = sigData.Length;
             Point[] resizeBuffer = new Point[len + 1];
-            string sigData_0 = sigData;
 
             // Signature vector's bounds.
             int max_x = -1000000;
@@ -57,7 +56,7 @@ namespace ValnoLia.Client.IngenicoECR
             {
                 // 'p' starts a new stroke: a pen-lift marker is recorded and the relative origin
                 // is reset to (0, 0).
-                if (sigData_0[I] == 'p')
+                if (sigData[I] == 'p')
                 {
                     resizeBuffer[pointCount].X = -1;
                     resizeBuffer[pointCount].Y = -1;
@@ -65,13 +64,13 @@ namespace ValnoLia.Client.IngenicoECR
                     x = 0;
                     y = 0;
                 }
-                else if (sigData_0[I] >= '`' && sigData_0[I] <= 'o')
+                else if (sigData[I] >= '`' && sigData[I] <= 'o')
                 {
                     // X is built from the lead bits shifted by 7, the second character minus 0x20
                     // shifted by 3, and bits 3..5 of the fourth character. Y is built the same way
                     // from the third character and bits 0..2.
-                    x = (((int)sigData_0[I] - 0x60 & 0xC) << 7) | (((int)sigData_0[I + 1] - 0x20 << 3) | (((int)sigData_0[I + 3] - 0x20 & 0x38) >> 3));
-                    y = (((int)sigData_0[I] - 0x60 & 3) << 9) | (((int)sigData_0[I + 2] - 0x20 << 3) | ((int)sigData_0[I + 3] - 0x20 & 7));
+                    x = (((int)sigData[I] - 0x60 & 0xC) << 7) | (((int)sigData[I + 1] - 0x20 << 3) | (((int)sigData[I + 3] - 0x20 & 0x38) >> 3));
+                    y = (((int)sigData[I] - 0x60 & 3) << 9) | (((int)sigData[I + 2] - 0x20 << 3) | ((int)sigData[I + 3] - 0x20 & 7));
                     // The loop's own increment skips the fourth character, so this consumes all 4
                     // characters.
                     I += 3;
@@ -100,12 +99,12 @@ namespace ValnoLia.Client.IngenicoECR
                     // Any other character starts a 3-character relative move; 9-bit deltas are
                     // built from character minus 32, shifted by 3, with 3 bits from the third
                     // character.
-                    short rel_x = (short)(((int)sigData_0[I] - 32 << 3) | (((int)sigData_0[I + 2] - 0x20 & 0x38) >> 3));
+                    short rel_x = (short)(((int)sigData[I] - 32 << 3) | (((int)sigData[I + 2] - 0x20 & 0x38) >> 3));
                     // Shifting left then right by 7 in a short sign-extends the 9-bit value. For
                     // example, 0x1FF becomes -1.
                     rel_x = (short)((short)(rel_x << 7) >> 7);
                     I++;
-                    short rel_y = (short)(((int)sigData_0[I] - 32 << 3) | ((int)sigData_0[I + 1] - 0x20 & 7));
+                    short rel_y = (short)(((int)sigData[I] - 32 << 3) | ((int)sigData[I + 1] - 0x20 & 7));
                     rel_y = (short)((short)(rel_y << 7) >> 7);
                     I++;
                     // Deltas add to the previous point, so a stroke must begin with an absolute
