@@ -46,7 +46,7 @@ namespace ValnoLia.Client.Opos
                     else
                     {
                         // Words keep a trailing space, which the length check below counts.
-                        line.Add((string)(word + " "));
+                        line.Add(word + " ");
                     }
                 }
                 string plainLine = "";
