@@ -62,7 +62,7 @@ namespace ValnoLia.Client.ScannedDocuments.Task
                 if (this.ftpSession.IsConnected && serv.Contains("/"))
                     this.ftpSession.CurrentDirectory.ChangeDirectory("", serv.Substring(serv.IndexOf('/')));
 
-                IFtpItem ftpItem = this.ftpSession.CurrentDirectory.FindItem((string)this.r.File);
+                IFtpItem ftpItem = this.ftpSession.CurrentDirectory.FindItem(this.r.File);
                 if (ftpItem == null)
                 {
                     this.error = string.Format("File {0} doesn't found on FTP site.", this.r.File);
