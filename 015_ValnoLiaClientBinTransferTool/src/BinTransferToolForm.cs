@@ -884,7 +884,7 @@ namespace ValnoLia.Client.BinTransferTool
             // Store items carry the LastVersionID as value. GetStoreIDByVersionID converts back
             // when a store ID is needed.
             List<DictionaryItem> availableStores = DictionarySource.GetPermissionsStoresListSimple("M033A002");
-            int currentStoreID = (int)WirelessClient.ApplicationClient.GetCurrentStoreIdentity();
+            int currentStoreID = WirelessClient.ApplicationClient.GetCurrentStoreIdentity();
             int defaultLastVersionID = -1;
 
             foreach (DictionaryItem store in availableStores)
