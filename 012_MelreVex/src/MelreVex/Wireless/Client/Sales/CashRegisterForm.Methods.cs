@@ -335,7 +335,7 @@ namespace MelreVex.Wireless.Client.Sales
 					saleItem.ProductType = "EPN";
 					saleItem.IsCompleted = true;
 					// add this item to CR
-					SetCurrentSaleItem((SaleItem)saleItem);
+					SetCurrentSaleItem(saleItem);
 
 					return true;
 				}
