@@ -199,8 +199,8 @@ namespace ValnoLia.Client.Widgets.Core.Controls
                 FormatKPI(lbKPI2Value, sMTD);
                 FormatKPI(lbKPI3Value, sPace);
 
-                lbPrevKPI.Text = kpi.GetPrevGroup((KPI)currentKPI).Name;
-                lbNextKPI.Text = kpi.GetNextGroup((KPI)currentKPI).Name;
+                lbPrevKPI.Text = kpi.GetPrevGroup(currentKPI).Name;
+                lbNextKPI.Text = kpi.GetNextGroup(currentKPI).Name;
 
                 lbTarget.Text = currentKPI["TargetValue"].Value.ToString();
                 lbPercent.Text = currentKPI["TargetPercent"].Value.ToString() + "%";
@@ -335,7 +335,7 @@ namespace ValnoLia.Client.Widgets.Core.Controls
         /// </summary>
         private void imgPrevKPI_Click(object sender, EventArgs e)
         {
-            currentKPI = kpi.GetPrevGroup((KPI)currentKPI);
+            currentKPI = kpi.GetPrevGroup(currentKPI);
             DrawCurrentKPI();
         }
 
@@ -344,7 +344,7 @@ namespace ValnoLia.Client.Widgets.Core.Controls
         /// </summary>
         private void imgNextKPI_Click(object sender, EventArgs e)
         {
-            currentKPI = kpi.GetNextGroup((KPI)currentKPI);
+            currentKPI = kpi.GetNextGroup(currentKPI);
             DrawCurrentKPI();
         }
 
