@@ -83,10 +83,10 @@ namespace ValnoLia.Client.PoleDisplay
 				return;
 			}
 			string ProductLine = string.Empty;
-			string[] array = Lines;
-			for (int i = 0; i < array.Length; i++)
+			string[] lines = Lines;
+			for (int i = 0; i < lines.Length; i++)
 			{
-				string Line = array[i];
+				string Line = lines[i];
 				// Each line is padded or cut to exactly 20 characters, so the lines join into one
 				// 20-column stream; "Total" becomes "Total" plus 15 spaces.
 				if (Line.Length <= 20)
