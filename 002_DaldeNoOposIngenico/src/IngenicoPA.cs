@@ -83,7 +83,7 @@ namespace DaldeNo.Opos.Ingenico
         // still claimed.
         if (e == CcoTypes.CcoTypeLineDisplay) AttScreen();
         int eRes = Down(e);
-        if (eRes != 0)
+        if (eRes != EReady)
         {
           return (String.Format("{0} {2} failed: {1}", e, eRes, "Releasing"));
         }
@@ -130,7 +130,7 @@ namespace DaldeNo.Opos.Ingenico
         default: Log("#ingPA Open failed = " + eRes);
           return eRes;
       }
-      return 0;
+      return EReady;
     }
 
     public static string Status(int code)
