@@ -2136,9 +2136,9 @@ namespace ValnoLia.Client.IngenicoECR
                 strSignature += item;
             }
 
-            Signature sig2 = Signature.Decode3ByteAsciiSignature(strSignature);
+            Signature signature = Signature.Decode3ByteAsciiSignature(strSignature);
 
-            return sig2.GetNormalizedImage(newSigWidth, newSigHeight);
+            return signature.GetNormalizedImage(newSigWidth, newSigHeight);
         }
 
         /// <summary>
