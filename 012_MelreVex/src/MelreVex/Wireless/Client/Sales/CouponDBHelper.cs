@@ -55,10 +55,10 @@ namespace MelreVex.Wireless.Client.Sales
                 // Items that are not completed are never grouped and so never get a CouponProduct.
                 if (item.IsCompleted)
                 {
-                    List<SaleItem> items2 = null;
-                    List<SaleItem> items3 = null;
+                    List<SaleItem> itemGroup = null;
+                    List<SaleItem> planPair = null;
 
-                    items2 = new List<SaleItem>();
+                    itemGroup = new List<SaleItem>();
 
                     //Add item to group by bundle ID
                     if (!couponProductGroups.ContainsKey(item.BundleID))
@@ -66,13 +66,13 @@ namespace MelreVex.Wireless.Client.Sales
                         // The first completed item of a bundle owns the group keyed by its
                         // BundleID. Later items of the same bundle get their own group under a
                         // synthetic key.
-                        couponProductGroups[item.BundleID] = items2;
-                        plansAndAssociatedProducts[item.BundleID] = items2;
+                        couponProductGroups[item.BundleID] = itemGroup;
+                        plansAndAssociatedProducts[item.BundleID] = itemGroup;
                     }
                     else
                     {
-                        couponProductGroups[items.Count + count] = items2;
-                        plansAndAssociatedProducts[items.Count + count] = items2;
+                        couponProductGroups[items.Count + count] = itemGroup;
+                        plansAndAssociatedProducts[items.Count + count] = itemGroup;
                         count++;
                     }
                     // Every item that is not a plan is also paired with plans in two-item groups,
@@ -81,7 +81,7 @@ namespace MelreVex.Wireless.Client.Sales
                     {
                         foreach (var plan in plansList)
                         {
-                            items3 = new List<SaleItem>();
+                            planPair = new List<SaleItem>();
                             //Add activation if it is used
                             if (item.IsPhoneActivatedforCoupons)
                             {
@@ -91,9 +91,9 @@ namespace MelreVex.Wireless.Client.Sales
                                 var ownPlan = plansList.FirstOrDefault(s => s.BundleID == item.BundleID);
                                 if (ownPlan == null)
                                     break;
-                                items3.Add(ownPlan);
-                                items3.Add(item);
-                                couponProductGroups[items.Count + count] = items3;
+                                planPair.Add(ownPlan);
+                                planPair.Add(item);
+                                couponProductGroups[items.Count + count] = planPair;
                                 count++;
                                 break;
                             }
@@ -101,16 +101,16 @@ namespace MelreVex.Wireless.Client.Sales
                             {
                                 // An item not activated for coupons gets one group for each plan
                                 // on the receipt. For example, three plans give three groups.
-                                items3.Add(plan);
-                                items3.Add(item); 
-                                couponProductGroups[items.Count + count] = items3;
+                                planPair.Add(plan);
+                                planPair.Add(item); 
+                                couponProductGroups[items.Count + count] = planPair;
                                 count++;
                             }
                         }                     
                     }
                     // Added after the pairing, so the item's own group holds only this item at
                     // this point. Later items of the same bundle go to new groups, not this one.
-                    items2.Add(item);
+                    itemGroup.Add(item);
                 }
             }
             //end of filling the couponProductGroups dictionary---------------------------
