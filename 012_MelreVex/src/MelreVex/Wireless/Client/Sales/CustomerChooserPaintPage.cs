@@ -221,10 +221,10 @@ namespace MelreVex.Wireless.Client.Sales
             Form selectAccountForm = TaskManager.Instance.CreateForm(t);
             selectAccountForm.GetType().GetMethod("SetSelectMode").Invoke(selectAccountForm, null);
             selectAccountForm.GetType().GetEvent("OnSelectCustomerSystemEvent").AddEventHandler(selectAccountForm, new EventHandler(OnSelectCustomer));
-            MethodInfo m2 = selectAccountForm.GetType().GetMethod("TryToSearchAll");
+            MethodInfo tryToSearchAll = selectAccountForm.GetType().GetMethod("TryToSearchAll");
             // Empty text is sent as "*", so the manager lists every account instead of filtering.
             var searchString = string.IsNullOrEmpty(textEditorCustomer.Text) ? "*" : textEditorCustomer.Text;
-            m2.Invoke(selectAccountForm, new object[] { searchString });
+            tryToSearchAll.Invoke(selectAccountForm, new object[] { searchString });
         }
 
         private void SetCustomer(WirelessDataSet.customersRow customer)
