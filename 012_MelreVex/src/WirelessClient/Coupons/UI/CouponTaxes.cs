@@ -135,12 +135,12 @@ namespace WirelessClient.Coupons.UI
                             {
                                 foreach (DataRow row in dataset.Tables[0].Rows)
                                 {
-                                    var tup1 = tax.Item1;
-                                    var tup4 = (decimal)row["FromAmount"];
-                                    var tup5 = (decimal)row["ToAmount"];
-                                    var tup3 = decimal.Parse(row["TaxValue"].ToString());                                    
+                                    var taxID = tax.Item1;
+                                    var fromAmount = (decimal)row["FromAmount"];
+                                    var toAmount = (decimal)row["ToAmount"];
+                                    var taxValue = decimal.Parse(row["TaxValue"].ToString());                                    
 
-                                    result.Add(Tuple.Create(tup1, tup3, 0m, tup4, tup5));
+                                    result.Add(Tuple.Create(taxID, taxValue, 0m, fromAmount, toAmount));
                                 }
                             }
                         }
