@@ -35,7 +35,7 @@ namespace WirelessClient.Coupons.UI
     {
         #region Constants
 
-        // SYVONIA 5.12 #26 - database value
+        // database value
         public const string signatureIncludeTax = "M010A002S001F006";
 
         /// <summary>
@@ -149,7 +149,6 @@ namespace WirelessClient.Coupons.UI
 
         private void OnMouseDown(object sender, MouseButtonEventArgs e)
         {
-            // Bug #106248
             MainGrid.Focus();
         }
 
@@ -189,7 +188,6 @@ namespace WirelessClient.Coupons.UI
 
         private void buttonTender_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            // SYVONIA5.12 #45
             if (HostPage.DataSource.Products.Any(p => p.SelectedCoupons.Any(c => c.IsPostponed && !c.IsApproved)))
             {
                 ManagerOverrideWindow managerOverrideWindow = new ManagerOverrideWindow(HostPage.DataSource.Products, HostPage.Context.Form);
@@ -231,9 +229,6 @@ namespace WirelessClient.Coupons.UI
             }
         }
 
-        /// <summary>
-        /// SYVONIA 5.12 #26
-        /// </summary>
         private void TaxButtonControl_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             try
@@ -380,7 +375,6 @@ namespace WirelessClient.Coupons.UI
             // The tax button needs a non-empty register, no prior inclusion and full permission.
             // This also clears the scan text and refreshes the totals on the UI thread.
             bool isenabled = !IsEmptyCashRegister && !IsTaxAllReadyIncluded
-                              // 5.12 #26
                               && ApplicationClient.ItemPermission(signatureIncludeTax) == wscommon.Accessible.Atall;
 
             ValnoLiaExtensions.SafeInvoke(this.Dispatcher, () =>
@@ -619,7 +613,7 @@ namespace WirelessClient.Coupons.UI
                         return;
                     }
 
-                    // SYVONIA 5.12 #26, подгружаем информацию о лимитах налогов
+                    // подгружаем информацию о лимитах налогов
                     if ((bool)Config.GetConfigurationParameter("Sales.EnableTaxCap"))
                     {
                         CouponTaxes.LoadTaxCaps(p.SaleItem, () => btnTaxIncluded.IsEnabled = false); // передаем кнопку, чтоб ее задизейблить в случае подгрузки информации о лимитах, так как в этом случае нельзя использовать кнопку "включить налоги"
@@ -631,7 +625,7 @@ namespace WirelessClient.Coupons.UI
                     totalsCosts += p.SaleItem.UnitPrice * p.SaleItem.Quantity;
                     decimal discounts = SaleItem.RoundValue(p.SelectedCoupons.Sum(c => c.DiscountValue * c.ApplyingQuantity));
 
-                    // [tasks (bugs) section] Task WELRENIA 5.11, includes the discounts to totalPrice
+                    // includes the discounts to totalPrice
                     totalPrice += SaleItemHelper.CalculatingAbsoluteExtendedPrice(
                         p.SaleItem.Quantity,
                         p.SaleItem.UnitPrice,

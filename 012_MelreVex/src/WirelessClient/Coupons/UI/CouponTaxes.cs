@@ -104,7 +104,6 @@ namespace WirelessClient.Coupons.UI
 
         /// <summary>
         /// Загружает налоговые ограничения для айтема
-        /// WELRENIA 5.11 #11
         /// </summary>
         /// <param name="si">продажа для которой надо загрузить налоги</param>
         /// <param name="disableControl">дизеблит контрол из gui, должен быть зависимым от изменения налогов и их сумм</param>
