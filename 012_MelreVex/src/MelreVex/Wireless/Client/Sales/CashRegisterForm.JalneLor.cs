@@ -260,7 +260,7 @@ namespace MelreVex.Wireless.Client.Sales{
                     // amount of -25.50 gives quantity -1 and price 25.50.
                     product.Quantity = seltavoWizardCustResponse.Amount > 0 ? 1 : -1;
                     product.SalePrice = Math.Abs(seltavoWizardCustResponse.Amount);
-                    saleSaleItem = (wtb.Sales.SaleItem)product;
+                    saleSaleItem = product;
                     saleSaleItem.LookUp = product.ProductID.ToString();
                     saleSaleItem.BundleID = cashRegisterFormNew.GetNextBundleInternal();
                     saleSaleItem.Quantity = product.Quantity;
@@ -278,7 +278,7 @@ namespace MelreVex.Wireless.Client.Sales{
                     product2.EquipmentRebate = 0;
                     product2.Quantity = seltavoWizardCustResponse.walletAmount > 0 ? 1 : -1;
                     product2.SalePrice = Math.Abs(seltavoWizardCustResponse.walletAmount);
-                    saleSaleItem2 = (wtb.Sales.SaleItem)product2;
+                    saleSaleItem2 = product2;
                     saleSaleItem2.LookUp = product2.ProductID.ToString();
                     // In exchange mode the wallet line gets the bundle after the payment line, so
                     // each side of the exchange forms its own bundle; in every other mode both
@@ -301,7 +301,7 @@ namespace MelreVex.Wireless.Client.Sales{
                 // Fee service info carries the payment amount even when the fee follows the wallet
                 // line.
                 product3.Serviceinfo = String.Concat(seltavoWizardCustResponse.AccountNumber + "^" + seltavoWizardCustResponse.Amount.ToString(cultureUS));
-                wtb.Sales.SaleItem saleSaleItem3 = (wtb.Sales.SaleItem)product3;
+                wtb.Sales.SaleItem saleSaleItem3 = product3;
                 saleSaleItem3.LookUp = product3.ProductID.ToString();
                 if (saleSaleItem != null)
                     saleSaleItem3.BundleID = saleSaleItem.BundleID;
@@ -324,7 +324,7 @@ namespace MelreVex.Wireless.Client.Sales{
                     product4.EquipmentRebate = 0;
                     product4.Quantity = saleSaleItem2.Quantity;
                     product4.Serviceinfo = String.Concat(seltavoWizardCustResponse.AccountNumber + "^" + seltavoWizardCustResponse.walletAmount.ToString(cultureUS));
-                    saleSaleItemJalneLorPrice = (wtb.Sales.SaleItem)product4;
+                    saleSaleItemJalneLorPrice = product4;
                     saleSaleItemJalneLorPrice.LookUp = product4.ProductID.ToString();
                     saleSaleItemJalneLorPrice.BundleID = saleSaleItem2.BundleID;
                     saleSaleItemJalneLorPrice.Quantity = product4.Quantity;
@@ -520,7 +520,7 @@ namespace MelreVex.Wireless.Client.Sales{
             tempProduct.Serviceinfo = document.AccountNumber + "^" + document.BillAmount.ToString(cultureUS);
             tempProduct.Discount = 0;
             tempProduct.EquipmentRebate = 0;
-            wtb.Sales.SaleItem saleSaleItem = (wtb.Sales.SaleItem)tempProduct;
+            wtb.Sales.SaleItem saleSaleItem = tempProduct;
             // The bundle is one less than the value GetNextBundle returns here, so the line is
             // placed in that earlier bundle.
             saleSaleItem.BundleID = cashRegisterFormNew.GetNextBundle() - 1;
@@ -537,7 +537,7 @@ namespace MelreVex.Wireless.Client.Sales{
                 tempProduct1.Discount = 0;
                 tempProduct1.EquipmentRebate = 0;
 
-                wtb.Sales.SaleItem saleSaleItem1 = (wtb.Sales.SaleItem)tempProduct1;
+                wtb.Sales.SaleItem saleSaleItem1 = tempProduct1;
                 saleSaleItem1.LookUp = tempProduct1.ProductID.ToString();
                 saleSaleItem1.BundleID = saleSaleItem.BundleID;
                 cashRegisterFormNew.SetCurrentSaleItem(saleSaleItem1, false, false, -1, true);
@@ -724,7 +724,7 @@ namespace MelreVex.Wireless.Client.Sales{
             product.SalePrice = tioService.WizardPublishRequest.Amount - tioService.WizardCustomerResponse.TransactionFeeAmount;
             product.ProductCost = product.SalePrice;
             product.Serviceinfo = GetTIOInstructionString(tioService);
-            wtb.Sales.SaleItem saleSaleItem = (wtb.Sales.SaleItem)product;
+            wtb.Sales.SaleItem saleSaleItem = product;
             // Marking the line as added by an integration gives it a non-empty ExtServiceinfo,
             // which IsBillPaymentProductAddedByIntegration checks.
             saleSaleItem.ProductDescription.ExtServiceinfo = "TIO Product";
@@ -737,7 +737,7 @@ namespace MelreVex.Wireless.Client.Sales{
                 product1.SalePrice = tioService.WizardCustomerResponse.TransactionFeeAmount;
                 product1.ExtServiceinfo = "TIO Product";
 
-                wtb.Sales.SaleItem saleSaleItem1 = (wtb.Sales.SaleItem)product1;
+                wtb.Sales.SaleItem saleSaleItem1 = product1;
                 saleSaleItem1.BundleID = saleSaleItem.BundleID;
                 cashRegisterFormNew.SetCurrentSaleItem(saleSaleItem1, false, false, -1, true);
             }

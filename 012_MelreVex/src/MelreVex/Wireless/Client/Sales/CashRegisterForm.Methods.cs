@@ -331,7 +331,7 @@ namespace MelreVex.Wireless.Client.Sales
 				    || Mode == CashRegisterModeType.Return
 				    && ReturnHasItemFromReceipt)
 				{
-					SaleItem saleItem = (SaleItem)GetEPinDescription(psProductItem.ID);
+					SaleItem saleItem = GetEPinDescription(psProductItem.ID);
 					saleItem.ProductType = "EPN";
 					saleItem.IsCompleted = true;
 					// add this item to CR
@@ -354,7 +354,7 @@ namespace MelreVex.Wireless.Client.Sales
 				(InventoryType)psProductItem.InventoryType,
 				Convert.ToDecimal(psProductItem.MinSalePrice),
 				psProductItem.RetailSalePrice,
-				(int)psProductItem.TaxCode,
+				psProductItem.TaxCode,
 				psProductItem.ProductCost,
 				psProductItem.IsTaxable
 				);
@@ -382,7 +382,7 @@ namespace MelreVex.Wireless.Client.Sales
 					((ICashRegister)this).BeginUpdate();
 					foreach (ProductDescription ei in serials)
 					{
-						SaleItem i = (SaleItem)ei;
+						SaleItem i = ei;
 						// this item for CR
 						if (Mode == CashRegisterModeType.Return && !ReturnHasItemFromReceipt)
 						{
@@ -473,7 +473,7 @@ namespace MelreVex.Wireless.Client.Sales
 					}
 				}
 				// add this item to CR
-				SetCurrentSaleItem((SaleItem)productDescription);
+				SetCurrentSaleItem(productDescription);
 
                 // delete items with quantity <= 0
                 try

@@ -720,7 +720,7 @@ public partial class CashRegisterForm : ModalForm, ICashRegister, IWirelessForm,
 			}
 			(_controller.Pages[POSPages.SaleChooserPage].Controller as SaleChooserController).GoToPOS();
 		}
-		SaleItem saleItem = (SaleItem)GetEPinDescription(ePinID);
+		SaleItem saleItem = GetEPinDescription(ePinID);
 		saleItem.ProductType = "EPN";
 		saleItem.IsCompleted = true;
 		BeginEditNewLine();
