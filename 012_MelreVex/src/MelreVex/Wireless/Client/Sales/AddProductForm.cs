@@ -131,7 +131,7 @@ namespace MelreVex.Wireless.Client.Sales
 
 			this.flowLayoutPanel.SuspendLayout();
 
-			DataSet ds = (System.Data.DataSet) CreditChecksManager.GetCreditCheckListStatic();
+			DataSet ds = CreditChecksManager.GetCreditCheckListStatic();
 			foreach (DataRow row in ds.Tables["CheckSites"].Rows)
 			{
 				// Credit-check buttons are found by Tag, so Tag must be the unpadded ID string
