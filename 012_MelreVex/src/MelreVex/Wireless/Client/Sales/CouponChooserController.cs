@@ -77,7 +77,7 @@ namespace MelreVex.Wireless.Client.Sales
 
         void IPageController.Cleanup(IPageControl page)
         {
-            IPageController pageController = (IPageController)this;
+            IPageController pageController = this;
             pageController.Deactivate(page);
             // Deactivate runs first because it needs only the page, not _context.
             _context = null;
