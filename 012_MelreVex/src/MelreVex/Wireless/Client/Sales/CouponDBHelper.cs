@@ -352,14 +352,14 @@ namespace MelreVex.Wireless.Client.Sales
                             }
                             if (IsPlanCoupon(row) && Convert.ToBoolean(row["IsMain"]))
                             {
-                                saleItem = saleItemFromCollection.FirstOrDefault(s => productID == (int)s.ProductID && s.IsPhoneActivatedforCoupons);
+                                saleItem = saleItemFromCollection.FirstOrDefault(s => productID == s.ProductID && s.IsPhoneActivatedforCoupons);
                             }
                             else if (IsPlanCoupon(row))
                             {
-                                saleItem = saleItemFromCollection.FirstOrDefault(s => productID == (int)s.ProductID && s.ProductType != "ACT");
+                                saleItem = saleItemFromCollection.FirstOrDefault(s => productID == s.ProductID && s.ProductType != "ACT");
                             }
                             else
-                                saleItem = saleItemFromCollection.FirstOrDefault(s => productID == (int)s.ProductID);
+                                saleItem = saleItemFromCollection.FirstOrDefault(s => productID == s.ProductID);
                             if (saleItem == null)
                             {
                                 //Теперь необходимо найти, с какой активацией нужно работать. Дело в том, что в группе аксессуаров может быть несколько активаций,
@@ -375,16 +375,16 @@ namespace MelreVex.Wireless.Client.Sales
                                     {
                                         if (IsPlanCoupon(row) && Convert.ToBoolean(row["IsMain"]))
                                         {
-                                            saleItem = singleCouponGroup.Value.FirstOrDefault(s => productID == (int)s.ProductID && s.IsPhoneActivatedforCoupons && s.BundleID == productBundl);
+                                            saleItem = singleCouponGroup.Value.FirstOrDefault(s => productID == s.ProductID && s.IsPhoneActivatedforCoupons && s.BundleID == productBundl);
                                         }
                                         else if (IsPlanCoupon(row))
                                         {
                                             // Plan coupons can also match items that have BundleID
                                             // 0.
-                                            saleItem = singleCouponGroup.Value.FirstOrDefault(s => productID == (int)s.ProductID && s.ProductType != "ACT" && (s.BundleID == productBundl || s.BundleID == 0));
+                                            saleItem = singleCouponGroup.Value.FirstOrDefault(s => productID == s.ProductID && s.ProductType != "ACT" && (s.BundleID == productBundl || s.BundleID == 0));
                                         }
                                         else
-                                            saleItem = singleCouponGroup.Value.FirstOrDefault(s => productID == (int)s.ProductID && s.BundleID == productBundl);
+                                            saleItem = singleCouponGroup.Value.FirstOrDefault(s => productID == s.ProductID && s.BundleID == productBundl);
                                         if (saleItem != null)
                                         {
                                             groupWhereSrcIsFound = singleCouponGroup.Key;
