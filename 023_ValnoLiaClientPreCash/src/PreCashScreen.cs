@@ -190,7 +190,7 @@ namespace ValnoLia.Client.PreCash
 				// Any failure here, such as an empty selection or a selection that is not an
 				// object array, ends quietly without filling anything. A selected object that is
 				// not a Customer gives null and is not caught.
-				customer = ((object[])e.SelectedObjects)[0] as Customer;
+				customer = e.SelectedObjects[0] as Customer;
 			}
 			catch
 			{

@@ -143,7 +143,7 @@ namespace MelreVex.Wireless.Client.Sales
         private void searchPage_Selected(object sender, ObjectSelectedEventArgs e)
         {
             // Only the first selected object is used, and it has to be a Customer.
-            Customer customer = ((object[])e.SelectedObjects)[0] as Customer;
+            Customer customer = e.SelectedObjects[0] as Customer;
             SetCustomerObject(customer);
         }
 
