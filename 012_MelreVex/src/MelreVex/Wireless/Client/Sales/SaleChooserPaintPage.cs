@@ -655,7 +655,7 @@ namespace MelreVex.Wireless.Client.Sales
         {
             // Requires _context to be set and its form to be a CashRegisterForm. Otherwise this
             // throws.
-            var quickSaleForm = (_context.Form as CashRegisterForm);
+            var quickSaleForm = _context.Form;
             if (quickSaleForm.toolBarManager.Tools.IndexOf(tool) != -1)
             {
                 control.Visible = quickSaleForm.toolBarManager.Tools[tool].SharedProps.Visible;
@@ -978,7 +978,7 @@ namespace MelreVex.Wireless.Client.Sales
         {
             // Uses only the first registered printer and throws if none is registered. Its
             // PortInfo is taken as the queue name.
-            return ((POSEquipmentItem)RegisteredPOSEquipments.Create().Printers[0]).PortInfo;
+            return RegisteredPOSEquipments.Create().Printers[0].PortInfo;
         }
 
         /// <summary>
@@ -1021,7 +1021,7 @@ namespace MelreVex.Wireless.Client.Sales
                 productItem.Active, productItem.SystemCategory, String.Empty,
                 productItem.StoreId, (double)productItem.TaxRate, productItem.Quantity, (InventoryType)productItem.InventoryType,
                 productItem.MinSalePrice, productItem.RetailSalePrice,
-                (int)productItem.TaxCode, productItem.ProductCost, productItem.IsTaxable);
+                productItem.TaxCode, productItem.ProductCost, productItem.IsTaxable);
 
             //проверка Серийного номера перед добавлением в спец. случаи
             ProductDescription[] desArr = CheckSerial(productItem);
