@@ -1208,7 +1208,7 @@ namespace QUAVIRA.OPOS
                     {
                         // Update SortedDictionnary
                         if (posLabels.ContainsKey(reskv.Key) && posLabels[reskv.Key] != null)
-                            posLabels[reskv.Key] = (string)reskv.Value;
+                            posLabels[reskv.Key] = reskv.Value;
                     }
                 }
             }
