@@ -33,7 +33,7 @@ namespace MelreVex.Permissions.PermissionEntitys
 		/// Copies the design fields through the base copy constructor, then the parent GUID, so all
 		/// three levels of the hierarchy are carried over.
 		/// </summary>
-		public ActionDBEntity(ActionDBEntity actionDBEntity) : base((ActionDesignEntity)actionDBEntity)
+		public ActionDBEntity(ActionDBEntity actionDBEntity) : base(actionDBEntity)
 		{
 			_parentGuid = actionDBEntity.ParentGUID;
 		}

@@ -41,7 +41,7 @@ namespace MelreVex.Permissions.PermissionEntitys
 			_actionable = actionable;
 		}
 
-		public ActionDesignEntity(ActionDesignEntity actionDesignEntity) : base((Action)actionDesignEntity)
+		public ActionDesignEntity(ActionDesignEntity actionDesignEntity) : base(actionDesignEntity)
 		{
 			_type = actionDesignEntity.Type;
 			_actionable = actionDesignEntity.Actionable;

@@ -37,7 +37,7 @@ namespace MelreVex.Permissions.PermissionEntitys
 			_isAccessible = isAccessible;
 		}
 
-		public PermissionEntity(PermissionEntity permission) : base((ActionDBEntity)permission)
+		public PermissionEntity(PermissionEntity permission) : base(permission)
 		{
 			_isAccessible = permission.IsAccessible;
 		}
