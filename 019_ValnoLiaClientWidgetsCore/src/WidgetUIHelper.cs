@@ -291,7 +291,7 @@ namespace ValnoLia.Client.Widgets.Core
             dockableGroupPane.ChildPaneStyle = Infragistics.Win.UltraWinDock.ChildPaneStyle.TabGroup;
             dockableGroupPane.Size = new System.Drawing.Size(frmSize.Width, 380);
             helper.ultraDockManager1.DockAreas.AddRange(new DockAreaPane[] { dockableGroupPane });
-            helper.ultraDockManager1.HostControl = (ContainerControl)form;
+            helper.ultraDockManager1.HostControl = form;
 
             helper.ultraDockManager1.DragWindowStyle = DragWindowStyle.SemiTransparent;
             helper.ultraDockManager1.NavigatorSettings.NavigatorStyle = Infragistics.Win.UltraWinDock.NavigatorStyle.Buttons;
