@@ -37,7 +37,7 @@ namespace ValnoLia.Client.StockViewer
           // Passes 0 as the bin operation type, so calling this overload is the same as calling
           // the longer one with BinOperationType 0. Keep the other arguments in the same order as
           // the longer overload.
-          return StockViewerManager.StockViewerService().ServiceOperation<StockViewerSchema>((Func<IStockViewerService, StockViewerSchema>) (o => o.GetList(LocationList, BinList, ProductID, HighAge, LowAge, GradeCodeID, ReasonCodeID, VendorID, InventoryType, FieldsList, ShowAll, SelectMode, ShowAddSerial, ShowLinkedInformation, AdditionalRecords, VendorList, TrimRows, 0)), (string) null);
+          return StockViewerManager.StockViewerService().ServiceOperation<StockViewerSchema>(o => o.GetList(LocationList, BinList, ProductID, HighAge, LowAge, GradeCodeID, ReasonCodeID, VendorID, InventoryType, FieldsList, ShowAll, SelectMode, ShowAddSerial, ShowLinkedInformation, AdditionalRecords, VendorList, TrimRows, 0), (string) null);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace ValnoLia.Client.StockViewer
           int BinOperationType)
         {
           // The null second argument to ServiceOperation is passed the same way by both overloads.
-          return StockViewerManager.StockViewerService().ServiceOperation<StockViewerSchema>((Func<IStockViewerService, StockViewerSchema>) (o => o.GetList(LocationList, BinList, ProductID, HighAge, LowAge, GradeCodeID, ReasonCodeID, VendorID, InventoryType, FieldsList, ShowAll, SelectMode, ShowAddSerial, ShowLinkedInformation, AdditionalRecords, VendorList, TrimRows, BinOperationType)), (string) null);
+          return StockViewerManager.StockViewerService().ServiceOperation<StockViewerSchema>(o => o.GetList(LocationList, BinList, ProductID, HighAge, LowAge, GradeCodeID, ReasonCodeID, VendorID, InventoryType, FieldsList, ShowAll, SelectMode, ShowAddSerial, ShowLinkedInformation, AdditionalRecords, VendorList, TrimRows, BinOperationType), (string) null);
         }
     }
 
