@@ -169,7 +169,7 @@ namespace ValnoLia.Client.BillPayment.Metro
 					sslWebClient.Headers[HttpRequestHeader.Authorization] = "Basic " + _authorizationdetails.Header;
 					// Sets a process-wide callback, so every later HTTPS request in the process
 					// accepts only certificates with no policy errors.
-					ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)((object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None);
+					ServicePointManager.ServerCertificateValidationCallback = (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None;
 					string address = _authorizationdetails.PortalUrl + "/user";
 					sslWebClient.DownloadData(address);
 					// Only these two named cookies are kept; other response cookies are dropped.
