@@ -90,7 +90,7 @@ namespace ValnoLia.Client.Modules.BillPayment.QTool.Models
             }
             Id = x.ID;
             Cost = x.ProductCost;
-            CategoryId = (int)x.CategoryCode;
+            CategoryId = x.CategoryCode;
             IsCellPhone = x.SystemCategory == (int)C.SystemCategory.CellPhone;
             RetailPrice = x.RetailSalePrice;
             ExtPrice = 0M;
