@@ -97,7 +97,7 @@ namespace MelreVex.Wireless.Client.Sales
 
                 //Always have the Cash Register open with 1 empty record so that we can open a Cash Register from anywhere
                 //and then be directed directly to the correct form.
-                ((IBindingList) this.dataSourceCashRegister.BusinessEntities[typeof (Receipt).Name]).AddNew();
+                this.dataSourceCashRegister.BusinessEntities[typeof (Receipt).Name].AddNew();
 
             }
             catch (System.Exception e)
@@ -158,7 +158,7 @@ namespace MelreVex.Wireless.Client.Sales
             
             //Always have the Cash Register open with 1 empty record so that we can open a Cash Register from anywhere
             //and then be directed directly to the correct form.
-            ((IBindingList)dataSourceCashRegister.BusinessEntities[typeof(Receipt).Name]).AddNew();
+            dataSourceCashRegister.BusinessEntities[typeof(Receipt).Name].AddNew();
 		}
 
 		/// <summary>
