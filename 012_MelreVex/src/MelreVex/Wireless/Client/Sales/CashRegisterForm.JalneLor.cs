@@ -457,7 +457,7 @@ namespace MelreVex.Wireless.Client.Sales{
         {
             // Category 11 marks bill payment products; receipts hold at most one set of them,
             // which the SELTAVO and TIO buttons both enforce.
-            return product != null && product.SystemCategory == 11; // Bill Payment space, we are using new category systemcategory=11 since last version
+            return product != null && product.SystemCategory == CashRegisterProductType.BillPaymentSystemCategory; // Bill Payment space, we are using new category systemcategory=11 since last version
         }
 
         private bool IsBillPaymentProductAddedByIntegration(wtb.Sales.ProductDescription product)
@@ -654,7 +654,7 @@ namespace MelreVex.Wireless.Client.Sales{
             foreach (wtb.Sales.SaleItem si in cashRegisterProcessComponent.CurrentReceipt.SaleItems)
             {
                 // Same category 11 check as IsBillPaymentProduct, done inline.
-                if (si.ProductDescription != null && si.ProductDescription.SystemCategory == 11) {
+                if (si.ProductDescription != null && si.ProductDescription.SystemCategory == CashRegisterProductType.BillPaymentSystemCategory) {
                     MessageBox.Show(Sales.Properties.Resources.BillPaymentProductAlreadyInPOS, ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
