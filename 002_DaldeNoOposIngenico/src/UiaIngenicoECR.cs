@@ -450,7 +450,7 @@ namespace DaldeNo.Opos.Ingenico
             if (CurrentPaymentType == PaymentType.Debit)
             {
                 int iRes = IngenicoPa.BeginEftTransaction(1, 1033, GetAccNum(IngenicoPa.Msr.Track2Data), "DUKPT", 5);
-                if (iRes != 0 || !IngenicoPa.EnablePinEntry())
+                if (iRes != IngenicoPa.EReady || !IngenicoPa.EnablePinEntry())
                 {
                     Clear();
                     Logger.WriteToEventLog("(uiaEcr26) BeginEftTransaction - status = " + iRes);
@@ -555,7 +555,7 @@ namespace DaldeNo.Opos.Ingenico
                 SigCapReSubscribe();
                 SignCapturer.SetRatio(sigwidth, sigheight, scaleratio);
                 int res = IngenicoPa.BeginCapture();
-                if (res != 0)
+                if (res != IngenicoPa.EReady)
                 {
                     Logger.WriteToEventLog("(uiaEcr16) SignatureRequest Error " + res);
                 }
