@@ -966,7 +966,7 @@ namespace ValnoLia.Client.CRM.TemplateEditor
 
             string html = string.Empty;
 
-#region Some shit
+#region The markup of each insert key
             switch (key)
             {
                 // The form markup has no generated id, so inserting it does not advance
