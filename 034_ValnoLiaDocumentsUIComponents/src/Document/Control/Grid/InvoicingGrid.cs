@@ -967,14 +967,14 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             {
                 Detail.LastVersionID = Product.VersionID;
                 Detail.ProductID = int.Parse(Product.Code);
-                ((CommodityWirelessDetail)Detail).UPC = Product.UPC;
-                ((CommodityWirelessDetail)Detail).FullDescription = Product.FullName;
-                ((CommodityWirelessDetail)Detail).ShortDescription = Product.ShortName;
+                Detail.UPC = Product.UPC;
+                Detail.FullDescription = Product.FullName;
+                Detail.ShortDescription = Product.ShortName;
                 Detail.Quantity = Quantity;
                 Detail.Cost = Product.Cost;
-                ((CommodityWirelessDetail)Detail).MinPrice = Product.MinPrice;
-                ((CommodityWirelessDetail)Detail).SystemCategory = Product.SystemCategoryID;
-                ((CommodityWirelessDetail)Detail).InventoryType = Product.InventoryTypeID;
+                Detail.MinPrice = Product.MinPrice;
+                Detail.SystemCategory = Product.SystemCategoryID;
+                Detail.InventoryType = Product.InventoryTypeID;
             }
             catch (Exception ex)
             {
@@ -1051,11 +1051,11 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             try
             {
                 InvoicingDetail currentProductdetail = this.Document.Details[thisId];
-                Guid linkId = ((CommodityWirelessDetail)currentProductdetail).LinkRecord;
+                Guid linkId = currentProductdetail.LinkRecord;
 
                 if (!linkId.Equals(Guid.Empty))
                 {
-                    return this.Document.Details[((CommodityWirelessDetail)currentProductdetail).LinkRecord];
+                    return this.Document.Details[currentProductdetail.LinkRecord];
                 }
                 // The current product is linked to some product but not contain any link. We have to locate it.
                 else
@@ -1065,7 +1065,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     // null.
                     foreach (InvoicingDetail itemDetail in this.Document.Details)
                     {
-                        linkId = ((CommodityWirelessDetail)itemDetail).LinkRecord;
+                        linkId = itemDetail.LinkRecord;
                         if (linkId.Equals(thisId))
                         {
                             return this.Document.Details[itemDetail.ID];
@@ -1826,7 +1826,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 // the product is fetched again through a synchronous lookup by code.
                 try
                 {
-                    decimal testTaxValue = (decimal)Product.TaxValue;
+                    decimal testTaxValue = Product.TaxValue;
                 }
                 catch
                 {
@@ -1861,7 +1861,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 
                         BuildDetailByProduct(SIMDetail, LinkedSIM, 0);
 
-                        ((CommodityWirelessDetail)detail).LinkRecord = SIMDetail.ID;
+                        detail.LinkRecord = SIMDetail.ID;
 
                         MakeDetailsLinked(detail, SIMDetail);
 
@@ -1870,14 +1870,14 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 
                         UltraGridRow row = GetRowForCellValue(IdColumnKey, detail.ID, false);
                         UltraGridRow serialLinkRow = GetRowForCellValue(IdColumnKey, serialProduct.ID, row, SerialBandKey);
-                        if (((CommodityWirelessDetail)detail).LinkRecord.CompareTo(Guid.Empty) != 0)
+                        if (detail.LinkRecord.CompareTo(Guid.Empty) != 0)
                         {
-                            Guid linkId = ((CommodityWirelessDetail)detail).LinkRecord;
-                            SerialProduct sprod = ((CommodityWirelessDetail)this.Document.Details[linkId]).SerialList.AddNew();
+                            Guid linkId = detail.LinkRecord;
+                            SerialProduct sprod = this.Document.Details[linkId].SerialList.AddNew();
                             sprod.Serial1 = LinkedSIM.Serial;
                             serialProduct.LinkSerial = sprod.ID;
 
-                            row = GetRowForCellValue(IdColumnKey, ((CommodityWirelessDetail)detail).LinkRecord, false);
+                            row = GetRowForCellValue(IdColumnKey, detail.LinkRecord, false);
                             serialLinkRow = GetRowForCellValue(IdColumnKey, sprod.ID, row, SerialBandKey);
 
                             UpdateDetailFlags(SIMDetail);
@@ -1888,10 +1888,10 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                             // When the looked-up item is itself a SIM, both links are reversed:
                             // the paired detail points to the SIM, and the SIM serial is the one
                             // left unlinked. This keeps the link held on the non-SIM side.
-                            if ((int)SystemCategory.Sim == ((CommodityWirelessDetail)detail).SystemCategory)
+                            if ((int)SystemCategory.Sim == detail.SystemCategory)
                             {
-                                ((CommodityWirelessDetail)SIMDetail).LinkRecord = detail.ID;
-                                ((CommodityWirelessDetail)detail).LinkRecord = Guid.Empty;
+                                SIMDetail.LinkRecord = detail.ID;
+                                detail.LinkRecord = Guid.Empty;
 
                                 sprod.LinkSerial = serialProduct.ID;
                                 serialProduct.LinkSerial = Guid.Empty;
