@@ -834,9 +834,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 
             // Editing is possible only while the document is OnPick, PartiallyPicked or
             // ReadyForShipment.
-            bool IsAllowedEdit = (int)this.Document.DocumentStatusID == (int)ValnoLia.Documents.WirelessDocumentStatus.OnPick ||
-                                 (int)this.Document.DocumentStatusID == (int)ValnoLia.Documents.WirelessDocumentStatus.PartiallyPicked ||
-                                 (int)this.Document.DocumentStatusID == (int)ValnoLia.Documents.WirelessDocumentStatus.ReadyForShipment;
+            bool IsAllowedEdit = this.Document.DocumentStatusID == (int)ValnoLia.Documents.WirelessDocumentStatus.OnPick ||
+                                 this.Document.DocumentStatusID == (int)ValnoLia.Documents.WirelessDocumentStatus.PartiallyPicked ||
+                                 this.Document.DocumentStatusID == (int)ValnoLia.Documents.WirelessDocumentStatus.ReadyForShipment;
             bool IsAllowRemoveLookupFix = IsAllowDelete;
 
             if (!IsAllowedEdit)
@@ -995,13 +995,13 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
         {
             if (WorkspaceCore.GetConfigurationParameterBool("Documents.FullDescription"))
             {
-                ((AppearanceBase)ProductRow.Cells["FullDescription"].Appearance).Image = ImageHelper.GetImage16("LinkProductSign").ToBitmap();
-                ((AppearanceBase)SIMRow.Cells["FullDescription"].Appearance).Image = ImageHelper.GetImage16("LinkProductSign").ToBitmap();
+                ProductRow.Cells["FullDescription"].Appearance.Image = ImageHelper.GetImage16("LinkProductSign").ToBitmap();
+                SIMRow.Cells["FullDescription"].Appearance.Image = ImageHelper.GetImage16("LinkProductSign").ToBitmap();
             }
             else
             {
-                ((AppearanceBase)ProductRow.Cells["ShortDescription"].Appearance).Image = ImageHelper.GetImage16("LinkProductSign").ToBitmap();
-                ((AppearanceBase)SIMRow.Cells["ShortDescription"].Appearance).Image = ImageHelper.GetImage16("LinkProductSign").ToBitmap();
+                ProductRow.Cells["ShortDescription"].Appearance.Image = ImageHelper.GetImage16("LinkProductSign").ToBitmap();
+                SIMRow.Cells["ShortDescription"].Appearance.Image = ImageHelper.GetImage16("LinkProductSign").ToBitmap();
             }
             ProductRow.RowSpacingAfter = 0;
         }
@@ -1133,11 +1133,11 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 
                 Guid linkRecordID = thisDetail.LinkRecord;
                 if (!linkRecordID.Equals(Guid.Empty))
-                    return this.Document.Details[((CommodityWirelessDetail)(thisDetail)).LinkRecord];
+                    return this.Document.Details[thisDetail.LinkRecord];
 
                 foreach (ReturnWirelessDetail detail in this.Document.Details)
                 {
-                    linkRecordID = ((CommodityWirelessDetail)(detail)).LinkRecord;
+                    linkRecordID = detail.LinkRecord;
                     if (linkRecordID.Equals(detailID))
                         return this.Document.Details[detail.ID];
                 }
@@ -1169,7 +1169,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             if (!linkDetailId.Equals(Guid.Empty))
             {
                 ReturnWirelessDetail rowProduct = this.Document.Details[rowProductId];
-                UltraGridRow rowProductLinkDetailRecord = this.GetRowForCellValue("ID", ((CommodityWirelessDetail)(rowProduct)).LinkRecord, false);
+                UltraGridRow rowProductLinkDetailRecord = this.GetRowForCellValue("ID", rowProduct.LinkRecord, false);
                 if (rowProductLinkDetailRecord == null)
                     return null;
                 return this.GetRowForCellValue("ID", linkDetailId, rowProductLinkDetailRecord, SerialBandKey);
@@ -1179,7 +1179,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             if (rowLinkedProductRow != null)
             {
                 Guid linkedProductRowId = (Guid)rowLinkedProductRow.Cells["ID"].Value;
-                foreach (SerialProduct sn in ((CommodityWirelessDetail)(this.Document.Details[linkedProductRowId])).SerialList)
+                foreach (SerialProduct sn in this.Document.Details[linkedProductRowId].SerialList)
                 {
                     if (sn.LinkSerial.Equals(detailId))
                         return this.GetRowForCellValue("ID", sn.ID, rowLinkedProductRow, SerialBandKey);
@@ -1240,7 +1240,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
         protected int GetRestForProduct(ReturnWirelessDetail detail)
         {
             DataTable lookUp = ProductLookUpManager.ProductSerialLookUp(detail.ProductID.ToString(),
-                    WorkspaceCore.GetConfigurationParameterBool("Documents.AllowShipToAnotherVendor") ? "-1" : (Document as ReturnDocument).ReceiverID.ToString(),
+                    WorkspaceCore.GetConfigurationParameterBool("Documents.AllowShipToAnotherVendor") ? "-1" : Document.ReceiverID.ToString(),
                     this.Document.SenderID, Document.DocumentTypeID).Product;
 
             ProductCatalogResponse.ProductRow[] productCatalog = lookUp.Select(String.Format("Code = '{0}'", detail.ProductID)) as ProductCatalogResponse.ProductRow[];
@@ -1369,7 +1369,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     string Lookup = e.Cell.Value.ToString().Trim();
                     if (0 < Lookup.Length)
                     {
-                        lookupComponent.LookupProductSerial((WirelessDocument)this.Document, Lookup, WorkspaceCore.GetConfigurationParameterBool("Documents.AllowShipToAnotherVendor") ? -1 : (this.Document as ReturnDocument).ReceiverID, this.Document.SenderID);
+                        lookupComponent.LookupProductSerial(this.Document, Lookup, WorkspaceCore.GetConfigurationParameterBool("Documents.AllowShipToAnotherVendor") ? -1 : this.Document.ReceiverID, this.Document.SenderID);
                     }
                     else if (Lookup.Length == 0)
                     {
@@ -1631,7 +1631,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                         string searchProduct = string.Empty;
                         if (e.Cell.Text != null)
                             searchProduct = e.Cell.Text.ToString();
-                        WirelessDocument document = this.Document as ReturnDocument;
+                        WirelessDocument document = this.Document;
                         this.lookupComponent.ShowProductManager(searchProduct, WorkspaceCore.GetConfigurationParameterBool("Documents.AllowShipToAnotherVendor")
                                                                             ? -1 : document.ReceiverID, -1);
                         break;
@@ -1847,9 +1847,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     return;
                 onceEntered = true;
 
-                if ((int)this.Document.DocumentStatusID == (int)ValnoLia.Documents.WirelessDocumentStatus.OnPick ||
+                if (this.Document.DocumentStatusID == (int)ValnoLia.Documents.WirelessDocumentStatus.OnPick ||
                     (int)ValnoLia.Documents.WirelessDocumentStatus.PartiallyPicked == this.Document.DocumentStatusID ||
-                    (int)this.Document.DocumentStatusID == (int)ValnoLia.Documents.WirelessDocumentStatus.ReadyForShipment)
+                    this.Document.DocumentStatusID == (int)ValnoLia.Documents.WirelessDocumentStatus.ReadyForShipment)
                 {
                     if (this.ActiveCell == null)
                     {
@@ -2089,7 +2089,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     if (!Product.IsSenderVendorCodeNull())
                     {
                         DictionarySource.LookupDictionaryObject("Vendors", Product.SenderVendorCode, false);
-                        if ((Document as ReturnDocument).ReceiverCode != Product.SenderVendorCode)
+                        if (Document.ReceiverCode != Product.SenderVendorCode)
                             MessageBox.Show(this, ResManager.GetString(ResourceMessage.WrongSenderVendor), ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption,
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
@@ -2123,7 +2123,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 // different vendor is refused. A vendor code of 0 is accepted.
                 if (!Product.IsSenderVendorCodeNull() && !(bool)Config.GetConfigurationParameter("Documents.AllowShipToAnotherVendor") &&
                     (Product.SenderVendorCode != 0) &&
-                    (Document as ReturnDocument).ReceiverCode != Convert.ToInt32(Product.SenderVendorCode))
+                    Document.ReceiverCode != Convert.ToInt32(Product.SenderVendorCode))
                 {
                     MessageBox.Show(this, ResManager.GetString(ResourceMessage.WrongSenderVendor), ValnoLia.Documents.UI.WorkspaceCore.MessageBoxCaption,
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -2151,7 +2151,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 if (!isneedadd || !ScanEveryProduct)
                     BuildRowByProduct(activerow, Product, i);
                 Guid id = (Guid)activerow.Cells["ID"].Value;
-                ReturnWirelessDetail detproduct = (this.Document as ReturnDocument).Details[id];
+                ReturnWirelessDetail detproduct = this.Document.Details[id];
                 // One-at-a-time scanning of a serialized product adds one unit and returns to the
                 // entry row. lookupCell tells OnKeyDown to go back to Lookup on the next Tab or
                 // Enter.
@@ -2299,7 +2299,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
         {
             try
             {
-                ReturnDocument doc = this.Document as ReturnDocument;
+                ReturnDocument doc = this.Document;
                 ReturnWirelessDetail det = doc.Details[e.NewIndex];
                 UltraGridRow row = this.Rows[e.NewIndex];
                 if (ListChangedType.ItemAdded == e.ListChangedType)
@@ -2312,7 +2312,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             { }
             finally
             {
-                ((BindingList<ReturnWirelessDetail>)(this.Document.Details)).RaiseListChangedEvents = true;
+                this.Document.Details.RaiseListChangedEvents = true;
             }
         }
 
