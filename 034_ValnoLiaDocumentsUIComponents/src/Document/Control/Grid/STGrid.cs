@@ -163,7 +163,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     return;
                 
                 base.DocumentStatusID = value;
-                if (value == (int)WirelessDocument.Closed)
+                if (value == WirelessDocument.Closed)
                 {
                     //Remove empty newly added row.
                     if (Selected.Rows.Count > 0)
@@ -204,7 +204,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                         
                     // Receiving documents block new rows when closed, when cancelled, or when
                     // StoreTransfer.ReceiveNotTransfering is Disallow.
-                    if (Document.DocumentStatusID == (int)WirelessDocument.Closed || Document.DocumentStatusID == (int)WirelessDocument.Cancelled
+                    if (Document.DocumentStatusID == WirelessDocument.Closed || Document.DocumentStatusID == WirelessDocument.Cancelled
                         ||WorkspaceCore.GetConfigurationParameter("StoreTransfer.ReceiveNotTransfering").ToString() == "Disallow")
                     {
                         if (Document.DocumentTypeID == (int)DocumentTypes.STReceiving)
@@ -370,7 +370,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 SetColumnVisible("MinPrice", false);
                 SetColumnVisible("ExtendedCost", false);
                 SetColumnVisible("IsEOL", false);
-				if (this.Document.IsNew || this.Document.DocumentStatusID == (int)WirelessDocument.Open)
+				if (this.Document.IsNew || this.Document.DocumentStatusID == WirelessDocument.Open)
 				{
 					SetColumnVisible("ItemStatusID",false);
 				}
@@ -441,7 +441,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 {
                     case DocumentTypes.STRequest:
                         SetColumnVisible("BackQuantity", 
-                            !Document.IsNew && !(Document.DocumentStatusID==(int)WirelessDocument.Open));
+                            !Document.IsNew && !(Document.DocumentStatusID==WirelessDocument.Open));
                         SetColumnCaption("BackQuantity", approving ? "Approved Qty" : "Shipped Qty");
                         SetColumnVisiblePosition(GetColumnByKey("BackQuantity"), 10);
                         break;
@@ -737,9 +737,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     return false;
                 // Rows can be deleted only while the document is Open, awaiting approval or
                 // awaiting shipping.
-                if ((Document.DocumentStatusID == (int)WirelessDocument.Open)
-                    || (Document.DocumentStatusID == (int)WirelessDocument.AwaitingForApproval)
-                    || (Document.DocumentStatusID == (int)WirelessDocument.AwaitingForShipping))
+                if ((Document.DocumentStatusID == WirelessDocument.Open)
+                    || (Document.DocumentStatusID == WirelessDocument.AwaitingForApproval)
+                    || (Document.DocumentStatusID == WirelessDocument.AwaitingForShipping))
                 {
                     if (Row.Band.Index == 0)
                     {
@@ -823,7 +823,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                     case DialogResult.Yes:
                                         Guid LinkedSimRowID = (Guid)linkedSIMRow.Cells["ID"].Value;
                                         
-                                        STDetail detail = (STDetail)Document.Details[LinkedSimRowID];
+                                        STDetail detail = Document.Details[LinkedSimRowID];
                                         if (detail != null)
                                         {
                                             detail.LinkRecord = Guid.Empty;
@@ -856,7 +856,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                     case DialogResult.Yes:
                                         Guid LinkedSimRowID = (Guid)linkedSIMRow.Cells["ID"].Value;
 
-                                        STDetail deleteDetail = (STDetail)Document.Details[LinkedSimRowID];
+                                        STDetail deleteDetail = Document.Details[LinkedSimRowID];
                                         if (deleteDetail != null)
                                         {
                                             deleteDetail.LinkRecord = Guid.Empty;
@@ -909,7 +909,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                     }
                                     Guid linkedRowId = (Guid)linkedSIMRow.ParentRow.Cells["ID"].Value;
 
-                                        STDetail detail = (STDetail)Document.Details[linkedRowId];
+                                        STDetail detail = Document.Details[linkedRowId];
                                     if (detail != null)
                                     {
                                         detail.SerialList[(Guid)linkedSIMRow.Cells["ID"].Value].LinkSerial =
@@ -924,7 +924,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                             case DialogResult.No:
                                 {
                                     var parentID = (Guid)linkedSIMRow.ParentRow.Cells["ID"].Value;
-                                    STDetail parentDetail = (STDetail)Document.Details[parentID];
+                                    STDetail parentDetail = Document.Details[parentID];
                                     SetProductQuantity(parentDetail, 
                                         parentDetail.Quantity - 1);
                                     UltraGridRow ParenProductRow = null;
@@ -945,7 +945,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                     }
                     //decrease own product quantity                    
                         var ownParentID = (Guid)Row.ParentRow.Cells["ID"].Value;
-                        STDetail ownParentDetail = (STDetail) Document.Details[ownParentID];
+                        STDetail ownParentDetail = Document.Details[ownParentID];
                     SetProductQuantity(ownParentDetail, 
                         ownParentDetail.Quantity - 1);
 
@@ -964,7 +964,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                         if (!linkedProductDeleted && linkedProductRow != null)
                         {
                             var linkedParentId = (Guid)linkedProductRow.Cells["ID"].Value;
-                            STDetail linkedParentDetail = (STDetail)Document.Details[linkedParentId];
+                            STDetail linkedParentDetail = Document.Details[linkedParentId];
                             if (linkedParentDetail != null)
                             {
                                 linkedParentDetail.LinkRecord = Guid.Empty;
@@ -1085,9 +1085,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             // in light yellow.
             bool isNewRow = (int)Row.Cells["ItemStatusID"].Value == (int)ProductStatusType.Open 
                 || (int)Row.Cells["ItemStatusID"].Value == (int)ProductStatusType.ClosingInProgress;
-            bool allowOperation = Document.DocumentStatusID == (int)WirelessDocument.Open
-                || Document.DocumentStatusID == (int)WirelessDocument.AwaitingForApproval
-                || Document.DocumentStatusID == (int)WirelessDocument.AwaitingForShipping;
+            bool allowOperation = Document.DocumentStatusID == WirelessDocument.Open
+                || Document.DocumentStatusID == WirelessDocument.AwaitingForApproval
+                || Document.DocumentStatusID == WirelessDocument.AwaitingForShipping;
             bool allowLookupDelete = allowDelete;
             bool allowChangeStatus = false;
 
@@ -1195,9 +1195,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             if (ID.Equals(Guid.Empty))
                 return;
             // Linked rows are marked only when the target row is present in the grid.
-            if (!((CommodityWirelessDetail)Document.Details[ID]).LinkRecord.Equals(Guid.Empty))
+            if (!Document.Details[ID].LinkRecord.Equals(Guid.Empty))
             {
-                UltraGridRow LinkRow = GetRowForCellValue("ID", ((CommodityWirelessDetail)Document.Details[ID]).LinkRecord, false);
+                UltraGridRow LinkRow = GetRowForCellValue("ID", Document.Details[ID].LinkRecord, false);
 
                 if (LinkRow != null)
                     MakeRowsLinked(Row, LinkRow);
@@ -1765,7 +1765,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                                     Guid LinkRecord = Detail.LinkRecord;
                                     if (Detail.LinkRecord.CompareTo(Guid.Empty) != 0)
                                     {
-                                        SerialProduct ChildSerialObject = ((STDetail)Document.Details[LinkRecord]).SerialList.AddNew();
+                                        SerialProduct ChildSerialObject = Document.Details[LinkRecord].SerialList.AddNew();
                                         ChildSerialObject.Serial1 = LinkedSIM.Serial;
                                         SerialObject.LinkSerial = ChildSerialObject.ID;
 
@@ -2458,7 +2458,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
             if (LinkedProductRow != null)
             {
                 Guid ProductRowID = (Guid)LinkedProductRow.Cells["ID"].Value;
-                foreach (var SerialDetail in ((CommodityWirelessDetail)Document.Details[ProductRowID]).SerialList)
+                foreach (var SerialDetail in Document.Details[ProductRowID].SerialList)
                 {
                     if (SerialDetail.LinkSerial.Equals(ID))
                     {
@@ -2934,9 +2934,9 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 					return;
 
 				onceEntered = true;
-				if ((Document.DocumentStatusID == (int)WirelessDocument.Open)
-                    || (Document.DocumentStatusID == (int)WirelessDocument.AwaitingForApproval)
-                    || (Document.DocumentStatusID == (int)WirelessDocument.AwaitingForShipping))
+				if ((Document.DocumentStatusID == WirelessDocument.Open)
+                    || (Document.DocumentStatusID == WirelessDocument.AwaitingForApproval)
+                    || (Document.DocumentStatusID == WirelessDocument.AwaitingForShipping))
 				{
 					if (ActiveCell == null)
 					{
