@@ -329,9 +329,9 @@ namespace ValnoLia.Documents.UI.Components.Document
         {
             for (int i = 0; i < control.Controls.Count; i++)
             {
-                if ((control.Controls[i] as System.Windows.Forms.Control) is DocumentControlBase)
+                if (control.Controls[i] is DocumentControlBase)
                 {
-                    ((control.Controls[i] as System.Windows.Forms.Control) as DocumentControlBase).ReadOnly = readOnly;
+                    (control.Controls[i] as DocumentControlBase).ReadOnly = readOnly;
                 }
 
                 if (control.Controls[i].Controls.Count > 0)
@@ -368,8 +368,8 @@ namespace ValnoLia.Documents.UI.Components.Document
         {
             for (int i = 0; i < parent.Controls.Count; i++)
             {
-                if ((parent.Controls[i] as System.Windows.Forms.Control) is MainToolbarControl)
-                    return (parent.Controls[i] as System.Windows.Forms.Control) as MainToolbarControl;
+                if (parent.Controls[i] is MainToolbarControl)
+                    return parent.Controls[i] as MainToolbarControl;
                 if (0 < parent.Controls.Count)
                 {
                     MainToolbarControl _control = GetMainToolbarControls(parent.Controls[i]);
@@ -595,7 +595,7 @@ namespace ValnoLia.Documents.UI.Components.Document
             PropertyInfo pi = control.GetType().GetProperty(property,
                 BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
 
-            if (pi != (PropertyInfo)null)
+            if (pi != null)
                 return pi.GetValue(control, null).ToString().Trim();
             return string.Empty;
         }

@@ -132,7 +132,7 @@ namespace ValnoLia.Documents.UI.Components.DocFinder.Forms
             prgsExport.Minimum = 0;
             prgsExport.Step = 1;
             // One step per row, so the bar is full once OnExport has fired for every row.
-            prgsExport.Maximum = (_response.CommonDocument as CommonDocumentSchema.CommonDocumentDataTable).Rows.Count;
+            prgsExport.Maximum = _response.CommonDocument.Rows.Count;
             prgsExport.Visible = true;
             Height = 176 + 30;
 

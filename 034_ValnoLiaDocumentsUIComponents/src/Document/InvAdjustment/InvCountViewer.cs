@@ -1319,7 +1319,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                     var RowId = (Guid)newRow.Cells["ID"].Value;
                     if (String.IsNullOrWhiteSpace(Product.Serial))
                     {
-                        detail = (InvAdjustmentDetail)Document.Details[RowId];
+                        detail = Document.Details[RowId];
                     }
                     else
                     {
@@ -1329,7 +1329,7 @@ namespace ValnoLia.Documents.UI.Components.Document.InvAdjustment
                         // Otherwise it goes onto the new row's detail.
                         if (detail == null)
                         {
-                            detail = (InvAdjustmentDetail) Document.Details[RowId];    
+                            detail = Document.Details[RowId];    
                         }
                         else if (newRow != oldRow)
                         {

@@ -335,7 +335,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
 		/// </summary>
 		private void searchPage_Selected(object sender, ObjectSelectedEventArgs e)
 		{
-			Customer customer = (Customer)((object[])e.SelectedObjects)[0];
+			Customer customer = (Customer)e.SelectedObjects[0];
 			// CUSTOMER_ID is passed as the field name directly, since the search combo has no
 			// entry for it.
 			this.SearchDate("CUSTOMER_ID", customer.CustomerID.ToString());
@@ -351,7 +351,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Invoicing
 		/// </summary>
 		private void searchPage_SelectedUpdate(object sender, ObjectSelectedEventArgs e)
 		{
-			Customer customer = (Customer)((object[])e.SelectedObjects)[0];
+			Customer customer = (Customer)e.SelectedObjects[0];
 			if (dgCustomers.Selected.Rows.Count == 0 || (int)dgCustomers.Selected.Rows[0].Cells["CustomerId"].Value != customer.CustomerID)
 				return;
 			UltraGridRow row = dgCustomers.Selected.Rows[0];

@@ -133,19 +133,19 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
             base.FillReport();
             // The handler is added again on every call to FillReport.
             repViwer.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
-            SetMainParam("DateFrom", this.DateFrom as object);
-            SetMainParam("DateTill", this.DateTill as object);
+            SetMainParam("DateFrom", this.DateFrom);
+            SetMainParam("DateTill", this.DateTill);
             // The report gets a null StoresList. The chosen stores go to the server only, through
             // the request below.
             base.SetMainParam("StoresList", (string)null);
             // The enum value of GroupBy is the same number as its drop-down index (NoGrouping = 0
             // ... StoreAndRegister = 3).
             SetMainParam("GroupBy", this.GroupBy.GetHashCode());
-            SetMainDataSource("spOLRCashRegisterXReport_Pays", this.dataset.spOLRCashRegisterXReport_Pays as DataTable);
-            SetMainDataSource("spOLRCashRegisterXReport_Discounts", this.dataset.spOLRCashRegisterXReport_Discounts as DataTable);
-            SetMainDataSource("spOLRCashRegisterXReport_Coupons", this.dataset.spOLRCashRegisterXReport_Coupons as DataTable);
-            SetMainDataSource("spOLRCashRegisterXReport_Deposits", this.dataset.spOLRCashRegisterXReport_Deposits as DataTable);
-            SetMainDataSource("spOLRCashRegisterXReport_Sales", this.dataset.spOLRCashRegisterXReport_Sales as DataTable);
+            SetMainDataSource("spOLRCashRegisterXReport_Pays", this.dataset.spOLRCashRegisterXReport_Pays);
+            SetMainDataSource("spOLRCashRegisterXReport_Discounts", this.dataset.spOLRCashRegisterXReport_Discounts);
+            SetMainDataSource("spOLRCashRegisterXReport_Coupons", this.dataset.spOLRCashRegisterXReport_Coupons);
+            SetMainDataSource("spOLRCashRegisterXReport_Deposits", this.dataset.spOLRCashRegisterXReport_Deposits);
+            SetMainDataSource("spOLRCashRegisterXReport_Sales", this.dataset.spOLRCashRegisterXReport_Sales);
             var requestMessage = new wscommon.RequestMessage("sp_execute", "spOLRCashRegisterX_Report");
             // The stores are sent with a comma at each end and between items: { 3, 7 } gives
             // ",3,7,". An empty list gives ",". StoresList must not be null, or this loop throws.

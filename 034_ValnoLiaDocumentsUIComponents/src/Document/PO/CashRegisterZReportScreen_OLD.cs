@@ -190,7 +190,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO {
                     message.addParameter("pDateTo", m_date.Date.ToUniversalTime().AddDays(1).AddSeconds(-1).ToString(System.Globalization.DateTimeFormatInfo.InvariantInfo));
                 } else {
                     if (!ScreenFunctionPermissionManager.isSelectedOptionAllStore(cbxStore)) {
-                        message.addParameter("StoresIdList", (long)cbxStore.SelectedKey);
+                        message.addParameter("StoresIdList", cbxStore.SelectedKey);
                     } else {
                         // All stores are sent as the comma-separated list of allowed IDs.
                         message.addParameter("StoresIdList", applicationClient.MyPermissionManager.GetAllowedStoresForItemCSV(Signature, false));

@@ -837,7 +837,7 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
             this.editorControlTitle.Enabled = false;
             this.editorControlNotes.Enabled = false;
 
-            ((UltraGridBase)this.detailsGridControl.GridControl)
+            this.detailsGridControl.GridControl
                 .DisplayLayout.Bands[0]
                 .Columns["Cost"]
                 .CellActivation = Activation.NoEdit;

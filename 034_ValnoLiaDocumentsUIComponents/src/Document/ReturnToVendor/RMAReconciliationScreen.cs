@@ -83,7 +83,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
             InitializeComponent();
 
             dataset = new WW.Common.Data.WirelessDataSet();
-            ((System.Data.DataSet)dataset).EnforceConstraints = false;
+            dataset.EnforceConstraints = false;
 
             FormBase.SetToolbarStyle(toolbarsManager);
             ImageHelper.ReconcileToolbarImage(toolbarsManager);

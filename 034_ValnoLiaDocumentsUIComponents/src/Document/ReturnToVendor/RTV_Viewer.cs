@@ -1361,7 +1361,7 @@ namespace ValnoLia.Documents.UI.Components.Document.ReturnToVendor
 
                         // Ship All needs access rights, a non-express document that is not posted,
                         // and the grid's own flag.
-                        return !this.IsExpressShipping && (int) DocumentStatuses.Posted != this.DocumentStatusID && ((this.detailsGridControl.GridControl) as RTVGrid).IsShipAllEnabled;
+                        return !this.IsExpressShipping && DocumentStatuses.Posted != this.DocumentStatusID && ((this.detailsGridControl.GridControl) as RTVGrid).IsShipAllEnabled;
                     case RmaLabel:
                         return true;
                 }

@@ -826,7 +826,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Sale {
 			{
 				return;
 			}
-			foreach (UltraGridRow gridRow in ((UltraGridBase) gridProducts).Rows) {
+			foreach (UltraGridRow gridRow in gridProducts.Rows) {
 				// Hidden Selected cells belong to non-returnable rows and are never changed by
 				// select-all.
 				if (gridRow.Cells["Selected"].Hidden == false) {

@@ -479,7 +479,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            Keys keyCode = (Keys)e.KeyCode;
+            Keys keyCode = e.KeyCode;
             if (keyCode == Keys.Tab || keyCode == Keys.Enter)
             {
                 try

@@ -1701,7 +1701,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 {
                     // A serial already present on this document for the same product version is
                     // refused, and the row just built is removed.
-                    if (this.InOrder((Product.Serial).Trim(), (int)Product.VersionID))
+                    if (this.InOrder((Product.Serial).Trim(), Product.VersionID))
                     {
                         MessageBox.Show(ResManager.GetString(ResourceMessage.wmsg_SerialNumberInOrder), WorkspaceCore.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         if (Row != null && ExistingRow == null)

@@ -68,7 +68,7 @@ namespace ValnoLia.Documents.UI.Components.Document.Control.Grid
                 int key = (int)row.Cells["SystemCategory"].Value;
                 // A category missing from the map throws KeyNotFoundException, which also yields
                 // null.
-                return (Image)_imagesHash[(DictionarySource.SystemCategory)key];
+                return _imagesHash[(DictionarySource.SystemCategory)key];
             }
             catch
             {
