@@ -149,9 +149,9 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
                     // For add or subtract documents, a zero-quantity line is saved, once the
                     // document has left temporary status, only as a delete: a deleted line on a
                     // closed document, or a DeleteElement line on a document that already exists.
-                    if (this.Quantity == 0 && this.WirelessDocument.DocumentStatusID != (int)DocumentStatuses.Temporary)
+                    if (this.Quantity == 0 && this.WirelessDocument.DocumentStatusID != DocumentStatuses.Temporary)
                     {
-                        if (this.OperationType == (int)DetailOperationTypes.Deleted && this.WirelessDocument.DocumentStatusID == (int)DocumentStatuses.Closed)
+                        if (this.OperationType == (int)DetailOperationTypes.Deleted && this.WirelessDocument.DocumentStatusID == DocumentStatuses.Closed)
                             return true;
                         if (this.OperationType != (int)DetailOperationTypes.DeleteElement)
                             return false;
@@ -205,7 +205,7 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
                 type = (int)DetailOperationTypes.Deleted;
             else if (this.IsNew)
                 type = (int)DetailOperationTypes.Insert;
-            else if (!this.IsNew && doc.DocumentStatusID != (int)DocumentStatuses.Temporary && !this.WirelessDocument.IsPosted)
+            else if (!this.IsNew && doc.DocumentStatusID != DocumentStatuses.Temporary && !this.WirelessDocument.IsPosted)
             {
                 if (this.IsDeleted)
                     type = (int)DetailOperationTypes.DeleteElement;
