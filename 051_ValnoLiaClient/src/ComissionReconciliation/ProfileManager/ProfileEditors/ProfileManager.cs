@@ -45,7 +45,7 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager.ProfileEditors
             profileManager.IsShortMode = true;
 
             // подключаем общий функционал
-            ProfileLoader profileLoader = new ProfileLoader((IProfileLoader)profileManager);
+            ProfileLoader profileLoader = new ProfileLoader(profileManager);
             ((IProfileLoader)profileManager).OnGetProfile += profileLoader.OnGetProfile;
             ((IProfileLoader)profileManager).OnGetActiveProfile += profileLoader.OnGetProfileActive;
 
@@ -99,7 +99,7 @@ namespace ValnoLia.Client.ComissionReconciliation.ProfileManager.ProfileEditors
             profileManager.IsShortMode = false;
 
             // подключаем общий функционал
-            ProfileLoader profileLoader = new ProfileLoader((IProfileLoader)profileManager);
+            ProfileLoader profileLoader = new ProfileLoader(profileManager);
             ((IProfileLoader)profileManager).OnGetProfile += profileLoader.OnGetProfile;
             ((IProfileLoader)profileManager).OnGetActiveProfile += profileLoader.OnGetProfileActive;
 
