@@ -45,7 +45,7 @@ namespace ValnoLia.Client.SOS
             requestManagerForm.Show();
             // The form serves as filter, request and updater at once. Each role's events are wired
             // to its own manager below.
-            searchEditor = ((IProductFilter)(requestManagerForm));
+            searchEditor = requestManagerForm;
             filterMgr = new ProductFilterManager(searchEditor);
             searchEditor.OnStartSearch += filterMgr.StartSearch;
 			searchEditor.OnGetVendorListSearch += filterMgr.GetVendorListSearch;

@@ -231,7 +231,7 @@ namespace ValnoLia.Client.SOS
                         row.Cells["MinQty"].Value = inventory.MinQuantity;
                     }
 
-                    row.Cells["CategoryCode"].Value = (int)product.CategoryCode;
+                    row.Cells["CategoryCode"].Value = product.CategoryCode;
                     row.Cells["InventoryType"].Value = product.InventoryType;
                     row.Cells["SystemCategory"].Value = product.SystemCategory;
 

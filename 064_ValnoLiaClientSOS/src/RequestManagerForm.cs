@@ -355,7 +355,7 @@ namespace ValnoLia.Client.SOS
 			warehouses.ValueListItems.Add(-1, string.Empty);
 			foreach (wscommon.UserAccessControl.Location wh in userLocations)
 			{
-				LocationItem locItem = DictionarySource.LookupLocationObject(wh.ID, false) as LocationItem;
+				LocationItem locItem = DictionarySource.LookupLocationObject(wh.ID, false);
 				// Only stores the user may access whose location class has bit 4 set are offered
 				// as warehouses. Lookups that return nothing are skipped.
 				if (locItem != null && (((int)locItem.LocationClassID & 4) != 0))
@@ -603,7 +603,7 @@ namespace ValnoLia.Client.SOS
 				Int32 FromWarehouseId	= (Int32) cell.Row.Cells["OrderForId"].Value;
 				// Vendors are looked up per product and per ordering location, so each row can get
 				// its own list.
-				ProductVendorResultSchema schema	= _getVendorList(new ProductVendorFilter(ProductId, FromWarehouseId)) as ProductVendorResultSchema;
+				ProductVendorResultSchema schema	= _getVendorList(new ProductVendorFilter(ProductId, FromWarehouseId));
 				if (schema != null)
 				{
 					ValueList vendors = new ValueList();
