@@ -64,13 +64,13 @@ namespace ValnoLia.Client.CRM.FilterScreen
 			ShowClearButton(true);
 			WirelessDataSet.LocalizationLabelsRow[]    rows1;
 			// states title
-			rows1 = ((WirelessDataSet.LocalizationLabelsDataTable)(WirelessClient.ApplicationClient.dataset.LocalizationLabels)).Select("[ReferenceCaption] = 'State'") as WirelessDataSet.LocalizationLabelsRow[];
+			rows1 = WirelessClient.ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'State'") as WirelessDataSet.LocalizationLabelsRow[];
 			// Takes the first localization row for 'State'; with no such row, indexing the empty
 			// array throws.
 			labelStates.Text = string.Format("&{0}:", rows1[0].Caption);
 			// zips title
 			WirelessDataSet.LocalizationLabelsRow[]    rows2;
-			rows2 = ((WirelessDataSet.LocalizationLabelsDataTable)(WirelessClient.ApplicationClient.dataset.LocalizationLabels)).Select("[ReferenceCaption] = 'Zip'") as WirelessDataSet.LocalizationLabelsRow[];
+			rows2 = WirelessClient.ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'Zip'") as WirelessDataSet.LocalizationLabelsRow[];
 			labelZips.Text = string.Format("{0} &{1}:", ((WizardFormBase)FindForm()).GetLocalizedString("CommonPage/labelZips/"), rows2[0].Caption);
 		}
 

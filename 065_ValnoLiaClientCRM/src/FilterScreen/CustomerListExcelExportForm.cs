@@ -227,7 +227,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 
             if (column == "SSN")
             {
-                WirelessDataSet.LocalizationLabelsRow[] zipLabels = ((DataTable)(WirelessClient.ApplicationClient.dataset.LocalizationLabels)).Select("[ReferenceCaption] = 'SSN'") as WirelessDataSet.LocalizationLabelsRow[];
+                WirelessDataSet.LocalizationLabelsRow[] zipLabels = WirelessClient.ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'SSN'") as WirelessDataSet.LocalizationLabelsRow[];
 
                 return zipLabels[0].Caption;
             }

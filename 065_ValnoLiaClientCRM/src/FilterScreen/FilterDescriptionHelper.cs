@@ -182,7 +182,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 
             // The zip caption comes from LocalizationLabels and fills {0} in HaveZipsOfWords. A
             // row with ReferenceCaption 'Zip' must exist, or zipLabels[0] throws.
-            WirelessDataSet.LocalizationLabelsRow[] zipLabels = ((DataTable)(WirelessClient.ApplicationClient.dataset.LocalizationLabels)).Select("[ReferenceCaption] = 'Zip'") as WirelessDataSet.LocalizationLabelsRow[];
+            WirelessDataSet.LocalizationLabelsRow[] zipLabels = WirelessClient.ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'Zip'") as WirelessDataSet.LocalizationLabelsRow[];
             FillSelect(String.Format(" — {0}", String.Format(Properties.Resources.HaveZipsOfWords, zipLabels[0].Caption)), ref description, filter.FilterZips);
 
             // Carrier, plan, contract and sales criteria are written only for activated customers

@@ -38,7 +38,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
                 this.panelControls.Controls.CopyTo(oldControls, 0);
                 foreach (var control in oldControls)
                 {
-                    ((Control)(control)).DataBindings.Clear();
+                    control.DataBindings.Clear();
                 }
                 this.panelControls.Controls.Clear();
                 foreach (Control control in oldControls)
@@ -60,7 +60,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
                     if (lastCarrierId != carrierId)
                     {
                         // find carrier in parent table
-                        System.Data.DataRow[] carrier = ((System.Data.DataTable)Document.FilterCarriers).Select($"ID={carrierId}");
+                        System.Data.DataRow[] carrier = Document.FilterCarriers.Select($"ID={carrierId}");
 
                         SeparatorControl separator = new SeparatorControl();
                         separator.Location = new System.Drawing.Point(0, 0);

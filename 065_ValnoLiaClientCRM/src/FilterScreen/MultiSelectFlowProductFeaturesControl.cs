@@ -58,7 +58,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 
                     if (categoryID != currentCategoryID)
                     {
-                        DataRow[] categoryRows = (Document.FilterProductFeatureCategories as DataTable).Select(String.Format("ID={0}", currentCategoryID));
+                        DataRow[] categoryRows = Document.FilterProductFeatureCategories.Select(String.Format("ID={0}", currentCategoryID));
 
                         CheckedSeparatorControl labelSeparator = new CheckedSeparatorControl();
                         labelSeparator.Location = new Point(0, 0);
@@ -208,8 +208,8 @@ namespace ValnoLia.Client.CRM.FilterScreen
                     int categoryID = (int)((sender as Control).Tag as DataRow)["CategoryID"];
                     // True when at least one feature in the category is selected, so the header
                     // stays ticked unless every feature in it is unticked.
-                    isAll = (Document.FilterProductFeatures as DataTable).Select(String.Format("CategoryID={0} AND Selected=true", categoryID)).GetLength(0) > 0;
-                    isEmpty = (Document.FilterProductFeatures as DataTable).Select(String.Format("CategoryID={0} AND Selected=false", categoryID)).GetLength(0) > 0;
+                    isAll = Document.FilterProductFeatures.Select(String.Format("CategoryID={0} AND Selected=true", categoryID)).GetLength(0) > 0;
+                    isEmpty = Document.FilterProductFeatures.Select(String.Format("CategoryID={0} AND Selected=false", categoryID)).GetLength(0) > 0;
 
                     foreach (Control control in panelControls.Controls)
                     {
@@ -250,7 +250,7 @@ namespace ValnoLia.Client.CRM.FilterScreen
 
             // This runs without setting _holdProcessing, so any CheckedChanged raised here may
             // start button_CheckedChanged, which then rewrites the "All" box and this header.
-            foreach (DataRow dataRow in (Document.FilterProductFeatures as DataTable).Rows)
+            foreach (DataRow dataRow in Document.FilterProductFeatures.Rows)
             {
                 if (((int)(sender as CheckedSeparatorControl).Tag).Equals((int)dataRow["CategoryID"]))
                 {
