@@ -515,7 +515,7 @@ namespace NorneMex
 					{
 						if (index	> 0)
 						{
-							digitPos = (int)(len - index);
+							digitPos = len - index;
 
 						}
 						else
@@ -675,7 +675,7 @@ namespace NorneMex
 					{
 						if (index > -1)
 						{
-							digitPos = (int)(len - index);
+							digitPos = len - index;
 						}
 						else
 						{
@@ -729,7 +729,7 @@ namespace NorneMex
 					{
 						if (index	> 0)
 						{
-							digitPos = (int)(len - index);
+							digitPos = len - index;
 						}
 						else
 						{
@@ -783,7 +783,7 @@ namespace NorneMex
 					{
 						if (index > -1)
 						{
-							digitPos = (int)(len - index);
+							digitPos = len - index;
 						}
 						else
 						{
@@ -827,7 +827,7 @@ namespace NorneMex
 					{
 						if (index	> 0)
 						{
-							digitPos = (int)(len - index);
+							digitPos = len - index;
 						}
 						else
 						{
@@ -872,7 +872,7 @@ namespace NorneMex
 					{
 						if (index > -1)
 						{
-							digitPos = (int)(len - index);
+							digitPos = len - index;
 						}
 						else
 						{
@@ -911,7 +911,7 @@ namespace NorneMex
 					{
 						if (index	> 0)
 						{
-							digitPos = (int)(len - index);
+							digitPos = len - index;
 						}
 						else
 						{
@@ -975,7 +975,7 @@ namespace NorneMex
 					{
 						if (index > -1)
 						{
-							digitPos = (int)(len - index);
+							digitPos = len - index;
 						}
 						else
 						{

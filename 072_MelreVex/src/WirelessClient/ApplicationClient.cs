@@ -182,7 +182,7 @@ namespace WirelessClient
                     return (int)(dataset.vw_user_profile.Rows[0]["ID"]);
                 }
                 else
-                    return (int)0;
+                    return 0;
             }
         }
 

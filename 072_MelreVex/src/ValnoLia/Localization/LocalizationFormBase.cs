@@ -160,7 +160,7 @@ namespace ValnoLia.Localization
 				{
 					// With tryParents set, fr-CA falls back to fr and then the neutral resources;
 					// a missing resource set throws and is ignored.
-					at = resManager.GetResourceSet((CultureInfo)c, true, true).GetString(key);
+					at = resManager.GetResourceSet(c, true, true).GetString(key);
 				}
 				catch
 				{

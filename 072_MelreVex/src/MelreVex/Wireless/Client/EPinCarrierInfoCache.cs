@@ -88,14 +88,14 @@ namespace MelreVex.Wireless.Client
 					if(!string.IsNullOrEmpty(dr["Logo"].ToString()))
 					{
 						byte[] ImageByteArray = new byte[]{};
-						ImageByteArray = (byte[])((System.Data.DataRow )(dr))["Logo"];
+						ImageByteArray = (byte[])dr["Logo"];
 						_item.Logo = ImageByteArray;
 						
 						// Get Byte to Load Image
 						System.IO.MemoryStream memStream =  new System.IO.MemoryStream (ImageByteArray, 0, ImageByteArray.Length, false, true);
 						// GetBuffer returns the stream's underlying array (publicly visible was
 						// requested), so its length equals the logo length.
-						_item.Logo = new byte[((byte[])memStream.GetBuffer()).Length];
+						_item.Logo = new byte[memStream.GetBuffer().Length];
                 
 						int read = 0;
 						int offset = 0;
@@ -103,11 +103,11 @@ namespace MelreVex.Wireless.Client
 						// is read as 1024, 1024 and 452 bytes.
 						int lenToCopy = 1024;
 
-						while (read < ((byte[])memStream.GetBuffer()).Length)
+						while (read < memStream.GetBuffer().Length)
 						{
-							if (read + lenToCopy > ((byte[])memStream.GetBuffer()).Length)
+							if (read + lenToCopy > memStream.GetBuffer().Length)
 							{
-								lenToCopy = ((byte[])memStream.GetBuffer()).Length - read;
+								lenToCopy = memStream.GetBuffer().Length - read;
 							}
 
 							read += memStream.Read(_item.Logo, offset, lenToCopy);

@@ -431,17 +431,17 @@ namespace MelreVex.Wireless.Windows.Controls
         private void BorderStyleToWindowStyle(ref int style, ref int exStyle)
         {
             //Strip any existing border flags
-            style = (int)(style & ~WS_BORDER);
-            exStyle = (int)(exStyle & ~WS_EX_CLIENTEDGE);
+            style = style & ~WS_BORDER;
+            exStyle = exStyle & ~WS_EX_CLIENTEDGE;
 
             //Apply new border flags
             switch (_BorderStyle)
             {
                 case System.Windows.Forms.BorderStyle.Fixed3D:
-                    exStyle = (int)(exStyle | WS_EX_CLIENTEDGE);
+                    exStyle = exStyle | WS_EX_CLIENTEDGE;
                     break;
                 case System.Windows.Forms.BorderStyle.FixedSingle:
-                    style = (int)(style | WS_BORDER);
+                    style = style | WS_BORDER;
                     break;
             }
         }
