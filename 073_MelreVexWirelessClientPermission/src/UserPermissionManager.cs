@@ -2125,7 +2125,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 			if (null == pne)
 				return;
 
-			if (((PermissionEntity)pne.Permission).Actionable)
+			if (pne.Permission.Actionable)
 				pne.AccessState = state;
 
 			if (InheritState.Allow == state)

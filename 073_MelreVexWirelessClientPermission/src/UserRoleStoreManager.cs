@@ -552,7 +552,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 				message.addParameter("CurrentUserName",ApplicationClient.GetCurrentLoggedUser());
 				message.addParameter("OnlyAvailableLocations",1L);
 				message.addReturnTable("SYS_users");
-				(this as WirelessBaseForm).SendRequest(new onResponseFunctionPointer(OnLoadResponse),message.ToString());
+				this.SendRequest(new onResponseFunctionPointer(OnLoadResponse),message.ToString());
 			}
 			else
 				LoadUserList();
@@ -598,7 +598,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 			_userList.Clear();
 			_cbUserList.Items.Clear();
 			
-			DataView usersView = new DataView((DataTable)ApplicationClient.dataset.SYS_users);
+			DataView usersView = new DataView(ApplicationClient.dataset.SYS_users);
 			// By default only active users are listed. Pass activeOnly=false to include inactive
 			// users.
 			if(_activeEmployOnly)
@@ -645,7 +645,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 					using (var ds = new DataSet())
                     {
 						ds.ReadXml(new System.IO.StringReader(message.Data));
-						((DataTable)ApplicationClient.dataset.SYS_users).Clear();
+						ApplicationClient.dataset.SYS_users.Clear();
 						WW.Common.Data.CDataSetUtils.MergeColumnDataTypeAware(ApplicationClient.dataset, ds);
                     }
 						
