@@ -310,10 +310,10 @@ namespace ValnoLia.Client.DiscountManager
                 if (null != rowView && DataRowState.Unchanged != rowView.Row.RowState)
                 {
 
-                    UltraGridCell cStore = (UltraGridCell)aRow.Cells["StoreID"];
-                    UltraGridCell cEmployee = (UltraGridCell)aRow.Cells["EmployeeID"];
-                    UltraGridCell cProfile = (UltraGridCell)aRow.Cells["profileID"];
-                    UltraGridCell cRestore = (UltraGridCell)aRow.Cells["Restored"];
+                    UltraGridCell cStore = aRow.Cells["StoreID"];
+                    UltraGridCell cEmployee = aRow.Cells["EmployeeID"];
+                    UltraGridCell cProfile = aRow.Cells["profileID"];
+                    UltraGridCell cRestore = aRow.Cells["Restored"];
 
                     AssignmentModifySchema.AssignmentModifyRow assig = update_.AssignmentModify.NewAssignmentModifyRow();
                     // These casts expect each cell to hold a boxed int. Any other content throws

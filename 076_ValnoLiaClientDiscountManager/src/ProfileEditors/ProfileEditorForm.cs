@@ -1441,7 +1441,7 @@ namespace ValnoLia.Client.DiscountManager.ProfileEditors
             // fill Profile
             update_.Profile.AddProfileRow(
                 _profile.ID, txtCode.Text.Trim(),
-                txtProfileName.Text.Trim(), (bool)chkActive.Checked
+                txtProfileName.Text.Trim(), chkActive.Checked
                 );
 
 
