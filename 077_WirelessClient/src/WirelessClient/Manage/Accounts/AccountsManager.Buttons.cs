@@ -164,8 +164,8 @@ namespace WirelessClient.Manage.Accounts
 
       try
       {
-        UltraGridRow drActivationSelected = (UltraGridRow)dgActivations.Selected.Rows[0];
-        UltraGridRow drCustomerSelected = (UltraGridRow)dgAccounts.Selected.Rows[0];
+        UltraGridRow drActivationSelected = dgActivations.Selected.Rows[0];
+        UltraGridRow drCustomerSelected = dgAccounts.Selected.Rows[0];
 
         if (applicationClient.MyPermissionManager.DataByLocationPermission(new wscommon.UserAccessControl.ItemSignature(ITEM_VIEW_ACTIVATIONS), Convert.ToInt32(drActivationSelected.Cells["StoreID"].Value)) == wscommon.UserAccessControl.PermissionManager.ACCESS_LEVEL.None)
         {
@@ -527,7 +527,7 @@ namespace WirelessClient.Manage.Accounts
           // customer is left on screen.
           if (dgAccounts.Rows.Count > 0)
           {
-            UltraGridRow dr = (UltraGridRow)dgAccounts.Rows.GetItem(0);
+            UltraGridRow dr = dgAccounts.Rows.GetItem(0);
             dr.Selected = true;
             dr.Activate();
 
@@ -593,7 +593,7 @@ namespace WirelessClient.Manage.Accounts
         return;
       }
 
-      UltraGridRow drSelected = (UltraGridRow)dgAccounts.Selected.Rows[0];
+      UltraGridRow drSelected = dgAccounts.Selected.Rows[0];
 
       String fName = (drSelected.Cells["FirstName"].Value == null || drSelected.Cells["FirstName"].Value == System.DBNull.Value ? String.Empty : drSelected.Cells["FirstName"].Value.ToString());
       String lName = (drSelected.Cells["LastName"].Value == null || drSelected.Cells["LastName"].Value == System.DBNull.Value ? String.Empty : drSelected.Cells["LastName"].Value.ToString());
@@ -634,7 +634,7 @@ namespace WirelessClient.Manage.Accounts
           // Selection moves off the row before it is deleted: to the previous row, or to row 1
           // when the deleted row is first. When the deleted row is the only one, nothing is
           // selected.
-          UltraGridRow drSelected = drPendingDelete ?? (UltraGridRow)dgAccounts.Selected.Rows[0];
+          UltraGridRow drSelected = drPendingDelete ?? dgAccounts.Selected.Rows[0];
           UltraGridRow drForSelection = null;
 
           // select the next customer on the list
@@ -642,11 +642,11 @@ namespace WirelessClient.Manage.Accounts
           {
             if (drSelected.Index - 1 < 0)
             {
-              drForSelection = (UltraGridRow)dgAccounts.Rows.GetItem(1);
+              drForSelection = dgAccounts.Rows.GetItem(1);
             }
             else
             {
-              drForSelection = (UltraGridRow)dgAccounts.Rows.GetItem(drSelected.Index - 1);
+              drForSelection = dgAccounts.Rows.GetItem(drSelected.Index - 1);
             }
             drForSelection.Selected = true;
             drForSelection.Activate();

@@ -203,7 +203,7 @@ namespace WirelessClient.Manage.Accounts {
                 return;
             }
             try {
-                UltraGridRow selectedRow = (UltraGridRow)dgActivations.Selected.Rows.GetItem(0);
+                UltraGridRow selectedRow = dgActivations.Selected.Rows.GetItem(0);
                 long customerID = Convert.ToInt64(selectedRow.Cells["customerID"].Value);
                 long lineNumber = Convert.ToInt64(selectedRow.Cells["lineNumber"].Value);
                 // The slip screen is loaded by reflection from ValnoLia.Documents.UI, so a missing
@@ -318,7 +318,7 @@ namespace WirelessClient.Manage.Accounts {
                 MessageBox.Show(ResManager.GetString(ResourceMessage.EmptyDataTable), ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            long n = Convert.ToInt64(((UltraGridRow)dgSales.Selected.Rows.GetItem(0)).Cells["SalesReceiptID"].Value);
+            long n = Convert.ToInt64(dgSales.Selected.Rows.GetItem(0).Cells["SalesReceiptID"].Value);
             // Each RETURN_TABLE entry names one result set the stored procedure sends back;
             // OnEndPrintCurrent clears the matching dataset table for each of them, so a table
             // added here should be cleared there too.

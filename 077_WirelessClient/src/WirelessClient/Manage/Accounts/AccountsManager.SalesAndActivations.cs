@@ -54,7 +54,7 @@ namespace WirelessClient.Manage.Accounts
             this.dvAcrivations.RowFilter = "StoreID in (" + allowedStoresForItem + ")";
             // Converting through Int64 places only the digits of the customer ID in the Where
             // text.
-            string str = Convert.ToInt64(((UltraGridRow) this.dgAccounts.Selected.Rows.GetItem(0)).Cells["customerID"].Value).ToString();
+            string str = Convert.ToInt64(this.dgAccounts.Selected.Rows.GetItem(0).Cells["customerID"].Value).ToString();
             SelectMessage selectMessage = new SelectMessage("vw_account_activations");
             selectMessage.Where = " customerID=" + str + " AND StoreID in (" + allowedStoresForItem + ")";
             if (this.SendRequest(new WirelessBaseForm.onResponseFunctionPointer(this.onGetActivationsResponse), selectMessage.ToString(), false))
@@ -62,7 +62,7 @@ namespace WirelessClient.Manage.Accounts
               // The selected activation is recorded before the table is cleared below, because
               // clearing drops the grid rows and their selection. onGetActivationsResponse
               // reselects the row by this line number once the new rows arrive.
-              this.prevRow = (UltraGridRow) null;
+              this.prevRow = null;
               // Zero means "nothing to reselect"; the finally block in onGetActivationsResponse
               // checks for it.
               this.prevLineNumber = 0L;
@@ -100,7 +100,7 @@ namespace WirelessClient.Manage.Accounts
           if (allowedStoresForItem.Length <= 0)
             return;
           this.dvSales.RowFilter = "StoreID in (" + allowedStoresForItem + ")";
-          string customerId = Convert.ToInt64(((UltraGridRow) this.dgAccounts.Selected.Rows.GetItem(0)).Cells["customerID"].Value).ToString();
+          string customerId = Convert.ToInt64(this.dgAccounts.Selected.Rows.GetItem(0).Cells["customerID"].Value).ToString();
           SelectMessage selectMessage = new SelectMessage("vw_CustomerSalesHistory");
           selectMessage.Where = " customerID=" + customerId + " AND StoreID in (" + allowedStoresForItem + ")";
           if (!this.SendRequest(new WirelessBaseForm.onResponseFunctionPointer(this.onGetSalesResponse), selectMessage.ToString(), false))
@@ -187,7 +187,7 @@ namespace WirelessClient.Manage.Accounts
           // mismatch from throwing.
           if (index >= 0 && index < this.dgActivations.Rows.Count)
           {
-            UltraGridRow row = (UltraGridRow) this.dgActivations.Rows.GetItem(index);
+            UltraGridRow row = this.dgActivations.Rows.GetItem(index);
             row.Selected = true;
             row.Activate();
           }
@@ -206,7 +206,7 @@ namespace WirelessClient.Manage.Accounts
           }
           if (index >= 0 && index < this.dgActivations.Rows.Count)
           {
-            UltraGridRow row = (UltraGridRow) this.dgActivations.Rows.GetItem(index);
+            UltraGridRow row = this.dgActivations.Rows.GetItem(index);
             row.Selected = true;
             row.Activate();
           }
@@ -272,8 +272,8 @@ namespace WirelessClient.Manage.Accounts
       {
         // The selected row is still the one that was deleted, provided the selection has not
         // changed since the request was sent.
-        UltraGridRow row = (UltraGridRow) this.dgActivations.Selected.Rows.GetItem(0);
-        UltraGridRow newRow = (UltraGridRow) null;
+        UltraGridRow row = this.dgActivations.Selected.Rows.GetItem(0);
+        UltraGridRow newRow = null;
         // A neighbouring row is selected before the deleted row is removed, so the grid is never
         // left without a selection. The previous row is preferred; when the first row is deleted,
         // the next one is used. For example, deleting row 0 of 3 selects row 1, and deleting row 2
@@ -281,9 +281,9 @@ namespace WirelessClient.Manage.Accounts
         if (this.dgActivations.Rows.Count > 1)
         {
           if (row.Index - 1 < 0)
-            newRow = (UltraGridRow) this.dgActivations.Rows.GetItem(1);
+            newRow = this.dgActivations.Rows.GetItem(1);
           else
-            newRow = (UltraGridRow) this.dgActivations.Rows.GetItem(row.Index - 1);
+            newRow = this.dgActivations.Rows.GetItem(row.Index - 1);
           newRow.Selected = true;
           newRow.Activate();
         }
@@ -371,9 +371,9 @@ namespace WirelessClient.Manage.Accounts
       if (index < 0)
         return;
       if (bAdd)
-        dataView[index]["notesexists"] = (object) "Y";
+        dataView[index]["notesexists"] = "Y";
       else
-        dataView[index]["notesexists"] = (object) "N";
+        dataView[index]["notesexists"] = "N";
     }
 
     private void dgAccounts_DoubleClick(object sender, EventArgs e)
@@ -404,7 +404,7 @@ namespace WirelessClient.Manage.Accounts
       band.Columns[0].Header.Caption = "Cust #";
       band.Columns[0].Width = 60;
       band.Columns[1].Header.Caption = "Account Type";
-      band.Columns[1].ValueList = (Infragistics.Win.IValueList) this.dgAccounts.DisplayLayout.ValueLists[0];
+      band.Columns[1].ValueList = this.dgAccounts.DisplayLayout.ValueLists[0];
       band.Columns[1].Width = 75;
       band.Columns[2].Header.Caption = "Company Name";
       band.Columns[3].Header.Caption = "Last Name";
@@ -516,13 +516,13 @@ namespace WirelessClient.Manage.Accounts
         if (valueList.FindByDataValue((object) Convert.ToInt32(row["ID"])) != null)
           continue;
         ValueListItem valueListItem = new ValueListItem();
-        valueListItem.DataValue = (object) Convert.ToInt32(row["ID"]);
+        valueListItem.DataValue = Convert.ToInt32(row["ID"]);
         valueListItem.DisplayText = Convert.ToString(row["Name"]);
         valueList.ValueListItems.Add(valueListItem);
       }
-      band.Columns["ReferralID"].ValueList = (Infragistics.Win.IValueList) this.dgAccounts.DisplayLayout.ValueLists[0];
+      band.Columns["ReferralID"].ValueList = this.dgAccounts.DisplayLayout.ValueLists[0];
       // The DOB column is sorted with DOBSortComparer instead of the grid's default comparison.
-      band.Columns[7].SortComparer = (IComparer) new AccountsManager.DOBSortComparer();
+      band.Columns[7].SortComparer = new AccountsManager.DOBSortComparer();
     }
 
     private void dgAccounts_AfterSelectChange(object sender, AfterSelectChangeEventArgs e)

@@ -251,7 +251,7 @@ namespace WirelessClient.Manage.Accounts
 			// tables the grids show.
 			this.dvAcrivations = new DataView(this.dataset.vw_account_activations);
             this.dvSales = new DataView(this.dataset.vw_CustomerSalesHistory);
-            (this.dataset.vw_CustomerSalesHistory.Columns["Voided"] as DataColumn).ReadOnly = false;
+            this.dataset.vw_CustomerSalesHistory.Columns["Voided"].ReadOnly = false;
 
             // Forces the date columns to DateTime so sorting and filtering in the grid compare
             // dates instead of text; the type can only change while the table holds no rows.
@@ -318,7 +318,7 @@ namespace WirelessClient.Manage.Accounts
                 // A fresh dataset replaces any existing one, so nothing from an earlier load stays
                 // bound to the grids.
                 this.dataset = new WW.Common.Data.WirelessDataSet();
-                (this.dataset.customers.Columns["SSNOriginal"] as DataColumn).ReadOnly = false;
+                this.dataset.customers.Columns["SSNOriginal"].ReadOnly = false;
 
                 // Set to false to avoid ReadOnly error exception when Activations and Claims are loaded on dataset
                 this.dataset.EnforceConstraints = false;
@@ -355,7 +355,7 @@ namespace WirelessClient.Manage.Accounts
                 // and does not bind the documents grid.
                 this.dvAcrivations = new DataView(this.dataset.vw_account_activations);
                 this.dvSales = new DataView(this.dataset.vw_CustomerSalesHistory);
-                (this.dataset.vw_CustomerSalesHistory.Columns["Voided"] as DataColumn).ReadOnly = false;
+                this.dataset.vw_CustomerSalesHistory.Columns["Voided"].ReadOnly = false;
 
                 this.dgActivations.DataSource = this.dvAcrivations;
 
