@@ -72,11 +72,11 @@ namespace WirelessClient.Manage.Accounts
 			WirelessDataSet.LocalizationLabelsRow[] localizationLabels2 = ApplicationClient.dataset.LocalizationLabels.Select("[ReferenceCaption] = 'Zip'") as WirelessDataSet.LocalizationLabelsRow[];
 			this.label10.Text = localizationLabels2[0].Caption;
 			this.label9.Text = localizationLabels1[0].Caption;
-			this.txtAddressStreetOne.Text = (customer.AddressStreetOne is DBNull ? string.Empty : (string)customer.AddressStreetOne);
-			this.txtAddressStreetTwo.Text = (customer.AddressStreetTwo is DBNull ? string.Empty : (string)customer.AddressStreetTwo);
-			this.txtAddressCity.Text = customer.AddressCity is DBNull ? string.Empty : (string)customer.AddressCity;
-			this.cbxAddressState.SelectedIndex = this.cbxAddressState.FindStringExact(customer.AddressState is DBNull ? string.Empty : (string)customer.AddressState);
-			this.txtAddressZip.Text = customer.AddressZip is DBNull ? string.Empty : (string)customer.AddressZip;
+			this.txtAddressStreetOne.Text = (customer.AddressStreetOne is DBNull ? string.Empty : customer.AddressStreetOne);
+			this.txtAddressStreetTwo.Text = (customer.AddressStreetTwo is DBNull ? string.Empty : customer.AddressStreetTwo);
+			this.txtAddressCity.Text = customer.AddressCity is DBNull ? string.Empty : customer.AddressCity;
+			this.cbxAddressState.SelectedIndex = this.cbxAddressState.FindStringExact(customer.AddressState is DBNull ? string.Empty : customer.AddressState);
+			this.txtAddressZip.Text = customer.AddressZip is DBNull ? string.Empty : customer.AddressZip;
 
 			this.buttonCancel.Visible = false;
 			InitConfigurationParameter();

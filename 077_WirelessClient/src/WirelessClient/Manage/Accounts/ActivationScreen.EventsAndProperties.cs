@@ -749,7 +749,7 @@ namespace WirelessClient.Manage.Accounts
 						{
 							try
 							{
-								foreach (object obj2 in ((SubObjectsCollectionBase)((ValueList)this.planOptionCodes.GetByIndex(this.planOptionCodes.IndexOfKey(key))).ValueListItems).All)
+								foreach (object obj2 in ((ValueList)this.planOptionCodes.GetByIndex(this.planOptionCodes.IndexOfKey(key))).ValueListItems.All)
 								{
 									ValueListItem valueListItem = (ValueListItem)obj2;
 									if ((int)valueListItem.DataValue == codeID)

@@ -253,7 +253,7 @@ namespace WirelessClient.Manage.Accounts
 			_ESNChecked = false;
 			string serial = (string.Empty != sESN) ? sESN : txtESN.Text;
 			wscommon.SelectMessage select = new wscommon.SelectMessage("vw_SerialItemInventoryLookup");
-			select.Where = BuildSerialLookupWhere(serial, (int)ProductSystemCategories.Cellphone_Value, productID);
+			select.Where = BuildSerialLookupWhere(serial, ProductSystemCategories.Cellphone_Value, productID);
 			if (!SendRequest(new onResponseFunctionPointer(onCheckESNIneventoryStatus), select.ToString(), inThisThread))
 			{
 				// No answer will come; waiting callers are released.
@@ -512,7 +512,7 @@ namespace WirelessClient.Manage.Accounts
 				}
 			};
 			wscommon.SelectMessage select = new wscommon.SelectMessage("vw_SerialItemInventoryLookup");
-			select.Where = BuildSerialLookupWhere(serial ?? string.Empty, (int)ProductSystemCategories.Cellphone_Value, 0);
+			select.Where = BuildSerialLookupWhere(serial ?? string.Empty, ProductSystemCategories.Cellphone_Value, 0);
 			if (SendRequest(callback, select.ToString()))
 			{
 				while (!answered)
@@ -599,7 +599,7 @@ namespace WirelessClient.Manage.Accounts
 			_completeInit = false;
 			string serial = (string.Empty != sSIM) ? sSIM : txtSim.Text;
 			wscommon.SelectMessage select = new wscommon.SelectMessage("vw_SerialItemInventoryLookup");
-			select.Where = BuildSerialLookupWhere(serial, (int)ProductSystemCategories.SimCard_Value, productID);
+			select.Where = BuildSerialLookupWhere(serial, ProductSystemCategories.SimCard_Value, productID);
 			if (!SendRequest(new onResponseFunctionPointer(onCheckSimIneventoryStatus), select.ToString(), inThisThread))
 			{
 				// No answer will come; waiting callers are released.

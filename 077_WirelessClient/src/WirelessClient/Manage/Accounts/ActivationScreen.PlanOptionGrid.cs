@@ -238,7 +238,7 @@ namespace WirelessClient.Manage.Accounts
                     ValueList codeList = new ValueList();
                     // Entry 0 is always the "<None>" entry with value -1, so a list with two
                     // entries means exactly one real code.
-                    codeList.ValueListItems.Add((int)-1,"<None>");
+                    codeList.ValueListItems.Add(-1,"<None>");
                     codeList.ValueListItems.Add(item.DataValue,item.DisplayText);
                     row.Cells[10].ValueList = codeList;
                 }

@@ -489,9 +489,9 @@ namespace WirelessClient.Manage.Accounts
                 productRow.FullDescription = productItem.FullDescription;
                 productRow.Quantity = productItem.Quantity;
                 productRow.Active = productItem.Active;
-                productRow.CategoryCode = (int)productItem.CategoryCode;
+                productRow.CategoryCode = productItem.CategoryCode;
                 productRow.ManufacturerCode = (int)productItem.ManufacturerCode;
-                productRow.TaxCode = (int)productItem.TaxCode;
+                productRow.TaxCode = productItem.TaxCode;
                 productRow.SystemProduct = productItem.SystemProduct;
                 productRow.MinSalePrice = productItem.MinSalePrice;
 
