@@ -1369,7 +1369,7 @@ namespace WirelessClient.Manage.Accounts
 												, si.ProductCost
 												, si.IsSalesTaxOption
 												, InventoryType.SingleSerialItem
-												, (int)WirelessClient.Manage.Products.ProductSystemCategories.Cellphone_Value
+												, WirelessClient.Manage.Products.ProductSystemCategories.Cellphone_Value
 												, 0
 												, string.Empty);
 							}
@@ -1467,7 +1467,7 @@ namespace WirelessClient.Manage.Accounts
 						}
 						oCashRegister.AddProductActivation(oNewSIMProductRecord["ProductID"], (int)lineNumber,
 							oNewSIMProductRecord["ShortDescription"].ToString(), 1, oNewSIMProductRecord["SalePrice"], WirelessClient.Manage.Inventory.INVENTORY_TYPE.SingleSerialItem,
-							(int)WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value, oNewSIMProductRecord["TaxCode"],
+							WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value, oNewSIMProductRecord["TaxCode"],
 							oNewSIMProductRecord["Serial1"], GetSIMCardSpecialInstructionsString(), oNewSIMProductRecord["MinSalePrice"],
 							oNewSIMProductRecord.ProductCost, this.activationScreen.GetActivationSpecialInstructionsString());
 					}
@@ -1500,7 +1500,7 @@ namespace WirelessClient.Manage.Accounts
 								decimal minPrice = (oOldSIMProductRecord["MinSalePrice"] is DBNull) ? -999999999.99M : (decimal)oOldSIMProductRecord["MinSalePrice"];
 
 								oCashRegister.AddReturn((int)lineNumber, codeProductId, description, sim, -1, retailPrice
-								, discount, tax, taxValue, taxMethod, productCost, isTaxedExempted, InventoryType.SingleSerialItem, (int)WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value, minPrice, GetSIMCardSpecialInstructionsString(), (int)lineNumber);
+								, discount, tax, taxValue, taxMethod, productCost, isTaxedExempted, InventoryType.SingleSerialItem, WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value, minPrice, GetSIMCardSpecialInstructionsString(), (int)lineNumber);
 						}
 						else
 						{
@@ -1570,7 +1570,7 @@ namespace WirelessClient.Manage.Accounts
 								oCashRegister.AddReturn(rid, oldProdudctId, sDescription, oldSim
 															, -1, sUnitPrice, sDiscount, sTax, sTaxValue
 															, sTaxMethod, sProductCost, sIsSalesTaxOption, InventoryType.SingleSerialItem
-															, (int)WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value
+															, WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value
 															, minPrice, string.Empty, (int)this.lineNumber);
 							}
 							catch (Exception exRefund)
@@ -1609,7 +1609,7 @@ namespace WirelessClient.Manage.Accounts
 						oCashRegister.AddProductActivation(oNewSIMProductRecord["ProductID"], rid
 															, oNewSIMProductRecord["ShortDescription"].ToString(), 1
 															, oNewSIMProductRecord["SalePrice"], WirelessClient.Manage.Inventory.INVENTORY_TYPE.SingleSerialItem
-															, (int)WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value
+															, WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value
 															, oNewSIMProductRecord["TaxCode"], oNewSIMProductRecord["Serial1"]
 															, GetSIMCardSpecialInstructionsString()
 															, oNewSIMProductRecord["MinSalePrice"], oNewSIMProductRecord.ProductCost
@@ -1638,7 +1638,7 @@ namespace WirelessClient.Manage.Accounts
 						oCashRegister.AddProductActivation(oNewSIMProductRecord["ProductID"], (int)this.lineNumber
 															, oNewSIMProductRecord["ShortDescription"].ToString(), 1
 															, oNewSIMProductRecord["SalePrice"], WirelessClient.Manage.Inventory.INVENTORY_TYPE.SingleSerialItem
-															, (int)WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value
+															, WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value
 															, oNewSIMProductRecord["TaxCode"], oNewSIMProductRecord["Serial1"]
 															, GetSIMCardSpecialInstructionsString()
 															, oNewSIMProductRecord["MinSalePrice"], oNewSIMProductRecord.ProductCost
@@ -1650,7 +1650,7 @@ namespace WirelessClient.Manage.Accounts
 						oCashRegister.AddProduct(nr.ProductID
 							, (int)lineNumber, nr["ShortDescription"].ToString()
 							, 1, nr.SalePrice, WirelessClient.Manage.Inventory.INVENTORY_TYPE.SingleSerialItem
-							, (int)WirelessClient.Manage.Products.ProductSystemCategories.Cellphone_Value
+							, WirelessClient.Manage.Products.ProductSystemCategories.Cellphone_Value
 							, nr.TaxCode, nr.Serial1
 							, GetSIMCardSpecialInstructionsString()
 							, nr["MinSalePrice"], nr.ProductCost);
@@ -1849,16 +1849,16 @@ namespace WirelessClient.Manage.Accounts
 			btnDelete.Enabled = true;
 			if(TryResponse(response))
 			{
-				UltraGridRow theRow = (UltraGridRow) dgSIM.Selected.Rows[0] ;
+				UltraGridRow theRow = dgSIM.Selected.Rows[0] ;
 				UltraGridRow rowSelection = null ;
 				// Selection moves before the delete: to the row above, or to row 1 when the first
 				// row is deleted. Example: deleting index 0 of three rows selects index 1.
 				if(this.dgSIM.Rows.Count > 1)
 				{
 					if((theRow.Index - 1) < 0)
-						rowSelection = (UltraGridRow) dgSIM.Rows[1] ;
+						rowSelection = dgSIM.Rows[1] ;
 					else
-						rowSelection = (UltraGridRow) dgSIM.Rows[theRow.Index - 1] ;
+						rowSelection = dgSIM.Rows[theRow.Index - 1] ;
 					rowSelection.Selected = true ;
 					rowSelection.Activate();
 				}
@@ -2110,7 +2110,7 @@ namespace WirelessClient.Manage.Accounts
 			wscommon.SelectMessage message = new wscommon.SelectMessage("vw_SerialItemInventoryLookup");
 			// Only in-stock SIM-category items at the user's default store are found here. The
 			// quote-doubling matches the other lookups.
-			message.Where = " StoreID=" + ApplicationClient.Instance.UserDefaultStore.ToString() + " AND Serial1='" + this.txtSIM.Text.Replace("'", "''") + "' AND InventoryStatus='I' AND SystemCategory=" + ((int)WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value).ToString();
+			message.Where = " StoreID=" + ApplicationClient.Instance.UserDefaultStore.ToString() + " AND Serial1='" + this.txtSIM.Text.Replace("'", "''") + "' AND InventoryStatus='I' AND SystemCategory=" + WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value.ToString();
 
 			if (SendRequest(new onResponseFunctionPointer(onCheckSIMIneventoryStatus), message.ToString()))
             {
@@ -2255,7 +2255,7 @@ namespace WirelessClient.Manage.Accounts
 					productManager.EnableSelect();
 					productManager.SetSelectMode();
 
-					productManager.SetSystemCategory((int)WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value, false);
+					productManager.SetSystemCategory(WirelessClient.Manage.Products.ProductSystemCategories.SimCard_Value, false);
 					productManager.OnSelectProductEventOld += new WirelessClient.Manage.Products.OnSelectProductRowDelegate(OnGetSelectedProduct) ;
 					productManager.Show();
 				}
