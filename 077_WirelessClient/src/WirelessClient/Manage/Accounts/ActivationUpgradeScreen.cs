@@ -637,7 +637,7 @@ namespace WirelessClient.Manage.Accounts
             {
                 // Uses the selection at response time, so the deleted row must still be the
                 // selected one.
-                UltraGridRow currentRow = (UltraGridRow)this.dgUpgrades.Selected.Rows[0];
+                UltraGridRow currentRow = this.dgUpgrades.Selected.Rows[0];
                 UltraGridRow elementAfterDeleted = null;
 
                 if (this.dgUpgrades.Rows.Count > 1)
@@ -647,11 +647,11 @@ namespace WirelessClient.Manage.Accounts
                     // example, deleting index 0 of 3 rows selects old row 1.
                     if (currentRow.Index - 1 < 0)
                     {
-                        elementAfterDeleted = (UltraGridRow)this.dgUpgrades.Rows[1];
+                        elementAfterDeleted = this.dgUpgrades.Rows[1];
                     }
                     else
                     {
-                        elementAfterDeleted = (UltraGridRow)this.dgUpgrades.Rows[currentRow.Index - 1];
+                        elementAfterDeleted = this.dgUpgrades.Rows[currentRow.Index - 1];
                     }
                     elementAfterDeleted.Selected = true;
                     elementAfterDeleted.Activate();
