@@ -209,7 +209,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
                 {
                     // This must equal UnAssignedLocationValue, so a -1 cell shows "<Select Store>"
                     // rather than a bare number.
-                    emptyRow["ID"] = ((int)UnAssignedLocationValue);
+                    emptyRow["ID"] = UnAssignedLocationValue;
                     emptyRow["Nick"] = "<Select Store>";
                     dt.Rows.InsertAt(emptyRow, 0);
                 }
