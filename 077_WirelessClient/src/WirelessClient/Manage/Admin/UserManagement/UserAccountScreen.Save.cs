@@ -484,7 +484,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
                     dataView[index]["AdditionalHours"] = Convert.ToInt32(edAdditionalHours.Value);
                     // An empty date editor is stored as DBNull, because a DataRow does not accept
                     // a null value.
-                    dataView[index]["EmployeedSince"] = edEmployedSince1.Value ?? (object)DBNull.Value;
+                    dataView[index]["EmployeedSince"] = edEmployedSince1.Value ?? DBNull.Value;
                     dataView[index]["VocationDays"] = Convert.ToInt32(edVacationDays.Value);
                     dataView[index]["SickDays"] = Convert.ToInt32(edSickDays.Value);
                     dataView[index]["PersonalDays"] = Convert.ToInt32(edPersonalDays.Value);
@@ -497,7 +497,7 @@ namespace WirelessClient.Manage.Admin.UserManagement
                     dataView[index]["LastName"] = this.edLastName.Text.Trim();
                     dataView[index]["UserMI"] = this.edUserMI.Text.Trim();
                     dataView[index]["UserSSN"] = edUserSSN.Text;
-                    dataView[index]["UserDOB"] = edUserDOB.Value ?? (object)DBNull.Value; 
+                    dataView[index]["UserDOB"] = edUserDOB.Value ?? DBNull.Value; 
                     dataView[index]["Gender"] = rbMale.Checked ? 1 : 0;
                     dataView[index]["DrLicenseNum"] = edDrLicenseNum.Text;
                     dataView[index]["DrLicenseState"] = this.cbLicenseState.Text;
