@@ -98,7 +98,7 @@ namespace WirelessClient.Manage.BillPayment
 				_nameOnBill = _nameOnBill + sName + " ";
 
 			// The cast gives null when MI is not a string, so null is checked before Length.
-			sName = _customer.MI as string;
+			sName = _customer.MI;
 			if(sName != null && sName.Length > 0)
 				_nameOnBill += sName;
 
