@@ -493,7 +493,7 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 				if (this.MdiParent == null)
 				{
 					bTFE.MdiParent = null;                
-					bTFE.ShowDialog((IWin32Window) ApplicationClient.ApplicationMainForm);
+					bTFE.ShowDialog(ApplicationClient.ApplicationMainForm);
 				}
 				else
 					bTFE.Show();
@@ -705,7 +705,7 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
 						if (this.MdiParent == null)
 						{
 							bTFE.MdiParent = null;                
-							bTFE.ShowDialog((IWin32Window) ApplicationClient.ApplicationMainForm);
+							bTFE.ShowDialog(ApplicationClient.ApplicationMainForm);
 						}
 						else
 							bTFE.Show();
@@ -1095,7 +1095,7 @@ namespace WirelessClient.Manage.Businesses.BusinessAddressBook
                 if (this.MdiParent == null)
                 {
                     bTFE.MdiParent = null;
-                    bTFE.ShowDialog((IWin32Window)ApplicationClient.ApplicationMainForm);
+                    bTFE.ShowDialog(ApplicationClient.ApplicationMainForm);
                 }
                 else
                     bTFE.Show();
