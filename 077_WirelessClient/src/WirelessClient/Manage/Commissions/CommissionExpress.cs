@@ -343,7 +343,7 @@ namespace WirelessClient.Manage.Commissions
             // A carrier key of 0 means no carrier filter, so the parameter is left out. The key
             // must box a long for this cast to succeed.
             if(cbxCarriers.SelectedKey.Equals(0) == false)
-                request.addParameter("carrierID", (long)cbxCarriers.SelectedKey);
+                request.addParameter("carrierID", cbxCarriers.SelectedKey);
 
             // A store ID of 0 means no store filter, so the parameter is left out.
             if(Convert.ToInt64(((DataRowView) cbxUserStores.SelectedItem)["ID"]) != 0)
