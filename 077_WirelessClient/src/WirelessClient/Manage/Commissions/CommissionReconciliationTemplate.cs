@@ -2167,7 +2167,7 @@ namespace WirelessClient.Manage.Commissions
             ArrayList rows = new ArrayList();
             if (this.dgCommissionTypeMatchingConstraints.ActiveRow != null)
             {
-                rows.Add(((DataRowView)((UltraGridRow)this.dgCommissionTypeMatchingConstraints.ActiveRow).ListObject).Row);
+                rows.Add(((DataRowView)this.dgCommissionTypeMatchingConstraints.ActiveRow.ListObject).Row);
             }
             foreach (UltraGridRow row in this.dgCommissionTypeMatchingConstraints.Selected.Rows)
             {
