@@ -1946,7 +1946,7 @@ namespace WirelessClient.Manage.Inventory
 			}
 			else
 			{
-                return (ProductDescription)pd_list[0];
+                return pd_list[0];
 			}
 		}
 
