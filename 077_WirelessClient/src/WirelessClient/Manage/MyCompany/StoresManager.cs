@@ -1185,7 +1185,7 @@ namespace WirelessClient.Manage.MyCompany {
                     q = TransportFacade.GetItems(q, null);
                     storeUsers.Merge((FLCollection)q.GetValue("Users"));
                     foreach (SYS_usersItem user in storeUsers) {
-                        if (!(user.HomeStore is DBNull) && (int) user.HomeStore == item.ID) {
+                        if (!(user.HomeStore is DBNull) && user.HomeStore == item.ID) {
                             // FullName is used when it is not empty; otherwise the username. Each
                             // entry ends with a newline.
                             users += (user.FullName != string.Empty ? user.FullName + "\n" : user.username + "\n");
