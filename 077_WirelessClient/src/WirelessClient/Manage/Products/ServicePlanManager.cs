@@ -1567,7 +1567,7 @@ namespace WirelessClient.Manage.Products
         /// </summary>
         private static bool GetIsLocked(object o)
         {
-            return (bool)(o is bool && (bool)o);
+            return o is bool && (bool)o;
         }
 
         private void RebuildOptionGroupCarrierNode(UltraTreeNode oNode)
