@@ -549,7 +549,7 @@ namespace WirelessClient.Manage.Products
                     // populated before the user picks anything.
                     if (dgTaxCodes.Rows.Count > 0)
                     {
-                        Infragistics.Win.UltraWinGrid.UltraGridRow row = (Infragistics.Win.UltraWinGrid.UltraGridRow)dgTaxCodes.Rows.GetItem(0);
+                        Infragistics.Win.UltraWinGrid.UltraGridRow row = dgTaxCodes.Rows.GetItem(0);
                         row.Selected = true;
                         row.Activate();
                         dgTaxCodes.Focus();
@@ -891,7 +891,7 @@ namespace WirelessClient.Manage.Products
             {
                 if (location.ID == locationID)
                 {
-                    parentLocationID = (int)location.ParentID;
+                    parentLocationID = location.ParentID;
                     break;
                 }
             }
