@@ -1300,11 +1300,11 @@ namespace WirelessClient.Manage.RepairModule
                 wsFlags |= ServiceProductFlags.ProcessItemOnClient;
             }
             prod.ExtServiceinfo = wscommon.Utils.ComposeExtServiceInfo(currentProvider.Code, prod.SKU, wsFlags, prod.ExtServiceinfo);
-            SaleItem saleItem = (SaleItem)prod;
+            SaleItem saleItem = prod;
             saleItem.BundleID = prod.BundleID;
             saleItem.BundleIDInternal = prod.BundleID;
             saleItem.LookUp = Convert.ToString(prod.ProductID);
-            saleItem.Quantity = (int)prod.Quantity;
+            saleItem.Quantity = prod.Quantity;
             Pos.SetCurrentSaleItem(saleItem, false, false, -1, isCheckSystemCategoryDisabled);
 
             UltraGrid grid = PosGrid;
@@ -1362,11 +1362,11 @@ namespace WirelessClient.Manage.RepairModule
                 wsFlags |= ServiceProductFlags.ProcessItemOnClient;
             }
             prod.ExtServiceinfo = wscommon.Utils.ComposeExtServiceInfo(serviceCode, prod.SKU, wsFlags, prod.ExtServiceinfo);
-            SaleItem saleItem = (SaleItem)prod;
+            SaleItem saleItem = prod;
             saleItem.BundleID = prod.BundleID;
             saleItem.BundleIDInternal = prod.BundleID;
             saleItem.LookUp = Convert.ToString(prod.ProductID);
-            saleItem.Quantity = (int)prod.Quantity;
+            saleItem.Quantity = prod.Quantity;
             Pos.SetCurrentSaleItem(saleItem);
 
             UltraGrid grid = PosGrid;
@@ -1387,11 +1387,11 @@ namespace WirelessClient.Manage.RepairModule
             ProductDescription prod = GetVariable(product.indexId) as ProductDescription;
             AssingProductProperties(prod, product);
             prod.ExtServiceinfo = wscommon.Utils.ComposeExtServiceInfo(currentProvider.Code, prod.SKU, wscommon.Utils.ParseServiceProductFlags(flags), prod.ExtServiceinfo);
-            SaleItem saleItem = (SaleItem)prod;
+            SaleItem saleItem = prod;
             saleItem.BundleID = prod.BundleID;
             saleItem.BundleIDInternal = prod.BundleID;
             saleItem.LookUp = Convert.ToString(prod.ProductID);
-            saleItem.Quantity = (int)prod.Quantity;
+            saleItem.Quantity = prod.Quantity;
             Pos.SetCurrentSaleItem(saleItem);
 
             UltraGrid grid = PosGrid;
@@ -1938,7 +1938,7 @@ namespace WirelessClient.Manage.RepairModule
 
         private void RepairModuleForm_Load(object sender, EventArgs e)
         {
-            browser.ObjectForScripting = (object)this;
+            browser.ObjectForScripting = this;
             browser.ScriptErrorsSuppressed = currentProvider.ScriptErrorsSuppressed;
             browser.IsWebBrowserContextMenuEnabled = false;
             if (!IsPopupWindow)
