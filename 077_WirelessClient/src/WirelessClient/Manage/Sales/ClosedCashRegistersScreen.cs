@@ -911,7 +911,7 @@ namespace WirelessClient.Manage.Sales
                     // the selection.
                     if (dgHeaders.Rows.Count > 0)
                     {
-                        UltraGridRow row = (UltraGridRow)dgHeaders.Rows.GetItem(0);
+                        UltraGridRow row = dgHeaders.Rows.GetItem(0);
                         row.Selected = true;
                         row.Activate();
                     }
