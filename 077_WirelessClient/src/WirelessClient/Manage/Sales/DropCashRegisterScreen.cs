@@ -147,7 +147,7 @@ namespace WirelessClient.Manage.Sales
 				reqmsg.addParameter("StoreID", (long)(applicationClient.MyPermissionManager.DEFAULT_STORE));
 				reqmsg.addParameter("Register", Config.CRRN);
 				reqmsg.addParameter("ActionType", "DROP");
-				reqmsg.addParameter("CashAmount", Convert.ToString((decimal)txtAmount.Value, new System.Globalization.CultureInfo("en-US")));
+				reqmsg.addParameter("CashAmount", Convert.ToString(txtAmount.Value, new System.Globalization.CultureInfo("en-US")));
 				reqmsg.addParameter("CCAmount", 0L);
 				reqmsg.addParameter("CheckAmount", 0L);
 				reqmsg.addParameter("StoreCreditAmount", 0L);
