@@ -47,12 +47,12 @@ namespace WirelessClient.Manage.Sales.LongDistance
 			{
 				InitializeComponent();
 
-				this.lblAccount.Text = "Your Account # " + (string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"ACCOUNT");
-				this.v_PrimaryServer = (string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"STARTURL");
-				this.v_BackupServer = (string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"SECONDSTARTURL");
-				this.v_Account = (string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"ACCOUNT");
-				this.v_Password = (string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"PASSWORD");
-				this.v_AccessNumbersURL = (string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"ACCESSNUMBERSURL");
+				this.lblAccount.Text = "Your Account # " + applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"ACCOUNT");
+				this.v_PrimaryServer = applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"STARTURL");
+				this.v_BackupServer = applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"SECONDSTARTURL");
+				this.v_Account = applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"ACCOUNT");
+				this.v_Password = applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"PASSWORD");
+				this.v_AccessNumbersURL = applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"ACCESSNUMBERSURL");
 			}
 		}
 
@@ -255,7 +255,7 @@ namespace WirelessClient.Manage.Sales.LongDistance
 			
 			// Only an exact "Y" turns on automatic sign-in. The post data is set before GoToURL so
 			// the first request carries the account fields.
-			if((string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"AUTOLOGIN") == "Y")
+			if(applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"AUTOLOGIN") == "Y")
 			{
 				simpleWebBrowser1.SetPostData("Phone=" + System.Web.HttpUtility.UrlEncode(v_Account) + "&Password=" + System.Web.HttpUtility.UrlEncode(v_Password) + "&Authorizeresale=Authorizeresale");
 			}
@@ -268,7 +268,7 @@ namespace WirelessClient.Manage.Sales.LongDistance
 		/// </summary>
 		private void btnRefresh_Click(object sender, System.EventArgs e)
 		{
-			if((string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"AUTOLOGIN") == "Y")
+			if(applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"AUTOLOGIN") == "Y")
 			{
 				simpleWebBrowser1.SetPostData("Phone=" + System.Web.HttpUtility.UrlEncode(v_Account) + "&Password=" + System.Web.HttpUtility.UrlEncode(v_Password) + "&Authorizeresale=Authorizeresale");
 			}
@@ -285,7 +285,7 @@ namespace WirelessClient.Manage.Sales.LongDistance
 		/// </summary>
 		private void rbtnServer1_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if((string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"AUTOLOGIN") == "Y")
+			if(applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_LONGDISTANCE,"AUTOLOGIN") == "Y")
 			{
 				simpleWebBrowser1.SetPostData("Phone=" + System.Web.HttpUtility.UrlEncode(v_Account) + "&Password=" + System.Web.HttpUtility.UrlEncode(v_Password) + "&Authorizeresale=Authorizeresale");
 			}
