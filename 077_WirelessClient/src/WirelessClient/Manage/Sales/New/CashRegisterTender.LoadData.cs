@@ -216,7 +216,7 @@ namespace WirelessClient.Manage.Sales.New
                 // Under this customization, a refund without the override permission is limited by
                 // how the original receipt was paid. Types 12 and 13 count as debit/credit, and
                 // types 1 and 9 count as cash.
-                var isVELTADEXCustomization = (bool)((DataTable)ApplicationClient.dataset.ww_DBInfo).Rows[0]["IsVELTADEXCustomizationEnabled"];
+                var isVELTADEXCustomization = (bool)ApplicationClient.dataset.ww_DBInfo.Rows[0]["IsVELTADEXCustomizationEnabled"];
                 var permission = ApplicationClient.ItemPermission("M010A002S002F011");
                 var originalPaymentTable = _documentCashRegister.CustomerReceipt.Tables["sl_SaleReceiptPayments"];
                 if (isVELTADEXCustomization && permission != wscommon.Accessible.SYS_FULL_ACCESS)

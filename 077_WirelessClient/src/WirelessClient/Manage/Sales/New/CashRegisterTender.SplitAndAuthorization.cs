@@ -353,7 +353,7 @@ namespace WirelessClient.Manage.Sales.New
             _isPreAuth = isPreAuth;
             bool tap2pay = true;
             var creditBox = this.GetControlForPaymentType<CurrencyBox>(payId.Value);
-            CreditAmount = (decimal)Convert.ToDecimal(creditBox.Value);
+            CreditAmount = Convert.ToDecimal(creditBox.Value);
             if (creditBox.Value != Decimal.Zero)
             {
                 // GatewayPinpadsID is a comma-separated list of pinpad ids. Blank entries are

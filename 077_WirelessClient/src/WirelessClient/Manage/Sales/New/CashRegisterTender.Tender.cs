@@ -41,7 +41,7 @@ namespace WirelessClient.Manage.Sales.New
             PaymentInfo payments;
             // Assumes ww_DBInfo has at least one row and that the column holds a non-null bool;
             // otherwise the cast throws before the try block and the exception is not logged here.
-            var isVELTADEXCustomizationEnable = (bool)((DataTable)ApplicationClient.dataset.ww_DBInfo).Rows[0]["IsVELTADEXCustomizationEnabled"];
+            var isVELTADEXCustomizationEnable = (bool)ApplicationClient.dataset.ww_DBInfo.Rows[0]["IsVELTADEXCustomizationEnabled"];
             // Set only in the no-card, no-payment branch further down, and only when the
             // customization flag is on. Every later business-account step depends on it staying
             // false otherwise.

@@ -371,7 +371,7 @@ namespace WirelessClient.Manage.Sales.New {
 						step2 = 0;
 						// The card type is asked only when the gateway and pinpad both support
 						// debit, or when there is no real gateway.
-						if ((RealGateWayIsAvailable && (bool)(GatewaySupportsDebitCards && _documentCashRegister.PinPad != null && _documentCashRegister.PinPad.SupportsDebitCards)) || !RealGateWayIsAvailable)
+						if ((RealGateWayIsAvailable && (GatewaySupportsDebitCards && _documentCashRegister.PinPad != null && _documentCashRegister.PinPad.SupportsDebitCards)) || !RealGateWayIsAvailable)
 						{
 							if (!((bool)Config.GetConfigurationParameter("CashRegister.IsCheckReturnCreditCard")) || Math.Sign(_documentCashRegister.Totals.SaleAmount) > 0 || !oSlip.IsSplitTransaction)
 							{
