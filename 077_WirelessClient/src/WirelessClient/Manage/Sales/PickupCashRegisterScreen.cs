@@ -387,7 +387,7 @@ namespace WirelessClient.Manage.Sales
 			// The tracking event goes out before the log request and whatever the server answers,
 			// so it is recorded even when the pickup later fails.
 			WirelessSystemDomain.CurrentWirelessDomain.SessionManager.GetWirelessSvcClient<IServiceFacade>().ServiceOperation(o =>
-				o.TrackCashPickUpEvent((string)this._drpType.SelectedValue, (decimal)txtAmount.Value));
+				o.TrackCashPickUpEvent((string)this._drpType.SelectedValue, txtAmount.Value));
 			try
 			{
 
@@ -400,7 +400,7 @@ namespace WirelessClient.Manage.Sales
 				// The pickup is stored as a negative cash amount. It is formatted with en-US so
 				// the decimal separator is always a point, whatever the machine culture. For
 				// example, 25.50 is sent as "-25.50".
-				reqmsg.addParameter("CashAmount", Convert.ToString( (decimal)txtAmount.Value * -1, ci) );
+				reqmsg.addParameter("CashAmount", Convert.ToString( txtAmount.Value * -1, ci) );
 				reqmsg.addParameter("CCAmount", 0L);
 				reqmsg.addParameter("CheckAmount", 0L);
 				reqmsg.addParameter("StoreCreditAmount", 0L);
@@ -440,7 +440,7 @@ namespace WirelessClient.Manage.Sales
 					var receiptInfo = new ReceiptInfo
 					{
 						Id = (int)ds.Tables["ww_ErrorMessage"].Rows[0]["ID"],
-						Amount = (decimal)txtAmount.Value,
+						Amount = txtAmount.Value,
 						DateTime = DateTime.Now,
 						Employee = applicationClient.UserName,
 						Register = Config.CRRN,
