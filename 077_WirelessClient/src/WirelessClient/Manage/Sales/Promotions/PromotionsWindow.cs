@@ -36,8 +36,8 @@ namespace WirelessClient.Manage.Sales.Promotions
 			{
 				InitializeComponent();
 
-				sURL = (string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_PROMOTIONS,"URL");
-				this.Text = (string)applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_PROMOTIONS,"Title");
+				sURL = applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_PROMOTIONS,"URL");
+				this.Text = applicationClient.workingWithExternalServices.GetPropertyValue(ApplicationProtocol.SERVICE_PROMOTIONS,"Title");
 
 				// The comparison is made in lower case, so "unavailable" in any casing is replaced
 				// by the fixed title.
