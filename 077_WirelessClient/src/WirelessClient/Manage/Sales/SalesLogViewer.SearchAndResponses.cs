@@ -242,7 +242,7 @@ namespace WirelessClient.Manage.Sales
 
                     if (dgHeaders.Rows.Count > 0)
                     {
-                        Infragistics.Win.UltraWinGrid.UltraGridRow row = (Infragistics.Win.UltraWinGrid.UltraGridRow)dgHeaders.Rows[0];
+                        Infragistics.Win.UltraWinGrid.UltraGridRow row = dgHeaders.Rows[0];
                         row.Selected = true;
                         row.Activate();
                     }

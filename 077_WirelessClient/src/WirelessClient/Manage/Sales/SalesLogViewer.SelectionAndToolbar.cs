@@ -227,7 +227,7 @@ namespace WirelessClient.Manage.Sales
                         return;
                     try
                     {
-                        UltraGridRow aRow = (UltraGridRow)dgHeaders.Selected.Rows.GetItem(0);
+                        UltraGridRow aRow = dgHeaders.Selected.Rows.GetItem(0);
                         long transactionId = Convert.ToInt64(aRow.Cells["ID"].Value);
                         int storeId = Convert.ToInt32(aRow.Cells["StoreID"].Value);
                         if (ApplicationClient.ItemPermission("M010A020S001F002", ApplicationClient.GetCurrentStoreIdentityByStoreID(storeId)) != Accessible.YES)
@@ -485,7 +485,7 @@ namespace WirelessClient.Manage.Sales
                     if (dgHeaders.Selected.Rows.Count == 0)
                         return;
                     EditReferenceForm editReferenceForm = new EditReferenceForm();
-                    UltraGridRow gridRow = (UltraGridRow)dgHeaders.Selected.Rows.GetItem(0);
+                    UltraGridRow gridRow = dgHeaders.Selected.Rows.GetItem(0);
                     // A null reference number is shown as an empty string in the dialog.
                     object objRef = gridRow.Cells["ReferenceNumber"].Value;
                     editReferenceForm.Reference = objRef != null ? objRef.ToString() : string.Empty;

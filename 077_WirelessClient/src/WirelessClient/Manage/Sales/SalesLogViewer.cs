@@ -153,7 +153,7 @@ namespace WirelessClient.Manage.Sales
             // whose access is denied.
             this.Compose();
 
-            this.applicationClient = (ApplicationClient) applicationClient;
+            this.applicationClient = applicationClient;
             this.MdiParent = applicationClient;
             this.Signature = "M010A020";
 
