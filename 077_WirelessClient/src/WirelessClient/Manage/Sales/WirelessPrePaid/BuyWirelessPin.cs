@@ -565,7 +565,7 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
                 if (((MappedValue)this.cbxProduct.SelectedItem).SystemCategory == (int)SystemCategory.EPin)
                     _cashRegister.AddEPin(int.Parse(this.cbxProduct.SelectedValue.ToString()));
                 else
-                    _cashRegister.AddBoostPrepaid(int.Parse(this.cbxProduct.SelectedValue.ToString()), (decimal)uceAmount.Value, sMobilePhone);
+                    _cashRegister.AddBoostPrepaid(int.Parse(this.cbxProduct.SelectedValue.ToString()), uceAmount.Value, sMobilePhone);
             }
             finally
             {
