@@ -887,11 +887,11 @@ namespace WirelessClient.NewProduct.Components
         /// </summary>
         private void ComboGridControl_Load(object sender, EventArgs e)
         {
-            (toolBar1.Buttons["toolBarButton1"] as ToolBarButton).Text = GetLocalizedString("toolBarButton1_SelectAll");
-            (toolBar1.Buttons["toolBarButton1"] as ToolBarButton).ToolTipText = GetLocalizedString("toolBarButton1_SelectAll");
+            toolBar1.Buttons["toolBarButton1"].Text = GetLocalizedString("toolBarButton1_SelectAll");
+            toolBar1.Buttons["toolBarButton1"].ToolTipText = GetLocalizedString("toolBarButton1_SelectAll");
 
-            (toolBar1.Buttons["toolBarButton2"] as ToolBarButton).Text = GetLocalizedString("toolBarButton2_UnselectAll");
-            (toolBar1.Buttons["toolBarButton2"] as ToolBarButton).ToolTipText = GetLocalizedString("toolBarButton2_UnselectAll");
+            toolBar1.Buttons["toolBarButton2"].Text = GetLocalizedString("toolBarButton2_UnselectAll");
+            toolBar1.Buttons["toolBarButton2"].ToolTipText = GetLocalizedString("toolBarButton2_UnselectAll");
 
             ValnoLia.Documents.UI.Core.FormBase.SetToolbarStyle(ultraToolbarsManager1);
         }
