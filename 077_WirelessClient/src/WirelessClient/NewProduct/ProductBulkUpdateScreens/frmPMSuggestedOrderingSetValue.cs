@@ -827,12 +827,12 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
         /// <summary>
         /// 
         /// </summary>
-        public object WeeklySchedule { get { return this.inventoryLevelSheduleOrdering1.WeeklySchedule as object; } }
+        public object WeeklySchedule { get { return this.inventoryLevelSheduleOrdering1.WeeklySchedule; } }
 
         /// <summary>
         /// 
         /// </summary>
-        public object MontlySchedule { get { return this.inventoryLevelSheduleOrdering1.MontlySchedule as object; } }
+        public object MontlySchedule { get { return this.inventoryLevelSheduleOrdering1.MontlySchedule; } }
 
         /// <summary>
         /// 
