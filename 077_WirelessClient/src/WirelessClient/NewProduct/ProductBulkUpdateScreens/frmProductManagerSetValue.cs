@@ -54,7 +54,7 @@ namespace WirelessClient.NewProduct.ProductBulkUpdateScreens
            
             // The minimum sale price is offered only while the new discount mode is off; the cost
             // option above is added only with edit permission.
-            if (!(bool)(object)Config.GetConfigurationParameter("Sales.NewDiscountMode"))
+            if (!(bool)Config.GetConfigurationParameter("Sales.NewDiscountMode"))
             {
 				cmbSubjectToUpdate.Items.Add("MinSalePrice", GetLocalizedString("cmbSubjectToUpdate_MinSalePrice"));
             }
