@@ -214,14 +214,14 @@ namespace MelreVex.Manage.Product
             // both keep their designer state.
             if (((Ps_ProductsItem)productController.Collection[0]).IsTaxable != null)
             {
-                rbtnNotTaxable.Checked = !(bool)((Ps_ProductsItem)productController.Collection[0]).IsTaxable;
-                rbtnTaxable.Checked = (bool)((Ps_ProductsItem)productController.Collection[0]).IsTaxable;
+                rbtnNotTaxable.Checked = !((Ps_ProductsItem)productController.Collection[0]).IsTaxable;
+                rbtnTaxable.Checked = ((Ps_ProductsItem)productController.Collection[0]).IsTaxable;
             }
             #endregion Taxable/Non-taxable product management
 
             // Binding other controls
             txtReferenceNum.DataBindings.Add(new Binding("Text", productController.Collection, "ReferenceNum"));
-            int currCategoryCode = (int)CurrentProduct.CategoryCode;
+            int currCategoryCode = CurrentProduct.CategoryCode;
 
             try
             {

@@ -42,7 +42,7 @@ namespace MelreVex.Manage.Product
           using (DataSet result = new DataSet())
           {
             result.ReadXml(new StringReader(responseMessage.Data));
-            object _count = ((DataSet)result).Tables[0].Rows[0].ItemArray.GetValue(0);
+            object _count = result.Tables[0].Rows[0].ItemArray.GetValue(0);
             // Only an Int32 count above zero marks the product as linked and locks the system
             // category; any other value, and any error, leaves the form unchanged.
             if (_count is Int32)

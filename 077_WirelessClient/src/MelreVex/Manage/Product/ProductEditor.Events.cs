@@ -28,7 +28,7 @@ namespace MelreVex.Manage.Product
         /// </summary>
         private void ultraGrid_Carriers_CellChange(object sender, CellEventArgs e)
         {
-            var key = ((Infragistics.Shared.KeyedSubObjectBase)(e.Cell.Column)).Key;
+            var key = e.Cell.Column.Key;
             if (key != "IsAllow")
             {
                 if (key != "IsAllowToSell")
@@ -320,7 +320,7 @@ namespace MelreVex.Manage.Product
                             WW.Common.Data.CDataSetUtils.ConvertToDecimal(e.Cell.Row.Cells["SuggestPrice"].Value, WW.Common.Data.CDataSetUtils.DecimalDefaultValue.Two) &&
                             !(bool)Config.GetConfigurationParameter("Sales.NewDiscountMode"))
                         {
-                            ((CancelEventArgs)e).Cancel = true;
+                            e.Cancel = true;
                             MessageBox.Show(ResManager.GetString(ResourceMessage.PriceMinGreaterSuggest), ResManager.DefaultMessageCaption);
                         }
                         break;
@@ -332,7 +332,7 @@ namespace MelreVex.Manage.Product
                             WW.Common.Data.CDataSetUtils.ConvertToDecimal(e.Cell.Row.Cells["MinPrice"].Value, WW.Common.Data.CDataSetUtils.DecimalDefaultValue.One) &&
                             !(bool)Config.GetConfigurationParameter("Sales.NewDiscountMode"))
                         {
-                            ((CancelEventArgs)e).Cancel = true;
+                            e.Cancel = true;
                             MessageBox.Show(ResManager.GetString(ResourceMessage.PriceLessMinimal), ResManager.DefaultMessageCaption);
                         }
                         break;
@@ -344,7 +344,7 @@ namespace MelreVex.Manage.Product
                             WW.Common.Data.CDataSetUtils.ConvertToDecimal(e.Cell.Row.Cells["SuggestProfit"].Value, WW.Common.Data.CDataSetUtils.DecimalDefaultValue.Two) &&
                             !(bool)Config.GetConfigurationParameter("Sales.NewDiscountMode"))
                         {
-                            ((CancelEventArgs)e).Cancel = true;
+                            e.Cancel = true;
                             MessageBox.Show(ResManager.GetString(ResourceMessage.ProfitMinGreaterSuggest), ResManager.DefaultMessageCaption);
                         }
                         break;
@@ -355,7 +355,7 @@ namespace MelreVex.Manage.Product
                             WW.Common.Data.CDataSetUtils.ConvertToDecimal(e.Cell.Row.Cells["MinProfit"].Value, WW.Common.Data.CDataSetUtils.DecimalDefaultValue.One) &&
                             !(bool)Config.GetConfigurationParameter("Sales.NewDiscountMode"))
                         {
-                            ((CancelEventArgs)e).Cancel = true;
+                            e.Cancel = true;
                             MessageBox.Show(ResManager.GetString(ResourceMessage.SuggestLessMinimal), ResManager.DefaultMessageCaption);
                         }
                         break;
@@ -366,7 +366,7 @@ namespace MelreVex.Manage.Product
                         if (WW.Common.Data.CDataSetUtils.ConvertToDateTimeMin(e.NewValue) >
                             WW.Common.Data.CDataSetUtils.ConvertToDateTimeMax(e.Cell.Row.Cells["RebateEnd"].Value))
                         {
-                            ((CancelEventArgs)e).Cancel = true;
+                            e.Cancel = true;
                             MessageBox.Show(ResManager.GetString(ResourceMessage.RebateStartOveredRebateEnd), ResManager.DefaultMessageCaption);
                         }
                         break;
@@ -376,7 +376,7 @@ namespace MelreVex.Manage.Product
                         if (WW.Common.Data.CDataSetUtils.ConvertToDateTimeMax(e.NewValue) <
                             WW.Common.Data.CDataSetUtils.ConvertToDateTimeMin(e.Cell.Row.Cells["RebateStart"].Value))
                         {
-                            ((CancelEventArgs)e).Cancel = true;
+                            e.Cancel = true;
                             MessageBox.Show(ResManager.GetString(ResourceMessage.RebateEndLessOveredRebateStart), ResManager.DefaultMessageCaption);
                         }
                         break;
@@ -408,7 +408,7 @@ namespace MelreVex.Manage.Product
                             WW.Common.Data.CDataSetUtils.ConvertToDecimal(value, WW.Common.Data.CDataSetUtils.DecimalDefaultValue.One) >
                             WW.Common.Data.CDataSetUtils.ConvertToDecimal(e.Cell.Row.Cells["RetailSalePrice"].Value, WW.Common.Data.CDataSetUtils.DecimalDefaultValue.Two))
                         {
-                            ((CancelEventArgs)e).Cancel = true;
+                            e.Cancel = true;
                             MessageBox.Show(ResManager.GetString(ResourceMessage.PriceMinGreaterSuggest), ResManager.DefaultMessageCaption);
                         }
                         break;
@@ -417,7 +417,7 @@ namespace MelreVex.Manage.Product
                             WW.Common.Data.CDataSetUtils.ConvertToDecimal(value, WW.Common.Data.CDataSetUtils.DecimalDefaultValue.Two) <
                             WW.Common.Data.CDataSetUtils.ConvertToDecimal(e.Cell.Row.Cells["MinSalePrice"].Value, WW.Common.Data.CDataSetUtils.DecimalDefaultValue.One))
                         {
-                            ((CancelEventArgs)e).Cancel = true;
+                            e.Cancel = true;
                             MessageBox.Show(ResManager.GetString(ResourceMessage.PriceLessMinimal), ResManager.DefaultMessageCaption);
                         }
                         break;

@@ -190,7 +190,7 @@ namespace MelreVex.Manage.Product
                 isExist = false;
                 foreach (object item in CurrentProduct.Features)
                 {
-                    if ((int)((MelreVex.Wireless.Business.Entities.Product.ProductFeatures)item).FeatureID == feature.ID)
+                    if (((MelreVex.Wireless.Business.Entities.Product.ProductFeatures)item).FeatureID == feature.ID)
                     {
                         isExist = true;
                         break;
@@ -528,7 +528,7 @@ namespace MelreVex.Manage.Product
             sfpManager = new ScreenFunctionPermissionManager(applicationClient.MyPermissionManager);
             sfpManager.Add(new ItemSignature("M008A002S001F002"), btnAction, false);
             sfpManager.CheckManagedItemsPermissions();
-            Ps_ProductsItem clonedProduct = (Ps_ProductsItem)((Ps_ProductsItem)selectedItem).Clone();
+            Ps_ProductsItem clonedProduct = (Ps_ProductsItem)selectedItem.Clone();
             productController.Collection.Add(clonedProduct);
 
             Init();
