@@ -182,9 +182,9 @@ namespace MelreVex.Manage.Product
             newRow.CompanyQty = productItem.CompanyQty;
             newRow.IsEOL = productItem.IsEOL;
             newRow.Active = productItem.Active;
-            newRow.CategoryCode = (int)productItem.CategoryCode;
+            newRow.CategoryCode = productItem.CategoryCode;
             newRow.ManufacturerCode = (int)productItem.ManufacturerCode;
-            newRow.TaxCode = (int)productItem.TaxCode;
+            newRow.TaxCode = productItem.TaxCode;
             newRow.SystemProduct = productItem.SystemProduct;
             newRow.MinSalePrice = productItem.MinSalePrice;
             return newRow;

@@ -201,7 +201,7 @@ namespace MelreVex.Manage.Product
                 }
                 if (sbxVendors.Value > 0)
                 {
-                    condition.ManufacturerCode = (int)sbxVendors.Value;
+                    condition.ManufacturerCode = sbxVendors.Value;
                 }
 
                 if (cbxSystemCategory.SelectedIndex > 0)
@@ -484,7 +484,7 @@ namespace MelreVex.Manage.Product
                 }
             }
             // The value list maps the stored category ID to its display name.
-            e.Layout.Bands[0].Columns["SystemCategory"].ValueList = (IValueList)e.Layout.ValueLists["SystemCategory"];
+            e.Layout.Bands[0].Columns["SystemCategory"].ValueList = e.Layout.ValueLists["SystemCategory"];
 
             if (!e.Layout.Bands[0].Columns.Exists("IsSelected"))
             {
@@ -533,7 +533,7 @@ namespace MelreVex.Manage.Product
             // The combo index is the system category plus one. For example, category 0 maps to
             // index 1, because index 0 is the no-filter entry. Any index above 1 also forces the
             // inventory type to serialized.
-            this.cbxSystemCategory.SelectedIndex = (int)(iSystemCategory + 1);
+            this.cbxSystemCategory.SelectedIndex = iSystemCategory + 1;
             this.cbxSystemCategory.Enabled = bAllowChange;
             if (this.cbxSystemCategory.SelectedIndex > 1)
             {
