@@ -286,14 +286,14 @@ namespace MelreVex.Manage.StoreTransfer
 							if(outDetail.Product == null || outDetail.Product.ForeignKeyID == null)
 								continue;
 							if (outDetail.Lookup == inDetail.Lookup
-								&& (decimal)outDetail.Cost == (decimal)inDetail.Cost &&  e.NewValue is int &&  outDetail.Quantity == (int)e.NewValue)
+								&& outDetail.Cost == inDetail.Cost &&  e.NewValue is int &&  outDetail.Quantity == (int)e.NewValue)
 								outDetailsForRemoveOrExchange.Remove(outDetail);
 						}
 					}
 
 					foreach (StoreTransferOutDetails outDetail in outDetailsForRemoveOrExchange)
 					{
-						if (outDetail.Lookup.ToUpper() == det.Lookup.ToUpper() && (decimal)outDetail.Cost == (decimal)det.Cost &&
+						if (outDetail.Lookup.ToUpper() == det.Lookup.ToUpper() && outDetail.Cost == det.Cost &&
 							e.NewValue is int && outDetail.Quantity < (int)e.NewValue)
 						{
 							// A received quantity larger than the sent one is allowed only when
@@ -337,7 +337,7 @@ namespace MelreVex.Manage.StoreTransfer
 					if (inItem.Product == null)
 						continue;
 					if (outItem.Lookup.Equals(inItem.Lookup) &&
-						(decimal)outItem.Cost == (decimal)inItem.Cost)
+						outItem.Cost == inItem.Cost)
 					{
 						FillNotReceivedSerials(outItem, inItem);
 						// The flag is set while quantities change so that quantity handlers do not
@@ -469,7 +469,7 @@ namespace MelreVex.Manage.StoreTransfer
                 foreach (StoreTransferInDetails inDet in _StoreTransferHeader.StoreInDetails)
                 {
                     if (inDet.Product != null && outDet.Product != null && outDet.Lookup.Equals(inDet.Lookup) &&
-                        (decimal)outDet.Cost == (decimal)inDet.Cost && outDet.Quantity == inDet.Quantity && IsContaintsAllOutSerialsInSerials(outDet, inDet))
+                        outDet.Cost == inDet.Cost && outDet.Quantity == inDet.Quantity && IsContaintsAllOutSerialsInSerials(outDet, inDet))
                     {
                         outDetailsForRemove.Add(outDet);
                     }

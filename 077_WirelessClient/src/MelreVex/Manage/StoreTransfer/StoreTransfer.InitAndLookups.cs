@@ -540,7 +540,7 @@ namespace MelreVex.Manage.StoreTransfer
                     {
                         // A shipped line counts as received only when lookup and cost both match;
                         // the same product at two costs stays as two separate lines.
-                        if (outDetailItem.Product != null && outDetailItem.Product.ForeignKeyID != null && outDetailItem.Lookup.Equals(inDetailItem.Lookup) && (decimal)outDetailItem.Cost == (decimal)inDetailItem.Cost)
+                        if (outDetailItem.Product != null && outDetailItem.Product.ForeignKeyID != null && outDetailItem.Lookup.Equals(inDetailItem.Lookup) && outDetailItem.Cost == inDetailItem.Cost)
                         {
                             outProduct.Remove(outDetailItem);
                         }
@@ -602,7 +602,7 @@ namespace MelreVex.Manage.StoreTransfer
                         // A shipped line counts as covered only when the received quantity is at
                         // least the shipped quantity; break stops one received line from covering
                         // more than one shipped line.
-                        if (outDetailItem.Product != null && outDetailItem.Product.ForeignKeyID != null && outDetailItem.Lookup == inDetailItem.Lookup && (decimal)outDetailItem.Cost == (decimal)inDetailItem.Cost && outDetailItem.Quantity <= inDetailItem.Quantity)
+                        if (outDetailItem.Product != null && outDetailItem.Product.ForeignKeyID != null && outDetailItem.Lookup == inDetailItem.Lookup && outDetailItem.Cost == inDetailItem.Cost && outDetailItem.Quantity <= inDetailItem.Quantity)
                         {
                             outProduct.Remove(outDetailItem);
                             break;

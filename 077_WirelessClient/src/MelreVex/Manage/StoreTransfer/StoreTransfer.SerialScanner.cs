@@ -93,7 +93,7 @@ namespace MelreVex.Manage.StoreTransfer
                         // after, so the next user edit of Quantity can open the scanner again.
                         m_IsShowingSerialScanner = false;
                     }
-                    else if ((decimal)m_OutDetForSerialScanner.Cost == pDesc.SalePrice)
+                    else if (m_OutDetForSerialScanner.Cost == pDesc.SalePrice)
                     {
                         m_OutDetForSerialScanner.Serials.Add(newSerial);
                         m_IsShowingSerialScanner = true;
@@ -388,7 +388,7 @@ namespace MelreVex.Manage.StoreTransfer
                 foreach (StoreTransferInDetails itemIn in _StoreTransferHeader.StoreInDetails)
                 {
                     if (itemIn.Product != null && itemIn.Product.ForeignKeyID != null &&
-                        (decimal)itemIn.Cost == pDesc.ProductCost &&
+                        itemIn.Cost == pDesc.ProductCost &&
                         Convert.ToInt32(itemIn.Lookup) == pDesc.ProductID)
                     {
                         itemIn.Serials.Add(item);

@@ -298,7 +298,7 @@ namespace MelreVex.Manage.StoreTransfer
 
             this.ultraGrid_TransferOut.DisplayLayout.Bands[0].Columns["LookUp"].Editor = gluckEditor;
             this.ultraGrid_TransferOut.DisplayLayout.Bands[0].Columns["Quantity"].Editor = gluckEditor;
-            this.ultraGrid_TransferOut.DisplayLayout.Bands[0].Columns["Cost"].Editor = (Infragistics.Win.EmbeddableEditorBase)this.numericEditor;
+            this.ultraGrid_TransferOut.DisplayLayout.Bands[0].Columns["Cost"].Editor = this.numericEditor;
             this.numericEditor.ValueChanged += new EventHandler(this.numericEditor_ValueChanged);
         }
 
@@ -333,7 +333,7 @@ namespace MelreVex.Manage.StoreTransfer
 
             // Only the outbound grid's Cost column gets the numeric editor; the inbound grid's
             // Cost keeps its designer editor. All cost edits raise numericEditor_ValueChanged.
-            this.ultraGrid_TransferOut.DisplayLayout.Bands[0].Columns["Cost"].Editor = (Infragistics.Win.EmbeddableEditorBase)this.numericEditor;
+            this.ultraGrid_TransferOut.DisplayLayout.Bands[0].Columns["Cost"].Editor = this.numericEditor;
             this.numericEditor.ValueChanged += new EventHandler(this.numericEditor_ValueChanged);
 
             // In receive mode, a transfer waiting for confirmation opens on the "transfer in" tab.
