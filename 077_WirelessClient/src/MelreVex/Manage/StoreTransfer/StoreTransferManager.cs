@@ -1029,7 +1029,7 @@ namespace MelreVex.Manage.StoreTransfer
                 Stores_infoItem smm = new Stores_infoItem();
                 ServiceMessage sms = new ServiceMessage();
                 sms.AddQuery("Stores", smm);
-                sms = (ServiceMessage)TransportFacade.GetItems(sms);
+                sms = TransportFacade.GetItems(sms);
                 if (((BusinessBase.FLCollection)sms.GetValue("Stores")).Count == 1)
                 {
                     MessageBox.Show(ResManager.GetString(ResourceMessage.One_store),
@@ -1058,7 +1058,7 @@ namespace MelreVex.Manage.StoreTransfer
 
                 ServiceMessage sm = new ServiceMessage();
                 sm.AddQuery("Search", sti);
-                sm = (ServiceMessage)TransportFacade.GetItems(sm);
+                sm = TransportFacade.GetItems(sm);
                 // Search runs on a thread-pool thread from the Search button, so the grid update is
                 // marshalled back to the UI thread with Invoke; EndSearch touches dgList and must not
                 // be called from the worker directly.
@@ -1271,7 +1271,7 @@ namespace MelreVex.Manage.StoreTransfer
             if (cmbStoreIn.DataSource is DataTable)
                 (cmbStoreIn.DataSource as DataTable).Dispose();
 
-            DataTable dtSource = (DataTable)(WirelessClient.ApplicationClient.dataset.stores);
+            DataTable dtSource = WirelessClient.ApplicationClient.dataset.stores;
             DataTable newTbl = dtSource.Clone();
             // Clone copies only the schema; the " < All Store > " row with ID -1 is added first so
             // it sits at index 0, which the Clear button selects.
