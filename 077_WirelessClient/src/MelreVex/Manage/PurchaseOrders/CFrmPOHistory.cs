@@ -1148,7 +1148,7 @@ namespace MelreVex.Manage.PurchaseOrders
             }
 
             MelreVex.Business.Entities.PurchaseOrder.In_SerialStockItem serial = (MelreVex.Business.Entities.PurchaseOrder.In_SerialStockItem)this.ultraGrid_ReceivingDetails.ActiveRow.ListObject;
-            MelreVex.Wireless.Business.Sales.ProductDescription productItem = GetProductDescription(serial.ProductID, serial.Serial1, (int)serial.StoreID);
+            MelreVex.Wireless.Business.Sales.ProductDescription productItem = GetProductDescription(serial.ProductID, serial.Serial1, serial.StoreID);
 
             // When the product has a linked SIM or a master product, it is one half of a pair. The
             // user then picks Yes (delete both halves), No (unlink and delete only this one) or
