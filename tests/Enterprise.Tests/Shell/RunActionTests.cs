@@ -1,5 +1,7 @@
 using System;
 using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
 using MelreVex.Wireless.Client.Dev;
 using Xunit;
 
@@ -16,6 +18,20 @@ namespace Enterprise.Tests.Shell
             Server.LoggedOn.Off();
             Assert.Equal("Complete", Run("ShowRolePermissionManager").Message);
             Assert.IsType<NullReferenceException>(Run("ShowNoSuchManager"));
+        }
+
+        // The resource helper's text holds a caption for each item of a combo editor, keyed by its value.
+        [Fact]
+        public void TheResourceHelperWritesEveryComboItem()
+        {
+            using (var control = new UserControl())
+            {
+                var combo = new UltraComboEditor { Name = "cbxKind" };
+                combo.Items.Add(1, "Cash");
+                combo.Items.Add(2, "Card");
+                control.Controls.Add(combo);
+                Assert.Contains("\"cbxKind/:(key=2)\"", ValnoLia.Localization.LocalizationUtil.CreateResource(control));
+            }
         }
 
         private static Exception Run(string method)

@@ -82,16 +82,12 @@ namespace ValnoLia.Localization.Core
 
             List<Caption> captions = new List<Caption>(ultraCombo.Items.Count);
 
-            // The break means only the first item is ever read, so at most one caption is returned
-            // even when there are many items.
             foreach (ValueListItem item in ultraCombo.Items)
             {
                 Caption caption = new Caption();
                 caption.Text = item.DisplayText;
                 caption.Parameters.Add("key", Convert.ToString(item.DataValue));
                 captions.Add(caption);
-
-                break;
             }
 
             return captions.ToArray();
