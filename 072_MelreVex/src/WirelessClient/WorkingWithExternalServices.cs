@@ -108,7 +108,7 @@ namespace WirelessClient
             // plain digits and needs no quoting.
             dv.RowFilter = "StoreID in (0," + iStoreID + ") and (RegisterID is NULL or RegisterID='" + EscapeFilterValue(strRegister) + "')";
 
-            if (dv.Count > 0)
+            if (dv.Count > 0 && isServiceActivated(p_ServiceCode))
             {
                 return true;
             }
