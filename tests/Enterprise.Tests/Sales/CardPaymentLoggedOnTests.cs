@@ -95,6 +95,68 @@ namespace Enterprise.Tests.Sales
             }
         }
 
+        // J18: a debit payment left on the pad is refunded from VoidOrRefundPaxTransaction; a refund
+        // the terminal declines comes back to the form with the terminal's message, one attempt per
+        // press of Refund, so the cashier may try again or cancel.
+        [Fact]
+        public void RefundDeclinedOnThePaxPinPadReturnsToTheForm()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var equipment = Path.GetTempFileName();
+            File.WriteAllText(equipment, "<POSEquipment><PinPads><PinPad><Name>PAX S300</Name><ID>3</ID><DefaultPort>10009</DefaultPort><CommandTimeout>1</CommandTimeout></PinPad></PinPads></POSEquipment>");
+            var equipmentPath = PosEquipmentInfo.FilePath;
+            var pinPad = Config.GetLocalEnvironment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("POSEquipmets.PinPad"));
+            var port = Config.GetLocalEnvironment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("POSEquipmets.PinPadPort"));
+            var returns = 0;
+            try
+            {
+                PosEquipmentInfo.FilePath = equipment;
+                Set("POSEquipmets.PinPad", "PAX S300");
+                Set("POSEquipmets.PinPadPort", "127.0.0.1");
+                PinPadDirector.ForceDisconnectPinPad();
+                // The terminal declines the first two refunds and would approve a third.
+                PosLink.Terminal = link =>
+                {
+                    if (link.PendingKind == RequestKind.Report)
+                        link.ReportResponse = new ReportResponse { ResultCode = "000000", TotalRecord = "40" };
+                    else
+                        link.PaymentResponse = ++returns < 3 ? new PaymentResponse { ResultCode = "000100", ResultTxt = "DECLINED", Message = "DECLINED" }
+                            : new PaymentResponse { ResultCode = "000000", Message = "APPROVED", AuthCode = "C333", RefNum = "55", ApprovedAmount = "500",
+                                CardType = "VISA", BogusAccountNum = "1111", ExtData = "<PLNameOnCard>JANE DOE</PLNameOnCard><ExpDate>0427</ExpDate><CARDBIN>411111</CARDBIN><PLEntryMode>4</PLEntryMode>" };
+                    return new ProcessTransResult { Code = ProcessTransResultCode.OK };
+                };
+                var pad = Assert.IsType<PaxPinPad>(PinPadDirector.AcquirePinPad());
+                pad.IsDebitCardProcessed = true;
+                pad.Amount = 5m;
+                var open = false;
+                var refund = Screens.While(() => new VoidOrRefundPaxTransaction().ShowDialog(), dialog =>
+                {
+                    if (!(dialog is VoidOrRefundPaxTransaction))
+                        return false;
+                    Later(() => true, () =>
+                    {
+                        Call(dialog, "btnRefund_Click", null, EventArgs.Empty);
+                        open = !dialog.IsDisposed && dialog.Visible;
+                        dialog.Close();
+                    });
+                    return true;
+                });
+                Assert.Equal(1, returns);
+                Assert.True(open);
+                Assert.Contains(refund.Dialogs, d => d.Contains("Error:"));
+                PinPadDirector.ReleasePinPad();
+            }
+            finally
+            {
+                PosLink.Terminal = null;
+                PinPadDirector.ForceDisconnectPinPad();
+                PosEquipmentInfo.FilePath = equipmentPath;
+                File.Delete(equipment);
+                Set("POSEquipmets.PinPad", pinPad);
+                Set("POSEquipmets.PinPadPort", port);
+            }
+        }
+
         // J17 on the tender: a sale paid by card on the register's PAX pad. The tender checks the
         // pad (its terminal answers the pad's HTTP check with an error status, as a PAX terminal
         // does), asks credit or debit and the card screen has the pad read the card: a declined

@@ -39,7 +39,8 @@ namespace ValnoLia.Client.Opos
             btnRefund.Visible = PinPadDirector.PinPad.IsDebitCardProcessed;
             btnVoid.Visible = !PinPadDirector.PinPad.IsDebitCardProcessed;
             lbMain.Text = PinPadDirector.PinPad.IsDebitCardProcessed ? MainInfoRefund : MainInfoVoid;
-            // -1 means debit refunds retry without a limit.
+            // -1 means debit refunds have no retry limit: each declined refund comes back to this
+            // form, where staff may press Refund again or Cancel.
             _repeatRefundCount = -1;
         }
 
@@ -192,9 +193,17 @@ namespace ValnoLia.Client.Opos
                 return;
             }
 
+            // Without a retry limit the terminal's message is shown and the form stays open, so
+            // staff choose to retry or cancel.
+            if (_repeatRefundCount < 0)
+            {
+                CloseWaitDialog();
+                MessageBox.Show(this, msg, ResManager.DefaultMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             // Post-decrement tests the old value. Starting at 2, failures see 2, 1, then 0, so
-            // three attempts run before the warning. Starting at -1, the value only moves further
-            // below zero and never equals 0, so attempts repeat until one is approved.
+            // three attempts run before the warning.
             if (_repeatRefundCount-- == 0)
             {
                 CloseWaitDialog();
