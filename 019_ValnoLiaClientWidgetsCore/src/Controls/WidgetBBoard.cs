@@ -134,6 +134,18 @@ namespace ValnoLia.Client.Widgets.Core.Controls
 			WidgetBBoardDescriptor bb = this.widgetDescriptor as WidgetBBoardDescriptor;
 			bb.DeleteMessage(ctlMessage.message);
 			bb.manager.SaveWidget(bb);
+
+			// A child board shows its master's messages, so the message is deleted from the master
+			// as well; else the master's copy brings it back.
+			if(bb.ParentID > 0) {
+				var bbMaster = bb.manager.GetCommonWidgets(true).GetById(bb.ParentID) as WidgetBBoardDescriptor;
+				if(null != bbMaster)
+				{
+					BBMessage msg = ctlMessage.message;
+					bbMaster.messages.RemoveAll(m => m.Created == msg.Created && m.Title == msg.Title && m.Content == msg.Content);
+					bb.manager.SaveWidget(bbMaster);
+				}
+			}
 		}
 		
 		private void AddMessage(BBMessage msg)
