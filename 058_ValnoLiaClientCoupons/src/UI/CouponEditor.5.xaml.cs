@@ -41,7 +41,7 @@ namespace ValnoLia.Client.Coupons.UI {
             cmbProductCriteriaAdditional.SelectionChanged += cmbProductCriteriaAdditional_SelectionChanged;
             cmbCarriersDiscounted.SelectionChanged += cmbCarriersDiscounted_SelectionChanged;
 
-            cmbPrintWith.SelectionChanged += cmbProductCriteria_SelectionChanged;
+            cmbPrintWith.SelectionChanged += SelectionChanged;
             dtpPrintingDaysFrom.Loaded += DatePicker_Loaded;
             dtpPrintingDaysFrom.SelectedDateChanged += dtpPrintingDaysFrom_SelectedDateChanged;
             dtpPrintingDaysTo.Loaded += DatePicker_Loaded;
