@@ -46,9 +46,9 @@ namespace ValnoLia.Client.SOS
         {
             ProductRequestSchema.ProductRequestRow row = schema.ProductRequest.NewProductRequestRow();
             row.DocType = _docType;
-            // The date is sent as text formatted by the current culture, so the receiver must
-            // parse it under the same culture settings.
-            row.DocDate = _docDate.ToString();
+            // The date is sent as sortable text (yyyy-MM-ddTHH:mm:ss), which reads the same
+            // under any culture the receiver parses with.
+            row.DocDate = _docDate.ToString("s");
             row.LocationId = _locationId;
             row.SenderId = _senderId;
             row.UserID = _userID;

@@ -378,5 +378,27 @@ namespace Enterprise.Tests.Products
                 form.Close();
             }
         }
+
+        // J72: a request's date reaches the server as the same day under any culture of the
+        // client (an en-GB 5 December is not read as 12 May).
+        [Fact]
+        public void SuggestedOrderDateIsSentTheSameUnderAnyCulture()
+        {
+            var schema = new ValnoLia.Contract.SOS.ProductRequestSchema();
+            var type = typeof(ValnoLia.Client.SOS.RequestManager).Assembly.GetType("ValnoLia.Client.SOS.ProductRequest");
+            var request = Activator.CreateInstance(type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null,
+                new object[] { 0, new DateTime(2026, 12, 5), 1, 10, 1, 502, 5, 2m }, null);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                Screens.Call(request, "Convert2XmlSchema", schema);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(new DateTime(2026, 12, 5), DateTime.Parse(((ValnoLia.Contract.SOS.ProductRequestSchema.ProductRequestRow)schema.ProductRequest.Rows[0]).DocDate, System.Globalization.CultureInfo.InvariantCulture));
+        }
     }
 }
