@@ -33,10 +33,10 @@ namespace ValnoLia.Client.CRM
         /// </summary>
         public override void Invoke()
         {
+            Tag = false;
             // Nothing is saved and no notice is shown when the frame fails validation.
             if (!Frame.Validate())
                 return;
-            Tag = false;
             if (SaveDocument())
             {
                 Tag = true;
