@@ -341,8 +341,9 @@ namespace ValnoLia.Client.CRM.TemplateEditor
         {
             // Writes the same layout that OnLoadDocument splits: subject, '\n', body. A subject
             // that itself contains '\n' would move its tail into the body on the next load. Size
-            // is the character count of the combined string.
-            Document.Template.Data = textEditorSubject.Text + '\n' + EditorControl.DocumentHTML;
+            // is the character count of the combined string. In Source mode the body is the
+            // source text, which reaches the editor only on leaving Source.
+            Document.Template.Data = textEditorSubject.Text + '\n' + (Status == Statuses.Source ? textEditorSource.Text : EditorControl.DocumentHTML);
             Document.Template.Size = Document.Template.Data.Length;
             // Reassigns the editor's HTML to itself after saving.
             EditorControl.DocumentHTML = EditorControl.DocumentHTML;

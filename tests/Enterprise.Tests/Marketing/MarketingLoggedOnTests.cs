@@ -353,6 +353,28 @@ namespace Enterprise.Tests.Marketing
             }
         }
 
+        // J56: an e-mail template's HTML edited in the Source tab and saved there (no other tab
+        // opened first) is the body saved.
+        [Fact]
+        public void J56_TheTemplateEditorSavesTheSourceTabsEdit()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var row = new ValnoLia.CRM.Contract.CRMFilters().Templates.NewTemplatesRow();
+            row.ID = 1;
+            var type = typeof(ValnoLia.Client.CRM.CRMComponent).Assembly.GetType("ValnoLia.Client.CRM.TemplateEditorFrameForm");
+            var editor = (Form)Activator.CreateInstance(type, row);
+            using (While(() => { editor.Show(); Until(() => type.GetProperty("Editor").GetValue(editor) != null, "the editor"); }))
+            {
+                var html = (Control)type.GetProperty("Editor").GetValue(editor);
+                var tabs = Screens.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(html, "tabControlFrame");
+                tabs.SelectedTab = tabs.Tabs[1];
+                Screens.Field<Control>(html, "textEditorSource").Text = "<p>Whole cases half price.</p>";
+                Screens.Call(html, "OnSaveDocument");
+                var document = (ValnoLia.Client.CRM.TemplateDocument)type.GetProperty("Document").GetValue(editor);
+                Assert.Equal("Spring offer\n<p>Whole cases half price.</p>", document.Template.Data);
+            }
+        }
+
         // The rows a list screen of 077's Marketing shows once its procedure answered.
         private static System.Data.DataTable List(Form screen)
         {
