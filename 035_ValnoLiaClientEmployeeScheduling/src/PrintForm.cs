@@ -183,9 +183,9 @@ namespace ValnoLia.Client.EmployeeScheduling
                 return;
             }
 
-            // Events are copied into localHelper before the parent loads the new range.
-            localHelper.AddEvents(parentFormHelper.Events);
+            // The parent loads the new range first, so its events are copied into localHelper too.
             parentFormHelper.LoadSchedule(startDate, endDate);
+            localHelper.AddEvents(parentFormHelper.Events);
             localHelper.viewFilter = parentFormHelper.viewFilter;
             if (isOneEmployeeMode)
             {

@@ -72,6 +72,44 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // The manager's print of a month the schedule has not loaded yet follows the view settings:
+        // with unpublished events hidden, only the published shift of that month is reported.
+        [Fact]
+        public void ThePrintOfAnUnloadedMonthHidesUnpublishedShifts()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            try
+            {
+                WasHost.Sql("DELETE FROM es_ScheduleEvents; INSERT INTO es_ScheduleEvents (EventType, isPublic, StartDate, EndDate, StoreId, EmployeeId, RequestStatus, ManagerNote) VALUES " +
+                            "(1, 1, CURDATE() - INTERVAL 2 MONTH + INTERVAL 9 HOUR, CURDATE() - INTERVAL 2 MONTH + INTERVAL 17 HOUR, 1, 2, 4, 'published shift'), " +
+                            "(1, 0, CURDATE() - INTERVAL 2 MONTH + INTERVAL 9 HOUR, CURDATE() - INTERVAL 2 MONTH + INTERVAL 13 HOUR, 1, 2, 4, 'draft shift')");
+                using (var opened = Screens.Fire("OpenScheduleManager"))
+                {
+                    var scheduler = Screens.Field<Scheduler>(opened.Windows.OfType<SchedulerForm>().Single(), "scheduler1");
+                    Screens.Field<UltraGrid>(scheduler, "gridStores").Rows.Single(r => (int)r.Cells["Id"].Value == 1).Cells["Check"].SetValue(true, false);
+                    using (var settings = Screens.While(Screens.Field<ToolStripButton>(scheduler, "tbtnViewSettings").PerformClick))
+                    {
+                        var form = settings.Windows.OfType<ViewEventsSettingsForm>().Single();
+                        Screens.Field<CheckBox>(form, "chUncommitedEvents").Checked = false;
+                        Screens.Field<Button>(form, "btOK").PerformClick();
+                    }
+                    using (var print = Screens.While(Screens.Field<ToolStripButton>(scheduler, "tbtnPrint").PerformClick))
+                    {
+                        var form = print.Windows.OfType<PrintForm>().Single();
+                        Screens.Field<DateTimePicker>(form, "edStartDate").Value = DateTime.Today.AddMonths(-2);
+                        Screens.Field<DateTimePicker>(form, "edEndDate").Value = DateTime.Today.AddMonths(-2);
+                        form.btnGetReport.PerformClick();
+                        var report = (DataTable)Screens.Field<ReportViewer>(form, "repViwer").LocalReport.DataSources[0].Value;
+                        Assert.Equal(WasHost.Scalar("SELECT Id FROM es_ScheduleEvents WHERE ManagerNote = 'published shift'").ToString(), report.Rows.Cast<DataRow>().Single()["EventId"]);
+                    }
+                }
+            }
+            finally
+            {
+                LoggedOn.Off();
+            }
+        }
+
         // The time-off manager lists the requests (not the shifts) kept on the server and approves
         // the chosen one; My Schedule reports the signed-on user's own published shifts of the last week
         // (a start after the end is refused first).
