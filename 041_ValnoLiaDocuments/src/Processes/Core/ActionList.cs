@@ -64,14 +64,13 @@ namespace ValnoLia.Documents.Processes.Core
         }
 
         /// <summary>
-        /// The new action is built as a child of this list's process and added before being handed
-        /// back to the binding source.
+        /// The new action is built as a child of this list's process and handed back to the
+        /// binding source, which adds it to the list.
         /// </summary>
         protected override void OnAddingNew(AddingNewEventArgs e)
         {
             base.OnAddingNew(e);
             var item = new Action(_process, true);
-            Add(item);
             e.NewObject = item;
         }
     }

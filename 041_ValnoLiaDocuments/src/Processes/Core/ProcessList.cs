@@ -81,14 +81,13 @@ namespace ValnoLia.Documents.Processes.Core
         { }
 
         /// <summary>
-        /// Each process added through binding gets a new Guid and is added to the list before being
-        /// returned.
+        /// Each process added through binding gets a new Guid and is handed back to the binding
+        /// source, which adds it to the list.
         /// </summary>
         protected override void OnAddingNew(AddingNewEventArgs e)
         {
             base.OnAddingNew(e);
             var item = new Process(Guid.NewGuid());
-            Add(item);
             e.NewObject = item;
         }
     }
