@@ -34,5 +34,15 @@ namespace Enterprise.Tests.Documents
             var subtraction = DocumentFactory.NewInventoryAdjustment(DocumentTypes.InvAdjustmentSub, 1, DateTime.Now);
             Assert.True(((InvAdjustmentDetail)((InvAdjustmentDocument)subtraction).Details.AddNew()).IsAdjSub);
         }
+
+        // A checked line copied through the copying factory keeps its check.
+        [Fact]
+        public void ACheckedLineCopiesWithItsCheck()
+        {
+            var reconciliation = (InvReconciliation)DocumentFactory.NewInventoryAdjustment(DocumentTypes.InvReconciliation, 1, DateTime.Now);
+            var line = (InvAdjustmentDetail)reconciliation.Details.AddNew();
+            line.Checked = 1;
+            Assert.Equal(1, InvAdjustmentDetail.NewInvAdjustmentDetail(line).Checked);
+        }
     }
 }

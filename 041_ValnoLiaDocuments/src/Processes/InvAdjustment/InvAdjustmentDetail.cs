@@ -65,16 +65,17 @@ namespace ValnoLia.Documents.Processes.InvAdjustment
 
         /// <summary>
         /// This constructor does not chain to the parameterless one, so it sets the id, flags and
-        /// lists itself. The copy keeps a fresh id, and its serial and location lists start empty.
+        /// lists itself. The copy keeps a fresh id, and its serial and location lists start empty;
+        /// they are made before Copy, whose Checked setter walks the serials.
         /// </summary>
         protected InvAdjustmentDetail(InvAdjustmentDetail copyFrom)
         {
             this._id = Guid.NewGuid();
+            this._serialList = new InvSerialProductList(this);
+            this._locationList = new InvStockLocationList(this);
             this.Copy(copyFrom);
             this.MarkAsChild();
             this.MarkFull();
-            this._serialList = new InvSerialProductList(this);
-            this._locationList = new InvStockLocationList(this);
         }
         #endregion
 
