@@ -935,8 +935,7 @@ namespace ValnoLia.Client.PosPrinter
                 using (DataSet ds = new DataSet())
                 {
                     ds.ReadXml(new System.IO.StringReader(r.Data));
-                    // A missing row or a null logo turns logo printing off. An empty byte array
-                    // leaves image null and PrintImage true, so LogoLoaded stays false.
+                    // A missing row, a null logo or an empty byte array turns logo printing off.
                     if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Rows[0]["Logo"] != System.DBNull.Value)
                     {
                         byte[] photo = (byte[])ds.Tables[0].Rows[0]["Logo"];
@@ -947,6 +946,10 @@ namespace ValnoLia.Client.PosPrinter
                             System.IO.MemoryStream ms = new System.IO.MemoryStream(photo);
                             image = System.Drawing.Image.FromStream(ms);
                             ms.Close();
+                        }
+                        else
+                        {
+                            this.PrintImage = false;
                         }
                     }
                     else

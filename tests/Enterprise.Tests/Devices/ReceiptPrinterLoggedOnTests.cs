@@ -108,6 +108,28 @@ namespace Enterprise.Tests.Devices
             }
         }
 
+        // A store whose logo row holds no picture prints its page without a logo rather than waiting for one.
+        [Fact]
+        public void AnEmptyLogoIsNotWaitedFor()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("REPLACE INTO sl_LocationLogo (LocationID, Logo) VALUES (@Id, '')", ("Id", WirelessClient.ApplicationClient.GetCurrentStoreIdentity()));
+            try
+            {
+                var lines = ReceiptQueue.Printed(() =>
+                {
+                    var page = new ValnoLia.Client.PosPrinter.PrinterTestPage("receipt");
+                    Screens.Until(page.LogoLoaded, "the logo's answer", 10);
+                    page.Print();
+                });
+                Assert.Contains("Test Page", lines);
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM sl_LocationLogo");
+            }
+        }
+
         // The print dialog with only the contract to email (no print) refuses an address that is not one,
         // even with a good address inside other text, and stays open.
         [Fact]
