@@ -177,6 +177,35 @@ namespace Enterprise.Tests.Sales
             Assert.Equal("R 1001 -1 -1.6500", WasHost.Scalar("SELECT GROUP_CONCAT(CONCAT(r.ReceiptType, ' ', i.ProductID, ' ', i.Quantity, ' ', i.Tax)) FROM sl_ReceiptItems i JOIN sl_Receipts r ON r.ReceiptID = i.ReceiptID WHERE i.TransactionID = 19019"));
         }
 
+        // J19: a ticked line that breaks the return policy, returned by a clerk with the right to
+        // ignore the policy: the clerk is asked, answers Yes and the line comes to the return.
+        [Fact]
+        public void ReturnALineAgainstThePolicyWithTheRight()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("DELETE FROM sl_ReceiptItems WHERE ReceiptID = 19021 OR TransactionID = 19021; DELETE FROM sl_ReceiptPayments WHERE ReceiptID = 19021; DELETE FROM sl_Receipts WHERE ReceiptID = 19021; " +
+                        "INSERT INTO sl_Receipts (ReceiptID, ReceiptType, StoreID, TerminalID, UserName) VALUES (19021, 'S', 1, 'R1', 'manager'); " +
+                        "INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, Quantity, UnitPrice, ExtendedPrice) VALUES (19021, 1001, 'Phone case', 1, 20, 20); " +
+                        "INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName) VALUES (19021, 1, 20, 'Cash')");
+            CashRegisterForm register;
+            using (Register(out register))
+            {
+                var permissions = WirelessClient.ApplicationClient.Instance.MyPermissionManager;
+                var source = permissions.ItemPermissionSource;
+                permissions.ItemPermissionSource = (signature, store) => signature == "M010A002S001F014" ? wscommon.Accessible.Yes : source(signature, store);
+                try
+                {
+                    var found = Return(register, "19021", 1001, out _, violated: true);
+                    Assert.EndsWith(": " + ResManager.GetString(ResourceMessage.SaleReceiptChooserReturnPolicyViolationAskIfOverrideMessageText, "Phone case"), found);
+                    Assert.Contains(register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>(), i => i.TransactionID == 19021);
+                }
+                finally
+                {
+                    permissions.ItemPermissionSource = source;
+                }
+            }
+        }
+
         // J19: a sold activation line returned from its receipt: its tender first opens the
         // returned-activation screen on the stored line (carrier, plan, type, phone), whose cancel
         // reason and note the cashier gives; the return is stored with the line, which cancels the
@@ -238,8 +267,9 @@ namespace Enterprise.Tests.Sales
         // Returns the product of the receipt as the register's return does: the receipt chooser,
         // shown beside the register (semi-modal), is driven from a timer; answers the receipts found.
         // Given a serial, it is typed on the search tab with the amounts from 20 to 34, then to 0: the
-        // answer names the receipts each search found.
-        private static string Return(CashRegisterForm register, string receipt, int product, out string shown, string serial = null)
+        // answer names the receipts each search found. Violated marks the lines as breaking the
+        // return policy; a question it asks is answered Yes, and a chooser kept open is cancelled.
+        private static string Return(CashRegisterForm register, string receipt, int product, out string shown, string serial = null, bool violated = false)
         {
             var end = DateTime.Now.AddSeconds(30);
             var found = "";
@@ -283,13 +313,31 @@ namespace Enterprise.Tests.Sales
                     var cells = Screens.Field<UltraGrid>(viewer, "gridReceipts").Rows[0].Cells;
                     texts = string.Join("|", viewer.FindForm().Text, cells["CustomerName"].Text, cells["StoreName"].Text, cells["TotalSale"].Text,
                         string.Join(",", Screens.Field<UltraGrid>(viewer, "gridProducts").Rows.Cast<UltraGridRow>().Select(r => r.Cells["Tax"].Text)));
+                    if (violated)
+                    {
+                        foreach (var line in document.Products)
+                        {
+                            line.IsReturnPolicyViolated = true;
+                        }
+                    }
                     Call(viewer, document.SelectedProducts.Length > 0 ? "OnOK" : "OnCancel");
+                    if (viewer.FindForm()?.DialogResult == DialogResult.None)
+                    {
+                        Call(viewer, "OnCancel");
+                    }
                 }
             };
             timer.Start();
             try
             {
-                var errors = Screens.While(() => Call(register, "miNewReturn_Click", null, EventArgs.Empty)).Dialogs.Where(d => d.Contains("MessageBox"));
+                var errors = Screens.While(() => Call(register, "miNewReturn_Click", null, EventArgs.Empty), dialog =>
+                {
+                    if (violated)
+                    {
+                        dialog.DialogResult = DialogResult.Yes;
+                    }
+                    return violated;
+                }).Dialogs.Where(d => d.Contains("MessageBox"));
                 found += string.Concat(errors);
             }
             finally

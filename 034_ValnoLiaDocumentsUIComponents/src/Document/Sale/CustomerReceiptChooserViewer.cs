@@ -208,10 +208,10 @@ namespace ValnoLia.Documents.UI.Components.Document.Sale {
 					CombinedProductList += productName;
 				}
 
-				// When ItemPermission reports No, the clerk is asked, and answering Yes continues
-				// to base.OnOK. Any other permission result only shows the list and keeps the
-				// dialog open.
-				if (WirelessClient.ApplicationClient.ItemPermission(signatureIgnoreReturnPolicy) == wscommon.Accessible.No) {
+				// A clerk with the right to ignore the return policy (ItemPermission reports Yes) is
+				// asked, and answering Yes continues to base.OnOK. Any other permission result only
+				// shows the list and keeps the dialog open.
+				if (WirelessClient.ApplicationClient.ItemPermission(signatureIgnoreReturnPolicy) == wscommon.Accessible.Yes) {
 					DialogResult result = MessageBox.Show(Form, ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.SaleReceiptChooserReturnPolicyViolationAskIfOverrideMessageText, CombinedProductList), ResManager.DefaultMessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
 					if (DialogResult.No == result) {
 						Form.DialogResult = DialogResult.None;
