@@ -150,6 +150,24 @@ namespace Enterprise.Tests.Devices
             }
         }
 
+        // J44: the standard receipt filled a second time (DoFillReport, as a refresh does) shows
+        // its payment again.
+        [Fact]
+        public void TheStandardReceiptFilledAgainShowsItsPayment()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var id = Convert.ToInt32(WasHost.Scalar("INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName) VALUES ('S', 1, 'R1', 'manager'); SELECT LAST_INSERT_ID()"));
+            WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, UnitPrice, ExtendedPrice) VALUES (@Id, 1001, 'Phone case', 20, 20)", ("Id", id));
+            WasHost.Sql("INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName) VALUES (@Id, 1, 20, 'Cash')", ("Id", id));
+            using (var receipt = new ValnoLia.Documents.UI.Components.Document.Sale.SalesReceiptReportScreen(WirelessClient.ApplicationClient.Instance, 1, id))
+            {
+                receipt.Show();
+                Screens.Until(() => Shown(receipt, "sl_SaleReceiptPayments")?.Count == 1, "the receipt's payment");
+                receipt.DoFillReport();
+                Screens.Until(() => Shown(receipt, "sl_SaleReceiptPayments")?.Count == 1, "the receipt's payment filled again");
+            }
+        }
+
         // The rows a report screen's viewer shows under a data source's name.
         private static System.Data.DataView Shown(ValnoLia.Documents.UI.Components.Document.BaseReportViewer screen, string source)
         {

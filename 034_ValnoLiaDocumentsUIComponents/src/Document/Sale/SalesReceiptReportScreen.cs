@@ -604,10 +604,11 @@ namespace ValnoLia.Documents.UI.Components.Document.Sale
 		    bool hasPIN = false;
             DataColumn colPersist = dataset.sl_SaleReceiptPayments.Columns["Persistence"];
 
-            // Adding ShowSignatureLine here throws on a second DisplayReport if the column
-            // survives from an earlier fill, because no Contains check guards it.
-            dataset.sl_SaleReceiptPayments.Columns.Add(new DataColumn("ShowSignatureLine", typeof (bool)){DefaultValue = true});
-            dataset.sl_CreditCardPayments.Columns.Add(new DataColumn("ShowSignatureLine", typeof (bool)){DefaultValue = true});
+            // The column survives from an earlier fill of this screen, so it is added only once.
+            if (!dataset.sl_SaleReceiptPayments.Columns.Contains("ShowSignatureLine"))
+                dataset.sl_SaleReceiptPayments.Columns.Add(new DataColumn("ShowSignatureLine", typeof (bool)){DefaultValue = true});
+            if (!dataset.sl_CreditCardPayments.Columns.Contains("ShowSignatureLine"))
+                dataset.sl_CreditCardPayments.Columns.Add(new DataColumn("ShowSignatureLine", typeof (bool)){DefaultValue = true});
 
             var hasDeclinedCreditCardResponse = false;
 
