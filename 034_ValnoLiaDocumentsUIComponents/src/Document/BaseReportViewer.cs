@@ -2158,7 +2158,7 @@ namespace ValnoLia.Documents.UI.Components.Document
                 {
                     // Text columns get a drop-down of the distinct values in the loaded data.
                     settings.ValueList = GetDistinctValue(Column);
-                    settings.DataType = typeof(int);
+                    settings.DataType = typeof(string);
                     editor = new EditorWithCombo(new DefaultEditorOwner(settings));
                     return editor;
                 }
