@@ -723,11 +723,13 @@ namespace Enterprise.Tests.Products
         public void TaxRateIsSetForALocation()
         {
             LoggedOn.As("manager", "manager-pass");
+            // The list is a shared table: emptied first, its rows and their selection come with this load's answer.
+            WirelessClient.ApplicationClient.dataset.vw_TaxByStore.Clear();
             using (var opened = Screens.Fire("ShowTaxByLocationManager"))
             {
                 var form = opened.Windows.OfType<WirelessClient.Manage.Products.TaxByLocationManager>().Single();
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgTaxCodes");
-                // Its load has answered once it selects its first row (the list's rows may be there before: a shared table).
+                // Its load has answered once it selects its first row.
                 Screens.Until(() => grid.Selected.Rows.Count > 0, "the taxes by location");
                 Assert.Equal(WasHost.Sql("SELECT COUNT(*) FROM ps_TaxCodes CROSS JOIN stores WHERE ps_TaxCodes.Active = 'Y' AND stores.active = 'Y'").Tables[0].Rows[0][0], (long)grid.Rows.Count);
                 var mall = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => (int)r.Cells["StoreID"].Value == 2 && (int)r.Cells["TaxID"].Value == 1);
@@ -751,11 +753,13 @@ namespace Enterprise.Tests.Products
         public void TaxRateTypedAndTabbedIsSaved()
         {
             LoggedOn.As("manager", "manager-pass");
+            // The list is a shared table: emptied first, its rows and their selection come with this load's answer.
+            WirelessClient.ApplicationClient.dataset.vw_TaxByStore.Clear();
             using (var opened = Screens.Fire("ShowTaxByLocationManager"))
             {
                 var form = opened.Windows.OfType<WirelessClient.Manage.Products.TaxByLocationManager>().Single();
                 var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgTaxCodes");
-                // Its load has answered once it selects its first row (the list's rows may be there before: a shared table).
+                // Its load has answered once it selects its first row.
                 Screens.Until(() => grid.Selected.Rows.Count > 0, "the taxes by location");
                 grid.Selected.Rows.Clear();
                 grid.Selected.Rows.Add(grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => (int)r.Cells["StoreID"].Value == 2 && (int)r.Cells["TaxID"].Value == 1));
