@@ -33,18 +33,9 @@ namespace Enterprise.Tests.Sales
         {
             LoggedOn.As("manager", "manager-pass");
             WasHost.Sql("DELETE FROM sl_CreditCardAuthorizationLog");
-            var equipment = Path.GetTempFileName();
-            File.WriteAllText(equipment, "<POSEquipment><PinPads><PinPad><Name>PAX S300</Name><ID>3</ID><DefaultPort>10009</DefaultPort><CommandTimeout>1</CommandTimeout></PinPad></PinPads></POSEquipment>");
-            var equipmentPath = PosEquipmentInfo.FilePath;
-            var pinPad = Config.GetLocalEnvironment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("POSEquipmets.PinPad"));
-            var port = Config.GetLocalEnvironment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("POSEquipmets.PinPadPort"));
             var reports = 40;
-            try
+            using (new PaxPad())
             {
-                PosEquipmentInfo.FilePath = equipment;
-                Set("POSEquipmets.PinPad", "PAX S300");
-                Set("POSEquipmets.PinPadPort", "127.0.0.1");
-                PinPadDirector.ForceDisconnectPinPad();
                 PosLink.Terminal = link =>
                 {
                     if (link.PendingKind == RequestKind.Report)
@@ -84,15 +75,6 @@ namespace Enterprise.Tests.Sales
                 Assert.Contains(opened.Dialogs, d => d.Contains("Operation timed out."));
                 PinPadDirector.ReleasePinPad();
             }
-            finally
-            {
-                PosLink.Terminal = null;
-                PinPadDirector.ForceDisconnectPinPad();
-                PosEquipmentInfo.FilePath = equipmentPath;
-                File.Delete(equipment);
-                Set("POSEquipmets.PinPad", pinPad);
-                Set("POSEquipmets.PinPadPort", port);
-            }
         }
 
         // J18: a debit payment left on the pad is refunded from VoidOrRefundPaxTransaction; a refund
@@ -102,18 +84,9 @@ namespace Enterprise.Tests.Sales
         public void RefundDeclinedOnThePaxPinPadReturnsToTheForm()
         {
             LoggedOn.As("manager", "manager-pass");
-            var equipment = Path.GetTempFileName();
-            File.WriteAllText(equipment, "<POSEquipment><PinPads><PinPad><Name>PAX S300</Name><ID>3</ID><DefaultPort>10009</DefaultPort><CommandTimeout>1</CommandTimeout></PinPad></PinPads></POSEquipment>");
-            var equipmentPath = PosEquipmentInfo.FilePath;
-            var pinPad = Config.GetLocalEnvironment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("POSEquipmets.PinPad"));
-            var port = Config.GetLocalEnvironment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("POSEquipmets.PinPadPort"));
             var returns = 0;
-            try
+            using (new PaxPad())
             {
-                PosEquipmentInfo.FilePath = equipment;
-                Set("POSEquipmets.PinPad", "PAX S300");
-                Set("POSEquipmets.PinPadPort", "127.0.0.1");
-                PinPadDirector.ForceDisconnectPinPad();
                 // The terminal declines the first two refunds and would approve a third.
                 PosLink.Terminal = link =>
                 {
@@ -145,15 +118,6 @@ namespace Enterprise.Tests.Sales
                 Assert.True(open);
                 Assert.Contains(refund.Dialogs, d => d.Contains("Error:"));
                 PinPadDirector.ReleasePinPad();
-            }
-            finally
-            {
-                PosLink.Terminal = null;
-                PinPadDirector.ForceDisconnectPinPad();
-                PosEquipmentInfo.FilePath = equipmentPath;
-                File.Delete(equipment);
-                Set("POSEquipmets.PinPad", pinPad);
-                Set("POSEquipmets.PinPadPort", port);
             }
         }
 
@@ -335,6 +299,35 @@ namespace Enterprise.Tests.Sales
         }
 
         // Runs act once ready holds, on a timer of the program's loop (the screens wait meanwhile).
+        // The terminal's pin pad is a PAX S300 of its POS equipment setup, on this machine (its
+        // terminal answers through PosLink.Terminal), until disposed.
+        private sealed class PaxPad : IDisposable
+        {
+            private readonly string equipment = Path.GetTempFileName();
+            private readonly string equipmentPath = PosEquipmentInfo.FilePath;
+            private readonly object pinPad = Config.GetLocalEnvironment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("POSEquipmets.PinPad"));
+            private readonly object port = Config.GetLocalEnvironment().GetConfigurationParameter(cfg.core.ConfigurationParameterManager.GetByName("POSEquipmets.PinPadPort"));
+
+            public PaxPad()
+            {
+                File.WriteAllText(equipment, "<POSEquipment><PinPads><PinPad><Name>PAX S300</Name><ID>3</ID><DefaultPort>10009</DefaultPort><CommandTimeout>1</CommandTimeout></PinPad></PinPads></POSEquipment>");
+                PosEquipmentInfo.FilePath = equipment;
+                Set("POSEquipmets.PinPad", "PAX S300");
+                Set("POSEquipmets.PinPadPort", "127.0.0.1");
+                PinPadDirector.ForceDisconnectPinPad();
+            }
+
+            public void Dispose()
+            {
+                PosLink.Terminal = null;
+                PinPadDirector.ForceDisconnectPinPad();
+                PosEquipmentInfo.FilePath = equipmentPath;
+                File.Delete(equipment);
+                Set("POSEquipmets.PinPad", pinPad);
+                Set("POSEquipmets.PinPadPort", port);
+            }
+        }
+
         private static void Later(Func<bool> ready, Action act)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
