@@ -290,6 +290,28 @@ namespace Enterprise.Tests.Customers
             }
         }
 
+        // J47: the customer screen's Business option shows the business fields even where the
+        // sub-dealer invoicing is off (the test database's), so a save reads what the user sees.
+        [Fact]
+        public void J47_TheBusinessOptionShowsTheBusinessFields()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                Search(manager, "Walker");
+                using (var edit = Screens.While(() => Click(manager, "btnEditAccount")))
+                {
+                    var screen = edit.Windows.OfType<CustomerScreen>().Single();
+                    screen.rbtnBusinessAccount.Checked = true;
+                    screen.rbtnBusinessAccount_Click(screen.rbtnBusinessAccount, EventArgs.Empty);
+                    Assert.Equal("True False", Screens.Field<Control>(screen, "gbxBusiness").Visible + " " + Screens.Field<Control>(screen, "gbxPersonal").Visible);
+                    screen.rbtnPersonalAccount.Checked = true;
+                    screen.rbtnPersonalAccount_Click(screen.rbtnPersonalAccount, EventArgs.Empty);
+                }
+            }
+        }
+
         // J59: the referral manager (opened by no menu: its module's screen) lists the referrals;
         // one that customers name is locked against deletion; a new one is saved.
         [Fact]

@@ -34,14 +34,11 @@ namespace WirelessClient.Manage.Accounts
 
 		public void rbtnBusinessAccount_Click(object sender, System.EventArgs e)
 		{
-			// Business accounts only take effect when the first DBInfo row turns
-			// IsUseSubDealerInvoice on; otherwise the click changes nothing on the form.
-			if (!(bool)ApplicationClient.dataset.ww_DBInfo.Rows[0]["IsUseSubDealerInvoice"])
-				return;
-
 			set_ActivePersonalOrBusinessPanelVisible();
-			// The fourth tab is shown only for business accounts.
-			TabControl.Tabs[3].Visible = rbtnBusinessAccount.Checked; 
+			// The fourth tab (Invoicing) is shown only for business accounts, and only when the
+			// first DBInfo row turns IsUseSubDealerInvoice on.
+			if ((bool)ApplicationClient.dataset.ww_DBInfo.Rows[0]["IsUseSubDealerInvoice"])
+				TabControl.Tabs[3].Visible = rbtnBusinessAccount.Checked;
 		}
 
 		/// <summary>
