@@ -108,7 +108,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 }
                 catch { }
                 ((HTMLInputElement)document.all.item("homeTel", 0)).innerText = _objCustomerScreen.txtPrimaryPhone.Text;
-                ((HTMLInputElement)document.all.item("workTel", 0)).innerText = _objCustomerScreen.txtEmail.Text;
+                ((HTMLInputElement)document.all.item("workTel", 0)).innerText = _objCustomerScreen.txtWorkPhone.Text;
                 Application.DoEvents();
                 ((HTMLInputElement)document.all.item("zip", 0)).innerText = _objCustomerScreen.txtAddressZip.Text;
                 ((HTMLInputElement)document.all.item("zip", 0)).click();
