@@ -151,7 +151,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
                     _simpleWebBrowser.Fill("homePhoneNumber.phoneNumberNNL", primaryPhone.Substring(6, 4));
                 }
 
-                secondaryPhone = _objCustomerScreen.txtPrimaryPhone.Text.PadRight(10, '0');
+                secondaryPhone = _objCustomerScreen.txtWorkPhone.Text.PadRight(10, '0');
                 if (!IsPhoneNumberEmpty(secondaryPhone))
                 {
                     _simpleWebBrowser.Fill("businessPhoneNumber.phoneNumberNPA", secondaryPhone.Substring(0, 3));
@@ -208,7 +208,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
                     _simpleWebBrowser.Fill("homePhoneNumber.phoneNumberNNL", primaryPhone.Substring(6, 4));
                 }
 
-                string secondaryPhone = _objCustomerScreen.txtPrimaryPhone.Text.PadRight(10, '0');
+                string secondaryPhone = _objCustomerScreen.txtWorkPhone.Text.PadRight(10, '0');
                 if (!IsPhoneNumberEmpty(secondaryPhone))
                 {
                     _simpleWebBrowser.Fill("businessPhoneNumber.phoneNumberNPA", secondaryPhone.Substring(0, 3));

@@ -103,7 +103,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 _simpleWebBrowser.Fill("hph2", primaryPhone.Substring(3, 3));
                 _simpleWebBrowser.Fill("hph3", primaryPhone.Substring(6, 4));
 
-                string secondaryPhone = _objCustomerScreen.txtPrimaryPhone.Text.PadRight(10, '0');
+                string secondaryPhone = _objCustomerScreen.txtWorkPhone.Text.PadRight(10, '0');
                 _simpleWebBrowser.Fill("bph1", secondaryPhone.Substring(0, 3));
                 _simpleWebBrowser.Fill("bph2", secondaryPhone.Substring(3, 3));
                 _simpleWebBrowser.Fill("bph3", secondaryPhone.Substring(6, 4));
@@ -154,7 +154,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 _simpleWebBrowser.Fill("hph2", primaryPhone.Substring(3, 3));
                 _simpleWebBrowser.Fill("hph3", primaryPhone.Substring(6, 4));
 
-                string secondaryPhone = _objCustomerScreen.txtPrimaryPhone.Text.PadRight(10, '0');
+                string secondaryPhone = _objCustomerScreen.txtWorkPhone.Text.PadRight(10, '0');
                 _simpleWebBrowser.Fill("bph1", secondaryPhone.Substring(0, 3));
                 _simpleWebBrowser.Fill("bph2", secondaryPhone.Substring(3, 3));
                 _simpleWebBrowser.Fill("bph3", secondaryPhone.Substring(6, 4));
