@@ -94,9 +94,8 @@ namespace WirelessClient.Manage.Accounts.Carriers
 				_simpleWebBrowser.Fill("homephone3", primaryPhone.Substring(6, 4));
 			}
 
-			// This reads txtPrimaryPhone again, so the work phone fields always receive the same
-			// digits as the home phone fields.
-			string secundaryPhone = _objCustomerScreen.txtPrimaryPhone.Text.PadRight(10, '0');
+			// The work phone fields receive the customer's work phone, padded the same way.
+			string secundaryPhone = _objCustomerScreen.txtWorkPhone.Text.PadRight(10, '0');
 			if (!Utils.IsPhoneNumberEmpty(secundaryPhone))
 			{
 				_simpleWebBrowser.Fill("workphone1", secundaryPhone.Substring(0, 3));

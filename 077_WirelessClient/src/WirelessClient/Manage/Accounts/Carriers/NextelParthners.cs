@@ -71,10 +71,9 @@ namespace WirelessClient.Manage.Accounts.Carriers
                     _simpleWebBrowser.Fill("CreditHomePhoneExCode", phone.Substring(3, 3));
                     _simpleWebBrowser.Fill("CreditHomePhoneLNo", phone.Substring(6, 4));
                 }
-                // The work phone fields are filled from the same primary phone text as the home
-                // phone, under the same emptiness check on phone.
-                string phone1 = _objCustomerScreen.txtPrimaryPhone.Text.PadRight(10, '0');
-                if (!Utils.IsPhoneNumberEmpty(phone))
+                // The work phone fields are filled from the customer's work phone.
+                string phone1 = _objCustomerScreen.txtWorkPhone.Text.PadRight(10, '0');
+                if (!Utils.IsPhoneNumberEmpty(phone1))
                 {
                     _simpleWebBrowser.Fill("CreditWorkBPhoneAreaCode", phone1.Substring(0, 3));
                     _simpleWebBrowser.Fill("CreditWorkBPhoneExCode", phone1.Substring(3, 3));

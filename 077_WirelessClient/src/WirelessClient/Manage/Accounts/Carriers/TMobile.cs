@@ -108,8 +108,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 }
              
                 _simpleWebBrowser.Fill("homePhone", _objCustomerScreen.txtPrimaryPhone.Text);
-                // The primary phone is used for both the home and work phone fields.
-                _simpleWebBrowser.Fill("workPhone", _objCustomerScreen.txtPrimaryPhone.Text);
+                _simpleWebBrowser.Fill("workPhone", _objCustomerScreen.txtWorkPhone.Text);
                 _simpleWebBrowser.Fill("customerEmailId", _objCustomerScreen.txtEmail.Text);
             }
 

@@ -63,9 +63,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 // and physical states come from the address state box.
                 _simpleWebBrowser.Fill("idIssued", _objCustomerScreen.cbxDLState.Text.Trim());
                 _simpleWebBrowser.Fill("homePhone", _objCustomerScreen.txtPrimaryPhone.Text);
-                // The primary phone fills both the home and work numbers because the screen keeps
-                // only one phone.
-                _simpleWebBrowser.Fill("workPhone", _objCustomerScreen.txtPrimaryPhone.Text);
+                _simpleWebBrowser.Fill("workPhone", _objCustomerScreen.txtWorkPhone.Text);
                 _simpleWebBrowser.Fill("authorizedFirstName", _objCustomerScreen.txtFirstName.Text);
                 _simpleWebBrowser.Fill("authorizedLastName", _objCustomerScreen.txtLastName.Text);
 

@@ -78,7 +78,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 _simpleWebBrowser.Fill("streetName", AddressStreetTmp);
                 _simpleWebBrowser.Fill("appt", AddressApartment);
                 _simpleWebBrowser.Fill("homeTel", _objCustomerScreen.txtPrimaryPhone.Text);
-                _simpleWebBrowser.Fill("workTel", _objCustomerScreen.txtPrimaryPhone.Text);
+                _simpleWebBrowser.Fill("workTel", _objCustomerScreen.txtWorkPhone.Text);
 
                 // The portal takes a two-digit year, so 5 March 1980 becomes "03/05/80".
                 if(_objCustomerScreen.dtpDOB.Value != null && _objCustomerScreen.dtpDOB.Value.GetType() != typeof(DBNull))

@@ -76,7 +76,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 _simpleWebBrowser.Fill("streetName", addressStreet);
                 _simpleWebBrowser.Fill("appt", address);
                 _simpleWebBrowser.Fill("homeTel", _objCustomerScreen.txtPrimaryPhone.Text);
-                _simpleWebBrowser.Fill("workTel", _objCustomerScreen.txtPrimaryPhone.Text);
+                _simpleWebBrowser.Fill("workTel", _objCustomerScreen.txtWorkPhone.Text);
 
                 // The date is sent only when the picker holds a value. The format is MM/dd/yy,
                 // e.g. 3 July 1985 becomes "07/03/85".

@@ -85,7 +85,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 }
 
                 _simpleWebBrowser.Fill("homeTel", _objCustomerScreen.txtPrimaryPhone.Text);
-                _simpleWebBrowser.Fill("workTel", _objCustomerScreen.txtPrimaryPhone.Text);
+                _simpleWebBrowser.Fill("workTel", _objCustomerScreen.txtWorkPhone.Text);
 
                 // The birth date is skipped when empty. Otherwise it is sent as MM/dd/yy, e.g.
                 // 11/09/72.

@@ -75,7 +75,7 @@ namespace WirelessClient.Manage.Accounts.Carriers
                 _simpleWebBrowser.Fill("appt", address);
 
                 _simpleWebBrowser.Fill("homeTel", _objCustomerScreen.txtPrimaryPhone.Text);
-                _simpleWebBrowser.Fill("workTel", _objCustomerScreen.txtPrimaryPhone.Text);
+                _simpleWebBrowser.Fill("workTel", _objCustomerScreen.txtWorkPhone.Text);
 
                 // The birth date is sent only when set, as two-digit month/day/year, e.g.
                 // "01/25/90".
