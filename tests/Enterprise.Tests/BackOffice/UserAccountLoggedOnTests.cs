@@ -43,6 +43,11 @@ namespace Enterprise.Tests.BackOffice
                 using (var modify = Screens.While(Screens.Field<Button>(manager, "btnModify").PerformClick))
                 {
                     var account = (UserAccountScreen)modify.Windows.Single(w => w is UserAccountScreen);
+                    // An employment date entered for the clerk, who has none stored, is a change.
+                    var employedSince = Screens.Field<UltraDateTimeEditor>(account, "edEmployedSince1");
+                    employedSince.Value = new DateTime(2020, 3, 2);
+                    Assert.True((bool)Screens.Call(account, "isFormChanged"));
+                    employedSince.Value = null;
                     var lastName = Screens.Field<TextBox>(account, "edLastName");
                     var was = lastName.Text;
                     var save = Screens.Field<Button>(account, "btnSet");

@@ -158,8 +158,9 @@ namespace WirelessClient.Manage.Admin.UserManagement
                 else
                 {
                     // If only one side is null, Convert.ToDateTime turns null into
-                    // DateTime.MinValue, which differs from any real date.
-                    return Convert.ToDateTime(controlValue) == Convert.ToDateTime(dbValue);
+                    // DateTime.MinValue, which differs from any real date; a DBNull cell against a
+                    // date in the control is a change.
+                    return dbValue != DBNull.Value && Convert.ToDateTime(controlValue) == Convert.ToDateTime(dbValue);
                 }
             }
         }
