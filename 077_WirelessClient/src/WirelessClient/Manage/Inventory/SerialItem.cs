@@ -159,9 +159,9 @@ namespace WirelessClient.Manage.Inventory
         {
             get
             {
-                // Convert.ToChar needs a one-character string or a numeric value; the default
-                // empty string throws here, so a category must be set before it is read.
-                return Convert.ToChar(iSystemCategory);
+                // Convert.ToChar needs a one-character string or a numeric value; an empty or
+                // DBNull category (the default) reads back as '0', no category.
+                return Convert.ToString(iSystemCategory) == "" ? '0' : Convert.ToChar(iSystemCategory);
             }
             set
             {
