@@ -62,8 +62,7 @@ namespace WirelessClient.Manage.MyCompany {
         private List<string> mandatoryCarriers { get; set; }
 
         /// <summary>
-        /// Returns true only when the modify permission is exactly wsNoAccess. The comparison is
-        /// inverted in the same way in CanUnlock and the expenses check.
+        /// Returns true only when the modify permission is exactly wsNoAccess.
         /// </summary>
         public static bool CanModify() {
             return !(ApplicationClient.ItemPermission(signature_ModifyLocation) != Accessible.wsNoAccess);
@@ -71,7 +70,7 @@ namespace WirelessClient.Manage.MyCompany {
 
         private bool CanUnlock {
             get {
-                return (ApplicationClient.ItemPermission(signature_UnlockStock) == Accessible.wsNoAccess);
+                return (ApplicationClient.ItemPermission(signature_UnlockStock) == Accessible.AccessAllowed);
             }
         }
         private const string signature_UnlockStock = "M026A001S001F004";
@@ -1063,7 +1062,7 @@ namespace WirelessClient.Manage.MyCompany {
                         if (
                             ApplicationClient.ItemPermission(signature_Expenses,
                                 ((UltraTreeNodeTagObject) explorerLocation.GetSelectedNode.Tag).Location.ID) ==
-                            Accessible.wsNoAccess) {
+                            Accessible.AccessAllowed) {
                             // The expenses tab appears only for store nodes, and only when
                             // permission is granted for that location.
                             ultraTabPageControl4.Tab.Visible = explorerLocation.GetSelectedNode is StoreNode;
