@@ -182,6 +182,36 @@ namespace Enterprise.Tests.Sales
             Assert.Equal(1L, System.Convert.ToInt64(WasHost.Sql("SELECT COUNT(*) FROM sl_Receipts WHERE ReceiptID > @before", ("before", before)).Tables[0].Rows[0][0]));
         }
 
+        // A payment or refund on its own (no lines, nothing due) checks Payments, or Refunds when
+        // only refunds are allowed.
+        [Fact]
+        public void AStandaloneTenderChecksPaymentsUnlessOnlyRefundsAreAllowed()
+        {
+            Terminal();
+            using (var opened = Screens.Fire("ShowCashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                Screens.While(() => register.SetCustomer(new MelreVex.Wireless.Business.Dictionaries.Customer { CustomerID = 1, LastName = "Walker" }, false));
+                var permissions = WirelessClient.ApplicationClient.Instance.MyPermissionManager;
+                var source = permissions.ItemPermissionSource;
+                System.Func<wscommon.Accessible, string> chosen = payment =>
+                {
+                    permissions.ItemPermissionSource = (signature, store) => signature == CashRegisterForm.signatureAcceptPayment ? payment
+                        : signature == CashRegisterForm.signatureIssueRefund ? wscommon.Accessible.Yes : source(signature, store);
+                    using (var tender = new WirelessClient.Manage.Sales.New.CashRegisterTender(WirelessClient.ApplicationClient.Instance, register, register.NewSaleSlip()))
+                        return Screens.Field<RadioButton>(tender, "rbtPayments").Checked + " " + Screens.Field<RadioButton>(tender, "rbtRefunds").Checked;
+                };
+                try
+                {
+                    Assert.Equal("True False, False True", chosen(wscommon.Accessible.Yes) + ", " + chosen(wscommon.Accessible.No));
+                }
+                finally
+                {
+                    permissions.ItemPermissionSource = source;
+                }
+            }
+        }
+
         // J14, J16: the register's other layout (the store's CashRegister.GuiPOSMode 1, kept on the server) opens
         // at once on its toolbar and list; a code typed into the entry line's LookUp cell and Tab rings it up (a new entry
         // line follows); a line's Quantity typed, another line's row selector clicked (its row active, no cell in edit) and

@@ -225,13 +225,13 @@ namespace WirelessClient.Manage.Sales.New
                 rbtPayments.Enabled = MelreVex.Wireless.Client.Sales.CashRegisterForm.GetAcceptPaymentPermision();
                 rbtRefunds.Enabled = MelreVex.Wireless.Client.Sales.CashRegisterForm.GetIssueRefundPermision();
 
-                // Refunds are checked unless payment permission is off and refund permission is
-                // on; in that one case Payments is checked even though it is disabled.
+                // Payments are checked unless payment permission is off and refund permission is
+                // on; in that one case Refunds is checked.
                 if ((MelreVex.Wireless.Client.Sales.CashRegisterForm.GetAcceptPaymentPermision() == false) &&
                     MelreVex.Wireless.Client.Sales.CashRegisterForm.GetIssueRefundPermision() == true)
-                    rbtPayments.Checked = true;
-                else
                     rbtRefunds.Checked = true;
+                else
+                    rbtPayments.Checked = true;
 
             }
 
