@@ -1017,11 +1017,13 @@ namespace WirelessClient.Manage.Sales
 
 			request.addReturnTable("TargetProduct");
 
-			SendRequest(new WirelessBaseForm.onResponseFunctionPointer(OnGetInfo), request.ToString());
+			if (!SendRequest(new WirelessBaseForm.onResponseFunctionPointer(OnGetInfo), request.ToString()))
+				finished = 0;
 
 			// Waits here for OnGetInfo to set finished. Application.DoEvents keeps messages
-			// pumping so the response can be delivered. The handler returns only after an answer,
-			// so the serial is accepted or rejected before the cell value changes.
+			// pumping so the response can be delivered. The handler returns only after an answer
+			// (a request that could not be handed over gets none and is rejected at once), so the
+			// serial is accepted or rejected before the cell value changes.
 			while (true)
 			{
 				if (finished != -1) break;
