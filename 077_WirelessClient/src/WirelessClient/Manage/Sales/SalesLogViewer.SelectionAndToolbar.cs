@@ -463,7 +463,7 @@ namespace WirelessClient.Manage.Sales
                                 {
                                     if (row != null)
                                     {
-                                        row.Cells["Voided"].Value = GetLocalizedString("VoidedWord");
+                                        row.Cells["Status"].Value = "COMPLETED";
                                     }
                                 }
                             }
