@@ -47,6 +47,7 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
                 return;
             InitializeComponent();
             xmlDocumentMobileResponse = new XmlDocument();
+            osfpmManager = new OnScreenFunctionPermissionManager(applicationClient.MyPermissionManager);
         }
 
         #endregion DataMembers & constructors
