@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using ValnoLia.Client.IngenicoApi;
 using ValnoLia.Client.IngenicoECR;
 using Xunit;
@@ -8,7 +10,8 @@ namespace Enterprise.Tests.Register
 {
     // J117/J119: a card read on the pin pad is typed by its number's prefix ranges (the pin pads
     // record the brand from these checks), and the Ingenico terminal's EMV answer is split into
-    // its tags.
+    // its tags. The lines shown on the Lane pad are queued as its other commands are (the LRC is
+    // added as a command is written to the pad).
     public class PinPadCardTests
     {
         [Fact]
@@ -40,6 +43,21 @@ namespace Enterprise.Tests.Register
             Assert.Equal("VISA:CREDIT", tags[1].Item3);
 
             Assert.Equal(new[] { "84", "1005", "50" }, IngenicoApiBase.ParseEmvTags(answer, true).Select(t => t.Item1));
+        }
+
+        [Fact]
+        public void QueuesTheTextLinesClearAsTheDisplayClear()
+        {
+            using (var log = new ValnoLia.Client.IngenicoApi.PinPadActivityLog())
+            {
+                var pad = new ValnoLia.Client.IngenicoApi.Upp.IngenicoUppApi(false, "COM1", null, null, null, null, 9600, "None", 1, 8, 1000, log);
+                pad.SendClearDisplay();
+                pad.ClearTextLines();
+                var queued = (Queue<byte[]>)pad.GetType().GetField("_commandQueue", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pad);
+                Assert.Equal(queued.First(), queued.Last());
+                queued.Clear();
+                pad.Dispose();
+            }
         }
     }
 }

@@ -208,7 +208,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
       trx.Add(2);
       trx.AddRange(Encoding.ASCII.GetBytes("15.8"));
       trx.Add(3);
-      byte[] message = AddLrc(trx.ToArray());
+      byte[] message = trx.ToArray();
       AddCommandToQueue(message);
     }
 
@@ -219,7 +219,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
       trx.AddRange(Encoding.ASCII.GetBytes("28.9000104"));
       trx.AddRange(Encoding.ASCII.GetBytes(text));
       trx.Add(3);
-      byte[] message = AddLrc(trx.ToArray());
+      byte[] message = trx.ToArray();
       AddCommandToQueue(message);
     }
     #region File download
@@ -275,7 +275,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
       trx.AddRange(Encoding.ASCII.GetBytes(idnIndex));
       trx.Add(28);
       trx.Add(3);
-      byte[] message = AddLrc(trx.ToArray());
+      byte[] message = trx.ToArray();
       AddCommandToQueue(message);
     }
 
@@ -291,7 +291,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
       trx.AddRange(Encoding.ASCII.GetBytes(idnValue));
       trx.Add(28);
       trx.Add(3);
-      byte[] message = AddLrc(trx.ToArray());
+      byte[] message = trx.ToArray();
       AddCommandToQueue(message);
     }
 
@@ -301,7 +301,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
       trx.Add(2);
       trx.AddRange(Encoding.ASCII.GetBytes("97."));
       trx.Add(3);
-      byte[] message = AddLrc(trx.ToArray());
+      byte[] message = trx.ToArray();
       AddCommandToQueue(message);
     }
 
@@ -336,7 +336,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
       trx.Add(28);
       trx.AddRange(Get8BitEncodedFile(bytes));
       trx.Add(3);
-      byte[] message = AddLrc(trx.ToArray());
+      byte[] message = trx.ToArray();
       AddCommandToQueue(message);
     }
 
@@ -659,8 +659,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
         }
       }
       // Every frame except a bare ACK/NAK gets an LRC here. Queued commands must therefore be
-      // stored without one. Frames already built with AddLrc (file download, config params, text
-      // lines) end up with a second trailing byte.
+      // stored without one.
       command = AddLrc(command);
       Logger.WriteToEventLog("(ecr#18) Posting command to the pinpad\n Command: " + Encoding.ASCII.GetString(command), false);
       Port.Write(command);

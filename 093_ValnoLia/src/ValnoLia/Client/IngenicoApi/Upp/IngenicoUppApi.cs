@@ -218,7 +218,7 @@ namespace ValnoLia.Client.IngenicoApi.Upp
             commandStr.Add(2);
             commandStr.AddRange(Encoding.ASCII.GetBytes("15.8"));
             commandStr.Add(3);
-            var bcommandStr = AddLrc(commandStr.ToArray());
+            var bcommandStr = commandStr.ToArray();
             AddCommandToQueue(bcommandStr);
         }
 
@@ -230,7 +230,7 @@ namespace ValnoLia.Client.IngenicoApi.Upp
             commandStr.AddRange(Encoding.ASCII.GetBytes("28.9000104"));
             commandStr.AddRange(Encoding.ASCII.GetBytes(text));
             commandStr.Add(3);
-            var bcommandStr = AddLrc(commandStr.ToArray());
+            var bcommandStr = commandStr.ToArray();
             AddCommandToQueue(bcommandStr);
         }
 
@@ -278,7 +278,7 @@ namespace ValnoLia.Client.IngenicoApi.Upp
             commandStr.AddRange(Encoding.ASCII.GetBytes(idnIndex));
             commandStr.Add(28);
             commandStr.Add(3);
-            var bcommandStr = AddLrc(commandStr.ToArray());
+            var bcommandStr = commandStr.ToArray();
             AddCommandToQueue(bcommandStr);
         }
 
@@ -295,7 +295,7 @@ namespace ValnoLia.Client.IngenicoApi.Upp
             commandStr.AddRange(Encoding.ASCII.GetBytes(idnValue));
             commandStr.Add(28);
             commandStr.Add(3);
-            var bcommandStr = AddLrc(commandStr.ToArray());
+            var bcommandStr = commandStr.ToArray();
             AddCommandToQueue(bcommandStr);
         }
 
@@ -306,7 +306,7 @@ namespace ValnoLia.Client.IngenicoApi.Upp
             commandStr.Add(2);
             commandStr.AddRange(Encoding.ASCII.GetBytes("97."));
             commandStr.Add(3);
-            var bcommandStr = AddLrc(commandStr.ToArray());
+            var bcommandStr = commandStr.ToArray();
             AddCommandToQueue(bcommandStr);
         }
 
@@ -341,7 +341,7 @@ namespace ValnoLia.Client.IngenicoApi.Upp
             commandStr.Add(28);
             commandStr.AddRange(Get8BitEncodedFile(bytes));
             commandStr.Add(3);
-            var bcommandStr = AddLrc(commandStr.ToArray());
+            var bcommandStr = commandStr.ToArray();
             AddCommandToQueue(bcommandStr);
         }
 
