@@ -632,7 +632,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
                 {
                     for (int i = 0; i < screen.Grid.Rows.Count; i++)
                     {
-                        if (SerialState.Allowed != GetSerialState(screen.Grid.Rows[i].Cells["Serial"]))
+                        if (SerialState.Allowed != GetSerialState(screen.Grid.Rows[i].Cells["Serial"]) || IsSerialWrong("SIM", screen.Grid.Rows[i]))
                         {
                             tblItems.Rows.RemoveAt(i);
                             // The index is decremented after RemoveAt because the rows shift down.

@@ -1274,7 +1274,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             {
                 for (int j = 0; j < _screen.Grid.Rows.Count; j++)
                 {
-                    if (GetSerialState(_screen.Grid.Rows[j].Cells["Serial"]) != SerialState.Allowed)
+                    if (GetSerialState(_screen.Grid.Rows[j].Cells["Serial"]) != SerialState.Allowed || IsSerialWrong("SIM", _screen.Grid.Rows[j]))
                     {
                         // The index steps back after removal so the next row is not skipped; grid
                         // and table shrink together.

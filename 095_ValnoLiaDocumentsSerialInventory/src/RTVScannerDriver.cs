@@ -869,7 +869,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             {
                 for (int i = 0; i < _screen.Grid.Rows.Count; ++i)
                 {
-                    if (SerialState.Allowed != GetSerialState(_screen.Grid.Rows[i].Cells["Serial"]))
+                    if (SerialState.Allowed != GetSerialState(_screen.Grid.Rows[i].Cells["Serial"]) || IsSerialWrong("SIM", _screen.Grid.Rows[i]))
                     {
                         // The index is stepped back after a removal so the row that moved into
                         // this position is checked too.

@@ -679,7 +679,7 @@ namespace ValnoLia.Documents.SerialInventoryScanner {
             // index i addresses the same table row; i-- keeps the position after a removal.
             if (0 < _screen.Grid.Rows.Count && _tblItems.Rows.Count == _screen.Grid.Rows.Count) {
                 for (int i = 0; i < _screen.Grid.Rows.Count; i++) {
-                    if ((GetSerialState(_screen.Grid.Rows[i].Cells["Serial"]) != SerialState.Allowed) && (GetSerialState(_screen.Grid.Rows[i].Cells["Serial"]) != SerialState.Descrepancy)) {
+                    if (((GetSerialState(_screen.Grid.Rows[i].Cells["Serial"]) != SerialState.Allowed) && (GetSerialState(_screen.Grid.Rows[i].Cells["Serial"]) != SerialState.Descrepancy)) || IsSerialWrong("SIM", _screen.Grid.Rows[i])) {
                         _tblItems.Rows.RemoveAt(i);
                         i--;
                     }
