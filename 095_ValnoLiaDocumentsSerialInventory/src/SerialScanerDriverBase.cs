@@ -1027,9 +1027,9 @@ namespace ValnoLia.Documents.SerialInventoryScanner
         protected void Screen_OKClick(object sender, EventArgs e)
         {
             Screen.Grid.UpdateData();
-            // The result stays Cancel until every check passes; each early return leaves the
+            // The result stays None until every check passes; each early return leaves the
             // dialog open and not accepted.
-            screen.DialogResult = DialogResult.Cancel;
+            screen.DialogResult = DialogResult.None;
 
             if (IsValidateSerials)
             {

@@ -422,6 +422,37 @@ namespace Enterprise.Tests.Sales
             }
         }
 
+        // J24: the Flow handset's serial window, confirmed with its IMEI still empty (going on
+        // without it answered No), stays open: the IMEI typed then and confirmed rings it up.
+        [Fact]
+        public void AHandsetsSerialWindowStaysOpenWhenItsSerialIsLeftEmpty()
+        {
+            Terminal();
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, UserName) VALUES (1, 'R1', 1, 'OPEN', 100, 'manager')");
+            using (var opened = Screens.Fire("ShowCashRegister"))
+            {
+                var register = opened.Windows.OfType<CashRegisterForm>().Single();
+                Screens.While(() => Call(register, "customerPanelN_OnScanned", "SF2401", null), dialog =>
+                {
+                    if (!(dialog is ValnoLia.Documents.SerialInventoryScanner.SerialScannerScreen scanner))
+                        return false;
+                    dialog.BeginInvoke(new System.Action(() =>
+                    {
+                        Call(scanner, "btnOK_Click", null, System.EventArgs.Empty);
+                        scanner.BeginInvoke(new System.Action(() =>
+                        {
+                            if (!scanner.Visible)
+                                return;
+                            ((System.Data.DataTable)scanner.Grid.DataSource).Rows[0]["Serial"] = "356000000002401";
+                            Call(scanner, "btnOK_Click", null, System.EventArgs.Empty);
+                        }));
+                    }));
+                    return true;
+                });
+                Assert.Contains(register.cashRegisterProcessComponent.CurrentReceipt.SaleItems.Cast<SaleItem>(), i => i.ProductID == 2401 && i.Serial == "356000000002401");
+            }
+        }
+
         // J43: the register's Drop Cash puts 20 into the open drawer: its batch records the DROP,
         // and the drawer's cash (the closing's system amount) counts it.
         [Fact]
