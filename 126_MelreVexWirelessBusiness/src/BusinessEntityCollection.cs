@@ -692,9 +692,9 @@ namespace MelreVex.Wireless.Business
 
 		protected virtual object Clone()
 		{
-			// Needs a public constructor with no parameters on the runtime type; the private one
-			// here fails unless a subclass supplies one.
-			BusinessEntityCollection newOne = (BusinessEntityCollection)Activator.CreateInstance(this.GetType());
+			// A subclass needs a public constructor with no parameters; a plain collection is made
+			// for the same entity type.
+			BusinessEntityCollection newOne = GetType() == typeof(BusinessEntityCollection) ? new BusinessEntityCollection(_businessEntityType) : (BusinessEntityCollection)Activator.CreateInstance(this.GetType());
 			foreach(BusinessEntity entity in InternalList)
 			{
 				((IList)(newOne)).Add(((ICloneable)(entity)).Clone());

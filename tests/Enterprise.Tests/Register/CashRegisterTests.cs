@@ -35,5 +35,19 @@ namespace Enterprise.Tests.Register
             display.AddMessage(new[] { "Total", "10.00" });
             display.ClearTable();
         }
+
+        // A receipt's lines are copied with copies of each line (ICloneable); a plain collection
+        // of sale lines is copied the same way.
+        [Fact]
+        public void APlainCollectionOfSaleLinesIsCopiedWithItsLines()
+        {
+            var lines = new MelreVex.Wireless.Business.BusinessEntityCollection(typeof(MelreVex.Wireless.Business.Sales.SaleItem));
+            var line = new MelreVex.Wireless.Business.Sales.SaleItem { ProductID = 2401 };
+            ((System.Collections.IList)lines).Add(line);
+
+            var copy = ((System.Collections.IList)((System.ICloneable)lines).Clone()).Cast<MelreVex.Wireless.Business.Sales.SaleItem>().Single();
+            Assert.NotSame(line, copy);
+            Assert.Equal(2401, copy.ProductID);
+        }
     }
 }
