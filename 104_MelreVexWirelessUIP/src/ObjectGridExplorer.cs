@@ -472,6 +472,9 @@ namespace MelreVex.Wireless.UIP
 
         private void CheckButtonAccess()
         {
+            // Without actions OnRefreshMenu adds no "DataSource" toolbar, and there is nothing to enable.
+            if (!ultraToolbarsManager1.Toolbars.Exists("DataSource"))
+                return;
             object selectedObject = UltraWinGridHelper.GetSelectedObjects(ultraGrid1);
             foreach (ButtonTool button in ultraToolbarsManager1.Toolbars["DataSource"].Tools)
             {

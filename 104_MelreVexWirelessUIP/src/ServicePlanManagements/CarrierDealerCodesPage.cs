@@ -86,6 +86,9 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 
 		private void CheckButtonAccess()
 		{
+			// Without actions OnRefreshMenu adds no "DataSource" toolbar, and there is nothing to enable.
+			if (!ultraToolbarsManager1.Toolbars.Exists("DataSource"))
+				return;
 			object[] objectList = UltraWinGridHelper.GetSelectedObjects(ultraGrid);
 			ToolsCollection tools = ultraToolbarsManager1.Toolbars["DataSource"].Tools;
 

@@ -55,6 +55,18 @@ namespace Enterprise.Tests.Carriers
         }
 
         [Fact]
+        public void GridExplorerShowsAListWhoseObjectsHaveNoActions()
+        {
+            // No action means no toolbar; the first row is still activated and selected.
+            using (var explorer = new ObjectGridExplorer())
+            {
+                explorer.DataSource = new { Names = new System.Collections.Generic.List<string> { "Alpha", "Beta" } };
+                explorer.ListMember = "Names";
+                Assert.Equal(2, Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(explorer, "ultraGrid1").Rows.Count);
+            }
+        }
+
+        [Fact]
         public void NewItemDialogTakesOnlyANameItsFieldConstraintAllows()
         {
             // The "Create New ..." dialog of carriers, markets, commission types and plan groups.
