@@ -65,11 +65,15 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements {
             this.accountTypeDataSet = TransportFacade.GetServicePlanManager().ServiceOperation(delegate(IServicePlanManager o) { return o.LoadAccountTypes(); });
             this.accountTypeComboBox.DataSource = this.accountTypeDataSet.Fruit_UsedBy;
             this.accountTypeComboBox.DataBind();
+            this.catNames = new List<string>();
+            object previousAccountType = this.accountTypeComboBox.Value;
             if (SelectedServicePlan.Fruit_UsedByID != 0) {
                 this.accountTypeComboBox.Value = SelectedServicePlan.Fruit_UsedByID;
             } else {
                 this.accountTypeComboBox.Value = 3;
             }
+            if (Equals(previousAccountType, this.accountTypeComboBox.Value))
+                accountTypeComboBox_ValueChanged(this.accountTypeComboBox, EventArgs.Empty);
             
             this.lineTypeDataSet = TransportFacade.GetServicePlanManager().ServiceOperation(delegate(IServicePlanManager o) { return o.LoadLineTypes(1); });
             this.lineTypeComboBox.DataSource = this.lineTypeDataSet.Fruit_LineTypes;
@@ -133,8 +137,8 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements {
             accCategoryUltraComboEditor.Reset();
             List<string> accCategories = TransportFacade.GetServicePlanManager().ServiceOperation(delegate(IServicePlanManager o) { return o.LoadCategories(Convert.ToInt32(accountTypeComboBox.Value)); }).ToList();
             accCategoryUltraComboEditor.SetColum(accCategories.ToArray());
-            // The checked category names are loaded only once per page instance. Later account
-            // type changes refill the list but do not re-check items.
+            // The checked category names are loaded only once per plan. Later account type
+            // changes refill the list but do not re-check items.
             if (catNames.Count == 0) {
                 catNames = TransportFacade.GetServicePlanManager().ServiceOperation(delegate(IServicePlanManager o) { return o.LoadCategoryNames(Convert.ToInt32(accountTypeComboBox.Value), servicePlanCategoryIDs); });
                 accCategoryUltraComboEditor.CheckListViewItems(catNames);
