@@ -166,8 +166,8 @@ namespace ValnoLia.Client.Widgets.Core.Controls
         }
         private string GetKPIAsString(object value)
         {
-            // The "d" specifier applies to integral values.
-            return string.Format("{0:d}", value);
+            // The figures come as decimals, shown rounded to a whole number.
+            return string.Format("{0:0}", value);
         }
         #endregion
         #region Public Methods
