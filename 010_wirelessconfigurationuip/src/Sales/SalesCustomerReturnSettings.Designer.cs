@@ -178,7 +178,7 @@ namespace wireless.configuration.uip.Sales
 
         private void chkPolicyActive_CheckedChanged(object sender, EventArgs e)
         {
-            this.lblPolicyPeriod.Enabled = this.txtPolicyDays.Enabled = this.lblDays.Enabled = chkPolicyActive.Checked;
+            this.lblPolicyPeriod.Enabled = this.txtPolicyDays.Enabled = this.lblDays.Enabled = chkPolicyActive.Checked && chkPolicyActive.Enabled;
         }
 
         #region ISalesCustomerReturnPage Members
