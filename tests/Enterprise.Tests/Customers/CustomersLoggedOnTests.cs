@@ -305,7 +305,7 @@ namespace Enterprise.Tests.Customers
                     var screen = edit.Windows.OfType<CustomerScreen>().Single();
                     screen.rbtnBusinessAccount.Checked = true;
                     screen.rbtnBusinessAccount_Click(screen.rbtnBusinessAccount, EventArgs.Empty);
-                    Assert.Equal("True False", Screens.Field<Control>(screen, "gbxBusiness").Visible + " " + Screens.Field<Control>(screen, "gbxPersonal").Visible);
+                    Assert.Equal("True False False", Screens.Field<Control>(screen, "gbxBusiness").Visible + " " + Screens.Field<Control>(screen, "gbxPersonal").Visible + " " + Screens.Field<Control>(screen, "groupPhoneSearch").Visible);
                     screen.rbtnPersonalAccount.Checked = true;
                     screen.rbtnPersonalAccount_Click(screen.rbtnPersonalAccount, EventArgs.Empty);
                 }

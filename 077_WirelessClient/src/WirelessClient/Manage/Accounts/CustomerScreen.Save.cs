@@ -47,7 +47,7 @@ namespace WirelessClient.Manage.Accounts
 		/// </summary>
 		private void set_ActivePersonalOrBusinessPanelVisible()
 		{
-			groupPhoneSearch.Visible = true;
+			groupPhoneSearch.Visible = false;
 			btnAction.Enabled = btnSaveAndClose.Enabled = gbxGeneral.Visible = rbtnBusinessAccount.Checked || rbtnPersonalAccount.Checked;
 			btnSaveAndClose.Enabled &= _allowChangeData;
 			btnAction.Enabled &= _allowChangeData;
