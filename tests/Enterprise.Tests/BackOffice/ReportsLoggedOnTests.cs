@@ -74,6 +74,21 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J103: a date cleared on the X report leaves today's date to report from.
+        [Fact]
+        public void TheXReportTakesTodayForAClearedDate()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("XReport"))
+            {
+                var screen = opened.Windows.OfType<CashRegisterXReportScreen>().Single();
+                screen.DateFrom = DateTime.Today.AddDays(-3);
+                screen.txtDateFrom.Value = null;
+                Assert.Equal(DateTime.Today, screen.DateFrom);
+                screen.Close();
+            }
+        }
+
         // J103: the sales transactions report lists the stored sales of the chosen dates (rows_backoffice.sql's
         // two sales on register RPT1) with their totals; a range that ends before it begins is refused.
         [Fact]

@@ -666,16 +666,16 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
         }
 
         /// <summary>
-        /// The cast throws if the editor value is cleared to null.
+        /// A cleared editor (null value) gives today's date, as CheckControls reads it.
         /// </summary>
         private void txtDateFrom_ValueChanged(object sender, EventArgs e)
         {
-            this.dateFrom = (DateTime)this.txtDateFrom.Value;
+            this.dateFrom = this.txtDateFrom.DateTime;
         }
 
         private void txtDateTo_ValueChanged(object sender, EventArgs e)
         {
-            this.dateTill = (DateTime)this.txtDateTo.Value;
+            this.dateTill = this.txtDateTo.DateTime;
         }
 
         /// <summary>
