@@ -19,6 +19,7 @@ namespace ValnoLia.Documents.UI.Components.Document
     using System.Collections.Generic;
     using System.Data;
     using System.Drawing;
+    using System.Globalization;
     using System.IO;
     using System.Reflection;
     using System.Text;
@@ -2341,22 +2342,22 @@ namespace ValnoLia.Documents.UI.Components.Document
                             // 00:00 AND <= 5 Mar 23:59:59.999". "<" compares with the start of the
                             // day, ">" with its end. A value that cannot be parsed gives an empty
                             // condition, which is ignored.
-                            s = rw.Cells["FieldName"].Text + " >= #" + DT.ToString() + "# AND " + rw.Cells["FieldName"].Text + " <= #" + DT.AddDays(1).AddMilliseconds(-1) + "#";
+                            s = rw.Cells["FieldName"].Text + " >= #" + DT.ToString(CultureInfo.InvariantCulture) + "# AND " + rw.Cells["FieldName"].Text + " <= #" + DT.AddDays(1).AddMilliseconds(-1).ToString(CultureInfo.InvariantCulture) + "#";
                             break;
                         case 2:
-                            s = rw.Cells["FieldName"].Text + " < #" + DT.ToString() + "# OR " + rw.Cells["FieldName"].Text + " > #" + DT.AddDays(1).AddMilliseconds(-1) + "#";
+                            s = rw.Cells["FieldName"].Text + " < #" + DT.ToString(CultureInfo.InvariantCulture) + "# OR " + rw.Cells["FieldName"].Text + " > #" + DT.AddDays(1).AddMilliseconds(-1).ToString(CultureInfo.InvariantCulture) + "#";
                             break;
                         case 3:
-                            s = rw.Cells["FieldName"].Text + " < #" + DT.ToString() + "#";
+                            s = rw.Cells["FieldName"].Text + " < #" + DT.ToString(CultureInfo.InvariantCulture) + "#";
                             break;
                         case 4:
-                            s = rw.Cells["FieldName"].Text + " <= #" + DT.AddDays(1).AddMilliseconds(-1) + "#";
+                            s = rw.Cells["FieldName"].Text + " <= #" + DT.AddDays(1).AddMilliseconds(-1).ToString(CultureInfo.InvariantCulture) + "#";
                             break;
                         case 5:
-                            s = rw.Cells["FieldName"].Text + " > #" + DT.AddDays(1).AddMilliseconds(-1) + "#";
+                            s = rw.Cells["FieldName"].Text + " > #" + DT.AddDays(1).AddMilliseconds(-1).ToString(CultureInfo.InvariantCulture) + "#";
                             break;
                         case 6:
-                            s = rw.Cells["FieldName"].Text + " >= #" + DT.ToString() + "#";
+                            s = rw.Cells["FieldName"].Text + " >= #" + DT.ToString(CultureInfo.InvariantCulture) + "#";
                             break;
                     }
                 }

@@ -89,6 +89,38 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J103: a date filter on the X report's events ("=" 5 March 2024, typed in German) keeps that
+        // day's events.
+        [Fact]
+        public void TheXReportsDateFilterKeepsTheDayInGerman()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO sl_CashRegisterLog (StoreID, RegisterID, BatchId, ActionType, CashAmount, CCAmount, UserName, CreatedOn) VALUES " +
+                        "(1, 'XF1', 1, 'OPEN', 100, 0, 'manager', '2024-03-05 10:00:00')");
+            using (var opened = Screens.Fire("XReport"))
+            {
+                var screen = opened.Windows.OfType<CashRegisterXReportScreen>().Single();
+                screen.DateFrom = screen.DateTill = new DateTime(2024, 3, 5);
+                Assert.True(Report(screen).Finished);
+                var filter = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(BaseReportViewer).GetField("ugFilter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+                var row = filter.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => r.Cells["FieldName"].Text == "CreatedOn");
+                row.Cells["Condition"].Value = "1";
+                row.Cells["Value"].Value = "05.03.2024";
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    typeof(BaseReportViewer).GetMethod("tbtnApply_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
+                Assert.Equal(1, screen.dataset.spOLRCashRegisterXReport_Log.DefaultView.Count);
+                screen.Close();
+            }
+        }
+
         // J103: the sales transactions report lists the stored sales of the chosen dates (rows_backoffice.sql's
         // two sales on register RPT1) with their totals; a range that ends before it begins is refused.
         [Fact]
