@@ -282,17 +282,16 @@ namespace MelreVex.Wireless.Business
 			set
 			{
 				BusinessEntity entity = (BusinessEntity)value;
-				// Only a newcomer triggers the swap; if the value is already present somewhere in
-				// the list, the old entry at index is overwritten without being unhooked or
-				// disposed.
+				BusinessEntity replaced = (BusinessEntity)this.InternalList[index];
+				// Only a newcomer is hooked; an entity already present somewhere in the list is
+				// hooked already.
 				if(!List.Contains(entity))
-				{
-					// Unhooking also disposes the replaced entity, so callers must not keep using
-					// it afterwards.
-					UnsignBusinessEntity((BusinessEntity)this.InternalList[index]);
 					AssignBusinessEntity(entity);
-				}
 				this.InternalList[index] = entity;
+				// The replaced entity is unhooked, which also disposes it, once it stands nowhere
+				// else in the list, so callers must not keep using it afterwards.
+				if(!List.Contains(replaced))
+					UnsignBusinessEntity(replaced);
 				this.OnRaiseChangedItem(index);
 			}
 		}

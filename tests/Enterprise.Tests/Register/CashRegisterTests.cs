@@ -49,5 +49,22 @@ namespace Enterprise.Tests.Register
             Assert.NotSame(line, copy);
             Assert.Equal(2401, copy.ProductID);
         }
+
+        // Two lines swapped through the indexer both stay in the collection's hands: a line
+        // that asks to be removed afterwards leaves it.
+        [Fact]
+        public void LinesSwappedThroughTheIndexerCanStillBeRemoved()
+        {
+            var lines = new MelreVex.Wireless.Business.Sales.SaleItemCollection();
+            var first = new MelreVex.Wireless.Business.Sales.SaleItem { ProductID = 1 };
+            var second = new MelreVex.Wireless.Business.Sales.SaleItem { ProductID = 2 };
+            lines.Add(first);
+            lines.Add(second);
+
+            lines[0] = second;
+            lines[1] = first;
+            second.Remove();
+            Assert.Same(first, lines.Single());
+        }
     }
 }
