@@ -633,11 +633,7 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 			return base.Add(servicePlanOptionGroup);
 		}
 
-		/// <summary>
-		/// Takes plan groups rather than option groups and adds them through the base list, which
-		/// skips the typed Add.
-		/// </summary>
-		public void AddRange(ServicePlanGroup[] servicePlanOptionGroups)
+		public void AddRange(ServicePlanOptionGroup[] servicePlanOptionGroups)
 		{
 			for (int idx = 0; idx < servicePlanOptionGroups.Length; ++idx)
 				base.Add(servicePlanOptionGroups[idx]);
