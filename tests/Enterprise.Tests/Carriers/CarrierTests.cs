@@ -55,6 +55,21 @@ namespace Enterprise.Tests.Carriers
         }
 
         [Fact]
+        public void ACopyOfACarriersPlanOptionsHoldsItsCopiesAlone()
+        {
+            // An option of the shared cache (taken out again): the copy of the carrier's options
+            // holds a copy of it alone.
+            var carrier = new Carrier(9102, "Delta", true);
+            var cache = ServicePlanManager.Instance.CashServicePlanOption;
+            cache.Add(new ServicePlanOption(new ServicePlanOptionGroup(carrier), 9102, "Voicemail"));
+            var options = new ServicePlanOptionCollection(carrier);
+            var copy = options.Copy();
+            var option = options[0];
+            cache.Remove(option);
+            Assert.NotSame(option, Assert.Single(copy));
+        }
+
+        [Fact]
         public void GridExplorerShowsAListWhoseObjectsHaveNoActions()
         {
             // No action means no toolbar; the first row is still activated and selected.

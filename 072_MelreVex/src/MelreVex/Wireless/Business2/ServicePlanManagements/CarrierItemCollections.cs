@@ -822,9 +822,11 @@ namespace MelreVex.Wireless.Business2.ServicePlanManagements
 
 		object ICloneable.Clone()
 		{
-			// Copies stay bound to the shared cache through the constructor, so a later sync can
-			// replace the copied options with cached ones.
+			// The constructor binds the copy to the shared cache and fills it from there; it is
+			// unbound and emptied, so it holds the copied options alone and a later sync leaves them.
 			ServicePlanOptionCollection copied = new ServicePlanOptionCollection(_ownerCarrier);
+			ListBase.UnsignListBase(ServicePlanManager.Instance.CashServicePlanOption, copied.OwnerListBase);
+			copied.Clear();
 			foreach (ServicePlanOption option in this)
 				copied.Add(option.Copy());
 			return copied;
