@@ -13,8 +13,9 @@ namespace ValnoLia.Documents.Processes.Core
         /// <summary>
         /// The list allows adding, editing and removing items through data binding.
         /// </summary>
-        private ActionList()
+        private ActionList(Process process)
         {
+            _process = process;
             AllowNew = true;
             AllowEdit = true;
             AllowRemove = true;
