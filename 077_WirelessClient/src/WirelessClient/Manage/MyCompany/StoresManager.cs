@@ -1825,7 +1825,7 @@ namespace WirelessClient.Manage.MyCompany {
 
         /// <summary>
         /// Fails on the first duplicated carrier among live rows, or on any row with no carrier or
-        /// no code. Deleted rows cannot be read and reach the null check at the bottom.
+        /// no code. Deleted rows are skipped.
         /// </summary>
         private bool ValidateDealerCodes(ref string msg) {
             List<int> carriers = new List<int>();
@@ -1841,8 +1841,8 @@ namespace WirelessClient.Manage.MyCompany {
                     }
                     carriers.Add(carrierId);
                 }
-                if (dr["Carrier_ID"] == DBNull.Value || dr["DealerCode"] == DBNull.Value || 
-                    string.IsNullOrEmpty((string)dr["DealerCode"])) {
+                if (dr.RowState != DataRowState.Deleted && (dr["Carrier_ID"] == DBNull.Value || dr["DealerCode"] == DBNull.Value || 
+                    string.IsNullOrEmpty((string)dr["DealerCode"]))) {
                     msg = "Your dealer code or carrier is empty. Please enter details under the Dealer Codes tab";
                     return false;
                 }
