@@ -359,9 +359,8 @@ namespace MelreVex.Manage.Product
             if (drv["Active"].ToString() != "N")
             {
               string rowName = drv["quavonixID"].ToString();
-              // Find returns null when the service sends no entry for a department reference, so
-              // reading AccessLevelId here throws for any store department missing from the reply.
-              if (options.DepartmentItemsAccessLevel.Find(dep => dep.DepartmentReference == rowName).AccessLevelId == this.AccessLevelLock)
+              // A department the service sends no entry for is not locked.
+              if (options.DepartmentItemsAccessLevel.Find(dep => dep.DepartmentReference == rowName)?.AccessLevelId == this.AccessLevelLock)
                 departments.GetItem((int)drv["ID"]).SetValue("IsLocked", true);
             }
           }
@@ -537,8 +536,8 @@ namespace MelreVex.Manage.Product
               {
                 string rowName = drv["quavonixID"].ToString();
                 // Same lookup as in LoadDepatmentsAndCategories: a department absent from
-                // DepartmentItemsAccessLevel makes Find return null and this line throws.
-                if (options.DepartmentItemsAccessLevel.Find(dep => dep.DepartmentReference == rowName).AccessLevelId == this.AccessLevelLock)
+                // DepartmentItemsAccessLevel is not locked.
+                if (options.DepartmentItemsAccessLevel.Find(dep => dep.DepartmentReference == rowName)?.AccessLevelId == this.AccessLevelLock)
                   if (mode == ADD_NEW)
                   {
                     depatments.RemoveItem(depatments.GetItem((int)drv["ID"]));

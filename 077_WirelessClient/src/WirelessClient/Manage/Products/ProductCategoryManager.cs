@@ -980,7 +980,7 @@ namespace WirelessClient.Manage.Products
                 var rowName = row["quavonixID"].ToString();
                 // Each department is matched to its restriction by quavonixID. It is marked locked when
                 // the access level equals AccessLevelLock.
-                if (restrictions.DepartmentItemsAccessLevel.Find(dep => dep.DepartmentReference == rowName).AccessLevelId == AccessLevelLock)
+                if (restrictions.DepartmentItemsAccessLevel.Find(dep => dep.DepartmentReference == rowName)?.AccessLevelId == AccessLevelLock)
                     row[_locked] = true;
                 else
                     row[_locked] = false;
