@@ -91,4 +91,10 @@ CREATE PROCEDURE spSYS_user_fingers_delete(IN UserID INT, IN NumberFinger INT)
 BEGIN
   DELETE FROM SYS_user_fingers WHERE SYS_user_fingers.UserID = UserID AND SYS_user_fingers.NumberFinger = NumberFinger;
 END //
+
+-- The e-mail the account screen reads back after its e-mail dialog (none for a login not stored).
+CREATE PROCEDURE spSys_GetUserInfo(IN LogonName VARCHAR(100))
+BEGIN
+  SELECT u.Email AS email FROM SYS_users u WHERE u.username = LogonName;
+END //
 DELIMITER ;

@@ -114,6 +114,26 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // J107: a new user's e-mail, read back after the e-mail dialog before the login is saved,
+        // finds no stored user and stays as typed.
+        [Fact]
+        public void ANewUsersEmailStaysWhenNoneIsStored()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowUserManager"))
+            {
+                var manager = opened.Windows.Single(w => w is UserManager);
+                using (var adding = Screens.While(Screens.Field<Button>(manager, "btnAddUser").PerformClick))
+                {
+                    var account = (UserAccountScreen)adding.Windows.Single(w => w is UserAccountScreen);
+                    Screens.Field<UltraTextEditor>(account, "txtUserLogin").Text = "newclerk";
+                    account.edEmail.Text = "nina@example.com";
+                    Screens.Call(account, "GetSelectedUserEmail");
+                    Assert.Equal("nina@example.com", account.edEmail.Text);
+                }
+            }
+        }
+
         // J107: after a capture the reader reports failed (a message tells so), the next finger
         // clicked is still captured from the reader and stored.
         [Fact]

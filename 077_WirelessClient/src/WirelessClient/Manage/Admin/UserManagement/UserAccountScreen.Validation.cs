@@ -77,9 +77,9 @@ namespace WirelessClient.Manage.Admin.UserManagement
                 ApplicationClient.WriteExceptionToLog(ex);
             }
 
-            // If the call or parsing failed, the table is absent and the field is left unchanged;
-            // a returned table with no rows would throw at Rows[0].
-            if (ds.Tables.Contains("SelectedUserInfo"))
+            // If the call or parsing failed, or the login is not stored yet (no rows), the field is
+            // left unchanged.
+            if (ds.Tables.Contains("SelectedUserInfo") && ds.Tables["SelectedUserInfo"].Rows.Count > 0)
             {
                 edEmail.Text = ds.Tables["SelectedUserInfo"].Rows[0]["email"].ToString();
             }
