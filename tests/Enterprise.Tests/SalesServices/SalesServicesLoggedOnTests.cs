@@ -262,6 +262,37 @@ namespace Enterprise.Tests.SalesServices
             }
         }
 
+        // J27: the note of a transaction whose ID is past 32767 is edited and kept.
+        [Fact]
+        public void J27_EditTheNoteOfALaterPin()
+        {
+            Terminal();
+            WasHost.Sql("INSERT INTO es_WirelessPrePaidTransactions (ID, TransactionID, ErrorCode, StoreID, Carrier) VALUES (40000, 'T-40000', 0, 1, 'Prepaid Wireless')");
+            try
+            {
+                using (var opened = Screens.Fire("ShowEpinsTransactionHistory"))
+                {
+                    var screen = opened.Windows.OfType<WirelessClient.Manage.Sales.WirelessPrePaid.TransactionHistoryScreen>().Single();
+                    Click(screen, "btnSearch");
+                    var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(screen, "dgTransactions");
+                    Until(() => grid.Rows.Count == 2, "the PINs sold");
+                    grid.Selected.Rows.Clear();
+                    grid.Selected.Rows.Add(grid.Rows.Single(r => Convert.ToInt32(r.Cells["ID"].Value) == 40000));
+                    using (var editing = Screens.While(() => Click(screen, "btnNotes")))
+                    {
+                        var note = editing.Windows.OfType<WirelessClient.Manage.Sales.WirelessPrePaid.EditNote>().Single();
+                        Screens.Field<TextBox>(note, "txtNotes").Text = "Called back";
+                        Click(note, "btnSave");
+                        Until(() => "Called back".Equals(WasHost.Scalar("SELECT Notes FROM es_WirelessPrePaidTransactions WHERE ID = 40000")), "the kept note");
+                    }
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM es_WirelessPrePaidTransactions WHERE ID = 40000");
+            }
+        }
+
         // J32: the long-distance and ZTel resale portals open under their services' titles, signed in
         // with the store's account; their refresh goes back to their start pages.
         [Fact]

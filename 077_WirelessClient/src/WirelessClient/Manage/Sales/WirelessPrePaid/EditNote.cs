@@ -14,7 +14,7 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
     {
         private const string TransactionsTable = "es_WirelessPrePaidTransactions";
 
-        private readonly short _transactionId;
+        private readonly int _transactionId;
 
         private System.Windows.Forms.TextBox txtNotes;
         private System.Windows.Forms.Panel pnlButtons;
@@ -24,7 +24,7 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
         /// <summary>
         /// The form for the transaction with that ID, showing its current note.
         /// </summary>
-        public EditNote(ApplicationClient applicationClient, string notes, short id)
+        public EditNote(ApplicationClient applicationClient, string notes, int id)
         {
             this.applicationClient = applicationClient;
             this.MdiParent = applicationClient;

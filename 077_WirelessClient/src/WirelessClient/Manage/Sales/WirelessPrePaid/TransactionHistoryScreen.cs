@@ -929,7 +929,7 @@ namespace WirelessClient.Manage.Sales.WirelessPrePaid
 
             Infragistics.Win.UltraWinGrid.UltraGridRow row = (Infragistics.Win.UltraWinGrid.UltraGridRow)(((Infragistics.Shared.SparseCollectionBase)(dgTransactions.Selected.Rows)).GetItem(0));
 
-            EditNote frmEditNote = new EditNote(applicationClient, row.Cells["Notes"].Value.ToString(), Convert.ToInt16(row.Cells["ID"].Value));
+            EditNote frmEditNote = new EditNote(applicationClient, row.Cells["Notes"].Value.ToString(), Convert.ToInt32(row.Cells["ID"].Value));
             frmEditNote.Show();
         }
 
