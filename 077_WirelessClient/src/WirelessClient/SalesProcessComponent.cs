@@ -73,7 +73,8 @@ namespace WirelessClient
             catch (Exception loadEx)
             {
                 // The disabled message is shown when NotSupportedException is the inner exception
-                // of another exception, not only when it is thrown directly.
+                // of another exception, not only when it is thrown directly; any other error goes
+                // on to the caller.
                 if (loadEx.InnerException != null)
                 {
                     if (loadEx.InnerException != null && loadEx.InnerException is NotSupportedException)
@@ -83,8 +84,10 @@ namespace WirelessClient
                         "Information",
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
+                        return;
                     }
                 }
+                throw;
             }
         }
 
