@@ -59,5 +59,22 @@ namespace Enterprise.Tests.Register
                 pad.Dispose();
             }
         }
+
+        // The host's decline (8A "55") is answered to the Ingenico pad with its own decline field
+        // after the host's tags, each field apart.
+        [Fact]
+        public void SendsTheHostsDeclineAsAFieldOfItsOwn()
+        {
+            using (var log = new ValnoLia.Client.IngenicoApi.PinPadActivityLog())
+            {
+                var pad = new ValnoLia.Client.IngenicoApi.Upp.IngenicoUppApi(false, "COM1", null, null, null, null, 9600, "None", 1, 8, 1000, log);
+                pad.SendEmvTransactionResponse(ValnoLia.Client.IngenicoApi.Interfaces.TransactionResponse.Declined, "8A023535");
+                var queued = (Queue<byte[]>)pad.GetType().GetField("_commandQueue", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pad);
+                var answer = queued.Select(c => System.Text.Encoding.ASCII.GetString(c, 1, c.Length - 2)).Single(c => c.StartsWith("33.04."));
+                Assert.Equal(new[] { "33.04.0000", "T8A:02:h3535", "D1011:02:h3035" }, answer.Split((char)0x1C));
+                queued.Clear();
+                pad.Dispose();
+            }
+        }
     }
 }

@@ -2260,6 +2260,7 @@ namespace ValnoLia.Client.IngenicoApi.Upp
 
                 if (emvData.Contains("8A023535"))
                 {
+                    command.Append(FieldSeparator);
                     command.Append("D1011:02:h3035");
                 }
             }
