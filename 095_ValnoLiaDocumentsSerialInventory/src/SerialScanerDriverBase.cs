@@ -777,9 +777,9 @@ namespace ValnoLia.Documents.SerialInventoryScanner
             if (!IsCheckSerials)
                 return true;
 
-            // This path always sends the in-stock symbol, while the cached path and the SIM check
-            // use InventoryTypeSymbol derived from CheckMode.
-            return TransportFacade.GetProductManager().ServiceOperation(o => o.IsSerialAllowed(productCode, ProductSerialColumn, ProductSerial, InventoryTypeStringValue, storeCode, (int)documentType));
+            // Like the cached path and the SIM check, this sends InventoryTypeSymbol derived from
+            // CheckMode.
+            return TransportFacade.GetProductManager().ServiceOperation(o => o.IsSerialAllowed(productCode, ProductSerialColumn, ProductSerial, InventoryTypeSymbol, storeCode, (int)documentType));
         }
 
         protected bool IsSerialAllowedByStock(int ProductID, string ProductSerialColumn, string ProductSerial)
