@@ -942,10 +942,10 @@ namespace ValnoLia.Client.PosPrinter
                         if (photo.Length > 0)
                         {
                             // GDI+ expects the source stream of an image to stay open. Closing it
-                            // straight after FromStream can make a later draw fail.
+                            // straight after FromStream can make a later draw fail, so it is left
+                            // open for the image's life.
                             System.IO.MemoryStream ms = new System.IO.MemoryStream(photo);
                             image = System.Drawing.Image.FromStream(ms);
-                            ms.Close();
                         }
                         else
                         {
