@@ -1556,7 +1556,7 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 						InheritState locationState_Tmp = commonUserRolePlayingEntity.IsRoleAccess ? InheritState.InheritedAllow : InheritState.InheritedDisallow;
 						if (InheritState.UnDefined == locationState)
 							locationState = locationState_Tmp;
-						if (InheritState.InheritedDisallow != locationState_Tmp && InheritState.InheritedAllow != locationState_Tmp)
+						if (InheritState.InheritedDisallow != locationState_Tmp)
 							continue;
 						locationState = locationState_Tmp;
 						break;

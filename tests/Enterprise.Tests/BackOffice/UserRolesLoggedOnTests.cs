@@ -108,6 +108,31 @@ namespace Enterprise.Tests.BackOffice
             }
         }
 
+        // The clerk playing two roles in the Mall store, the manager's granting the time clock
+        // review before the clerk's that does not: the store shows the review denied by role.
+        [Fact]
+        public void ARolesDenialInAStoreWinsOverAnotherRolesGrant()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO SYS_UserRoles (username, StoreID, RoleID) VALUES ('clerk', 2, 1), ('clerk', 2, 2)");
+            try
+            {
+                object state = null;
+                ClerksTimeClockReview(node =>
+                {
+                    var manager = (UserPermissionManager)node.Control.FindForm();
+                    Screens.Nodes(node.Control.Nodes).ToList().ForEach(n => n.Selected = false);
+                    node.Selected = true;
+                    state = Screens.Call(manager, "GetLocationState", Screens.Field<ExplorerLocation>(manager, "_explorerLocation").GetSelectedNode);
+                });
+                Assert.Equal(InheritState.InheritedDisallow, state);
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM SYS_UserRoles WHERE username = 'clerk' AND StoreID <> 0");
+            }
+        }
+
         // Opens the user permission manager on the clerk in the Mall store, acts on the time clock
         // review's node and gives its state as the manager showed it before. The user list is not
         // there yet, as at the first opening after a logon: it comes from the server, then the
