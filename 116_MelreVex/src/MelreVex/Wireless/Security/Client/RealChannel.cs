@@ -254,8 +254,7 @@ namespace MelreVex.Wireless.Security.Client
 
         /// <summary>
         /// Takes seconds. The connection-level timeouts are set to the seconds value times
-        /// BREAK_CONNECTION_TIME, so 180 gives 360000 s. DIRECT_CONNECT_TIMEOUT receives only the
-        /// TimeSpan.Seconds component.
+        /// BREAK_CONNECTION_TIME, so 180 gives 360000 s.
         /// </summary>
         internal static void SetValueInvocationTimeout(int valueInvocationTimeout)
         {
@@ -270,7 +269,7 @@ namespace MelreVex.Wireless.Security.Client
                 genuineTcpChannel.ITransportContext.IParameterProvider[Parameters.MAX_INVOCATION_TIME] = timeSpan;
                 timeSpan = TimeSpan.FromSeconds(valueInvocationTimeout * BREAK_CONNECTION_TIME);
                 genuineTcpChannel.ITransportContext.IParameterProvider[Parameters.CONNECTION_TIMEOUT] = timeSpan;
-                genuineTcpChannel.ITransportContext.IParameterProvider[Parameters.DIRECT_CONNECT_TIMEOUT] = timeSpan.Seconds;
+                genuineTcpChannel.ITransportContext.IParameterProvider[Parameters.DIRECT_CONNECT_TIMEOUT] = timeSpan;
                 genuineTcpChannel.ITransportContext.IParameterProvider[Parameters.RECONNECTION_TIMEOUT] = timeSpan;
                 genuineTcpChannel.ITransportContext.IParameterProvider[Parameters.RECEIVE_TIMEOUT] = timeSpan;
                 genuineTcpChannel.ITransportContext.IParameterProvider[Parameters.PING_CONNECTIONS] = true;
