@@ -791,13 +791,13 @@ namespace ValnoLia.Client.CRM.TemplateEditor
                                     WorkspaceCore.HandleException(exception);
                                 }
                                 this.editorControl.Focus();
+                            }
 
-                                // The FieldBar tools are enabled in Editor and Source modes and
-                                // disabled in Preview.
-                                foreach (var tool in this.toolbarsManager.Toolbars["FieldBar"].Tools)
-                                {
-                                    tool.SharedProps.Enabled = true;
-                                }
+                            // The FieldBar tools are enabled in Editor and Source modes and
+                            // disabled in Preview.
+                            foreach (var tool in this.toolbarsManager.Toolbars["FieldBar"].Tools)
+                            {
+                                tool.SharedProps.Enabled = true;
                             }
 
 

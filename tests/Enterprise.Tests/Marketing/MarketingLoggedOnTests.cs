@@ -375,6 +375,27 @@ namespace Enterprise.Tests.Marketing
             }
         }
 
+        // J56: the field tools that the Preview tab disables are enabled again back on the Editor tab.
+        [Fact]
+        public void J56_TheTemplateEditorsFieldToolsComeBackFromPreview()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var row = new ValnoLia.CRM.Contract.CRMFilters().Templates.NewTemplatesRow();
+            row.ID = 1;
+            var type = typeof(ValnoLia.Client.CRM.CRMComponent).Assembly.GetType("ValnoLia.Client.CRM.TemplateEditorFrameForm");
+            var editor = (Form)Activator.CreateInstance(type, row);
+            using (While(() => { editor.Show(); Until(() => type.GetProperty("Editor").GetValue(editor) != null, "the editor"); }))
+            {
+                var html = (Control)type.GetProperty("Editor").GetValue(editor);
+                var tabs = Screens.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(html, "tabControlFrame");
+                tabs.SelectedTab = tabs.Tabs[2];
+                tabs.SelectedTab = tabs.Tabs[0];
+                var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(html, "toolbarsManager").Toolbars["FieldBar"].Tools;
+                Assert.NotEmpty(tools);
+                Assert.All(tools, tool => Assert.True(tool.SharedProps.Enabled));
+            }
+        }
+
         // The rows a list screen of 077's Marketing shows once its procedure answered.
         private static System.Data.DataTable List(Form screen)
         {
