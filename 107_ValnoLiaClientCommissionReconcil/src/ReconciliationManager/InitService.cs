@@ -38,17 +38,24 @@ namespace ValnoLia.Client.CommissionReconciliationManager.ReconciliationManager
 				Manager.Invoke(new EventHandler(SetupSource), new object[2]);
 			}
 
-			// Runs after the finally block and outside the try, so an exception here is not passed
-			// to HandleException.
-			TemplateShort defaultTemplate = ReconcileManager.GetTemplateList().FirstOrDefault(o => o.IsDefault);
-			if (defaultTemplate != null)
+			// Runs after the finally block; an error here is reported as above, since nothing
+			// catches it on this pool thread.
+			try
 			{
-				// Set on the UI thread: the editor's text and its error lines are controls.
-				Manager.Invoke((MethodInvoker)delegate
+				TemplateShort defaultTemplate = ReconcileManager.GetTemplateList().FirstOrDefault(o => o.IsDefault);
+				if (defaultTemplate != null)
 				{
-					Manager.Request.Template = defaultTemplate;
-					Manager.textTemplateName.Text = string.Format("{0} \\ {1}", defaultTemplate.Name, defaultTemplate.CarrierName);
-				});
+					// Set on the UI thread: the editor's text and its error lines are controls.
+					Manager.Invoke((MethodInvoker)delegate
+					{
+						Manager.Request.Template = defaultTemplate;
+						Manager.textTemplateName.Text = string.Format("{0} \\ {1}", defaultTemplate.Name, defaultTemplate.CarrierName);
+					});
+				}
+			}
+			catch (Exception ex)
+			{
+				WorkspaceCore.HandleException(ex);
 			}
 		}
 

@@ -219,6 +219,31 @@ namespace Enterprise.Tests.Commissions
             }
         }
 
+        // J88: the manager opened while the server cannot list the templates reports the error
+        // (the list is asked for on a pool thread), and the client goes on.
+        [Fact]
+        public void ReconciliationManagerReportsAFailedTemplateList()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var reported = false;
+            WasHost.Sql("RENAME TABLE CommissionTemplates TO j88_Templates");
+            try
+            {
+                using (var center = Screens.Fire("ShowCommissionWorkCenter"))
+                using (Screens.While(() =>
+                {
+                    Press(center.Windows.OfType<ValnoLia.Documents.UI.Components.WorkCenter.WorkCenterForm>().Single(), 78);
+                    Screens.Until(() => reported, "the error");
+                }, dialog => (reported = true) && false))
+                {
+                }
+            }
+            finally
+            {
+                WasHost.Sql("RENAME TABLE j88_Templates TO CommissionTemplates");
+            }
+        }
+
         // J88: SIM and ESN mapped to one column, as the template window's hint allows, are kept.
         [Fact]
         public void ReconciliationTemplateKeepsSimAndEsnInOneColumn()
