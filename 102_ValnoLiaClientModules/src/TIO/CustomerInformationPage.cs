@@ -42,7 +42,7 @@ namespace ValnoLia.Client.Modules.TIO
                 // 1 bill date, 2 current, 3 past, 4 total, 6 due now, 7 amount to pay. Position 5
                 // is never read because fee visibility comes from the fee amount instead. Any
                 // other character, or a mask shorter than 8, throws, and the exception is
-                // swallowed below, leaving later fields unset.
+                // reported below, leaving later fields unset.
                 char[] charHideInfo = _context.Services[0].IsInfoMaskNull() ? null : _context.Services[0].InfoMask.ToCharArray();
 
                 labelFirstNameValue.Text = _context.WizardCustomerResponse.FirstName;
@@ -111,8 +111,9 @@ namespace ValnoLia.Client.Modules.TIO
 
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ValnoLia.Documents.UI.WorkspaceCore.HandleException(ex);
             }
         }
 

@@ -141,6 +141,18 @@ namespace Enterprise.Tests.SalesServices
             Assert.Equal("5550000 5553501", WasHost.Sql("SELECT GROUP_CONCAT(MobilePhoneNumber ORDER BY ID SEPARATOR ' ') FROM tio_Inquiries").Tables[0].Rows[0][0]);
         }
 
+        // J35: a service whose info mask is short (one flag for the eight boxes) has the customer
+        // page report its error, not stop filling itself in silence.
+        [Fact]
+        public void J35_TheTIOCustomerPageReportsAShortInfoMask()
+        {
+            var schema = new ValnoLia.Modules.Contract.TIO.TIOServiceSchema();
+            schema.Services.Rows.Add(3, "J35 Power", 3501, "1");
+            schema.CustomerResponse.Rows.Add("0", "", "Tia", "Tiopayer", "35", "5553501", "2024-05-01", 40m, 0m, 40m, 0m, 40m, 0m);
+            using (var page = new ValnoLia.Client.Modules.TIO.CustomerInformationPage())
+                Assert.Single(Screens.While(() => page.SetData(schema)).Dialogs);
+        }
+
         // J31: the register's SELTAVO payment runs the third party's wizard on the register's thread: a
         // phone the third party doesn't know shows the not-found page (it goes back), the stored
         // customer's phone finds them; Finish rings up their payment due and the fee for that customer.
