@@ -24,6 +24,18 @@ namespace Enterprise.Tests.Customers
                 .Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
+        // Walker's customer screen, opened for editing from the account manager.
+        private static void EditWalker(System.Action<CustomerScreen> act)
+        {
+            using (var opened = Screens.Fire("ShowAccountManager"))
+            {
+                var manager = opened.Windows.OfType<AccountsManager>().Single();
+                Search(manager, "Walker");
+                using (var edit = Screens.While(() => Click(manager, "btnEditAccount")))
+                    act(edit.Windows.OfType<CustomerScreen>().Single());
+            }
+        }
+
         // The account manager opened by the customers action, its last-name search run for text (its first row picked unless pick is false).
         private static UltraGrid Search(AccountsManager manager, string text, bool pick = true)
         {
@@ -238,56 +250,50 @@ namespace Enterprise.Tests.Customers
         {
             LoggedOn.As("manager", "manager-pass");
             Sql("INSERT INTO CustomerPreCashAccounts (CustomerID, Number) VALUES (101, '5550001')");
-            using (var opened = Screens.Fire("ShowAccountManager"))
+            EditWalker(screen =>
             {
-                var manager = opened.Windows.OfType<AccountsManager>().Single();
-                Search(manager, "Walker");
-                using (var edit = Screens.While(() => Click(manager, "btnEditAccount")))
-                {
-                    var screen = edit.Windows.OfType<CustomerScreen>().Single();
-                    Assert.Equal("Alice", Screens.Field<Control>(screen, "txtFirstName").Text);
-                    Screens.Field<Control>(screen, "txtEmail").Text = "alice@";
-                    var refused = Screens.While(() => Click(screen, "btnAction"));
-                    Assert.Single(refused.Dialogs);
-                    Assert.Equal("alice@example.com", Scalar("SELECT Email FROM customers WHERE CustomerID = 101"));
+                Assert.Equal("Alice", Screens.Field<Control>(screen, "txtFirstName").Text);
+                Screens.Field<Control>(screen, "txtEmail").Text = "alice@";
+                var refused = Screens.While(() => Click(screen, "btnAction"));
+                Assert.Single(refused.Dialogs);
+                Assert.Equal("alice@example.com", Scalar("SELECT Email FROM customers WHERE CustomerID = 101"));
 
-                    // The second tab loads the product features (categories, their features);
-                    // the category checked marks its features, saved with the customer.
-                    var tabs = Screens.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "TabControl");
-                    tabs.SelectedTab = tabs.Tabs[1];
-                    var features = Screens.Field<UltraGrid>(screen, "gridFeatureCategories");
-                    Until(() => features.Rows.Count == 2, "the product features");
-                    Assert.Equal("Display", features.Rows[0].Cells["Name"].Value);
-                    features.Rows[0].Cells["IsSelected"].SetValue(true, false);
-                    Assert.Equal(true, features.Rows[0].ChildBands[0].Rows[0].Cells["IsActive"].Value);
-                    // The third lists the customer's PreCash account numbers; the one deleted
-                    // is removed with the save.
-                    tabs.SelectedTab = tabs.Tabs[2];
-                    var accounts = Screens.Field<UltraGrid>(screen, "dgAccNumbers");
-                    Until(() => accounts.Rows.Count == 1, "the PreCash accounts");
-                    Assert.Equal("5550001", accounts.Rows[0].Cells["Number"].Value);
-                    accounts.ActiveRow = accounts.Rows[0];
-                    var toolbars = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(screen, "toolbarsManager");
-                    screen.GetType().GetMethod("toolbarsManager_ToolClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(screen, new object[] { toolbars, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbars.Tools["btnDelete"]) });
+                // The second tab loads the product features (categories, their features);
+                // the category checked marks its features, saved with the customer.
+                var tabs = Screens.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "TabControl");
+                tabs.SelectedTab = tabs.Tabs[1];
+                var features = Screens.Field<UltraGrid>(screen, "gridFeatureCategories");
+                Until(() => features.Rows.Count == 2, "the product features");
+                Assert.Equal("Display", features.Rows[0].Cells["Name"].Value);
+                features.Rows[0].Cells["IsSelected"].SetValue(true, false);
+                Assert.Equal(true, features.Rows[0].ChildBands[0].Rows[0].Cells["IsActive"].Value);
+                // The third lists the customer's PreCash account numbers; the one deleted
+                // is removed with the save.
+                tabs.SelectedTab = tabs.Tabs[2];
+                var accounts = Screens.Field<UltraGrid>(screen, "dgAccNumbers");
+                Until(() => accounts.Rows.Count == 1, "the PreCash accounts");
+                Assert.Equal("5550001", accounts.Rows[0].Cells["Number"].Value);
+                accounts.ActiveRow = accounts.Rows[0];
+                var toolbars = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(screen, "toolbarsManager");
+                screen.GetType().GetMethod("toolbarsManager_ToolClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(screen, new object[] { toolbars, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(toolbars.Tools["btnDelete"]) });
 
-                    Screens.Field<Control>(screen, "txtEmail").Text = "alice@example.org";
-                    Screens.Field<Control>(screen, "txtFirstName").Text = "Alicia";
-                    Screens.Field<Control>(screen, "txtAddressCity").Text = "Chatham";
-                    var saved = MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.MSG_MODIFYSUCCESS);
-                    Assert.Contains(Screens.While(() => Click(screen, "btnAction")).Dialogs, d => d.Contains(saved));
-                    Until(() => "Alicia" == (string)Scalar("SELECT FirstName FROM customers WHERE CustomerID = 101"), "the save");
-                    Assert.Equal("Chatham alice@example.org", Scalar("SELECT CONCAT(AddressCity, ' ', Email) FROM customers WHERE CustomerID = 101"));
-                    Assert.Equal("1", Scalar("SELECT GROUP_CONCAT(FeatureID) FROM pm_CustomerFeatures WHERE CustomerID = 101"));
-                    Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM CustomerPreCashAccounts WHERE CustomerID = 101"));
-                    // Its title reads; "Save and close" saves and closes it.
-                    Assert.Equal("Customer", screen.Text);
-                    Screens.Field<Control>(screen, "txtMI").Text = "Q";
-                    Assert.Contains(Screens.While(() => Click(screen, "btnSaveAndClose")).Dialogs, d => d.Contains(saved));
-                    Until(() => screen.IsDisposed, "the close");
-                    Assert.Equal("Q", Scalar("SELECT MI FROM customers WHERE CustomerID = 101"));
-                }
-            }
+                Screens.Field<Control>(screen, "txtEmail").Text = "alice@example.org";
+                Screens.Field<Control>(screen, "txtFirstName").Text = "Alicia";
+                Screens.Field<Control>(screen, "txtAddressCity").Text = "Chatham";
+                var saved = MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.MSG_MODIFYSUCCESS);
+                Assert.Contains(Screens.While(() => Click(screen, "btnAction")).Dialogs, d => d.Contains(saved));
+                Until(() => "Alicia" == (string)Scalar("SELECT FirstName FROM customers WHERE CustomerID = 101"), "the save");
+                Assert.Equal("Chatham alice@example.org", Scalar("SELECT CONCAT(AddressCity, ' ', Email) FROM customers WHERE CustomerID = 101"));
+                Assert.Equal("1", Scalar("SELECT GROUP_CONCAT(FeatureID) FROM pm_CustomerFeatures WHERE CustomerID = 101"));
+                Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM CustomerPreCashAccounts WHERE CustomerID = 101"));
+                // Its title reads; "Save and close" saves and closes it.
+                Assert.Equal("Customer", screen.Text);
+                Screens.Field<Control>(screen, "txtMI").Text = "Q";
+                Assert.Contains(Screens.While(() => Click(screen, "btnSaveAndClose")).Dialogs, d => d.Contains(saved));
+                Until(() => screen.IsDisposed, "the close");
+                Assert.Equal("Q", Scalar("SELECT MI FROM customers WHERE CustomerID = 101"));
+            });
         }
 
         // J47: the customer screen's Business option shows the business fields even where the
@@ -296,20 +302,14 @@ namespace Enterprise.Tests.Customers
         public void J47_TheBusinessOptionShowsTheBusinessFields()
         {
             LoggedOn.As("manager", "manager-pass");
-            using (var opened = Screens.Fire("ShowAccountManager"))
+            EditWalker(screen =>
             {
-                var manager = opened.Windows.OfType<AccountsManager>().Single();
-                Search(manager, "Walker");
-                using (var edit = Screens.While(() => Click(manager, "btnEditAccount")))
-                {
-                    var screen = edit.Windows.OfType<CustomerScreen>().Single();
-                    screen.rbtnBusinessAccount.Checked = true;
-                    screen.rbtnBusinessAccount_Click(screen.rbtnBusinessAccount, EventArgs.Empty);
-                    Assert.Equal("True False False", Screens.Field<Control>(screen, "gbxBusiness").Visible + " " + Screens.Field<Control>(screen, "gbxPersonal").Visible + " " + Screens.Field<Control>(screen, "groupPhoneSearch").Visible);
-                    screen.rbtnPersonalAccount.Checked = true;
-                    screen.rbtnPersonalAccount_Click(screen.rbtnPersonalAccount, EventArgs.Empty);
-                }
-            }
+                screen.rbtnBusinessAccount.Checked = true;
+                screen.rbtnBusinessAccount_Click(screen.rbtnBusinessAccount, EventArgs.Empty);
+                Assert.Equal("True False False", Screens.Field<Control>(screen, "gbxBusiness").Visible + " " + Screens.Field<Control>(screen, "gbxPersonal").Visible + " " + Screens.Field<Control>(screen, "groupPhoneSearch").Visible);
+                screen.rbtnPersonalAccount.Checked = true;
+                screen.rbtnPersonalAccount_Click(screen.rbtnPersonalAccount, EventArgs.Empty);
+            });
         }
 
         // J59: the referral manager (opened by no menu: its module's screen) lists the referrals;
@@ -728,22 +728,16 @@ namespace Enterprise.Tests.Customers
         public void J54_TheZipFillsTheCityAndState()
         {
             LoggedOn.As("manager", "manager-pass");
-            using (var opened = Screens.Fire("ShowAccountManager"))
+            EditWalker(screen =>
             {
-                var manager = opened.Windows.OfType<AccountsManager>().Single();
-                Search(manager, "Walker");
-                using (var edit = Screens.While(() => Click(manager, "btnEditAccount")))
-                {
-                    var screen = edit.Windows.OfType<CustomerScreen>().Single();
-                    var city = Screens.Field<Control>(screen, "txtAddressCity");
-                    var before = city.Text;
-                    Screens.Field<Control>(screen, "txtAddressZip").Text = "62565";
-                    screen.GetType().GetMethod("OnStartSearchZipData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, new object[] { "62565" });
-                    Until(() => city.Text == "Shelbyville", "the zip's city");
-                    Assert.StartsWith("IL", Screens.Field<ComboBox>(screen, "cbxAddressState").Text);
-                    city.Text = before;
-                }
-            }
+                var city = Screens.Field<Control>(screen, "txtAddressCity");
+                var before = city.Text;
+                Screens.Field<Control>(screen, "txtAddressZip").Text = "62565";
+                screen.GetType().GetMethod("OnStartSearchZipData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, new object[] { "62565" });
+                Until(() => city.Text == "Shelbyville", "the zip's city");
+                Assert.StartsWith("IL", Screens.Field<ComboBox>(screen, "cbxAddressState").Text);
+                city.Text = before;
+            });
         }
 
         // J54: the customer screen's phone search reads the white pages' search page (the host's
@@ -753,24 +747,18 @@ namespace Enterprise.Tests.Customers
         public void J54_ThePhoneSearchOffersTheDirectorysListing()
         {
             LoggedOn.As("manager", "manager-pass");
-            using (var opened = Screens.Fire("ShowAccountManager"))
+            EditWalker(screen =>
             {
-                var manager = opened.Windows.OfType<AccountsManager>().Single();
-                Search(manager, "Walker");
-                using (var edit = Screens.While(() => Click(manager, "btnEditAccount")))
-                {
-                    var screen = edit.Windows.OfType<CustomerScreen>().Single();
-                    var phones = new[] { "txtPrimaryPhone", "txtPrimaryPhoneSearch" }.Select(n => Screens.Field<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(screen, n)).ToArray();
-                    var before = phones.Select(p => p.Value).ToArray();
-                    var search = screen.GetType().GetMethod("OnStartAddressSearch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    var found = Screens.While(() => search.Invoke(screen, new object[] { "(217) 555-0177" }));
-                    Assert.Contains(found.Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.WhitePage1Caption, "Carol", "J ", "Dunn", "7 Birch Rd", "Decatur", "IL", "62521")));
-                    var missing = Screens.While(() => search.Invoke(screen, new object[] { "2175550178" }));
-                    Assert.Contains(missing.Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.WhitePageNoResultCaption)));
-                    for (var i = 0; i < phones.Length; i++)
-                        phones[i].Value = before[i];
-                }
-            }
+                var phones = new[] { "txtPrimaryPhone", "txtPrimaryPhoneSearch" }.Select(n => Screens.Field<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(screen, n)).ToArray();
+                var before = phones.Select(p => p.Value).ToArray();
+                var search = screen.GetType().GetMethod("OnStartAddressSearch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                var found = Screens.While(() => search.Invoke(screen, new object[] { "(217) 555-0177" }));
+                Assert.Contains(found.Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.WhitePage1Caption, "Carol", "J ", "Dunn", "7 Birch Rd", "Decatur", "IL", "62521")));
+                var missing = Screens.While(() => search.Invoke(screen, new object[] { "2175550178" }));
+                Assert.Contains(missing.Dialogs, d => d.Contains(MelreVex.Wireless.Client.ResManager.GetString(MelreVex.Wireless.Client.ResourceMessage.WhitePageNoResultCaption)));
+                for (var i = 0; i < phones.Length; i++)
+                    phones[i].Value = before[i];
+            });
         }
 
         // J51: the phone chooser's phone search lists the database's phones of the chosen carrier

@@ -359,20 +359,14 @@ namespace Enterprise.Tests.Marketing
         public void J56_TheTemplateEditorSavesTheSourceTabsEdit()
         {
             LoggedOn.As("manager", "manager-pass");
-            var row = new ValnoLia.CRM.Contract.CRMFilters().Templates.NewTemplatesRow();
-            row.ID = 1;
-            var type = typeof(ValnoLia.Client.CRM.CRMComponent).Assembly.GetType("ValnoLia.Client.CRM.TemplateEditorFrameForm");
-            var editor = (Form)Activator.CreateInstance(type, row);
-            using (While(() => { editor.Show(); Until(() => type.GetProperty("Editor").GetValue(editor) != null, "the editor"); }))
+            InTemplateEditor((editor, html, tabs) =>
             {
-                var html = (Control)type.GetProperty("Editor").GetValue(editor);
-                var tabs = Screens.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(html, "tabControlFrame");
                 tabs.SelectedTab = tabs.Tabs[1];
                 Screens.Field<Control>(html, "textEditorSource").Text = "<p>Whole cases half price.</p>";
                 Screens.Call(html, "OnSaveDocument");
-                var document = (ValnoLia.Client.CRM.TemplateDocument)type.GetProperty("Document").GetValue(editor);
+                var document = (ValnoLia.Client.CRM.TemplateDocument)editor.GetType().GetProperty("Document").GetValue(editor);
                 Assert.Equal("Spring offer\n<p>Whole cases half price.</p>", document.Template.Data);
-            }
+            });
         }
 
         // J56: the field tools that the Preview tab disables are enabled again back on the Editor tab.
@@ -380,6 +374,20 @@ namespace Enterprise.Tests.Marketing
         public void J56_TheTemplateEditorsFieldToolsComeBackFromPreview()
         {
             LoggedOn.As("manager", "manager-pass");
+            InTemplateEditor((editor, html, tabs) =>
+            {
+                tabs.SelectedTab = tabs.Tabs[2];
+                tabs.SelectedTab = tabs.Tabs[0];
+                var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(html, "toolbarsManager").Toolbars["FieldBar"].Tools;
+                Assert.NotEmpty(tools);
+                Assert.All(tools, tool => Assert.True(tool.SharedProps.Enabled));
+            });
+        }
+
+        // The e-mail template editor shown on a new template: its form, its HTML editor and that
+        // editor's tabs (Editor, Source, Preview).
+        private static void InTemplateEditor(Action<Form, Control, Infragistics.Win.UltraWinTabControl.UltraTabControl> act)
+        {
             var row = new ValnoLia.CRM.Contract.CRMFilters().Templates.NewTemplatesRow();
             row.ID = 1;
             var type = typeof(ValnoLia.Client.CRM.CRMComponent).Assembly.GetType("ValnoLia.Client.CRM.TemplateEditorFrameForm");
@@ -387,12 +395,7 @@ namespace Enterprise.Tests.Marketing
             using (While(() => { editor.Show(); Until(() => type.GetProperty("Editor").GetValue(editor) != null, "the editor"); }))
             {
                 var html = (Control)type.GetProperty("Editor").GetValue(editor);
-                var tabs = Screens.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(html, "tabControlFrame");
-                tabs.SelectedTab = tabs.Tabs[2];
-                tabs.SelectedTab = tabs.Tabs[0];
-                var tools = Screens.Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(html, "toolbarsManager").Toolbars["FieldBar"].Tools;
-                Assert.NotEmpty(tools);
-                Assert.All(tools, tool => Assert.True(tool.SharedProps.Enabled));
+                act(editor, html, Screens.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(html, "tabControlFrame"));
             }
         }
 
