@@ -1170,6 +1170,8 @@ namespace WirelessClient.Manage.MyCompany {
                 SaveDealerCodes();
                 SaveWiFiNetworks(locationDateControl1.LocationData);
                 locationDateControl1.LocationData.POSLocationID = mappingControl.ID;
+                locationDateControl1.LocationData.ExportMainName = txtMainName.Text;
+                locationDateControl1.LocationData.ExportInTransitName = txtInTransitName.Text;
                 locationDateControl1.LocationData.PrimaryPhone = locationDateControl1.GetPrimaryPhone();
                 mappingControl.IsModified = false;
                 var item = locationDateControl1.LocationData;
@@ -1202,6 +1204,8 @@ namespace WirelessClient.Manage.MyCompany {
                 // Only a successful save updates the tree text, the active flag and the
                 // client-side store table.
                 if (locationDateControl1.SaveData(explorerLocation.GetSelectedNode)) {
+                    txtMainName.Modified = false;
+                    txtInTransitName.Modified = false;
                     if (explorerLocation.GetSelectedNode != null) {
                         explorerLocation.GetSelectedNode.Text = locationDateControl1.DisplayName;
                     }
