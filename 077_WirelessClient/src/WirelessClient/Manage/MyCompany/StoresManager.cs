@@ -1579,8 +1579,8 @@ namespace WirelessClient.Manage.MyCompany {
                     };
                     var result = msgDialog.ShowDialog();
                     // Pressing OK in the list dialog cancels the close so the user can go and
-                    // enter the codes; any other result lets the form close.
-                    e.Cancel = result == DialogResult.OK;
+                    // enter the codes; any other result leaves the close as it was.
+                    e.Cancel |= result == DialogResult.OK;
                     
                 }
             }
