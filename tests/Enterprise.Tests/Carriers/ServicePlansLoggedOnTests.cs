@@ -16,7 +16,8 @@ using Xunit;
 namespace Enterprise.Tests.Carriers
 {
     // J81 logged on: the service plan manager lists the active carriers, a carrier's plan groups
-    // load as it opens, a new plan group is stored, and a new plan is saved and edited in the plan editor.
+    // load as it opens, a new plan group is stored with its reference number, and a new plan is
+    // saved and edited in the plan editor.
     public class ServicePlansLoggedOnTests
     {
         [Fact]
@@ -45,11 +46,12 @@ namespace Enterprise.Tests.Carriers
                     Assert.Equal(1L, WasHost.Sql("SELECT COUNT(*) FROM ps_ServicePlanGroups").Tables[0].Rows[0][0]);
 
                     Screens.Field<Control>(editor, "txtGroupName").Text = "Prepaid";
+                    Screens.Field<Control>(Screens.Field<Control>(editor, "referenceNumberControl1"), "txtReferenceNumber").Text = "PP1";
                     using (Screens.While(editor.SaveChanges))
                     {
                     }
                 }
-                Assert.Equal("Y", WasHost.Sql("SELECT Active FROM ps_ServicePlanGroups WHERE CarrierID = 1 AND GroupName = @name", ("name", "Prepaid")).Tables[0].Rows[0][0]);
+                Assert.Equal(new object[] { "Y", "PP1" }, WasHost.Sql("SELECT Active, ReferenceNum FROM ps_ServicePlanGroups WHERE CarrierID = 1 AND GroupName = @name", ("name", "Prepaid")).Tables[0].Rows[0].ItemArray);
                 Assert.Contains("Prepaid", carrier.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
 
                 // A new plan in the group "Unlimited" from its menu's "Add New Plan", saved in the plan editor.

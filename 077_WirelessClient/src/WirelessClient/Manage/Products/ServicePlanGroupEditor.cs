@@ -380,7 +380,8 @@ namespace WirelessClient.Manage.Products
                         ID = 0,
                         CarrierID = vCarrierID,
                         Name = txtGroupName.Text,
-                        IsActive = cbxActive.Checked
+                        IsActive = cbxActive.Checked,
+                        ReferenceNumber = referenceNumberControl1.ReferenceNumber
                     };
 
                     // ID is sent as 0 for a new group. The id the service returns is used for the
@@ -469,7 +470,8 @@ namespace WirelessClient.Manage.Products
                             ID = 0,
                             CarrierID = vCarrierID,
                             Name = txtGroupName.Text,
-                            IsActive = cbxActive.Checked
+                            IsActive = cbxActive.Checked,
+                            ReferenceNumber = referenceNumberControl1.ReferenceNumber
                         };
 
                         iNewID = GetServicePlanManager().ServiceOperation(s => s.CreateNewServicePlanOptionGroup(newPlanOptionGroup));
