@@ -85,6 +85,27 @@ namespace Enterprise.Tests.Carriers
             }
         }
 
+        [Fact]
+        public void PlanGroupIsAddedBeforeTheCarriersGroupsLoad()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var opened = Screens.Fire("ShowServicePlanManager"))
+            {
+                var manager = opened.Windows.OfType<ServicePlanManager>().Single();
+                var carrier = Screens.Field<UltraTree>(manager, "ultraTree").Nodes[0].Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Alpha Wireless");
+                // The carrier's "Add New Group" before its groups were listed.
+                using (var editor = new ServicePlanGroupEditor(ApplicationClient.Instance, carrier, 1, carrier.Text, manager.dataset, manager))
+                {
+                    Screens.Field<Control>(editor, "txtGroupName").Text = "Family";
+                    using (Screens.While(editor.SaveChanges))
+                    {
+                    }
+                }
+                Assert.Contains("Family", carrier.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+                WasHost.Sql("DELETE FROM ps_ServicePlanGroups WHERE GroupName = 'Family'");
+            }
+        }
+
         // The plan editor a menu item of the node's context menu opens (used while it is open, then closed).
         static ServicePlanEditForm PlanEditor(ServicePlanManager manager, UltraTree tree, UltraTreeNode node, string menuItem, Action<ServicePlanEditForm> use = null)
         {

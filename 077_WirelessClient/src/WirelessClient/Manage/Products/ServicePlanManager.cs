@@ -127,9 +127,10 @@ namespace WirelessClient.Manage.Products
             this.labelExpired.ForeColor = Framework.App.Colors[Framework.ColorIndex.Expired];
             this.label2.ForeColor = System.Drawing.Color.FromArgb(0, 112, 168);
             dataset = new WirelessDataSet();
-            // The lock flag and quavonixID columns are added to the group tables when missing.
-            // onResponseLoadGroup reads quavonixID and writes Locked on merged rows, so both columns
-            // must exist before any response arrives.
+            // The lock flag, quavonixID and ReferenceNum columns are added to the group tables when
+            // missing. onResponseLoadGroup reads quavonixID and writes Locked on merged rows, and the
+            // group editor writes ReferenceNum on a new group's row, so these columns must exist
+            // before any response arrives.
             if (!this.dataset.ps_ServicePlanGroups.Columns.Contains(Locked))
             {
                 this.dataset.ps_ServicePlanGroups.Columns.Add(Locked, typeof(bool));
@@ -137,6 +138,10 @@ namespace WirelessClient.Manage.Products
             if (!this.dataset.ps_ServicePlanGroups.Columns.Contains("quavonixID"))
             {
                 this.dataset.ps_ServicePlanGroups.Columns.Add("quavonixID", typeof(string));
+            }
+            if (!this.dataset.ps_ServicePlanGroups.Columns.Contains("ReferenceNum"))
+            {
+                this.dataset.ps_ServicePlanGroups.Columns.Add("ReferenceNum", typeof(string));
             }
 
             if (!this.dataset.ps_ServicePlanOptionGroups.Columns.Contains(Locked))
@@ -146,6 +151,10 @@ namespace WirelessClient.Manage.Products
             if (!this.dataset.ps_ServicePlanOptionGroups.Columns.Contains("quavonixID"))
             {
                 this.dataset.ps_ServicePlanOptionGroups.Columns.Add("quavonixID", typeof(string));
+            }
+            if (!this.dataset.ps_ServicePlanOptionGroups.Columns.Contains("ReferenceNum"))
+            {
+                this.dataset.ps_ServicePlanOptionGroups.Columns.Add("ReferenceNum", typeof(string));
             }
 
             Infragistics.Win.Appearance rootAppearance = ultraTree.Appearances.Add("Root");
