@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Collections;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
@@ -338,11 +339,11 @@ namespace MelreVex.Wireless.UIP.Locations
 				}
 				//reubicando locid tomandolo de la base de datos.
 				var storeManager = TransportFacade.GetStoreManager();
-				// The new row's ID is found again by display name, so the first active location
-				// with the same name wins; with duplicate names the contact lines may be attached
-				// to an older location, and with no active match they are never saved.
+				// The new row's ID is found again by display name: the newest (highest ID) active
+				// location with that name is the one just created; with no active match the
+				// contact lines are never saved.
 				LocationItem[] ocol = storeManager.ServiceOperation<LocationItem[]>(s => s.Select1(_locItem.DisplayName), null);
-				foreach(LocationItem loci in ocol)
+				foreach(LocationItem loci in ocol.OrderByDescending(l => l.ID))
 				{
 					if(loci.Active)
 					{
@@ -405,7 +406,7 @@ namespace MelreVex.Wireless.UIP.Locations
 					//reubicando locid tomandolo de la base de datos.
 					var storeManager = TransportFacade.GetStoreManager();
 					LocationItem[] ocol = storeManager.ServiceOperation<LocationItem[]>(s => s.Select1(_locItem.DisplayName), null);
-					foreach(LocationItem loci in ocol)
+					foreach(LocationItem loci in ocol.OrderByDescending(l => l.ID))
 					{
 						if(loci.Active)
 						{
@@ -441,7 +442,7 @@ namespace MelreVex.Wireless.UIP.Locations
 					//reubicando locid tomandolo de la base de datos.
 					var storeManager = TransportFacade.GetStoreManager();
 					LocationItem[] ocol = storeManager.ServiceOperation<LocationItem[]>(s => s.Select1(_locItem.DisplayName), null);
-					foreach(LocationItem loci in ocol)
+					foreach(LocationItem loci in ocol.OrderByDescending(l => l.ID))
 					{
 						if(loci.Active)
 						{
