@@ -100,13 +100,12 @@ namespace MelreVex.Wireless.UIP.Locations
             CopyPasteSavedNode = null;
 		}
 		/// <summary>
-		/// Built once when the node is in a tree, then reused. Permissions and the cut store are
-		/// read only at that first build.
+		/// Rebuilt on every request once the node is in a tree, so permissions and the cut store
+		/// are read as they stand.
 		/// </summary>
 		public override MenuItem[] GetContextMenuItems()
 		{
-			if(_menuItems == null)
-				InitContextMenu();
+			InitContextMenu();
 			return (MenuItem[]) _menuItems.ToArray(typeof (MenuItem));
 		}
        

@@ -64,5 +64,32 @@ namespace Enterprise.Tests.Carriers
                 Assert.Equal(1002, WasHost.Sql("SELECT ParentID FROM Locations WHERE Name = 'Midtown'").Tables[0].Rows[0][0]);
             }
         }
+
+        [Fact]
+        public void AStoreCutFromItsDistrictIsOfferedForPasteOnAnother()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var host = new Form())
+            {
+                var explorer = new ExplorerLocation();
+                host.Controls.Add(explorer);
+                host.Show();
+                explorer.RefreshData(true);
+                explorer.InitFull();
+                var region = Screens.Field<UltraTree>(explorer, "treeView1").Nodes[0].Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "East");
+                var downtown = (DistrictNode)region.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Downtown");
+                var uptown = (DistrictNode)region.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Uptown");
+                var store = (StoreNode)downtown.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Main Street");
+                Func<BaseNode, string, PublicMenuItem> item = (node, text) => node.GetContextMenuItems().OfType<PublicMenuItem>().SingleOrDefault(m => m.Text == text);
+
+                // The district's menu was made with the tree; a store cut later is offered there,
+                // and once pasted it is offered no more.
+                item(store, "Cut Store").OnPublicClick(EventArgs.Empty);
+                item(uptown, "Paste Store").OnPublicClick(EventArgs.Empty);
+                Assert.Equal(1004, WasHost.Sql("SELECT ParentID FROM StoreLocations WHERE StoreID = 1").Tables[0].Rows[0][0]);
+                Assert.Null(item(uptown, "Paste Store"));
+                explorer.MoveStore(store, downtown);
+            }
+        }
     }
 }
