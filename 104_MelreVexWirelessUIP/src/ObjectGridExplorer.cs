@@ -443,14 +443,14 @@ namespace MelreVex.Wireless.UIP
                 {
                     row.Cells[i].Appearance.ForeColor = settings.ViewColor;
                     row.Cells[i].Appearance.Image = settings.ViewImage;
-                    // CellActivation is set on the column, so it applies to that column in every
-                    // row. Rows whose settings are null leave the cells and columns unchanged.
+                    // Activation is set on the row's own cell, so each row keeps its own
+                    // editability. Rows whose settings are null leave their cells unchanged.
                     if (settings.ReadOnly || !allowEdit)
-                        row.Cells[i].Column.CellActivation = Activation.NoEdit;
+                        row.Cells[i].Activation = Activation.NoEdit;
                     else
                     {
                         PropertyViewSettingsAttribute attr = ObjectExplorerHelper.GetPropertyViewSettingsAttribute(t, row.Cells[i].Column.Key);
-                        row.Cells[i].Column.CellActivation = (attr != null && attr.ReadOnly) ? Activation.NoEdit : Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
+                        row.Cells[i].Activation = (attr != null && attr.ReadOnly) ? Activation.NoEdit : Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
                     }
                 }
             }

@@ -50,15 +50,15 @@ namespace MelreVex.Wireless.UIP.ServicePlanManagements
 					row.Cells[i].Appearance.Image = setting.ViewImage;
 					if (setting.ReadOnly || !allowEdit)
 					{
-						// CellActivation belongs to the column, so each row processed here resets
-						// editability for every row in that column.
-						row.Cells[i].Column.CellActivation = Activation.NoEdit;
+						// Activation is set on the row's own cell, so each row keeps its own
+						// editability.
+						row.Cells[i].Activation = Activation.NoEdit;
 					}
 					else
 					{
 						PropertyViewSettingsAttribute attrib = ObjectExplorerHelper.GetPropertyViewSettingsAttribute(
 							ObjectExplorerHelper.GetListIndexerType(ultraGrid.DataSource), row.Cells[i].Column.Key);
-						row.Cells[i].Column.CellActivation = (attrib != null && attrib.ReadOnly) ? Activation.NoEdit : Activation.AllowEdit;
+						row.Cells[i].Activation = (attrib != null && attrib.ReadOnly) ? Activation.NoEdit : Activation.AllowEdit;
 					}
 				}
 			}

@@ -82,6 +82,33 @@ namespace Enterprise.Tests.Carriers
         }
 
         [Fact]
+        public void GridExplorerKeepsEachRowsOwnEditability()
+        {
+            // A read-only object's row is not edited; the editable object's row beside it is.
+            using (var explorer = new ObjectGridExplorer())
+            {
+                explorer.DataSource = new { Lines = new System.Collections.Generic.List<Line> { new Line { Name = "Alpha" }, new Line { Name = "Beta", Locked = true } } };
+                explorer.ListMember = "Lines";
+                var rows = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(explorer, "ultraGrid1").Rows;
+                Assert.Equal(Infragistics.Win.UltraWinGrid.Activation.AllowEdit, rows[0].Cells["Name"].Activation);
+                Assert.Equal(Infragistics.Win.UltraWinGrid.Activation.NoEdit, rows[1].Cells["Name"].Activation);
+            }
+        }
+
+        [ObjectPresentation("Enterprise.Tests.Carriers.CarrierTests+LinePresentation,Enterprise.Tests")]
+        public class Line
+        {
+            public string Name { get; set; }
+            public bool Locked { get; set; }
+        }
+
+        public class LinePresentation : ObjectUserPresentationBase
+        {
+            public LinePresentation() : base(typeof(Line)) { }
+            protected override ObjectUserPresentationSetting GetObjectSettings(object obj) => new ObjectUserPresentationSetting(Color.Black, null, ((Line)obj).Locked);
+        }
+
+        [Fact]
         public void NewItemDialogTakesOnlyANameItsFieldConstraintAllows()
         {
             // The "Create New ..." dialog of carriers, markets, commission types and plan groups.
