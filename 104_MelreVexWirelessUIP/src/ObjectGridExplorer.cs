@@ -577,7 +577,7 @@ namespace MelreVex.Wireless.UIP
             // column.
             if (grid.DataSource.GetType().Name == "ContractTypes")
             {
-                grid.Layouts[0].Bands[0].Columns["Active"].Header.VisiblePosition = 3;
+                grid.DisplayLayout.Bands[0].Columns["Active"].Header.VisiblePosition = 3;
             }
         }
 

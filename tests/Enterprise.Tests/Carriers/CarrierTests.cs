@@ -109,6 +109,28 @@ namespace Enterprise.Tests.Carriers
         }
 
         [Fact]
+        public void GridExplorerMovesAContractTypesListsActiveColumnToTheFourthPlace()
+        {
+            using (var explorer = new ObjectGridExplorer())
+            {
+                explorer.DataSource = new { Types = new ContractTypes { new ContractTypeLine { Active = true, Name = "Prepaid", Code = "PP", Term = 12 } } };
+                explorer.ListMember = "Types";
+                var grid = Screens.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(explorer, "ultraGrid1");
+                Assert.Equal(3, grid.DisplayLayout.Bands[0].Columns["Active"].Header.VisiblePosition);
+            }
+        }
+
+        public class ContractTypes : System.Collections.Generic.List<ContractTypeLine> { }
+
+        public class ContractTypeLine
+        {
+            public bool Active { get; set; }
+            public string Name { get; set; }
+            public string Code { get; set; }
+            public int Term { get; set; }
+        }
+
+        [Fact]
         public void NewItemDialogTakesOnlyANameItsFieldConstraintAllows()
         {
             // The "Create New ..." dialog of carriers, markets, commission types and plan groups.
