@@ -503,9 +503,8 @@ namespace ValnoLia.Client.PosPrinter
             {
                 get
                 {
-                    // The status is only translated when there is no transaction ID. The getter
-                    // overwrites the stored value, so a second read parses a label instead of a
-                    // number and falls back to NotCompleted.
+                    // The status is only translated when there is no transaction ID. The stored
+                    // code is kept, so every read gives the same label.
                     if (string.IsNullOrEmpty(TransactionID) || TransactionID == "0")
                     {
                         // If the text does not parse, TryParse sets tmp to 0, not -3. A
@@ -513,24 +512,26 @@ namespace ValnoLia.Client.PosPrinter
                         int tmp = -3;
                         int.TryParse(this.vCreditTranStatus, out tmp);
 
-                        this.vCreditTranStatus = GetLocalizedPosLabel("NotCompleted");
+                        string sStatus = GetLocalizedPosLabel("NotCompleted");
 
                         if (tmp == -2)
                         {
-                            this.vCreditTranStatus = GetLocalizedPosLabel("Cancelled");
+                            sStatus = GetLocalizedPosLabel("Cancelled");
                         }
                         else if (tmp == -1)
                         {
-                            this.vCreditTranStatus = GetLocalizedPosLabel("NotCompleted");
+                            sStatus = GetLocalizedPosLabel("NotCompleted");
                         }
                         else if (tmp == 0)
                         {
-                            this.vCreditTranStatus = GetLocalizedPosLabel("NotApproved");
+                            sStatus = GetLocalizedPosLabel("NotApproved");
                         }
                         else if (tmp == 1)
                         {
-                            this.vCreditTranStatus = GetLocalizedPosLabel("Approved");
+                            sStatus = GetLocalizedPosLabel("Approved");
                         }
+
+                        return sStatus;
                     }
 
                     return vCreditTranStatus;

@@ -47,5 +47,14 @@ namespace Enterprise.Tests.Register
             Assert.Equal("APPROVED", card.CreditTranStatus);
             Assert.Equal("APPROVED", card.CreditTranStatus);
         }
+
+        // The card printer's card without a transaction id stays APPROVED on a second read too.
+        [Fact]
+        public void KeepsAnApprovedPrinterCardApprovedOnEveryRead()
+        {
+            var card = new PosPrinter.CardData { CreditTranStatus = "1" };
+            Assert.Equal("APPROVED", card.CreditTranStatus);
+            Assert.Equal("APPROVED", card.CreditTranStatus);
+        }
     }
 }
