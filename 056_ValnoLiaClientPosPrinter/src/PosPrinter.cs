@@ -566,11 +566,11 @@ namespace ValnoLia.Client.PosPrinter
                 {
                     var responseCode = -1;
 
-                    // An empty or non-numeric code leaves responseCode at -1, or TryParse sets it to 0.
-                    // Codes 0 to 49 count as approved, so "abc" reads as approved and "" does not.
-                    if (!string.IsNullOrEmpty(this.CreditRespCode))
+                    // An empty or non-numeric code leaves responseCode at -1, so only codes 0 to 49
+                    // count as approved.
+                    if (!string.IsNullOrEmpty(this.CreditRespCode) && !int.TryParse(this.CreditRespCode, out responseCode))
                     {
-                        int.TryParse(this.CreditRespCode, out responseCode);
+                        responseCode = -1;
                     }
 
                     return responseCode >= 0 && responseCode < 50;
