@@ -581,10 +581,11 @@ namespace ValnoLia.Client.PosPrinter
                 {
                     if (cardData.EmvData.First(o => o.EmvDataSetPropertyName.Trim() == "CVM").EmvDataSetPropertyValue.Trim() == "NoCvm")
                     {
-                        // NO SIGNATURE TRANSACTION is printed when the total is within the card
-                        // amount limit, or when the AID is not one of the three listed. This is
-                        // the reverse of the NoCvm test that adds a signature line in Print.
-                        if (cardData.CardAmountLimit >= decimal.Parse(cardData.TotalCreditCardAmount, NumberStyles.Currency) || (
+                        // NO SIGNATURE TRANSACTION is printed when the total is empty or does not
+                        // parse, when it is within the card amount limit, or when the AID is not
+                        // one of the three listed. This is the reverse of the NoCvm test that adds
+                        // a signature line in Print.
+                        if (!decimal.TryParse(cardData.TotalCreditCardAmount, NumberStyles.Currency, CultureInfo.CurrentCulture, out var amount) || cardData.CardAmountLimit >= amount || (
                             aid != "A0000000042203" &&
                             aid != "A0000000980840" &&
                             aid != "A0000001524010"

@@ -168,6 +168,31 @@ namespace Enterprise.Tests.Devices
             }
         }
 
+        // A chip card's receipt with no cardholder verification (NoCvm) and no amount prints, without
+        // a signature.
+        [Fact]
+        public void ANoCvmCardReceiptWithoutAnAmountPrints()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            var emv = new WW.Common.Data.WirelessDataSet().CardEmvData;
+            foreach (var tag in new[] { new[] { "CVM", "NoCvm" }, new[] { "AuthorizationMode", "Issuer" } })
+            {
+                var row = emv.NewCardEmvDataRow();
+                row.EmvDataSetPropertyName = tag[0];
+                row.EmvDataSetPropertyValue = tag[1];
+                emv.AddCardEmvDataRow(row);
+            }
+            var printed = false;
+            var lines = ReceiptQueue.Printed(() =>
+            {
+                var printer = new ValnoLia.Client.PosPrinter.CCPrinter("receipt") { TransactionID = "12" };
+                printer.Cards.Add(new ValnoLia.Client.PosPrinter.PosPrinter.CardData { CardType = 0, TransactionID = "12", EntryMethod = "Chip", EmvData = emv.ToList() });
+                printed = printer.Print();
+            });
+            Assert.True(printed);
+            Assert.Contains("NO SIGNATURE TRANSACTION", lines);
+        }
+
         // The rows a report screen's viewer shows under a data source's name.
         private static System.Data.DataView Shown(ValnoLia.Documents.UI.Components.Document.BaseReportViewer screen, string source)
         {
