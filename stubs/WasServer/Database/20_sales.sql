@@ -340,7 +340,8 @@ DELIMITER //
 -- ExternalPOSReceiptId is the receipt's own id: the sales log prints only a receipt whose two ids
 -- agree (not one of an outside POS). The standard receipt (034's SalesReceiptReportScreen) reads the
 -- header's Status and CreditCardProcessor (the register's gateway type, '' without one), a line's
--- CouponsDiscountDiscountType (0: no coupons) and a payment's EmvData ('': none stored).
+-- CouponsDiscountDiscountType (0: no coupons) and a payment's EmvData and Persistence (the card
+-- gateway's answer; '': none stored).
 CREATE PROCEDURE spGetSaleReceipt(IN TransactionID INT)
 BEGIN
   SELECT r.ReceiptID AS ID, r.ReceiptID AS ExternalPOSReceiptId, r.StoreID, ELT(FIELD(r.ReceiptType, 'S', 'R', 'E', 'P', 'F'), 'Sale', 'Return', 'Exchange', 'Payment', 'Refund') AS ReceiptType,
@@ -359,7 +360,8 @@ BEGIN
          IFNULL(i.ProductType, 'PRD') AS ProductType, 0 AS IsFinancing, i.Tax AS TaxValue, 0 AS ActPhone, CAST(0 AS DECIMAL(19,4)) AS CouponsDiscount,
          CAST(0 AS DECIMAL(19,4)) AS CouponsDiscountDiscountType, CAST(NULL AS CHAR) AS Coupons
   FROM sl_ReceiptItems i WHERE i.ReceiptID = TransactionID ORDER BY i.ID;
-  SELECT p.ID, p.ReceiptID AS TransactionID, p.PaymentID AS PaymentType, p.Amount, p.PaymentName AS PaymentTypeMedia, IFNULL(p.Information, '') AS Notes, '' AS EmvData
+  SELECT p.ID, p.ReceiptID AS TransactionID, p.PaymentID AS PaymentType, p.Amount, p.PaymentName AS PaymentTypeMedia, IFNULL(p.Information, '') AS Notes, '' AS EmvData,
+         '' AS Persistence
   FROM sl_ReceiptPayments p WHERE p.ReceiptID = TransactionID AND p.Amount <> 0 ORDER BY p.ID;
   SELECT c.* FROM customers c JOIN sl_Receipts r ON r.CustomerID = c.CustomerID WHERE r.ReceiptID = TransactionID;
   SELECT CAST(NULL AS CHAR) AS PIN_Number FROM DUAL WHERE FALSE;

@@ -193,6 +193,30 @@ namespace Enterprise.Tests.Devices
             Assert.Contains("NO SIGNATURE TRANSACTION", lines);
         }
 
+        // J44: the standard receipt of a sale paid in cash at a TransIT register (a payment without an
+        // entry method) shows its payment.
+        [Fact]
+        public void TheStandardReceiptOfATransItRegistersCashSaleShowsItsPayment()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            WasHost.Sql("INSERT INTO sl_CashRegisterGateway (StoreID, RegisterID, GatewayTypeName) VALUES (1, 'TX1', 'TransIT')");
+            try
+            {
+                var id = Convert.ToInt32(WasHost.Scalar("INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName) VALUES ('S', 1, 'TX1', 'manager'); SELECT LAST_INSERT_ID()"));
+                WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, UnitPrice, ExtendedPrice) VALUES (@Id, 1001, 'Phone case', 20, 20)", ("Id", id));
+                WasHost.Sql("INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName) VALUES (@Id, 1, 20, 'Cash')", ("Id", id));
+                using (var receipt = new ValnoLia.Documents.UI.Components.Document.Sale.SalesReceiptReportScreen(WirelessClient.ApplicationClient.Instance, 1, id))
+                {
+                    receipt.Show();
+                    Screens.Until(() => Shown(receipt, "sl_SaleReceiptPayments")?.Count == 1, "the receipt's payment");
+                }
+            }
+            finally
+            {
+                WasHost.Sql("DELETE FROM sl_CashRegisterGateway WHERE StoreID = 1 AND RegisterID = 'TX1'");
+            }
+        }
+
         // The rows a report screen's viewer shows under a data source's name.
         private static System.Data.DataView Shown(ValnoLia.Documents.UI.Components.Document.BaseReportViewer screen, string source)
         {

@@ -874,8 +874,13 @@ namespace ValnoLia.Documents.UI.Components.Document.Sale
                         }
                     }
 
-                    // This throws if EntryMethod is null. Any method not listed here is shown
-                    // unchanged as the mode.
+                    // A payment without an entry method, such as cash, gets no mode. Any method
+                    // not listed here is shown unchanged as the mode.
+                    if (row.IsNull(dataset.sl_SaleReceiptPayments.EntryMethodColumn))
+                    {
+                        continue;
+                    }
+
                     if (row.EntryMethod.Equals("fswipe", StringComparison.InvariantCultureIgnoreCase))
                     {
                         row.Emv_Mode = "FALLBACK";
