@@ -174,6 +174,34 @@ namespace Enterprise.Tests.Inventory
             }
         }
 
+        // J61: a new order's editor closed with Save while the server cannot keep the order stays open.
+        [Fact]
+        public void ANewOrderSavedOnCloseStaysOpenWhenTheServerFails()
+        {
+            LoggedOn.As("manager", "manager-pass");
+            using (var center = Screens.Fire("ShowInventoryWorkCenterPurchaseOrder"))
+            {
+                var type = Button(Screens.Field<ProcessDiagramControl>(center.Windows.Single(), "processDiagramControl"), 0).Action.SystemDocumentType;
+                var order = DocumentFactory.NewWirelessDocument(type, out var locked);
+                using (var editor = Screens.While(() => DocumentFactory.OpenDocumentEditor(order, type, locked), ChooseVendor))
+                {
+                    var form = editor.Windows.OfType<WirelessDocumentSimpleForm>().Single();
+                    WasHost.Sql("RENAME TABLE inv_Documents TO j61_Documents");
+                    try
+                    {
+                        using (var closed = Screens.While(form.Close, d => d is ValnoLia.Documents.UI.Components.Document.Forms.SaveConfirmationForm && Pressed(d, "buttonSave_Click")))
+                            Assert.StartsWith(typeof(ValnoLia.Documents.UI.Components.Document.Forms.SaveConfirmationForm).FullName, closed.Dialogs.First());
+                        Assert.False(form.IsDisposed);
+                    }
+                    finally
+                    {
+                        WasHost.Sql("RENAME TABLE j61_Documents TO inv_Documents");
+                    }
+                    Screens.While(form.Close, d => d is ValnoLia.Documents.UI.Components.Document.Forms.SaveConfirmationForm && Pressed(d, "buttonNotSave_Click")).Dispose();
+                }
+            }
+        }
+
         // A posted purchase order's Print tool shows its report (spOLRDocumentGetInfo: the order's
         // header and line), whose own Print puts them on the page.
         [Fact]

@@ -791,8 +791,8 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
             }
             catch
             {
-                // Unlike Post, a failure here is swallowed even when the save is interactive, and
-                // only a DocumentNotValidException is rethrown.
+                // As in Post, any other failure is rolled back the same way, rethrown when
+                // interactive and otherwise swallowed.
                 string lastDocNum = this.Document.DocumentNumber;
 
                 this.Document.CancelEdit();
@@ -800,6 +800,11 @@ namespace ValnoLia.Documents.UI.Components.Document.PO
                 if (lastDocNum != oldDocNum)
                 {
                     this.Document.DocumentNumber = lastDocNum;
+                }
+
+                if (isInteractive)
+                {
+                    throw;
                 }
             }
         }
