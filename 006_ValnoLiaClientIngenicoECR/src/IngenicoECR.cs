@@ -1540,6 +1540,7 @@ namespace ValnoLia.Client.IngenicoECR
                 forceRequestSignature = true;
 
                 this.SendSignatureRequestIfRequired(this.BaseSignatureWidth, this.BaseSignatureHeight, this.BigSignatureScaleRatio);
+                forceRequestSignature = false;
                 return;
             }
 

@@ -1336,6 +1336,7 @@ namespace ValnoLia.Client.IngenicoApi.Rba
         //customer has entered signature or back button has been pressed
         _forceRequestSignature = true;
         SendSignatureRequestIfRequired(BaseSignatureWidth, 50, 2f);
+        _forceRequestSignature = false;
       }
       else if (scommand.StartsWith("24.0S"))
       {

@@ -925,6 +925,7 @@ namespace ValnoLia.Client.IngenicoApi.Upp
             {
                 _forceRequestSignature = true;
                 SendSignatureRequestIfRequired(BaseSignatureWidth, 50, 2f);
+                _forceRequestSignature = false;
                 return;
             }
 
