@@ -17,7 +17,7 @@ namespace ValnoLia.Documents.UI.Base.Core
     /// </summary>
     public class ExcelExport
     {
-        public static bool Export(string reportName, string reportHeader, string fileName, SortedList<int, string> list)
+        public static bool Export(string reportName, string reportHeader, string fileName, SortedList<int, string> list, int extraColumns)
         {
             Excel.Application oXL = null;
             Excel._Workbook oWB;
@@ -62,9 +62,10 @@ namespace ValnoLia.Documents.UI.Base.Core
                 qt.TextFileSpaceDelimiter = false;
                 qt.TextFileOtherDelimiter = ";";
                 List<object> types = new List<object>();
-                // Every imported column is typed as text, so Excel does not reinterpret the
-                // values, such as numbers with leading zeros or date-like strings.
-                for (int i = 0; i < list.Count; i++)
+                // Every imported column, the pre and post columns (extraColumns) as well as the
+                // grid's, is typed as text, so Excel does not reinterpret the values, such as
+                // numbers with leading zeros or date-like strings.
+                for (int i = 0; i < list.Count + extraColumns; i++)
                 {
                     types.Add(Excel.XlColumnDataType.xlTextFormat);
                 }
@@ -397,7 +398,8 @@ namespace ValnoLia.Documents.UI.Base.Core
 
             try
             {
-                Sandboxer.StartExport(ReportName, ReportHeader, _fileName, exportColumns);
+                Sandboxer.StartExport(ReportName, ReportHeader, _fileName, exportColumns,
+                    (preColumns == null ? 0 : preColumns.Count) + (postColumns == null ? 0 : postColumns.Count));
             }
             catch (Exception excp)
             {

@@ -31,11 +31,11 @@ namespace ValnoLia.Documents.UI.Base.Core
 
         static object[] parameters;//parameters for function
 
-        public static void StartExport(string reportName, string reportHeader, string fileName, SortedList<int, string> list)
+        public static void StartExport(string reportName, string reportHeader, string fileName, SortedList<int, string> list, int extraColumns)
         {
             // The arguments cross the domain boundary by serialization, so every element must be
-            // serializable. SortedList<int, string> and strings are.
-            parameters = new object[] { reportName, reportHeader, fileName, list };
+            // serializable. SortedList<int, string>, strings and ints are.
+            parameters = new object[] { reportName, reportHeader, fileName, list, extraColumns };
             // SetupInformation for the target AppDomain.
             AppDomainSetup info = new AppDomainSetup();
             // sets the base directory for the domain - this is the root of the "sandbox".
