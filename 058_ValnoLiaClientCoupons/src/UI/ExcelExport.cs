@@ -13,7 +13,7 @@ namespace ValnoLia.Client.Coupons.UI
 
     public class ExcelExport
     {
-        public static bool Export(string reportName, string reportHeader, string fileName, System.Collections.Generic.SortedList<Int32, string> list)
+        public static bool Export(string reportName, string reportHeader, string fileName, System.Collections.Generic.SortedList<Int32, string> list, int extraColumns)
         {
             Excel.Application excelApp = null;
             try
@@ -54,10 +54,10 @@ namespace ValnoLia.Client.Coupons.UI
                 l_objQryTable.TextFileOtherDelimiter = ";";
 
                 // Every column is imported as text, so values keep leading zeros and are not
-                // turned into dates or numbers. The count comes from the grid fields only, so pre
-                // and post columns fall back to the default type.
+                // turned into dates or numbers. The count is the grid fields' and the pre and post
+                // columns' (extraColumns).
                 var l_objDataType = new List<object>();
-                for (int i = 0; i < list.Count; i++)
+                for (int i = 0; i < list.Count + extraColumns; i++)
                 {
                     l_objDataType.Add(Excel.XlColumnDataType.xlTextFormat);
                 }

@@ -232,7 +232,7 @@ namespace ValnoLia.Client.Coupons.UI
             // This runs only after the file was written completely.
             try
             {
-                Sandboxer.StartExport(_reportName, _reportHeader, _fileName, Dic);
+                Sandboxer.StartExport(_reportName, _reportHeader, _fileName, Dic, (pre == null ? 0 : pre.Count) + (post == null ? 0 : post.Count));
             }
             catch (Exception exc)
             {

@@ -37,11 +37,11 @@ namespace ValnoLia.Client.Coupons.UI
 
         // the set of parameters we will pass to the untrusted method
         static object[] parameters;
-        public static void StartExport(string reportName, string reportHeader, string fileName, System.Collections.Generic.SortedList<Int32, string> list)
+        public static void StartExport(string reportName, string reportHeader, string fileName, System.Collections.Generic.SortedList<Int32, string> list, int extraColumns)
         {
             // These parameters cross the domain boundary, so each must be serializable; SortedList
-            // is.
-            parameters = new object[] { reportName, reportHeader, fileName, list };
+            // and int are.
+            parameters = new object[] { reportName, reportHeader, fileName, list, extraColumns };
             AppDomainSetup setup = new AppDomainSetup();
             setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
             PermissionSet permissions = new PermissionSet(PermissionState.Unrestricted);
