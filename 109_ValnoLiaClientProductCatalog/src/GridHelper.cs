@@ -143,8 +143,8 @@ namespace ValnoLia.Client.ProductCatalog
 
 
         /// <summary>
-        /// Returns the first row whose cell text equals Value's text. An unknown column, a null
-        /// cell value or a null Value makes this return null.
+        /// Returns the first row whose cell text equals Value's text, skipping rows with a null
+        /// cell value. An unknown column or a null Value makes this return null.
         /// </summary>
         public UltraGridRow GetRowForCellValue(string CellName, object Value)
         {
@@ -152,7 +152,7 @@ namespace ValnoLia.Client.ProductCatalog
             {
                 foreach (UltraGridRow row in this.grid.Rows)
                 {
-                    if (row.Cells[CellName].Value.ToString().CompareTo(Value.ToString()) == 0)
+                    if (row.Cells[CellName].Value != null && row.Cells[CellName].Value.ToString().CompareTo(Value.ToString()) == 0)
                     {
                         return row;
                     }

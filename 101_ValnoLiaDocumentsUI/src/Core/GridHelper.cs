@@ -203,9 +203,10 @@ namespace ValnoLia.Documents.UI.Core
             {
                 foreach (UltraGridRow row in grid.Rows)
                 {
-                    // Values are compared as strings, so 5 and "5" match. The first missing cell
-                    // or null value throws and is caught, which ends the search with null.
-                    if (row.Cells[CellName].Value.ToString().CompareTo(Value.ToString()) == 0)
+                    // Values are compared as strings, so 5 and "5" match. Rows with a null value
+                    // are skipped; a missing cell or a null Value throws and is caught, which ends
+                    // the search with null.
+                    if (row.Cells[CellName].Value != null && row.Cells[CellName].Value.ToString().CompareTo(Value.ToString()) == 0)
                     {
                         return row;
                     }
