@@ -301,8 +301,11 @@ namespace MelreVex.Wireless.Business
 		/// <param name="index">元素的索引.</param>
 		public void RemoveAt(int index)
 		{
-			// The entity is unhooked and disposed before it leaves the list, so a removed entity
-			// cannot be reused.
+			// A BeforeBusinessEntityRemove handler may cancel, and the entity then stays. Otherwise
+			// it is unhooked and disposed before it leaves the list, so a removed entity cannot be
+			// reused.
+			if(OnBeforeBusinessEntityRemove((BusinessEntity)this.InternalList[index]))
+				return;
 			UnsignBusinessEntity((BusinessEntity)this.InternalList[index]);
 			this.InternalList.RemoveAt(index);
 			this.OnRaiseRemoveItem(index);
@@ -492,10 +495,10 @@ namespace MelreVex.Wireless.Business
 				BeforeBusinessEntityRemoveEventArgs e = new BeforeBusinessEntityRemoveEventArgs(businessEntity);				
 				handler(this,e);
 				// Returns the Cancel flag set by the handlers; with no handlers attached the
-				// result is true.
+				// result is false.
 				return e.Cancel;
 			}
-			return true;
+			return false;
 		}
 		#endregion		
 

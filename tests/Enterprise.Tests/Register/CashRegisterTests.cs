@@ -66,5 +66,22 @@ namespace Enterprise.Tests.Register
             second.Remove();
             Assert.Same(first, lines.Single());
         }
+
+        // A line's removal is asked of the collection's handlers first: the line a handler keeps
+        // stays, the other leaves.
+        [Fact]
+        public void ALineWhoseRemovalAHandlerCancelsStays()
+        {
+            var lines = new MelreVex.Wireless.Business.Sales.SaleItemCollection();
+            var kept = new MelreVex.Wireless.Business.Sales.SaleItem { ProductID = 1 };
+            var dropped = new MelreVex.Wireless.Business.Sales.SaleItem { ProductID = 2 };
+            lines.Add(kept);
+            lines.Add(dropped);
+            lines.BeforeBusinessEntityRemove += (sender, e) => e.Cancel = e.BusinessEntity == kept;
+
+            lines.Remove(kept);
+            dropped.Remove();
+            Assert.Same(kept, lines.Single());
+        }
     }
 }
