@@ -195,11 +195,12 @@ namespace MelreVex.Wireless.Client.PermissionsEngine
 
 		/// <summary>
 		/// The Closing and explorer handlers are removed before Close so that closing does not
-		/// raise the save prompt a second time.
+		/// raise the save prompt a second time; the cache hook is released here in its stead.
 		/// </summary>
 		private void LowClose()
 		{
 			this.Closing -= new System.ComponentModel.CancelEventHandler(this.UserPermissionManager_Closing);
+			PermissionsCache.Instance.PermissionNodeLoad -= new PermissionNodeLoadDelegate(this.PermissionNodeLoad);
 			_explorerLocation.ScreenModeChanged -= new ScreenModeChangedHandler(this._explorerLocation_ScreenModeChanged);
 			_explorerLocation.BeforeSelectedNodeChanged -= new BeforeSelectedNodeChangedHandler(_explorerLocation_BeforeSelectedNodeChanged);
 			MdiParent = null;
