@@ -69,9 +69,9 @@ namespace MelreVex.Wireless.Security.Client
         {
             get
             {
-                // The null check outside the lock avoids locking on every access; Initialize
-                // repeats the check under the same lock.
-                if (_remotingChannel == null)
+                // The check outside the lock avoids locking on every access; Initialize repeats
+                // it under the same lock. A Null placeholder left by a failed build is built again.
+                if (_remotingChannel == null || _remotingChannel.Equals(Null))
                 {
                     lock (SyncObjectAccessChannel)
                     {
