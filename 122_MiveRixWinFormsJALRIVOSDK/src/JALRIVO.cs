@@ -666,7 +666,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 		protected override void Dispose( bool disposing )
 		{
 			// Only the instance that brings the count to zero frees the shared buffer. Any failure
-			// while freeing is swallowed. base.Dispose is not called here.
+			// while freeing is swallowed. base.Dispose then destroys the window.
 			if(--nInstanceCount <= 0)
 			{
 				//
@@ -679,6 +679,7 @@ namespace MiveRix.WinForms.JALRIVO.SDK
 				catch(Exception) {}
 			}
 			GC.SuppressFinalize(this);
+			base.Dispose( disposing );
 		}
 		/// <summary>
 		/// Returns a handle to our message window.
