@@ -22,12 +22,7 @@ namespace Enterprise.Tests.Carriers
             LoggedOn.As("manager", "manager-pass");
             using (var host = new Form())
             {
-                var explorer = new ExplorerLocation();
-                host.Controls.Add(explorer);
-                host.Show();
-                explorer.RefreshData(true);
-                // The stores manager's full tree (the control opens on its short list).
-                explorer.InitFull();
+                var explorer = FullTree(host);
 
                 var company = Screens.Field<UltraTree>(explorer, "treeView1").Nodes[0];
                 Assert.Equal("Test Company", company.Text);
@@ -71,11 +66,7 @@ namespace Enterprise.Tests.Carriers
             LoggedOn.As("manager", "manager-pass");
             using (var host = new Form())
             {
-                var explorer = new ExplorerLocation();
-                host.Controls.Add(explorer);
-                host.Show();
-                explorer.RefreshData(true);
-                explorer.InitFull();
+                var explorer = FullTree(host);
                 var region = Screens.Field<UltraTree>(explorer, "treeView1").Nodes[0].Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "East");
                 var downtown = (DistrictNode)region.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Downtown");
                 var uptown = (DistrictNode)region.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Uptown");
@@ -90,6 +81,17 @@ namespace Enterprise.Tests.Carriers
                 Assert.Null(item(uptown, "Paste Store"));
                 explorer.MoveStore(store, downtown);
             }
+        }
+
+        // The stores manager's full tree (the control opens on its short list), shown in the host.
+        private static ExplorerLocation FullTree(Form host)
+        {
+            var explorer = new ExplorerLocation();
+            host.Controls.Add(explorer);
+            host.Show();
+            explorer.RefreshData(true);
+            explorer.InitFull();
+            return explorer;
         }
     }
 }

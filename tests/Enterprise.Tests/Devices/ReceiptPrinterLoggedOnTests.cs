@@ -156,9 +156,7 @@ namespace Enterprise.Tests.Devices
         public void TheStandardReceiptFilledAgainShowsItsPayment()
         {
             LoggedOn.As("manager", "manager-pass");
-            var id = Convert.ToInt32(WasHost.Scalar("INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName) VALUES ('S', 1, 'R1', 'manager'); SELECT LAST_INSERT_ID()"));
-            WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, UnitPrice, ExtendedPrice) VALUES (@Id, 1001, 'Phone case', 20, 20)", ("Id", id));
-            WasHost.Sql("INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName) VALUES (@Id, 1, 20, 'Cash')", ("Id", id));
+            var id = CashSale("R1");
             using (var receipt = new ValnoLia.Documents.UI.Components.Document.Sale.SalesReceiptReportScreen(WirelessClient.ApplicationClient.Instance, 1, id))
             {
                 receipt.Show();
@@ -202,9 +200,7 @@ namespace Enterprise.Tests.Devices
             WasHost.Sql("INSERT INTO sl_CashRegisterGateway (StoreID, RegisterID, GatewayTypeName) VALUES (1, 'TX1', 'TransIT')");
             try
             {
-                var id = Convert.ToInt32(WasHost.Scalar("INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName) VALUES ('S', 1, 'TX1', 'manager'); SELECT LAST_INSERT_ID()"));
-                WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, UnitPrice, ExtendedPrice) VALUES (@Id, 1001, 'Phone case', 20, 20)", ("Id", id));
-                WasHost.Sql("INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName) VALUES (@Id, 1, 20, 'Cash')", ("Id", id));
+                var id = CashSale("TX1");
                 using (var receipt = new ValnoLia.Documents.UI.Components.Document.Sale.SalesReceiptReportScreen(WirelessClient.ApplicationClient.Instance, 1, id))
                 {
                     receipt.Show();
@@ -215,6 +211,15 @@ namespace Enterprise.Tests.Devices
             {
                 WasHost.Sql("DELETE FROM sl_CashRegisterGateway WHERE StoreID = 1 AND RegisterID = 'TX1'");
             }
+        }
+
+        // A stored sale at the register: a phone case for 20, paid in cash. Its receipt's id.
+        private static int CashSale(string register)
+        {
+            var id = Convert.ToInt32(WasHost.Scalar("INSERT INTO sl_Receipts (ReceiptType, StoreID, TerminalID, UserName) VALUES ('S', 1, @Register, 'manager'); SELECT LAST_INSERT_ID()", ("Register", register)));
+            WasHost.Sql("INSERT INTO sl_ReceiptItems (ReceiptID, ProductID, Description, UnitPrice, ExtendedPrice) VALUES (@Id, 1001, 'Phone case', 20, 20)", ("Id", id));
+            WasHost.Sql("INSERT INTO sl_ReceiptPayments (ReceiptID, PaymentID, Amount, PaymentName) VALUES (@Id, 1, 20, 'Cash')", ("Id", id));
+            return id;
         }
 
         // The rows a report screen's viewer shows under a data source's name.
