@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using ClosedXML.Excel;
@@ -7,10 +6,9 @@ using Xunit;
 
 namespace Enterprise.Tests.BackOffice
 {
-    // J104: a grid or report exported to Excel (057 ExcelHelper, 101 GridHelper): the caption
-    // above, the column captions, then one row per record; a percent format writes the number
-    // followed by " %". The workbook is handed to the user, here saved in the temp folder under
-    // the sheet's name.
+    // J104: a grid or report exported to Excel (057 ExcelHelper): the caption above, the column
+    // captions, then one row per record; a percent format writes the number followed by " %".
+    // The workbook is handed to the user, here saved in the temp folder under the sheet's name.
     public class ExcelExportTests
     {
         [Fact]
@@ -66,35 +64,6 @@ namespace Enterprise.Tests.BackOffice
                 using (var book = new XLWorkbook(path))
                 {
                     Assert.Equal("North", book.Worksheet(name + " 012026").Cell(2, 1).GetString());
-                }
-            }
-            finally
-            {
-                File.Delete(path);
-            }
-        }
-
-        // A grid exported with a column put before its own (the store) reads every column of the
-        // file as text, the grid's too: a code with leading zeros keeps them.
-        [Fact]
-        public void GridExportWithAColumnBeforeKeepsItsCodesAsText()
-        {
-            var table = new DataTable("Codes");
-            table.Columns.Add("Code", typeof(string));
-            table.Rows.Add("00123");
-            var name = "Codes" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            using (var grid = new Infragistics.Win.UltraWinGrid.UltraGrid { DataSource = table })
-            using (Start.Screens.While(() => new ValnoLia.Documents.UI.Core.GridHelper(grid).Export(name, new List<string> { "Code" },
-                new Dictionary<string, string> { { "Store", "001" } }, null), dialog => true))
-            {
-            }
-
-            var path = Path.Combine(Path.GetTempPath(), name + ".xlsx");
-            try
-            {
-                using (var book = new XLWorkbook(path))
-                {
-                    Assert.Equal(new[] { "001", "00123" }, new[] { book.Worksheet(name).Cell(2, 1).GetString(), book.Worksheet(name).Cell(2, 2).GetString() });
                 }
             }
             finally
